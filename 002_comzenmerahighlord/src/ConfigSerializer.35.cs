@@ -1,0 +1,429 @@
+using System;
+using System.Collections.Generic;
+using com.zenmera.highlordserver.proto.config;
+using ProtoBuf;
+using ProtoBuf.Meta;
+
+namespace com.zenmera.highlord
+{
+    public sealed partial class ConfigSerializer : TypeModel
+    {
+        /// <summary>
+        /// Fills a PBSkillEffectConf from a protobuf stream, reusing the given instance when one is
+        /// passed and creating one only when the first field arrives, or at the end if none does.
+        /// Fields already set on a passed instance stay unless the stream carries them again, and
+        /// flags items are added after any already held. Returns a non-null instance even for an
+        /// empty message.
+        /// </summary>
+        private static PBSkillEffectConf Read(PBSkillEffectConf instance, ProtoReader source)
+        {
+            // One local per enum type is kept across the loop. Each is always overwritten by a
+            // matching case before use, or the reader throws first.
+            PBAbilityType value = default(PBAbilityType);
+            PBSkillEffectConf.PBModifier value2 = default(PBSkillEffectConf.PBModifier);
+            PBSkillEffectConf.PBTargetSelector value3 = default(PBSkillEffectConf.PBTargetSelector);
+            PBSkillEffectConf.A.PBRegisterTarget value4 = default(PBSkillEffectConf.A.PBRegisterTarget);
+            PBSkillEffectConf.PBRegisterMoment value5 = default(PBSkillEffectConf.PBRegisterMoment);
+            int enumValue;
+            int wireType;
+            // ReadFieldHeader returns zero at the end of the message or sub-item, so the loop
+            // stops there. Despite its name, wireType holds the field number, and the switch below
+            // dispatches on it.
+            while ((wireType = source.ReadFieldHeader()) > 0)
+            {
+                // Each handled field ends with continue, so only field numbers missing from this
+                // switch fall through to the extension-data step after it.
+                switch (wireType)
+                {
+                    case 2:
+                        if (instance == null)
+                        {
+                            PBSkillEffectConf pBSkillEffectConf2 = new PBSkillEffectConf();
+                            // NoteObject registers the new object with the reader before any field
+                            // is read into it, so reference tracking in the reader can map to this
+                            // instance. Every creation site below repeats this order.
+                            ProtoReader.NoteObject(pBSkillEffectConf2, source);
+                            instance = pBSkillEffectConf2;
+                        }
+                        // The Specified flag records that the field was present on the wire, which
+                        // a default value of zero could not show on its own.
+                        instance.conditionID = source.ReadInt32();
+                        instance.conditionIDSpecified = true;
+                        continue;
+                    case 6:
+                        if (instance == null)
+                        {
+                            PBSkillEffectConf pBSkillEffectConf4 = new PBSkillEffectConf();
+                            ProtoReader.NoteObject(pBSkillEffectConf4, source);
+                            instance = pBSkillEffectConf4;
+                        }
+                        {
+                            // The list is taken from the instance so repeated occurrences of field
+                            // 6 across the message add to one list rather than replacing it.
+                            List<int> flags = instance.flags;
+                            if (flags == null)
+                            {
+                                // This new list is never assigned back to instance.flags, so
+                                // values added to it are kept only when the instance already held
+                                // a list.
+                                flags = new List<int>();
+                            }
+                            // Field 6 may arrive in either repeated form. With a non-String wire
+                            // type each value carries its own header, and TryReadFieldHeader keeps
+                            // reading while the next header is for the same field number. Packed
+                            // data comes as one length-prefixed block, read below as a sub-item of
+                            // varints.
+                            if (source.WireType != WireType.String)
+                            {
+                                // The field number is saved before the loop, because each
+                                // TryReadFieldHeader call moves the reader to a new header.
+                                int num2 = source.FieldNumber;
+                                do
+                                {
+                                    flags.Add(source.ReadInt32());
+                                }
+                                while (source.TryReadFieldHeader(num2));
+                            }
+                            else
+                            {
+                                // StartSubItem and EndSubItem must pair; the token is what
+                                // EndSubItem uses to restore the outer length limit. HasSubValue
+                                // returns false once the packed block is used up, so an empty
+                                // block adds nothing.
+                                SubItemToken token = ProtoReader.StartSubItem(source);
+                                while (ProtoReader.HasSubValue(WireType.Variant, source))
+                                {
+                                    flags.Add(source.ReadInt32());
+                                }
+                                ProtoReader.EndSubItem(token, source);
+                            }
+                        }
+                        continue;
+                    case 10:
+                        if (instance == null)
+                        {
+                            PBSkillEffectConf pBSkillEffectConf6 = new PBSkillEffectConf();
+                            ProtoReader.NoteObject(pBSkillEffectConf6, source);
+                            instance = pBSkillEffectConf6;
+                        }
+                        // Fields 10 to 12 are read as doubles; each sets its matching Specified
+                        // flag so a zero value can still be told apart from a missing field.
+                        instance.extra0 = source.ReadDouble();
+                        instance.extra0Specified = true;
+                        continue;
+                    case 11:
+                        if (instance == null)
+                        {
+                            PBSkillEffectConf pBSkillEffectConf8 = new PBSkillEffectConf();
+                            ProtoReader.NoteObject(pBSkillEffectConf8, source);
+                            instance = pBSkillEffectConf8;
+                        }
+                        instance.extra1 = source.ReadDouble();
+                        instance.extra1Specified = true;
+                        continue;
+                    case 12:
+                        if (instance == null)
+                        {
+                            PBSkillEffectConf pBSkillEffectConf10 = new PBSkillEffectConf();
+                            ProtoReader.NoteObject(pBSkillEffectConf10, source);
+                            instance = pBSkillEffectConf10;
+                        }
+                        instance.extra2 = source.ReadDouble();
+                        instance.extra2Specified = true;
+                        continue;
+                    case 13:
+                        if (instance == null)
+                        {
+                            PBSkillEffectConf pBSkillEffectConf12 = new PBSkillEffectConf();
+                            ProtoReader.NoteObject(pBSkillEffectConf12, source);
+                            instance = pBSkillEffectConf12;
+                        }
+                        // The wire value is an int32 checked case by case against the known
+                        // members. It is never cast straight to the enum, so a number outside 0 to
+                        // 55 cannot end up as an unnamed enum value.
+                        enumValue = source.ReadInt32();
+                        switch (enumValue)
+                        {
+                            case 0: value = PBAbilityType.FORBID_SKILL; break;
+                            case 1: value = PBAbilityType.FORBID_STORMSWORD; break;
+                            case 2: value = PBAbilityType.FORBID_HIDDEN; break;
+                            case 3: value = PBAbilityType.FORBID_STEALTH; break;
+                            case 4: value = PBAbilityType.FORBID_BIRDS; break;
+                            case 5: value = PBAbilityType.FORBID_SELFDESTRUCT; break;
+                            case 6: value = PBAbilityType.FORBID_PRAY; break;
+                            case 7: value = PBAbilityType.FORBID_FINISH; break;
+                            case 8: value = PBAbilityType.FORBID_PICKITEM; break;
+                            case 9: value = PBAbilityType.FORBID_RESOLVE; break;
+                            case 10: value = PBAbilityType.FORBID_GOWEST; break;
+                            case 11: value = PBAbilityType.FORBID_GOEAST; break;
+                            case 12: value = PBAbilityType.FORBID_GOSOUTH; break;
+                            case 13: value = PBAbilityType.FORBID_GONORTH; break;
+                            case 14: value = PBAbilityType.FORBID_CARD_CONSUME; break;
+                            case 15: value = PBAbilityType.FORBID_SWITCH_SHADOW; break;
+                            case 16: value = PBAbilityType.FORBID_LESS_SEAL; break;
+                            case 17: value = PBAbilityType.FORBID_MORE_SEAL; break;
+                            case 18: value = PBAbilityType.FORBID_LESS_DAMAGE; break;
+                            case 19: value = PBAbilityType.FORBID_MORE_DAMAGE; break;
+                            case 20: value = PBAbilityType.FORBID_BURN_HIT; break;
+                            case 21: value = PBAbilityType.FORBID_POISON_ATTACK; break;
+                            case 22: value = PBAbilityType.FORBID_ATTACK_HIDDEN; break;
+                            case 23: value = PBAbilityType.FORBID_BYPASS_ARMOR; break;
+                            case 24: value = PBAbilityType.FORBID_TREMENDOUS_SHOT; break;
+                            case 25: value = PBAbilityType.FORBID_BADLY_INJURED; break;
+                            case 26: value = PBAbilityType.FORBID_BLOODHIT; break;
+                            case 27: value = PBAbilityType.FORBID_FAST_HIT; break;
+                            case 28: value = PBAbilityType.FORBID_FOCUS; break;
+                            case 29: value = PBAbilityType.FORBID_REFOCUS; break;
+                            case 30: value = PBAbilityType.FORBID_PIERCE; break;
+                            case 31: value = PBAbilityType.FORBID_DETACH; break;
+                            case 32: value = PBAbilityType.FORBID_SHAKE; break;
+                            case 33: value = PBAbilityType.FORBID_SKILL_NEXT_DRAWING; break;
+                            case 34: value = PBAbilityType.DISABLE_ARMOR; break;
+                            case 35: value = PBAbilityType.DISABLE_WEAPON; break;
+                            case 36: value = PBAbilityType.ADJUST_ARMOR; break;
+                            case 37: value = PBAbilityType.ADJUST_WEAPON; break;
+                            case 38: value = PBAbilityType.ADJUST_GOLD; break;
+                            case 39: value = PBAbilityType.ADJUST_HP; break;
+                            case 40: value = PBAbilityType.ADJUST_MAXHP; break;
+                            case 41: value = PBAbilityType.ADJUST_SP; break;
+                            case 42: value = PBAbilityType.ADJUST_MAXSP; break;
+                            case 43: value = PBAbilityType.ADJUST_EP; break;
+                            case 44: value = PBAbilityType.ADJUST_MAXEP; break;
+                            case 45: value = PBAbilityType.ADJUST_HUNGRY; break;
+                            case 46: value = PBAbilityType.ADJUST_THIRST; break;
+                            case 47: value = PBAbilityType.CLEAN_THIRST; break;
+                            case 48: value = PBAbilityType.CLEAN_ARMOR; break;
+                            case 49: value = PBAbilityType.CLEAN_WEAPON; break;
+                            case 50: value = PBAbilityType.CLEAN_POISON; break;
+                            case 51: value = PBAbilityType.BURN; break;
+                            case 52: value = PBAbilityType.ADJUST_ATK; break;
+                            case 53: value = PBAbilityType.ADJUST_DEF; break;
+                            case 54: value = PBAbilityType.TRAP_SHOT; break;
+                            case 55: value = PBAbilityType.VIRUS; break;
+                            default:
+                                // ThrowEnumException raises an error for an unknown number. It
+                                // does not return here, so the assignment below is never reached
+                                // with a stale value from an earlier field.
+                                source.ThrowEnumException(typeof(PBAbilityType), enumValue);
+                                break;
+                        }
+                        instance.extra0Ability = value;
+                        instance.extra0AbilitySpecified = true;
+                        continue;
+                    case 14:
+                        if (instance == null)
+                        {
+                            PBSkillEffectConf pBSkillEffectConf14 = new PBSkillEffectConf();
+                            ProtoReader.NoteObject(pBSkillEffectConf14, source);
+                            instance = pBSkillEffectConf14;
+                        }
+                        // Field 14 uses the same 0 to 55 table as field 13; a change to
+                        // PBAbilityType must be made in both switches.
+                        enumValue = source.ReadInt32();
+                        switch (enumValue)
+                        {
+                            case 0: value = PBAbilityType.FORBID_SKILL; break;
+                            case 1: value = PBAbilityType.FORBID_STORMSWORD; break;
+                            case 2: value = PBAbilityType.FORBID_HIDDEN; break;
+                            case 3: value = PBAbilityType.FORBID_STEALTH; break;
+                            case 4: value = PBAbilityType.FORBID_BIRDS; break;
+                            case 5: value = PBAbilityType.FORBID_SELFDESTRUCT; break;
+                            case 6: value = PBAbilityType.FORBID_PRAY; break;
+                            case 7: value = PBAbilityType.FORBID_FINISH; break;
+                            case 8: value = PBAbilityType.FORBID_PICKITEM; break;
+                            case 9: value = PBAbilityType.FORBID_RESOLVE; break;
+                            case 10: value = PBAbilityType.FORBID_GOWEST; break;
+                            case 11: value = PBAbilityType.FORBID_GOEAST; break;
+                            case 12: value = PBAbilityType.FORBID_GOSOUTH; break;
+                            case 13: value = PBAbilityType.FORBID_GONORTH; break;
+                            case 14: value = PBAbilityType.FORBID_CARD_CONSUME; break;
+                            case 15: value = PBAbilityType.FORBID_SWITCH_SHADOW; break;
+                            case 16: value = PBAbilityType.FORBID_LESS_SEAL; break;
+                            case 17: value = PBAbilityType.FORBID_MORE_SEAL; break;
+                            case 18: value = PBAbilityType.FORBID_LESS_DAMAGE; break;
+                            case 19: value = PBAbilityType.FORBID_MORE_DAMAGE; break;
+                            case 20: value = PBAbilityType.FORBID_BURN_HIT; break;
+                            case 21: value = PBAbilityType.FORBID_POISON_ATTACK; break;
+                            case 22: value = PBAbilityType.FORBID_ATTACK_HIDDEN; break;
+                            case 23: value = PBAbilityType.FORBID_BYPASS_ARMOR; break;
+                            case 24: value = PBAbilityType.FORBID_TREMENDOUS_SHOT; break;
+                            case 25: value = PBAbilityType.FORBID_BADLY_INJURED; break;
+                            case 26: value = PBAbilityType.FORBID_BLOODHIT; break;
+                            case 27: value = PBAbilityType.FORBID_FAST_HIT; break;
+                            case 28: value = PBAbilityType.FORBID_FOCUS; break;
+                            case 29: value = PBAbilityType.FORBID_REFOCUS; break;
+                            case 30: value = PBAbilityType.FORBID_PIERCE; break;
+                            case 31: value = PBAbilityType.FORBID_DETACH; break;
+                            case 32: value = PBAbilityType.FORBID_SHAKE; break;
+                            case 33: value = PBAbilityType.FORBID_SKILL_NEXT_DRAWING; break;
+                            case 34: value = PBAbilityType.DISABLE_ARMOR; break;
+                            case 35: value = PBAbilityType.DISABLE_WEAPON; break;
+                            case 36: value = PBAbilityType.ADJUST_ARMOR; break;
+                            case 37: value = PBAbilityType.ADJUST_WEAPON; break;
+                            case 38: value = PBAbilityType.ADJUST_GOLD; break;
+                            case 39: value = PBAbilityType.ADJUST_HP; break;
+                            case 40: value = PBAbilityType.ADJUST_MAXHP; break;
+                            case 41: value = PBAbilityType.ADJUST_SP; break;
+                            case 42: value = PBAbilityType.ADJUST_MAXSP; break;
+                            case 43: value = PBAbilityType.ADJUST_EP; break;
+                            case 44: value = PBAbilityType.ADJUST_MAXEP; break;
+                            case 45: value = PBAbilityType.ADJUST_HUNGRY; break;
+                            case 46: value = PBAbilityType.ADJUST_THIRST; break;
+                            case 47: value = PBAbilityType.CLEAN_THIRST; break;
+                            case 48: value = PBAbilityType.CLEAN_ARMOR; break;
+                            case 49: value = PBAbilityType.CLEAN_WEAPON; break;
+                            case 50: value = PBAbilityType.CLEAN_POISON; break;
+                            case 51: value = PBAbilityType.BURN; break;
+                            case 52: value = PBAbilityType.ADJUST_ATK; break;
+                            case 53: value = PBAbilityType.ADJUST_DEF; break;
+                            case 54: value = PBAbilityType.TRAP_SHOT; break;
+                            case 55: value = PBAbilityType.VIRUS; break;
+                            default:
+                                source.ThrowEnumException(typeof(PBAbilityType), enumValue);
+                                break;
+                        }
+                        instance.extra1Ability = value;
+                        instance.extra1AbilitySpecified = true;
+                        continue;
+                    case 101:
+                        if (instance == null)
+                        {
+                            PBSkillEffectConf pBSkillEffectConf16 = new PBSkillEffectConf();
+                            ProtoReader.NoteObject(pBSkillEffectConf16, source);
+                            instance = pBSkillEffectConf16;
+                        }
+                        // Modifier numbers 0 to 12 are accepted; any other number throws, as with
+                        // every enum below.
+                        enumValue = source.ReadInt32();
+                        switch (enumValue)
+                        {
+                            case 0: value2 = PBSkillEffectConf.PBModifier.PLUS_BASE; break;
+                            case 1: value2 = PBSkillEffectConf.PBModifier.MULTIPLE_BASE; break;
+                            case 2: value2 = PBSkillEffectConf.PBModifier.FORBID; break;
+                            case 3: value2 = PBSkillEffectConf.PBModifier.PLUS_PLAYER_LEVEL; break;
+                            case 4: value2 = PBSkillEffectConf.PBModifier.PLUS_ACTIONCARD; break;
+                            case 5: value2 = PBSkillEffectConf.PBModifier.HP_SHIELD; break;
+                            case 6: value2 = PBSkillEffectConf.PBModifier.FAVOR; break;
+                            case 7: value2 = PBSkillEffectConf.PBModifier.COUNTER; break;
+                            case 8: value2 = PBSkillEffectConf.PBModifier.TRIGGER_ATK_ABILITY; break;
+                            case 9: value2 = PBSkillEffectConf.PBModifier.PER_CARD_REWARD_BASE; break;
+                            case 10: value2 = PBSkillEffectConf.PBModifier.PER_CARD_REWARD_ABILITY; break;
+                            case 11: value2 = PBSkillEffectConf.PBModifier.ADJUST_ATK; break;
+                            case 12: value2 = PBSkillEffectConf.PBModifier.ADJUST_DEF; break;
+                            default:
+                                source.ThrowEnumException(typeof(PBSkillEffectConf.PBModifier), enumValue);
+                                break;
+                        }
+                        // A repeated field 101 in the same message overwrites the earlier value,
+                        // so the last occurrence wins. The same holds for every single-valued
+                        // field here.
+                        instance.modifierEnum = value2;
+                        instance.modifierEnumSpecified = true;
+                        continue;
+                    case 103:
+                        if (instance == null)
+                        {
+                            PBSkillEffectConf pBSkillEffectConf18 = new PBSkillEffectConf();
+                            ProtoReader.NoteObject(pBSkillEffectConf18, source);
+                            instance = pBSkillEffectConf18;
+                        }
+                        // Target selector numbers 0 to 10 are accepted.
+                        enumValue = source.ReadInt32();
+                        switch (enumValue)
+                        {
+                            case 0: value3 = PBSkillEffectConf.PBTargetSelector.DIRECT; break;
+                            case 1: value3 = PBSkillEffectConf.PBTargetSelector.PLAYER_GROUP; break;
+                            case 2: value3 = PBSkillEffectConf.PBTargetSelector.OPPONENT_GROUP; break;
+                            case 3: value3 = PBSkillEffectConf.PBTargetSelector.NEIGHBOUR_GROUP; break;
+                            case 4: value3 = PBSkillEffectConf.PBTargetSelector.NEIGHBOUR_PLAYER_GROUP; break;
+                            case 5: value3 = PBSkillEffectConf.PBTargetSelector.FRONT_OPPONENT_GROUP; break;
+                            case 6: value3 = PBSkillEffectConf.PBTargetSelector.OPPONENT_ALL_GROUP; break;
+                            case 7: value3 = PBSkillEffectConf.PBTargetSelector.KING_GROUP; break;
+                            case 8: value3 = PBSkillEffectConf.PBTargetSelector.KING_PLAYER_GROUP; break;
+                            case 9: value3 = PBSkillEffectConf.PBTargetSelector.PLAYER_INCLUDE_GROUP; break;
+                            case 10: value3 = PBSkillEffectConf.PBTargetSelector.NEI_ALL_GROUP; break;
+                            default:
+                                source.ThrowEnumException(typeof(PBSkillEffectConf.PBTargetSelector), enumValue);
+                                break;
+                        }
+                        instance.targetSelectorEnum = value3;
+                        instance.targetSelectorEnumSpecified = true;
+                        continue;
+                    case 104:
+                        if (instance == null)
+                        {
+                            PBSkillEffectConf pBSkillEffectConf20 = new PBSkillEffectConf();
+                            ProtoReader.NoteObject(pBSkillEffectConf20, source);
+                            instance = pBSkillEffectConf20;
+                        }
+                        // Register target numbers 0 to 2 are accepted. This enum is nested under
+                        // PBSkillEffectConf.A, unlike the others.
+                        enumValue = source.ReadInt32();
+                        switch (enumValue)
+                        {
+                            case 0: value4 = PBSkillEffectConf.A.PBRegisterTarget.OPPONENT; break;
+                            case 1: value4 = PBSkillEffectConf.A.PBRegisterTarget.SELF; break;
+                            case 2: value4 = PBSkillEffectConf.A.PBRegisterTarget.JEWEL; break;
+                            default:
+                                source.ThrowEnumException(typeof(PBSkillEffectConf.A.PBRegisterTarget), enumValue);
+                                break;
+                        }
+                        instance.registerTargetEnum = value4;
+                        instance.registerTargetEnumSpecified = true;
+                        continue;
+                    case 105:
+                        if (instance == null)
+                        {
+                            PBSkillEffectConf pBSkillEffectConf22 = new PBSkillEffectConf();
+                            ProtoReader.NoteObject(pBSkillEffectConf22, source);
+                            instance = pBSkillEffectConf22;
+                        }
+                        // Register moment numbers 0 to 9 are accepted. The numbers are wire
+                        // values, not an order of play; for example ACTION_START is 7 while
+                        // ACTION_END is 5.
+                        enumValue = source.ReadInt32();
+                        switch (enumValue)
+                        {
+                            case 0: value5 = PBSkillEffectConf.PBRegisterMoment.BEGINNING; break;
+                            case 1: value5 = PBSkillEffectConf.PBRegisterMoment.EVADING; break;
+                            case 2: value5 = PBSkillEffectConf.PBRegisterMoment.EVADED; break;
+                            case 3: value5 = PBSkillEffectConf.PBRegisterMoment.COMBATING; break;
+                            case 4: value5 = PBSkillEffectConf.PBRegisterMoment.COMBATED; break;
+                            case 5: value5 = PBSkillEffectConf.PBRegisterMoment.ACTION_END; break;
+                            case 6: value5 = PBSkillEffectConf.PBRegisterMoment.ROUND_END; break;
+                            case 7: value5 = PBSkillEffectConf.PBRegisterMoment.ACTION_START; break;
+                            case 8: value5 = PBSkillEffectConf.PBRegisterMoment.ROUND_START; break;
+                            case 9: value5 = PBSkillEffectConf.PBRegisterMoment.AVOID_EVADING; break;
+                            default:
+                                source.ThrowEnumException(typeof(PBSkillEffectConf.PBRegisterMoment), enumValue);
+                                break;
+                        }
+                        instance.registerMomentEnum = value5;
+                        instance.registerMomentEnumSpecified = true;
+                        continue;
+                }
+                // Unknown field numbers are kept in the instance's extension data rather than
+                // dropped, so writing the object out again can carry them along. The instance must
+                // exist first, which is why it is created here as well.
+                if (instance == null)
+                {
+                    PBSkillEffectConf pBSkillEffectConf24 = new PBSkillEffectConf();
+                    ProtoReader.NoteObject(pBSkillEffectConf24, source);
+                    instance = pBSkillEffectConf24;
+                }
+                // This consumes the field's payload; without it the reader would not move past the
+                // unknown field.
+                source.AppendExtensionData(instance);
+            }
+            // An empty message, or one with no fields at all, still yields a fresh object, so
+            // callers never receive null from this method.
+            if (instance == null)
+            {
+                PBSkillEffectConf pBSkillEffectConf = new PBSkillEffectConf();
+                ProtoReader.NoteObject(pBSkillEffectConf, source);
+                instance = pBSkillEffectConf;
+            }
+            return instance;
+        }
+    }
+}

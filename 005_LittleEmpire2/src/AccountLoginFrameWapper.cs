@@ -1,0 +1,49 @@
+using Assets.Scripts.Communication;
+using com.zenmera.highlordserver.proto.constant;
+using com.zenmera.highlordserver.proto;
+using com.zenmera.highlordserver.proto.log;
+using ProtoBuf;
+using Pathfinding;
+#if UNITY_IPHONE
+using FADER;
+#endif
+
+using UnityEngine;
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.App;
+using LittleEmpire2.GameLogic.UI;
+
+public class AccountLoginFrameWapper : MonoBehaviour {
+
+	public GameObject Account;
+	public UIInput input;
+	public UILabel accountDesc;
+	public GameObject PasswordObject;
+	public GameObject PasswordObject2;
+	public GameObject Close;
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+	void AccountLogin()
+	{
+		 UILabel accounttempLabel= Account.GetComponent<UILabel>();
+		if(!SysUtil.isValidAccount(accounttempLabel.text))
+		{
+			UICommon.ShowToast(TextFileUtil.GetMutiText("text_167"));
+			return ;
+		}
+		if(string.IsNullOrEmpty(input.value))
+		{
+			UICommon.ShowToast(TextFileUtil.GetMutiText("text_168"));
+			return ;
+		}
+		
+		AccountLoginMsg msg = new AccountLoginMsg("AccountLogin");
+		msg.account = accounttempLabel.text;
+		msg.password = input.value;
+		App.netState.staticClient.SendMsg(msg);
+	}
+}

@@ -1,0 +1,100 @@
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.Conf;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI.LogicFrame;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+
+public class AdventureChestInfoBoard : MonoBehaviour 
+{
+    public UILabel EarnedStarLabel;
+    public UILabel TotalStarLabel;
+    public UISprite ChestIcon;
+    public GameObject GlowObj;
+    private DataSysUser mUserData;
+    private int mInstanceID;
+    private enum ChestState
+    {
+        Inactive, Active, Empty
+    }
+
+	// Use this for initialization
+	void Start () 
+    {
+        mUserData = (DataSysUser)App.Instance.dataMgr.GetDataSys(DataSystemDefine.EnumDataSysType.EDataSysType_User);
+        mUserData.Change += new System.Action<DataSysUser>(OnDataChange);
+	}
+
+    void OnDestroy()
+    {
+        if (mUserData != null)
+        {
+            mUserData.Change -= new System.Action<DataSysUser>(OnDataChange);
+        }
+    }
+
+    private void OnDataChange(DataSysUser sys)
+    {
+        if (this.gameObject.activeInHierarchy)
+        {
+            RefreshUI();
+        }
+    }
+
+    public void SetInstanceID(int id)
+    {
+        mInstanceID = id;
+        RefreshUI();
+    }
+
+    /// <summary>
+    /// Finds the first chest threshold that is reached but not withdrawn and marks it active;
+    /// chests still out of reach keep the icon index down and mark it inactive.
+    /// </summary>
+    private void RefreshUI()
+    {
+        DataSysAdventure adventureData = (DataSysAdventure)App.Instance.dataMgr.GetDataSys(DataSystemDefine.EnumDataSysType.EDataSysType_Adventure);
+        int earnedStar = adventureData == null ? 0 : adventureData.GetTotalLevelRank(mInstanceID);
+        // The indexer requires a chest config for mInstanceID and throws when none exists.
+        InstanceChestConfig config = App.Instance.mgrConfig.InstanceChest.mapIdToInstanceChestConfig[mInstanceID];
+        ChestState state = ChestState.Empty;
+        List<int> requiredOpenCounts = App.Instance.mgrConfig.globalconfig.globalConf.starChestOpenCounts;
+        // The icon index is capped by both the chest count and the number of chest textures.
+        int maxAppearanceIndex = Mathf.Min(config.ChestIds.Count, AdventureRewardFrameWrapper.ChestTextures.Length) - 1;
+        // Only as many chests as have both a star threshold and a chest id are checked.
+        for (int i = 0; i < Mathf.Min(requiredOpenCounts.Count, config.ChestIds.Count); ++i)
+        {
+            // With thresholds 10, 20 and 30 and 15 stars earned, an unwithdrawn chest 0 is active;
+            // if it was withdrawn, chest 1 leaves the state inactive at index 1.
+            if (earnedStar >= requiredOpenCounts[i])
+            {
+                if (!adventureData.IsStarChestWithdrawn(mInstanceID, i))
+                {
+                    maxAppearanceIndex = Mathf.Min(maxAppearanceIndex, i);
+                    state = ChestState.Active;
+                    break;
+                }
+            }
+            else
+            {
+                maxAppearanceIndex = Mathf.Min(maxAppearanceIndex, i);
+                state = ChestState.Inactive;
+            }
+        }
+        // When every chest in range has been withdrawn, the last chest is shown opened.
+        ChestIcon.spriteName = state == ChestState.Empty ? AdventureRewardFrameWrapper.ChestTexturesOpened[maxAppearanceIndex] : AdventureRewardFrameWrapper.ChestTextures[maxAppearanceIndex];
+        GlowObj.SetActive(state == ChestState.Active);
+        EarnedStarLabel.text = earnedStar.ToString();
+        TotalStarLabel.text = '/' + App.Instance.mgrConfig.instanceConfig.GetInstanceTotalStarCount(mInstanceID).ToString();
+    }
+
+    private void OnClick()
+    {
+        // Passes the instance id to the reward frame before activating it so it opens on that
+        // chapter.
+        AdventureRewardFrame frame = (AdventureRewardFrame)App.Instance.mgrUI.GetFrame((int)EnumFrameType.EAdventureBoxReward);
+        frame.InstanceID = this.mInstanceID;
+        App.Instance.mgrUI.Active((int)EnumFrameType.EAdventureBoxReward);
+    }
+}

@@ -1,0 +1,113 @@
+using UnityEngine;
+using System.Collections.Generic;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.UI.LogicFrame;
+using LittleEmpire2.GameLogic.Conf;
+using LittleEmpire2.GameLogic.DataSystem;
+
+public class AdventureListItem : MonoBehaviour {
+    #region Constants
+    const int DIFFICULT_CNT_I = 7;
+    #endregion
+
+    #region Prefeb properties
+    public UILabel TitleLabel;
+    public UILabel OpenLevelLabel;
+    public UILabel DifficultLabel;
+    public UISprite BossIcon;
+    public UISprite BossFrame;
+    public UISprite BossBg;
+    public UIButton GoFightButton;
+    public GameObject LockGroupObj;
+    public GameObject UnopenLabelObj;
+    public GameObject[] BackgroundObjs;
+    #endregion
+    InstanceLevelConfig m_Config;
+    int m_DifficultBits;
+    int m_Index;
+
+    static string[] sm_Difficults;
+    static string[] DIFFICULT_TEXTS {
+        get {
+            if (sm_Difficults == null) {
+                // Each slot matches a bit position from GenerateDifficultList; positions 0 and 5
+                // have no text.
+                sm_Difficults = new string[] {string.Empty, App.MultiLanguageMgr.GetMutiText("text_470"), 
+                    App.MultiLanguageMgr.GetMutiText("text_471"), 
+                    App.MultiLanguageMgr.GetMutiText("text_472"), 
+                    App.MultiLanguageMgr.GetMutiText("text_898"), 
+                    string.Empty, 
+                    App.MultiLanguageMgr.GetMutiText("text_899"), 
+                    App.MultiLanguageMgr.GetMutiText("text_900")}; 
+            }
+            return sm_Difficults;
+        }
+    }
+
+    /// <summary>
+    /// Lists the set bit positions, lowest first: 0b1010 gives [1, 3]. Zero or negative input gives
+    /// an empty list.
+    /// </summary>
+    static List<int> GenerateDifficultList(int difficultBits) {
+        List<int> result = new List<int>();
+        int shiftCnt = 0;
+        while(difficultBits > 0) {
+            if ((difficultBits & 1) != 0) {
+                result.Add(shiftCnt);
+            }
+            difficultBits >>= 1;
+            shiftCnt++;
+        }
+        return result;
+    }
+
+    void RefreshUI() {
+        int instanceIndex = App.ConfMgr.instancePBConfMgr.GetInstanceIndex(m_Config.InstanceId);
+        TitleLabel.text = string.Format(App.MultiLanguageMgr.GetMutiText("text_972"), (instanceIndex+1)) + " " + App.ConfMgr.instancePBConfMgr.GetInstanceName(m_Config.InstanceId);
+        // Shown one higher than the stored required level.
+        OpenLevelLabel.text = (m_Config.RequiredLevel+1).ToString();
+        DifficultLabel.text = string.Format(App.MultiLanguageMgr.GetMutiText("text_973"), m_Config.LevelIndex);
+
+        // m_Index must be 0 or 1, since exactly one of the two backgrounds is shown.
+        BackgroundObjs[m_Index].SetActive(true);
+        BackgroundObjs[1-m_Index].SetActive(false);
+
+        // Set the data status
+        var userDs = (DataSysUser) App.DataCenter.GetDataSys(14);
+        var adventureDs = (DataSysAdventure) App.DataCenter.GetDataSys(301);
+        var levelLocked = userDs.MainPlayer.level < m_Config.RequiredLevel;
+        // The instance lock is checked only when the player level passes, so at most one cause
+        // applies.
+        var instanceLocked = !levelLocked && adventureDs.IsLevelLocked(m_Config.Id);
+
+        GoFightButton.gameObject.SetActive(!levelLocked && !instanceLocked);
+        LockGroupObj.SetActive(false);
+        UnopenLabelObj.SetActive(instanceLocked || levelLocked);
+
+        BossIcon.spriteName = m_Config.IconName;
+        // Any type other than green or blue falls back to purple.
+        BossFrame.spriteName = m_Config.InstanceType == com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.GREEN ? "panel_green" : 
+            (m_Config.InstanceType == com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.BLUE ? "panel_blue" : "panel_purple");
+        BossBg.spriteName = m_Config.InstanceType == com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.GREEN ? "icon_lvdi" : 
+            (m_Config.InstanceType == com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.BLUE ? "icon_landi" : "icon_zidi");
+    }
+
+    public void SetData(InstanceLevelConfig config, int inst, int index) {
+        m_Config = config;
+        m_DifficultBits = inst;
+        m_Index = index;
+        RefreshUI();
+    }
+
+    public void OnGoButton() {
+        // When the artifact list frame is open, it is prepared to return before the info frame
+        // opens.
+        if (App.UIMgr.IsActive(66)) {
+            var wrapFrame = (ArtifactAdventureListFrame)App.UIMgr.GetFrame(66);
+            wrapFrame.PrepareInstanceBack();
+        }
+        var levelInfoFrame = (AdventureLevelInfoFrame) App.UIMgr.GetFrame(53);
+        levelInfoFrame.InstanceLevelConfig = m_Config;
+        App.UIMgr.Active(53);
+    }
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+using com.zenmera.framework;
+using com.zenmera.highlordserver.proto.config;
+using LittleEmpire2.GameLogic.DataSystem;
+
+/// <summary>
+/// Passes its own click on to the enhance frame singleton, which needs to exist first.
+/// </summary>
+public class ArtifactEnhanceSelectedItem : MonoBehaviour {
+	void OnClick ()
+	{
+		ArtifactEnhanceFrameWrapper.instance.OnSelectedItemClick(this);
+    }
+}

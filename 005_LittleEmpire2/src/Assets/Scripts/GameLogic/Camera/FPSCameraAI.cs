@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic;
+using LittleEmpire2.GameLogic.Camera;
+using LittleEmpire2.GameLogic.LogicObjs;
+using UnityEngine;
+
+namespace Assets.Scripts.GameLogic.Camera
+{
+    class FPSCameraAI : CameraAI
+    {
+        private Transform fpsBody;
+
+        public FPSCameraAI(int type, GameCamera gameCamera) : base(type, gameCamera)
+        {
+        }
+
+        /// <summary>
+        /// Expects a NormalCamAIParam; any other type makes aIParam null. Follows the first logic
+        /// object of type 100, and that list must not be empty.
+        /// </summary>
+        public override void Active(CameraAIParam camParam)
+        {
+            param.isTouchMoveCamera = false;
+            NormalCamAIParam aIParam = camParam as NormalCamAIParam;
+            param.updateInterval = aIParam.updateInterval;
+            param.minDistance = 0.01f;
+            param.cameraFov = aIParam.fov;
+
+            List<LogicObj> objs = App.World.logicScene.GetLogicObjsByType(100);
+            fpsBody = objs[0].gbc.transform;
+        }
+
+        public override void LateUpdate()
+        {
+            // Places the camera 1.6 units up and 1.8 behind the body, facing the same way.
+            param.camera.transform.position = fpsBody.position + new Vector3(0f, 1.6f, 0f) + fpsBody.forward * -1.8f;
+            param.camera.transform.forward = fpsBody.forward;
+        }
+    }
+}

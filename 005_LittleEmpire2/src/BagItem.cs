@@ -1,0 +1,34 @@
+using UnityEngine;
+using com.zenmera.highlordserver.proto.view;
+using LittleEmpire2.GameLogic.UI.LogicFrame;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI;
+using com.zenmera.highlordserver.proto.config;
+using LittleEmpire2.GameLogic.UI.Utils;
+
+/// <summary>
+/// Bag entry that shows the item description and a use button only for usable items.
+/// </summary>
+public class BagItem : GameItem {	
+	public UILabel label;
+	public GameObject useButton;
+	
+    public override void RefreshItem(UIGameItem gItem)
+	{
+		base.RefreshItem(gItem);
+		PBItemConf conf = App.GetDataConfig().GetItemConf(gItem.gid);
+		label.text = App.GetTextMng().GetMutiText(conf.descId);
+		useButton.SetActive(conf.canUse);
+	}
+
+    public void ClickButton()
+    {
+        // RequireReceiver makes Unity log an error when no parent handles UseItem.
+        App.GetGameManager().GetFrameMng().gdr.SendMsg(new GUISendUpwardsMsg(gameObject,"UseItem",gameItem,SendMessageOptions.RequireReceiver));
+    }
+	
+	public void ShowDesc()
+	{
+		UIUtils.OnIconClickShowTips(gameItem.gid, 0, true);
+	}
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+using com.zenmera.highlordserver.proto.config;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.DataSystem;
+
+/// <summary>
+/// Click handler for an opponent row; clicking the player's own row does nothing.
+/// </summary>
+public class BattleItemClk : MonoBehaviour {
+    public GameObject BattleItem;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+    void OnClick()
+    {
+        if(this.BattleItem.GetComponent<BattleItem>().Info.IsSelfBattle) {
+            return;
+        }
+        LittleEmpire2.GameLogic.UI.PvpWithOtherMsg msg = new LittleEmpire2.GameLogic.UI.PvpWithOtherMsg("PvpWithOtherMsg");
+        msg.TargetInfo = this.BattleItem.GetComponent<BattleItem>().Info;
+        App.My.MainCamera.MsgDispatcher.SendMsg( msg );
+
+    }
+}

@@ -1,0 +1,492 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using LittleEmpire2.GameLogic;
+using LittleEmpire2.GameLogic.DataStorage;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.Controller;
+using LittleEmpire2;
+using VALRORIO.Data;
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.Boot;
+using LittleEmpire2.GameLogic.UI.LogicFrame;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.Tutorial;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
+using com.zenmera.highlordserver.proto.rpc;
+using com.zenmera.highlordserver.proto.view;
+using com.zenmera.highlordserver.proto.config;
+using LittleEmpire2.UnityEx;
+
+/// <summary>
+/// 战斗报告
+/// </summary>
+public class BattleReportFrameWrapper : MonoBehaviour
+{
+	public LotteryItem[] HeroesOnLeft;
+	public LotteryItem[] HeroesOnRight;
+
+	public UILabel NameLeft;
+	public UILabel NameRight;
+	public UILabel LevelLeft;
+	public UILabel LevelRight;
+	public UILabel PowerRankLeft;
+	public UILabel PowerRankRight;
+	public UILabel GoldLabel;
+	public UILabel XPLabel;
+	public UILabel ScoreLabel;
+	public UILabel MessageLabel;
+
+	public UISprite ResultIconLeft;
+	public UISprite ResultIconRight;
+	public UISprite AvatarIconLeft;
+	public UISprite AvatarIconRight;
+
+	public GameObject ScorePairObj;
+    public Transform ResultLeftTrans;
+    public Transform ResultRightTrans;
+
+    public UISprite FavoriteIcon;
+    public UISprite RevengeIcon;
+
+    private ReportItem m_ReportItem;
+    private DataSysRevenge mDataSysRevenge;
+ 
+    void Start()
+    {
+        mDataSysRevenge = (DataSysRevenge)App.My.gameProcedure.GetDataSys(DataSysname.DATASYS_REVENGE);
+        mDataSysRevenge.Change += OnDataChange;
+    }
+
+    void OnDestroy()
+    {
+        if (mDataSysRevenge != null)
+        {
+            mDataSysRevenge.Change -= OnDataChange;
+        }
+    }
+
+    void OnDataChange(DataSysRevenge sys)
+    {
+        RefreshRevegeBtn();
+    }
+
+    public void SetReportItem(ReportItem item)
+    {
+        m_ReportItem = item;
+
+        RefreshUI();
+    }
+
+	private string GetAvatarSpriteName(int uid)
+	{
+		string spriteName;
+		if (((GlobalType)uid).IsHero())
+		{
+			var heroConf = App.My.configManager.GetHeroConf(uid);
+			spriteName = heroConf.icon;
+		}
+		else
+		{
+			spriteName = App.My.configManager.GetAvatarIconName(uid);
+		}
+		return spriteName;
+	}
+
+	private void RefreshUI()
+	{
+		// For GrabLostReport and DefenceReport each side's army data stays on its own side, while
+		// every other report type swaps the left and right hero lists and rank changes.
+		if (m_ReportItem.type == MailType.GrabLostReport
+||		    m_ReportItem.type == MailType.DefenceReport)
+		{
+			RefreshHeroList(m_ReportItem.rightExtraArmyData, HeroesOnRight);
+			RefreshHeroList(m_ReportItem.leftExtraArmyData, HeroesOnLeft);
+			PowerRankLeft.text = ((int)m_ReportItem.leftPowerRankChange).ToString();
+			PowerRankRight.text = ((int)m_ReportItem.rightPowerRankChange).ToString();
+		}
+		else
+		{
+			RefreshHeroList(m_ReportItem.rightExtraArmyData, HeroesOnLeft);
+			RefreshHeroList(m_ReportItem.leftExtraArmyData, HeroesOnRight);
+			PowerRankLeft.text = ((int)m_ReportItem.rightPowerRankChange).ToString();
+			PowerRankRight.text = ((int)m_ReportItem.leftPowerRankChange).ToString();
+		}
+
+		// The score pair is hidden for both grab report types and shown for all others.
+		ScorePairObj.SetActive(m_ReportItem.type != MailType.GrabWinReport
+		                       && m_ReportItem.type != MailType.GrabLostReport);
+
+		NameLeft.text = m_ReportItem.leftName;
+        NameRight.text = m_ReportItem.rightName;
+
+		AvatarIconLeft.spriteName = GetAvatarSpriteName(m_ReportItem.leftIcon);
+		AvatarIconRight.spriteName = GetAvatarSpriteName(m_ReportItem.rightIcon);
+
+		// Levels are stored zero-based and shown one-based, so a stored 0 is shown as level 1.
+		LevelLeft.text = App.mstrLangDic.GetMutiText("extra_level")
+			+ (m_ReportItem.leftLevel + 1);
+		LevelRight.text = App.mstrLangDic.GetMutiText("extra_level")
+			+ (m_ReportItem.rightLevel + 1);
+
+		XPLabel.text = TryGetRewardCount(GlobalType.PlayerXP).ToString();
+        GoldLabel.text = TryGetRewardCount(GlobalType.Gold).ToString();
+        ScoreLabel.text = m_ReportItem.leftScoreChange + "(+" + TryGetRewardCount(GlobalType.ArenaScore) + ")";
+
+		MessageLabel.text = m_ReportItem.message;
+
+		// On a loss the two result icons trade parents, so each side shows the other icon; the
+		// local transform reset snaps each icon onto its new anchor.
+		if (m_ReportItem.win)
+		{
+			ResultIconLeft.transform.parent = ResultLeftTrans;
+			ResultIconLeft.transform.ResetLocalTRS();
+			ResultIconRight.transform.parent = ResultRightTrans;
+			ResultIconRight.transform.ResetLocalTRS();
+		}
+		else
+		{
+			ResultIconLeft.transform.parent = ResultRightTrans;
+			ResultIconLeft.transform.ResetLocalTRS();
+			ResultIconRight.transform.parent = ResultLeftTrans;
+			ResultIconRight.transform.ResetLocalTRS();
+		}
+
+        FavoriteIcon.alpha = m_ReportItem.favorite? 0.5f: 1f;
+        FavoriteIcon.GetComponent<UIButton>().isEnabled = !m_ReportItem.favorite;
+        // Both defaultColor and hover get the dimmed alpha, so the button keeps its faded look
+        // while the pointer is over it.
+        FavoriteIcon.GetComponent<UIButton>().defaultColor = FavoriteIcon.GetComponent<UIButton>().hover = new Color(1, 1, 1, m_ReportItem.favorite ? 0.5f : 1);
+
+        RefreshRevegeBtn();
+    }
+
+    private void RefreshRevegeBtn()
+    {
+        // This reads the data system again instead of using mDataSysRevenge, so it also works when
+        // SetReportItem runs before Start.
+        DataSysRevenge dataSysRevenge = (DataSysRevenge)App.My.gameProcedure.GetDataSys(DataSysname.DATASYS_REVENGE);
+        bool isRevengable = dataSysRevenge.IsReportRevengable(m_ReportItem);
+
+        RevengeIcon.alpha = isRevengable ? 1 : 0.5f;
+        RevengeIcon.GetComponent<UIButton>().isEnabled = isRevengable;
+        RevengeIcon.GetComponent<UIButton>().defaultColor = RevengeIcon.GetComponent<UIButton>().hover = new Color(1, 1, 1, isRevengable ? 1 : 0.5f);
+    }
+
+    private int TryGetRewardCount(GlobalType globalType)
+    {
+        GlobalType localType = globalType;
+        int result = 0;
+        // Find returns null when no reward of this type exists, so reading count then throws; the
+        // report's rewards must hold XP, Gold and ArenaScore entries.
+        result = m_ReportItem.rewards.Find(r => r.type == (int)localType).count;
+        return result;
+    }
+
+	private void RefreshHeroList(List<int> destData, LotteryItem[] items)
+	{
+		var heroIds = new List<int>();
+		var quality = new List<int>();
+		var armyInfo = new ArmyInfo();
+		// The hero list is decoded with the report's versionId, so the army data must match that
+		// version.
+		armyInfo.Initiate(PlaybackElem.ToIntsInts(destData.ToArray()), m_ReportItem.versionId);
+		for (int i = 0; i < armyInfo.GetHeroCount(); i++)
+		{
+			var hero = armyInfo.GetHero(i);
+			//只统计上场英雄
+			if (!hero.isOnCombat)
+			{
+				continue;
+			}
+
+			heroIds.Add(hero.heroId);
+			quality.Add(hero.heroConf.quality);
+		}
+
+		// Only heroes that fit in the slot array are shown; extra on-combat heroes are dropped.
+		// For example, 7 heroes and 5 slots show 5.
+		for (int i = 0; i < Mathf.Min(heroIds.Count, items.Length); ++i)
+		{
+			items[i].gameObject.SetActive(true);
+			var view = new PBViewReward();
+			view.type = (int)heroIds[i];
+			items[i].RefreshRewardItem(view, quality[i]);
+		}
+		// Slots after the last hero are hidden, so a report with fewer heroes never leaves stale
+		// icons from an earlier report. If there are more heroes than slots, this loop does not
+		// run.
+		for (int i = heroIds.Count; i < items.Length; ++i)
+		{
+			items[i].gameObject.SetActive(false);
+		}
+	}
+
+    public void OnRemoveBtn()
+    {
+        UICommon.ShowCommonDlg(App.mstrLangDic.GetMutiText("text_621"),
+                                 true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
+                                  App.mstrLangDic.GetMutiText("text_13"),
+                                  delegate(bool yesOrNo)
+                                  {
+                                      if (yesOrNo)
+                                      {
+                                          var mailIds = new List<long>();
+                                          mailIds.Add(m_ReportItem.mailId);
+                                          var battleReportFrame = (BattleReportFrame)App.My.uiManager.GetFrame((int)eFrameType.FRAME_UI_BATTLE_REPORT_FRAME);
+                                          // A favourited report, or any report while the frame's
+                                          // removeFavorite flag is set, only loses its favourite
+                                          // mark instead of being deleted.
+                                          if (m_ReportItem.favorite || battleReportFrame.removeFavorite)
+                                          {
+                                              HttpMailSender.SendSetFavoriteRequest(mailIds, false, delegate(PBBaseMessage msg)
+                                              {
+                                                  // A null response is ignored, and the frame then
+                                                  // stays open.
+                                                  if (msg != null)
+                                                  {
+                                                      Logger.Log("Mail #" + m_ReportItem.mailId + " unset favorite response callback invoked.");
+                                                      MailController.Instance.TriggerChangeEvent();
+                                                      App.My.uiManager.DeActive((int)eFrameType.FRAME_UI_BATTLE_REPORT_FRAME, false);
+                                                  }
+
+                                              });
+                                          }
+                                          else
+                                          {
+                                              HttpMailSender.SendMailDeleteRequest(mailIds, delegate(PBBaseMessage msg)
+                                              {
+                                                  if (msg != null)
+                                                  {
+                                                      Logger.Log("Mail #" + m_ReportItem.mailId + " removal response callback invoked.");
+                                                      MailController.Instance.TriggerChangeEvent();
+                                                      App.My.uiManager.DeActive((int)eFrameType.FRAME_UI_BATTLE_REPORT_FRAME, false);
+                                                  }
+
+                                              });
+                                          }
+                                      }
+                                  },
+                                  null, null
+                                  );
+    }
+
+    public void OnFavoriteBtn()
+    {
+        // A favourited report is never sent a second request; the button is also disabled in
+        // RefreshUI.
+        if (m_ReportItem.favorite)
+        {
+            return;
+        }
+
+        HttpMailSender.SendSetFavoriteRequest(new List<long> { m_ReportItem.mailId }, true, delegate(PBBaseMessage msg)
+            {
+                if (msg != null)
+                {
+                    Logger.Log("Mail #" + m_ReportItem.mailId + " set favorite response callback invoked.");
+                    UICommon.ShowToast(App.mstrLangDic.GetMutiText("text_870"));
+                    MailController.Instance.TriggerChangeEvent();
+                    RefreshUI();
+                }
+
+            });
+    }
+
+	/// <summary>
+	/// 显示战报中的阵型
+	/// </summary>
+	public void OnViewBattleBtn()
+	{
+		var heroInfos = new List<PBViewHero>();
+		var equips = new List<PBViewEquip>();
+		var heroArtifacts = new List<PBViewHeroArtifact>();
+
+		List<int> rightArmyData;
+		// Only GrabLostReport reads the right-hand army data; DefenceReport and all other types
+		// read the left data.
+		if (m_ReportItem.type == MailType.GrabLostReport)
+		{
+			rightArmyData = m_ReportItem.rightExtraArmyData;
+		}
+		else
+		{
+			rightArmyData = m_ReportItem.leftExtraArmyData;
+		}
+
+		DataSysBattleList.GetViewHeroListByArmyData(rightArmyData, m_ReportItem.versionId, m_ReportItem.userId,
+													out heroInfos, out equips, out heroArtifacts);
+
+		// HeroToBattleFrame gets the right-hand level whichever army data was chosen above.
+		HeroToBattleFrame.sInstance.userLevel = m_ReportItem.rightLevel;
+		HeroToBattleFrame.sInstance.heroViews.Clear();
+		HeroToBattleFrame.sInstance.heroViews.AddRange(heroInfos);
+		HeroToBattleFrame.sInstance.equipViews.Clear();
+		HeroToBattleFrame.sInstance.equipViews.AddRange(equips);
+		HeroToBattleFrame.sInstance.heroArtifactViews.Clear();
+		HeroToBattleFrame.sInstance.heroArtifactViews.AddRange(heroArtifacts);
+		HeroToBattleFrame.sInstance.isViewMode = true;
+
+		App.My.uiManager.Active((int)eFrameType.FRAME_UI_HERO_TO_BATTLE_FRAME);
+	}
+
+    public void OnPlaybackBtn()
+    {
+        var msgSum = new PBBattleSummaryMessage();
+        // In both defence-side report types we are on the right of the replay, so the stored win
+        // is flipped to give the left side's result.
+        if (m_ReportItem.type == MailType.DefenceReport
+            || m_ReportItem.type == MailType.GrabLostReport)
+        {
+            msgSum.leftWin = !m_ReportItem.win;
+            BattleResultFrame.weAreDefendTheBattle = true;
+        }
+        else
+        {
+            msgSum.leftWin = m_ReportItem.win;
+            BattleResultFrame.weAreDefendTheBattle = false;
+        }
+        msgSum.leftWarriorDead.AddRange(SysUtil.StringToIntList(m_ReportItem.leftDeadWarriors));
+        msgSum.rightWarriorDead.AddRange(SysUtil.StringToIntList(m_ReportItem.rightDeadWarriors));
+        BattleResultFrame.summaryMsg = msgSum;
+
+        // Rewards are flattened into triples of type, count and cachedId, base rewards before
+        // extra rewards.
+        BattleResultFrame.resultItems.Clear();
+        foreach (var reward in m_ReportItem.rewards)
+        {
+            BattleResultFrame.resultItems.Add(reward.type);
+            BattleResultFrame.resultItems.Add(reward.count);
+            BattleResultFrame.resultItems.Add(reward.cachedId);
+        }
+
+        foreach (var reward in m_ReportItem.extraRewards)
+        {
+            BattleResultFrame.resultItems.Add(reward.type);
+            BattleResultFrame.resultItems.Add(reward.count);
+            BattleResultFrame.resultItems.Add(reward.cachedId);
+        }
+
+        // The grabbed equipment and hero XP lists are cleared so a replay shows no results left
+        // from an earlier live battle.
+        BattleResultFrame.equipGrabbed.Clear();
+        BattleResultFrame.resultHeroXPs.Clear();
+
+        PlaybackData data = new PlaybackData();
+        data.configVersionId = m_ReportItem.configVersionId;
+        data.leftArmyData.AddRange(SysUtil.StringToIntList(m_ReportItem.leftArmyData));
+        data.manipulationsData.AddRange(SysUtil.StringToIntList(m_ReportItem.logicManipulations));
+        data.mode = m_ReportItem.mode;
+        data.randomSeed = m_ReportItem.randomSeed;
+        data.rightArmyData.AddRange(SysUtil.StringToIntList(m_ReportItem.rightArmyData));
+        data.versionId = m_ReportItem.versionId;
+
+        // Playback data and battle frame fields are static and must all be set before the play
+        // message is sent.
+        DataSysPlayBackData.playBackData = data;
+        BattleResultFrame.bFromPlayBack = true;
+
+        BattleMainFrame.leftName = m_ReportItem.leftName;
+        BattleMainFrame.leftIcon = m_ReportItem.leftIcon;
+        BattleMainFrame.leftUserLevel = m_ReportItem.leftLevel;
+        BattleMainFrame.rightName = m_ReportItem.rightName;
+        BattleMainFrame.rightIcon = m_ReportItem.rightIcon;
+        BattleMainFrame.rightUserLevel = m_ReportItem.rightLevel;
+
+        App.My.uiManager.uiCameraTrans.SendMsg(new GUIMsg("BattleResultPlayPlayBack"));
+        App.My.uiManager.PushStoreFrame();
+    }
+
+    public void OnRevengeBtn()
+    {
+        this.GoFight();
+    }
+
+    public void GoFight()
+    {
+        DataSysUser user = App.My.gameProcedure.GetDataSys(DataSysname.DATASYS_USER) as DataSysUser;
+        // Energy must be above 1 to fight; otherwise a dialog offers to buy or use item 50000004,
+        // and no battle starts.
+        if (user.userData.power <= 1)
+        {
+            PBItemConf conf = App.My.configManager.GetItemConf(50000004);
+            string msg = App.mstrLangDic.GetMutiText("text_516");
+            msg = msg.Replace("{0}", conf.power.ToString());
+            DataSysItem _sysItem = App.My.gameProcedure.GetDataSys(DataSysname.DATASYS_ITEM) as DataSysItem;
+            DataSysUser _sysUser = App.My.gameProcedure.GetDataSys(DataSysname.DATASYS_USER) as DataSysUser;
+            DataSysShop _sysShop = App.My.gameProcedure.GetDataSys(DataSysname.DATASYS_SHOP) as DataSysShop;
+            int price = _sysShop.CalSingleShopItemMojo(50000004);
+            string btn = App.mstrLangDic.GetMutiText("text_452");
+            string btn2 = App.mstrLangDic.GetMutiText("text_453");
+            UICommon.ShowCommonDlg(msg, false, "icon_mojo", conf.icon,
+                price.ToString(),
+                _sysItem.GetItemCount(50000004).ToString(), btn, btn2, string.Empty, null,
+                delegate()
+                {
+                    // The price is worked out again at click time, because it may have changed
+                    // while the dialog was open. A balance equal to the price also counts as too
+                    // little.
+                    int price2 = _sysShop.CalSingleShopItemMojo(50000004);
+                    if (_sysUser.userData.mojo <= price2)
+                    {
+                        ShopFrame.sInstance.DealInsufficientMojo();
+                        return;
+                    }
+
+                    if (0 >= ShopFrame.sInstance.GetMaxBuyNumber(50000004))
+                    {
+                        UICommon.ShowToast("can not buy more today!!!");
+                        return;
+                    }
+
+                    HttpItemSender.SendBuyItemRequset(
+                        50000004,
+                        0,
+                        1,
+                        0);
+                },
+                delegate()
+                {
+                    PBViewItem itemview = _sysUser.GetItem(50000004);
+                    if (itemview == null || itemview.count <= 0)
+                    {
+                        UICommon.ShowToast(App.mstrLangDic.GetMutiText("text_655"));
+                        return;
+                    }
+
+                    HttpItemSender.SendPBItemUseMessage(itemview.id, 1, 0);
+                    // Only the use path closes the dialog here; the buy path leaves it open.
+                    App.My.uiManager.DeActive((int)eFrameType.FRAME_UI_COMMON_DLG, false);
+                });
+
+            return;
+        }
+
+        PBViewPVPOpponent viewInfo = new PBViewPVPOpponent();
+        PBViewUserSimple simpleInfo = new PBViewUserSimple();
+        simpleInfo.id = m_ReportItem.rightUserId;
+        simpleInfo.level = m_ReportItem.rightLevel;
+        simpleInfo.icon = m_ReportItem.rightIcon;
+        simpleInfo.name = m_ReportItem.rightName;
+        viewInfo.userSimple = simpleInfo;
+        // The mail id is stored in the battle type field before entering the battle.
+        Battle3DState.eBattleType = m_ReportItem.mailId;
+        // Only DefenceReport and GrabLostReport start a battle; other types do nothing once the
+        // energy check passes.
+        if (m_ReportItem.type == MailType.DefenceReport)
+        {
+            DataSysBattleList.beatArenaOpponent = viewInfo;
+            Battle3DState.EnterBattle(Battle3DState.EBattleType.eArena, false, false);
+        }
+        else if (m_ReportItem.type == MailType.GrabLostReport)
+        {
+            DataSysPlayBackData.normalLootOpponent = viewInfo;
+            // A loot revenge costs the energy amount stored in the report.
+            DataSysPlayBackData.energyCost = m_ReportItem.nomalLootCost;
+            Battle3DState.EnterBattle(Battle3DState.EBattleType.eLoot, false, false);
+        }
+    }
+}

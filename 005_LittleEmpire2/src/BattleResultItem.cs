@@ -1,0 +1,223 @@
+using UnityEngine;
+using com.zenmera.highlordserver.proto.config;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.UI.Utils;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI;
+
+/// <summary>
+/// One reward shown after a battle: picks atlas, sprite, name and quality from the reward gid's
+/// category.
+/// </summary>
+public class BattleResultItem : MonoBehaviour
+{
+    public UIAtlas HeadAtlas;
+    public UIAtlas HighlordAtlas;
+    public UIAtlas IconAtlas;
+    public UIAtlas ArtifactAtlas;
+    public UILabel NumberLabel;
+    public UISprite Icon;
+    public UISprite IconBackGoundTex;
+    public UISprite IconBackGound;
+    public GameObject SoulIcon;
+    public GameObject EquipIcon;
+    public GameObject ArtfactOutLine;
+    public GameObject Star;
+    public GameObject StarParent;
+    BattleResultInfo Info;
+    void Start()
+    {
+
+    }
+
+    void Update()
+    {
+
+    }
+
+    void OnClick()
+    {
+        UIUtils.OnIconClickShowTips( Info.gid, Info.level, false );
+    }
+
+    /// <summary>
+    /// Category checks run in a fixed order and the first match wins, so a gid matching several
+    /// checks takes the earliest branch.
+    /// </summary>
+    public void InitResultInfo( BattleResultInfo info )
+    {
+        Info = info;
+        // Quality 1 and an empty name are kept when no config is found for the gid.
+        bool isNeedDisplayBackGround = true;
+        int quality = 1;
+        string strName = string.Empty;
+        if( null != SoulIcon ) {
+            SoulIcon.gameObject.SetActive( DataSysUser.IsSoul( info.gid ) );
+        }
+        if( null != EquipIcon ) {
+            // The corner marker covers equipment, gem and artifact fragments alike.
+            EquipIcon.gameObject.SetActive( DataSysUser.IsEquipFragment( info.gid ) || ((GlobalType)info.gid).IsGemFragment() || DataSysUser.IsArtifactFragment( info.gid ) );
+        }
+        if( null != ArtfactOutLine ) {
+            ArtfactOutLine.gameObject.SetActive( DataSysUser.IsArtifact( info.gid ) || DataSysUser.IsArtifactFragment( info.gid ) );
+        }
+
+        if( DataSysUser.IsWarrior( info.gid ) ) {
+            PBWarriorConf heroConf = App.My.GameDB.GetWarriorConf( info.gid, 0 );
+            if( heroConf != null ) {
+                Icon.spriteName = heroConf.icon;
+                if( heroConf.hero != null ) {
+                    Icon.atlas = HeadAtlas;
+                    quality = heroConf.hero.quality;
+                    strName = App.TextManager.GetMutiText( heroConf.nameId );
+                }
+            }
+        } else if( DataSysUser.IsItem( info.gid ) ) {
+            PBItemConf itemcof = App.My.GameDB.GetItemConf( info.gid );
+            if( itemcof != null ) {
+                Icon.atlas = HighlordAtlas;
+                Icon.spriteName = itemcof.icon;
+                strName = App.TextManager.GetMutiText( itemcof.nameId );
+                quality = itemcof.quality;
+            }
+        } else if( DataSysUser.IsGem( info.gid ) ) {
+            PBGemConf gemConf = App.My.GameDB.GetGemConf( info.gid );
+            if( gemConf != null ) {
+                Icon.atlas = IconAtlas;
+                Icon.spriteName = gemConf.icon;
+                strName = App.TextManager.GetMutiText( gemConf.nameId );
+                quality = gemConf.quality;
+            }
+        } else if( DataSysUser.IsGemFrag( info.gid ) ) {
+            PBGemFragmentConf gemFragConf = App.My.GameDB.GetGemFragmentConf( info.gid );
+            // Both lookups run before the null check, so a missing fragment config fails on its
+            // gemGid.
+            PBGemConf gemConf = App.My.GameDB.GetGemConf( gemFragConf.gemGid );
+            if( gemFragConf != null ) {
+                Icon.atlas = IconAtlas;
+                Icon.spriteName = gemConf.icon;
+                strName = App.TextManager.GetMutiText( gemFragConf.nameId );
+                quality = gemConf.quality;
+            }
+        } else if( DataSysUser.IsEquip( info.gid ) ) {
+            PBEquipConf equipConf = App.My.GameDB.GetEquipConf( info.gid );
+            if( equipConf != null ) {
+                Icon.atlas = IconAtlas;
+                Icon.spriteName = equipConf.icon;
+                quality = equipConf.quality;
+                strName = App.TextManager.GetMutiText( equipConf.nameId ) + ( equipConf.distinctionLevel > 0 ? ( "+" + equipConf.distinctionLevel ) : string.Empty );
+            }
+        } else if( DataSysUser.IsSoul( info.gid ) ) {
+            PBSoulFragmentConf soulConf = App.My.GameDB.GetSoulConf( info.gid );
+            if( soulConf != null ) {
+                Icon.atlas = HeadAtlas;
+                Icon.spriteName = soulConf.icon;
+                quality = soulConf.quality;
+                strName = App.TextManager.GetMutiText( soulConf.nameId );
+            }
+        } else if( DataSysUser.IsArtifact( info.gid ) ) {
+            PBArtifactConf soulConf = App.My.GameDB.GetArtifactConf( info.gid );
+            if( soulConf != null ) {
+                Icon.atlas = ArtifactAtlas;
+                Icon.spriteName = soulConf.icon;
+                quality = soulConf.quality;
+                strName = App.TextManager.GetMutiText( soulConf.nameId );
+            }
+        } else if( DataSysUser.IsScorll( info.gid ) ) {
+            PBScrollConf scrollConf = App.My.GameDB.GetScrollConf( info.gid );
+            if( scrollConf != null ) {
+                Icon.atlas = ArtifactAtlas;
+                Icon.spriteName = scrollConf.icon;
+                quality = scrollConf.quality;
+                strName = App.TextManager.GetMutiText( scrollConf.nameId );
+            }
+
+        } else if( DataSysUser.IsArtifactFragment( info.gid ) ) {
+            PBArtifactFragmentConf articFrag = App.My.GameDB.GetArtifactFragmentConf( info.gid );
+            // A fragment takes the quality of what it combines into, which is either a scroll or
+            // an artifact.
+            int i_quality = 0;
+            if( DataSysUser.IsScorll( articFrag.synthesisArtifactGid ) ) {
+                PBScrollConf scrollConf = App.My.GameDB.GetScrollConf( articFrag.synthesisArtifactGid );
+                i_quality = scrollConf.quality;
+            } else {
+                PBArtifactConf articConf = App.My.GameDB.GetArtifactConf( articFrag.synthesisArtifactGid );
+                i_quality = articConf.quality;
+            }
+            if( articFrag != null ) {
+                Icon.atlas = ArtifactAtlas;
+                Icon.spriteName = articFrag.icon;
+                quality = i_quality;
+                strName = App.TextManager.GetMutiText( articFrag.nameId );
+                // The fragment icon is adjusted by its cut index after the base sprite is set.
+                UIUtils.ChangeArtifactIconByIndex( ref Icon, articFrag.cutId );
+            }
+        } else if( ((GlobalType)info.gid).IsEquipFragment() ) {
+            PBEquipFragmentConf equipFrag = App.My.GameDB.GetEquipFragmentConf( info.gid );
+            PBEquipConf equipConf = App.My.GameDB.GetEquipConf( equipFrag.equipGid );
+            Icon.atlas = IconAtlas;
+            Icon.spriteName = equipConf.icon;
+            strName = App.TextManager.GetMutiText( equipFrag.nameId );
+            quality = equipConf.quality;
+        } else if(info.gid==98000001) {
+            Icon.atlas = HighlordAtlas;
+            Icon.spriteName = "icon_gold";
+            isNeedDisplayBackGround = false;
+        } else if( info.gid == 98000005 ) {
+            Icon.atlas = HighlordAtlas;
+            Icon.spriteName = "icon_fatigue";
+            isNeedDisplayBackGround = false;
+        } else if( info.gid == 98000002 ) {
+            Icon.atlas = HighlordAtlas;
+            Icon.spriteName = "icon_mojo";
+            isNeedDisplayBackGround = false;
+        } else if( info.gid == 98000009 ) {
+            Icon.atlas = HighlordAtlas;
+            Icon.spriteName = "icon_rank9";
+            isNeedDisplayBackGround = false;
+        }
+        else{
+            Icon.atlas = HighlordAtlas;
+            Icon.spriteName = "icon_technology2";
+        }
+
+
+        if( null != IconBackGound ) {
+            IconBackGound.spriteName = UIUtils.GetSpriteNameByQuality( quality );
+            IconBackGound.enabled = isNeedDisplayBackGround;
+        }
+
+        if( null != IconBackGoundTex ) {
+            IconBackGoundTex.spriteName = UIUtils.GetBackgroundNameByQuality( quality );
+            IconBackGoundTex.enabled = isNeedDisplayBackGround;
+            
+        }
+
+        if( null != Star ) {
+            RefreshIconStar( quality);
+        }
+        
+        // The count suffix appears only for more than one, e.g. "Gold" plus count 3 gives
+        // "Goldx3".
+        if( info.count > 1 ) {
+            NumberLabel.text = strName + "x" + info.count;
+        } else {
+            NumberLabel.text = strName;
+        }
+    }
+
+    void RefreshIconStar( int artiLevel  ) {
+    } 
+
+    /// <summary>
+    /// The x offset is scaled to 0.4 of the given position; the index and size flag do not affect
+    /// placement.
+    /// </summary>
+    void AddStar( Vector3 position, int i, GameObject parent, GameObject prefab, bool isBig ) {
+        GameObject go = Instantiate( prefab ) as GameObject;
+        go.SetActive( true );
+        go.transform.parent = parent.transform;
+        go.transform.localScale = Vector3.one;
+        go.transform.localPosition = new Vector3( position.x * 0.4f, position.y, position.z );
+    }
+}

@@ -1,0 +1,91 @@
+using UnityEngine;
+using UnityEx;
+using CamelAsset;
+using com.zenmera.highlordserver.proto.common;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.UnityEx;
+/// <summary>
+/// Shows the troops returned from the expedition and the troops converted to gold, together with
+/// the gold gained.
+/// </summary>
+public class CrusadeWarriorReturnFrameWrapper : MonoBehaviour
+{
+    /// <summary>
+    /// 格子
+    /// </summary>
+    public UIGrid BackWarriorsGrid;
+    public UIGrid ToGoldWarriorsGrid;
+    /// <summary>
+    /// 获得的黄金
+    /// </summary>
+    public UILabel GoldNum;
+
+    /// <summary>
+    /// 没有可回收兵力
+    /// </summary>
+    public GameObject NoReturnSoldiersDesc;
+    /// <summary>
+    /// 没有兑换黄金的兵力
+    /// </summary>
+    public GameObject NosoldSoldiersDesc;
+
+
+    /// <summary>
+    /// 模板Item
+    /// </summary>
+    public GameObject TempWarriorItem;
+
+    /// <summary>
+    /// 主要显示文字
+    /// </summary>
+    public UILabel MainDesc;
+
+    void InitUI()
+    {
+        // toBackSoldier and toGold are flat lists of pairs: a hero id, then a count.
+        for (int i = 0; i < CrusadeWarriorReturnFrame.ins.toBackSoldier.Count; i += 2)
+        {
+            GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(TempWarriorItem);
+            gameObject.SetActive(true);
+            gameObject.transform.parent = BackWarriorsGrid.transform;
+            gameObject.transform.ResetLocalTRS();
+
+            BattleResultInfo info = new BattleResultInfo();
+            info.heroID = CrusadeWarriorReturnFrame.ins.toBackSoldier[i];
+            info.num = CrusadeWarriorReturnFrame.ins.toBackSoldier[i + 1];
+
+            gameObject.GetComponent<BattleResultItem>().InitResultInfo(info);
+        }
+
+        BackWarriorsGrid.repositionNow = true;
+
+        for (int i = 0; i < CrusadeWarriorReturnFrame.ins.toGold.Count; i += 2)
+        {
+            GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(TempWarriorItem);
+            gameObject.SetActive(true);
+            gameObject.transform.parent = ToGoldWarriorsGrid.transform;
+            gameObject.transform.ResetLocalTRS();
+            // Turns on the gold marker only for items in the converted-to-gold grid.
+            gameObject.transform.FindChild("gold").gameObject.SetActive(true);
+
+
+            BattleResultInfo info = new BattleResultInfo();
+            info.heroID = CrusadeWarriorReturnFrame.ins.toGold[i];
+            info.num = CrusadeWarriorReturnFrame.ins.toGold[i + 1];
+
+            gameObject.GetComponent<BattleResultItem>().InitResultInfo(info);
+        }
+
+        ToGoldWarriorsGrid.repositionNow = true;
+
+
+        GoldNum.gameObject.SetActive(CrusadeWarriorReturnFrame.ins.goldBonus.Count > 0);
+        // Only the first goldBonus entry is shown. With no entries the label is hidden and holds
+        // 0.
+        GoldNum.text = CrusadeWarriorReturnFrame.ins.goldBonus.Count == 0 ? "0" : CrusadeWarriorReturnFrame.ins.goldBonus[0].count.ToString();
+
+        // The empty-state texts show when their lists have no items.
+        NoReturnSoldiersDesc.SetActive(CrusadeWarriorReturnFrame.ins.toBackSoldier.Count == 0);
+        NosoldSoldiersDesc.SetActive(CrusadeWarriorReturnFrame.ins.toGold.Count == 0);
+    }
+}

@@ -1,0 +1,153 @@
+using LittleEmpire2;
+using LittleEmpire2.GameLogic;
+using LittleEmpire2.GameLogic.UI;
+using UnityEngine;
+using com.zenmera.highlordserver.proto.view;
+using System.Collections.Generic;
+using LittleEmpire2.GameLogic.DataSystem;
+using System.Collections;
+using LittleEmpire2.Base.InfiniteList;
+using LittleEmpire2.Base.Util;
+
+/// <summary>
+/// Builds a two-column scrolling list of equipment the current hero can pick.
+/// </summary>
+public class EquipChooseFrameWrapper : MonoBehaviour{
+    public GameObject WeaponGrid;
+    public GameObject TemplateItem;
+	InfiniteListPopulator m_Info;
+	
+	/// <summary>
+	/// Sort key taken from the item's type, shared by the sort below.
+	/// </summary>
+	private static CompareChain<UIGameItem>.FieldGetter<int> GAME_ITEM_INT_TYPE_GETTER = delegate(UIGameItem item){
+		return item.type;
+	};
+
+    // Use this for initialization
+    void Start(){
+    }
+    // Update is called once per frame
+    void Update(){
+    }
+
+    public void UpdateItem(PBViewEquip oldEquip){
+        WeaponGrid.BroadcastMessage("UpdateItem",new UIGameItem(oldEquip,0));
+    }
+
+    public void RefreshTable(){
+        //装备成功后需要复位
+        WeaponGrid.transform.parent.GetComponent<UIScrollView>().ResetPosition();
+    }
+
+	void OnEnable(){
+		m_Info = gameObject.GetComponentInChildren<InfiniteListPopulator>();
+	}
+	
+    public void InitAllTables(List<UIGameItem> items){
+		BuildTable(items,WeaponGrid);
+    }
+
+    private void BuildTable(List<UIGameItem> items,GameObject table){
+        ClearTableContent(WeaponGrid);
+		DataSysWarrior warriorSys = (DataSysWarrior)App.Instance.dataSystemManager.GetDataSys(GameDataSystem.WARRIOR);
+		// Items without a hero (heroId 0) sort after any equipped one, because they get
+		// int.MaxValue; ties then order by type and then by level with the opposite flag.
+		items.Sort(new CompareChain<UIGameItem>(true)
+			.Add(delegate(UIGameItem equip){
+				return (equip.cbx.heroId == 0)?int.MaxValue:warriorSys.GetHeroPosInBattle(equip.cbx.heroId);
+			},true)
+			.Add(GAME_ITEM_INT_TYPE_GETTER,false)
+			.Add(delegate(UIGameItem ab){return ab.cbx.level;},false));
+        List<UIGameItem> itemGameObjectList = new List<UIGameItem>();
+		foreach(UIGameItem item in items){
+            // Hides the piece currently being replaced, so it is not offered as its own
+            // substitute.
+            if(EquipChooseFrame.s_ToChooseHeroEquip == item.cbx.id){
+                continue;
+            }
+			// For appearance types 4 and 5 both decoration slots are checked, so a decoration worn
+			// in the other slot is not offered either.
+			if(HeroToBattleFrame.s_CurrentAppearanceType == 4 || HeroToBattleFrame.s_CurrentAppearanceType == 5)
+			{
+				if(HeroToBattleFrame.s_CurrentWarrior.decorationLeftId == item.cbx.id
+				|| HeroToBattleFrame.s_CurrentWarrior.decorationRightId == item.cbx.id)
+				{
+					continue;
+				}
+			}
+			itemGameObjectList.Add(item);
+		}
+        ArrayList tableViewData = new ArrayList();
+        // Packs items into rows of two; an odd count leaves a single-item last row, and an empty
+        // list gives no rows.
+        for (int i = 0; i < itemGameObjectList.Count; i += 2)
+		{
+			List<UIGameItem> tableViewOneLineData = new List<UIGameItem>();
+			tableViewOneLineData.Add(itemGameObjectList[i]);
+			if (i + 1 < itemGameObjectList.Count) 
+			{
+				tableViewOneLineData.Add(itemGameObjectList[i + 1]);
+			}
+			tableViewData.Add(tableViewOneLineData);
+		}
+		// m_Info is found in OnEnable, so this needs the object to have been enabled first.
+		m_Info.InitTableView(tableViewData,0);
+
+        table.GetComponent<UIGrid>().repositionNow = true;
+        table.transform.parent.GetComponent<UIScrollView>().ResetPosition();
+    }
+
+    /// <summary>
+    /// Returns 1 when left has a smaller heroId, type, or level in that order, so sorting with it
+    /// puts larger values first.
+    /// </summary>
+    int DefaultComparator(UIGameItem left,UIGameItem right){
+        if (left.type == right.type && left.cbx.level == right.cbx.level && left.cbx.heroId == right.cbx.heroId)
+        {
+            return 0;
+        }
+
+        if (left.cbx.heroId < right.cbx.heroId || (left.cbx.heroId == right.cbx.heroId && left.type < right.type)
+            || (left.cbx.heroId == right.cbx.heroId && left.type == right.type && left.cbx.level < right.cbx.level))
+        {
+            return 1;
+        }
+        return -1;
+    }
+
+    void ClearAllTableContent(){
+        ClearTableContent(WeaponGrid);
+    }
+
+    void ClearTableContent(GameObject table){
+        Transform[] items = table.GetComponentsInChildren<Transform>();
+        foreach (Transform item in items)
+        {
+            // GetComponentsInChildren includes the table's own transform, which must stay.
+            if (item.gameObject == table)
+            {
+                continue;
+            }
+            Destroy(item.gameObject);
+        }
+
+        table.transform.parent.GetComponent<UIScrollView>().ResetPosition();
+    }
+	
+	public void ChooseEquip(UIGameItem equip)
+	{
+		EquipInformationFrame.m_EquipInfo = equip.cbx;
+		EquipInformationFrame.backFrame = EquipInformationFrame.FRAME_IN_EQUIP_CHOOSE_FRAME;
+        HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEquipHeroMessage(equip.cbx.id,HeroToBattleFrame.s_CurrentAppearanceType,HeroToBattleFrame.s_CurrentWarrior.id);
+        if(App.Instance.frameManagement.IsActive(FrameDefine.EQUIP_CHOOSE_FRAME))
+        {
+            App.Instance.frameManagement.DeActive(FrameDefine.EQUIP_CHOOSE_FRAME,false);
+        }
+	}
+	
+	public void CloseUI()
+	{
+        App.Instance.frameManagement.DeActive(FrameDefine.EQUIP_CHOOSE_FRAME, false);
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+using UnityEngine;
+
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI;
+
+/// <summary>
+/// Sends a ShowEquipmentInfomation message carrying this ID when clicked.
+/// </summary>
+public class EquipmentItem : MonoBehaviour
+{
+    public long ID;
+
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+
+    private void OnClick()
+    {
+        QuickParamMsg msg = new QuickParamMsg("ShowEquipmentInfomation");
+        msg.I64 = ID;
+        LittleEmpire2.App.GameManager.FrameMgr.EventHandler.SendMsg(msg);
+    }
+
+    private void InitEquipItem(long id)
+    {
+        ID = id;
+    }
+}

@@ -1,0 +1,69 @@
+using UnityEngine;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.Conf;
+using LittleEmpire2.GameLogic.DataSystem;
+
+public class EventAdventureDifficultyFrameWrapper : MonoBehaviour
+{
+    public EventAdventureLevelBtn LevelBtn;
+    public UIGrid Grid;
+    public UILabel ChallengeCountLabel;
+    public UILabel StaminaCostLabel;
+    public UILabel TitleLabel;
+    public int MaxLevelCount;
+
+    private int _type;
+    private int _belongType;
+
+    public void SetType(int type)
+    {
+        _type = type;
+    }
+    
+    public void SetBelongType(int bType)
+    {
+        _belongType = bType;
+    }
+
+    /// <summary>
+    /// New level buttons are added on each call without clearing the old ones first. Config levels
+    /// are looked up for 0 to MaxLevelCount - 1, in order, and gaps are skipped.
+    /// </summary>
+    public void RefreshUI()
+    {
+        DataSysEventAdventure eventAdventureDataSys = (DataSysEventAdventure)App.Instance.gameData.GetDataSys((int)EDataSys.eventAdventure);
+        
+        DataSysEventAdventure.Data d = eventAdventureDataSys.GetData(_type);
+        EventInstanceConfig eConfig = App.Instance.dataTableMgr.eventInstanceTable.GetConfig(_type, _belongType);
+
+        TitleLabel.text = App.mutiLanguage.GetMutiText(eConfig.nameId);
+        // Shown as remaining over total; for example, 5 allowed with 2 used reads "3/5".
+        ChallengeCountLabel.text = (d.challengeCount - d.challengeCountUsed).ToString() +
+            "/" + d.challengeCount;
+        StaminaCostLabel.text = eConfig.cost.ToString();
+
+        for (int i = 0; i < MaxLevelCount; ++i)
+        {
+            EventInstanceLevelConfig dConfig = eConfig.levels.Find(delegate(EventInstanceLevelConfig a) { return a.level == i; });
+
+            if (dConfig != null)
+            {
+                GameObject levelBtnObj = NGUITools.AddChild(Grid.gameObject, LevelBtn.gameObject);
+                levelBtnObj.SetActive(true);
+
+                EventAdventureLevelBtn levelBtn = levelBtnObj.GetComponent<EventAdventureLevelBtn>();
+                levelBtn.SetConfig(dConfig);
+            }
+        }
+
+        Grid.repositionNow = true;
+    }
+
+    public void OnInfoBtn()
+    {
+        EventInstanceConfig eConfig = App.Instance.dataTableMgr.eventInstanceTable.GetConfig(_type, _belongType);
+
+        DescriptionDialogFrame.Instance.ShowDescriptionDialog(App.mutiLanguage.GetMutiText(eConfig.descId), string.Empty);
+    }
+}

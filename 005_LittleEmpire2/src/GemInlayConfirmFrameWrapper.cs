@@ -1,0 +1,97 @@
+using UnityEngine;
+using com.zenmera.highlordserver.proto.config;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.UI.Utils;
+using com.zenmera.highlordserver.proto.view;
+
+public class GemInlayConfirmFrameWrapper : MonoBehaviour {
+    public UISprite Icon;
+    public UISprite BackTex;
+    public UISprite BackGround;
+    public UISprite AttIcon;
+    public UILabel NumLabel;
+    public UILabel Name;
+    public UILabel Att;
+    public UILabel LevelNeedDesc;
+    public GameObject InlayButton;
+    public GameObject BackButton;
+
+    private static System.Predicate<PBViewGem> predictBySameId;
+
+    /// <summary>
+    /// Fills the dialog for GemInlayConfirmFrame.NewGemConfId: icon, quality frames, name, stat
+    /// bonus and how many of that gem the player holds.
+    /// </summary>
+    void InitUI()
+    {
+        PBGemConf gemInfo = App.Instance.staticDataMgr.GetGemConf(GemInlayConfirmFrame.NewGemConfId);
+        Icon.spriteName = gemInfo.icon;
+        BackTex.spriteName = UIUtils.GetBackgroundNameByQuality(gemInfo.quality);
+        BackGround.spriteName = UIUtils.GetSpriteNameByQuality(gemInfo.quality);
+        Name.text = App.appConfig.GetMutiText((int)gemInfo.nameId);
+        PBAttributeConf abilityInfo = App.Instance.staticDataMgr.GetAttributeConf(gemInfo.ability);
+        AttIcon.spriteName = abilityInfo.icon;
+        Att.text = App.appConfig.GetMutiText((int)App.Instance.staticDataMgr.GetAttributeConf(gemInfo.ability).nameId) +
+                                        "+" + 
+                                        (DataSysUser.IsAbilityTypePercentageShow(gemInfo.ability) ? (gemInfo.abilityValue / 100f).ToString() + "%" : gemInfo.abilityValue.ToString());
+        DataSysUser user = (DataSysUser)App.Instance.dataSysMgr.GetDataSys(14);
+        int index = user.userData.gem.FindIndex(delegate(PBViewGem target)
+        {
+            return (target.gid == gemInfo.gid);
+        });
+        // No held gem of this gid shows a count of 0.
+        if (index == -1)
+        {
+            NumLabel.text = "0";
+        }
+        else
+        {
+            NumLabel.text = user.userData.gem[index].count.ToString();
+        }
+
+        // Only the eCanInlay state offers the inlay button; every other state shows the level
+        // needed and a back button, in red when the level is too low.
+        if (GemInlayConfirmFrame.CurEquipState == GemInlayItem.EGemSoltCurState.eCanInlay)
+        {
+            LevelNeedDesc.text = App.appConfig.GetMutiText("text_1046");
+            InlayButton.SetActive(true);
+            BackButton.SetActive(false);
+        }
+        else
+        {
+            LevelNeedDesc.text = string.Format(App.appConfig.GetMutiText("text_1043"), gemInfo.equipLevel + 1);
+            InlayButton.SetActive(false);
+            BackButton.SetActive(true);
+            if (GemInlayConfirmFrame.CurEquipState == GemInlayItem.EGemSoltCurState.eLevelNotEnough)
+            {
+                LevelNeedDesc.color = Color.red;
+            }
+        }
+    }
+
+    void CloseUI()
+    {
+        App.Instance.windowMgr.DeActive(220, false);
+    }
+
+    /// <summary>
+    /// Sends the first held gem matching the config id to the current equipment's slot. The dialog
+    /// closes whether or not a gem was found.
+    /// </summary>
+    void InlayGem()
+    {
+        DataSysUser user = App.Instance.dataSysMgr.GetDataSys(14) as DataSysUser;
+        int index = user.userData.gem.FindIndex(delegate(PBViewGem target) 
+        {
+            return (target.gid == GemInlayConfirmFrame.NewGemConfId);
+        });
+        if (index != -1)
+        {
+            HttpItemSender.SendGemInlayRequset(EquipInformationFrame.CurEquip.id, user.userData.gem[index].id, GemInlayConfirmFrame.CurGemslotPos);
+        }
+        App.Instance.windowMgr.DeActive(220, false);
+    }
+}

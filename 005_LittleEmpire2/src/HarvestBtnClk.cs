@@ -1,0 +1,34 @@
+using UnityEngine;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.LogicObjs;
+using com.zenmera.highlordserver.proto.message;
+
+/// <summary>
+/// Sends the assigned Building through the UI message manager on click; the handler does the
+/// harvesting.
+/// </summary>
+public class HarvestBtnClk : MonoBehaviour {
+
+    public LittleEmpire2.GameLogic.LogicObjs.LogicObj Building;
+    // Use this for initialization
+    void Start()
+    {
+    
+    }
+    
+    // Update is called once per frame
+    void Update()
+    {
+	
+	}
+
+    private void OnClick()
+    {
+
+	    // The string given to the message matches its type name.
+	    HarvestMsg msg = new HarvestMsg("HarvestMsg");
+        msg.Building = Building;
+        App.Instance.UIComponentFactory.UIWidgetManager.SendMsg(msg);
+    }
+}

@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using com.zenmera.highlordserver.proto.config;
+using com.zenmera.highlordserver.proto.view;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.UnityEx;
+using ProtoBuf;
+using UnityEngine;
+
+/// <summary>
+/// Lists altar heroes and soul fragments as choosable items, marking those already selected in
+/// HeroAltarFrame.
+/// </summary>
+public class HeroAltarChooseFrameWrapper : MonoBehaviour
+{
+	private void Start()
+	{
+	}
+
+	private void Update()
+	{
+	}
+
+	private void ClearAllItems()
+	{
+		(from i in this.itemDicPbGo.Values
+		select i).ToList<GameObject>().ForEach(delegate(GameObject g)
+		{
+			UnityEngine.Object.Destroy(g);
+		});
+		this.itemDicPbGo.Clear();
+	}
+
+	private void InitHeroList()
+	{
+		List<PBViewHero> altarHeroList = HeroAltarFrame.instance.GetAltarHeroList();
+		altarHeroList.Sort(new Comparison<PBViewHero>(this.DefaultHeroComparison));
+		for (int i = 0; i < altarHeroList.Count; i++)
+		{
+			PBViewHero pbviewHero = altarHeroList[i];
+			GameObject gameObject = UnityEngine.Object.Instantiate(this.GOHero) as GameObject;
+			gameObject.SetActive(true);
+			gameObject.transform.parent = this.GOHero.transform.parent;
+			gameObject.transform.ResetLocalTRS();
+			this.itemDicPbGo.Add(pbviewHero, gameObject);
+			HeroChooseItem component = gameObject.GetComponent<HeroChooseItem>();
+			component.type = HeroChooseItem.HeroChooseItemType.HEROALTAR;
+			component.InitHeroChooseItem(pbviewHero);
+		}
+		this.GridHero.repositionNow = true;
+		UIScrollView component2 = this.GridHero.transform.parent.gameObject.GetComponent<UIScrollView>();
+		component2.ResetPosition();
+	}
+
+	/// <summary>
+	/// Sort order: higher quality first, then lower star, then higher gid. Config lookups run
+	/// before the equality check and are not null-checked.
+	/// </summary>
+	private int DefaultHeroComparison(PBViewHero a, PBViewHero b)
+	{
+		PBWarriorConf warriorConf = App.Data.GameConfig.GetWarriorConf(a.gid, a.level);
+		PBWarriorConf warriorConf2 = App.Data.GameConfig.GetWarriorConf(b.gid, b.level);
+		if (a == b)
+		{
+			return 0;
+		}
+		// Returning 1 places a after b, so a lower quality sorts later.
+		if (warriorConf.hero.quality < warriorConf2.hero.quality || (warriorConf.hero.quality == warriorConf2.hero.quality && a.star > b.star) || (warriorConf.hero.quality == warriorConf2.hero.quality && a.star == b.star && a.gid < b.gid))
+		{
+			return 1;
+		}
+		return -1;
+	}
+
+	private int DefaultSoulComparison(PBViewSoulFragment a, PBViewSoulFragment b)
+	{
+		PBSoulFragmentConf soulConf = App.Data.GameConfig.GetSoulConf(a.gid);
+		PBSoulFragmentConf soulConf2 = App.Data.GameConfig.GetSoulConf(b.gid);
+		// Missing config for either fragment makes the pair compare equal.
+		if (null == soulConf || null == soulConf2 || a == b)
+		{
+			return 0;
+		}
+		// Sort order: lower quality first, then higher count, then higher gid.
+		if (soulConf.quality > soulConf2.quality || (soulConf.quality == soulConf2.quality && a.count < b.count) || (soulConf.quality == soulConf2.quality && a.count == b.count && a.gid < b.gid))
+		{
+			return 1;
+		}
+		return -1;
+	}
+
+	private void InitSoulList()
+	{
+		List<PBViewSoulFragment> altarSoulList = HeroAltarFrame.instance.GetAltarSoulList();
+		altarSoulList.Sort(new Comparison<PBViewSoulFragment>(this.DefaultSoulComparison));
+		for (int i = 0; i < altarSoulList.Count; i++)
+		{
+			PBViewSoulFragment pbviewSoulFragment = altarSoulList[i];
+			GameObject gameObject = UnityEngine.Object.Instantiate(this.GOSoul) as GameObject;
+			gameObject.SetActive(true);
+			gameObject.transform.parent = this.GOSoul.transform.parent;
+			gameObject.transform.ResetLocalTRS();
+			// Hero and soul views share one map keyed by their proto objects, so the same object
+			// added twice would throw.
+			this.itemDicPbGo.Add(pbviewSoulFragment, gameObject);
+			HeroChooseItem component = gameObject.GetComponent<HeroChooseItem>();
+			component.type = HeroChooseItem.HeroChooseItemType.HEROALTAR_SOUL;
+			component.InitHeroChooseItem(altarSoulList[i]);
+			component.SoulNumberSet(pbviewSoulFragment.gid, pbviewSoulFragment.count);
+		}
+		this.GridSoul.repositionNow = true;
+		UIScrollView component2 = this.GridSoul.transform.parent.gameObject.GetComponent<UIScrollView>();
+		component2.ResetPosition();
+	}
+
+	private void SetSelected()
+	{
+		Dictionary<int, IExtensible> altarSelectedIdolDic = HeroAltarFrame.instance.altarSelectedIdolDic;
+		foreach (KeyValuePair<IExtensible, GameObject> keyValuePair in this.itemDicPbGo)
+		{
+			IExtensible key = keyValuePair.Key;
+			GameObject value = keyValuePair.Value;
+			HeroChooseItem component = value.GetComponent<HeroChooseItem>();
+			// Selection is matched by the object stored in the selected dictionary's values.
+			component.SetSelected(altarSelectedIdolDic.ContainsValue(key));
+		}
+	}
+
+	private void SetSelectedNumber()
+	{
+		int count = HeroAltarFrame.instance.altarSelectedIdolDic.Count;
+		this.LabelChooseNumber.text = count + "/" + HeroAltarFrame.altarMaxIdolCount;
+	}
+
+	/// <summary>
+	/// Order matters: items must exist before their selected state is set.
+	/// </summary>
+	private void InitFrame()
+	{
+		this.ClearAllItems();
+		this.InitHeroList();
+		this.InitSoulList();
+		this.SetSelected();
+		this.SetSelectedNumber();
+	}
+
+	public UILabel LabelChooseNumber;
+
+	public UIGrid GridHero;
+
+	public UIGrid GridSoul;
+
+	public GameObject GOHero;
+
+	public GameObject GOSoul;
+
+	private static Action<GameObject> itemClickCallBack;
+
+	private Dictionary<IExtensible, GameObject> itemDicPbGo = new Dictionary<IExtensible, GameObject>();
+}

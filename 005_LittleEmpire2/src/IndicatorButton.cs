@@ -1,0 +1,27 @@
+using UnityEngine;
+using System.Collections.Generic;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.LogicObjs;
+using LittleEmpire2.GameLogic.Operation;
+
+/// <summary>
+/// Indicator over a building; a click selects the building whose root is this indicator's parent.
+/// </summary>
+public class IndicatorButton : MonoBehaviour {
+
+	void OnClick () {
+        BuildingOperationMgr buildingOpMgr = App.ins.guide.CurOperationMgr as BuildingOperationMgr;
+        if (buildingOpMgr != null)
+        {
+            List<LogicObj> buildingList = App.ins.guide.GetLogicObjsByType((int)FuncConst.ObjType.Obj_Building);
+            foreach (LogicObj buildingObj in buildingList)
+            {
+                // Selection happens only when SegmentSys has no current data.
+                if (buildingObj != null && buildingObj.GoRoot == transform.parent.gameObject && App.ins.SegmentSys.CurrentData == null)
+                {
+                    buildingOpMgr.SelectBuilding(buildingObj); // 选中建筑，打开该建筑界面
+                }
+            }
+        }
+	}
+}

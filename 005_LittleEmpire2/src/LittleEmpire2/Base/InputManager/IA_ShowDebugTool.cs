@@ -1,0 +1,13 @@
+namespace LittleEmpire2.Base.InputManager
+{
+	/// <summary>
+	/// Carries no data; only its ActionID 14 (SHOW_DEBUG_TOOL) identifies it.
+	/// </summary>
+	internal class IA_ShowDebugTool : InputAction
+	{
+		public IA_ShowDebugTool()
+		{
+			ActionID = 14;
+		}
+	}
+}

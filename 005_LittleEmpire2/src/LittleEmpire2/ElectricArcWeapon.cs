@@ -1,0 +1,145 @@
+using UnityEngine;
+using com.zenmera.highlordserver.proto.config;
+using LittleEmpire2.GameLogic.LogicObjs;
+
+namespace LittleEmpire2
+{
+    /// <summary>
+    /// Moves an electric arc in a straight line, interpolating height from the start height to a
+    /// bone height.
+    /// </summary>
+    class ElectricArcWeapon : WeaponUpdator
+    {
+        float startX;
+        float startY;
+        float startZ;
+        float endX;
+        float endY;
+        float endZ;
+        Vector3 lastPos;
+        protected float finalHeight = 0.7f;
+        Vector3 forward = Vector3.forward;
+
+        public override void InitiateInternal(bool fromPool)
+        {
+            PBSkillConf skillConf = App.MyGame.Config.GetSkillConf(Action.skill.gid);
+            if (null != skillConf)
+            {
+                // From the pool, the new arc starts where the last one ended, so chained arcs join
+                // up.
+                if (fromPool)
+                {
+                    finalHeight = endY;
+                    startX = endX;
+                    startZ = endZ;
+                    endX = Action.endPointX;
+                    // For a dead target, Z is held at the start Z, so the arc moves only in X.
+                    if (null != Action.targetWarrior && Action.targetWarrior.isDead)
+                    {
+                        endZ = startZ;
+                    }
+                    else
+                    {
+                        endZ = Action.endPointZ;
+                    }
+                }
+                else
+                {
+                    endX = Action.endPointX;
+                    if (null != Action.targetWarrior && Action.targetWarrior.isDead)
+                    {
+                        endZ = startZ;
+                    }
+                    else
+                    {
+                        endZ = Action.endPointZ;
+                    }
+                    Vector3 startPos = GetWeaponStartPosition(Action, skillConf);
+                    startX = startPos.x;
+                    finalHeight = startPos.y;
+                    startZ = startPos.z;
+                }
+                // End height comes from the target's chest or head bone plus a config offset;
+                // other hit bones and no target give ground level 0.
+                if (null != Action.targetWarrior)
+                {
+                    PBWarriorConf warriorConf;
+                    if (Action.targetWarrior.isHero)
+                    {
+                        warriorConf = App.MyGame.Config.GetHeroConf(Action.targetWarrior.admin.id, Action.targetWarrior.admin.prestige);
+                    }
+                    else
+                    {
+                        warriorConf = App.MyGame.Config.GetWarriorConf(Action.targetWarrior.admin.id, 0);
+                    }
+                    if (null != warriorConf)
+                    {
+                        LogicObj obj = App.MyGame.GameWorld.GetLogicObjectByWarrior(Action.targetWarrior);
+                        // If the target object, effect component or bone is missing, endY keeps
+                        // its previous value.
+                        if (null != obj)
+                        {
+                            EffectComp effectComp = obj.GetComp(203) as EffectComp;
+                            if(null != effectComp)
+                            {
+                                switch (skillConf.hitBone)
+                                {
+                                    case PBHitBone.HitTorso :
+                                        Transform torso = effectComp.GetBoneTransformByType(EffectBoneType.Chest);
+                                        if (null != torso)
+                                        {
+                                            endY = torso.position.y + warriorConf.chestPositionY;
+                                        }
+                                        break;
+                                    case PBHitBone.HitHead :
+                                        Transform head = effectComp.GetBoneTransformByType(EffectBoneType.Head);
+                                        if (null != head)
+                                        {
+                                            endY = head.position.y + warriorConf.headPositionY;
+                                        }
+                                        break;
+                                    default:
+                                        endY = 0;
+                                        break;
+                                }
+                            }
+                        }
+                    }
+                }
+                else
+                {
+                    endY = 0;
+                }
+            }
+            else
+            {
+                Logger.LogError("no target skill for this weapon.");
+            }
+        }
+
+        /// <summary>
+        /// Linear in all three axes, e.g. ratio 0.5 from height 1.5 to 0.5 gives 1.0.
+        /// </summary>
+        public override Vector3 UpdatePosition()
+        {
+            float ratio = Action.passedRatio;
+            float posX = startX + ratio * (endX - startX);
+            float posZ = startZ + ratio * (endZ - startZ);
+            float posY = finalHeight + ratio * (endY - finalHeight);
+            return new Vector3(posX, posY, posZ);
+        }
+
+        public override Vector3 GetTargetPosition()
+        {
+            return new Vector3(endX, endY, endZ);
+        }
+
+        /// <summary>
+        /// Always Vector3.forward, since nothing here updates it.
+        /// </summary>
+        public override Vector3 GetDirection()
+        {
+            return forward;
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using LittleEmpire2.Base;
+using LittleEmpire2.Base.Sound;
+using LittleEmpire2.Base.UI;
+using LittleEmpire2.Base.View;
+using LittleEmpire2.GameLogic.Conf;
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.Network;
+using UnityEngine;
+
+namespace LittleEmpire2.GameLogic.Adventure
+{
+    public class AdventureChapterCloseBtn : MonoBehaviour
+    {
+        /// <summary>
+        /// Reset on every enable so the button can be used once each time it is shown.
+        /// </summary>
+        private bool mIsClicked = false;                                    // 标记点击防卡死
+
+        public bool IsClicked
+        {
+            get
+            {
+                return mIsClicked;
+            }
+        }
+
+        private void OnEnable()
+        {
+            mIsClicked = false;
+        }
+
+        private void OnClick()
+        {
+            // Only the first click switches state; later ones are just logged until the button is
+            // re-enabled.
+            if (!mIsClicked)
+            {
+                SwitchingStateParam param = new SwitchingStateParam();
+                // Goes through the switching state with a fan transition into the building scene.
+                param.SceneName = "zhucheng";
+                param.SwitchingStateType = (int)GameStateManager.StateType.EState_Building;
+                param.TargetStateParam = new BuildingStateParam();
+                param.Style = SwitchingStateParam.SwitchingStyle.Fan;
+                App.Instance.mgrState.SwitchTo(GameStateManager.StateType.EState_Switching, param);
+                App.mgrSound.Play(AudioResources.build_placing, false, false, 1f);
+                Logger.Log("On Adventure Chapter close button click.");
+                mIsClicked = true;
+            }
+            else
+            {
+                Logger.Log("On Adventure Chapter close button click (duplicate).");
+            }
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using UnityEngine;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.Adventure;
+using LittleEmpire2.GameLogic.Camera;
+using LittleEmpire2.GameLogic.Operation;
+
+namespace LittleEmpire2.GameLogic.Adventure
+{
+    public class AdventureLevelCloseBtn : MonoBehaviour {
+    	void OnClick() {
+            var chapterContainer = GameObject.FindObjectOfType<ChapterContainer>();
+
+            var cameraAi = (AdventureChapterCameraAI)App.GameMode.CurMode.CameraAi;
+            // The UI is restored only after the camera has finished leaving the chapter.
+            cameraAi.PopFromChapter(() => {
+                gameObject.SetActive(false);
+                chapterContainer.ChapterButtonSet.SetActive(true);
+                var adventureDs = (DataSysAdventure)(App.DataCenter.GetDataSys(301));
+                if (adventureDs.NewOpenInstance != null) {
+                    AdventureChapterButton newUnlockBtn = null;
+                    var ButtonSetsBtns = chapterContainer.ChapterButtonSet.transform.GetComponentsInChildren<AdventureChapterButton>();
+                    foreach (var btn in ButtonSetsBtns) {
+                        newUnlockBtn = btn;
+                        if (newUnlockBtn.Chapter == adventureDs.NewOpenInstance.Value) {
+                            // Sub-index above 0 means the unlock plays in place. Otherwise the
+                            // camera first moves forward, and the unlock runs in the move's
+                            // callback.
+                            if (App.ConfMgr.instancePBConfMgr.GetIslandSubIndexByID(adventureDs.NewOpenInstance.Value) > 0) {
+                                newUnlockBtn.PlayUnlockAnimation();
+                            } else {
+                                var opMgr =  (AdventureChapterOperationMgr)App.GameMode.CurMode.OperationMgr;
+                                opMgr.AutoMoveForward(() => { // Callback is called after the animation
+                                    if (newUnlockBtn != null)
+                                        newUnlockBtn.PlayUnlockAnimation();
+                                });
+                            }
+                            break;
+                        }
+                    }
+                    // Cleared whether or not a matching button was found, so the unlock is shown
+                    // at most once.
+                    adventureDs.ResetNewlyOpenInstance();
+                }
+            });
+
+            // These run at once, before the camera pop completes.
+            chapterContainer.ModeButtonObj.SetActive(true);
+            chapterContainer.ChapterMapCloseObj.SetActive(true);
+            chapterContainer.ChestInfoBoard.SetActive(false);
+            chapterContainer.LevelMaskObj.SetActive(false);
+            AdventureLevelCanvas.Instance.gameObject.SetActive(false);
+
+        }
+    }
+}

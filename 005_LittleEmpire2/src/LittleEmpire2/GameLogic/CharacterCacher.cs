@@ -1,0 +1,72 @@
+using System;
+using LittleEmpire2.Base;
+using LittleEmpire2.GameLogic.GameEvent;
+using LittleEmpire2.GameLogic.LogicObjs;
+using LittleEmpire2.Base.ResMgr;
+using com.zenmera.highlordserver.proto.config;
+
+namespace LittleEmpire2.GameLogic
+{
+    /// <summary>
+    /// Sends one "CachedOneAsset" event per loaded part, so a listener counting these events must
+    /// expect three per character.
+    /// </summary>
+    public class CharacterCacher
+    {
+        public CharacterCacher(String assetName, String pngName)
+        {
+            CacheCharacterAsset(assetName, pngName);
+        }
+
+        /// <summary>
+        /// Needs pngName of at least 13 characters and assetName of at least 11, or Substring
+        /// throws before the later requests start.
+        /// </summary>
+        public void CacheCharacterAsset(String assetName, String pngName)
+        {
+            // Load character模型
+            App.ful.GetAsset(assetName + ".prefab", assetName + ".prefab", new ResListener(OnLoadMeshPrefab, String.Empty));
+
+            // Load character贴图
+            String folder = pngName.Substring(0, 13);
+            // The texture bundle name comes from the first 13 characters of pngName plus "_tex".
+            App.ful.GetAsset(pngName + ".png", folder + "_tex", new ResListener(OnLoadTexture, String.Empty));
+
+            // Load 动画
+            String preFile = assetName.Substring(0, 11);
+            // The animation prefab is named from the first 11 characters of assetName plus
+            // "_ani.prefab".
+            App.ful.GetAsset(preFile + "_ani.prefab", preFile + "_ani.prefab", new ResListener(OnLoadAniPrefab, String.Empty));
+        }
+
+        private void OnLoadMeshPrefab(UnityEngine.Object obj, String key)
+        {
+            if (null == obj)
+            {
+                Logger.LogWarning("Can not load MeshPrefab");
+                // A missing mesh sends no event, unlike the texture and animation handlers, so a
+                // listener counting three events will wait forever.
+                return;
+            }
+            App.GetInstance().eventCenter.SendEvent(new NorGameEvent("CachedOneAsset"));
+        }
+
+        private void OnLoadAniPrefab(UnityEngine.Object obj, String key)
+        {
+            if (null == obj)
+            {
+                Logger.LogWarning("Can not load AniPrefab");
+            }
+            App.GetInstance().eventCenter.SendEvent(new NorGameEvent("CachedOneAsset"));
+        }
+
+        private void OnLoadTexture(UnityEngine.Object obj, String key)
+        {
+            if (null == obj)
+            {
+                Logger.LogWarning("Can not load Texture for character");
+            }
+            App.GetInstance().eventCenter.SendEvent(new NorGameEvent("CachedOneAsset"));
+        }
+    }
+}

@@ -1,0 +1,587 @@
+using System;
+using System.Collections.Generic;
+using com.zenmera.highlordserver.proto.config;
+using com.zenmera.highlordserver.proto.view;
+using VALRORIO.Data;
+using LittleEmpire2.GameLogic.UI;
+
+namespace LittleEmpire2.GameLogic.DataSystem
+{
+	public class DataSysBattleList : DataSys
+	{
+		public DataSysBattleList(int sysId) : base(sysId)
+		{
+		}
+
+		public void Init()
+		{
+			DataSysUser dataSysUser = App.My.dataSysContainer.GetDataSys(14) as DataSysUser;
+			// The timer starts from the arena reward time left on the user record; system 14 must
+			// already hold user info when this runs.
+			this.battleListCDTime = (float)dataSysUser.userInfo.arena.rewardLeftTime;
+		}
+
+		/// <summary>
+		/// Counts down by the given seconds and clamps at zero, so the timer never goes negative
+		/// however late the tick comes.
+		/// </summary>
+		public void UpdataPerSec(int time)
+		{
+			this.battleListCDTime -= (float)time;
+			if (this.battleListCDTime < 0f)
+			{
+				this.battleListCDTime = 0f;
+			}
+		}
+
+		public override void Update()
+		{
+		}
+
+		/// <summary>
+		/// Builds one hero view record plus its equip and artifact records. Ids come from the
+		/// static counters and keep rising across calls, so records from one build never share an
+		/// id until the counters are reset.
+		/// </summary>
+		public static PBViewHero GetViewsByHeroInfo(HeroInfo info, int pos, out List<PBViewEquip> listEquip, out List<PBViewHeroArtifact> listArt)
+		{
+			listEquip = new List<PBViewEquip>();
+			listArt = new List<PBViewHeroArtifact>();
+			PBViewHero pbviewHero = new PBViewHero();
+			pbviewHero.id = DataSysBattleList.s_HeroID_cnt++;
+			pbviewHero.gid = info.baseInfo.gid;
+			pbviewHero.star = info.baseInfo.star;
+			pbviewHero.level = info.HeroLevel;
+			pbviewHero.heroState = 1;
+			pbviewHero.pos = pos;
+			pbviewHero.decorationLeftId = 0L;
+			// equipGids is flat pairs of gid then level, e.g. {501, 3, 702, 1} gives two equips;
+			// an odd length would read past the end.
+			for (int i = 0; i < info.equipGids.Length; i += 2)
+			{
+				PBViewEquip pbviewEquip = new PBViewEquip();
+				pbviewEquip.id = DataSysBattleList.s_EquipID_cnt++;
+				pbviewEquip.gid = info.equipGids[i];
+				pbviewEquip.level = info.equipGids[i + 1];
+				pbviewEquip.heroId = pbviewHero.id;
+				int num = 0;
+				// equipGems is flat triples starting with the equip gid and then the gem gid.
+				// Matching gems fill slots 0 to 3 in the order found, and any fifth or later match
+				// is dropped. Two equips with the same gid would both get the same gems.
+				for (int j = 0; j < info.equipGems.Length; j += 3)
+				{
+					if (info.equipGems[j] == pbviewEquip.gid)
+					{
+						if (num != 0)
+						{
+							if (num != 1)
+							{
+								if (num != 2)
+								{
+									if (num == 3)
+									{
+										pbviewEquip.slot3Gid = info.equipGems[j + 1];
+									}
+								}
+								else
+								{
+									pbviewEquip.slot2Gid = info.equipGems[j + 1];
+								}
+							}
+							else
+							{
+								pbviewEquip.slot1Gid = info.equipGems[j + 1];
+							}
+						}
+						else
+						{
+							pbviewEquip.slot0Gid = info.equipGems[j + 1];
+						}
+						num++;
+					}
+				}
+				listEquip.Add(pbviewEquip);
+				PBEquipConf equipConf = App.My.configMng.GetEquipConf(pbviewEquip.gid);
+				// Type 1 fills the weapon, 2 the cloth, 3 the armet and 4 the decorations. A later
+				// equip of the same type overwrites the earlier id, and other types are listed but
+				// not linked to the hero.
+				if (equipConf.type == 1)
+				{
+					pbviewHero.weaponId = pbviewEquip.id;
+				}
+				else if (equipConf.type == 3)
+				{
+					pbviewHero.armetId = pbviewEquip.id;
+				}
+				else if (equipConf.type == 2)
+				{
+					pbviewHero.clothId = pbviewEquip.id;
+				}
+				else if (equipConf.type == 4)
+				{
+					// The first type 4 equip goes left and every later one goes right, so a third
+					// one replaces the second. This test needs decorationLeftId set to zero above.
+					if (pbviewHero.decorationLeftId == 0L)
+					{
+						pbviewHero.decorationLeftId = pbviewEquip.id;
+					}
+					else
+					{
+						pbviewHero.decorationRightId = pbviewEquip.id;
+					}
+				}
+			}
+			// artifactGid holds pairs of gid then level. The hero keeps only the id of the last
+			// artifact, while every artifact is still added to listArt.
+			for (int k = 0; k < info.artifactGid.Length; k += 2)
+			{
+				PBViewHeroArtifact pbviewHeroArtifact = new PBViewHeroArtifact();
+				pbviewHeroArtifact.id = DataSysBattleList.s_ArtID_cnt++;
+				pbviewHeroArtifact.gid = info.artifactGid[k];
+				pbviewHeroArtifact.level = info.artifactGid[k + 1];
+				pbviewHeroArtifact.heroId = pbviewHero.id;
+				listArt.Add(pbviewHeroArtifact);
+				pbviewHero.artifactId = pbviewHeroArtifact.id;
+			}
+			return pbviewHero;
+		}
+
+		/// <summary>
+		/// WarriorInfo.Create advances i by reference; if it consumed no rows this loop would never
+		/// end.
+		/// </summary>
+		public static List<HeroInfo> GetHeroInfosByIntList(List<int> lints, int isSelf)
+		{
+			List<HeroInfo> result = new List<HeroInfo>();
+			int[][] intsInts = PlaybackElem.ToIntsInts(lints.ToArray());
+			int i = 0;
+			while (i < intsInts.Length)
+			{
+				HeroInfo heroInfo = WarriorInfo.Create(intsInts, ref i, isSelf) as HeroInfo;
+				result.Add(heroInfo);
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Resets the id counters first, so ids are repeatable per call but collide with records
+		/// from any earlier call still in use. Valid army heroes come first, then the AI heroes,
+		/// and pos counts across both groups.
+		/// </summary>
+		public static void GetViewHeroListByArmyData(List<int> dataArray, int isSelf, List<int> aiDataArray, out List<PBViewHero> theHeroList, out List<PBViewEquip> theEquipList, out List<PBViewHeroArtifact> theArtList)
+		{
+			theHeroList = new List<PBViewHero>();
+			theEquipList = new List<PBViewEquip>();
+			theArtList = new List<PBViewHeroArtifact>();
+			DataSysBattleList.s_EquipID_cnt = 10000L;
+			DataSysBattleList.s_ArtID_cnt = 20000L;
+			DataSysBattleList.s_HeroID_cnt = 30000L;
+			ArmyInfo armyInfo = new ArmyInfo();
+			armyInfo.Initiate(PlaybackElem.ToIntsInts(dataArray.ToArray()), isSelf);
+			int num = 0;
+			for (int i = 0; i < armyInfo.GetHeroCount(); i++)
+			{
+				HeroInfo hero = armyInfo.GetHero(i);
+				if (hero.isValid)
+				{
+					List<PBViewEquip> collection = new List<PBViewEquip>();
+					List<PBViewHeroArtifact> collection2 = new List<PBViewHeroArtifact>();
+					PBViewHero item = DataSysBattleList.GetViewsByHeroInfo(hero, num, out collection, out collection2);
+					theHeroList.Add(item);
+					theEquipList.AddRange(collection);
+					theArtList.AddRange(collection2);
+					num++;
+				}
+			}
+			List<HeroInfo> heroInfosByIntList = DataSysBattleList.GetHeroInfosByIntList(aiDataArray, isSelf);
+			foreach (HeroInfo info in heroInfosByIntList)
+			{
+				List<PBViewEquip> collection3 = new List<PBViewEquip>();
+				List<PBViewHeroArtifact> collection4 = new List<PBViewHeroArtifact>();
+				PBViewHero item2 = DataSysBattleList.GetViewsByHeroInfo(info, num, out collection3, out collection4);
+				theHeroList.Add(item2);
+				theEquipList.AddRange(collection3);
+				theArtList.AddRange(collection4);
+				num++;
+			}
+		}
+
+		/// <summary>
+		/// skillinfo is read as triples whose first value is the skill gid and second its priority;
+		/// an unknown skill gets priority 0.
+		/// </summary>
+		private static int GetSkillPriority(int gid, int skillGid)
+		{
+			int result = 0;
+			PBHeroSkillConf heroSkillConf = App.My.configMng.GetHeroSkillConf(gid);
+			for (int i = 0; i < heroSkillConf.skillinfo.Count; i += 3)
+			{
+				if (skillGid == heroSkillConf.skillinfo[i])
+				{
+					result = heroSkillConf.skillinfo[i + 1];
+					break;
+				}
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Sorts by descending priority, so higher priority skills come first. Equal priorities
+		/// compare as 0, and List.Sort is not stable, so their order is not kept.
+		/// </summary>
+		private static int SkillPriorityComparator(DataSysBattleList.SkillPriorityData data1, DataSysBattleList.SkillPriorityData data2)
+		{
+			int result;
+			if (data1.priority == data2.priority)
+			{
+				result = 0;
+			}
+			else
+			{
+				int num;
+				if (data1.priority < data2.priority)
+				{
+					num = 1;
+				}
+				else
+				{
+					num = -1;
+				}
+				result = num;
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Reverse of GetViewsByHeroInfo: packs a view hero back into the flat arrays, with skills
+		/// as gid/level pairs, equips as gid/level pairs and gems as gid/gem/0 triples.
+		/// </summary>
+		public static HeroInfo CreateHeroInfoByViewData(PBViewHero ht, int isSelf, int side)
+		{
+			HeroInfo heroInfo = new HeroInfo(ht.gid, ht.level, ht.star, isSelf, side);
+			DataSysItem dataSysItem = App.My.dataSysContainer.GetDataSys(201) as DataSysItem;
+			List<int> list = new List<int>();
+			List<int> list2 = new List<int>();
+			List<int> list3 = new List<int>();
+			List<int> list4 = new List<int>();
+			List<DataSysBattleList.SkillPriorityData> list5 = new List<DataSysBattleList.SkillPriorityData>();
+			// A zero gid or a level of -1 marks an empty skill slot, and such slots are skipped.
+			if (ht.skill1Gid != 0 && ht.skill1Level != -1)
+			{
+				int priority = DataSysBattleList.GetSkillPriority(ht.gid, ht.skill1Gid);
+				list5.Add(new DataSysBattleList.SkillPriorityData(priority, ht.skill1Gid, ht.skill1Level));
+			}
+			if (ht.skill2Gid != 0 && ht.skill2Level != -1)
+			{
+				int priority2 = DataSysBattleList.GetSkillPriority(ht.gid, ht.skill2Gid);
+				list5.Add(new DataSysBattleList.SkillPriorityData(priority2, ht.skill2Gid, ht.skill2Level));
+			}
+			if (ht.skill3Gid != 0 && ht.skill3Level != -1)
+			{
+				int priority3 = DataSysBattleList.GetSkillPriority(ht.gid, ht.skill3Gid);
+				list5.Add(new DataSysBattleList.SkillPriorityData(priority3, ht.skill3Gid, ht.skill3Level));
+			}
+			if (ht.skill4Gid != 0 && ht.skill4Level != -1)
+			{
+				int priority4 = DataSysBattleList.GetSkillPriority(ht.gid, ht.skill4Gid);
+				list5.Add(new DataSysBattleList.SkillPriorityData(priority4, ht.skill4Gid, ht.skill4Level));
+			}
+			list5.Sort(new Comparison<DataSysBattleList.SkillPriorityData>(DataSysBattleList.SkillPriorityComparator));
+			for (int i = 0; i < list5.Count; i++)
+			{
+				list4.Add(list5[i].skillGid);
+				list4.Add(list5[i].skillLevel);
+			}
+			// Equips are read in the order weapon, armet, left decoration, right decoration,
+			// cloth. This order is not the type order used when the arrays were first built, so a
+			// round trip reorders equipGids.
+			if (ht.weaponId != 0L)
+			{
+				// GetEquip here is DataSysItem's lookup, not the static one below, so these ids
+				// must exist in the item system.
+				PBViewEquip equip = dataSysItem.GetEquip(ht.weaponId);
+				list.Add(equip.gid);
+				list.Add(equip.level);
+				if (equip.slot0Gid > 0)
+				{
+					list3.Add(equip.gid);
+					list3.Add(equip.slot0Gid);
+					list3.Add(0);
+				}
+				if (equip.slot1Gid > 0)
+				{
+					list3.Add(equip.gid);
+					list3.Add(equip.slot1Gid);
+					list3.Add(0);
+				}
+				if (equip.slot2Gid > 0)
+				{
+					list3.Add(equip.gid);
+					list3.Add(equip.slot2Gid);
+					list3.Add(0);
+				}
+				if (equip.slot3Gid > 0)
+				{
+					list3.Add(equip.gid);
+					list3.Add(equip.slot3Gid);
+					list3.Add(0);
+				}
+				if (equip.slot4Gid > 0)
+				{
+					list3.Add(equip.gid);
+					list3.Add(equip.slot4Gid);
+					list3.Add(0);
+				}
+				if (equip.slot5Gid > 0)
+				{
+					list3.Add(equip.gid);
+					list3.Add(equip.slot5Gid);
+					list3.Add(0);
+				}
+			}
+			if (ht.armetId != 0L)
+			{
+				PBViewEquip equip2 = dataSysItem.GetEquip(ht.armetId);
+				list.Add(equip2.gid);
+				list.Add(equip2.level);
+				if (equip2.slot0Gid > 0)
+				{
+					list3.Add(equip2.gid);
+					list3.Add(equip2.slot0Gid);
+					list3.Add(0);
+				}
+				if (equip2.slot1Gid > 0)
+				{
+					list3.Add(equip2.gid);
+					list3.Add(equip2.slot1Gid);
+					list3.Add(0);
+				}
+				if (equip2.slot2Gid > 0)
+				{
+					list3.Add(equip2.gid);
+					list3.Add(equip2.slot2Gid);
+					list3.Add(0);
+				}
+				if (equip2.slot3Gid > 0)
+				{
+					list3.Add(equip2.gid);
+					list3.Add(equip2.slot3Gid);
+					list3.Add(0);
+				}
+				if (equip2.slot4Gid > 0)
+				{
+					list3.Add(equip2.gid);
+					list3.Add(equip2.slot4Gid);
+					list3.Add(0);
+				}
+				if (equip2.slot5Gid > 0)
+				{
+					list3.Add(equip2.gid);
+					list3.Add(equip2.slot5Gid);
+					list3.Add(0);
+				}
+			}
+			if (ht.decorationLeftId != 0L)
+			{
+				PBViewEquip equip3 = dataSysItem.GetEquip(ht.decorationLeftId);
+				list.Add(equip3.gid);
+				list.Add(equip3.level);
+				if (equip3.slot0Gid > 0)
+				{
+					list3.Add(equip3.gid);
+					list3.Add(equip3.slot0Gid);
+					list3.Add(0);
+				}
+				if (equip3.slot1Gid > 0)
+				{
+					list3.Add(equip3.gid);
+					list3.Add(equip3.slot1Gid);
+					list3.Add(0);
+				}
+				if (equip3.slot2Gid > 0)
+				{
+					list3.Add(equip3.gid);
+					list3.Add(equip3.slot2Gid);
+					list3.Add(0);
+				}
+				if (equip3.slot3Gid > 0)
+				{
+					list3.Add(equip3.gid);
+					list3.Add(equip3.slot3Gid);
+					list3.Add(0);
+				}
+				if (equip3.slot4Gid > 0)
+				{
+					list3.Add(equip3.gid);
+					list3.Add(equip3.slot4Gid);
+					list3.Add(0);
+				}
+				if (equip3.slot5Gid > 0)
+				{
+					list3.Add(equip3.gid);
+					list3.Add(equip3.slot5Gid);
+					list3.Add(0);
+				}
+			}
+			if (ht.decorationRightId != 0L)
+			{
+				PBViewEquip equip4 = dataSysItem.GetEquip(ht.decorationRightId);
+				list.Add(equip4.gid);
+				list.Add(equip4.level);
+				if (equip4.slot0Gid > 0)
+				{
+					list3.Add(equip4.gid);
+					list3.Add(equip4.slot0Gid);
+					list3.Add(0);
+				}
+				if (equip4.slot1Gid > 0)
+				{
+					list3.Add(equip4.gid);
+					list3.Add(equip4.slot1Gid);
+					list3.Add(0);
+				}
+				if (equip4.slot2Gid > 0)
+				{
+					list3.Add(equip4.gid);
+					list3.Add(equip4.slot2Gid);
+					list3.Add(0);
+				}
+				if (equip4.slot3Gid > 0)
+				{
+					list3.Add(equip4.gid);
+					list3.Add(equip4.slot3Gid);
+					list3.Add(0);
+				}
+				if (equip4.slot4Gid > 0)
+				{
+					list3.Add(equip4.gid);
+					list3.Add(equip4.slot4Gid);
+					list3.Add(0);
+				}
+				if (equip4.slot5Gid > 0)
+				{
+					list3.Add(equip4.gid);
+					list3.Add(equip4.slot5Gid);
+					list3.Add(0);
+				}
+			}
+			if (ht.clothId != 0L)
+			{
+				PBViewEquip equip5 = dataSysItem.GetEquip(ht.clothId);
+				list.Add(equip5.gid);
+				list.Add(equip5.level);
+				if (equip5.slot0Gid > 0)
+				{
+					list3.Add(equip5.gid);
+					list3.Add(equip5.slot0Gid);
+					list3.Add(0);
+				}
+				if (equip5.slot1Gid > 0)
+				{
+					list3.Add(equip5.gid);
+					list3.Add(equip5.slot1Gid);
+					list3.Add(0);
+				}
+				if (equip5.slot2Gid > 0)
+				{
+					list3.Add(equip5.gid);
+					list3.Add(equip5.slot2Gid);
+					list3.Add(0);
+				}
+				if (equip5.slot3Gid > 0)
+				{
+					list3.Add(equip5.gid);
+					list3.Add(equip5.slot3Gid);
+					list3.Add(0);
+				}
+				if (equip5.slot4Gid > 0)
+				{
+					list3.Add(equip5.gid);
+					list3.Add(equip5.slot4Gid);
+					list3.Add(0);
+				}
+				if (equip5.slot5Gid > 0)
+				{
+					list3.Add(equip5.gid);
+					list3.Add(equip5.slot5Gid);
+					list3.Add(0);
+				}
+			}
+			// The artifact is looked up in the user data, so ids made by GetViewsByHeroInfo from
+			// counter 20000 only resolve there if the user data holds them.
+			if (ht.artifactId > 0L)
+			{
+				DataSysUser dataSysUser = (DataSysUser)App.My.dataSysContainer.GetDataSys(14);
+				PBViewHeroArtifact artifactByID = dataSysUser.GetArtifactByID(ht.artifactId);
+				list2.Add(artifactByID.gid);
+				list2.Add(artifactByID.level);
+			}
+			heroInfo.skillData = list4.ToArray();
+			heroInfo.equipGids = list.ToArray();
+			heroInfo.artifactGid = list2.ToArray();
+			heroInfo.equipGems = list3.ToArray();
+			return heroInfo;
+		}
+
+		/// <summary>
+		/// Linear search over the equip list of the battle frame; returns null when no id matches.
+		/// </summary>
+		public static PBViewEquip GetEquip(long id)
+		{
+			PBViewEquip result = null;
+			foreach (PBViewEquip pbviewEquip in HeroToBattleFrame.instance.alltheEquipList)
+			{
+				if (pbviewEquip.id == id)
+				{
+					result = pbviewEquip;
+					break;
+				}
+			}
+			return result;
+		}
+
+		public static PBViewHeroArtifact GetArt(long id)
+		{
+			PBViewHeroArtifact result = null;
+			foreach (PBViewHeroArtifact pbviewHeroArtifact in HeroToBattleFrame.instance.alltheArtList)
+			{
+				if (pbviewHeroArtifact.id == id)
+				{
+					result = pbviewHeroArtifact;
+					break;
+				}
+			}
+			return result;
+		}
+
+		public float battleListCDTime;
+
+		public Dictionary<long, BattleItemInfo> battleUsers = new Dictionary<long, BattleItemInfo>();
+
+		public Dictionary<long, TopListItemInfo> topList = new Dictionary<long, TopListItemInfo>();
+
+		public static long s_EquipID_cnt = 10000L;
+
+		public static long s_ArtID_cnt = 20000L;
+
+		public static long s_HeroID_cnt = 30000L;
+
+		public static PBViewPVPOpponent PVP_DefMap = new PBViewPVPOpponent();
+
+		public class SkillPriorityData
+		{
+			public SkillPriorityData(int a, int b, int c)
+			{
+				this.priority = a;
+				this.skillGid = b;
+				this.skillLevel = c;
+			}
+
+			public int priority;
+
+			public int skillGid;
+
+			public int skillLevel;
+		}
+	}
+}

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+
+namespace LittleEmpire2.GameLogic.DataSystem
+{
+    /// <summary>
+    /// Owns every data system by ID and tracks which of them are active.
+    /// </summary>
+    public class DataSysMgr
+    {
+        private Dictionary<int, DataSys> _dataSysTable = new Dictionary<int, DataSys>();
+        private List<int> _activeSysList = new List<int>();
+
+        public DataSysMgr()
+        {
+
+        }
+
+        public void Start()
+        {
+
+        }
+
+        /// <summary>
+        /// Active systems are deactivated before every system is released, so DeActive never runs
+        /// on a released system.
+        /// </summary>
+        public void Shutdown()
+        {
+            foreach (var id in _activeSysList)
+            {
+                _dataSysTable[id].DeActive();
+            }
+
+            foreach (var dataSys in _dataSysTable.Values)
+            {
+                dataSys.Release();
+            }
+            _activeSysList.Clear();
+            _dataSysTable.Clear();
+        }
+
+        public void Update()
+        {
+
+        }
+
+        /// <summary>
+        /// 注册一个DataSystem
+        /// </summary>
+        public void Register(DataSys aDataSys)
+        {
+            if (aDataSys == null)
+            {
+                return;
+            }
+
+            if (_dataSysTable.ContainsKey(aDataSys.ID) == false)
+            {
+                _dataSysTable.Add(aDataSys.ID, aDataSys);
+            }
+        }
+
+        /// <summary>
+        /// Removes only the table entry; an ID still in the active list stays there, and a later
+        /// DeActive or Shutdown will then fail the lookup.
+        /// </summary>
+        public void UnRegister(int aSysID)
+        {
+            if (_dataSysTable.ContainsKey(aSysID))
+            {
+                _dataSysTable.Remove(aSysID);
+            }
+        }
+
+        public bool IsRegister(int aSysID)
+        {
+            return _dataSysTable.ContainsKey(aSysID);
+        }
+
+        public DataSys GetDataSys(int aSysID)
+        {
+            if (_dataSysTable.ContainsKey(aSysID) == false)
+            {
+                return null;
+            }
+            return _dataSysTable[aSysID];
+        }
+
+        /// <summary>
+        /// Activating twice or activating an unregistered ID does nothing, so Active is called at
+        /// most once per activation.
+        /// </summary>
+        public void Active(int aSysID)
+        {
+            if (_activeSysList.Contains(aSysID))
+            {
+                return;
+            }
+
+            if (_dataSysTable.ContainsKey(aSysID) == false)
+            {
+                return;
+            }
+
+            _dataSysTable[aSysID].Active();
+            _activeSysList.Add(aSysID);
+        }
+
+        /// <summary>
+        /// Does nothing unless the ID was activated through this manager.
+        /// </summary>
+        public void DeActive(int aSysID)
+        {
+            if (_activeSysList.Contains(aSysID) == false)
+            {
+                return;
+            }
+            _dataSysTable[aSysID].DeActive();
+            _activeSysList.Remove(aSysID);
+        }
+
+        public bool IsActive(int aSysID)
+        {
+            return _activeSysList.Contains(aSysID);
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using LittleEmpire2.GameLogic.LogicObjs;
+using com.zenmera.highlordserver.proto.view;
+using com.zenmera.framework;
+using com.zenmera.highlordserver.proto.req;
+
+namespace LittleEmpire2.GameLogic.DataSystem
+{
+    /// <summary>
+    /// One entry in the PvP opponent list with its list position and whether it has been fought.
+    /// </summary>
+    public class BattleItemInfo
+    {
+        public int index;
+        public bool hasBattled;
+        public PBViewPVPOpponent pvpOpponent;
+    }
+
+    public class TopListItemInfo
+    {
+        public PBViewPVPRankItem rankItem;
+    }
+}

@@ -1,0 +1,136 @@
+namespace LittleEmpire2.GameLogic.DataSystem.Extension
+{
+    using com.zenmera.highlordserver.proto.config;
+    using com.zenmera.highlordserver.proto.view;
+    using System.Collections.Generic;
+    using UnityEngine;
+
+    public static class PBViewEquipExtension
+    {
+
+        private static Color[] qualityColors;
+
+        static PBViewEquipExtension()
+        {
+            // Index 0 stays the default all-zero colour; indices 1 to 4 map quality to colour.
+            Color[] colorArray = new Color[5];
+            colorArray[1] = new Color(1f, 1f, 1f);
+            colorArray[2] = new Color(0.43529412f, 0.88235295f, 0.3647059f);
+            colorArray[3] = new Color(0.15686275f, 0.6627451f, 0.88235295f);
+            colorArray[4] = new Color(0.7372549f, 0.16862746f, 1f);
+            qualityColors = colorArray;
+        }
+        public static int GetConfEquipType(this PBViewEquip equip)
+        {
+            return App.Get.mConfSet.GetEquipConf(equip.gid).type;
+        }
+
+        public static List<PBEquipAttributeConf> GetConfArtifactAttr(this PBViewEquip equip)
+        {
+            PBEquipConf conf = App.Get.mConfSet.GetEquipConf(equip.gid);
+            if (conf != null)
+            {
+                return conf.attrList;
+            }
+            return new List<PBEquipAttributeConf>();
+        }
+
+        public static int GetConfQuality(this PBViewEquip equip)
+        {
+            return App.Get.mConfSet.GetEquipConf(equip.gid).quality;
+        }
+
+        public static Color GetConfQualityColor(this PBViewEquip equip)
+        {
+            // Clamps qualities above 4 to the last colour; a negative quality would throw.
+            int index = Mathf.Min(equip.GetConfQuality(), qualityColors.Length - 1);
+            return qualityColors[index];
+        }
+
+        /// <summary>
+        /// Sort weight for rewards: hero 6, soul 5, artifact 4, artifact fragment 3, equipment 2,
+        /// gem 1, anything else 0.
+        /// </summary>
+        public static int GetPriority(this PBViewReward reward)
+        {
+            if (DataSysUser.IsEquip(reward.type))
+            {
+                return 2;
+            }
+            if (DataSysUser.IsGem(reward.type))
+            {
+                return 1;
+            }
+            if (DataSysUser.IsHero(reward.type))
+            {
+                return 6;
+            }
+            if (DataSysUser.IsSoul(reward.type))
+            {
+                return 5;
+            }
+            if (DataSysUser.IsArtifact(reward.type))
+            {
+                return 4;
+            }
+            if (DataSysUser.IsArtifactFragment(reward.type))
+            {
+                return 3;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// The reward's type value also serves as the config gid. Souls take the recruited hero's
+        /// quality at star 0; fragments take the quality of the scroll or artifact they combine
+        /// into.
+        /// </summary>
+        public static int GetQuality(this PBViewReward reward)
+        {
+            if (DataSysUser.IsEquip(reward.type))
+            {
+                PBEquipConf conf = App.Get.mConfSet.GetEquipConf(reward.type);
+                return conf.quality;
+            }
+            if (DataSysUser.IsGem(reward.type))
+            {
+                PBGemConf conf2 = App.Get.mConfSet.GetGemConf(reward.type);
+                return conf2.quality;
+            }
+            if (DataSysUser.IsHero(reward.type))
+            {
+                PBWarriorConf conf3 = App.Get.mConfSet.GetHeroConf(reward.type, 0);
+                return conf3.hero.quality;
+            }
+            if (DataSysUser.IsSoul(reward.type))
+            {
+                PBSoulFragmentConf conf4 = App.Get.mConfSet.GetSoulConf(reward.type);
+                PBWarriorConf conf5 = App.Get.mConfSet.GetHeroConf(conf4.recruitHeroId, 0);
+                return conf5.hero.quality;
+            }
+            if (DataSysUser.IsArtifact(reward.type))
+            {
+                PBArtifactConf conf6 = App.Get.mConfSet.GetArtifactConf(reward.type);
+                return conf6.quality;
+            }
+            if (DataSysUser.IsArtifactFragment(reward.type))
+            {
+                PBArtifactFragmentConf conf7 = App.Get.mConfSet.GetArtifactFragmentConf(reward.type);
+                if (DataSysUser.IsScorll(conf7.synthesisArtifactGid))
+                {
+                    PBScrollConf conf8 = App.Get.mConfSet.GetScrollConf(conf7.synthesisArtifactGid);
+                    return conf8.quality;
+                }
+                PBArtifactConf conf9 = App.Get.mConfSet.GetArtifactConf(conf7.synthesisArtifactGid);
+                return conf9.quality;
+            }
+            return 0;
+        }
+
+        public static bool HasAnyGem(this PBViewEquip equip)
+        {
+            // A slot counts as filled when its gid is positive.
+            return ((((equip.slot0Gid > 0) || (equip.slot1Gid > 0)) || (equip.slot2Gid > 0)) || (equip.slot3Gid > 0));
+        }
+    }
+}

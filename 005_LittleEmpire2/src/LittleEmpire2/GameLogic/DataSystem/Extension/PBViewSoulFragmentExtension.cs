@@ -1,0 +1,47 @@
+namespace LittleEmpire2.GameLogic.DataSystem.Extension
+{
+    using com.zenmera.highlordserver.proto.view;
+    using System;
+    using System.Collections.Generic;
+
+    public static class PBViewSoulFragmentExtension
+    {
+        public static int GetQuality(this PBViewSoulFragment soul)
+        {
+            return App.Get.mConfSet.GetSoulConf(soul.gid).quality;
+        }
+
+        public static int GetRecruitHeroGid(this PBViewSoulFragment soul)
+        {
+            return App.Get.mConfSet.GetSoulConf(soul.gid).recruitHeroId;
+        }
+
+        /// <summary>
+        /// Returns 1 when the recruited hero is already owned, 2 when enough fragments are held to
+        /// recruit, else 0. Owned takes priority over affordable.
+        /// </summary>
+        public static int GetSoulRecruitState(this PBViewSoulFragment soul)
+        {
+            DataSysWarrior warrior = App.Get.player.GetDataSys(200) as DataSysWarrior;
+            Dictionary<long, PBViewHero> dictionary = warrior.GetHeroDic();
+            List<int> list = new List<int>();
+            foreach (long num in dictionary.Keys)
+            {
+                if (!list.Contains(dictionary[num].gid))
+                {
+                    list.Add(dictionary[num].gid);
+                }
+            }
+            int recruitHeroId = App.Get.mConfSet.GetSoulConf(soul.gid).recruitHeroId;
+            if (list.Contains(recruitHeroId))
+            {
+                return 1;
+            }
+            if (App.Get.mConfSet.GetSoulConf(soul.gid).recruitCost <= soul.count)
+            {
+                return 2;
+            }
+            return 0;
+        }
+    }
+}

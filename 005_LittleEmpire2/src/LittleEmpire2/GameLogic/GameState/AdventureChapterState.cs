@@ -1,0 +1,251 @@
+using LittleEmpire2.GameLogic.Adventure;
+using LittleEmpire2.GameLogic.Camera;
+using LittleEmpire2.GameLogic.CameraSystem;
+using LittleEmpire2.GameLogic.ModelSystem;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.UI.LogicFrame;
+using LittleEmpire2.GameLogic.Operation;
+using UnityEngine;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.Base;
+using LittleEmpire2.UI;
+using LittleEmpire2.Base.Sound;
+using LittleEmpire2.GameLogic.Conf;
+using LittleEmpire2.GameLogic.Adventure.LevelInfo;
+using LittleEmpire2.GameLogic.GameEvent;
+using LittleEmpire2.GameLogic.AI.Adventure;
+using LittleEmpire2.GameLogic.LostPantheon;
+
+namespace LittleEmpire2.GameLogic.GameState
+{
+    /// <summary>
+    /// Screen state for the adventure chapter map, with separate normal and elite modes.
+    /// </summary>
+    public class AdventureChapterState : GameState
+    {
+        public enum AdventureMode
+        {
+            Normal,
+            Elite
+        };
+
+        /// <summary>
+        /// Static, so the last island viewed in normal mode survives leaving and re-entering this
+        /// state.
+        /// </summary>
+        public static int? LastIslandIndex0
+        {
+            get { return _lastIslandIndex0; }
+            set { _lastIslandIndex0 = value; }
+        }
+        static int? _lastIslandIndex0;
+
+        /// <summary>
+        /// The last island viewed in elite mode, kept apart from the normal-mode one.
+        /// </summary>
+        public static int? LastIslandIndex1
+        {
+            get { return _lastIslandIndex1; }
+            set { _lastIslandIndex1 = value; }
+        }
+        static int? _lastIslandIndex1;
+        
+        public int? CurrentIslandIndex
+        {
+            get { return _currentIslandIndex; }
+            private set { _currentIslandIndex = value; }
+        }
+        int? _currentIslandIndex;
+
+        public AdventureMode Mode
+        {
+            get { return _mode; }
+            private set { _mode = value; }
+        }
+        AdventureMode _mode;
+
+        public AdventureChapterState(int id)
+            :base(id)
+        {
+            Mode = AdventureMode.Normal;
+        }
+
+        /// <summary>
+        /// The camera and operation manager are set up before the UI and camera AI are activated
+        /// below.
+        /// </summary>
+        public override void Enter(GameStateParam param)
+        {
+            var camObj = GameObject.Find("Main Camera");
+            UnityEngine.Camera cam = camObj.GetComponent<UnityEngine.Camera>();
+            App.Singleton.CameraSys.mainCamera = cam;
+
+            var operationMgr = new AdventureChapterOperationMgr();
+            App.Singleton.OperationSys.SetOpMgr(operationMgr);
+
+            App.Singleton.PlayBkMusic(MusicResources.city);
+
+            var param2 = param as AdventureChapterStateParam;
+            bool needNormalCam = false;
+            bool activeChapterAtStart = false;
+            // This stays null unless the normal-mode island is worked out for the first time
+            // below, so the camera AI gets null on every later entry.
+            CurrentIslandIndex = null;
+            int chapterID = 0;
+            #region Active Level
+
+            // A param with a valid level ID opens that level's chapter directly and skips the
+            // saved-island lookup.
+            if (param2 != null)
+            {
+                SwitchMode(param2.mode);
+                var levelID = param2.levelID;
+                var activeLevelButton = param2.activeLevelButton;
+                var needactiveLevelButton = param2.neadActiveSelectButton;
+                if (levelID > 0)
+                {
+                    var levelConfig = App.Singleton.GameConf.AdventureConf.GetInstanceLevelConfig(levelID);
+                    if (levelConfig != null)
+                    {
+                        Logger.Log(string.Format("Active Instance: " + levelConfig.instanceId));
+                        needNormalCam = false;
+                        activeChapterAtStart = true;
+                        chapterID = levelConfig.instanceId;
+                        if (needactiveLevelButton)
+                        {
+                            var advLevelInfoFrame = App.Singleton.GameUI.GetFrame((int)FrameID.AdventureLevelInfoFrame) as AdventureLevelInfoFrame;
+                            advLevelInfoFrame.LevelIndex = activeLevelButton;
+                            advLevelInfoFrame.InstanceCfg = levelConfig;
+
+                            App.Singleton.GameUI.Active((int)FrameID.AdventureLevelInfoFrame);
+                        }
+                       
+                    }
+                    else
+                    {
+                        Logger.Log("Failed to find configuration of level ID: " + levelID);
+                    }
+                }
+            }
+
+            #endregion
+
+            if (!activeChapterAtStart)
+            {
+                // On first entry this picks the island of the last unlocked instance, one before
+                // the first locked instance.
+                if (LastIslandIndex0 == null)
+                {
+                    DataSysAdventure das = App.Singleton.DataCtrl.GetDataSys((int) DataSysID.Adventure) as DataSysAdventure;
+                    LastIslandIndex0 =
+                        App.Singleton.GameConf.AdventureConf.GetIslandIndex(das.GetFirstLockedInstanceIndex() - 1);
+                    CurrentIslandIndex = LastIslandIndex0;
+                }
+
+                // Elite works the same way as normal mode but uses the first locked elite
+                // instance.
+                if (LastIslandIndex1 == null)
+                {
+                    DataSysAdventure das = App.Singleton.DataCtrl.GetDataSys((int)DataSysID.Adventure) as DataSysAdventure;
+                    LastIslandIndex1 = App.Singleton.GameConf.AdventureConf.GetIslandIndex(das.GetFirstLockedEliteInstanceIndex() - 1);
+
+                }
+            }
+            
+            var camParam = new AdventureChapterCameraParam(needNormalCam, activeChapterAtStart, CurrentIslandIndex);
+            // The camera AI is activated before ActiveChapterByID runs, so the chapter opens with
+            // the camera already positioned.
+            App.Singleton.CameraSys.ActiveCameraAI(CameraAIType.AdventureChapterCameraAI, camParam);
+            App.Singleton.CameraSys.UpdateCameraAI(CameraAIType.AdventureChapterCameraAI, camParam);
+
+            if (activeChapterAtStart)
+            {
+                operationMgr.ActiveChapterByID(chapterID);
+            }
+            AdventureLevelInfoFrameWrapper.NeedPrepareFormation = false;
+            App.Singleton.GameUI.Active((int)FrameID.AdventuerFrame);
+
+            // Task indicator
+            UpdateTaskIndicator(null);
+            
+            UpdateHeroToBattleIndicator(null);
+
+            // These handlers are removed in Exit; without that, each new entry into the state
+            // would add another copy.
+            App.Singleton.EventMgr.RegisterHandler("UpdateAdvTaskIndicator", UpdateTaskIndicator);
+            App.Singleton.EventMgr.RegisterHandler("UpdateHeroToBattleIndicator", UpdateHeroToBattleIndicator);
+        }
+
+        public void SwitchMode(AdventureMode mode)
+        {
+            Mode = mode;
+
+            ChapterContainer.Singleton.SwitchMode(mode);
+
+            // ChapterModelButtons.Singleton can be null while the chapter UI is not loaded yet;
+            // then only the mode and container are switched.
+            if (ChapterModelButtons.Singleton != null)
+            {
+                Logger.LogGreen("Switching mode: about to refresh button UI");
+                ChapterModelButtons.Singleton.RefreshChapterButtonUI();
+
+                AdventureUI.Singleton.RefreshModeUI();
+
+                var camAI = App.Singleton.CameraSys.CurrentCameraAI as AdventureChapterCameraAI;
+                if (camAI != null)
+                {
+                    if (mode == AdventureMode.Elite)
+                    {
+                        // An unset island index falls back to island 0.
+                        camAI.SetCameraToIsland(LastIslandIndex1 != null ? LastIslandIndex1.Value : 0);
+                    }
+                    else
+                    {
+                        camAI.SetCameraToIsland(LastIslandIndex0 != null ? LastIslandIndex0.Value : 0);
+                    }
+                }
+            }
+        }
+
+        private void UpdateTaskIndicator(GameEvent.Event e)
+        {
+            // The UI is found by name each time the event fires, so the handler does nothing when
+            // the adventure UI is missing.
+            var uiRoot = GameObject.Find("UI Root");
+            if (uiRoot != null)
+            {
+                var au = uiRoot.GetComponentInChildren<AdventureUI>();
+                if (au != null)
+                {
+                    au.RefreshTaskIndicator(); // normal task change
+                    au.RefreshDailyTaskIndicator(); //daily task change
+                }
+            }
+        }
+
+        private void UpdateHeroToBattleIndicator(GameEvent.Event e)
+        {
+            var uiRoot = GameObject.Find("UI Root");
+            if (uiRoot != null)
+            {
+                var au = uiRoot.GetComponentInChildren<AdventureUI>();
+                if (au != null)
+                {
+                    au.RefreshHeroToBattleIndicator();
+                }
+            }
+        }
+
+        public override void Exit()
+        {
+            base.Exit();
+
+            App.Singleton.EventMgr.UnRegisterHandler("UpdateAdvTaskIndicator", UpdateTaskIndicator);
+            App.Singleton.EventMgr.UnRegisterHandler("UpdateHeroToBattleIndicator", UpdateHeroToBattleIndicator);
+            // Handlers are removed before the frames close, so no indicator event reaches UI that
+            // is being torn down.
+            App.Singleton.GameUI.DeActive((int)FrameID.AdventuerFrame, false);
+            App.Singleton.GameUI.CloseAllActiveFrm();
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using UnityEngine;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.NetWork;
+using WeldaNix.ClientClass;
+using SevenZip.Compression.LZMA;
+using LittleEmpire2.GameLogic.DataSystem;
+using WeldaNix;
+using LittleEmpire2.GameLogic.GamePlay.Home;
+using LittleEmpire2.GameLogic.GamePlay.Battle;
+using LittleEmpire2.GameLogic.GameDataStruct;
+
+namespace LittleEmpire2.GameLogic.GameState
+{
+    public class BattleState : GameState
+    {
+        public BattleState( int a )
+            : base( a )
+        {
+
+        }
+        public override void Enter( GameStateParam param )
+        {
+            Logger.Log( "Battle State Begin..." );
+
+            // Clears the input operation manager so no input handler is active during battle.
+            App.s_Instance.m_Input.SetOpMgr(null);
+        }
+
+        public override void Update()
+        {
+        }
+
+        public override void Exit()
+        {
+        }
+
+        public override void OnGUI()
+        {
+            // Button is placed relative to screen size; it stays at a fixed 256x48 regardless of
+            // resolution.
+            if( GUI.Button( new Rect( ( Screen.width - 200 ), ( Screen.height / 2 + 400 ), 256, 48 ), "To Home" ) )
+            {
+                // The building state is queued before switching so the background loading state
+                // has a target to enter once the "Home" load completes; reversing these calls
+                // would switch with nothing waiting.
+                App.s_Instance.m_StateMachine.PushWaitingState( GAME_STATE.BUILDING_STATE, new BuildingStateParam() );
+                LoadingStateParam loadingStateParam = new LoadingStateParam( "Home", true );
+                App.s_Instance.m_StateMachine.SwitchTo( GAME_STATE.BACKGROUND_LOADING, loadingStateParam );
+            }
+        }
+    }
+}

@@ -1,0 +1,303 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using LittleEmpire2.Base.ResMgr;
+using LittleEmpire2.GameLogic;
+using LittleEmpire2.GameLogic.DataSystem;
+using ProtoBuf;
+using System.IO;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.GameEvent;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.NetWork;
+
+namespace LittleEmpire2.GameLogic.GameState
+{
+    /// <summary>
+    /// Loads the server checksums, queues the bundle downloads, waits for the required ones, then
+    /// hands over to LOADING with LOGIN queued behind it.
+    /// </summary>
+    public class BundleDownLoadState : GameState
+    {
+        /// <summary>
+        /// Set to true only by the auto-run handler that BundleLoadOver sends with a delay of 2.
+        /// </summary>
+        public static bool s_IsStart = false;
+
+        HashSet<string> m_DownloadedBundleNames = new HashSet<string>();
+        int m_DownLoadNum = 0;
+        int m_RequiredNum = 0;
+
+        BundleDownloadFrameWapper m_FrameWapper = null;
+
+        float m_TimeLag = 0.0f;
+
+        private bool m_IsFinish = false;
+        private bool m_IsEnter = false;
+
+        /// <summary>
+        /// Static, so the delegate is built once and reused every time BundleLoadOver runs.
+        /// </summary>
+        private static AutoRunEvent.HandlerDelegate m_AutoRunHandler;
+
+        public BundleDownLoadState(int nID)
+            : base(nID)
+        {
+        }
+        public override void Enter(GameStateParam Param)
+        {
+            Logger.Log("BundleDownLoad State Begin...");
+
+            // Runs first because it builds the configuration and the bundle GUI frames that the
+            // download frame needs when it is activated below.
+            GamePrepare();
+            ////禁止屏幕操作
+            GameApp.GetInstance().m_logicManager.SetOpMgr(null);
+            GameApp.GetInstance().m_uiRoot.Active(UIFrameMgr.UI_FRAME_ID_BUNDLE_DOWNLOAD);
+
+            // initialize sdk
+            ChannelDockingManager.GetInstance().InitChannelSDK();
+
+            Http_Login_Sender.SendPBCheckVersionMessage();
+        }
+
+        #region charts
+
+        /// <summary>
+        /// 游戏预加载准备
+        /// </summary>
+        private void GamePrepare()
+        {
+            // init multilanguage
+            GameApp.s_instance.InitMultiConf();
+            // xml 
+            GameApp.GetInstance().m_logicConfigMgr.InitXMLConfig();
+            // guiframe
+            UI.GuiAssetRegister.RegisterGuiFrameCommonAssetes();
+            // register guiframe
+            UI.GUIFrameFact.BuildUndeadGUI();
+
+            UI.GUIFrameFact.BuildBundleGUI();
+            // dataSystem
+            DataSysFact.Build(GameApp.GetInstance().m_dataSysMgr);
+            // httpSystem
+            HttpMsgFact.Build(GameApp.instance.m_httpMsgMgr);
+        }
+
+        /// <summary>
+        /// Update does nothing until this sets m_IsEnter. When no bundle is required, the checksum
+        /// step already calls BundleLoadOver before the frame wrapper is fetched.
+        /// </summary>
+        public void StartDownload()
+        {
+            m_IsEnter = true;
+            m_IsFinish = false;
+            m_TimeLag = 0;
+
+            LoadChecksumAndStartDownloadedIfNecessary();
+
+            BundleDownloadFrame frame = GameApp.GetInstance().m_uiRoot.GetFrame(UIFrameMgr.UI_FRAME_ID_BUNDLE_DOWNLOAD) as BundleDownloadFrame;
+            if (frame != null)
+            {
+                m_FrameWapper = frame.m_customeframe.GetComponent<BundleDownloadFrameWapper>();
+                m_FrameWapper.StartDownloadBaseCheckSum();
+            }
+        }
+        public override void Update()
+        {
+            if (!m_IsEnter)
+            {
+                return;
+            }
+            // The finish is set in the download callback but handled here, on the next Update
+            // after more than 0.01 s has built up. m_IsFinish is cleared first so BundleLoadOver
+            // runs once.
+            if (m_IsFinish)
+            {
+                m_TimeLag += UnityEngine.Time.deltaTime;
+                if (m_TimeLag > 0.01f)
+                {
+                    m_IsFinish = false;
+                    BundleLoadOver();
+                }
+            }
+            else if (m_FrameWapper != null)
+            {
+                // Shows the count of distinct required bundle names against the downloader's
+                // m_TaskCount.
+                m_FrameWapper.SetNowNum(m_DownloadedBundleNames.Count, GetDownloadBehaviour().m_TaskCount);
+            }
+        }
+        public override void Exit()
+        {
+            GameApp.GetInstance().m_uiRoot.DeActive(UIFrameMgr.UI_FRAME_ID_BUNDLE_DOWNLOAD, false);
+        }
+        #endregion
+
+
+
+        /// <summary>
+        /// Parses the server checksum text into the checksum data of the given module.
+        /// </summary>
+        private static void LoadChecksum(string sChecksumText, BundleCheckModule eModule)
+        {
+            BundleChecksumData data = GameApp.s_instance.GetChecksumData(eModule);
+            data.SetServerChecksumDic(sChecksumText);
+        }
+
+
+
+
+        /// <summary>
+        /// 加载服务器readme列表并下载必要的bundle
+        /// </summary>
+        void LoadChecksumAndStartDownloadedIfNecessary()
+        {
+            // Both modules are loaded before computing which bundles need downloading.
+            LoadChecksum(BundleChecksumMgr.s_basicText, BundleCheckModule.eBasic);
+            LoadChecksum(BundleChecksumMgr.s_priorityText, BundleCheckModule.ePriority);
+
+            List<ChecksumData> needdownloadBundles = GameApp.s_instance.ComputeNeedDownLoadBundles();
+
+            m_DownloadedBundleNames.Clear();
+
+            DownloadBehaviour m_downLoader = GetDownloadBehaviour();
+            // Cleared first so a repeated StartDownload does not queue the same tasks twice.
+            m_downLoader.Clear();
+            
+            StringBuilder sb = new StringBuilder();
+
+            foreach (var v in needdownloadBundles)
+            {
+                // Priorities up to High are required: they are listed on the frame and they drive
+                // the finish check. Other bundles are queued with both extra flags false and are
+                // only added as local bundles.
+                if (v.m_difPriority <= (uint)BundlePriority.High)
+                {
+                    sb.Append(v);
+                    sb.Append("          ");
+                    m_downLoader.AddTask(v, new WWWListener(OnRequiredBundleDownloaded));
+                }
+                else
+                {
+                    m_downLoader.AddTask(v, new WWWListener(OnBundleDownloaded), false, false);
+                }
+            }
+
+            // The required count comes from the downloader, not from this loop. At 0, login starts
+            // at once and no progress frame is filled.
+            m_RequiredNum = m_downLoader.GetRequiredTasksCount((uint)BundlePriority.High);
+            if (m_RequiredNum == 0)
+            {
+                BundleLoadOver();
+            }
+            else
+            {
+                BundleDownloadFrame bundleDownloadFrame = GameApp.GetInstance().m_uiRoot.GetFrame( UIFrameMgr.UI_FRAME_ID_BUNDLE_DOWNLOAD ) as BundleDownloadFrame;
+
+                bundleDownloadFrame.CallWapperFunction( "SetTotal" , m_RequiredNum );
+
+                Logger.Log("Start download new bundles, bunlde number: " + m_RequiredNum);
+                bundleDownloadFrame.m_customeframe.GetComponent<BundleDownloadFrameWapper>().SetTotalInfo(sb.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Progress is keyed by the file name of the URL, so the same name finishing twice counts
+        /// once. With 3 required, the third distinct name sets the finish.
+        /// </summary>
+        void OnRequiredBundleDownloaded(UnityEngine.WWW www)
+        {
+            // add bundle
+            string name = System.IO.Path.GetFileName(www.url);
+            Logger.Log( "Download required bundle : " + name );
+
+            m_DownloadedBundleNames.Add( name );
+
+            if (m_RequiredNum == 0)
+            {
+                m_IsFinish = true;
+            }
+            else if (m_RequiredNum == m_DownloadedBundleNames.Count)
+            {
+                m_IsFinish = true;
+            }
+            if (m_FrameWapper != null)
+            {
+                m_FrameWapper.SetNowNum(m_DownloadedBundleNames.Count, GetDownloadBehaviour().m_TaskCount);
+                if (m_IsFinish)
+                {
+                    m_FrameWapper.BundleDownloadFinish();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Optional bundles are registered locally and never count toward progress or the finish.
+        /// </summary>
+        void OnBundleDownloaded(UnityEngine.WWW www)
+        {
+            // add bundle
+            Logger.LogGreen("load bundle : " + www.url);
+            GameApp.s_instance.AddLocalBundles(www);
+        }
+
+        /// <summary>
+        /// 下载完成后的回调
+        /// </summary>
+        public void BundleLoadOver()
+        {
+            // Global UI and the asset bar are built here, after the required bundles are present.
+            TalkingDataAppCpaSender.Init();
+
+            GUIFrameFact.BuildGlobalUI();
+
+            GameApp.GetInstance().m_uiRoot.InitAssetBarUI();
+
+            // 不允许系统自动锁屏
+
+            UnityEngine.Screen.sleepTimeout = (int)UnityEngine.SleepTimeout.NeverSleep;
+
+            // 登录界面
+
+            DataSysLocalAccount localAccountData = GameApp.GetInstance().m_dataSysMgr.GetDataSys(EDataSystemType.DataSysLocalAccount) as DataSysLocalAccount;
+
+            // Local account config is initialised before the switch away from this state.
+            localAccountData.TryInitLocalConfig();
+
+            // LOGIN must be queued as the waiting state before LOADING starts, so that LOADING can
+            // move on to it after loading the "Login" scene.
+            GameApp.GetInstance().m_gameState.PushWaitingState(GameStateID.LOGIN, new LoginStateParam());
+            GameApp.GetInstance().m_gameState.SwitchTo(GameStateID.LOADING, new LoadingStateParam("Login"));
+
+
+            if (null == m_AutoRunHandler)
+            {
+                m_AutoRunHandler = delegate()
+                {
+                    s_IsStart = true;
+                };
+            }
+
+            // Sets s_IsStart after an auto-run delay of 2.
+            AutoRunEvent ae = new AutoRunEvent(m_AutoRunHandler);
+            ae.m_AutoRunDelay = 2;
+            GameApp.GetInstance().m_eventHandler.SendEvent( ae );
+        }
+
+        /// <summary>
+        /// Always returns the single DownloadBehaviour on the GameApp object, adding it on first
+        /// use.
+        /// </summary>
+        public static DownloadBehaviour GetDownloadBehaviour()
+        {
+            DownloadBehaviour downloader = GameApp.GetInstance().gameObject.GetComponent<DownloadBehaviour>();
+            if (downloader == null)
+            {
+                downloader = GameApp.GetInstance().gameObject.AddComponent<DownloadBehaviour>();
+            }
+
+            return downloader;
+        }
+    }
+}

@@ -1,0 +1,321 @@
+using System.Collections;
+using com.zenmera.highlordserver.proto;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.HttpMsgHandle;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.unitFactroy;
+using UnityEngine;
+using LittleEmpire2.GameLogic.Fire;
+using LittleEmpire2.GameLogic.GameEvent;
+using System;
+using com.zenmera.highlordserver.proto.view;
+using System.Collections.Generic;
+using LittleEmpire2.GameLogic.Operation;
+using LittleEmpire2.GameLogic.UI.Common;
+
+namespace LittleEmpire2.GameLogic.GameState
+{
+    /// <summary>
+    /// Resets user data and runs the channel sign-in. It also serves the channel login and logout
+    /// callbacks.
+    /// </summary>
+    public class LoginState : GameState
+    {
+        /// <summary>
+        /// Cleared at the end of every InitiateLogin, so it affects only one login attempt.
+        /// </summary>
+        public static bool s_IsLaunchGame = false;
+        public static bool s_IsInitializeChannel = false;
+
+        #region const
+
+        public enum ELoginState
+        {
+            eCheckAccount,
+            eAlreadyInGame,
+        }
+
+        #endregion
+
+        #region fields
+        /// <summary>
+        /// Kept across visits. EnterBuildingState sets it to eAlreadyInGame, which later skips the
+        /// launcher object and reopens the login frame.
+        /// </summary>
+        private ELoginState m_Status = ELoginState.eCheckAccount;
+
+        private DataSysLocalAccount m_LocalAccountData;
+
+        #endregion
+
+        #region .ctor
+
+        public LoginState(int nID)
+            :
+            base(nID)
+        {
+
+        }
+
+        #endregion
+        #region methods
+
+
+        public override void Enter(GameStateParam pParam)
+        {
+            s_IsInitializeChannel = true;
+
+         
+            // The launcher object is created only before the first entry into the town. It is
+            // placed 1000 units below the origin.
+            if ( m_Status != ELoginState.eAlreadyInGame )
+            {
+                UnityEngine.Object.Instantiate(Resources.Load( "GameStartLauncherGo" ), Vector3.up * -1000, Quaternion.identity);
+           
+            }
+
+
+
+
+
+            // 清除选关界面 章节id以及选关后的关卡
+            AdventureChapterState.m_LastSelectedChapterId = null;
+            // Clears the remembered chapter and adventure so a new session does not restore the
+            // previous selection.
+            AdventureChapterState.m_LastSelectedAdventureId = null;
+
+
+            Logger.Log( "Login State Begin..." );
+
+            DataSysUser user = GameApp.GetInstance().m_dataSysMgr.GetDataSys( EDataSystemType.DataSysUser ) as DataSysUser;
+            // User data and the task list are cleared so that nothing from the previous account
+            // carries into the next login.
+            user.ResetAllData();
+
+            DataSysTaskList tasklist = GameApp.GetInstance().m_dataSysMgr.GetDataSys( EDataSystemType.DataSysTaskList ) as DataSysTaskList;
+            tasklist.Clear();
+            DataSysFact.s_isLogin = true; //登录成功后允许向服务器同步动态配置数据
+
+            m_LocalAccountData = GameApp.GetInstance().m_dataSysMgr.GetDataSys( EDataSystemType.DataSysLocalAccount ) as DataSysLocalAccount;
+            // The record path must be set before the local records are loaded.
+            m_LocalAccountData.InitRecordPath();
+            m_LocalAccountData.LoadLocalRecordData();
+
+            //禁止屏幕操作
+            GameApp.GetInstance().m_logicManager.SetOpMgr(null);
+
+            if (s_IsInitializeChannel)
+            {
+                this.InitiateLogin();
+            }
+            else
+            {
+                GameApp.GetInstance().gameObject.StartExtendedCoroutine(InitiateChannelLogin());
+            }
+           
+        }
+
+        private IEnumerator InitiateChannelLogin()
+        {
+            while (!s_IsInitializeChannel)
+            {
+                yield return new WaitForSeconds(0.5f);
+            }
+            InitiateLogin();
+        }
+
+        private void InitiateLogin()
+        {
+            ChannelDockingManager.GetInstance().ChannelLogin();
+
+            // The login frame opens only after returning from the game with s_IsLaunchGame false.
+            // Otherwise the channel login is left to drive the flow.
+            if (s_IsLaunchGame || m_Status == ELoginState.eCheckAccount)
+            {
+               
+            }
+            else if (m_Status == ELoginState.eAlreadyInGame)
+            {
+                this.OpenAccountLogin();
+            }
+
+            // reset the flag
+            s_IsLaunchGame = false;
+        }
+
+        public override void Update()
+        {
+        }
+
+        /// <summary>
+        /// Stops the background music and any looping sounds started during login.
+        /// </summary>
+        public override void Exit()
+        {
+            GameApp.GetInstance().m_uiRoot.DeActive(UIFrameMgr.UI_FRAME_ID_LOGIN, false);
+
+            GameApp.s_instance.StopBkMusic();
+            GameApp.s_instance.ClearLoopsAndStoped();
+        }
+
+        /// <summary>
+        /// 登录成功切换状态
+        /// </summary>
+        public void EnterBuildingState()
+        {
+            GameApp.GetInstance().m_gameState.PushWaitingState(GameStateID.BUILDING, new BuildingStateParam());
+
+            // BUILDING is queued first so that LOADING moves to it after loading the "zhucheng"
+            // scene.
+            LoadingStateParam loadingParams = new LoadingStateParam("zhucheng");
+
+            GameApp.GetInstance().m_gameState.SwitchTo(GameStateID.LOADING, loadingParams);
+            // Set after the switch so that the next Enter skips the launcher and opens the account
+            // login frame.
+            m_Status = ELoginState.eAlreadyInGame;
+        }
+
+        #endregion
+
+
+        #region methods_utility_functions
+
+        /// <summary>
+        /// Deletes the stored record, then resets every in-memory field to empty or 0 so the old
+        /// account cannot be reused. QuickLoginFrame.s_FrameWapper must already exist because it is
+        /// called without a null check.
+        /// </summary>
+        public static void RemoveAllLocalAccountInfo()
+        {
+            DataSysLocalAccount localAccountData = GameApp.GetInstance().m_dataSysMgr.GetDataSys(EDataSystemType.DataSysLocalAccount) as DataSysLocalAccount;
+            localAccountData.DeleteLocalRecordData();
+
+            localAccountData.m_Accounts.Clear();
+            localAccountData.m_LastSucceedInfos.Clear();
+            localAccountData.m_LastAccountName = string.Empty;
+            localAccountData.m_LastPassword = string.Empty;
+            localAccountData.m_LastServerName = string.Empty;
+            localAccountData.m_LastServerId = 0;
+            localAccountData.m_LastActiveUniqueId = 0;
+            localAccountData.m_LastActiveAccountId = 0;
+            localAccountData.m_LastActiveHash = string.Empty;
+            localAccountData.m_LastActiveServerId = 0;
+            localAccountData.SetLastLoginedAccountID(0);
+            localAccountData.SetLastLoginServerID(0);
+
+            GameApp.s_instance.m_uiRoot.DeActive(UIFrameMgr.UI_FRAME_ID_ALL_ACCOUNT, false);
+
+            QuickLoginFrame.s_FrameWapper.CallWapperFunction("ClearAllInfo", null);
+        }
+
+        /// <summary>
+        /// 检查本地账号初始账号流程
+        /// </summary>
+        public void CheckLoaclAccountAndAskServerList()
+        {
+            // A device account with a last login asks for the server list with its email and
+            // password. Every other case uses the new-user request. Buttons are hidden on all
+            // three paths.
+            if (m_LocalAccountData.HaveAccountInfoOnThisDevice())
+            {
+                //有历史记录账号获取最近服务器
+                PBViewUserAccount userAccount = m_LocalAccountData.GetLastLoginUserAccount();
+                if (userAccount == null)
+                {
+                    Http_Login_Handle.s_ShowButtons = false;
+                    Http_Login_Sender.SendNewUserGetServerListRequest();
+                }
+                else
+                {
+                    Http_Login_Handle.s_ShowButtons = false;
+                    Http_Login_Sender.SendGetServerListRequest(userAccount.email, userAccount.password);
+                }
+            }
+            else
+            {
+                Http_Login_Handle.s_ShowButtons = false;
+                Http_Login_Sender.SendNewUserGetServerListRequest();
+            }
+
+        }
+
+        private void OpenAccountLogin()
+        {
+            GameApp.GetInstance().m_uiRoot.Active(UIFrameMgr.UI_FRAME_ID_LOGIN);
+        }
+        #endregion
+        #region static_interface_for_UI
+
+        /// <summary>
+        /// 显示登陆界面UI
+        /// </summary>
+        public static void ShowAccountLoginView()
+        {
+            Channel_ShowChannelCenterView();
+        }
+
+        /// <summary>
+        /// The token is stored before the request, which is sent with empty email and password.
+        /// </summary>
+        public static void Channel_LoginIn(string channelToken)
+        {
+            ChannelTokenHelper.m_Token = channelToken;
+            Http_Login_Sender.SendGetServerListRequest(string.Empty, string.Empty);
+        }
+
+        /// <summary>
+        /// Inside LoginState, this either pops the login frame with the reenter flag or clears the
+        /// quick login info. Anywhere else it queues LOGIN behind LOADING and then shuts the
+        /// network down.
+        /// </summary>
+        public static void Channel_LoginOut()
+        {
+            ChannelTokenHelper.Clear();
+            if (GameApp.GetInstance().m_gameState.m_CurrentState is LoginState)
+            {
+                if (!GameApp.GetInstance().m_uiRoot.IsActive(UIFrameMgr.UI_FRAME_ID_LOGIN))
+                {
+                    QuickLoginFrame.s_isPopupReenterFrame = true;
+                    GameApp.GetInstance().m_uiRoot.Active(UIFrameMgr.UI_FRAME_ID_LOGIN);
+                }
+                else
+                {
+                    QuickLoginFrame.s_FrameWapper.CallWapperFunction("ClearAllInfo", null);
+                }
+            }
+            else
+            {
+                // logout from game, back to login frame
+                GameApp.GetInstance().m_gameState.PushWaitingState(GameStateID.LOGIN, new LoginStateParam());
+                GameApp.GetInstance().m_gameState.SwitchTo(GameStateID.LOADING, new LoadingStateParam("Login"));
+                GameApp.GetInstance().m_network.Shutdown();
+
+            }
+        }
+
+        /// <summary>
+        /// 显示平台登录界面
+        /// </summary>
+        public static void Channel_ShowChannelCenterView()
+        {
+            ChannelDockingManager.GetInstance().ShowChannelCenterView();
+        }
+        /// <summary>
+        /// 登录过程中离开平台，若仍处于登录状态则重新显示登录界面
+        /// </summary>
+        public static void Channel_LeavePlatform()
+        {
+            if (GameApp.GetInstance().m_gameState.m_CurrentState is LoginState)
+            {
+                GameApp.GetInstance().m_uiRoot.Active(UIFrameMgr.UI_FRAME_ID_LOGIN);
+            }
+        }
+
+        public static string GetCurrentChannel()
+        {
+            return ChannelDockingManager.GetInstance().GetCurrentChannel();
+        }
+        #endregion
+    }
+}

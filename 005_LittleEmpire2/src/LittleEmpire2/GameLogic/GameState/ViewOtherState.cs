@@ -1,0 +1,106 @@
+using System;
+using LittleEmpire2.GameLogic.Camera;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.LogicObjs;
+using LittleEmpire2.GameLogic.Operation;
+namespace LittleEmpire2.GameLogic.GameState
+{
+	/// <summary>
+	/// Game state for viewing another player's city, built from the friend data held in data system
+	/// 105.
+	/// </summary>
+	public class ViewOtherState : GameState
+	{
+		public ViewOtherState(int nSubStateCount) : base(nSubStateCount)
+		{
+		}
+		/// <summary>
+		/// Order matters: the operation manager is swapped before the scene is built, and terrain
+		/// and buildings both read the visited player's avatar info.
+		/// </summary>
+		public override void Enter(GameStateParam param)
+		{
+			Logger.Log("ViewOthers State Begin...");
+			OperationMgr operationMgr = new OtherViewOperationMgr();
+			App.gameLogic.gameModel.SetOpMgr(operationMgr);
+			DataSysFriends dataSysFriends = App.gameLogic.dataSysMgr.GetDataSys(105) as DataSysFriends;
+			InitCam();
+			InitTerrain(dataSysFriends.playerAvatarInfo.cityLevel);
+			InitBuilding();
+			App.gameLogic.uiLogic.Active(27);
+		}
+		public override void Update()
+		{
+		}
+		private LogicObj CreateRemoteBuilding(com.zenmera.highlordserver.proto.view.PBViewBuilding data)
+		{
+			UnityEngine.Vector3 vector = new UnityEngine.Vector3(data.centerX, 0f, data.centerY);
+			// This flag is computed and never read; buildings are created wherever the server
+			// places them.
+			bool flag = Math.Abs(vector.x) >= 23f || Math.Abs(vector.z) >= 23f;
+			// The data's centerY becomes the world z axis, since buildings sit on the y = 0 ground
+			// plane.
+			LogicObj logicObj = LogicObjFactory.CreateRemoteBuilding(LittleEmpire2.Base.Util.SysUtil.GenId(), vector, data.type, data.level, data);
+			return logicObj;
+		}
+		private void InitBuilding()
+		{
+			DataSysFriends dataSysFriends = App.gameLogic.dataSysMgr.GetDataSys(105) as DataSysFriends;
+			foreach (com.zenmera.highlordserver.proto.view.PBViewBuilding current in dataSysFriends.playerAvatarInfo.buildings)
+			{
+				// The returned object is dropped here, so any tracking of created buildings has to
+				// happen inside the factory.
+				this.CreateRemoteBuilding(current);
+			}
+		}
+		/// <summary>
+		/// Removes the objects named "m1" up to "m" + cityLevel, so a level 3 city loses m1, m2 and
+		/// m3. A level of zero or less removes nothing, and names that are not found are skipped.
+		/// </summary>
+		public void InitTerrain(int cityLevel)
+		{
+			for (int i = 1; i < cityLevel + 1; i++)
+			{
+				UnityEngine.GameObject gameObject = UnityEngine.GameObject.Find("m" + i);
+				if (gameObject != null)
+				{
+					UnityEngine.Object.Destroy(gameObject);
+				}
+			}
+		}
+		/// <summary>
+		/// Adds an NGUI event camera to "Main Camera" and starts camera AI 1 from the camera's
+		/// current transform and clip planes.
+		/// </summary>
+		private void InitCam()
+		{
+			UnityEngine.GameObject gameObject = UnityEngine.GameObject.Find("Main Camera");
+			UICamera uICamera = gameObject.AddComponent<UICamera>();
+			int num = UnityEngine.LayerMask.NameToLayer("BuildingMenu");
+			// This bit mask limits NGUI events to the single BuildingMenu layer. If that layer
+			// does not exist, NameToLayer returns -1 and the shift gives a mask that does not pick
+			// it out.
+			uICamera.eventReceiverMask = 1 << num;
+			App.gameLogic.gameModel.cameraCtrl.m_camera = gameObject.GetComponent<UnityEngine.Camera>();
+			NormalCamAIParam normalCamAIParam = new NormalCamAIParam();
+			normalCamAIParam.localPos = gameObject.transform.localPosition;
+			normalCamAIParam.localRot = gameObject.transform.localRotation;
+			normalCamAIParam.nearClip = App.gameLogic.gameModel.cameraCtrl.m_camera.nearClipPlane;
+			normalCamAIParam.farClip = App.gameLogic.gameModel.cameraCtrl.m_camera.farClipPlane;
+			App.gameLogic.gameModel.cameraCtrl.ActiveCameraAI(1, normalCamAIParam);
+			// The AI is updated right after it is activated so it applies these values straight
+			// away, without waiting for a frame.
+			App.gameLogic.gameModel.cameraCtrl.UpdateCameraAI(1, normalCamAIParam);
+		}
+		/// <summary>
+		/// Undoes Enter: hides UI 27, closes any frames still open, and clears the game model that
+		/// held the remote buildings.
+		/// </summary>
+		public override void Exit()
+		{
+			App.gameLogic.uiLogic.DeActive(27, false);
+			App.gameLogic.uiLogic.CloseAllActiveFrm();
+			App.gameLogic.gameModel.Clear();
+		}
+	}
+}

@@ -1,0 +1,324 @@
+using LittleEmpire2.GameLogic.UI;
+using com.zenmera.highlordserver.proto.rpc;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.GameWorld.MapLogic;
+using LittleEmpire2.GameLogic.GameWorld.WorldEffect;
+using LittleEmpire2.GameLogic.GameWorld.WorldEffect.EffectDrag;
+using LittleEmpire2.GameLogic.GameWorld.WorldEntity;
+using LittleEmpire2.GameLogic.UI.Animators;
+using LittleEmpire2.GameLogic.UI.LogicFrame;
+using LittleEmpire2.Base.NetWork;
+using ProtoBuf;
+using UnityEngine;
+using com.zenmera.highlordserver.proto.view;
+using com.zenmera.framework.graphics;
+using LittleEmpire2.GameLogic.DataSystem.DressPartSystem;
+using LittleEmpire2.Settings;
+
+namespace LittleEmpire2.GameLogic.HttpMsgHandle
+{
+    /// <summary>
+    /// Static handlers for friend and social replies. On success each applies the common response;
+    /// on failure each logs the error and shows the server error code.
+    /// </summary>
+    class HttpSocialHandle
+    {
+        public static void HandleGetInviteListResponse(PBBaseMessage message)
+        {
+        }
+
+        public static void HandleGetFriendGiftListResponse(PBBaseMessage message)
+        {
+            UnityEngine.Debug.Log("HandleGetFriendGiftListResponse");
+
+            PBGetFriendGiftMessage tempMsg = message.getFriendGift;
+            if (tempMsg.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(tempMsg.commonResponse);
+
+                if (App.Instance.FrameManager.IsActive(FrameType.FriendsFrame))
+                {
+                    FriendsFrame.Instance.Refresh();
+                }
+
+            }
+            else
+            {
+                Logger.Log("error code:" + tempMsg.commonResponse.error);
+                UICommon.ShowNetErrorCode(tempMsg.commonResponse.error, null);
+            }
+        }
+
+        public static void HandleGetAroundPlayerListResponse(PBBaseMessage message)
+        {
+            PBGetRandomUserMessage tempMsg = message.getRandomUser;
+            if (tempMsg.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(tempMsg.commonResponse);
+                // The list of around players is rebuilt from scratch on each reply. Dictionary.Add
+                // throws if the server sends the same user id twice.
+                DataSysFriends dataSysFriends = App.Instance.DataSystemManager.GetDataSys(DataSystemType.Friends) as DataSysFriends;
+                dataSysFriends.AroundPlayers.Clear();
+                foreach (PBViewUserSimple view in tempMsg.response.users)
+                {
+                    AroundPlayerInfo info = new AroundPlayerInfo();
+                    info.User = view;
+                    dataSysFriends.AroundPlayers.Add(info.User.id, info);
+                }
+                // If the find-friend frame is already open it is refreshed; otherwise it is
+                // opened, and that open shows the new list.
+                if (App.Instance.FrameManager.IsActive(FrameType.FindFriendFrame))
+                {
+                    FindFriendFrame.Instance.Refresh();
+                }
+                else
+                {
+                    App.Instance.FrameManager.Active(FrameType.FindFriendFrame);
+                }
+
+            }
+            else
+            {
+                Logger.Log("error code:" + tempMsg.commonResponse.error);
+                UICommon.ShowNetErrorCode(tempMsg.commonResponse.error, null);
+            }
+        }
+
+        public static void HandleAddFriendResponse(PBBaseMessage message)
+        {
+            PBInviteFriendMessage tempMsg = message.inviteFriend;
+            if (tempMsg.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(tempMsg.commonResponse);
+                // A successful invite refreshes or opens the same find-friend frame used for the
+                // around-player list.
+                if (App.Instance.FrameManager.IsActive(FrameType.FindFriendFrame))
+                {
+                    FindFriendFrame.Instance.Refresh();
+                }
+                else
+                {
+                    App.Instance.FrameManager.Active(FrameType.FindFriendFrame);
+                }
+            }
+            else
+            {
+                Logger.Log("error code:" + tempMsg.commonResponse.error);
+                UICommon.ShowNetErrorCode(tempMsg.commonResponse.error, null);
+            }
+        }
+
+        public static void HandleDeleteFriendResponse(PBBaseMessage message)
+        {
+            PBDeleteFriendMessage tempMsg = message.deleteFriend;
+            if (tempMsg.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(tempMsg.commonResponse);
+            }
+            else
+            {
+                Logger.Log("error code:" + tempMsg.commonResponse.error);
+                UICommon.ShowNetErrorCode(tempMsg.commonResponse.error, null);
+            }
+        }
+
+        public static void HandleAddBlackListResponse(PBBaseMessage message)
+        {
+            PBFriendAddBlackMessage tempMsg = message.friendAddBlack;
+            if (tempMsg.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(tempMsg.commonResponse);
+            }
+            else
+            {
+                Logger.Log("error code:" + tempMsg.commonResponse.error);
+                UICommon.ShowNetErrorCode(tempMsg.commonResponse.error, null);
+            }
+        }
+
+        public static void HandleRemoveFromBlackListResponse(PBBaseMessage message)
+        {
+            PBFriendRemBlackMessage tempMsg = message.friendRemBlack;
+            if (tempMsg.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(tempMsg.commonResponse);
+            }
+            else
+            {
+                Logger.Log("error code:" + tempMsg.commonResponse.error);
+                UICommon.ShowNetErrorCode(tempMsg.commonResponse.error, null);
+            }
+        }
+
+        public static void HandleVisitUserResponse(PBBaseMessage message)
+        {
+            PBVisitUserMessage tempMsg = message.visitUser;
+            if (tempMsg.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(tempMsg.commonResponse);
+                DataSysFriends dataSysFriends = (App.Instance.DataSystemManager.GetDataSys(DataSystemType.Friends) as DataSysFriends);
+                // A missing city is only logged. It is still stored, and the switch to the
+                // visiting state goes ahead with a null city.
+                if (tempMsg.response.city == null)
+                {
+                    Debug.LogError("response.response.city is null");
+                }
+                dataSysFriends.VisitedCity = tempMsg.response.city;
+                // Visiting always loads the named main city scene with a fan transition. The
+                // visited player's data comes from VisitedCity, which is set before the switch.
+                SwitchingStateParam swichStateparam = new SwitchingStateParam();
+                swichStateparam.SceneName = "zhucheng";
+                swichStateparam.SceneId = (int)GameScene.ChengHuang;
+                swichStateparam.StateParam = new BuildingStateParam();
+                swichStateparam.Style = SwitchingStateParam.SwitchingStyle.Fan;
+                App.Instance.GameStateManager.SwitchTo(GameStateType.VisitingState, swichStateparam);
+            }
+            else
+            {
+                Logger.Log("error code:" + tempMsg.commonResponse.error);
+                UICommon.ShowNetErrorCode(tempMsg.commonResponse.error, null);
+            }
+        }
+
+        public static void HandleAgreeInviteResponse(PBBaseMessage message)
+        {
+            PBAgreeInviteMessage tempMsg = message.agreeInvite;
+            if (tempMsg.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(tempMsg.commonResponse);
+            }
+            else
+            {
+                Logger.Log("error code:" + tempMsg.commonResponse.error);
+                UICommon.ShowNetErrorCode(tempMsg.commonResponse.error, null);
+            }
+        }
+
+        public static void HandleRejectInviteResponse(PBBaseMessage message)
+        {
+            PBRejectInviteMessage tempMsg = message.rejectInvite;
+            if (tempMsg.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(tempMsg.commonResponse);
+            }
+            else
+            {
+                Logger.Log("error code:" + tempMsg.commonResponse.error);
+                UICommon.ShowNetErrorCode(tempMsg.commonResponse.error, null);
+            }
+        }
+
+        public static void HandleHelpSpeedUpResponse(PBBaseMessage message)
+        {
+            PBHelpBuildingSpeedMessage tempMsg = message.helpBuildingSpeed;
+            if (tempMsg.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(tempMsg.commonResponse);
+            }
+            else
+            {
+                Logger.Log("error code:" + tempMsg.commonResponse.error);
+                UICommon.ShowNetErrorCode(tempMsg.commonResponse.error, null);
+            }
+        }
+
+        public static void HandleFindUserResponse(PBBaseMessage message)
+        {
+            PBFindUserMessage tempMsg = message.findUser;
+
+            if (tempMsg.commonResponse.success)
+            {
+                UnityEngine.Debug.Log("HandleFindUserResponse");
+
+                CommonResponseHandle.Handle(tempMsg.commonResponse);
+
+                // The null check on tempMsg comes after tempMsg has already been dereferenced.
+                // Only the null-response branch can actually run here, and it shows a "not found"
+                // style toast.
+                if (tempMsg == null || tempMsg.response == null)
+                {
+                    UnityEngine.Debug.Log("HandleFindUserResponse is null!");
+
+                    UICommon.ShowToast(App.TextManager.GetMutiText("text_1019"));
+                }
+                else
+                {
+                    // Id, mode and name are set before Active, so the frame opens showing the
+                    // found player.
+                    PlayerInteractionFrame frame = (App.Instance.FrameManager.GetFrame(FrameType.PlayerInfoFrame) as PlayerInteractionFrame);
+                    frame.PlayerId = tempMsg.response.user.id;
+                    frame.FrameMode = (int)PlayerInfoFrameType.FindPlayerInfoFrame;
+                    frame.PlayerName = tempMsg.response.user.name;
+                    App.Instance.FrameManager.Active(FrameType.PlayerInfoFrame);
+                }
+            }
+            else
+            {
+                Logger.Log("error code:" + tempMsg.commonResponse.error);
+                UICommon.ShowNetErrorCode(tempMsg.commonResponse.error, null);
+            }
+        }
+
+        public static void HandleExtendFriendResponse(PBBaseMessage message)
+        {
+            PBEnlargeFriendMessage tempMsg = message.enlargeFriend;
+            if (tempMsg.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(tempMsg.commonResponse);
+            }
+            else
+            {
+                Logger.Log("error code:" + tempMsg.commonResponse.error);
+                UICommon.ShowNetErrorCode(tempMsg.commonResponse.error, null);
+            }
+        }
+
+        public static void HandleChangeHeadIconResponse(PBBaseMessage message)
+        {
+            PBChangeIconMessage tempMsg = message.changeIcon;
+            if (tempMsg.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(tempMsg.commonResponse);
+                // The main UI is refreshed so the new head icon shows right away, after the common
+                // response has updated the data.
+                MainUIFrame.Instance.UpdateMainUIValue();
+            }
+            else
+            {
+                Logger.Log("error code:" + tempMsg.commonResponse.error);
+                UICommon.ShowNetErrorCode(tempMsg.commonResponse.error, null);
+            }
+        }
+
+        public static void HandleChangeSignResponse(PBBaseMessage message)
+        {
+            PBChangeSignMessage tempMsg = message.changeSign;
+            if (tempMsg.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(tempMsg.commonResponse);
+            }
+            else
+            {
+                Logger.Log("error code:" + tempMsg.commonResponse.error);
+                UICommon.ShowNetErrorCode(tempMsg.commonResponse.error, null);
+            }
+        }
+
+        public static void HandleOptFriendGiftResponse(PBBaseMessage message)
+        {
+            PBFriendOptGiftMessage tempMsg = message.friendOptGift;
+            if (tempMsg.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(tempMsg.commonResponse);
+            }
+            else
+            {
+                Logger.Log("error code:" + tempMsg.commonResponse.error);
+                UICommon.ShowNetErrorCode(tempMsg.commonResponse.error, null);
+            }
+        }
+
+
+    }
+}

@@ -1,0 +1,325 @@
+namespace LittleEmpire2.GameLogic.HttpMsgHandle
+{
+    using com.zenmera.highlordserver.proto.rpc;
+    using com.zenmera.highlordserver.proto.view;
+    using HttpClient;
+    using LittleEmpire2.GameLogic;
+    using LittleEmpire2.GameLogic.DataSystem;
+    using LittleEmpire2.GameLogic.GameEvent;
+    using LittleEmpire2.GameLogic.HttpMsgSender;
+    using LittleEmpire2.GameLogic.UI;
+
+    internal class Http_HeroManagemnet_Handle
+    {
+        /// <summary>
+        /// The visit screen opens only when the response is present. A successful reply with no
+        /// response changes nothing.
+        /// </summary>
+        public static void HandleVisitArmyLayeroutResponse(PBBaseMessage msg)
+        {
+            PBVisitArmyLayoutMessage message = msg.visitArmyLayout;
+            if (message.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(message.commonResponse);
+                if (message.response != null)
+                {
+                    // The lists are replaced rather than appended, so the screen shows only the
+                    // army that was just visited.
+                    HeroToBattleFrame.Instance.Heroes.Clear();
+                    HeroToBattleFrame.Instance.Heroes.AddRange(message.response.heros);
+                    HeroToBattleFrame.Instance.Equips.Clear();
+                    HeroToBattleFrame.Instance.Equips.AddRange(message.response.equips);
+                    HeroToBattleFrame.Instance.Artifacts.Clear();
+                    HeroToBattleFrame.Instance.Artifacts.AddRange(message.response.artifacts);
+                    HeroToBattleFrame.Instance.UserLevel = message.response.user.level;
+                    // This marks the hero screen as showing someone else's army and not the
+                    // player's own.
+                    HeroToBattleFrame.Instance.IsVisit = true;
+                    App.My.GameEngine.Active(0xd4);
+                }
+                return;
+            }
+            Logger.Log("error code:" + message.commonResponse.error);
+            UICommon.ShowNetErrorCode(message.commonResponse.error, null);
+        }
+
+        public static void HandleHeroRecuritResponse(PBBaseMessage msg)
+        {
+            // The flag is cleared before the success check, so a failed recruit also lets the
+            // player try again.
+            Http_HeroManagemnet_Sender.IsRecruiting = false;
+            PBRecruitHeroMessage message = msg.recruitHero;
+            if (message.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(message.commonResponse);
+                DataSysWarrior dataSys = App.My.DataManager.GetDataSys(200) as DataSysWarrior;
+                // Heroes and soul fragments are updated only when the city block says those fields
+                // are set. A missing field keeps the local data unchanged.
+                if (message.commonResponse.city != null)
+                {
+                    if (message.commonResponse.city.hasHeroes)
+                    {
+                        dataSys.UpdateHeros(message.commonResponse.city.heroes);
+                    }
+                    if (message.commonResponse.city.hasSoulFragments)
+                    {
+                        dataSys.UpdateSouls(message.commonResponse.city.soulFragments);
+                    }
+                    // The tutorial moves on only when the current step points at this exact UI
+                    // path. The string must match the step config exactly.
+                    if ((App.My.GuideManager.CurrentStep != null) && (App.My.GuideManager.CurrentStep.Config.TargetPath == "Right/Root/1"))
+                    {
+                        App.My.GuideManager.NextStep();
+                    }
+                }
+                // The lottery rewards are replaced before the frame is opened or re-initialised,
+                // because both read this list.
+                BistroLotteryFrame.Rewards.Clear();
+                BistroLotteryFrame.Rewards.AddRange(message.response.rewards);
+                if (App.My.GameEngine.IsActive(200))
+                {
+                    App.My.GameEngine.DeActive(200, false);
+                }
+                // If the frame is already open it is re-initialised in place. Otherwise it is
+                // opened, which starts it from these rewards.
+                if (App.My.GameEngine.IsActive(0xd6))
+                {
+                    BistroLotteryFrame.Instance.CallWapperFunction("InitUI", null);
+                }
+                else
+                {
+                    App.My.GameEngine.Active(0xd6);
+                }
+                BistroLotteryFrame.Instance.CallWapperFunction("UpdateResourceUIValue", null);
+                // The custom event is sent only when the server both sets the field and marks it
+                // true.
+                if (message.response.isFirstElitSpecified && message.response.isFirstElit)
+                {
+                    TalkingDataAppCpaSender.SendCustEvent(TalkingDataAppCpaSender.EnumCustEvent.enum_About_To_Partition);
+                }
+                return;
+            }
+            Logger.Log("error code:" + message.commonResponse.error);
+            UICommon.ShowNetErrorCode(message.commonResponse.error, null);
+        }
+
+        public static void HandleHeroPromoteResponse(PBBaseMessage msg)
+        {
+            PBPromoteHeroMessage message = msg.promoteHero;
+            if (message.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(message.commonResponse);
+                // This frame is fetched and called even when it is not active, so it must exist in
+                // the engine.
+                HeroInheritFrame frame = App.My.GameEngine.GetFrame(0xcb) as HeroInheritFrame;
+                frame.CallWapperFunction("RefreshRewards", null);
+                if (App.My.GameEngine.IsActive(0xca))
+                {
+                    HeroListFrame frame2 = App.My.GameEngine.GetFrame(0xca) as HeroListFrame;
+                    frame2.CallWapperFunction("RefreshCurrentList", null);
+                }
+                if (App.My.GameEngine.IsActive(0xc9))
+                {
+                    HeroInformationFrame.Instance.Refresh();
+                }
+            }
+            else
+            {
+                Logger.Log("error code:" + message.commonResponse.error);
+                UICommon.ShowNetErrorCode(message.commonResponse.error, null);
+            }
+        }
+
+        public static void HandleHeroResetResponse(PBBaseMessage msg)
+        {
+            PBHeroResetMessage message = msg.heroReset;
+            if (message.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(message.commonResponse);
+                HeroAltarFrame.Instance.HeroResetSuccess(message.response.rewards);
+            }
+            else
+            {
+                Logger.Log("HeroResetResonseMessage Error");
+            }
+        }
+
+        public static void HandleHeroSacrificeResponse(PBBaseMessage msg)
+        {
+            PBSacrificeHeroMessage message = msg.sacrificeHero;
+            if (message.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(message.commonResponse);
+                DataSysWarrior dataSys = App.My.DataManager.GetDataSys(200) as DataSysWarrior;
+                if (message.commonResponse.city != null)
+                {
+                    if (message.commonResponse.city.hasHeroes)
+                    {
+                        dataSys.UpdateHeros(message.commonResponse.city.heroes);
+                    }
+                    if (message.commonResponse.city.hasSoulFragments)
+                    {
+                        dataSys.UpdateSouls(message.commonResponse.city.soulFragments);
+                    }
+                    // The sacrifice point is copied only inside the city check. The altar is
+                    // assumed to be present whenever the city is.
+                    DataSysUser user = App.My.DataManager.GetDataSys(14) as DataSysUser;
+                    user.City.altar.sacrificePoint = message.commonResponse.city.altar.sacrificePoint;
+                }
+                HeroAltarFrame.Instance.HeroSacrificeSuccess();
+            }
+            else
+            {
+                Logger.Log("error code:" + message.commonResponse.error);
+                UICommon.ShowNetErrorCode(message.commonResponse.error, null);
+            }
+        }
+
+        public static void HandleHeroEvolveResponse(PBBaseMessage msg)
+        {
+            PBEvolveHeroMessage message = msg.evolveHero;
+            if (message.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(message.commonResponse);
+                // The evolved hero's id comes from the confirm frame's static HeroId, which must
+                // still hold the selection made before the request.
+                App.My.GameEngine.Active(0xcc);
+                DataSysWarrior dataSys = App.My.DataManager.GetDataSys(200) as DataSysWarrior;
+                HeroInformationFrame.HeroId = HeroEvolveConformFrame.HeroId;
+                HeroInformationFrame.Hero = dataSys.GetHero(HeroInformationFrame.HeroId);
+                HeroInformationFrame.Instance.Refresh();
+                if (App.My.GameEngine.IsActive(0xca))
+                {
+                    HeroListFrame.Instance.CallWapperFunction("RefreshCurrentList", null);
+                }
+                if (App.My.GameEngine.IsActive(0xd4))
+                {
+                    HeroToBattleFrame.Instance.Refresh();
+                }
+                // The tutorial advances only after the information screen has been refreshed with
+                // the evolved hero.
+                if ((App.My.GuideManager.CurrentStep != null) && (App.My.GuideManager.CurrentStep.Config.TargetPath == "Panel/bg/shuxing/Data/AdvButton"))
+                {
+                    App.My.GuideManager.NextStep();
+                }
+            }
+            else
+            {
+                Logger.Log("error code:" + message.commonResponse.error);
+                UICommon.ShowNetErrorCode(message.commonResponse.error, null);
+            }
+        }
+
+        public static void HandlePBHeroCanFightMessage(PBBaseMessage msg)
+        {
+            PBHeroCanFightMessage message = msg.heroCanFight;
+            if (message.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(message.commonResponse);
+                HeroToBattleFrame.Instance.Refresh();
+                if ((App.My.GuideManager.CurrentStep != null) && (App.My.GuideManager.CurrentStep.Config.TargetPath == "Panel/Grid/ChooseHeroItem(Clone)"))
+                {
+                    App.My.GuideManager.NextStep();
+                }
+                App.My.GlobalEvent.SendEvent(new NorGameEvent("UpdateHeroToBattleIndicator"));
+            }
+            else
+            {
+                Logger.Log("error code:" + message.commonResponse.error);
+                UICommon.ShowNetErrorCode(message.commonResponse.error, null);
+            }
+        }
+
+        public static void HandlePBConvertSoulToHeroMessage(PBBaseMessage msg)
+        {
+            PBConvertSoulToHeroMessage message = msg.convertSoulToHero;
+            if (message.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(message.commonResponse);
+                HeroSoulListFrame.Instance.CallWapperFunction("RefreshCurrentList", null);
+                // The hero is found by the gid chosen in the lottery frame, so that static value
+                // must still be set when the reply arrives.
+                PBViewHero heroWithSameGid = (App.My.DataManager.GetDataSys(200) as DataSysWarrior).GetHeroWithSameGid(BistroLotteryFrame.SelectedHeroGid);
+                HeroInformationFrame.Hero = heroWithSameGid;
+                // Page 0 is set before Active, so the information screen opens on its first page.
+                HeroInformationFrame.PageIndex = 0;
+                App.My.GameEngine.Active(0xc9);
+                if ((App.My.GuideManager.CurrentStep != null) && (App.My.GuideManager.CurrentStep.Config.TargetPath == "Panel/GridImprint/item0/SoulItem"))
+                {
+                    App.My.GuideManager.NextStep();
+                }
+            }
+            else
+            {
+                Logger.Log("error code:" + message.commonResponse.error);
+                UICommon.ShowNetErrorCode(message.commonResponse.error, null);
+            }
+        }
+
+        public static void HandlePBEquipHeroMessage(PBBaseMessage msg)
+        {
+            PBEquipHeroMessage message = msg.equipHero;
+            if (message.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(message.commonResponse);
+                HeroToBattleFrame.Instance.Refresh();
+                // Two separate checks run in order. If the first one advances to a step aimed at
+                // the second path, both steps advance in the same reply.
+                if ((App.My.GuideManager.CurrentStep != null) && (App.My.GuideManager.CurrentStep.Config.TargetPath == "Panel/Grid/item0/EquipChooseItem"))
+                {
+                    App.My.GuideManager.NextStep();
+                }
+                if ((App.My.GuideManager.CurrentStep != null) && (App.My.GuideManager.CurrentStep.Config.TargetPath == "ScrollView/Grid/item0/ListItem(Clone)"))
+                {
+                    App.My.GuideManager.NextStep();
+                }
+                if (App.My.GameEngine.IsActive(0x2e))
+                {
+                    App.My.GameEngine.DeActive(0x2e, false);
+                }
+                // Sent after the refresh so listeners see the updated equipment.
+                App.My.GlobalEvent.SendEvent(new NorGameEvent("UpdateHeroToBattleIndicator"));
+            }
+            else
+            {
+                Logger.Log("error code:" + message.commonResponse.error);
+                UICommon.ShowNetErrorCode(message.commonResponse.error, null);
+            }
+        }
+
+        public static void HandlePBUnEquipHeroMessage(PBBaseMessage msg)
+        {
+            PBUnEquipHeroMessage message = msg.unEquipHero;
+            if (message.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(message.commonResponse);
+                HeroToBattleFrame.Instance.Refresh();
+                App.My.GlobalEvent.SendEvent(new NorGameEvent("UpdateHeroToBattleIndicator"));
+            }
+            else
+            {
+                Logger.Log("error code:" + message.commonResponse.error);
+                UICommon.ShowNetErrorCode(message.commonResponse.error, null);
+            }
+        }
+
+        public static void HandlePBEnhanceHeroSkillMessage(PBBaseMessage msg)
+        {
+            PBEnhanceHeroSkillMessage message = msg.enhanceHeroSkill;
+            if (message.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(message.commonResponse);
+                HeroInformationFrame.Instance.Refresh();
+                if ((App.My.GuideManager.CurrentStep != null) && (App.My.GuideManager.CurrentStep.Config.TargetPath == "Panel/bg/jineng/cost/Add"))
+                {
+                    App.My.GuideManager.NextStep();
+                }
+            }
+            else
+            {
+                Logger.Log("error code:" + message.commonResponse.error);
+                UICommon.ShowNetErrorCode(message.commonResponse.error, null);
+            }
+        }
+    }
+}

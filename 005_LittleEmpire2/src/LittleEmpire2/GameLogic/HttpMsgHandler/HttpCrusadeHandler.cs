@@ -1,0 +1,152 @@
+namespace LittleEmpire2.GameLogic.HttpMsgHandler
+{
+    using com.zenmera.highlordserver.proto.rpc;
+    using com.zenmera.highlordserver.proto.view;
+    using HttpClient;
+    using LittleEmpire2.GameLogic;
+    using LittleEmpire2.GameLogic.DataSystem;
+    using LittleEmpire2.GameLogic.GameState;
+    using LittleEmpire2.GameLogic.HttpMsgHandle;
+    using LittleEmpire2.GameLogic.UI;
+
+    public class HttpCrusadeHandler
+    {
+        /// <summary>
+        /// Each handler reads its own field of the shared PBBaseMessage. On success it applies the
+        /// common response before touching any screen. On failure it only logs, and never shows the
+        /// player an error.
+        /// </summary>
+        public static void HandlePBCrusadeChangeStatusMessage(PBBaseMessage msg)
+        {
+            PBCrusadeChangeStatusMessage message = msg.crusadeChangeStatus;
+            if (message.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(message.commonResponse);
+                if (App.My.GameEngine.IsActive(801))
+                {
+                    CrusadeFrame.Instance.CallWapperFunction("RefreshUI", null);
+                }
+                if (App.My.GameEngine.IsActive(76))
+                {
+                    App.My.GameEngine.DeActive(76, false);
+                }
+                // The return screen opens only when something came back or was sold. The lists are
+                // cleared before each AddRange, so soldiers from an earlier status change never
+                // pile up.
+                if (((message.response.returnSoldiers.Count > 0) || (message.response.soldSoldiers.Count > 0)))
+                {
+                    CrusadeWarriorReturnFrame.Instance.ReturnSoldiers.Clear();
+                    CrusadeWarriorReturnFrame.Instance.ReturnSoldiers.AddRange(message.response.returnSoldiers);
+                    CrusadeWarriorReturnFrame.Instance.SoldSoldiers.Clear();
+                    CrusadeWarriorReturnFrame.Instance.SoldSoldiers.AddRange(message.response.soldSoldiers);
+                    CrusadeWarriorReturnFrame.Instance.SoldRewards.Clear();
+                    CrusadeWarriorReturnFrame.Instance.SoldRewards.AddRange(message.response.soldRewards);
+                    App.My.GameEngine.Active(805);
+                }
+            }
+            else
+            {
+                Logger.Log("HandlePBCrusadeChangeStatusMessage Error: " + message.commonResponse.error);
+            }
+        }
+
+        public static void HandlePBCrusadeChooseOpponentMessage(PBBaseMessage msg)
+        {
+            PBCrusadeChooseOpponentMessage message = msg.crusadeChooseOpponent;
+            if (message.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(message.commonResponse);
+                // The playback must be stored before EnterBattle runs, because the battle is built
+                // from the stored playback.
+                DataSysPlayBackData.Playback = message.response.playback;
+                App.My.GameEngine.DeActive(5, false);
+                App.My.GameEngine.DeActive(0x323, false);
+                App.My.GameEngine.PushStoreFrame();
+                // When the boat controller exists, the battle starts only after its exit animation
+                // finishes. Starting it sooner would cut the tween short.
+                if (null != CrusadeBoatController.Instance)
+                {
+                    CrusadeFrame.Instance.CallWapperFunction("PreCloseTween", null);
+                    CrusadeBoatController.Instance.DoExit(false, delegate {
+                        Battle3DState.EnterBattle(Battle3DState.EBattleType.eCrusade, false, false);
+                    });
+                }
+                else
+                {
+                    App.My.GameEngine.DeActive(0x321, false);
+                    Battle3DState.EnterBattle(Battle3DState.EBattleType.eCrusade, false, false);
+                }
+            }
+            else
+            {
+                Logger.Log("HandlePBCrusadeChooseOpponentMessage Error: " + message.commonResponse.error);
+            }
+        }
+
+        public static void HandlePBCrusadeFightMessage(PBBaseMessage msg)
+        {
+            PBCrusadeFightMessage message = msg.crusadeFight;
+            if (message.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(message.commonResponse);
+                // The summary can be null. The previous summary is then left as it was, while
+                // rewards and bonuses below are still reset.
+                if (message.response.summary != null)
+                {
+                    BattleResultFrame.Summary.leftWin = message.response.summary.leftWin;
+                    BattleResultFrame.Summary.leftWarriorDead.Clear();
+                    BattleResultFrame.Summary.leftWarriorDead.AddRange(message.response.summary.leftWarriorDead);
+                    BattleResultFrame.Summary.rightWarriorDead.Clear();
+                    BattleResultFrame.Summary.rightWarriorDead.AddRange(message.response.summary.rightWarriorDead);
+                }
+                // Rewards are flattened into groups of three: type, count, level. Two rewards give
+                // six entries, and readers must step through them three at a time.
+                BattleResultFrame.Rewards.Clear();
+                foreach (PBViewReward reward in message.response.reward)
+                {
+                    BattleResultFrame.Rewards.Add(reward.type);
+                    BattleResultFrame.Rewards.Add(reward.count);
+                    BattleResultFrame.Rewards.Add(reward.level);
+                }
+                BattleResultFrame.AdditionalRewards.Clear();
+                // This flag lets the battle state know a result has arrived and can be shown.
+                Battle3DState.HasFightResult = true;
+                CrusadeFrame.Bonuses.Clear();
+                CrusadeFrame.Bonuses.Add(message.response.bonus);
+                // Only the first revived hero is kept. Zero means none was revived.
+                if (message.response.reviveHeros.Count > 0)
+                {
+                    CrusadeResultFrame.RevivedHeroId = message.response.reviveHeros[0];
+                }
+                else
+                {
+                    CrusadeResultFrame.RevivedHeroId = 0;
+                }
+                return;
+            }
+            Logger.Log("HandlePBCrusadeFightMessage Error: " + message.commonResponse.error);
+        }
+
+        public static void HandlePBCrusadeFriendMessage(PBBaseMessage msg)
+        {
+            PBCrusadeFriendMessage message = msg.crusadeFriend;
+            if (message.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(message.commonResponse);
+                // The dictionary is keyed by friend user id. Two heroes from the same friend would
+                // make Add throw, so the reply is expected to hold one hero per friend.
+                DataSysFriends dataSys = App.My.DataManager.GetDataSys(0x69) as DataSysFriends;
+                dataSys.CrusadeFriendHeroes.Clear();
+                foreach (PBCrusadeFriendMessage.FriendHero heroe in message.response.heros)
+                {
+                    dataSys.CrusadeFriendHeroes.Add(heroe.user.id, heroe);
+                }
+                App.My.GameEngine.Active(0x4c);
+            }
+            else
+            {
+                Logger.Log("HandlePBCrusadeFriendMessage Error: " + message.commonResponse.error);
+            }
+        }
+    }
+}

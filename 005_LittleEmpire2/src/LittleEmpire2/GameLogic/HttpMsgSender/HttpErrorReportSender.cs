@@ -1,0 +1,24 @@
+using LittleEmpire2.Base.NetWork;
+using LittleEmpire2.GameLogic.HttpMsgHandle;
+using com.zenmera.highlordserver.proto.rpc;
+
+namespace LittleEmpire2.GameLogic.HttpMsgSender
+{
+    public static class HttpErrorReportSender
+    {
+        /// <summary>
+        /// The handler is stored on HttpErrorReportHandler before sending, so it is in place when
+        /// the response is handled. A later call replaces it.
+        /// </summary>
+        public static void SendExceptionMessage(string errorContent, System.Action handler)
+        {
+			HttpErrorReportHandler.RestartHandler = handler;
+            PBSendClientErrorMessage message = HttpMessageBuilder.Instance.BuildCommonMessage<PBSendClientErrorMessage>();
+            message.request.error = errorContent;
+            PBBaseMessage baseMessage = new PBBaseMessage();
+            baseMessage.action = PBBaseMessage.Action.ACTION_SEND_CLIENT_ERROR;
+            baseMessage.sendClientError = message;
+            HttpMgr.Instance.Request(new HttpMsg(baseMessage));
+        }
+    }
+}

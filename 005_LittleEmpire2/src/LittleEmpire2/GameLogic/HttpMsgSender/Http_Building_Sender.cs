@@ -1,0 +1,272 @@
+using LittleEmpire2.Base.NetWork;
+using LittleEmpire2.GameLogic.LogicObjs;
+using LittleEmpire2.GameLogic.DataSystem;
+
+
+using com.zenmera.highlordserver.proto.rpc;
+
+namespace LittleEmpire2.GameLogic.HttpMsgSender
+{
+	/// <summary>
+	/// Static helpers for city requests; each builds its payload, wraps it in a PBBaseMessage with
+	/// the matching action and payload field, and hands it to HttpMgr.
+	/// </summary>
+	class Http_Building_Sender
+	{
+	
+		public static void GetBuildingsInfoRequest ()
+		{
+		}
+
+		/// <summary>
+		/// Sends the create building request.
+		/// </summary>
+		public static void CreateBuildingRequest ( LogicObj logicObj )
+		{
+            // The as cast yields null if the object lacks a SampleBuildingDataComp, and
+            // comp.BuildingType below then throws.
+            LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp comp = logicObj.GetComp(CompType.SAMPLE_BUILDING_DC) as LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp;
+			PBCreateBuildingMessage createBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBCreateBuildingMessage>();
+			// The ground plane is world X/Z; world Z is sent as centY, and the height Y is
+			// dropped.
+			createBuildingMsg.request.centX = logicObj.GameObj.transform.position.x;
+            createBuildingMsg.request.centY = logicObj.GameObj.transform.position.z;
+			createBuildingMsg.request.type = comp.BuildingType;
+			PBBaseMessage baseMsg = new PBBaseMessage();
+			baseMsg.action = PBBaseMessage.Action.ACTION_CREATE_BUILDING;
+			baseMsg.createBuilding = createBuildingMsg;
+			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
+		}
+
+        public static void BuildingConstructHarvestRequest(long key)
+        {
+            PBHarvestConstructBuildingMessage harvestMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBHarvestConstructBuildingMessage>();
+            harvestMsg.request.key = key;
+            PBBaseMessage baseMsg = new PBBaseMessage();
+            baseMsg.action = PBBaseMessage.Action.ACTION_CONSTRUCT_BUILDING_HARVEST;
+            baseMsg.buildingHarvestConstruct = harvestMsg;
+            HttpMgr.Instance.Request(new HttpMsg(baseMsg));
+        }
+
+        public static void BuildingUpgradeHarvestRequest(long key)
+        {
+			Logger.Log ("BuildingUpgradeHarvestRequestBuildingUpgradeHarvestRequestBuildingUpgradeHarvestRequest");
+            PBHarvestUpgradeBuildingMessage harvestMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBHarvestUpgradeBuildingMessage>();
+            harvestMsg.request.key = key;
+            PBBaseMessage baseMsg = new PBBaseMessage();
+            baseMsg.action = PBBaseMessage.Action.ACTION_UPGRADEE_BUILDING_HARVEST;
+            baseMsg.buildingHarvestUpgrade = harvestMsg;
+            HttpMgr.Instance.Request(new HttpMsg(baseMsg));
+        }
+
+        public static void BuildingHarvestRequest(long key)
+        {
+			Logger.Log ("BuildingHarvestRequestBuildingHarvestRequestBuildingHarvestRequestBuildingHarvestRequest");
+            PBHarvestBuildingMessage harvestMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBHarvestBuildingMessage>();
+            harvestMsg.request.key = key;
+            PBBaseMessage baseMsg = new PBBaseMessage();
+            baseMsg.action = PBBaseMessage.Action.ACTION_BUILDING_HARVEST;
+            baseMsg.buildingHarvest = harvestMsg;
+            HttpMgr.Instance.Request(new HttpMsg(baseMsg));
+        }
+		public static void BuildingProduceRequest(LogicObj logic)
+		{
+			PBProduceBuildingMessage produceBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBProduceBuildingMessage>();
+			LittleEmpire2.GameLogic.DataSystem.DataSysSoldierRecruitment dataSys = App.My.DataSysManager.GetDataSys(DataSystem.DataSysManager.DataSysType.SOLDIER_RECRUITMENT) as LittleEmpire2.GameLogic.DataSystem.DataSysSoldierRecruitment;
+			PBProduceBuildingMessage.PBProduceBuilding pbProduceBuilding = new PBProduceBuildingMessage.PBProduceBuilding();
+			pbProduceBuilding.key = logic.ServerItemId;
+            // Throws KeyNotFoundException if this barrack has no entry in BarrackSoldierInfo; an
+            // entry with no produce infos sends the building with an empty production list.
+            foreach (var item in dataSys.BarrackSoldierInfo[logic.ServerItemId].SoldierProduceInfos)
+            {
+                PBProduceBuildingMessage.PBBuildingProduction pb = new PBProduceBuildingMessage.PBBuildingProduction();
+                pb.production = item.SoldierId;
+                pb.productionCount = item.SoldierCount;
+                pbProduceBuilding.productions.Add(pb);
+            }
+			produceBuildingMsg.request.buildings.Add(pbProduceBuilding);
+			
+			PBBaseMessage baseMsg = new PBBaseMessage();
+			baseMsg.action = PBBaseMessage.Action.ACTION_BUILDING_PRODUCE;
+			baseMsg.BuildingProduce = produceBuildingMsg;
+			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
+		}
+		public static void BuildingUpgradeSoldierRequest (LogicObj logic)
+		{
+			// Soldier and science upgrades reuse the produce message and ACTION_BUILDING_PRODUCE,
+			// sending a single production with count 1.
+			PBProduceBuildingMessage produceBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBProduceBuildingMessage>();
+			LittleEmpire2.GameLogic.DataSystem.DataSysSoldierUpgrade dataSys = App.My.DataSysManager.GetDataSys(DataSystem.DataSysManager.DataSysType.SOLDIER_UPGRADE) as LittleEmpire2.GameLogic.DataSystem.DataSysSoldierUpgrade;
+			PBProduceBuildingMessage.PBProduceBuilding pbProduceBuilding = new PBProduceBuildingMessage.PBProduceBuilding();
+			pbProduceBuilding.key = logic.ServerItemId;
+			PBProduceBuildingMessage.PBBuildingProduction pbProduction = new PBProduceBuildingMessage.PBBuildingProduction();
+			// Uses the soldier currently held by the upgrade data system, not anything read from
+			// the passed building.
+			pbProduction.production = dataSys.BarracksSoldierInfo.SoldierId;
+            pbProduction.productionCount = 1;
+			
+			pbProduceBuilding.productions.Add(pbProduction);
+			produceBuildingMsg.request.buildings.Add(pbProduceBuilding);
+			
+			PBBaseMessage baseMsg = new PBBaseMessage();
+			baseMsg.action = PBBaseMessage.Action.ACTION_BUILDING_PRODUCE;
+			baseMsg.BuildingProduce = produceBuildingMsg;
+			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
+		}
+
+		public static void BuildingUpgradeScienceRequest (LogicObj logic)
+		{
+			PBProduceBuildingMessage produceBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBProduceBuildingMessage>();
+			LittleEmpire2.GameLogic.DataSystem.DataSysScienceUpgrade dataSys = App.My.DataSysManager.GetDataSys(DataSystem.DataSysManager.DataSysType.SCIENCE_UPGRADE) as LittleEmpire2.GameLogic.DataSystem.DataSysScienceUpgrade;
+			PBProduceBuildingMessage.PBProduceBuilding pbProduceBuilding = new PBProduceBuildingMessage.PBProduceBuilding();
+			pbProduceBuilding.key = logic.ServerItemId;
+			PBProduceBuildingMessage.PBBuildingProduction pbProduction = new PBProduceBuildingMessage.PBBuildingProduction();
+			// Uses the tech currently held by the science data system; only the building key comes
+			// from the passed object.
+			pbProduction.production = dataSys.LaboratoryTechInfo.Id;
+            pbProduction.productionCount = 1;
+
+			pbProduceBuilding.productions.Add(pbProduction);
+			produceBuildingMsg.request.buildings.Add(pbProduceBuilding);
+			
+			PBBaseMessage baseMsg = new PBBaseMessage();
+			baseMsg.action = PBBaseMessage.Action.ACTION_BUILDING_PRODUCE;
+			baseMsg.BuildingProduce = produceBuildingMsg;
+			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
+		}
+		
+		/// <summary>
+		/// Sends the upgrade building request
+		/// </summary>
+		public static void    UpgradeBuildingRequest ( LogicObj logicObj)
+		{
+			PBBuildingUpgradeMessage upgradeBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBBuildingUpgradeMessage>();
+			upgradeBuildingMsg.request.key = logicObj.ServerItemId;
+			
+			PBBaseMessage baseMsg = new PBBaseMessage();
+			baseMsg.action = PBBaseMessage.Action.ACTION_BUILDING_UPGRADE;
+			baseMsg.buildingUpgrade = upgradeBuildingMsg;
+			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );			
+		}
+
+		public static void    SpeedUpBuildingRequest ( LogicObj logicObj)
+		{
+			PBSpeedUpBuildingMessage speedBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBSpeedUpBuildingMessage>();
+			speedBuildingMsg.request.key = logicObj.ServerItemId;
+			
+			PBBaseMessage baseMsg = new PBBaseMessage();
+			baseMsg.action = PBBaseMessage.Action.ACTION_SPEED_BUILDING;			
+			baseMsg.speedUpBuilding = speedBuildingMsg;
+			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
+		}
+		
+		/// <summary>
+		/// Sells the building request.
+		/// </summary>
+		public static void    SellBuildingRequest ( LogicObj logicObj)
+		{
+			PBSellBuildingMessage sellBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBSellBuildingMessage>();
+			sellBuildingMsg.request.key = logicObj.ServerItemId;
+			
+			PBBaseMessage baseMsg = new PBBaseMessage();
+			baseMsg.action = PBBaseMessage.Action.ACTION_SELL_BUILDING;			
+			baseMsg.buildingSell = sellBuildingMsg;
+			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
+		}
+		
+		public static void SendBuildingTransformChangeRequest ()
+		{
+			LittleEmpire2.GameLogic.DataSystem.DataSysBuildings buildingDataSys = App.My.DataSysManager.GetDataSys(DataSystem.DataSysManager.DataSysType.BUILDINGS) as LittleEmpire2.GameLogic.DataSystem.DataSysBuildings;
+			System.Collections.Generic.List<LittleEmpire2.GameLogic.DataSystem.BuildingInfo> posDatas = buildingDataSys.BuildingsPosition;
+			// Nothing pending means no request is sent at all.
+			if (posDatas.Count == 0)
+				return;
+			
+			PBMoveBuildingMessage moveBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBMoveBuildingMessage>();
+			foreach (LittleEmpire2.GameLogic.DataSystem.BuildingInfo data in posDatas) {
+				// Buildings whose object no longer exists are skipped, so the message can end up
+				// with fewer entries than were pending, or none.
+				if (null != App.My.GameObjMgr.GetObjByServerId(data.ObjId)) {
+					PBMoveBuildingMessage.PBMoveMessage moveMsg = new PBMoveBuildingMessage.PBMoveMessage();
+					moveMsg.key = data.ObjId;
+                    moveMsg.centerX = data.PlanePosition.x;
+                    // As with creation, world Z is sent as centerY.
+                    moveMsg.centerY = data.PlanePosition.z;
+					moveBuildingMsg.request.buildings.Add(moveMsg);
+				}
+			}
+			// Pending moves are cleared as soon as the request is queued, whatever the server
+			// answers; a failed request does not requeue them.
+			buildingDataSys.BuildingsPosition.Clear();
+			
+			PBBaseMessage baseMsg = new PBBaseMessage();
+			baseMsg.action = PBBaseMessage.Action.ACTION_BUILDING_MOVE;
+			baseMsg.moveBuilding = moveBuildingMsg;
+			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
+		}
+		
+		public static void ExpandTerrainRequest ()
+		{
+			PBEnlargeCityMessage cityMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBEnlargeCityMessage>();
+			
+			PBBaseMessage baseMsg = new PBBaseMessage();
+			baseMsg.action = PBBaseMessage.Action.ACTION_ENLARGE_CITY;
+			baseMsg.enlargeCity = cityMsg;
+			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
+		}
+
+		public static void ExpandTerrainPrepareRequest ()
+		{
+			// Drop the previous city playback before the new prepare response arrives.
+			DataSysPlayBackData.CityPlayBackData = null;
+			
+			PBEnlargeCityPrepareMessage prepareMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBEnlargeCityPrepareMessage>();
+			
+			PBBaseMessage baseMsg = new PBBaseMessage();
+			baseMsg.action = PBBaseMessage.Action.ACTION_ENLARGE_CITY_PREPARE;
+			baseMsg.enlargeCityPrepare = prepareMsg;
+			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
+		}
+		
+		public static void ExpandTerrainFightRequest (VALRORIO.Data.PlaybackData pb, bool isSuccess)
+		{
+			LittleEmpire2.GameLogic.DataSystem.DataSysUser dataUser = App.My.DataSysManager.GetDataSys(DataSystem.DataSysManager.DataSysType.USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+			PBEnlargeCityFightMessage fightMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBEnlargeCityFightMessage>();
+			// City level and enlarge progress are read from the locally cached user, so they must
+			// still match the server when this is sent.
+			fightMsg.request.cityLevel = dataUser.User.cityLevel;
+			fightMsg.request.enlargeProgress = dataUser.User.enlargeProgress;
+			fightMsg.request.playback = pb;
+			fightMsg.request.type = isSuccess ? PBEnlargeCityFightMessage.PBResultType.PB_SUCCESS : PBEnlargeCityFightMessage.PBResultType.PB_FAIL;
+			fightMsg.request.heroLayoutData.AddRange(DataSysPlayBackData.FightHeroList);
+            
+            PBBaseMessage baseMsg = new PBBaseMessage();
+            baseMsg.action = PBBaseMessage.Action.ACTION_ENLARGE_CITY_FIGHT;
+            baseMsg.enlargeCityFight = fightMsg;
+            HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
+
+			// IsWin is set to the negation of isSuccess, after the request is queued.
+			LittleEmpire2.GameLogic.UI.ExpandTerrainFrame.Instance.IsWin = !isSuccess;
+			Logger.Log("DataSysPlayBackData.fightHeros: " + DataSysPlayBackData.FightHeroList.Count);
+		}
+
+        public static void CompleteTaskRequest(long taskId)
+        {
+            PBGetTaskRewardMessage msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBGetTaskRewardMessage>();
+            msg.request.taskId = taskId;
+            // Object initializer sets action and payload together, same effect as the separate
+            // assignments in the other senders.
+            PBBaseMessage baseMsg = new PBBaseMessage { action = PBBaseMessage.Action.ACTION_GET_TASK_REWARD, getTaskReward = msg };
+            HttpMgr.Instance.Request(new HttpMsg(baseMsg));
+        }
+
+        public static void CompleteDailyTaskRequest(int groupId)
+        {
+            PBGetDailyTaskRewardMessage msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBGetDailyTaskRewardMessage>();
+            // Daily task rewards are claimed by group id, sent in the taskGId field.
+            msg.request.taskGId = groupId;
+            PBBaseMessage baseMsg = new PBBaseMessage { action = PBBaseMessage.Action.ACTION_GET_DAILY_TASK_REWARD, getDailyTaskReward = msg };
+            HttpMgr.Instance.Request(new HttpMsg(baseMsg));
+        }
+	}	
+}

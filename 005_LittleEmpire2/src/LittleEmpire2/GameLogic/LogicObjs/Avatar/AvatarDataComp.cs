@@ -1,0 +1,26 @@
+using LittleEmpire2.GameLogic.LogicObjs;
+using UnityEngine;
+
+namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
+{
+    /// <summary>
+    /// AvatarData
+    /// </summary>
+	public class AvatarDataComp : LogicObjComp
+	{
+		public LogicObj avatarData;
+		
+		public AvatarDataComp()
+		{}
+		
+		public override int compID
+		{
+			get
+			{
+				return CompsID.AVATARDATA;
+			}
+		}
+
+
+	}
+}

@@ -1,0 +1,39 @@
+using com.zenmera.highlordserver.proto.config;
+using com.zenmera.highlordserver.proto.view;
+using com.zenmera.highlordserver.proto;
+using Data;
+using LittleEmpire2.GameLogic.DataSystem;
+using UnityEngine;
+using LittleEmpire2.GameLogic.LogicObjs;
+
+namespace LittleEmpire2.GameLogic.LogicObjs.Building
+{
+    /// <summary>
+    /// buildings are counting down
+    /// </summary>
+    public class SampleBuildingCountdownState : LogicObjState
+    {
+        public SampleBuildingCountdownState(int objState, LogicObjStateMgr parent)
+            : base(objState, parent)
+        {
+
+        }
+
+        public override void Enter()
+        {
+            SampleBuildingDataComp data = mParent.Host.GetComp(CompConst.BLDG_DATA) as SampleBuildingDataComp;
+            // With no time left the countdown components stay off.
+            if (data.mBDUnit.timeLeft <= 0)
+                return;
+
+            mParent.Host.EnableComp(CompConst.BLDG_COUNT_DOWN, true);
+            // Enabled together with the countdown but not disabled in Exit.
+            mParent.Host.EnableComp(12, true);
+        }
+
+        public override void Exit()
+        {
+            mParent.Host.EnableComp(CompConst.BLDG_COUNT_DOWN, false);
+        }
+    }
+}

@@ -1,0 +1,198 @@
+using com.zenmera.highlordserver.proto.config;
+using com.zenmera.highlordserver.proto.view;
+using com.zenmera.highlordserver.proto;
+using Data;
+using LittleEmpire2.GameLogic.DataSystem;
+using UnityEngine;
+using LittleEmpire2.GameLogic.LogicObjs;
+using LittleEmpire2.GameLogic.GameEvent.EventMgr;
+using LittleEmpire2.GameLogic.GameEvent.EventArg;
+using LittleEmpire2.GameLogic.GameUtils;
+using LittleEmpire2.Base.UI;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.Guide;
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.GameLogic.Camera;
+using Assets.Scripts.GameLogic.LogicObjs.Building;
+
+namespace LittleEmpire2.GameLogic.LogicObjs.Building
+{
+    /// <summary>
+    /// building is preparing to build
+    /// </summary>
+    public class SampleBuildingCreatingState : LogicObjState
+    {
+        /// <summary>
+        /// Asks for a single camera move onto the building the next time the menu is shown; it is
+        /// cleared once used.
+        /// </summary>
+        public bool MoveCamTCreatingBuilding;
+
+        GameObject mProduceSoldier;
+
+        SampleBuildingDataComp data;
+
+        bool mEnable;
+
+        UIButton mButtonOk;
+        UnityEngine.Camera mUICanorma;
+        Transform mBaseTran;
+
+        public SampleBuildingCreatingState(int objState, LogicObjStateMgr parent)
+            : base(objState, parent)
+        {
+        }
+
+        public bool Enable
+        {
+            get
+            {
+                return mEnable;
+            }
+            set
+            {
+                mEnable = value;
+                if (data != null)
+                {
+                    data.ShowGround(mEnable ? SampleBuildingDataComp.GROUND_BUILD : SampleBuildingDataComp.GROUND_NORMAL);
+                    // Only applied after Enter has set data; Enter applies the stored value again
+                    // at its end.
+                    mButtonOk.isEnabled = value;
+                }
+            }
+        }
+
+        public override void Enter()
+        {
+            if (mProduceSoldier == null)
+            {
+                mProduceSoldier = GameObject.Instantiate(App.ful.LoadRes("BuildingMenuCreate")) as GameObject;
+            }
+            // Kept hidden until Update finds that the camera is not being dragged.
+            mProduceSoldier.SetActive(false);
+            Transform bk = mProduceSoldier.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonCreateOk");
+            if (bk != null)
+            {
+                mButtonOk = bk.gameObject.GetComponent<UIButton>();
+            }
+
+            data = mParent.Host.GetComp(CompConst.BLDG_DATA) as SampleBuildingDataComp;
+            data.ShowGround(SampleBuildingDataComp.GROUND_BUILD);
+
+            BuildingMenuCreateFrame uif = App.GetGameMgr().UIMgr.GetFrame(UIConst.BuildingMenuCreateFrame) as BuildingMenuCreateFrame;
+            uif.CurrentSampleBuildingState = mParent.Host;
+            uif.ShowQuene = false;
+            uif.UIGameObj = mProduceSoldier;
+
+            mUICanorma = mProduceSoldier.transform.FindChild("Camera").camera;
+            mBaseTran = mProduceSoldier.transform.FindChild("Camera/Anchor/Panel/MenuPos");
+            if (mBaseTran != null)
+            {
+                Vector3 worldPos = mParent.Host.gameObject.transform.position;
+                ////将世界坐标转换为屏幕坐标
+                Vector3 tempPos = App.GetGameMgr().LogicManager.CameraMgr().MainCamera.WorldToScreenPoint(worldPos);
+                // Maps the building's screen position onto the UI camera so the menu starts over
+                // the building.
+                mBaseTran.position = mUICanorma.ScreenToWorldPoint(tempPos);
+               
+                    //将屏幕坐标转换为UI的世界坐标传给UI组件
+
+            }
+
+            SampleBuildingSelectEffectComp selectEffectComp = mParent.Host.GetComp(CompConst.BLDG_SELECT_EFFECT) as SampleBuildingSelectEffectComp;
+            if (selectEffectComp != null)
+                selectEffectComp.enabled = true;
+            SampleBuildingClrEffectComp clreffect = mParent.Host.GetComp(CompConst.BLDG_CLR_EFFECT) as SampleBuildingClrEffectComp;
+            if (clreffect != null)
+                clreffect.enabled = true;
+
+            BuildingAStar POWComp = mParent.Host.GetComp(CompConst.BLDG_ASTAR) as BuildingAStar;
+            if (POWComp != null)
+                POWComp.RequestRefresh();
+
+            // Re-applies the stored enabled state to the ground display and the OK button now that
+            // they exist.
+            Enable = mEnable;
+        }
+
+        private void MoveCamToCreatingBuilding()
+        {
+            GameCamera cam = App.GetGameMgr().LogicManager.CameraMgr();
+            Ray cameraRay = new Ray(cam.MainCamera.transform.position, cam.MainCamera.transform.forward);
+            Vector3 camPos = App.GetGameMgr().LogicManager.GetTerrainInsect(cameraRay);
+            Vector3 hosPos = mParent.Host.gameObject.transform.position;
+            // Only the difference in x and z between the building and where the camera ray hits
+            // the terrain is passed on as the move.
+            Vector2 moveTo = new Vector2(-camPos.x + hosPos.x, -camPos.z + hosPos.z);
+            NormalCamAI normalCamAI = (NormalCamAI)App.GetGameMgr().LogicManager.CameraMgr().FocusAI;
+            normalCamAI.AutoMoveCam(moveTo);
+        }
+
+        /// <summary>
+        /// 用于退出状态机，切换到其它状态或者回到城堡状态
+        /// </summary>
+        public override void Exit()
+        {
+            data.HideGround();
+            SampleBuildingSelectEffectComp selectEffectComp = mParent.Host.GetComp(CompConst.BLDG_SELECT_EFFECT) as SampleBuildingSelectEffectComp;
+            if (selectEffectComp != null)
+                selectEffectComp.enabled = false;
+            SampleBuildingClrEffectComp clreffect = mParent.Host.GetComp(CompConst.BLDG_CLR_EFFECT) as SampleBuildingClrEffectComp;
+            if (clreffect != null)
+                clreffect.enabled = false;
+
+            if (mProduceSoldier != null)
+                mProduceSoldier.SetActive(false);
+        }
+
+        /// <summary>
+        /// 相当于UPDATE的功能
+        /// </summary>
+        public override void Update()
+        {
+            Vector3 worldPos = mParent.Host.gameObject.transform.position;
+            Vector3 tempPos = App.GetGameMgr().LogicManager.CameraMgr().MainCamera.WorldToScreenPoint(worldPos);
+
+            // Depth is zeroed before mapping to the UI camera, unlike in Enter.
+            tempPos.z = 0f;
+       
+
+            if (mProduceSoldier != null)
+            {
+                if (mBaseTran != null)
+                {
+                    mBaseTran.position = mUICanorma.ScreenToWorldPoint(tempPos);
+                }
+
+               
+                NormalCamAI normalCamAI = (NormalCamAI)App.GetGameMgr().LogicManager.CameraMgr().FocusAI;
+
+                // The menu stays hidden while the camera is being dragged and shows again once the
+                // drag ends.
+                if (!normalCamAI.IsDraging)
+                {
+                    mProduceSoldier.SetActive(true);
+                    if (MoveCamTCreatingBuilding)
+                    {
+                        MoveCamToCreatingBuilding();
+                        MoveCamTCreatingBuilding = false;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 清除内存资源
+        /// </summary>
+        public override void Release()
+        {
+            // Enter builds the menu again if it is gone, so Release may safely come before another
+            // Enter.
+            if (mProduceSoldier != null)
+            {
+                GameObject.Destroy(mProduceSoldier);
+                mProduceSoldier = null;
+            }
+        }
+    }
+}

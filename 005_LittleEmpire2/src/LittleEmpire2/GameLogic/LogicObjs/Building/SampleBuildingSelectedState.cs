@@ -1,0 +1,189 @@
+using System;
+using LittleEmpire2.Base.Config;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.Base.Sound;
+using LittleEmpire2.GameLogic.LogicObjs;
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.Operation;
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.GameLogic.DataSystem;
+
+namespace LittleEmpire2.GameLogic.LogicObjs.Building
+{
+    /// <summary>
+    /// Selected state of a building: shows the building menu, highlights ground, flag and effect,
+    /// and advances tutorial steps that target this building.
+    /// </summary>
+    public class SampleBuildingSelectedState : LogicObjState
+    {
+        private SampleBuildingDataComp mDataComp;
+
+        public SampleBuildingSelectedState(int stateId, LogicObjStateMgr fsm)
+            : base(stateId, fsm)
+        {
+        }
+
+        /// <summary>
+        /// Spawns four copies of the dust effect around the target, at +offset and -offset on the X
+        /// and Z axes. With a size of 4, offset is 2, so the puffs land 2 units left, right, front
+        /// and back.
+        /// </summary>
+        public static void PlayDustEffect(UnityEngine.Transform target, float offset)
+        {
+            UnityEngine.Vector3 center = target.position;
+            // The resource is loaded once and instantiated four times, so all four puffs share the
+            // same prefab.
+            UnityEngine.Object res = App.ResMgr.LoadRes("fxs008");
+            UnityEngine.GameObject effect = UnityEngine.Object.Instantiate(res) as UnityEngine.GameObject;
+            effect.transform.position = center + new UnityEngine.Vector3(offset, 0, 0);
+            effect = UnityEngine.Object.Instantiate(res) as UnityEngine.GameObject;
+            effect.transform.position = center + new UnityEngine.Vector3(-offset, 0, 0);
+            effect = UnityEngine.Object.Instantiate(res) as UnityEngine.GameObject;
+            effect.transform.position = center + new UnityEngine.Vector3(0, 0, offset);
+            effect = UnityEngine.Object.Instantiate(res) as UnityEngine.GameObject;
+            effect.transform.position = center + new UnityEngine.Vector3(0, 0, -offset);
+        }
+
+        /// <summary>
+        /// Each check reads CurStep again after the previous NextStep, so one call can advance
+        /// several steps in a row if consecutive steps target these buildings in this order.
+        /// </summary>
+        public void DoNewbieguide()
+        {
+            // Target names carry the "(Clone)" suffix that Unity gives instantiated objects, so
+            // they must match the scene object name exactly.
+            if (App.Instance.GuideMgr.CurStep != null && App.Instance.GuideMgr.CurStep.Config.TargetName == "b_006_tavern_1(Clone)")
+            {
+                App.Instance.GuideMgr.NextStep();
+            }
+
+            if (App.Instance.GuideMgr.CurStep != null && App.Instance.GuideMgr.CurStep.Config.TargetName == "b_005_smithy_1(Clone)")
+            {
+                App.Instance.GuideMgr.NextStep();
+            }
+
+            if (App.Instance.GuideMgr.CurStep != null && App.Instance.GuideMgr.CurStep.Config.TargetName == "b_018_campingground_1(Clone)")
+            {
+                App.Instance.GuideMgr.NextStep();
+            }
+
+            if (App.Instance.GuideMgr.CurStep != null && App.Instance.GuideMgr.CurStep.Config.TargetName == "b_017_treasurebox_1(Clone)")
+            {
+                App.Instance.GuideMgr.NextStep();
+            }
+
+            if (App.Instance.GuideMgr.CurStep != null && App.Instance.GuideMgr.CurStep.Config.TargetName == "b_019_warbase_1(Clone)")
+            {
+                App.Instance.GuideMgr.NextStep();
+            }
+
+            if (App.Instance.GuideMgr.CurStep != null && App.Instance.GuideMgr.CurStep.Config.TargetName == "b_020_herobar_1(Clone)")
+            {
+                App.Instance.GuideMgr.NextStep();
+            }
+
+            if (App.Instance.GuideMgr.CurStep != null && App.Instance.GuideMgr.CurStep.Config.TargetName == "b_010_elfhouse_1(Clone)")
+            {
+                App.Instance.GuideMgr.NextStep();
+            }
+        }
+
+        public override void Enter()
+        {
+            // The data component must be fetched before ShowCurrentMenu, which reads its status.
+            this.mDataComp = base.mFsm.mLogicObj.GetComp((int)EBuildingLogicConp.Data) as SampleBuildingDataComp;
+            BuildingMenuSelectFrame menuFrame = App.Instance.FrameMgr.GetFrame(FrameNames.BuildingMenuSelectFrame) as BuildingMenuSelectFrame;
+            // The menu is told which building is selected before its contents are chosen, so its
+            // buttons act on this object.
+            menuFrame.SelectedBuilding = base.mFsm.mLogicObj;
+            this.ShowCurrentMenu();
+            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Ground, true);
+            if (this.mDataComp.ShowFlag)
+            {
+                base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Flag, true);
+            }
+
+            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Effect, true);
+            if (this.mDataComp.PlayFallEffect)
+            {
+                // Half the building size puts the dust at the edges of the footprint.
+                SampleBuildingSelectedState.PlayDustEffect(base.mFsm.mLogicObj.mGameObject.transform, this.mDataComp.Size / 2);
+                App.SoundMgr.Play(AudioResources.build_fall);
+            }
+
+            // The tutorial advances last, after the menu and highlights are showing.
+            this.DoNewbieguide();
+        }
+
+        /// <summary>
+        /// Undoes Enter: closes the menu, restores the main UI and turns off every component Enter
+        /// may have enabled, plus the UI root. The flag is disabled even when it was never shown.
+        /// </summary>
+        public override void Exit()
+        {
+            App.Instance.FrameMgr.DeActive(FrameNames.BuildingMenuSelectFrame, false);
+            MainUIFrame mainFrame = App.Instance.FrameMgr.GetFrame(FrameNames.Main_UI_Frame) as MainUIFrame;
+            mainFrame.NormalState();
+            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Ground, false);
+            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Flag, false);
+            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Effect, false);
+            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.UI_Root, false);
+        }
+
+        private void ShowCurrentMenu()
+        {
+            // The frame is activated before it is fetched, so the GetFrame call below finds it
+            // ready to fill.
+            App.Instance.FrameMgr.Active(FrameNames.BuildingMenuSelectFrame);
+            
+            MainUIFrame mainFrame = App.Instance.FrameMgr.GetFrame(FrameNames.Main_UI_Frame) as MainUIFrame;
+            if (mainFrame != null)
+            {
+                mainFrame.ContractState();
+            }
+
+            // This result is used without a null check, unlike the main frame above.
+            BuildingListFrame listFrame = App.Instance.FrameMgr.GetFrame(FrameNames.BuildingListFrame) as BuildingListFrame;
+            if (listFrame.IsActive == true)
+            {
+                App.Instance.FrameMgr.DeActive(FrameNames.BuildingListFrame, false);
+            }
+
+            BuildingMenuSelectFrame menuFrame = App.Instance.FrameMgr.GetFrame(FrameNames.BuildingMenuSelectFrame) as BuildingMenuSelectFrame;
+            
+            // A status outside these four cases leaves the menu showing whatever it showed before.
+            switch (mDataComp.Data.status)
+            {
+                case BuildingStatus.normal:
+                    menuFrame.ShowNormalSelect();
+                    break;
+                case BuildingStatus.construct:
+                    menuFrame.ShowConstructSelect();
+                    break;
+                case BuildingStatus.produce:
+                    menuFrame.ShowProduceSelect();
+                    break;
+                case BuildingStatus.upgrade:
+                    menuFrame.ShowUpgradeSelect();
+                    break;
+            }  
+        }
+
+        /// <summary>
+        /// Switches the scene into translate mode. All building positions are stored before the
+        /// move and every ground is shown, then input goes to a translate operation and this object
+        /// enters the TRANSLATE state.
+        /// </summary>
+        public void ToTranslateOperation()
+        {
+            BuildingState buildingState = App.Instance.GameStateMgr.CurState as BuildingState;
+            buildingState.Mode = BuildingState.BuildingMode.translate;
+            buildingState.StoreAllBuildingPos();
+            buildingState.ShowAllBuildingsGrounds();
+
+            TranslateBuildingOperation operation = new TranslateBuildingOperation(base.mFsm.mLogicObj);
+            App.Instance.SceneMgr.SetOpMgr(operation);
+            base.mFsm.mLogicObj.mStateMgr.ChangeToState((int)ELogicObjState.TRANSLATE);
+        }
+    }
+}

@@ -1,0 +1,147 @@
+using System;
+using UnityEngine;
+using VALRORIO;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.GameState;
+
+namespace LittleEmpire2.GameLogic.LogicObjs
+{
+    /// <summary>
+    /// Keeps the unit's rectangle on the battle grid, writes which cells it owns, and tests touches
+    /// against its deployment rectangle.
+    /// </summary>
+    public class CharacterDataComp : LogicObjComp
+    {
+        public GameObject posObj;
+
+        public bool IsMyCharacter;
+
+        public bool bAllParamInited;
+
+        public GridRect rect = new GridRect();
+
+        public int nHitCount;
+
+        private Rect m_touchPrepareRect;
+
+        private Warrior m_warrior;
+
+        public SelectCharacterIDs index = new SelectCharacterIDs(0, 0);
+
+        public Warrior Warrior
+        {
+            get { return m_warrior; }
+            set
+            {
+                m_warrior = value;
+                if (m_warrior != null)
+                {
+                    CullingComp.nCharacterID = m_warrior.OIDWarrior;
+                }
+            }
+        }
+
+        public override int LogicTypeID { get { return 200; } }
+
+        public void SetCharacterInfo(SelectCharacterIDs i_index, bool i_bISMyCharacter, bool i_bAllParamInited)
+        {
+            this.index.UserID = i_index.UserID;
+            this.index.CharacterID = i_index.CharacterID;
+            this.IsMyCharacter = i_bISMyCharacter;
+            this.bAllParamInited = i_bAllParamInited;
+        }
+
+        /// <summary>
+        /// The rect is copied, so later changes to the caller's object do not move this unit. The
+        /// cells are claimed only once all parameters are set.
+        /// </summary>
+        public void InitRect(GridRect rect)
+        {
+            if (rect == null)
+            {
+                return;
+            }
+            this.rect.Copy(rect);
+
+            if (this.bAllParamInited)
+            {
+                SetGridsActive(true);
+            }
+        }
+
+        /// <summary>
+        /// A rect runs from top downward by height and from left to the right by width. Returns
+        /// true if any cell overlaps this unit's rect.
+        /// </summary>
+        public bool ContainsRect(GridRect rect)
+        {
+            for (int y = rect.top; y > rect.top - rect.height; --y)
+            {
+                for (int x = rect.left; x < rect.left + rect.width; ++x)
+                {
+                    if (Contains(y, x))
+                    {
+                        return true;
+                    }
+                }
+            }
+
+            return false;
+        }
+
+        private bool Contains(int y, int x)
+        {
+            if (y <= rect.top && y >= (rect.top - rect.height) + 1 && x >= rect.left && x <= (rect.left + rect.width) - 1)
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// Writes every covered cell, including the owner and side. The battle character is cleared
+        /// when the unit is deactivated, but the cell keeps this unit's IDs. Any unit whose cells
+        /// overlap and that is written later overwrites these cells.
+        /// </summary>
+        public void SetGridsActive(bool active)
+        {
+            DataSystemMgr dsm = App.Instance.DataSystemMgr;
+            DataSysBattleGrid battleGridSys = dsm.GetDataSys(10) as DataSysBattleGrid;
+
+            LogicObj parent = active ? this.Owner : null;
+            for (int y = rect.top; y > rect.top - rect.height; --y)
+            {
+                for (int x = rect.left; x < rect.left + rect.width; ++x)
+                {
+                    BattleGridData gridData = battleGridSys.GetGridData(y, x);
+                    // Each cell gets its own copy of the IDs, so changing index later does not
+                    // change cells that were already written.
+                    gridData.index = new SelectCharacterIDs(this.index);
+                    gridData.gridActive = active;
+                    gridData.gridIsMine = IsMyCharacter;
+                    gridData.battleCharacter = parent;
+                }
+            }
+        }
+
+        public void SetPrepareRect(Rect r)
+        {
+            m_touchPrepareRect = r;
+        }
+
+        public bool IsInMyPrepareRect(Vector2 v)
+        {
+            return m_touchPrepareRect.Contains(v);
+        }
+
+        public void HideShadow()
+        {
+            Transform trans = this.Owner.GameObj.transform.FindChild("shadow(Clone)");
+            if (null != trans)
+            {
+                trans.gameObject.SetActive(false);
+            }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+namespace LittleEmpire2.GameLogic.LogicObjs
+{
+    public class SpawnLogicObj : LogicObj
+    {
+        public SpawnLogicObj()
+        {
+        }
+
+        /// <summary>
+        /// The visual goes back through the effects manager because spawn prefabs come from it.
+        /// </summary>
+        override protected void DestoryGameObject()
+        {
+            App.GetGameManager().SceneEffectsManager.RemoveEffect(gameObj);
+        }
+    }
+}

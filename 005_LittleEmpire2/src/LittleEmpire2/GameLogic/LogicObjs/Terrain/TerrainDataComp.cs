@@ -1,0 +1,17 @@
+using UnityEngine;
+
+namespace LittleEmpire2.GameLogic.LogicObjs.Terrain
+{
+    /// <summary>
+    /// Holds only a terrain type for a terrain object.
+    /// </summary>
+    public class TerrainDataComp : LogicObjComp
+    {
+        public override int CompType
+        {
+            get { return 4; }
+        }
+
+        public int Type;
+    }
+}

@@ -1,0 +1,240 @@
+using System;
+using LittleEmpire2.Base.InputManager;
+using LittleEmpire2.GameLogic.Adventure;
+using LittleEmpire2.GameLogic.Camera;
+using LittleEmpire2.GameLogic.Conf;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI;
+using UnityEngine;
+
+namespace LittleEmpire2.GameLogic.Operation
+{
+	/// <summary>
+	/// Chapter map input: a vertical swipe steps the camera forward or back by one chapter, and
+	/// taps raycast into the scene.
+	/// </summary>
+	public class AdventureChapterOperationMgr : OperationMgr
+	{
+		private Vector2 m_dragStartPos;
+		private bool m_isInMoveing;
+		/// <summary>
+		/// Set while a scripted forward move runs, so swipes and taps cannot start a second camera
+		/// move on top of it.
+		/// </summary>
+		private bool m_willIgnoreInput;
+
+		public AdventureChapterOperationMgr()
+		{
+			m_inputActionListener = new InputActionListener
+			{
+				isMustExist = true,
+				actionCallBackOnLogicHandle = CaptureInputAction,
+				prior = InputActionPrior.INPUT_OP
+			};
+
+			App.framework.inputMgr.RegisterListener(m_inputActionListener);
+			m_isInMoveing = false;
+		}
+
+		public override void Release()
+		{
+			// Clears the global drag flag in case this manager is released in the middle of a
+			// drag.
+			InputMgr.bFireDragEvent = false;
+			App.framework.inputMgr.UnRegisterListener(m_inputActionListener);
+		}
+
+		public void AutoMoveForward(Action act)
+		{
+			Action onFinish = act;
+			var cameraAI = (AdventureChapterCameraAI) App.game.m_mainScene.cameraMgr.m_currCameraAi;
+
+			// Cleared only in the move's completion callback, so input stays blocked until the
+			// camera actually arrives.
+			m_willIgnoreInput = true;
+			cameraAI.MoveForward(() =>
+			{
+				if (onFinish != null)
+					onFinish();
+				
+				m_willIgnoreInput = false;
+			});
+		}
+
+		protected override void CaptureInputAction(InputAction ia)
+		{
+			//执行模型场景操作: 选中一个模型按钮
+			var cameraAI = (AdventureChapterCameraAI) App.game.m_mainScene.cameraMgr.m_currCameraAi;
+
+			switch (ia.actionType)
+			{
+				case InputActionType.ONEPOINT_CLICK:
+					if (!cameraAI.m_isInAnimation && !m_willIgnoreInput)
+					{
+						IA_OnePointClick click = (IA_OnePointClick) ia;
+
+						Ray ray = cameraAI.m_camera.cameraToUse.ScreenPointToRay(new Vector3(click.pos.x, click.pos.y));
+						RaycastHit hitInfo;
+
+						if (Physics.Raycast(ray, out hitInfo))
+						{
+							Logger.Log("Object hit: " + hitInfo.collider.gameObject.name);
+							OnModelButtonClick(hitInfo.collider.gameObject);
+						}
+					}
+					break;
+
+				case InputActionType.ONEPOINT_DRAG:
+					// Raised even when input is ignored, so the input manager keeps firing drag
+					// events for the whole gesture.
+					InputMgr.bFireDragEvent = true;
+					
+					if (!cameraAI.m_isInAnimation && !m_willIgnoreInput)
+					{
+						var oneDrag = (IA_OnePointDrag) ia;
+
+						//标记玩家已经开始转屏
+						if (m_isInMoveing == false)
+						{
+							m_isInMoveing = true;
+							m_dragStartPos = oneDrag.m_vCurPos;
+						}
+						else
+						{
+                            cameraAI.MoveDelta(oneDrag.m_vDragDir.y);
+						}
+                    }
+					break;
+
+				case InputActionType.ONEPOINT_DRAG_EXIT:
+					InputMgr.bFireDragEvent = false;
+
+					if (!cameraAI.m_isInAnimation && !m_willIgnoreInput)
+					{
+						var oneExit = (IA_OnePointDragExit) ia;
+
+						// A swipe only counts past 0.1 in y: upward moves back, downward moves
+						// forward, and anything smaller snaps nothing.
+						float vDelta = oneExit.m_vExitPos.y - m_dragStartPos.y;
+						if (vDelta > 0.1f)
+						{
+							cameraAI.MoveBack();
+						}
+						else if (vDelta < -0.1f)
+						{
+							cameraAI.MoveForward(null);
+						}
+
+						// Reset only inside the guard, so a drag that ends during an animation
+						// keeps the old start position for the next swipe.
+						m_isInMoveing = false;
+					}
+					break;
+			}
+		}
+
+		private void OnModelButtonClick(GameObject go)
+		{
+		}
+
+		public void ActivateChapter(int id, bool hasCameraAnimation = true)
+		{
+			var chapterContainer = ChapterContainer.instance;
+
+			InstanceConfig instance = App.game.dataBaseMgr.m_instanceDB.GetInstanceConfigByIndex(id);
+
+			if (instance != null)
+			{
+				if (chapterContainer.LevelMapCloseObj != null)
+				{
+					var sysAdventure = (DataSysAdventure) App.game.dataSysMgr.GetDataSys((uint) E_DataSysType.E_DataSys_Adventure);
+					// When the current instance is passed, one fewer chapter is needed, so the
+					// player can open the chapter whose prerequisite is the current one.
+					if (sysAdventure.m_maxPassedChapterNum >= instance.m_nPreInsId - (sysAdventure.m_bPassedCurInstance ? 1 : 0))
+					{
+						var sysUser = (DataSysUser) App.game.dataSysMgr.GetDataSys((uint) E_DataSysType.E_DataSys_User);
+						if (sysUser.m_UserInfo.level >= instance.m_nPreLevel)
+						{
+
+							var camAi = (AdventureChapterCameraAI) App.game.m_mainScene.cameraMgr.m_currCameraAi;
+							var buttons = GameObject.Find("ChapterButtonModels").GetComponent<ChapterModelButtons>();
+							// The UI changes below wait for the camera push to end; the close
+							// buttons are switched right away.
+							camAi.PushToChapter(buttons.CameraAnchors[id].position, buttons.CameraAnchors[id].rotation, buttons.ChapterModels[id], hasCameraAnimation,
+								() =>
+								{
+									AdventureLevelCanvas.instance.gameObject.SetActive(true);
+									AdventureLevelCanvas.instance.SetChapter(instance.m_nInstanceID);
+
+									chapterContainer.ChestInfoBoard.GetComponent<AdventureChestInfoBoard>().SetInstanceID(instance.m_nInstanceID);
+									chapterContainer.ChestInfoBoard.SetActive(true);
+									chapterContainer.LevelMaskObj.SetActive(true);
+									chapterContainer.LevelMaskObj.GetComponent<UISprite>().alpha = 0f;
+									chapterContainer.LevelMaskObj.GetComponent<UITweener>().ResetToBeginning();
+									chapterContainer.LevelMaskObj.GetComponent<UITweener>().PlayForward();
+									chapterContainer.ChapterButtonSet.SetActive(false);
+								});
+							chapterContainer.ModeButtonObj.SetActive(false);
+							chapterContainer.ChapterMapCloseObj.SetActive(false);
+							chapterContainer.LevelMapCloseObj.SetActive(true);
+							if (App.game.guideMgr.m_cacheGuideInfo != null)
+							{
+								// Advances the guide only when it is pointing at this exact
+								// chapter button.
+								if (App.game.guideMgr.m_cacheGuideInfo.targetGo.path == "UI Root/ChapterButtonSet/ChapterButton81000001")
+								{
+									App.game.guideMgr.NextStep();
+								}
+							}
+						}
+						else
+						{
+							// The level shown is one above the stored requirement.
+							UICommon.ShowToast(String.Format(App.stringDB.GetMutiText("text_667"), instance.m_nPreLevel + 1));
+						}
+					}
+					else
+					{
+						UICommon.ShowToast(App.stringDB.GetMutiText("text_666"));
+					}
+				}
+				else
+				{
+					Logger.Log("[Error] Failed to get chapter close button.");
+				}
+			}
+			else
+			{
+				UICommon.ShowToast("Oops~! This chapter (#" + id + ") is still under construction. Please wait...");
+			}
+		}
+
+		private int m_chapterIdCacheForAutoOpen;
+
+		/// <summary>
+		/// Only queues the chapter; it opens on the next Update, and 0 means nothing is queued.
+		/// </summary>
+		public void ActiveChapterByID(int index)
+		{
+			m_chapterIdCacheForAutoOpen = index;
+		}
+
+		private void ActiveChapterByIDNow(int instanceId)
+		{
+			var index = App.game.dataBaseMgr.m_instanceDB.GetInstanceIndex(instanceId);
+			ActivateChapter(index, false);
+		}
+
+		public override void Update()
+		{
+			base.Update();
+			if (m_chapterIdCacheForAutoOpen != 0)
+			{
+				// Opens without the camera animation, since this path skips straight to the
+				// chapter.
+				ActiveChapterByIDNow(m_chapterIdCacheForAutoOpen);
+				m_chapterIdCacheForAutoOpen = 0;
+			}
+		}
+	}
+}

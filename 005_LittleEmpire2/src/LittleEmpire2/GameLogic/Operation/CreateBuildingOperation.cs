@@ -1,0 +1,262 @@
+using LittleEmpire2.Base.InputManager;
+using LittleEmpire2.GameLogic.Camera;
+using LittleEmpire2.GameLogic.DataDefinition;
+using LittleEmpire2.GameLogic.LogicObjs;
+using LittleEmpire2.GameLogic.LogicObjs.Building;
+using UnityEngine;
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.Resolution.ConflictManager;
+
+namespace LittleEmpire2.GameLogic.Operation
+{
+    /// <summary>
+    /// Handles input while a new building is being placed. The grid is shown for the whole lifetime
+    /// of this object, and the building being created is held in m_cacheDestroyObj.
+    /// </summary>
+    class CreateBuildingOperation : OperationMgr
+    {
+        public LogicObj m_cacheDestroyObj;
+        public LogicObj m_creatingBuilding;
+
+        private bool _bCanDestroy;
+        private bool _firstMove = true;
+
+        private bool _firstOP = true;
+        private Vector2 _prePositionForBuilding = Vector2.zero;
+        private Vector2 _OldPositionForBuilding = Vector2.zero;
+        private Vector2 old = Vector2.zero;
+        private Vector2 cur = Vector2.zero;
+
+
+        public CreateBuildingOperation()
+        {
+            _whell = new InputActionListener();
+            _whell.IsActive = true;
+            _whell.m_OnInputListener += CaptureInputAction;
+            _whell.m_Priority = InputActionPrior.INPUT_OP;
+            App.GetInstance().inputMgr.RegisterListener(_whell);
+            // Release destroys the ground that is built here, so each construction must be paired
+            // with a Release.
+            App.GetInstance().mapMgr.BuildGround();
+        }
+
+        public override void Release()
+        {
+            App.GetInstance().inputMgr.UnRegisterListener(_whell);
+            if (App.GetInstance().m_gameState.CurrentState() is BuildingState)      //若当前为建造状态，则切换至普通状态
+            {
+                if (m_cacheDestroyObj != null)
+                {
+                    m_cacheDestroyObj.m_ObjState.ChangeToState((int)BUILDING_STATE.NORMAL);
+                }
+            }
+            App.GetInstance().mapMgr.DestroyGround();
+        }
+
+        /// <summary>
+        /// Moves only the building being created, snapping it to whole or half units by the parity
+        /// of its size, in the same way as in BuildingOperationMgr. The building data is not
+        /// updated here.
+        /// </summary>
+        void ExecuteMoveBuilding()
+        {
+            //拖拽是否在建筑上
+            if (m_creatingBuilding == m_cacheDestroyObj)
+            {
+                Vector3 position = App.GetInstance().mapMgr.GetTerrainInsect(_OldPositionForBuilding);
+                SampleBuildingDataComp buildingDataComp = m_creatingBuilding.GetComp(LogicCompDefinition.BUILDING_DATACOMP) as SampleBuildingDataComp;
+                int width = buildingDataComp.width;
+                int height = buildingDataComp.height;
+
+                float offsetW = 0;
+                float offsetH = 0;
+                if (width % 2 == 0)
+                {
+                    offsetW = 0f;
+                }
+                else
+                {
+                    offsetW = 0.5f;
+                }
+
+                if (height % 2 == 0)
+                {
+                    offsetH = 0f;
+                }
+                else
+                {
+                    offsetH = 0.5f;
+                }
+
+                Vector3 realMapPosition = new Vector3((int)position.x - offsetW, position.y, (int)position.z - offsetH);   //  建造位置偏移,防止取用int发生计算偏差
+
+                if (realMapPosition == m_creatingBuilding.mTransForm)
+                {
+                    return;
+                }
+
+                m_creatingBuilding.mTransForm = realMapPosition;
+
+                var state = m_cacheDestroyObj.m_ObjState.ChangeToState((int)BUILDING_STATE.CREATING);
+
+                if (App.GetInstance().mapMgr.IsForbidenBuild(realMapPosition, m_creatingBuilding))
+                {
+                    (state as SampleBuildingCreatingState).mIsCanBuild = false;
+                }
+                else
+                {
+                    (state as SampleBuildingCreatingState).mIsCanBuild = true;
+                    // Records the first legal cell of each drag. _firstMove is reset on
+                    // ONE_FINGER_UP.
+                    if(_firstMove)
+                    {
+                        buildingDataComp.m_originalPos = realMapPosition;
+                        _firstMove = false;
+                    }
+                }
+            }
+        }
+
+        //只移动摄像机
+        void ExecuteMoveCamByBuilding()
+        {
+            // Moves the camera by three times the finger's terrain delta, in the same direction as
+            // the finger.
+            UnityEngine.Vector3 oldposition = App.GetInstance().mapMgr.GetTerrainInsect(_prePositionForBuilding);
+            UnityEngine.Vector3 position = App.GetInstance().mapMgr.GetTerrainInsect(_OldPositionForBuilding);
+
+            UnityEngine.Vector2 v = new UnityEngine.Vector2(-oldposition.x + position.x, -oldposition.z + position.z);
+
+            (App.GetInstance().mapMgr.MainCam.CameraAi as NormalCamAI).CamMove(v * 3);
+        }
+
+        /// <summary>
+        /// Moves by previous minus current, so the camera moves against the finger. This is the
+        /// reverse of the BuildingOperationMgr pan.
+        /// </summary>
+        void ExecuteMoveCam()
+        {
+            UnityEngine.Vector3 oldposition = App.GetInstance().mapMgr.GetTerrainInsect(_prePositionForBuilding);
+            UnityEngine.Vector3 position = App.GetInstance().mapMgr.GetTerrainInsect(_OldPositionForBuilding);
+
+            UnityEngine.Vector2 v = new UnityEngine.Vector2(oldposition.x - position.x, oldposition.z - position.z);
+
+            (App.GetInstance().mapMgr.MainCam.CameraAi as NormalCamAI).CamMove(v);
+        }
+
+        protected override void CaptureInputAction(InputAction action)
+        {
+            switch (action.m_ActionType)
+            {
+                case ActionType.ONE_FINGER_DRAG:
+                    IA_OnePointDrag drag = action as IA_OnePointDrag;
+                    // A zero previous position marks the first sample of a drag, and both
+                    // positions are filled so the first step is zero.
+                    if (_prePositionForBuilding == UnityEngine.Vector2.zero)
+                    {
+                        _OldPositionForBuilding = _prePositionForBuilding = drag.m_curr;
+                    }
+                    else
+                    {
+                        _prePositionForBuilding = _OldPositionForBuilding;
+                        _OldPositionForBuilding = drag.m_curr;
+
+                    }
+                    // Whether the drag started on the building being created is fixed once per
+                    // gesture. It is reset on ONE_FINGER_UP.
+                    if (_firstOP)
+                    {
+                        _firstOP = false;
+                        _bCanDestroy = App.GetInstance().mapMgr.IsSelectBuilding(drag.m_curr, m_cacheDestroyObj);
+                    }
+
+                    if (m_creatingBuilding != null && _bCanDestroy)
+                    {
+                        ExecuteMoveBuilding();
+                    }
+                    else
+                    {
+                        ExecuteMoveCam();
+                    }
+                    break;
+
+                case ActionType.ONE_FINGER_PRESS:
+                    IA_OnePointPress press = action as IA_OnePointPress;
+
+                    // This result is always overwritten by the check below, so only the building
+                    // being created can become m_creatingBuilding.
+                    m_creatingBuilding = App.GetInstance().mapMgr.SelectBuilding(press.m_curr);
+                    _prePositionForBuilding = _OldPositionForBuilding = press.m_curr;
+
+
+                    //创建和删除此建筑相同
+                    if (App.GetInstance().mapMgr.IsSelectBuilding(press.m_curr, m_cacheDestroyObj))
+                    {
+                        m_creatingBuilding = m_cacheDestroyObj;
+                    }
+                    else
+                    {
+                        m_creatingBuilding = null;
+                    }
+
+                    break;
+
+                case ActionType.ONE_FINGER_UP:
+                    NormalCamAI camAIForUP = App.GetInstance().mapMgr.MainCam.CameraAi as NormalCamAI;
+                    camAIForUP.PrepareLookScale();
+                    _prePositionForBuilding = _OldPositionForBuilding = UnityEngine.Vector2.zero;
+                    old = cur = Vector2.zero;
+                    _firstOP = true;
+                    _firstMove = true;
+                    break;
+
+                case ActionType.ONE_FINGER_END:
+                    NormalCamAI camAIforEND = App.GetInstance().mapMgr.MainCam.CameraAi as NormalCamAI;
+                    camAIforEND.PrepareLookScale();
+                    old = cur = _prePositionForBuilding = _OldPositionForBuilding = UnityEngine.Vector2.zero;
+                    break;
+
+                case ActionType.DRAG_SCROLL:
+                    break;
+
+                case ActionType.TWO_FINGER_DRAG:
+                    NormalCamAI camAI1 = App.GetInstance().mapMgr.MainCam.CameraAi as NormalCamAI;
+                    IA_TwoPointDrag twodrag1 = action as IA_TwoPointDrag;
+                    float Distant = UnityEngine.Vector2.Distance(twodrag1.down, twodrag1.curr);
+                    camAI1.CamLookScale(Distant);
+
+                    // Rotation uses the signed angle between successive finger vectors. The sign
+                    // of the cross product's z gives the direction: positive z is
+                    // counter-clockwise on screen and rotates by +angle.
+                    if (cur == UnityEngine.Vector2.zero)
+                    {
+                        cur = twodrag1.curr - twodrag1.down;
+                    }
+                    else
+                    {
+                        old = cur;
+                        cur = twodrag1.curr - twodrag1.down;
+
+                        float angle = UnityEngine.Vector2.Angle(old, cur);
+                        UnityEngine.Vector3 cross = UnityEngine.Vector3.Cross(new UnityEngine.Vector3(old.x, old.y, 0), new UnityEngine.Vector3(cur.x, cur.y, 0));
+
+                        if (cross.z > 0)
+                        {
+                            camAI1.RotateCam(angle);
+                        }
+                        else
+                        {
+                            camAI1.RotateCam(-angle);
+                        }
+                    }
+                    break;
+
+                case ActionType.TWO_FINGER_END:
+                    NormalCamAI camAI2 = App.GetInstance().mapMgr.MainCam.CameraAi as NormalCamAI;
+                    camAI2.PrepareLookScale();
+                    old = cur = _prePositionForBuilding = _OldPositionForBuilding = UnityEngine.Vector2.zero;
+                    break;
+            }
+        }
+    }
+}

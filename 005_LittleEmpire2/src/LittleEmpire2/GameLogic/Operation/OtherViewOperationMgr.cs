@@ -1,0 +1,115 @@
+using LittleEmpire2.Base.InputManager;
+using UnityEngine;
+
+namespace LittleEmpire2.GameLogic.Operation
+{
+    class OtherViewOperationMgr:OperationMgr
+    {
+        private Vector2 beginPos;
+        private Vector2 endPos;
+        private Vector2 mBeginPos;
+        private Vector2 mEndPos;
+        private Vector2 mMoveOffset;
+        private float beginAngle;
+        private float endAngle;
+        public OtherViewOperationMgr():base()
+        {
+            mInputActionListener = new InputActionListener();
+            mInputActionListener.IsActive = true;
+            mInputActionListener.CallBackFun = CaptureInputAction;
+            mInputActionListener.Prior = InputActionPrior.INPUT_OP;
+            App.GetGameManager().GetInputManager().RegisterListener(mInputActionListener);
+        }
+
+        public override void Release()
+        {
+            App.GetGameManager().GetInputManager().UnRegisterListener(mInputActionListener);
+        }
+
+        void ExecuteMoveCam()
+        {
+            Vector3 endPosPoint = App.GetGameManager().SceneManager.GetTerrainInsect(endPos);
+            Vector3 beginPosPoint = App.GetGameManager().SceneManager.GetTerrainInsect(beginPos);
+            Vector2 offset = new Vector2(beginPosPoint.x - endPosPoint.x, beginPosPoint.z - endPosPoint.z);
+            (App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI).CamMove(offset);
+        }
+
+        protected override void CaptureInputAction(InputAction inputAction)
+        {
+            LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAI = App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI;
+            switch (inputAction.Type)
+            {
+                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_DRAG:
+                    InputMgr.IA_IsDrag = true;
+                    beginAngle = endAngle = 0;
+                    tmpCamAI.PrepareLookScale();
+                    IA_OnePointDrag onePointDrag = inputAction as IA_OnePointDrag;
+                    if (beginPos == Vector2.zero)
+                    {
+                        beginPos = endPos = onePointDrag.Pos;
+                    }
+                    else
+                    {
+                        beginPos = endPos;
+                        endPos = onePointDrag.Pos;
+                    }
+                    ExecuteMoveCam();
+                    break;
+                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_PRESS:
+                    break;
+                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_CLICK:
+                    InputMgr.IA_IsDrag = false;
+                    beginAngle = endAngle = 0;
+                    beginPos = endPos = Vector2.zero;
+                    tmpCamAI.PrepareLookScale();
+                    IA_OnePointClick inputOnPointClick = inputAction as IA_OnePointClick;
+                    Vector2 touchPos = inputOnPointClick.ScreenPos;
+                    break;
+                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_MOVE:
+                    mMoveOffset = endPos - beginPos;
+                    beginPos = endPos = Vector2.zero;
+                    tmpCamAI = App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
+                    tmpCamAI.PrepareLookScale();
+                    mBeginPos = mEndPos = Vector2.zero;
+                    break;
+                case InputAction.INPUT_ACTION_TYPE_TWO_POINT_CLICK:
+                    beginPos = endPos = Vector2.zero;
+                    break;
+                case InputAction.INPUT_ACTION_TYPE_TWO_POINT_DRAG:
+                    beginPos = endPos = Vector2.zero;
+                    IA_TwoPointDrag twoPointDrag = inputAction as IA_TwoPointDrag;
+                    float scale = Vector2.Distance(twoPointDrag.Point1PressPos, twoPointDrag.Point2Pos);
+                    tmpCamAI.CamLookScale(scale);
+                    if (beginAngle == 0 && endAngle == 0)
+                    {
+                        Vector2 dir = twoPointDrag.Point2Pos - twoPointDrag.Point1PressPos;
+                        beginAngle = Mathf.Atan2(dir.y, dir.x);
+                    }
+                    else
+                    {
+                        Vector2 dir = twoPointDrag.Point2Pos - twoPointDrag.Point1PressPos;
+                        endAngle = beginAngle;
+                        beginAngle = Mathf.Atan2(dir.y, dir.x); ;
+                        float angle = (beginAngle - endAngle) * Mathf.Rad2Deg;
+                        if (angle > 180) {
+                            angle -= 360;
+                        } else if (angle < -180) {
+                            angle += 360;
+                        }
+                        if (angle > 90) {
+                            angle -= 180;
+                        } else if (angle < -90) {
+                            angle += 180;
+                        }
+                        tmpCamAI.RotateCam(angle);
+                    }
+                    break;
+                case InputAction.INPUT_ACTION_TYPE_TWO_POINT_UPSEED:
+                    tmpCamAI.PrepareLookScale();//保存当前摄像机追踪值，下次缩放从此值起始变化
+                    beginPos = endPos = Vector2.zero;
+                    beginAngle = endAngle = 0;
+                    break;
+            }
+        }
+    }
+}

@@ -1,0 +1,93 @@
+using LittleEmpire2.Base.InputManager;
+using UnityEngine;
+
+namespace LittleEmpire2.GameLogic.Operation
+{
+    class TestBattleOperation:OperationMgr
+    {
+        private Vector2 beginPos;
+        private Vector2 endPos;
+        private Vector2 mBeginPos;
+        private Vector2 mEndPos;
+        public bool isCreateUnit = true;
+        public TestBattleOperation()
+            : base()
+        {
+            mInputActionListener = new InputActionListener();
+            mInputActionListener.IsActive = true;
+            mInputActionListener.CallBackFun = CaptureInputAction;
+            mInputActionListener.Prior = InputActionPrior.INPUT_OP;
+            App.GetGameManager().GetInputManager().RegisterListener(mInputActionListener);
+        }
+
+        public override void Release()
+        {
+            App.GetGameManager().GetInputManager().UnRegisterListener(mInputActionListener);
+        }
+
+        private void CreateAvatar(Vector2 pos)
+        {
+            Vector3 point = App.GetGameManager().SceneManager.GetTerrainInsect(pos);
+        }
+
+        void ExecuteMoveCam()
+        {
+            Vector3 endPosPoint = App.GetGameManager().SceneManager.GetTerrainInsect(endPos);
+            Vector3 beginPosPoint = App.GetGameManager().SceneManager.GetTerrainInsect(beginPos);
+            Vector2 offset = new Vector2(beginPosPoint.x - endPosPoint.x, beginPosPoint.z - endPosPoint.z);
+            (App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI).CamMove(offset);
+        }
+
+        void ExecuteSelect()
+        {
+        }
+
+        protected override void CaptureInputAction(InputAction inputAction)
+        {
+            switch (inputAction.Type)
+            {
+                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_DRAG:
+                    IA_OnePointDrag onePointDrag = inputAction as IA_OnePointDrag;
+                    if (beginPos == Vector2.zero)
+                    {
+                        beginPos = endPos = onePointDrag.Pos;
+                    }
+                    else
+                    {
+                        beginPos = endPos;
+                        endPos = onePointDrag.Pos;
+                    }
+                    ExecuteMoveCam();
+                    break;
+                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_PRESS:
+                    IA_OnePointPress mIA_OnePointPress = inputAction as IA_OnePointPress;
+                    if (this.isCreateUnit)
+                    {
+                        CreateAvatar(mIA_OnePointPress.PressPos);
+                    }
+                    break;
+                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_MOVE:
+                    beginPos = endPos = Vector2.zero;
+                    break;
+                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_CLICK:
+                    IA_OnePointClick mIA_OnePointClick = inputAction as IA_OnePointClick;
+                    if (this.isCreateUnit)
+                    {
+                        CreateAvatar(mIA_OnePointClick.ScreenPos);
+                    }
+                    break;
+                case InputAction.INPUT_ACTION_TYPE_TWO_POINT_DRAG:
+                    LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAI = App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
+                    IA_TwoPointDrag twoPointDrag = inputAction as IA_TwoPointDrag;
+                    float scale = Vector2.Distance(twoPointDrag.Point1PressPos, twoPointDrag.Point2Pos);
+                    tmpCamAI.CamLookScale(scale);
+                    break;
+                case InputAction.INPUT_ACTION_TYPE_TWO_POINT_UPSEED:
+                    LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAIUp = App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
+                    tmpCamAIUp.PrepareLookScale();//保存当前摄像机追踪值，下次缩放从此值起始变化
+                    beginPos = endPos = Vector2.zero;
+                    break;
+            }
+        }
+    }
+}

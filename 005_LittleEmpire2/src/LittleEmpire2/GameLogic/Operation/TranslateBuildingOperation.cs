@@ -1,0 +1,306 @@
+using System.Collections.Generic;
+using LittleEmpire2.Base.InputManager;
+using UnityEngine;
+
+
+namespace LittleEmpire2.GameLogic.Operation
+{
+    class TranslateBuildingOperation:OperationMgr
+    {
+        private LittleEmpire2.GameLogic.LogicObjs.LogicObj selectObj;
+        public bool CanConfirm = false;
+        public int TransformMode = 0;//0 是单个移动，1是横排移动，2是全部移动
+        private LittleEmpire2.GameLogic.LogicObjs.LogicObj lastSelectObj;
+        private bool firstTransform = true;
+        private Vector2 beginPos;
+        private Vector2 endPos;
+        private Vector2 beginAnglePos;
+        private Vector2 endAnglePos;
+
+        public TranslateBuildingOperation(LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj)
+        {
+            selectObj = logicObj;
+            mInputActionListener = new InputActionListener();
+            mInputActionListener.IsActive = true;
+            mInputActionListener.CallBackFun = CaptureInputAction;
+            mInputActionListener.Prior = InputActionPrior.INPUT_OP;
+            App.GetGameManager().GetInputManager().RegisterListener(mInputActionListener);
+            TransformMode = 0;
+            App.GetGameManager().SceneManager.BuildGround();
+        }
+        public LittleEmpire2.GameLogic.LogicObjs.LogicObj CurrentSelectBuilding
+        {
+            get{ return selectObj; }
+        }
+
+        public override void Release()
+        {
+            App.GetGameManager().GetInputManager().UnRegisterListener(mInputActionListener);
+            if (App.GetGameManager().GetGameState().CurState is LittleEmpire2.GameLogic.GameState.BuildingState)
+            {
+                if (selectObj != null)
+                {
+                    selectObj.StateMachine.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateUtil.STATE_SPAWN);
+                }
+                if (lastSelectObj != null)
+                {
+                    lastSelectObj.StateMachine.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateUtil.STATE_SPAWN);
+                }
+           
+            }
+            App.GetGameManager().SceneManager.DestroyGround();
+        }
+
+        void ExecuteMoveBuilding()
+        {
+            if (selectObj != null)
+            {
+                Vector3 endPos = App.GetGameManager().SceneManager.GetTerrainInsect(this.endPos);
+                LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp dataComp = selectObj.GetComp(LittleEmpire2.GameLogic.LogicObjs.Comp.LogicObjCompUtil.COMP_BUILDING) as LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp;
+                int xWide = dataComp.XWide;
+                int zWide = dataComp.ZWide;
+                float offsetX = 0f;
+                float offsetZ = 0f;
+                if (xWide % 2 == 0)
+                {
+                    offsetX = 0f;
+                }
+                else
+                {
+                    offsetX = 0.5f;
+                }
+                if (zWide % 2 == 0)
+                {
+                    offsetZ = 0f;
+                }
+                else
+                {
+                    offsetZ = 0.5f;
+                }
+                Vector3 finalPos = new Vector3((int)endPos.x - offsetX, endPos.y, (int)endPos.z - offsetZ);
+                selectObj.ActorObject.transform.position = finalPos;
+                LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingTransformingState transformingState = selectObj.StateMachine.CurState as LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingTransformingState;
+                if (App.GetGameManager().SceneManager.IsForbidenBuild(finalPos, selectObj))
+                {
+                    transformingState.IsCanPlace = false;
+                }
+                else
+                {
+                    transformingState.IsCanPlace = true;
+                    LittleEmpire2.GameLogic.DataSystem.DataSysBuildings dataSysBuildings = App.GetGameManager().GetDataSystemManager().GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysUtil.DATA_SYS_BUILDINGS) as LittleEmpire2.GameLogic.DataSystem.DataSysBuildings;
+                    dataSysBuildings.TransformBuilding(selectObj);
+                    if (firstTransform)
+                    {
+                        dataComp.InitialPosition = finalPos;
+                        firstTransform = false;
+                    }
+                }
+
+                //发现选择到屏幕外面了，移动下摄像机
+                Vector3 objPos = App.GetGameManager().SceneManager.CurCamera.UnityCamera.WorldToScreenPoint(finalPos);
+                if (objPos.x < 0 || objPos.x > Screen.width || objPos.y < 0 || objPos.y > Screen.height)
+                {
+                    ExecuteMoveCamByBuilding();
+                }
+            }
+        }
+
+        void ExecuteMoveRow()
+        {
+            Vector3 beginPos = App.GetGameManager().SceneManager.GetTerrainInsect(this.beginPos);
+            Vector3 endPos = App.GetGameManager().SceneManager.GetTerrainInsect(this.endPos);
+            Vector2 moveOffset = new Vector2((int)(beginPos.x - endPos.x), (int)(beginPos.z - endPos.z));
+            LittleEmpire2.GameLogic.DataSystem.DataSysBuildings dataSysBuildings = App.GetGameManager().GetDataSystemManager().GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysUtil.DATA_SYS_BUILDINGS) as LittleEmpire2.GameLogic.DataSystem.DataSysBuildings;
+            List<LittleEmpire2.GameLogic.LogicObjs.LogicObj> buildingList = App.GetGameManager().SceneManager.GetLogicObjsByType((int)LittleEmpire2.GameLogic.LogicObjs.LogicObjTypeDef.LogicObjTypeBuilding);
+            foreach (LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj in buildingList)
+            {
+                if(logicObj.StateMachine.CurState is LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingTransformingState)
+                {
+                    Vector3 position = logicObj.ActorObject.transform.position - new Vector3(moveOffset.x, 0, moveOffset.y);
+                    logicObj.ActorObject.transform.position = position;
+                    dataSysBuildings.TransformBuilding(logicObj);
+                }  
+            }
+        }
+
+        void ExecuteMoveAllBuilding()
+        {
+            Vector3 beginPos = App.GetGameManager().SceneManager.GetTerrainInsect(this.beginPos);
+            Vector3 endPos = App.GetGameManager().SceneManager.GetTerrainInsect(this.endPos);
+            Vector2 moveOffset = new Vector2((int)(beginPos.x - endPos.x), (int)(beginPos.z - endPos.z));
+            LittleEmpire2.GameLogic.DataSystem.DataSysBuildings dataSysBuildings = App.GetGameManager().GetDataSystemManager().GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysUtil.DATA_SYS_BUILDINGS) as LittleEmpire2.GameLogic.DataSystem.DataSysBuildings;
+            List<LittleEmpire2.GameLogic.LogicObjs.LogicObj> buildingList = App.GetGameManager().SceneManager.GetLogicObjsByType((int)LittleEmpire2.GameLogic.LogicObjs.LogicObjTypeDef.LogicObjTypeBuilding);
+            foreach (LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj in buildingList)
+            {
+                if (!(logicObj.StateMachine.CurState is LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingToBagState))
+                {
+                    Vector3 position = logicObj.ActorObject.transform.position - new Vector3(moveOffset.x, 0, moveOffset.y);
+                    logicObj.ActorObject.transform.position = position;
+                    dataSysBuildings.TransformBuilding(logicObj);
+                }
+            }
+        }
+
+        void ExecuteSelect()
+        {
+            LittleEmpire2.GameLogic.UI.CityMainUIFrame uiFrame = App.GetGameManager().GetGUIManager().GetFrame(LittleEmpire2.GameLogic.UI.CityMainUIDef.CityMainUIFrameId) as LittleEmpire2.GameLogic.UI.CityMainUIFrame;
+            if (selectObj != null && CanConfirm)
+            {
+                uiFrame.TransformState();
+                LittleEmpire2.GameLogic.UI.GUIMsg guiMsg = new LittleEmpire2.GameLogic.UI.GUIMsg("ToBoxMsg");
+                App.GetGameManager().GetGUIManager().MsgDispatcher.SendMsg(guiMsg);
+                return;
+            }
+            else if (selectObj == null)
+            {
+                uiFrame.TransformState();
+            }
+            else
+            {
+                uiFrame.ToBoxState();
+            }
+
+            if (selectObj == lastSelectObj)
+            {
+                return;
+            }
+
+            if ((lastSelectObj != null) && (!(lastSelectObj.StateMachine.CurState is LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingToBagState)))
+            {
+                lastSelectObj.StateMachine.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateUtil.STATE_SPAWN);
+            }
+           
+            if (selectObj != null)
+            {
+                selectObj.StateMachine.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateUtil.STATE_TRANSFORMING);
+            }
+        }
+
+        void ExecuteSelectRow()
+        {
+        }
+
+        void ExecuteAllSelect()
+        {
+
+        }
+
+        void ExecuteMoveCam()
+        {
+            Vector3 endPosPoint = App.GetGameManager().SceneManager.GetTerrainInsect(endPos);
+            Vector3 beginPosPoint = App.GetGameManager().SceneManager.GetTerrainInsect(beginPos);
+            Vector2 offset = new Vector2(beginPosPoint.x - endPosPoint.x, beginPosPoint.z - endPosPoint.z);
+            (App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI).CamMove(offset);
+        }
+
+        void ExecuteMoveCamByBuilding()
+        {
+            Vector3 endPosPoint = App.GetGameManager().SceneManager.GetTerrainInsect(endPos);
+            Vector3 beginPosPoint = App.GetGameManager().SceneManager.GetTerrainInsect(beginPos);
+            Vector2 offset = new Vector2(-beginPosPoint.x + endPosPoint.x, -beginPosPoint.z + endPosPoint.z);
+            (App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI).CamMove(offset*3);
+        }
+        
+
+        protected override void CaptureInputAction(InputAction inputAction)
+        {
+            switch (inputAction.Type)
+            {
+                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_DRAG:
+                    IA_OnePointDrag onePointDrag = inputAction as IA_OnePointDrag;
+
+                    if (beginPos == Vector2.zero)
+                    {
+                        beginPos = endPos = onePointDrag.Pos;
+                    }
+                    else
+                    {
+                        beginPos = endPos;
+                        endPos = onePointDrag.Pos;
+                    }
+                    if (selectObj != null)
+                    {
+                        if (TransformMode == 0)
+                        {
+                            ExecuteMoveBuilding();
+                        }
+                        else if (TransformMode == 1)
+                        {
+                            ExecuteMoveRow();
+                        }
+                        else
+                        {
+                            ExecuteMoveAllBuilding();
+                        }
+                    }
+                    else
+                    {
+                        ExecuteMoveCam();
+                    }
+                    break;
+                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_PRESS:
+                    IA_OnePointPress onePointPress = inputAction as IA_OnePointPress;
+                    lastSelectObj = selectObj;
+                    beginPos = endPos = onePointPress.PressPos;
+                    selectObj = App.GetGameManager().SceneManager.SelectBuilding(onePointPress.PressPos);
+                    if (TransformMode == 0)
+                    {
+                        ExecuteSelect();
+                    }
+                    else if (TransformMode == 1)
+                    {
+                        ExecuteSelectRow();
+                    }
+                    else
+                    {
+                        ExecuteAllSelect();
+                    }
+                    break;
+                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_MOVE:
+                    LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAI = App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
+                    tmpCamAI.PrepareLookScale();
+                    beginPos = endPos = Vector2.zero;
+                    beginAnglePos = endAnglePos = Vector2.zero;
+                    firstTransform = true;
+                    break;
+                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_CLICK:
+                    LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAIX = App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
+                    tmpCamAIX.PrepareLookScale();
+                    beginPos = endPos = Vector2.zero;
+                    beginAnglePos = endAnglePos = Vector2.zero;
+                     break;
+                case InputAction.INPUT_ACTION_TYPE_TWO_POINT_DRAG:
+                    LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAI1 = App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
+                    IA_TwoPointDrag twoPointDrag = inputAction as IA_TwoPointDrag;
+                    float scale = Vector2.Distance(twoPointDrag.Point1PressPos, twoPointDrag.Point2Pos);
+                    tmpCamAI1.CamLookScale(scale);
+                    if (beginAnglePos == Vector2.zero)
+                    {
+                        beginAnglePos = twoPointDrag.Point2Pos - twoPointDrag.Point1PressPos;
+                    }
+                    else
+                    {
+                        endAnglePos = beginAnglePos;
+                        beginAnglePos = twoPointDrag.Point2Pos - twoPointDrag.Point1PressPos;
+                        float angle = Vector2.Angle(endAnglePos, beginAnglePos);
+                        Vector3 xk = Vector3.Cross(new Vector3(endAnglePos.x, endAnglePos.y, 0), new Vector3(beginAnglePos.x, beginAnglePos.y, 0));
+                        if (xk.z > 0)
+                        {
+                            tmpCamAI1.RotateCam(angle);
+                        }
+                        else
+                        {
+                            tmpCamAI1.RotateCam(-angle);
+                        }
+                    }
+                    break;
+                case InputAction.INPUT_ACTION_TYPE_TWO_POINT_UPSEED:
+                    LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAIXX = App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
+                    tmpCamAIXX.PrepareLookScale();
+                    beginPos = endPos = Vector2.zero;
+                    beginAnglePos = endAnglePos = Vector2.zero;
+                    break;
+            }
+        }
+    }
+}

@@ -1,0 +1,234 @@
+namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
+{
+    /// <summary>
+    /// 邮件实体生成
+    /// </summary>
+    public static class MailFactory
+    {
+        /// <summary>
+        /// 生成邮件，包括邮件（系统邮件，玩家邮件）和战报
+        /// </summary> 
+        /// <returns>生成的邮件</returns>
+        /// <param name="mail">邮件</param>
+        public static BaseItem CreateMail(com.zenmera.highlordserver.proto.view.PBViewMailTransferContent mail)
+        {
+            // The low 4 bits of transferType give the category, shifted by one so that 0 maps to
+            // enum value 1. The remaining high bits give MailType. For example 0x23 gives category
+            // 4 and type 2.
+            int type = mail.transferType;
+
+            MailCategory category = (MailCategory)((type & 0xF) + 1);
+            BaseItem newMail = null;
+
+            if (category.IsMail())
+            {
+                newMail = CreateNormalMail(mail);
+            }
+            else if (category.IsReport())
+            {
+                newMail = CreateReport(category, mail);
+            }
+            else
+            {
+                // Unknown categories yield null, which callers must handle before adding the
+                // result to a collection.
+                Logger.Log("Error: unknown mail category: " + ((type & 0xF) + 1));
+            }
+
+            return newMail;
+        }
+
+        private static void InitBaseItemSection(BaseItem newItem, com.zenmera.highlordserver.proto.view.PBViewMailTransferContent mail)
+        {
+            int mailType = mail.transferType;
+
+            // 区分战报、邮件（系统邮件、玩家邮件）的不同的类别（攻击战报、防守战报、系统邮件、玩家邮件）
+            newItem.MailCategory = (MailCategory)((mailType & 0xF) + 1);
+            // 区分邮件的不同的子类别 采用枚举类型 MailType
+            newItem.MailType = (MailType)(mailType >> 4);
+        }
+
+        /// <summary>
+        /// 解包邮件
+        /// </summary>
+        /// <returns>The normal mail.</returns>
+        /// <param name="mail">Mail.</param>
+        private static BaseItem CreateNormalMail(com.zenmera.highlordserver.proto.view.PBViewMailTransferContent mail)
+        {
+            MailItem newMail = new MailItem(mail.id, (long)mail.status);
+
+            InitBaseItemSection(newMail, mail);
+
+            newMail.Title = mail.titleSpecified ? mail.title : string.Empty;
+            newMail.TitleID = mail.titleIdSpecified ? mail.titleId : string.Empty;
+
+            if (mail.sender != null)
+            {
+                newMail.SenderName = mail.sender.nameSpecified ? mail.sender.name : string.Empty;
+                // Missing sender fields fall back to -1, and a missing sender object leaves the
+                // sender fields at their defaults.
+                newMail.SenderID = mail.sender.idSpecified ? mail.sender.id : -1;
+                newMail.SenderIcon = mail.sender.iconSpecified ? mail.sender.icon : -1;
+            }
+
+            newMail.Content = mail.contentSpecified ? mail.content : string.Empty;
+            newMail.ContentID = mail.contentIdSpecified ? mail.contentId : string.Empty;
+
+            // sendtime is divided by 1000 before conversion, so it is taken as milliseconds and
+            // anything below a second is dropped.
+            newMail.SendTime = LittleEmpire2.Base.Util.SysUtil.ServerLongToDateTime(mail.sendtime / 1000);
+
+            foreach (var property in mail.property)
+            {
+                MailItem.AttachmentItem attach = new MailItem.AttachmentItem();
+                attach.AttachmentType = property.type;
+                // An unspecified count means one of the attachment. An unspecified level means 0.
+                attach.Count = property.countSpecified ? property.count : 1;
+                attach.Level = property.levelSpecified ? property.level : 0;
+                newMail.AttachmentList.Add(attach);
+            }
+
+            switch (newMail.MailType)
+            {
+                case MailType.ArenaRankReward:
+                    {
+                        // Ranking is stored one higher than the server's value. FindIndex returns
+                        // -1 when a key or reward type is absent, and the indexer then throws, so
+                        // these mails must carry both entries.
+                        newMail.Parameters.Add((mail.data[mail.data.FindIndex(pair => pair.key == (int)PBViewMailTransferContentKey.ArenaRanking)].valueInt + 1).ToString());
+                        var rewards = mail.data[mail.data.FindIndex(pair => pair.key == (int)PBViewMailTransferContentKey.ArenaWinReward)].reward;
+                        newMail.Parameters.Add(rewards[rewards.FindIndex(reward => reward.type == 98000009)].count.ToString());
+                    }
+                    break;
+            }
+
+            return newMail;
+        }
+
+        private static BaseItem CreateReport(MailCategory category, com.zenmera.highlordserver.proto.view.PBViewMailTransferContent mail)
+        {
+            Logger.Log("Creating battle report.");
+
+            ReportItem newReport = new ReportItem(mail.id, (long)mail.status);
+
+            InitBaseItemSection(newReport, mail);
+
+            // Report fields are written from the reader's side. For an attack report the attacker
+            // is "user", for a defence report the defender is.
+            var myUser = category == MailCategory.AttackReport ? mail.attackUser : mail.defenceUser;
+            var rivalUser = category == MailCategory.AttackReport ? mail.defenceUser : mail.attackUser;
+
+            if (myUser != null)
+            {
+                newReport.UserName = myUser.nameSpecified ? myUser.name : string.Empty;
+                newReport.UserLevel = myUser.levelSpecified ? myUser.level : 0;
+                newReport.UserIcon = myUser.iconSpecified ? myUser.icon : 0;
+                newReport.UserID = myUser.idSpecified ? myUser.id : 0;
+            }
+
+            if (rivalUser != null)
+            {
+                newReport.RivalName = rivalUser.nameSpecified ? rivalUser.name : string.Empty;
+                newReport.RivalLevel = rivalUser.levelSpecified ? rivalUser.level : 0;
+                newReport.RivalIcon = rivalUser.iconSpecified ? rivalUser.icon : 0;
+                newReport.RivalID = rivalUser.idSpecified ? rivalUser.id : 0;
+
+                // Battle details are read only when a rival exists. Reports without a rival get
+                // only the placeholder name and the fields set after this block.
+                foreach (var pair in mail.data)
+                {
+                    if (pair.key == (int)PBViewMailTransferContentKey.ReportInfo)
+                    {
+                        newReport.UserDeadWarriorData = LittleEmpire2.Base.Util.SysUtil.IntListToString(pair.summary.leftWarriorDead);
+                        newReport.IsVictory = pair.summary.leftWin;
+                        newReport.RivalDeadWarriorData = LittleEmpire2.Base.Util.SysUtil.IntListToString(pair.summary.rightWarriorDead);
+
+                        newReport.UserPower = pair.playback.leftPowerRankSpecified ? pair.playback.leftPowerRank : 0;
+                        newReport.RivalPower = pair.playback.rightPowerRankSpecified ? pair.playback.rightPowerRank : 0;
+
+                        newReport.ConfigVersion = pair.playback.configVersionId;
+                        newReport.UserArmy = LittleEmpire2.Base.Util.SysUtil.IntListToString(pair.playback.leftArmyData);
+                        newReport.Manipulation = LittleEmpire2.Base.Util.SysUtil.IntListToString(pair.playback.manipulationsData);
+                        newReport.BattleModeType = pair.playback.mode;
+                        newReport.Seed = pair.playback.randomSeed;
+                        newReport.RivalArmy = LittleEmpire2.Base.Util.SysUtil.IntListToString(pair.playback.rightArmyData);
+                        newReport.BattleVersionID = pair.playback.versionId;
+
+                    }
+                    else if (pair.key == (int)PBViewMailTransferContentKey.ReportUserPickedReward)
+                    {
+                        foreach (var reward in pair.reward)
+                        {
+                            var r = new ReportItem.ReportReward();
+                            r.Count = reward.count;
+                            r.Level = reward.level;
+                            r.Type = reward.type;
+                            newReport.UserPickedRewardInfo.Add(r);
+                        }
+                    }
+                    else if (pair.key == (int)PBViewMailTransferContentKey.ReportRivalPickedReward)
+                    {
+                        foreach (var reward in pair.reward)
+                        {
+                            var r = new ReportItem.ReportReward();
+                            r.Count = reward.count;
+                            r.Level = reward.level;
+                            r.Type = reward.type;
+                            newReport.RivalPickedRewardInfo.Add(r);
+                        }
+                    }
+                    else if (pair.key == (int)PBViewMailTransferContentKey.TreasureItemIDList)
+                    {
+                        newReport.TreasureData = LittleEmpire2.Base.Util.SysUtil.IntListToString(pair.valueIntArray);
+                    }
+                    else if (pair.key == (int)PBViewMailTransferContentKey.AdventureUserTreasureChestCount)
+                    {
+                        newReport.TreasureCount = pair.valueInt;
+                    }
+                }
+            }
+            else
+            {
+                // To deal with Adventure Report, which doesn't hava Rivial.
+                newReport.RivalName = "<Adventure Enemy>";
+            }
+
+            newReport.TitleID = mail.titleId;
+            newReport.SendTime = LittleEmpire2.Base.Util.SysUtil.ServerLongToDateTime(mail.sendtime / 1000);
+
+            foreach (var pair in mail.data)
+            {
+                if (pair.key == (int)PBViewMailTransferContentKey.ReportInfo)
+                {
+                    // leftWin is flipped for defence reports so VictoryInfo is true when the
+                    // reader won. IsVictory above keeps the raw leftWin.
+                    newReport.VictoryInfo = pair.summary.leftWin ^ (category == MailCategory.DefenceReport);
+                }
+                else if (pair.key == (int)PBViewMailTransferContentKey.MoneyCount)
+                {
+                    newReport.MoneyCount = pair.valueIntSpecified ? pair.valueInt : 0;
+                }
+                else if (pair.key == (int)PBViewMailTransferContentKey.ReportMoneyChange)
+                {
+                    newReport.ReputationCount = pair.valueInt; // 声望数量
+                }
+                else if (pair.key == (int)PBViewMailTransferContentKey.ArenaWinReward)
+                {
+                    // Cleared before filling so that only the last ArenaWinReward entry's rewards
+                    // remain if several appear.
+                    newReport.RivalUserPickedRewardInfo.Clear();
+                    foreach (var reward in pair.reward)
+                    {
+                        var r = new ReportItem.ReportReward();
+                        r.Count = reward.count;
+                        r.Level = reward.level;
+                        r.Type = reward.type;
+                        newReport.RivalUserPickedRewardInfo.Add(r);
+                    }
+                }
+            }
+
+            return newReport;
+        }
+    }
+}

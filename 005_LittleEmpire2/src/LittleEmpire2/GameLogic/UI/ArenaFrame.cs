@@ -1,0 +1,92 @@
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.DataTable;
+using LittleEmpire2.Base.Timer;
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.GameLogic.GameState;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Arena screen; it links to the rank list, stage selection and army setup.
+    /// </summary>
+    class ArenaFrame : GUIFrame
+    {
+       public static  ArenaFrame Instance = null;
+
+       public ArenaFrame(int id) : base(id)
+        {
+            Instance = this;
+        }
+
+        internal override void RegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.RegisterHandlers(msgMgr);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("CloseArenaMsg"), HandleCloseArenaMsg);
+            // Registered here like the other arena buttons, but its handler has an empty body.
+            msgMgr.RegisterHandler(SysUtil.StringToHash("TopListMsg"), HandleTopListMsg);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("TitleListMsg"), HandleTitleListMsg);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("ToBattleMsg"), HandleToBattleMsg);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("BuildingArmyMsg"), HandleBuildingArmyMsg);
+
+        }
+
+        public override void Active()
+        {
+            base.Active();
+           
+            // The wrapper refreshes the arena view on every activation, not only the first.
+            CallWapperFunction("UpdateArenaFrame", null);
+        }
+
+        internal override void UnRegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.UnRegisterHandlers(msgMgr);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("CloseArenaMsg"), HandleCloseArenaMsg);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("TopListMsg"), HandleTopListMsg);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("TitleListMsg"), HandleTitleListMsg);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("ToBattleMsg"), HandleToBattleMsg);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("BuildingArmyMsg"), HandleBuildingArmyMsg);
+        }
+
+
+        private void HandleCloseArenaMsg(GUIMsg msg)
+        {
+            App.m_GUIMgr.DeActive((int)GUIFrame.EGUIFrame.ArenaFrame, false);
+        }
+
+        private void HandleTopListMsg(GUIMsg msg)
+        {
+        }
+
+        private void HandleTitleListMsg(GUIMsg msg)
+        {
+            // The frame is fetched and cast, but the local is never used afterwards; GetFrame must
+            // still accept this id.
+            BattleListFrame TitleListFrame = App.m_GUIMgr.GetFrame((int)GUIFrame.EGUIFrame.ArenaTitleListFrame) as BattleListFrame;
+            App.m_GUIMgr.Active((int)GUIFrame.EGUIFrame.ArenaTitleListFrame);
+            // The rank request is sent after the list frame is active, so the frame is already
+            // showing when the response arrives.
+            HttpMsgSender.HttpPvpSender.SendGetPVPRegionRankRequset();
+        }
+
+        private void HandleToBattleMsg(GUIMsg msg)
+        {
+
+            // The arena closes before stage selection opens, so the two screens are never active
+            // together.
+            App.m_GUIMgr.DeActive((int)GUIFrame.EGUIFrame.ArenaFrame, false);
+            App.m_GUIMgr.Active((int)GUIFrame.EGUIFrame.StageSelectFrame);
+
+        }
+
+
+        private void HandleBuildingArmyMsg(GUIMsg msgMgr)
+        {
+            App.m_GUIMgr.DeActive((int)GUIFrame.EGUIFrame.ArenaFrame, false);
+            // Closes the arena and enters battle in embattle mode to arrange the army.
+            Battle3DState.EnterBattle(Battle3DState.EBattleType.eEmbattle, false, false);
+
+        }
+
+    }
+}

@@ -1,0 +1,191 @@
+using com.zenmera.framework.ui;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.Base;
+using com.zenmera.highlordserver.proto.http;
+using com.zenmera.framework.net;
+using UnityEngine;
+using com.zenmera.highlordserver.proto.view;
+using LittleEmpire2.GameLogic.ResourceManager;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using com.zenmera.highlordserver.proto.config;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Bag screen; ins, item and maskText are static and shared by every caller.
+    /// </summary>
+    class BagFrame : GUIFrame
+    {
+        static public BagFrame ins = null;
+
+        /// <summary>
+        /// The item most recently passed to BagUseItem; ItemUseDialogConfirm reads it.
+        /// </summary>
+        static public PBViewItem item;
+        /// <summary>
+        /// Message built in BagUseItem for the result of the use request; it is read outside this
+        /// class.
+        /// </summary>
+        static public string maskText;
+
+        public BagFrame(int dependentFrameID)
+            : base(dependentFrameID)
+        {
+            BagFrame.ins = this;
+
+            NeedCache = true;
+            // Requests the resource bars while the bag is shown.
+            needBars = ENeedResBarType.eNeed;
+        }
+
+        internal override void RegisterHandlers(GUIMsgMgr msgCenter)
+        {
+            base.RegisterHandlers(msgCenter);
+            msgCenter.RegisterHandler(SysUtil.StringToHash("CloseBag"), HandleCloseBag);
+            msgCenter.RegisterHandler(SysUtil.StringToHash("SellBagItem"), HandleSellBagItem);
+            msgCenter.RegisterHandler(SysUtil.StringToHash("SortBag"), HandleSortBag);
+            msgCenter.RegisterHandler(SysUtil.StringToHash("BagToShop"), HandleBagToShop);
+        }
+
+        internal override void UnRegisterHandlers(GUIMsgMgr msgCenter)
+        {
+            base.UnRegisterHandlers(msgCenter);
+            msgCenter.UnRegisterHandler(SysUtil.StringToHash("CloseBag"), HandleCloseBag);
+            msgCenter.UnRegisterHandler(SysUtil.StringToHash("SellBagItem"), HandleSellBagItem);
+            msgCenter.UnRegisterHandler(SysUtil.StringToHash("SortBag"), HandleSortBag);
+            msgCenter.UnRegisterHandler(SysUtil.StringToHash("BagToShop"), HandleBagToShop);
+        }
+        
+
+        /// <summary>
+        /// The bag list is rebuilt before base activation, so the wrapper receives the current item
+        /// list.
+        /// </summary>
+        public override void Active()
+        {
+            DataSysItem itemdata = App.ins.DataMan.GetDataSys(EDataType.eItem) as DataSysItem;
+            itemdata.ReBuildBagList();
+            base.Active();
+            CallWapperFunction("RefreshBag", itemdata.GetItemList());
+            // Chat refresh is switched off while the bag is open.
+            MainUIFrame.needRefreshChats = false;
+        }
+
+        private void HandleCloseBag(GUIMsg msg)
+        {
+            App.ins.GUIFrameMgr.DeActive((int)EError.BagFrame);
+            // Passing null hides any open tooltip.
+            UITooltip.ShowText(null);
+        }
+
+        private void HandleSellBagItem(GUIMsg msg)
+        {
+            App.ins.GUIFrameMgr.Active((int)EError.PlaySellFrame);
+            UITooltip.ShowText(null);
+        }
+
+        /// <summary>
+        /// The sort mode arrives in iParam and is sent to the server as it is.
+        /// </summary>
+        private void HandleSortBag(GUIMsg msg)
+        {
+            QuickParamMsg mMsg = msg as QuickParamMsg;
+            HttpItemSender.SendBagResortRequset(mMsg.iParam);            
+        }
+        
+        /// <summary>
+        /// Uses one unit of an item. The config type picks the result message; some types stop
+        /// early with no request sent.
+        /// </summary>
+        public static void BagUseItem(PBViewItem _item)
+        {
+            item = _item;
+
+            var itemConf = App.ins.configMan.GetItemConf(item.gid);
+
+            // This item type goes to the hero list instead of being used from the bag.
+            if (itemConf.type == (int)EItemType.eItemType_DrakKnight)
+            {				
+				HeroListFrame.ins.ShowExpForHeros(itemConf.gid);
+
+				return;
+            }
+
+            if (itemConf.type == 1)
+            {
+                maskText = string.Format(App.fup.GetMutiText("text_527"), itemConf.sp);
+            }
+            else if (itemConf.type == 2)
+            {
+                maskText = string.Format(App.fup.GetMutiText("text_528"), itemConf.power);
+            }
+            else if (itemConf.type == 3)
+            {
+                maskText = string.Format(App.fup.GetMutiText("text_529"), itemConf.gold);
+            }
+            else if(itemConf.type == 4)
+            {
+                maskText = string.Format(App.fup.GetMutiText("text_530"), itemConf.mojo);
+            }
+            else if (itemConf.type == 5)
+            {
+                // Type 5 needs the item named by boxGid in the inventory; without it a toast is
+                // shown and nothing is sent.
+                var user = App.ins.DataMan.GetDataSys(EDataType.eUser) as DataSysUser;
+                if(user.GetItem(itemConf.boxGid) == null)
+                {
+                    var conf = App.ins.configMan.GetItemConf(itemConf.boxGid);
+                    UICommon.ShowToast(string.Format(App.fup.GetMutiText("text_531"), App.fup.GetMutiText(conf.nameId)));
+                    return;
+                }
+
+                maskText = App.fup.GetMutiText("use_item_get_new_item");
+            }
+            else if (itemConf.type == 6)
+            {               
+                var user = App.ins.DataMan.GetDataSys(EDataType.eUser) as DataSysUser;
+                // Type 6 likewise needs the boxKey item.
+                if (user.GetItem(itemConf.boxKey) == null)
+                {
+                    var conf = App.ins.configMan.GetItemConf(itemConf.boxKey);
+                    UICommon.ShowToast(string.Format(App.fup.GetMutiText("text_532"), App.fup.GetMutiText(conf.nameId)));
+                    return;
+                }
+
+                maskText = App.fup.GetMutiText("use_item_get_new_item");
+            }
+            else if(itemConf.type == 8)
+            {
+                maskText = App.fup.GetMutiText("text_674");
+            }
+            else
+            {
+                maskText = App.fup.GetMutiText("item_use_success");
+            }
+            // Uses one unit of the item; the trailing 0 is passed as it is.
+            HttpItemSender.SendPBItemUseMessage(item.id, 1, 0);
+        }
+
+        private void HandleBagToShop(GUIMsg msg)
+        {
+            UITooltip.ShowText(null);
+            App.ins.GUIFrameMgr.Active((int)EError.ShopFrame);
+        }
+
+        /// <summary>
+        /// Sends the use request only on confirm with an item stored; the mask is removed in both
+        /// cases.
+        /// </summary>
+        private static void ItemUseDialogConfirm(bool confirm)
+        {
+            if (confirm && item != null)
+            {
+                HttpItemSender.SendPBItemUseMessage(item.id, 1, 0);
+            }
+
+            App.ins.GUIFrameMgr.DeActive((int)EError.MaskFrame);
+        }
+    }
+}

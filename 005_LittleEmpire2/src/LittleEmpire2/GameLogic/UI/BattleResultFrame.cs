@@ -1,0 +1,351 @@
+using LittleEmpire2.GameLogic.Storage.DataDef;
+using System.Collections.Generic;
+using LittleEmpire2.GameLogic;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.GameEvent;
+using com.zenmera.highlordserver.proto.view;
+using com.zenmera.highlordserver.proto.config;
+using LittleEmpire2.Base.Util;
+using com.zenmera.highlordserver.proto;
+using System;
+using VALRORIO.Data;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.Storage.Data;
+using UnityEngine;
+using LittleEmpire2.GameLogic.Conf;
+using LittleEmpire2.GameLogic.GameState;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Post-battle result screen, filled from static fields that the battle flow writes before
+    /// activation.
+    /// </summary>
+    class BattleResultFrame : GUIFrame
+    {
+        public BattleResultFrame(int nWrapperID) : base(nWrapperID)
+        {
+            // The newest instance replaces the static Instance, so only one result frame is
+            // expected at a time.
+            Instance = this;
+            s_forceFactionTagExist = false;
+            m_bHighlightMenu = true;
+        }
+
+        /// <summary>
+        /// Static, so the summary outlives the frame and is read again on every activation.
+        /// </summary>
+        public static PBBattleSummaryMessage m_BattleSummary = new PBBattleSummaryMessage();
+
+        /// <summary>
+        /// Flat triples of reward type, count and level or width; a Count that is not a multiple of
+        /// three would read past the end.
+        /// </summary>
+        public static List<int> m_LeftWarriors = new List<int>();
+
+        public static List<long> m_battleWidth = new List<long>();
+
+        public static BattleResultFrame Instance = null;
+
+        public static bool m_Sharable = false;
+
+        public static bool m_Private = false;
+
+        public static List<long> m_ShareInstances = new List<long>();
+
+        public static int m_nShareRuleInstanceType = 0;
+
+        public static int m_nShareRuleInstanceLevel = 0;
+
+        override internal void RegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.RegisterHandlers(msgMgr);
+            msgMgr.RegisterHandler("CloseBattleResultMsg".ToHash(), HandleCloseMessage);
+            msgMgr.RegisterHandler("BattleResultPlayPlayBack".ToHash(), HandlePlayPlayBackMessage);
+            msgMgr.RegisterHandler("StartNextInstance".ToHash(), HandleStartNextInstance);
+        }
+
+        override internal void UnRegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.UnRegisterHandlers(msgMgr);
+            msgMgr.UnRegisterHandler("CloseBattleResultMsg".ToHash(), HandleCloseMessage);
+            msgMgr.UnRegisterHandler("BattleResultPlayPlayBack".ToHash(), HandlePlayPlayBackMessage);
+            msgMgr.UnRegisterHandler("StartNextInstance".ToHash(), HandleStartNextInstance);
+        }
+
+        public override void Active()
+        {
+            base.Active();
+            // The 3D battle frame is closed first so the result screen is not drawn over it.
+            if (MainGame.Instance.FrameMgr.IsActive((int)UIIndex.GUI_BATTLE3D))
+            {
+                MainGame.Instance.FrameMgr.DeActive((int)UIIndex.GUI_BATTLE3D, false);
+            }
+
+            if (m_BattleSummary != null)
+            {
+                // The wrapper lists are cleared first, because reopening the frame would otherwise
+                // add the same entries twice.
+                CallWapperFunction("ClearAll", null);
+                CallWapperFunction("SetWinResult", m_BattleSummary.leftWin);
+                DataSysUser user = MainGame.Instance.PlayerState.GetDataSys((int)GUIProtocol.ERefCounter.EUser) as DataSysUser;
+
+                // Own losses appear in crusades always, and in other non-arena, non-loot battles
+                // only once the player has reached the rookie protection end level.
+                if (Battle3DState.m_battleType == Battle3DState.EBattleType.eCrusade ||
+                (Battle3DState.m_battleType != Battle3DState.EBattleType.eArena &&
+                Battle3DState.m_battleType != Battle3DState.EBattleType.eLoot && user.account.level >= MainGame.Instance.GameConfState.PBConfData.globalConf.rookieProtectEndLevel))
+                {
+                    // leftWarriorDead holds flat pairs of type and count, so the loop steps by
+                    // two; an odd Count would index past the end.
+                    for(int i = 0; i < m_BattleSummary.leftWarriorDead.Count; i += 2)
+                    {
+                        BattleResultInfo resultItem = new BattleResultInfo();
+                        resultItem.m_nRewardType = m_BattleSummary.leftWarriorDead[i];
+                        resultItem.m_nRewardCount = m_BattleSummary.leftWarriorDead[i + 1];
+                        CallWapperFunction("AddMyDeadWarriorItem", resultItem);
+                    }
+                }
+              
+                // Enemy losses are always shown and use the same pair layout.
+                for (int i = 0; i < m_BattleSummary.rightWarriorDead.Count; i += 2)
+                {
+                    BattleResultInfo resultItem = new BattleResultInfo();
+                    resultItem.m_nRewardType = m_BattleSummary.rightWarriorDead[i];
+                    resultItem.m_nRewardCount = m_BattleSummary.rightWarriorDead[i + 1];
+                    CallWapperFunction("AddEnemyDeadWarriorItem", resultItem);
+                }            
+
+                List<BattleResultInfo> finalResult = new List<BattleResultInfo>();
+                List<BattleResultInfo> rewardCrystalBTResult = new List<BattleResultInfo>();
+                List<BattleResultInfo> rewardExpResult = new List<BattleResultInfo>();
+                List<BattleResultInfo> rewardSoulResult = new List<BattleResultInfo>();
+                List<BattleResultInfo> rewardArtifactResult = new List<BattleResultInfo>();
+                List<BattleResultInfo> rewardArtifactFragmentResult = new List<BattleResultInfo>();
+                List<BattleResultInfo> rewardEquipResult = new List<BattleResultInfo>();
+                List<BattleResultInfo> rewardGemResult = new List<BattleResultInfo>();
+                List<BattleResultInfo> rewardItemResult = new List<BattleResultInfo>();
+
+                // The crusade reward list is rebuilt from scratch, so it matches only the latest
+                // result.
+                CrusadeFrame.m_rewardList.Clear();
+
+                for(int i = 0; i < m_LeftWarriors.Count; i += 3)
+                {
+                    BattleResultInfo resultItem = new BattleResultInfo();
+                    resultItem.m_nRewardType = m_LeftWarriors[i];
+                    resultItem.m_nRewardCount = m_LeftWarriors[i + 1];
+                    resultItem.m_lBurningWidth = m_LeftWarriors[i + 2];
+                    // These two type ids are matched by exact value and come first in the final
+                    // order, ahead of every sorted group.
+                    if (resultItem.m_nRewardType == 98000005)
+                    {
+                        rewardCrystalBTResult.Add(resultItem);
+                    }
+                    else if (resultItem.m_nRewardType == 98000001)
+                    {
+                        rewardExpResult.Add(resultItem);
+                    }
+                    else if (DataSysUser.IsSoul(resultItem.m_nRewardType))
+                    {
+                        resultItem.m_nQualityOrEnchantLevel = MainGame.Instance.GameConfState.GetSoulConf(resultItem.m_nRewardType).quality;
+                        rewardSoulResult.Add(resultItem);
+                    }
+                    else if (DataSysUser.IsArtifact(resultItem.m_nRewardType))
+                    {
+                        resultItem.m_nQualityOrEnchantLevel = MainGame.Instance.GameConfState.GetArtifactConf(resultItem.m_nRewardType).quality;
+                        rewardArtifactResult.Add(resultItem);
+                    }
+                    else if (DataSysUser.IsArtifactFragment(resultItem.m_nRewardType))
+                    {
+                        // A fragment takes the quality of what it builds, which may be a scroll or
+                        // an artifact, so the lookup differs by target.
+                        int artifactType = MainGame.Instance.GameConfState.GetArtifactFragmentConf(resultItem.m_nRewardType).synthesisArtifactGid;
+                        if (DataSysUser.IsScorll(artifactType))
+                        {
+                            resultItem.m_nQualityOrEnchantLevel = MainGame.Instance.GameConfState.GetScrollConf(artifactType).quality;
+                        }
+                        else
+                        {
+                            resultItem.m_nQualityOrEnchantLevel = MainGame.Instance.GameConfState.GetArtifactConf(artifactType).quality;
+                        }
+                        rewardArtifactFragmentResult.Add(resultItem);
+                    }
+                    else if (DataSysUser.IsEquip(resultItem.m_nRewardType))
+                    {
+                        resultItem.m_nQualityOrEnchantLevel = MainGame.Instance.GameConfState.GetEquipConf(resultItem.m_nRewardType).quality;
+                        rewardEquipResult.Add(resultItem);
+                    }
+                    else if (DataSysUser.IsGem(resultItem.m_nRewardType))
+                    {
+                        // For gems the third triple value is used directly as the sort key.
+                        resultItem.m_nQualityOrEnchantLevel = resultItem.m_lBurningWidth;
+                        rewardGemResult.Add(resultItem);
+                    }
+                    else if (DataSysUser.IsItem(resultItem.m_nRewardType))
+                    {
+                        // For plain items the sort key is showId, not quality.
+                        resultItem.m_nQualityOrEnchantLevel = MainGame.Instance.GameConfState.GetItemConf(resultItem.m_nRewardType).showId;
+                        rewardItemResult.Add(resultItem);
+                    }
+                    else
+                    {
+                        // Unknown types go into the item group with a sort key of zero, so they
+                        // sort after every item with a positive key.
+                        rewardItemResult.Add(resultItem);
+                    }
+
+                    // Crusade battles also copy every reward, in the original triple order, into
+                    // the crusade frame.
+                    if (Battle3DState.m_battleType == Battle3DState.EBattleType.eCrusade)
+                    {
+                        PBViewReward reward = new PBViewReward();
+                        reward.type = resultItem.m_nRewardType;
+                        reward.count = resultItem.m_nRewardCount;
+                        reward.level = resultItem.m_lBurningWidth;
+                        CrusadeFrame.m_rewardList.Add(reward);
+                    }
+                }
+
+                // Each group is sorted on its own; the group order is fixed by the AddRange calls
+                // below.
+                if(rewardSoulResult.Count > 0)
+                {
+                    rewardSoulResult.Sort(DefaultComparator);
+                }
+                if (rewardArtifactResult.Count > 0)
+                {
+                    rewardArtifactResult.Sort(DefaultComparator);
+                }
+                if (rewardArtifactFragmentResult.Count > 0)
+                {
+                    rewardArtifactFragmentResult.Sort(DefaultComparator);
+                }
+                if (rewardEquipResult.Count > 0)
+                {
+                    rewardEquipResult.Sort(DefaultComparator);
+                }
+                if (rewardGemResult.Count > 0)
+                {
+                    rewardGemResult.Sort(DefaultComparator);
+                }
+                if (rewardItemResult.Count > 0)
+                {
+                    rewardItemResult.Sort(DefaultComparator);
+                }
+
+                // Final order is crystal, exp, souls, artifacts, fragments, equipment, gems,
+                // items.
+                finalResult.AddRange(rewardCrystalBTResult);
+                finalResult.AddRange(rewardExpResult);
+                finalResult.AddRange(rewardSoulResult);
+                finalResult.AddRange(rewardArtifactResult);
+                finalResult.AddRange(rewardArtifactFragmentResult);
+                finalResult.AddRange(rewardEquipResult);
+                finalResult.AddRange(rewardGemResult);
+                finalResult.AddRange(rewardItemResult);
+
+                for (int i = 0; i < finalResult.Count; i++)
+                {
+                    CallWapperFunction("AddRewardItem", finalResult[i]);
+                }
+            }
+
+            MainGame.Instance.AudioMgr.StopBkMusic();
+        }
+
+        /// <summary>
+        /// Sorts by descending quality or enchant level; with keys 5 and 3, the 5 comes first.
+        /// List.Sort is unstable, so ties may reorder.
+        /// </summary>
+        private int DefaultComparator(BattleResultInfo v1, BattleResultInfo v2)
+        {
+            if (v1.m_nQualityOrEnchantLevel == v2.m_nQualityOrEnchantLevel)
+            {
+                return 0;
+            }
+            return v1.m_nQualityOrEnchantLevel < v2.m_nQualityOrEnchantLevel ? 1 : -1;
+        }
+
+        private void HandleCloseMessage(GUIMsg msg)
+        {
+            MainGame.Instance.FrameMgr.DeActive((int)GUIProtocol.UIIndex.GUI_BATTLE_RESULT, false);
+            // Both branches quit the battle; the private branch also resets m_Private so the next
+            // result starts non-private.
+            if (m_Private)
+            {
+                if (MainGame.Instance.GameStateMgr.CurrentState is Battle3DState)
+                {
+                    (MainGame.Instance.GameStateMgr.CurrentState as Battle3DState).BattleQuit();
+                }
+                m_Private = false;
+            }
+            else
+            {
+                if (MainGame.Instance.GameStateMgr.CurrentState is Battle3DState)
+                {
+                    (MainGame.Instance.GameStateMgr.CurrentState as Battle3DState).BattleQuit();
+                }
+            }
+        }
+
+        private void HandlePlayPlayBackMessage(GUIMsg msg)
+        {
+            // Ignored while a network request is locked, so replays do not overlap a request in
+            // flight.
+            if (MainGame.Instance.NetWork.m_bRequestLocked)
+            {
+                return;
+            }
+            MainGame.Instance.FrameMgr.DeActive((int)GUIProtocol.UIIndex.GUI_BATTLE_RESULT, false);
+            // A private report with loaded playback data replays that data, or enters
+            // battle-report mode when not already in battle.
+            if (m_Private && DataSysPlayBackData.m_loadPlaybackData != null)
+            {
+                if (MainGame.Instance.GameStateMgr.CurrentState is Battle3DState)
+                {
+                    (MainGame.Instance.GameStateMgr.CurrentState as Battle3DState).PlayPlayBack(DataSysPlayBackData.m_loadPlaybackData, m_Sharable);
+                }
+                else
+                {
+                    Battle3DState.EnterBattle(Battle3DState.EBattleType.eBattleReport, false, false);
+                }
+                return;
+            }
+            // This path assumes the current state is Battle3DState; otherwise the cast yields null
+            // and the call throws.
+            PlaybackData playback = DataSysPlayBackData.GetResultPlayback(Battle3DState.m_battleType);
+            (MainGame.Instance.GameStateMgr.CurrentState as Battle3DState).PlayPlayBack(playback, false);
+        }
+
+        /// <summary>
+        /// Moves to the next stage config, then asks the server to prepare that instance.
+        /// </summary>
+        public void HandleStartNextInstance(GUIMsg msg)
+        {
+            if (MainGame.Instance.NetWork.m_bRequestLocked)
+            {
+                return;
+            }
+
+            PBConfigLevel pbLevel = Battle3DState.m_battleLevel; 
+            Battle3DState.m_battleLevel = MainGame.Instance.GameConfState.PBConfData.pBConfLevel.GetNextLevelConfig(pbLevel);
+            DataSysAdventure instanceData = (DataSysAdventure)MainGame.Instance.PlayerState.GetDataSys((int)GUIProtocol.ERefCounter.EAdventure);
+            int rankLevel = instanceData.GetLevelRank(Battle3DState.m_battleLevel.instanceType);
+            // The stored max rank is only ever lowered, down to the player's rank on the new
+            // stage.
+            if(Battle3DState.m_battleLevelMaxRank > rankLevel)
+            {
+                Battle3DState.m_battleLevelMaxRank = rankLevel;
+            }
+            InstanceConfig config = MainGame.Instance.GameConfState.PBConfData.pBConfLevel.GetInstanceConfig(Battle3DState.m_battleLevel.preInstanceId);
+            // A previous stage of the same instance type clears the newly-opened instance flag.
+            if(config != null && config.instanceType == Battle3DState.m_battleLevel.instanceType)
+            {
+                instanceData.ResetNewlyOpenInstance();
+            }
+            HttpBattleSender.InstancePrepareRequest(Battle3DState.m_battleLevel.instanceType);
+        }
+
+    }
+}

@@ -1,0 +1,277 @@
+using LittleEmpire2.GameLogic;
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.GameLogic.Conf;
+using LittleEmpire2.GameLogic.GameEvent;
+using com.zenmera.highlordserver.proto.config;
+using com.zenmera.highlordserver.proto.view;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LConst = LittleEmpire2.GameLogic.Storage.DataDef.Const;
+using UnityEngine;
+using LittleEmpire2.GameLogic.Camera;
+using LittleEmpire2.GameLogic.LogicObjs;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Tavern recruit screen; it moves the town camera to the tavern and restores it on close.
+    /// </summary>
+    class BistroFrame : GUIFrame
+    {
+        public BistroFrame(int nWrapperID) : base(nWrapperID)
+        {
+            Instance = this;
+            m_bHighlightMenu = true;
+            m_bBottomMenu = false;
+            m_needResBarType = ENeedResBarType.eNotNeed;
+            s_forceFactionTagExist = false;
+        }
+
+        public static BistroFrame Instance;
+
+        /// <summary>
+        /// Static recruit choices stay set after the request, so the code that handles the recruit
+        /// response can read them.
+        /// </summary>
+        public static int LastSelectedType = 0;
+        public static  bool IsRechargeHero = false;
+        public static  bool IsBigRecruit = false;
+        public static bool IsFromBistroTab = false;
+
+        /// <summary>
+        /// Camera pose before the close-up, restored when the tavern closes.
+        /// </summary>
+        public Vector3 OldPosition;
+        public Quaternion OldRotation;
+
+        public Vector3 NewPosition;
+        public Quaternion NewRotation;
+
+        override internal void RegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.RegisterHandlers(msgMgr);
+            msgMgr.RegisterHandler("SamllRecruit".ToHash(), HandleSamllRecruit);
+            msgMgr.RegisterHandler("MiddleRecruit".ToHash(), HandleMiddleRecruit);
+            msgMgr.RegisterHandler("BigRecruit".ToHash(), HandleBigRecruit);
+            msgMgr.RegisterHandler("CloseHeroRecruit".ToHash(), HandleCloseHeroRecruit);
+            msgMgr.RegisterHandler("HeroRecharge".ToHash(), HandleHeroRecharge);
+            msgMgr.RegisterHandler("PreviewRecruit".ToHash(), HandlePreviewRecruit);
+            // Registered on the game event manager as well as the GUI manager, so both must be
+            // unregistered together.
+            MainGame.Instance.GameEventMgr.RegisterHandler("UpdateTimeDataFromServer",HandleUpdateTimeDataFromServer);
+        }
+
+        override internal void UnRegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.UnRegisterHandlers(msgMgr);
+            msgMgr.UnRegisterHandler("SamllRecruit".ToHash(), HandleSamllRecruit);
+            msgMgr.UnRegisterHandler("MiddleRecruit".ToHash(), HandleMiddleRecruit);
+            msgMgr.UnRegisterHandler("BigRecruit".ToHash(), HandleBigRecruit);
+            msgMgr.UnRegisterHandler("CloseHeroRecruit".ToHash(), HandleCloseHeroRecruit);
+            msgMgr.UnRegisterHandler("HeroRecharge".ToHash(), HandleHeroRecharge);
+            msgMgr.UnRegisterHandler("PreviewRecruit".ToHash(), HandlePreviewRecruit);
+            MainGame.Instance.GameEventMgr.UnRegisterHandler("UpdateTimeDataFromServer", HandleUpdateTimeDataFromServer);
+        }
+
+        public override void Active()
+        {
+            base.Active();
+            // The base town frame is hidden while the tavern is open; closing the tavern
+            // reactivates it.
+            MainGame.Instance.FrameMgr.DeActive((int)UIIndex.GUI_BASE, false);
+
+            // Cooldowns are resynced to server time before the countdown starts, so stale timers
+            // are not shown.
+            DataSysHeroRecruit.UpdateHeroRecruitCDTimesDependOnServerSyncTime();
+
+            CallWapperFunction("StartCounting", null);
+
+            DataSysUser userData = (DataSysUser)MainGame.Instance.PlayerState.GetDataSys(
+               (int)GUIProtocol.ERefCounter.EUser);
+            // Subscribed here and removed in DeActive; the two must stay paired or the handler
+            // fires after close.
+            userData.Change += OnUserDataChange;
+
+            // Opening from the bistro tab keeps the current camera instead of zooming in.
+            if(!IsFromBistroTab) {
+                SetCameraPosition();
+            }
+
+            // Camera input is off while the tavern is open, and DeActive turns it back on.
+            if (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI is NormalCamAI)
+            {
+                (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI as NormalCamAI).enableInput = false;
+            }
+        }
+
+        public override void DeActive()
+        {
+            base.DeActive();
+
+            DataSysUser userData = (DataSysUser)MainGame.Instance.PlayerState.GetDataSys(
+               (int)GUIProtocol.ERefCounter.EUser);
+            userData.Change -= OnUserDataChange;
+
+            // With no camera manager the unsubscribe above still runs, only the input restore is
+            // skipped.
+            if (MainGame.Instance.CurrentWorld.camMgr == null)
+            {
+                return;
+            }
+
+            if (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI is NormalCamAI)
+            {
+                (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI as NormalCamAI).enableInput = true;
+            }
+        }
+
+        private void OnUserDataChange(DataSysUser data)
+        {
+            // Unlike UpdateResourceUIValue, this does not check m_WrapperRoot for null.
+            if(m_WrapperRoot.activeSelf)
+            {
+                UpdateResourceUIValue();
+            }
+        }
+
+        public void UpdateResourceUIValue()
+        {
+            if(null != m_WrapperRoot && m_WrapperRoot.activeSelf)
+            {
+                CallWapperFunction("UpdateResourceUIValue", null);
+            }
+        }
+
+        private void HandleSamllRecruit(GUIMsg msg)
+        {
+            // Tavern config 0 drives the small recruit.
+            LastSelectedType = 0;
+
+            PBTavernConf tavernConf = MainGame.Instance.GameConfState.GetTavernConf(0);
+
+            // Counts as a recharge recruit when the middle cooldown is running or today's small
+            // recruit limit is reached. The check reads the middle cooldown, not the small one.
+            IsRechargeHero = DataSysHeroRecruit.TotalMiddleRecruitCDTime > 0 ||
+                             DataSysHeroRecruit.SmallRecruitDailyCount >= tavernConf.maxDailyCount ||
+                             false;
+
+            IsBigRecruit = false;
+
+            Http_HeroManagemnet_Sender.SendHeroRecruitRequest();
+        }
+
+        private void HandleMiddleRecruit(GUIMsg msg)
+        {
+            // Middle recruit uses tavern config 1 and checks the small cooldown, mirroring the
+            // crossed check in the small recruit.
+            LastSelectedType = 1;
+            PBTavernConf tavernConf = MainGame.Instance.GameConfState.GetTavernConf(1);
+
+            IsRechargeHero = DataSysHeroRecruit.TotalSmallRecruitCDTime > 0 ||
+                             DataSysHeroRecruit.MiddleRecruitDailyCount >= tavernConf.maxDailyCount ||
+                             false;
+
+            IsBigRecruit = false;
+
+            Http_HeroManagemnet_Sender.SendHeroRecruitRequest();
+        }
+
+        private void HandleBigRecruit(GUIMsg msg)
+        {
+            // Big recruit also records type 1 and always counts as a recharge.
+            LastSelectedType = 1;
+            IsRechargeHero = true;
+            IsBigRecruit = true;
+            Http_HeroManagemnet_Sender.SendHeroRecruitRequest();
+        }
+
+        private void SetCameraPosition()
+        {
+            // Assumes a building of this type exists; a null result throws when renderObj is read.
+            LogicObj tavernObj = MainGame.Instance.CurrentWorld.GetFirstBuildingByType(10000006);
+            if (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI is NormalCamAI &&(MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI as NormalCamAI).mainCam != null
+                        && null != ((NormalCamAI)MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI).mainCam.cam)
+            {
+                    OldPosition = ((NormalCamAI)MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI).mainCam.cam.transform.position;
+                    OldRotation = ((NormalCamAI)MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI).mainCam.cam.transform.rotation;
+
+                    // The target sits 2 left, 6 up and 8 toward positive z from the tavern, for
+                    // example (10,0,10) gives (8,6,18).
+                    NewPosition = new Vector3(tavernObj.renderObj.transform.position.x - 2f,
+                        tavernObj.renderObj.transform.position.y + 6,
+                        tavernObj.renderObj.transform.position.z + 8f);
+
+                    ((NormalCamAI)MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI).mainCam.cam.transform.position = NewPosition + new Vector3(0, 3f, 0);
+                
+                    NewRotation = Quaternion.Euler(new Vector3(30.0f, -180, 0.0f));
+
+                    ((NormalCamAI)MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI).mainCam.cam.transform.rotation = NewRotation;
+                    (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI as NormalCamAI).isCenterLock = false;
+                    (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI as NormalCamAI).CustomLerpTo(NewPosition, NewRotation, 0.5f, delegate()
+                    {
+                        Logger.Log("Camera done custom lerping.");
+                    });
+            }
+        }
+
+        private void HandleCloseHeroRecruit(GUIMsg msg)
+        {
+            CallWapperFunction("StopCounting", null);
+
+            MainGame.Instance.FrameMgr.DeActive((int)UIIndex.GUI_ACQUIREHEROPAY, false);
+            
+            if (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI is NormalCamAI &&
+                       (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI as NormalCamAI).mainCam != null
+                        && null != ((NormalCamAI)MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI).mainCam.cam)
+            {
+               
+                // Mirrors the opening move: the camera starts 3 below the saved pose and lerps up
+                // over 0.3 seconds.
+                Vector3 OldPosition = this.OldPosition;
+                ((NormalCamAI)MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI).mainCam.cam.transform.position = OldPosition + new Vector3(0, -3f, 0);
+                ((NormalCamAI)MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI).mainCam.cam.transform.rotation = this.OldRotation;
+
+                (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI as NormalCamAI).CustomLerpTo(this.OldPosition, this.OldRotation, 0.3f, delegate()
+                {
+                    Logger.Log("Camera done custom lerping.");
+                    (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI as NormalCamAI).isCenterLock = true;
+                });
+            }
+
+            MainGame.Instance.FrameMgr.Active(((int)GUIProtocol.UIIndex.GUI_BASE));
+            IsFromBistroTab = false;
+            DataSysUser userData = (DataSysUser)MainGame.Instance.PlayerState.GetDataSys(
+               (int)GUIProtocol.ERefCounter.EUser);
+            // The tavern marker is highlighted from promptLevel on, when a recruit is likely
+            // available, using the same crossed cooldown check as the recruit handlers.
+            bool highlight = userData.account.level >= MainGame.Instance.GameConfState.PBConfData.globalConf.promptLevel &&
+                (DataSysHeroRecruit.TotalMiddleRecruitCDTime  <= 0 &&
+                DataSysHeroRecruit.SmallRecruitDailyCount < MainGame.Instance.GameConfState.GetTavernConf(0).maxDailyCount ||
+                !(DataSysHeroRecruit.TotalSmallRecruitCDTime > 0));
+
+            MainGame.Instance.GameEventMgr.SendEvent(new ShowBuildingIndicatorByTypeEvent(10000006,
+                highlight, 0));
+        }
+
+        /// <summary>
+        /// The recharge message is registered but does nothing.
+        /// </summary>
+        private void HandleHeroRecharge(GUIMsg msg)
+        { }
+
+        private void HandlePreviewRecruit(GUIMsg msg)
+        {
+            MainGame.Instance.FrameMgr.Active((int)GUIProtocol.UIIndex.GUI_PREVIEWRECRUIT);   
+        }
+
+        public void HandleUpdateTimeDataFromServer(LittleEmpire2.GameLogic.GameEvent.Event e)
+        {
+            // Server time syncs are ignored while the frame is closed; Active resyncs on open.
+            if (IsActive)
+            {
+                DataSysHeroRecruit.UpdateHeroRecruitCDTimesDependOnServerSyncTime();
+                CallWapperFunction("StartCounting", null);
+            }
+        }
+    }
+}

@@ -1,0 +1,303 @@
+using Config;
+
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.Operation;
+using LittleEmpire2.GameLogic.Camera;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.Base.Sound;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Panel listing buildable structures by kind; one shared instance is kept in the static field
+    /// and reused, since auto-destroy is off.
+    /// </summary>
+    class BuildingListFrame : GUIFrame
+    {
+        internal override void RegisterHandlers(GUIMsgMgr mgr)
+        {
+            base.RegisterHandlers(mgr);
+
+            mgr.RegisterHandler(SysUtil.StringToHash("BuildingType1Msg"), new GUIMsgMgr.GUIMsgHandler(HandleBuildingType1Msg));
+            mgr.RegisterHandler(SysUtil.StringToHash("BuildingType2Msg"), new GUIMsgMgr.GUIMsgHandler(HandleBuildingType2Msg));
+            mgr.RegisterHandler(SysUtil.StringToHash("BuildingType3Msg"), new GUIMsgMgr.GUIMsgHandler(HandleBuildingType3Msg));
+            mgr.RegisterHandler(SysUtil.StringToHash("ToTransformMsg"), new GUIMsgMgr.GUIMsgHandler(HandleToTransformMsg));
+
+            mgr.RegisterHandler(SysUtil.StringToHash("BuildingListCloseMsg"), new GUIMsgMgr.GUIMsgHandler(HandleBuildingListCloseMsg));
+
+            mgr.RegisterHandler(SysUtil.StringToHash("CreateBuildingMsg"), new GUIMsgMgr.GUIMsgHandler(HandleCreateBuildingMsg));
+        }
+
+        internal override void UnRegisterHandlers(GUIMsgMgr mgr)
+        {
+            base.UnRegisterHandlers(mgr);
+
+            mgr.UnRegisterHandler(SysUtil.StringToHash("BuildingType1Msg"), new GUIMsgMgr.GUIMsgHandler(HandleBuildingType1Msg));
+            mgr.UnRegisterHandler(SysUtil.StringToHash("BuildingType2Msg"), new GUIMsgMgr.GUIMsgHandler(HandleBuildingType2Msg));
+            mgr.UnRegisterHandler(SysUtil.StringToHash("BuildingType3Msg"), new GUIMsgMgr.GUIMsgHandler(HandleBuildingType3Msg));
+            mgr.UnRegisterHandler(SysUtil.StringToHash("ToTransformMsg"), new GUIMsgMgr.GUIMsgHandler(HandleToTransformMsg));
+
+            mgr.UnRegisterHandler(SysUtil.StringToHash("BuildingListCloseMsg"), new GUIMsgMgr.GUIMsgHandler(HandleBuildingListCloseMsg));
+
+            mgr.UnRegisterHandler(SysUtil.StringToHash("CreateBuildingMsg"), new GUIMsgMgr.GUIMsgHandler(HandleCreateBuildingMsg));
+        }
+
+        /// <summary>
+        /// Every construction overwrites the static instance, so only the most recently built frame
+        /// is reachable through it.
+        /// </summary>
+        public BuildingListFrame(int _id)
+            : base(_id)
+        {
+            instance = this;
+            mbAutoDestroy = false;
+
+            mbRefreshOnScreenResize = false;
+        }
+
+        public static BuildingListFrame instance;
+
+        private bool mbCreating;
+        private int mnCurKind = (int)ConfigManager.BuildingKind.defence;
+
+        /// <summary>
+        /// Opening always resets the creating flags and rebuilds the list on the defence tab,
+        /// whichever tab was open before.
+        /// </summary>
+        public override void Active()
+        {
+            mbCreating = false;
+            base.Active();
+
+            DataSysBuildingCreate bcs = App.singleton.gGameMgr.GetDataSys(100) as DataSysBuildingCreate;
+            bcs.InitBuildingCreateInfo();
+            bcs.mbCreatingBuilding = false;
+
+            Refresh((int)ConfigManager.BuildingKind.defence);
+
+            CallWapperFunction("BuildingListTab1Show");
+        }
+
+        public override void DeActive()
+        {
+            base.DeActive();
+
+            App.singleton.mAudio.Play(AudioResources.bubble);
+
+            DataSysBuildingCreate bcs = App.singleton.gGameMgr.GetDataSys(100) as DataSysBuildingCreate;
+            bcs.mbCreatingBuilding = false;
+
+            MainUIFrame.instance.UpdateMainUIValue();
+        }
+
+        /// <summary>
+        /// Clears and refills every item from the create info, then filters by kind; the kind is
+        /// stored before filtering.
+        /// </summary>
+        public void Refresh(int _kind)
+        {
+            CallWapperFunction("BuildingListClear");
+
+            DataSysBuildingCreate bcs = App.singleton.gGameMgr.GetDataSys(100) as DataSysBuildingCreate;
+            foreach (BuildingCreateInfo bci in bcs.mListCreateInfo)
+            {
+                CallWapperFunction("AddBuildingItem", bci);
+            }
+
+            mnCurKind = _kind;
+            UpdateBuildingItem(mnCurKind);
+        }
+
+        /// <summary>
+        /// Items of other kinds are hidden rather than removed, so switching tabs does not rebuild
+        /// the list.
+        /// </summary>
+        public void UpdateBuildingItem(int _kind)
+        {
+            DataSysBuildingCreate bcs = App.singleton.gGameMgr.GetDataSys(100) as DataSysBuildingCreate;
+
+            foreach (BuildingCreateInfo bci in bcs.mListCreateInfo)
+            {
+                if (bci.mnKind == _kind)
+                {
+                    CallWapperFunction("ShowBuildingItem", bci);
+                }
+                else
+                {
+                    CallWapperFunction("HideBuildingItem", bci);
+                }
+            }
+
+            mnCurKind = _kind;
+            CallWapperFunction("RepositionNow");
+        }
+
+        /// <summary>
+        /// Checks run in order: cost, count limit, required user level, free space; any failure
+        /// shows a message and leaves mbCreating false so the player can pick again.
+        /// </summary>
+        private void HandleCreateBuildingMsg(GUIMsg _msg)
+        {
+            // Guards against a second create request while placement is already under way; Active
+            // is the only place that clears this flag.
+            if (mbCreating)
+            {
+                return;
+            }
+
+            App.singleton.gGameMgr.ResetForbiddenBuilding();
+
+            DataSysUser userDS = App.singleton.gGameMgr.GetDataSys(14) as DataSysUser;
+            DataSysBuildingCreate bcs = App.singleton.gGameMgr.GetDataSys(100) as DataSysBuildingCreate;
+
+            CreateBuildingMsg msg = _msg as CreateBuildingMsg;
+            BuildingCreateInfo bci = msg.bci;
+            // The branch is taken when mbSufficient is true; the two known cost types lead to the
+            // shop's top-up path and close frame 10, any other type only shows a toast.
+            if (bci.mCost != null && bci.mbSufficient)
+            {
+                if (bci.mCost.type == 98000001)
+                {
+                    ShopFrame.instance.DealInsufficientGold();
+                    App.singleton.gGameMgr.DeActive(10);
+                    MainUIFrame.instance.NormalState();
+                }
+                else if (bci.mCost.type == 98000002)
+                {
+                    ShopFrame.instance.DealInsufficientMojo();
+                    App.singleton.gGameMgr.DeActive(10);
+                    MainUIFrame.instance.NormalState();
+                }
+                else
+                {
+                    UICommon.ShowToast(App.singleton.gTextMgr.GetMutiText("text_881"));
+                }
+
+                return;
+            }
+
+            //check build number
+            var countConfig = App.singleton.gConfigMgr.GetBuildingCountConf(bci.mBuildingType, (int)userDS.mUserInfo.level);
+            if (countConfig == null)
+            {
+                UICommon.ShowToast("CountConf is null");
+                return;
+            }
+
+            // Reaching the limit exactly already blocks, e.g. a limit of 3 with 3 built refuses a
+            // fourth.
+            if (App.singleton.gGameMgr.GetBuildingCount(bci.mBuildingType) >= countConfig.count)
+            {
+                UICommon.ShowMessageBox("can not build more this building!!!");
+                return;
+            }
+
+            //check userlevel
+            var upgradeconfig = App.singleton.gConfigMgr.GetBuildingUpgradeConf(bci.mBuildingType, 0);
+            if (upgradeconfig == null)
+            {
+                UICommon.ShowMessageBox("UpgradeConf is null");
+                return;
+            }
+
+            if (userDS.mUserInfo.level < upgradeconfig.userLevel)
+            {
+                UICommon.ShowMessageBox("low user level!!!");
+                return;
+            }
+
+            if (!App.singleton.gGameMgr.CanPlaceNewBuilding(bci.mBuildingType))
+            {
+                string text = App.singleton.gTextMgr.GetMutiText("text_193");
+                UICommon.ShowToast(text);
+                return;
+            }
+
+            // Set only after every check has passed, just before placement starts.
+            mbCreating = true;
+
+            // The chosen entry is stored before the frame closes so the placement step can read
+            // it.
+            bcs.mCreateBuildingInfo = bci;
+            App.singleton.gGameMgr.DeActive(10);
+
+            // show all buildings grounds
+            BuildingState bs = App.singleton.mState.GetCurState() as BuildingState;
+            bs.ShowAllBuildingsGrounds();
+
+            //to create building operation
+            bs.ToCreateBuildingOperation(msg.bci.mBuildingType);
+
+            //maybe switch view
+            NormalCamAI ai = App.singleton.gGameMgr.mGameCam.mAI as NormalCamAI;
+            if (ai.GetCurView() == ((int)(NormalCamAI.ViewType.Top)))
+            {
+                ai.ChangeView();
+            }
+        }
+
+        private void HandleBuildingType1Msg(GUIMsg _msg)
+        {
+            if (mnCurKind == ((int)ConfigManager.BuildingKind.defence))
+            {
+                return;
+            }
+
+            CallWapperFunction("BuildingListTab1Show");
+
+            UpdateBuildingItem((int)(ConfigManager.BuildingKind.defence));
+        }
+
+        private void HandleBuildingType2Msg(GUIMsg _msg)
+        {
+            if (mnCurKind == ((int)ConfigManager.BuildingKind.life))
+            {
+                return;
+            }
+
+            CallWapperFunction("BuildingListTab2Show");
+
+            UpdateBuildingItem((int)(ConfigManager.BuildingKind.life));
+        }
+
+        /// <summary>
+        /// This handler hides or shows the same kind and tab as the second tab handler, and it
+        /// returns early when the life kind is already current.
+        /// </summary>
+        private void HandleBuildingType3Msg(GUIMsg _msg)
+        {
+            if (mnCurKind == ((int)ConfigManager.BuildingKind.life))
+            {
+                return;
+            }
+
+            CallWapperFunction("BuildingListTab2Show");
+
+            UpdateBuildingItem((int)(ConfigManager.BuildingKind.life));
+        }
+
+        private void HandleToTransformMsg(GUIMsg _msg)
+        {
+            BuildingState bs = App.singleton.mState.GetCurState() as BuildingState;
+            bs.ToTranslateOperation();
+
+            NormalCamAI ai = App.singleton.gGameMgr.mGameCam.mAI as NormalCamAI;
+            ai.ChangeView();
+        }
+
+        /// <summary>
+        /// Closes frames 10 and 17 and returns to the main UI frame 5 in its normal state.
+        /// </summary>
+        private void HandleBuildingListCloseMsg(GUIMsg _msg)
+        {
+            App.singleton.gGameMgr.DeActive(10);
+            App.singleton.gGameMgr.DeActive(17);
+            App.singleton.gGameMgr.Active(5);
+            MainUIFrame mf = App.singleton.gGameMgr.GetFrame(5) as MainUIFrame;
+            mf.NormalState();
+        }
+    }
+}

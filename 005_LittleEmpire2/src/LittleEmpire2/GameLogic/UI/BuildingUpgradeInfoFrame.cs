@@ -1,0 +1,120 @@
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.Base.StateSystem;
+using LittleEmpire2.Base.Sound;
+using com.zenmera.highlordserver.proto.ext;
+using com.zenmera.highlordserver.proto.http;
+using com.zenmera.highlordserver.proto.view;
+using com.zenmera.highlordserver.proto.enumeration;
+using Obj = LittleEmpire2.GameLogic.LogicObjs.LogicObj;
+using LittleEmpire2.GameLogic.LogicObjs.Building;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    public class BuildingUpgradeInfoData
+    {
+        public int level;
+        public int populationIncrease;
+    }
+
+    class BuildingUpgradeInfoFrame : GUIFrame
+    {
+        public BuildingUpgradeInfoData mData;
+        public static BuildingUpgradeInfoFrame Instance = null;
+
+        public Obj TargetBuilding = null;
+
+        public BuildingUpgradeInfoFrame(int frameID)
+            : base(frameID)
+        {
+            Instance = this;
+
+            m_notUseOpenCloseAnim = true;
+        }
+
+        #region Handler
+
+        internal override void RegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.RegisterHandlers(msgMgr);
+
+            msgMgr.RegisterHandler(SysUtil.StringToHash("BuildingUpgradeMsg"), HandleBuildingUpgradeMsg);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("BuildingUpgradeCloseMsg"), HandleBuildingUpgradeCloseMsg);
+        }
+
+        internal override void UnRegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.UnRegisterHandlers(msgMgr);
+
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("BuildingUpgradeMsg"), HandleBuildingUpgradeMsg);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("BuildingUpgradeCloseMsg"), HandleBuildingUpgradeCloseMsg);
+        }
+
+        public override void Active()
+        {
+            base.Active();
+            CallWapperFunction("BuildingUpgradeFrameInit", this.mData);
+        }
+
+        private void HandleBuildingUpgradeMsg(GUIMsg msg)
+        {
+            DataSystem.DataSysUser dataSysUser = App.Instance.m_DataSysMgr.GetDataSys((int)(LittleEmpire2.GameLogic.Type.DataType.EDataSys.eUser)) as DataSystem.DataSysUser;
+            SampleBuildingDataComp buildingComp = TargetBuilding.GetComp((int)(LittleEmpire2.GameLogic.LogicComps.ELogicCompSet.eLogicComp_Building_Data)) as SampleBuildingDataComp;
+            PBBuildingUpgradeConf nextLevelData = App.Instance.m_ConfigMgr.GetBuildingUpgradeConf(buildingComp.m_sampleBuildingData.type, buildingComp.m_sampleBuildingData.level + 1);
+
+            DataSystem.DataSysUser dataSysUser2 = App.Instance.m_DataSysMgr.GetDataSys((int)(LittleEmpire2.GameLogic.Type.DataType.EDataSys.eUser)) as DataSystem.DataSysUser;
+            com.zenmera.highlordserver.proto.config.PBConfReward fee = App.Instance.m_ConfigMgr.GetReward(nextLevelData);
+
+            DataSystem.DataSysItem dataSysItem = App.Instance.m_DataSysMgr.GetDataSys((int)(LittleEmpire2.GameLogic.Type.DataType.EDataSys.eItem)) as DataSystem.DataSysItem;
+
+            if (fee != null)
+            {
+                if (fee.type == Loot.GOLD)
+                {
+                    if (dataSysUser2.m_userData.mojo < fee.count)
+                    {
+                        ShopFrame.Instance.DealInsufficientMojo();//mojo
+                        return;
+                    }
+                }
+                else if (fee.type == Loot.MONEY)
+                {
+                    if (dataSysUser2.m_userData.gold < fee.count)
+                    {
+                        ShopFrame.Instance.DealInsufficientGold();//golde
+                        return;
+                    }
+                }
+                else
+                {
+                    PBItemConf itemConf = App.Instance.m_ConfigMgr.GetItemConf(fee.type);
+                    if (dataSysItem.GetItemCount(fee.type) < fee.count)
+                    {
+                        UICommon.ShowToast(App.UiLocalizationManager.GetMutiText("text_881"));
+                        return;
+                    }
+                }
+            }
+
+            if (dataSysUser.m_userData.level < nextLevelData.userLevel)
+            {
+                string hind = App.UiLocalizationManager.GetMutiText("text_192");
+                hind = hind.Replace("{0}", (nextLevelData.userLevel + 1).ToString());
+                UICommon.ShowToast(hind);
+                return;
+            }
+
+            App.Instance.GUIMainMgr.DeActive((int)(UIFrames.eBuildingUpgradeInfoFrame), false);
+            HttpMsgSender.Http_Building_Sender.UpgradeBuildingRequest(TargetBuilding);
+        }
+
+        private void HandleBuildingUpgradeCloseMsg(GUIMsg msg)
+        {
+            App.Instance.GUIMainMgr.DeActive((int)(UIFrames.eBuildingUpgradeInfoFrame), false);
+
+            App.Instance._getAudioSys().Play(AudioResources.bubble, false, false, 1.0f);
+        }
+        #endregion
+    }
+}

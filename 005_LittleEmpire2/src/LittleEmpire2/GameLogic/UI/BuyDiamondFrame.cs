@@ -1,0 +1,77 @@
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.Base.Sound;
+using com.zenmera.highlordserver.proto.ext;
+using com.zenmera.highlordserver.proto.http;
+using com.zenmera.highlordserver.proto.view;
+using com.zenmera.highlordserver.proto.config;
+using com.zenmera.highlordserver.proto.enumeration;
+using LittleEmpire2.GameLogic.DataSystem;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    class BuyDiamondFrame : GUIFrame
+    {
+        public static BuyDiamondFrame Instance;
+
+        public BuyDiamondFrame(int frameID)
+            : base(frameID)
+        {
+            Instance = this;
+            m_notUseOpenCloseAnim = true;
+
+            STypeNeedResBarType = ENeedResBarType.eNeed;
+        }
+
+        internal override void RegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.RegisterHandlers(msgMgr);
+
+            msgMgr.RegisterHandler(SysUtil.StringToHash("CloseBuyDiamondMsg"), HandleCloseBuyDiamondMsg);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("VipInfoMsg"), HandleVipInfoMsg);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("MonthCardMsg"), HandleMonthCardMsg);
+        }
+
+        internal override void UnRegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.UnRegisterHandlers(msgMgr);
+
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("CloseBuyDiamondMsg"), HandleCloseBuyDiamondMsg);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("VipInfoMsg"), HandleVipInfoMsg);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("MonthCardMsg"), HandleMonthCardMsg);
+        }
+
+        #region Handler
+
+        private void HandleMonthCardMsg(GUIMsg msg)
+        {
+            App.Instance.GUIMainMgr.Active((int)UIFrames.eMonthCardFrame);
+        }
+
+        private void HandleVipInfoMsg(GUIMsg msg)
+        {
+            App.Instance.GUIMainMgr.DeActive((int)UIFrames.eBuyDiamondFrame, false);
+            App.Instance.GUIMainMgr.Active((int)UIFrames.eShopFrame);
+        }
+
+        private void HandleCloseBuyDiamondMsg(GUIMsg msg)
+        {
+            App.Instance.GUIMainMgr.DeActive((int)UIFrames.eBuyDiamondFrame, false);
+            App.Instance._getAudioSys().Play(AudioResources.bubble, false, false, 1.0f);
+        }
+        #endregion
+
+
+        public override void Active()
+        {
+            base.Active();
+            Refresh();
+        }
+        public void Refresh()
+        {
+            CallWapperFunction("SetBaseInfo", null);
+            CallWapperFunction("InitBuyDiamondItemList", null);
+        }
+    }
+}

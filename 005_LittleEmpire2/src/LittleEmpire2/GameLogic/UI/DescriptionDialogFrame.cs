@@ -1,0 +1,79 @@
+using UnityEngine;
+using LittleEmpire2.GameLogic.ResourceSystem;
+using LittleEmpire2.Base;
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.Base.Sound;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Dialog showing a description text with a link the player can open.
+    /// </summary>
+    public class DescriptionDialogFrame : GUIFrame
+    {
+        public static DescriptionDialogFrame emp;
+
+        public string emq;
+
+        public string emr;
+
+        public DescriptionDialogFrame(int frameId)
+            : base(frameId)
+        {
+            emp = this;
+            dmh = true;
+            dmj = false;
+            // This dialog ignores the resource bar setting instead of asking for it.
+            dmn = ENeedResBarType.eIgnore;
+        }
+
+        internal override void RegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.RegisterHandlers(msgMgr);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("DescriptionDialogClose"), this.HandleDescriptionDialogClose);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("OnClkDesc"), this.HandleOnClkDesc);
+        }
+
+        internal override void UnRegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.UnRegisterHandlers(msgMgr);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("DescriptionDialogClose"), this.HandleDescriptionDialogClose);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("OnClkDesc"), this.HandleOnClkDesc);
+        }
+
+        private void HandleDescriptionDialogClose(GUIMsg msg)
+        {
+            App.ࡔ.fzn.DeActive(731);
+            App.ࡍ.Play(AudioResources.bubble);
+        }
+
+        private void HandleOnClkDesc(GUIMsg msg)
+        {
+            // Opens whatever was last stored by ShowDescriptionDialog; the value is not checked
+            // before use.
+            Application.OpenURL(emq);
+
+            Logger.Log(emq);
+        }
+
+        /// <summary>
+        /// Stores url and text before activating frame 731, because Active reads them through the
+        /// wrapper during activation.
+        /// </summary>
+        public void ShowDescriptionDialog(string url, string desc = "")
+        {
+            emq = url;
+            emr = desc;
+            // Must come after the assignments above; activating first would show the previous url
+            // and text.
+            App.ࡔ.fzn.Active(731);
+
+        }
+
+        public override void Active()
+        {
+            base.Active();
+            CallWapperFunction("ShowDescription");
+        }
+    }
+}

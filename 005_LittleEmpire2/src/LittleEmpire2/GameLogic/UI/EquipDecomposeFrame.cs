@@ -1,0 +1,58 @@
+using UnityEngine;
+using LittleEmpire2.GameLogic.ResourceSystem;
+using LittleEmpire2.Base;
+using LittleEmpire2.Base.Sound;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.Base.Util;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Decomposition screen; the decompose message is registered but handled with no action here.
+    /// </summary>
+    class EquipDecomposeFrame : GUIFrame
+    {
+        public static EquipDecomposeFrame emt;
+
+        public EquipDecomposeFrame(int frameId)
+            : base(frameId)
+        {
+            emt = this;
+        }
+
+        internal override void RegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.RegisterHandlers(msgMgr);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("CloseEquipDecompose"), this.HandleCloseEquipDecompose);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("EquipDecompose"), this.HandleEquipDecompose);
+        }
+
+        internal override void UnRegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.UnRegisterHandlers(msgMgr);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("CloseEquipDecompose"), this.HandleCloseEquipDecompose);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("EquipDecompose"), this.HandleEquipDecompose);
+        }
+
+        public override void Active()
+        {
+            // Rebuilds the bag before base.Active so the wrapper's reinit sees fresh item data.
+            DataSysItem itemSys = App.ࡔ.fzo.GetDataSys((int)EDataSystemType.Type_ItemsBag) as DataSysItem;
+            itemSys.ReBuildBagList();
+            base.Active();
+            CallWapperFunction("ReInitUI");
+        }
+
+        private void HandleCloseEquipDecompose(GUIMsg msg)
+        {
+            // Frame 403 is closed by a fixed id.
+            App.ࡔ.fzn.DeActive(403);
+
+        }
+
+        private void HandleEquipDecompose(GUIMsg msg)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,333 @@
+using UnityEngine;
+using LittleEmpire2.GameLogic.ResourceSystem;
+using LittleEmpire2.Base;
+using LittleEmpire2.Base.Sound;
+using LittleEmpire2.GameLogic.DataSystem;
+using com.zenmera.highlordserver.proto.view;
+using com.zenmera.highlordserver.proto.config;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.ServerDataSys;
+using LittleEmpire2.GameLogic.SecondLevle;
+using LittleEmpire2.GameLogic.GameEvent;
+using LittleEmpire2.Base.Util;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Detail screen (frame 206) for the equipment held in ࡓ, with change, remove, strengthen,
+    /// inlay and upgrade actions.
+    /// </summary>
+    class EquipInformationFrame : GUIFrame
+    {
+        /// <summary>
+        /// ࠚ, ࠂ and ࢵ are fixed mode values; ࡏ starts as ࠚ and is reset to it when the screen
+        /// closes.
+        /// </summary>
+        public static int ࠚ = 0;
+
+        public static int ࠂ = 1;
+
+        public static int ࢵ = 2;
+
+        /// <summary>
+        /// One-shot flag: when set, the next activation plays the effect, then clears it.
+        /// </summary>
+        public static bool ࢪ = false;
+
+        public static EquipInformationFrame emy = null;
+
+        public static int ࡏ = ࠚ;
+
+        /// <summary>
+        /// The equipment being shown; callers must set it before activating, as every action reads
+        /// it.
+        /// </summary>
+        public static com.zenmera.highlordserver.proto.view.PBViewEquip ࡓ;
+
+        public static int ࠑ = 0;
+
+        /// <summary>
+        /// Slot number 1 to 6 used by the change action to choose which list to count.
+        /// </summary>
+        public static int ࡤ;
+
+        public EquipInformationFrame(int frameId)
+            : base(frameId)
+        {
+            emy = this;
+            dmh = true;
+        }
+
+        internal override void RegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.RegisterHandlers(msgMgr);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("EquipInfo_Change"), this.HandleEquipInfo_Change);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("EquipInfo_TakeOff"), this.HandleEquipInfo_TakeOff);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("EquipInfo_Strength"), this.HandleEquipInfo_Strength);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("EquipInfo_GemInlay"), this.HandleEquipInfo_GemInlay);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("EquipInfo_Upgrade"), this.HandleEquipInfo_Upgrade);
+            // Gem events come through a separate event system, so they are registered apart from
+            // the GUI messages.
+            App.ࡔ.ࢥ.RegisterHandler("UserGemCreate", this.HandleUserGemCreate);
+            App.ࡔ.ࢥ.RegisterHandler("UserGemFragmentUpdate", this.HandleUserGemFragmentUpdate);
+        }
+
+        internal override void UnRegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.UnRegisterHandlers(msgMgr);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("EquipInfo_Change"), this.HandleEquipInfo_Change);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("EquipInfo_TakeOff"), this.HandleEquipInfo_TakeOff);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("EquipInfo_Strength"), this.HandleEquipInfo_Strength);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("EquipInfo_GemInlay"), this.HandleEquipInfo_GemInlay);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("EquipInfo_Upgrade"), this.HandleEquipInfo_Upgrade);
+            App.ࡔ.ࢥ.UnRegisterHandler("UserGemCreate", this.HandleUserGemCreate);
+            App.ࡔ.ࢥ.UnRegisterHandler("UserGemFragmentUpdate", this.HandleUserGemFragmentUpdate);
+        }
+
+
+        public void HandleUserGemCreate(Event evt)
+        {
+            // Gem events can arrive while closed; the UI is only rebuilt when frame 206 is
+            // showing.
+            if (App.ࡔ.fzn.IsActive(206))
+            {
+                CallWapperFunction("InitUI", ࡓ);
+            }
+        }
+
+        public void HandleUserGemFragmentUpdate(Event evt)
+        {
+            if (App.ࡔ.fzn.IsActive(206))
+            {
+                CallWapperFunction("InitUI", ࡓ);
+            }
+        }
+
+        public override void Active()
+        {
+            base.Active();
+            if (ࢪ == true)
+            {
+                CallWapperFunction("PlayEffect");
+                ࢪ = false;
+            }
+            CallWapperFunction("InitUI", ࡓ);
+        }
+
+        public override void DeActive()
+        {
+            // The mode goes back to ࠚ before base closing so the next open starts in the default
+            // mode.
+            ࡏ = ࠚ;
+            base.DeActive();
+        }
+
+        /// <summary>
+        /// Slots 1 to 6 map to the current hero's weapon, cloth, helmet, left and right decoration
+        /// and artifact; any other value returns false.
+        /// </summary>
+        private bool HaveEquip(int equipSlot)
+        {
+            DataSysItem itemSys = App.ࡔ.fzo.GetDataSys((int)EDataSystemType.Type_ItemsBag) as DataSysItem;
+            if (equipSlot == 1 && null != itemSys.GetEquip(HeroToBattleFrame.eph.weaponId))
+            {
+                return true;
+            }
+            if (equipSlot == 2 && null != itemSys.GetEquip(HeroToBattleFrame.eph.clothId))
+            {
+                return true;
+            }
+            if (equipSlot == 3 && null != itemSys.GetEquip(HeroToBattleFrame.eph.armetId))
+            {
+                return true;
+            }
+            if (equipSlot == 4 && null != itemSys.GetEquip(HeroToBattleFrame.eph.decorationLeftId))
+            {
+                return true;
+            }
+            if (equipSlot == 5 && null != itemSys.GetEquip(HeroToBattleFrame.eph.decorationRightId))
+            {
+                return true;
+            }
+            if (equipSlot == 6 && null != itemSys.GetEquip(HeroToBattleFrame.eph.artifactId))
+            {
+                return true;
+            }
+            return false;
+        }
+
+        private void HandleEquipInfo_Change(GUIMsg msg)
+        {
+            var itemSys = App.ࡔ.fzo.GetDataSys((int)EDataSystemType.Type_ItemsBag) as DataSysItem;
+            PBEquipConf equipConf = App.ࡔ.ࣀ.GetEquipConf(ࡓ.gid);
+            // The bag is rebuilt before counting so the count uses current items.
+            itemSys.ReBuildBagList();
+            int usableCount = 0;
+            if (ࡤ == 1)
+            {
+                usableCount = this.GetCanUseEquipNum(ࡓ.id, itemSys.GetWeaponList());
+            }
+            else if (ࡤ == 2)
+            {
+                usableCount = this.GetCanUseEquipNum(ࡓ.id, itemSys.GetArmorList());
+            }
+            else if (ࡤ == 3)
+            {
+                usableCount = this.GetCanUseEquipNum(ࡓ.id, itemSys.GetHelmetList());
+            }
+            else if (ࡤ == 4)
+            {
+                usableCount = this.GetCanUseEquipNum(ࡓ.id, itemSys.GetDecorationList(), HeroToBattleFrame.eph.decorationRightId);
+            }
+            else if (ࡤ == 5)
+            {
+                usableCount = this.GetCanUseEquipNum(ࡓ.id, itemSys.GetDecorationList(), HeroToBattleFrame.eph.decorationLeftId);
+            }
+            else if (ࡤ == 6)
+            {
+
+            }
+            // With nothing else to wear, only a toast is shown and the choose screen is not
+            // opened.
+            if (usableCount > 0)
+            {
+                App.ࡔ.fzn.Active(408);
+            }
+            else
+            {
+                UICommon.ShowToast(App.fup.GetMutiText("text_426"));
+                return;
+            }
+            // The id must be stored before frame 408 opens so that screen knows which piece is
+            // being replaced.
+            EquipChooseFrame.ࠃ = ࡓ.id;
+            App.ࡔ.fzn.Active(408);
+            App.ࡔ.fzn.DeActive(206);
+        }
+
+        /// <summary>
+        /// Counts items other than equipId and excludeId; excludeId 0 excludes no real item unless
+        /// an item id is 0.
+        /// </summary>
+        public int GetCanUseEquipNum(long equipId, System.Collections.Generic.List<UIGameItem> equipList, long excludeId = 0)
+        {
+            Logger.Log("equipList.Count: " + equipList.Count +"  "+equipId+"  "+excludeId);
+            int net = 0;
+            foreach (UIGameItem item in equipList)
+            {
+                Logger.Log("item.ViewEquip.id: " + item.cbx.id);
+                if (equipId == item.cbx.id || excludeId == item.cbx.id)
+                {
+                    continue;
+                }
+                net++;
+            }
+            return net;
+        }
+
+        private void HandleEquipInfo_TakeOff(GUIMsg msg)
+        {
+            // Removal is only sent when the chosen slot really holds equipment.
+            if (!HaveEquip(HeroToBattleFrame.ࢲ))
+            {
+                UICommon.ShowMessageBox(App.fup.GetMutiText("equip_wear_no_equip_to_unload"));
+                return;
+            }
+            Http_HeroManagemnet_Sender.SendPBUnEquipHeroMessage((int)(HeroToBattleFrame.ࢲ), (HeroToBattleFrame.eph.id));
+            App.ࡔ.fzn.DeActive(206);
+            // The choose screen is closed too if it is open, so it does not show a stale list.
+            if (App.ࡔ.fzn.IsActive(408))
+            {
+                App.ࡔ.fzn.DeActive(408);
+            }
+        }
+
+        private void HandleEquipInfo_Strength(GUIMsg msg)
+        {
+            // The upgrade screen gets both the whole equipment and its id before it opens.
+            EquipUpgradeFrame.ene = ࡓ;
+            EquipUpgradeFrame.ࡥ.enc = ࡓ.id;
+            App.ࡔ.fzn.Active(216);
+            App.ࡔ.fzn.DeActive(206);
+        }
+
+        private void HandleEquipInfo_GemInlay(GUIMsg msg)
+        {
+            GemInlayFrame.ࠐ = ࡓ;
+            App.ࡔ.fzn.Active(405);
+            App.ࡔ.fzn.DeActive(206);
+
+        }
+
+        private void HandleEquipInfo_Upgrade(GUIMsg msg)
+        {
+            PBEquipConf equipConf = App.ࡔ.ࣀ.GetEquipConf(ࡓ.gid);
+            bool allSlotsFilled = true;
+            // Only the first gemSlot slots are checked; slots past 5 fall to default and count as
+            // filled.
+            for (int slotIndex = 0; slotIndex < equipConf.gemSlot; slotIndex++)
+            {
+                switch (slotIndex)
+                {
+                    case (0):
+                        // A gid of zero or below means the slot is empty.
+                        if (ࡓ.slot0Gid <= 0)
+                        {
+                            allSlotsFilled = false;
+                        }
+                        break;
+                    case (1):
+                        if (ࡓ.slot1Gid <= 0)
+                        {
+                            allSlotsFilled = false;
+                        }
+                        break;
+                    case (2):
+                        if (ࡓ.slot2Gid <= 0)
+                        {
+                            allSlotsFilled = false;
+                        }
+                        break;
+                    case (3):
+                        if (ࡓ.slot3Gid <= 0)
+                        {
+                            allSlotsFilled = false;
+                        }
+                        break;
+                    case (4):
+                        if (ࡓ.slot4Gid <= 0)
+                        {
+                            allSlotsFilled = false;
+                        }
+                        break;
+                    case (5):
+                        if (ࡓ.slot5Gid <= 0)
+                        {
+                            allSlotsFilled = false;
+                        }
+                        break;
+                    default:
+                        break;
+                }
+                // The loop stops at the first empty slot since the result cannot change.
+                if (!allSlotsFilled)
+                {
+                    break;
+                }
+            }
+
+            if (allSlotsFilled)
+            {
+                // Gid and level are saved before the reply so the evolve confirm screen can show
+                // the state from before the upgrade.
+                HttpItemSender.SendEquipUpgradeMessageRequset(ࡓ.id);
+                EquipEvolveConfirmFrame.emu = ࡓ.gid;
+                EquipEvolveConfirmFrame.emv = ࡓ.level;
+            }
+            else
+            {
+                UICommon.ShowToast(App.fup.GetMutiText("text_1045"));
+            }
+        }
+    }
+}

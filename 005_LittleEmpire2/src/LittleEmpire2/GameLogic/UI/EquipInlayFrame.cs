@@ -1,0 +1,59 @@
+using UnityEngine;
+using LittleEmpire2.GameLogic.ResourceSystem;
+using LittleEmpire2.Base;
+using LittleEmpire2.Base.Sound;
+using com.zenmera.highlordserver.proto.view;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Gem inlay screen; emz is the equipment to work on.
+    /// </summary>
+    class EquipInlayFrame : GUIFrame
+    {
+        public static com.zenmera.highlordserver.proto.view.PBViewEquip emz;
+      
+        public EquipInlayFrame(int frameId)
+            : base(frameId)
+        {
+            ࡾ = this;
+            dmh = true;
+        }
+
+        public static EquipInlayFrame ࡾ = null;
+
+        public static int ࡈ;
+
+        internal override void RegisterHandlers(GUIMsgMgr msgMgr)  
+        {
+            base.RegisterHandlers(msgMgr);
+        }
+
+        internal override void UnRegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.UnRegisterHandlers(msgMgr);
+        }
+
+        public override void Active()
+        {
+            base.Active();
+            // Tables are built directly on the wrapper, then the other tables are hidden.
+            ࢆ.GetComponent<EquipInlayFrameWapper>().InitAllTables();
+            CallWapperFunction("HideOtherTable");
+        }
+
+        public override void DeActive()
+        {
+            // If the view was never loaded, returns without calling base.DeActive.
+            if (null == ࢆ)
+            {
+                return;
+            }
+            // All tables are enabled again before closing so other users of the wrapper do not
+            // find them hidden.
+            ࢆ.GetComponent<EquipInlayFrameWapper>().EnableAllTable();
+            base.DeActive();
+
+        }
+    }
+}

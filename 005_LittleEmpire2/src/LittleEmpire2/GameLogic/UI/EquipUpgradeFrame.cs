@@ -1,0 +1,98 @@
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.Base.Network;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.Base.Resource;
+using LittleEmpire2.GameLogic.Conf;
+using com.zenmera.highlordserver.proto.config;
+using com.zenmera.highlordserver.proto.request;
+using com.zenmera.highlordserver.proto.view;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.HttpMsgReciever;
+using LittleEmpire2.Base.Network.MessageImpl.GlobalTable;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Frame that gathers level-ups into m_ChangeViewPbEquip and sends them as one request when the
+    /// frame closes.
+    /// </summary>
+    class EquipUpgradeFrame : GUIFrame
+    {
+        public static EquipUpgradeFrame Instance = null;
+        /// <summary>
+        /// Reset to zero whenever the frame is deactivated.
+        /// </summary>
+        public long m_LastCanEnhanceTime = 0;
+        public static PBViewEquip m_ViewPbEquip;
+        public PBViewEquip m_ChangeViewPbEquip;
+        public bool m_IsNeedEnhance = false;
+        /// <summary>
+        /// Level before this session's changes. The request's third argument is measured from it.
+        /// </summary>
+        public int m_OriginLevel = 0;
+
+        public EquipUpgradeFrame(int id) : base(id)
+        {
+            Instance = this;
+            m_canOpenMultiTimes = true;
+            m_NeedResBarType = ENeedResBarType.eNeed;
+        }
+
+        internal override void RegisterHandlers(GUIMsgMgr handler)
+        {
+            base.RegisterHandlers(handler);
+        }
+
+        internal override void UnRegisterHandlers(GUIMsgMgr handler)
+        {
+            base.UnRegisterHandlers(handler);
+        }
+
+        /// <summary>
+        /// Sends the final level together with the number of levels gained, for example 12 - 9 = 3.
+        /// It then clears the pending flag so nothing is sent twice.
+        /// </summary>
+        public void SendEquipEnhanceRequest()
+        {
+            HttpItemSender.SendEquipEnhanceRequset(m_ChangeViewPbEquip.id,
+                m_ChangeViewPbEquip.level, m_ChangeViewPbEquip.level - m_OriginLevel);
+            Instance.m_IsNeedEnhance = false;
+        }
+
+        public override void Active()
+        {
+            base.Active();
+            m_Root.GetComponent<EquipUpgradeFrameWrapper>().InitAllTables();
+        }
+
+        public override void DeActive()
+        {
+            // Pending levels are sent before the m_Root null check, so they go out even if no UI
+            // root exists.
+            if (m_IsNeedEnhance)
+            {
+                SendEquipEnhanceRequest();
+            }
+
+            if (null == m_Root)
+            {
+                return;
+            }
+
+            m_Root.GetComponent<EquipUpgradeFrameWrapper>().EnableAllTable();
+            base.DeActive();
+            m_LastCanEnhanceTime = 0;
+            // Cleared so the next opening must supply a fresh equipment view.
+            m_ViewPbEquip = null;
+            // The storage screen is refreshed only if it is open, so that it shows the new levels.
+            if (App.GetGuiManager().IsActive(EFrameIDs.EQUIPMENT_STORAGE))
+            {
+                //装备界面
+                EquipFrame.Instance.CallWapperFunction("RefreshTable",null);
+            }
+        }
+
+
+
+    }
+}

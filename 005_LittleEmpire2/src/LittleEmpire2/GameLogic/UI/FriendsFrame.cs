@@ -1,0 +1,242 @@
+using com.zenmera.highlordserver.proto;
+using com.zenmera.highlordserver.proto.config;
+using com.zenmera.highlordserver.proto.res;
+using com.zenmera.highlordserver.proto.rpc;
+using com.zenmera.highlordserver.proto.view;
+using LittleEmpire2.Base.InfiniteList;
+using LittleEmpire2.Base.Sound;
+using LittleEmpire2.Base.UI;
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.GameEvent;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.HttpMsgSender.Util;
+using LittleEmpire2.GameLogic.MezzageLogicHandler;
+using LittleEmpire2.GameLogic.OuterObject;
+using LittleEmpire2.GameLogic.SceneObject;
+using LittleEmpire2.GameLogic.Time;
+using LittleEmpire2.GameLogic.UI.UITool;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Random = UnityEngine.Random;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Friends list with two tabs: 0 shows friends and 1 shows stamina gifts. mTabIndex selects
+    /// which one Refresh draws.
+    /// </summary>
+    class FriendsFrame : GUIFrame
+    {
+        public static FriendsFrame Instance;
+        private int mTabIndex;
+        private InfiniteListPopulator mTableView;
+        public FriendsFrame(int resid)
+            : base(resid)
+        {
+            Instance = this;
+            needBlock = true;
+            needResBar = true;
+        }
+
+        internal override void RegisterHandlers(GUIMsgMgr guiMsgMgr)
+        {
+            base.RegisterHandlers(guiMsgMgr);
+            //From FriendsFrame
+            guiMsgMgr.RegisterHandler(SysUtil.StringToHash("FriendsMsg"), HandleFriendsMsg);
+            guiMsgMgr.RegisterHandler(SysUtil.StringToHash("FriendGiftMsg"), HandleFriendGiftMsg);
+            guiMsgMgr.RegisterHandler(SysUtil.StringToHash("RequestMsg"), HandleRequestMsg);
+            guiMsgMgr.RegisterHandler(SysUtil.StringToHash("FriendInfoMsg"), HandleFriendInfoMsg);
+            guiMsgMgr.RegisterHandler(SysUtil.StringToHash("AroundPlayerInfoMsg"), HandleAroundPlayerInfoMsg);
+            guiMsgMgr.RegisterHandler(SysUtil.StringToHash("InviteUserInfoMsg"), HandleInviteUserInfoMsg);
+            guiMsgMgr.RegisterHandler(SysUtil.StringToHash("FindUserFrameMsg"), HandleFindUserFrameMsg);
+            guiMsgMgr.RegisterHandler(SysUtil.StringToHash("CloseFriendsMsg"), HandleCloseFriendsMsg);
+            guiMsgMgr.RegisterHandler(SysUtil.StringToHash("FriendSentPowerMsg"), HandleFriendSentPowerMsg);
+            guiMsgMgr.RegisterHandler(SysUtil.StringToHash("FriendGetPowerMsg"), HandleFriendGetPowerMsg);
+            guiMsgMgr.RegisterHandler(SysUtil.StringToHash("GetAllPowerMsg"), HandleGetAllPowerMsg);
+        }
+
+        internal override void UnRegisterHandlers(GUIMsgMgr guiMsgMgr)
+        {
+            base.UnRegisterHandlers(guiMsgMgr);
+            guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("FriendsMsg"), HandleFriendsMsg);
+            guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("FriendGiftMsg"), HandleFriendGiftMsg);
+            guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("RequestMsg"), HandleRequestMsg);
+            guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("FriendInfoMsg"), HandleFriendInfoMsg);
+            guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("AroundPlayerInfoMsg"), HandleAroundPlayerInfoMsg);
+            guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("InviteUserInfoMsg"), HandleInviteUserInfoMsg);
+            guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("FindUserFrameMsg"), HandleFindUserFrameMsg);
+            guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("CloseFriendsMsg"), HandleCloseFriendsMsg);
+            guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("FriendSentPowerMsg"), HandleFriendSentPowerMsg);
+            guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("FriendGetPowerMsg"), HandleFriendGetPowerMsg);
+            guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("GetAllPowerMsg"), HandleGetAllPowerMsg);
+        }
+
+        
+
+        //Gift msgs
+        private void HandleFriendGiftMsg(GUIMsg handleMsg)
+        {
+            mTabIndex = 1;
+            Refresh();
+        }
+
+        private void HandleFriendSentPowerMsg(GUIMsg handleMsg)
+        {
+            FriendSentPowerMsg msg = handleMsg as FriendSentPowerMsg;
+            HttpSocialSender.SendFriendPowerRequset(msg.guestId);
+        }
+
+        private void HandleFriendGetPowerMsg(GUIMsg handleMsg)
+        {
+            FriendGetPowerMsg msg = handleMsg as FriendGetPowerMsg;
+            HttpSocialSender.GetFriendPowerRequset(msg.getType, msg.guestId);
+        }
+
+        private void HandleGetAllPowerMsg(GUIMsg handleMsg)
+        {
+            HttpSocialSender.GetAllFriendPowerRequset();
+        }
+
+        private void HandleFindUserFrameMsg(GUIMsg handleMsg)
+        {
+            Logger.Log("HandleFindUserFrameMsg");
+            HttpSocialSender.SendGetAroundPlayerListRequset();
+        }
+
+
+        public override void Active()
+        {
+            base.Active();
+            mTabIndex = 0;
+            // The list component is looked up on each open, before Refresh uses it on tab 0.
+            mTableView = m_trsGUIRoot.GetComponentInChildren<InfiniteListPopulator>();
+            Refresh();
+        }
+
+        /// <summary>
+        /// Sorts by vip level and then by level, both descending. Equal pairs return 0. With equal
+        /// vip, a lower or equal level sorts later.
+        /// </summary>
+        private int DefaultComparator(FriendInfo elem1, FriendInfo elem2)
+        {
+            //Sort by vip, level
+            if (elem1.user.vipLevel == elem2.user.vipLevel && elem1.user.level == elem2.user.level)
+            {
+                return 0;
+            }
+            if (elem1.user.vipLevel < elem2.user.vipLevel ||
+                (elem1.user.vipLevel == elem2.user.vipLevel && elem1.user.level <= elem2.user.level))
+            {
+                return 1;
+            }
+            else
+            {
+                return -1;
+            }
+        }
+
+        public void Refresh()
+        {
+            if (mTabIndex == 0)
+            {
+                CallWapperFunction("SetTabFriend");
+                DataSysFriends friendData = App.MDataSysCenter.GetDataSys(DataSysStr.FRIENDS) as DataSysFriends;
+                List<FriendInfo> friendLst = new List<FriendInfo>();
+                foreach (FriendInfo elem in friendData.FriendsLst.Values)
+                {
+                    friendLst.Add(elem);
+                }
+                friendLst.Sort(DefaultComparator);
+                ArrayList objLst = new ArrayList();
+                CallWapperFunction("ClearFriends");
+                // Packs friends two per row for the infinite list. With five friends this gives
+                // rows [0,1], [2,3] and [4], so the last row may hold one item.
+                for (int i = 0; i < friendLst.Count; i+=2)
+                {
+                    List<FriendInfo> lst = new List<FriendInfo>();
+                    lst.Add(friendLst[i]);
+                    if (i + 1 < friendLst.Count)
+                    {
+                        lst.Add(friendLst[i + 1]);
+                    }
+                    objLst.Add(lst);
+                }
+                mTableView.InitTableView(objLst, 0);
+            }
+            else if (mTabIndex == 1)
+            {
+                CallWapperFunction("SetTabGift");
+                DataSysFriends friendData = App.MDataSysCenter.GetDataSys(DataSysStr.FRIENDS) as DataSysFriends;
+                CallWapperFunction("ClearPowerList");
+                foreach (var friend in friendData.PowerFriends.Values)
+                {
+                    CallWapperFunction("AddPowerListItem", friend);
+                }
+            }
+            CallWapperFunction("UpdateFriendNum");
+        }
+
+        private void HandleFriendsMsg(GUIMsg handleMsg)
+        {
+            mTabIndex = 0;
+            Refresh();
+        }
+
+
+        private void HandleRequestMsg(GUIMsg handleMsg)
+        {
+            App.MGuiMgr.Active((int)ResID.UI_Request);
+        }
+
+        private void HandleFriendInfoMsg(GUIMsg handleMsg)
+        {
+            FriendInfoMsg msg = handleMsg as FriendInfoMsg;
+            PlayerInteractionFrame playerInteractionFrame =
+                    App.MGuiMgr.GetFrame((int)ResID.UI_PlayerInteraction) as PlayerInteractionFrame;
+
+            // The interaction frame tells the source apart by friendType: 0 is a friend, 1 is a
+            // nearby player, 2 is an invited user. Each source reads its id and name from a
+            // different field.
+            playerInteractionFrame.friendId = msg.friend.user.id;
+            playerInteractionFrame.friendType = 0;
+            playerInteractionFrame.friendName = msg.friend.user.name;
+
+            App.MGuiMgr.Active((int)ResID.UI_PlayerInteraction);
+        }
+
+        private void HandleAroundPlayerInfoMsg(GUIMsg handleMsg)
+        {
+            AroundPlayerInfoMsg msg = handleMsg as AroundPlayerInfoMsg;
+            PlayerInteractionFrame playerInteractionFrame =
+                    App.MGuiMgr.GetFrame((int)ResID.UI_PlayerInteraction) as PlayerInteractionFrame;
+
+            playerInteractionFrame.friendId = msg.friend.userProfile.id;
+            playerInteractionFrame.friendType = 1;
+            playerInteractionFrame.friendName = msg.friend.userProfile.name;
+
+            App.MGuiMgr.Active((int)ResID.UI_PlayerInteraction);
+        }
+
+        private void HandleInviteUserInfoMsg(GUIMsg handleMsg)
+        {
+            InviteUserInfoMsg msg = handleMsg as InviteUserInfoMsg;
+            PlayerInteractionFrame playerInteractionFrame =
+                    App.MGuiMgr.GetFrame((int)ResID.UI_PlayerInteraction) as PlayerInteractionFrame;
+
+            playerInteractionFrame.friendId = msg.inviteUser.user.id;
+            playerInteractionFrame.friendType = 2;
+            playerInteractionFrame.friendName = msg.inviteUser.user.name;
+
+            App.MGuiMgr.Active((int)ResID.UI_PlayerInteraction);
+        }
+
+        private void HandleCloseFriendsMsg(GUIMsg handleMsg)
+        {
+            App.MGuiMgr.DeActive((int)ResID.UI_Friends, false);
+        }
+    }
+}

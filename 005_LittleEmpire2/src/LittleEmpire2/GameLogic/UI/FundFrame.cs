@@ -1,0 +1,65 @@
+using com.zenmera.highlordserver.proto.view;
+using LittleEmpire2.Base.Effect;
+using LittleEmpire2.Base.Sound;
+using LittleEmpire2.Base.UI;
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.GameEvent;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.MezzageLogicHandler;
+using LittleEmpire2.GameLogic.OuterObject;
+using LittleEmpire2.GameLogic.SceneObject;
+using LittleEmpire2.GameLogic.Time;
+using LittleEmpire2.GameLogic.UI.LogicFrame;
+using LittleEmpire2.GameLogic.UI.UITool;
+using UnityEngine;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Fund page. Opening it and calling Refresh both rebuild the page through the same wrapper
+    /// call.
+    /// </summary>
+    class FundFrame : GUIFrame
+    {
+        public static FundFrame Instance;
+        public FundFrame(int resid)
+            : base(resid)
+        {
+            Instance = this;
+            needBlock = true;
+            // The resource bar is switched off by type even though needResBar is set to true.
+            needResBarType = ENeedResBarType.eNotNeed;
+            needResBar = true;
+        }
+
+        internal override void RegisterHandlers(GUIMsgMgr guiMsgMgr)
+        {
+            base.RegisterHandlers(guiMsgMgr);
+            guiMsgMgr.RegisterHandler(SysUtil.StringToHash("CloseFundFrame"), HandleCloseFundFrame);
+        }
+
+        internal override void UnRegisterHandlers(GUIMsgMgr guiMsgMgr)
+        {
+            base.UnRegisterHandlers(guiMsgMgr);
+            guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("CloseFundFrame"), HandleCloseFundFrame);
+        }
+
+        public override void Active()
+        {
+            base.Active();
+            CallWapperFunction("InitFundFrame");
+        }
+
+        public void Refresh()
+        {
+            CallWapperFunction("InitFundFrame");
+        }
+
+        private void HandleCloseFundFrame(GUIMsg handledMsg)
+        {
+            App.MGuiMgr.DeActive((int)ResID.UI_Fund, false);
+            App.MAudioMgr.Play(AudioResources.bubble, false, false, 1.0f);
+        }
+    }
+}

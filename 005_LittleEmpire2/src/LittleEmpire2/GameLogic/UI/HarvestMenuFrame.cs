@@ -1,0 +1,93 @@
+using LittleEmpire2.Base.Http;
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.LogicObjs.Building;
+using LittleEmpire2.Base.Network;
+using LittleEmpire2.GameLogic.UI.LogicFrame;
+using UnityEngine;
+using com.zenmera.highlordserver.proto.view.enums;
+using com.zenmera.highlordserver.proto.view;
+using LittleEmpire2.GameLogic.Network.DataBase;
+using com.zenmera.highlordserver.proto.config;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.Operation;
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Sends harvest requests for a building and shows the harvest as finished locally before the
+    /// server replies.
+    /// </summary>
+    class HarvestMenuFrame : GUIFrame
+    {
+        #region Constructor
+        public HarvestMenuFrame(int layerPriority)
+            : base(layerPriority)
+		{
+		}
+        #endregion
+
+        internal override void RegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.RegisterHandlers(msgMgr);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("HarvestMsg"),
+                new GUIMsgMgr.GUIMsgHandler(HandleHarvestMsg));
+            msgMgr.RegisterHandler(SysUtil.StringToHash("HarvestSelectMsg"),
+                new GUIMsgMgr.GUIMsgHandler(HandleHarvestSelectMsg)); 
+        }
+
+        internal override void UnRegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.UnRegisterHandlers(msgMgr);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("HarvestMsg"),
+                new GUIMsgMgr.GUIMsgHandler(HandleHarvestMsg));
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("HarvestSelectMsg"),
+                new GUIMsgMgr.GUIMsgHandler(HandleHarvestSelectMsg));
+        }
+
+        private void HandleHarvestMsg(GUIMsg msg)
+        {
+            HarvestMsg m = msg as HarvestMsg;
+            // Harvest from the menu is ignored unless the building operation state is current, so
+            // other modes cannot trigger a request.
+            if (!(App.GetGameManager().OperationMgr.CurOperationState is BuildingOperationMgr))
+            {
+                return;
+            }
+            Http_Building_Sender.BuildingHarvestRequest(m._objData.objId);
+
+            // Harvest done quickly for pretendence
+            LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj = App.GetGameManager().LogicObjectMgr.GetObjByServerId(m._objData.objId);
+            // The component may be absent or of another type; then the local countdown is left as
+            // it is.
+            SampleBuildingDataComp dataComp = logicObj.GetComp(ProtoID.CO_ID_BUILDING_DATA) as SampleBuildingDataComp;
+            if (dataComp != null)
+            {
+                // Zeroing timeLeft makes the building look harvested at once, without waiting for
+                // the server reply.
+                dataComp.buildingPbColl.timeLeft = 0;
+            }
+
+            UICommon.ShowNetWait();
+        }
+
+        /// <summary>
+        /// Unlike HandleHarvestMsg, this path runs in any operation state and resets the timer
+        /// before sending the request.
+        /// </summary>
+        private void HandleHarvestSelectMsg(GUIMsg msg)
+        {
+            HarvestSelectMsg m = msg as HarvestSelectMsg;
+
+            // Harvest done quickly for pretendence
+            LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj = App.GetGameManager().LogicObjectMgr.GetObjByServerId(m._objData.objId);
+            SampleBuildingDataComp dataComp = logicObj.GetComp(ProtoID.CO_ID_BUILDING_DATA) as SampleBuildingDataComp;
+            if (dataComp != null)
+            {
+                dataComp.buildingPbColl.timeLeft = 0;
+            }
+            Http_Building_Sender.BuildingHarvestRequest(m._objData.objId);
+
+            UICommon.ShowNetWait();
+        }
+    }
+}

@@ -1,0 +1,144 @@
+using com.zenmera.framework.ui;
+using System;
+using System.Collections.Generic;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.Base;
+using com.zenmera.highlordserver.proto.http;
+using com.zenmera.framework.net;
+using UnityEngine; 
+using com.zenmera.highlordserver.proto.view;
+using LittleEmpire2.GameLogic.ResourceManager;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.DataSystem.Extension;
+
+namespace LittleEmpire2.GameLogic.UI.LogicFrame
+{
+    /// <summary>
+    /// Picker for the items consumed when enhancing an artifact; asks for confirmation before
+    /// high-quality entries are used up.
+    /// </summary>
+    public class ArtifactEnhanceSelectionFrame : GUIFrame
+    {
+        public ArtifactEnhanceSelectionFrame(int dependentFrameID)
+            : base(dependentFrameID)
+        {
+            NeedCache = true;
+        }
+
+		internal override void RegisterHandlers(GUIMsgMgr msgCenter)
+        {
+            base.RegisterHandlers(msgCenter);
+            msgCenter.RegisterHandler(SysUtil.StringToHash("OnArtifactEnhanceSelectionCloseBtn"), OnCloseBtn);
+            msgCenter.RegisterHandler(SysUtil.StringToHash("OnArtifactEnhanceSelectConfirm"), OnConfirmBtn);
+        }
+        internal override void UnRegisterHandlers(GUIMsgMgr msgCenter)
+        {
+            msgCenter.UnRegisterHandler(SysUtil.StringToHash("OnArtifactEnhanceSelectionCloseBtn"), OnCloseBtn);
+            msgCenter.UnRegisterHandler(SysUtil.StringToHash("OnArtifactEnhanceSelectConfirm"), OnConfirmBtn);
+            base.UnRegisterHandlers(msgCenter);
+        }
+        public override void Active()
+        {
+            base.Active();
+            CallWapperFunction("RefreshUI");
+        }
+
+        private void OnCloseBtn(GUIMsg msg) 
+        {
+            App.ins.GUIFrameMgr.DeActive(this.ID);
+        }
+
+        private void OnConfirmBtn(GUIMsg msg) 
+        {
+            // The active check stops a stale confirm message from firing the callback after the
+            // frame has closed.
+            if (null != onConfirm && App.ins.GUIFrameMgr.IsActive(this.ID))
+            {
+                var container = this.mWrapper.GetComponent<EnhanceInputSelectionContainter>();
+                DataSysUser user = (DataSysUser)App.ins.DataMan.GetDataSys(EDataType.eUser);
+                DataSysItem sysItem = (DataSysItem)App.ins.DataMan.GetDataSys(EDataType.eItem);
+
+                
+                bool hasHigherQualityItem = false;
+                foreach (var selectEntry in container.SelectItemList) 
+                {
+                    // Non-equip entries are looked up as artifacts and equip entries as items, so
+                    // the type must match the id's source.
+                    if (!selectEntry.type.IsEquip())
+                    {
+                        var artifact = user.GetArtifactByID(selectEntry.id);
+                        // Artifacts warn at quality 3 or above, equips only above 3; a quality-3
+                        // equip passes without the dialog.
+                        if (artifact.GetConfQuality() >= 3) {
+                            hasHigherQualityItem = true;
+                            break;
+                        }
+                    }else{
+                        var item = sysItem.GetEquip(selectEntry.id);
+                        // An equip id missing from the item data is skipped rather than treated as
+                        // high quality.
+                        if (null != item)
+                        {
+                            if (item.GetConfQuality() > 3)
+                            {
+                                hasHigherQualityItem = true;
+                                break;
+                            }       
+                        }                
+                    }
+                }
+
+                if (hasHigherQualityItem) {
+                    // The mask blocks other input while the dialog is open.
+                    App.ins.GUIFrameMgr.Active((int)EError.MaskFrame);
+                    CommonDialogFrame.m_params.msg = App.fup.GetMutiText("text_328");
+                    CommonDialogFrame.m_params.isNeedCancel = true;                     
+
+                    // The handler is added with +=, so the list and the frame close only when the
+                    // player confirms; on cancel the selection stays open.
+                    CommonDialogFrame.m_params.OnDialogConfirm += delegate( bool bConfirm) {
+                        if (bConfirm) {                            
+                            onConfirm(container.SelectItemList);                
+                            App.ins.GUIFrameMgr.DeActive(this.ID);                                      
+                        }                            
+                    };                    
+                }else{
+                    onConfirm(container.SelectItemList);                
+                    App.ins.GUIFrameMgr.DeActive(this.ID);                                      
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// Receives the final selection; if it is null, confirm does nothing.
+        /// </summary>
+        public Action<List<EnhanceInputSelectionContainter.SelectedEntry>> onConfirm;
+
+        /// <summary>
+        /// Replaces the container's selection in place, so the container's list object is kept.
+        /// </summary>
+        public void SetSelectedIDs(List<EnhanceInputSelectionContainter.SelectedEntry> selectedItems) 
+        {
+             var container = this.mWrapper.GetComponent<EnhanceInputSelectionContainter>();
+             container.SelectItemList.Clear();
+             container.SelectItemList.AddRange(selectedItems);
+        }                
+
+        public void ClearBlockIDs() 
+        {
+            var container = this.mWrapper.GetComponent<EnhanceInputSelectionContainter>();
+            container.BlockedIDs.Clear();
+        }
+
+        /// <summary>
+        /// Blocked ids are added to the container's blocked set until ClearBlockIDs is called.
+        /// </summary>
+        public void AddBlockID(long id) 
+        {
+            var container = this.mWrapper.GetComponent<EnhanceInputSelectionContainter>();
+            container.BlockedIDs.Add(id);
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.GameLogic.ResourceManager;
+using UnityEngine;
+using com.zenmera.highlordserver.proto.view;
+using com.zenmera.framework.ui;
+using com.zenmera.framework.graphics;
+
+namespace LittleEmpire2.GameLogic.UI.LogicFrame
+{
+    public class ArtifactMaterialInfoFrame : GUIFrame
+    {
+        
+        private PBViewHeroArtifact targetArtifact;
+        private bool showQuantity;
+
+
+        public ArtifactMaterialInfoFrame(int dependentFrameID) : base(dependentFrameID)
+        {
+            NeedCache = true;
+        }
+        /// <summary>
+        /// Open through this method: the fields are set on the cached frame before Active pushes
+        /// them to the wrapper.
+        /// </summary>
+        public static void ShowFrame(PBViewHeroArtifact viewItem, bool showQuantity)
+        {
+            // The cast fails to null if the registered frame is not this type.
+            ArtifactMaterialInfoFrame frame = App.ins.GUIFrameMgr.GetFrame((int)EError.ArtifactMaterialInfoFrame) as ArtifactMaterialInfoFrame;
+            frame.targetArtifact = viewItem;
+            frame.showQuantity = showQuantity;
+            App.ins.GUIFrameMgr.Active((int)EError.ArtifactMaterialInfoFrame);
+        }
+
+        internal override void RegisterHandlers(GUIMsgMgr msgCenter)
+        {
+            base.RegisterHandlers(msgCenter);
+            msgCenter.RegisterHandler(SysUtil.StringToHash("ArtifactMaterialInfoCloseBtn"), OnCloseBtn);
+        }
+        internal override void UnRegisterHandlers(GUIMsgMgr msgCenter)
+        {
+            base.UnRegisterHandlers(msgCenter);
+            msgCenter.UnRegisterHandler(SysUtil.StringToHash("ArtifactMaterialInfoCloseBtn"), OnCloseBtn);
+        }
+        private void OnCloseBtn(GUIMsg msg)
+        {
+            App.ins.GUIFrameMgr.DeActive(this.mFrameID);
+        }
+
+        /// <summary>
+        /// Quantity visibility is sent before the data, so the wrapper knows it when filling the
+        /// view.
+        /// </summary>
+        public override void Active()
+        {
+            base.Active();
+            CallWapperFunction("SetShowQuantity",showQuantity);
+            CallWapperFunction("SetData", targetArtifact);
+        }
+    }
+}

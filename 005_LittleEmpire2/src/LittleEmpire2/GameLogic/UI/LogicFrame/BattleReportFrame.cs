@@ -1,0 +1,52 @@
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
+using LittleEmpire2.GameLogic.Storage.DataDef;
+using LittleEmpire2.Base.Event;
+using LittleEmpire2.Base.Util;
+using UnityEngine;
+
+namespace LittleEmpire2.GameLogic.UI.LogicFrame
+{
+    /// <summary>
+    /// Shows one mail battle report; the caller sets reportItem before the frame is activated.
+    /// </summary>
+    public class BattleReportFrame : GUIFrame
+    {
+        public ReportItem reportItem;
+
+        public bool m_enableShare = false;
+
+        public BattleReportFrame(int nWrapperID) : base(nWrapperID)
+        {
+            m_bHighlightMenu = true;
+        }
+
+        override internal void RegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.RegisterHandlers(msgMgr);
+            msgMgr.RegisterHandler("OnBRCloseBtn".ToHash(), OnBRCloseBtn);
+        }
+
+        override internal void UnRegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            msgMgr.UnRegisterHandler("OnBRCloseBtn".ToHash(), OnBRCloseBtn);
+            base.UnRegisterHandlers(msgMgr);
+        }
+
+        void OnBRCloseBtn(GUIMsg msg)
+        {
+            // The close button only deactivates this frame and leaves the battle state alone.
+            MainGame.Instance.FrameMgr.DeActive(WrapperID, false);
+        }
+
+        override public void Active()
+        {
+            base.Active();
+
+            // The wrapper is handed the report on each activation, so reportItem must be assigned
+            // before Active runs.
+            CallWapperFunction("SetReportItem", reportItem);
+        }
+
+    }
+}

@@ -1,0 +1,286 @@
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.Base.Res;
+using UnityEngine;
+using com.zenmera.highlordserver.proto.view;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.Base.Util;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Login screen for saved accounts. What it shows and which request it sends both follow the
+    /// static DataSysLocalAccount.loginState.
+    /// </summary>
+    class QuickLoginFrame : GUIFrame
+    {
+        public static QuickLoginFrame Instance;
+        static public string sCatchAccount = string.Empty;
+        public static bool bHasInitializedOnce = false;
+        public int repatNum = 0;
+
+        public QuickLoginFrame(int id)
+            : base(id)
+        {
+            Instance = this;
+            bSupportBackKey = false;
+        }
+
+        internal override void RegisterHandlers(GUIMsgMgr guiMsgMgr)
+        {
+            base.RegisterHandlers(guiMsgMgr);
+            guiMsgMgr.RegisterHandler(SysUtil.StringToHash("QuickLogin"), HandleQuickLogin);
+            guiMsgMgr.RegisterHandler(SysUtil.StringToHash("OpenAccountLogin"), HandleOpenAccountLogin);
+            guiMsgMgr.RegisterHandler(SysUtil.StringToHash("OpenServerList"), HandleOpenServerList);
+            guiMsgMgr.RegisterHandler(SysUtil.StringToHash("DeleteLocalAccount"), HandleDeleteLocalAccount);
+            guiMsgMgr.RegisterHandler(SysUtil.StringToHash("GoToForum"), HandleGoToForum);
+        }
+
+        internal override void UnRegisterHandlers(GUIMsgMgr guiMsgMgr)
+        {
+            base.UnRegisterHandlers(guiMsgMgr);
+            guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("QuickLogin"), HandleQuickLogin);
+            guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("OpenAccountLogin"), HandleOpenAccountLogin);
+            guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("OpenServerList"), HandleOpenServerList);
+            guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("DeleteLocalAccount"), HandleDeleteLocalAccount);
+            guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("GoToForum"), HandleGoToForum);
+        }
+
+        /// <summary>
+        /// With no channel user name, the channel login runs instead and no game login request is
+        /// sent.
+        /// </summary>
+        void HandleQuickLogin(GUIMsg Nmsg)
+        {
+            if (string.IsNullOrEmpty(ChannelTokenHelper.UserName))
+            {
+                ChannelDockingManager.Instance.ChannelLogin();
+                return;
+            }
+
+            DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.GameManager.DataSysMgr.GetDataSys(13);
+
+            // The login request follows the state set in RefreshQuickLoginUI: saved email and
+            // password, the old account on a switched server, or the local record.
+            if (DataSysLocalAccount.loginState == UserLoginState.eLoginWithCatchedData)
+            {
+                Http_Login_Sender.SendLoginRequest(dataSysLocalAccount.email, dataSysLocalAccount.password, dataSysLocalAccount.serverID);
+            }
+            else if (DataSysLocalAccount.loginState == UserLoginState.eLoginOldAccountWithSwitchedServer)
+            {
+                Http_Login_Sender.SendLoginRequestByLocalData_ServerIDSwitched(dataSysLocalAccount.serverID);
+            }
+            else
+            {
+                Http_Login_Sender.SendLoginRequestByLocalData();
+            }
+
+        }
+
+        void HandleOpenAccountLogin(GUIMsg Nmsg)
+        {
+            LoginState.ShowAccountLoginView();
+            App.GameManager.UIMgr.DeActive(100, false);
+        }
+
+        void HandleOpenServerList(GUIMsg Nmsg)
+        {
+            App.GameManager.UIMgr.Active(104);
+			App.GameManager.UIMgr.DeActive(100, false);
+        }
+
+        /// <summary>
+        /// Asks for a new-user server list and closes this frame (100).
+        /// </summary>
+        void HandleDeleteLocalAccount( GUIMsg msg )
+        {
+            Http_Login_Sender.SendNewUserGetServerListRequest();
+            App.GameManager.UIMgr.DeActive(100, false);
+        }
+
+        void HandleGoToForum(GUIMsg msg)
+        {
+        }
+
+        /// <summary>
+        /// If frame 100 is already open it is only refreshed. Otherwise activating it refreshes it
+        /// through Active.
+        /// </summary>
+        public void OpenQuickLogin()
+        {
+            if (App.GameManager.UIMgr.IsActive(100))
+            {
+                RefreshQuickLoginUI();
+            }
+            else
+            {
+                App.GameManager.UIMgr.Active(100);
+            }
+        }
+
+        public override void Active()
+        {
+            base.Active();
+            RefreshQuickLoginUI();
+        }
+
+        /// <summary>
+        /// Moves loginState forward on first display. eHaveToSetNewAccountServerList becomes
+        /// eLoginWithCatchedData when saved account info exists. eLocalAccountSwitchServer becomes
+        /// eLoginOldAccountWithSwitchedServer.
+        /// </summary>
+        public void RefreshQuickLoginUI()
+        {
+            if (bHasInitializedOnce == false)
+            {
+
+                DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.GameManager.DataSysMgr.GetDataSys(13);
+                if (DataSysLocalAccount.loginState == UserLoginState.eHaveToSetNewAccountServerList)
+                {
+                    if (dataSysLocalAccount.catchedAccountInfo != null)
+                    {
+                        InitUIWithCatchedAccountData();
+                        // The email and server id copied here are what HandleQuickLogin sends in
+                        // the login request.
+                        DataSysLocalAccount.loginState = UserLoginState.eLoginWithCatchedData;
+                        dataSysLocalAccount.email = dataSysLocalAccount.catchedAccountInfo.email;
+                        dataSysLocalAccount.serverID = dataSysLocalAccount.catchedAccountInfo.lastServerId;
+                    }
+                    else
+                    {
+                        // Without saved account info the state stays unchanged and the UI is not
+                        // filled.
+                        Logger.LogError("DataSysLocalAccount.catchedAccountInfo is null!!!");
+                    }
+
+                }
+                else if (DataSysLocalAccount.loginState == UserLoginState.eLocalAccountSwitchServer)
+                {
+                    InitUIWithNewServerID();
+                    DataSysLocalAccount.loginState = UserLoginState.eLoginOldAccountWithSwitchedServer;
+                }
+                else
+                {
+                    InitUIWithLocalRecordData();
+                }
+            }
+
+            // The flag is reset to false on every call, so the branch above runs on each refresh.
+            bHasInitializedOnce = false;
+        }
+
+        public void InitUIforNewUser()
+        {
+
+        }
+
+        /// <summary>
+        /// Shows the server chosen in the server list. The account text is always empty here; the
+        /// user name is empty when no local record exists for that server.
+        /// </summary>
+        private void InitUIWithNewServerID()
+        {
+            DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.GameManager.DataSysMgr.GetDataSys(13);
+            //show server name user selected in server list view
+            PBViewUserServerInfo pbViewUserServerInfoSelected = dataSysLocalAccount.GetServerUserInfoByServerID(dataSysLocalAccount.serverID);
+
+            if (pbViewUserServerInfoSelected != null)
+            {
+                CallWapperFunction("SetUserAccount", string.Empty);
+                CallWapperFunction("SetUserName", pbViewUserServerInfoSelected.userName);
+                CallWapperFunction("SetServerName", GetServerNameByID(dataSysLocalAccount.serverID));
+            }
+            else
+            {
+                // no record on local, maybe wrongly delete local account or other cuaseity
+                // so mannually assgin like a new user
+                CallWapperFunction("SetUserAccount", string.Empty);
+                CallWapperFunction("SetUserName", string.Empty);
+                CallWapperFunction("SetServerName", GetServerNameByID(dataSysLocalAccount.serverID));
+            }
+        }
+
+        /// <summary>
+        /// The email is shown only when registration finished. The per-server user name takes
+        /// priority over the account's last user name.
+        /// </summary>
+        private void InitUIWithLocalRecordData()
+        {
+            DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.GameManager.DataSysMgr.GetDataSys(13);
+            PBViewUserAccount pbViewUserAccount = dataSysLocalAccount.GetLastLoginUserAccount();
+            PBViewUserServerInfo pbViewUserServerInfo = dataSysLocalAccount.GetServerUserInfoByServerID(dataSysLocalAccount.serverID);
+
+
+            if (pbViewUserAccount != null)
+            {
+                if ( pbViewUserAccount.reg_finished)
+                {
+                    CallWapperFunction("SetUserAccount", pbViewUserAccount.email);
+                }
+                else
+                {
+                    CallWapperFunction("SetUserAccount", string.Empty);
+                }
+
+                if (pbViewUserServerInfo == null)
+                {
+                    CallWapperFunction("SetUserName", pbViewUserAccount.lastUserName);
+                }
+                else
+                {
+                    CallWapperFunction("SetUserName", pbViewUserServerInfo.userName);
+                }
+
+                CallWapperFunction("SetServerName", GetServerNameByID(dataSysLocalAccount.serverID));
+            }
+            else
+            {
+                Logger.LogError("no GetLastLoginUserAccount in local record!");
+            }
+        }
+
+        /// <summary>
+        /// Returns an empty string when the view object is not loaded.
+        /// </summary>
+        public string GetLoginedUserName()
+        {
+            if (null != wrapperGameObject)
+            {
+                return wrapperGameObject.GetComponent<QuickLoginFrameWapper>().GetUserName();
+            }
+            else
+            {
+                return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// Fills the view from the saved account info, which must not be null; RefreshQuickLoginUI
+        /// checks this before calling.
+        /// </summary>
+        private void InitUIWithCatchedAccountData()
+        {
+            DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.GameManager.DataSysMgr.GetDataSys(13);
+            CallWapperFunction("SetUserAccount", dataSysLocalAccount.catchedAccountInfo.email);
+            CallWapperFunction("SetServerName", GetServerNameByID(dataSysLocalAccount.catchedAccountInfo.lastServerId) );
+
+            PBViewUserServerInfo pbViewUserServerInfoSelected = dataSysLocalAccount.GetServerUserInfoByServerID(dataSysLocalAccount.catchedAccountInfo.lastServerId);
+
+            if (pbViewUserServerInfoSelected != null)
+            {
+                CallWapperFunction("SetUserName", pbViewUserServerInfoSelected.userName);
+            }
+            else
+            {
+                CallWapperFunction("SetUserName", dataSysLocalAccount.catchedAccountInfo.lastUserName);
+            }
+        }
+
+        string GetServerNameByID(int serverID)
+        {
+            DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.GameManager.DataSysMgr.GetDataSys(13);
+            return dataSysLocalAccount.GetServerNameByID(serverID);
+        }
+
+    }
+}

@@ -1,0 +1,151 @@
+using System;
+using UnityEngine;
+using com.zenmera.framework.graph;
+
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.UI.Action;
+using LittleEmpire2.Base.Guide;
+using LittleEmpire2.Base.Res;
+using LittleEmpire2.Base.ResMgr;
+using LittleEmpire2.Base.Sound;
+using LittleEmpire2.Base.Res.Cityscape;
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.GameLogic.UI.Action.WindowAction;
+using LittleEmpire2.GameLogic.UI.Action.WdgAction;
+using LittleEmpire2.Base.Delegate;
+using com.zenmera.highlordserver.proto.config;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Quantity picker for a shop purchase; ShopFrame fills in the item, limit and callbacks before
+    /// activating it.
+    /// </summary>
+    public class ShopCountFrame : GUIFrame
+    {
+        /// <summary>
+        /// Values of _state: pay with mojo, buy money, or only show info.
+        /// </summary>
+        static readonly public int BUY_MOJO = 1;
+        static readonly public int BUY_MONEY = 2;
+        static readonly public int INFO_ONLY = 3;
+
+        public static ShopCountFrame Instance = null;
+
+        public delegate void CallbackTwoInt(int num1, int num2);
+        public delegate void CallbackOneInt(int num);
+
+        public CallbackTwoInt _confirmBuyShopItemCallback;
+        public CallbackOneInt _changeBuyNumberCallback;
+
+        public int _buyItemId;
+        public int _number;
+        public int _max_number;
+        public int _buy_value;
+
+        public int _state = BUY_MOJO;
+
+        public ShopCountFrame(int type) : base(type)
+        {
+            Instance = this;
+            NeedThreadUpdate = true;
+            NeedUpdate = false;
+            _needResBarType = ENeedResBarType.eIgnore;
+        }
+
+        internal override void RegisterHandlers(GUIMsgMgr handlerMgr)
+        {
+            base.RegisterHandlers(handlerMgr);
+            handlerMgr.RegisterHandler(SysUtil.StringToHash("CloseShopCountMsg"), new GUIMsgMgr.GUIMsgHandler(HandleCloseShopCountMsg));
+        }
+
+        internal override void UnRegisterHandlers(GUIMsgMgr handlerMgr)
+        {
+            base.UnRegisterHandlers(handlerMgr);
+            handlerMgr.UnRegisterHandler(SysUtil.StringToHash("CloseShopCountMsg"), new GUIMsgMgr.GUIMsgHandler(HandleCloseShopCountMsg));
+        }
+
+        /// <summary>
+        /// 激活，进入时调用
+        /// </summary>
+        public override void Active()
+        {
+            base.Active();
+            CallWapperFunction("RevisePosition", null);
+            CallWapperFunction("InitShopItemCount", _buyItemId);
+        }
+
+
+        public void HandleCloseShopCountMsg(GUIMsg msg)
+        {
+            App.Instance._guiMgr.DeActive(GUIManager.FRAME_OBJ_ID.ID_FRAME_SHOP_COUNT);
+            App._soundMgr.Play(AudioResources.bubble, false, false);
+        }
+
+        /// <summary>
+        /// Callbacks are cleared on close so a later opening cannot call into a stale caller.
+        /// </summary>
+        public override void DeActive()
+        {
+            base.DeActive();
+
+            _confirmBuyShopItemCallback = null;
+            _changeBuyNumberCallback = null;
+        }
+
+        public void SetTotalCost(int cost)
+        {
+            CallWapperFunction("SetTotalCost", cost);
+        }
+
+        /// <summary>
+        /// Shown amount is the gold per unit times the chosen quantity, e.g. 500 per unit times 3
+        /// gives 1500.
+        /// </summary>
+        public void ShowBuyGoldTips()
+        {
+            PBItemConf conf = App.Instance._configMgr.GetItemConf((int)GlobalType.GOLD);
+            int value = conf.gold * _number;
+
+            UICommon.ShowToast(String.Format(App._textMgr.GetMutiText("text_738"), value.ToString()));
+            // State goes back to the mojo default after a gold purchase.
+            _state = BUY_MOJO;
+        }
+
+        public void ShowBuyResultTips()
+        {
+            DataSysShop dataSysShop = App.Instance._dataSysMgr.
+                GetDataSys(Config.ConfigResource.DATASYS_ID_TYPE.eShop) as DataSysShop;
+            com.zenmera.highlordserver.proto.config.PBStoreConf shopItemConf = dataSysShop.GetShopItemById(_buyItemId);
+            // Gold uses its own message built from the per-unit amount.
+            if (shopItemConf.itemGid == (int)GlobalType.GOLD)
+            {
+                ShowBuyGoldTips();
+                return;
+            }
+            string itemName = ((GlobalType)shopItemConf.itemGid).GetName();
+            UICommon.ShowToast(String.Format(App._textMgr.GetMutiText("text_576"), _number.ToString(), itemName));
+        }
+
+        /// <summary>
+        /// The second argument is stored as _buy_value; int.MaxValue is used when none is given.
+        /// </summary>
+        public void ShowShopCountFrame(int itemId, int buyCostCoin = int.MaxValue)
+        {
+            // Gold never opens this picker; the merchant transaction frame handles it.
+            if (itemId == (int)GlobalType.GOLD)
+            {
+                // 金币购买
+                App.Instance._guiMgr.Active(GUIManager.FRAME_OBJ_ID.ID_FRAME_MERCHANT_TRANSACTION);
+                return;
+            }
+            // Item and value are set before activation because Active passes _buyItemId to the
+            // wrapper.
+            _buyItemId = itemId;
+            _buy_value = buyCostCoin;
+            App.Instance._guiMgr.Active(GUIManager.FRAME_OBJ_ID.ID_FRAME_SHOP_COUNT);
+        }
+    }
+}

@@ -1,0 +1,357 @@
+using LittleEmpire2.Base.Network;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.LogicObjs;
+using LittleEmpire2.GameLogic.LogicObjs.Building;
+using UnityEngine;
+using LittleEmpire2.Base.Sound;
+using LittleEmpire2.Base.Util;
+using com.zenmera.highlordserver.proto.config;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Recruitment screen for one building. Queue edits change local population immediately and are
+    /// sent to the server only on OK; closing restores the population and gold captured in Active.
+    /// </summary>
+    class SoldierRecruitmentFrame : GUIFrame
+    {
+        /// <summary>
+        /// Set by the constructor, so it refers to the most recently constructed frame.
+        /// </summary>
+        public static SoldierRecruitmentFrame Instance = null;
+
+        /// <summary>
+        /// Building whose slot capacity and ID are used when queuing; must be set before the frame
+        /// is activated.
+        /// </summary>
+        public LogicObj LogicObj = null;
+
+        /// <summary>
+        /// Snapshot taken in Active and restored by HandleCloseMsg to undo queue changes the player
+        /// abandons.
+        /// </summary>
+        int m_oldPopulation;
+        int m_oldGold;
+
+        /// <summary>
+        /// Guards close and OK so only the first of them runs per activation; Active resets it.
+        /// </summary>
+        bool m_flagCloseGUI = false;
+
+        public int EmptySpaceCount = 0;
+
+        public int AllSpaceCount = 0;
+
+        public SoldierRecruitmentFrame(int frameId) : base(frameId)
+        {
+            Instance = this;
+            NeedUnCoveredByOtherFrame = true;
+            NeedNeedResBar = ENeedResBarType.eNeed;
+        }
+
+        internal override void RegisterHandlers(GUIMsgMgr mgr)
+        {
+            base.RegisterHandlers(mgr);
+            mgr.RegisterHandler(SysUtil.StringToHash("SoldierItemMsg"), HandleSoldierItemMsg);
+            mgr.RegisterHandler(SysUtil.StringToHash("RecruitmentItemMsg"), HandleRecruitmentItemMsg);
+            // The OK message is registered here but has no matching unregister call below.
+            mgr.RegisterHandler(SysUtil.StringToHash("SoldierRecruimentCloseMsg"), HandleCloseMsg);
+            mgr.RegisterHandler(SysUtil.StringToHash("SoldierRecruimentOkMsg"), HandleOkMsg);
+            mgr.RegisterHandler(SysUtil.StringToHash("PreRecruitMsg"), HandlePreRecruitMsg);
+            mgr.RegisterHandler(SysUtil.StringToHash("NextRecruitMsg"), HandleNextRecruitMsg);
+            mgr.RegisterHandler(SysUtil.StringToHash("SoldierItemInfoMsg"), HandleSoldierItemInfoMsg);
+        }
+
+        internal override void UnRegisterHandlers(GUIMsgMgr mgr)
+        {
+            base.UnRegisterHandlers(mgr);
+            mgr.UnRegisterHandler(SysUtil.StringToHash("SoldierItemMsg"), HandleSoldierItemMsg);
+            mgr.UnRegisterHandler(SysUtil.StringToHash("RecruitmentItemMsg"), HandleRecruitmentItemMsg);
+            mgr.UnRegisterHandler(SysUtil.StringToHash("PreRecruitMsg"), HandlePreRecruitMsg);
+            mgr.UnRegisterHandler(SysUtil.StringToHash("NextRecruitMsg"), HandleNextRecruitMsg);
+            mgr.UnRegisterHandler(SysUtil.StringToHash("SoldierItemInfoMsg"), HandleSoldierItemInfoMsg);
+            mgr.UnRegisterHandler(SysUtil.StringToHash("SoldierRecruimentCloseMsg"), HandleCloseMsg);
+        }
+
+        /// <summary>
+        /// The snapshot must come before any queue edits, because every click changes
+        /// usedPopulation directly.
+        /// </summary>
+        public override void Active()
+        {
+            base.Active();
+            DataSysUser dataSysUser = (DataSysUser)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysUser);
+            m_oldPopulation = dataSysUser.mUserDataComp.usedPopulation;
+            m_oldGold = dataSysUser.mUserDataComp.gold;
+            RefreshSoldier();
+            // Clears recruitment rows before RefreshRecruitment, which only appends and never
+            // clears.
+            CallWapperFunction("RecruitmentItemClear", null);
+            RefreshRecruitment();
+            CallWapperFunction("RefreshSoldierRecruitmentFrame", null);
+            // SetGroup false on open, even if the current unit already has queued entries.
+            CallWapperFunction("SetGroup", false);
+            m_flagCloseGUI = false;
+        }
+
+        /// <summary>
+        /// Rebuilds the list of recruitable troops for the unit selected by
+        /// mCurSoldierRecruitmentId.
+        /// </summary>
+        public void RefreshSoldier()
+        {
+            CallWapperFunction("SoldierItemClear", null);
+            DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysSoldierRecruitment);
+            SoldierRecruitmentUnit cur = dataSysSoldierRecruitment.mUnits[dataSysSoldierRecruitment.mCurSoldierRecruitmentId];
+            foreach (SoldierRecruitmentInfo item in cur.mSoldierList)
+            {
+                Logger.LogWarning("RefreshSoldierRefreshSoldierRefreshSoldier");
+                CallWapperFunction("AddSoldierItem", item);
+            }
+        }
+
+        /// <summary>
+        /// Appends one row per queued entry without clearing first, so callers clear beforehand
+        /// when the row set changes.
+        /// </summary>
+        public void RefreshRecruitment()
+        {
+            DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysSoldierRecruitment);
+            SoldierRecruitmentUnit cur = dataSysSoldierRecruitment.mUnits[dataSysSoldierRecruitment.mCurSoldierRecruitmentId];
+            foreach (SoldierProduceInfo item in cur.mRecruitmentList)
+            {
+                CallWapperFunction("AddRecruitmentItem", item);
+            }
+            CallWapperFunction("RepositionNow", null);
+        }
+
+        /// <summary>
+        /// Free slots = the building level's produceSoldierCount minus the sum of mRecruitmentCount
+        /// over the queue. For example, a capacity of 5 with entries of 2 and 1 gives 2. Also
+        /// stores the result in EmptySpaceCount.
+        /// </summary>
+        public int GetEmptySpace()
+        {
+            DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysSoldierRecruitment);
+            SampleBuildingDataComp sampleBuildingDataComp = (SampleBuildingDataComp)(LogicObj.GetComp(ELogicComponent.DataComponent));
+            PBBuildingUpgradeConf conf = App.Instance.mGameData.GetBuildingUpgradeConf(sampleBuildingDataComp.mSampleBuildingData.type, sampleBuildingDataComp.mSampleBuildingData.level);
+            EmptySpaceCount = conf.produceSoldierCount;
+            SoldierRecruitmentUnit soldierRecruitmentUnit = dataSysSoldierRecruitment.mUnits[dataSysSoldierRecruitment.mCurSoldierRecruitmentId];
+            foreach (SoldierProduceInfo recruitment in soldierRecruitmentUnit.mRecruitmentList)
+            {
+                EmptySpaceCount -= recruitment.mRecruitmentCount;
+            }
+            return EmptySpaceCount;
+        }
+
+        /// <summary>
+        /// Adds one batch of the clicked troop to the queue. The checks run in order: gold, free
+        /// population, then free slots.
+        /// </summary>
+        private void HandleSoldierItemMsg(GUIMsg msg)
+        {
+            App.Instance.m_audioMng.Play(AudioResources.clickbutton, false);
+            Logger.Log("HandleSoldierItemMsgHandleSoldierItemMsg");
+            DataSysUser dataSysUser = (DataSysUser)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysUser);
+            SoldierItemMsg soldierItemMsg = (SoldierItemMsg)msg;
+            MessageBoxFrame messageBoxFrame = (MessageBoxFrame)App.Instance.m_frameMng.GetFrame(1);
+            // Gold is only compared against the cost here; it is not deducted in this method.
+            if (dataSysUser.mUserDataComp.gold < soldierItemMsg.mUnitData.mCost)
+            {
+                ShopFrame.Instance.DealInsufficientGold();
+                return;
+            }
+            // Population left = max population minus used population. The batch must fit entirely;
+            // an exact fit is allowed.
+            if(dataSysUser.GetMaxPopulation() - dataSysUser.mUserDataComp.usedPopulation < 
+                soldierItemMsg.mUnitData.mPopulationCost)
+            {
+                string message = App.instance.m_multiResAgent.GetMutiText("text_186");
+                UICommon.ShowToast(message);
+                return;
+            }
+            // Zero or negative free slots rejects the batch, so one batch takes one slot.
+            if (GetEmptySpace() <= 0)
+            {
+                string message = App.instance.m_multiResAgent.GetMutiText("text_185");
+                UICommon.ShowToast(message);
+                return;
+            }
+            DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysSoldierRecruitment);
+            SampleBuildingDataComp sampleBuildingDataComp = (SampleBuildingDataComp)(LogicObj.GetComp(ELogicComponent.DataComponent));
+            PBBuildingUpgradeConf conf = App.Instance.mGameData.GetBuildingUpgradeConf(sampleBuildingDataComp.mSampleBuildingData.type, sampleBuildingDataComp.mSampleBuildingData.level);
+            SoldierRecruitmentUnit soldierRecruitmentUnit = dataSysSoldierRecruitment.mUnits[dataSysSoldierRecruitment.mCurSoldierRecruitmentId];
+            // Population is reserved locally right away; close restores the snapshot and cancel
+            // subtracts it again.
+            dataSysUser.mUserDataComp.usedPopulation += soldierItemMsg.mUnitData.mPopulationCost;
+            bool flag = false;
+            foreach (SoldierProduceInfo recruitment in soldierRecruitmentUnit.mRecruitmentList)
+            {
+                // Entries are keyed by type and level. A match increments its batch count and adds
+                // the default soldier count.
+                if (soldierItemMsg.mUnitData.mType == recruitment.mType && soldierItemMsg.mUnitData.mLevel == recruitment.mLevel)
+                {
+                    flag = true;
+                    recruitment.mRecruitmentCount++;
+                    recruitment.mSoldierCount += soldierItemMsg.mUnitData.mDefaultSoldierCount;
+                }
+            }
+            if (!flag)
+            {
+                SoldierProduceInfo soldierProduceInfo = new SoldierProduceInfo();
+                soldierProduceInfo.mType = soldierItemMsg.mUnitData.mType;
+                soldierProduceInfo.mLevel = soldierItemMsg.mUnitData.mLevel;
+                soldierProduceInfo.mSoldierCount = soldierItemMsg.mUnitData.mDefaultSoldierCount;
+                soldierProduceInfo.mAwakeningCount = soldierItemMsg.mUnitData.mDefaultSoldierCount;
+                soldierProduceInfo.mTotalSoldierCount = soldierItemMsg.mUnitData.mDefaultSoldierCount;
+                soldierProduceInfo.mUnitName = soldierItemMsg.mUnitData.mUnitName;
+                soldierProduceInfo.mRecruitmentCount = 1;
+                soldierProduceInfo.mBuildingId = LogicObj.ID;
+                soldierProduceInfo.mRecruitmentPopulationCost = soldierItemMsg.mUnitData.mPopulationCost;
+                soldierProduceInfo.mRecruitmentCost = soldierItemMsg.mUnitData.mCost;
+                soldierRecruitmentUnit.mRecruitmentList.Add(soldierProduceInfo);
+            }
+            RefreshRecruitment();
+            CallWapperFunction("SetGroup", true);
+            CallWapperFunction("RefreshSoldierRecruitmentFrame", null);
+            CallWapperFunction("InvalidatePanel", null);
+        }
+
+        /// <summary>
+        /// Removes one batch of the clicked queued entry and returns its population.
+        /// </summary>
+        private void HandleRecruitmentItemMsg(GUIMsg msg)
+        {
+            App.Instance.m_audioMng.Play(AudioResources.clickbutton, false);
+            Logger.Log("HandleRecruitmentItemMsgHandleRecruitmentItemMsg");
+            DataSysUser dataSysUser = (DataSysUser)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysUser);
+            DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysSoldierRecruitment);
+            RecruitmentItemMsg recruitmentItemMsg = (RecruitmentItemMsg)msg;
+            // Subtracts the population cost stored on the entry for a single batch, mirroring the
+            // add in HandleSoldierItemMsg.
+            dataSysUser.mUserDataComp.usedPopulation -= recruitmentItemMsg.mUnitData.mRecruitmentPopulationCost;
+            SoldierRecruitmentUnit soldierRecruitmentUnit = dataSysSoldierRecruitment.mUnits[dataSysSoldierRecruitment.mCurSoldierRecruitmentId];
+            SoldierProduceInfo soldierProduceInfo = null;
+            foreach (SoldierProduceInfo recruitment in soldierRecruitmentUnit.mRecruitmentList)
+            {
+                if (recruitmentItemMsg.mUnitData.mType == recruitment.mType && recruitmentItemMsg.mUnitData.mLevel == recruitment.mLevel)
+                {
+                    recruitment.mRecruitmentCount--;
+                    recruitment.mSoldierCount -= recruitmentItemMsg.mUnitData.mTotalSoldierCount;
+                    // Only an entry that reaches zero batches is removed. It is removed after the
+                    // loop because a List cannot change while a foreach runs over it.
+                    if (recruitment.mRecruitmentCount == 0)
+                    {
+                        soldierProduceInfo = recruitment;
+                    }
+                }
+            }
+            if (soldierProduceInfo != null)
+            {
+                soldierRecruitmentUnit.mRecruitmentList.Remove(soldierProduceInfo);
+                // The rows are cleared only when an entry disappears; otherwise RefreshRecruitment
+                // appends on top of the existing rows.
+                CallWapperFunction("RecruitmentItemClear", null);
+            }
+            RefreshRecruitment();
+            CallWapperFunction("RefreshSoldierRecruitmentFrame", null);
+            CallWapperFunction("InvalidatePanel", null);
+            if (soldierRecruitmentUnit.mRecruitmentList.Count == 0)
+            {
+                CallWapperFunction("SetGroup", false);
+            }
+        }
+
+        /// <summary>
+        /// Cancel: discards the current unit's queue and restores the population and gold captured
+        /// on activation.
+        /// </summary>
+        private void HandleCloseMsg(GUIMsg msg)
+        {
+            if (!m_flagCloseGUI)
+            {
+                DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysSoldierRecruitment);
+                foreach (long key in dataSysSoldierRecruitment.mUnits.Keys)
+                {
+                    if (key == dataSysSoldierRecruitment.mCurSoldierRecruitmentId)
+                    {
+                        dataSysSoldierRecruitment.mUnits[key].mRecruitmentList.Clear();
+                    }
+                }
+                DataSysUser dataSysUser = (DataSysUser)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysUser);
+                dataSysUser.mUserDataComp.usedPopulation = m_oldPopulation;
+                dataSysUser.mUserDataComp.gold = m_oldGold;
+                App.Instance.m_frameMng.DeActive((int)EAllGUIFrame.SoldierRecruitmentFrame);
+                m_flagCloseGUI = true;
+                App.Instance.m_audioMng.Play(AudioResources.bubble, false);
+            }
+        }
+
+        /// <summary>
+        /// Confirm: sends the queue for LogicObj to the server and keeps the local population
+        /// changes.
+        /// </summary>
+        private void HandleOkMsg(GUIMsg msg)
+        {
+            if (!m_flagCloseGUI)
+            {
+                HttpMsgSender.Http_Building_Sender.BuildingProduceRequest(LogicObj);
+                App.Instance.m_frameMng.DeActive((int)EAllGUIFrame.SoldierRecruitmentFrame);
+                App.Instance.m_audioMng.Play(AudioResources.produce4, false);
+                m_flagCloseGUI = true;
+            }
+        }
+
+        /// <summary>
+        /// Switches to the first unit key that differs from the current one, then reopens the frame
+        /// so Active takes a fresh snapshot. With two units this toggles between them; with one
+        /// unit nothing changes.
+        /// </summary>
+        private void HandlePreRecruitMsg(GUIMsg msg)
+        {
+            DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysSoldierRecruitment);
+            foreach (long key in dataSysSoldierRecruitment.mUnits.Keys)
+            {
+                if (key != dataSysSoldierRecruitment.mCurSoldierRecruitmentId)
+                {
+                    dataSysSoldierRecruitment.mCurSoldierRecruitmentId = key;
+                    break;
+                }
+            }
+            App.Instance.m_frameMng.DeActive((int)EAllGUIFrame.SoldierRecruitmentFrame);
+            // Deactivate then Activate re-runs Active, which reloads both lists for the newly
+            // selected unit.
+            App.Instance.m_frameMng.Active((int)EAllGUIFrame.SoldierRecruitmentFrame);
+        }
+
+        /// <summary>
+        /// Uses the same selection as HandlePreRecruitMsg, so previous and next behave identically.
+        /// </summary>
+        private void HandleNextRecruitMsg(GUIMsg msg)
+        {
+            DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysSoldierRecruitment);
+            foreach (long key in dataSysSoldierRecruitment.mUnits.Keys)
+            {
+                if (key != dataSysSoldierRecruitment.mCurSoldierRecruitmentId)
+                {
+                    dataSysSoldierRecruitment.mCurSoldierRecruitmentId = key;
+                    break;
+                }
+            }
+            App.Instance.m_frameMng.DeActive((int)EAllGUIFrame.SoldierRecruitmentFrame);
+            App.Instance.m_frameMng.Active((int)EAllGUIFrame.SoldierRecruitmentFrame);
+        }
+
+        /// <summary>
+        /// Passes the troop info to the information frame before activating it, because that frame
+        /// reads it during Active.
+        /// </summary>
+        private void HandleSoldierItemInfoMsg(GUIMsg msg)
+        {
+            SoldierItemInfoMsg soldierItemInfoMsg = (SoldierItemInfoMsg)msg;
+            SoldierInformationFrame soldierInformationFrame = (SoldierInformationFrame)App.Instance.m_frameMng.GetFrame((int)EAllGUIFrame.SoldierInformationFrame);
+            soldierInformationFrame.m_soldierInfo = soldierItemInfoMsg.mUnitInfo;
+            App.Instance.m_frameMng.Active((int)EAllGUIFrame.SoldierInformationFrame);
+        }
+    }
+}

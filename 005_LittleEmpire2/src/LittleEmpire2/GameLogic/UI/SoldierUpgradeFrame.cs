@@ -1,0 +1,87 @@
+using LittleEmpire2.Base.Network;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.LogicObjs;
+using UnityEngine;
+using LittleEmpire2.Base.Sound;
+using LittleEmpire2.Base.Util;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Lists the troop upgrades available at LogicObj's building. LogicObj must be set before
+    /// activation.
+    /// </summary>
+    class SoldierUpgradeFrame : GUIFrame
+    {
+        /// <summary>
+        /// Set by the constructor to the most recently constructed frame.
+        /// </summary>
+        public static SoldierUpgradeFrame Instance = null;
+
+        public LogicObj LogicObj = null;
+
+        public SoldierUpgradeFrame(int frameId) : base(frameId)
+        {
+            Instance = this;
+            NeedUnCoveredByOtherFrame = true;
+            NeedNeedResBar = ENeedResBarType.eNeed;
+        }
+
+        internal override void RegisterHandlers(GUIMsgMgr mgr)
+        {
+            base.RegisterHandlers(mgr);
+            mgr.RegisterHandler(SysUtil.StringToHash("SoldierUpgradeCloseMsg"), HandleSoldierUpgradeCloseMsg);
+            mgr.RegisterHandler(SysUtil.StringToHash("SoldierUpgradeItemInfoMsg"), HandleSoldierUpgradeItemInfoMsg);
+        }
+
+        internal override void UnRegisterHandlers(GUIMsgMgr mgr)
+        {
+            base.UnRegisterHandlers(mgr);
+            mgr.UnRegisterHandler(SysUtil.StringToHash("SoldierUpgradeCloseMsg"), HandleSoldierUpgradeCloseMsg);
+            mgr.UnRegisterHandler(SysUtil.StringToHash("SoldierUpgradeItemInfoMsg"), HandleSoldierUpgradeItemInfoMsg);
+        }
+
+        public override void Active()
+        {
+            base.Active();
+            Refresh();
+        }
+
+        /// <summary>
+        /// Clears the rows, then rebuilds the upgrade data for this building's ID and adds one row
+        /// per upgrade in list order.
+        /// </summary>
+        public void Refresh()
+        {
+            CallWapperFunction("SoldierUpgradeItemClear", null);
+            DataSysSoldierUpgrade dataSysSoldierUpgrade = (DataSysSoldierUpgrade)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysSoldierUpgrade);
+            dataSysSoldierUpgrade.InitSoldierUpgradeInfo(LogicObj.ID);
+
+            for (int i = 0; i < dataSysSoldierUpgrade.mSoldierUpgradeUnitList.Count; ++i)
+            {
+                SoldierUpgradeInfo item = dataSysSoldierUpgrade.mSoldierUpgradeUnitList[i];
+                CallWapperFunction("AddSoldierUpgradeItem", item);
+            }
+        }
+
+        private void HandleSoldierUpgradeCloseMsg(GUIMsg msg)
+        {
+            App.Instance.m_frameMng.DeActive((int)EAllGUIFrame.SoldierUpgradeFrame);
+            App.Instance.m_audioMng.Play(AudioResources.bubble, false);
+        }
+
+        /// <summary>
+        /// Hands the chosen upgrade to the information frame before activating it; that frame reads
+        /// it in Active.
+        /// </summary>
+        private void HandleSoldierUpgradeItemInfoMsg(GUIMsg msg)
+        {
+            SoldierUpgradeItemInfoMsg soldierUpgradeItemInfoMsg = (SoldierUpgradeItemInfoMsg)msg;
+
+            SoldierUpgradeInformationFrame soldierUpgradeInformationFrame = (SoldierUpgradeInformationFrame)App.Instance.m_frameMng.GetFrame((int)EAllGUIFrame.SoldierUpgradeInformationFrame);
+            soldierUpgradeInformationFrame.m_soldierInfo = soldierUpgradeItemInfoMsg.mInfo;
+            App.Instance.m_frameMng.Active((int)EAllGUIFrame.SoldierUpgradeInformationFrame);
+        }
+    }
+}

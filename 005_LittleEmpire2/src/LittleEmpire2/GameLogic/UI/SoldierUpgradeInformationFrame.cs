@@ -1,0 +1,79 @@
+using LittleEmpire2.Base.Network;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.LogicObjs;
+using UnityEngine;
+using LittleEmpire2.Base.Sound;
+using LittleEmpire2.Base.Util;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Details and purchase confirmation for a single upgrade. m_soldierInfo must be set before
+    /// Active.
+    /// </summary>
+    class SoldierUpgradeInformationFrame : GUIFrame
+    {
+        public static SoldierUpgradeInformationFrame Instance = null;
+
+        public SoldierUpgradeInfo m_soldierInfo = null;
+
+        public SoldierUpgradeInformationFrame(int frameId) : base(frameId)
+        {
+            Instance = this;
+            NeedUnCoveredByOtherFrame = true;
+        }
+
+        internal override void RegisterHandlers(GUIMsgMgr mgr)
+        {
+            base.RegisterHandlers(mgr);
+            mgr.RegisterHandler(SysUtil.StringToHash("CloseSoldierUpgradeInformationMsg"), HandleCloseSoldierUpgradeInformationMsg);
+            mgr.RegisterHandler(SysUtil.StringToHash("SoldierInformationOkMsg"), HandleSoldierInformationOkMsg);
+        }
+
+        internal override void UnRegisterHandlers(GUIMsgMgr mgr)
+        {
+            base.UnRegisterHandlers(mgr);
+            mgr.UnRegisterHandler(SysUtil.StringToHash("CloseSoldierUpgradeInformationMsg"), HandleCloseSoldierUpgradeInformationMsg);
+            mgr.UnRegisterHandler(SysUtil.StringToHash("SoldierInformationOkMsg"), HandleSoldierInformationOkMsg);
+        }
+
+        public override void Active()
+        {
+            base.Active();
+            CallWapperFunction("SoldierUpgradeInformationFrameInit", m_soldierInfo);
+        }
+
+        private void HandleCloseSoldierUpgradeInformationMsg(GUIMsg msg)
+        {
+            App.Instance.m_frameMng.DeActive((int)EAllGUIFrame.SoldierUpgradeInformationFrame);
+            App.Instance.m_audioMng.Play(AudioResources.bubble, false);
+        }
+
+        /// <summary>
+        /// Records the chosen upgrade as current before the gold check, so it is set even when the
+        /// purchase is refused.
+        /// </summary>
+        private void HandleSoldierInformationOkMsg(GUIMsg msg)
+        {
+            DataSysSoldierUpgrade dataSysSoldierUpgrade = (DataSysSoldierUpgrade)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysSoldierUpgrade);
+            dataSysSoldierUpgrade.mCurSoldierUpgradeInfo = m_soldierInfo;
+
+            DataSysUser dataSysUser = (DataSysUser)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysUser);
+
+            // Gold exactly equal to the cost is enough. Gold is not deducted on the client here.
+            if (dataSysUser.mUserDataComp.gold < m_soldierInfo.mGoldCost)
+            {
+                ShopFrame.Instance.DealInsufficientGold();
+                return;
+            }
+
+            // The request uses the building held by SoldierUpgradeFrame, so that frame must have
+            // been opened first.
+            SoldierUpgradeFrame soldierUpgradeFrame = (SoldierUpgradeFrame)App.Instance.m_frameMng.GetFrame((int)EAllGUIFrame.SoldierUpgradeFrame);
+            Http_Building_Sender.BuildingUpgradeSoldierRequest(soldierUpgradeFrame.LogicObj);
+            App.Instance.m_frameMng.DeActive((int)EAllGUIFrame.SoldierUpgradeInformationFrame);
+            App.Instance.m_frameMng.DeActive((int)EAllGUIFrame.SoldierUpgradeFrame);
+        }
+    }
+}

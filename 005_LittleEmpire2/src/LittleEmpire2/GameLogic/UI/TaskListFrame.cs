@@ -1,0 +1,418 @@
+using UnityEngine;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using LittleEmpire2.Base.InfiniteList;
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.GameLogic.Conf;
+using LittleEmpire2.GameLogic.LogicObjs;
+using DataSystem = LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.Config;
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.Base.Sound;
+using LittleEmpire2.GameLogic.Camera;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI.Utils;
+using LittleEmpire2.GameLogic.UI.LogicFrame;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Task list with achievement and daily tabs; tabIndex holds the tab open when the frame is
+    /// activated.
+    /// </summary>
+    class TaskListFrame : GUIFrame
+    {
+        public static TaskListFrame Instance;
+
+        public TaskInfo curTask = null;
+        public int tabIndex = (int)TaskTabType.Achievement;
+        /// <summary>
+        /// Blocks further claim taps while a claim request or a screen jump is running; Refresh
+        /// clears it.
+        /// </summary>
+        private bool isRequesting = false;
+
+        private InfiniteListPopulator listPopulator;
+
+        public TaskListFrame(int index)
+            : base(index)
+        {
+            TaskListFrame.Instance = this;
+            isHaveUISound = true;
+        }
+
+        internal override void RegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.RegisterHandlers(msgMgr);
+            msgMgr.RegisterHandler("TaskListCloseMsg".StringToHash(), HandleTaskListCloseMsg);
+            msgMgr.RegisterHandler("TaskDetailMsg".StringToHash(), HandleTaskDetailMsg);
+            msgMgr.RegisterHandler("TaskLinkClkMsg".StringToHash(), HandleTaskLinkClkMsg);
+        }
+
+        internal override void UnRegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.UnRegisterHandlers(msgMgr);
+            msgMgr.UnRegisterHandler("TaskListCloseMsg".StringToHash(), HandleTaskListCloseMsg);
+            msgMgr.UnRegisterHandler("TaskDetailMsg".StringToHash(), HandleTaskDetailMsg);
+            msgMgr.UnRegisterHandler("TaskLinkClkMsg".StringToHash(), HandleTaskLinkClkMsg);
+        }
+
+        /// <summary>
+        /// taskType 1 is an achievement and 2 is a daily task; each is read from its own config
+        /// table.
+        /// </summary>
+        private void HandleTaskLinkClkMsg(GUIMsg msg)
+        {
+            isRequesting = true;
+            TaskLinkClkMsg taskMsg = msg as TaskLinkClkMsg;
+            if (taskMsg.taskInfo.taskType == 1)
+            {
+                var taskConf = app.GetConfigs().GetTaskConf(taskMsg.taskInfo.achievementTask.taskGid);
+                int questType = -1;
+                if (taskConf != null && taskConf.conditionList.Count > 0)
+                    questType = (1 << taskConf.conditionList[0].condition2);
+                // taskConf is read here even when the lookup returned null.
+                DoTaskLink(taskConf.taskLink, questType);
+            }
+            if (taskMsg.taskInfo.taskType == 2)
+            {
+                var taskConf = app.GetConfigs().GetDailyTaskConf(taskMsg.taskInfo.dailyTask.taskGid);
+                int questType = -1;
+                if (taskConf != null && taskConf.condition != null)
+                    questType = (1 << taskConf.condition.condition2);
+                DoTaskLink(taskConf.taskLink, questType);
+            }
+        }
+
+        /// <summary>
+        /// A type above 1000 is used as an adventure level id; smaller values select a
+        /// UITaskLinkType screen.
+        /// </summary>
+        private void DoTaskLink(int type, int questType = -1)
+        {
+            //在佔領任務情況下。如果不能完成不關閉對話框
+            bool flag = true;
+
+            // Each branch either opens a frame or switches game state, and after that the task
+            // list is closed unless flag was cleared.
+            if (type > 1000)
+            {
+                //定义为副本
+                InstanceLevelConfig conf = app.GetConfigs().GetAdventureInstance().GetInstanceLevelConfig(type);
+                if (conf != null)
+                {
+                    DataSysUser user = app.GetGameDataSys().GetDataSys(GameDataSysID.DATA_SYS_USER) as DataSysUser;
+                    DataSysAdventure adventure = app.GetGameDataSys().GetDataSys(GameDataSysID.DATA_SYS_ADVENTURE) as DataSysAdventure;
+                    // The level opens only if the player meets its unlock level and the adventure
+                    // data shows it unlocked; otherwise a toast shows and the list stays open.
+                    if (user.userInfo.level >= conf.unlockPlayerlLevel && !adventure.IsLevelLocked(type))
+                    {
+                        // From the building view the game switches to the adventure chapter scene
+                        // focused on this level; elsewhere it opens the level info frame directly.
+                        if (app.GetGameState().GetCurState() is BuildingState)
+                        {
+                            app.GetGameAudio().Play(AudioResources.build_placing);
+                            SwitchingStateParam param = new SwitchingStateParam();
+                            param.m_scene = NewScorllViewType.ADVENTURE_CHAPTER_SCENE;
+                            param.m_state = GuiStateType.ADVENTURE_CHAPTER_STATE;
+                            param.stateParam = new AdventureChapterStateParam(type, true, questType, AdventureChapterState.AdventureMode.Normal);
+                            param.switchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
+                            app.GetGameState().SwitchTo(GuiStateType.NEW_SCROLL_UIVIEW_STATE, param);
+                        }
+                        else
+                        {
+                            var instanceInfo = (AdventureLevelInfoFrame)app.GetGameInput().GetFrame(GUIFrameIndex.ADVENTURE_LEVEL_INFO_FRAME);
+                            instanceInfo.levelConfig = conf;
+                            instanceInfo.questType = questType;
+                            app.GetGameInput().Active(GUIFrameIndex.ADVENTURE_LEVEL_INFO_FRAME);
+                        }
+                    }
+                    else
+                    {
+                        UICommon.ShowToast(app.GetMutiText("text_666"));
+                        // Cleared here because the list stays open and must accept taps again.
+                        isRequesting = false;
+                        flag = false;
+                    }
+                }
+            }
+            else
+            {
+                switch (type)
+                {
+                    case (int)UITaskLinkType.BUILDING://大樓頁面
+                        break;
+                    case (int)UITaskLinkType.BARRACK://兵種頁面
+                        break;
+                    case (int)UITaskLinkType.PLAYER://玩家界面
+                        app.GetGameInput().Active(GUIFrameIndex.PLAYER_INFO_FRAME);
+                        break;
+                    case (int)UITaskLinkType.FRIEND://好友界面
+                        app.GetGameInput().Active(GUIFrameIndex.FRIEND_FRAME);
+                        break;
+                    case (int)UITaskLinkType.ALLIANCE://公會界面
+                        app.GetGameInput().Active(GUIFrameIndex.ALLIANCE_INFO_FRAME);
+                        break;
+                    case (int)UITaskLinkType.SHOP://商城界面
+                        app.GetGameInput().Active(GUIFrameIndex.SHOP_FRAME);
+                        break;
+                    case 7:
+                        app.GetGameInput().Active(400);
+                        break;
+                    case (int)UITaskLinkType.ACC_RECRUITMENT:
+                         {
+                            LogicObj obj = app.GetGameLogic().GetFreeBarracks();
+                            if (obj != null)
+                            {
+                                var soldierRecruitmentFrame = app.GetGameInput().GetFrame(GUIFrameIndex.SOLDIER_RECRUITMENT_FRAME) as SoldierRecruitmentFrame;
+                                soldierRecruitmentFrame.recruitBuilding = obj;
+                                DataSysSoldierRecruitment data = app.GetGameDataSys().GetDataSys(GameDataSysID.DATA_SYS_SOLDIER_RECRUITMENT) as DataSysSoldierRecruitment;
+                                data.curId = obj.LogicID;
+                                app.GetGameInput().Active(GUIFrameIndex.SOLDIER_RECRUITMENT_FRAME);
+                            }
+                            else
+                            {
+                                UICommon.ShowMessageBox("No Barrack or Barrack is busy!!!");
+                            }
+                            break;
+                        }
+                    case (int)UITaskLinkType.ELF_ACC_RECRUITMENT:
+                         {
+                            LogicObj obj = app.GetGameLogic().GetFreeElfTreeHouse();
+                            if (obj != null)
+                            {
+                                var soldierRecruitmentFrame = app.GetGameInput().GetFrame(GUIFrameIndex.SOLDIER_RECRUITMENT_FRAME) as SoldierRecruitmentFrame;
+                                soldierRecruitmentFrame.recruitBuilding = obj;
+                                DataSysSoldierRecruitment data = app.GetGameDataSys().GetDataSys(GameDataSysID.DATA_SYS_SOLDIER_RECRUITMENT) as DataSysSoldierRecruitment;
+                                data.curId = obj.LogicID;
+                                app.GetGameInput().Active(GUIFrameIndex.SOLDIER_RECRUITMENT_FRAME);
+                            }
+                            else
+                            {
+                                UICommon.ShowMessageBox("No ElfTreeHouse or ElfTreeHouse is busy!!!");
+                            }
+                            break;
+                        }
+                    case (int)UITaskLinkType.WORLD://世界界面
+                        break;
+                    case (int)UITaskLinkType.MULTI_WORLD://多人世界
+                        break;                    
+                    case (int)UITaskLinkType.GEM_EXACTION://寶石開採
+                        app.GetGameInput().Active(GUIFrameIndex.DIAMOND_FRAME);
+                        break;
+                    case (int)UITaskLinkType.SKILL://技能界面
+                        break;
+                    case (int)UITaskLinkType.CONQUER://遠征界面
+                        break;
+                    case (int)UITaskLinkType.KNIGHT://騎士界面
+                        break;
+                    case (int)UITaskLinkType.ARENA://競技場界面                        
+                        app.GetGameInput().Active(GUIFrameIndex.ARENA_FRAME);
+                        break;
+                    case (int)UITaskLinkType.ORE://礦脈界面
+                        app.GetGameInput().Active(GUIFrameIndex.ORE_VEINS_FRAME);
+                        break;
+                    case (int)UITaskLinkType.MAIN_UI://主界面
+                        // Queues the login state behind a loading screen, which reloads the main
+                        // view.
+                        app.GetGameState().PushWaitingState(GuiStateType.LOGIN_STATE, new LoginStateParam());
+                        var loadingParam = new LoadingStateParam(GameStateConst.LOGIN_PREFAB_NAME, true);
+                        app.GetGameState().SwitchTo(GuiStateType.LOADING_STATE, loadingParam);
+                        break;
+                    case (int)UITaskLinkType.ADVENTURE_FRAME:
+                        app.GetGameAudio().Play(AudioResources.build_placing);
+                        var chapterParam = new SwitchingStateParam();
+                        chapterParam.m_scene = NewScorllViewType.ADVENTURE_CHAPTER_SCENE;
+                        chapterParam.m_state = GuiStateType.ADVENTURE_CHAPTER_STATE;
+                        chapterParam.stateParam = new AdventureChapterStateParam(0, false, -1, AdventureChapterState.AdventureMode.Normal);
+                        chapterParam.switchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
+                        app.GetGameState().SwitchTo(GuiStateType.NEW_SCROLL_UIVIEW_STATE, chapterParam);
+                        break;
+                    case (int)UITaskLinkType.TWO_CARD:
+                        app.GetGameInput().Active(GUIFrameIndex.TWO_CARD_FRAME);
+                        break;
+                    case (int)UITaskLinkType.ARTIFACT:
+                         {
+                             ArtifactFrame fram = (ArtifactFrame)app.GetGameInput().GetFrame(GUIFrameIndex.ARTIFACT_FRAME);
+                             fram.isFromTaskLink = true;
+                             app.GetGameInput().Active(GUIFrameIndex.ARTIFACT_FRAME);
+                            break;
+                         }
+                    case (int)UITaskLinkType.UPGRADE:
+                        app.GetGameInput().Active(38);
+                        break;
+                    case (int)UITaskLinkType.HERO_TOWER:
+                        NormalCamAI normalCamAI = (app.GetGameLogic().mainCamControl.mainCamAI as NormalCamAI);
+                        // The crusade starts only if it has not already been completed; otherwise
+                        // nothing opens, but the list still closes.
+                        if(!normalCamAI.isCompeleteCrusade)
+                        {
+                            normalCamAI.StartCrusade(false);
+                            app.GetGameInput().Active(GUIFrameIndex.CRUSADE_FRAME);
+                        }
+                        break;
+                    case (int)UITaskLinkType.CRYSTAL_SHOP:
+                        UIUtils.ShowBuyDiamondFrame();
+                        break;     
+                    case (int)UITaskLinkType.RESOURCEREINFORM:
+                        app.GetGameInput().Active(GUIFrameIndex.ELF_RESOURCEREINFORM_FRAME);
+                        break;                     
+                    case (int)UITaskLinkType.GRABADE://夺宝界面
+                        // Cleared before activation so the frame opens without refreshing its
+                        // stock.
+                        MysteryShopFrame.Instance.isRefresh = false;
+                        app.GetGameInput().Active(GUIFrameIndex.GRABADE_FRAME);
+                        break;
+                }
+            }
+            if(flag)
+                app.GetGameInput().DeActive(GUIFrameIndex.TASK_LIST_FRAME, true);
+        }
+
+        public override void Active()
+        {
+            base.Active();
+            CallWapperFunction("SetTitle");
+
+            // Looked up on every activation, since Refresh needs it to fill the rows.
+            listPopulator = frameObject.GetComponentInChildren<InfiniteListPopulator>();
+
+            Refresh(tabIndex);
+        }
+
+        private int TaskTypeComparator(TaskInfo a, TaskInfo b)
+        {           
+            var config1 = app.GetConfigs().GetTaskConf(a.achievementTask.taskGid);
+            var config2 = app.GetConfigs().GetTaskConf(b.achievementTask.taskGid);
+            if (config1.type == config2.type)
+                return 0;
+            return config1.type < config2.type ? 1 : -1;
+        }
+
+        /// <summary>
+        /// Orders achievements by higher status first, then later completeTime, then lower config
+        /// type. Returning 1 moves a after b.
+        /// </summary>
+        private int TaskComparator(TaskInfo a, TaskInfo b)
+        {
+            var config1 = app.GetConfigs().GetTaskConf(a.achievementTask.taskGid);
+            var config2 = app.GetConfigs().GetTaskConf(b.achievementTask.taskGid);
+
+            if (a.achievementTask.status == b.achievementTask.status &&
+                a.achievementTask.completeTime == b.achievementTask.completeTime && 
+                config1.type == config2.type)
+                return 0;
+            if (a.achievementTask.status < b.achievementTask.status ||
+                (a.achievementTask.status == b.achievementTask.status && a.achievementTask.completeTime < b.achievementTask.completeTime) ||
+                (a.achievementTask.status == b.achievementTask.status && a.achievementTask.completeTime == b.achievementTask.completeTime && config1.type > config2.type))
+                return 1;
+            return -1;
+        }
+
+        /// <summary>
+        /// Higher daily status sorts first; equal statuses compare as equal, so their order is not
+        /// fixed by List.Sort.
+        /// </summary>
+        private int DailyTaskComparator(TaskInfo a, TaskInfo b)
+        {
+            if (a.dailyTask.status == b.dailyTask.status)
+                return 0;
+            return a.dailyTask.status < b.dailyTask.status ? 1 : -1;
+        }
+
+        /// <summary>
+        /// Rebuilds the rows for one tab and makes the first sorted task curTask; an empty tab
+        /// leaves curTask null.
+        /// </summary>
+        public void Refresh(int index)
+        {
+            isRequesting = false;
+            if (index == (int)TaskTabType.Achievement)
+            {
+                curTask = null;
+                CallWapperFunction("TaskListClear");
+                DataSysTaskList taskList = app.GetGameDataSys().GetDataSys(GameDataSysID.DATA_SYS_TASKLIST) as DataSysTaskList;
+                List<TaskInfo> array = new List<TaskInfo>();
+                foreach (var item in taskList.achievementTasks.Values)
+                {
+                    if (item.taskType == 1)
+                        array.Add(item);
+
+                }
+                array.Sort(TaskComparator);
+
+                ArrayList tasks = new ArrayList();
+                foreach (var task in array)
+                {
+                    if (task.taskType == 1)
+                    {
+                        if (curTask == null)
+                            curTask = task;
+                        tasks.Add(task);
+                    }
+                }
+                listPopulator.InitTableView(tasks, 0);
+            }
+            if (index == (int)TaskTabType.Daily)
+            {
+                curTask = null;
+                CallWapperFunction("TaskListClear");
+                DataSysTaskList taskList = app.GetGameDataSys().GetDataSys(GameDataSysID.DATA_SYS_TASKLIST) as DataSysTaskList;
+                List<TaskInfo> array = new List<TaskInfo>();
+                foreach (var item in taskList.dailyTasks.Values)
+                {
+                    // Daily tasks with status 2 are left out, so claimed tasks vanish after a
+                    // refresh.
+                    if (item.taskType == 2 && item.dailyTask.status != 2)
+                        array.Add(item);
+                }
+                array.Sort(DailyTaskComparator);
+
+                ArrayList tasks = new ArrayList();
+                foreach (var task in array)
+                {
+                    if (task.taskType == 2)
+                    {
+                        if (curTask == null)
+                            curTask = task;
+                        tasks.Add(task);
+                    }
+                }
+                listPopulator.InitTableView(tasks, 0);
+            }         
+        }
+
+        //关闭任务界面
+        private void HandleTaskListCloseMsg(GUIMsg a)
+        {
+            app.GetGameInput().DeActive(GUIFrameIndex.TASK_LIST_FRAME, false);
+            app.GetGameAudio().Play(AudioResources.bubble);
+        }
+
+        /// <summary>
+        /// A tap sends a claim only when status is 1; other statuses do nothing. Only one request
+        /// is sent until Refresh resets the flag.
+        /// </summary>
+        private void HandleTaskDetailMsg(GUIMsg msg)
+        {
+            if (isRequesting)
+                return;
+
+            TaskDetailMsg taskMsg = msg as TaskDetailMsg;
+            curTask = taskMsg.target;
+            if (curTask.taskType == 1 && curTask.achievementTask.status == 1)
+            {
+                Http_Building_Sender.CompleteTaskRequest(curTask.achievementTask.taskId);
+                isRequesting = true;
+            }
+            if (curTask.taskType == 2 && curTask.dailyTask.status == 1)
+            {
+                // Set before the request so the completion popup can show the claimed daily task.
+                TaskCompleteFrame.Instance.taskGid = curTask.dailyTask.taskGid;
+                Http_Building_Sender.CompleteDailyTaskRequest(curTask.dailyTask.taskGid);
+                isRequesting = true;
+            }
+        }
+    }
+}

@@ -1,0 +1,304 @@
+using System;
+using Assets.Scripts.GameLogic.Objects;
+using com.zenmera.framework;
+using com.zenmera.highlordserver.proto.rpc;
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.GameLogic.UI.Utils;
+using LittleEmpire2.Utility;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+	internal class UICommon
+	{
+		
+		
+		
+		
+		public UICommon()
+		{
+		}
+
+		
+		
+		
+		/// <summary>
+		/// Created on the first toast request and reused for every later toast; never destroyed
+		/// here.
+		/// </summary>
+		private static ToastView toastView = null;
+
+		
+		
+		
+		
+		
+		public static void ShowMessageBox(string title)
+		{
+			ShowToast(title);
+		}
+
+		
+		
+		
+		
+		public static bool IsToastShowing()
+		{
+			// False until the first toast has been shown, since the view does not exist before
+			// then.
+			return UICommon.toastView != null && UICommon.toastView.gameObject.activeSelf;
+		}
+
+		
+		
+		
+		public static void ShowToast(string message)
+		{
+            if(UICommon.toastView == null)
+            {
+                // Loaded from Resources on first use, so a missing "ToastUI" prefab fails only
+                // when the first toast is shown.
+                GameObject go = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("ToastUI"));
+                UICommon.toastView = go.GetComponent<ToastView>();
+                Camera camera = go.GetComponentInChildren<Camera>();
+                // A high camera depth draws the toast above the other UI cameras.
+                camera.depth = 1000;
+            }
+
+            UICommon.toastView.ShowMessage(message); 
+		}
+
+		
+		
+		
+		public static void ShowCommonDlg(string content, DialogEventHandler dialogEventHandler, bool hasCancel = true)
+		{
+			UICommon.ShowCommonDlg(content, hasCancel, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, dialogEventHandler, null, null);
+		}
+
+		
+		
+		
+		public static void ToBuyDiamond()
+		{
+			// Waits 0.5 seconds before asking, so the prompt opens after the current frame's UI
+			// changes settle.
+			App.GetGameManager().SetTimer(0.5f, new TimeOverHandle(UICommon.DelayShowBuyDiamond));
+		}
+
+		
+		
+		
+		public static void DelayShowBuyDiamond()
+		{
+			string mutiText = App.GetTextManager().GetMutiText("text_431");
+			string mutiText2 = App.GetTextManager().GetMutiText("text_451");
+			UICommon.ShowCommonDlg(mutiText, true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, mutiText2, new DialogEventHandler(UICommon.OnToBuyDiamond), null, null);
+		}
+
+		
+		
+		
+		public static void DelayShowWWWError()
+		{
+			string mutiText = App.GetTextManager().GetMutiText("text_311");
+            App.GetGameState().retryAgin = false;
+			// Reads m_content, which ShowWWWError stores just before it starts the timer; a second
+			// error within 0.5 seconds overwrites the text for both dialogs.
+			UICommon.ShowCommonDlg(UICommon.m_content, true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, mutiText, new DialogEventHandler(UICommon.OnRetry), null, null);
+		}
+
+		
+		
+		
+		public static void OnToBuyDiamond(bool isYes)
+		{
+			if (isYes)
+			{
+				UIUtils.ShowBuyDiamondFrame();
+			}
+		}
+
+		
+		
+		
+		
+		/// <summary>
+		/// Empty strings leave the dialog to its own defaults; it is then shown by activating UI id
+		/// 499.
+		/// </summary>
+		public static void ShowCommonDlg(string content, bool hasCancel = true, string titleText = "", string yesTextText = "", string noTextText = "", string checkBoxText = "", string feature1Text = "", string feature2Text = "", string cancelTextText = "", DialogEventHandler eventHandler = null, DialogFeature1EventHandler feature1EventHandler = null, DialogFeature2EventHandler feature2EventHandler = null)
+		{
+			CommonDialogFrame.Instance.SetCommonDialogInfo(content, hasCancel, titleText, yesTextText, noTextText, checkBoxText, feature1Text, feature2Text, cancelTextText, eventHandler, feature1EventHandler, feature2EventHandler);
+			App.GetGameManager().m_UIManager.Active(499);
+		}
+
+		
+		
+		
+		public static void ShowTimeOut(string content)
+		{
+			string mutiText = App.GetTextManager().GetMutiText("text_311");
+            App.GetGameState().retryAgin = false;
+			UICommon.ShowCommonDlg(content, true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, mutiText, new DialogEventHandler(UICommon.OnRetry), null, null);
+		}
+
+		
+		
+		
+		public static void ShowWWWError(string content)
+		{
+			// The busy indicator is hidden first so it does not sit over the error dialog.
+			UICommon.HideNetWait();
+			UICommon.m_content = content;
+			App.GetGameManager().SetTimer(0.5f, new TimeOverHandle(UICommon.DelayShowWWWError));
+		}
+
+		
+		
+		
+		
+		public static void ShowNetErrorCode(int code, PBCommonResponse response = null)
+		{
+			UICommon.HideNetWait();
+			// Code 9 carries server notices rather than an error: it shows them if any are present
+			// and never opens the error dialog.
+			if (code == 9)
+			{
+				if (response != null && response.notifications != null && response.notifications.Count > 0)
+				{
+					ServerNoticeFrame.Instance.ShowDescriptionDialog(response.notifications);
+				}
+				return;
+			}
+			string mutiText = App.GetTextManager().GetMutiText("text_311");
+            // Cleared here and set again by OnRetry, so it is true only after the player chooses
+            // retry.
+            App.GetGameState().retryAgin = false;
+			string mutiText2 = App.GetTextManager().GetMutiText("error_" + code);
+			// These codes route the dialog to OnLogin, sending the player back to login; all other
+			// codes get a plain dialog with no handler.
+			if (code == 1 || code == 2 || code == 4 || code == 10 || code == 11 || code == 114 || code == 115 || code == 122)
+			{
+				UICommon.ShowCommonDlg(mutiText2, true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, mutiText, new DialogEventHandler(UICommon.OnLogin), null, null);
+			}
+			else
+			{
+				mutiText = App.GetTextManager().GetMutiText("text_173");
+				UICommon.ShowCommonDlg(mutiText2, true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, mutiText, null, null, null);
+			}
+		}
+
+		public static void OnLogin(bool isYes)
+		{
+            // Runs whichever button is pressed, since isYes is ignored.
+            LittleEmpire2.GameLogic.GameState.LoginState.isInLogining = true;
+			if (!(App.GetGameManager().m_GameStateManager.CurGameState is LittleEmpire2.GameLogic.GameState.LoginState))
+			{
+				App.GetGameManager().OnBackToLogin();
+				App.GetGameState().PushWaitingState(3, new LittleEmpire2.GameLogic.GameState.LoginStateParam());
+				LittleEmpire2.GameLogic.GameState.LoadingStateParam stateParam = new LittleEmpire2.GameLogic.GameState.LoadingStateParam("Login", true);
+				App.GetGameState().SwitchTo(2, stateParam);
+			}				
+			else if(!App.GetGameManager().m_UIManager.IsActive(100) 
+					&& !App.GetGameManager().m_UIManager.IsActive(101) 
+					&& !App.GetGameManager().m_UIManager.IsActive(105)
+					&& !App.GetGameManager().m_UIManager.IsActive(104))
+			{
+				App.GetGameManager().m_UIManager.Active(100);
+			}
+		}
+
+		
+		
+		
+		public static void OnRetry(bool isYes)
+		{
+			if (isYes)
+			{
+                if (LittleEmpire2.GameLogic.DataSystem.DataSysNet.Instance.LastRequest != null)
+				{
+                    App.GetProcessor().Request(LittleEmpire2.GameLogic.DataSystem.DataSysNet.Instance.LastRequest);
+				}
+                // Set even when there is no stored request to resend.
+                App.GetGameState().retryAgin = true;
+			}
+			else
+			{
+				if (App.GetGameManager().m_GameStateManager.CurGameState is LittleEmpire2.GameLogic.GameState.BundleDownLoadState)
+				{
+					// During bundle download the last request is resent on "no" as well, instead
+					// of returning to login.
+					App.GetProcessor().Request(LittleEmpire2.GameLogic.DataSystem.DataSysNet.Instance.LastRequest);
+					return;
+				}
+				if (!(App.GetGameManager().m_GameStateManager.CurGameState is LittleEmpire2.GameLogic.GameState.LoginState))
+				{
+					App.GetGameManager().OnBackToLogin();
+					App.GetGameState().PushWaitingState(3, new LittleEmpire2.GameLogic.GameState.LoginStateParam());
+					LittleEmpire2.GameLogic.GameState.LoadingStateParam stateParam = new LittleEmpire2.GameLogic.GameState.LoadingStateParam("Login", true);
+					App.GetGameState().SwitchTo(2, stateParam);
+				}
+				else if (!App.GetGameManager().m_UIManager.IsActive(100) 
+					&& !App.GetGameManager().m_UIManager.IsActive(101) 
+					&& !App.GetGameManager().m_UIManager.IsActive(105)
+					&& !App.GetGameManager().m_UIManager.IsActive(104))
+					{
+						App.GetGameManager().m_UIManager.Active(100);
+					}
+			}
+		}
+
+		
+		
+		
+		public static bool IsNetWaitting()
+		{
+			return App.GetGameManager().m_UIManager.IsActive(43);
+		}
+
+		
+		
+		
+		public static void ShowNetWait()
+		{
+            // The count is reset rather than decremented on every path HideNetWait can reach, so
+            // one hide clears any number of shows.
+            waitNum++;
+			App.GetGameManager().m_UIManager.Active(43);
+		}
+
+        static int waitNum = 0;
+		
+		
+		
+		public static void HideNetWait()
+		{
+            if(App.GetGameManager().m_UIManager.IsActive(43))
+            {
+                App.GetGameManager().m_UIManager.DeActive(43, false);
+                // Any visible indicator is hidden at once and the count cleared.
+                waitNum = 0;
+            }
+            else if(!App.GetGameManager().m_UIManager.IsActive(43))
+            {
+                waitNum = 0;
+            }
+            else
+            {
+                waitNum--;
+                if (waitNum <= 0)
+                {
+                    App.GetGameManager().m_UIManager.DeActive(43, false);
+                    waitNum = 0;
+                }
+            }
+		}
+
+		
+		
+		
+		public static string m_content;
+	}
+}

@@ -1,0 +1,86 @@
+namespace LittleEmpire2.GameLogic.UI
+{
+    using Base.Util;
+    using GameLogic;
+    using GameLogic.DataSystem;
+    using GameLogic.GameState;
+    using System.Runtime.CompilerServices;
+
+    /// <summary>
+    /// Screen shown while visiting another player's city; it has no mask and is not modal, so the
+    /// city underneath stays interactive.
+    /// </summary>
+    internal class VisitUserMainFrame : GUIFrame
+    {
+        public static VisitUserMainFrame message;
+
+        public VisitUserMainFrame(int dialogName) : base(dialogName)
+        {
+            message = this;
+            this.frm_show_mask = false;
+            this.frm_is_modal = false;
+        }
+
+        internal override void RegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.RegisterHandlers(msgMgr);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("ToHomeMsg"), new GUIMsgMgr.GUIMsgHandler(this.HandleToHomeMsg));
+            msgMgr.RegisterHandler(SysUtil.StringToHash("ButtonOtherHeroMsg"), new GUIMsgMgr.GUIMsgHandler(this.HandleButtonOtherHeroMsg));
+            msgMgr.RegisterHandler(SysUtil.StringToHash("ButtonFriendsOthersMsg"), new GUIMsgMgr.GUIMsgHandler(this.HandleButtonFriendsOthersMsg));
+        }
+
+        internal override void UnRegisterHandlers(GUIMsgMgr msgMgr)
+        {
+            base.UnRegisterHandlers(msgMgr);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("ToHomeMsg"), new GUIMsgMgr.GUIMsgHandler(this.HandleToHomeMsg));
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("ButtonOtherHeroMsg"), new GUIMsgMgr.GUIMsgHandler(this.HandleButtonOtherHeroMsg));
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("ButtonFriendsOthersMsg"), new GUIMsgMgr.GUIMsgHandler(this.HandleButtonFriendsOthersMsg));
+        }
+
+        private void HandleButtonFriendsOthersMsg(GUIMsg msg)
+        {
+            App.BlackSmith.guiMgr.Active(0x1a);
+        }
+
+        /// <summary>
+        /// Leaving a visit closes this frame first, then switches game state with a fan transition
+        /// back to the home building state.
+        /// </summary>
+        private void HandleToHomeMsg(GUIMsg msg)
+        {
+            App.BlackSmith.guiMgr.DeActive(0x1b, false);
+            SwitchingStateParam stateParam = new SwitchingStateParam();
+            stateParam.stateName = "zhucheng";
+            stateParam.stateType = 4;
+            stateParam.stateData = new BuildingStateParam();
+            stateParam.SwitchingType = SwitchingStateParam.SwitchingStyle.Fan;
+            App.BlackSmith.gameStateMgr.SwitchTo(0xc, stateParam);
+        }
+
+        /// <summary>
+        /// Copies the visited player's heroes, equipment and artifacts into the hero frame's lists,
+        /// replacing whatever it held, then flags it as a visit before opening it.
+        /// </summary>
+        private void HandleButtonOtherHeroMsg(GUIMsg msg)
+        {
+            // The cast yields null if the data system is not a DataSysFriends, and the next lines
+            // would then throw.
+            DataSysFriends dataSys = App.BlackSmith.dataSysMgr.GetDataSys(0x69) as DataSysFriends;
+            HeroToBattleFrame.message.heroes.Clear();
+            HeroToBattleFrame.message.heroes.AddRange(dataSys.visitUserInfo.heroes);
+            HeroToBattleFrame.message.equips.Clear();
+            HeroToBattleFrame.message.equips.AddRange(dataSys.visitUserInfo.equips);
+            HeroToBattleFrame.message.artifacts.Clear();
+            HeroToBattleFrame.message.artifacts.AddRange(dataSys.visitUserInfo.artifacts);
+            // The visit flag must be set before Active so the hero frame opens in visiting mode.
+            HeroToBattleFrame.message.isVisit = true;
+            App.BlackSmith.guiMgr.Active(0xd4);
+        }
+
+        public override void Active()
+        {
+            base.Active();
+            this.CallWapperFunction("SetVisitMainUIValue", null);
+        }
+    }
+}

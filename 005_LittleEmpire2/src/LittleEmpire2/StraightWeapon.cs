@@ -1,0 +1,162 @@
+using UnityEngine;
+using System;
+using LittleEmpire2.GameLogic.LogicObjs;
+using com.zenmera.highlordserver.proto.config;
+
+namespace LittleEmpire2
+{
+    // 直线型武器
+    class StraightWeapon : WeaponUpdator
+    {
+        float startX;
+        float startZ;
+        float endX;
+        protected float startY = 0.5f;
+        float endZ;
+        float endY;
+        bool arrived = false;
+
+        /// <summary>
+        /// From the pool, the shot starts at the previous end point, so a chained shot continues
+        /// from it.
+        /// </summary>
+        public override void InitiateInternal(bool fromPool)
+        {
+            PBSkillConf skillConf = App.MyGame.Config.GetSkillConf(Action.skill.gid);
+            if (null != skillConf)
+            {
+                if (fromPool)
+                {
+                    startY = endY;
+                    startX = endX;
+                    startZ = endZ;
+                }
+                else
+                {
+                    Vector3 startPos = GetWeaponStartPosition(Action, skillConf);
+                    startX = startPos.x;
+                    startY = startPos.y;
+                    startZ = startPos.z;
+                }
+
+                if (null != Action.targetWarrior)
+                {
+                    // A dead target is aimed at a fixed height of 0.5.
+                    if (Action.targetWarrior.isDead)
+                    {
+                        endY = 0.5f;
+                    }
+                    else
+                    {
+                        PBWarriorConf warriorConf;
+                        if (Action.targetWarrior.isHero)
+                        {
+                            warriorConf = App.MyGame.Config.GetHeroConf(Action.targetWarrior.admin.id, Action.targetWarrior.admin.prestige);
+                        }
+                        else
+                        {
+                            warriorConf = App.MyGame.Config.GetWarriorConf(Action.targetWarrior.admin.id, 0);
+                        }
+                        if (null != warriorConf)
+                        {
+                            LogicObj obj = App.MyGame.GameWorld.GetLogicObjectByWarrior(Action.targetWarrior);
+                            if (null != obj)
+                            {
+                                EffectComp effectComp = obj.GetComp(203) as EffectComp;
+                                if (null != effectComp)
+                                {
+                                    if (skillConf.hitBone == PBHitBone.HitTorso)
+                                    {
+                                        Transform torso = effectComp.GetBoneTransformByType(EffectBoneType.Chest);
+                                        if (null != torso)
+                                        {
+                                            endY = torso.position.y + warriorConf.chestPositionY;
+                                        }
+                                    }
+                                    else if (skillConf.hitBone == PBHitBone.HitHead)
+                                    {
+                                        Transform head = effectComp.GetBoneTransformByType(EffectBoneType.Head);
+                                        if (null != head)
+                                        {
+                                            endY = head.position.y + warriorConf.headPositionY;
+                                        }
+                                    }
+                                    else
+                                    {
+                                        // A hit bone other than torso or head keeps the flight
+                                        // level at the start height.
+                                        endY = startY;
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+                else
+                {
+                    endY = startY;
+                }
+            }
+            // Runs even with no skill config, so end X and Z are still set.
+            UpdateWeaponEndPos();
+        }
+
+        void UpdateWeaponEndPos()
+        {
+            endX = Action.endPointX;
+            // A dead target keeps the start Z, so the shot moves only along X.
+            if (null != Action.targetWarrior && Action.targetWarrior.isDead)
+            {
+                endZ = startZ;
+            }
+            else
+            {
+                endZ = Action.endPointZ;
+            }
+        }
+
+        public override Vector3 UpdatePosition()
+        {
+            // End X and Z are re-read every frame, so the shot tracks the target's current
+            // position.
+            UpdateWeaponEndPos();
+            float ratio = Action.passedRatio;
+            // Clamped to 0..1 so the position stays on the segment between start and end.
+            if (ratio > 1)
+            {
+                ratio = 1f;
+            }
+            else if (ratio < 0)
+            {
+                ratio = 0f;
+            }
+
+            float posX = startX + ratio * (endX - startX);
+            float posZ = startZ + ratio * (endZ - startZ);
+            float posY = startY + ratio * (endY - startY);
+            return new Vector3(posX, posY, posZ);
+        }
+
+        /// <summary>
+        /// Only the first call gives the real end point; later calls return Vector3.down, which
+        /// callers can take as already arrived.
+        /// </summary>
+        public override Vector3 GetTargetPosition()
+        {
+            if(arrived)
+            {
+                return Vector3.down;
+            }
+            else
+            {
+                arrived = true;
+                return new Vector3(endX, endY, endZ);
+            }
+        }
+
+        public override Vector3 GetDirection()
+        {
+            return new Vector3(endX - startX, endY - startY, endZ - startZ);
+        }
+    }
+}

@@ -1,0 +1,157 @@
+using System.Collections.Generic;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
+using LittleEmpire2.GameLogic.UI.LogicFrame;
+using UnityEngine;
+
+/// <summary>
+/// One row in a mail list, holding either a MailItem or a ReportItem; IsMail and every click path
+/// depend on exactly one being set.
+/// </summary>
+public class MailListItem : MonoBehaviour
+{
+    public ItemType itemType;
+
+    public UISprite MailIcon;
+    public UISprite AttachmentIcon;
+    public UISprite StarIcon;
+    public UISprite AvatarIcon;
+    public UILabel TitleLabel;
+    public UILabel FromTextLabel;
+    public UILabel FromLabel;
+    public UILabel VictoryLabel;
+    public UILabel LoseLabel;
+    public UILabel DateTimeLabel;
+
+    private MailItem mailItem;
+    private ReportItem reportItem;
+
+    List<long> idsToMarkAsRead;
+
+    public bool IsMail
+    {
+        // True also when neither item is set, so a click before SetData goes to OnMailClick and
+        // fails on the null mailItem.
+        get { return this.reportItem == null;}
+    }
+    
+    public void SetData(MailItem item)
+    {
+        this.mailItem = item;
+        this.reportItem = null;
+        RefreshUI();
+    }
+
+    public void SetData(ReportItem item)
+    {
+        this.reportItem = item;
+        this.mailItem = null;
+        RefreshUI();
+    }
+
+    public void RefreshUI()
+    {
+        // Only logs; the row keeps whatever it last showed.
+        if (this.mailItem == null && this.reportItem == null)
+        {
+            Logger.LogWarning("Refresh mail list item with null data.");
+        }
+        else if (IsMail)
+        {
+            MailIcon.spriteName = mailItem.IsRead ? "icon_email_4" : "icon_email_2";
+            AttachmentIcon.gameObject.SetActive(mailItem.HasAttachment);
+            StarIcon.gameObject.SetActive(mailItem.IsStarred);
+            TitleLabel.text = mailItem.Title;
+            FromTextLabel.gameObject.SetActive(true);
+            // A FromId of -1 marks mail with no player sender, shown under a localized text
+            // instead of a nickname.
+            FromLabel.text = mailItem.FromId == -1L ? App.TextManager.GetMutiText("text_499") : mailItem.FromNickText;
+            DateTimeLabel.text = LittleEmpire2.Base.Util.SysUtil.ToStandardDateTimeString(mailItem.MailTime);
+            VictoryLabel.gameObject.SetActive(false);
+            LoseLabel.gameObject.SetActive(false);
+        }
+        else
+        {
+            TitleLabel.text = reportItem.BattleLocationName;
+            StarIcon.gameObject.SetActive(reportItem.IsStarred);
+            MailIcon.spriteName = reportItem.IsRead ? "icon_email_4" : "icon_email_2";
+            AttachmentIcon.gameObject.SetActive(false);
+            FromTextLabel.gameObject.SetActive(false);
+            FromLabel.text = string.Empty;
+            DateTimeLabel.text = LittleEmpire2.Base.Util.SysUtil.ToStandardDateTimeString(reportItem.BattleTime);
+            // The two labels are exclusive: exactly one of victory or loss is shown for a report.
+            VictoryLabel.gameObject.SetActive(reportItem.IsVictory);
+            LoseLabel.gameObject.SetActive(!reportItem.IsVictory);
+        }
+    }
+
+    void OnClick()
+    {
+        if (IsMail)
+        {
+            OnMailClick();
+        }
+        else
+        {
+            OnReportClick();
+        }
+    }
+
+    void OnMailClick()
+    {
+        // Marking as read is delayed by one second through Invoke; a second click within that
+        // second replaces the list and still sends a single request.
+        if (!mailItem.IsRead)
+        {
+            idsToMarkAsRead = new List<long>();
+            idsToMarkAsRead.Add(mailItem.Id);
+            Invoke("MarkAsRead", 1f);
+        }
+
+        if (mailItem.Category == MailCategory.SystemMail)
+        {
+            // Frame ids 22, 23 and 54 must match the frames registered with the FrameManager, or
+            // these casts fail.
+            var frame = (SysMailContentFrame)App.Instance.FrameManager.GetFrame(22);
+            frame.Data = mailItem;
+            frame.IsFavorited = (itemType == ItemType.InFavoriteFolder);
+            App.Instance.FrameManager.Active(22);
+        }
+        else if (mailItem.Category == MailCategory.PlayerMail)
+        {
+            var frame = (PlayerMailContentFrame)App.Instance.FrameManager.GetFrame(23);
+            frame.MailItem = mailItem;
+            App.Instance.FrameManager.Active(23);
+        }
+    }
+
+    void MarkAsRead()
+    {
+        // Cleared after sending so a leftover Invoke cannot send the same ids twice.
+        if (idsToMarkAsRead != null)
+        {
+            LittleEmpire2.GameLogic.HttpMsgSender.HttpMailSender.SendMarkAsReadRequest(idsToMarkAsRead);
+            idsToMarkAsRead = null;
+        }
+    }
+
+    void OnReportClick()
+    {
+        if (!reportItem.IsRead)
+        {
+            // Reports are marked read right away, unlike mail, which waits one second.
+            LittleEmpire2.GameLogic.HttpMsgSender.HttpMailSender.SendMarkAsReadRequest(new List<long> {reportItem.Id});
+        }
+
+        var frame = (BattleReportFrame) App.Instance.FrameManager.GetFrame(54);
+        frame.ReportItem = reportItem;
+        frame.IsFavorited = (itemType == ItemType.InFavoriteFolder);
+        App.Instance.FrameManager.Active(54);
+    }
+
+    public enum ItemType
+    {
+        NotInFavoriteFolder,
+        InFavoriteFolder,
+    }
+}

@@ -1,0 +1,221 @@
+using UnityEngine;
+using System.Collections;
+using System.Text;
+using System.Collections.Generic;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.Base;
+using LittleEmpire2.GameLogic.TableData;
+using LittleEmpire2.GameLogic.LoadSprite;
+using LittleEmpire2.GameLogic.Red.Impl;
+using LittleEmpire2.GameLogic.UI.Utils;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.Base.Util;
+
+public class PlayerInfoFrameWrapper : MonoBehaviour {
+    public UILabel Lv;
+    public UILabel Xp;
+    public UISprite HeadIcon;
+
+    public UILabel NickName;
+    public UILabel Vip;
+    public UILabel Sign;
+
+    public GameObject QuitBtnObj;
+    public GameObject FeedbackBtnObj;
+    public GameObject ChargeBtn;
+
+    public UILabel Power;
+    public UILabel NextPLeftTime;
+    public UILabel AllPLeftTime;
+
+    public UILabel Stamina;
+    public UILabel NextStLeftTime;
+    public UILabel AllStLeftTime;
+
+    void Awake()
+    {
+        QuitBtnObj.SetActive(true);
+    }
+
+    // Use this for initialization
+    void Start () {
+        FeedbackBtnObj.SetActive(App.GetGameManager().GameDataManager.GlobalConfData.globalConf.showFeedback);
+    }
+	
+	// Update is called once per frame
+	void Update () {
+        // Runs every frame and recomputes both bars from the user data.
+        DataSysUser userDs = App.GetGameManager().DataSysManager.GetDataSys(DataSystemType.USER) as DataSysUser;
+
+        float preXp;
+        // Level 0 needs the whole XP threshold; higher levels need the gap between this level's
+        // and the previous level's thresholds. For example, thresholds of 100 and 250 give 150 for
+        // level 1.
+        if (userDs.userGameData.level == 0)
+            preXp = App.GetGameManager().GameDataManager.GetUserLevelConf(userDs.userGameData.level).xp;
+        else
+            preXp = App.GetGameManager().GameDataManager.GetUserLevelConf(userDs.userGameData.level).xp -
+                App.GetGameManager().GameDataManager.GetUserLevelConf(userDs.userGameData.level - 1).xp;
+        float curXp = userDs.userGameData.xp;
+
+        // Levels are stored from zero but shown from one.
+        Lv.text = (userDs.userGameData.level + 1).ToString();
+        Xp.text = curXp.ToString() + "/" + preXp.ToString();
+
+        //分钟回复一次体力
+        int userStaminaRecoverTime = App.GetGameManager().GameDataManager.GlobalConfData.globalConf.staminaRecoverTime;
+        //总体力
+        int tatalStamina = App.GetGameManager().GameDataManager.GetUserLevelConf(userDs.userGameData.level).stamina;     //stamina base on level;
+        //当前体力
+        int curriStamina = userDs.userGameData.stamina;   //current;
+
+        Power.text = curriStamina.ToString() + "/" + tatalStamina.ToString();
+
+        // Writes the clamped value back into the shared user data, not just into the label.
+        if (userDs.userGameData.leftStaminaRecoverTime <= 0)
+            userDs.userGameData.leftStaminaRecoverTime = 0;
+
+        NextPLeftTime.text = SysUtil.SecToStr(userDs.userGameData.leftStaminaRecoverTime);
+
+        // The timer in progress already covers one point, so only the points after it cost a full
+        // interval. For example, 7 of 10 with 30 seconds left and a 300 second interval gives 30 +
+        // 2 * 300 = 630 seconds.
+        int tmpVal = tatalStamina - curriStamina - 1;
+        if (tmpVal < 0)
+            tmpVal = 0;
+
+        AllPLeftTime.text = SysUtil.SecToStr(userDs.userGameData.leftStaminaRecoverTime + tmpVal * userStaminaRecoverTime);
+        // At or above the cap both timers read 0, whatever the stored countdown says.
+        if (curriStamina >= tatalStamina)
+        {
+            NextPLeftTime.text = "0";
+            AllPLeftTime.text = "0";
+        }
+
+        //Stamina
+        //分钟回复一次体力
+        int userpowerRecoverTime = App.GetGameManager().GameDataManager.GlobalConfData.globalConf.powerRecoverTime;
+        //总体力
+        int tatalpower = App.GetGameManager().GameDataManager.GetUserLevelConf(userDs.userGameData.level).energy;
+        //当前体力
+        int curripower = userDs.userGameData.power;   //current;
+
+        // The label named Stamina shows power, and the Power label above shows stamina; keep this
+        // crossing when moving fields.
+        Stamina.text = curripower.ToString() + "/" + tatalpower.ToString();
+
+        if (userDs.userGameData.leftPowerRecoverTime <= 0)
+            userDs.userGameData.leftPowerRecoverTime = 0;
+
+        NextStLeftTime.text = SysUtil.SecToStr(userDs.userGameData.leftPowerRecoverTime);
+
+        tmpVal = tatalpower - curripower - 1;
+        if (tmpVal < 0)
+            tmpVal = 0;
+
+        AllStLeftTime.text = SysUtil.SecToStr(userDs.userGameData.leftPowerRecoverTime + tmpVal * userpowerRecoverTime);
+        if (curripower >= tatalpower)
+        {
+            NextStLeftTime.text = "0";
+            AllStLeftTime.text = "0";
+        }
+    }
+
+    IEnumerator HttpRequestAddItem()
+    {
+        DataSysUser userDs = App.GetGameManager().DataSysManager.GetDataSys(DataSystemType.USER) as DataSysUser;
+
+        Dictionary<string, string> formParams = new Dictionary<string, string>();
+        formParams.Add("fm", "json");
+        formParams.Add("uname", System.Uri.EscapeUriString(userDs.userGameData.userInfo.name));
+        formParams.Add("gid", "50000018");
+        formParams.Add("count", "1");
+
+        string URL = AddFormParams("http://203.0.113.10:9715/api2/testAddItem", formParams);
+
+        WWW www = new WWW(URL);
+        yield return www;
+
+        Logger.Log("Text:\t\t\t\t" + System.Text.Encoding.UTF8.GetString(www.bytes));
+        yield return null;
+    }
+
+    /// <summary>
+    /// Joins the parameters as key=value&amp; and drops the final separator; spaces are stripped
+    /// from values, and values are not otherwise encoded.
+    /// </summary>
+    string AddFormParams(string url, Dictionary<string, string> formParams)
+    {
+        StringBuilder param = new StringBuilder(url + "?");
+        foreach (KeyValuePair<string, string> pair in formParams)
+        {
+            param.Append(pair.Key);
+
+            param.Append("=");
+
+            string tmp = pair.Value.Replace(" ", string.Empty);
+            param.Append(tmp);
+
+            param.Append("&");
+        }
+        // With no parameters this removes the "?" instead.
+        param.Remove(param.Length - 1, 1);
+        return param.ToString();
+    }
+
+    IEnumerator HttpRequestAdvise()
+    {
+        DataSysUser userDs = App.GetGameManager().DataSysManager.GetDataSys(DataSystemType.USER) as DataSysUser;
+        DataSysLocalAccount account = App.GetGameManager().DataSysManager.GetDataSys(DataSystemType.LOCALACCOUNT) as DataSysLocalAccount;
+
+        Dictionary<string, string> formParams = new Dictionary<string, string>();
+        formParams.Add("id", account.GetLastLoginedAccountID().ToString());
+        formParams.Add("v", App.GetGameManager().GameDataManager.GlobalConfData.version.ToString());
+        formParams.Add("na", System.Uri.EscapeUriString(userDs.userGameData.userInfo.name));
+        formParams.Add("lan", "0");
+        formParams.Add("m", SystemInfo.deviceModel);
+        formParams.Add("server", account.GetLastLoginServerID().ToString());
+        formParams.Add("r", SystemInfo.operatingSystem);
+
+        string URL = AddFormParams(App.GetGameManager().GameDataManager.GlobalConfData.globalConf.customerServiceUrl, formParams);
+
+        Logger.Log( URL );
+        Application.OpenURL(URL);
+        yield return null;
+    }
+
+    void HandleAdvise()
+    {
+        StartCoroutine(HttpRequestAdvise());
+    }
+
+    private void SetPlayerInfo()
+    {
+        DataSysUser userDs = App.GetGameManager().DataSysManager.GetDataSys(DataSystemType.USER) as DataSysUser;
+
+        HeadIcon.spriteName = UIUtils.GetUserIcon(userDs.userGameData.userInfo.icon);
+        NickName.text = userDs.userGameData.userInfo.name;
+
+        if(userDs.userGameData.userInfo.vip)
+        {
+            // VIP level is also stored from zero and shown from one.
+            Vip.text = "Vip   " + (userDs.userGameData.userInfo.vipLevel + 1).ToString();
+        }
+        else
+        {
+            Vip.text = string.Empty;
+        }
+
+        Sign.text = userDs.userGameData.userInfo.sign;
+
+        //显示
+        if (userDs.isFreshRefreshPanel)
+        {
+            ChargeBtn.SetActive(true);
+        }
+        else
+        {
+            ChargeBtn.SetActive(false);
+        }
+    }
+}

@@ -1,0 +1,81 @@
+using UnityEngine;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI.Framework.UI.Layer;
+using LittleEmpire2.GameLogic.Storage.Data;
+using LittleEmpire2.GameLogic.Framework;
+using com.zenmera.highlordserver.proto.config;
+
+public class ScienceUpgradeItem : MonoBehaviour
+{
+    public ScienceUpgradeInfo Info;
+    public GameObject NameLabel;
+    public GameObject textureUI;
+    public GameObject LevelLabel;
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+    private void InitScienceUpgradeItem(ScienceUpgradeInfo scienceUpgradeInfo)
+    {
+        this.Info = scienceUpgradeInfo;
+
+        UILabel locLabel = NameLabel.GetComponent<UILabel>();
+        // Locked techs hide their name and are tinted red.
+        if (Info.IsLocked)
+        {
+            locLabel.text = "?";
+        }
+        else
+        {
+            locLabel.text = Info.Name;
+        }
+
+        locLabel = LevelLabel.GetComponent<UILabel>();
+        // CurrLevel -1 shows no level; otherwise the label is one-based, e.g. 0 is shown as 1.
+        if (Info.CurrLevel == -1)
+        {
+            locLabel.text = string.Empty;
+        }
+        else
+        {
+            locLabel.text = (Info.CurrLevel + 1).ToString();
+        }
+
+        UISprite locSprite = textureUI.GetComponent<UISprite>();
+        PBTechConf locTechConf = App.TableManager.GetTechConf(Info.Gid);
+        locSprite.spriteName = "icon_technology1";
+        if (!Info.IsLocked)
+        {
+            locSprite.color = Color.white;
+        }
+        else
+        {
+            locSprite.color = Color.red;
+        }
+    }
+
+    /// <summary>
+    /// Locked entries show a message and do not notify the parent.
+    /// </summary>
+    private void OnClick()
+    {
+        if (Info.IsLocked)
+        {
+            UICommon.ShowMessageBox("Locked");
+            return;
+        }
+        ScienceUpgradeItemInfoMsg locMsg = new ScienceUpgradeItemInfoMsg("ScienceUpgradeItemInfoMsg");
+        locMsg.ScienceInfo = Info;
+        App.UiMgr.uiRootTransformContainer.SendMsg(locMsg);
+    }
+}

@@ -1,0 +1,70 @@
+using UnityEngine;
+using com.zenmera.highlordserver.proto.config;
+using com.zenmera.highlordserver.proto.client;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI.HttpMsgHandler;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.UI.Utils;
+using LittleEmpire2.GameLogic.UI;
+using com.zenmera.highlordserver.proto.view;
+using LittleEmpire2.Common;
+using LittleEmpire2.GameLogic.Conf.Extension;
+
+// 卷轴、神器信息界面
+
+public class ScrollShowInfoFrameWapper : MonoBehaviour
+{
+    public PlayerUpgradeRewardItem script;
+    public UILabel name;
+    public UILabel desc;
+    public GameObject GoToSynButton;
+
+    void InitUI()
+    {
+        // The synthesis button stays only for scroll items, and only while frame 606 is not
+        // already active.
+        if (!((GlobalType)ScrollShowInfoFrame.show.gid).IsScroll() || App.My.modelManager.IsActive(606))
+        {
+            GoToSynButton.SetActive(false);
+        }
+        // Shows the gid alone, with zero level and count.
+        PBViewReward tmp = new PBViewReward();
+        tmp.type = ScrollShowInfoFrame.show.gid;
+        tmp.level = 0;
+        tmp.count = 0;
+        script.InitItem(tmp);
+        // The gid decides which config table supplies the name and text.
+        if (((GlobalType)ScrollShowInfoFrame.show.gid).IsScroll())
+        {
+            PBScrollConf scrollConf = App.My.ConfManager.GetScrollConf(ScrollShowInfoFrame.show.gid);
+            name.text = App.fup.GetMutiText(scrollConf.nameId);
+            desc.text = App.fup.GetMutiText(scrollConf.info);
+        }
+        else
+        {
+            PBArtifactConf artifactConf = App.My.ConfManager.GetArtifactConf(ScrollShowInfoFrame.show.gid);
+            name.text = App.fup.GetMutiText(artifactConf.nameId);
+            desc.text = App.fup.GetMutiText(artifactConf.info);
+        }
+    }
+
+    void CloseUI()
+    {
+        App.My.modelManager.DeActive(607);
+    }
+
+    void GoToArtifactSynFrame()
+    {
+        // The synthesis target is read from the scroll config, so this must only run for scroll
+        // items; the button is hidden for everything else.
+        ArtifactSynthesisFrameWrapper.artId = App.My.ConfManager.GetScrollConf(ScrollShowInfoFrame.show.gid).synthesisArt;
+        // Closes this frame before opening synthesis frame 606.
+        App.My.modelManager.DeActive(607);
+        App.My.modelManager.Active(606);
+    
+
+    }
+
+   
+}

@@ -1,0 +1,117 @@
+using UnityEngine;
+using com.zenmera.highlordserver.proto.config;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.UI.Utils;
+using LittleEmpire2.GameLogic.UI.ResourceWrapper;
+using LittleEmpire2.GameLogic.DataSystem;
+
+public class ShopItem : MonoBehaviour
+{
+    public UILabel BuyCount;
+    public UILabel BuyInfo;
+    public GameObject ClickIcon;
+    public UILabel Desc;
+    public GameObject GoldLabel;
+    public ShopItemInfo Info;
+    public UILabel LeftBuyTimes;
+    public UILabel labelItemCost;
+    public GameObject nameLabel;
+    public GameObject textureUI;
+
+    public UISprite BackIcon;
+    public UISprite FrmIcon;
+
+    void OnIconClick(GameObject go)
+    {
+        UIUtils.OnIconClickShowTips(Info.GoodsData.itemGid, Info.GoodsData.goodsLevel);
+    }
+
+    /// <summary>
+    /// Expects a ShopItemInfo. A dailyQuantity of 0 means no daily limit, so the limit info is
+    /// hidden; otherwise the frame's max buy number is shown.
+    /// </summary>
+    void InitiateByData(object data)
+    {
+        this.Info = (ShopItemInfo)data;
+
+        {
+
+            UILabel locLabel = GoldLabel.GetComponent<UILabel>();
+            locLabel.text = GetCost(Info.GoodsData.itemGid).ToString();
+
+            locLabel = BuyCount.GetComponent<UILabel>();
+            locLabel.text = string.Empty;
+
+            locLabel = LeftBuyTimes.GetComponent<UILabel>();
+            if (Info.GoodsData.dailyQuantity == 0)
+            {
+                BuyInfo.gameObject.SetActive(false);
+                locLabel.text = string.Empty;
+            }
+            else
+            {
+                BuyInfo.gameObject.SetActive(true);
+                locLabel.text = ShopFrame.Instance.GetMaxBuyNumber(Info.GoodsData.itemGid).ToString();
+            }
+        }
+
+        UISprite locTexture = textureUI.GetComponent<UISprite>();
+
+        UIEventListener.Get(ClickIcon).onClick = OnIconClick;
+        // Only item, gem and equip gids fill the name, icon and quality frames. Other kinds keep
+        // whatever these widgets showed before.
+        if (DataSysUser.IsItem(Info.GoodsData.itemGid))
+        {
+            PBItemConf conf = App.TableManager.GetItemConf(Info.GoodsData.itemGid);
+            locTexture.spriteName = conf.icon;
+            Desc.text = App.LangManager.GetMutiText(conf.descId);
+            UILabel locLabel = nameLabel.GetComponent<UILabel>();
+            locLabel.text = App.LangManager.GetMutiText(conf.nameId);
+
+            BackIcon.spriteName = UIUtils.GetBackgroundNameByQuality(conf.quality);
+            FrmIcon.spriteName = UIUtils.GetSpriteNameByQuality(conf.quality);
+
+        }
+        else if (DataSysUser.IsGem(Info.GoodsData.itemGid))
+        {
+            PBGemConf conf = App.TableManager.GetGemConf(Info.GoodsData.itemGid);
+            locTexture.spriteName = conf.icon;
+            Desc.text = App.LangManager.GetMutiText(conf.description);
+            UILabel locLabel = nameLabel.GetComponent<UILabel>();
+            locLabel.text = App.LangManager.GetMutiText(conf.nameId);
+
+            BackIcon.spriteName = UIUtils.GetBackgroundNameByQuality(conf.quality);
+            FrmIcon.spriteName = UIUtils.GetSpriteNameByQuality(conf.quality);
+        }
+        else if (DataSysUser.IsEquip(Info.GoodsData.itemGid))
+        {
+            // Only the equip branch checks for a missing config; the other branches dereference it
+            // directly.
+            PBEquipConf conf = App.TableManager.GetEquipConf(Info.GoodsData.itemGid);
+            if (conf != null)
+            {
+                locTexture.spriteName = conf.icon;
+                Desc.text = App.LangManager.GetMutiText(conf.information);
+                UILabel locLabel = nameLabel.GetComponent<UILabel>();
+                locLabel.text = App.LangManager.GetMutiText(conf.nameId);
+
+                BackIcon.spriteName = UIUtils.GetBackgroundNameByQuality(conf.quality);
+                FrmIcon.spriteName = UIUtils.GetSpriteNameByQuality(conf.quality);
+            }
+            else
+            {
+                UICommon.ShowMessageBox("ConfEuqip is null");
+            }
+        }
+    }
+
+    /// <summary>
+    /// Unit price of one item, taken from the shop data system.
+    /// </summary>
+    int GetCost(int itemGid)
+    {
+        DataSysShop locSys = App.DataSystemManager.GetDataSys(DataSysID.SHOP) as DataSysShop;
+        return locSys.CalSingleShopItemMojo(itemGid);
+    }
+}

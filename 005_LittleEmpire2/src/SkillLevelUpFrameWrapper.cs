@@ -1,0 +1,156 @@
+using System;
+using UnityEngine;
+using com.zenmera.highlordserver.proto.config;
+using com.zenmera.highlordserver.proto.client;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI.HttpMsgHandler;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.UI.Utils;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.Conf.Extension;
+using com.zenmera.highlordserver.proto.view;
+using LittleEmpire2.Common;
+using LittleEmpire2.GameLogic.UI.Avatar;
+
+public class SkillLevelUpFrameWrapper : MonoBehaviour
+{
+    public UISprite Icon1;
+    public UILabel Lv1;
+    public UILabel Name1;
+    public UILabel Desc1;
+    public UILabel Lv2;
+    public UILabel Name2;
+    public UILabel Desc2;
+
+    public UISprite SkillStone;
+    public UILabel SkillStoneNum;
+    public UILabel SkillStoneName;
+    public GameObject StoneBar;
+
+    public GameObject Button;
+    public UILabel NeedHeroLevel;
+    int clickResult;
+    // Use this for initialization
+    void Start()
+    {
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+    void InitUI()
+    {
+
+        PBSkillConf skillConf = App.My.ConfManager.GetSkillConf(SkillLevelUpFrame.skillId);
+
+        PBItemConf item = App.My.ConfManager.GetItemConf(50000002);
+
+
+        SkillStone.spriteName = item.icon;
+        SkillStoneName.text = App.fup.GetMutiText(item.nameId);
+
+        Icon1.spriteName = skillConf.icon;
+        // level is zero-based: level 0 shows Lv1 now and Lv2 next.
+        Lv1.text = "Lv" + (SkillLevelUpFrame.level + 1).ToString();
+        Name1.text = App.fup.GetMutiText(skillConf.nameId);
+        Desc1.text = skillConf.GetDescription(SkillLevelUpFrame.level);
+        Lv2.text = "Lv" + (SkillLevelUpFrame.level + 2).ToString();
+        Name2.text = App.fup.GetMutiText(skillConf.nameId);
+        // A next level exists only while level + 1 is less than the number of level entries.
+        if (SkillLevelUpFrame.level + 1 < skillConf.levelConfs.Count)
+        {
+            Desc2.text = skillConf.GetDescription(SkillLevelUpFrame.level + 1);
+            // The hero requirement comes from the current level's entry, and the label shows
+            // heroLevel + 1.
+            if (SkillLevelUpFrame.hero.level >= skillConf.levelConfs[SkillLevelUpFrame.level].heroLevel)
+            {
+                clickResult = 0;
+                NeedHeroLevel.text = "Lv" + (skillConf.levelConfs[SkillLevelUpFrame.level].heroLevel + 1).ToString();
+            }
+            else
+            {
+                clickResult = 1;
+                NeedHeroLevel.text = "[ff0000]Lv" + (skillConf.levelConfs[SkillLevelUpFrame.level].heroLevel + 1).ToString();
+            }
+        }
+        else
+        {
+            Desc2.text = "max level";
+            clickResult = 2;
+        }
+
+        //check cost
+        {
+            // Later checks overwrite clickResult: a stone shortage (3) replaces 0, 1 or 2, and a
+            // gold shortage (4) replaces everything, so keep this order.
+            DataSysItem sysItem = (DataSysItem)App.My.dataSystemManager.GetDataSys(201);
+            PBViewItem focusItem = sysItem.GetCurSkillFragment();
+            float num = 0f;
+            // A missing fragment counts as 0.
+            if (focusItem != null)
+            {
+                num = focusItem.count;
+            }
+            // Even at max level this reads levelConfs[level], so that entry must exist.
+            float cost = skillConf.levelConfs[SkillLevelUpFrame.level].costItemCount;
+            SkillStoneNum.text = num.ToString() + "/" + cost.ToString();
+            ProgressBarView pb = StoneBar.GetComponent<ProgressBarView>();
+            float tmp;
+            // The ratio is capped at 1. Example: 15/10 gives 1, and 4/10 gives 0.4.
+            if (num / cost > 1.0f) tmp = 1.0f; else tmp = num / cost;
+            pb.SetProgress(tmp);
+            if (num < cost)
+            {
+                clickResult = 3;
+            }
+
+        }
+
+        //check gold
+        {
+            float coin = skillConf.levelConfs[SkillLevelUpFrame.level].costGold;
+            DataSysUser user = (DataSysUser)App.My.dataSystemManager.GetDataSys(14);
+          
+
+
+            if (user.User.gold < coin)
+            {
+                clickResult = 4;
+            }
+        }
+    }
+
+
+    public void CloseUI()
+    {
+        App.My.modelManager.DeActive(Const.ANTI_CLOSE_FUNCTION_215);
+    }
+    public void LevelUpSkill()
+    {
+        // Only result 0 sends the request; the others show a message or the gold handler.
+        if (clickResult == 0)
+        {
+            Http_HeroManagemnet_Sender.SendPBEnhanceHeroSkillMessage(SkillLevelUpFrame.hero.id, SkillLevelUpFrame.skillGroupIndex);
+        }
+        else if (clickResult == 1)
+        {
+            UICommon.ShowMessageBox(App.fup.GetMutiText("text_420"));
+        }
+        else if (clickResult == 2)
+        {
+            UICommon.ShowMessageBox(App.fup.GetMutiText("text_418"));
+        }
+        else if (clickResult == 3)
+        {
+            UICommon.ShowMessageBox(App.fup.GetMutiText("text_419"));
+        }
+        else if (clickResult == 4)
+        {
+            ShopFrame.instance.DealInsufficientGold();
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+using ConfigTable;
+using LittleEmpire2;
+
+/// <summary>
+/// Menu button that opens the chapter map frame when clicked.
+/// </summary>
+public class TopMenuClk : MonoBehaviour
+{
+
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+    private void OnClick()
+    {
+        // Goes through the frame manager so the map is opened like any other UI frame.
+        App.My.UIFrameManager.Active(UIFrame.eFrameID.CHAPPTER_MAP);
+    }
+}

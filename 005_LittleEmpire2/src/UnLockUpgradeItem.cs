@@ -1,0 +1,40 @@
+using UnityEngine;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.UI.Utils;
+using LittleEmpire2.GameLogic.DataSystem;
+using com.zenmera.highlordserver.proto;
+using com.zenmera.highlordserver.proto.config;
+using ConfigTable;
+using LittleEmpire2.GameLogic.Logic;
+using Config;
+
+public class UnLockUpgradeItem : MonoBehaviour
+{
+    public UILabel Lv;
+    public UISprite Icon;
+
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+    /// <summary>
+    /// Shows the unit reached by an upgrade: icon from the warrior config at level 0, label as
+    /// addLv plus 2.
+    /// </summary>
+    void InitUnLockUpgradeItem(UpgardeInfo upgardeInfo)
+    {
+        var info = App.My.GameDB.GetWarriorConf(upgardeInfo.target, 0);
+        Icon.spriteName = info.icon;
+        // Displayed level is offset by two, e.g. addLv 3 shows "Lv 5".
+        Lv.text = "Lv " + (upgardeInfo.addLv + 2).ToString();
+    }
+}

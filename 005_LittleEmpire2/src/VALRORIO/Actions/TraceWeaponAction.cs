@@ -1,0 +1,52 @@
+using System;
+using VALRORIO;
+using VALRORIO.Utils;
+
+namespace VALRORIO.Actions
+{
+    public class TraceWeaponAction :WeaponAction {
+        public TraceWeaponAction() {
+        }
+
+        protected override void StartInternal() {
+            base.StartInternal();
+            
+            CalculateSpeeds();
+        }
+
+        /// <summary>
+        /// If the target died, the projectile retargets to the first candidate found; with none,
+        /// the action finishes.
+        /// </summary>
+        protected override bool CanStartAction() {
+            if (mainTarget.isDead) {
+                Warrior[] findTargets = center.FindTraceTargets(warrior);
+                if (findTargets != null) {
+                    this.mainTarget = findTargets[0];
+                    hitTargets_.Clear();
+                    hitTargets_.Add(this.mainTarget);
+                }
+            }
+
+            return !mainTarget.isDead;
+        }
+
+        private void CalculateSpeeds() {
+            float dx = mainTarget.x - x;
+            float dy = 0;
+            if (!mainTarget.isFly) {
+                dy = mainTarget.logicY - y;
+            }
+
+            // Flight time is capped at 3 seconds, so far targets get a faster projectile; grounded
+            // targets also get vertical travel.
+            this.wait = Math.Abs(dx) / this.speed;
+            if (this.wait > 3f) {
+              this.wait = 3f;
+            }
+
+            this.speedX = dx / this.wait;
+            this.speedY = dy / this.wait;
+        }
+  }
+}

@@ -1,0 +1,9 @@
+namespace VALRORIO {
+    /// <summary>
+    /// The values are implicit: physical is 0 and magic is 1.
+    /// </summary>
+    public enum AttackType : int {
+        physical,
+        magic
+    }
+}

@@ -1,0 +1,8 @@
+namespace VALRORIO {
+    /// <summary>
+    /// With no access modifier this interface is internal to its assembly.
+    /// </summary>
+    interface Updatable {
+        void Update();
+    }
+}

@@ -1,0 +1,297 @@
+using UnityEngine;
+using LittleEmpire2.GameLogic.UI.LogicFrame;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI.Utils;
+using LittleEmpire2;
+
+
+/// <summary>
+/// One reward slot: icon, rarity frame, name and count, and a tap that opens details for that gid.
+/// </summary>
+public class VipRewardItem : MonoBehaviour
+{
+    public UIAtlas HeadAtlas;
+    public UIAtlas HighlordAtlas;
+    public UIAtlas IconAtlas;
+    public UIAtlas ArtifactAtlas;
+    public UILabel NumberLabel;
+    public UISprite Icon;
+    public UISprite IconBackGoundTex;
+    public UISprite IconBackGound;
+    public UILabel Name;
+    public GameObject Soul;
+    public GameObject Fragment;
+    public GameObject ArtView;
+    private int gid;
+    private  int quantity;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+    /// <summary>
+    /// Inside the VIP2 frame, souls and artifacts open their own frames; every other case shows the
+    /// generic icon tips.
+    /// </summary>
+    void OnClick()
+    {
+        if (App.My.UIFrameManager.IsActive(UIFrame.eFrameID.VIP2))
+        {
+            if (DataSysUser.IsSoul(gid))
+            {
+                var pbSoulfragmentConf = App.My.GameDB.GetSoulConf(gid);
+                // The cast assumes SOUL_SYNTHESIS is an ArtifactAdventureListFrame; the config is
+                // set before the frame is activated.
+                var artifact = (ArtifactAdventureListFrame)App.My.UIFrameManager.GetFrame(UIFrame.eFrameID.SOUL_SYNTHESIS);
+                artifact.SetSoulConfig(pbSoulfragmentConf);
+                App.My.UIFrameManager.Active(UIFrame.eFrameID.SOUL_SYNTHESIS);
+            }
+            else if (DataSysUser.IsArtifact(gid))
+            {
+                // The upgrade frame reads the chosen artifact from this static field, so it must
+                // be set before Active.
+                ArtifactSynthesisFrameWrapper.selectedArtifactGid = gid;
+                App.My.UIFrameManager.Active(UIFrame.eFrameID.ARTIFACT_UPGRADE_ADVANCE);
+            }
+            else
+            {
+                UIUtils.OnIconClickShowTips(gid, quantity);
+            }
+        }
+        else
+        {
+            UIUtils.OnIconClickShowTips(gid, quantity);
+        }
+       
+    }
+
+    /// <summary>
+    /// gid decides which config table and atlas are used; itemcount is shown, and quantity is only
+    /// kept for the tap tips. A non-empty extraNum replaces the shown count.
+    /// </summary>
+    public void InitVipRewardInfo(int gid, int itemcount, int quantity, string extraNum = "")
+    {
+        this.gid = gid;
+        this.quantity = quantity;
+        bool isBackGroundShow = true;
+        int rarity = 1;
+        string itemName = string.Empty;
+        // The markers are hidden first so a reused slot does not keep the ones from its previous
+        // gid.
+        Soul.SetActive(false);
+        Fragment.SetActive(false);
+        ArtView.SetActive(false);
+        // The branch order counts: each gid takes the first test that matches it.
+        if (DataSysUser.IsWarrior(gid))
+        {
+            var info = App.My.GameDB.GetWarriorConf(gid, 0);
+            if (info!= null)
+            {
+                Icon.spriteName = info.icon;
+                // Warriors without hero data keep the previous atlas, rarity 1 and an empty name.
+                if(info.hero!=null)
+                {
+                    Icon.atlas = HeadAtlas;
+                    rarity = info.hero.quality;
+                    itemName = App.Localization.GetMutiText(info.nameId);
+                }
+            }
+        }
+        else if (DataSysUser.IsItem(gid))
+        {
+            var info = App.My.GameDB.GetItemConf(gid);
+            if (info != null)
+            {
+                Icon.atlas = HighlordAtlas;
+                Icon.spriteName = info.icon;
+                itemName = App.Localization.GetMutiText(info.nameId);
+                rarity = info.quality;
+            }
+
+        }
+
+        else if (DataSysUser.IsGem(gid))
+        {
+            var info = App.My.GameDB.GetGemConf(gid);
+            if (info != null)
+            {
+                Icon.atlas = IconAtlas;
+                Icon.spriteName = info.icon;
+                rarity = info.quality;
+                itemName = App.Localization.GetMutiText(info.nameId);
+            }
+
+        }
+        else if (DataSysUser.IsGemFrag(gid))
+        {
+            var info = App.My.GameDB.GetGemFragmentConf(gid);
+            // The icon and rarity come from the gem that the fragment builds, not from the
+            // fragment itself.
+            var temp = App.My.GameDB.GetGemConf(info.gemGid);
+            if (info != null)
+            {
+                Icon.atlas = IconAtlas;
+                Icon.spriteName = temp.icon;
+                itemName = App.Localization.GetMutiText(info.nameId);
+                rarity = temp.quality;
+            }
+            // The fragment marker is shown even when no fragment config is found.
+            Fragment.SetActive(true);
+        }
+        else if (DataSysUser.IsEquip(gid))
+        {
+            var info = App.My.GameDB.GetEquipConf(gid);
+            if (info != null)
+            {
+                Icon.atlas = IconAtlas;
+                Icon.spriteName = info.icon;
+                rarity = info.quality;
+                itemName = App.Localization.GetMutiText(info.nameId);
+            }
+
+        }
+        else if (DataSysUser.IsSoul(gid))
+        {
+            var info = App.My.GameDB.GetSoulConf(gid);
+            if (info != null)
+            {
+                Icon.atlas = HeadAtlas;
+                Icon.spriteName = info.icon;
+                rarity = info.quality;
+                itemName = App.Localization.GetMutiText(info.nameId);
+                Soul.SetActive(true);
+            }
+
+        }
+        else if (DataSysUser.IsArtifact(gid))
+        {
+            var info = App.My.GameDB.GetArtifactConf(gid);
+            if (info != null)
+            {
+                Icon.atlas = ArtifactAtlas;
+                Icon.spriteName = info.icon;
+                rarity = info.quality;
+                itemName = App.Localization.GetMutiText(info.nameId);
+                ArtView.SetActive(true);
+            }
+
+        }
+        else if (DataSysUser.IsScorll(gid))
+        {
+            var info = App.My.GameDB.GetScrollConf(gid);
+            if (info != null)
+            {
+                Icon.atlas = ArtifactAtlas;
+                Icon.spriteName = info.icon;
+                rarity = info.quality;
+                itemName = App.Localization.GetMutiText(info.nameId);
+            }
+        }
+        else if (DataSysUser.IsArtifactFragment(gid))
+        {
+            var info = App.My.GameDB.GetArtifactFragmentConf(gid);
+            int quality = 0;
+            // A fragment's rarity follows whatever it builds, which is either a scroll or an
+            // artifact.
+            if (DataSysUser.IsScorll(info.synthesisArtifactGid))
+            {
+                var scoreConfig = App.My.GameDB.GetScrollConf(info.synthesisArtifactGid);
+                quality = scoreConfig.quality;
+            }
+            else
+            {
+                var artifactInfo = App.My.GameDB.GetArtifactConf(info.synthesisArtifactGid);
+                quality = artifactInfo.quality;
+            }
+
+            if (info != null)
+            {
+                Icon.atlas = ArtifactAtlas;
+                Icon.spriteName = info.icon;
+                rarity = quality;
+                itemName = App.Localization.GetMutiText(info.nameId);
+                Fragment.SetActive(true);
+                // Artifact fragment icons are picked by cutId after the sprite name is set.
+                UIUtils.ChangeArtifactIconByIndex(ref Icon,info.cutId);
+                ArtView.SetActive(true);
+            }
+        }
+        else if (((GlobalType)gid).IsEquipFragment())
+        {
+            // Equipment fragments use the icon and rarity of the whole equipment.
+            var info = App.My.GameDB.GetEquipFragmentConf(gid);
+            var Equipinfo = App.My.GameDB.GetEquipConf(info.equipGid);
+            Icon.atlas = IconAtlas;
+            Icon.spriteName = Equipinfo.icon;
+            itemName = App.Localization.GetMutiText(info.nameId);
+            rarity = Equipinfo.quality;
+            Fragment.SetActive(true);
+        }
+        else if (gid == (int)GlobalType.GOLD)
+        {
+            Icon.atlas = HighlordAtlas;
+            Icon.spriteName = "icon_gold";
+            isBackGroundShow = true;
+            // Currencies and other fixed ids use set sprites and set rarities instead of a config
+            // lookup.
+            rarity = 2;
+        }
+        else if (gid == (int)GlobalType.FATIGUE )
+        {
+            Icon.atlas = HighlordAtlas;
+            Icon.spriteName = "icon_fatigue";
+            isBackGroundShow = true;
+            rarity = 4;
+        }
+        else if (gid == (int)GlobalType.MAGIC || gid == (int)GlobalType.WECHAT_MAGIC)
+        {
+            Icon.atlas = HighlordAtlas;
+            Icon.spriteName = "icon_mojo";
+            isBackGroundShow = true;
+            rarity = 4;
+        }
+        else if (gid == (int)GlobalType.RANK9)
+        {
+            Icon.atlas = HighlordAtlas;
+            Icon.spriteName = "icon_rank9";
+            isBackGroundShow = true;
+            rarity = 4;
+        }
+        else
+        {
+            // Any unknown gid falls back to a stock icon with rarity 1 and no name.
+            Icon.atlas = HighlordAtlas;
+            Icon.spriteName = "icon_technology2";
+        }
+        // Either background sprite may be left unassigned, so each one is checked for null.
+        if (null != IconBackGound)
+        {
+            IconBackGound.spriteName = UIUtils.GetSpriteNameByQuality(rarity);
+            IconBackGound.enabled = isBackGroundShow;
+        }
+        if (null != IconBackGoundTex)
+        {
+            IconBackGoundTex.spriteName = UIUtils.GetBackgroundNameByQuality(rarity);
+            IconBackGoundTex.enabled = isBackGroundShow;
+        }
+        Name.text = itemName;
+        NumberLabel.text = itemcount.ToString();
+        if(!string.IsNullOrEmpty(extraNum))
+        {
+            // extraNum overrides the number only when it is set; otherwise itemcount is shown.
+            NumberLabel.text = extraNum;
+        }
+        if (null != IconBackGound)
+        {
+            // Forces NGUI to redraw the frame after its sprite name has changed.
+            IconBackGound.MarkAsChanged();
+        }
+    }
+
+}
