@@ -1,16 +1,11 @@
-using Assets.Scripts.Communication;
-using com.zenmera.highlordserver.proto.constant;
 using com.zenmera.highlordserver.proto;
-using com.zenmera.highlordserver.proto.log;
 using ProtoBuf;
 using Pathfinding;
 #if UNITY_IPHONE
-using FADER;
 #endif
 
 using UnityEngine;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI;
 
 public class AccountLoginFrameWapper : MonoBehaviour {

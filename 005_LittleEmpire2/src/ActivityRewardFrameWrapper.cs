@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
-using com.zenmera.highlordserver.proto.item;
 using LittleEmpire2.Base.InfiniteList;
 using com.zenmera.highlordserver.proto.view;
 using com.zenmera.highlordserver.proto.userconfigs;
 using System.Collections;
 using UnityEngine;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Const;
 		
 public class ActivityRewardFrameWrapper : MonoBehaviour {
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using LittleEmpire2.GameLogicCore.Data.Model;
 using com.zenmera.highlordserver.proto.view;
 
 /// <summary>

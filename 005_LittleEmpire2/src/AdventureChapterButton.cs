@@ -1,7 +1,5 @@
 using LittleEmpire2;
 using LittleEmpire2.Base;
-using LittleEmpire2.Base.UI;
-using LittleEmpire2.Base.View;
 using LittleEmpire2.GameLogic.Adventure;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;

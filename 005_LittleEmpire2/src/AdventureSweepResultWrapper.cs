@@ -2,7 +2,6 @@ using LittleEmpire2.GameLogic.DataSystem;
 using com.zenmera.highlordserver.proto.rpc;
 using LittleEmpire2.UnityEx;
 using System.Collections.Generic;
-using com.zenmera.highlordserver.proto.resource;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
 

@@ -1,14 +1,10 @@
 using UnityEngine;
 using LittleEmpire2;
-using LittleEmpire2.GameLogic.Common;
 using LittleEmpire2.GameLogic.Controller;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.Core.DataSystem;
 using LittleEmpire2.Base.Multilanguage;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.EventSystem.Instance;
-using LittleEmpire2.GameLogic.EventSystem.View;
 using LittleEmpire2.GameLogic.UI.Utils;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using com.zenmera.highlordserver.proto.view;
-using com.zenmera.highlordserver.proto.alliance;
 using LittleEmpire2.GameLogic.UI;
 
 /// <summary>

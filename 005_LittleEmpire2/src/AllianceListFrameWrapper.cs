@@ -1,7 +1,6 @@
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2;
 using com.zenmera.highlordserver.proto.rpc;
-using com.zenmera.highlordserver.proto.alliance;
 using LittleEmpire2.GameLogic.DataSystem;
 using com.zenmera.highlordserver.proto.view;
 using UnityEngine;

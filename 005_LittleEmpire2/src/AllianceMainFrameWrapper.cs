@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameData;
-using LittleEmpire2.GameData.BusinessObject;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.CharacterSystem.Executor;
 using com.zenmera.highlordserver.proto.view;
 
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.zenmera.framework;
 using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2.GameLogic.DataSystem;
 

@@ -5,22 +5,16 @@ using System.Linq;
 
 using UnityEngine;
 using LittleEmpire2.GameLogic.GameState;
-using com.zenmera.framework.statemachine;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.App;
 using com.zenmera.highlordserver.proto.view;
-using com.zenmera.highlordserver.proto.common;
 using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.Utils;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.Base.Logic;
 using LittleEmpire2.Base.Sound;
-using LittleEmpire2.GameLogic.CameraSystem;
 using VALRORIO.Data;
 
 public class BattleResultFrameWrapper : MonoBehaviour {

@@ -1,23 +1,15 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.DataStorage;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.Controller;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.Boot;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Network;
-using LittleEmpire2.Base.Util.Debug;
 using VALRORIO.Data;
 using com.zenmera.highlordserver.proto.view;
-using slk;
-using LittleEmpire2.GameLogic.UI.MsgBox.InfoMsgBoxControllers;
-using boot;
-using LittleEmpire2.GameLogic.UI.BattleResultControllers;
 
 /// <summary>
 /// Per-unit tally of remaining, dead and injured counts for one troop id.

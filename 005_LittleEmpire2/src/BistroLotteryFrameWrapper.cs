@@ -10,7 +10,6 @@ using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.DataModel;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.Camera;
 using LittleEmpire2.Base.ResMgr;

@@ -3,7 +3,6 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.LogicObjs.Building;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.LogicObjs.Map;
 using com.zenmera.highlordserver.proto.config;
 
 /// <summary>

@@ -5,7 +5,6 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.ResMgr;
-using LittleEmpire2.GameLogic.Base;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic;

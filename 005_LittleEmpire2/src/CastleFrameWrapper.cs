@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.Data;
 
 /// <summary>
 /// Controller for the castle view; it keeps four icon lists for heroes, soldiers, science and

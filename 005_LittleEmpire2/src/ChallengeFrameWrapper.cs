@@ -2,7 +2,6 @@ using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.Data;
 using LittleEmpire2.GameLogic.DataSystem;
 
 /// <summary>

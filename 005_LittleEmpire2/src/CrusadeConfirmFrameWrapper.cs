@@ -1,7 +1,6 @@
 using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.Data;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.DataSystem;
 using com.zenmera.highlordserver.proto.view;

@@ -1,16 +1,11 @@
 using System.Collections.Generic;
 using UnityEngine;
-using LittleEmpire2.GameEntity;
 using System;
 using LittleEmpire2.GameLogic.DataSystem;
-using CamelAsset;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.CitySystem;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.AssetCache;
-using UnityEx;
 using LittleEmpire2.UnityEx;
 
 /// <summary>

@@ -1,7 +1,5 @@
 using UnityEngine;
-using UnityEx;
 using System.Collections.Generic;
-using CamelAsset;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.DataSystem;

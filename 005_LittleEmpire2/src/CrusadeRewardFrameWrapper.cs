@@ -1,14 +1,7 @@
-using CamelAsset;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using UnityEngine;
-using LittleEmpire2.GameEntity;
-using LittleEmpire2.AssetCache;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.CitySystem;
 using LittleEmpire2.GameLogic.UI;
-using UnityEx;
-using com.zenmera.highlordserver.proto.guide;
-using com.zenmera.highlordserver.proto.common;
 
 public class CrusadeRewardFrameWrapper : MonoBehaviour
 {

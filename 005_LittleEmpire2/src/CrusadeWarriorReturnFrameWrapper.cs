@@ -1,7 +1,4 @@
 using UnityEngine;
-using UnityEx;
-using CamelAsset;
-using com.zenmera.highlordserver.proto.common;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.UnityEx;
 /// <summary>

@@ -3,10 +3,8 @@ using UnityEngine;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.Conf;
-using LittleEmpire2.GameLogic.ResUpdater;
 using LittleEmpire2.GameLogic.LogicObjs.Building;
 using LittleEmpire2.GameLogic.DataSystem;
-using UnityEngine.UI;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.UnityEx;
 

@@ -1,10 +1,8 @@
 using UnityEngine;
-using UnityEngine.UI;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.ResUpdater;
 
 /// <summary>
 /// Fills the text dialog's title and body from the DescriptionDialogFrame singleton.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.SFXSystem;
 
 public class EffectTimePlayer : MonoBehaviour 
 {

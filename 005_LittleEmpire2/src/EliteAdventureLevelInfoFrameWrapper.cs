@@ -3,7 +3,6 @@ using UnityEngine;
 using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.ResUpdater;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.Base.Util;

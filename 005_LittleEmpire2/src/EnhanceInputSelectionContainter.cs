@@ -10,7 +10,6 @@ using LittleEmpire2.Core;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.DataSystem;
-using com.zenmera.highlordserver.proto.ext.multitext;
 
 /// <summary>
 /// Container to record artifact enhance/absorb input.

@@ -3,23 +3,14 @@ using System.Collections.Generic;
 using UnityEngine;
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.view;
-using com.zenmera.highlordserver.proto.http;
 using LittleEmpire2;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.Sound;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
-using LittleEmpire2.GameLogic.Character;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.Base.Type;
-using LittleEmpire2.Config;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.RuntimeData;
-using LittleEmpire2.GameLogic.UI.Util;
-using LittleEmpire2.GameLogic.UI.Cocos2d;
 
 public class EquipFragmentFrameWrapper : MonoBehaviour
 {

@@ -6,11 +6,7 @@ using LittleEmpire2;
 using System;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.DataSystem;
-using com.zenmera.highlordserver.proto.operater;
 using LittleEmpire2.GameLogic.UI.Utils;
-using Camel.Network.Http;
-using Camel;
-using com.zenmera.highlordserver.proto.command;
 
 public class EquipInformationFrameWapper : MonoBehaviour
 {

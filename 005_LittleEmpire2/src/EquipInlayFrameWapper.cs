@@ -5,10 +5,8 @@ using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.UI.Function.Story;
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.view;
-using LittleEmpire2.GameLogic.UI.Common;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2;
 

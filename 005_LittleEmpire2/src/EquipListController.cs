@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using UnityEngine;
 
 using com.zenmera.highlordserver.proto.config;
-using com.zenmera.highlordserver.proto.data;
 using App = LittleEmpire2.App;
 
 using LittleEmpire2.GameLogic.DataSystem;

@@ -10,7 +10,6 @@ using com.zenmera.highlordserver.proto.view;
 using System;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.Base.ResMgr;
-using Wz;
 using com.zenmera.highlordserver.proto.config;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Linq;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.ResMgr;
 using LittleEmpire2.UnityEx;

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI;
 using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2.GameLogic.Conf;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.App;
 using LittleEmpire2.Base.Multilanguage;
 using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2.GameLogic.DataSystem;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.App;
 using com.zenmera.highlordserver.proto;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.DataSystem;

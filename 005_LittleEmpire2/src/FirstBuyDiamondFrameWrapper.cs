@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using LittleEmpire2.App;
 using LittleEmpire2.GameLogic.DataSystem;
 using com.zenmera.highlordserver.proto.userconfigs;
 using com.zenmera.highlordserver.proto;

@@ -1,7 +1,6 @@
 using System;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.BillingSdk;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using UnityEngine;

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
-using Assets.Scripts.GameLogic.UI.Components;
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2;
-using LittleEmpire2.Common.Core;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;

@@ -1,13 +1,10 @@
 using UnityEngine;
-using UI.Frame;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Game.Config;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.Game.Config.ConfigRetriver;
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.view;
-using com.zenmera.highlordserver.proto.message;
 
 public class GemListItem : MonoBehaviour
 {

@@ -1,13 +1,9 @@
 using LittleEmpire2;
-using LittleEmpire2.Base.Asset;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Game.Config;
-using LittleEmpire2.Game.Config.ConfigRetriver;
 using com.zenmera.highlordserver.proto.config;
-using com.zenmera.highlordserver.proto.message;
 using com.zenmera.highlordserver.proto.view;
-using UI.Frame;
 using UnityEngine;
 
 public class GemSynthesisController : MonoBehaviour

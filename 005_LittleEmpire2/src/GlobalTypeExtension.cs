@@ -1,28 +1,17 @@
 using System;
 using UnityEngine;
 using com.zenmera.highlordserver.proto.config;
-using com.zenmera.highlordserver.proto.battle;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.UI.messageboxs;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2;
-using com.zenmera.highlordserver.proto.client;
 using com.zenmera.highlordserver.proto;
-using LittleEmpire2.GameLogic.GameDataAnalyticsMgr;
-using com.zenmera.framework.unity3d.framework.networks.download;
 using LittleEmpire2.GameLogic.NewbieGuideManager;
 using System.Security.Cryptography;
 using LittleEmpire2.GameLogic.Camera;
-using LittleEmpire2.GameLogic.NewbieGuideManager.NewbieStateArg;
-using LittleEmpire2.GameLogic.LIttleEmpireVoice;
-using LittleEmpire2.GameLogic.UI.panels;
-using com.zenmera.framework.unity3d.audio.tools;
-using LittleEmpire2.GameLogic.Tutorial;
 using LittleEmpire2.GameLogic.Controller;
 using com.zenmera.highlordserver;
-using LittleEmpire2.GameLogic.Quality;
 
 /// <summary>
 /// Categories are told apart only by numeric range, one block of a million ids each (for example

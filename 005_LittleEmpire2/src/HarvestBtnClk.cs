@@ -2,7 +2,6 @@ using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.LogicObjs;
-using com.zenmera.highlordserver.proto.message;
 
 /// <summary>
 /// Sends the assigned Building through the UI message manager on click; the handler does the

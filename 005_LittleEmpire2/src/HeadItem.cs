@@ -3,8 +3,6 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 
 using com.zenmera.highlordserver.proto.config;
-using com.zenmera.highlordserver.proto.data;
-using com.zenmera.highlordserver.proto.message;
 
 
 public class HeadItem : MonoBehaviour

@@ -3,7 +3,6 @@ using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.view;
-using com.zenmera.highlordserver.proto.message;
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI.Utils;
 

@@ -8,7 +8,6 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.Globals;
 using LittleEmpire2.Base.ResMgr;
 using LittleEmpire2.GameLogic.UI.Utils;
 using com.zenmera.highlordserver.proto.view;

@@ -5,7 +5,6 @@ using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
 using com.zenmera.highlordserver.proto.config;
-using com.zenmera.highlordserver.proto.gen;
 
 
 /// <summary>

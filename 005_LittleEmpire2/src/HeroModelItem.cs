@@ -1,7 +1,6 @@
 using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.SkillPlayer;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.UnityEx;
 using LittleEmpire2.GameLogic.UI.Utils;

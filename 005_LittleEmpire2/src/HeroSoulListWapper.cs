@@ -6,7 +6,6 @@ using com.zenmera.highlordserver.proto.view;
 using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
-using com.zenmera.highlordserver.proto.gen;
 using LittleEmpire2.Base.InfiniteList;
 
 

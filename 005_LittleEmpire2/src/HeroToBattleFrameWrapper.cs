@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using UnityEngine;
-using LittleEmpire2.App;
 using System.Linq;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.Utils;
-using com.zenmera.platf.framework.inspection;
 using com.zenmera.highlordserver.proto.view;
 using VALRORIO.Data;
 using VALRORIO;

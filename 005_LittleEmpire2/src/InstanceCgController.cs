@@ -3,9 +3,7 @@ using LittleEmpire2.Base;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.Base.ResMgr;
 using com.zenmera.highlordserver.proto.config;
-using ePlatform.Chat;
 using LittleEmpire2;
-using com.zenmera.highlordserver.proto.common;
 using UnityEngine;
 
 /// <summary>

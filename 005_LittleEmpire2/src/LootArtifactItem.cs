@@ -8,11 +8,8 @@ using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.view;
 using System;
 using System.Security.Cryptography;
-using com.zenmera.framework;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using Pathfinding;
-using LittleEmpire2.GameLogic.Guide;
-using LittleEmpire2.GameLogic.MVCModel.Action;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 
 /// <summary>

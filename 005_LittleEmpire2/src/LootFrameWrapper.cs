@@ -12,7 +12,6 @@ using LittleEmpire2.GameLogic.HttpMsgHandle;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using com.zenmera.highlordserver.proto.config;
-using LittleEmpire2.GameLogic.UI.Data;
 using LittleEmpire2.Base.Sound;
 using com.zenmera.highlordserver.proto.rpc;
 

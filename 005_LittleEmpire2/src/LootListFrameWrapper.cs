@@ -8,9 +8,6 @@ using PBEnumAttributeType = com.zenmera.highlordserver.proto.config.PBEnumAttrib
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;
-using com.zenmera.framework.ui.utils.keyboard;
-using com.zenmera.framework.ui.utils;
-using com.zenmera.framework.sys.action.sysaction;
 
 /// <summary>
 /// Builds one row per raid opponent inside a grid and shows the raid cost and the protect hours.

@@ -1,24 +1,9 @@
-using Pathfinding.ClipperLib;
 using LittleEmpire2;
 using LittleEmpire2.UnityEx;
 using LittleEmpire2.GameLogic;
-using Pathfinding.Poly2Tri;
-using LittleEmpire2.GameLogic.Battle;
-using LittleEmpire2.GameLogic.BattleMap;
-using LittleEmpire2.GameLogic.BattleMsg;
-using LittleEmpire2.GameLogic.CopySystem;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Effect;
-using LittleEmpire2.GameLogic.ItemStrategy;
-using LittleEmpire2.GameLogic.MainCity;
-using LittleEmpire2.GameLogic.MainMenu;
-using LittleEmpire2.GameLogic.MsgDistributor;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
-using ConfigSerializer.Config;
-using COSystem;
-using COSystem.PathFind;
-using Config;
 using com.zenmera.highlordserver.proto.view;
 using UnityEngine;
 

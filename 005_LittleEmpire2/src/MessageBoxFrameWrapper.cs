@@ -1,5 +1,4 @@
 using UnityEngine;
-using Pathfinding.Serialization.JsonFx;
 using LittleEmpire2.GameLogic.DataSystem;
 
 public class MessageBoxFrameWrapper : MonoBehaviour

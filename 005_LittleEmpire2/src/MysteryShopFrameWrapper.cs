@@ -5,11 +5,8 @@ using System.Collections.Generic;
 using System.Linq;
 using LittleEmpire2.GameLogic.DataSystem;
 using com.zenmera.highlordserver.proto.config;
-using LittleEmpire2.GameLogic.TableData;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.Base.InfiniteList;
-using LittleEmpire2.Data;
-using LittleEmpire2.GameLogic.Base;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 

@@ -1,7 +1,5 @@
 using LittleEmpire2.Base;
-using LittleEmpire2.GameLogic.Base;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.TableData;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
 

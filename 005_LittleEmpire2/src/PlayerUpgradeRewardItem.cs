@@ -1,7 +1,5 @@
 using UnityEngine;
-using LittleEmpire2.GameLogic.Framework.UI.UINGUI;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.GameLogic.UI.ResourceWrapper;
 using com.zenmera.highlordserver.proto.view;
 
 public class PlayerUpgradeRewardItem : MonoBehaviour

@@ -2,9 +2,7 @@ using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.UI.Framework.UI.Layer;
 using LittleEmpire2.GameLogic.Storage.Data;
-using LittleEmpire2.GameLogic.Framework;
 using com.zenmera.highlordserver.proto.config;
 
 public class RecruitmentItem : MonoBehaviour

@@ -8,11 +8,9 @@ using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.UI.FrameAssistantScript;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
-using LittleEmpire2.Base.Audio;
 using LittleEmpire2.GameLogic.DataSystem;
 using System.Collections.Generic;
 using LittleEmpire2.Base.ResMgr;
-using LittleEmpire2.Base.Procedure;
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.view;
 

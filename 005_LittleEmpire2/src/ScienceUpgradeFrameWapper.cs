@@ -1,15 +1,12 @@
 using System.Collections.Generic;
 using UnityEngine;
 using com.zenmera.highlordserver.proto.config;
-using com.zenmera.highlordserver.proto.client;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.UI.HttpMsgHandler;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.UI;
 using com.zenmera.highlordserver.proto.view;
-using LittleEmpire2.Common;
 
 //科技生产界面
 public class ScienceUpgradeFrameWapper : MonoBehaviour

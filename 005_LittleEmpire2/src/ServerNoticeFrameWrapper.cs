@@ -1,13 +1,10 @@
 using UnityEngine;
 using com.zenmera.highlordserver.proto.config;
-using com.zenmera.highlordserver.proto.client;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.UI.HttpMsgHandler;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.Common;
 using com.zenmera.highlordserver.proto.view;
 
 //公告

@@ -1,14 +1,11 @@
 using UnityEngine;
 using com.zenmera.highlordserver.proto.config;
-using com.zenmera.highlordserver.proto.client;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.UI.HttpMsgHandler;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.UI;
 using com.zenmera.highlordserver.proto.view;
-using LittleEmpire2.Common;
 
 /// <summary>
 /// Quantity picker. The count lives on ShopCountFrame.instance, and this script only shows and

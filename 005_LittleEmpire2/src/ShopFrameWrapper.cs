@@ -1,16 +1,13 @@
 using System.Collections.Generic;
 using UnityEngine;
 using com.zenmera.highlordserver.proto.config;
-using com.zenmera.highlordserver.proto.client;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.UI.HttpMsgHandler;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.UI;
 using com.zenmera.highlordserver.proto.view;
 using System.Collections;
-using LittleEmpire2.Common;
 using LittleEmpire2.Base.InfiniteList;
 
 public class ShopFrameWrapper : MonoBehaviour

@@ -3,7 +3,6 @@ using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.GameLogic.UI.ResourceWrapper;
 using LittleEmpire2.GameLogic.DataSystem;
 
 public class ShopItem : MonoBehaviour

@@ -1,17 +1,13 @@
 using System;
 using UnityEngine;
 using com.zenmera.highlordserver.proto.config;
-using com.zenmera.highlordserver.proto.client;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.UI.HttpMsgHandler;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.Conf.Extension;
 using com.zenmera.highlordserver.proto.view;
-using LittleEmpire2.Common;
-using LittleEmpire2.GameLogic.UI.Avatar;
 
 public class SkillLevelUpFrameWrapper : MonoBehaviour
 {

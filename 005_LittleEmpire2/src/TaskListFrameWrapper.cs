@@ -3,7 +3,6 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using System.Collections.Generic;
-using com.zenmera.beale;
 
 /// <summary>
 /// Lists tasks in a grid. Objs tracks the spawned rows by TaskInfo so they can be destroyed

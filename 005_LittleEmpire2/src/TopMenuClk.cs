@@ -1,5 +1,4 @@
 using UnityEngine;
-using ConfigTable;
 using LittleEmpire2;
 
 /// <summary>

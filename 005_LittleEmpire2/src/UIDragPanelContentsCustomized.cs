@@ -1,6 +1,5 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.GameData;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2;
 

@@ -1,16 +1,11 @@
 using System;
 using UnityEngine;
-using com.zenmera.highlordserver.proto.common;
 using com.zenmera.highlordserver.proto.view;
-using LittleEmpire2.Base.Res;
 
 using LittleEmpire2.GameLogic.GameEvent;
-using com.zenmera.framework.config;
 using com.zenmera.highlordserver.proto.rpc;
-using com.zenmera.framework;
 
 using LittleEmpire2.Base;
-using LittleEmpire2.GameLogic.Decription;
 using com.zenmera.highlordserver.proto.config;
 
 /// <summary>

@@ -5,9 +5,6 @@ using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.DataSystem;
 using com.zenmera.highlordserver.proto;
 using com.zenmera.highlordserver.proto.config;
-using ConfigTable;
-using LittleEmpire2.GameLogic.Logic;
-using Config;
 
 public class UnLockUpgradeItem : MonoBehaviour
 {

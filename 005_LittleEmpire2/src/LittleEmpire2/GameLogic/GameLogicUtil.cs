@@ -1,14 +1,11 @@
 using UnityEngine;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.ProtoWrapper;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.ModelSystem;
 using LittleEmpire2.GameLogic.UI.Utils;
 using com.zenmera.highlordserver.proto.view;
 using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2.GameLogic.Conf;
-using LittleEmpire2.GameLogic.GameEventHandlers;
 using LittleEmpire2.GameLogic.GameEvent;
 
 namespace LittleEmpire2.GameLogic

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 
-using Beyond;
 
 using UnityEngine;
 
-using VALRORIO.Hive.Heroes;
 using VALRORIO.Actions;
 
 

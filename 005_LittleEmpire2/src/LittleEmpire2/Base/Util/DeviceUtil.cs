@@ -1,4 +1,3 @@
-using Res;
 using System;
 using UnityEngine;
 

@@ -1,10 +1,7 @@
 using LittleEmpire2.Base;
 using LittleEmpire2.Base.Sound;
-using LittleEmpire2.Base.UI;
-using LittleEmpire2.Base.View;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.Network;
 using UnityEngine;
 
 namespace LittleEmpire2.GameLogic.Adventure

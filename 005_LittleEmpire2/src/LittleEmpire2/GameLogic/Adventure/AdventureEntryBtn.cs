@@ -1,7 +1,4 @@
 using LittleEmpire2.Base;
-using LittleEmpire2.Base.UI;
-using LittleEmpire2.Base.View;
-using LittleEmpire2.GameLogic.Entity;
 using LittleEmpire2.GameLogic.GameState;
 using UnityEngine;
 

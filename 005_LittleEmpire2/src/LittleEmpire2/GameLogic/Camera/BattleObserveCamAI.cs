@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using Assets.Scripts.GameLogic.Camera;
-using Config;
 using UnityEngine;
 
 namespace LittleEmpire2.GameLogic.Camera

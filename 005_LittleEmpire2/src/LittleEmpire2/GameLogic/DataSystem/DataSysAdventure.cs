@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using LittleEmpire2.GameLogic.Conf;
-using com.zenmera.highlordserver.proto.@base;
-using com.zenmera.highlordserver.proto.req;
-using com.zenmera.highlordserver.proto.resp;
 using com.zenmera.highlordserver.proto.view;
 using UnityEngine;
 

@@ -1,7 +1,4 @@
-using com.zenmera.highlordserver.proto.@base;
 using UnityEngine;
-using com.zenmera.highlordserver.proto.req;
-using com.zenmera.highlordserver.proto.resp;
 using LittleEmpire2.GameLogic.Conf;
 using com.zenmera.highlordserver.proto.view;
 

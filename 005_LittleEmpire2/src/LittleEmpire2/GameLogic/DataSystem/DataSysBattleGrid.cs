@@ -1,6 +1,5 @@
 using LittleEmpire2.GameLogic.LogicObjs;
 using UnityEngine;
-using com.zenmera.framework;
 using com.zenmera.highlordserver.proto.view;
 
 namespace LittleEmpire2.GameLogic.DataSystem

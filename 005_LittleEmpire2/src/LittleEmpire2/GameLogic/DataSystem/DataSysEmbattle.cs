@@ -1,8 +1,5 @@
 using com.zenmera.highlordserver.proto.view;
 
-using LittleEmpire2.GameLogic.LocalDatas.Warriors;
-using com.zenmera.framework.net;
-using com.zenmera.framework;
 using com.zenmera.highlord;
 
 namespace LittleEmpire2.GameLogic.DataSystem

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using com.zenmera.highlordserver.proto.view;
 
-using LittleEmpire2.GameLogic.LocalDatas.Warriors;
-using com.zenmera.framework.net;
-using com.zenmera.framework;
 using com.zenmera.highlord;
 using System.Linq;
 using LittleEmpire2.Base.ResMgr;

@@ -1,18 +1,11 @@
-using com.zenmera.framework.common;
 using UnityEngine;
 
-using com.zenmera.framework;
-using com.zenmera.framework.net;
 
 using LittleEmpire2.Base.ResMgr;
 
-using com.zenmera.highlordserver.proto.common;
 using LittleEmpire2.GameLogic.LogicObjs;
 
-using LittleEmpire2.GameLogic.LocalDatas.Buildings;
 
-using LittleEmpire2.GameLogic.LocalDatas.Warriors;
-using LittleEmpire2.GameLogic.LocalDatas.Science;
 
 using com.zenmera.highlord;
 

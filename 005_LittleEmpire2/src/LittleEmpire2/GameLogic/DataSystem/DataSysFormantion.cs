@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using com.zenmera.highlordserver.proto.view;
 
-using LittleEmpire2.GameLogic.LocalDatas.Warriors;
 using LittleEmpire2.GameLogic.LogicObjs;
-using com.zenmera.framework.net;
-using com.zenmera.framework;
 using com.zenmera.highlord;
 using System.IO;
 using LittleEmpire2.Base.ResMgr;

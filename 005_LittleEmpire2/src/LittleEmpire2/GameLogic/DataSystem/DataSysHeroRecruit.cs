@@ -1,7 +1,6 @@
 using System;
 using com.zenmera.highlord;
 using com.zenmera.highlordserver.proto.view;
-using LittleEmpire2.GameLogic.LocalDatas.Items;
 
 namespace LittleEmpire2.GameLogic.DataSystem
 {

@@ -5,7 +5,6 @@ using LittleEmpire2.GameLogic.GameEvent;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.LogicObjs.Building;
-using LittleEmpire2.GameLogic.LogicObjs.Warrior;
 using UnityEngine;
 using com.zenmera.highlordserver.proto.config;
 

@@ -4,7 +4,6 @@ using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameEvent;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.LogicObjs.Building;
-using LittleEmpire2.GameLogic.LogicObjs.Warrior;
 using com.zenmera.highlordserver.proto.config;
 
 namespace LittleEmpire2.GameLogic.DataSystem

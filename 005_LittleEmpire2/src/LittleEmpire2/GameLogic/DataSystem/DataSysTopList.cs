@@ -1,7 +1,5 @@
 using LittleEmpire2.GameLogic.LogicObjs;
 using com.zenmera.highlordserver.proto.view;
-using com.zenmera.framework;
-using com.zenmera.highlordserver.proto.req;
 
 namespace LittleEmpire2.GameLogic.DataSystem
 {

@@ -1,20 +1,14 @@
 using LittleEmpire2.GameLogic.Adventure;
 using LittleEmpire2.GameLogic.Camera;
-using LittleEmpire2.GameLogic.CameraSystem;
-using LittleEmpire2.GameLogic.ModelSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.Operation;
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.Base;
-using LittleEmpire2.UI;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.GameLogic.Conf;
-using LittleEmpire2.GameLogic.Adventure.LevelInfo;
 using LittleEmpire2.GameLogic.GameEvent;
-using LittleEmpire2.GameLogic.AI.Adventure;
-using LittleEmpire2.GameLogic.LostPantheon;
 
 namespace LittleEmpire2.GameLogic.GameState
 {

@@ -1,13 +1,7 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.NetWork;
-using WeldaNix.ClientClass;
-using SevenZip.Compression.LZMA;
 using LittleEmpire2.GameLogic.DataSystem;
-using WeldaNix;
-using LittleEmpire2.GameLogic.GamePlay.Home;
-using LittleEmpire2.GameLogic.GamePlay.Battle;
-using LittleEmpire2.GameLogic.GameDataStruct;
 
 namespace LittleEmpire2.GameLogic.GameState
 {

@@ -1,10 +1,7 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.NetWork;
-using WeldaNix.ClientClass;
-using SevenZip.Compression.LZMA;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Vipc;
 
 namespace LittleEmpire2.GameLogic.GameState
 {

@@ -8,8 +8,6 @@ using LittleEmpire2.GameLogic.Operation;
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2.GameLogic.GameEvent;
-using LittleEmpire2.GameLogic.GameEvent.EventMgr;
-using LittleEmpire2.GameLogic.Resource;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.Base;
 using LittleEmpire2.GameLogic.LogicObjs;
@@ -19,7 +17,6 @@ using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.Camera;
 using LittleEmpire2.Base.InputManager;
 using Assets.Scripts.GameLogic.LogicObjs.Building;
-using LittleEmpire2.GameLogic.LogicObjs.Building.CompImp;
 
 namespace LittleEmpire2.GameLogic.GameState
 {

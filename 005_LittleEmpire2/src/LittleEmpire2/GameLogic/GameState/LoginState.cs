@@ -4,15 +4,12 @@ using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgHandle;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.unitFactroy;
 using UnityEngine;
-using LittleEmpire2.GameLogic.Fire;
 using LittleEmpire2.GameLogic.GameEvent;
 using System;
 using com.zenmera.highlordserver.proto.view;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.Operation;
-using LittleEmpire2.GameLogic.UI.Common;
 
 namespace LittleEmpire2.GameLogic.GameState
 {

@@ -1,16 +1,9 @@
 using LittleEmpire2.Base.ResMgr;
-using LittleEmpire2.GameLogic.Battle;
 using com.zenmera.highlordserver.proto;
 using com.zenmera.highlordserver.proto.view;
-using LittleEmpire2.GameLogic.Fire;
 using LittleEmpire2.GameLogic;
-using LittleEmpire2.GameLogic.Utility;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Buildings;
-using LittleEmpire2.GameLogic.UI.Battle;
-using LittleEmpire2.GameLogic.UI.Housing;
-using LittleEmpire2.GameLogic.Common;
 using UnityEngine;
 using LittleEmpire2.GameLogic.Camera;
 using LittleEmpire2.GameLogic.Operation;

@@ -1,6 +1,5 @@
 using System;
 using com.zenmera.highlord;
-using com.zenmera.highlord.userconfigs;
 using com.zenmera.highlordserver.proto.rpc;
 using com.zenmera.highlordserver.proto.userconfigs;
 using com.zenmera.highlordserver.proto.view;

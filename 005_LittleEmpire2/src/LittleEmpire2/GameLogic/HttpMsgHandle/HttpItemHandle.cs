@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.LogicSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.HttpMsgSender;

@@ -2,19 +2,11 @@ using LittleEmpire2.GameLogic.UI;
 using com.zenmera.highlordserver.proto.rpc;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.GameWorld.MapLogic;
-using LittleEmpire2.GameLogic.GameWorld.WorldEffect;
-using LittleEmpire2.GameLogic.GameWorld.WorldEffect.EffectDrag;
-using LittleEmpire2.GameLogic.GameWorld.WorldEntity;
-using LittleEmpire2.GameLogic.UI.Animators;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.Base.NetWork;
 using ProtoBuf;
 using UnityEngine;
 using com.zenmera.highlordserver.proto.view;
-using com.zenmera.framework.graphics;
-using LittleEmpire2.GameLogic.DataSystem.DressPartSystem;
-using LittleEmpire2.Settings;
 
 namespace LittleEmpire2.GameLogic.HttpMsgHandle
 {

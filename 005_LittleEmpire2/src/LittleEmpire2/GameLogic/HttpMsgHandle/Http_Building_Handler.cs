@@ -1,13 +1,10 @@
 using UnityEngine;
-using com.zenmera.framework;
 using com.zenmera.highlordserver.proto.rpc;
 using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.GameEvent;
-using LittleEmpire2.Base.UIModule.UIItem;
-using LittleEmpire2.GameLogic.Def;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.Operation;

@@ -2,7 +2,6 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
 {
     using com.zenmera.highlordserver.proto.rpc;
     using com.zenmera.highlordserver.proto.view;
-    using HttpClient;
     using LittleEmpire2.GameLogic;
     using LittleEmpire2.GameLogic.DataSystem;
     using LittleEmpire2.GameLogic.GameState;

@@ -1,7 +1,6 @@
 namespace LittleEmpire2.GameLogic.HttpMsgHandler
 {
     using com.zenmera.highlordserver.proto.rpc;
-    using HttpClient;
     using LittleEmpire2.GameLogic;
     using LittleEmpire2.GameLogic.HttpMsgHandle;
     using LittleEmpire2.GameLogic.UI;

@@ -1,12 +1,8 @@
 using com.zenmera.highlordserver.proto.rpc;
-using ConfigDatabase;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.DefinedType;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.Base.NetWork;
-using MilitaryCategoryData;
-using PackageApp;
 using UnityEngine;
 
 namespace LittleEmpire2.GameLogic.HttpMsgHandler

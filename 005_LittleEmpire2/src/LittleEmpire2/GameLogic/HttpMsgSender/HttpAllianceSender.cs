@@ -2,13 +2,9 @@ using com.zenmera.highlordserver.proto.rpc;
 using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2.Base.NetWork;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.GameWorld.WorldEntity;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.DefinedType;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
-using MilitaryCategoryData;
-using PackageApp;
 
 namespace LittleEmpire2.GameLogic.HttpMsgSender
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using com.zenmera.highlordserver.proto.res;
 using com.zenmera.highlordserver.proto.rpc;
 using LittleEmpire2.Base.NetWork;
-using LittleEmpire2.GameLogic.DefinedType;
 using ProtoBuf;
 using UnityEngine;
 

@@ -2,7 +2,6 @@ using LittleEmpire2.Base.NetWork;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.HiBattle;
 using LittleEmpire2.GameLogic.GameState;
 using VALRORIO.Data;
 using com.zenmera.highlordserver.proto.rpc;

@@ -1,4 +1,3 @@
-using com.zenmera.highlordserver.proto.data;
 using com.zenmera.highlordserver.proto.rpc;
 using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2.Base.NetWork;

@@ -1,14 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Config;
-using LittleEmpire2.Base.Utility;
 using LittleEmpire2.Base.NetWork;
-using LittleEmpire2.GameLogic.GameUI;
-using life.empire.gameresource.model;
 using com.zenmera.highlordserver.proto.rpc;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgHandler;
-using LittleEmpire2.GameLogic.SFSMsgSender;
 
 
 namespace LittleEmpire2.GameLogic.HttpMsgSender

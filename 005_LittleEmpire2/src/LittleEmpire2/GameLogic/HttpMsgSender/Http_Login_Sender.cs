@@ -1,8 +1,6 @@
-using Assets.Scripts.GameLogic.Storage;
 using com.zenmera.highlordserver.proto.rpc;
 using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2.Base.NetWork;
-using LittleEmpire2.Base.Utility;
 using LittleEmpire2.GameLogic.Controller;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;

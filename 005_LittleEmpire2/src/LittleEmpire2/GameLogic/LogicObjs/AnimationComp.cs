@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 
 using com.zenmera.highlordserver.proto.config;
-using com.zenmera.framework.graph2d;
 using VALRORIO;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.GameState;

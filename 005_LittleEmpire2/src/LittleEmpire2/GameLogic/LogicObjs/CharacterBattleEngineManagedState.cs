@@ -1,9 +1,5 @@
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.LogicObjs.LogicUI;
-using LittleEmpire2.Base.Interface;
 
-using LittleEmpire2.GameLogic.CommonObject;
-using LittleEmpire2.GameLogic.Attribute;
 using LittleEmpire2.GameLogic.GameEvent;
 
 namespace LittleEmpire2.GameLogic.LogicObjs

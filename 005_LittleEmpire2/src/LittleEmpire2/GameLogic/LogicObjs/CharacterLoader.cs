@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using LittleEmpire2.Base.ResMgr;
-using com.zenmera.framework.entity;
-using Assets.Scripts.GameLogic.LogicObjs.Effects.Sfx;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic;
 using com.zenmera.highlordserver.proto.config;

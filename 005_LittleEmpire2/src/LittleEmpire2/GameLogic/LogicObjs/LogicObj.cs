@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using LittleEmpire2.CoreSystem;
 
 namespace LittleEmpire2.GameLogic.LogicObjs
 {

@@ -6,7 +6,6 @@ using UnityEngine;
 using Assets.Scripts.Base.ResMgr;
 
 using com.zenmera.highlordserver.proto.view;
-using com.zenmera.highlordserver.proto.data;
 using com.zenmera.highlordserver.proto.config;
 
 using VALRORIO;

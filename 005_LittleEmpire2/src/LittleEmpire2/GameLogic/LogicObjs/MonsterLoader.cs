@@ -1,6 +1,5 @@
 using UnityEngine;
 using LittleEmpire2.Base.ResMgr;
-using com.zenmera.framework.entity;
 using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2.GameLogic.LogicObjs;
 

@@ -4,7 +4,6 @@ using Assets.Scripts.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.Sound;
 using Assets.Scripts.GameLogic.LogicObjs.Weapon;
 
 namespace LittleEmpire2.GameLogic.LogicObjs

@@ -2,7 +2,6 @@ using Assets.Scripts.GameLogic.LogicObjs.Component;
 using LittleEmpire2.Base.InputManager;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.GameLogic.Camera;
-using LittleEmpire2.GameLogic.DataDefinition;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.LogicObjs;

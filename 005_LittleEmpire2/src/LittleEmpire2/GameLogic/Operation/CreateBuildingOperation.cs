@@ -1,11 +1,9 @@
 using LittleEmpire2.Base.InputManager;
 using LittleEmpire2.GameLogic.Camera;
-using LittleEmpire2.GameLogic.DataDefinition;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.LogicObjs.Building;
 using UnityEngine;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.Resolution.ConflictManager;
 
 namespace LittleEmpire2.GameLogic.Operation
 {

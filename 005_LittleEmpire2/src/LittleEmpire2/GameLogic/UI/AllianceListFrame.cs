@@ -1,6 +1,4 @@
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.DataTable;
-using LittleEmpire2.Base.Timer;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.GameState; 
 

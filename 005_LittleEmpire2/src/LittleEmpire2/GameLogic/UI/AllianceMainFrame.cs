@@ -1,13 +1,10 @@
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.DataTable;
-using LittleEmpire2.Base.Timer;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.GameState;
 
 using com.zenmera.highlordserver.proto;
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.view;
-using com.zenmera.highlordserver.proto.localdb;
 
 namespace LittleEmpire2.GameLogic.UI
 {

@@ -1,6 +1,5 @@
 using LittleEmpire2.GameLogic.DataSystem;
 using com.zenmera.highlordserver.proto.view;
-using LittleEmpire2.Base.Timer;
 using LittleEmpire2.GameLogic.GameState;
 using com.zenmera.highlordserver.proto;
 using LittleEmpire2.Base.Util;

@@ -1,9 +1,6 @@
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.ResourceManager;
 using UnityEngine;
 using com.zenmera.highlordserver.proto.view;
-using com.zenmera.framework.ui;
-using com.zenmera.framework.graphics;
 
 namespace LittleEmpire2.GameLogic.UI
 {

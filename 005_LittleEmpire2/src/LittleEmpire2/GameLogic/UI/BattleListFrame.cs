@@ -6,10 +6,7 @@ namespace LittleEmpire2.GameLogic.UI
 	using LittleEmpire2.GameLogic.DataSystem;
 	using LittleEmpire2.GameLogic.GameState;
 	using LittleEmpire2.GameLogic.HttpMsgSender;
-	using LittleEmpire2.GameLogic.Input;
-	using LittleEmpire2.GameLogic.Parser;
 	using UnityEngine;
-	using com.zenmera.highlordserver.proto.setting;
 	using com.zenmera.highlordserver.proto.view;
 	using com.zenmera.highlordserver.proto.config;
 	using com.zenmera.highlordserver.proto;

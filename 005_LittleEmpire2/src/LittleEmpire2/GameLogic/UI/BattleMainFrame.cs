@@ -2,16 +2,13 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.DataSystem;
-using DataModel;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.Operation;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.Data;
 using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2.Base.Util;
 using com.zenmera.highlordserver.proto.config;
 using VALRORIO;
-using VALRORIO.Logic;
 
 namespace LittleEmpire2.GameLogic.UI
 {

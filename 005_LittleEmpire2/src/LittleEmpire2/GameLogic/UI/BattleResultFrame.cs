@@ -1,4 +1,3 @@
-using LittleEmpire2.GameLogic.Storage.DataDef;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;

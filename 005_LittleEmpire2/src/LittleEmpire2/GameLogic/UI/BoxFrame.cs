@@ -1,7 +1,6 @@
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameEvent;
 using LittleEmpire2.GameLogic.Storage.Data;
-using LittleEmpire2.GameLogic.Storage.DataDef;
 using LittleEmpire2.Base.Util;
 
 namespace LittleEmpire2.GameLogic.UI

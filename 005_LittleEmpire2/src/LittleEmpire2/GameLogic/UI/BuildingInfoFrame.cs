@@ -2,11 +2,9 @@ using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.Storage.Data;
-using com.zenmera.highlordserver.proto.data;
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.Storage.DataDef;
 
 namespace LittleEmpire2.GameLogic.UI
 {

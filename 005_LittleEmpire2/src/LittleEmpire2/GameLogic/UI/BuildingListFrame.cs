@@ -1,4 +1,3 @@
-using Config;
 
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;

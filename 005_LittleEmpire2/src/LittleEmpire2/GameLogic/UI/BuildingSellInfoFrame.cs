@@ -1,12 +1,8 @@
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Base.StateSystem;
 using LittleEmpire2.Base.Sound;
-using com.zenmera.highlordserver.proto.ext;
-using com.zenmera.highlordserver.proto.http;
 using com.zenmera.highlordserver.proto.view;
-using com.zenmera.highlordserver.proto.enumeration;
 using LittleEmpire2.GameLogic.DataSystem;
 
 namespace LittleEmpire2.GameLogic.UI

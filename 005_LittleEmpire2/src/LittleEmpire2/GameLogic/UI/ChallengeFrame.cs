@@ -1,8 +1,6 @@
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;
-using com.zenmera.highlordserver.proto.ext;
-using com.zenmera.highlordserver.proto.http;
 using com.zenmera.highlordserver.proto.view;
 using com.zenmera.highlordserver.proto.config;
 using HttpPvpSender = LittleEmpire2.GameLogic.HttpMsgSender.HttpPvpSender;

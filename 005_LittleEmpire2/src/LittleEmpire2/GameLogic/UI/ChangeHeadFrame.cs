@@ -1,7 +1,5 @@
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;
-using com.zenmera.highlordserver.proto.ext;
-using com.zenmera.highlordserver.proto.http;
 using com.zenmera.highlordserver.proto.view;
 using com.zenmera.highlordserver.proto.config;
 

@@ -3,11 +3,8 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.Base.Sound;
-using com.zenmera.highlordserver.proto.ext;
-using com.zenmera.highlordserver.proto.http;
 using com.zenmera.highlordserver.proto.view;
 using com.zenmera.highlordserver.proto.config;
-using com.zenmera.highlordserver.proto.enumeration;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 

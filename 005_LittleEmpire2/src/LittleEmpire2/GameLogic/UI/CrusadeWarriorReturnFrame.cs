@@ -3,16 +3,12 @@ using LittleEmpire2.GameLogic.Conf;
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.ResourceSystem;
 using LittleEmpire2.Base;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.Base.Sound;
-using LittleEmpire2.GameLogic.SecondLevle;
 using com.zenmera.highlordserver.proto.view;
 using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.UI.Control;
-using LittleEmpire2.GameLogic.SceneFsm;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 
 namespace LittleEmpire2.GameLogic.UI

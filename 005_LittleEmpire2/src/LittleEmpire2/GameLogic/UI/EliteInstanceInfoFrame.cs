@@ -1,6 +1,5 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.ResourceSystem;
 using LittleEmpire2.Base;
 using LittleEmpire2.Base.Sound;
 using com.zenmera.highlordserver.proto.view;

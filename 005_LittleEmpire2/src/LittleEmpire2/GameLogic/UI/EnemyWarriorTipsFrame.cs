@@ -1,12 +1,10 @@
 using UnityEngine;
-using LittleEmpire2.GameLogic.HUD;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.Base;
 using LittleEmpire2.Base.Sound;
 using com.zenmera.highlordserver.proto.view;
 using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.ResourceSystem;
 using LittleEmpire2.Base.Util;
 
 namespace LittleEmpire2.GameLogic.UI

@@ -1,11 +1,9 @@
 using UnityEngine;
-using LittleEmpire2.GameLogic.ResourceSystem;
 using LittleEmpire2.Base;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.GameLogic.DataSystem;
 using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.UI.Control;
 
 namespace LittleEmpire2.GameLogic.UI
 {

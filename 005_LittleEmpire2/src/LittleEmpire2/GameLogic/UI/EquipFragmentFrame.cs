@@ -1,7 +1,6 @@
 using LittleEmpire2.Base;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.ResourceSystem;
 
 namespace LittleEmpire2.GameLogic.UI
 {

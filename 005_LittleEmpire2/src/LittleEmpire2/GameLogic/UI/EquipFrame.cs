@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.GameLogic.ResourceSystem;
 using LittleEmpire2.Base;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;

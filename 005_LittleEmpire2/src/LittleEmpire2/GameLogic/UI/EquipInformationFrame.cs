@@ -1,13 +1,10 @@
 using UnityEngine;
-using LittleEmpire2.GameLogic.ResourceSystem;
 using LittleEmpire2.Base;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.GameLogic.DataSystem;
 using com.zenmera.highlordserver.proto.view;
 using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.ServerDataSys;
-using LittleEmpire2.GameLogic.SecondLevle;
 using LittleEmpire2.GameLogic.GameEvent;
 using LittleEmpire2.Base.Util;
 

@@ -1,10 +1,8 @@
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Base.Network;
+using LittleEmpire2.Base.NetWork;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.Base.Resource;
 using LittleEmpire2.GameLogic.Conf;
 using com.zenmera.highlordserver.proto.config;
-using com.zenmera.highlordserver.proto.request;
 using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 

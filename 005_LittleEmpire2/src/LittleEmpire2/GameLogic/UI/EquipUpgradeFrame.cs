@@ -1,14 +1,10 @@
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Base.Network;
+using LittleEmpire2.Base.NetWork;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.Base.Resource;
 using LittleEmpire2.GameLogic.Conf;
 using com.zenmera.highlordserver.proto.config;
-using com.zenmera.highlordserver.proto.request;
 using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.HttpMsgReciever;
-using LittleEmpire2.Base.Network.MessageImpl.GlobalTable;
 
 namespace LittleEmpire2.GameLogic.UI
 {

@@ -1,8 +1,7 @@
 using UnityEngine;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Base.Network;
+using LittleEmpire2.Base.NetWork;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.Base.Resource;
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.view;
 

@@ -1,9 +1,7 @@
 using System;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Base.Network;
+using LittleEmpire2.Base.NetWork;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.Base.Network.MessageImpl.GlobalTable;
-using LittleEmpire2.Base.Resource;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 

@@ -1,8 +1,6 @@
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Base.Network;
+using LittleEmpire2.Base.NetWork;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.Base.Network.MessageImpl.GlobalTable;
-using LittleEmpire2.Base.Resource;
 
 namespace LittleEmpire2.GameLogic.UI
 {

@@ -1,9 +1,8 @@
 using UnityEngine;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Base.Network;
+using LittleEmpire2.Base.NetWork;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.Base.Resource;
 using LittleEmpire2.GameLogic.Conf;
 using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2.GameLogic.HttpMsgSender;

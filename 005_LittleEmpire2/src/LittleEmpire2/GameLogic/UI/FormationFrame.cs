@@ -1,6 +1,5 @@
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Base.Network;
-using LittleEmpire2.Base.Resource;
+using LittleEmpire2.Base.NetWork;
 using LittleEmpire2.GameLogic.DataSystem;
 
 namespace LittleEmpire2.GameLogic.UI

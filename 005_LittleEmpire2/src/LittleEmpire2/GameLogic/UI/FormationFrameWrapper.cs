@@ -7,11 +7,9 @@ using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.Base;
 using LittleEmpire2.Base.Sound;
-using LittleEmpire2.Entity.Unit;
 
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using System;
-using com.zenmera.highlordserver.proto.db;
 
 namespace LittleEmpire2.GameLogic.UI
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 
 using com.zenmera.highlordserver.proto.view;
 using com.zenmera.highlordserver.proto.rpc;
-using com.zenmera.highlordserver.proto.pb;
-using com.zenmera.highlordserver.proto.pb.data;
 
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;

@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using com.zenmera.highlordserver.proto.rpc;
 using com.zenmera.highlordserver.proto.view;
-using com.zenmera.highlordserver.proto.pb;
-using LittleEmpire2.Entity.Unit;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;

@@ -1,17 +1,10 @@
 using com.zenmera.highlordserver.proto.view;
-using LittleEmpire2.Base.Effect;
 using LittleEmpire2.Base.Sound;
-using LittleEmpire2.Base.UI;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameEvent;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.MezzageLogicHandler;
-using LittleEmpire2.GameLogic.OuterObject;
-using LittleEmpire2.GameLogic.SceneObject;
-using LittleEmpire2.GameLogic.Time;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
-using LittleEmpire2.GameLogic.UI.UITool;
 using UnityEngine;
 
 namespace LittleEmpire2.GameLogic.UI

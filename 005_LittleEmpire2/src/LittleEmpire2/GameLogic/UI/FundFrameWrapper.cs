@@ -1,10 +1,7 @@
 using UnityEngine;
 
-using com.zenmera.highlordserver.proto.pb;
-using com.zenmera.highlordserver.proto.pb.data;
 using com.zenmera.highlordserver.proto.view;
 using com.zenmera.highlordserver.proto.rpc;
-using com.zenmera.highlordserver.flow;
 
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.GameLogic.DataSystem;

@@ -5,7 +5,6 @@ using UnityEngine;
 
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.SceneSystem;
 using LittleEmpire2.Base.Util;
 
 namespace LittleEmpire2.GameLogic.UI

@@ -2,15 +2,11 @@ using com.zenmera.highlordserver.proto;
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.rpc;
 using com.zenmera.highlordserver.proto.view;
-using LittleEmpire2.Base.UI;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameEvent;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.OuterObject;
-using LittleEmpire2.GameLogic.SceneObject;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
-using LittleEmpire2.GameLogic.UI.UITool;
 
 namespace LittleEmpire2.GameLogic.UI
 {

@@ -3,10 +3,6 @@ using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameEvent;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.MezzageLogicHandler;
-using LittleEmpire2.GameLogic.OuterObject;
-using LittleEmpire2.GameLogic.SceneObject;
-using LittleEmpire2.GameLogic.Time;
 using UnityEngine;
 
 namespace LittleEmpire2.GameLogic.UI

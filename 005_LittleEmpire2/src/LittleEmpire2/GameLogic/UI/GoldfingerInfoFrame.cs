@@ -3,7 +3,6 @@ using LittleEmpire2.Base.Util;
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2.GameLogic.DataSystem;
-using com.zenmera.highlordserver.proto.view.enums;
 
 namespace LittleEmpire2.GameLogic.UI
 {

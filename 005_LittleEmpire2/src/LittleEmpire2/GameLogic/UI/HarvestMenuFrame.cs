@@ -1,13 +1,10 @@
-using LittleEmpire2.Base.Http;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.LogicObjs.Building;
-using LittleEmpire2.Base.Network;
+using LittleEmpire2.Base.NetWork;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using UnityEngine;
-using com.zenmera.highlordserver.proto.view.enums;
 using com.zenmera.highlordserver.proto.view;
-using LittleEmpire2.GameLogic.Network.DataBase;
 using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.Operation;

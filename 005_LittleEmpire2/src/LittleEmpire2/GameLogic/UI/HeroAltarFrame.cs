@@ -5,10 +5,8 @@ using UnityEngine;
 using LittleEmpire2.Base.Util;
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.view;
-using com.zenmera.highlordserver.proto.view.enums;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.Sound;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 

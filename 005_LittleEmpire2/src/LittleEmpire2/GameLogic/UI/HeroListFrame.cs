@@ -1,7 +1,6 @@
 using LittleEmpire2.GameLogic.UI;
 using com.zenmera.highlordserver.proto.view;
 using com.zenmera.highlordserver.proto.config;
-using LittleEmpire2.GameLogic.AssetConfigSystem;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.Base.Util;

@@ -1,5 +1,4 @@
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.AssetConfigSystem;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.GameEvent;
 using LittleEmpire2.GameLogic.DataSystem;

@@ -1,9 +1,6 @@
-using LittleEmpire2.Base.Config;
-using LittleEmpire2.Base.Draw;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
 using com.zenmera.highlordserver.proto.view;
-using com.zenmera.highlordserver.proto.item;
 using UnityEngine;
 using com.zenmera.highlordserver.proto;
 

@@ -1,5 +1,3 @@
-using LittleEmpire2.Base.Config;
-using LittleEmpire2.Base.Draw;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
@@ -9,7 +7,6 @@ using UnityEngine;
 using com.zenmera.highlordserver.proto;
 using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using com.zenmera.framework.proto;
 
 namespace LittleEmpire2.GameLogic.UI
 {

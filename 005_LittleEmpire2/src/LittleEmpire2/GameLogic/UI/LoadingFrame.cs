@@ -1,4 +1,3 @@
-using LittleEmpire2.Base.Config;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 

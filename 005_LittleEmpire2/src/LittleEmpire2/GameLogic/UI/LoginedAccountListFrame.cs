@@ -1,5 +1,3 @@
-using LittleEmpire2.Base.Config;
-using LittleEmpire2.Base.Draw;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;

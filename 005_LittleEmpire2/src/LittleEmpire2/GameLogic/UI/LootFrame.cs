@@ -1,21 +1,11 @@
-using LittleEmpire.Framework.Crypto;
-using LittleEmpire2.Base.Config;
-using LittleEmpire2.Base.Draw;
-using LittleEmpire2.Base.NetMessage;
-using LittleEmpire2.GameLogic.GameController;
-using LittleEmpire2.GameLogic.GameData;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameEvent;
-using LittleEmpire2.GameLogic.GameMsg;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.Manager;
 using UnityEngine;
-using LittleEmpire2.GameLogic.DataModel;
 using UnityView = LittleEmpire2.GameLogic.Data.UnityView;
-using easynet.core.message;
 using com.zenmera.highlordserver.proto;
 
 

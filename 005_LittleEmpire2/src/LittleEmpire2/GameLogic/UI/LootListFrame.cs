@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using LittleEmpire2.Base.Draw;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;

@@ -1,5 +1,4 @@
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.Base.Res;
 using UnityEngine;
 using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2.GameLogic.HttpMsgSender;

@@ -1,13 +1,10 @@
 using UnityEngine;
-using LittleEmpire2.Base.Res;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Builder;
 using LittleEmpire2.GameLogic.Controller;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.Storage;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.Message;
 using LittleEmpire2.Base.Sound;
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.view;

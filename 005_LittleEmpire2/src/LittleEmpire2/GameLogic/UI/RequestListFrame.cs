@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using LittleEmpire2.Base.Res;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;

@@ -1,15 +1,8 @@
-using LittleEmpire2.Base.Delegate;
-using LittleEmpire2.Base.IAP;
 using LittleEmpire2.Base.ResMgr;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Delegate;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LittleEmpire2.GameLogic.UI.Action;
-using LittleEmpire2.GameLogic.UI.Action.WdgAction;
-using LittleEmpire2.GameLogic.UI.Action.WindowAction;
-using LittleEmpire2.Net;
 using System.Collections.Generic;
 using UnityEngine;
 

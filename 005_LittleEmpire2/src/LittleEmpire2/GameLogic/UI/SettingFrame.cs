@@ -5,9 +5,6 @@ using LittleEmpire2.Base.Util;
 using LittleEmpire2.Base.ResMgr;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.UI.Action;
-using LittleEmpire2.GameLogic.UI.Action.WdgAction;
-using LittleEmpire2.GameLogic.UI.Action.WindowAction;
 
 namespace LittleEmpire2.GameLogic.UI
 {

@@ -1,20 +1,12 @@
 using System;
 using UnityEngine;
-using com.zenmera.framework.graph;
 
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.UI.Action;
-using LittleEmpire2.Base.Guide;
-using LittleEmpire2.Base.Res;
 using LittleEmpire2.Base.ResMgr;
 using LittleEmpire2.Base.Sound;
-using LittleEmpire2.Base.Res.Cityscape;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.UI.Action.WindowAction;
-using LittleEmpire2.GameLogic.UI.Action.WdgAction;
-using LittleEmpire2.Base.Delegate;
 using com.zenmera.highlordserver.proto.config;
 
 namespace LittleEmpire2.GameLogic.UI

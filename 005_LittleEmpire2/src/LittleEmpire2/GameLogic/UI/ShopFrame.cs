@@ -1,13 +1,7 @@
-using LittleEmpire2.Base.Guide;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.UI.Action;
-using LittleEmpire2.GameLogic.UI.Action.WdgAction;
-using LittleEmpire2.GameLogic.UI.Action.WindowAction;
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.view;
-using LittleEmpire2.Base.Delegate;
-using LittleEmpire2.GameLogic.Delegate;
 
 namespace LittleEmpire2.GameLogic.UI
 {

@@ -1,12 +1,9 @@
-using LittleEmpire2.Base.Network;
+using LittleEmpire2.Base.NetWork;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Data;
-using LittleEmpire2.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.LogicObjs.Building;
-using LittleEmpire2.NetComponent.HttpMsgSender;
 using UnityEngine;
 using com.zenmera.highlordserver.proto;
 using LittleEmpire2.Base.Sound;

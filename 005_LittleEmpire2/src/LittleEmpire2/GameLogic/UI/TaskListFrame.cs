@@ -7,7 +7,6 @@ using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.LogicObjs;
 using DataSystem = LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Config;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.GameLogic.Camera;

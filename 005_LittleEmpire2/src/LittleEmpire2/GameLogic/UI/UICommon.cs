@@ -1,10 +1,7 @@
 using System;
-using Assets.Scripts.GameLogic.Objects;
-using com.zenmera.framework;
 using com.zenmera.highlordserver.proto.rpc;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.Utility;
 using UnityEngine;
 using Object = UnityEngine.Object;
 

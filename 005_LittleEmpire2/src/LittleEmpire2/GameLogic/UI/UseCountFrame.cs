@@ -3,10 +3,8 @@ using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.Camera;
-using LittleEmpire2.GameLogic.Input;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.GameLogic.Conf;
-using LittleEmpire2.GameLogic.Config;
 using LittleEmpire2.GameLogic.GameState;
 
 namespace LittleEmpire2.GameLogic.UI

@@ -1,6 +1,5 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI.Utils;
-using LittleEmpire2.UI;
 
 namespace LittleEmpire2.GameLogic.LogicObjs.Building
 {

@@ -3,23 +3,12 @@ using System.Collections.Generic;
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.view;
 using com.zenmera.highlordserver.proto;
-using Data;
 using LittleEmpire2.GameLogic.DataSystem;
 using UnityEngine;
-using LittleEmpire2.GameLogic.GameEvent.EventArg;
-using LittleEmpire2.GameLogic.MissionCenter;
-using LittleEmpire2.Base.DC;
 using LittleEmpire2.GameLogic.GameEvent;
 using LittleEmpire2.GameLogic.Camera;
-using LittleEmpire2.GameLogic.GameEvent.EventMgr;
-using LittleEmpire2.Base.Net;
-using DataModel;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Base.UI;
-using LittleEmpire2.GameLogic.BattleReplay;
-using LittleEmpire2.GameLogic.Battle;
-using LittleEmpire2.Base.Util.DebugTool;
 using LittleEmpire2.GameLogic;
 namespace LittleEmpire2.GameLogic.LogicObjs.Building
 {

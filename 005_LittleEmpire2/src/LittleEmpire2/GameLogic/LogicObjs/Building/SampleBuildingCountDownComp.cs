@@ -3,7 +3,6 @@ using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.Base.Util;
 using com.zenmera.highlordserver.proto.view;
-using LittleEmpire2.GameLogic.GameUtils;
 using com.zenmera.highlordserver.proto.config;
 
 namespace LittleEmpire2.GameLogic.LogicObjs.Building

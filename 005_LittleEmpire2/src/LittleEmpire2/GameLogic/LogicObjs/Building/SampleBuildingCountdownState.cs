@@ -1,7 +1,6 @@
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.view;
 using com.zenmera.highlordserver.proto;
-using Data;
 using LittleEmpire2.GameLogic.DataSystem;
 using UnityEngine;
 using LittleEmpire2.GameLogic.LogicObjs;

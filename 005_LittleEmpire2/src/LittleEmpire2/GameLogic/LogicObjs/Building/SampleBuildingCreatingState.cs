@@ -1,16 +1,10 @@
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.view;
 using com.zenmera.highlordserver.proto;
-using Data;
 using LittleEmpire2.GameLogic.DataSystem;
 using UnityEngine;
 using LittleEmpire2.GameLogic.LogicObjs;
-using LittleEmpire2.GameLogic.GameEvent.EventMgr;
-using LittleEmpire2.GameLogic.GameEvent.EventArg;
-using LittleEmpire2.GameLogic.GameUtils;
-using LittleEmpire2.Base.UI;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.Guide;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.Camera;
 using Assets.Scripts.GameLogic.LogicObjs.Building;

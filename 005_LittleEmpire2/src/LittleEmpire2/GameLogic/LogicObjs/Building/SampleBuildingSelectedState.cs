@@ -1,5 +1,4 @@
 using System;
-using LittleEmpire2.Base.Config;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.GameLogic.LogicObjs;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using LittleEmpire2.GameLogic.Base;
 using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.Base.Util;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.zenmera.highlordserver.proto.config;
-using com.zenmera.highlordserver.proto.client;
 
 namespace LittleEmpire2.GameLogic.UI.GUIWapper
 {

@@ -1,14 +1,10 @@
-using com.zenmera.framework.ui;
 using System;
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.Base;
-using com.zenmera.highlordserver.proto.http;
-using com.zenmera.framework.net;
 using UnityEngine; 
 using com.zenmera.highlordserver.proto.view;
-using LittleEmpire2.GameLogic.ResourceManager;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 

@@ -1,12 +1,8 @@
-using com.zenmera.framework.ui;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.Base;
-using com.zenmera.highlordserver.proto.http;
-using com.zenmera.framework.net;
 using UnityEngine;
 using com.zenmera.highlordserver.proto.view;
-using LittleEmpire2.GameLogic.ResourceManager;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 

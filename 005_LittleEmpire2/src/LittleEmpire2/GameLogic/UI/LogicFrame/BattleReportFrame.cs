@@ -1,7 +1,5 @@
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
-using LittleEmpire2.GameLogic.Storage.DataDef;
-using LittleEmpire2.Base.Event;
 using LittleEmpire2.Base.Util;
 using UnityEngine;
 

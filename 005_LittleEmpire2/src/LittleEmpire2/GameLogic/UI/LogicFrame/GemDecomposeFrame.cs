@@ -1,9 +1,6 @@
 using com.zenmera.highlordserver.proto.view;
-using LittleEmpire2.Base.UI;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.OuterObject;
-using LittleEmpire2.GameLogic.SceneObject;
 using UnityEngine;
 
 namespace LittleEmpire2.GameLogic.UI.LogicFrame

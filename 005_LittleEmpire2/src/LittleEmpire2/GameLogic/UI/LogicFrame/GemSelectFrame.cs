@@ -1,8 +1,5 @@
-using LittleEmpire2.Base.UI;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.OuterObject;
-using LittleEmpire2.GameLogic.SceneObject;
 
 namespace LittleEmpire2.GameLogic.UI.LogicFrame
 {

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.Controller;
-using com.zenmera.highlordserver.proto.mail.v0;
 using LittleEmpire2.GameLogic.Storage;
 using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
 namespace LittleEmpire2.GameLogic.UI.LogicFrame

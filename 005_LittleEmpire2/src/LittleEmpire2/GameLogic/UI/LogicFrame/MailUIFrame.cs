@@ -1,7 +1,6 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.Controller;
-using com.zenmera.highlordserver.proto.mail.v0;
 namespace LittleEmpire2.GameLogic.UI.LogicFrame
 {
     /// <summary>

@@ -1,6 +1,4 @@
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.UI.Action;
-using LittleEmpire2.GameLogic.UI.Action.WindowAction;
 
 namespace LittleEmpire2.GameLogic.UI.LogicFrame
 {

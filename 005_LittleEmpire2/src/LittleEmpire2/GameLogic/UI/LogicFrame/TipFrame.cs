@@ -1,6 +1,5 @@
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Config;
 using LittleEmpire2.GameLogic.Conf;
 
 namespace LittleEmpire2.GameLogic.UI.LogicFrame

@@ -1,13 +1,8 @@
 using UnityEngine;
 using com.zenmera.highlordserver.proto.config;
-using com.zenmera.highlordserver.proto.data;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.LogicObjs.Building;
-using LittleEmpire2.GameLogic.LogicObjs.Effect;
-using LittleEmpire2.GameLogic.ConfigData;
-using LittleEmpire2.GameLogic.LogicObjs.Resource;
-using LittleEmpire2.GameLogic.Data;
 using LittleEmpire2.GameLogic.GameState;
 
 

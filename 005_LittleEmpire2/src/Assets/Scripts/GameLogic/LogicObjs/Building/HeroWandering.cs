@@ -3,7 +3,6 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
 	using LittleEmpire2;
 	using LittleEmpire2.GameLogic.DataSystem;
 	using LittleEmpire2.GameLogic.GameEvent;
-	using LittleEmpire2.GameLogic.GameEvent.EventMgr;
 	using LittleEmpire2.GameLogic.LogicObjs;
 	using System.Collections.Generic;
 	using UnityEngine;

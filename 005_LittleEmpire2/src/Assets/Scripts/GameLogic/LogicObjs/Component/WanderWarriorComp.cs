@@ -3,7 +3,6 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
     using System;
     using VALRORIO;
     using LittleEmpire2;
-    using LittleEmpire2.GameLogic.Battle;
     using LittleEmpire2.GameLogic.DataSystem;
     using LittleEmpire2.GameLogic.LogicObjs;
     using LittleEmpire2.GameLogic.LogicObjs.Avatar;

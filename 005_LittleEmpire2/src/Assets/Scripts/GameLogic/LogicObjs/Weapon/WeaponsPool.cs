@@ -1,5 +1,3 @@
-using Assets.Scripts.GameLogic.LogicObjs.Actions;
-using LittleEmpire2.GameLogic.UI.SkillPlayer;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
-using LittleEmpire2.GameLogic.Utils;
 
 namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using com.zenmera.highlordserver.proto.view;
 using UnityEngine;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.Base.ImageResService;
 using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;

@@ -2,7 +2,6 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Adventure.v0
 {
     using System.Collections.Generic;
     using System.IO;
-    using LittleEmpire2.GameLogic.Data;
 
     /// <summary>
     /// Per-adventure record of the level the player last selected, persisted as a versioned object.

@@ -2,8 +2,6 @@ using Assets.Scripts.Base.Util;
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Storage.Data.BattleReport;
-using LittleEmpire2.GameLogic.Storage.V0;
 using System;
 using System.Collections.Generic;
 

@@ -1,7 +1,6 @@
 using Assets.Scripts.Base.Util;
 using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2.Base.Util;
-using LittleEmpire2.GameLogic.Storage.V0;
 using System;
 using System.Collections.Generic;
 
