@@ -147,8 +147,8 @@ namespace com.zenmera.highlordserver.proto.config
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"stone", Value=31)]
         stone = 31,
         
-        [global::ProtoBuf.ProtoEnumAttribute(Name=@"interrupt", Value=32)]
-        interrupt = 32,
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"interruptPower", Value=32)]
+        interruptPower = 32,
         
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"steelArmorPower", Value=33)]
         steelArmorPower = 33,

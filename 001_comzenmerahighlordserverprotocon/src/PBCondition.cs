@@ -53,8 +53,8 @@ namespace com.zenmera.highlordserver.proto.config {
     [global::ProtoBuf.ProtoMemberAttribute(12, IsRequired = false, Name=@"leftAbility", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public PBAbilityType leftAbility
     {
-      // An absent ability reads as PBAbilityTypeNone.
-      get { return _leftAbility ?? PBAbilityType.PBAbilityTypeNone; }
+      // An absent ability reads as hp.
+      get { return _leftAbility ?? PBAbilityType.hp; }
       set { _leftAbility = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]
@@ -152,7 +152,7 @@ namespace com.zenmera.highlordserver.proto.config {
     [global::ProtoBuf.ProtoMemberAttribute(14, IsRequired = false, Name=@"rightAbility", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public PBAbilityType rightAbility
     {
-      get { return _rightAbility ?? PBAbilityType.PBAbilityTypeNone; }
+      get { return _rightAbility ?? PBAbilityType.hp; }
       set { _rightAbility = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]
@@ -197,8 +197,8 @@ namespace com.zenmera.highlordserver.proto.config {
     [global::ProtoBuf.ProtoMemberAttribute(9, IsRequired = false, Name=@"comparator", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public ComparatorEnum comparator
     {
-      // With no comparator set, the condition compares with Equal.
-      get { return _comparator ?? ComparatorEnum.Equal; }
+      // With no comparator set, the condition compares with equal.
+      get { return _comparator ?? ComparatorEnum.equal; }
       set { _comparator = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]

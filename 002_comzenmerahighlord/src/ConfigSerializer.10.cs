@@ -1,6 +1,6 @@
 namespace com.zenmera.highlord
 {
-    public sealed class ConfigSerializer : ProtoBuf.Meta.TypeModel
+    public sealed partial class ConfigSerializer : ProtoBuf.Meta.TypeModel
     {
         /// <summary>
         /// This method writes one PBCondition as a sequence of optional fields, numbered 2 to 14,
@@ -94,22 +94,22 @@ namespace com.zenmera.highlord
                 // output unchanged. Changing a literal here changes what every reader sees. For
                 // example, Less is always sent as 2, whatever its C# underlying value is.
                 switch (z) {
-                    case com.zenmera.highlordserver.proto.config.ComparatorEnum.Equal:
+                    case com.zenmera.highlordserver.proto.config.ComparatorEnum.equal:
                         ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.ComparatorEnum.NotEqual:
+                    case com.zenmera.highlordserver.proto.config.ComparatorEnum.notEqual:
                         ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.ComparatorEnum.Less:
+                    case com.zenmera.highlordserver.proto.config.ComparatorEnum.bigger:
                         ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.ComparatorEnum.LessEqual:
+                    case com.zenmera.highlordserver.proto.config.ComparatorEnum.smaller:
                         ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.ComparatorEnum.Greater:
+                    case com.zenmera.highlordserver.proto.config.ComparatorEnum.biggerEqual:
                         ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.ComparatorEnum.GreaterEqual:
+                    case com.zenmera.highlordserver.proto.config.ComparatorEnum.smallerEqual:
                         ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
                         break;
                     default:
@@ -142,49 +142,49 @@ namespace com.zenmera.highlord
                 // variable would encode differently. A new enum member needs a case added in both
                 // places, otherwise it throws here.
                 switch (z) {
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Level:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.FixValue:
                         ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Health:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.TargetAttrPercent:
                         ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Speed:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.TargetAttr:
                         ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Weapon:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.TargetSpeFlag:
                         ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Ability:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Random:
                         ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.AbilityLevel:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.AttackResult:
                         ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Exp:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.AttackType:
                         ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.CurrencyGold:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.CanRush:
                         ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.CurrencyMaterialA:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.SourceAttrPercent:
                         ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.CurrencyMaterialB:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.TargetRank:
                         ProtoBuf.ProtoWriter.WriteInt32((int)9, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.CurrencyMaterialC:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.SourceSpeFlag:
                         ProtoBuf.ProtoWriter.WriteInt32((int)10, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.CurrencyMaterialD:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.SourceRank:
                         ProtoBuf.ProtoWriter.WriteInt32((int)11, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.CurrencyMaterialE:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Distance:
                         ProtoBuf.ProtoWriter.WriteInt32((int)12, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.CurrencyMaterialF:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.IsEnemy:
                         ProtoBuf.ProtoWriter.WriteInt32((int)13, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.CurrencyMaterialG:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.SourceAttr:
                         ProtoBuf.ProtoWriter.WriteInt32((int)14, dest);
                         break;
                     default:
@@ -204,172 +204,172 @@ namespace com.zenmera.highlord
                 // an explicit 0 when leftAbilitySpecified is set, so a reader can tell it apart
                 // from an absent field only by whether the field is present.
                 switch (z) {
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.Dummy:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.hp:
                         ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.Revive:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.maxHp:
                         ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.Blink:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.physicalArmor:
                         ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.ShootMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.magicArmor:
                         ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.MeleeMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.damageFree:
                         ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.PowerSmash:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.attack:
                         ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.KatanaMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.ap:
                         ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.KatanaCrossCut:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.realPhysical:
                         ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.DaggerMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.realMagic:
                         ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.DaggerSpinningCut:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.killToHeal:
                         ProtoBuf.ProtoWriter.WriteInt32((int)9, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.SwordMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.autoHp:
                         ProtoBuf.ProtoWriter.WriteInt32((int)10, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.SwordSplitCut:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.poison:
                         ProtoBuf.ProtoWriter.WriteInt32((int)11, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.SwordFourTimes:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.critical:
                         ProtoBuf.ProtoWriter.WriteInt32((int)12, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.HammerMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.miss:
                         ProtoBuf.ProtoWriter.WriteInt32((int)13, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.MagicHammer:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.shoot:
                         ProtoBuf.ProtoWriter.WriteInt32((int)14, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.AxeMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.tenacity:
                         ProtoBuf.ProtoWriter.WriteInt32((int)15, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.TwoHandAxeCut:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.throughAttackScale:
                         ProtoBuf.ProtoWriter.WriteInt32((int)16, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.SpearMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.coolDownScale:
                         ProtoBuf.ProtoWriter.WriteInt32((int)17, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.SpearThrow:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.moveSpeedScale:
                         ProtoBuf.ProtoWriter.WriteInt32((int)18, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.StaffMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.violenceScale:
                         ProtoBuf.ProtoWriter.WriteInt32((int)19, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.StaffSnipe:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.hpScale:
                         ProtoBuf.ProtoWriter.WriteInt32((int)20, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.BowMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.attackScale:
                         ProtoBuf.ProtoWriter.WriteInt32((int)21, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.BowMultiShoot:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.apScale:
                         ProtoBuf.ProtoWriter.WriteInt32((int)22, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.RifleMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.physicalArmorScale:
                         ProtoBuf.ProtoWriter.WriteInt32((int)23, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.ShotgunMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.magicArmorScale:
                         ProtoBuf.ProtoWriter.WriteInt32((int)24, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.ShotgunMultiShoot:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.healScale:
                         ProtoBuf.ProtoWriter.WriteInt32((int)25, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.GunMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.energy:
                         ProtoBuf.ProtoWriter.WriteInt32((int)26, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.RocketLauncher:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.energyRestorePerSec:
                         ProtoBuf.ProtoWriter.WriteInt32((int)27, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.MachineGunMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.energyRestorePerKill:
                         ProtoBuf.ProtoWriter.WriteInt32((int)28, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.ShortCircuit:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.energyReduce:
                         ProtoBuf.ProtoWriter.WriteInt32((int)29, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.Bomb:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.faint:
                         ProtoBuf.ProtoWriter.WriteInt32((int)30, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.Mine:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.stone:
                         ProtoBuf.ProtoWriter.WriteInt32((int)31, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.Grenade:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.interruptPower:
                         ProtoBuf.ProtoWriter.WriteInt32((int)32, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.TriProj:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.steelArmorPower:
                         ProtoBuf.ProtoWriter.WriteInt32((int)33, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.TriProjHeal:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.shield:
                         ProtoBuf.ProtoWriter.WriteInt32((int)34, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.ShieldDef:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.superShield:
                         ProtoBuf.ProtoWriter.WriteInt32((int)35, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.SitPlant:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v0:
                         ProtoBuf.ProtoWriter.WriteInt32((int)36, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.DogMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v1:
                         ProtoBuf.ProtoWriter.WriteInt32((int)37, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.WolfMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v2:
                         ProtoBuf.ProtoWriter.WriteInt32((int)38, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.BirdMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v3:
                         ProtoBuf.ProtoWriter.WriteInt32((int)39, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.ShieldMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v4:
                         ProtoBuf.ProtoWriter.WriteInt32((int)40, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.Resurrection:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v5:
                         ProtoBuf.ProtoWriter.WriteInt32((int)41, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.SpiderQueenAngryAura:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v6:
                         ProtoBuf.ProtoWriter.WriteInt32((int)42, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.SpiderQueenPoisonAura:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v7:
                         ProtoBuf.ProtoWriter.WriteInt32((int)43, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.EagleBlessing:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v8:
                         ProtoBuf.ProtoWriter.WriteInt32((int)44, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.Inspiration:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v9:
                         ProtoBuf.ProtoWriter.WriteInt32((int)45, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.TreantGiftA:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v10:
                         ProtoBuf.ProtoWriter.WriteInt32((int)46, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.TreantGiftB:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v11:
                         ProtoBuf.ProtoWriter.WriteInt32((int)47, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.TreantGiftC:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v12:
                         ProtoBuf.ProtoWriter.WriteInt32((int)48, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.Poison:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v13:
                         ProtoBuf.ProtoWriter.WriteInt32((int)49, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.FireBomb:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v14:
                         ProtoBuf.ProtoWriter.WriteInt32((int)50, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.FireRing:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v15:
                         ProtoBuf.ProtoWriter.WriteInt32((int)51, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.FreezeRing:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v16:
                         ProtoBuf.ProtoWriter.WriteInt32((int)52, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.IceShield:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v17:
                         ProtoBuf.ProtoWriter.WriteInt32((int)53, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.FireShield:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v18:
                         ProtoBuf.ProtoWriter.WriteInt32((int)54, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.FrozenGun:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v19:
                         ProtoBuf.ProtoWriter.WriteInt32((int)55, dest);
                         break;
                     default:
@@ -387,49 +387,49 @@ namespace com.zenmera.highlord
                 // This must match the field 11 switch case for case. Level is sent as 0 and
                 // CurrencyMaterialG as 14.
                 switch (z) {
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Level:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.FixValue:
                         ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Health:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.TargetAttrPercent:
                         ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Speed:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.TargetAttr:
                         ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Weapon:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.TargetSpeFlag:
                         ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Ability:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Random:
                         ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.AbilityLevel:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.AttackResult:
                         ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Exp:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.AttackType:
                         ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.CurrencyGold:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.CanRush:
                         ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.CurrencyMaterialA:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.SourceAttrPercent:
                         ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.CurrencyMaterialB:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.TargetRank:
                         ProtoBuf.ProtoWriter.WriteInt32((int)9, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.CurrencyMaterialC:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.SourceSpeFlag:
                         ProtoBuf.ProtoWriter.WriteInt32((int)10, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.CurrencyMaterialD:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.SourceRank:
                         ProtoBuf.ProtoWriter.WriteInt32((int)11, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.CurrencyMaterialE:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Distance:
                         ProtoBuf.ProtoWriter.WriteInt32((int)12, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.CurrencyMaterialF:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.IsEnemy:
                         ProtoBuf.ProtoWriter.WriteInt32((int)13, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.CurrencyMaterialG:
+                    case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.SourceAttr:
                         ProtoBuf.ProtoWriter.WriteInt32((int)14, dest);
                         break;
                     default:
@@ -446,172 +446,172 @@ namespace com.zenmera.highlord
                 // This must match the field 12 switch case for case. Dummy is sent as 0 and
                 // FrozenGun as 55.
                 switch (z) {
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.Dummy:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.hp:
                         ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.Revive:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.maxHp:
                         ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.Blink:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.physicalArmor:
                         ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.ShootMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.magicArmor:
                         ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.MeleeMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.damageFree:
                         ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.PowerSmash:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.attack:
                         ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.KatanaMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.ap:
                         ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.KatanaCrossCut:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.realPhysical:
                         ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.DaggerMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.realMagic:
                         ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.DaggerSpinningCut:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.killToHeal:
                         ProtoBuf.ProtoWriter.WriteInt32((int)9, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.SwordMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.autoHp:
                         ProtoBuf.ProtoWriter.WriteInt32((int)10, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.SwordSplitCut:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.poison:
                         ProtoBuf.ProtoWriter.WriteInt32((int)11, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.SwordFourTimes:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.critical:
                         ProtoBuf.ProtoWriter.WriteInt32((int)12, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.HammerMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.miss:
                         ProtoBuf.ProtoWriter.WriteInt32((int)13, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.MagicHammer:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.shoot:
                         ProtoBuf.ProtoWriter.WriteInt32((int)14, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.AxeMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.tenacity:
                         ProtoBuf.ProtoWriter.WriteInt32((int)15, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.TwoHandAxeCut:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.throughAttackScale:
                         ProtoBuf.ProtoWriter.WriteInt32((int)16, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.SpearMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.coolDownScale:
                         ProtoBuf.ProtoWriter.WriteInt32((int)17, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.SpearThrow:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.moveSpeedScale:
                         ProtoBuf.ProtoWriter.WriteInt32((int)18, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.StaffMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.violenceScale:
                         ProtoBuf.ProtoWriter.WriteInt32((int)19, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.StaffSnipe:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.hpScale:
                         ProtoBuf.ProtoWriter.WriteInt32((int)20, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.BowMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.attackScale:
                         ProtoBuf.ProtoWriter.WriteInt32((int)21, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.BowMultiShoot:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.apScale:
                         ProtoBuf.ProtoWriter.WriteInt32((int)22, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.RifleMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.physicalArmorScale:
                         ProtoBuf.ProtoWriter.WriteInt32((int)23, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.ShotgunMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.magicArmorScale:
                         ProtoBuf.ProtoWriter.WriteInt32((int)24, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.ShotgunMultiShoot:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.healScale:
                         ProtoBuf.ProtoWriter.WriteInt32((int)25, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.GunMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.energy:
                         ProtoBuf.ProtoWriter.WriteInt32((int)26, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.RocketLauncher:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.energyRestorePerSec:
                         ProtoBuf.ProtoWriter.WriteInt32((int)27, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.MachineGunMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.energyRestorePerKill:
                         ProtoBuf.ProtoWriter.WriteInt32((int)28, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.ShortCircuit:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.energyReduce:
                         ProtoBuf.ProtoWriter.WriteInt32((int)29, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.Bomb:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.faint:
                         ProtoBuf.ProtoWriter.WriteInt32((int)30, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.Mine:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.stone:
                         ProtoBuf.ProtoWriter.WriteInt32((int)31, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.Grenade:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.interruptPower:
                         ProtoBuf.ProtoWriter.WriteInt32((int)32, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.TriProj:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.steelArmorPower:
                         ProtoBuf.ProtoWriter.WriteInt32((int)33, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.TriProjHeal:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.shield:
                         ProtoBuf.ProtoWriter.WriteInt32((int)34, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.ShieldDef:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.superShield:
                         ProtoBuf.ProtoWriter.WriteInt32((int)35, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.SitPlant:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v0:
                         ProtoBuf.ProtoWriter.WriteInt32((int)36, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.DogMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v1:
                         ProtoBuf.ProtoWriter.WriteInt32((int)37, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.WolfMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v2:
                         ProtoBuf.ProtoWriter.WriteInt32((int)38, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.BirdMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v3:
                         ProtoBuf.ProtoWriter.WriteInt32((int)39, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.ShieldMastery:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v4:
                         ProtoBuf.ProtoWriter.WriteInt32((int)40, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.Resurrection:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v5:
                         ProtoBuf.ProtoWriter.WriteInt32((int)41, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.SpiderQueenAngryAura:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v6:
                         ProtoBuf.ProtoWriter.WriteInt32((int)42, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.SpiderQueenPoisonAura:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v7:
                         ProtoBuf.ProtoWriter.WriteInt32((int)43, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.EagleBlessing:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v8:
                         ProtoBuf.ProtoWriter.WriteInt32((int)44, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.Inspiration:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v9:
                         ProtoBuf.ProtoWriter.WriteInt32((int)45, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.TreantGiftA:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v10:
                         ProtoBuf.ProtoWriter.WriteInt32((int)46, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.TreantGiftB:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v11:
                         ProtoBuf.ProtoWriter.WriteInt32((int)47, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.TreantGiftC:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v12:
                         ProtoBuf.ProtoWriter.WriteInt32((int)48, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.Poison:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v13:
                         ProtoBuf.ProtoWriter.WriteInt32((int)49, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.FireBomb:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v14:
                         ProtoBuf.ProtoWriter.WriteInt32((int)50, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.FireRing:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v15:
                         ProtoBuf.ProtoWriter.WriteInt32((int)51, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.FreezeRing:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v16:
                         ProtoBuf.ProtoWriter.WriteInt32((int)52, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.IceShield:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v17:
                         ProtoBuf.ProtoWriter.WriteInt32((int)53, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.FireShield:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v18:
                         ProtoBuf.ProtoWriter.WriteInt32((int)54, dest);
                         break;
-                    case com.zenmera.highlordserver.proto.config.PBAbilityType.FrozenGun:
+                    case com.zenmera.highlordserver.proto.config.PBAbilityType.v19:
                         ProtoBuf.ProtoWriter.WriteInt32((int)55, dest);
                         break;
                     default:

@@ -136,22 +136,22 @@ namespace com.zenmera.highlord
                         switch (x2)
                         {
                             case 0:
-                                x = global::com.zenmera.highlordserver.proto.config.ComparatorEnum.EQUAL;
+                                x = global::com.zenmera.highlordserver.proto.config.ComparatorEnum.equal;
                                 break;
                             case 1:
-                                x = global::com.zenmera.highlordserver.proto.config.ComparatorEnum.NOT_EQUAL;
+                                x = global::com.zenmera.highlordserver.proto.config.ComparatorEnum.notEqual;
                                 break;
                             case 2:
-                                x = global::com.zenmera.highlordserver.proto.config.ComparatorEnum.LESS;
+                                x = global::com.zenmera.highlordserver.proto.config.ComparatorEnum.bigger;
                                 break;
                             case 3:
-                                x = global::com.zenmera.highlordserver.proto.config.ComparatorEnum.LESS_EQUAL;
+                                x = global::com.zenmera.highlordserver.proto.config.ComparatorEnum.smaller;
                                 break;
                             case 4:
-                                x = global::com.zenmera.highlordserver.proto.config.ComparatorEnum.GREATER;
+                                x = global::com.zenmera.highlordserver.proto.config.ComparatorEnum.biggerEqual;
                                 break;
                             case 5:
-                                x = global::com.zenmera.highlordserver.proto.config.ComparatorEnum.GREATER_EQUAL;
+                                x = global::com.zenmera.highlordserver.proto.config.ComparatorEnum.smallerEqual;
                                 break;
                             default:
                                 // ThrowEnumException reports the enum type and the offending raw
@@ -190,49 +190,49 @@ namespace com.zenmera.highlord
                         switch (x3)
                         {
                             case 0:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Empty;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.FixValue;
                                 break;
                             case 1:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.score;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.TargetAttrPercent;
                                 break;
                             case 2:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.kill;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.TargetAttr;
                                 break;
                             case 3:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.timeLeft;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.TargetSpeFlag;
                                 break;
                             case 4:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.stageID;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Random;
                                 break;
                             case 5:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.heroMinX;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.AttackResult;
                                 break;
                             case 6:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.heroMaxX;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.AttackType;
                                 break;
                             case 7:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.heroMinY;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.CanRush;
                                 break;
                             case 8:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.heroMaxY;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.SourceAttrPercent;
                                 break;
                             case 9:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.bag1X;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.TargetRank;
                                 break;
                             case 10:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.bag2X;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.SourceSpeFlag;
                                 break;
                             case 11:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.bag3X;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.SourceRank;
                                 break;
                             case 12:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.bag4X;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Distance;
                                 break;
                             case 13:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.bag5X;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.IsEnemy;
                                 break;
                             case 14:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.bag6X;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.SourceAttr;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar), x3);
@@ -256,172 +256,172 @@ namespace com.zenmera.highlord
                         switch (x4)
                         {
                             case 0:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.Empty;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.hp;
                                 break;
                             case 1:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_ADD_GOLD;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.maxHp;
                                 break;
                             case 2:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_ADD_HP;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.physicalArmor;
                                 break;
                             case 3:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_CAST_ABILITY;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.magicArmor;
                                 break;
                             case 4:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_CYCLE;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.damageFree;
                                 break;
                             case 5:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.CONDITION_RELATION;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.attack;
                                 break;
                             case 6:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.CONDITION_COST;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ap;
                                 break;
                             case 7:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.TARGET_SELF;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.realPhysical;
                                 break;
                             case 8:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.TARGET_STRONGEST;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.realMagic;
                                 break;
                             case 9:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.TARGET_WEAKEST;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.killToHeal;
                                 break;
                             case 10:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.TARGET_FARNEAREST;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.autoHp;
                                 break;
                             case 11:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.TARGET_FARTHEST;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.poison;
                                 break;
                             case 12:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.FILTER_PARTY;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.critical;
                                 break;
                             case 13:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.SUMMON_HERO;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.miss;
                                 break;
                             case 14:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.SUMMON_HERO_IF_ABSENT;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.shoot;
                                 break;
                             case 15:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_LORD_MANA;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.tenacity;
                                 break;
                             case 16:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.VOICE;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.throughAttackScale;
                                 break;
                             case 17:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.SET_TIME;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.coolDownScale;
                                 break;
                             case 18:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.SET_POS_X;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.moveSpeedScale;
                                 break;
                             case 19:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_LORD_MANA_ACC;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.violenceScale;
                                 break;
                             case 20:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_BULLET;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.hpScale;
                                 break;
                             case 21:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_GO_BACK;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.attackScale;
                                 break;
                             case 22:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_ATTACK_BACK;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.apScale;
                                 break;
                             case 23:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.RELEASE_BULLET_AWAY;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.physicalArmorScale;
                                 break;
                             case 24:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_TRAP_ELEMENT;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.magicArmorScale;
                                 break;
                             case 25:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_TRAP_BACK_PART;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.healScale;
                                 break;
                             case 26:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.UNLOCK_ELEMENT;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.energy;
                                 break;
                             case 27:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.HERO_SWITCH_POS;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.energyRestorePerSec;
                                 break;
                             case 28:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_NAPPING;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.energyRestorePerKill;
                                 break;
                             case 29:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_INVINCIBLE;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.energyReduce;
                                 break;
                             case 30:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_IMMUNE;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.faint;
                                 break;
                             case 31:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_STATUS_EFFECT;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.stone;
                                 break;
                             case 32:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.CAMERA_CONTROL;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.interruptPower;
                                 break;
                             case 33:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_BULLET_KILL;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.steelArmorPower;
                                 break;
                             case 34:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.SET_FORWARD_SPEED;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.shield;
                                 break;
                             case 35:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_BECOME_ENEMY;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.superShield;
                                 break;
                             case 36:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_KILL_SELF;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v0;
                                 break;
                             case 37:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_TRAP_ELEMENT_TILE;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v1;
                                 break;
                             case 38:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.REMOVE_TRAP;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v2;
                                 break;
                             case 39:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_TRAP_BACK_PART_TILE;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v3;
                                 break;
                             case 40:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.RELEASE_TRAP_BULLET;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v4;
                                 break;
                             case 41:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_ACCUMULATE_POINT;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v5;
                                 break;
                             case 42:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_EAT;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v6;
                                 break;
                             case 43:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.SHOW_PIP;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v7;
                                 break;
                             case 44:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_SHUT_DOWN;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v8;
                                 break;
                             case 45:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.BULLET_MOVE;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v9;
                                 break;
                             case 46:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.BULLET_FOLLOW;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v10;
                                 break;
                             case 47:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.BULLET_LINE;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v11;
                                 break;
                             case 48:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.BULLET_KAMIKAZE;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v12;
                                 break;
                             case 49:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_EFFECT_ON_TARGET;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v13;
                                 break;
                             case 50:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.BULLET_IMMEDIATE;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v14;
                                 break;
                             case 51:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.BULLET_FLOAT;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v15;
                                 break;
                             case 52:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.BULLET_RANDOM;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v16;
                                 break;
                             case 53:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.DELETE_SELF_BULLET;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v17;
                                 break;
                             case 54:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_EFFECT_ON_CAMERA;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v18;
                                 break;
                             case 55:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.BULLET_CONTROL;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v19;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(global::com.zenmera.highlordserver.proto.config.PBAbilityType), x4);
@@ -445,49 +445,49 @@ namespace com.zenmera.highlord
                         switch (x5)
                         {
                             case 0:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Empty;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.FixValue;
                                 break;
                             case 1:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.score;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.TargetAttrPercent;
                                 break;
                             case 2:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.kill;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.TargetAttr;
                                 break;
                             case 3:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.timeLeft;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.TargetSpeFlag;
                                 break;
                             case 4:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.stageID;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Random;
                                 break;
                             case 5:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.heroMinX;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.AttackResult;
                                 break;
                             case 6:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.heroMaxX;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.AttackType;
                                 break;
                             case 7:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.heroMinY;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.CanRush;
                                 break;
                             case 8:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.heroMaxY;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.SourceAttrPercent;
                                 break;
                             case 9:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.bag1X;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.TargetRank;
                                 break;
                             case 10:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.bag2X;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.SourceSpeFlag;
                                 break;
                             case 11:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.bag3X;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.SourceRank;
                                 break;
                             case 12:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.bag4X;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.Distance;
                                 break;
                             case 13:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.bag5X;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.IsEnemy;
                                 break;
                             case 14:
-                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.bag6X;
+                                x0 = global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.SourceAttr;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(global::com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar), x5);
@@ -511,172 +511,172 @@ namespace com.zenmera.highlord
                         switch (x6)
                         {
                             case 0:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.Empty;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.hp;
                                 break;
                             case 1:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_ADD_GOLD;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.maxHp;
                                 break;
                             case 2:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_ADD_HP;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.physicalArmor;
                                 break;
                             case 3:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_CAST_ABILITY;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.magicArmor;
                                 break;
                             case 4:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_CYCLE;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.damageFree;
                                 break;
                             case 5:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.CONDITION_RELATION;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.attack;
                                 break;
                             case 6:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.CONDITION_COST;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ap;
                                 break;
                             case 7:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.TARGET_SELF;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.realPhysical;
                                 break;
                             case 8:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.TARGET_STRONGEST;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.realMagic;
                                 break;
                             case 9:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.TARGET_WEAKEST;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.killToHeal;
                                 break;
                             case 10:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.TARGET_FARNEAREST;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.autoHp;
                                 break;
                             case 11:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.TARGET_FARTHEST;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.poison;
                                 break;
                             case 12:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.FILTER_PARTY;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.critical;
                                 break;
                             case 13:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.SUMMON_HERO;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.miss;
                                 break;
                             case 14:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.SUMMON_HERO_IF_ABSENT;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.shoot;
                                 break;
                             case 15:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_LORD_MANA;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.tenacity;
                                 break;
                             case 16:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.VOICE;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.throughAttackScale;
                                 break;
                             case 17:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.SET_TIME;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.coolDownScale;
                                 break;
                             case 18:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.SET_POS_X;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.moveSpeedScale;
                                 break;
                             case 19:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_LORD_MANA_ACC;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.violenceScale;
                                 break;
                             case 20:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_BULLET;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.hpScale;
                                 break;
                             case 21:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_GO_BACK;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.attackScale;
                                 break;
                             case 22:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_ATTACK_BACK;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.apScale;
                                 break;
                             case 23:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.RELEASE_BULLET_AWAY;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.physicalArmorScale;
                                 break;
                             case 24:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_TRAP_ELEMENT;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.magicArmorScale;
                                 break;
                             case 25:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_TRAP_BACK_PART;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.healScale;
                                 break;
                             case 26:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.UNLOCK_ELEMENT;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.energy;
                                 break;
                             case 27:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.HERO_SWITCH_POS;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.energyRestorePerSec;
                                 break;
                             case 28:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_NAPPING;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.energyRestorePerKill;
                                 break;
                             case 29:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_INVINCIBLE;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.energyReduce;
                                 break;
                             case 30:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_IMMUNE;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.faint;
                                 break;
                             case 31:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_STATUS_EFFECT;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.stone;
                                 break;
                             case 32:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.CAMERA_CONTROL;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.interruptPower;
                                 break;
                             case 33:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_BULLET_KILL;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.steelArmorPower;
                                 break;
                             case 34:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.SET_FORWARD_SPEED;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.shield;
                                 break;
                             case 35:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_BECOME_ENEMY;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.superShield;
                                 break;
                             case 36:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_KILL_SELF;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v0;
                                 break;
                             case 37:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_TRAP_ELEMENT_TILE;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v1;
                                 break;
                             case 38:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.REMOVE_TRAP;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v2;
                                 break;
                             case 39:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_TRAP_BACK_PART_TILE;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v3;
                                 break;
                             case 40:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.RELEASE_TRAP_BULLET;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v4;
                                 break;
                             case 41:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_ACCUMULATE_POINT;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v5;
                                 break;
                             case 42:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_EAT;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v6;
                                 break;
                             case 43:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.SHOW_PIP;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v7;
                                 break;
                             case 44:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.EFFECT_SHUT_DOWN;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v8;
                                 break;
                             case 45:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.BULLET_MOVE;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v9;
                                 break;
                             case 46:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.BULLET_FOLLOW;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v10;
                                 break;
                             case 47:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.BULLET_LINE;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v11;
                                 break;
                             case 48:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.BULLET_KAMIKAZE;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v12;
                                 break;
                             case 49:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_EFFECT_ON_TARGET;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v13;
                                 break;
                             case 50:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.BULLET_IMMEDIATE;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v14;
                                 break;
                             case 51:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.BULLET_FLOAT;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v15;
                                 break;
                             case 52:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.BULLET_RANDOM;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v16;
                                 break;
                             case 53:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.DELETE_SELF_BULLET;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v17;
                                 break;
                             case 54:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.ADD_EFFECT_ON_CAMERA;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v18;
                                 break;
                             case 55:
-                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.BULLET_CONTROL;
+                                x1 = global::com.zenmera.highlordserver.proto.config.PBAbilityType.v19;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(global::com.zenmera.highlordserver.proto.config.PBAbilityType), x6);

@@ -1,5 +1,4 @@
 namespace com.zenmera.highlord {
-    using com.zenmera.framework.config.serializer;
     using com.zenmera.highlordserver.proto.config;
     using global::System;
     using global::System.Collections.Generic;
@@ -13,64 +12,64 @@ namespace com.zenmera.highlord {
         /// written.
         /// </summary>
         private static void Write(PBCondition.PBConditionVar value, ProtoWriter writer) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-            if (value is PBCondition.PBConditionVar.DOTA_C_D__FLOOR_LEVEL) {
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            if (value is PBCondition.PBConditionVar.FixValue) {
                 ProtoWriter.WriteInt32(0, writer);
                 return;
             }
-            if (value is PBCondition.PBConditionVar.DOTA_C_D__AVG_LEVEL) {
+            if (value is PBCondition.PBConditionVar.TargetAttrPercent) {
                 ProtoWriter.WriteInt32(1, writer);
                 return;
             }
-            if (value is PBCondition.PBConditionVar.DOTA_C_D__LEVEL_DIFF) {
+            if (value is PBCondition.PBConditionVar.TargetAttr) {
                 ProtoWriter.WriteInt32(2, writer);
                 return;
             }
-            if (value is PBCondition.PBConditionVar.DOTA_C_D__ITEM_LEVEL) {
+            if (value is PBCondition.PBConditionVar.TargetSpeFlag) {
                 ProtoWriter.WriteInt32(3, writer);
                 return;
             }
-            if (value is PBCondition.PBConditionVar.DOTA_C_D__ROUND_PROGRESS) {
+            if (value is PBCondition.PBConditionVar.Random) {
                 ProtoWriter.WriteInt32(4, writer);
                 return;
             }
-            if (value is PBCondition.PBConditionVar.DOTA_C_D__PLAYER_HP_PERCENT) {
+            if (value is PBCondition.PBConditionVar.AttackResult) {
                 ProtoWriter.WriteInt32(5, writer);
                 return;
             }
-            if (value is PBCondition.PBConditionVar.DOTA_C_D__HERO_HP_PERCENT) {
+            if (value is PBCondition.PBConditionVar.AttackType) {
                 ProtoWriter.WriteInt32(6, writer);
                 return;
             }
-            if (value is PBCondition.PBConditionVar.DOTA_C_D__ENEMY_NUMBER) {
+            if (value is PBCondition.PBConditionVar.CanRush) {
                 ProtoWriter.WriteInt32(7, writer);
                 return;
             }
-            if (value is PBCondition.PBConditionVar.DOTA_C_D__ATTR_STRENGTH) {
+            if (value is PBCondition.PBConditionVar.SourceAttrPercent) {
                 ProtoWriter.WriteInt32(8, writer);
                 return;
             }
-            if (value is PBCondition.PBConditionVar.DOTA_C_D__ATTR_AGILITY) {
+            if (value is PBCondition.PBConditionVar.TargetRank) {
                 ProtoWriter.WriteInt32(9, writer);
                 return;
             }
-            if (value is PBCondition.PBConditionVar.DOTA_C_D__ATTR_INTELLIGENCE) {
+            if (value is PBCondition.PBConditionVar.SourceSpeFlag) {
                 ProtoWriter.WriteInt32(10, writer);
                 return;
             }
-            if (value is PBCondition.PBConditionVar.DOTA_C_D__STRENGTH_BONUS) {
+            if (value is PBCondition.PBConditionVar.SourceRank) {
                 ProtoWriter.WriteInt32(11, writer);
                 return;
             }
-            if (value is PBCondition.PBConditionVar.DOTA_C_D__AGILITY_BONUS) {
+            if (value is PBCondition.PBConditionVar.Distance) {
                 ProtoWriter.WriteInt32(12, writer);
                 return;
             }
-            if (value is PBCondition.PBConditionVar.DOTA_C_D__INTELLIGENCE_BONUS) {
+            if (value is PBCondition.PBConditionVar.IsEnemy) {
                 ProtoWriter.WriteInt32(13, writer);
                 return;
             }
-            if (value is PBCondition.PBConditionVar.DOTA_C_D__TEMPLATE_PARM) {
+            if (value is PBCondition.PBConditionVar.SourceAttr) {
                 ProtoWriter.WriteInt32(14, writer);
                 return;
             }
@@ -85,49 +84,49 @@ namespace com.zenmera.highlord {
             var result = default(PBCondition.PBConditionVar);
             var raw = reader.ReadInt32();
             if (raw is 0) {
-                return PBCondition.PBConditionVar.DOTA_C_D__FLOOR_LEVEL;
+                return PBCondition.PBConditionVar.FixValue;
             }
             if (raw is 1) {
-                return PBCondition.PBConditionVar.DOTA_C_D__AVG_LEVEL;
+                return PBCondition.PBConditionVar.TargetAttrPercent;
             }
             if (raw is 2) {
-                return PBCondition.PBConditionVar.DOTA_C_D__LEVEL_DIFF;
+                return PBCondition.PBConditionVar.TargetAttr;
             }
             if (raw is 3) {
-                return PBCondition.PBConditionVar.DOTA_C_D__ITEM_LEVEL;
+                return PBCondition.PBConditionVar.TargetSpeFlag;
             }
             if (raw is 4) {
-                return PBCondition.PBConditionVar.DOTA_C_D__ROUND_PROGRESS;
+                return PBCondition.PBConditionVar.Random;
             }
             if (raw is 5) {
-                return PBCondition.PBConditionVar.DOTA_C_D__PLAYER_HP_PERCENT;
+                return PBCondition.PBConditionVar.AttackResult;
             }
             if (raw is 6) {
-                return PBCondition.PBConditionVar.DOTA_C_D__HERO_HP_PERCENT;
+                return PBCondition.PBConditionVar.AttackType;
             }
             if (raw is 7) {
-                return PBCondition.PBConditionVar.DOTA_C_D__ENEMY_NUMBER;
+                return PBCondition.PBConditionVar.CanRush;
             }
             if (raw is 8) {
-                return PBCondition.PBConditionVar.DOTA_C_D__ATTR_STRENGTH;
+                return PBCondition.PBConditionVar.SourceAttrPercent;
             }
             if (raw is 9) {
-                return PBCondition.PBConditionVar.DOTA_C_D__ATTR_AGILITY;
+                return PBCondition.PBConditionVar.TargetRank;
             }
             if (raw is 10) {
-                return PBCondition.PBConditionVar.DOTA_C_D__ATTR_INTELLIGENCE;
+                return PBCondition.PBConditionVar.SourceSpeFlag;
             }
             if (raw is 11) {
-                return PBCondition.PBConditionVar.DOTA_C_D__STRENGTH_BONUS;
+                return PBCondition.PBConditionVar.SourceRank;
             }
             if (raw is 12) {
-                return PBCondition.PBConditionVar.DOTA_C_D__AGILITY_BONUS;
+                return PBCondition.PBConditionVar.Distance;
             }
             if (raw is 13) {
-                return PBCondition.PBConditionVar.DOTA_C_D__INTELLIGENCE_BONUS;
+                return PBCondition.PBConditionVar.IsEnemy;
             }
             if (raw is 14) {
-                return PBCondition.PBConditionVar.DOTA_C_D__TEMPLATE_PARM;
+                return PBCondition.PBConditionVar.SourceAttr;
             }
             reader.ThrowEnumException(typeof(PBCondition.PBConditionVar), raw);
 
@@ -142,7 +141,7 @@ namespace com.zenmera.highlord {
             var gid = obj.gid;
             // The gid is written even when it is zero. For gid 5 this gives the header byte 0x08
             // ((1 << 3) | 0) followed by 0x05.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(gid, writer);
             var list = obj.condition;
             // A null list writes nothing, so it reads back the same as an empty list.

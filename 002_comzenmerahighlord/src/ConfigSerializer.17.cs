@@ -105,7 +105,7 @@ namespace com.zenmera.highlord
             if (obj.gidSpecified)
             {
                 int val = (int)obj.gid;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             if (obj.nameIdSpecified)
@@ -133,13 +133,13 @@ namespace com.zenmera.highlord
                 // The type value is written as a plain Int32 varint. It does not go through the
                 // PBConfEquipType mapping, so any integer is accepted here.
                 int val = (int)obj.type;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             if (obj.qualitySpecified)
             {
                 int val = (int)obj.quality;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             {
@@ -160,7 +160,7 @@ namespace com.zenmera.highlord
             if (obj.gemSlotSpecified)
             {
                 int val = (int)obj.gemSlot;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             if (obj.informationSpecified)
@@ -196,19 +196,19 @@ namespace com.zenmera.highlord
             if (obj.smeltFactorSpecified)
             {
                 int val = (int)obj.smeltFactor;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             if (obj.buyPriceSpecified)
             {
                 int val = (int)obj.buyPrice;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             if (obj.distinctionLevelSpecified)
             {
                 int val = (int)obj.distinctionLevel;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             {
@@ -223,7 +223,7 @@ namespace com.zenmera.highlord
             if (obj.powerUpEquipGidSpecified)
             {
                 int val = (int)obj.powerUpEquipGid;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             {
@@ -231,7 +231,7 @@ namespace com.zenmera.highlord
                 if((list = obj.materialList) != null) { for(int i = 0; i < ((System.Collections.Generic.List<int>)list).Count; i++) {
                 // Integer lists are written unpacked, one header per value. The reader also
                 // accepts the packed form, so input written either way is readable.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Variant, dest);
                 int val = (int)((System.Collections.Generic.List<int>)list)[i];
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
                 }}
@@ -239,13 +239,13 @@ namespace com.zenmera.highlord
             if (obj.decomposeCostSpecified)
             {
                 int val = (int)obj.decomposeCost;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             {
                 System.Collections.Generic.List<int> list;
                 if((list = obj.heroTypeList) != null) { for(int i = 0; i < ((System.Collections.Generic.List<int>)list).Count; i++) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Variant, dest);
                 int val = (int)((System.Collections.Generic.List<int>)list)[i];
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
                 }}
@@ -253,13 +253,13 @@ namespace com.zenmera.highlord
             if (obj.powerRankBaseSpecified)
             {
                 int val = (int)obj.powerRankBase;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             if (obj.powerRankIncreaseSpecified)
             {
                 int val = (int)obj.powerRankIncrease;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             // Extension data is appended last, after all known fields, including the repeated
@@ -517,7 +517,7 @@ namespace com.zenmera.highlord
                         // at the block's end, so an empty block adds nothing. EndSubItem must run
                         // after the loop so the reader resumes at the next field.
                         ProtoBuf.SubItemToken tok = ProtoBuf.ProtoReader.StartSubItem(source);
-                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                         {
                             int reader17;
                             reader17 = source.ReadInt32();
@@ -566,7 +566,7 @@ namespace com.zenmera.highlord
                     else
                     {
                         ProtoBuf.SubItemToken tok = ProtoBuf.ProtoReader.StartSubItem(source);
-                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                         {
                             int reader19;
                             reader19 = source.ReadInt32();
@@ -620,12 +620,12 @@ namespace com.zenmera.highlord
             // The header is written before the value is checked. An invalid value therefore throws
             // after the header is already in the output, leaving the stream unusable for further
             // writing.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             if (obj == com.zenmera.highlordserver.proto.config.PBEquipConf.PBConfEquipType.Weapon) ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             else if (obj == com.zenmera.highlordserver.proto.config.PBEquipConf.PBConfEquipType.Hat) ProtoBuf.ProtoWriter.WriteInt32(2, dest);
-            else if (obj == com.zenmera.highlordserver.proto.config.PBEquipConf.PBConfEquipType.Boots) ProtoBuf.ProtoWriter.WriteInt32(3, dest);
-            else if (obj == com.zenmera.highlordserver.proto.config.PBEquipConf.PBConfEquipType.ArmorJ) ProtoBuf.ProtoWriter.WriteInt32(4, dest);
-            else if (obj == com.zenmera.highlordserver.proto.config.PBEquipConf.PBConfEquipType.Necklace) ProtoBuf.ProtoWriter.WriteInt32(15, dest);
+            else if (obj == com.zenmera.highlordserver.proto.config.PBEquipConf.PBConfEquipType.Armor) ProtoBuf.ProtoWriter.WriteInt32(3, dest);
+            else if (obj == com.zenmera.highlordserver.proto.config.PBEquipConf.PBConfEquipType.Boot) ProtoBuf.ProtoWriter.WriteInt32(4, dest);
+            else if (obj == com.zenmera.highlordserver.proto.config.PBEquipConf.PBConfEquipType.HorseArmor) ProtoBuf.ProtoWriter.WriteInt32(15, dest);
             else ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj);
         }
         /// <summary>
@@ -646,13 +646,13 @@ namespace com.zenmera.highlord
                     result = com.zenmera.highlordserver.proto.config.PBEquipConf.PBConfEquipType.Hat;
                     break;
                 case 3:
-                    result = com.zenmera.highlordserver.proto.config.PBEquipConf.PBConfEquipType.Boots;
+                    result = com.zenmera.highlordserver.proto.config.PBEquipConf.PBConfEquipType.Armor;
                     break;
                 case 4:
-                    result = com.zenmera.highlordserver.proto.config.PBEquipConf.PBConfEquipType.ArmorJ;
+                    result = com.zenmera.highlordserver.proto.config.PBEquipConf.PBConfEquipType.Boot;
                     break;
                 case 15:
-                    result = com.zenmera.highlordserver.proto.config.PBEquipConf.PBConfEquipType.Necklace;
+                    result = com.zenmera.highlordserver.proto.config.PBEquipConf.PBConfEquipType.HorseArmor;
                     break;
                 default:
                     // ThrowEnumException throws, so the default result is not returned for an
@@ -671,31 +671,31 @@ namespace com.zenmera.highlord
             if (obj.equipTypeSpecified)
             {
                 int val = (int)obj.equipType;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             if (obj.equipQualitySpecified)
             {
                 int val = (int)obj.equipQuality;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             if (obj.equipLevelSpecified)
             {
                 int val = (int)obj.equipLevel;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             if (obj.enhanceGoldSpecified)
             {
                 int val = (int)obj.enhanceGold;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             if (obj.returnGoldSpecified)
             {
                 int val = (int)obj.returnGold;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(

@@ -565,17 +565,17 @@ namespace com.zenmera.highlord
 			// Enum members are mapped to fixed wire numbers: PBNormalType is 1, PBSpecialType is 2
 			// and PBBossType is 3. Changing these numbers breaks compatibility with data written
 			// earlier.
-			case com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.PBNormalType:
+			case com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.GREEN:
 			{
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
 			}
-			case com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.PBSpecialType:
+			case com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.BLUE:
 			{
 				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
 			}
-			case com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.PBBossType:
+			case com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.PURPLE:
 			{
 				ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 				break;

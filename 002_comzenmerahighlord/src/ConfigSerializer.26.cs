@@ -88,15 +88,15 @@ namespace com.zenmera.highlord {
                                                 switch (num4)
                                                 {
                                                     case 1: {
-                                                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.Main;
+                                                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.GREEN;
                                                             break;
                                                         }
                                                     case 2: {
-                                                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.Elite;
+                                                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.BLUE;
                                                             break;
                                                         }
                                                     case 3: {
-                                                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.Special;
+                                                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.PURPLE;
                                                             break;
                                                         }
                                                     default: {
@@ -658,15 +658,15 @@ namespace com.zenmera.highlord {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 switch (value)
                 {
-                    case global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.Main: {
+                    case global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.GREEN: {
                             global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                             break;
                         }
-                    case global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.Elite: {
+                    case global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.BLUE: {
                             global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                             break;
                         }
-                    case global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.Special: {
+                    case global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.PURPLE: {
                             global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                             break;
                         }
@@ -690,15 +690,15 @@ namespace com.zenmera.highlord {
                 int num = source.ReadInt32();
                 switch (num) {
                     case 1: {
-                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.Main;
+                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.GREEN;
                             break;
                         }
                     case 2: {
-                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.Elite;
+                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.BLUE;
                             break;
                         }
                     case 3: {
-                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.Special;
+                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.PURPLE;
                             break;
                         }
                     default: {

@@ -730,7 +730,7 @@ namespace com.zenmera.highlord
                 // case here before it can be written.
                 switch (gamePointType)
                 {
-                    case PBScenarioConf.PBGamePointType.PBGPTYPE_SCENE:
+                    case PBScenarioConf.PBGamePointType.GP1x6x12:
                         ProtoWriter.WriteInt32(0, writer);
                         break;
                     default:
@@ -766,13 +766,13 @@ namespace com.zenmera.highlord
                 // value throws.
                 switch (interlocutorType)
                 {
-                    case PBScenarioConf.PBInterlocutorType.PBIT_HERO:
+                    case PBScenarioConf.PBInterlocutorType.PLAYER:
                         ProtoWriter.WriteInt32(0, writer);
                         break;
-                    case PBScenarioConf.PBInterlocutorType.PBIT_ROLE:
+                    case PBScenarioConf.PBInterlocutorType.WOLF:
                         ProtoWriter.WriteInt32(1, writer);
                         break;
-                    case PBScenarioConf.PBInterlocutorType.PBIT_MONSTER:
+                    case PBScenarioConf.PBInterlocutorType.ENEMY:
                         ProtoWriter.WriteInt32(2, writer);
                         break;
                     default:

@@ -181,7 +181,7 @@ namespace com.zenmera.highlord
 						global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
 						// Passing null makes the nested reader create a new PBArtifactLevelConf
 						// for every entry instead of merging into a shared one.
-						com.zenmera.highlordserver.proto.config.PBArtifactLevelConf item = ConfigSerializer.Read(null, source);
+						com.zenmera.highlordserver.proto.config.PBArtifactLevelConf item = ConfigSerializer.Read((com.zenmera.highlordserver.proto.config.PBArtifactLevelConf)null, source);
 						global::ProtoBuf.ProtoReader.EndSubItem(token, source);
 						levels.Add(item);
 					}
@@ -219,7 +219,7 @@ namespace com.zenmera.highlord
 					{
 						global::System.Collections.Generic.List<com.zenmera.highlordserver.proto.config.PBArtifactSynthesisConf> synthesisList = list3;
 						global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						com.zenmera.highlordserver.proto.config.PBArtifactSynthesisConf item2 = ConfigSerializer.Read(null, source);
+						com.zenmera.highlordserver.proto.config.PBArtifactSynthesisConf item2 = ConfigSerializer.Read((com.zenmera.highlordserver.proto.config.PBArtifactSynthesisConf)null, source);
 						global::ProtoBuf.ProtoReader.EndSubItem(token, source);
 						synthesisList.Add(item2);
 					}
@@ -364,7 +364,7 @@ namespace com.zenmera.highlord
 		private static void Write(com.zenmera.highlordserver.proto.config.PBArtifactConf.PBArtifactType value, global::ProtoBuf.ProtoWriter dest)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			if (value == com.zenmera.highlordserver.proto.config.PBArtifactConf.PBArtifactType.WEAPON)
+			if (value == com.zenmera.highlordserver.proto.config.PBArtifactConf.PBArtifactType.ARTIFACT_NORMAL)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 				return;
@@ -401,7 +401,7 @@ namespace com.zenmera.highlord
 			int num = source.ReadInt32();
 			if (num == 0)
 			{
-				result = com.zenmera.highlordserver.proto.config.PBArtifactConf.PBArtifactType.WEAPON;
+				result = com.zenmera.highlordserver.proto.config.PBArtifactConf.PBArtifactType.ARTIFACT_NORMAL;
 			}
 			else if (num == 1)
 			{

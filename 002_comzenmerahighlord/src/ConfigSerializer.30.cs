@@ -102,7 +102,7 @@ namespace com.zenmera.highlord
                                 break;
                             }
                             case 1 : {
-                                value2 = PBScenarioConf.PBInterlocutorType.BALANCED;
+                                value2 = PBScenarioConf.PBInterlocutorType.WOLF;
                                 break;
                             }
                             case 2 : {
@@ -329,7 +329,7 @@ namespace com.zenmera.highlord
         /// the mirror of the Read below it, or round trips will change values.
         /// </summary>
         private static void Write(PBScenarioConf.PBGamePointType value, ProtoWriter writer) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (value) {
                 case PBScenarioConf.PBGamePointType.GP1x6x12: {
                     ProtoWriter.WriteInt32(0, writer);
@@ -366,13 +366,13 @@ namespace com.zenmera.highlord
         /// ENEMY=2. These numbers must match the Read methods.
         /// </summary>
         private static void Write(PBScenarioConf.PBInterlocutorType value, ProtoWriter writer) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (value) {
                 case PBScenarioConf.PBInterlocutorType.PLAYER: {
                     ProtoWriter.WriteInt32(0, writer);
                     return;
                 }
-                case PBScenarioConf.PBInterlocutorType.BALANCED: {
+                case PBScenarioConf.PBInterlocutorType.WOLF: {
                     ProtoWriter.WriteInt32(1, writer);
                     return;
                 }
@@ -398,7 +398,7 @@ namespace com.zenmera.highlord
                     break;
                 }
                 case 1: {
-                    type = PBScenarioConf.PBInterlocutorType.BALANCED;
+                    type = PBScenarioConf.PBInterlocutorType.WOLF;
                     break;
                 }
                 case 2: {
@@ -426,7 +426,7 @@ namespace com.zenmera.highlord
             }
             if (instance.gidSpecified) {
                 int gid = instance.gid;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(gid, writer);
             }
             List<PBScrollConf.PBScrollConfSynthesisConf> synthesisMaterialMap = instance.synthesisMaterialMap;
@@ -450,7 +450,7 @@ namespace com.zenmera.highlord
                     // Integer lists are written unpacked, one header per value. An empty list
                     // writes nothing, and the readers above accept this form as well as the packed
                     // one.
-                    ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(item, writer);
                 }
             }
@@ -479,27 +479,27 @@ namespace com.zenmera.highlord
             }
             if (instance.qualitySpecified) {
                 int quality = instance.quality;
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(quality, writer);
             }
             if (instance.valueSpecified) {
                 int value = instance.value;
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if (instance.sellPriceSpecified) {
                 int sellPrice = instance.sellPrice;
-                ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(sellPrice, writer);
             }
             if (instance.buyPriceSpecified) {
                 int buyPrice = instance.buyPrice;
-                ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(buyPrice, writer);
             }
             if (instance.showLvSpecified) {
                 int showLv = instance.showLv;
-                ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(showLv, writer);
             }
             List<int> flopGuideInstance = instance.flopGuideInstance;
@@ -507,7 +507,7 @@ namespace com.zenmera.highlord
                 List<int>.Enumerator enumerator3 = flopGuideInstance.GetEnumerator();
                 while (enumerator3.MoveNext()) {
                     int item2 = enumerator3.Current;
-                    ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(item2, writer);
                 }
             }
@@ -516,18 +516,18 @@ namespace com.zenmera.highlord
                 List<int>.Enumerator enumerator4 = flopGuideDifficuty.GetEnumerator();
                 while (enumerator4.MoveNext()) {
                     int num5 = enumerator4.Current;
-                    ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(num5, writer);
                 }
             }
             if (instance.getTypeSpecified) {
                 int getType = instance.getType;
-                ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(getType, writer);
             }
             if (instance.synthesisArtSpecified) {
                 int synthesisArt = instance.synthesisArt;
-                ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(synthesisArt, writer);
             }
             // Unknown fields collected on read are appended last, so they survive a read–write
@@ -607,7 +607,7 @@ namespace com.zenmera.highlord
                             SubItemToken token2 = ProtoReader.StartSubItem(source);
                             // Inside a packed block each value is a Varint, so the element count
                             // depends on byte lengths, not on block size.
-                            while (ProtoReader.HasSubValue(WireType.Varint, source)) {
+                            while (ProtoReader.HasSubValue(WireType.Variant, source)) {
                                 materialGids.Add(source.ReadInt32());
                             }
                             ProtoReader.EndSubItem(token2, source);
@@ -725,7 +725,7 @@ namespace com.zenmera.highlord
                         }
                         else {
                             SubItemToken token3 = ProtoReader.StartSubItem(source);
-                            while (ProtoReader.HasSubValue(WireType.Varint, source)) {
+                            while (ProtoReader.HasSubValue(WireType.Variant, source)) {
                                 flopGuideInstance.Add(source.ReadInt32());
                             }
                             ProtoReader.EndSubItem(token3, source);
@@ -752,7 +752,7 @@ namespace com.zenmera.highlord
                         }
                         else {
                             SubItemToken token4 = ProtoReader.StartSubItem(source);
-                            while (ProtoReader.HasSubValue(WireType.Varint, source)) {
+                            while (ProtoReader.HasSubValue(WireType.Variant, source)) {
                                 flopGuideDifficuty.Add(source.ReadInt32());
                             }
                             ProtoReader.EndSubItem(token4, source);
@@ -812,12 +812,12 @@ namespace com.zenmera.highlord
             }
             if (instance.gidSpecified) {
                 int gid = instance.gid;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(gid, writer);
             }
             if (instance.countSpecified) {
                 int count = instance.count;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(count, writer);
             }
             ProtoWriter.AppendExtensionData(instance, writer);

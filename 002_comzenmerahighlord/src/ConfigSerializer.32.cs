@@ -94,17 +94,17 @@ namespace com.zenmera.highlord
 							}
 							else
 							{
-								pbtargetPriority = com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.Similar_Type;
+								pbtargetPriority = com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.farthest;
 							}
 						}
 						else
 						{
-							pbtargetPriority = com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.Faction;
+							pbtargetPriority = com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.nearest;
 						}
 					}
 					else
 					{
-						pbtargetPriority = com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.None;
+						pbtargetPriority = com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.random;
 					}
 					instance.targetPriority2Enum = pbtargetPriority;
 					instance.targetPriority2EnumSpecified = true;
@@ -694,12 +694,12 @@ namespace com.zenmera.highlord
 						}
 						else
 						{
-							pbattackType = com.zenmera.highlordserver.proto.config.PBAttackType.Crieking;
+							pbattackType = com.zenmera.highlordserver.proto.config.PBAttackType.magic;
 						}
 					}
 					else
 					{
-						pbattackType = com.zenmera.highlordserver.proto.config.PBAttackType.Normal;
+						pbattackType = com.zenmera.highlordserver.proto.config.PBAttackType.physical;
 					}
 					instance.attackTypeEnum = pbattackType;
 					instance.attackTypeEnumSpecified = true;
@@ -722,17 +722,17 @@ namespace com.zenmera.highlord
 							}
 							else
 							{
-								pbtriggerType = com.zenmera.highlordserver.proto.config.PBTriggerType.OnDead;
+								pbtriggerType = com.zenmera.highlordserver.proto.config.PBTriggerType.passive;
 							}
 						}
 						else
 						{
-							pbtriggerType = com.zenmera.highlordserver.proto.config.PBTriggerType.OnHit;
+							pbtriggerType = com.zenmera.highlordserver.proto.config.PBTriggerType.attackToLaunch;
 						}
 					}
 					else
 					{
-						pbtriggerType = com.zenmera.highlordserver.proto.config.PBTriggerType.OnAttack;
+						pbtriggerType = com.zenmera.highlordserver.proto.config.PBTriggerType.tapToLaunch;
 					}
 					instance.triggerTypeEnum = pbtriggerType;
 					instance.triggerTypeEnumSpecified = true;
@@ -757,22 +757,22 @@ namespace com.zenmera.highlord
 								}
 								else
 								{
-									pbspellExecuteType = com.zenmera.highlordserver.proto.config.PBSpellExecuteType.Random_All;
+									pbspellExecuteType = com.zenmera.highlordserver.proto.config.PBSpellExecuteType.rush;
 								}
 							}
 							else
 							{
-								pbspellExecuteType = com.zenmera.highlordserver.proto.config.PBSpellExecuteType.AI_Random;
+								pbspellExecuteType = com.zenmera.highlordserver.proto.config.PBSpellExecuteType.call;
 							}
 						}
 						else
 						{
-							pbspellExecuteType = com.zenmera.highlordserver.proto.config.PBSpellExecuteType.Random;
+							pbspellExecuteType = com.zenmera.highlordserver.proto.config.PBSpellExecuteType.aoe;
 						}
 					}
 					else
 					{
-						pbspellExecuteType = com.zenmera.highlordserver.proto.config.PBSpellExecuteType.Normal;
+						pbspellExecuteType = com.zenmera.highlordserver.proto.config.PBSpellExecuteType.trace;
 					}
 					instance.spellExecuteTypeEnum = pbspellExecuteType;
 					instance.spellExecuteTypeEnumSpecified = true;
@@ -799,27 +799,27 @@ namespace com.zenmera.highlord
 									}
 									else
 									{
-										pbtargetPosition = com.zenmera.highlordserver.proto.config.PBTargetPosition.Move;
+										pbtargetPosition = com.zenmera.highlordserver.proto.config.PBTargetPosition.parabola;
 									}
 								}
 								else
 								{
-									pbtargetPosition = com.zenmera.highlordserver.proto.config.PBTargetPosition.Defense_Only_Friend_Group;
+									pbtargetPosition = com.zenmera.highlordserver.proto.config.PBTargetPosition.mostFront;
 								}
 							}
 							else
 							{
-								pbtargetPosition = com.zenmera.highlordserver.proto.config.PBTargetPosition.Only_Friend_Element;
+								pbtargetPosition = com.zenmera.highlordserver.proto.config.PBTargetPosition.arround;
 							}
 						}
 						else
 						{
-							pbtargetPosition = com.zenmera.highlordserver.proto.config.PBTargetPosition.Defense_Group;
+							pbtargetPosition = com.zenmera.highlordserver.proto.config.PBTargetPosition.random;
 						}
 					}
 					else
 					{
-						pbtargetPosition = com.zenmera.highlordserver.proto.config.PBTargetPosition.Only_Friend;
+						pbtargetPosition = com.zenmera.highlordserver.proto.config.PBTargetPosition.front;
 					}
 					instance.targetPositionEnum = pbtargetPosition;
 					instance.targetPositionEnumSpecified = true;
@@ -840,12 +840,12 @@ namespace com.zenmera.highlord
 						}
 						else
 						{
-							pbtargetGroup = com.zenmera.highlordserver.proto.config.PBTargetGroup.Enemy;
+							pbtargetGroup = com.zenmera.highlordserver.proto.config.PBTargetGroup.enemy;
 						}
 					}
 					else
 					{
-						pbtargetGroup = com.zenmera.highlordserver.proto.config.PBTargetGroup.Ally;
+						pbtargetGroup = com.zenmera.highlordserver.proto.config.PBTargetGroup.self;
 					}
 					instance.targetGroupEnum = pbtargetGroup;
 					instance.targetGroupEnumSpecified = true;
@@ -871,17 +871,17 @@ namespace com.zenmera.highlord
 							}
 							else
 							{
-								pbtargetPriority2 = com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.Similar_Type;
+								pbtargetPriority2 = com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.heroWeakest;
 							}
 						}
 						else
 						{
-							pbtargetPriority2 = com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.Faction;
+							pbtargetPriority2 = com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.hero;
 						}
 					}
 					else
 					{
-						pbtargetPriority2 = com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.None;
+						pbtargetPriority2 = com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.random;
 					}
 					instance.targetPriorityEnum = pbtargetPriority2;
 					instance.targetPriorityEnumSpecified = true;

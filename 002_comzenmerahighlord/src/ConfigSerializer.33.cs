@@ -49,17 +49,17 @@ namespace com.zenmera.highlord {
         /// </summary>
         private static void Write(global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2 value, global::ProtoBuf.ProtoWriter writer) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-            if (value == global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.FL_Me)
+            if (value == global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.random)
 			{
-                global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.FL_Me), writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.random), writer);
 			}
-			else if (value == global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.FL_Team)
+			else if (value == global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.nearest)
 			{
-                global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.FL_Team), writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.nearest), writer);
 			}
-			else if (value == global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.FL_Enemy)
+			else if (value == global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.farthest)
 			{
-                global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.FL_Enemy), writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.farthest), writer);
 			}
 			else
 			{
@@ -72,9 +72,9 @@ namespace com.zenmera.highlord {
 			int num = reader.ReadInt32();
 			switch (num)
 			{
-			case (int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.FL_Me: return global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.FL_Me;
-			case (int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.FL_Team: return global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.FL_Team;
-			case (int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.FL_Enemy: return global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.FL_Enemy;
+			case (int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.random: return global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.random;
+			case (int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.nearest: return global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.nearest;
+			case (int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.farthest: return global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2.farthest;
 			default:
 				reader.ThrowEnumException(typeof(global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2), num);
 				break;
@@ -89,17 +89,17 @@ namespace com.zenmera.highlord {
         /// </summary>
         private static void Write(global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority value, global::ProtoBuf.ProtoWriter writer) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-            if (value == global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.FL_Me)
+            if (value == global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.random)
 			{
-                global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.FL_Me), writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.random), writer);
 			}
-			else if (value == global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.FL_Team)
+			else if (value == global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.hero)
 			{
-                global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.FL_Team), writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.hero), writer);
 			}
-			else if (value == global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.FL_Enemy)
+			else if (value == global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.heroWeakest)
 			{
-                global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.FL_Enemy), writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.heroWeakest), writer);
 			}
 			else
 			{
@@ -110,9 +110,9 @@ namespace com.zenmera.highlord {
 			int num = reader.ReadInt32();
 			switch (num)
 			{
-			case (int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.FL_Me: return global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.FL_Me;
-			case (int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.FL_Team: return global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.FL_Team;
-			case (int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.FL_Enemy: return global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.FL_Enemy;
+			case (int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.random: return global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.random;
+			case (int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.hero: return global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.hero;
+			case (int)global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.heroWeakest: return global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority.heroWeakest;
 			default:
 				reader.ThrowEnumException(typeof(global::com.zenmera.highlordserver.proto.config.PBSkillConf.PBTargetPriority), num);
 				break;

@@ -24,14 +24,14 @@ namespace com.zenmera.highlord
             // left 3, wire type 0) followed by 0x00. A negative value takes 10 bytes, because
             // int32 varints are sign-extended to 64 bits.
             if (obj.conditionIDSpecified)
-                { int val = obj.conditionID; ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteInt32(val, dest); }
+                { int val = obj.conditionID; ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteInt32(val, dest); }
             // A null list and an empty list both write nothing, so a reader cannot tell them
             // apart. Each item gets its own field-6 tag (unpacked), which keeps order and
             // duplicates; [3, 3] becomes 0x30 0x03 0x30 0x03.
             List<int> __flags = obj.flags;
             // Changing the list while this loop runs makes the enumerator throw.
             if (__flags != null) foreach (int item in __flags)
-            { ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteInt32(item, dest); }
+            { ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteInt32(item, dest); }
             // Doubles use Fixed64, so each extra costs a one-byte tag plus 8 bytes whatever the
             // value.
             if (obj.extra0Specified)
@@ -46,69 +46,69 @@ namespace com.zenmera.highlord
                 // The header is written before the value is checked. An unknown enum value
                 // therefore throws with a bare field-13 header already in dest, so a failed call
                 // leaves partial output behind.
-                ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
                 // Each member is mapped to its wire number by name, not by cast, so the wire value
                 // does not depend on the member's numeric value in C#. A new PBAbilityType member
                 // needs a case here and in the field-14 switch, or it reaches the default and
                 // throws.
                 switch (val)
                 {
-                    case PBAbilityType.HP: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-                    case PBAbilityType.ATT: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-                    case PBAbilityType.DEF: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
-                    case PBAbilityType.WIS: global::ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
-                    case PBAbilityType.HP_PERCENT: global::ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
-                    case PBAbilityType.ATT_PERCENT: global::ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
-                    case PBAbilityType.DEF_PERCENT: global::ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
-                    case PBAbilityType.WIS_PERCENT: global::ProtoBuf.ProtoWriter.WriteInt32(7, dest); break;
-                    case PBAbilityType.CURED: global::ProtoBuf.ProtoWriter.WriteInt32(8, dest); break;
-                    case PBAbilityType.HURTED: global::ProtoBuf.ProtoWriter.WriteInt32(9, dest); break;
-                    case PBAbilityType.COOLDOWN_INDEX: global::ProtoBuf.ProtoWriter.WriteInt32(10, dest); break;
-                    case PBAbilityType.ID: global::ProtoBuf.ProtoWriter.WriteInt32(11, dest); break;
-                    case PBAbilityType.LEVEL: global::ProtoBuf.ProtoWriter.WriteInt32(12, dest); break;
-                    case PBAbilityType.IMMU_CTRL: global::ProtoBuf.ProtoWriter.WriteInt32(13, dest); break;
-                    case PBAbilityType.IMMU_BREAK: global::ProtoBuf.ProtoWriter.WriteInt32(14, dest); break;
-                    case PBAbilityType.IMMU_MOD: global::ProtoBuf.ProtoWriter.WriteInt32(15, dest); break;
-                    case PBAbilityType.IMMU_STATUS: global::ProtoBuf.ProtoWriter.WriteInt32(16, dest); break;
-                    case PBAbilityType.IMMU_CONVERT: global::ProtoBuf.ProtoWriter.WriteInt32(17, dest); break;
-                    case PBAbilityType.IMMU_SILENCE: global::ProtoBuf.ProtoWriter.WriteInt32(18, dest); break;
-                    case PBAbilityType.IMMU_DISARM: global::ProtoBuf.ProtoWriter.WriteInt32(19, dest); break;
-                    case PBAbilityType.IMMU_KNOCKUP: global::ProtoBuf.ProtoWriter.WriteInt32(20, dest); break;
-                    case PBAbilityType.IMMU_DIZZY: global::ProtoBuf.ProtoWriter.WriteInt32(21, dest); break;
-                    case PBAbilityType.IMMU_TAUNT: global::ProtoBuf.ProtoWriter.WriteInt32(22, dest); break;
-                    case PBAbilityType.IMMU_POISON: global::ProtoBuf.ProtoWriter.WriteInt32(23, dest); break;
-                    case PBAbilityType.IMMU_SILENCE_HEAL: global::ProtoBuf.ProtoWriter.WriteInt32(24, dest); break;
-                    case PBAbilityType.IMMU_CONTROL: global::ProtoBuf.ProtoWriter.WriteInt32(25, dest); break;
-                    case PBAbilityType.IMMU_NEGATIVE: global::ProtoBuf.ProtoWriter.WriteInt32(26, dest); break;
-                    case PBAbilityType.IMMU_TIME: global::ProtoBuf.ProtoWriter.WriteInt32(27, dest); break;
-                    case PBAbilityType.IS_TALENT_CARD: global::ProtoBuf.ProtoWriter.WriteInt32(28, dest); break;
-                    case PBAbilityType.TERMINATION_TALENT: global::ProtoBuf.ProtoWriter.WriteInt32(29, dest); break;
-                    case PBAbilityType.CRYSTAL: global::ProtoBuf.ProtoWriter.WriteInt32(30, dest); break;
-                    case PBAbilityType.CANT_FALL_ATT_NEGATIVE: global::ProtoBuf.ProtoWriter.WriteInt32(31, dest); break;
-                    case PBAbilityType.BE_ATTACK_DAMAGE_SET_EFFECT_ID: global::ProtoBuf.ProtoWriter.WriteInt32(32, dest); break;
-                    case PBAbilityType.BRING_WHEN_FIGHT: global::ProtoBuf.ProtoWriter.WriteInt32(33, dest); break;
-                    case PBAbilityType.EVADES_WON_BATTLE: global::ProtoBuf.ProtoWriter.WriteInt32(34, dest); break;
-                    case PBAbilityType.CAN_WIN_BATTLE_WITH_BLOCKADE: global::ProtoBuf.ProtoWriter.WriteInt32(35, dest); break;
-                    case PBAbilityType.EVADES_CAN_FALL_ATT_NEGATIVE: global::ProtoBuf.ProtoWriter.WriteInt32(36, dest); break;
-                    case PBAbilityType.EVADES_DIZZY: global::ProtoBuf.ProtoWriter.WriteInt32(37, dest); break;
-                    case PBAbilityType.ELEMENT: global::ProtoBuf.ProtoWriter.WriteInt32(38, dest); break;
-                    case PBAbilityType.POISON: global::ProtoBuf.ProtoWriter.WriteInt32(39, dest); break;
-                    case PBAbilityType.DIZZY: global::ProtoBuf.ProtoWriter.WriteInt32(40, dest); break;
-                    case PBAbilityType.DISARM: global::ProtoBuf.ProtoWriter.WriteInt32(41, dest); break;
-                    case PBAbilityType.KNOCKUP: global::ProtoBuf.ProtoWriter.WriteInt32(42, dest); break;
-                    case PBAbilityType.CASH: global::ProtoBuf.ProtoWriter.WriteInt32(43, dest); break;
-                    case PBAbilityType.ZAp: global::ProtoBuf.ProtoWriter.WriteInt32(44, dest); break;
-                    case PBAbilityType.ENERGY: global::ProtoBuf.ProtoWriter.WriteInt32(45, dest); break;
-                    case PBAbilityType.ENERGY_RATIO: global::ProtoBuf.ProtoWriter.WriteInt32(46, dest); break;
-                    case PBAbilityType.SKILL_COUNT: global::ProtoBuf.ProtoWriter.WriteInt32(47, dest); break;
-                    case PBAbilityType.INCREMENT_RATIO: global::ProtoBuf.ProtoWriter.WriteInt32(48, dest); break;
-                    case PBAbilityType.PURE_ATTACK: global::ProtoBuf.ProtoWriter.WriteInt32(49, dest); break;
-                    case PBAbilityType.MAX_HP_MINUS_HURT: global::ProtoBuf.ProtoWriter.WriteInt32(50, dest); break;
-                    case PBAbilityType.HURT: global::ProtoBuf.ProtoWriter.WriteInt32(51, dest); break;
-                    case PBAbilityType.CURE: global::ProtoBuf.ProtoWriter.WriteInt32(52, dest); break;
-                    case PBAbilityType.NORMALATTACK_SKILLPERCENT: global::ProtoBuf.ProtoWriter.WriteInt32(53, dest); break;
-                    case PBAbilityType.SILENCE_GEM: global::ProtoBuf.ProtoWriter.WriteInt32(54, dest); break;
-                    case PBAbilityType.SILENCE_ATTACK: global::ProtoBuf.ProtoWriter.WriteInt32(55, dest); break;
+                    case PBAbilityType.hp: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+                    case PBAbilityType.maxHp: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+                    case PBAbilityType.physicalArmor: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+                    case PBAbilityType.magicArmor: global::ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+                    case PBAbilityType.damageFree: global::ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
+                    case PBAbilityType.attack: global::ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
+                    case PBAbilityType.ap: global::ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
+                    case PBAbilityType.realPhysical: global::ProtoBuf.ProtoWriter.WriteInt32(7, dest); break;
+                    case PBAbilityType.realMagic: global::ProtoBuf.ProtoWriter.WriteInt32(8, dest); break;
+                    case PBAbilityType.killToHeal: global::ProtoBuf.ProtoWriter.WriteInt32(9, dest); break;
+                    case PBAbilityType.autoHp: global::ProtoBuf.ProtoWriter.WriteInt32(10, dest); break;
+                    case PBAbilityType.poison: global::ProtoBuf.ProtoWriter.WriteInt32(11, dest); break;
+                    case PBAbilityType.critical: global::ProtoBuf.ProtoWriter.WriteInt32(12, dest); break;
+                    case PBAbilityType.miss: global::ProtoBuf.ProtoWriter.WriteInt32(13, dest); break;
+                    case PBAbilityType.shoot: global::ProtoBuf.ProtoWriter.WriteInt32(14, dest); break;
+                    case PBAbilityType.tenacity: global::ProtoBuf.ProtoWriter.WriteInt32(15, dest); break;
+                    case PBAbilityType.throughAttackScale: global::ProtoBuf.ProtoWriter.WriteInt32(16, dest); break;
+                    case PBAbilityType.coolDownScale: global::ProtoBuf.ProtoWriter.WriteInt32(17, dest); break;
+                    case PBAbilityType.moveSpeedScale: global::ProtoBuf.ProtoWriter.WriteInt32(18, dest); break;
+                    case PBAbilityType.violenceScale: global::ProtoBuf.ProtoWriter.WriteInt32(19, dest); break;
+                    case PBAbilityType.hpScale: global::ProtoBuf.ProtoWriter.WriteInt32(20, dest); break;
+                    case PBAbilityType.attackScale: global::ProtoBuf.ProtoWriter.WriteInt32(21, dest); break;
+                    case PBAbilityType.apScale: global::ProtoBuf.ProtoWriter.WriteInt32(22, dest); break;
+                    case PBAbilityType.physicalArmorScale: global::ProtoBuf.ProtoWriter.WriteInt32(23, dest); break;
+                    case PBAbilityType.magicArmorScale: global::ProtoBuf.ProtoWriter.WriteInt32(24, dest); break;
+                    case PBAbilityType.healScale: global::ProtoBuf.ProtoWriter.WriteInt32(25, dest); break;
+                    case PBAbilityType.energy: global::ProtoBuf.ProtoWriter.WriteInt32(26, dest); break;
+                    case PBAbilityType.energyRestorePerSec: global::ProtoBuf.ProtoWriter.WriteInt32(27, dest); break;
+                    case PBAbilityType.energyRestorePerKill: global::ProtoBuf.ProtoWriter.WriteInt32(28, dest); break;
+                    case PBAbilityType.energyReduce: global::ProtoBuf.ProtoWriter.WriteInt32(29, dest); break;
+                    case PBAbilityType.faint: global::ProtoBuf.ProtoWriter.WriteInt32(30, dest); break;
+                    case PBAbilityType.stone: global::ProtoBuf.ProtoWriter.WriteInt32(31, dest); break;
+                    case PBAbilityType.interruptPower: global::ProtoBuf.ProtoWriter.WriteInt32(32, dest); break;
+                    case PBAbilityType.steelArmorPower: global::ProtoBuf.ProtoWriter.WriteInt32(33, dest); break;
+                    case PBAbilityType.shield: global::ProtoBuf.ProtoWriter.WriteInt32(34, dest); break;
+                    case PBAbilityType.superShield: global::ProtoBuf.ProtoWriter.WriteInt32(35, dest); break;
+                    case PBAbilityType.v0: global::ProtoBuf.ProtoWriter.WriteInt32(36, dest); break;
+                    case PBAbilityType.v1: global::ProtoBuf.ProtoWriter.WriteInt32(37, dest); break;
+                    case PBAbilityType.v2: global::ProtoBuf.ProtoWriter.WriteInt32(38, dest); break;
+                    case PBAbilityType.v3: global::ProtoBuf.ProtoWriter.WriteInt32(39, dest); break;
+                    case PBAbilityType.v4: global::ProtoBuf.ProtoWriter.WriteInt32(40, dest); break;
+                    case PBAbilityType.v5: global::ProtoBuf.ProtoWriter.WriteInt32(41, dest); break;
+                    case PBAbilityType.v6: global::ProtoBuf.ProtoWriter.WriteInt32(42, dest); break;
+                    case PBAbilityType.v7: global::ProtoBuf.ProtoWriter.WriteInt32(43, dest); break;
+                    case PBAbilityType.v8: global::ProtoBuf.ProtoWriter.WriteInt32(44, dest); break;
+                    case PBAbilityType.v9: global::ProtoBuf.ProtoWriter.WriteInt32(45, dest); break;
+                    case PBAbilityType.v10: global::ProtoBuf.ProtoWriter.WriteInt32(46, dest); break;
+                    case PBAbilityType.v11: global::ProtoBuf.ProtoWriter.WriteInt32(47, dest); break;
+                    case PBAbilityType.v12: global::ProtoBuf.ProtoWriter.WriteInt32(48, dest); break;
+                    case PBAbilityType.v13: global::ProtoBuf.ProtoWriter.WriteInt32(49, dest); break;
+                    case PBAbilityType.v14: global::ProtoBuf.ProtoWriter.WriteInt32(50, dest); break;
+                    case PBAbilityType.v15: global::ProtoBuf.ProtoWriter.WriteInt32(51, dest); break;
+                    case PBAbilityType.v16: global::ProtoBuf.ProtoWriter.WriteInt32(52, dest); break;
+                    case PBAbilityType.v17: global::ProtoBuf.ProtoWriter.WriteInt32(53, dest); break;
+                    case PBAbilityType.v18: global::ProtoBuf.ProtoWriter.WriteInt32(54, dest); break;
+                    case PBAbilityType.v19: global::ProtoBuf.ProtoWriter.WriteInt32(55, dest); break;
                     // Any value without a case throws through ThrowEnumException instead of
                     // writing an unrecognised number. This includes an integer cast to
                     // PBAbilityType.
@@ -121,65 +121,65 @@ namespace com.zenmera.highlord
             if (obj.extra1AbilitySpecified)
             {
                 PBAbilityType val = obj.extra1Ability;
-                ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
                 switch (val)
                 {
-                    case PBAbilityType.HP: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-                    case PBAbilityType.ATT: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-                    case PBAbilityType.DEF: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
-                    case PBAbilityType.WIS: global::ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
-                    case PBAbilityType.HP_PERCENT: global::ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
-                    case PBAbilityType.ATT_PERCENT: global::ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
-                    case PBAbilityType.DEF_PERCENT: global::ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
-                    case PBAbilityType.WIS_PERCENT: global::ProtoBuf.ProtoWriter.WriteInt32(7, dest); break;
-                    case PBAbilityType.CURED: global::ProtoBuf.ProtoWriter.WriteInt32(8, dest); break;
-                    case PBAbilityType.HURTED: global::ProtoBuf.ProtoWriter.WriteInt32(9, dest); break;
-                    case PBAbilityType.COOLDOWN_INDEX: global::ProtoBuf.ProtoWriter.WriteInt32(10, dest); break;
-                    case PBAbilityType.ID: global::ProtoBuf.ProtoWriter.WriteInt32(11, dest); break;
-                    case PBAbilityType.LEVEL: global::ProtoBuf.ProtoWriter.WriteInt32(12, dest); break;
-                    case PBAbilityType.IMMU_CTRL: global::ProtoBuf.ProtoWriter.WriteInt32(13, dest); break;
-                    case PBAbilityType.IMMU_BREAK: global::ProtoBuf.ProtoWriter.WriteInt32(14, dest); break;
-                    case PBAbilityType.IMMU_MOD: global::ProtoBuf.ProtoWriter.WriteInt32(15, dest); break;
-                    case PBAbilityType.IMMU_STATUS: global::ProtoBuf.ProtoWriter.WriteInt32(16, dest); break;
-                    case PBAbilityType.IMMU_CONVERT: global::ProtoBuf.ProtoWriter.WriteInt32(17, dest); break;
-                    case PBAbilityType.IMMU_SILENCE: global::ProtoBuf.ProtoWriter.WriteInt32(18, dest); break;
-                    case PBAbilityType.IMMU_DISARM: global::ProtoBuf.ProtoWriter.WriteInt32(19, dest); break;
-                    case PBAbilityType.IMMU_KNOCKUP: global::ProtoBuf.ProtoWriter.WriteInt32(20, dest); break;
-                    case PBAbilityType.IMMU_DIZZY: global::ProtoBuf.ProtoWriter.WriteInt32(21, dest); break;
-                    case PBAbilityType.IMMU_TAUNT: global::ProtoBuf.ProtoWriter.WriteInt32(22, dest); break;
-                    case PBAbilityType.IMMU_POISON: global::ProtoBuf.ProtoWriter.WriteInt32(23, dest); break;
-                    case PBAbilityType.IMMU_SILENCE_HEAL: global::ProtoBuf.ProtoWriter.WriteInt32(24, dest); break;
-                    case PBAbilityType.IMMU_CONTROL: global::ProtoBuf.ProtoWriter.WriteInt32(25, dest); break;
-                    case PBAbilityType.IMMU_NEGATIVE: global::ProtoBuf.ProtoWriter.WriteInt32(26, dest); break;
-                    case PBAbilityType.IMMU_TIME: global::ProtoBuf.ProtoWriter.WriteInt32(27, dest); break;
-                    case PBAbilityType.IS_TALENT_CARD: global::ProtoBuf.ProtoWriter.WriteInt32(28, dest); break;
-                    case PBAbilityType.TERMINATION_TALENT: global::ProtoBuf.ProtoWriter.WriteInt32(29, dest); break;
-                    case PBAbilityType.CRYSTAL: global::ProtoBuf.ProtoWriter.WriteInt32(30, dest); break;
-                    case PBAbilityType.CANT_FALL_ATT_NEGATIVE: global::ProtoBuf.ProtoWriter.WriteInt32(31, dest); break;
-                    case PBAbilityType.BE_ATTACK_DAMAGE_SET_EFFECT_ID: global::ProtoBuf.ProtoWriter.WriteInt32(32, dest); break;
-                    case PBAbilityType.BRING_WHEN_FIGHT: global::ProtoBuf.ProtoWriter.WriteInt32(33, dest); break;
-                    case PBAbilityType.EVADES_WON_BATTLE: global::ProtoBuf.ProtoWriter.WriteInt32(34, dest); break;
-                    case PBAbilityType.CAN_WIN_BATTLE_WITH_BLOCKADE: global::ProtoBuf.ProtoWriter.WriteInt32(35, dest); break;
-                    case PBAbilityType.EVADES_CAN_FALL_ATT_NEGATIVE: global::ProtoBuf.ProtoWriter.WriteInt32(36, dest); break;
-                    case PBAbilityType.EVADES_DIZZY: global::ProtoBuf.ProtoWriter.WriteInt32(37, dest); break;
-                    case PBAbilityType.ELEMENT: global::ProtoBuf.ProtoWriter.WriteInt32(38, dest); break;
-                    case PBAbilityType.POISON: global::ProtoBuf.ProtoWriter.WriteInt32(39, dest); break;
-                    case PBAbilityType.DIZZY: global::ProtoBuf.ProtoWriter.WriteInt32(40, dest); break;
-                    case PBAbilityType.DISARM: global::ProtoBuf.ProtoWriter.WriteInt32(41, dest); break;
-                    case PBAbilityType.KNOCKUP: global::ProtoBuf.ProtoWriter.WriteInt32(42, dest); break;
-                    case PBAbilityType.CASH: global::ProtoBuf.ProtoWriter.WriteInt32(43, dest); break;
-                    case PBAbilityType.ZAp: global::ProtoBuf.ProtoWriter.WriteInt32(44, dest); break;
-                    case PBAbilityType.ENERGY: global::ProtoBuf.ProtoWriter.WriteInt32(45, dest); break;
-                    case PBAbilityType.ENERGY_RATIO: global::ProtoBuf.ProtoWriter.WriteInt32(46, dest); break;
-                    case PBAbilityType.SKILL_COUNT: global::ProtoBuf.ProtoWriter.WriteInt32(47, dest); break;
-                    case PBAbilityType.INCREMENT_RATIO: global::ProtoBuf.ProtoWriter.WriteInt32(48, dest); break;
-                    case PBAbilityType.PURE_ATTACK: global::ProtoBuf.ProtoWriter.WriteInt32(49, dest); break;
-                    case PBAbilityType.MAX_HP_MINUS_HURT: global::ProtoBuf.ProtoWriter.WriteInt32(50, dest); break;
-                    case PBAbilityType.HURT: global::ProtoBuf.ProtoWriter.WriteInt32(51, dest); break;
-                    case PBAbilityType.CURE: global::ProtoBuf.ProtoWriter.WriteInt32(52, dest); break;
-                    case PBAbilityType.NORMALATTACK_SKILLPERCENT: global::ProtoBuf.ProtoWriter.WriteInt32(53, dest); break;
-                    case PBAbilityType.SILENCE_GEM: global::ProtoBuf.ProtoWriter.WriteInt32(54, dest); break;
-                    case PBAbilityType.SILENCE_ATTACK: global::ProtoBuf.ProtoWriter.WriteInt32(55, dest); break;
+                    case PBAbilityType.hp: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+                    case PBAbilityType.maxHp: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+                    case PBAbilityType.physicalArmor: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+                    case PBAbilityType.magicArmor: global::ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+                    case PBAbilityType.damageFree: global::ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
+                    case PBAbilityType.attack: global::ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
+                    case PBAbilityType.ap: global::ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
+                    case PBAbilityType.realPhysical: global::ProtoBuf.ProtoWriter.WriteInt32(7, dest); break;
+                    case PBAbilityType.realMagic: global::ProtoBuf.ProtoWriter.WriteInt32(8, dest); break;
+                    case PBAbilityType.killToHeal: global::ProtoBuf.ProtoWriter.WriteInt32(9, dest); break;
+                    case PBAbilityType.autoHp: global::ProtoBuf.ProtoWriter.WriteInt32(10, dest); break;
+                    case PBAbilityType.poison: global::ProtoBuf.ProtoWriter.WriteInt32(11, dest); break;
+                    case PBAbilityType.critical: global::ProtoBuf.ProtoWriter.WriteInt32(12, dest); break;
+                    case PBAbilityType.miss: global::ProtoBuf.ProtoWriter.WriteInt32(13, dest); break;
+                    case PBAbilityType.shoot: global::ProtoBuf.ProtoWriter.WriteInt32(14, dest); break;
+                    case PBAbilityType.tenacity: global::ProtoBuf.ProtoWriter.WriteInt32(15, dest); break;
+                    case PBAbilityType.throughAttackScale: global::ProtoBuf.ProtoWriter.WriteInt32(16, dest); break;
+                    case PBAbilityType.coolDownScale: global::ProtoBuf.ProtoWriter.WriteInt32(17, dest); break;
+                    case PBAbilityType.moveSpeedScale: global::ProtoBuf.ProtoWriter.WriteInt32(18, dest); break;
+                    case PBAbilityType.violenceScale: global::ProtoBuf.ProtoWriter.WriteInt32(19, dest); break;
+                    case PBAbilityType.hpScale: global::ProtoBuf.ProtoWriter.WriteInt32(20, dest); break;
+                    case PBAbilityType.attackScale: global::ProtoBuf.ProtoWriter.WriteInt32(21, dest); break;
+                    case PBAbilityType.apScale: global::ProtoBuf.ProtoWriter.WriteInt32(22, dest); break;
+                    case PBAbilityType.physicalArmorScale: global::ProtoBuf.ProtoWriter.WriteInt32(23, dest); break;
+                    case PBAbilityType.magicArmorScale: global::ProtoBuf.ProtoWriter.WriteInt32(24, dest); break;
+                    case PBAbilityType.healScale: global::ProtoBuf.ProtoWriter.WriteInt32(25, dest); break;
+                    case PBAbilityType.energy: global::ProtoBuf.ProtoWriter.WriteInt32(26, dest); break;
+                    case PBAbilityType.energyRestorePerSec: global::ProtoBuf.ProtoWriter.WriteInt32(27, dest); break;
+                    case PBAbilityType.energyRestorePerKill: global::ProtoBuf.ProtoWriter.WriteInt32(28, dest); break;
+                    case PBAbilityType.energyReduce: global::ProtoBuf.ProtoWriter.WriteInt32(29, dest); break;
+                    case PBAbilityType.faint: global::ProtoBuf.ProtoWriter.WriteInt32(30, dest); break;
+                    case PBAbilityType.stone: global::ProtoBuf.ProtoWriter.WriteInt32(31, dest); break;
+                    case PBAbilityType.interruptPower: global::ProtoBuf.ProtoWriter.WriteInt32(32, dest); break;
+                    case PBAbilityType.steelArmorPower: global::ProtoBuf.ProtoWriter.WriteInt32(33, dest); break;
+                    case PBAbilityType.shield: global::ProtoBuf.ProtoWriter.WriteInt32(34, dest); break;
+                    case PBAbilityType.superShield: global::ProtoBuf.ProtoWriter.WriteInt32(35, dest); break;
+                    case PBAbilityType.v0: global::ProtoBuf.ProtoWriter.WriteInt32(36, dest); break;
+                    case PBAbilityType.v1: global::ProtoBuf.ProtoWriter.WriteInt32(37, dest); break;
+                    case PBAbilityType.v2: global::ProtoBuf.ProtoWriter.WriteInt32(38, dest); break;
+                    case PBAbilityType.v3: global::ProtoBuf.ProtoWriter.WriteInt32(39, dest); break;
+                    case PBAbilityType.v4: global::ProtoBuf.ProtoWriter.WriteInt32(40, dest); break;
+                    case PBAbilityType.v5: global::ProtoBuf.ProtoWriter.WriteInt32(41, dest); break;
+                    case PBAbilityType.v6: global::ProtoBuf.ProtoWriter.WriteInt32(42, dest); break;
+                    case PBAbilityType.v7: global::ProtoBuf.ProtoWriter.WriteInt32(43, dest); break;
+                    case PBAbilityType.v8: global::ProtoBuf.ProtoWriter.WriteInt32(44, dest); break;
+                    case PBAbilityType.v9: global::ProtoBuf.ProtoWriter.WriteInt32(45, dest); break;
+                    case PBAbilityType.v10: global::ProtoBuf.ProtoWriter.WriteInt32(46, dest); break;
+                    case PBAbilityType.v11: global::ProtoBuf.ProtoWriter.WriteInt32(47, dest); break;
+                    case PBAbilityType.v12: global::ProtoBuf.ProtoWriter.WriteInt32(48, dest); break;
+                    case PBAbilityType.v13: global::ProtoBuf.ProtoWriter.WriteInt32(49, dest); break;
+                    case PBAbilityType.v14: global::ProtoBuf.ProtoWriter.WriteInt32(50, dest); break;
+                    case PBAbilityType.v15: global::ProtoBuf.ProtoWriter.WriteInt32(51, dest); break;
+                    case PBAbilityType.v16: global::ProtoBuf.ProtoWriter.WriteInt32(52, dest); break;
+                    case PBAbilityType.v17: global::ProtoBuf.ProtoWriter.WriteInt32(53, dest); break;
+                    case PBAbilityType.v18: global::ProtoBuf.ProtoWriter.WriteInt32(54, dest); break;
+                    case PBAbilityType.v19: global::ProtoBuf.ProtoWriter.WriteInt32(55, dest); break;
                     default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val); break;
                 }
             }
@@ -188,75 +188,75 @@ namespace com.zenmera.highlord
                 PBSkillEffectConf.PBModifier val = obj.modifierEnum;
                 // Fields above 15 need a two-byte tag: (101 << 3) | 0 = 808, encoded as the varint
                 // bytes 0xA8 0x06.
-                ProtoWriter.WriteFieldHeader(101, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(101, WireType.Variant, dest);
                 switch (val)
                 {
-                    case PBSkillEffectConf.PBModifier.PER_HP: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-                    case PBSkillEffectConf.PBModifier.PER_WIS: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-                    case PBSkillEffectConf.PBModifier.PER_ATT: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
-                    case PBSkillEffectConf.PBModifier.PER_DEF: global::ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
-                    case PBSkillEffectConf.PBModifier.PER_HP_PERCENT: global::ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
-                    case PBSkillEffectConf.PBModifier.PER_WIS_PERCENT: global::ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
-                    case PBSkillEffectConf.PBModifier.PER_ATT_PERCENT: global::ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
-                    case PBSkillEffectConf.PBModifier.PER_DEF_PERCENT: global::ProtoBuf.ProtoWriter.WriteInt32(7, dest); break;
-                    case PBSkillEffectConf.PBModifier.PER_WOUND: global::ProtoBuf.ProtoWriter.WriteInt32(8, dest); break;
-                    case PBSkillEffectConf.PBModifier.PER_WOUND_PERCENT: global::ProtoBuf.ProtoWriter.WriteInt32(9, dest); break;
-                    case PBSkillEffectConf.PBModifier.PER_STATUS_BUFF_COUNT: global::ProtoBuf.ProtoWriter.WriteInt32(10, dest); break;
-                    case PBSkillEffectConf.PBModifier.PER_DIE_PERCENT: global::ProtoBuf.ProtoWriter.WriteInt32(11, dest); break;
-                    case PBSkillEffectConf.PBModifier.PER_COOLDOWN: global::ProtoBuf.ProtoWriter.WriteInt32(12, dest); break;
+                    case PBSkillEffectConf.PBModifier.changeTemp: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+                    case PBSkillEffectConf.PBModifier.changeAttByFix: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+                    case PBSkillEffectConf.PBModifier.autoUseSkill: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+                    case PBSkillEffectConf.PBModifier.addPassiveSkill: global::ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+                    case PBSkillEffectConf.PBModifier.removePassiveSkill: global::ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
+                    case PBSkillEffectConf.PBModifier.damage: global::ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
+                    case PBSkillEffectConf.PBModifier.heal: global::ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
+                    case PBSkillEffectConf.PBModifier.autoHp: global::ProtoBuf.ProtoWriter.WriteInt32(7, dest); break;
+                    case PBSkillEffectConf.PBModifier.poison: global::ProtoBuf.ProtoWriter.WriteInt32(8, dest); break;
+                    case PBSkillEffectConf.PBModifier.removeBad: global::ProtoBuf.ProtoWriter.WriteInt32(9, dest); break;
+                    case PBSkillEffectConf.PBModifier.changeHP: global::ProtoBuf.ProtoWriter.WriteInt32(10, dest); break;
+                    case PBSkillEffectConf.PBModifier.changeDamage: global::ProtoBuf.ProtoWriter.WriteInt32(11, dest); break;
+                    case PBSkillEffectConf.PBModifier.changeCD: global::ProtoBuf.ProtoWriter.WriteInt32(12, dest); break;
                     default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val); break;
                 }
             }
             if (obj.targetSelectorEnumSpecified)
             {
                 PBSkillEffectConf.PBTargetSelector val = obj.targetSelectorEnum;
-                ProtoWriter.WriteFieldHeader(103, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(103, WireType.Variant, dest);
                 switch (val)
                 {
-                    case PBSkillEffectConf.PBTargetSelector.AT_SELF_TEAM: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-                    case PBSkillEffectConf.PBTargetSelector.TO_SELF_TEAM: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-                    case PBSkillEffectConf.PBTargetSelector.TO_SELF_TEAM_OTHERTHAN_SELF: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
-                    case PBSkillEffectConf.PBTargetSelector.TO_SELF_TEAM_OUR_FIRST: global::ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
-                    case PBSkillEffectConf.PBTargetSelector.TO_SELF_TEAM_LOW_HP_FIRST: global::ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
-                    case PBSkillEffectConf.PBTargetSelector.AT_ENEMY_TEAM: global::ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
-                    case PBSkillEffectConf.PBTargetSelector.TO_ENEMY_TEAM: global::ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
-                    case PBSkillEffectConf.PBTargetSelector.TO_ENEMY_TEAM_CHOSEEN_TARGET: global::ProtoBuf.ProtoWriter.WriteInt32(7, dest); break;
-                    case PBSkillEffectConf.PBTargetSelector.TO_ALL: global::ProtoBuf.ProtoWriter.WriteInt32(8, dest); break;
-                    case PBSkillEffectConf.PBTargetSelector.TO_ALL_OTHERTHAN_ATKER_AND_TARGET: global::ProtoBuf.ProtoWriter.WriteInt32(9, dest); break;
-                    case PBSkillEffectConf.PBTargetSelector.TO_ALL_OTHERTHAN_ATKER_AND_ENEMY: global::ProtoBuf.ProtoWriter.WriteInt32(10, dest); break;
+                    case PBSkillEffectConf.PBTargetSelector.self: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+                    case PBSkillEffectConf.PBTargetSelector.target: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+                    case PBSkillEffectConf.PBTargetSelector.source: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+                    case PBSkillEffectConf.PBTargetSelector.enemyRanHero: global::ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+                    case PBSkillEffectConf.PBTargetSelector.enemyAllHero: global::ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
+                    case PBSkillEffectConf.PBTargetSelector.enemyWeakHero: global::ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
+                    case PBSkillEffectConf.PBTargetSelector.friendWeakHero: global::ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
+                    case PBSkillEffectConf.PBTargetSelector.friendAllHeroExcludeMe: global::ProtoBuf.ProtoWriter.WriteInt32(7, dest); break;
+                    case PBSkillEffectConf.PBTargetSelector.friendRanHeroExcludeMe: global::ProtoBuf.ProtoWriter.WriteInt32(8, dest); break;
+                    case PBSkillEffectConf.PBTargetSelector.friendAllHero: global::ProtoBuf.ProtoWriter.WriteInt32(9, dest); break;
+                    case PBSkillEffectConf.PBTargetSelector.enemyNearestFront: global::ProtoBuf.ProtoWriter.WriteInt32(10, dest); break;
                     default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val); break;
                 }
             }
             if (obj.registerTargetEnumSpecified)
             {
                 PBSkillEffectConf.A.PBRegisterTarget val = obj.registerTargetEnum;
-                ProtoWriter.WriteFieldHeader(104, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(104, WireType.Variant, dest);
                 switch (val)
                 {
-                    case PBSkillEffectConf.A.PBRegisterTarget.SELF: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-                    case PBSkillEffectConf.A.PBRegisterTarget.OTHER: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-                    case PBSkillEffectConf.A.PBRegisterTarget.TARGET: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+                    case PBSkillEffectConf.A.PBRegisterTarget.self: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+                    case PBSkillEffectConf.A.PBRegisterTarget.source: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+                    case PBSkillEffectConf.A.PBRegisterTarget.target: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
                     default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val); break;
                 }
             }
             if (obj.registerMomentEnumSpecified)
             {
                 PBSkillEffectConf.PBRegisterMoment val = obj.registerMomentEnum;
-                ProtoWriter.WriteFieldHeader(105, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(105, WireType.Variant, dest);
                 switch (val)
                 {
                     // When the flag is set, INSTANT is written as an explicit 0, so a reader sees
                     // the field as present rather than defaulted.
-                    case PBSkillEffectConf.PBRegisterMoment.INSTANT: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-                    case PBSkillEffectConf.PBRegisterMoment.START: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-                    case PBSkillEffectConf.PBRegisterMoment.END: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
-                    case PBSkillEffectConf.PBRegisterMoment.DIE: global::ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
-                    case PBSkillEffectConf.PBRegisterMoment.TURN: global::ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
-                    case PBSkillEffectConf.PBRegisterMoment.ATTACK: global::ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
-                    case PBSkillEffectConf.PBRegisterMoment.CAST: global::ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
-                    case PBSkillEffectConf.PBRegisterMoment.PLACE: global::ProtoBuf.ProtoWriter.WriteInt32(7, dest); break;
-                    case PBSkillEffectConf.PBRegisterMoment.BATTERY_TILE_CHANGE: global::ProtoBuf.ProtoWriter.WriteInt32(8, dest); break;
-                    case PBSkillEffectConf.PBRegisterMoment.DEAD: global::ProtoBuf.ProtoWriter.WriteInt32(9, dest); break;
+                    case PBSkillEffectConf.PBRegisterMoment.direct: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+                    case PBSkillEffectConf.PBRegisterMoment.halo: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+                    case PBSkillEffectConf.PBRegisterMoment.startBullet: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+                    case PBSkillEffectConf.PBRegisterMoment.hitBullet: global::ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+                    case PBSkillEffectConf.PBRegisterMoment.beforeDamage: global::ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
+                    case PBSkillEffectConf.PBRegisterMoment.killed: global::ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
+                    case PBSkillEffectConf.PBRegisterMoment.nextState: global::ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
+                    case PBSkillEffectConf.PBRegisterMoment.perSecond: global::ProtoBuf.ProtoWriter.WriteInt32(7, dest); break;
+                    case PBSkillEffectConf.PBRegisterMoment.missed: global::ProtoBuf.ProtoWriter.WriteInt32(8, dest); break;
+                    case PBSkillEffectConf.PBRegisterMoment.useSkill: global::ProtoBuf.ProtoWriter.WriteInt32(9, dest); break;
                     default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val); break;
                 }
             }

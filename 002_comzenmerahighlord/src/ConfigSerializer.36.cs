@@ -8,7 +8,7 @@ namespace com.zenmera.highlord
 	/// Hand-resolved protobuf model for the skill-effect config types. Each enum is mapped through
 	/// an explicit number table, and unknown fields on messages are preserved as extension data.
 	/// </summary>
-	public sealed class ConfigSerializer : TypeModel
+	public sealed partial class ConfigSerializer : TypeModel
 	{
 		/// <summary>
 		/// A carries no known fields. Writing it emits only the extension data kept from an earlier
@@ -58,12 +58,12 @@ namespace com.zenmera.highlord
 		/// </summary>
 		private static void Write(com.zenmera.highlordserver.proto.config.PBSkillEffectConf.A.PBRegisterTarget a, ProtoWriter b)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
-			if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.A.PBRegisterTarget.Auto)
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
+			if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.A.PBRegisterTarget.self)
 			{
-				if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.A.PBRegisterTarget.Self)
+				if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.A.PBRegisterTarget.source)
 				{
-					if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.A.PBRegisterTarget.Enemy)
+					if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.A.PBRegisterTarget.target)
 					{
 						ProtoWriter.ThrowEnumException(b, a);
 					}
@@ -95,13 +95,13 @@ namespace com.zenmera.highlord
 			switch (num)
 			{
 			case 0:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.A.PBRegisterTarget.Auto;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.A.PBRegisterTarget.self;
 				break;
 			case 1:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.A.PBRegisterTarget.Self;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.A.PBRegisterTarget.source;
 				break;
 			case 2:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.A.PBRegisterTarget.Enemy;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.A.PBRegisterTarget.target;
 				break;
 			default:
 				b.ThrowEnumException(typeof(com.zenmera.highlordserver.proto.config.PBSkillEffectConf.A.PBRegisterTarget), num);
@@ -119,32 +119,32 @@ namespace com.zenmera.highlord
 		/// </summary>
 		private static void Write(com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier a, ProtoWriter b)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
-			if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.None)
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
+			if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.changeTemp)
 			{
-				if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.Add)
+				if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.changeAttByFix)
 				{
-					if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.Sub)
+					if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.autoUseSkill)
 					{
-						if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.AddPercentage)
+						if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.addPassiveSkill)
 						{
-							if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.SubPercentage)
+							if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.removePassiveSkill)
 							{
-								if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.Lock)
+								if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.damage)
 								{
-									if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.SilenceControl)
+									if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.heal)
 									{
-										if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.MultiAttack)
+										if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.autoHp)
 										{
-											if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.CounterAttack)
+											if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.poison)
 											{
-												if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.SpecialSkill)
+												if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.removeBad)
 												{
-													if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.Transform)
+													if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.changeHP)
 													{
-														if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.RetreatAttack)
+														if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.changeDamage)
 														{
-															if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.CastSpell)
+															if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.changeCD)
 															{
 																ProtoWriter.ThrowEnumException(b, a);
 															}
@@ -225,43 +225,43 @@ namespace com.zenmera.highlord
 			switch (num)
 			{
 			case 0:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.None;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.changeTemp;
 				break;
 			case 1:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.Add;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.changeAttByFix;
 				break;
 			case 2:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.Sub;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.autoUseSkill;
 				break;
 			case 3:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.AddPercentage;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.addPassiveSkill;
 				break;
 			case 4:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.SubPercentage;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.removePassiveSkill;
 				break;
 			case 5:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.Lock;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.damage;
 				break;
 			case 6:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.SilenceControl;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.heal;
 				break;
 			case 7:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.MultiAttack;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.autoHp;
 				break;
 			case 8:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.CounterAttack;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.poison;
 				break;
 			case 9:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.SpecialSkill;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.removeBad;
 				break;
 			case 10:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.Transform;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.changeHP;
 				break;
 			case 11:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.RetreatAttack;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.changeDamage;
 				break;
 			case 12:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.CastSpell;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier.changeCD;
 				break;
 			default:
 				b.ThrowEnumException(typeof(com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBModifier), num);
@@ -277,26 +277,26 @@ namespace com.zenmera.highlord
 		/// </summary>
 		private static void Write(com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment a, ProtoWriter b)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
-			if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.NormalAttack)
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
+			if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.direct)
 			{
-				if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.FlexibleSkill)
+				if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.halo)
 				{
-					if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.Melee)
+					if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.startBullet)
 					{
-						if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.ActiveCounterAttack)
+						if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.hitBullet)
 						{
-							if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.CriticalHit)
+							if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.beforeDamage)
 							{
-								if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.DualAttack)
+								if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.killed)
 								{
-									if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.SpecialSkill)
+									if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.nextState)
 									{
-										if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.NormalDefense)
+										if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.perSecond)
 										{
-											if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.FlexibleDefense)
+											if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.missed)
 											{
-												if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.CastSpell)
+												if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.useSkill)
 												{
 													ProtoWriter.ThrowEnumException(b, a);
 												}
@@ -362,34 +362,34 @@ namespace com.zenmera.highlord
 			switch (num)
 			{
 			case 0:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.NormalAttack;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.direct;
 				break;
 			case 1:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.FlexibleSkill;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.halo;
 				break;
 			case 2:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.Melee;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.startBullet;
 				break;
 			case 3:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.ActiveCounterAttack;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.hitBullet;
 				break;
 			case 4:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.CriticalHit;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.beforeDamage;
 				break;
 			case 5:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.DualAttack;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.killed;
 				break;
 			case 6:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.SpecialSkill;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.nextState;
 				break;
 			case 7:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.NormalDefense;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.perSecond;
 				break;
 			case 8:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.FlexibleDefense;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.missed;
 				break;
 			case 9:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.CastSpell;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment.useSkill;
 				break;
 			default:
 				b.ThrowEnumException(typeof(com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment), num);
@@ -404,28 +404,28 @@ namespace com.zenmera.highlord
 		/// </summary>
 		private static void Write(com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector a, ProtoWriter b)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
-			if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.None)
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
+			if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.self)
 			{
-				if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.Self)
+				if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.target)
 				{
-					if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.Target)
+					if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.source)
 					{
-						if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.Column)
+						if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.enemyRanHero)
 						{
-							if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.AllColumn)
+							if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.enemyAllHero)
 							{
-								if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.AllSameColumn)
+								if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.enemyWeakHero)
 								{
-									if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.Front)
+									if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.friendWeakHero)
 									{
-										if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.Back)
+										if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.friendAllHeroExcludeMe)
 										{
-											if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.All)
+											if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.friendRanHeroExcludeMe)
 											{
-												if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.OtherTargets)
+												if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.friendAllHero)
 												{
-													if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.TargetRandom)
+													if (a != com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.enemyNearestFront)
 													{
 														ProtoWriter.ThrowEnumException(b, a);
 													}
@@ -496,37 +496,37 @@ namespace com.zenmera.highlord
 			switch (num)
 			{
 			case 0:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.None;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.self;
 				break;
 			case 1:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.Self;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.target;
 				break;
 			case 2:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.Target;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.source;
 				break;
 			case 3:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.Column;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.enemyRanHero;
 				break;
 			case 4:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.AllColumn;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.enemyAllHero;
 				break;
 			case 5:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.AllSameColumn;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.enemyWeakHero;
 				break;
 			case 6:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.Front;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.friendWeakHero;
 				break;
 			case 7:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.Back;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.friendAllHeroExcludeMe;
 				break;
 			case 8:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.All;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.friendRanHeroExcludeMe;
 				break;
 			case 9:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.OtherTargets;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.friendAllHero;
 				break;
 			case 10:
-				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.TargetRandom;
+				result = com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector.enemyNearestFront;
 				break;
 			default:
 				b.ThrowEnumException(typeof(com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector), num);
@@ -569,7 +569,7 @@ namespace com.zenmera.highlord
 				bool followPoint = a.followPoint;
 				// Booleans are written as a one-byte varint: header 0x18 (field 3, wire type 0),
 				// then 0 or 1.
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 				ProtoWriter.WriteBoolean(followPoint, b);
 			}
 			if (a.startDelaySpecified)

@@ -227,13 +227,13 @@ namespace com.zenmera.highlord
                 // Enum members are mapped explicitly to wire numbers: NUKE_MAGIC is 0 and RANDOM
                 // is 1. Any other PBBounceType value throws instead of being written as its raw
                 // number.
-                if (value == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.NUKE_MAGIC)
+                if (value == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.straight)
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 }
                 else
                 {
-                    if (value != global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.RANDOM)
+                    if (value != global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.random)
                     {
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
                     }
@@ -249,15 +249,15 @@ namespace com.zenmera.highlord
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(113, global::ProtoBuf.WireType.Variant, dest);
                 // UNDEFINED is 0, INSTANT is 1 and PARALLEL is 2. Any other member throws. A set
                 // flag with UNDEFINED still writes the value 0 explicitly.
-                if (value2 == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.UNDEFINED)
+                if (value2 == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.sameSpot)
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 }
-                else if (value2 == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.INSTANT)
+                else if (value2 == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.random)
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 }
-                else if (value2 == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.PARALLEL)
+                else if (value2 == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.randomOnce)
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 }
@@ -720,10 +720,10 @@ namespace com.zenmera.highlord
                     switch (num2)
                     {
                         case 0:
-                            num23 = global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.NUKE_MAGIC;
+                            num23 = global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.straight;
                             break;
                         case 1:
-                            num23 = global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.RANDOM;
+                            num23 = global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.random;
                             break;
                         default:
                             source.ThrowEnumException(typeof(global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType), num2);
@@ -765,13 +765,13 @@ namespace com.zenmera.highlord
                     switch (num2)
                     {
                         case 0:
-                            num24 = global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.UNDEFINED;
+                            num24 = global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.sameSpot;
                             break;
                         case 1:
-                            num24 = global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.INSTANT;
+                            num24 = global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.random;
                             break;
                         case 2:
-                            num24 = global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.PARALLEL;
+                            num24 = global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.randomOnce;
                             break;
                         default:
                             source.ThrowEnumException(typeof(global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType), num2);
@@ -837,7 +837,7 @@ namespace com.zenmera.highlord
         private static void Write(global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType instance, global::ProtoBuf.ProtoWriter dest)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-            if (instance == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.NUKE_MAGIC)
+            if (instance == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.straight)
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
             }
@@ -845,7 +845,7 @@ namespace com.zenmera.highlord
             {
                 // Values other than the two known members throw here. A header has already been
                 // written, so the output is incomplete when the exception is raised.
-                if (instance != global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.RANDOM)
+                if (instance != global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.random)
                 {
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object)instance);
                 }

@@ -360,10 +360,10 @@ namespace com.zenmera.highlord {
     private static void Write(com.zenmera.highlordserver.proto.config.PBTargetGroup value, global::ProtoBuf.ProtoWriter dest) {
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       switch (value) {
-        case com.zenmera.highlordserver.proto.config.PBTargetGroup.CTG_WHATEWER:
+        case com.zenmera.highlordserver.proto.config.PBTargetGroup.self:
           global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
           break;
-        case com.zenmera.highlordserver.proto.config.PBTargetGroup.CTG_PARTNER:
+        case com.zenmera.highlordserver.proto.config.PBTargetGroup.enemy:
           global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
           break;
         default:
@@ -377,8 +377,8 @@ namespace com.zenmera.highlord {
     private static com.zenmera.highlordserver.proto.config.PBTargetGroup Read(com.zenmera.highlordserver.proto.config.PBTargetGroup value, global::ProtoBuf.ProtoReader source) {
       int num = source.ReadInt32();
       switch (num) {
-        case (int)0: return com.zenmera.highlordserver.proto.config.PBTargetGroup.CTG_WHATEWER;
-        case (int)1: return com.zenmera.highlordserver.proto.config.PBTargetGroup.CTG_PARTNER;
+        case (int)0: return com.zenmera.highlordserver.proto.config.PBTargetGroup.self;
+        case (int)1: return com.zenmera.highlordserver.proto.config.PBTargetGroup.enemy;
         default:
           source.ThrowEnumException(typeof(com.zenmera.highlordserver.proto.config.PBTargetGroup), num);
           break;
@@ -392,19 +392,19 @@ namespace com.zenmera.highlord {
     private static void Write(com.zenmera.highlordserver.proto.config.PBTargetPosition value, global::ProtoBuf.ProtoWriter dest) {
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       switch (value) {
-        case com.zenmera.highlordserver.proto.config.PBTargetPosition.CTP_FRONT:
+        case com.zenmera.highlordserver.proto.config.PBTargetPosition.front:
           global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
           break;
-        case com.zenmera.highlordserver.proto.config.PBTargetPosition.CTP_CENTER:
+        case com.zenmera.highlordserver.proto.config.PBTargetPosition.random:
           global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
           break;
-        case com.zenmera.highlordserver.proto.config.PBTargetPosition.CTP_BACK:
+        case com.zenmera.highlordserver.proto.config.PBTargetPosition.arround:
           global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
           break;
-        case com.zenmera.highlordserver.proto.config.PBTargetPosition.CTP_CARRY:
+        case com.zenmera.highlordserver.proto.config.PBTargetPosition.mostFront:
           global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
           break;
-        case com.zenmera.highlordserver.proto.config.PBTargetPosition.CTP_RABBIT:
+        case com.zenmera.highlordserver.proto.config.PBTargetPosition.parabola:
           global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
           break;
         default:
@@ -419,11 +419,11 @@ namespace com.zenmera.highlord {
     private static com.zenmera.highlordserver.proto.config.PBTargetPosition Read(com.zenmera.highlordserver.proto.config.PBTargetPosition value, global::ProtoBuf.ProtoReader source) {
       int num = source.ReadInt32();
       switch (num) {
-        case (int)0: return com.zenmera.highlordserver.proto.config.PBTargetPosition.CTP_FRONT;
-        case (int)1: return com.zenmera.highlordserver.proto.config.PBTargetPosition.CTP_CENTER;
-        case (int)2: return com.zenmera.highlordserver.proto.config.PBTargetPosition.CTP_BACK;
-        case (int)3: return com.zenmera.highlordserver.proto.config.PBTargetPosition.CTP_CARRY;
-        case (int)4: return com.zenmera.highlordserver.proto.config.PBTargetPosition.CTP_RABBIT;
+        case (int)0: return com.zenmera.highlordserver.proto.config.PBTargetPosition.front;
+        case (int)1: return com.zenmera.highlordserver.proto.config.PBTargetPosition.random;
+        case (int)2: return com.zenmera.highlordserver.proto.config.PBTargetPosition.arround;
+        case (int)3: return com.zenmera.highlordserver.proto.config.PBTargetPosition.mostFront;
+        case (int)4: return com.zenmera.highlordserver.proto.config.PBTargetPosition.parabola;
         default:
           source.ThrowEnumException(typeof(com.zenmera.highlordserver.proto.config.PBTargetPosition), num);
           break;

@@ -399,10 +399,10 @@ namespace com.zenmera.highlord
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       switch (instance)
       {
-        case global::com.zenmera.highlordserver.proto.config.PBAttackType.NORMAL_ATTACK_PHYSICS:
+        case global::com.zenmera.highlordserver.proto.config.PBAttackType.physical:
           global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
           break;
-        case global::com.zenmera.highlordserver.proto.config.PBAttackType.NORMAL_ATTACK_MAGIC:
+        case global::com.zenmera.highlordserver.proto.config.PBAttackType.magic:
           global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
           break;
         default:
@@ -420,9 +420,9 @@ namespace com.zenmera.highlord
       switch (value)
       {
         case 0:
-          return global::com.zenmera.highlordserver.proto.config.PBAttackType.NORMAL_ATTACK_PHYSICS;
+          return global::com.zenmera.highlordserver.proto.config.PBAttackType.physical;
         case 1:
-          return global::com.zenmera.highlordserver.proto.config.PBAttackType.NORMAL_ATTACK_MAGIC;
+          return global::com.zenmera.highlordserver.proto.config.PBAttackType.magic;
         default:
           source.ThrowEnumException(typeof (global::com.zenmera.highlordserver.proto.config.PBAttackType), value);
           return default (global::com.zenmera.highlordserver.proto.config.PBAttackType);

@@ -18,9 +18,9 @@ namespace com.zenmera.highlord {
             // after the header is already in the output.
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             switch(value) {
-                case global::com.zenmera.highlordserver.proto.config.PBTriggerType.level : ProtoWriter.WriteInt32((int)0, dest); break;
-                case global::com.zenmera.highlordserver.proto.config.PBTriggerType.dialog : ProtoWriter.WriteInt32((int)1, dest); break;
-                case global::com.zenmera.highlordserver.proto.config.PBTriggerType.tutorial : ProtoWriter.WriteInt32((int)2, dest); break;
+                case global::com.zenmera.highlordserver.proto.config.PBTriggerType.tapToLaunch : ProtoWriter.WriteInt32((int)0, dest); break;
+                case global::com.zenmera.highlordserver.proto.config.PBTriggerType.attackToLaunch : ProtoWriter.WriteInt32((int)1, dest); break;
+                case global::com.zenmera.highlordserver.proto.config.PBTriggerType.passive : ProtoWriter.WriteInt32((int)2, dest); break;
                 // Any enum value outside the three listed raises an exception rather than writing
                 // an arbitrary number.
                 default: ProtoWriter.ThrowEnumException(dest, value); break;
@@ -35,9 +35,9 @@ namespace com.zenmera.highlord {
             global::com.zenmera.highlordserver.proto.config.PBTriggerType result = default(global::com.zenmera.highlordserver.proto.config.PBTriggerType);
             int number = source.ReadInt32();
             switch(number) {
-                case 0 : result = global::com.zenmera.highlordserver.proto.config.PBTriggerType.level; break;
-                case 1 : result = global::com.zenmera.highlordserver.proto.config.PBTriggerType.dialog; break;
-                case 2 : result = global::com.zenmera.highlordserver.proto.config.PBTriggerType.tutorial; break;
+                case 0 : result = global::com.zenmera.highlordserver.proto.config.PBTriggerType.tapToLaunch; break;
+                case 1 : result = global::com.zenmera.highlordserver.proto.config.PBTriggerType.attackToLaunch; break;
+                case 2 : result = global::com.zenmera.highlordserver.proto.config.PBTriggerType.passive; break;
                 // Wire numbers other than 0, 1 or 2 throw, so data carrying a newer trigger kind
                 // cannot be read by this code.
                 default: source.ThrowEnumException(typeof(global::com.zenmera.highlordserver.proto.config.PBTriggerType), number); break;

@@ -395,15 +395,15 @@ namespace com.zenmera.highlord
             // with the field header already in dest, and dest should not be reused after the
             // exception.
             ProtoWriter.WriteFieldHeader (1, WireType.Variant, dest);
-            if (obj != PBWarriorCategory.AttackCategory)
+            if (obj != PBWarriorCategory.SOLDIER)
             {
-                if (obj != PBWarriorCategory.DefenceCategory)
+                if (obj != PBWarriorCategory.HERO)
                 {
-                    if (obj != PBWarriorCategory.AssistCategory)
+                    if (obj != PBWarriorCategory.MONSTER)
                     {
-                        if (obj != PBWarriorCategory.SpecialCategory)
+                        if (obj != PBWarriorCategory.WALL)
                         {
-                            if (obj != PBWarriorCategory.OtherCategory)
+                            if (obj != PBWarriorCategory.BLOCK)
                             {
                                 // Any value outside the five named members, such as one cast from
                                 // an int, is rejected here instead of being written as its raw
@@ -466,27 +466,27 @@ namespace com.zenmera.highlord
                             }
                             else
                             {
-                                result = PBWarriorCategory.OtherCategory;
+                                result = PBWarriorCategory.BLOCK;
                             }
                         }
                         else
                         {
-                            result = PBWarriorCategory.SpecialCategory;
+                            result = PBWarriorCategory.WALL;
                         }
                     }
                     else
                     {
-                        result = PBWarriorCategory.AssistCategory;
+                        result = PBWarriorCategory.MONSTER;
                     }
                 }
                 else
                 {
-                    result = PBWarriorCategory.DefenceCategory;
+                    result = PBWarriorCategory.HERO;
                 }
             }
             else
             {
-                result = PBWarriorCategory.AttackCategory;
+                result = PBWarriorCategory.SOLDIER;
             }
             return result;
         }

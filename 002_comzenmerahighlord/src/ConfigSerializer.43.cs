@@ -1,5 +1,5 @@
 namespace com.zenmera.highlord {
-    public sealed class ConfigSerializer : ProtoBuf.Meta.TypeModel {
+    public sealed partial class ConfigSerializer : ProtoBuf.Meta.TypeModel {
         /// <summary>
         /// Writes one PBWarriorConf as protobuf fields in ascending field-number order. Scalar
         /// fields are written only when their matching Specified flag is true, so an unset field is
@@ -15,7 +15,7 @@ namespace com.zenmera.highlord {
             }
             if (_instance.gidSpecified) {
                 var gid = _instance.gid;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(gid, dest);
             }
             // The category is written as its wire number, not as the runtime enum value. PRIEST is
@@ -26,39 +26,39 @@ namespace com.zenmera.highlord {
                 // The field header is written before the value is checked, so an unknown category
                 // throws after the header is already in the output. Treat the writer's output as
                 // unusable after that failure.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                 var category_enum = category;
-                if (category_enum == com.zenmera.highlordserver.proto.config.PBWarriorCategory.PRIEST)
+                if (category_enum == com.zenmera.highlordserver.proto.config.PBWarriorCategory.SOLDIER)
                     ProtoBuf.ProtoWriter.WriteInt32(0, dest);
-                else if (category_enum == com.zenmera.highlordserver.proto.config.PBWarriorCategory.TANK)
+                else if (category_enum == com.zenmera.highlordserver.proto.config.PBWarriorCategory.HERO)
                     ProtoBuf.ProtoWriter.WriteInt32(1, dest);
-                else if (category_enum == com.zenmera.highlordserver.proto.config.PBWarriorCategory.SOLDIER)
+                else if (category_enum == com.zenmera.highlordserver.proto.config.PBWarriorCategory.MONSTER)
                     ProtoBuf.ProtoWriter.WriteInt32(2, dest);
-                else if (category_enum == com.zenmera.highlordserver.proto.config.PBWarriorCategory.ASSISTANT)
+                else if (category_enum == com.zenmera.highlordserver.proto.config.PBWarriorCategory.WALL)
                     ProtoBuf.ProtoWriter.WriteInt32(3, dest);
-                else if (category_enum == com.zenmera.highlordserver.proto.config.PBWarriorCategory.ASSASSINATOR)
+                else if (category_enum == com.zenmera.highlordserver.proto.config.PBWarriorCategory.BLOCK)
                     ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                 else
                     ProtoBuf.ProtoWriter.ThrowEnumException(dest, category);
             }
             if (_instance.heightSpecified) {
                 var height = _instance.height;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(height, dest);
             }
             if (_instance.widthSpecified) {
                 var width = _instance.width;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(width, dest);
             }
             if (_instance.populationSpecified) {
                 var population = _instance.population;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(population, dest);
             }
             if (_instance.attackRangeSpecified) {
                 var attackRange = _instance.attackRange;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(attackRange, dest);
             }
             if (_instance.moveSpeedSpecified) {
@@ -186,7 +186,7 @@ namespace com.zenmera.highlord {
                 var uiDirection = _instance.uiDirection;
                 // uiDirection, mirror and uiMirror are written as plain Int32 varints. A negative
                 // value therefore takes the full ten-byte varint form rather than a short one.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(51, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(51, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(uiDirection, dest);
             }
             if (_instance.sceneSizeSpecified) {
@@ -273,12 +273,12 @@ namespace com.zenmera.highlord {
             }
             if (_instance.mirrorSpecified) {
                 var mirror = _instance.mirror;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(68, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(68, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(mirror, dest);
             }
             if (_instance.uiMirrorSpecified) {
                 var uiMirror = _instance.uiMirror;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(69, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(69, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(uiMirror, dest);
             }
             if (_instance.leftPointSpecified) {
@@ -377,7 +377,7 @@ namespace com.zenmera.highlord {
                 }
             if (_instance.showIdSpecified) {
                 var showId = _instance.showId;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(86, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(86, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(showId, dest);
             }
             if (_instance.hurtRateSpecified) {

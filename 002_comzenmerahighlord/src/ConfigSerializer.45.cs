@@ -260,7 +260,7 @@ namespace com.zenmera.highlord
 		/// Maps a runtime type to its index in the Serialize switch; -1 means the type is not
 		/// handled by this model.
 		/// </summary>
-		protected int GetKeyImpl(System.Type type)
+		protected override int GetKeyImpl(System.Type type)
 		{
 			int result = default(int);
 			// Lookup is by exact type, so a subclass of a known type is not found and gets -1.
@@ -274,7 +274,7 @@ namespace com.zenmera.highlord
 		/// The key must come from GetKeyImpl for the same type as value; a mismatched key makes the
 		/// cast below throw InvalidCastException.
 		/// </summary>
-		protected internal void Serialize(int key, object value, ProtoBuf.ProtoWriter dest)
+		protected override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest)
 		{
 			// Keys run 0 to 116 in the order of the types' full names. Any other key falls through
 			// and writes nothing, without raising an error.

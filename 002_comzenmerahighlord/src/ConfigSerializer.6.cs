@@ -4,7 +4,7 @@ using ProtoBuf.Meta;
 
 namespace com.zenmera.highlord
 {
-    public sealed class ConfigSerializer : ProtoBuf.Meta.TypeModel
+    public sealed partial class ConfigSerializer : ProtoBuf.Meta.TypeModel
     {
         /// <summary>
         /// Builds a building config from the reader, one field header at a time, until the header
@@ -546,95 +546,95 @@ namespace com.zenmera.highlord
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             switch (instance)
             {
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.descId: {
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.view: {
                     // Every listed member is written as its own integer value. Read below maps the
                     // integers 1 through 22 back to these same members, so both switches must
                     // change together.
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.descId)), dest);
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.view)), dest);
                     break;
                 }
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.create: {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.create)), dest);
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.hero_recruit: {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.hero_recruit)), dest);
                     break;
                 }
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.range: {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.range)), dest);
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.hero_manage: {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.hero_manage)), dest);
                     break;
                 }
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.upgrade: {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.upgrade)), dest);
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.hero_sacrifice: {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.hero_sacrifice)), dest);
                     break;
                 }
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.invest: {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.invest)), dest);
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.soldier_produce: {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.soldier_produce)), dest);
                     break;
                 }
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.move: {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.move)), dest);
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.soldier_upgrade: {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.soldier_upgrade)), dest);
                     break;
                 }
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.sell: {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.sell)), dest);
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.view_castle: {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.view_castle)), dest);
                     break;
                 }
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.production: {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.production)), dest);
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.tech_manage: {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.tech_manage)), dest);
                     break;
                 }
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.speedUp: {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.speedUp)), dest);
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.equip_manage: {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.equip_manage)), dest);
                     break;
                 }
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.goldMine: {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.goldMine)), dest);
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.artifact_manage: {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.artifact_manage)), dest);
                     break;
                 }
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.resource: {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.resource)), dest);
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.gem_manage: {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.gem_manage)), dest);
                     break;
                 }
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.produce: {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.produce)), dest);
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.equip_enhance: {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.equip_enhance)), dest);
                     break;
                 }
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.recycling: {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.recycling)), dest);
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.gem_inlay: {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.gem_inlay)), dest);
                     break;
                 }
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.cancel: {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.cancel)), dest);
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.artifact_enhance: {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.artifact_enhance)), dest);
                     break;
                 }
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.setting: {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.setting)), dest);
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.hero_soul: {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.hero_soul)), dest);
                     break;
                 }
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.trap: {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.trap)), dest);
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.mystery_shop: {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.mystery_shop)), dest);
                     break;
                 }
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.trap2: {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.trap2)), dest);
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.equip_synthesis: {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.equip_synthesis)), dest);
                     break;
                 }
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.autoAttack: {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.autoAttack)), dest);
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.artifact_grab: {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.artifact_grab)), dest);
                     break;
                 }
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.dungeonAttack: {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.dungeonAttack)), dest);
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.arena: {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.arena)), dest);
                     break;
                 }
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.goldenAttack: {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.goldenAttack)), dest);
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.arena_shop: {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.arena_shop)), dest);
                     break;
                 }
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.blueKeySpeed: {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.blueKeySpeed)), dest);
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.activity_instance: {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.activity_instance)), dest);
                     break;
                 }
-                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.purpleKeySpeed: {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.purpleKeySpeed)), dest);
+                case com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.view_deco: {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.view_deco)), dest);
                     break;
                 }
                 default: {
@@ -658,91 +658,91 @@ namespace com.zenmera.highlord
             switch (num)
             {
                 case 1: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.descId;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.view;
                     break;
                 }
                 case 2: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.create;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.hero_recruit;
                     break;
                 }
                 case 3: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.range;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.hero_manage;
                     break;
                 }
                 case 4: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.upgrade;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.hero_sacrifice;
                     break;
                 }
                 case 5: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.invest;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.soldier_produce;
                     break;
                 }
                 case 6: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.move;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.soldier_upgrade;
                     break;
                 }
                 case 7: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.sell;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.view_castle;
                     break;
                 }
                 case 8: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.production;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.tech_manage;
                     break;
                 }
                 case 9: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.speedUp;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.equip_manage;
                     break;
                 }
                 case 10: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.goldMine;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.artifact_manage;
                     break;
                 }
                 case 11: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.resource;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.gem_manage;
                     break;
                 }
                 case 12: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.produce;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.equip_enhance;
                     break;
                 }
                 case 13: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.recycling;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.gem_inlay;
                     break;
                 }
                 case 14: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.cancel;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.artifact_enhance;
                     break;
                 }
                 case 15: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.setting;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.hero_soul;
                     break;
                 }
                 case 16: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.trap;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.mystery_shop;
                     break;
                 }
                 case 17: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.trap2;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.equip_synthesis;
                     break;
                 }
                 case 18: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.autoAttack;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.artifact_grab;
                     break;
                 }
                 case 19: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.dungeonAttack;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.arena;
                     break;
                 }
                 case 20: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.goldenAttack;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.arena_shop;
                     break;
                 }
                 case 21: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.blueKeySpeed;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.activity_instance;
                     break;
                 }
                 case 22: {
-                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.purpleKeySpeed;
+                    result = com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType.view_deco;
                     break;
                 }
                 // Zero, negative numbers and anything above 22 are rejected with an enum exception

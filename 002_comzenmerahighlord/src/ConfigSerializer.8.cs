@@ -59,227 +59,227 @@ namespace com.zenmera.highlord
                                 switch (num4)
                                 {
                                     case 0:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_NONE;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.hp;
                                         break;
 
                                     case 1:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_HP_UP;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.maxHp;
                                         break;
 
                                     case 2:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_SPEED_UP;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.physicalArmor;
                                         break;
 
                                     case 3:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_DEFENSE;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.magicArmor;
                                         break;
 
                                     case 4:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_SKILL;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.damageFree;
                                         break;
 
                                     case 5:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ATTACK;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.attack;
                                         break;
 
                                     case 6:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_CRIPPLED_ATTACK;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.ap;
                                         break;
 
                                     case 7:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_BLIND_ATTACK;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.realPhysical;
                                         break;
 
                                     case 8:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ATTACKPERCENT;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.realMagic;
                                         break;
 
                                     case 9:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ATTACKINTERVALPERCENT;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.killToHeal;
                                         break;
 
                                     case 10:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_HURTPERCENT;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.autoHp;
                                         break;
 
                                     case 11:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_SPEEDPERCENT;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.poison;
                                         break;
 
                                     case 12:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_SKILLPERCENT;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.critical;
                                         break;
 
                                     case 13:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_SKILLINTERVALPERCENT;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.miss;
                                         break;
 
                                     case 14:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_SHIELD;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.shoot;
                                         break;
 
                                     case 15:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_ATTACK;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.tenacity;
                                         break;
 
                                     case 16:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_ATTACK_PERCENT_ON_NEXT;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.throughAttackScale;
                                         break;
 
                                     case 17:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_ATTACK_PERCENT;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.coolDownScale;
                                         break;
 
                                     case 18:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_ATTACK_PERCENTONOWN;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.moveSpeedScale;
                                         break;
 
                                     case 19:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_DEFENSE;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.violenceScale;
                                         break;
 
                                     case 20:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_DEFENSE_PERCENT;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.hpScale;
                                         break;
 
                                     case 21:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_DEFENSE_PERCENT_ON_NEXT;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.attackScale;
                                         break;
 
                                     case 22:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_DEFENSE_PERCENTONOWN;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.apScale;
                                         break;
 
                                     case 23:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_CRIT_ADJUST;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.physicalArmorScale;
                                         break;
 
                                     case 24:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_BLOCKATTACK;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.magicArmorScale;
                                         break;
 
                                     case 25:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ATTACK_CARRY_DEFECT_RATE;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.healScale;
                                         break;
 
                                     case 26:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_HURT_CARRY_DEFECT_RATE;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.energy;
                                         break;
 
                                     case 27:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_PARRY;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.energyRestorePerSec;
                                         break;
 
                                     case 28:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_STUN;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.energyRestorePerKill;
                                         break;
 
                                     case 29:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_ARMOR_BYNUMBER;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.energyReduce;
                                         break;
 
                                     case 30:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_ARMOR_BYPERCENT;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.faint;
                                         break;
 
                                     case 31:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_ATTACKTIME;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.stone;
                                         break;
 
                                     case 32:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_SPALSH_ATTACK_PERCENT;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.interruptPower;
                                         break;
 
                                     case 33:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_SPALSH_SPEED_PERCENT;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.steelArmorPower;
                                         break;
 
                                     case 34:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_SPALSH_DEFENSE_PERCENT;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.shield;
                                         break;
 
                                     case 35:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_BLOCKHURT;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.superShield;
                                         break;
 
                                     case 36:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_DEAD;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v0;
                                         break;
 
                                     case 37:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_SUMMONWARLOCK;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v1;
                                         break;
 
                                     case 38:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_SUMMONDEFENSIVETOWER;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v2;
                                         break;
 
                                     case 39:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_ARMOR_PERCENT_BEGINTURN;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v3;
                                         break;
 
                                     case 40:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_DIZZY;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v4;
                                         break;
 
                                     case 41:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_AURA;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v5;
                                         break;
 
                                     case 42:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_SUMMON_CONTROL;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v6;
                                         break;
 
                                     case 43:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_THORNS;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v7;
                                         break;
 
                                     case 44:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_HP_PERCENT;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v8;
                                         break;
 
                                     case 45:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_SCALABLE;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v9;
                                         break;
 
                                     case 46:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_HP_PERCENT_MONEY_EXCHANGE;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v10;
                                         break;
 
                                     case 47:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_COST_CHANGE_FOR_SPAWN_UNIT;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v11;
                                         break;
 
                                     case 48:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_UNIT_HPPERCENT_MONEY_EXCHANGE;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v12;
                                         break;
 
                                     case 49:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_PERCENT_UNIT_HP_MONEY_EXCHANGE;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v13;
                                         break;
 
                                     case 50:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_WARLOCK_BUFF_AGAIN;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v14;
                                         break;
 
                                     case 51:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_MONEY_ON_DEAD;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v15;
                                         break;
 
                                     case 52:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_MONEY_ON_KILL;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v16;
                                         break;
 
                                     case 53:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_MULTI_ATTACK;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v17;
                                         break;
 
                                     case 54:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_IGNORE_PERCENT;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v18;
                                         break;
 
                                     case 55:
-                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_MODIFY_TURN_PERCENT;
+                                        nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v19;
                                         break;
 
                                     default:
@@ -309,226 +309,226 @@ namespace com.zenmera.highlord
                             switch (num2)
                             {
                                 case 0:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_NONE;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.hp;
                                     break;
 
                                 case 1:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_HP_UP;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.maxHp;
                                     break;
 
                                 case 2:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_SPEED_UP;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.physicalArmor;
                                     break;
 
                                 case 3:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_DEFENSE;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.magicArmor;
                                     break;
 
                                 case 4:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_SKILL;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.damageFree;
                                     break;
 
                                 case 5:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ATTACK;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.attack;
                                     break;
 
                                 case 6:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_CRIPPLED_ATTACK;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.ap;
                                     break;
 
                                 case 7:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_BLIND_ATTACK;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.realPhysical;
                                     break;
 
                                 case 8:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ATTACKPERCENT;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.realMagic;
                                     break;
 
                                 case 9:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ATTACKINTERVALPERCENT;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.killToHeal;
                                     break;
 
                                 case 10:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_HURTPERCENT;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.autoHp;
                                     break;
 
                                 case 11:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_SPEEDPERCENT;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.poison;
                                     break;
 
                                 case 12:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_SKILLPERCENT;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.critical;
                                     break;
 
                                 case 13:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_SKILLINTERVALPERCENT;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.miss;
                                     break;
 
                                 case 14:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_SHIELD;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.shoot;
                                     break;
 
                                 case 15:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_ATTACK;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.tenacity;
                                     break;
 
                                 case 16:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_ATTACK_PERCENT_ON_NEXT;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.throughAttackScale;
                                     break;
 
                                 case 17:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_ATTACK_PERCENT;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.coolDownScale;
                                     break;
 
                                 case 18:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_ATTACK_PERCENTONOWN;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.moveSpeedScale;
                                     break;
 
                                 case 19:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_DEFENSE;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.violenceScale;
                                     break;
 
                                 case 20:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_DEFENSE_PERCENT;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.hpScale;
                                     break;
 
                                 case 21:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_DEFENSE_PERCENT_ON_NEXT;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.attackScale;
                                     break;
 
                                 case 22:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_DEFENSE_PERCENTONOWN;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.apScale;
                                     break;
 
                                 case 23:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_CRIT_ADJUST;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.physicalArmorScale;
                                     break;
 
                                 case 24:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_BLOCKATTACK;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.magicArmorScale;
                                     break;
 
                                 case 25:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ATTACK_CARRY_DEFECT_RATE;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.healScale;
                                     break;
 
                                 case 26:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_HURT_CARRY_DEFECT_RATE;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.energy;
                                     break;
 
                                 case 27:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_PARRY;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.energyRestorePerSec;
                                     break;
 
                                 case 28:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_STUN;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.energyRestorePerKill;
                                     break;
 
                                 case 29:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_ARMOR_BYNUMBER;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.energyReduce;
                                     break;
 
                                 case 30:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_ARMOR_BYPERCENT;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.faint;
                                     break;
 
                                 case 31:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_ATTACKTIME;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.stone;
                                     break;
 
                                 case 32:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_SPALSH_ATTACK_PERCENT;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.interruptPower;
                                     break;
 
                                 case 33:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_SPALSH_SPEED_PERCENT;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.steelArmorPower;
                                     break;
 
                                 case 34:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_SPALSH_DEFENSE_PERCENT;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.shield;
                                     break;
 
                                 case 35:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_BLOCKHURT;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.superShield;
                                     break;
 
                                 case 36:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_DEAD;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v0;
                                     break;
 
                                 case 37:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_SUMMONWARLOCK;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v1;
                                     break;
 
                                 case 38:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_SUMMONDEFENSIVETOWER;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v2;
                                     break;
 
                                 case 39:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_ARMOR_PERCENT_BEGINTURN;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v3;
                                     break;
 
                                 case 40:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_DIZZY;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v4;
                                     break;
 
                                 case 41:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_AURA;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v5;
                                     break;
 
                                 case 42:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_SUMMON_CONTROL;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v6;
                                     break;
 
                                 case 43:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_THORNS;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v7;
                                     break;
 
                                 case 44:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_HP_PERCENT;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v8;
                                     break;
 
                                 case 45:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_SCALABLE;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v9;
                                     break;
 
                                 case 46:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_HP_PERCENT_MONEY_EXCHANGE;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v10;
                                     break;
 
                                 case 47:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_COST_CHANGE_FOR_SPAWN_UNIT;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v11;
                                     break;
 
                                 case 48:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_UNIT_HPPERCENT_MONEY_EXCHANGE;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v12;
                                     break;
 
                                 case 49:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_PERCENT_UNIT_HP_MONEY_EXCHANGE;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v13;
                                     break;
 
                                 case 50:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_WARLOCK_BUFF_AGAIN;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v14;
                                     break;
                                 case 51:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_MONEY_ON_DEAD;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v15;
                                     break;
 
                                 case 52:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_MONEY_ON_KILL;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v16;
                                     break;
 
                                 case 53:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_ADD_MULTI_ATTACK;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v17;
                                     break;
 
                                 case 54:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_IGNORE_PERCENT;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v18;
                                     break;
 
                                 case 55:
-                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.BAT_MODIFY_TURN_PERCENT;
+                                    nval = com.zenmera.highlordserver.proto.config.PBAbilityType.v19;
                                     break;
 
                                 default:

@@ -21,7 +21,7 @@ namespace com.zenmera.highlord
             if (instance.productionIdSpecified)
             {
                 int num = instance.productionId;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 // WriteInt32 on a negative value uses ten bytes as a varint; small non-negative
                 // values take one or two, for example 300 takes two.
                 ProtoWriter.WriteInt32(num, dest);
@@ -29,19 +29,19 @@ namespace com.zenmera.highlord
             if (instance.productionLevelSpecified)
             {
                 int num = instance.productionLevel;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
             if (instance.productionTypeSpecified)
             {
                 int num = instance.productionType;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
             if (instance.buildingLevelSpecified)
             {
                 int num = instance.buildingLevel;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
             // A null list writes nothing; an empty list also writes nothing, so on the wire the
@@ -64,7 +64,7 @@ namespace com.zenmera.highlord
             if (instance.useTimeSpecified)
             {
                 int num = instance.useTime;
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
             // Previously captured unknown fields go out after the known ones, so a record read and
@@ -214,13 +214,13 @@ namespace com.zenmera.highlord
             if (instance.levelSpecified)
             {
                 int num = instance.level;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
             if (instance.castleLevelSpecified)
             {
                 int num = instance.castleLevel;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
             // Rewards are written as repeated length-prefixed field-3 records, one per list item;
@@ -239,13 +239,13 @@ namespace com.zenmera.highlord
             if (instance.useTimeSpecified)
             {
                 int num = instance.useTime;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
             if (instance.userLevelSpecified)
             {
                 int num = instance.userLevel;
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
             // A string needs both its Specified flag set and a non-null value; a flagged null
@@ -290,13 +290,13 @@ namespace com.zenmera.highlord
             if (instance.sellGoldSpecified)
             {
                 int num = instance.sellGold;
-                ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
             if (instance.produceSoldierCountSpecified)
             {
                 int num = instance.produceSoldierCount;
-                ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
             // Unknown fields retained during Read are appended last, after all known fields.
@@ -500,13 +500,13 @@ namespace com.zenmera.highlord
             if (instance.levelSpecified)
             {
                 int num = instance.level;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
             if (instance.wallCountSpecified)
             {
                 int num = instance.wallCount;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
             // Retained unknown fields are written after the two known ones.

@@ -210,22 +210,22 @@ namespace com.zenmera.highlord
             switch (num)
             {
                 case 0:
-                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.Equal;
+                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.equal;
 
                 case 1:
-                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.NotEqual;
+                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.notEqual;
 
                 case 2:
-                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.Greater;
+                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.bigger;
 
                 case 3:
-                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.GreaterEqual;
+                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.smaller;
 
                 case 4:
-                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.Less;
+                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.biggerEqual;
 
                 case 5:
-                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.LessEqual;
+                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.smallerEqual;
             }
             // Any number outside 0 to 5, including a negative one, raises an enum error naming the
             // type and the number that was read.
@@ -233,7 +233,7 @@ namespace com.zenmera.highlord
             // The compiler cannot tell that the call above always throws, so a return is needed
             // here. Equal is never returned for unknown input as long as ThrowEnumException
             // throws.
-            return com.zenmera.highlordserver.proto.config.ComparatorEnum.Equal;
+            return com.zenmera.highlordserver.proto.config.ComparatorEnum.equal;
         }
 
         /// <summary>
