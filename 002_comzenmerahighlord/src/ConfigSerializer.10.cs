@@ -82,7 +82,7 @@ namespace com.zenmera.highlord
                 ProtoBuf.ProtoWriter.WriteSingle(z, dest);
             }
             // The comparator is optional on the wire like every other field. A condition written
-            // without it carries no comparator at all, not Equal, even though Equal is wire value
+            // without it carries no comparator at all, not equal, even though equal is wire value
             // 0.
             if(instance.comparatorSpecified) {
                 com.zenmera.highlordserver.proto.config.ComparatorEnum z = instance.comparator;
@@ -92,7 +92,7 @@ namespace com.zenmera.highlord
                 // The wire numbers 0 to 5 are written as literals, not by casting the enum.
                 // Reordering or renumbering ComparatorEnum members in C# therefore leaves the
                 // output unchanged. Changing a literal here changes what every reader sees. For
-                // example, Less is always sent as 2, whatever its C# underlying value is.
+                // example, bigger is always sent as 2, whatever its C# underlying value is.
                 switch (z) {
                     case com.zenmera.highlordserver.proto.config.ComparatorEnum.equal:
                         ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
@@ -200,7 +200,7 @@ namespace com.zenmera.highlord
                 // one varint byte.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, dest);
                 // PBAbilityType maps to wire numbers 0 to 55 in declaration order. The same table
-                // is repeated for field 14, and the two must be edited together. Dummy is sent as
+                // is repeated for field 14, and the two must be edited together. hp is sent as
                 // an explicit 0 when leftAbilitySpecified is set, so a reader can tell it apart
                 // from an absent field only by whether the field is present.
                 switch (z) {
@@ -384,8 +384,8 @@ namespace com.zenmera.highlord
                 com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar z = instance.rightVarEnum;
                 // Field 13 has header 0x68 and uses the same variable table as field 11.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, dest);
-                // This must match the field 11 switch case for case. Level is sent as 0 and
-                // CurrencyMaterialG as 14.
+                // This must match the field 11 switch case for case. FixValue is sent as 0 and
+                // SourceAttr as 14.
                 switch (z) {
                     case com.zenmera.highlordserver.proto.config.PBCondition.PBConditionVar.FixValue:
                         ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
@@ -443,8 +443,8 @@ namespace com.zenmera.highlord
                 // Field 14 has header 0x70. It is the highest field number here that still fits a
                 // one-byte header, because headers need a second byte from field 16 upward.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Variant, dest);
-                // This must match the field 12 switch case for case. Dummy is sent as 0 and
-                // FrozenGun as 55.
+                // This must match the field 12 switch case for case. hp is sent as 0 and
+                // v19 as 55.
                 switch (z) {
                     case com.zenmera.highlordserver.proto.config.PBAbilityType.hp:
                         ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);

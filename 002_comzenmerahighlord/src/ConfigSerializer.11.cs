@@ -129,7 +129,7 @@ namespace com.zenmera.highlord
                         }
                         // The comparator arrives as a plain 32-bit integer and is mapped by
                         // explicit number, not by casting. The valid range is 0 to 5. For example,
-                        // wire value 3 becomes LESS_EQUAL and wire value 5 becomes GREATER_EQUAL.
+                        // wire value 3 becomes smaller and wire value 5 becomes smallerEqual.
                         // A value such as -1 or 6 raises an enum error, and in that case the
                         // comparator and its flag are left untouched.
                         int x2 = source.ReadInt32();
@@ -183,8 +183,8 @@ namespace com.zenmera.highlord
                             instance = new global::com.zenmera.highlordserver.proto.config.PBCondition();
                             pb::ProtoReader.NoteObject(instance, source);
                         }
-                        // The left variable uses the range 0 to 14. Zero maps to Empty, 1 to
-                        // score, and 14 to bag6X. Any other number, such as 15, raises an enum
+                        // The left variable uses the range 0 to 14. Zero maps to FixValue, 1 to
+                        // TargetAttrPercent, and 14 to SourceAttr. Any other number, such as 15, raises an enum
                         // error before leftVarEnum is assigned.
                         int x3 = source.ReadInt32();
                         switch (x3)
@@ -249,8 +249,8 @@ namespace com.zenmera.highlord
                             instance = new global::com.zenmera.highlordserver.proto.config.PBCondition();
                             pb::ProtoReader.NoteObject(instance, source);
                         }
-                        // The left ability uses the range 0 to 55, with 0 mapping to Empty. For
-                        // example, 20 becomes ADD_BULLET and 55 becomes BULLET_CONTROL. A value of
+                        // The left ability uses the range 0 to 55, with 0 mapping to hp. For
+                        // example, 20 becomes hpScale and 55 becomes v19. A value of
                         // 56 or above, or any negative value, raises an enum error.
                         int x4 = source.ReadInt32();
                         switch (x4)
@@ -440,7 +440,7 @@ namespace com.zenmera.highlord
                         }
                         // The right variable uses the same 0 to 14 table as field 11, so the two
                         // switches must be changed together. For example, wire value 4 becomes
-                        // stageID on this side too.
+                        // Random on this side too.
                         int x5 = source.ReadInt32();
                         switch (x5)
                         {

@@ -613,7 +613,7 @@ namespace com.zenmera.highlord
         }
         /// <summary>
         /// The enum maps to explicit wire numbers that are not contiguous: Weapon=1, Hat=2,
-        /// Boots=3, ArmorJ=4, Necklace=15. Values 5 through 14 are not produced. Any other enum
+        /// Armor=3, Boot=4, HorseArmor=15. Values 5 through 14 are not produced. Any other enum
         /// value is rejected rather than written as its raw integer.
         /// </summary>
         private static void Write(com.zenmera.highlordserver.proto.config.PBEquipConf.PBConfEquipType obj, ProtoBuf.ProtoWriter dest) {

@@ -10,7 +10,7 @@ namespace com.zenmera.highlord
         private static com.zenmera.highlordserver.proto.config.PBAbilityType Read(com.zenmera.highlordserver.proto.config.PBAbilityType _, global::ProtoBuf.ProtoReader source)
         {
             com.zenmera.highlordserver.proto.config.PBAbilityType value = default;
-            // Enums travel as plain varint int32. Zero is a valid value here, mapped to None, not
+            // Enums travel as plain varint int32. Zero is a valid value here, mapped to hp, not
             // a marker for "absent".
             int raw = source.ReadInt32();
             switch (raw)
@@ -71,7 +71,7 @@ namespace com.zenmera.highlord
                 case 53: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v17; break;
                 case 54: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v18; break;
                 case 55: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v19; break;
-                // A number with no matching case throws instead of falling back to None. Config
+                // A number with no matching case throws instead of falling back to hp. Config
                 // data written with newer ability types cannot be read until their cases are added
                 // above.
                 default: source.ThrowEnumException(typeof(com.zenmera.highlordserver.proto.config.PBAbilityType), raw); break;

@@ -562,8 +562,8 @@ namespace com.zenmera.highlord
 			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
 			switch (type)
 			{
-			// Enum members are mapped to fixed wire numbers: PBNormalType is 1, PBSpecialType is 2
-			// and PBBossType is 3. Changing these numbers breaks compatibility with data written
+			// Enum members are mapped to fixed wire numbers: GREEN is 1, BLUE is 2
+			// and PURPLE is 3. Changing these numbers breaks compatibility with data written
 			// earlier.
 			case com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.GREEN:
 			{

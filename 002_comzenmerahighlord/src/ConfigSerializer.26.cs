@@ -78,8 +78,8 @@ namespace com.zenmera.highlord {
                                                 }
 
                                                 int num4 = source.ReadInt32();
-                                                // The wire numbers map to members as 1 → Main, 2 →
-                                                // Elite, 3 → Special. This mapping must stay
+                                                // The wire numbers map to members as 1 → GREEN, 2 →
+                                                // BLUE, 3 → PURPLE. This mapping must stay
                                                 // identical to the one in Write(PBInstanceType) and
                                                 // Read(PBInstanceType), or values will change
                                                 // meaning on a round trip. Any other number,
@@ -681,7 +681,7 @@ namespace com.zenmera.highlord {
             }
 
             /// <summary>
-            /// Reads a bare PBInstanceType using the same 1 → Main, 2 → Elite, 3 → Special mapping
+            /// Reads a bare PBInstanceType using the same 1 → GREEN, 2 → BLUE, 3 → PURPLE mapping
             /// as field 5 of PBInstanceConf. Numbers outside that set, including 0, are rejected
             /// rather than returned.
             /// </summary>

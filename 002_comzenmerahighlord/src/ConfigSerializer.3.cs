@@ -358,7 +358,7 @@ namespace com.zenmera.highlord
 		}
 
 		/// <summary>
-		/// The wire codes for artifact types start at 0: WEAPON=0, CLOTHING=1, RING=2, SHOES=3.
+		/// The wire codes for artifact types start at 0: ARTIFACT_NORMAL=0, CLOTHING=1, RING=2, SHOES=3.
 		/// These codes must match the Read below exactly.
 		/// </summary>
 		private static void Write(com.zenmera.highlordserver.proto.config.PBArtifactConf.PBArtifactType value, global::ProtoBuf.ProtoWriter dest)

@@ -94,7 +94,7 @@ namespace com.zenmera.highlord
                         }
                         int num4 = source.ReadInt32();
                         PBScenarioConf.PBInterlocutorType value2 = default(PBScenarioConf.PBInterlocutorType);
-                        // Wire values 0, 1 and 2 map to PLAYER, BALANCED and ENEMY. Any other
+                        // Wire values 0, 1 and 2 map to PLAYER, WOLF and ENEMY. Any other
                         // number throws, so an out-of-range value never reaches the instance.
                         switch (num4) {
                             case 0 : {
@@ -362,7 +362,7 @@ namespace com.zenmera.highlord
         }
 
         /// <summary>
-        /// Writes an interlocutor type as field 1 using the fixed mapping PLAYER=0, BALANCED=1,
+        /// Writes an interlocutor type as field 1 using the fixed mapping PLAYER=0, WOLF=1,
         /// ENEMY=2. These numbers must match the Read methods.
         /// </summary>
         private static void Write(PBScenarioConf.PBInterlocutorType value, ProtoWriter writer) {

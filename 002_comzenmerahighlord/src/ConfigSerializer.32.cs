@@ -123,16 +123,16 @@ namespace com.zenmera.highlord
 				{
 					if (instance == null)
 					{
-						// The trigger kind maps 0, 1 and 2 to OnAttack, OnHit and OnDead. Other
+						// The trigger kind maps 0, 1 and 2 to tapToLaunch, attackToLaunch and passive. Other
 						// values throw.
 						global::ProtoBuf.ProtoReader.NoteObject(instance = new com.zenmera.highlordserver.proto.config.PBSkillConf(), source);
 					}
 					global::System.Collections.Generic.List<int> banFlags = instance.banFlags;
-					// The execute kind accepts 0 to 3. Note that 0 maps to Normal, which is also
+					// The execute kind accepts 0 to 3. Note that 0 maps to trace, which is also
 					// the value the default initialiser gives.
 					if (banFlags == null)
 					{
-						// The target group accepts only 0 (Ally) and 1 (Enemy). Other values
+						// The target group accepts only 0 (self) and 1 (enemy). Other values
 						// throw.
 						banFlags = new global::System.Collections.Generic.List<int>();
 					}

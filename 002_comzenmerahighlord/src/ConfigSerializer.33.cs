@@ -44,7 +44,7 @@ namespace com.zenmera.highlord {
         
         
         /// <summary>
-        /// The enum is written as field 1 in varint form, and only FL_Me, FL_Team and FL_Enemy are
+        /// The enum is written as field 1 in varint form, and only random, hero and heroWeakest are
         /// accepted.
         /// </summary>
         private static void Write(global::com.zenmera.highlordserver.proto.config.PBSkillConf.A.PBTargetPriority2 value, global::ProtoBuf.ProtoWriter writer) {

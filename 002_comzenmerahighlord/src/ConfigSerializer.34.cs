@@ -245,7 +245,7 @@ namespace com.zenmera.highlord
                 ProtoWriter.WriteFieldHeader(105, WireType.Variant, dest);
                 switch (val)
                 {
-                    // When the flag is set, INSTANT is written as an explicit 0, so a reader sees
+                    // When the flag is set, direct is written as an explicit 0, so a reader sees
                     // the field as present rather than defaulted.
                     case PBSkillEffectConf.PBRegisterMoment.direct: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
                     case PBSkillEffectConf.PBRegisterMoment.halo: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;

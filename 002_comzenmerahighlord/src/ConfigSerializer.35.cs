@@ -379,8 +379,8 @@ namespace com.zenmera.highlord
                             instance = pBSkillEffectConf22;
                         }
                         // Register moment numbers 0 to 9 are accepted. The numbers are wire
-                        // values, not an order of play; for example ACTION_START is 7 while
-                        // ACTION_END is 5.
+                        // values, not an order of play; for example perSecond is 7 while
+                        // killed is 5.
                         enumValue = source.ReadInt32();
                         switch (enumValue)
                         {

@@ -53,7 +53,7 @@ namespace com.zenmera.highlord
 
 		/// <summary>
 		/// Writes field 1 as a varint. Wire numbers are fixed here, not taken from the enum's
-		/// underlying values: Auto=0, Self=1, Enemy=2, so Enemy becomes the single byte 2. Any
+		/// underlying values: self=0, source=1, target=2, so target becomes the single byte 2. Any
 		/// other value throws. The numbers must stay in step with Read below.
 		/// </summary>
 		private static void Write(com.zenmera.highlordserver.proto.config.PBSkillEffectConf.A.PBRegisterTarget a, ProtoWriter b)
@@ -111,9 +111,9 @@ namespace com.zenmera.highlord
 		}
 
 		/// <summary>
-		/// Wire numbers 0 to 12 run in the order None, Add, Sub, AddPercentage, SubPercentage,
-		/// Lock, SilenceControl, MultiAttack, CounterAttack, SpecialSkill, Transform,
-		/// RetreatAttack, CastSpell. For example, CastSpell is written as 12. Values outside this
+		/// Wire numbers 0 to 12 run in the order changeTemp, changeAttByFix, autoUseSkill, addPassiveSkill, removePassiveSkill,
+		/// damage, heal, autoHp, poison, removeBad, changeHP,
+		/// changeDamage, changeCD. For example, changeCD is written as 12. Values outside this
 		/// list throw. Adding a member means extending both this chain and the switch in Read with
 		/// the same number.
 		/// </summary>
@@ -271,9 +271,9 @@ namespace com.zenmera.highlord
 		}
 
 		/// <summary>
-		/// There is no None member here. NormalAttack takes wire number 0, so an absent value that
-		/// defaults to 0 reads back as NormalAttack. The numbers run from 0 to 9, ending with
-		/// CastSpell at 9; anything else throws.
+		/// There is no None member here. direct takes wire number 0, so an absent value that
+		/// defaults to 0 reads back as direct. The numbers run from 0 to 9, ending with
+		/// useSkill at 9; anything else throws.
 		/// </summary>
 		private static void Write(com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBRegisterMoment a, ProtoWriter b)
 		{
@@ -399,8 +399,8 @@ namespace com.zenmera.highlord
 		}
 
 		/// <summary>
-		/// Wire numbers 0 to 10 run from None to TargetRandom in the order listed. For example,
-		/// OtherTargets is written as 9. Values outside this list throw.
+		/// Wire numbers 0 to 10 run from self to enemyNearestFront in the order listed. For example,
+		/// friendAllHero is written as 9. Values outside this list throw.
 		/// </summary>
 		private static void Write(com.zenmera.highlordserver.proto.config.PBSkillEffectConf.PBTargetSelector a, ProtoWriter b)
 		{

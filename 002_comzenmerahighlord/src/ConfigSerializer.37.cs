@@ -224,7 +224,7 @@ namespace com.zenmera.highlord
                 global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType value = instance.bounceTypeEnum;
                 // The header for field 103 is (103 << 3) | 0 = 824, which takes two varint bytes.
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(103, global::ProtoBuf.WireType.Variant, dest);
-                // Enum members are mapped explicitly to wire numbers: NUKE_MAGIC is 0 and RANDOM
+                // Enum members are mapped explicitly to wire numbers: straight is 0 and random
                 // is 1. Any other PBBounceType value throws instead of being written as its raw
                 // number.
                 if (value == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.straight)
@@ -247,8 +247,8 @@ namespace com.zenmera.highlord
             {
                 global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType value2 = instance.weaponRepeatTypeEnum;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(113, global::ProtoBuf.WireType.Variant, dest);
-                // UNDEFINED is 0, INSTANT is 1 and PARALLEL is 2. Any other member throws. A set
-                // flag with UNDEFINED still writes the value 0 explicitly.
+                // sameSpot is 0, random is 1 and randomOnce is 2. Any other member throws. A set
+                // flag with sameSpot still writes the value 0 explicitly.
                 if (value2 == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.sameSpot)
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
@@ -760,7 +760,7 @@ namespace com.zenmera.highlord
                     }
                     num2 = source.ReadInt32();
                     global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType num24 = default(global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType);
-                    // Wire values 0, 1 and 2 map to UNDEFINED, INSTANT and PARALLEL. Any other
+                    // Wire values 0, 1 and 2 map to sameSpot, random and randomOnce. Any other
                     // number throws through ThrowEnumException, the same as the bounce type.
                     switch (num2)
                     {
@@ -832,7 +832,7 @@ namespace com.zenmera.highlord
 
         /// <summary>
         /// Writes a bare PBBounceType as field 1 of a wrapper message, using the same mapping as
-        /// field 103: NUKE_MAGIC is 0 and RANDOM is 1. The header byte is (1 &lt;&lt; 3) | 0 = 8.
+        /// field 103: straight is 0 and random is 1. The header byte is (1 &lt;&lt; 3) | 0 = 8.
         /// </summary>
         private static void Write(global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType instance, global::ProtoBuf.ProtoWriter dest)
         {

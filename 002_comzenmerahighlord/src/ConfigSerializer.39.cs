@@ -354,7 +354,7 @@ namespace com.zenmera.highlord {
       return instance;
     }
     /// <summary>
-    /// The wire numbers here, CTG_WHATEWER as 0 and CTG_PARTNER as 1, must match the Read below.
+    /// The wire numbers here, self as 0 and enemy as 1, must match the Read below.
     /// Changing one side alone breaks round trips.
     /// </summary>
     private static void Write(com.zenmera.highlordserver.proto.config.PBTargetGroup value, global::ProtoBuf.ProtoWriter dest) {

@@ -18,8 +18,8 @@ namespace com.zenmera.highlord {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(gid, dest);
             }
-            // The category is written as its wire number, not as the runtime enum value. PRIEST is
-            // 0, TANK 1, SOLDIER 2, ASSISTANT 3 and ASSASSINATOR 4, so the mapping must change
+            // The category is written as its wire number, not as the runtime enum value. SOLDIER is
+            // 0, HERO 1, MONSTER 2, WALL 3 and BLOCK 4, so the mapping must change
             // together with the enum's members.
             if (_instance.categorySpecified) {
                 var category = _instance.category;

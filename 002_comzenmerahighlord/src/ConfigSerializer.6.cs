@@ -647,7 +647,7 @@ namespace com.zenmera.highlord
         }
         /// <summary>
         /// Maps a varint back to a menu type. The instance argument is ignored and a new value is
-        /// always returned. For example, 9 reads as speedUp and 22 as purpleKeySpeed.
+        /// always returned. For example, 9 reads as equip_manage and 22 as view_deco.
         /// </summary>
         private static com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType Read(com.zenmera.highlordserver.proto.config.PBBuildingConf.PBBuildingMenuType instance, ProtoBuf.ProtoReader source)
         {

@@ -205,7 +205,7 @@ namespace com.zenmera.highlord
             // Reads the number without looking at the wire type; the caller has already consumed
             // the field header.
             int num = source.ReadInt32();
-            // Each number maps to one member, for example 3 to GreaterEqual and 5 to LessEqual.
+            // Each number maps to one member, for example 3 to smaller and 5 to smallerEqual.
             // Changing a member's number on either side breaks data that was already stored.
             switch (num)
             {
@@ -231,7 +231,7 @@ namespace com.zenmera.highlord
             // type and the number that was read.
             source.ThrowEnumException(typeof(com.zenmera.highlordserver.proto.config.ComparatorEnum), num);
             // The compiler cannot tell that the call above always throws, so a return is needed
-            // here. Equal is never returned for unknown input as long as ThrowEnumException
+            // here. equal is never returned for unknown input as long as ThrowEnumException
             // throws.
             return com.zenmera.highlordserver.proto.config.ComparatorEnum.equal;
         }
