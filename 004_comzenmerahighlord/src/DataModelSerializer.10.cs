@@ -25,7 +25,7 @@ using System;
                 var key = obj.key;
                 // Field 1 uses varint wire type; readers rely on this number and wire type, so
                 // changing either breaks compatibility with existing peers.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(key, writer);
             }
             // Unknown fields captured when the object was read are written back last, so data from
@@ -116,7 +116,7 @@ using System;
             if(obj.gidSpecified)
             {
                 var gid = obj.gid;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(gid, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
@@ -136,7 +136,7 @@ using System;
             if(obj.gidSpecified)
             {
                 var gid = obj.gid;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(gid, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
@@ -200,7 +200,7 @@ using System;
             if(obj.idSpecified)
             {
                 var id = obj.id;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(id, writer);
             }
             // A string field needs both the flag and a non-null value; a flagged null is dropped

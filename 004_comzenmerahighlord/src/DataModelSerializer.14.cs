@@ -142,7 +142,7 @@ namespace com.zenmera.highlord
 			if (value.soulGidSpecified)
 			{
 				int tmp0 = value.soulGid;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(tmp0, writer);
 			}
 			ProtoWriter.AppendExtensionData(value, writer);
@@ -412,7 +412,7 @@ namespace com.zenmera.highlord
 			if (value.accountIdSpecified)
 			{
 				long tmp0 = value.accountId;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteInt64(tmp0, writer);
 			}
 			ProtoWriter.AppendExtensionData(value, writer);

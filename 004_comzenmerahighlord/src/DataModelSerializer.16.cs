@@ -15,7 +15,7 @@ namespace com.zenmera.highlord{
                 // Field 1 is a signed varint. A negative id is sign-extended and always takes 10
                 // bytes on the wire, while 300 takes 2.
                 long val = obj.id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt64(val, dest);
             }
             if (obj.passwordSpecified) {
@@ -320,7 +320,7 @@ namespace com.zenmera.highlord{
             // sign-extended to 10 bytes.
             if (obj.operationSpecified) {
                 int val = obj.operation;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             // A null list and an empty list both write nothing, so the reader cannot tell them
@@ -329,13 +329,13 @@ namespace com.zenmera.highlord{
                 foreach(var x in obj.friends) {
                     // friends uses varint int64 per element and heros uses int32. Changing either
                     // type alters how large and negative values are encoded.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt64(x, dest);
                 }
             }
             if (obj.heros != null) {
                 foreach(var x in obj.heros) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(x, dest);
                 }
             }
@@ -364,7 +364,7 @@ namespace com.zenmera.highlord{
                         // Varint wire type means the unpacked form this writer produces.
                         if(source.WireType == ProtoBuf.WireType.String) {
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while(global::ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) listValue.Add(source.ReadInt64());
+                            while(global::ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) listValue.Add(source.ReadInt64());
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                         } else {
                             // The do/while reads the element already announced by the header, then
@@ -384,7 +384,7 @@ namespace com.zenmera.highlord{
                         // Same packed/unpacked handling as friends, reading each element as int32.
                         if(source.WireType == ProtoBuf.WireType.String) {
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while(global::ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) listValue.Add(source.ReadInt32());
+                            while(global::ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) listValue.Add(source.ReadInt32());
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                         } else {
                             int num2 = source.FieldNumber;
@@ -413,13 +413,13 @@ namespace com.zenmera.highlord{
             
             if (obj.returnSoldiers != null) {
                 foreach(var x in obj.returnSoldiers) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(x, dest);
                 }
             }
             if (obj.soldSoldiers != null) {
                 foreach(var x in obj.soldSoldiers) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(x, dest);
                 }
             }
@@ -452,7 +452,7 @@ namespace com.zenmera.highlord{
                         // A zero-length block adds nothing.
                         if(source.WireType == ProtoBuf.WireType.String) {
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while(global::ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) listValue.Add(source.ReadInt32());
+                            while(global::ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) listValue.Add(source.ReadInt32());
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                         } else {
                             int num2 = source.FieldNumber;
@@ -467,7 +467,7 @@ namespace com.zenmera.highlord{
                         if(listValue == null) listValue = new global::System.Collections.Generic.List<global::System.Int32>();
                         if(source.WireType == ProtoBuf.WireType.String) {
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while(global::ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) listValue.Add(source.ReadInt32());
+                            while(global::ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) listValue.Add(source.ReadInt32());
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                         } else {
                             int num2 = source.FieldNumber;

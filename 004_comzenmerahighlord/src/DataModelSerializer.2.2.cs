@@ -163,7 +163,7 @@ namespace com.zenmera.highlord
 				// The enum is mapped to fixed wire numbers, FAIL=0, SUCCESS=1 and SILENT_FAIL=2,
 				// rather than cast, so the wire values do not depend on the C# numbering. Any
 				// other value throws after the field header has already been written.
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				switch (flag) {
 				case com.zenmera.highlordserver.proto.rpc.PBResultType.FAIL:
 					ProtoWriter.WriteInt32(0, writer);
@@ -179,7 +179,7 @@ namespace com.zenmera.highlord
 					break;
 				}
 				int levelId= obj.levelId;
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(levelId, writer);
 			if (obj.playback!= null)
 			{
@@ -195,7 +195,7 @@ namespace com.zenmera.highlord
 				System.Collections.Generic.List<long> list = obj.heroLayoutData;
 				foreach (long item in list)
 				{
-					ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 					ProtoWriter.WriteInt64(item, writer);
 				}
 			}
@@ -204,13 +204,13 @@ namespace com.zenmera.highlord
 			if (obj.difficultySpecified)
 			{
 					int value= obj.difficulty;
-					ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 					ProtoWriter.WriteInt32(value, writer);
 			}
 			if (obj.battleIdSpecified)
 			{
 					int value= obj.battleId;
-					ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 					ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -300,7 +300,7 @@ namespace com.zenmera.highlord
 					if (reader.WireType == WireType.String)
 					{
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						while (ProtoReader.HasSubValue(WireType.Varint, reader))
+						while (ProtoReader.HasSubValue(WireType.Variant, reader))
 						{
 							list.Add(reader.ReadInt64());
 						}
@@ -405,7 +405,7 @@ namespace com.zenmera.highlord
 				System.Collections.Generic.List<long> list = obj.heroLevelUp;
 				foreach (long item in list)
 				{
-					ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 					ProtoWriter.WriteInt64(item, writer);
 				}
 			}
@@ -414,13 +414,13 @@ namespace com.zenmera.highlord
 			if (obj.starSpecified)
 			{
 					int value= obj.star;
-					ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 					ProtoWriter.WriteInt32(value, writer);
 			}
 			if (obj.scoreSpecified)
 			{
 					int value= obj.score;
-					ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 					ProtoWriter.WriteInt32(value, writer);
 			}
 
@@ -474,7 +474,7 @@ namespace com.zenmera.highlord
 					{
 						System.Collections.Generic.List<com.zenmera.highlordserver.proto.view.PBViewReward> list1 = list;
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						com.zenmera.highlordserver.proto.view.PBViewReward item = Read(null, reader);
+						com.zenmera.highlordserver.proto.view.PBViewReward item = Read((com.zenmera.highlordserver.proto.view.PBViewReward)null, reader);
 						ProtoReader.EndSubItem(token, reader);
 						list1.Add(item);
 					}
@@ -513,7 +513,7 @@ namespace com.zenmera.highlord
 					if (reader.WireType == WireType.String)
 					{
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						while (ProtoReader.HasSubValue(WireType.Varint, reader))
+						while (ProtoReader.HasSubValue(WireType.Variant, reader))
 						{
 							list.Add(reader.ReadInt64());
 						}

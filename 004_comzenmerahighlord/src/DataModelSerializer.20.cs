@@ -11,7 +11,7 @@ namespace com.zenmera.highlord
 		/// </summary>
 		private static void Write(global::com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType obj, global::ProtoBuf.ProtoWriter writer)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			switch(obj)
 			{
 				// An undefined enum value, such as one made by casting an arbitrary int, lands
@@ -177,12 +177,12 @@ namespace com.zenmera.highlord
 		{
 			if((object)obj.GetType() != (object)typeof(global::com.zenmera.highlordserver.proto.rpc.PBEliteInstancePrepareMessage.PBRequest)) TypeModel.ThrowUnexpectedSubtype(typeof(global::com.zenmera.highlordserver.proto.rpc.PBEliteInstancePrepareMessage.PBRequest), obj.GetType());
 			int levelId__very_safe_name = obj.levelId;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(levelId__very_safe_name, writer);
 			if (obj.versionSpecified)
 			{
 				int version__very_safe_name = obj.version;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(version__very_safe_name, writer);
 			}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -231,7 +231,7 @@ namespace com.zenmera.highlord
 			if (obj.versionSpecified)
 			{
 				int version__very_safe_name = obj.version;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(version__very_safe_name, writer);
 			}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -369,13 +369,13 @@ namespace com.zenmera.highlord
 			if (obj.heroIdSpecified)
 			{
 				long heroId__very_safe_name = obj.heroId;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt64(heroId__very_safe_name, writer);
 			}
 			if (obj.posSpecified)
 			{
 				int pos__very_safe_name = obj.pos;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(pos__very_safe_name, writer);
 			}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);

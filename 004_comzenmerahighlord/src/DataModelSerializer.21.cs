@@ -123,7 +123,7 @@ namespace com.zenmera.highlord
             // Field 1 is written unconditionally, even for Lose, whose wire value 0 costs two
             // bytes: one header and one zero byte. A reader therefore always sees the result
             // explicitly.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             // The enum is mapped explicitly to wire numbers: Lose 0, Win 1, Draw 2. Any other
             // value throws instead of writing an unreadable number, and the reader applies the
             // same table in reverse.
@@ -161,7 +161,7 @@ namespace com.zenmera.highlord
                     while (enumerator.MoveNext())
                     {
                         long current = enumerator.Current;
-                        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                         // Written as a plain varint, so a negative id takes the full ten bytes
                         // while small positive ids take one or two.
                         ProtoWriter.WriteInt64(current, dest);
@@ -175,10 +175,10 @@ namespace com.zenmera.highlord
             // cityLevel and enlargeProgress are always written, even when zero, so each costs at
             // least two bytes. A level of 5 encodes as header 0x20 followed by 0x05.
             int cityLevel = instance.cityLevel;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(cityLevel, dest);
             int enlargeProgress = instance.enlargeProgress;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteInt32(enlargeProgress, dest);
             // Replays any unknown fields captured on read. They always go after fields 1 to 5, so
             // their original position relative to known fields is not preserved.
@@ -264,7 +264,7 @@ namespace com.zenmera.highlord
                                 continue;
                             }
                             token = ProtoReader.StartSubItem(source);
-                            while (ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (ProtoReader.HasSubValue(WireType.Variant, source))
                                 longList.Add(source.ReadInt64());
                             ProtoReader.EndSubItem(token, source);
                             continue;
@@ -351,7 +351,7 @@ namespace com.zenmera.highlord
                     while (enumerator.MoveNext())
                     {
                         long current = enumerator.Current;
-                        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                         ProtoWriter.WriteInt64(current, dest);
                     }
                 }
@@ -366,7 +366,7 @@ namespace com.zenmera.highlord
             if (instance.enlargeSuccessSpecified)
             {
                 bool enlargeSuccess = instance.enlargeSuccess;
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(enlargeSuccess, dest);
             }
             ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -460,7 +460,7 @@ namespace com.zenmera.highlord
                                 continue;
                             }
                             token = ProtoReader.StartSubItem(source);
-                            while (ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (ProtoReader.HasSubValue(WireType.Variant, source))
                                 longList.Add(source.ReadInt64());
                             ProtoReader.EndSubItem(token, source);
                             continue;
@@ -492,7 +492,7 @@ namespace com.zenmera.highlord
         /// </summary>
         private static void Write(com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType instance, ProtoWriter dest)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             switch (instance)
             {
                 case com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.Lose:

@@ -11,7 +11,7 @@ namespace com.zenmera.highlord
         {
             // The header is written before the switch, so an undefined value throws after field
             // 1's header is already in the output.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             // Enum members are mapped to wire numbers one by one instead of by cast, so these
             // numbers, 1 to 6, are what the wire carries regardless of the enum's own values.
             switch (obj)
@@ -94,7 +94,7 @@ namespace com.zenmera.highlord
             if (obj.equipIdSpecified)
             {
                 long value = obj.equipId;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(value, writer);
             }
             if (obj.equipPosSpecified)
@@ -102,13 +102,13 @@ namespace com.zenmera.highlord
                 // equipPos is carried as a plain int, not through the HeroEquipPos mapping above,
                 // so no range check applies to it here.
                 int value = obj.equipPos;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if (obj.heroIdSpecified)
             {
                 long value = obj.heroId;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(value, writer);
             }
             // Unknown fields kept from an earlier read are written back after the known ones, so a
@@ -312,13 +312,13 @@ namespace com.zenmera.highlord
             if (obj.equipIdSpecified)
             {
                 long value = obj.equipId;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(value, writer);
             }
             if (obj.slotSpecified)
             {
                 int value = obj.slot;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
@@ -496,7 +496,7 @@ namespace com.zenmera.highlord
             System.Collections.Generic.List<long> list0 = obj.equipId;
             if (list0 != null) foreach (long value in list0)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(value, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
@@ -542,7 +542,7 @@ namespace com.zenmera.highlord
                                 SubItemToken token0 = ProtoReader.StartSubItem(reader);
                                 // Inside a packed block, values are read until the sub-item's
                                 // length is used up; an empty block adds nothing.
-                                while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                                while (ProtoReader.HasSubValue(WireType.Variant, reader))
                                 {
                                     list0.Add(reader.ReadInt64());
                                 }

@@ -144,7 +144,7 @@ namespace com.zenmera.highlord
             // keySpecified true is still sent, and an unset key writes nothing at all. For
             // example, key 300 goes out as the bytes 08 AC 02: the header for field 1 as a varint,
             // then 300 in two varint bytes.
-            if (instance.keySpecified) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest); ProtoWriter.WriteInt64(instance.key, dest); }
+            if (instance.keySpecified) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt64(instance.key, dest); }
             ProtoWriter.AppendExtensionData(instance, dest);
         }
         /// <summary>
@@ -325,8 +325,8 @@ namespace com.zenmera.highlord
             // sfId and nextStar have no presence flag, so both are always written, even when they
             // are 0. A negative int32 is sign-extended to ten varint bytes, so -1 costs eleven
             // bytes once its one-byte header is counted.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest); ProtoWriter.WriteInt32(instance.sfId, dest);
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest); ProtoWriter.WriteInt32(instance.nextStar, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.sfId, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteInt32(instance.nextStar, dest);
             ProtoWriter.AppendExtensionData(instance, dest);
         }
         static global::com.zenmera.highlordserver.proto.rpc.PBEvolveHeroMessage.PBRequest Read(global::com.zenmera.highlordserver.proto.rpc.PBEvolveHeroMessage.PBRequest instance, global::ProtoBuf.ProtoReader source)

@@ -201,7 +201,7 @@ namespace com.zenmera.highlord {
       if (obj.friendIdSpecified) {
         long tmpvalue;
         tmpvalue = obj.friendId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(tmpvalue, writer);
       }
       // operation follows the same presence rule as friendId. Because it is written with
@@ -209,7 +209,7 @@ namespace com.zenmera.highlord {
       if (obj.operationSpecified) {
         int tmpvalue_1;
         tmpvalue_1 = obj.operation;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(tmpvalue_1, writer);
       }
       System.Collections.Generic.List<long> tmpvalue_2;
@@ -223,7 +223,7 @@ namespace com.zenmera.highlord {
               // Ids are written unpacked, with a field header and a varint per item. A null or
               // empty list writes nothing. Example: three ids give three field-3 varint entries.
               // The reader accepts this form as well as the packed one.
-              ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+              ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
               ProtoBuf.ProtoWriter.WriteInt64(item, writer);
             }
           }
@@ -275,7 +275,7 @@ namespace com.zenmera.highlord {
               // entry or as two separate field-3 entries, and both give the same list.
               if ((reader.WireType == ProtoBuf.WireType.String)) {
                 ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-                while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader)) {
+                while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader)) {
                   _field.Add(reader.ReadInt64());
                 }
                 ProtoBuf.ProtoReader.EndSubItem(token, reader);
@@ -502,7 +502,7 @@ namespace com.zenmera.highlord {
       if (obj.friendIdSpecified) {
         long tmpvalue;
         tmpvalue = obj.friendId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(tmpvalue, writer);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);

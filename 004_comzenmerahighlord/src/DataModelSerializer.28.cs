@@ -135,7 +135,7 @@ namespace com.zenmera.highlord
 						// Each element is written with its own header, unpacked. For example, gid
 						// [5, 300] becomes 08 05 08 AC 02: the header 0x08 is field 1 with wire
 						// type varint, and 300 is the two-byte varint AC 02.
-						ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+						ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 						// A negative value is encoded as a ten-byte varint, as protobuf int32
 						// requires.
 						ProtoBuf.ProtoWriter.WriteInt32(current, dest);
@@ -157,7 +157,7 @@ namespace com.zenmera.highlord
 						int current2 = enumerator2.Current;
 						// The header byte for field 2 varint is 0x10. Elements are written in list
 						// order, and the reader appends them in that same order.
-						ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+						ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 						ProtoBuf.ProtoWriter.WriteInt32(current2, dest);
 					}
 				}
@@ -210,7 +210,7 @@ namespace com.zenmera.highlord
 						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 						// HasSubValue turns false once the block's length is used up. An empty
 						// packed block adds no elements.
-						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 						{
 							int item2 = source.ReadInt32();
 							listField.Add(item2);
@@ -243,7 +243,7 @@ namespace com.zenmera.highlord
 					else
 					{
 						ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(source);
-						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 						{
 							int item2 = source.ReadInt32();
 							listField2.Add(item2);
@@ -484,7 +484,7 @@ namespace com.zenmera.highlord
 			if (instance.gidSpecified)
 			{
 				int valueField = instance.gid;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(valueField, dest);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);

@@ -28,7 +28,7 @@ namespace com.zenmera.highlord
             // Field 1 is always written, even when equipId is zero, so the reader always sees it.
             // Its tag byte is (1 << 3) | 0 = 0x08. A value of 300 then takes two varint bytes,
             // 0xAC 0x02.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, protoWriter);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, protoWriter);
             global::ProtoBuf.ProtoWriter.WriteInt64(num, protoWriter);
             // A null list and an empty list produce identical output: no field 2 bytes at all.
             // After a round trip the two cases cannot be told apart.
@@ -46,7 +46,7 @@ namespace com.zenmera.highlord
                 for (int num2 = 0; num2 < count; num2++)
                 {
                     long item = list3[num2];
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, protoWriter);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, protoWriter);
                     global::ProtoBuf.ProtoWriter.WriteInt64(item, protoWriter);
                 }
             }
@@ -65,7 +65,7 @@ namespace com.zenmera.highlord
                     int item2 = list4[num3];
                     // Slot values go through WriteInt32. A negative slot is sign-extended to a
                     // 10-byte varint, while slot 3 takes one byte.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, protoWriter);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, protoWriter);
                     global::ProtoBuf.ProtoWriter.WriteInt32(item2, protoWriter);
                 }
             }
@@ -141,7 +141,7 @@ namespace com.zenmera.highlord
                             // The packed block is bounded by its length prefix. HasSubValue stops
                             // at that boundary, so a zero-length block adds no elements.
                             global::ProtoBuf.SubItemToken subItemToken = global::ProtoBuf.ProtoReader.StartSubItem(protoReader);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, protoReader))
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, protoReader))
                             {
                                 list.Add(protoReader.ReadInt64());
                             }
@@ -176,7 +176,7 @@ namespace com.zenmera.highlord
                         else
                         {
                             global::ProtoBuf.SubItemToken subItemToken2 = global::ProtoBuf.ProtoReader.StartSubItem(protoReader);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, protoReader))
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, protoReader))
                             {
                                 list2.Add(protoReader.ReadInt32());
                             }
@@ -421,7 +421,7 @@ namespace com.zenmera.highlord
             }
             int num = default(int);
             num = instance.gid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, protoWriter);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, protoWriter);
             // gid is a signed 32-bit varint. Negative values take 10 bytes on the wire.
             global::ProtoBuf.ProtoWriter.WriteInt32(num, protoWriter);
             global::ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, protoWriter);

@@ -191,7 +191,7 @@ namespace com.zenmera.highlord
 			// byte for field 1 as a varint is (1 << 3) | 0 = 0x08, so a taskId of 300 goes out as
 			// 08 AC 02. A negative id takes the full ten varint bytes.
 			long taskId = message.taskId;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt64(taskId, writer);
 			ProtoWriter.AppendExtensionData(message, writer);
 		}
@@ -431,7 +431,7 @@ namespace com.zenmera.highlord
 			if (message.userIdSpecified)
 			{
 				long userId = message.userId;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteInt64(userId, writer);
 			}
 			ProtoWriter.AppendExtensionData(message, writer);
@@ -706,7 +706,7 @@ namespace com.zenmera.highlord
 			if (message.keySpecified)
 			{
 				long key = message.key;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteInt64(key, writer);
 			}
 			ProtoWriter.AppendExtensionData(message, writer);

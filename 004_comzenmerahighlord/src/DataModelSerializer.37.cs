@@ -145,12 +145,12 @@ namespace com.zenmera.highlord
 				long num1 = instance.targetUserId;
 				// Varint int64 encoding. Small non-negative ids take few bytes; for example, 300
 				// encodes as the two bytes 0xAC 0x02. Negative values always take 10 bytes.
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt64(num1, dest);
 			}
 			if (instance.buildingIdSpecified) {
 				long num2 = instance.buildingId;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt64(num2, dest);
 			}
 			// Unknown fields kept by Read are written last, after the known fields, in the order
@@ -410,12 +410,12 @@ namespace com.zenmera.highlord
 			}
 			if (instance.heroSpecified) {
 				long num1 = instance.hero;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt64(num1, dest);
 			}
 			if (instance.posSpecified) {
 				int num2 = instance.pos;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -665,7 +665,7 @@ namespace com.zenmera.highlord
 			}
 			if (instance.heroSpecified) {
 				long num1 = instance.hero;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt64(num1, dest);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);

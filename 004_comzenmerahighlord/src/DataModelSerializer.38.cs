@@ -69,7 +69,7 @@ namespace com.zenmera.highlord
 					{
 						System.Collections.Generic.List<com.zenmera.highlordserver.proto.view.PBViewReward> list1 = list;
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						com.zenmera.highlordserver.proto.view.PBViewReward item = Read(null, reader);
+						com.zenmera.highlordserver.proto.view.PBViewReward item = Read((com.zenmera.highlordserver.proto.view.PBViewReward)null, reader);
 						ProtoReader.EndSubItem(token, reader);
 						list1.Add(item);
 					}

@@ -348,7 +348,7 @@ namespace com.zenmera.highlord
         // The level is written even when it is 0, because there is no default-value check. The
         // field is therefore always present. As a varint, 300 takes two bytes, and any negative
         // int32 takes ten.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         // WriteInt32 must follow a Varint header; any other wire type would not match how Read
         // decodes field 1.
         global::ProtoBuf.ProtoWriter.WriteInt32(tmp2, writer);

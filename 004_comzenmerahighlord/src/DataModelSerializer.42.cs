@@ -20,7 +20,7 @@ namespace com.zenmera.highlord
             if (obj.idSpecified)
             {
                 long num = obj.id;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(num, writer);
             }
             if (obj.emailSpecified)
@@ -84,7 +84,7 @@ namespace com.zenmera.highlord
                 // serverId is written as a plain int32 varint. Zero is sent when flagged, so the
                 // flag, not the value, marks whether it is present.
                 int num2 = obj.serverId;
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(num2, writer);
             }
             if (obj.ssoTokenSpecified)
@@ -501,7 +501,7 @@ namespace com.zenmera.highlord
 
         private static void Write(com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation obj, ProtoWriter writer)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             // Serializes a bare Operation as field 1. The mapping must stay identical to the one
             // inside the request writer and to both readers, or a round trip changes the
             // operation.
@@ -588,7 +588,7 @@ namespace com.zenmera.highlord
             com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation type = obj.type;
             // Type has no Specified flag, so field 1 is always written, even for GET_LIST (0). A
             // reader therefore always sees an explicit operation.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             // These wire numbers, 0 to 7, are the contract with the peer and are fixed here by
             // hand. Reordering or renumbering the enum members in code does not change what is
             // sent, but changing these literals does.
@@ -640,7 +640,7 @@ namespace com.zenmera.highlord
                 // writes nothing, so on the wire it looks the same as a null list.
                 foreach (long num2 in ids)
                 {
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                     ProtoWriter.WriteInt64(num2, writer);
                 }
             }
@@ -649,7 +649,7 @@ namespace com.zenmera.highlord
             if (obj.categorySpecified)
             {
                 int num = obj.category;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(num, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
@@ -747,7 +747,7 @@ namespace com.zenmera.highlord
                         // until the block's length is used up, and EndSubItem then checks the
                         // reader is at the block's end.
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                         {
                             ids.Add(reader.ReadInt64());
                         }

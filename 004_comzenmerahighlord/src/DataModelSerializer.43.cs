@@ -251,7 +251,7 @@ namespace com.zenmera.highlord
       int activityId = obj.activityId;
       // Field 1 varint header is 0x08. A value of 300 follows as 0xAC 0x02, and a negative value
       // is sign-extended to ten bytes.
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteInt32(activityId, writer);
       ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
     }
@@ -510,7 +510,7 @@ namespace com.zenmera.highlord
         long key = obj.key;
         // Field 1 varint header is 0x08. The key is a signed 64-bit value, so a negative key takes
         // ten bytes.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(key, writer);
       }
       if (obj.centerXSpecified)

@@ -178,7 +178,7 @@ namespace com.zenmera.highlord
             if (obj.productionSpecified)
             {
                 int production = obj.production;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 // Int32 is written as a plain varint. The value 300 takes two bytes (0xAC 0x02),
                 // while any negative value is sign-extended and takes ten bytes.
                 global::ProtoBuf.ProtoWriter.WriteInt32(production, writer);
@@ -186,7 +186,7 @@ namespace com.zenmera.highlord
             if (obj.productionCountSpecified)
             {
                 int productionCount = obj.productionCount;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(productionCount, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
@@ -258,7 +258,7 @@ namespace com.zenmera.highlord
             if (obj.keySpecified)
             {
                 long key = obj.key;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt64(key, writer);
             }
             // Each item is written as its own field-2 record, in list order. A null list and an
@@ -628,10 +628,10 @@ namespace com.zenmera.highlord
             // Source and target have no Specified flag and are always written, even when 0. A zero
             // still costs two bytes per field: the header (0x08 or 0x10) plus 0x00.
             long source = obj.source;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(source, writer);
             long target = obj.target;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(target, writer);
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
         }

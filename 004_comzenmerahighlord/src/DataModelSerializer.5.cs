@@ -217,7 +217,7 @@ namespace com.zenmera.highlord
                     {
                         Int64 item = enumerator.Current;
                         {
-                            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                             ProtoWriter.WriteInt64(item, writer);
                         }
                     }
@@ -237,7 +237,7 @@ namespace com.zenmera.highlord
                     {
                         Int64 item = enumerator.Current;
                         {
-                            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                             ProtoWriter.WriteInt64(item, writer);
                         }
                     }
@@ -252,7 +252,7 @@ namespace com.zenmera.highlord
             if (instance.enhanceIdSpecified)
             {
                 Int64 var_enhanceId = instance.enhanceId;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(var_enhanceId, writer);
             }
             ProtoWriter.AppendExtensionData(instance, writer);
@@ -307,7 +307,7 @@ namespace com.zenmera.highlord
                             SubItemToken subtoken = ProtoReader.StartSubItem(reader);
                             // In the packed form, varints are read until the block's declared
                             // length is used up. An empty block adds nothing.
-                            while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                            while (ProtoReader.HasSubValue(WireType.Variant, reader))
                             {
                                 long item = reader.ReadInt64();
                                 loc0.Add(item);
@@ -342,7 +342,7 @@ namespace com.zenmera.highlord
                         else
                         {
                             SubItemToken subtoken = ProtoReader.StartSubItem(reader);
-                            while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                            while (ProtoReader.HasSubValue(WireType.Variant, reader))
                             {
                                 long item = reader.ReadInt64();
                                 loc1.Add(item);

@@ -14,7 +14,7 @@ namespace com.zenmera.highlord {
       // accountId has no specified flag, so field 1 is always written, even when it is zero. A
       // zero id therefore still costs two bytes on the wire: one for the header and one for the
       // varint.
-      pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, dest);
+      pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, dest);
       pb::ProtoWriter.WriteInt64(obj.accountId, dest);
       // An optional string goes out only when its specified flag is set. Setting the string
       // without setting the flag sends nothing.
@@ -315,7 +315,7 @@ namespace com.zenmera.highlord {
           List<long>.Enumerator en = lst.GetEnumerator();
           while(en.MoveNext())
           {
-            pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, dest);
+            pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, dest);
             pb::ProtoWriter.WriteInt64(en.Current, dest);
           }
         }
@@ -351,7 +351,7 @@ namespace com.zenmera.highlord {
                     pb::SubItemToken token = pb::ProtoReader.StartSubItem(source);
                     // In the packed form, values are read until the sub-item's length is used up.
                     // An empty packed block adds nothing.
-                    while(pb::ProtoReader.HasSubValue(pb::WireType.Varint, source)) { lst.Add(source.ReadInt64()); }
+                    while(pb::ProtoReader.HasSubValue(pb::WireType.Variant, source)) { lst.Add(source.ReadInt64()); }
                     pb::ProtoReader.EndSubItem(token, source);
                 }}
             continue;
@@ -528,7 +528,7 @@ namespace com.zenmera.highlord {
     /// value throws instead of writing an unknown number.
     /// </summary>
     private static void Write(com.zenmera.highlordserver.proto.rpc.PBResortBagMessage.Category obj, pb::ProtoWriter dest) {
-      pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, dest);
+      pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, dest);
       switch(obj) {
         case com.zenmera.highlordserver.proto.rpc.PBResortBagMessage.Category.None: pb::ProtoWriter.WriteInt32(1, dest); break;
         case com.zenmera.highlordserver.proto.rpc.PBResortBagMessage.Category.Equipment: pb::ProtoWriter.WriteInt32(2, dest); break;
@@ -555,7 +555,7 @@ namespace com.zenmera.highlord {
       // category is written only when flagged as specified. Because None is encoded as 1, an
       // explicit None still appears on the wire and stays distinct from an absent field.
       if(obj.categorySpecified) {
-        pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, dest);
+        pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, dest);
         switch(obj.category) {
           case com.zenmera.highlordserver.proto.rpc.PBResortBagMessage.Category.None: pb::ProtoWriter.WriteInt32(1, dest); break;
           case com.zenmera.highlordserver.proto.rpc.PBResortBagMessage.Category.Equipment: pb::ProtoWriter.WriteInt32(2, dest); break;

@@ -300,7 +300,7 @@ namespace com.zenmera.highlord
       if (object_.userIdSpecified)
         {
           long val = ((long)object_.userId);
-          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, _writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, _writer);
           ProtoBuf.ProtoWriter.WriteInt64(val, _writer);
         }
       ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)object_, _writer);
@@ -424,7 +424,7 @@ namespace com.zenmera.highlord
       if (object_.idSpecified)
         {
           int val = ((int)object_.id);
-          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, _writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, _writer);
           // id is a signed int32 varint. A negative value is sign-extended and takes ten bytes on
           // the wire.
           ProtoBuf.ProtoWriter.WriteInt32(val, _writer);
@@ -432,7 +432,7 @@ namespace com.zenmera.highlord
       if (object_.typeSpecified)
         {
           int val1 = ((int)object_.type);
-          ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, _writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, _writer);
           ProtoBuf.ProtoWriter.WriteInt32(val1, _writer);
         }
       System.Collections.Generic.List<global::com.zenmera.highlordserver.proto.userconfigs.PBActivityConf.PBEntry> list = object_.l10nTitleMap;
@@ -466,13 +466,13 @@ namespace com.zenmera.highlord
       if (object_.beginTimeSpecified)
         {
           long val4 = ((long)object_.beginTime);
-          ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, _writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, _writer);
           ProtoBuf.ProtoWriter.WriteInt64(val4, _writer);
         }
       if (object_.endTimeSpecified)
         {
           long val5 = ((long)object_.endTime);
-          ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, _writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, _writer);
           ProtoBuf.ProtoWriter.WriteInt64(val5, _writer);
         }
       System.Collections.Generic.List<global::com.zenmera.highlordserver.proto.userconfigs.PBActivityRuleConf> list4 = object_.rules;
@@ -493,7 +493,7 @@ namespace com.zenmera.highlord
       if (object_.isValidSpecified)
         {
           bool val7 = ((bool)object_.isValid);
-          ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Varint, _writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, _writer);
           ProtoBuf.ProtoWriter.WriteBoolean(val7, _writer);
         }
       ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)object_, _writer);
@@ -662,7 +662,7 @@ namespace com.zenmera.highlord
     {
       // The header goes out before the value is checked, so a rejected value throws after a field
       // header has already been written to dest.
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
       switch ((int)value)
       {
         case 1001:

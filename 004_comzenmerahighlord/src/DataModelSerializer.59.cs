@@ -171,7 +171,7 @@ namespace com.zenmera.highlord
         /// </summary>
         private static void Write(com.zenmera.highlordserver.proto.userconfigs.PBMailDataTypeConf value, ProtoBuf.ProtoWriter writer)
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
           // This case list must stay identical to the one in the matching Read, or a value that
           // can be written could not be read back.
           switch ((int) value)
@@ -520,13 +520,13 @@ namespace com.zenmera.highlord
             int gid = obj.gid;
             // gid, type, mojo, firstTimeMojo and eachTimeMojo are int32 varints. Zero is written
             // whenever its Specified flag is set. A negative value is sign-extended to ten bytes.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(gid, writer);
           }
           if (obj.typeSpecified)
           {
             int type = obj.type;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(type, writer);
           }
           if (obj.itemIdSpecified)
@@ -541,19 +541,19 @@ namespace com.zenmera.highlord
           if (obj.mojoSpecified)
           {
             int mojo = obj.mojo;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(mojo, writer);
           }
           if (obj.firstTimeMojoSpecified)
           {
             int firstTimeMojo = obj.firstTimeMojo;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(firstTimeMojo, writer);
           }
           if (obj.eachTimeMojoSpecified)
           {
             int eachTimeMojo = obj.eachTimeMojo;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(eachTimeMojo, writer);
           }
           if (obj.usdPriceSpecified)

@@ -24,7 +24,7 @@ namespace com.zenmera.highlord
             // undefined, the exception leaves a header with no value in dest, so that writer
             // cannot be reused. Field 1 with the varint wire type encodes as the single tag byte 8
             // (1 << 3 | 0).
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             // Every listed case writes the enum's own numeric value. The case list changes nothing
             // about the output; only the default branch decides what happens to values not listed
             // here.

@@ -3,18 +3,18 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 namespace com.zenmera.highlord {
-  public sealed partial class DataModelSerializer : TypeModel {private static void Write(com.zenmera.highlordserver.proto.view.PBViewCrusade.PBOpponent opponent, ProtoBuf.ProtoWriter writer) {if(((object)(opponent)).GetType() != typeof(com.zenmera.highlordserver.proto.view.PBViewCrusade.PBOpponent)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.zenmera.highlordserver.proto.view.PBViewCrusade.PBOpponent), ((object)(opponent)).GetType());if (opponent.indexSpecified) {int index_streamed = opponent.index;ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);ProtoBuf.ProtoWriter.WriteInt32(index_streamed, writer);
-}if (opponent.levelSpecified) {int level_streamed = opponent.level;ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);ProtoBuf.ProtoWriter.WriteInt32(level_streamed, writer);
+  public sealed partial class DataModelSerializer : TypeModel {private static void Write(com.zenmera.highlordserver.proto.view.PBViewCrusade.PBOpponent opponent, ProtoBuf.ProtoWriter writer) {if(((object)(opponent)).GetType() != typeof(com.zenmera.highlordserver.proto.view.PBViewCrusade.PBOpponent)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.zenmera.highlordserver.proto.view.PBViewCrusade.PBOpponent), ((object)(opponent)).GetType());if (opponent.indexSpecified) {int index_streamed = opponent.index;ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);ProtoBuf.ProtoWriter.WriteInt32(index_streamed, writer);
+}if (opponent.levelSpecified) {int level_streamed = opponent.level;ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);ProtoBuf.ProtoWriter.WriteInt32(level_streamed, writer);
 }if (opponent.nicknameSpecified) {string nickname_streamed = opponent.nickname;if(nickname_streamed != null) {ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);ProtoBuf.ProtoWriter.WriteString(nickname_streamed, writer);
 }}if (opponent.powerRankSpecified) {float powerRank_streamed = opponent.powerRank;ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Fixed32, writer);ProtoBuf.ProtoWriter.WriteSingle(powerRank_streamed, writer);
-}if (opponent.bonusSpecified) {int bonus_streamed = opponent.bonus;ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);ProtoBuf.ProtoWriter.WriteInt32(bonus_streamed, writer);
+}if (opponent.bonusSpecified) {int bonus_streamed = opponent.bonus;ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);ProtoBuf.ProtoWriter.WriteInt32(bonus_streamed, writer);
 }List<com.zenmera.highlordserver.proto.view.PBViewCrusade.PBHero> heroList = opponent.heros;if(heroList != null) {foreach(com.zenmera.highlordserver.proto.view.PBViewCrusade.PBHero hero in heroList) {
 // Each hero is written as a length-delimited sub-message. StartSubItem and EndSubItem must stay
 // paired around the nested Write so the length prefix covers exactly the hero's bytes.
 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);ProtoBuf.SubItemToken heroToken = ProtoBuf.ProtoWriter.StartSubItem(hero, writer);
 Write(hero, writer);
 ProtoBuf.ProtoWriter.EndSubItem(heroToken, writer);}
-}if (opponent.iconSpecified) {int icon_streamed = opponent.icon;ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);ProtoBuf.ProtoWriter.WriteInt32(icon_streamed, writer);
+}if (opponent.iconSpecified) {int icon_streamed = opponent.icon;ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);ProtoBuf.ProtoWriter.WriteInt32(icon_streamed, writer);
 }ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)opponent, writer);}
 /// <summary>
 /// Fills the given opponent, or creates one when null is passed. Creation is put off until the
@@ -123,12 +123,12 @@ ProtoBuf.ProtoWriter.EndSubItem(gemToken, writer);}
 }List<long> friendList = viewDelete.friends;if(friendList != null) {foreach(long friend in friendList) {
 // Friend ids go out as plain int64 varints, one header per element with no packing. A negative id
 // costs ten bytes, while a small positive one such as 300 takes two.
-ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);ProtoBuf.ProtoWriter.WriteInt64(friend, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);ProtoBuf.ProtoWriter.WriteInt64(friend, writer);
 }
 }List<long> inviteList = viewDelete.invites;if(inviteList != null) {foreach(long invite in inviteList) {
 // Invites use the same unpacked int64 layout as friends. Only the field number tells the two lists
 // apart.
-ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);ProtoBuf.ProtoWriter.WriteInt64(invite, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);ProtoBuf.ProtoWriter.WriteInt64(invite, writer);
 }
 }List<com.zenmera.highlordserver.proto.view.PBViewUserTask> taskList = viewDelete.tasks;if(taskList != null) {foreach(com.zenmera.highlordserver.proto.view.PBViewUserTask task in taskList) {
 ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, writer);ProtoBuf.SubItemToken taskToken = ProtoBuf.ProtoWriter.StartSubItem(task, writer);

@@ -1,4 +1,3 @@
-using com.zenmera.highlordserver.proto.copy;
 using com.zenmera.highlordserver.proto.view;
 using ProtoBuf;
 using ProtoBuf.Meta;
@@ -106,19 +105,19 @@ namespace com.zenmera.highlord
             {
                 // Field numbers and wire types must match the reading side. Varint is used for the
                 // int64, int32 and bool fields alike.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 // A negative Int64 written as a varint always takes ten bytes. For example, -1
                 // encodes as ten bytes, while 1 encodes as one.
                 ProtoWriter.WriteInt64(instance.friendId, writer);
             }
             if(instance.sendTimeSpecified)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(instance.sendTime, writer);
             }
             if(instance.giftIdSpecified)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(instance.giftId, writer);
             }
             // Unknown fields captured by Read are appended after the known fields. Protobuf
@@ -190,12 +189,12 @@ namespace com.zenmera.highlord
             }
             if(instance.friendIdSpecified)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(instance.friendId, writer);
             }
             if(instance.alreadySendSpecified)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 // A bool is sent as a one-byte varint, 0 or 1.
                 ProtoWriter.WriteBoolean(instance.alreadySend, writer);
             }
@@ -258,13 +257,13 @@ namespace com.zenmera.highlord
             // Because these writes are unconditional, a default gem still produces four fields on
             // the wire. For example, all zeros gives four one-byte tags plus four one-byte values,
             // eight bytes in all.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt64(instance.id, writer);
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(instance.gid, writer);
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(instance.count, writer);
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             // A negative index written as an Int32 varint is sign-extended, so it takes ten bytes
             // rather than four.
             ProtoWriter.WriteInt32(instance.index, writer);
@@ -338,11 +337,11 @@ namespace com.zenmera.highlord
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(global::com.zenmera.highlordserver.proto.view.PBViewGemFragment), instance.GetType());
             }
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt64(instance.id, writer);
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(instance.gid, writer);
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(instance.count, writer);
             ProtoWriter.AppendExtensionData(instance, writer);
         }
@@ -410,17 +409,17 @@ namespace com.zenmera.highlord
             }
             if(instance.idSpecified)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(instance.id, writer);
             }
             if(instance.helpCountSpecified)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(instance.helpCount, writer);
             }
             if(instance.beHelpedCountSpecified)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(instance.beHelpedCount, writer);
             }
             ProtoWriter.AppendExtensionData(instance, writer);
@@ -488,67 +487,67 @@ namespace com.zenmera.highlord
             }
             if(instance.idSpecified)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(instance.id, writer);
             }
             if(instance.gidSpecified)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(instance.gid, writer);
             }
             if(instance.userIdSpecified)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(instance.userId, writer);
             }
             if(instance.levelSpecified)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(instance.level, writer);
             }
             if(instance.xpSpecified)
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(instance.xp, writer);
             }
             if(instance.heroStateSpecified)
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(instance.heroState, writer);
             }
             if(instance.weaponIdSpecified)
             {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(instance.weaponId, writer);
             }
             if(instance.clothIdSpecified)
             {
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(instance.clothId, writer);
             }
             if(instance.armetIdSpecified)
             {
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(instance.armetId, writer);
             }
             if(instance.decorationLeftIdSpecified)
             {
-                ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(instance.decorationLeftId, writer);
             }
             if(instance.decorationRightIdSpecified)
             {
-                ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(instance.decorationRightId, writer);
             }
             if(instance.artifactIdSpecified)
             {
-                ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(instance.artifactId, writer);
             }
             if(instance.starSpecified)
             {
-                ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(instance.star, writer);
             }
             if(instance.normSkillGidSpecified)
@@ -556,12 +555,12 @@ namespace com.zenmera.highlord
                 // Tags are the field number shifted left by 3 and OR-ed with the wire type, and a
                 // tag stays one byte only up to 127. Field 15 gives 15 << 3 = 120, which fits in
                 // one byte. Field 16 gives 128, which needs two bytes.
-                ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(instance.normSkillGid, writer);
             }
             if(instance.normSkillLevelSpecified)
             {
-                ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(instance.normSkillLevel, writer);
             }
             if(instance.skill1GidSpecified)
@@ -569,54 +568,54 @@ namespace com.zenmera.highlord
                 // Each skill slot is a gid and level pair on consecutive field numbers, from 16
                 // and 17 up to 22 and 23. A slot can be partly present, because each half has its
                 // own flag.
-                ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(instance.skill1Gid, writer);
             }
             if(instance.skill1LevelSpecified)
             {
-                ProtoWriter.WriteFieldHeader(17, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(17, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(instance.skill1Level, writer);
             }
             if(instance.skill2GidSpecified)
             {
-                ProtoWriter.WriteFieldHeader(18, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(18, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(instance.skill2Gid, writer);
             }
             if(instance.skill2LevelSpecified)
             {
-                ProtoWriter.WriteFieldHeader(19, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(19, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(instance.skill2Level, writer);
             }
             if(instance.skill3GidSpecified)
             {
-                ProtoWriter.WriteFieldHeader(20, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(20, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(instance.skill3Gid, writer);
             }
             if(instance.skill3LevelSpecified)
             {
-                ProtoWriter.WriteFieldHeader(21, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(21, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(instance.skill3Level, writer);
             }
             if(instance.skill4GidSpecified)
             {
-                ProtoWriter.WriteFieldHeader(22, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(22, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(instance.skill4Gid, writer);
             }
             if(instance.skill4LevelSpecified)
             {
-                ProtoWriter.WriteFieldHeader(23, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(23, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(instance.skill4Level, writer);
             }
             if(instance.posSpecified)
             {
                 // Field 24 follows the skill pairs. New fields must take unused numbers, because
                 // reusing one would make the peer read it as the old field.
-                ProtoWriter.WriteFieldHeader(24, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(24, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(instance.pos, writer);
             }
             if(instance.skillPointSpecified)
             {
-                ProtoWriter.WriteFieldHeader(25, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(25, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(instance.skillPoint, writer);
             }
             // Extension data goes last here as well. A hero read from a newer peer keeps any field

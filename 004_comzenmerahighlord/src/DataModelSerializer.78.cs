@@ -11,7 +11,7 @@ namespace com.zenmera.highlord
 			// written.
 			if(obj.idSpecified){
 				var __value = (long)obj.id;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt64(__value, writer);
 			}
 			if(obj.emailSpecified){
@@ -40,12 +40,12 @@ namespace com.zenmera.highlord
 			}
 			if(obj.reg_finishedSpecified){
 				var __value = (bool)obj.reg_finished;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(__value, writer);
 			}
 			if(obj.lastServerIdSpecified){
 				var __value = (int)obj.lastServerId;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
 			}
 			if(obj.lastServerNameSpecified){
@@ -191,17 +191,17 @@ namespace com.zenmera.highlord
 			if(ReferenceEquals(obj.GetType(), typeof(com.zenmera.highlordserver.proto.view.PBViewUserActivity)) == false) {global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.zenmera.highlordserver.proto.view.PBViewUserActivity), obj.GetType());}
 			if(obj.userIdSpecified){
 				var __value = (long)obj.userId;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt64(__value, writer);
 			}
 			if(obj.activityIdSpecified){
 				var __value = (int)obj.activityId;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
 			}
 			if(obj.actitityTypeSpecified){
 				var __value = (int)obj.actitityType;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
 			}
 			// The nested message has no Specified flag. It is written whenever it is non-null,
@@ -218,17 +218,17 @@ namespace com.zenmera.highlord
 			}
 			if(obj.value1Specified){
 				var __value_962 = (int)obj.value1;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(__value_962, writer);
 			}
 			if(obj.value2Specified){
 				var __value_963 = (int)obj.value2;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(__value_963, writer);
 			}
 			if(obj.value3Specified){
 				var __value = (int)obj.value3;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
 			}
 			var __value_964 = (com.zenmera.highlordserver.proto.view.PBViewUserActivity.PBActivityOtherView)obj.otherView;
@@ -240,7 +240,7 @@ namespace com.zenmera.highlord
 			}
 			if(obj.isFinishSpecified){
 				var __value_961 = (bool)obj.isFinish;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(__value_961, writer);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -331,7 +331,7 @@ namespace com.zenmera.highlord
 			// retained extension data.
 			if(obj.hasGotRewardSpecified){
 				var __value = (bool)obj.hasGotReward;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(__value, writer);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -412,12 +412,12 @@ namespace com.zenmera.highlord
 			}
 			if(obj.valueIntSpecified){
 				var __value = (int)obj.valueInt;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
 			}
 			if(obj.valueLongSpecified){
 				var __value = (long)obj.valueLong;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt64(__value, writer);
 			}
 			if(obj.valueDoubleSpecified){
@@ -446,7 +446,7 @@ namespace com.zenmera.highlord
 			if(__value_977 != null){
 				foreach(var item in __value_977)
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt32(item, writer);
 				}
 			}
@@ -462,7 +462,7 @@ namespace com.zenmera.highlord
 			}
 			if(obj.valueBooleanSpecified){
 				var __value_981 = (bool)obj.valueBoolean;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(__value_981, writer);
 			}
 			// Entries can nest recursively through field 10 by calling this same Write. The depth

@@ -1,6 +1,6 @@
 namespace com.zenmera.highlord
 {
-    public sealed class DataModelSerializer : ProtoBuf.Meta.TypeModel
+    public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
     {
         /// <summary>
         /// Reads one activity entry from the current message or sub-item and returns it. The caller

@@ -11,7 +11,7 @@ namespace com.zenmera.highlord {
         /// then returns without writing anything and without throwing, so the caller gets no sign
         /// that nothing reached dest.
         /// </summary>
-        protected internal void Serialize(int key, object value, ProtoWriter dest)
+        protected override void Serialize(int key, object value, ProtoWriter dest)
         {
             // Keys run from 0 to 460 with no gaps. They follow the case-insensitive alphabetical
             // order of each type's full name, and every nested type comes straight after its

@@ -121,7 +121,7 @@ namespace com.zenmera.highlord
             // rather than sent as 0.
             if(obj.keySpecified)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 // Int64 varint: a negative key is sign-extended and takes 10 bytes.
                 global::ProtoBuf.ProtoWriter.WriteInt64(obj.key, writer);
             }
@@ -270,7 +270,7 @@ namespace com.zenmera.highlord
         private static void Write(com.zenmera.highlordserver.proto.rpc.PBBuyVipRewardMessage.PBRequest obj, global::ProtoBuf.ProtoWriter writer)
         {
             if(obj.GetType() != typeof(com.zenmera.highlordserver.proto.rpc.PBBuyVipRewardMessage.PBRequest)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.zenmera.highlordserver.proto.rpc.PBBuyVipRewardMessage.PBRequest), obj.GetType());
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(obj.vipLevel, writer);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }

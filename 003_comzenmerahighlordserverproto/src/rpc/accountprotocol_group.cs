@@ -404,6 +404,20 @@ namespace com.zenmera.highlordserver.proto.rpc
 				private global::ProtoBuf.IExtension extensionObject;
 				global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 				{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+				[global::ProtoBuf.ProtoContract(Name=@"PBBundleType")]
+				public enum PBBundleType
+				{
+
+					[global::ProtoBuf.ProtoEnum(Name=@"PBBundleType_iphone", Value=1)]
+					PBBundleType_iphone = 1,
+
+					[global::ProtoBuf.ProtoEnum(Name=@"PBBundleType_android", Value=2)]
+					PBBundleType_android = 2,
+
+					[global::ProtoBuf.ProtoEnum(Name=@"PBBundleType_pc", Value=3)]
+					PBBundleType_pc = 3
+				}
 			}
 			
 			[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBResponse")]

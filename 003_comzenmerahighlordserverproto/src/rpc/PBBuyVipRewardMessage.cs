@@ -1,0 +1,80 @@
+using System;
+using ProtoBuf;
+
+namespace com.zenmera.highlordserver.proto.rpc
+{
+  [Serializable, ProtoContract(Name=@"PBBuyVipRewardMessage")]
+  public class PBBuyVipRewardMessage : IExtensible
+  {
+    public PBBuyVipRewardMessage() {}
+
+    private PBBuyVipRewardMessage.PBRequest _request = null;
+    [ProtoMember(1, IsRequired = false, Name=@"request", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PBBuyVipRewardMessage.PBRequest request
+    {
+      get { return _request; }
+      set { _request = value; }
+    }
+    private PBCommonRequest _commonRequest = null;
+    [ProtoMember(2, IsRequired = false, Name=@"commonRequest", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PBCommonRequest commonRequest
+    {
+      get { return _commonRequest; }
+      set { _commonRequest = value; }
+    }
+    private PBBuyVipRewardMessage.PBResponse _response = null;
+    [ProtoMember(3, IsRequired = false, Name=@"response", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PBBuyVipRewardMessage.PBResponse response
+    {
+      get { return _response; }
+      set { _response = value; }
+    }
+    private PBCommonResponse _commonResponse = null;
+    [ProtoMember(4, IsRequired = false, Name=@"commonResponse", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PBCommonResponse commonResponse
+    {
+      get { return _commonResponse; }
+      set { _commonResponse = value; }
+    }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+    [Serializable, ProtoContract(Name=@"PBRequest")]
+    public class PBRequest : IExtensible
+    {
+      public PBRequest() {}
+
+      private int _vipLevel;
+      [ProtoMember(1, IsRequired = true, Name=@"vipLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public int vipLevel
+      {
+        get { return _vipLevel; }
+        set { _vipLevel = value; }
+      }
+      private IExtension extensionObject;
+      IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [Serializable, ProtoContract(Name=@"PBResponse")]
+    public class PBResponse : IExtensible
+    {
+      public PBResponse() {}
+
+      private readonly global::System.Collections.Generic.List<com.zenmera.highlordserver.proto.view.PBViewReward> _reward = new global::System.Collections.Generic.List<com.zenmera.highlordserver.proto.view.PBViewReward>();
+      [ProtoMember(1, Name=@"reward", DataFormat = global::ProtoBuf.DataFormat.Default)]
+      public global::System.Collections.Generic.List<com.zenmera.highlordserver.proto.view.PBViewReward> reward
+      {
+        get { return _reward; }
+      }
+      private IExtension extensionObject;
+      IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+  }
+}

@@ -1,0 +1,103 @@
+using System;
+using ProtoBuf;
+
+namespace com.zenmera.highlordserver.proto.rpc
+{
+  [Serializable, ProtoContract(Name=@"PBEnlargeCityPrepareMessage")]
+  public class PBEnlargeCityPrepareMessage : IExtensible
+  {
+    public PBEnlargeCityPrepareMessage() {}
+
+    private PBEnlargeCityPrepareMessage.PBRequest _request = null;
+    [ProtoMember(1, IsRequired = false, Name=@"request", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PBEnlargeCityPrepareMessage.PBRequest request
+    {
+      get { return _request; }
+      set { _request = value; }
+    }
+    private PBCommonRequest _commonRequest = null;
+    [ProtoMember(2, IsRequired = false, Name=@"commonRequest", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PBCommonRequest commonRequest
+    {
+      get { return _commonRequest; }
+      set { _commonRequest = value; }
+    }
+    private PBEnlargeCityPrepareMessage.PBResponse _response = null;
+    [ProtoMember(3, IsRequired = false, Name=@"response", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PBEnlargeCityPrepareMessage.PBResponse response
+    {
+      get { return _response; }
+      set { _response = value; }
+    }
+    private PBCommonResponse _commonResponse = null;
+    [ProtoMember(4, IsRequired = false, Name=@"commonResponse", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PBCommonResponse commonResponse
+    {
+      get { return _commonResponse; }
+      set { _commonResponse = value; }
+    }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+    [Serializable, ProtoContract(Name=@"PBRequest")]
+    public class PBRequest : IExtensible
+    {
+      public PBRequest() {}
+
+      private int? _version;
+      [ProtoMember(2, IsRequired = false, Name=@"version", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public int version
+      {
+        get { return _version ?? default(int); }
+        set { _version = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool versionSpecified
+      {
+        get { return _version != null; }
+        set { if (value == (_version == null)) _version = value ? this.version : (int?)null; }
+      }
+      private IExtension extensionObject;
+      IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [Serializable, ProtoContract(Name=@"PBResponse")]
+    public class PBResponse : IExtensible
+    {
+      public PBResponse() {}
+
+      private VALRORIO.Data.PlaybackData _playback = null;
+      [ProtoMember(1, IsRequired = false, Name=@"playback", DataFormat = global::ProtoBuf.DataFormat.Default)]
+      [global::System.ComponentModel.DefaultValue(null)]
+      public VALRORIO.Data.PlaybackData playback
+      {
+        get { return _playback; }
+        set { _playback = value; }
+      }
+      private int? _version;
+      [ProtoMember(2, IsRequired = false, Name=@"version", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public int version
+      {
+        get { return _version ?? default(int); }
+        set { _version = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool versionSpecified
+      {
+        get { return _version != null; }
+        set { if (value == (_version == null)) _version = value ? this.version : (int?)null; }
+      }
+      private IExtension extensionObject;
+      IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+  }
+}

@@ -1,0 +1,87 @@
+using System;
+using ProtoBuf;
+
+namespace com.zenmera.highlordserver.proto.rpc
+{
+  [Serializable, ProtoContract(Name=@"PBEquipDecomposeMessage")]
+  public class PBEquipDecomposeMessage : IExtensible
+  {
+    public PBEquipDecomposeMessage() {}
+
+    private PBEquipDecomposeMessage.PBRequest _request = null;
+    [ProtoMember(1, IsRequired = false, Name=@"request", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PBEquipDecomposeMessage.PBRequest request
+    {
+      get { return _request; }
+      set { _request = value; }
+    }
+    private PBCommonRequest _commonRequest = null;
+    [ProtoMember(2, IsRequired = false, Name=@"commonRequest", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PBCommonRequest commonRequest
+    {
+      get { return _commonRequest; }
+      set { _commonRequest = value; }
+    }
+    private PBEquipDecomposeMessage.PBResponse _response = null;
+    [ProtoMember(3, IsRequired = false, Name=@"response", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PBEquipDecomposeMessage.PBResponse response
+    {
+      get { return _response; }
+      set { _response = value; }
+    }
+    private PBCommonResponse _commonResponse = null;
+    [ProtoMember(4, IsRequired = false, Name=@"commonResponse", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PBCommonResponse commonResponse
+    {
+      get { return _commonResponse; }
+      set { _commonResponse = value; }
+    }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+    [Serializable, ProtoContract(Name=@"PBRequest")]
+    public class PBRequest : IExtensible
+    {
+      public PBRequest() {}
+
+      private long? _id;
+      [ProtoMember(1, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public long id
+      {
+        get { return _id ?? default(long); }
+        set { _id = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool idSpecified
+      {
+        get { return _id != null; }
+        set { if (value == (_id == null)) _id = value ? this.id : (long?)null; }
+      }
+      private IExtension extensionObject;
+      IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [Serializable, ProtoContract(Name=@"PBResponse")]
+    public class PBResponse : IExtensible
+    {
+      public PBResponse() {}
+
+      private readonly global::System.Collections.Generic.List<com.zenmera.highlordserver.proto.view.PBViewReward> _rewards = new global::System.Collections.Generic.List<com.zenmera.highlordserver.proto.view.PBViewReward>();
+      [ProtoMember(1, Name=@"rewards", DataFormat = global::ProtoBuf.DataFormat.Default)]
+      public global::System.Collections.Generic.List<com.zenmera.highlordserver.proto.view.PBViewReward> rewards
+      {
+        get { return _rewards; }
+      }
+      private IExtension extensionObject;
+      IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+  }
+}

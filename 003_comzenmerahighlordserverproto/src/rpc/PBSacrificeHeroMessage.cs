@@ -1,0 +1,79 @@
+using System;
+using ProtoBuf;
+
+namespace com.zenmera.highlordserver.proto.rpc
+{
+  [Serializable, ProtoContract(Name=@"PBSacrificeHeroMessage")]
+  public class PBSacrificeHeroMessage : IExtensible
+  {
+    public PBSacrificeHeroMessage() {}
+
+    private PBSacrificeHeroMessage.PBRequest _request = null;
+    [ProtoMember(1, IsRequired = false, Name=@"request", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PBSacrificeHeroMessage.PBRequest request
+    {
+      get { return _request; }
+      set { _request = value; }
+    }
+    private PBCommonRequest _commonRequest = null;
+    [ProtoMember(2, IsRequired = false, Name=@"commonRequest", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PBCommonRequest commonRequest
+    {
+      get { return _commonRequest; }
+      set { _commonRequest = value; }
+    }
+    private PBSacrificeHeroMessage.PBResponse _response = null;
+    [ProtoMember(3, IsRequired = false, Name=@"response", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PBSacrificeHeroMessage.PBResponse response
+    {
+      get { return _response; }
+      set { _response = value; }
+    }
+    private PBCommonResponse _commonResponse = null;
+    [ProtoMember(4, IsRequired = false, Name=@"commonResponse", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PBCommonResponse commonResponse
+    {
+      get { return _commonResponse; }
+      set { _commonResponse = value; }
+    }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+    [Serializable, ProtoContract(Name=@"PBRequest")]
+    public class PBRequest : IExtensible
+    {
+      public PBRequest() {}
+
+      private readonly global::System.Collections.Generic.List<long> _heros = new global::System.Collections.Generic.List<long>();
+      [ProtoMember(1, Name=@"heros", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public global::System.Collections.Generic.List<long> heros
+      {
+        get { return _heros; }
+      }
+      private readonly global::System.Collections.Generic.List<int> _soulFragments = new global::System.Collections.Generic.List<int>();
+      [ProtoMember(2, Name=@"soulFragments", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public global::System.Collections.Generic.List<int> soulFragments
+      {
+        get { return _soulFragments; }
+      }
+      private IExtension extensionObject;
+      IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [Serializable, ProtoContract(Name=@"PBResponse")]
+    public class PBResponse : IExtensible
+    {
+      public PBResponse() {}
+
+      private IExtension extensionObject;
+      IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+  }
+}

@@ -1,0 +1,74 @@
+using System;
+using ProtoBuf;
+
+namespace com.zenmera.highlordserver.proto.rpc
+{
+  [Serializable, ProtoContract(Name=@"PBSelectHeroMessage")]
+  public class PBSelectHeroMessage : IExtensible
+  {
+    public PBSelectHeroMessage() {}
+
+    private PBSelectHeroMessage.PBRequest _request = null;
+    [ProtoMember(1, IsRequired = false, Name=@"request", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PBSelectHeroMessage.PBRequest request
+    {
+      get { return _request; }
+      set { _request = value; }
+    }
+    private PBCommonRequest _commonRequest = null;
+    [ProtoMember(2, IsRequired = false, Name=@"commonRequest", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PBCommonRequest commonRequest
+    {
+      get { return _commonRequest; }
+      set { _commonRequest = value; }
+    }
+    private PBSelectHeroMessage.PBResponse _response = null;
+    [ProtoMember(3, IsRequired = false, Name=@"response", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PBSelectHeroMessage.PBResponse response
+    {
+      get { return _response; }
+      set { _response = value; }
+    }
+    private PBCommonResponse _commonResponse = null;
+    [ProtoMember(4, IsRequired = false, Name=@"commonResponse", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public PBCommonResponse commonResponse
+    {
+      get { return _commonResponse; }
+      set { _commonResponse = value; }
+    }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+    [Serializable, ProtoContract(Name=@"PBRequest")]
+    public class PBRequest : IExtensible
+    {
+      public PBRequest() {}
+
+      private int _gid;
+      [ProtoMember(1, IsRequired = true, Name=@"gid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public int gid
+      {
+        get { return _gid; }
+        set { _gid = value; }
+      }
+      private IExtension extensionObject;
+      IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [Serializable, ProtoContract(Name=@"PBResponse")]
+    public class PBResponse : IExtensible
+    {
+      public PBResponse() {}
+
+      private IExtension extensionObject;
+      IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+  }
+}

@@ -1,0 +1,36 @@
+using System;
+using ProtoBuf;
+
+namespace com.zenmera.highlordserver.proto.view
+{
+  [Serializable, ProtoContract(Name=@"PBViewGemFragment")]
+  public class PBViewGemFragment : IExtensible
+  {
+    public PBViewGemFragment() {}
+
+    private long _id;
+    [ProtoMember(1, IsRequired = true, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public long id
+    {
+      get { return _id; }
+      set { _id = value; }
+    }
+    private int _gid;
+    [ProtoMember(2, IsRequired = true, Name=@"gid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int gid
+    {
+      get { return _gid; }
+      set { _gid = value; }
+    }
+    private int _count;
+    [ProtoMember(3, IsRequired = true, Name=@"count", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int count
+    {
+      get { return _count; }
+      set { _count = value; }
+    }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}
