@@ -157,13 +157,13 @@ namespace com.zenmera.highlord {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
           switch (value)
           {
-              case com.zenmera.highlordserver.proto.rpc.PBCrusadeFightMessage.PBResultType.Lose:
+              case com.zenmera.highlordserver.proto.rpc.PBCrusadeFightMessage.PBResultType.WIN:
                   global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
                   break;
-              case com.zenmera.highlordserver.proto.rpc.PBCrusadeFightMessage.PBResultType.Win:
+              case com.zenmera.highlordserver.proto.rpc.PBCrusadeFightMessage.PBResultType.LOSE:
                   global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                   break;
-              case com.zenmera.highlordserver.proto.rpc.PBCrusadeFightMessage.PBResultType.AutoLose:
+              case com.zenmera.highlordserver.proto.rpc.PBCrusadeFightMessage.PBResultType.DRAW:
                   global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
                   break;
               default:
@@ -180,9 +180,9 @@ namespace com.zenmera.highlord {
           int num = source.ReadInt32();
           switch (num)
           {
-              case (int)0: value = com.zenmera.highlordserver.proto.rpc.PBCrusadeFightMessage.PBResultType.Lose; break;
-              case (int)1: value = com.zenmera.highlordserver.proto.rpc.PBCrusadeFightMessage.PBResultType.Win; break;
-              case (int)2: value = com.zenmera.highlordserver.proto.rpc.PBCrusadeFightMessage.PBResultType.AutoLose; break;
+              case (int)0: value = com.zenmera.highlordserver.proto.rpc.PBCrusadeFightMessage.PBResultType.WIN; break;
+              case (int)1: value = com.zenmera.highlordserver.proto.rpc.PBCrusadeFightMessage.PBResultType.LOSE; break;
+              case (int)2: value = com.zenmera.highlordserver.proto.rpc.PBCrusadeFightMessage.PBResultType.DRAW; break;
               // An unknown wire number throws rather than falling back to a default. A server that
               // sends a new result type will break decoding until a matching case is added.
               default: source.ThrowEnumException(typeof(com.zenmera.highlordserver.proto.rpc.PBCrusadeFightMessage.PBResultType), num); break;

@@ -330,13 +330,13 @@ namespace com.zenmera.highlord
             com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType value = instance.type;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (value) {
-                case com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.PBLOSE:
+                case com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.win:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     break;
-                case com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.PBWIN:
+                case com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.lose:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.PBTIE:
+                case com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.unfinished:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
                 default:
@@ -396,13 +396,13 @@ namespace com.zenmera.highlord
                             // quietly.
                             switch (num2) {
                                 case 0:
-                                    value = com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.PBLOSE;
+                                    value = com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.win;
                                     break;
                                 case 1:
-                                    value = com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.PBWIN;
+                                    value = com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.lose;
                                     break;
                                 case 2:
-                                    value = com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.PBTIE;
+                                    value = com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.unfinished;
                                     break;
                                 default:
                                     source.ThrowEnumException(typeof(com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType), num2);

@@ -165,13 +165,13 @@ namespace com.zenmera.highlord
 				// other value throws after the field header has already been written.
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				switch (flag) {
-				case com.zenmera.highlordserver.proto.rpc.PBResultType.FAIL:
+				case com.zenmera.highlordserver.proto.rpc.PBResultType.win:
 					ProtoWriter.WriteInt32(0, writer);
 					break;
-				case com.zenmera.highlordserver.proto.rpc.PBResultType.SUCCESS:
+				case com.zenmera.highlordserver.proto.rpc.PBResultType.lose:
 					ProtoWriter.WriteInt32(1, writer);
 					break;
-				case com.zenmera.highlordserver.proto.rpc.PBResultType.SILENT_FAIL:
+				case com.zenmera.highlordserver.proto.rpc.PBResultType.unfinished:
 					ProtoWriter.WriteInt32(2, writer);
 					break;
 				default:
@@ -241,13 +241,13 @@ namespace com.zenmera.highlord
 						// value.
 						switch (num1) {
 						case 0:
-							value= com.zenmera.highlordserver.proto.rpc.PBResultType.FAIL;
+							value= com.zenmera.highlordserver.proto.rpc.PBResultType.win;
 							break;
 						case 1:
-							value= com.zenmera.highlordserver.proto.rpc.PBResultType.SUCCESS;
+							value= com.zenmera.highlordserver.proto.rpc.PBResultType.lose;
 							break;
 						case 2:
-							value= com.zenmera.highlordserver.proto.rpc.PBResultType.SILENT_FAIL;
+							value= com.zenmera.highlordserver.proto.rpc.PBResultType.unfinished;
 							break;
 						default:
 							reader.ThrowEnumException(typeof(com.zenmera.highlordserver.proto.rpc.PBResultType), num1);

@@ -19,13 +19,13 @@ namespace com.zenmera.highlord
 				default:
 					global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj);
 					break;
-				case global::com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.Win:
+				case global::com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.win:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
 					break;
-				case global::com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.Lose:
+				case global::com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.lose:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
 					break;
-				case global::com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.Draw:
+				case global::com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.unfinished:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
 					break;
 			}
@@ -46,9 +46,9 @@ namespace com.zenmera.highlord
 				default:
 					reader.ThrowEnumException(typeof(global::com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType), got);
 					break;
-				case (int)0: obj = global::com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.Win; break;
-				case (int)1: obj = global::com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.Lose; break;
-				case (int)2: obj = global::com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.Draw; break;
+				case (int)0: obj = global::com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.win; break;
+				case (int)1: obj = global::com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.lose; break;
+				case (int)2: obj = global::com.zenmera.highlordserver.proto.rpc.PBEliteInstanceFightMessage.PBResultType.unfinished; break;
 			}
 			return obj;
 		}

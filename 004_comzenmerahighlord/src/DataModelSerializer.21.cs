@@ -129,13 +129,13 @@ namespace com.zenmera.highlord
             // same table in reverse.
             switch (pbResultType)
             {
-                case com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.Lose:
+                case com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.win:
                     ProtoWriter.WriteInt32(0, dest);
                     break;
-                case com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.Win:
+                case com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.lose:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
-                case com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.Draw:
+                case com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.unfinished:
                     ProtoWriter.WriteInt32(2, dest);
                     break;
                 default:
@@ -210,13 +210,13 @@ namespace com.zenmera.highlord
                             switch (value)
                             {
                                 case 0:
-                                    pbResultType2 = com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.Lose;
+                                    pbResultType2 = com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.win;
                                     break;
                                 case 1:
-                                    pbResultType2 = com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.Win;
+                                    pbResultType2 = com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.lose;
                                     break;
                                 case 2:
-                                    pbResultType2 = com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.Draw;
+                                    pbResultType2 = com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.unfinished;
                                     break;
                                 default:
                                     source.ThrowEnumException(typeof(com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType), value);
@@ -495,13 +495,13 @@ namespace com.zenmera.highlord
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             switch (instance)
             {
-                case com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.Lose:
+                case com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.win:
                     ProtoWriter.WriteInt32(0, dest);
                     break;
-                case com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.Win:
+                case com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.lose:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
-                case com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.Draw:
+                case com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.unfinished:
                     ProtoWriter.WriteInt32(2, dest);
                     break;
                 default:
@@ -521,13 +521,13 @@ namespace com.zenmera.highlord
             switch (value)
             {
                 case 0:
-                    pbResultType = com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.Lose;
+                    pbResultType = com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.win;
                     break;
                 case 1:
-                    pbResultType = com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.Win;
+                    pbResultType = com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.lose;
                     break;
                 case 2:
-                    pbResultType = com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.Draw;
+                    pbResultType = com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType.unfinished;
                     break;
                 default:
                     source.ThrowEnumException(typeof(com.zenmera.highlordserver.proto.rpc.PBEnlargeCityFightMessage.PBResultType), value);

@@ -507,35 +507,35 @@ namespace com.zenmera.highlord
             // operation.
             switch (obj)
             {
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.GET_LIST:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.delete:
                     ProtoWriter.WriteInt32(0, writer);
                     return;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.READ:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.addFavorite:
                     ProtoWriter.WriteInt32(1, writer);
                     return;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeFavorite:
                     ProtoWriter.WriteInt32(2, writer);
                     return;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.CLAIM:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.markRead:
                     ProtoWriter.WriteInt32(3, writer);
                     return;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_READ:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.getProperty:
                     ProtoWriter.WriteInt32(4, writer);
                     return;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_CLAIMED:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.download:
                     ProtoWriter.WriteInt32(5, writer);
                     return;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.CLAIM_ALL:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeCategory:
                     ProtoWriter.WriteInt32(6, writer);
                     return;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_ALL:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeAllFavorite:
                     ProtoWriter.WriteInt32(7, writer);
                     return;
             }
@@ -551,28 +551,28 @@ namespace com.zenmera.highlord
             switch (value)
             {
                 case 0:
-                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.GET_LIST;
+                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.delete;
 
                 case 1:
-                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.READ;
+                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.addFavorite;
 
                 case 2:
-                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE;
+                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeFavorite;
 
                 case 3:
-                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.CLAIM;
+                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.markRead;
 
                 case 4:
-                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_READ;
+                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.getProperty;
 
                 case 5:
-                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_CLAIMED;
+                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.download;
 
                 case 6:
-                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.CLAIM_ALL;
+                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeCategory;
 
                 case 7:
-                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_ALL;
+                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeAllFavorite;
             }
             // ThrowEnumException throws, so the return after it only satisfies the compiler.
             reader.ThrowEnumException(typeof(com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation), value);
@@ -594,35 +594,35 @@ namespace com.zenmera.highlord
             // sent, but changing these literals does.
             switch (type)
             {
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.GET_LIST:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.delete:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.READ:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.addFavorite:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeFavorite:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.CLAIM:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.markRead:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_READ:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.getProperty:
                     ProtoWriter.WriteInt32(4, writer);
                     break;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_CLAIMED:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.download:
                     ProtoWriter.WriteInt32(5, writer);
                     break;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.CLAIM_ALL:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeCategory:
                     ProtoWriter.WriteInt32(6, writer);
                     break;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_ALL:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeAllFavorite:
                     ProtoWriter.WriteInt32(7, writer);
                     break;
 
@@ -672,35 +672,35 @@ namespace com.zenmera.highlord
                     switch (num2)
                     {
                         case 0:
-                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.GET_LIST;
+                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.delete;
                             break;
 
                         case 1:
-                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.READ;
+                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.addFavorite;
                             break;
 
                         case 2:
-                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE;
+                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeFavorite;
                             break;
 
                         case 3:
-                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.CLAIM;
+                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.markRead;
                             break;
 
                         case 4:
-                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_READ;
+                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.getProperty;
                             break;
 
                         case 5:
-                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_CLAIMED;
+                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.download;
                             break;
 
                         case 6:
-                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.CLAIM_ALL;
+                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeCategory;
                             break;
 
                         case 7:
-                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_ALL;
+                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeAllFavorite;
                             break;
 
                         // An unknown operation number from the peer throws rather than leaving

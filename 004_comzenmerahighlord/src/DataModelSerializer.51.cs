@@ -16,9 +16,9 @@ namespace com.zenmera.highlord
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             switch (value)
             {
-                case com.zenmera.highlordserver.proto.rpc.PBResultType.Succeeded: ProtoWriter.WriteInt32(0, dest); break;
-                case com.zenmera.highlordserver.proto.rpc.PBResultType.Redirect: ProtoWriter.WriteInt32(1, dest); break;
-                case com.zenmera.highlordserver.proto.rpc.PBResultType.Failed: ProtoWriter.WriteInt32(2, dest); break;
+                case com.zenmera.highlordserver.proto.rpc.PBResultType.win: ProtoWriter.WriteInt32(0, dest); break;
+                case com.zenmera.highlordserver.proto.rpc.PBResultType.lose: ProtoWriter.WriteInt32(1, dest); break;
+                case com.zenmera.highlordserver.proto.rpc.PBResultType.unfinished: ProtoWriter.WriteInt32(2, dest); break;
                 // Any value outside the three named members throws rather than writing its raw
                 // number.
                 default: ProtoWriter.ThrowEnumException(dest, value); break;
@@ -33,9 +33,9 @@ namespace com.zenmera.highlord
             int wireValue = source.ReadInt32();
             switch (wireValue)
             {
-                case 0: newValue = com.zenmera.highlordserver.proto.rpc.PBResultType.Succeeded; break;
-                case 1: newValue = com.zenmera.highlordserver.proto.rpc.PBResultType.Redirect; break;
-                case 2: newValue = com.zenmera.highlordserver.proto.rpc.PBResultType.Failed; break;
+                case 0: newValue = com.zenmera.highlordserver.proto.rpc.PBResultType.win; break;
+                case 1: newValue = com.zenmera.highlordserver.proto.rpc.PBResultType.lose; break;
+                case 2: newValue = com.zenmera.highlordserver.proto.rpc.PBResultType.unfinished; break;
                 // Numbers other than 0, 1 and 2 throw, so an unrecognised result code fails the
                 // whole read instead of being kept as unknown data.
                 default: source.ThrowEnumException(typeof(com.zenmera.highlordserver.proto.rpc.PBResultType), wireValue); break;

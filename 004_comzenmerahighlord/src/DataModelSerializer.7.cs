@@ -43,709 +43,709 @@ namespace com.zenmera.highlord
 							switch (enum_value)
 							{
 								case 1:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.LOGIN;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.Login;
 									break;
 								case 2:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.REGISTER;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.Register;
 									break;
 								case 3:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CREATE_USER;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CreateUser;
 									break;
 								case 4:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GET_SERVER_LIST;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GetServerList;
 									break;
 								case 5:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CHANGE_PASSWORD;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ChangePasswordSSO;
 									break;
 								case 6:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SET_NAME;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RegisterSSO;
 									break;
 								case 7:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.VISIT_USER;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CreateUserSSO;
 									break;
 								case 8:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.INVITE_FRIEND;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SetNameSSO;
 									break;
 								case 9:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AGREE_INVITE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ChangePassword;
 									break;
 								case 10:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.FIND_USER;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SetName;
 									break;
 								case 11:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.DELETE_FRIEND;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.VisitUser;
 									break;
 								case 12:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GET_RANDOM_USER;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.InviteFriend;
 									break;
 								case 13:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.REJECT_INVITE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AgreeInvite;
 									break;
 								case 14:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ENLARGE_FRIEND;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.FindUser;
 									break;
 								case 15:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GET_CONF;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.DeleteFriend;
 									break;
 								case 16:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.NEWER_GUIDE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GetRandomUser;
 									break;
 								case 17:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SYNC;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RejectInvite;
 									break;
 								case 18:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.FRIEND_ADD_BLACK;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.EnlargeFriend;
 									break;
 								case 19:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.FRIEND_REM_BLACK;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GetConf;
 									break;
 								case 21:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SELECT_HERO;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.Sync;
 									break;
 								case 22:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CHANGE_ICON;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.FriendAddBlack;
 									break;
 								case 23:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CHANGE_SIGN;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.FriendRemBlack;
 									break;
 								case 24:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SYNC_STAMINA;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SelectHero;
 									break;
 								case 25:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GET_BATTLE_CONF;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ChangeIcon;
 									break;
 								case 26:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GET_TASK_REWARD;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ChangeSign;
 									break;
 								case 27:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.COMPLETE_TUTORIAL;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SyncStamina;
 									break;
 								case 28:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GET_DAILY_TASK_REWARD;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GetBattleConf;
 									break;
 								case 29:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RECOVER_ACCOUNT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GetTaskReward;
 									break;
 								case 30:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.REGISTER_IOS_NOTE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CompleteTutorial;
 									break;
 								case 31:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.FRIEND_OPT_GIFT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GetDailyTaskReward;
 									break;
 								case 32:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GET_FRIEND_GIFT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RecoverAccount;
 									break;
 								case 33:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CREATE_BUILDING;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RegisterIOSNote;
 									break;
 								case 34:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.MOVE_BUILDING;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.FriendOptGift;
 									break;
 								case 35:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SPEED_UP_BUILDING;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GetFriendGift;
 									break;
 								case 36:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BUILDING_PRODUCE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GetTextConf;
 									break;
 								case 51:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BUILDING_SELL;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CreateBuilding;
 									break;
 								case 52:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BUILDING_HARVEST;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.MoveBuilding;
 									break;
 								case 53:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BUILDING_CANCEL;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SpeedUpBuilding;
 									break;
 								case 54:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BUILDING_UPGRADE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BuildingProduce;
 									break;
 								case 55:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BUILDING_HARVEST_CONSTRUCT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BuildingSell;
 									break;
 								case 56:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BUILDING_HARVEST_UPGRADE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BuildingHarvest;
 									break;
 								case 57:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.HELP_BUILDING_SPEED;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BuildingCancel;
 									break;
 								case 58:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ENLARGE_CITY;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BuildingUpgrade;
 									break;
 								case 59:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.UPDATE_MBUILDING;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BuildingHarvestConstruct;
 									break;
 								case 60:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.COMPLETE_BUILDING_SPEED;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BuildingHarvestUpgrade;
 									break;
 								case 61:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.REMOVE_BUILDING_OPERATION;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.HelpBuildingSpeed;
 									break;
 								case 62:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RESET_BUILDING;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.EnlargeCity;
 									break;
 								case 101:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RECRUIT_HERO;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RecruitHero;
 									break;
 								case 102:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.PROMOTE_HERO;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.PromoteHero;
 									break;
 								case 103:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.EVOLVE_HERO;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.EvolveHero;
 									break;
 								case 104:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SACRIFICE_HERO;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SacrificeHero;
 									break;
 								case 105:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.EQUIP_HERO;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.EquipHero;
 									break;
 								case 106:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.EQUIP_SMELT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.EquipSmelt;
 									break;
 								case 107:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.UN_EQUIP_HERO;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.UnEquipHero;
 									break;
 								case 108:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ENHANCE_HERO_SKILL;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.EnhanceHeroSkill;
 									break;
 								case 109:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CONVERT_SOUL_TO_HERO;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.HeroExchangePos;
 									break;
 								case 110:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.HERO_RESET;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ConvertSoulToHero;
 									break;
 								case 111:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.UNLOCK_HERO_SKILL;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.HeroReset;
 									break;
 								case 151:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.EQUIP_DECOMPOSE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.EquipDecompose;
 									break;
 								case 152:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GEM_SYNTHESIS;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GemSynthesis;
 									break;
 								case 153:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GEM_INLAY;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GemInlay;
 									break;
 								case 154:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.EQUIP_OPEN_SLOT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.OpenSlot;
 									break;
 								case 155:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.EQUIP_ENHANCE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.EquipEnhance;
 									break;
 								case 156:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GEM_UN_INLAY;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GemUnInlay;
 									break;
 								case 157:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SYNTHESIS_ARTIFACT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SynthesisArtifact;
 									break;
 								case 158:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ARTIFACT_ENHANCE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ArtifactEnhance;
 									break;
 								case 159:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SYNTHESIS_EQUIP;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SynthesisEquip;
 									break;
 								case 160:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.EQUIP_UPGRADE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.EquipUpgrade;
 									break;
 								case 161:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GEM_DECOMPOSE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GemDecompose;
 									break;
 								case 162:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GEM_FRAGMENT_SYNTHESIS;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GemFragmentSynthesis;
 									break;
 								case 201:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RESORT_BAG;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ResortBag;
 									break;
 								case 202:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ADD_BAG_GRID;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SellBagItem;
 									break;
 								case 203:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.LEVEL_UP_BAG;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.LevelUpBag;
 									break;
 								case 204:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ITEM_BUY;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ItemBuy;
 									break;
 								case 205:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ITEM_SELL;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ItemSell;
 									break;
 								case 206:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ITEM_USE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ItemUse;
 									break;
 								case 207:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.MYSTERY_EXCHANGE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.MysteryExchange;
 									break;
 								case 208:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.MYSTERY_REFRESH;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.MysteryRefresh;
 									break;
 								case 209:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ARENA_SHOP_EXCHANGE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ArenaShopExchange;
 									break;
 								case 210:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.MYSTERY_AUTO_REFRESH;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.MysteryAutoRefresh;
 									break;
 								case 211:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BUY_VIP_REWARD;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BuyVipReward;
 									break;
 								case 212:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GEM_SHOP_EXCHANGE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GemShopExchange;
 									break;
 								case 213:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GEM_SHOP_REFRESH;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GemShopRefresh;
 									break;
 								case 214:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.USE_GOLDEN_FINGER;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.UseGoldenFinger;
 									break;
 								case 251:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GET_ARMY;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GetArmy;
 									break;
 								case 252:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.LAYOUT_ARMY;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.LayoutArmy;
 									break;
 								case 253:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.HERO_CAN_FIGHT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.HeroCanFight;
 									break;
 								case 254:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.VISIT_ARMY_LAYOUT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.VisitArmyLayout;
 									break;
 								case 301:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GET_PVP_TOP_RANK;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GetPVPTopRank;
 									break;
 								case 302:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.PVP_BATTLE_FIGHT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GetPVPRegionRank;
 									break;
 								case 303:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.FIND_PVP_OPPONENT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.FindPVPOpponent;
 									break;
 								case 304:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.PVP_GIVE_GIFT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SpyUserHero;
 									break;
 								case 305:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ARENA_PVP_FIGHT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ArenaPVPFight;
 									break;
 								case 306:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GET_ARENA_TOP_RANK;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.FriendPVP;
 									break;
 								case 307:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ARENA_OPERATION;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ArenaPVPExercise;
 									break;
 								case 308:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ARENA_GRAB_FIGHT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ArenaGrabFight;
 									break;
 								case 309:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ARENA_GRAB_FIND_OPPS;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ArenaGrabFindOpps;
 									break;
 								case 351:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.INSTANCE_FIGHT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.InstanceFight;
 									break;
 								case 352:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.INSTANCE_PREPARE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.InstancePrepare;
 									break;
 								case 353:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.INSTANCE_RESET;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.InstanceReset;
 									break;
 								case 354:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.INSTANCE_SWEEP;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.InstanceSweep;
 									break;
 								case 355:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ELITE_INSTANCE_PREPARE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.EliteInstancePrepare;
 									break;
 								case 356:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ELITE_INSTANCE_FIGHT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.EliteInstanceFight;
 									break;
 								case 361:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ENLARGE_CITY_FIGHT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.EnlargeCityFight;
 									break;
 								case 362:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ENLARGE_CITY_PREPARE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.EnlargeCityPrepare;
 									break;
 								case 371:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.STAR_CHEST_OPEN;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.StarChestOpen;
 									break;
 								case 381:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RAID_INSTANCE_PREPARE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RaidInstancePrepare;
 									break;
 								case 382:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RAID_INSTANCE_FIGHT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RaidInstanceFight;
 									break;
 								case 401:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.MAIL_OPERATION;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.MailOperation;
 									break;
 								case 402:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SEND_MAIL;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SendMail;
 									break;
 								case 420:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_01;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AllianceRefresh;
 									break;
 								case 421:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_02;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AllianceGet;
 									break;
 								case 422:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_03;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AllianceGetApplicants;
 									break;
 								case 423:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_04;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AllianceDismissMember;
 									break;
 								case 424:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_05;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AllianceCreate;
 									break;
 								case 425:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_06;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AllianceRequestJoin;
 									break;
 								case 426:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_07;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AllianceCancelRequestJoin;
 									break;
 								case 427:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_08;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AllianceDenyRequest;
 									break;
 								case 428:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_09;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AllianceAllowRequest;
 									break;
 								case 429:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_10;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AlliancePromotion;
 									break;
 								case 430:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_11;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AllianceDemotion;
 									break;
 								case 431:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_12;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AllianceUpdateNickname;
 									break;
 								case 432:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_13;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AllianceUpdateSignature;
 									break;
 								case 433:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_14;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AllianceSearchName;
 									break;
 								case 434:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_15;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AllianceLevelUp;
 									break;
 								case 435:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_16;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AllianceGetRank;
 									break;
 								case 436:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_17;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AllianceContributeResource;
 									break;
 								case 437:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_18;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AllianceChangeAllianceChief;
 									break;
 								case 438:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_19;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AllianceUpgradeTech;
 									break;
 								case 439:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_20;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AllianceGetMails;
 									break;
 								case 440:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_REPLAY;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AllianceSendTestMail;
 									break;
 								case 441:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BATTLE_FIGHT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AllianceMemberAchieveTech;
 									break;
 								case 451:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AUTO_HANG_FIGHT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BattleFight;
 									break;
 								case 452:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AUTO_HANG_COLLECT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.BattleReplay;
 									break;
 								case 501:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CREATE_ACCOUNT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CreateAccount;
 									break;
 								case 502:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CHECK_VERSION;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.LoginSSO;
 									break;
 								case 503:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.REFRESH_PRIVATEKEY;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SyncAccount;
 									break;
 								case 504:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SEND_CODE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CheckVersion;
 									break;
 								case 551:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.MONTH_CARD_REWARD;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.MonthCardReward;
 									break;
 								case 552:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GET_ACTIVITY_REWARD;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GetActivityReward;
 									break;
 								case 553:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GET_ACTIVATION_CODE_REWARD;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GetActivationCodeReward;
 									break;
 								case 601:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CREATE_PAYMENT_ORDER;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CreatePaymentOrder;
 									break;
 								case 602:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CREATE_SIMULATE_ORDER;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GetUserServer;
 									break;
 								case 603:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.PAY_RECEIPT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.PayResult;
 									break;
 								case 604:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.PAY_3PARTY_RECEIPT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.Pay3PartyReceipt;
 									break;
 								case 605:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SUBMIT_PAYMENT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CreatePaymentOrderInternal;
 									break;
 								case 606:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.PAY_3PARTY_BEFORE_TRADE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.Pay3PartyBeforeTrade;
 									break;
 								case 651:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CRUSADE_CHANGE_STATUS;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CrusadeChangeStatus;
 									break;
 								case 652:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CRUSADE_CHOOSE_OPPONENT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CrusadeChooseOpponent;
 									break;
 								case 653:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CRUSADE_FIGHT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CrusadeFight;
 									break;
 								case 654:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CRUSADE_FRIEND;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CrusadeFriend;
 									break;
 								case 1001:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CLIENT_DEBUG;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AddMojo;
 									break;
 								case 1002:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.FORCE_DAILY;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ClearCache;
 									break;
 								case 1003:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TEST_EXCEPTION;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AddEquip;
 									break;
 								case 1004:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TEST_POST;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.AddGem;
 									break;
 								case 1005:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.FLUSH_RAID_THEME;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GetActivityConf;
 									break;
 								case 1006:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TEST_ARENA_PVP_FIGHT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GetMailConf;
 									break;
 								case 1007:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TEST_CMD;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SendClientError;
 									break;
 								case 1008:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CLEAR_LOG;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GetSnapShot;
 									break;
 								case 1009:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CLEAR_LOG_DIR;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GetFriendPool;
 									break;
 								case 1051:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SEND_CLIENT_ERROR;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GetUserSimple;
 									break;
 								case 1081:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SEND_HEART;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CenterUpdateRank;
 									break;
 								case 1082:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.GET_USER_SIMPLE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CenterFindPVPOpps;
 									break;
 								case 1083:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.PING;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CenterRpcPressureTest;
 									break;
 								case 1084:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.WEB_SEND_HEART;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CenterGetTopRank;
 									break;
 								case 1085:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.WEB_HEART_BEAT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CenterFindGrabOpps;
 									break;
 								case 1089:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.OPERATE_REPORT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CenterUpdateGrabList;
 									break;
 								case 1090:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.DATE_TIME;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.CenterGetRankByUid;
 									break;
 								case 1151:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SUPER_PASS;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SyncHostStatus;
 									break;
 								case 1152:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SUPER_RES;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ListHost;
 									break;
 								case 1153:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SUPER_ITEM;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ReloadHost;
 									break;
 								case 1154:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SUPER_HERO;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ListAllServerInfo;
 									break;
 								case 1155:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.EXCEPTION_BUG;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ReloadActivity;
 									break;
 								case 1156:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SUPER_TIME;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.ReloadSystemMail;
 									break;
 								case 5001:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.REQUEST_USER_ID;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestAddMail;
 									break;
 								case 5002:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.REQUEST_SERVER_LIST;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.Test1;
 									break;
 								case 5003:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.REQUEST_SERVER_RECOMMEND;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.Test;
 									break;
 								case 5004:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.REQUEST_USER_LOCATE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestPVPFight;
 									break;
 								case 5005:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.REQUEST_VISIT_USER;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestBuilding;
 									break;
 								case 5006:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.REQUEST_FIGHT_USER;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestAddFightMail;
 									break;
 								case 5007:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.REQUEST_CHANGE_NAME;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestAddStamina;
 									break;
 								case 5008:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.REQUEST_USER_AMOUNT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestPlayback;
 									break;
 								case 5009:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.REQUEST_PRIVATEKEY;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestRecruiteDist;
 									break;
 								case 5010:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.REQUEST_CODE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestLoginPressure;
 									break;
 								case 5011:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.REQUEST_BLACK_LIST;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestAddHero;
 									break;
 								case 5012:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.REQUEST_Check_Version;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestAddArtifacts;
 									break;
 								case 5013:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.REQUEST_HTTP_PAY_ORDER;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestAddHeroXp;
 									break;
 								case 5014:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RESPONSE_SERVER_LIST;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestBattleLoader;
 									break;
 								case 5015:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RESPONSE_SERVER_RECOMMEND;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestInitPVPRank;
 									break;
 								case 5016:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RESPONSE_USER_LOCATE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestResetArtifact;
 									break;
 								case 5017:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RESPONSE_USER_AMOUNT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestSetUserLevel;
 									break;
 								case 5018:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RESPONSE_PRIVATEKEY;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestAddRobot;
 									break;
 								case 5019:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RESPONSE_CODE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestLoadTest;
 									break;
 								case 5020:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RESPONSE_BLACK_LIST;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestLoadFindOpps;
 									break;
 								case 5021:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RESPONSE_Check_Version;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestUpdateArenaRank;
 									break;
 								case 5022:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.RESPONSE_HTTP_PAY_ORDER;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestAddMojo;
 									break;
 								case 5023:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_ERROR;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestAddGold;
 									break;
 								case 5024:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_UNKNOW;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestBattleStress;
 									break;
 								case 5025:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_PROTOBUF_ERROR;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestAddXp;
 									break;
 								case 5026:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_SESSION_ERROR;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestRemoveGrabList;
 									break;
 								case 5027:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_NEED_RECONNECT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestSendPlayBackMail;
 									break;
 								case 5028:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_PING;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestArmyFight;
 									break;
 								case 5029:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_SESSION_INVALID;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestInstanceProgress;
 									break;
 								case 5030:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_PRIVATEKEY_INVALID;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestAddArtifactFragment;
 									break;
 								case 5031:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_REGISTER_FAIL;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestAddItem;
 									break;
 								case 5032:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_VALID_CODE_INVALID;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestAddAllItems;
 									break;
 								case 5033:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_GATEWAY_ERROR;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestPVPLayout;
 									break;
 								case 5034:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_NEED_KICK;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestGetConfStat;
 									break;
 								case 5035:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_NEED_SHUTDOWN_GATEWAY;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestInstanceDrop;
 									break;
 								case 5036:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_INSUFFICIENT_RESOURCE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestAddRandomFragment;
 									break;
 								case 5037:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_INSUFFICIENT_HERO;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestGrabFragment;
 									break;
 								case 5038:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_INSUFFICIENT_ITEM;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestCompleteGuide;
 									break;
 								case 5039:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_CAN_NOT_REMOVE_HERO;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestGetConfByName;
 									break;
 								case 5040:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_INSUFFICIENT_GEM;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestSendArenaReward;
 									break;
 								case 5041:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_INSUFFICIENT_EQUIP;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestBoxUse;
 									break;
 								case 5042:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_INSUFFICIENT_CAPACITY;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestSendArenaRankMail;
 									break;
 								case 5043:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_CAN_NOT_REMOVE_ITEM;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestAddHeroSkill;
 									break;
 								case 5044:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_INSUFFICIENT_PVP_RANKING;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestGetUserAttachData;
 									break;
 								case 5045:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_INSUFFICIENT_GOLD;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestAddNotice;
 									break;
 								case 5046:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_INSUFFICIENT_DIAMOND;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestGetAllSource;
 									break;
 								case 5047:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_HERO_SOUL;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestGetAllMail;
 									break;
 								case 5048:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_INSUFFICIENT_INSTANCE_TIME;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestMojoActivity;
 									break;
 								case 5049:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_INSUFFICIENT_STAMINA;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestMonthCardActivity;
 									break;
 								case 5050:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_INSUFFICIENT_INSTANCE_SCORE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestSendMessage;
 									break;
 								case 5051:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_Check_Version;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestSendSystemNotification;
 									break;
 								case 5052:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_INSUFFICIENT_MBUILDING_SPEED_AMOUNT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestSetVipLevel;
 									break;
 								case 5053:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_HELP_BUILDING_SPEED_USED;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestCrusade;
 									break;
 								case 5054:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_HELP_BUILDING_SPEED_CAN_NOT_STACK;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestGetCodeReward;
 									break;
 								case 5055:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_INSUFFICIENT_ARENA_CHALLENGE_COUNT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestUseGiftPackage;
 									break;
 								case 5056:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_LACK_ARENA_RANKING;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestUpgradePassword;
 									break;
 								case 5057:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_INSUFFICIENT_ARENA_RANKING;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestPayment;
 									break;
 								case 5058:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_NEED_UPDATE;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestResetLoginAct;
 									break;
 								case 5059:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_NO_DIAMOND_LEFT;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestAddFriend;
 									break;
 								case 5060:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_UNLOCK_ANSWER_ERROR;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestEliteInstanceProgress;
 									break;
 								case 5061:
-									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.SERVER_INSUFFICIENT_VIP_LEVEL;
+									action = global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action.TestAddGrabRevenge;
 									break;
 								// Any code without a case throws here, so the whole message fails
 								// to decode rather than keeping an unknown action.
@@ -2095,6 +2095,20 @@ namespace com.zenmera.highlord
 			// null.
 			if (instance == null) { instance = new global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
 			return instance;
+		}
+
+		private static void Write(global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action value, global::ProtoBuf.ProtoWriter dest)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+			if (global::System.Enum.IsDefined(typeof(global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action), value)) global::ProtoBuf.ProtoWriter.WriteInt32((int)value, dest);
+			else global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
+		}
+
+		private static global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action Read(global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action value, global::ProtoBuf.ProtoReader source)
+		{
+			int enum_value = source.ReadInt32();
+			if (!global::System.Enum.IsDefined(typeof(global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action), enum_value)) source.ThrowEnumException(typeof(global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action), enum_value);
+			return (global::com.zenmera.highlordserver.proto.rpc.PBBaseMessage.Action)enum_value;
 		}
 	}
 }

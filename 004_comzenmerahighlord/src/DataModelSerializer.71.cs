@@ -554,16 +554,16 @@ namespace com.zenmera.highlord
                 // as header byte 0x20 ((4 << 3) | 0) followed by 0x02.
                 switch (tmp)
                 {
-                case global::com.zenmera.highlordserver.proto.view.PBViewPVPOpponent.PBGrabProb.GrabProbHigh:
+                case global::com.zenmera.highlordserver.proto.view.PBViewPVPOpponent.PBGrabProb.NONE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case global::com.zenmera.highlordserver.proto.view.PBViewPVPOpponent.PBGrabProb.GrabProbMid:
+                case global::com.zenmera.highlordserver.proto.view.PBViewPVPOpponent.PBGrabProb.PRIORITY1:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case global::com.zenmera.highlordserver.proto.view.PBViewPVPOpponent.PBGrabProb.GrabProbLow:
+                case global::com.zenmera.highlordserver.proto.view.PBViewPVPOpponent.PBGrabProb.PRIORITY2:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
-                case global::com.zenmera.highlordserver.proto.view.PBViewPVPOpponent.PBGrabProb.GrabProbNone:
+                case global::com.zenmera.highlordserver.proto.view.PBViewPVPOpponent.PBGrabProb.PRIORITY3:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                     break;
                 default:
