@@ -20,7 +20,7 @@ namespace com.zenmera.highlord
             if (obj.idSpecified)
             {
                 long num = obj.id;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(num, writer);
             }
             if (obj.emailSpecified)
@@ -84,7 +84,7 @@ namespace com.zenmera.highlord
                 // serverId is written as a plain int32 varint. Zero is sent when flagged, so the
                 // flag, not the value, marks whether it is present.
                 int num2 = obj.serverId;
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(num2, writer);
             }
             if (obj.ssoTokenSpecified)
@@ -501,41 +501,41 @@ namespace com.zenmera.highlord
 
         private static void Write(com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation obj, ProtoWriter writer)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             // Serializes a bare Operation as field 1. The mapping must stay identical to the one
             // inside the request writer and to both readers, or a round trip changes the
             // operation.
             switch (obj)
             {
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.GET_LIST:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.delete:
                     ProtoWriter.WriteInt32(0, writer);
                     return;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.READ:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.addFavorite:
                     ProtoWriter.WriteInt32(1, writer);
                     return;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeFavorite:
                     ProtoWriter.WriteInt32(2, writer);
                     return;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.CLAIM:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.markRead:
                     ProtoWriter.WriteInt32(3, writer);
                     return;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_READ:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.getProperty:
                     ProtoWriter.WriteInt32(4, writer);
                     return;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_CLAIMED:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.download:
                     ProtoWriter.WriteInt32(5, writer);
                     return;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.CLAIM_ALL:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeCategory:
                     ProtoWriter.WriteInt32(6, writer);
                     return;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_ALL:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeAllFavorite:
                     ProtoWriter.WriteInt32(7, writer);
                     return;
             }
@@ -551,28 +551,28 @@ namespace com.zenmera.highlord
             switch (value)
             {
                 case 0:
-                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.GET_LIST;
+                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.delete;
 
                 case 1:
-                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.READ;
+                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.addFavorite;
 
                 case 2:
-                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE;
+                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeFavorite;
 
                 case 3:
-                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.CLAIM;
+                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.markRead;
 
                 case 4:
-                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_READ;
+                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.getProperty;
 
                 case 5:
-                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_CLAIMED;
+                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.download;
 
                 case 6:
-                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.CLAIM_ALL;
+                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeCategory;
 
                 case 7:
-                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_ALL;
+                    return com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeAllFavorite;
             }
             // ThrowEnumException throws, so the return after it only satisfies the compiler.
             reader.ThrowEnumException(typeof(com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation), value);
@@ -588,41 +588,41 @@ namespace com.zenmera.highlord
             com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation type = obj.type;
             // Type has no Specified flag, so field 1 is always written, even for GET_LIST (0). A
             // reader therefore always sees an explicit operation.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             // These wire numbers, 0 to 7, are the contract with the peer and are fixed here by
             // hand. Reordering or renumbering the enum members in code does not change what is
             // sent, but changing these literals does.
             switch (type)
             {
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.GET_LIST:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.delete:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.READ:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.addFavorite:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeFavorite:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.CLAIM:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.markRead:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_READ:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.getProperty:
                     ProtoWriter.WriteInt32(4, writer);
                     break;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_CLAIMED:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.download:
                     ProtoWriter.WriteInt32(5, writer);
                     break;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.CLAIM_ALL:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeCategory:
                     ProtoWriter.WriteInt32(6, writer);
                     break;
 
-                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_ALL:
+                case com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeAllFavorite:
                     ProtoWriter.WriteInt32(7, writer);
                     break;
 
@@ -640,7 +640,7 @@ namespace com.zenmera.highlord
                 // writes nothing, so on the wire it looks the same as a null list.
                 foreach (long num2 in ids)
                 {
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                     ProtoWriter.WriteInt64(num2, writer);
                 }
             }
@@ -649,7 +649,7 @@ namespace com.zenmera.highlord
             if (obj.categorySpecified)
             {
                 int num = obj.category;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(num, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
@@ -672,35 +672,35 @@ namespace com.zenmera.highlord
                     switch (num2)
                     {
                         case 0:
-                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.GET_LIST;
+                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.delete;
                             break;
 
                         case 1:
-                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.READ;
+                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.addFavorite;
                             break;
 
                         case 2:
-                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE;
+                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeFavorite;
                             break;
 
                         case 3:
-                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.CLAIM;
+                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.markRead;
                             break;
 
                         case 4:
-                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_READ;
+                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.getProperty;
                             break;
 
                         case 5:
-                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_CLAIMED;
+                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.download;
                             break;
 
                         case 6:
-                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.CLAIM_ALL;
+                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeCategory;
                             break;
 
                         case 7:
-                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.DELETE_ALL;
+                            obj.type = com.zenmera.highlordserver.proto.rpc.PBMailOperationMessage.Operation.removeAllFavorite;
                             break;
 
                         // An unknown operation number from the peer throws rather than leaving
@@ -747,7 +747,7 @@ namespace com.zenmera.highlord
                         // until the block's length is used up, and EndSubItem then checks the
                         // reader is at the block's end.
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                         {
                             ids.Add(reader.ReadInt64());
                         }
