@@ -1,0 +1,8 @@
+// Stand-in for NSpeex's BandMode.
+namespace NSpeex
+{
+	public enum BandMode
+	{
+		Narrow
+	}
+}
