@@ -1,0 +1,74 @@
+// Stand-in for UnityEngine.Application, Screen, SystemInfo and Input: the player's platform, on a desktop with no user input.
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace UnityEngine
+{
+    public static class Application
+    {
+        // The game's folder; Resources.Load reads its Resources subfolder. Settable for a host or a test.
+        public static string dataPath { get; set; } = Path.Combine(AppContext.BaseDirectory, "Data");
+        // Where the game keeps its files and PlayerPrefs. Settable for a host or a test.
+        public static string persistentDataPath { get; set; } = Path.Combine(Path.GetTempPath(), "LittleEmpire2");
+
+        public static RuntimePlatform platform { get { return RuntimePlatform.WindowsPlayer; } }
+        public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
+
+        internal static bool quitting;
+
+        // Sends OnApplicationQuit to the scripts and ends EngineLoop.Run.
+        public static void Quit()
+        {
+            if (quitting) return;
+            quitting = true;
+            EngineLoop.Quit();
+        }
+
+        // No browser here: the address is logged.
+        public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
+    }
+
+    public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, OSXWebPlayer = 3, WindowsWebPlayer = 5, WindowsEditor = 7, IPhonePlayer = 8, Android = 11 }
+
+    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+
+    public static class Screen
+    {
+        public static int width { get { return 1280; } }
+        public static int height { get { return 720; } }
+        public static int sleepTimeout { get; set; }
+    }
+
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+    }
+
+    public static class SystemInfo
+    {
+        public static string deviceModel { get { return "PC"; } }
+        public static string operatingSystem { get { return RuntimeInformation.OSDescription; } }
+        public static bool supportsImageEffects { get { return false; } }
+
+        // Stable for this machine and user.
+        public static string deviceUniqueIdentifier
+        {
+            get
+            {
+                byte[] hash = SHA1.HashData(Encoding.UTF8.GetBytes(Environment.MachineName + "/" + Environment.UserName));
+                return Convert.ToHexString(hash).ToLowerInvariant();
+            }
+        }
+    }
+
+    // Nobody touches the screen of a host.
+    public static class Input
+    {
+        public static int touchCount { get { return 0; } }
+        public static Vector3 mousePosition { get { return Vector3.zero; } }
+        public static bool GetMouseButton(int button) { return false; }
+    }
+}
