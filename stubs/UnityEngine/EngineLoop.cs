@@ -180,7 +180,7 @@ namespace UnityEngine
 
         static bool Saved(FieldInfo f)
         {
-            return (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && !f.IsInitOnly && !f.IsNotSerialized && Saved(f.FieldType);
+            return (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && !f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute), false) && Saved(f.FieldType);
         }
 
         static bool Saved(Type t)
@@ -188,7 +188,7 @@ namespace UnityEngine
             if (t.IsArray) return Saved(t.GetElementType());
             if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return Saved(t.GetGenericArguments()[0]);
             return t.IsValueType || t == typeof(string) || typeof(Object).IsAssignableFrom(t)
-                || (t.IsClass && t.IsSerializable && !typeof(Delegate).IsAssignableFrom(t) && !typeof(IEnumerable).IsAssignableFrom(t));
+                || (t.IsClass && t.IsDefined(typeof(SerializableAttribute), false) && !typeof(Delegate).IsAssignableFrom(t) && !typeof(IEnumerable).IsAssignableFrom(t));
         }
 
         static object CopyValue(object value, Dictionary<Object, Object> map, int depth)
@@ -208,10 +208,12 @@ namespace UnityEngine
                 return copy;
             }
             if (value == null || value is string || value.GetType().IsValueType) return value;
-            object made = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(value.GetType());
-            for (Type t = value.GetType(); t != null; t = t.BaseType)
+            Type type = value.GetType();
+            object made = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes) != null
+                ? Activator.CreateInstance(type, true) : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
+            for (Type t = type; t != null; t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-                    f.SetValue(made, Saved(f) ? CopyValue(f.GetValue(value), map, depth + 1) : f.GetValue(value));
+                    if (Saved(f)) f.SetValue(made, CopyValue(f.GetValue(value), map, depth + 1));
             return made;
         }
     }

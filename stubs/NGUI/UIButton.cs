@@ -1,0 +1,88 @@
+// Stand-in for NGUI's input widgets (UIButtonColor, UIButton, UIButtonScale, UIToggle, UIToggledObjects, UIInput,
+// UIEventListener, UICamera). No touch input here: a click is an OnClick message, as UICamera would send it.
+using System.Collections.Generic;
+using UnityEngine;
+
+public class UIButtonColor : MonoBehaviour
+{
+    public Color defaultColor = Color.white, hover = new Color(0.88f, 0.88f, 0.88f);
+}
+
+public class UIButton : UIButtonColor
+{
+    public List<EventDelegate> onClick = new List<EventDelegate>();
+    public bool isEnabled = true;
+
+    void OnClick()
+    {
+        if (isEnabled) EventDelegate.Execute(onClick);
+    }
+}
+
+public class UIButtonScale : MonoBehaviour { }
+
+public class UIToggle : MonoBehaviour
+{
+    // The toggle being clicked, while its click is handled.
+    public static UIToggle current;
+
+    public bool startsActive;
+
+    public bool value { get { return startsActive; } set { startsActive = value; } }
+    public bool isChecked { get { return value; } set { this.value = value; } }
+
+    void OnClick()
+    {
+        current = this;
+        value = !value;
+        current = null;
+    }
+}
+
+public class UIToggledObjects : MonoBehaviour
+{
+    public List<GameObject> activate = new List<GameObject>();
+}
+
+public class UIInput : MonoBehaviour
+{
+    string mValue = "";
+
+    public UILabel label;
+
+    // Shown on the label as it is set.
+    public string value
+    {
+        get { return mValue; }
+        set
+        {
+            mValue = value ?? "";
+            if (label != null) label.text = mValue;
+        }
+    }
+
+    public string text { get { return value; } }
+}
+
+public class UIEventListener : MonoBehaviour
+{
+    public delegate void VoidDelegate(GameObject go);
+
+    public VoidDelegate onClick;
+
+    void OnClick()
+    {
+        if (onClick != null) onClick(gameObject);
+    }
+
+    public static UIEventListener Get(GameObject go)
+    {
+        UIEventListener listener = go.GetComponent<UIEventListener>();
+        return listener != null ? listener : go.AddComponent<UIEventListener>();
+    }
+}
+
+public class UICamera : MonoBehaviour
+{
+    public LayerMask eventReceiverMask = -1;
+}
