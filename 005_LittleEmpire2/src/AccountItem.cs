@@ -32,7 +32,7 @@ public class AccountItem : MonoBehaviour {
             email.text = string.Empty;
         }
 
-        DataSysLocalAccount dataSystem = App.ins.data.GetDataSys((int)FuncConst.LocalAccount) as DataSysLocalAccount;
+        DataSysLocalAccount dataSystem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
         // A server id missing from the local server map shows a fixed text with all status labels
         // hidden.
         if (dataSystem.m_serverIdMap.ContainsKey(accountItem.lastServerId))
@@ -44,19 +44,19 @@ public class AccountItem : MonoBehaviour {
             switch (serverInfo.status)
             {
                 case (int)FuncConst.ServerStatus.RecomendId:
-                    state0.text = App.utility.GetMutiText("text_995");
+                    state0.text = App.Multilanguage.GetMutiText("text_995");
                     state_1.enabled = false;
                     state0.enabled = true;
                     state1.enabled = false;
                     break;
                 case (int)FuncConst.ServerStatus.NormalId:
-                    state1.text = App.utility.GetMutiText("text_994");
+                    state1.text = App.Multilanguage.GetMutiText("text_994");
                     state_1.enabled = false;
                     state0.enabled = false;
                     state1.enabled = true;
                     break;
                 case (int)FuncConst.ServerStatus.MainternceId:
-                    state_1.text = App.utility.GetMutiText("text_996");
+                    state_1.text = App.Multilanguage.GetMutiText("text_996");
                     state_1.enabled = true;
                     state0.enabled = false;
                     state1.enabled = false;

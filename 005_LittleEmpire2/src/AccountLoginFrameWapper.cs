@@ -39,6 +39,6 @@ public class AccountLoginFrameWapper : MonoBehaviour {
 		AccountLoginMsg msg = new AccountLoginMsg("AccountLogin");
 		msg.account = accounttempLabel.text;
 		msg.password = input.value;
-		App.netState.staticClient.SendMsg(msg);
+		App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
 	}
 }

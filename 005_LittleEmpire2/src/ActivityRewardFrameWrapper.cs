@@ -98,7 +98,7 @@ public class ActivityRewardFrameWrapper : MonoBehaviour {
 		currentindex = -1;
 		positionindex = 0;
 		ClearRewardList();
-		DataSysUser userdatest = App.dataSysManager.GetDataSys(DataSystemType.USER) as DataSysUser;
+		DataSysUser userdatest = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 		
 		PBActivityConf Conf = userdatest.GetActivityConf(ActivityID);
 		if(Conf==null)
@@ -181,7 +181,7 @@ public class ActivityRewardFrameWrapper : MonoBehaviour {
 	int HasGotRewardNewLevel(int LevelInt,PBViewUserActivity activity)
 	{
 		int res =0 ;
-		DataSysUser userdatest = App.dataSysManager.GetDataSys(DataSystemType.USER) as DataSysUser;
+		DataSysUser userdatest = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 		// A level rule is claimable once the user's level is at least LevelInt - 1, and claimed
 		// entries are stored as LevelInt - 1. For example, value1 "10" is claimable from level 9
 		// and counts as claimed when 9 is in the list.

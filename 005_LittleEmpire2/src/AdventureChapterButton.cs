@@ -43,8 +43,8 @@ public class AdventureChapterButton : MonoBehaviour
     // Use this for initialization
     void Start() 
     {
-        mUserData = (DataSysUser)App.Instance.dataMgr.GetDataSys(DataSystemDefine.EnumDataSysType.EDataSysType_User);
-        mAdventureData = (DataSysAdventure)App.Instance.dataMgr.GetDataSys(DataSystemDefine.EnumDataSysType.EDataSysType_Adventure);
+        mUserData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+        mAdventureData = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
         // Only mUserData is null-checked here, yet mAdventureData is subscribed in the same block.
         if(mUserData != null)
         {
@@ -166,15 +166,15 @@ public class AdventureChapterButton : MonoBehaviour
 
     public void RefreshUI()
     {
-        AdventureChapterState state = (App.Instance.mgrState.CurState as AdventureChapterState); // 当前模式判断
+        AdventureChapterState state = (App.CurGame.GameStateMgr.CurrentState as AdventureChapterState); // 当前模式判断
         // Counts as normal mode when the current state is not an adventure chapter state.
         bool isNormalMode = state == null || state.Mode == AdventureChapterState.AdventureMode.Normal;   // 是否处于Normal模式
-        NameLabel.text = App.Instance.mgrConfig.instanceConfig.GetInstanceName(mConfig.Id);       // 更新章节名字
-        DataSysAdventure adventureData = (DataSysAdventure)App.Instance.dataMgr.GetDataSys(DataSystemDefine.EnumDataSysType.EDataSysType_Adventure);
-        DataSysUser userData = (DataSysUser)App.Instance.dataMgr.GetDataSys(DataSystemDefine.EnumDataSysType.EDataSysType_User);
+        NameLabel.text = App.CurGame.ConfigManager.InstanceConfig.GetInstanceName(mConfig.Id);       // 更新章节名字
+        DataSysAdventure adventureData = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
+        DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         CachedLevel = userData.BasicInfo.level;
         int rank = adventureData.GetTotalLevelRank(mConfig.Id);
-        int index = App.Instance.mgrConfig.instanceConfig.GetInstanceIndex(mConfig.Id);
+        int index = App.CurGame.ConfigManager.InstanceConfig.GetInstanceIndex(mConfig.Id);
         // A chapter is unlocked when its index is below CurrentUnlockChapterIndex; with an index
         // of 3, chapters 0 to 2 are open.
         Unlocked = ChapterModelButtons.Instance.CurrentUnlockChapterIndex > index;
@@ -182,7 +182,7 @@ public class AdventureChapterButton : MonoBehaviour
         // - 1, and only in normal mode.
         IndicatorObj.SetActive(isNormalMode && Unlocked && index == ChapterModelButtons.Instance.CurrentUnlockChapterIndex - 1);
         // 更新星级明细
-        StarLabel.text = rank.ToString() + '/' + App.Instance.mgrConfig.instanceConfig.GetInstanceTotalStarCount(mConfig.Id);
+        StarLabel.text = rank.ToString() + '/' + App.CurGame.ConfigManager.InstanceConfig.GetInstanceTotalStarCount(mConfig.Id);
         // 非Normal模式下未解锁的章节重置为锁定状态
         if (!isNormalMode && !mIsUnlocked)
         {
@@ -203,7 +203,7 @@ public class AdventureChapterButton : MonoBehaviour
         if (!isNormalMode && mIsUnlocked)
         {
             // Shows the elite avatar only for unlocked chapters that have an elite config.
-            EliteInstanceConfig config = App.Instance.mgrConfig.InstanceRacing.GetConfig(mConfig.Id);
+            EliteInstanceConfig config = App.CurGame.ConfigManager.RaidInstanceConfig.GetConfig(mConfig.Id);
             if (config != null)
             {
                 EliteGroupObj.SetActive(true);

@@ -22,7 +22,7 @@ public class AdventureChestInfoBoard : MonoBehaviour
 	// Use this for initialization
 	void Start () 
     {
-        mUserData = (DataSysUser)App.Instance.dataMgr.GetDataSys(DataSystemDefine.EnumDataSysType.EDataSysType_User);
+        mUserData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         mUserData.Change += new System.Action<DataSysUser>(OnDataChange);
 	}
 
@@ -54,12 +54,12 @@ public class AdventureChestInfoBoard : MonoBehaviour
     /// </summary>
     private void RefreshUI()
     {
-        DataSysAdventure adventureData = (DataSysAdventure)App.Instance.dataMgr.GetDataSys(DataSystemDefine.EnumDataSysType.EDataSysType_Adventure);
+        DataSysAdventure adventureData = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
         int earnedStar = adventureData == null ? 0 : adventureData.GetTotalLevelRank(mInstanceID);
         // The indexer requires a chest config for mInstanceID and throws when none exists.
-        InstanceChestConfig config = App.Instance.mgrConfig.InstanceChest.mapIdToInstanceChestConfig[mInstanceID];
+        InstanceChestConfig config = App.CurGame.ConfigManager.InstanceChestConfig.mapIdToInstanceChestConfig[mInstanceID];
         ChestState state = ChestState.Empty;
-        List<int> requiredOpenCounts = App.Instance.mgrConfig.globalconfig.globalConf.starChestOpenCounts;
+        List<int> requiredOpenCounts = App.CurGame.ConfigManager.PbConf.globalConf.starChestOpenCounts;
         // The icon index is capped by both the chest count and the number of chest textures.
         int maxAppearanceIndex = Mathf.Min(config.ChestIds.Count, AdventureRewardFrameWrapper.ChestTextures.Length) - 1;
         // Only as many chests as have both a star threshold and a chest id are checked.
@@ -86,15 +86,15 @@ public class AdventureChestInfoBoard : MonoBehaviour
         ChestIcon.spriteName = state == ChestState.Empty ? AdventureRewardFrameWrapper.ChestTexturesOpened[maxAppearanceIndex] : AdventureRewardFrameWrapper.ChestTextures[maxAppearanceIndex];
         GlowObj.SetActive(state == ChestState.Active);
         EarnedStarLabel.text = earnedStar.ToString();
-        TotalStarLabel.text = '/' + App.Instance.mgrConfig.instanceConfig.GetInstanceTotalStarCount(mInstanceID).ToString();
+        TotalStarLabel.text = '/' + App.CurGame.ConfigManager.InstanceConfig.GetInstanceTotalStarCount(mInstanceID).ToString();
     }
 
     private void OnClick()
     {
         // Passes the instance id to the reward frame before activating it so it opens on that
         // chapter.
-        AdventureRewardFrame frame = (AdventureRewardFrame)App.Instance.mgrUI.GetFrame((int)EnumFrameType.EAdventureBoxReward);
+        AdventureRewardFrame frame = (AdventureRewardFrame)App.CurGame.GUIFrameMgr.GetFrame((int)EnumFrameType.EAdventureBoxReward);
         frame.InstanceID = this.mInstanceID;
-        App.Instance.mgrUI.Active((int)EnumFrameType.EAdventureBoxReward);
+        App.CurGame.GUIFrameMgr.Active((int)EnumFrameType.EAdventureBoxReward);
     }
 }

@@ -74,7 +74,7 @@ public class AdventureHost : MonoBehaviour
         {
             // The index travels as the callback's path string and is parsed back, so each texture
             // lands in its own slot whatever order loads finish in.
-            App.ResMgr.GetAsset(GenLightmapName(i), "lightmap_adventure", new ResListener(
+            App.Resource.GetAsset(GenLightmapName(i), "lightmap_adventure", new ResListener(
                 delegate(Object asset, string fromPath)
                 {
                     var texture = asset as Texture2D;
@@ -106,8 +106,8 @@ public class AdventureHost : MonoBehaviour
             && GameState.AdventureChapterStateParam.CurrentParam.TargetLevel > 0
             && GameState.AdventureChapterStateParam.CurrentParam.TargetMode == 0) {
             // Locate the the previous island considering the previous map also should be loaded.
-            var config = App.ConfMgr.instancePBConfMgr;
-            islandIndex = App.ConfMgr.instancePBConfMgr.GetIslandIndex(
+            var config = App.CurGame.ConfigManager.instancePBConfMgr;
+            islandIndex = App.CurGame.ConfigManager.InstanceConfig.GetIslandIndex(
                 config.GetInstanceIndex(config.GetInstanceLevelConfig(GameState.AdventureChapterStateParam.CurrentParam.TargetLevel).InstanceId)
             );
             // The target is cleared after one use, so later scene loads fall back to the other
@@ -116,8 +116,8 @@ public class AdventureHost : MonoBehaviour
         } else if (GameState.AdventureChapterState.AdventureIslandToLoad.HasValue) {
             islandIndex = GameState.AdventureChapterState.AdventureIslandToLoad.Value;
         } else {
-            var adventureDs = (DataSysAdventure)(App.DataCenter.GetDataSys(301));
-            islandIndex = App.ConfMgr.instancePBConfMgr.GetIslandIndex(adventureDs.GetFirstLockedInstanceIndex() - 1);  // -1 because locked instance is the current active instance.
+            var adventureDs = (DataSysAdventure)(App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure));
+            islandIndex = App.CurGame.ConfigManager.InstanceConfig.GetIslandIndex(adventureDs.GetFirstLockedInstanceIndex() - 1);  // -1 because locked instance is the current active instance.
         }
         return islandIndex;
     }

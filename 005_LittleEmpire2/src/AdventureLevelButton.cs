@@ -87,9 +87,9 @@ public class AdventureLevelButton : MonoBehaviour {
     #endregion
 
     void RefreshUI() {
-        var adventureDs = (DataSysAdventure)(App.DataCenter.GetDataSys(301));
-        var config = App.ConfMgr.instancePBConfMgr.GetInstanceLevelConfig(m_Level);
-        LevelLabel.text = App.MultiLanguageMgr.GetMutiText(config.NameKey);
+        var adventureDs = (DataSysAdventure)(App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure));
+        var config = App.CurGame.ConfigManager.InstanceConfig.GetInstanceLevelConfig(m_Level);
+        LevelLabel.text = App.Multilanguage.GetMutiText(config.NameKey);
         // Every instance type the config can hold must be present in BG_MAP, or the lookup throws.
         FrameSprite.spriteName = BG_MAP[config.InstanceType];
         bool isLocked = adventureDs.IsLevelLocked(m_Level);
@@ -132,19 +132,19 @@ public class AdventureLevelButton : MonoBehaviour {
     }
 
     void OnClick() {
-        var adventureDs = (DataSysAdventure)(App.DataCenter.GetDataSys(301));
+        var adventureDs = (DataSysAdventure)(App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure));
         // Clicks are ignored while a level is locked or while the info frame shows an unlock
         // animation.
         if (!adventureDs.IsLevelLocked(m_Level) && !AdventureLevelInfoFrameWrapper.IsShowingUnlockAni) {
-            var levelInfoFrame = (AdventureLevelInfoFrame)App.UIMgr.GetFrame(53);
-            levelInfoFrame.InstanceLevelConfig = App.ConfMgr.instancePBConfMgr.GetInstanceLevelConfig(m_Level);
-            App.UIMgr.Active(53);
+            var levelInfoFrame = (AdventureLevelInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(53);
+            levelInfoFrame.InstanceLevelConfig = App.CurGame.ConfigManager.InstanceConfig.GetInstanceLevelConfig(m_Level);
+            App.CurGame.GUIFrameMgr.Active(53);
 
             // Advances the newbie guide only when the current step targets the level canvas.
-            if (App.NewbieGuideMgr.Current != null
-                && App.NewbieGuideMgr.Current.guideConfig.targetPath != null
-                && App.NewbieGuideMgr.Current.guideConfig.targetPath.Contains("UI Root/LevelCanvas/")) {
-                    App.NewbieGuideMgr.NextStep();
+            if (App.CurGame.NewbieGuideManager.Current != null
+                && App.CurGame.NewbieGuideManager.Current.guideConfig.targetPath != null
+                && App.CurGame.NewbieGuideManager.Current.guideConfig.targetPath.Contains("UI Root/LevelCanvas/")) {
+                    App.CurGame.NewbieGuideManager.NextStep();
             }
         } else {
             Logger.Log(string.Format("Locked level node {0} is clicked.", GetInstanceID()));

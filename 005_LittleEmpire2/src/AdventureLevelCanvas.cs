@@ -65,9 +65,9 @@ public class AdventureLevelCanvas : MonoBehaviour {
 
         gameObject.RemoveChildrenWithComponent<AdventureLevelButton>();
 
-        int island = App.ConfMgr.instancePBConfMgr.GetInstanceIndex(m_Chapter);
+        int island = App.CurGame.ConfigManager.InstanceConfig.GetInstanceIndex(m_Chapter);
 
-        var conf = App.ConfMgr.instancePBConfMgr.GetInstanceConfig(m_Chapter);
+        var conf = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfig(m_Chapter);
         var configList = new System.Collections.Generic.List<LittleEmpire2.GameLogic.Conf.InstanceLevelConfig>();
         configList.AddRange(conf.LevelConfigs.Values);
         // Buttons are created in level index order; the unlock chaining below depends on that
@@ -75,7 +75,7 @@ public class AdventureLevelCanvas : MonoBehaviour {
         configList.Sort((a, b) => {
             return a.LevelIndex < b.LevelIndex? -1: (a.LevelIndex == b.LevelIndex? 0 : 1);
         });
-        var adventureDs = (DataSysAdventure)(App.DataCenter.GetDataSys(301));
+        var adventureDs = (DataSysAdventure)(App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure));
         int targetLevel = adventureDs.NewOpenLevel != null? adventureDs.NewOpenLevel.Value : 0;
 
         // A sentinel that no real index plus one can match, until a target level has been seen.

@@ -87,7 +87,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
     // Use this for initialization
     private void Start()
     {
-        mUserSystem = App.Instance.GameDataMgr.GetDataSys(GameDataMgr.DSN_USER) as DataSysUser;
+        mUserSystem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         mUserSystem.Change += OnDataChange;
         // Invoke looks up the method by name, so renaming PlaySoundEffect silently stops the
         // sound.
@@ -103,7 +103,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
     void PlaySoundEffect()
     {
-        App.Instance.AudioMgr.Play(AudioResources.screenup);
+        App.Sound.Play(AudioResources.screenup);
     }
 
     void OnDataChange(DataSysUser dataSys)
@@ -138,7 +138,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
     private void RefreshSweepLabels()
     {
         if (mAdvSystem != null)
-            SweepLabel.text = string.Format(App.Instance.MultilanguageMgr.GetMutiText("text_454"), mAdvSystem.GetLevelSweepCountLeft(mLevelConfig.levelId));
+            SweepLabel.text = string.Format(App.Multilanguage.GetMutiText("text_454"), mAdvSystem.GetLevelSweepCountLeft(mLevelConfig.levelId));
     }
 
     /// <summary>
@@ -163,7 +163,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
     private void RefreshUI()
     {
-        mAdvSystem = App.Instance.GameDataMgr.GetDataSys(GameDataMgr.DSN_INSTANCE) as DataSysAdventure;
+        mAdvSystem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure) as DataSysAdventure;
 
         if (mFirstTime)
         {
@@ -195,10 +195,10 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             mFirstTime = false;
         }
 
-        LevelLabel.text = App.Instance.MultilanguageMgr.GetMutiText(mLevelConfig.nameId);
-        DescriptionLabel.text = App.Instance.MultilanguageMgr.GetMutiText(mLevelConfig.descId);
+        LevelLabel.text = App.Multilanguage.GetMutiText(mLevelConfig.nameId);
+        DescriptionLabel.text = App.Multilanguage.GetMutiText(mLevelConfig.descId);
         EXLabel.text = mLevelConfig.heroExp.ToString();
-        ChapterTitleLabel.text = App.Instance.GameDataMgr.ConfigDataBaseMgr.GetInstanceName(mLevelConfig.instanceId);
+        ChapterTitleLabel.text = App.CurGame.ConfigManager.InstanceConfig.GetInstanceName(mLevelConfig.instanceId);
         // Shows attempts left over the limit. Example: limit 5 and 2 used gives "3/5".
         ChallengeCountLabel.text = (mLevelConfig.challengeCountLimit - mAdvSystem.GetLevelCount(mLevelConfig.levelId)) + "/" + mLevelConfig.challengeCountLimit;
         StaminaLabel.text = mLevelConfig.cost.ToString();
@@ -246,7 +246,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             //特殊角标-魔法书
             if (globalType.IsArtifact())
             {
-                PBArtifactConf artifactConf = App.Instance.GameDataMgr.ConfigDataBaseMgr.GetArtifactConf((int) globalType);
+                PBArtifactConf artifactConf = App.CurGame.ConfigManager.GetArtifactConf((int) globalType);
                 ArtifactIndicatorObj[i].SetActive(artifactConf == null || artifactConf.type != 2);
             }
             else
@@ -263,13 +263,13 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
     private void RefreshSweepButtons()
     {
-        DataSysUser userSys = App.Instance.GameDataMgr.GetDataSys(GameDataMgr.DSN_USER) as DataSysUser;
+        DataSysUser userSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         bool validDifficulty = false;
         // Sweeping is only offered for difficulties below the rank, that is, already cleared ones.
         // It also needs the VIP level or at least one sweep item.
         if (mCurrentDifficulty < mAdvSystem.GetLevelRank(mLevelConfig.levelId))
         {
-            validDifficulty = userSys.UserInfo.vip.vipLevel >= App.Instance.GameDataMgr.ConfigDataBaseMgr.bpv.globalConf.displaySweepVipLevel || GetSweepItemCount() > 0;
+            validDifficulty = userSys.UserInfo.vip.vipLevel >= App.CurGame.ConfigManager.PbConf.globalConf.displaySweepVipLevel || GetSweepItemCount() > 0;
         }
         SweepButtonObj.SetActive(validDifficulty);
         SweepOnceButtonObj.SetActive(validDifficulty);
@@ -280,18 +280,18 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         // moneyReward is indexed by difficulty, so it needs an entry for every selectable
         // difficulty.
         Goldlabel.text = mLevelConfig.moneyReward[mCurrentDifficulty].ToString();
-        DropProbabilityLabel.text = App.Instance.MultilanguageMgr.GetMutiText(DROP_PROB_TEXTS[mCurrentDifficulty]);
+        DropProbabilityLabel.text = App.Multilanguage.GetMutiText(DROP_PROB_TEXTS[mCurrentDifficulty]);
         RefreshSweepButtons();
     }
 
     private int GetSweepItemCount()
     {
-        DataSysItem itemSys = App.Instance.GameDataMgr.GetDataSys(GameDataMgr.DSN_ITEM) as DataSysItem;
+        DataSysItem itemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
         // A missing item data system counts as zero items, which hides the sweep buttons unless
         // the VIP level allows them.
         if (itemSys == null)
             return 0;
-        return itemSys.GetItemCount(App.Instance.GameDataMgr.ConfigDataBaseMgr.bpv.globalConf.sweepItemId);
+        return itemSys.GetItemCount(App.CurGame.ConfigManager.PbConf.globalConf.sweepItemId);
     }
 
     void ShowInsufficientMojo()
@@ -302,30 +302,30 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
     private void OnInsufficientStanima()
     {
-        DataSysItem itemSys = App.Instance.GameDataMgr.GetDataSys(GameDataMgr.DSN_ITEM) as DataSysItem;
-        DataSysUser userData = App.Instance.GameDataMgr.GetDataSys(GameDataMgr.DSN_USER) as DataSysUser;
-        PBVipConf vipConf = App.Instance.GameDataMgr.GetVipConf(userData.UserInfo.vip.vipLevel);
+        DataSysItem itemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
+        DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.UserInfo.vip.vipLevel);
 
-        DataSysShop shopSys = App.Instance.GameDataMgr.GetDataSys(GameDataMgr.DSN_SHOP) as DataSysShop;
+        DataSysShop shopSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
 
-        int storeItemConfId = App.Instance.GameDataMgr.ConfigDataBaseMgr.bpv.globalConf.staminaItemShopGid;
-        int tiliItemId = App.Instance.GameDataMgr.ConfigDataBaseMgr.bpv.globalConf.staminaItemId;
-        PBItemConf itemConf = App.Instance.GameDataMgr.ConfigDataBaseMgr.GetItemConf(tiliItemId);
-        PBStoreConf storeItemConf = App.Instance.GameDataMgr.ConfigDataBaseMgr.GetStoreItemConf(storeItemConfId);
+        int storeItemConfId = App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid;
+        int tiliItemId = App.CurGame.ConfigManager.PbConf.globalConf.staminaItemId;
+        PBItemConf itemConf = App.CurGame.ConfigManager.GetItemConf(tiliItemId);
+        PBStoreConf storeItemConf = App.CurGame.ConfigManager.GetStoreItemConf(storeItemConfId);
         
         // Price and owned count are captured now. The dialog buttons use these values even if they
         // change while the dialog is open.
         int mojoRequired = shopSys.CalSingleShopItemMojo(storeItemConfId);
         int staminaHas = itemSys.GetItemCount(tiliItemId);
 
-        Action dialog = () => UICommon.ShowCommonDlg(string.Format(App.Instance.MultilanguageMgr.GetMutiText("text_517"), itemConf.sp), false, "icon_mojo", "icon_tili", mojoRequired.ToString(), staminaHas.ToString(), App.Instance.MultilanguageMgr.GetMutiText("text_452"), App.Instance.MultilanguageMgr.GetMutiText("text_453"), string.Empty, delegate(bool b2) { }, (DialogFeature1EventHandler)delegate
+        Action dialog = () => UICommon.ShowCommonDlg(string.Format(App.Multilanguage.GetMutiText("text_517"), itemConf.sp), false, "icon_mojo", "icon_tili", mojoRequired.ToString(), staminaHas.ToString(), App.Multilanguage.GetMutiText("text_452"), App.Multilanguage.GetMutiText("text_453"), string.Empty, delegate(bool b2) { }, (DialogFeature1EventHandler)delegate
         {
             // 首先检查魔币够不够
             Logger.Log("Left button hit.");
             if (userData.UserInfo.mojo < mojoRequired)
             {
                 // 这里激活DlgCommon的目的是已经从开始战斗里激活了DlgCommNo getMojoFrame
-                App.Instance.GUIMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
+                App.CurGame.GUIFrameMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
                 // 说完记得要让Timer try ShowInsufficientMojo（晚点显示是为了保证同时只有一个getMojoFrame）
                 Invoke("ShowInsufficientMojo", 0.3f);
                 // 如果是的话就说完然后返回了
@@ -339,7 +339,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                 // day.
                 if (storeItemConf.dailyQuantitySpecified && buyRecord != null && storeItemConf.dailyQuantity + vipConf.drumstickCount <= buyRecord.dailyCount)
                 {
-                    UICommon.ShowToast(App.Instance.MultilanguageMgr.GetMutiText("text_518"));    
+                    UICommon.ShowToast(App.Multilanguage.GetMutiText("text_518"));    
                 }
                 else
                 {
@@ -356,13 +356,13 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             PBViewItem tiliItem = userData.GetItem(tiliItemId);
             if (tiliItem != null)
             {
-                BagFrame.ExtraText = string.Format(App.Instance.MultilanguageMgr.GetMutiText("text_527"), itemConf.sp); 
+                BagFrame.ExtraText = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConf.sp); 
                 HttpItemSender.SendPBItemUseMessage(tiliItem.id, 1);
-                App.Instance.GUIMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
+                App.CurGame.GUIFrameMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
             }
             else
             {
-                UICommon.ShowToast(App.Instance.MultilanguageMgr.GetMutiText("text_655"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_655"));
             }
         });
 
@@ -371,10 +371,10 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
     void OnSweepCoolingDown(int difficulty)
     {
-        DataSysUser userData = App.Instance.GameDataMgr.GetDataSys(GameDataMgr.DSN_USER) as DataSysUser;
-        DataSysShop shopSys = App.Instance.GameDataMgr.GetDataSys(GameDataMgr.DSN_SHOP) as DataSysShop;
-        int sweepItemId = App.Instance.GameDataMgr.ConfigDataBaseMgr.bpv.globalConf.sweepItemId;
-        int sweepItemShopGid = App.Instance.GameDataMgr.ConfigDataBaseMgr.bpv.globalConf.sweepItemShopGid;
+        DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+        DataSysShop shopSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
+        int sweepItemId = App.CurGame.ConfigManager.PbConf.globalConf.sweepItemId;
+        int sweepItemShopGid = App.CurGame.ConfigManager.PbConf.globalConf.sweepItemShopGid;
         int singleMojoPrice = shopSys.CalSingleShopItemMojo(sweepItemShopGid);
         
         int hasItem = GetSweepItemCount();
@@ -385,7 +385,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             if (userData.UserInfo.mojo < singleMojoPrice)
             {
                 // 这里激活DlgCommon的目的是已经从开始战斗里激活了DlgCommNo getMojoFrame
-                App.Instance.GUIMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
+                App.CurGame.GUIFrameMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
                 // 说完记得要让Timer try ShowInsufficientMojo（晚点显示是为了保证同时只有一个getMojoFrame）
                 Invoke("ShowInsufficientMojo", 0.3f);
                 // 如果是的话就说完然后返回了
@@ -403,19 +403,19 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
             if (currItem != null)
             {
-                BagFrame.ExtraText = App.Instance.MultilanguageMgr.GetMutiText("item_020012");
+                BagFrame.ExtraText = App.Multilanguage.GetMutiText("item_020012");
                 HttpItemSender.SendPBItemUseMessage(currItem.id, 1);
-                App.Instance.GUIMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
+                App.CurGame.GUIFrameMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
             }
             else
             {
-                UICommon.ShowToast(App.Instance.MultilanguageMgr.GetMutiText("text_655"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_655"));
             }
         };
 
-        UICommon.ShowCommonDlg(App.Instance.MultilanguageMgr.GetMutiText("text_467"), false, "icon_mojo", "icon_ticket",
-            singleMojoPrice.ToString(), hasItem.ToString(), App.Instance.MultilanguageMgr.GetMutiText("text_452"),
-            App.Instance.MultilanguageMgr.GetMutiText("text_453"), string.Empty,
+        UICommon.ShowCommonDlg(App.Multilanguage.GetMutiText("text_467"), false, "icon_mojo", "icon_ticket",
+            singleMojoPrice.ToString(), hasItem.ToString(), App.Multilanguage.GetMutiText("text_452"),
+            App.Multilanguage.GetMutiText("text_453"), string.Empty,
             delegate { }, leftButtonHandler, rightButtonHandler);
     }
 
@@ -423,14 +423,14 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
     {
         int currResetCount = mAdvSystem.GetLevelResetCount(mLevelConfig.levelId);
         if(currResetCount >= mLevelConfig.resetCountLimit)
-            UICommon.ShowToast(App.Instance.MultilanguageMgr.GetMutiText("text_519"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_519"));
         else
         {
-            int resetItemGid = App.Instance.GameDataMgr.ConfigDataBaseMgr.bpv.globalConf.instanceResetItemId;
-            DataSysUser userSys = App.Instance.GameDataMgr.GetDataSys(GameDataMgr.DSN_USER) as DataSysUser;
+            int resetItemGid = App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId;
+            DataSysUser userSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             
-            DataSysShop shopSys = App.Instance.GameDataMgr.GetDataSys(GameDataMgr.DSN_SHOP) as DataSysShop;
-            PBStoreConf conf = App.Instance.GameDataMgr.ConfigDataBaseMgr.GetStoreItemConf(resetItemGid);
+            DataSysShop shopSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
+            PBStoreConf conf = App.CurGame.ConfigManager.GetStoreItemConf(resetItemGid);
             
             // The reset price depends on how many resets were already used today, so it is taken
             // for the current count.
@@ -445,12 +445,12 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                 if (conf.dailyQuantitySpecified && buyRecord != null && conf.dailyQuantity <= buyRecord.dailyCount &&
                     conf.dailyQuantity > 0)
                 {
-                    UICommon.ShowToast(App.Instance.MultilanguageMgr.GetMutiText("text_520"));    
+                    UICommon.ShowToast(App.Multilanguage.GetMutiText("text_520"));    
                 }
                 else if (userSys.UserInfo.mojo < singleMojoPrice)
                 {
                     // 这里激活DlgCommon的目的是已经从开始战斗里激活了DlgCommNo getMojoFrame
-                    App.Instance.GUIMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
+                    App.CurGame.GUIFrameMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
                     // 说完记得要让Timer try ShowInsufficientMojo（晚点显示是为了保证同时只有一个getMojoFrame）
                     Invoke("ShowInsufficientMojo", 0.3f);
                     // 如果是的话就说完然后返回了
@@ -460,7 +460,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                     Logger.Log("Buying ResetItem w/ GID: " + resetItemGid);
                     // The level id is passed so the bought reset applies to this level.
                     HttpItemSender.SendBuyItemRequset(resetItemGid, 0, 1, mLevelConfig.levelId);
-                    App.Instance.GUIMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
+                    App.CurGame.GUIFrameMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
                 }
             };
 
@@ -471,17 +471,17 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                 sInsufficientEventHandler2 = delegate
                 {
                     Logger.Log("Right button hit.");
-                    App.Instance.GUIMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
+                    App.CurGame.GUIFrameMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
                 };
             }
             DialogFeature2EventHandler rightButtonHandler = sInsufficientEventHandler2;
 
             DialogEventHandler yesHandler = delegate {  };
             // The message is formatted with the challenge limit and the reset count already used.
-            UICommon.ShowCommonDlg(string.Format(App.Instance.MultilanguageMgr.GetMutiText("text_466"), mLevelConfig.challengeCountLimit,mAdvSystem.GetLevelResetCount(mLevelConfig.levelId)),
+            UICommon.ShowCommonDlg(string.Format(App.Multilanguage.GetMutiText("text_466"), mLevelConfig.challengeCountLimit,mAdvSystem.GetLevelResetCount(mLevelConfig.levelId)),
                 false, "icon_mojo", string.Empty,
-                singleMojoPrice.ToString(), string.Empty, App.Instance.MultilanguageMgr.GetMutiText("text_452"),
-                App.Instance.MultilanguageMgr.GetMutiText("text_98"), string.Empty,
+                singleMojoPrice.ToString(), string.Empty, App.Multilanguage.GetMutiText("text_452"),
+                App.Multilanguage.GetMutiText("text_98"), string.Empty,
                 yesHandler, leftButtonHandler, rightButtonHandler);
         }
         
@@ -489,14 +489,14 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
     void TestSweepResultPanel()
     {
-        App.Instance.GUIMgr.Active(GUIMgr.INDEX_ADVENTURESWEEPRESULT);
+        App.CurGame.GUIFrameMgr.Active(GUIMgr.INDEX_ADVENTURESWEEPRESULT);
     }
     
     public void OnSweepBtn()
     {
         // The click is routed through the GUI manager, which calls OnSweepBtnImpl by name on this
         // object. The Impl methods must keep that exact name and an int parameter.
-        App.Instance.GUIMgr.ExecuteUpwardsMsg(new GUISendUpwardsMsg(gameObject, "OnSweepBtnImpl"));
+        App.CurGame.GUIFrameMgr.ExecuteUpwardsMsg(new GUISendUpwardsMsg(gameObject, "OnSweepBtnImpl"));
     }
 
     void OnSweepBtnImpl(int b)
@@ -506,7 +506,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
     public void OnSweepOnceBtn()
     {
-        App.Instance.GUIMgr.ExecuteUpwardsMsg(new GUISendUpwardsMsg(gameObject, "OnSweepOnceBtnImpl"));
+        App.CurGame.GUIFrameMgr.ExecuteUpwardsMsg(new GUISendUpwardsMsg(gameObject, "OnSweepOnceBtnImpl"));
     }
 
     void OnSweepOnceBtnImpl(int b)
@@ -516,9 +516,9 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
     public void Sweep(bool sweepOnce)
     {
-        DataSysUser userData = App.Instance.GameDataMgr.GetDataSys(GameDataMgr.DSN_USER) as DataSysUser;
-        PBVipConf vipConf = App.Instance.GameDataMgr.GetVipConf(userData.UserInfo.vip.vipLevel);
-        DataSysAdventure adventureSys = App.Instance.GameDataMgr.GetDataSys(GameDataMgr.DSN_INSTANCE) as DataSysAdventure;
+        DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.UserInfo.vip.vipLevel);
+        DataSysAdventure adventureSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure) as DataSysAdventure;
 
         int sweepCountMax = adventureSys.GetLevelSweepCountLeft(mLevelConfig.levelId);
         // A single sweep is capped by the remaining count. With 0 left, sweepCount is 0 and the
@@ -530,29 +530,29 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         // The next three checks cover repeated sweeping without the VIP right, below and at or
         // above the open level, and with the VIP right but below the level. Each toast shows the
         // configured level plus one.
-        if (!sweepOnce && !vipConf.canSweepRepeatedly && playerLevel < App.Instance.GameDataMgr.ConfigDataBaseMgr.bpv.globalConf.repeatSweepOpenLevel)
+        if (!sweepOnce && !vipConf.canSweepRepeatedly && playerLevel < App.CurGame.ConfigManager.PbConf.globalConf.repeatSweepOpenLevel)
         {
-            UICommon.ShowToast(string.Format(App.Instance.MultilanguageMgr.GetMutiText("text_992"), App.Instance.GameDataMgr.ConfigDataBaseMgr.bpv.globalConf.repeatSweepOpenLevel + 1));
+            UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_992"), App.CurGame.ConfigManager.PbConf.globalConf.repeatSweepOpenLevel + 1));
             return;
         }
 
-        if (!sweepOnce && !vipConf.canSweepRepeatedly && playerLevel >= App.Instance.GameDataMgr.ConfigDataBaseMgr.bpv.globalConf.repeatSweepOpenLevel)
+        if (!sweepOnce && !vipConf.canSweepRepeatedly && playerLevel >= App.CurGame.ConfigManager.PbConf.globalConf.repeatSweepOpenLevel)
         {
-            UICommon.ShowToast(App.Instance.MultilanguageMgr.GetMutiText("text_916"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_916"));
             return;
         }
 
-        if (!sweepOnce && vipConf.canSweepRepeatedly && playerLevel < App.Instance.GameDataMgr.ConfigDataBaseMgr.bpv.globalConf.repeatSweepOpenLevel )
+        if (!sweepOnce && vipConf.canSweepRepeatedly && playerLevel < App.CurGame.ConfigManager.PbConf.globalConf.repeatSweepOpenLevel )
         {
-            UICommon.ShowToast(string.Format(App.Instance.MultilanguageMgr.GetMutiText("text_993"), App.Instance.GameDataMgr.ConfigDataBaseMgr.bpv.globalConf.repeatSweepOpenLevel + 1));
+            UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_993"), App.CurGame.ConfigManager.PbConf.globalConf.repeatSweepOpenLevel + 1));
             return;
         }
 
         // Applies to single sweeps as well. A repeated sweep that reaches this check has already
         // passed the repeat level check.
-        if (userData.UserInfo.level < App.Instance.GameDataMgr.ConfigDataBaseMgr.bpv.globalConf.sweepOpenLevel)
+        if (userData.UserInfo.level < App.CurGame.ConfigManager.PbConf.globalConf.sweepOpenLevel)
         {
-            UICommon.ShowToast(string.Format(App.Instance.MultilanguageMgr.GetMutiText("text_656"),App.Instance.GameDataMgr.ConfigDataBaseMgr.bpv.globalConf.sweepOpenLevel + 1));
+            UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_656"),App.CurGame.ConfigManager.PbConf.globalConf.sweepOpenLevel + 1));
             return;
         }
         int validRank = adventureSys.GetLevelRank(mLevelConfig.levelId);
@@ -562,15 +562,15 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         // Order matters: rank is checked before stamina, then items, then cooldown, then remaining
         // count. Only the first failing condition gets its dialog or toast.
         if (mCurrentDifficulty >= validRank)
-            UICommon.ShowToast(App.Instance.MultilanguageMgr.GetMutiText("text_653"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_653"));
         else if (userData.UserInfo.stamina < totalStanimaCost)
             OnInsufficientStanima();
         else if (hasItem < sweepCount)
         {
-            Logger.Log("Sweep item ID: " + App.Instance.GameDataMgr.ConfigDataBaseMgr.bpv.globalConf.sweepItemId + 
-                ", Sweep item Shop ID: " + App.Instance.GameDataMgr.ConfigDataBaseMgr.bpv.globalConf.sweepItemShopGid);
+            Logger.Log("Sweep item ID: " + App.CurGame.ConfigManager.PbConf.globalConf.sweepItemId + 
+                ", Sweep item Shop ID: " + App.CurGame.ConfigManager.PbConf.globalConf.sweepItemShopGid);
                 ShopFrame.Instance.ShowBuyInfoFrame(ShopCountFrame.Instance,
-                    App.Instance.GameDataMgr.ConfigDataBaseMgr.bpv.globalConf.sweepItemShopGid);
+                    App.CurGame.ConfigManager.PbConf.globalConf.sweepItemShopGid);
         }
         else if (IsSweepCoolingDown())
             OnSweepCoolingDown(mCurrentDifficulty);
@@ -593,33 +593,33 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                                                    rewardList.reward.Select(
                                                        o => "(" + o.type + ", " + o.count + ", " + o.level + ")").ToArray()) + "]";
                                     }).ToArray()));
-                        AdventureSweepResultFrame asrFrame = App.Instance.GUIMgr.GetFrame(GUIMgr.INDEX_ADVENTURESWEEPRESULT) as AdventureSweepResultFrame;
+                        AdventureSweepResultFrame asrFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIMgr.INDEX_ADVENTURESWEEPRESULT) as AdventureSweepResultFrame;
                         asrFrame.Response = returnMessage.response;
-                        App.Instance.GUIMgr.Active(GUIMgr.INDEX_ADVENTURESWEEPRESULT);
+                        App.CurGame.GUIFrameMgr.Active(GUIMgr.INDEX_ADVENTURESWEEPRESULT);
                         // Frames that list item sources or counts may be open under this panel.
                         // They are rebuilt so they show the rewards just gained.
-                        if (App.Instance.GUIMgr.IsActive(GUIMgr.INDEX_INLAY_COMPOSE))
+                        if (App.CurGame.GUIFrameMgr.IsActive(GUIMgr.INDEX_INLAY_COMPOSE))
                         {
                             ArtifactSynthesisFrame.ARTIFACT_SYNTHESIS_FRAME.CacheStack();
                             ArtifactSynthesisFrame.ARTIFACT_SYNTHESIS_FRAME.CallWapperFunction("InitUI");
                         }
                         
-                        if (App.Instance.GUIMgr.IsActive(GUIMgr.INDEX_INLAY_GEM))
+                        if (App.CurGame.GUIFrameMgr.IsActive(GUIMgr.INDEX_INLAY_GEM))
                         {
                             GemAcquireStatckFrame.Instance.CacheStack();
                             GemAcquireStatckFrame.Instance.CallWapperFunction("InitMainGem", GemAcquireStatckFrame.lastItemId);
                         }
                         
-                        if (App.Instance.GUIMgr.IsActive(GUIMgr.INDEX_HERO_INFO))
+                        if (App.CurGame.GUIFrameMgr.IsActive(GUIMgr.INDEX_HERO_INFO))
                         {
                             HeroInformationFrame.m_hif.Refresh();
                         }
-                        if (App.Instance.GUIMgr.IsActive(GUIMgr.INDEX_ARTIFACTADVENTURELIST))
+                        if (App.CurGame.GUIFrameMgr.IsActive(GUIMgr.INDEX_ARTIFACTADVENTURELIST))
                         {
                             ArtifactAdventureListFrame.ARTIFACT_ADVENTURE_LIST_FRAME.CallWapperFunction("RefreshUI");
                         }
                         
-                        App.Instance.GameEventMgr.SendEvent(new NorGameEvent("UpdateHeroToBattleIndicator"));
+                        App.CurGame.EventMgr.SendEvent(new NorGameEvent("UpdateHeroToBattleIndicator"));
                     }
                     else
                     {
@@ -653,8 +653,8 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
     {
         if (IsEnterBattle == false)
         {
-            DataSysUser userSys = App.Instance.GameDataMgr.GetDataSys(GameDataMgr.DSN_USER) as DataSysUser;
-            DataSysAdventure adventureSys = App.Instance.GameDataMgr.GetDataSys(GameDataMgr.DSN_INSTANCE) as DataSysAdventure;
+            DataSysUser userSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+            DataSysAdventure adventureSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure) as DataSysAdventure;
 
             int validRank = adventureSys.GetLevelRank(mLevelConfig.levelId);
             // Unlike sweeping, a battle is allowed at difficulty equal to the rank, which is the
@@ -665,7 +665,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                 string errorMsg = "text_978";
                 if (mCurrentDifficulty == 1)
                     errorMsg = "text_977";
-                UICommon.ShowToast(App.Instance.MultilanguageMgr.GetMutiText(errorMsg));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText(errorMsg));
             }
             else
             {
@@ -681,12 +681,12 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                     tweenPos.PlayReverse();
                     tweenPos.enabled = true;
                     
-                    if (App.Instance.GUIMgr.IsActive(GUIMgr.INDEX_INLAY_GEM))
+                    if (App.CurGame.GUIFrameMgr.IsActive(GUIMgr.INDEX_INLAY_GEM))
                     {
                         // Clears the building id before pushing the store frame so the gem frame
                         // can be restored after the battle.
                         BuildingState.LastBuildingId = -1;
-                        App.Instance.GUIMgr.PushStoreFrame();
+                        App.CurGame.GUIFrameMgr.PushStoreFrame();
                         
                         GemAcquireStatckFrame.Instance.CacheStack();
                         GemAcquireStatckFrame.Instance.CallWapperFunction("InitMainGem", GemAcquireStatckFrame.lastItemId);
@@ -698,7 +698,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
     
     public void OnCloseBtn()
     {        
-        App.Instance.AudioMgr.Play(AudioResources.screenup);
+        App.Sound.Play(AudioResources.screenup);
         tweenPos.AddOnFinished(new EventDelegate(this, "TweenFinishClose"));
         tweenPos.PlayReverse();
         tweenPos.enabled = true;
@@ -708,7 +708,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
     {
         // Unlike the fight path, which sets -1, closing sets the building id to 0.
         BuildingState.LastBuildingId = 0;
-        App.Instance.GUIMgr.DeActive(GUIMgr.INDEX_ADVENTUREINFO,false);
+        App.CurGame.GUIFrameMgr.DeActive(GUIMgr.INDEX_ADVENTUREINFO,false);
     }
 
     void TweenFinishCallBack()
@@ -721,6 +721,6 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         // callback.
         IsEnterBattle = true;
         HttpBattleSender.InstancePrepareRequest(mLevelConfig.levelId);
-        App.Instance.GUIMgr.DeActive(GUIMgr.INDEX_ADVENTUREINFO,true);
+        App.CurGame.GUIFrameMgr.DeActive(GUIMgr.INDEX_ADVENTUREINFO,true);
     }
 }

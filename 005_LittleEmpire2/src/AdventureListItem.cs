@@ -32,13 +32,13 @@ public class AdventureListItem : MonoBehaviour {
             if (sm_Difficults == null) {
                 // Each slot matches a bit position from GenerateDifficultList; positions 0 and 5
                 // have no text.
-                sm_Difficults = new string[] {string.Empty, App.MultiLanguageMgr.GetMutiText("text_470"), 
-                    App.MultiLanguageMgr.GetMutiText("text_471"), 
-                    App.MultiLanguageMgr.GetMutiText("text_472"), 
-                    App.MultiLanguageMgr.GetMutiText("text_898"), 
+                sm_Difficults = new string[] {string.Empty, App.Multilanguage.GetMutiText("text_470"), 
+                    App.Multilanguage.GetMutiText("text_471"), 
+                    App.Multilanguage.GetMutiText("text_472"), 
+                    App.Multilanguage.GetMutiText("text_898"), 
                     string.Empty, 
-                    App.MultiLanguageMgr.GetMutiText("text_899"), 
-                    App.MultiLanguageMgr.GetMutiText("text_900")}; 
+                    App.Multilanguage.GetMutiText("text_899"), 
+                    App.Multilanguage.GetMutiText("text_900")}; 
             }
             return sm_Difficults;
         }
@@ -62,19 +62,19 @@ public class AdventureListItem : MonoBehaviour {
     }
 
     void RefreshUI() {
-        int instanceIndex = App.ConfMgr.instancePBConfMgr.GetInstanceIndex(m_Config.InstanceId);
-        TitleLabel.text = string.Format(App.MultiLanguageMgr.GetMutiText("text_972"), (instanceIndex+1)) + " " + App.ConfMgr.instancePBConfMgr.GetInstanceName(m_Config.InstanceId);
+        int instanceIndex = App.CurGame.ConfigManager.InstanceConfig.GetInstanceIndex(m_Config.InstanceId);
+        TitleLabel.text = string.Format(App.Multilanguage.GetMutiText("text_972"), (instanceIndex+1)) + " " + App.CurGame.ConfigManager.InstanceConfig.GetInstanceName(m_Config.InstanceId);
         // Shown one higher than the stored required level.
         OpenLevelLabel.text = (m_Config.RequiredLevel+1).ToString();
-        DifficultLabel.text = string.Format(App.MultiLanguageMgr.GetMutiText("text_973"), m_Config.LevelIndex);
+        DifficultLabel.text = string.Format(App.Multilanguage.GetMutiText("text_973"), m_Config.LevelIndex);
 
         // m_Index must be 0 or 1, since exactly one of the two backgrounds is shown.
         BackgroundObjs[m_Index].SetActive(true);
         BackgroundObjs[1-m_Index].SetActive(false);
 
         // Set the data status
-        var userDs = (DataSysUser) App.DataCenter.GetDataSys(14);
-        var adventureDs = (DataSysAdventure) App.DataCenter.GetDataSys(301);
+        var userDs = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+        var adventureDs = (DataSysAdventure) App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
         var levelLocked = userDs.MainPlayer.level < m_Config.RequiredLevel;
         // The instance lock is checked only when the player level passes, so at most one cause
         // applies.
@@ -102,12 +102,12 @@ public class AdventureListItem : MonoBehaviour {
     public void OnGoButton() {
         // When the artifact list frame is open, it is prepared to return before the info frame
         // opens.
-        if (App.UIMgr.IsActive(66)) {
-            var wrapFrame = (ArtifactAdventureListFrame)App.UIMgr.GetFrame(66);
+        if (App.CurGame.GUIFrameMgr.IsActive(66)) {
+            var wrapFrame = (ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame(66);
             wrapFrame.PrepareInstanceBack();
         }
-        var levelInfoFrame = (AdventureLevelInfoFrame) App.UIMgr.GetFrame(53);
+        var levelInfoFrame = (AdventureLevelInfoFrame) App.CurGame.GUIFrameMgr.GetFrame(53);
         levelInfoFrame.InstanceLevelConfig = m_Config;
-        App.UIMgr.Active(53);
+        App.CurGame.GUIFrameMgr.Active(53);
     }
 }

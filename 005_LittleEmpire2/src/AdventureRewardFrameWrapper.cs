@@ -39,7 +39,7 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
     private DataSysUser dsl;
 
     private void Start() {
-        dsl = (DataSysUser)App.My.DataCollector.GetDataSys((int)DataSysTag.TAG_USER);
+        dsl = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         // Any user-data change redraws the panel, so a claimed chest flips to its "got" state
         // without a manual refresh.
         dsl.Change += OnDataChange;
@@ -67,7 +67,7 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
     /// the inspector arrays must hold at least as many entries as the instance has chests.
     /// </summary>
     private void RefreshUI() {
-        DataSysAdventure dataSys = (DataSysAdventure)App.My.DataCollector.GetDataSys((int)DataSysTag.TAG_ADVENTURE);
+        DataSysAdventure dataSys = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
         int totalRank;
         if (dataSys == null) {
             totalRank = 0;
@@ -76,7 +76,7 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
         }
         int num = totalRank;
 
-        List<int> starChestOpenCounts = App.My.ConfigMgr.GameConfig.globalConf.starChestOpenCounts;
+        List<int> starChestOpenCounts = App.CurGame.ConfigManager.PbConf.globalConf.starChestOpenCounts;
 
         StarCountLabel.text = num.ToString();
         // The threshold labels are bounded by the shorter of the two lists, so extra labels or
@@ -85,7 +85,7 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
             StarCountLevelLabels[i].text = starChestOpenCounts[i].ToString();
         }
 
-        InstanceChestConfig instanceChest = App.My.ConfigMgr.InstanceChestList[m_instanceID];
+        InstanceChestConfig instanceChest = App.CurGame.ConfigManager.InstanceChestList[m_instanceID];
         for (int i = 0; (i < instanceChest.instanceChest.Count); i++) {
             ItemGroups[i].SetActive(true);
             // This reads dataSys without the null guard used above, so the adventure data system
@@ -105,7 +105,7 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
                 obj2.transform.ResetLocalTRS();
 
                 ChestRewardItem chestRewardItem = obj2.GetComponent<ChestRewardItem>();
-                chestRewardItem.SetData(App.My.ConfigMgr.ConvertToViewReward(instanceChest.instanceChest[i][j]));
+                chestRewardItem.SetData(App.CurGame.ConfigManager.ConvertToViewReward(instanceChest.instanceChest[i][j]));
             }
             Grid[i].repositionNow = true;
         }
@@ -137,11 +137,11 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
     public void Withdraw(int index) {
         // The request travels upward through the message center so a parent receiver runs
         // WithdrawImpl; RequireReceiver makes a missing receiver an error.
-        App.My.FrameManager.MsgCenter.SendMsg(new GUISendUpwardsMsg(gameObject, "WithdrawImpl", index, SendMessageOptions.RequireReceiver));
+        App.CurGame.GUIFrameMgr.MsgCenter.SendMsg(new GUISendUpwardsMsg(gameObject, "WithdrawImpl", index, SendMessageOptions.RequireReceiver));
     }
 
     public void WithdrawImpl(int index) {
-        DataSysAdventure dataSys = (DataSysAdventure)App.My.DataCollector.GetDataSys((int)DataSysTag.TAG_ADVENTURE);
+        DataSysAdventure dataSys = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
         int totalRank;
         if (dataSys == null) {
             totalRank = 0;
@@ -150,7 +150,7 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
         }
         int num = totalRank;
 
-        List<int> starChestOpenCounts = App.My.ConfigMgr.GameConfig.globalConf.starChestOpenCounts;
+        List<int> starChestOpenCounts = App.CurGame.ConfigManager.PbConf.globalConf.starChestOpenCounts;
         // Stars must reach the threshold for this slot, e.g. 15 stars against a threshold of 12
         // allows the claim; otherwise a toast is shown and nothing is sent.
         if (num >= starChestOpenCounts[index]) {
@@ -161,20 +161,20 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
             HttpInstanceMsgHandler.InstanceChestOpenHandler instanceChestOpenHandler = delegate (PBStarChestOpenMessage msg) {
                 // A null message is treated as a network failure.
                 if (msg != null) {
-                    ReceiveRewardFrame receiveRewardFrame = (ReceiveRewardFrame)App.My.FrameManager.GetFrame(56);
+                    ReceiveRewardFrame receiveRewardFrame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(56);
                     receiveRewardFrame.rewards = msg.response.reward;
-                    App.My.FrameManager.Active(56);
+                    App.CurGame.GUIFrameMgr.Active(56);
 
                     Logger.Log("Obtain chest rewards: " + string.Join(",", receiveRewardFrame.rewards.Select(reward => "(" + reward.type + ", " + reward.level + ", " + reward.count).ToArray()));
-                    App.SoundManager.Play(AudioResources.reward, false, false);
+                    App.Sound.Play(AudioResources.reward, false, false);
                 } else {
-                    App.My.FrameManager.DeActive(55);
+                    App.CurGame.GUIFrameMgr.DeActive(55);
                     Logger.Log("Network error on HttpInstanceChestSender.SendStarChestOpenRequest.");
                 }
             };
             HttpInstanceMsgSender.SendStarChestOpenRequest(instanceID, rewardIndex, instanceChestOpenHandler);
         } else {
-            UICommon.ShowToast(App.TextManager.GetMutiText("text_654"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_654"));
         }
     }
 }

@@ -54,7 +54,7 @@ public class AdventureSweepRound : MonoBehaviour
 
     private void RefreshUI()
     {
-        TitleLabel.text = string.Format(App.MultilanguageMgr.GetMutiText("text_480"), roundIndex);
+        TitleLabel.text = string.Format(App.Multilanguage.GetMutiText("text_480"), roundIndex);
         // Clears the previous round's items so a reused round does not stack them.
         Grid.gameObject.RemoveAllChildren();
         for (int i = 0; i < _data.reward.Count; i++)

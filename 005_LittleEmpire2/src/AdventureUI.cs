@@ -58,7 +58,7 @@ public class AdventureUI : MonoBehaviour
 
     void Start()
     {
-        userData = (DataSysUser)App.DataSysMgr.GetDataSys(DataSysId.User);
+        userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         userData.Change += OnDataChange;
 
         GUIFrameBuilder.TransformLanguage(gameObject);
@@ -99,24 +99,24 @@ public class AdventureUI : MonoBehaviour
 
     public void RefreshModeUI()
     {
-        var state = App.MyGame.GameRoot.GameState as AdventureChapterState;
+        var state = App.CurGame.GameStateMgr.CurrentState as AdventureChapterState;
         // Without an adventure chapter state, the screen counts as normal mode.
         normalMode = state == null || state.CurMode == AdventureChapterState.AdventureMode.Normal;
-        ModeLabel.text = App.MultilanguageMgr.GetMutiText(normalMode ? "text_1066" : "text_1065");
+        ModeLabel.text = App.Multilanguage.GetMutiText(normalMode ? "text_1066" : "text_1065");
 
-        var eliteChapterData = (DataSysAdventure)App.DataSysMgr.GetDataSys(DataSysId.EliteAdventure);
+        var eliteChapterData = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
         var curUsedChallengeCount = eliteChapterData.GetLevelCount(0);
         // Used challenges come from level 0 of the elite data; the result can be negative if more
         // were used than the daily count.
-        var challengeCount = App.ConfigManager.EventConfigData.globalConf.eliteInstanceDayCount - curUsedChallengeCount;
-        var userData = (DataSysUser)App.DataSysMgr.GetDataSys(DataSysId.User);
+        var challengeCount = App.CurGame.ConfigManager.EventConfigData.globalConf.eliteInstanceDayCount - curUsedChallengeCount;
+        var userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
         // The elite alert shows only in normal mode, with challenges left and the required level
         // reached.
-        EliteBattleIndicator.SetActive(normalMode && challengeCount > 0 && userData.ViewUser.level >= App.ConfigManager.EventConfigData.globalConf.eliteInstanceOpenLevel);
+        EliteBattleIndicator.SetActive(normalMode && challengeCount > 0 && userData.ViewUser.level >= App.CurGame.ConfigManager.EventConfigData.globalConf.eliteInstanceOpenLevel);
 
         EliteChallengeCountLabel.gameObject.SetActive(!normalMode);
-        EliteChallengeCountLabel.text = App.MultilanguageMgr.GetMutiText("text_552") + challengeCount;
+        EliteChallengeCountLabel.text = App.Multilanguage.GetMutiText("text_552") + challengeCount;
 
         BagIndicator.SetActive(MainUIFrame.NeedShowBagIndicator);
     }
@@ -131,8 +131,8 @@ public class AdventureUI : MonoBehaviour
         // Starts off; either a flagged active hero or too few active heroes for the level turns it
         // on.
         IndicatorHeroToBattle.SetActive(false);
-        var user = App.DataSysMgr.GetDataSys(DataSysId.User) as DataSysUser;
-        var levelConf = App.ConfigManager.GetUserLevelConf(user.ViewUser.level);
+        var user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+        var levelConf = App.CurGame.ConfigManager.GetUserLevelConf(user.ViewUser.level);
         int activeCount = 0;
         foreach (var hero in user.ViewUser.heroes)
         {
@@ -155,7 +155,7 @@ public class AdventureUI : MonoBehaviour
     public void RefreshTaskIndicator()
     {
         NewTaskIndicator.SetActive(false);
-        var taskListData = App.DataSysMgr.GetDataSys(DataSysId.TaskList) as DataSysTaskList;
+        var taskListData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.TaskList) as DataSysTaskList;
         foreach (var item in taskListData.ListMainTasks.Values)
         {
             if (item.type == (int)TaskType.TaskTypeMain && item.Data.status == (int)TaskStat.TaskStatComplete)
@@ -171,7 +171,7 @@ public class AdventureUI : MonoBehaviour
         {
 
             NewDailyTaskIndicator.SetActive(false);
-            var taskListData = App.DataSysMgr.GetDataSys(DataSysId.TaskList) as DataSysTaskList;
+            var taskListData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.TaskList) as DataSysTaskList;
             foreach (var item in taskListData.TimedTasks.Values)
             {
                 if (item.type == (int)TaskType.TaskTypeDaily && item.Data.status == (int)TaskStat.TaskStatComplete)
@@ -184,13 +184,13 @@ public class AdventureUI : MonoBehaviour
 
     public void OnModeBtnClick()
     {
-        var userData = (DataSysUser)App.DataSysMgr.GetDataSys(DataSysId.User);
+        var userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         // Below the opening level the toast names the level plus one, the first level at which the
         // switch is allowed.
-        if (userData.ViewUser.level < App.ConfigManager.EventConfigData.globalConf.eliteInstanceOpenLevel)
+        if (userData.ViewUser.level < App.CurGame.ConfigManager.EventConfigData.globalConf.eliteInstanceOpenLevel)
         {
-            UICommon.ShowToast(string.Format(App.MultilanguageMgr.GetMutiText("text_1018"),
-                    (App.ConfigManager.EventConfigData.globalConf.eliteInstanceOpenLevel + 1)));
+            UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_1018"),
+                    (App.CurGame.ConfigManager.EventConfigData.globalConf.eliteInstanceOpenLevel + 1)));
         }
         else
         {
@@ -214,7 +214,7 @@ public class AdventureUI : MonoBehaviour
         if (alpha)
         {
             Logger.LogCyan("Mode switching: " + (normalMode ? "on" : "off"));
-            var state = App.MyGame.GameRoot.GameState as AdventureChapterState;
+            var state = App.CurGame.GameStateMgr.CurrentState as AdventureChapterState;
             if (state != null)
             {
                 // normalMode still holds the old mode here, so it picks the opposite one;

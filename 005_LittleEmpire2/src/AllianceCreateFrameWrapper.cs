@@ -25,7 +25,7 @@ public class AllianceCreateFrameWrapper : MonoBehaviour
         // The name and announcement are read, but this method only swaps frame 505 for frame 502.
         var name = Name.GetComponent<UILabel>().text;
         var announcement = Announcement.GetComponent<UILabel>().text;
-        App.My.FrameManager.DeActive(505);
-        App.My.FrameManager.Active(502);
+        App.CurGame.GUIFrameMgr.DeActive(505);
+        App.CurGame.GUIFrameMgr.Active(502);
     }
 }

@@ -44,7 +44,7 @@ public class AllianceDonateFrameWrapper : MonoBehaviour
     {
         // int.Parse throws if the label holds text that is not an integer.
         int res = int.Parse(Number.GetComponent<UILabel>().text);
-        var user = App.My.DataCollector.GetDataSys((int)DataSysTag.TAG_USER) as DataSysUser;
+        var user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
     }
 
     /// <summary>
@@ -52,7 +52,7 @@ public class AllianceDonateFrameWrapper : MonoBehaviour
     /// </summary>
     public void MaxMyDonate()
     {
-        var user = App.My.DataCollector.GetDataSys((int)DataSysTag.TAG_USER) as DataSysUser;
+        var user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         // Fills the amount with the player's full balance of the currency currently selected.
         if (resType == 98000002)
         {
@@ -87,7 +87,7 @@ public class AllianceDonateFrameWrapper : MonoBehaviour
     /// </summary>
     private void InitUI()
     {
-        var user = App.My.DataCollector.GetDataSys((int)DataSysTag.TAG_USER) as DataSysUser;
+        var user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         ConfirmPanel.SetActive(false);
     }
 

@@ -292,7 +292,7 @@ public class AllianceMainFrameWrapper : MonoBehaviour
         {
             ClearMemberChildren();
 
-            DataSysUser playerData = App.GetInstance().dataManager.GetDataSys((int)DataSysType.User) as DataSysUser;
+            DataSysUser playerData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         }
     }
 

@@ -73,6 +73,6 @@ public class AllinceMemberItem : MonoBehaviour
     {
         LittleEmpire2.GameLogic.UI.AllianceMemberInfoFrame.pvsMember = this.collectData;
         LittleEmpire2.GameLogic.UI.AllianceMemberInfoFrame.bIsFetchMemberData = true;
-        LittleEmpire2.App.Instance.UISystem.Active(504);
+        LittleEmpire2.App.CurGame.GUIFrameMgr.Active(504);
     }
 }

@@ -32,7 +32,7 @@ public class ArenaFrameWrapper : MonoBehaviour
     /// </summary>
     private void UpdateArenaFrame()
     {
-        DataSysUser userStaticInfo = (DataSysUser)(App.GetInstance().dataManager.GetDataSys((int)DataSysType.User));
+        DataSysUser userStaticInfo = (DataSysUser)(App.CurGame.DataSysMgr.GetDataSys(DataSysID.User));
         UILabel label = Name.GetComponent<UILabel>();
         label.text = userStaticInfo.UserData.userInfo.name;
         label = Level.GetComponent<UILabel>();

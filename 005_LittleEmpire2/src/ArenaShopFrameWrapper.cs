@@ -31,7 +31,7 @@ public class ArenaShopFrameWrapper : MonoBehaviour
     {
         // Polled every frame so the score label follows arena data, and is skipped while that data
         // is not loaded.
-        DataSysUser userStaticInfo = (DataSysUser)(App.GetInstance().dataManager.GetDataSys((int)DataSysType.User));
+        DataSysUser userStaticInfo = (DataSysUser)(App.CurGame.DataSysMgr.GetDataSys(DataSysID.User));
         if (userStaticInfo.UserData.arena != null)
         {
             Score.text = userStaticInfo.UserData.arena.score.ToString();
@@ -62,7 +62,7 @@ public class ArenaShopFrameWrapper : MonoBehaviour
     /// </summary>
     private void RefreshBuyBattleShopItem()
     {
-        DataSysUser userStaticInfo = (DataSysUser)(App.GetInstance().dataManager.GetDataSys((int)DataSysType.User));
+        DataSysUser userStaticInfo = (DataSysUser)(App.CurGame.DataSysMgr.GetDataSys(DataSysID.User));
         Score.text = userStaticInfo.UserData.arena.score.ToString();
 
         foreach (KeyValuePair<int, GameObject> pair in shopObjs)
@@ -82,9 +82,9 @@ public class ArenaShopFrameWrapper : MonoBehaviour
     private void InitShopItemList()
     {
         ClearShopList();
-        Dictionary<int, PBArenaShopConf> bShopDic = App.GetConfigManager().GetBattleShopDic();
+        Dictionary<int, PBArenaShopConf> bShopDic = App.CurGame.ConfigManager.GetBattleShopDic();
 
-        DataSysUser userStaticInfo = (DataSysUser)(App.GetInstance().dataManager.GetDataSys((int)DataSysType.User));
+        DataSysUser userStaticInfo = (DataSysUser)(App.CurGame.DataSysMgr.GetDataSys(DataSysID.User));
         List<PBViewUserBuyRecord> records = userStaticInfo.UserData.buyRecord;
         // ToDictionary throws if two buy records share a gid.
         Dictionary<int, PBViewUserBuyRecord> buyRecordDict = records.ToDictionary(a => a.gid);

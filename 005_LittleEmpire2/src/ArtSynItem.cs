@@ -48,7 +48,7 @@ public class ArtSynItem : LotteryItem {
 		}
 		else
 		{
-			DataSysUser user = (DataSysUser) App.GetGameData().GetDataSys(DataSysModName.kUser);
+			DataSysUser user = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 			num = user.GetUnoccupiedArtifactCount(mArtifact.gid) + 1;
 		}
 		RefreshItemByGid(mArtifact.gid,0,num-1);		
@@ -93,7 +93,7 @@ public class ArtSynItem : LotteryItem {
 		// Resets the slot index and rebinds this slot to the owned artifact; with none owned it
 		// shows zero and the selection mark.
 		mPosIndex = realIndex;
-		DataSysUser user = (DataSysUser) App.GetGameData().GetDataSys(DataSysModName.kUser);
+		DataSysUser user = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 		mArtifact = user.GetOneArtifact(gid);
 		
 		if(null == mArtifact)
@@ -122,7 +122,7 @@ public class ArtSynItem : LotteryItem {
 
 	public void RefreshFragment(PBViewHeroArtifact fragment)
 	{		
-		DataSysUser user = (DataSysUser) App.GetGameData().GetDataSys(DataSysModName.kUser);
+		DataSysUser user = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 		mArtifact = fragment;
 		gid = fragment.gid;
 		if(((GlobalType)fragment.gid).IsScroll())
@@ -155,7 +155,7 @@ public class ArtSynItem : LotteryItem {
 	
 	void OnClick ()
 	{
-		App.GetAudioManager().Play("clickbutton");
+		App.Sound.Play("clickbutton");
 		ShowArtifactComponentInfo();
 	}
 	
@@ -173,18 +173,18 @@ public class ArtSynItem : LotteryItem {
 				{
 					SendMessageUpwards("SelectSubArtComponent",gid);
 					// Moves the guide on only when this piece is the step currently being guided.
-					if(App.GetGuideManager().currentNewFunWindow != null &&
-				    App.GetGuideManager().currentNewFunWindow.mXmlName == "middle/PanelCombine/ArtifactCombineItem/NewguideFragmentPiece0")
+					if(App.CurGame.NewbieGuideManager.currentNewFunWindow != null &&
+				    App.CurGame.NewbieGuideManager.currentNewFunWindow.mXmlName == "middle/PanelCombine/ArtifactCombineItem/NewguideFragmentPiece0")
 					{
-						App.GetGuideManager().NextStep();
+						App.CurGame.NewbieGuideManager.NextStep();
 					}
 				}
 				else
 				{
-					PBScrollConf conf = App.GetDataConfig().GetScrollConf(gid);
-					ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame) App.GetGameManager().GetFrameMng().GetFrame(ArtifactAdventureListFrame.kFrameID);
+					PBScrollConf conf = App.CurGame.ConfigManager.GetScrollConf(gid);
+					ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame) App.CurGame.GUIFrameMgr.GetFrame(ArtifactAdventureListFrame.kFrameID);
 					frame.SetScrollConfig(conf);
-					App.GetGameManager().GetFrameMng().Active(ArtifactAdventureListFrame.kFrameID);
+					App.CurGame.GUIFrameMgr.Active(ArtifactAdventureListFrame.kFrameID);
 				}
 			}
 			else
@@ -196,10 +196,10 @@ public class ArtSynItem : LotteryItem {
 		{
 			if(((GlobalType)mArtifact.gid).IsScroll())
 			{
-				PBScrollConf conf = App.GetDataConfig().GetScrollConf(mArtifact.gid);
-				ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame) App.GetGameManager().GetFrameMng().GetFrame(ArtifactAdventureListFrame.kFrameID);
+				PBScrollConf conf = App.CurGame.ConfigManager.GetScrollConf(mArtifact.gid);
+				ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame) App.CurGame.GUIFrameMgr.GetFrame(ArtifactAdventureListFrame.kFrameID);
                 frame.SetScrollConfig(conf);
-				App.GetGameManager().GetFrameMng().Active(ArtifactAdventureListFrame.kFrameID);
+				App.CurGame.GUIFrameMgr.Active(ArtifactAdventureListFrame.kFrameID);
 			}
 			else
 			{
@@ -215,13 +215,13 @@ public class ArtSynItem : LotteryItem {
 	void ClickOnNormalArtifact(int grid)
 	{
 		//check whether there is a place to loot it.
-		PBArtifactConf conf = App.GetDataConfig().GetArtifactConf(grid);
+		PBArtifactConf conf = App.CurGame.ConfigManager.GetArtifactConf(grid);
 		// Artifacts with drop instances open the location list; the rest are selected directly.
 		if(conf.flopGuideInstance.Count > 0)
 		{
-			ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame) App.GetGameManager().GetFrameMng().GetFrame(ArtifactAdventureListFrame.kFrameID);
+			ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame) App.CurGame.GUIFrameMgr.GetFrame(ArtifactAdventureListFrame.kFrameID);
             frame.SetArtifactConfig(conf);
-			App.GetGameManager().GetFrameMng().Active(ArtifactAdventureListFrame.kFrameID);
+			App.CurGame.GUIFrameMgr.Active(ArtifactAdventureListFrame.kFrameID);
 		}
 		else
 		{
@@ -239,7 +239,7 @@ public class ArtSynItem : LotteryItem {
 		System.Collections.Generic.List<int> artifactList  = new System.Collections.Generic.List<int>();
 		if(((GlobalType)artifactGid).IsScroll())
 		{
-			PBScrollConf conf = App.GetDataConfig().GetScrollConf(artifactGid);
+			PBScrollConf conf = App.CurGame.ConfigManager.GetScrollConf(artifactGid);
 			foreach(PBScrollConf.PBScrollConfSynthesisConf sConf in conf.synthesisMaterialMap)
 			{
 				artifactList.Add(sConf.gid);
@@ -247,14 +247,14 @@ public class ArtSynItem : LotteryItem {
 		}
 		else
 		{
-			PBArtifactConf conf = App.GetDataConfig().GetArtifactConf(artifactGid);
+			PBArtifactConf conf = App.CurGame.ConfigManager.GetArtifactConf(artifactGid);
 			foreach(PBArtifactSynthesisConf sConf in conf.synConf)
 			{
 				artifactList.Add(sConf.gid);
 			}
 		}
 		
-		DataSysUser user = (DataSysUser) App.GetGameData().GetDataSys(DataSysModName.kUser);
+		DataSysUser user = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 		System.Collections.Generic.List<PBViewArtifactFragment> fragList = user.userInfo.heroArtFragments;
 		
 		foreach(int gid in artifactList)

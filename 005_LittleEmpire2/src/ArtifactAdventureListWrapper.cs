@@ -69,7 +69,7 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
         List<int> fragGidList = new List<int>();
         if (GlobalTypeExtension.IsScroll((GlobalType)GId))
         {
-            var scrollConf = App.My.GameDB.GetScrollConf(GId);
+            var scrollConf = App.CurGame.ConfigManager.GetScrollConf(GId);
             foreach (PBScrollConf.PBScrollConfSynthesisConf tmpScrollMat in scrollConf.synthesisMaterialMap)
             {
                 fragGidList.Add(tmpScrollMat.gid);
@@ -77,13 +77,13 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
         }
         else
         {
-            var artConf = App.My.GameDB.GetArtifactConf(GId);
+            var artConf = App.CurGame.ConfigManager.GetArtifactConf(GId);
             foreach (var tmpArtMat in artConf.synConf)
             {
                 fragGidList.Add(tmpArtMat.gid);
             }
         }
-        DataSysUser dataSysUser = App.My.sFramework.GetDataSys(14) as DataSysUser;
+        DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         foreach (var gid in fragGidList)
         {
             int index = dataSysUser.UserData.heroArtFragments.FindIndex(tmpData => tmpData.gid == gid);
@@ -101,20 +101,20 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
         // owned material of that artifact.
         if (CanThisArtifactBeLooted(m_PBArtifactFragmentConf.synthesisArtifactGid))
         {
-            DataSysUser GameUser = App.My.sFramework.GetDataSys(14) as DataSysUser;
+            DataSysUser GameUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // With 1 power or less, the dialog to buy or use the stamina item 50000004 is shown
             // instead of looting. Its two callbacks are BuyStamina and UserItem.
             if (GameUser.UserData.power <= 1)
             {
-                var itemconf = App.My.GameDB.GetItemConf(50000004);
-                string str = App.language.GetMutiText("text_516");
+                var itemconf = App.CurGame.ConfigManager.GetItemConf(50000004);
+                string str = App.Multilanguage.GetMutiText("text_516");
                 // The {0} placeholder in text_516 is filled with the stamina the item gives.
                 str = str.Replace("{0}",itemconf.power.ToString());
-                DataSysItem itemSys = App.My.sFramework.GetDataSys(201) as DataSysItem;
-                DataSysShop sys = App.My.sFramework.GetDataSys(107) as DataSysShop;
+                DataSysItem itemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
+                DataSysShop sys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
                 int mojo = sys.CalSingleShopItemMojo(50000004);
-                string sStamina = App.language.GetMutiText("text_452");
-                string btnuse = App.language.GetMutiText("text_453");
+                string sStamina = App.Multilanguage.GetMutiText("text_452");
+                string btnuse = App.Multilanguage.GetMutiText("text_453");
                 UICommon.ShowCommonDlg(str, false, "icon_mojo", itemconf.icon, mojo.ToString(), itemSys.GetItemCount(50000004).ToString(), sStamina, btnuse, string.Empty, null, BuyStamina, UserItem);
             }
             else
@@ -134,9 +134,9 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
     /// </summary>
     public void BuyStamina()
     {
-        DataSysUser GameUser = App.My.sFramework.GetDataSys(14) as DataSysUser;
-        PBStoreConf ItemConf = App.My.GameDB.GetStoreItemConf(50000004, 0);
-        DataSysShop sys = App.My.sFramework.GetDataSys(107) as DataSysShop;
+        DataSysUser GameUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+        PBStoreConf ItemConf = App.CurGame.ConfigManager.GetStoreItemConf(50000004, 0);
+        DataSysShop sys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
         int cost = sys.CalSingleShopItemMojo(50000004);
         if (!ShopFrame.instance.HasEnoughMojo(cost, null))
         {
@@ -152,19 +152,19 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
     }
     public void UserItem()
     {
-        DataSysUser GameUser = App.My.sFramework.GetDataSys(14) as DataSysUser;
+        DataSysUser GameUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         var num = GameUser.GetItem(50000004);
         // A missing entry and a zero count are handled the same way: a toast is shown and no
         // request is sent.
         if (num == null || num.count <= 0)
         {
-            UICommon.ShowToast(App.language.GetMutiText("text_655"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_655"));
             return;
         }
         HttpItemSender.SendPBItemUseMessage(num.id, 1, 0L);
         // Frame 499 is deactivated right after the use request is sent, without waiting for the
         // reply.
-        App.My.sFramework.DeActive(499, false);
+        App.CurGame.GUIFrameMgr.DeActive(499, false);
     }
 
     /// <summary>
@@ -183,7 +183,7 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
         List<int> guideGidList;
         List<int> diffcultyList;
         int count;
-        DataSysUser dataSysUser = (DataSysUser)App.My.sFramework.GetDataSys(14);
+        DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         ItemDescriptionLabel.text = string.Empty;
         SoulIconItem.SetActive(false);
         if (null != m_PBArtifactConf)
@@ -195,7 +195,7 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
             // fragments, souls and gem shards use the stored count field.
             count = dataSysUser.UserData.artifacts.FindAll(tmpData => tmpData.gid == m_PBArtifactConf.gid).Count;
             CenterShowTextLable.gameObject.SetActive(false);
-            ItemDescriptionLabel.text = App.language.GetMutiText(m_PBArtifactConf.info);
+            ItemDescriptionLabel.text = App.Multilanguage.GetMutiText(m_PBArtifactConf.info);
             ArtifactOutLine.SetActive(true);
         }
         else if (null != m_PBArtifactFragmentConf)
@@ -225,7 +225,7 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
                 CenterShowTextLable.gameObject.SetActive(true);
                 CenterShowTextLable.text = GetIndicatorTextByType(m_PBArtifactFragmentConf.getType);
             }
-            ItemDescriptionLabel.text = App.language.GetMutiText(m_PBArtifactFragmentConf.desc);
+            ItemDescriptionLabel.text = App.Multilanguage.GetMutiText(m_PBArtifactFragmentConf.desc);
             ArtifactOutLine.SetActive(true);
             if (GlobalTypeExtension.IsScroll((GlobalType)m_PBArtifactFragmentConf.synthesisArtifactGid))
             {
@@ -251,9 +251,9 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
             {
                 count = userdata.count;
             }
-            ItemDescriptionLabel.text = string.Format(App.language.GetMutiText("text_1124"),
+            ItemDescriptionLabel.text = string.Format(App.Multilanguage.GetMutiText("text_1124"),
                 m_PBSoulFragmentConf.recruitCost,
-                App.language.GetMutiText(App.My.GameDB.GetHeroConf(m_PBSoulFragmentConf.recruitHeroId, 0).nameId));
+                App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetHeroConf(m_PBSoulFragmentConf.recruitHeroId, 0).nameId));
             // The hint label is visible exactly when getType is not 1, matching the branch below.
             CenterShowTextLable.gameObject.SetActive(1 != m_PBSoulFragmentConf.getType);
             if (m_PBSoulFragmentConf.getType == 1)
@@ -286,7 +286,7 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
                 CenterShowTextLable.gameObject.SetActive(true);
                 CenterShowTextLable.text = GetIndicatorTextByType(m_PBScrollConf.getType);
             }
-            ItemDescriptionLabel.text = App.language.GetMutiText(m_PBScrollConf.info);
+            ItemDescriptionLabel.text = App.Multilanguage.GetMutiText(m_PBScrollConf.info);
             ArtifactOutLine.SetActive(true);
         }
         else //gemfrag
@@ -296,10 +296,10 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
             type = (GlobalType)_pbGemFragConf.gid;
             var gemFragData = dataSysUser.UserData.gemFragment.FindLast(tmpData => tmpData.gid == _pbGemFragConf.gid);
             count = gemFragData != null ? gemFragData.count : 0;
-            var gemConf = App.My.GameDB.GetGemConf(_pbGemFragConf.gemGid);
-            ItemDescriptionLabel.text = string.Format(App.language.GetMutiText("text_1125"),
+            var gemConf = App.CurGame.ConfigManager.GetGemConf(_pbGemFragConf.gemGid);
+            ItemDescriptionLabel.text = string.Format(App.Multilanguage.GetMutiText("text_1125"),
                 _pbGemFragConf.needCount,
-                App.language.GetMutiText(gemConf.nameId));
+                App.Multilanguage.GetMutiText(gemConf.nameId));
             CenterShowTextLable.gameObject.SetActive(1 != _pbGemFragConf.getType);
             if (_pbGemFragConf.getType == 1)
             {
@@ -328,7 +328,7 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
             // must give both lists the same length. If difficulties are shorter, the indexer
             // throws.
             int instanceLevel = diffcultyList[i];
-            InstanceLevelConfig instance = App.My.GameDB.InstanceLevelDB.GetInstanceLevelConfig(instanceId);
+            InstanceLevelConfig instance = App.CurGame.ConfigManager.InstanceConfig.GetInstanceLevelConfig(instanceId);
             GameObject itemGameObject = NGUITools.AddChild(Grid.gameObject, ItemObj);
             itemGameObject.SetActive(true);
             // i % 2 alternates 0 and 1 between rows, so neighbouring entries get different parity
@@ -354,7 +354,7 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
         {
             txt = textArray[type];
         }
-        return App.language.GetMutiText(txt);
+        return App.Multilanguage.GetMutiText(txt);
     }
 
     public void SetArtifactData(PBArtifactConf conf)
@@ -409,6 +409,6 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
 
     public void OnOpenComposePanelButton()
     {
-        App.My.sFramework.Active(606);
+        App.CurGame.GUIFrameMgr.Active(606);
     }
 }

@@ -123,11 +123,11 @@ public class ArtifactCombiner : MonoBehaviour {
         //设置顶部图标
         if (((GlobalType)artifactGid).IsScroll()) //是战法卷轴(暗器战纹等)
         {
-            PBScrollConf scrollConf = App.GetGameData().GetScrollConf(artifactGid);
+            PBScrollConf scrollConf = App.CurGame.ConfigManager.GetScrollConf(artifactGid);
             MainArtifact.spriteName = scrollConf.icon;
             BackGround.spriteName = UIUtils.GetSpriteNameByQuality(scrollConf.quality);
 
-            ArtifactName.text = App.GetTextMgr().GetMutiText(scrollConf.nameId);
+            ArtifactName.text = App.Multilanguage.GetMutiText(scrollConf.nameId);
 
             scrollSynConfs = scrollConf.synthesisMaterialMap;
 
@@ -135,11 +135,11 @@ public class ArtifactCombiner : MonoBehaviour {
         }
         else //是宝物
         {
-            PBArtifactConf artifactConf = App.GetGameData().GetArtifactConf(artifactGid);
+            PBArtifactConf artifactConf = App.CurGame.ConfigManager.GetArtifactConf(artifactGid);
             MainArtifact.spriteName = artifactConf.icon;
             BackGround.spriteName = UIUtils.GetSpriteNameByQuality(artifactConf.quality);
 
-            ArtifactName.text = App.GetTextMgr().GetMutiText(artifactConf.nameId);
+            ArtifactName.text = App.Multilanguage.GetMutiText(artifactConf.nameId);
 
             artifactSynConfs = artifactConf.synConf;
             m_TotalFragmentNum = artifactSynConfs.Count; //完整需要多少碎片
@@ -221,12 +221,12 @@ public class ArtifactCombiner : MonoBehaviour {
             fragments.Add(itemTemp.gid, itemTemp);
         }
         
-        PBArtifactConf artifactConf = App.GetGameData().GetArtifactConf(artifactGid);
+        PBArtifactConf artifactConf = App.CurGame.ConfigManager.GetArtifactConf(artifactGid);
 
         //设置顶部图标
         MainArtifact.spriteName = artifactConf.icon;
         BackGround.spriteName = UIUtils.GetSpriteNameByQuality(artifactConf.quality);
-        ArtifactName.text = App.GetTextMgr().GetMutiText(artifactConf.nameId);
+        ArtifactName.text = App.Multilanguage.GetMutiText(artifactConf.nameId);
 
 
         m_TotalFragmentNum = artifactConf.synConf.Count;
@@ -300,7 +300,7 @@ public class ArtifactCombiner : MonoBehaviour {
             fragments.Add(itemTemp);
         }
 
-        PBArtifactConf artifactConf = App.GetGameData().GetArtifactConf(artifactGid);
+        PBArtifactConf artifactConf = App.CurGame.ConfigManager.GetArtifactConf(artifactGid);
 
         //设置顶部图标
         MainArtifact.spriteName = artifactConf.icon;
@@ -309,7 +309,7 @@ public class ArtifactCombiner : MonoBehaviour {
         m_TotalFragmentNum = artifactConf.synConf.Count;
 
 
-		DataSysUser userData = App.GetGameData ().GetDataSys (DataSysModuleDefine.DataSysIndexUser) as DataSysUser;
+		DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys (DataSysID.User) as DataSysUser;
 		// Items the player has not charted and whose showLevel is above the hero level may be
 		// shown locked, and then no pieces are built.
 		if (!userData.HeroData.chartArtGid.Contains (artifactConf.gid) && artifactConf.showLevel > userData.HeroData.level)
@@ -320,7 +320,7 @@ public class ArtifactCombiner : MonoBehaviour {
 				int index = userData.HeroData.scrolls.FindIndex ((PBViewHeroArtifact scroll) => {
 					return scroll.gid == synConf.gid;});
 				if (index == -1) {
-					PBScrollConf scrollConf = App.GetGameData().GetScrollConf(synConf.gid);
+					PBScrollConf scrollConf = App.CurGame.ConfigManager.GetScrollConf(synConf.gid);
 
 					bool haveFragment = false;
 	
@@ -330,7 +330,7 @@ public class ArtifactCombiner : MonoBehaviour {
 						// same search; haveFragment becomes true when any held fragment's
 						// synthesisArtifactGid equals the scroll gid.
 						if (userData.HeroData.heroArtFragments.Find (
-							(PBViewArtifactFragment heroFragment) => { return App.GetGameData().GetArtifactFragmentConf(heroFragment.gid).synthesisArtifactGid == synConf.gid;}) != null)
+							(PBViewArtifactFragment heroFragment) => { return App.CurGame.ConfigManager.GetArtifactFragmentConf(heroFragment.gid).synthesisArtifactGid == synConf.gid;}) != null)
 						{
 							haveFragment = true;
 						}
@@ -342,7 +342,7 @@ public class ArtifactCombiner : MonoBehaviour {
 						// early return leaves m_FragmentList empty, and canSynthesisNum keeps
 						// whatever value it had before.
 						MainArtifact.color = new Color(0.5f, 0.5f, 0.5f);
-                        ArtifactName.text = string.Format(App.GetTextMgr().GetMutiText("text_1069"), (artifactConf.showLevel + 1).ToString());
+                        ArtifactName.text = string.Format(App.Multilanguage.GetMutiText("text_1069"), (artifactConf.showLevel + 1).ToString());
 						return;
 					}
 				}
@@ -351,7 +351,7 @@ public class ArtifactCombiner : MonoBehaviour {
 
 
         MainArtifact.color = Color.white;
-        ArtifactName.text = App.GetTextMgr().GetMutiText(artifactConf.nameId);
+        ArtifactName.text = App.Multilanguage.GetMutiText(artifactConf.nameId);
         fragmentCount = m_TotalFragmentNum;
 
         AnglePerUnit = 360f / fragmentCount;
@@ -475,7 +475,7 @@ public class ArtifactCombiner : MonoBehaviour {
     //点击icon或者图像执行，显示tips
     void OnClick()
     {
-        if (null != App.GetGameData().GetScrollConf(m_ArtifactGid))
+        if (null != App.CurGame.ConfigManager.GetScrollConf(m_ArtifactGid))
         {
             UIUtils.OnIconClickShowTips(m_ArtifactGid, 0, false);
         }
@@ -493,7 +493,7 @@ public class ArtifactCombiner : MonoBehaviour {
     {
         // Neither an artifact nor a scroll config exists for the gid, so there is no detail frame
         // to open.
-        if (null == App.GetGameData().GetArtifactConf(m_ArtifactGid) && null == App.GetGameData().GetScrollConf(m_ArtifactGid))
+        if (null == App.CurGame.ConfigManager.GetArtifactConf(m_ArtifactGid) && null == App.CurGame.ConfigManager.GetScrollConf(m_ArtifactGid))
         {//如果既不在宝物里也不在卷轴里
             return;
         }
@@ -509,23 +509,23 @@ public class ArtifactCombiner : MonoBehaviour {
         if (((GlobalType)m_ArtifactGid).IsScroll())
         {//是战法卷轴（暗器战纹等）
             ScrollShowInfoFrame.pb = temp;
-            App.GetGameManager().FrameMgr.Active((int)App.FRAME_IDX.SCROLL_SHOW_INFO);
+            App.CurGame.GUIFrameMgr.Active((int)App.FRAME_IDX.SCROLL_SHOW_INFO);
         }
         else
         {//不是战法卷轴，就是宝物
-            PBArtifactConf artifactConf = App.GetGameData().GetArtifactConf(m_ArtifactGid);
+            PBArtifactConf artifactConf = App.CurGame.ConfigManager.GetArtifactConf(m_ArtifactGid);
             if (artifactConf.type == 1)
             {//卷轴
                 ScrollShowInfoFrame.
                     pb = temp; 
-                App.GetGameManager().FrameMgr.Active((int)App.FRAME_IDX.SCROLL_SHOW_INFO);
+                App.CurGame.GUIFrameMgr.Active((int)App.FRAME_IDX.SCROLL_SHOW_INFO);
             }
             else
             {
                 // The frame is activated before its fields are set; the values are written after
                 // Active returns.
-                App.GetGameManager().FrameMgr.Active((int)App.FRAME_IDX.ARTIFACT_INFO);
-                ArtifactInfoFrame artifactInfoFrame = (ArtifactInfoFrame)App.GetGameManager().FrameMgr.GetFrame((int)App.FRAME_IDX.ARTIFACT_INFO);
+                App.CurGame.GUIFrameMgr.Active((int)App.FRAME_IDX.ARTIFACT_INFO);
+                ArtifactInfoFrame artifactInfoFrame = (ArtifactInfoFrame)App.CurGame.GUIFrameMgr.GetFrame((int)App.FRAME_IDX.ARTIFACT_INFO);
                 artifactInfoFrame.Artifact = temp;
                 artifactInfoFrame.HeroId = 0;
                 artifactInfoFrame.IsEquipped = false;
@@ -537,10 +537,10 @@ public class ArtifactCombiner : MonoBehaviour {
     //打开副本指引
     public void ShowInstanceGuide()
     {
-        PBArtifactConf artConf = App.GetGameData().GetArtifactConf(m_ArtifactGid);
-        ArtifactAdventureListFrame questaRandFrame = (ArtifactAdventureListFrame)App.GetGameManager().FrameMgr.GetFrame((int)App.FRAME_IDX.ARTIFACT_ADVENTURE_LIST);
+        PBArtifactConf artConf = App.CurGame.ConfigManager.GetArtifactConf(m_ArtifactGid);
+        ArtifactAdventureListFrame questaRandFrame = (ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame((int)App.FRAME_IDX.ARTIFACT_ADVENTURE_LIST);
         questaRandFrame.SetArtifactConfig(artConf);
-        App.GetGameManager().FrameMgr.Active((int)App.FRAME_IDX.ARTIFACT_ADVENTURE_LIST);
+        App.CurGame.GUIFrameMgr.Active((int)App.FRAME_IDX.ARTIFACT_ADVENTURE_LIST);
     }
 
 }

@@ -72,7 +72,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
         Instance = this;
         RefreshSelected();
 
-        DataSysUser user = (DataSysUser)App.Game.DataSysManager.GetDataSys((int)GlobalType.DataUser);
+        DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         user.Change += OnDataChange;
     }
 
@@ -87,7 +87,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 
         // This unsubscribes from the same user data system subscribed to in Start, so the
         // destroyed frame no longer receives change events.
-        DataSysUser user = (DataSysUser)App.Game.DataSysManager.GetDataSys((int)GlobalType.DataUser);
+        DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         user.Change -= OnDataChange;
     }
 
@@ -124,7 +124,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
             // Assumes the selection never has more entries than there are icon slots.
             RichIconView view = SelectedIconViews[i];
 
-            DataSysUser user = (DataSysUser)App.Game.DataSysManager.GetDataSys((int)GlobalType.DataUser);
+            DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             if (entry.Type.IsEquip() == false)
             {
                 PBViewHeroArtifact artifact = user.GetArtifactByID(entry.ID);
@@ -142,7 +142,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
             }
             else
             {
-                DataSysItem sys = (DataSysItem)App.Game.DataSysManager.GetDataSys((int)GlobalType.DataEquip);
+                DataSysItem sys = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
                 PBViewEquip equip = sys.GetEquip(entry.ID);
 
                 if (equip != null)
@@ -150,7 +150,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
                     view.gameObject.SetActive(true);
                     view.IconSprite.Atlas = EquipAtlas;
 
-                    var equipConf = App.Game.ConfManager.GetEquipConf(equip.gid);
+                    var equipConf = App.CurGame.ConfigManager.GetEquipConf(equip.gid);
                     totalXP += (int)equipConf.absorbFactor;
 
                     view.IconSprite.SpriteName = equipConf.icon;
@@ -161,7 +161,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
                     view.SetLevel(equip.level);
                     view.SetQuality(equip.GetConfQuality());
 
-                    var equipEnhanceConf = App.Game.ConfManager.GetEquipEnhanceConf(equipConf.type, equip.level);
+                    var equipEnhanceConf = App.CurGame.ConfigManager.GetEquipEnhanceConf(equipConf.type, equip.level);
                     if (equipEnhanceConf != null)
                     {
                         Logger.Log("return gold: " + equipEnhanceConf.returnGold + ", equip enhance factor: " + equipConf.enhanceFactor);
@@ -205,8 +205,8 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
             if (totalAccXP >= maxXP)
             {
                 EXProgressBar.SetProgress(1, false);
-                var nextConf = App.Game.ConfManager.GetArtifactLevelConfByTotalXP(currentArtifact.gid, totalAccXP);
-                var levelOneConf = App.Game.ConfManager.GetArtifactLevelConf(currentArtifact.gid, 0);
+                var nextConf = App.CurGame.ConfigManager.GetArtifactLevelConfByTotalXP(currentArtifact.gid, totalAccXP);
+                var levelOneConf = App.CurGame.ConfigManager.GetArtifactLevelConf(currentArtifact.gid, 0);
                 if (nextConf != null)
                 {
                     for (int i = 0; i < Mathf.Min(EffectLabels.Length, nextConf.attrConfs.Count); i++)
@@ -218,13 +218,13 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
                         var targetConf = nextConf.attrConfs[i];
                         int increase = (int)(targetConf.extra - currentConf.extra);
 
-                        var conf = App.Game.ConfManager.GetAttributeConf(currentConf.attrType);
-                        EffectLabels[i].Text = App.Language.GetMutiText(conf.nameId) + ": " + currentConf.extra + (increase != 0 ? "[00ED00] +" + increase + "[-]" : string.Empty);
+                        var conf = App.CurGame.ConfigManager.GetAttributeConf(currentConf.attrType);
+                        EffectLabels[i].Text = App.Multilanguage.GetMutiText(conf.nameId) + ": " + currentConf.extra + (increase != 0 ? "[00ED00] +" + increase + "[-]" : string.Empty);
                         IconSprites[i].SpriteName = conf.icon;
                     }
 
                     Logger.Log("Level 0 upgrade XP: " + levelOneConf.levelUpXp + "Target level: " + nextConf.level + ", passive: "
-                        + nextConf.passiveSkillGid + ", attrs: " + string.Join(", ", nextConf.attrConfs.Select(a => App.Game.ConfManager.GetAttributeConf(a.attrType).GetText() + ":" + a.extra).ToArray()));
+                        + nextConf.passiveSkillGid + ", attrs: " + string.Join(", ", nextConf.attrConfs.Select(a => App.CurGame.ConfigManager.GetAttributeConf(a.attrType).GetText() + ":" + a.extra).ToArray()));
                 }
                 else
                 {
@@ -236,8 +236,8 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
                 for (int i = 0; i < Mathf.Min(EffectLabels.Length, confAttr.Count); i++)
                 {
                     PBArtifactAttrConf attr = confAttr[i];
-                    PBAttributeConf conf = App.Game.ConfManager.GetAttributeConf(attr.attrType);
-                    EffectLabels[i].Text = App.Language.GetMutiText(conf.nameId) + ": " + (int)attr.extra;
+                    PBAttributeConf conf = App.CurGame.ConfigManager.GetAttributeConf(attr.attrType);
+                    EffectLabels[i].Text = App.Multilanguage.GetMutiText(conf.nameId) + ": " + (int)attr.extra;
                 }
 
                 // Below the threshold, the bar fraction is section-relative: current XP plus the
@@ -246,10 +246,10 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
                 EXProgressBar.SetProgress((float)(currentArtifact.xp + totalXP) / currentArtifact.GetConfLevelUpSectionXP(), false);
             }
 
-            XPLabel.Text = App.Language.GetMutiText("text_335") + ": " + totalXP;
+            XPLabel.Text = App.Multilanguage.GetMutiText("text_335") + ": " + totalXP;
         }
 
-        CashbackLabel.Text = App.Language.GetMutiText("text_339") + ": " + totalCashback;
+        CashbackLabel.Text = App.Multilanguage.GetMutiText("text_339") + ": " + totalCashback;
     }
 
     public void SetData(PBViewHeroArtifact artifact)
@@ -261,11 +261,11 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
             IconView.SetLevel(artifact.level);
             IconView.SetQuality(artifact.GetConfQuality());
 
-            TitleLabel.Text = App.Language.GetMutiText(artifact.GetConfNameID());
+            TitleLabel.Text = App.Multilanguage.GetMutiText(artifact.GetConfNameID());
             TitleLabel.TextColor = artifact.GetConfQualityColor();
 
             // Stored levels are zero-based, so one is added for display.
-            LevelLabel.Text = App.Language.GetMutiText("extra_level") + (artifact.level + 1) + "/" + App.Language.GetMutiText("extra_level") + artifact.GetMaxLevel();
+            LevelLabel.Text = App.Multilanguage.GetMutiText("extra_level") + (artifact.level + 1) + "/" + App.Multilanguage.GetMutiText("extra_level") + artifact.GetMaxLevel();
 
             if (artifact.heroId != 0)
             {
@@ -278,15 +278,15 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
             }
 
             PassiveSkillLabel.Text = artifact.GetConfPassiveSkillTitleString() + "\n" + artifact.GetConfPassiveSkillInfoString();
-            InfoLabel.Text = App.Language.GetMutiText(artifact.GetConfInfo());
+            InfoLabel.Text = App.Multilanguage.GetMutiText(artifact.GetConfInfo());
 
             var confAttr = artifact.GetConfArtifactAttr();
             for (int i = 0; i < Mathf.Min(EffectLabels.Length, confAttr.Count); i++)
             {
                 var attr = confAttr[i];
-                var conf = App.Game.ConfManager.GetAttributeConf(attr.attrType);
+                var conf = App.CurGame.ConfigManager.GetAttributeConf(attr.attrType);
                 EffectLabels[i].gameObject.SetActive(true);
-                EffectLabels[i].Text =  App.Language.GetMutiText(conf.nameId) + ": " + (int)attr.extra;
+                EffectLabels[i].Text =  App.Multilanguage.GetMutiText(conf.nameId) + ": " + (int)attr.extra;
                 IconSprites[i].SpriteName = conf.icon;
             }
             // Labels beyond the attribute count are hidden and emptied so that stats from a
@@ -370,7 +370,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
     {
         Logger.Log("On Auto Select triggered.");
 
-        DataSysUser user = (DataSysUser)App.Game.DataSysManager.GetDataSys((int)GlobalType.DataUser);
+        DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         List<PBViewHeroArtifact> artifacts = new List<PBViewHeroArtifact>();
         artifacts.AddRange(user.Data.artifacts);
         // Candidates exclude the artifact being enhanced and anything worn by a hero. Artifacts
@@ -437,7 +437,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
                 PBViewEquip e = items[i].Equip;
 
                 selectedEntries.Add(new EnhanceInputSelectionContainter.SelectedEntry(e.id, (GlobalType)e.gid));
-                var equipConf = App.Game.ConfManager.GetEquipConf(e.gid);
+                var equipConf = App.CurGame.ConfigManager.GetEquipConf(e.gid);
                 totalXP += (int)equipConf.absorbFactor;
             }
 
@@ -454,7 +454,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 
         if (selectedEntries.Count == 0)
         {
-            UICommon.ShowToast(App.Language.GetMutiText("text_625"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_625"));
         }
 
         RefreshSelected();
@@ -486,7 +486,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
     {
         // The call is routed through the message dispatcher to OnEnhanceInternal. RequireReceiver
         // makes Unity log an error if nothing up the hierarchy handles it.
-        App.Game.FrameManager.MessageDispatcher.SendMsg(new GUISendUpwardsMsg(gameObject, "OnEnhanceInternal", null, SendMessageOptions.RequireReceiver));
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUISendUpwardsMsg(gameObject, "OnEnhanceInternal", null, SendMessageOptions.RequireReceiver));
     }
 
     internal void OnEnhanceInternal()
@@ -494,18 +494,18 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
         // Artifacts at the highest level cannot be enhanced, and nothing is sent.
         if (currentArtifact.IsHighestLevel())
         {
-            UICommon.ShowToast(App.Language.GetMutiText("text_209"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_209"));
         }
         else if (selectedEntries.Count == 0)
         {
-            UICommon.ShowToast(App.Language.GetMutiText("text_327"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_327"));
         }
         else
         {
             List<long> artifactIds = new List<long>();
             List<long> equipIds = new List<long>();
 
-            DataSysItem sys = (DataSysItem)App.Game.DataSysManager.GetDataSys((int)GlobalType.DataEquip);
+            DataSysItem sys = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
             bool showHaveGemHint = false;
             foreach (var pair in selectedEntries)
             {
@@ -542,17 +542,17 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
                     // level label built in SetData.
                     if (currentArtifact != null && previousLevel != currentArtifact.level)
                     {
-                        UICommon.ShowToast(string.Format(App.Language.GetMutiText("text_329"), App.Language.GetMutiText(currentArtifact.GetConfNameID()), currentArtifact.level + 1));
+                        UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_329"), App.Multilanguage.GetMutiText(currentArtifact.GetConfNameID()), currentArtifact.level + 1));
                     }
                     else
                     {
                         if (showHaveGemHint)
                         {
-                            UICommon.ShowToast(App.Language.GetMutiText("text_526"));
+                            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_526"));
                         }
                         else
                         {
-                            UICommon.ShowToast(App.Language.GetMutiText("text_876"));
+                            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_876"));
                         }
                     }
 
@@ -576,14 +576,14 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
     {
         if (!currentArtifact.IsHighestLevel())
         {
-            DataSysUser user = (DataSysUser)App.Game.DataSysManager.GetDataSys((int)GlobalType.DataUser);
+            DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             // Counts all unworn artifacts and equips, including the current artifact if it is
             // unworn, to decide whether the picker can open.
             int count = user.Data.artifacts.Where(a => a.heroId == 0).Count() + user.Data.equips.Where(e => e.heroId == 0).Count();
             if (count > 0)
             {
-                App.Game.FrameManager.Active((int)GlobalType.FrameArtifactEnhanceSelection);
-                ArtifactEnhanceSelectionFrame selectionFrame = (ArtifactEnhanceSelectionFrame)App.Game.FrameManager.GetFrame((int)GlobalType.FrameArtifactEnhanceSelection);
+                App.CurGame.GUIFrameMgr.Active((int)GlobalType.FrameArtifactEnhanceSelection);
+                ArtifactEnhanceSelectionFrame selectionFrame = (ArtifactEnhanceSelectionFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GlobalType.FrameArtifactEnhanceSelection);
                 selectionFrame.OnSelected = OnItemSelect;
                 selectionFrame.SetSelectedIDs(selectedEntries);
                 selectionFrame.ClearBlockIDs();
@@ -592,12 +592,12 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
             }
             else
             {
-                UICommon.ShowToast(App.Language.GetMutiText("text_626"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_626"));
             }
         }
         else
         {
-            UICommon.ShowToast(App.Language.GetMutiText("text_209"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_209"));
         }
     }
 }

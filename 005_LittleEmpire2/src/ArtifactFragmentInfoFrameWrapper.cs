@@ -42,12 +42,12 @@ public class ArtifactFragmentInfoFrameWrapper : MonoBehaviour {
 		    LootListFrame.Instance.HandleFragmentClick(_fragmentID);
 		}
         
-		App.My.FrameMgr.DeActive((int)GuiFrame.ArtifactFragmentInfoFrame);
+		App.CurGame.GUIFrameMgr.DeActive((int)GuiFrame.ArtifactFragmentInfoFrame);
 	}
 
 	private void CloseUI()
 	{
-		App.My.FrameMgr.DeActive((int)GuiFrame.ArtifactFragmentInfoFrame);
+		App.CurGame.GUIFrameMgr.DeActive((int)GuiFrame.ArtifactFragmentInfoFrame);
 	}
 	
 	/// <summary>
@@ -75,9 +75,9 @@ public class ArtifactFragmentInfoFrameWrapper : MonoBehaviour {
         
 		// Assumes a config entry exists for _fragmentID, since conf is dereferenced without a null
 		// check.
-		PBArtifactFragmentConf conf = App.My.ConfigManager.GetArtifactFragmentConf( _fragmentID );
+		PBArtifactFragmentConf conf = App.CurGame.ConfigManager.GetArtifactFragmentConf( _fragmentID );
         
-		Name.text = App.LocalizationManager.GetMutiText( conf.nameId );
-        Desc.text = App.LocalizationManager.GetMutiText( conf.desc );
+		Name.text = App.Multilanguage.GetMutiText( conf.nameId );
+        Desc.text = App.Multilanguage.GetMutiText( conf.desc );
 	}
 }

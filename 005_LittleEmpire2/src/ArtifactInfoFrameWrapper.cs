@@ -51,8 +51,8 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		RightButtonLabel.text = App.LocalizationManager.GetMutiText( "text_325" );
-		_user = (DataSysUser)App.My.DataSystemManager.GetDataSys(DataSystemType.User);
+		RightButtonLabel.text = App.Multilanguage.GetMutiText( "text_325" );
+		_user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 		// Paired with the unsubscribe in OnDestroy so a destroyed wrapper is never called back.
 		_user.ArtifactChange += OnDataChange;
 	}
@@ -81,7 +81,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
 		{
 		    if (_isRichModeForUnload && _targetHeroID != 0)
 			{
-				var warriors = (DataSysWarrior)App.My.DataSystemManager.GetDataSys(DataSystemType.Warrior);
+				var warriors = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior);
 				var hero = warriors.GetHero(_targetHeroID);
                 // A hero with artifactId 0 has nothing equipped, so the previous artifact stays
                 // shown.
@@ -115,13 +115,13 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
 		{
 			LeftRightButtonObjs.SetActive(true);
 			MiddleButton.gameObject.SetActive( true );
-		    MiddleButtonLabel.text = App.LocalizationManager.GetMutiText("text_216");
+		    MiddleButtonLabel.text = App.Multilanguage.GetMutiText("text_216");
 		}
 		else
 		{
 		    LeftRightButtonObjs.SetActive(false);
 			MiddleButton.gameObject.SetActive( true );
-		    MiddleButtonLabel.text = App.LocalizationManager.GetMutiText("text_325");
+		    MiddleButtonLabel.text = App.Multilanguage.GetMutiText("text_325");
 		}
 	}
 
@@ -137,10 +137,10 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
 		    _hideGuide = true;
 
 			// _hideGuide was just set true, so this branch always hides the middle button.
-			if (!App.My.FrameMgr.IsActive((int)GuiFrame.ArtifactGenerateFrame) && !_hideGuide)
+			if (!App.CurGame.GUIFrameMgr.IsActive((int)GuiFrame.ArtifactGenerateFrame) && !_hideGuide)
 			{
 				MiddleButton.gameObject.SetActive( true );
-			    MiddleButtonLabel.text = App.LocalizationManager.GetMutiText("text_912");
+			    MiddleButtonLabel.text = App.Multilanguage.GetMutiText("text_912");
 			}
 			else
 			{
@@ -169,9 +169,9 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
 
 			    // Level is shown one-based, so a stored level of 2 with max 5 reads as level
 			    // 3/level 5.
-			    LevelLabel.text = App.LocalizationManager.GetMutiText("extra_level") + (_artifact.level + 1) + "/" +
-			                      App.LocalizationManager.GetMutiText("extra_level") + _artifact.GetMaxLevel();
-			TitleLabel.text = App.LocalizationManager.GetMutiText(_artifact.GetConfNameID());
+			    LevelLabel.text = App.Multilanguage.GetMutiText("extra_level") + (_artifact.level + 1) + "/" +
+			                      App.Multilanguage.GetMutiText("extra_level") + _artifact.GetMaxLevel();
+			TitleLabel.text = App.Multilanguage.GetMutiText(_artifact.GetConfNameID());
 			TitleLabel.color = _artifact.GetConfQualityColor();
 		    if (_artifact.heroId != 0)
 		    {
@@ -194,7 +194,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
                 if (skillTitle.Length > 0)
                     PassiveDescLabel.text = skillTitle + "\n" + _artifact.GetConfPassiveSkillInfoString();
                 else
-                    PassiveDescLabel.text = App.LocalizationManager.GetMutiText("text_998"); //No passive skill
+                    PassiveDescLabel.text = App.Multilanguage.GetMutiText("text_998"); //No passive skill
                 List<PBArtifactAttrConf> attrList = _artifact.GetConfArtifactAttr();
                 int index;
                 // Rows beyond the label count are dropped; EffectIcons must be at least as long as
@@ -202,8 +202,8 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
                 for (index = 0; index < Mathf.Min(EffectLabels.Length, attrList.Count); index++)
                 {
                     PBArtifactAttrConf attr = attrList[index];
-                    PBAttributeConf attrConf = App.My.ConfigManager.GetAttributeConf(attr.attrType);
-                    string txt = App.LocalizationManager.GetMutiText(attrConf.nameId);
+                    PBAttributeConf attrConf = App.CurGame.ConfigManager.GetAttributeConf(attr.attrType);
+                    string txt = App.Multilanguage.GetMutiText(attrConf.nameId);
                     EffectLabels[index].text = txt;
                     string attrNameID = txt;
                     EffectLabels[index].gameObject.SetActive(true);
@@ -219,11 +219,11 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
                 }
             }
 
-            InfoLabel.text = App.LocalizationManager.GetMutiText(_artifact.GetConfInfo());
+            InfoLabel.text = App.Multilanguage.GetMutiText(_artifact.GetConfInfo());
 
 			// Clears previous combination items so repeated refreshes don't stack duplicates.
 			GameObjectExtension.RemoveAllChildren(ComposeGrid.gameObject);
-			var artifactCompList = App.My.ConfigManager.QueryHeroArtifactConfByArtifact( _artifact.gid );
+			var artifactCompList = App.CurGame.ConfigManager.QueryHeroArtifactConfByArtifact( _artifact.gid );
 			if (artifactCompList.Count > 0)
 			{
 				foreach (var item in artifactCompList)
@@ -275,13 +275,13 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
         // shown.
         if (_user.PlayerData.artifacts.Count > 1)
         {
-            var list = (ArtifactWearFrame)App.My.FrameMgr.GetFrame((int)GuiFrame.ArtifactWearFrame);
+            var list = (ArtifactWearFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GuiFrame.ArtifactWearFrame);
             list.heroId = _targetHeroID;
-            App.My.FrameMgr.Active((int)GuiFrame.ArtifactWearFrame);
+            App.CurGame.GUIFrameMgr.Active((int)GuiFrame.ArtifactWearFrame);
         }
         else
         {
-            UICommon.ShowToast(App.LocalizationManager.GetMutiText("text_428"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_428"));
         }
 	}
 
@@ -303,22 +303,22 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
     {
         // The target is passed through a static field that the craft frame reads when activated.
         ArtifactSynthesisFrameWrapper.ArtifactID =  _artifact.gid;
-        App.My.FrameMgr.Active((int)GuiFrame.ArtifactGenerateFrame);
+        App.CurGame.GUIFrameMgr.Active((int)GuiFrame.ArtifactGenerateFrame);
     }
 	
 	public void OnEnhanceButton()
 	{
 	    if (_artifact == null || _artifact.IsHighestLevel())
 	    {
-            UICommon.ShowToast(App.LocalizationManager.GetMutiText("text_209")); // Already at highest level
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_209")); // Already at highest level
 	        return;
 	    }
 
 		// The enhance frame is activated before its artifact is assigned, then this info frame is
 		// closed.
-		App.My.FrameMgr.Active((int)GuiFrame.ArtifactEnhanceFrame);
-		((ArtifactEnhanceFrame)App.My.FrameMgr.GetFrame((int)GuiFrame.ArtifactEnhanceFrame)).artifact = _artifact;
-        App.My.FrameMgr.DeActive((int)GuiFrame.ArtifactInfoFrame);
+		App.CurGame.GUIFrameMgr.Active((int)GuiFrame.ArtifactEnhanceFrame);
+		((ArtifactEnhanceFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GuiFrame.ArtifactEnhanceFrame)).artifact = _artifact;
+        App.CurGame.GUIFrameMgr.DeActive((int)GuiFrame.ArtifactInfoFrame);
 	}
 	
 	private void OnUnloadButton()
@@ -329,7 +329,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
             // The request is sent and the frame closed at once; the view refreshes later through
             // ArtifactChange.
             Http_HeroManagemnet_Sender.SendPBUnEquipHeroMessage(6, _targetHeroID);
-            App.My.FrameMgr.DeActive((int) GuiFrame.ArtifactInfoFrame, false);
+            App.CurGame.GUIFrameMgr.DeActive((int) GuiFrame.ArtifactInfoFrame, false);
         }
         else
         {

@@ -111,29 +111,29 @@ public class ArtifactListEquipItem : MonoBehaviour
     public void SetData(PBViewEquip _artifact, bool isChecked, long ownerID)
     {
         artifact = _artifact;
-        PBEquipConf artifactConf = (PBEquipConf)App.GetGameData().GetEquipConf(_artifact.gid);
+        PBEquipConf artifactConf = (PBEquipConf)App.CurGame.ConfigManager.GetEquipConf(_artifact.gid);
         IconView.IconSprite.texName = artifactConf.icon;
         IconView.SetLevel(_artifact.level);
         IconView.SetQuality(_artifact.GetConfQuality());
-        NameLabel.text = App.GetGameData().GetFile(FileType.TEXT).GetMutiText(artifactConf.nameId);
+        NameLabel.text = App.Multilanguage.GetMutiText(artifactConf.nameId);
         NameLabel.color = _artifact.GetConfQualityColor();
         if (RightButtonLabel != null)
         {
-            var af = App.GetGameManager().sceneManager.GetFrame(EFrameID.ARTIFACT_FRAME) as LogicFrame.ArtifactFrame;
+            var af = App.CurGame.GUIFrameMgr.GetFrame(EFrameID.ARTIFACT_FRAME) as LogicFrame.ArtifactFrame;
             if (af != null)
             {
                 // This is an assignment inside the condition: isEnhanceMode takes the frame's mode
                 // and then selects the button text.
                 if (isEnhanceMode = af.isEnhanceMode)
                 {
-                    RightButtonLabel.text = App.GetGameData().GetFile(FileType.TEXT).GetMutiText("text_325");
+                    RightButtonLabel.text = App.Multilanguage.GetMutiText("text_325");
                 }
                 else
                 {
                     // In wear mode the frame's owner replaces the passed ownerID, so the check
                     // below stores the frame's owner whenever it is nonzero.
                     ownerID = af.ownerID;
-                    RightButtonLabel.text = App.GetGameData().GetFile(FileType.TEXT).GetMutiText("text_349");
+                    RightButtonLabel.text = App.Multilanguage.GetMutiText("text_349");
                 }
             }
         }
@@ -142,7 +142,7 @@ public class ArtifactListEquipItem : MonoBehaviour
             wearOwnerID = ownerID;
         if (EXPLabel != null)
         {
-            EXPLabel.text = App.GetGameData().GetFile(FileType.TEXT).GetMutiText("extra_exp") + ": "
+            EXPLabel.text = App.Multilanguage.GetMutiText("extra_exp") + ": "
                 + artifactConf.absorbFactor;
         }
         if (WearerLabel != null)
@@ -155,7 +155,7 @@ public class ArtifactListEquipItem : MonoBehaviour
         for (int i = 0; i < Mathf.Min(AttrNameLabels.Length, attrInfoList.Count); i++)
         {
             PBEquipAttributeConf attr = attrInfoList[i];
-            string attrName = App.GetGameData().GetAttributeConf(attr.attrType).GetText();
+            string attrName = App.CurGame.ConfigManager.GetAttributeConf(attr.attrType).GetText();
             if (attrName == null || attrName.Length == 0)
             {
                 attrName = string.Empty;
@@ -219,7 +219,7 @@ public class ArtifactListEquipItem : MonoBehaviour
                     {
                         if (SelectionContainer.IsFull())
                         {
-                            UICommon.ShowMessageBox(string.Format(App.GetGameData().GetFile(FileType.TEXT).GetMutiText("extra_error_artifact_absort_limit"), ABSORB_INPUT_LIMIT));
+                            UICommon.ShowMessageBox(string.Format(App.Multilanguage.GetMutiText("extra_error_artifact_absort_limit"), ABSORB_INPUT_LIMIT));
                             // The rejected check is reverted on the next Update, and currData
                             // keeps its earlier state.
                             DelaySetCheck(false);
@@ -229,8 +229,8 @@ public class ArtifactListEquipItem : MonoBehaviour
                             if (artifact.GetConfQuality() >= (int)PBEquipQuality.QUALITY_ELITE && m_testClickCount)
                             {
                                 // Pop-up PBEquipQuality.QUALITY_ELITE absorb confirmation dialog
-                                App.GetGameManager().sceneManager.Active(EFrameID.COMMON_DIALOG_FRAME);
-                                CommonDialogFrame.cBuilder.content = App.GetGameData().GetFile(FileType.TEXT).GetMutiText("extra_artifact_confirm_high_quality_absorb");
+                                App.CurGame.GUIFrameMgr.Active(EFrameID.COMMON_DIALOG_FRAME);
+                                CommonDialogFrame.cBuilder.content = App.Multilanguage.GetMutiText("extra_artifact_confirm_high_quality_absorb");
                                 CommonDialogFrame.cBuilder.showCloseButton = true;
                                 // Handlers are added with += on a shared static builder, so a
                                 // handler from every elite pick stays attached.

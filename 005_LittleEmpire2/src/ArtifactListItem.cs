@@ -101,8 +101,8 @@ public class ArtifactListItem : MonoBehaviour
         }
         else
         {
-            wearer = App.GetGameData().GetFile(FileType.TEXT).GetMutiText("text_349") + ": " +
-                App.GetGameData().GetFile(FileType.TEXT).GetMutiText(App.GetGameData().GetHeroConf(heroID).nameId);
+            wearer = App.Multilanguage.GetMutiText("text_349") + ": " +
+                App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetHeroConf(heroID).nameId);
         }
         return wearer;
     }
@@ -134,7 +134,7 @@ public class ArtifactListItem : MonoBehaviour
         IconView.SetLevel(artifact.level);
         IconView.SetQuality(artifact.GetConfQuality());
 
-        NameLabel.text = App.GetGameData().GetFile(FileType.TEXT).GetMutiText(artifact.GetConfNameID());
+        NameLabel.text = App.Multilanguage.GetMutiText(artifact.GetConfNameID());
         NameLabel.color = artifact.GetConfQualityColor();
 
         if (ArtifactIndicatorObj != null)
@@ -145,28 +145,28 @@ public class ArtifactListItem : MonoBehaviour
 
         if (RightButtonLabel != null)
         {
-            var af = App.GetGameManager().sceneManager.GetFrame(EFrameID.ARTIFACT_FRAME) as LogicFrame.ArtifactFrame;
+            var af = App.CurGame.GUIFrameMgr.GetFrame(EFrameID.ARTIFACT_FRAME) as LogicFrame.ArtifactFrame;
             // when enhancing
-            if (af != null && App.GetGameManager().sceneManager.IsActive(EFrameID.ARTIFACT_FRAME))
+            if (af != null && App.CurGame.GUIFrameMgr.IsActive(EFrameID.ARTIFACT_FRAME))
             {
                 isEnhanceMode = af.isEnhanceMode;
             }
             else
             {
                 // when absorbing
-                var am = App.GetGameManager().sceneManager.GetFrame(EFrameID.ARTIFACT_MATERIAL_FRAME) as ArtifactMaterialFrame;
+                var am = App.CurGame.GUIFrameMgr.GetFrame(EFrameID.ARTIFACT_MATERIAL_FRAME) as ArtifactMaterialFrame;
                 if (am != null)
                     isEnhanceMode = true;
             }
             if (isEnhanceMode)
             {
-                RightButtonLabel.text = App.GetGameData().GetFile(FileType.TEXT).GetMutiText("text_325");
+                RightButtonLabel.text = App.Multilanguage.GetMutiText("text_325");
             }
             else
             {
                 // This path reads af even when the artifact frame was not found.
                 wearOwnerID = af.ownerID;
-                RightButtonLabel.text = App.GetGameData().GetFile(FileType.TEXT).GetMutiText("text_349");
+                RightButtonLabel.text = App.Multilanguage.GetMutiText("text_349");
             }
         }
         // A nonzero row owner overrides the frame's owner that was stored just above.
@@ -174,7 +174,7 @@ public class ArtifactListItem : MonoBehaviour
             wearOwnerID = ownerID;
         if (EXPLabel != null)
         {
-            EXPLabel.text = App.GetGameData().GetFile(FileType.TEXT).GetMutiText("extra_exp") + ": "
+            EXPLabel.text = App.Multilanguage.GetMutiText("extra_exp") + ": "
                 + artifact.GetAbsorbTotalXP();
         }
         if (RightButtonObj != null)
@@ -203,7 +203,7 @@ public class ArtifactListItem : MonoBehaviour
         for (int i = 0; i < Mathf.Min(AttrNameLabels.Length, attrInfoList.Count); i++)
         {
             PBArtifactAttrConf attr = attrInfoList[i];
-            string attrName = App.GetGameData().GetAttributeConf(attr.attrType).GetText();
+            string attrName = App.CurGame.ConfigManager.GetAttributeConf(attr.attrType).GetText();
             if (attrName == null || attrName.Length == 0)
             {
                 attrName = string.Empty;
@@ -243,8 +243,8 @@ public class ArtifactListItem : MonoBehaviour
 
         HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEquipHeroMessage(artifact.id, (int)EquipType.ARTIFACT, wearOwnerID);
 
-        App.GetGameManager().sceneManager.DeActive(EFrameID.ARTIFACT_FRAME);
-        App.GetGameManager().sceneManager.DeActive(EFrameID.HERO_INFO_FRAME);
+        App.CurGame.GUIFrameMgr.DeActive(EFrameID.ARTIFACT_FRAME);
+        App.CurGame.GUIFrameMgr.DeActive(EFrameID.HERO_INFO_FRAME);
     }
 
     private void OnEnhanceBtn()
@@ -253,13 +253,13 @@ public class ArtifactListItem : MonoBehaviour
         // Already-maxed artifacts show a toast instead of opening the enhance frame.
         if (artifact != null && !artifact.IsHighestLevel())
         {
-            App.GetGameManager().sceneManager.Active(EFrameID.ARTIFACT_ENHANCE_FRAME);
+            App.CurGame.GUIFrameMgr.Active(EFrameID.ARTIFACT_ENHANCE_FRAME);
             // The frame is activated before it is fetched and given its source artifact.
-            LogicFrame.ArtifactEnhanceFrame enhanceFrame = (LogicFrame.ArtifactEnhanceFrame)App.GetGameManager().sceneManager.GetFrame(EFrameID.ARTIFACT_ENHANCE_FRAME);
+            LogicFrame.ArtifactEnhanceFrame enhanceFrame = (LogicFrame.ArtifactEnhanceFrame)App.CurGame.GUIFrameMgr.GetFrame(EFrameID.ARTIFACT_ENHANCE_FRAME);
             enhanceFrame.pSourceArtifact = artifact;
         }
         else
-            UICommon.ShowToast(App.GetGameData().GetFile(FileType.TEXT).GetMutiText("text_209"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_209"));
     }
 
     /// <summary>
@@ -278,7 +278,7 @@ public class ArtifactListItem : MonoBehaviour
                     {
                         if (SelectionContainer.IsFull())
                         {
-                            UICommon.ShowMessageBox(string.Format(App.GetGameData().GetFile(FileType.TEXT).GetMutiText("extra_error_artifact_absort_limit"), ABSORB_INPUT_LIMIT));
+                            UICommon.ShowMessageBox(string.Format(App.Multilanguage.GetMutiText("extra_error_artifact_absort_limit"), ABSORB_INPUT_LIMIT));
                             DelaySetCheck(false);
                         }
                         else
@@ -288,8 +288,8 @@ public class ArtifactListItem : MonoBehaviour
                             if (artifact.GetConfQuality() >= (int)PBHeroArtifactQuality.QUALITY_ELITE && m_testClickCount)
                             {
                                 // Pop-up PBHeroArtifactQuality.QUALITY_ELITE absorb confirmation dialog
-                                App.GetGameManager().sceneManager.Active(EFrameID.COMMON_DIALOG_FRAME);
-                                CommonDialogFrame.cBuilder.content = App.GetGameData().GetFile(FileType.TEXT).GetMutiText("text_328");
+                                App.CurGame.GUIFrameMgr.Active(EFrameID.COMMON_DIALOG_FRAME);
+                                CommonDialogFrame.cBuilder.content = App.Multilanguage.GetMutiText("text_328");
                                 CommonDialogFrame.cBuilder.showCloseButton = true;
                                 // A handler is added to a static builder with +=, so earlier
                                 // handlers remain attached.
@@ -338,8 +338,8 @@ public class ArtifactListItem : MonoBehaviour
         switch(artifact.GetConfType())
         {
             case (int)PBHeroArtifactType.ARTIFACT:
-                App.GetGameManager().sceneManager.Active(EFrameID.ARTIFACT_INFO_FRAME);
-                LogicFrame.ArtifactInfoFrame artiInfoFrame = (LogicFrame.ArtifactInfoFrame)App.GetGameManager().sceneManager.GetFrame(EFrameID.ARTIFACT_INFO_FRAME);
+                App.CurGame.GUIFrameMgr.Active(EFrameID.ARTIFACT_INFO_FRAME);
+                LogicFrame.ArtifactInfoFrame artiInfoFrame = (LogicFrame.ArtifactInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(EFrameID.ARTIFACT_INFO_FRAME);
                 artiInfoFrame.artifact = artifact;
                 artiInfoFrame.isFromHero = false;
                 artiInfoFrame.isStillFlyIn = false;

@@ -45,14 +45,14 @@ public class ArtifactMaterialInfoFrameWrapper : MonoBehaviour
         IconBg.SetItemType(itemType);
         IconFrame.SetItemType(itemType);
         NameLabel.text = itemType.GetName();
-        DescriptionLabel.text = App.LocalizationManager.GetMutiText(_artifact.GetConfInfo());
+        DescriptionLabel.text = App.Multilanguage.GetMutiText(_artifact.GetConfInfo());
 
         if (_showQuantity)
         {
             CountLabel.gameObject.SetActive(true);
-            var user = (DataSysUser)App.My.DataSystemManager.GetDataSys(DataSystemType.User);
+            var user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             // Counts every owned artifact sharing this gid, so the total includes duplicates.
-            CountLabel.text = string.Format(App.LocalizationManager.GetMutiText("text_191"), user.PlayerData.artifacts.Count(artifact => artifact.gid == _artifact.gid));
+            CountLabel.text = string.Format(App.Multilanguage.GetMutiText("text_191"), user.PlayerData.artifacts.Count(artifact => artifact.gid == _artifact.gid));
         }
         else
         {

@@ -21,10 +21,10 @@ public class ArtifactWearFrameWrapper : MonoBehaviour {
     public UIGrid ListGrid;
     Int64 _targetHeroID;
     public void RefreshUI(){
-        DataSysUser _user = (DataSysUser)App.My.dm.GetDataSys((Int32)SysID.User);
+        DataSysUser _user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         // Skips artifacts already on the target hero; only WEAPON type is offered.
         List<PBViewHeroArtifact> _list = _user.GetHeroBox().artifacts.Where(_ => _.heroId != _targetHeroID && _.GetConfType() == (Int32)ArtifactType.WEAPON).ToList();
-        DataSysWarrior _warrior = (DataSysWarrior)App.My.dm.GetDataSys((Int32)SysID.Warrior);
+        DataSysWarrior _warrior = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior);
         _list.Sort(new CompareChain<PBViewHeroArtifact>(true)
             .Add(_ =>
             {

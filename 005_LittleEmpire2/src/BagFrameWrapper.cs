@@ -116,13 +116,13 @@ public class BagFrameWrapper : MonoBehaviour {
     /// 关闭场景
     /// </summary>
     public void CloseUI() {
-        App.My.gsm.DeActive((Int32)SceneType.Bag, false);
+        App.CurGame.GUIFrameMgr.DeActive((Int32)SceneType.Bag, false);
     }
 
     public void ResortBag() {
         QuickParamMsg _qmsg = new QuickParamMsg("SortBag");
         // The sort direction goes out as 1 for descending and 0 for ascending.
         _qmsg.paramInt = _descending ? 1 : 0;
-        App.My.gsm.CurrentScene.SendMsg(_qmsg);
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(_qmsg);
     }
 }

@@ -16,15 +16,15 @@ public class BagItem : GameItem {
     public override void RefreshItem(UIGameItem gItem)
 	{
 		base.RefreshItem(gItem);
-		PBItemConf conf = App.GetDataConfig().GetItemConf(gItem.gid);
-		label.text = App.GetTextMng().GetMutiText(conf.descId);
+		PBItemConf conf = App.CurGame.ConfigManager.GetItemConf(gItem.gid);
+		label.text = App.Multilanguage.GetMutiText(conf.descId);
 		useButton.SetActive(conf.canUse);
 	}
 
     public void ClickButton()
     {
         // RequireReceiver makes Unity log an error when no parent handles UseItem.
-        App.GetGameManager().GetFrameMng().gdr.SendMsg(new GUISendUpwardsMsg(gameObject,"UseItem",gameItem,SendMessageOptions.RequireReceiver));
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUISendUpwardsMsg(gameObject,"UseItem",gameItem,SendMessageOptions.RequireReceiver));
     }
 	
 	public void ShowDesc()

@@ -23,6 +23,6 @@ public class BattleCameraPath : MonoBehaviour
 
     private void ITweenComplete()
     {
-        (App.GetInstance().globleState.CurState as Battle3DState).CameraMoveComplete(moveType);
+        (App.CurGame.GameStateMgr.CurrentState as Battle3DState).CameraMoveComplete(moveType);
     }
 }

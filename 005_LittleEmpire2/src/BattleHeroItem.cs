@@ -41,7 +41,7 @@ public class BattleHeroItem : MonoBehaviour
         // previous use.
         Quility.gameObject.SetActive(false);
         if( info.Hero != null) {
-            var heroConf = App.My.GameDB.GetHeroConf( info.Hero.gid,  info.Hero.star);
+            var heroConf = App.CurGame.ConfigManager.GetHeroConf( info.Hero.gid,  info.Hero.star);
             HeadIcon.spriteName = heroConf.icon;
             LevelIcon.spriteName = UIUtils.GetSpriteFrameNameByHeroGrade( info.Hero.star );
             Back2Icon.spriteName = UIUtils.GetSpriteBackgroundNameByHeroGrade( info.Hero.star );
@@ -50,7 +50,7 @@ public class BattleHeroItem : MonoBehaviour
             // Health, energy and the dead mask are only shown on the crusade page; other pages
             // hide all three.
             if(HeroToBattleFrame.IsJustPageShow) {
-                LittleEmpire2.GameLogic.DataSystem.DataSysUser user = App.My.WorldManager.GetDataSys(DataSystemType.DS_USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+                LittleEmpire2.GameLogic.DataSystem.DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
                 var temv = user.protoBuf.crusade;
                 if( temv.deadHeros.Contains( info.Hero.gid ) ){
                     DeadMask.SetActive( true );
@@ -143,7 +143,7 @@ public class BattleHeroItem : MonoBehaviour
         if( Info.Hero != null) {
             BattleHeroItemMsg msg = new BattleHeroItemMsg("BattleHeroItemMsg");
             msg.Hero = Info.Hero;
-             App.My.MainCamera.MsgDispatcher.SendMsg( msg );
+             App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg( msg );
         }
         // Filling an empty slot and the locked-slot hint are only offered outside the crusade
         // page.
@@ -151,10 +151,10 @@ public class BattleHeroItem : MonoBehaviour
             if(Info.IsEmpty) {
                 ActiveHeroMsg msg = new ActiveHeroMsg("ActiveHeroMsg");
                 msg.SlotIndex = Info.SlotIndex;
-                App.My.MainCamera.MsgDispatcher.SendMsg( msg );
+                App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg( msg );
             }
             if(Info.IsLocked) {
-				string str = App.TextManager.GetMutiText("text_424");
+				string str = App.Multilanguage.GetMutiText("text_424");
 				// UnlockLevel is zero-based, so the hint shows it plus one.
 				str = str.Replace("{0}",(Info.UnlockLevel+1).ToString());
                 UICommon.ShowToast(str  );

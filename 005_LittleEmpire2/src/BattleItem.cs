@@ -37,7 +37,7 @@ public class BattleItem : MonoBehaviour
     void Update()
     {
         if( Info != null && Info.IsSelfBattle ) {
-            DataSysBattleList user = App.My.WorldManager.GetDataSys( DataSystemType.DS_BATTLELIST ) as DataSysBattleList;
+            DataSysBattleList user = App.CurGame.DataSysMgr.GetDataSys( DataSysID.BattleList ) as DataSysBattleList;
             TimeLabel.text = SysUtil.SecToStr( user.nowCoolTime );
         }
     }
@@ -46,7 +46,7 @@ public class BattleItem : MonoBehaviour
     {
         Info = info;
         if( info.IsSelfBattle ) {
-            DataSysUser user = App.My.WorldManager.GetDataSys( DataSystemType.DS_USER ) as DataSysUser;
+            DataSysUser user = App.CurGame.DataSysMgr.GetDataSys( DataSysID.User ) as DataSysUser;
             // Stored levels and ranks are zero-based, so one is added for display: rank 0 shows as
             // "1".
             LevelLabel.text = "Lv" + (user.protoBuf.level+1);
@@ -70,7 +70,7 @@ public class BattleItem : MonoBehaviour
             int n = 0;
             // More than five heroes would run past the slot arrays.
             foreach ( var einfo in upess) {
-                PBWarriorConf hero = App.My.GameDB.GetHeroConf( einfo.gid, einfo.starLevel);
+                PBWarriorConf hero = App.CurGame.ConfigManager.GetHeroConf( einfo.gid, einfo.starLevel);
                 Frms[n].gameObject.SetActive(true);
                 ItemBks[n].gameObject.SetActive(true);
                 ItemIcons[n].gameObject.SetActive(true);
@@ -98,7 +98,7 @@ public class BattleItem : MonoBehaviour
             }
             int n = 0;
             foreach ( var einfo in upess) {
-                PBWarriorConf hero = App.My.GameDB.GetHeroConf( einfo.gid, einfo.starLevel);
+                PBWarriorConf hero = App.CurGame.ConfigManager.GetHeroConf( einfo.gid, einfo.starLevel);
                 Frms[n].gameObject.SetActive(true);
                 ItemBks[n].gameObject.SetActive(true);
                 ItemIcons[n].gameObject.SetActive(true);

@@ -25,7 +25,7 @@ public class BattleItemClk : MonoBehaviour {
         }
         LittleEmpire2.GameLogic.UI.PvpWithOtherMsg msg = new LittleEmpire2.GameLogic.UI.PvpWithOtherMsg("PvpWithOtherMsg");
         msg.TargetInfo = this.BattleItem.GetComponent<BattleItem>().Info;
-        App.My.MainCamera.MsgDispatcher.SendMsg( msg );
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg( msg );
 
     }
 }

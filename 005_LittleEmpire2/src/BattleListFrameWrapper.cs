@@ -45,13 +45,13 @@ public class BattleListFrameWrapper : MonoBehaviour {
     void Update() {
 
 
-        DataSysBattleList _battleListData = App.My.dm.GetDataSys((Int32)SysID.BattleList) as DataSysBattleList;
+        DataSysBattleList _battleListData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleList) as DataSysBattleList;
 
         // 奖励发放时间
         RewardTime.text = SysUtil.SecToStr(_battleListData.rewardTime);
 
         // 英雄分值排名
-        DataSysUser userData = App.My.dm.GetDataSys((Int32)SysID.User) as DataSysUser;
+        DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
         // Arena data can be null before it has loaded; the labels then keep their last values.
         if (userData.GetHeroBox().arena != null) {
@@ -116,9 +116,9 @@ public class BattleListFrameWrapper : MonoBehaviour {
     void InitShopItemList() {
         ClearShopList();
 
-        Dictionary<Int32, PBArenaShopConf> _dict = App.My.configManager.GetBattleShopDic();
+        Dictionary<Int32, PBArenaShopConf> _dict = App.CurGame.ConfigManager.GetBattleShopDic();
 
-        DataSysUser _dataUser = App.My.dm.GetDataSys((Int32)SysID.User) as DataSysUser;
+        DataSysUser _dataUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
         List<PBViewUserBuyRecord> _lst = _dataUser.GetHeroBox().buyRecord;
         // ToDictionary throws if the buy records hold the same gid twice.
@@ -203,12 +203,12 @@ public class BattleListFrameWrapper : MonoBehaviour {
     }
 
     void SetCost() {
-        String _desc =App.gameString.GetMutiText("text_688");
+        String _desc =App.Multilanguage.GetMutiText("text_688");
         // The cost text is always filled in with 2 for the {0} placeholder.
         _desc = _desc.Replace("{0}", "2");
         Cost.text = _desc;
 
         // The gem cost for a refresh comes from global config, not from the arena data.
-        RefreshNeedGem.text = App.My.configManager.configData.globalConf.arenaRefreshMojo.ToString();
+        RefreshNeedGem.text = App.CurGame.ConfigManager.PbConf.globalConf.arenaRefreshMojo.ToString();
     }
 }

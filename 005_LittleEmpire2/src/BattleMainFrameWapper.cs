@@ -81,7 +81,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 	}
     public void ReaLCalulateFightCap()
     {
-        int fightcap = ((Battle3DState)App.GetGameState()).GetMyCurrentFightCap();
+        int fightcap = ((Battle3DState)App.CurGame.GameStateMgr).GetMyCurrentFightCap();
         FightCapLeft.gameObject.SetActive(true);
         FightCapLeft.text = fightcap.ToString();
 	}
@@ -161,7 +161,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 		string msg = string.Empty;
 		if (speed == ((int)ESpeed.eNormalSpeed))
 		{
-			msg = App.GetTextMng().GetMutiText("text_70");
+			msg = App.Multilanguage.GetMutiText("text_70");
 			SpeedUpLabel.text = msg;
 			SpeedUpLabel.gameObject.transform.GetChild(0).GetComponent<UILabel>().text = msg;
 		}
@@ -169,7 +169,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 		{
 			// The multiplier shown is half the speed value: a speed of 4 reads as x2. The child
 			// label is given the same text and must be the first child.
-			msg = App.GetTextMng().GetMutiText("text_70") + "x" + (speed / 2).ToString();
+			msg = App.Multilanguage.GetMutiText("text_70") + "x" + (speed / 2).ToString();
 			SpeedUpLabel.text = msg;
 			SpeedUpLabel.gameObject.transform.GetChild(0).GetComponent<UILabel>().text = msg;	
 		}
@@ -200,7 +200,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 		m_carryedWarroirList.Clear();
         m_carryedFriendHeroDict.Clear();
 		
-		DataSysWarrior carriedWarroirs = App.GetGameManager().GetDataSysManager().GetDataSys(200) as DataSysWarrior;
+		DataSysWarrior carriedWarroirs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
 		Dictionary<long, PBViewHero> sortHeroPairs = carriedWarroirs.GetHeroPosSortedDic();
 		
 		foreach (var hero in sortHeroPairs.Values)
@@ -225,7 +225,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 		
 		if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
 		{
-			DataSysUser user = App.GetGameManager().GetDataSysManager().GetDataSys(14) as DataSysUser;
+			DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			var pbc = user.GetPB().crusade;
 			foreach (var hero in pbc.friendHeros)
 			{
@@ -250,7 +250,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 		{
 			if (Battle3DState.civ == Battle3DState.EBattleType.eInstance)
 			{
-				DataSysAdventure dsa = (DataSysAdventure)App.GetGameManager().GetDataSysManager().GetDataSys(301);
+				DataSysAdventure dsa = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
 				int cp = dsa.GetLevelRank(Battle3DState.instanceConf.mapId);
 				// On an instance, the delayed camera move to the player's army is skipped when the
 				// difficulty is below the map's rank or firstRank is 0. The same condition opens
@@ -265,14 +265,14 @@ public class BattleMainFrameWapper : MonoBehaviour
 			}
 			else
 			{
-				((Battle3DState)App.GetGameState()).CameraMoveTo(Battle3DState.EBattleCameraMoveType.eViewMyArmy);
+				((Battle3DState)App.CurGame.GameStateMgr).CameraMoveTo(Battle3DState.EBattleCameraMoveType.eViewMyArmy);
 			}
 		}
 	}
 	
 	void ViewMyArmy()
 	{
-		((Battle3DState)App.GetGameState()).CameraMoveTo(Battle3DState.EBattleCameraMoveType.eViewMyArmy, true);
+		((Battle3DState)App.CurGame.GameStateMgr).CameraMoveTo(Battle3DState.EBattleCameraMoveType.eViewMyArmy, true);
 	}
 	
 	/// <summary>
@@ -445,7 +445,7 @@ public class BattleMainFrameWapper : MonoBehaviour
     }
 	public void RefreshUserInfo()
 	{
-		DataSysUser dataUser = App.GetGameManager().GetDataSysManager().GetDataSys(14) as DataSysUser;
+		DataSysUser dataUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 		string userIcon = UIUtils.GetUserIcon(dataUser.GetPB().userInfo.icon);
 		
 		// Stored levels are shown plus one, here and for every player opponent below.
@@ -476,25 +476,25 @@ public class BattleMainFrameWapper : MonoBehaviour
 				
 			case Battle3DState.EBattleType.eExpand:
 			{
-				PBEnlargeInstanceConf enlargeInstanceConf = App.GetGameData().GetEnlargeInstanceConf(dataUser.GetPB().cityLevel + 1, dataUser.GetPB().enlargeProgress);
-				PBWarriorConf warriorConf = App.GetGameData().GetWarriorConf(enlargeInstanceConf.uiMasterId);
-				SetRightIconAndName(warriorConf.icon, App.GetTextMng().GetMutiText(warriorConf.nameId), -1);
+				PBEnlargeInstanceConf enlargeInstanceConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(dataUser.GetPB().cityLevel + 1, dataUser.GetPB().enlargeProgress);
+				PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(enlargeInstanceConf.uiMasterId);
+				SetRightIconAndName(warriorConf.icon, App.Multilanguage.GetMutiText(warriorConf.nameId), -1);
 				break;
 			}
 				
 			case Battle3DState.EBattleType.eInstance:
 			{
-				SetRightIconAndName(Battle3DState.instanceConf.instanceImg, App.GetTextMng().GetMutiText(Battle3DState.instanceConf.instanceName), -1);
+				SetRightIconAndName(Battle3DState.instanceConf.instanceImg, App.Multilanguage.GetMutiText(Battle3DState.instanceConf.instanceName), -1);
 				break;
 			}
 			case Battle3DState.EBattleType.eRaidInstance:
 			{
-				SetRightIconAndName(Battle3DState.raidInstanceConf.buildingConf.buildingRes, App.GetTextMng().GetMutiText(Battle3DState.raidInstanceConf.buildingConf.buildingName), -1);
+				SetRightIconAndName(Battle3DState.raidInstanceConf.buildingConf.buildingRes, App.Multilanguage.GetMutiText(Battle3DState.raidInstanceConf.buildingConf.buildingName), -1);
 				break;
 			}
             case Battle3DState.EBattleType.eEliteInstance:
             {
-                SetRightIconAndName(Battle3DState.eliteInstanceConf.eliteInstanceRes, App.GetTextMng().GetMutiText(Battle3DState.eliteInstanceConf.eliteInstanceName), -1);
+                SetRightIconAndName(Battle3DState.eliteInstanceConf.eliteInstanceRes, App.Multilanguage.GetMutiText(Battle3DState.eliteInstanceConf.eliteInstanceName), -1);
                 break;
             }
             case Battle3DState.EBattleType.eCrusade:
@@ -536,7 +536,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 		}
 
 		SoldierPanel.SetActive(true);
-		DataSysUser user = App.GetGameManager().GetDataSysManager().GetDataSys(14) as DataSysUser;
+		DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 		// The left wall label starts as full HP over full HP. It is replaced by live values once
 		// InitLeftWall supplies a wall object.
 		SetLeftWallHp(user.GetPB().wallHp);
@@ -578,9 +578,9 @@ public class BattleMainFrameWapper : MonoBehaviour
 				viewOther.SetActive(true);
 				if (Battle3DState.civ == Battle3DState.EBattleType.eInstance)
 				{
-					PBInstanceConf instanceConf = App.GetGameData().GetInstancePBConf(DataSysPlayBackData.instanceId);
+					PBInstanceConf instanceConf = App.CurGame.ConfigManager.GetInstancePBConf(DataSysPlayBackData.instanceId);
 					SetRightWallHp(instanceConf.wallHp);
-					DataSysAdventure dsa = (DataSysAdventure)App.GetGameManager().GetDataSysManager().GetDataSys(301);
+					DataSysAdventure dsa = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
 					int cp = dsa.GetLevelRank(Battle3DState.instanceConf.mapId);
 					if (Battle3DState.curDifficulty < cp || Battle3DState.instanceConf.firstRank == 0)
 					{
@@ -597,7 +597,7 @@ public class BattleMainFrameWapper : MonoBehaviour
                 }
 				else if (Battle3DState.civ == Battle3DState.EBattleType.eExpand)
 				{
-					PBEnlargeInstanceConf enlargeInstanceConf = App.GetGameData().GetEnlargeInstanceConf(user.GetPB().cityLevel + 1, user.GetPB().enlargeProgress);
+					PBEnlargeInstanceConf enlargeInstanceConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(user.GetPB().cityLevel + 1, user.GetPB().enlargeProgress);
 					SetRightWallHp(enlargeInstanceConf.wallHp);
 				}
 				break;
@@ -647,23 +647,23 @@ public class BattleMainFrameWapper : MonoBehaviour
         // Auto skill is refused on arena and loot, where StartBattle shows it with the lock icon.
         if (Battle3DState.civ == Battle3DState.EBattleType.eArena || Battle3DState.civ == Battle3DState.EBattleType.eLoot)
         {
-            UICommon.ShowToast(App.GetTextMng().GetMutiText("text_913"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_913"));
             return;
         }
 
         if (Battle3DState.civ == Battle3DState.EBattleType.eInstance)
         {
-            DataSysAdventure dsa = (DataSysAdventure)App.GetGameManager().GetDataSysManager().GetDataSys(301);
+            DataSysAdventure dsa = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
             int cp = dsa.GetLevelRank(Battle3DState.instanceConf.mapId);
             // On an instance at or above the map's rank, auto skill needs either the configured
             // player level or a VIP level that allows it.
             if (Battle3DState.curDifficulty >= cp)
             {
-                DataSysUser dataUser = App.GetGameManager().GetDataSysManager().GetDataSys(14) as DataSysUser;
-                PBVipConf vipConf = App.GetGameData().GetVipConf(dataUser.GetPB().vip.vipLevel);
-                if (dataUser.GetPB().level < App.GetGameData().globalConf.autoSkillLevel && !vipConf.autoSkill)
+                DataSysUser dataUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+                PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(dataUser.GetPB().vip.vipLevel);
+                if (dataUser.GetPB().level < App.CurGame.ConfigManager.PbConf.globalConf.autoSkillLevel && !vipConf.autoSkill)
                 {
-                    UICommon.ShowToast(App.GetTextMng().GetMutiText("text_1017"));
+                    UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1017"));
                     return;
                 }
             }
@@ -672,7 +672,7 @@ public class BattleMainFrameWapper : MonoBehaviour
         // The toggle is sent to the game manager every time, so the battle side follows this flag.
         IsAutoSkilling = !IsAutoSkilling;
         AutoSkillActive.SetActive(IsAutoSkilling);
-        App.GetGameManager().SendMessage(new GUIAutoSpellMsg(IsAutoSkilling));
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUIAutoSpellMsg(IsAutoSkilling));
     }
     public GameObject AutoSkill;
     public GameObject AutoSkillActive;
@@ -681,7 +681,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 	public void StartBattle()
 	{
 		IsAutoSkilling = false;
-		DataSysUser dataUser = App.GetGameManager().GetDataSysManager().GetDataSys(14) as DataSysUser;
+		DataSysUser dataUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 		// Skill tips are suppressed for players below level 10.
 		forbidTips = (dataUser.GetPB().level < 10);
         ChangeSpeedUpText((int)ESpeed.eNormalSpeed);
@@ -708,7 +708,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 			case Battle3DState.EBattleType.eInstance:
 				// On an instance, auto skill appears only with at least one hero head and a player
 				// level at or above promptLevel.
-				AutoSkill.SetActive(m_visableHeros.Count > 0 && (!(dataUser.GetPB().level < App.GetGameData().globalConf.promptLevel)));
+				AutoSkill.SetActive(m_visableHeros.Count > 0 && (!(dataUser.GetPB().level < App.CurGame.ConfigManager.PbConf.globalConf.promptLevel)));
                 SkipBattleButton.SetActive(false);
                 AutoSkillLockIcon.SetActive(false);
                 AutoSkillActive.SetActive(false);
@@ -839,7 +839,7 @@ public class BattleMainFrameWapper : MonoBehaviour
     }
     private void RefreshHeroHeads()
     {
-        DataSysWarrior carriedWarroirs = App.GetGameManager().GetDataSysManager().GetDataSys(200) as DataSysWarrior;
+        DataSysWarrior carriedWarroirs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
         if (m_Heros.Count > 0)
         {
             // Heroes are ordered by their formation pos. A hero with no matching carried hero
@@ -921,7 +921,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 	{
         if (Battle3DState.mustSkip)
         {
-            UICommon.ShowToast(App.GetTextMng().GetMutiText("text_914"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_914"));
             return;
         }
 

@@ -54,7 +54,7 @@ public class BattleReportFrameWrapper : MonoBehaviour
  
     void Start()
     {
-        mDataSysRevenge = (DataSysRevenge)App.My.gameProcedure.GetDataSys(DataSysname.DATASYS_REVENGE);
+        mDataSysRevenge = (DataSysRevenge)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Revenge);
         mDataSysRevenge.Change += OnDataChange;
     }
 
@@ -83,12 +83,12 @@ public class BattleReportFrameWrapper : MonoBehaviour
 		string spriteName;
 		if (((GlobalType)uid).IsHero())
 		{
-			var heroConf = App.My.configManager.GetHeroConf(uid);
+			var heroConf = App.CurGame.ConfigManager.GetHeroConf(uid);
 			spriteName = heroConf.icon;
 		}
 		else
 		{
-			spriteName = App.My.configManager.GetAvatarIconName(uid);
+			spriteName = App.CurGame.ConfigManager.GetAvatarIconName(uid);
 		}
 		return spriteName;
 	}
@@ -124,9 +124,9 @@ public class BattleReportFrameWrapper : MonoBehaviour
 		AvatarIconRight.spriteName = GetAvatarSpriteName(m_ReportItem.rightIcon);
 
 		// Levels are stored zero-based and shown one-based, so a stored 0 is shown as level 1.
-		LevelLeft.text = App.mstrLangDic.GetMutiText("extra_level")
+		LevelLeft.text = App.Multilanguage.GetMutiText("extra_level")
 			+ (m_ReportItem.leftLevel + 1);
-		LevelRight.text = App.mstrLangDic.GetMutiText("extra_level")
+		LevelRight.text = App.Multilanguage.GetMutiText("extra_level")
 			+ (m_ReportItem.rightLevel + 1);
 
 		XPLabel.text = TryGetRewardCount(GlobalType.PlayerXP).ToString();
@@ -165,7 +165,7 @@ public class BattleReportFrameWrapper : MonoBehaviour
     {
         // This reads the data system again instead of using mDataSysRevenge, so it also works when
         // SetReportItem runs before Start.
-        DataSysRevenge dataSysRevenge = (DataSysRevenge)App.My.gameProcedure.GetDataSys(DataSysname.DATASYS_REVENGE);
+        DataSysRevenge dataSysRevenge = (DataSysRevenge)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Revenge);
         bool isRevengable = dataSysRevenge.IsReportRevengable(m_ReportItem);
 
         RevengeIcon.alpha = isRevengable ? 1 : 0.5f;
@@ -224,16 +224,16 @@ public class BattleReportFrameWrapper : MonoBehaviour
 
     public void OnRemoveBtn()
     {
-        UICommon.ShowCommonDlg(App.mstrLangDic.GetMutiText("text_621"),
+        UICommon.ShowCommonDlg(App.Multilanguage.GetMutiText("text_621"),
                                  true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
-                                  App.mstrLangDic.GetMutiText("text_13"),
+                                  App.Multilanguage.GetMutiText("text_13"),
                                   delegate(bool yesOrNo)
                                   {
                                       if (yesOrNo)
                                       {
                                           var mailIds = new List<long>();
                                           mailIds.Add(m_ReportItem.mailId);
-                                          var battleReportFrame = (BattleReportFrame)App.My.uiManager.GetFrame((int)eFrameType.FRAME_UI_BATTLE_REPORT_FRAME);
+                                          var battleReportFrame = (BattleReportFrame)App.CurGame.GUIFrameMgr.GetFrame((int)eFrameType.FRAME_UI_BATTLE_REPORT_FRAME);
                                           // A favourited report, or any report while the frame's
                                           // removeFavorite flag is set, only loses its favourite
                                           // mark instead of being deleted.
@@ -247,7 +247,7 @@ public class BattleReportFrameWrapper : MonoBehaviour
                                                   {
                                                       Logger.Log("Mail #" + m_ReportItem.mailId + " unset favorite response callback invoked.");
                                                       MailController.Instance.TriggerChangeEvent();
-                                                      App.My.uiManager.DeActive((int)eFrameType.FRAME_UI_BATTLE_REPORT_FRAME, false);
+                                                      App.CurGame.GUIFrameMgr.DeActive((int)eFrameType.FRAME_UI_BATTLE_REPORT_FRAME, false);
                                                   }
 
                                               });
@@ -260,7 +260,7 @@ public class BattleReportFrameWrapper : MonoBehaviour
                                                   {
                                                       Logger.Log("Mail #" + m_ReportItem.mailId + " removal response callback invoked.");
                                                       MailController.Instance.TriggerChangeEvent();
-                                                      App.My.uiManager.DeActive((int)eFrameType.FRAME_UI_BATTLE_REPORT_FRAME, false);
+                                                      App.CurGame.GUIFrameMgr.DeActive((int)eFrameType.FRAME_UI_BATTLE_REPORT_FRAME, false);
                                                   }
 
                                               });
@@ -285,7 +285,7 @@ public class BattleReportFrameWrapper : MonoBehaviour
                 if (msg != null)
                 {
                     Logger.Log("Mail #" + m_ReportItem.mailId + " set favorite response callback invoked.");
-                    UICommon.ShowToast(App.mstrLangDic.GetMutiText("text_870"));
+                    UICommon.ShowToast(App.Multilanguage.GetMutiText("text_870"));
                     MailController.Instance.TriggerChangeEvent();
                     RefreshUI();
                 }
@@ -327,7 +327,7 @@ public class BattleReportFrameWrapper : MonoBehaviour
 		HeroToBattleFrame.sInstance.heroArtifactViews.AddRange(heroArtifacts);
 		HeroToBattleFrame.sInstance.isViewMode = true;
 
-		App.My.uiManager.Active((int)eFrameType.FRAME_UI_HERO_TO_BATTLE_FRAME);
+		App.CurGame.GUIFrameMgr.Active((int)eFrameType.FRAME_UI_HERO_TO_BATTLE_FRAME);
 	}
 
     public void OnPlaybackBtn()
@@ -393,8 +393,8 @@ public class BattleReportFrameWrapper : MonoBehaviour
         BattleMainFrame.rightIcon = m_ReportItem.rightIcon;
         BattleMainFrame.rightUserLevel = m_ReportItem.rightLevel;
 
-        App.My.uiManager.uiCameraTrans.SendMsg(new GUIMsg("BattleResultPlayPlayBack"));
-        App.My.uiManager.PushStoreFrame();
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUIMsg("BattleResultPlayPlayBack"));
+        App.CurGame.GUIFrameMgr.PushStoreFrame();
     }
 
     public void OnRevengeBtn()
@@ -404,20 +404,20 @@ public class BattleReportFrameWrapper : MonoBehaviour
 
     public void GoFight()
     {
-        DataSysUser user = App.My.gameProcedure.GetDataSys(DataSysname.DATASYS_USER) as DataSysUser;
+        DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         // Energy must be above 1 to fight; otherwise a dialog offers to buy or use item 50000004,
         // and no battle starts.
         if (user.userData.power <= 1)
         {
-            PBItemConf conf = App.My.configManager.GetItemConf(50000004);
-            string msg = App.mstrLangDic.GetMutiText("text_516");
+            PBItemConf conf = App.CurGame.ConfigManager.GetItemConf(50000004);
+            string msg = App.Multilanguage.GetMutiText("text_516");
             msg = msg.Replace("{0}", conf.power.ToString());
-            DataSysItem _sysItem = App.My.gameProcedure.GetDataSys(DataSysname.DATASYS_ITEM) as DataSysItem;
-            DataSysUser _sysUser = App.My.gameProcedure.GetDataSys(DataSysname.DATASYS_USER) as DataSysUser;
-            DataSysShop _sysShop = App.My.gameProcedure.GetDataSys(DataSysname.DATASYS_SHOP) as DataSysShop;
+            DataSysItem _sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
+            DataSysUser _sysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+            DataSysShop _sysShop = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
             int price = _sysShop.CalSingleShopItemMojo(50000004);
-            string btn = App.mstrLangDic.GetMutiText("text_452");
-            string btn2 = App.mstrLangDic.GetMutiText("text_453");
+            string btn = App.Multilanguage.GetMutiText("text_452");
+            string btn2 = App.Multilanguage.GetMutiText("text_453");
             UICommon.ShowCommonDlg(msg, false, "icon_mojo", conf.icon,
                 price.ToString(),
                 _sysItem.GetItemCount(50000004).ToString(), btn, btn2, string.Empty, null,
@@ -450,13 +450,13 @@ public class BattleReportFrameWrapper : MonoBehaviour
                     PBViewItem itemview = _sysUser.GetItem(50000004);
                     if (itemview == null || itemview.count <= 0)
                     {
-                        UICommon.ShowToast(App.mstrLangDic.GetMutiText("text_655"));
+                        UICommon.ShowToast(App.Multilanguage.GetMutiText("text_655"));
                         return;
                     }
 
                     HttpItemSender.SendPBItemUseMessage(itemview.id, 1, 0);
                     // Only the use path closes the dialog here; the buy path leaves it open.
-                    App.My.uiManager.DeActive((int)eFrameType.FRAME_UI_COMMON_DLG, false);
+                    App.CurGame.GUIFrameMgr.DeActive((int)eFrameType.FRAME_UI_COMMON_DLG, false);
                 });
 
             return;

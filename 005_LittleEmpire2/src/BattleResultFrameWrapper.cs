@@ -174,14 +174,14 @@ public class BattleResultFrameWrapper : MonoBehaviour {
     {
         this.isWin = isWin;
         
-        DataSysUser dsUser = App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.User) as DataSysUser;
+        DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
         //control color
         LeftWinOrLoseSprite.spriteName = isWin ? "icon_win1" : "icon_lost";
-        LeftWinOrLoseLabel.text = App.multilanguage.GetMutiText(isWin ? "text_647" : "text_648");
+        LeftWinOrLoseLabel.text = App.Multilanguage.GetMutiText(isWin ? "text_647" : "text_648");
         // The right side always shows the opposite outcome of the left.
         RightWinOrLoseSprite.spriteName = !isWin ? "icon_win1" : "icon_lost";
-        RightWinOrLoseLabel.text = App.multilanguage.GetMutiText(!isWin ? "text_647" : "text_648");
+        RightWinOrLoseLabel.text = App.Multilanguage.GetMutiText(!isWin ? "text_647" : "text_648");
 
         LeftUserName.text = dsUser.UserInfo.userInfo.name;
         LeftUserIcon.spriteName = UIUtils.GetUserIcon(dsUser.UserInfo.userInfo.icon);
@@ -323,18 +323,18 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         // delay.
         PlayPlayBack.transform.localPosition = playPlaybackInitPosition + Vector3.down * offsetButtonDistance;
         QuitUI.transform.localPosition = quitUIInitPosition + Vector3.right * offsetButtonDistance;
-        DataSysUser dsUser = App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.User) as DataSysUser;
+        DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         // Below the rookie protection level, the no-loss hint is always shown with text_707. From
         // that level on it shows text_708, and only when the left side lost no warriors.
-        if (dsUser.UserInfo.level < App.GetInstance().dataTables.PBConfigCache.globalConf.rookieProtectEndLevel)
+        if (dsUser.UserInfo.level < App.CurGame.ConfigManager.PbConf.globalConf.rookieProtectEndLevel)
         {
-            NoBattleLostHint.GetComponent<UILabel>().text = App.multilanguage.GetMutiText("text_707");
+            NoBattleLostHint.GetComponent<UILabel>().text = App.Multilanguage.GetMutiText("text_707");
             NoBattleLostHint.SetActive(true);
         }
         else
         {
             NoBattleLostHint.SetActive(BattleResultFrame.resultData.leftWarriorDead.Count == 0);
-            NoBattleLostHint.GetComponent<UILabel>().text = App.multilanguage.GetMutiText("text_708");
+            NoBattleLostHint.GetComponent<UILabel>().text = App.Multilanguage.GetMutiText("text_708");
         }
 
         // An empty battleResult means no reward lines, so the no-reward hint is shown.
@@ -345,11 +345,11 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             // The hero portraits and experience bars are filled only on a win.
             // ShowHeroOrFailButtons hides the portrait root on a loss anyway.
             InitHeroPic();
-            App.audio.Play(AudioResources.win, false, false, 1);
+            App.Sound.Play(AudioResources.win, false, false, 1);
         }
         else
         {
-            App.audio.Play(AudioResources.lose, false, false, 1);
+            App.Sound.Play(AudioResources.lose, false, false, 1);
         }
 
         switch (Battle3DState.civ)
@@ -438,13 +438,13 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                 InvokingQueue.Enqueue("ShowDeadWarriorsObjects");
                 InvokingQueue.Enqueue("ShowRewardObjects");
 
-                DataSysAdventure dsAdventure = (DataSysAdventure)App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.Adventure);
-                InstanceLevelConfig nextLevel = App.GetInstance().dataTables.InstanceLevelTable.GetNextLevelConfig(Battle3DState.instanceLevel);
+                DataSysAdventure dsAdventure = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
+                InstanceLevelConfig nextLevel = App.CurGame.ConfigManager.InstanceConfig.GetNextLevelConfig(Battle3DState.instanceLevel);
                 // Fight again is always offered for instances, even after a loss.
                 FightAgainButton.SetActive(true);
                 // levelRank is computed but never read below.
                 int levelRank = nextLevel != null ? dsAdventure.GetLevelRank(nextLevel.levelId) : 0;
-                DataSysUser user = (DataSysUser)App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.User);
+                DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                 bool canLevelUserUp = nextLevel != null && user.UserInfo.level < nextLevel.userLevel;
                 // Fight next is shown only when a next level exists, the user meets its level
                 // requirement, and the level is unlocked.
@@ -797,15 +797,15 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         HeroExpLabel[3].GetComponent<UILabel>().text = string.Empty;
         HeroExpLabel[4].GetComponent<UILabel>().text = string.Empty;
 
-        DataSysUser dsUser = App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.User) as DataSysUser;
-        DataSysWarrior dsWarrior = App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.Warrior) as DataSysWarrior;
+        DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+        DataSysWarrior dsWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
 
         // At most five heroes are shown. Ids for which GetHero returns null leave their slot
         // hidden.
         for (int i = 0; i < BattleResultFrame.heroGids.Count && i < 5; ++i)
         {
             PBViewHero hero = dsWarrior.GetHero(BattleResultFrame.heroGids[i]);
-            PBWarriorConf warriorConf = hero != null ? App.GetInstance().dataTables.GetWarriorConf(hero.gid) : null;
+            PBWarriorConf warriorConf = hero != null ? App.CurGame.ConfigManager.GetWarriorConf(hero.gid) : null;
 
             if (hero != null)
             {
@@ -845,8 +845,8 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                 // This is the experience span of the current level, scaled by the hero's factor.
                 // For example, thresholds 300 at the current level and 100 at the previous level
                 // with a factor of 1.5 give 300.
-                PBHeroLevelConf heroLevelThisConf = App.GetInstance().dataTables.GetHeroLevelConf(hero.level);
-                PBHeroLevelConf heroLevelLastConf = App.GetInstance().dataTables.GetHeroLevelConf(hero.level - 1);
+                PBHeroLevelConf heroLevelThisConf = App.CurGame.ConfigManager.GetHeroLevelConf(hero.level);
+                PBHeroLevelConf heroLevelLastConf = App.CurGame.ConfigManager.GetHeroLevelConf(hero.level - 1);
                 if (heroLevelLastConf == null)
                 {
                     expThisLevel = heroLevelThisConf.xp * warriorConf.hero.expFactor;
@@ -897,26 +897,26 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                 {
                     // The expand battle's experience is looked up for the next city level first.
                     // If that config is missing, the current city level is used.
-                    PBEnlargeInstanceConf enlargeConf = App.GetInstance().dataTables.GetEnlargeInstanceConf(dsUser.UserInfo.cityLevel + 1, dsUser.UserInfo.enlargeProgress);
+                    PBEnlargeInstanceConf enlargeConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(dsUser.UserInfo.cityLevel + 1, dsUser.UserInfo.enlargeProgress);
                     if (enlargeConf != null)
                     {
                         newHeroXp = enlargeConf.heroExp;
                     }
                     else
                     {
-                        enlargeConf = App.GetInstance().dataTables.GetEnlargeInstanceConf(dsUser.UserInfo.cityLevel, dsUser.UserInfo.enlargeProgress);
+                        enlargeConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(dsUser.UserInfo.cityLevel, dsUser.UserInfo.enlargeProgress);
                         newHeroXp = enlargeConf.heroExp;
                     }
                     heroExpLabel.text = newHeroXp.ToString();
                 }
                 else if (Battle3DState.civ == Battle3DState.EBattleType.eArena)
                 {
-                    newHeroXp = App.GetInstance().dataTables.PBConfigCache.globalConf.arenaPVPHeroXp;
+                    newHeroXp = App.CurGame.ConfigManager.PbConf.globalConf.arenaPVPHeroXp;
                     heroExpLabel.text = newHeroXp.ToString();
                 }
                 else if (Battle3DState.civ == Battle3DState.EBattleType.eLoot)
                 {
-                    newHeroXp = App.GetInstance().dataTables.PBConfigCache.globalConf.arenaPVPHeroXp;
+                    newHeroXp = App.CurGame.ConfigManager.PbConf.globalConf.arenaPVPHeroXp;
                     heroExpLabel.text = newHeroXp.ToString();
                 }
                 else if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
@@ -964,7 +964,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
 
     private void PlayExpSound()
     {
-        App.audio.Play("exp", false, 1f, false);
+        App.Sound.Play("exp", false, 1f, false);
     }
     #endregion
 
@@ -1007,43 +1007,43 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         HeroToBattleFrame.Instance.allHeroArtifacts.Clear();
         HeroToBattleFrame.Instance.allHeroArtifacts.AddRange(pbViewHeroArtifacts);
         HeroToBattleFrame.Instance.OnlyViewHero = true;
-        App.GetInstance().uiSystem.Active((int)FrameState.HeroToBattle);
+        App.CurGame.GUIFrameMgr.Active((int)FrameState.HeroToBattle);
     }
 
     public void OpenEquip()
     {
         BuildingState.curFrameID = (int)FrameState.Bag;
 
-        App.GetInstance().uiSystem.safeBattleFrame.SendMsg(new GUIMsg("CloseBattleResultMsg"));
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
         //if click bag, clear crusade fragment
         if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
         {
-            App.GetInstance().uiSystem.gobackStack.Clear();
-            App.GetInstance().uiSystem.gobackStack.Add((int)FrameState.CrusadeMain);
+            App.CurGame.GUIFrameMgr.gobackStack.Clear();
+            App.CurGame.GUIFrameMgr.gobackStack.Add((int)FrameState.CrusadeMain);
         }
     }
 
     public void OpenArtifact()
     {
-        DataSysUser dsUser = App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.User) as DataSysUser;
+        DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         // Artifacts are blocked below grabOpenLevel, and a toast shows the required level instead.
-        if (dsUser.UserInfo.level < App.GetInstance().dataTables.PBConfigCache.globalConf.grabOpenLevel)
+        if (dsUser.UserInfo.level < App.CurGame.ConfigManager.PbConf.globalConf.grabOpenLevel)
         {
-            UICommon.ShowToast(string.Format(App.multilanguage.GetMutiText("text_424"), App.GetInstance().dataTables.PBConfigCache.globalConf.grabOpenLevel));
+            UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_424"), App.CurGame.ConfigManager.PbConf.globalConf.grabOpenLevel));
             return;
         }
 
-        ArtifactFrame artifactFrame = (ArtifactFrame)App.GetInstance().uiSystem.GetFrame((int)FrameState.ArtifactGround);
+        ArtifactFrame artifactFrame = (ArtifactFrame)App.CurGame.GUIFrameMgr.GetFrame((int)FrameState.ArtifactGround);
         artifactFrame.BackToThisFrame = true;
         artifactFrame.IsComposeSelected = false;
         BuildingState.curFrameID = (int)FrameState.ArtifactGround;
 
-        App.GetInstance().uiSystem.safeBattleFrame.SendMsg(new GUIMsg("CloseBattleResultMsg"));
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
         //if click artifact, clear crusade fragment
         if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
         {
-            App.GetInstance().uiSystem.gobackStack.Clear();
-            App.GetInstance().uiSystem.gobackStack.Add((int)FrameState.CrusadeMain);
+            App.CurGame.GUIFrameMgr.gobackStack.Clear();
+            App.CurGame.GUIFrameMgr.gobackStack.Add((int)FrameState.CrusadeMain);
         }
     }
 
@@ -1058,7 +1058,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             BuildingState.curFrameID = (int)FrameState.HeroInformation;
             BuildingState.LastEnterFromHeroGuideType = 0;
 
-            DataSysWarrior dsWarrior = App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.Warrior) as DataSysWarrior;
+            DataSysWarrior dsWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
             long heroId = BattleResultFrame.heroGids[0];
             // heroGids[0] is the fallback when no hero qualifies.
             foreach (long gid in BattleResultFrame.heroGids)
@@ -1085,12 +1085,12 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             BuildingState.LastEnterFromHeroGuideType = 0;
         }
 
-        App.GetInstance().uiSystem.safeBattleFrame.SendMsg(new GUIMsg("CloseBattleResultMsg"));
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
         //if click hero, clear crusade fragment
         if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
         {
-            App.GetInstance().uiSystem.gobackStack.Clear();
-            App.GetInstance().uiSystem.gobackStack.Add((int)FrameState.CrusadeMain);
+            App.CurGame.GUIFrameMgr.gobackStack.Clear();
+            App.CurGame.GUIFrameMgr.gobackStack.Add((int)FrameState.CrusadeMain);
         }
     }
 
@@ -1101,7 +1101,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             BuildingState.curFrameID = (int)FrameState.HeroInformation;
             BuildingState.LastEnterFromHeroGuideType = 1;
 
-            DataSysWarrior dsWarrior = App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.Warrior) as DataSysWarrior;
+            DataSysWarrior dsWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
             long heroId = BattleResultFrame.heroGids[0];
             foreach (long gid in BattleResultFrame.heroGids)
             {
@@ -1126,12 +1126,12 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             BuildingState.LastEnterFromHeroGuideType = 0;
         }
 
-        App.GetInstance().uiSystem.safeBattleFrame.SendMsg(new GUIMsg("CloseBattleResultMsg"));
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
         //if click hero, clear crusade fragment
         if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
         {
-            App.GetInstance().uiSystem.gobackStack.Clear();
-            App.GetInstance().uiSystem.gobackStack.Add((int)FrameState.CrusadeMain);
+            App.CurGame.GUIFrameMgr.gobackStack.Clear();
+            App.CurGame.GUIFrameMgr.gobackStack.Add((int)FrameState.CrusadeMain);
         }
     }
 
@@ -1139,9 +1139,9 @@ public class BattleResultFrameWrapper : MonoBehaviour {
     {
         if (Battle3DState.civ == Battle3DState.EBattleType.eInstance)
         {
-            DataSysUser dsUser = (DataSysUser)App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.User);
-            DataSysAdventure dsAdventure = (DataSysAdventure)App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.Adventure);
-            InstanceLevelConfig nextLevel = App.GetInstance().dataTables.InstanceLevelTable.GetNextLevelConfig(Battle3DState.instanceLevel);
+            DataSysUser dsUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+            DataSysAdventure dsAdventure = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
+            InstanceLevelConfig nextLevel = App.CurGame.ConfigManager.InstanceConfig.GetNextLevelConfig(Battle3DState.instanceLevel);
             // These are the same count and stamina checks as fight again, applied to the next
             // level. nextLevel is not null-checked here, which relies on the button being shown
             // only when a next level exists.
@@ -1166,30 +1166,30 @@ public class BattleResultFrameWrapper : MonoBehaviour {
     {
         if (Battle3DState.civ == Battle3DState.EBattleType.eLoot)
         {
-            DataSysUser dsUser = App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.User) as DataSysUser;
+            DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // Loot retries need more than 1 power. At 1 or below, a dialog offers to buy or use
             // item 50000004.
             if (dsUser.UserInfo.power <= 1)
             {
-                PBItemConf conf = App.GetInstance().dataTables.GetItemConf(50000004);
-                string content = App.multilanguage.GetMutiText("text_516");
+                PBItemConf conf = App.CurGame.ConfigManager.GetItemConf(50000004);
+                string content = App.Multilanguage.GetMutiText("text_516");
                 content = content.Replace("{0}", conf.power.ToString());
 
-                DataSysItem dsItem = App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.Item) as DataSysItem;
-                DataSysShop dsShop = App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.Shop) as DataSysShop;
+                DataSysItem dsItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
+                DataSysShop dsShop = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
                 int price = dsShop.CalSingleShopItemMojo(50000004);
                 UICommon.ShowCommonDlg(content, false, "icon_mojo", conf.icon, price.ToString(),
-                    dsItem.GetItemCount(50000004).ToString(), App.multilanguage.GetMutiText("text_452"), App.multilanguage.GetMutiText("text_453"), string.Empty, null, BuyStamina, UserItem);
+                    dsItem.GetItemCount(50000004).ToString(), App.Multilanguage.GetMutiText("text_452"), App.Multilanguage.GetMutiText("text_453"), string.Empty, null, BuyStamina, UserItem);
                 return;
             }
 
-            ((Battle3DState)App.GetInstance().fsmSystem.CurrentState).PrepareRestartBattle();
-            App.GetInstance().uiSystem.DeActive((int)FrameState.BattleResult, false);
+            ((Battle3DState)App.CurGame.GameStateMgr.CurrentState).PrepareRestartBattle();
+            App.CurGame.GUIFrameMgr.DeActive((int)FrameState.BattleResult, false);
         }
         else if (Battle3DState.civ == Battle3DState.EBattleType.eInstance)
         {
-            DataSysUser dsUser = (DataSysUser)App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.User);
-            DataSysAdventure dsAdventure = (DataSysAdventure)App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.Adventure);
+            DataSysUser dsUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+            DataSysAdventure dsAdventure = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
             int count = dsAdventure.GetLevelCount(Battle3DState.instanceLevel.levelId);
             if (count >= Battle3DState.instanceLevel.Count)
             {
@@ -1203,21 +1203,21 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                 return;
             }
 
-            ((Battle3DState)App.GetInstance().fsmSystem.CurrentState).PrepareRestartBattle();
-            App.GetInstance().uiSystem.DeActive((int)FrameState.BattleResult, false);
+            ((Battle3DState)App.CurGame.GameStateMgr.CurrentState).PrepareRestartBattle();
+            App.CurGame.GUIFrameMgr.DeActive((int)FrameState.BattleResult, false);
         }
         else if (Battle3DState.civ == Battle3DState.EBattleType.eRaidInstance)
         {
-            DataSysUser dsUser = (DataSysUser)App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.User);
-            DataSysEventAdventure eventAdvanture = (DataSysEventAdventure)App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.EventAdventure);
+            DataSysUser dsUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+            DataSysEventAdventure eventAdvanture = (DataSysEventAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.EventAdventure);
             DataSysEventAdventure.Data eventData = eventAdvanture.GetData(Battle3DState.eventId);
-            EventInstanceConfig levelConfig = App.GetInstance().dataTables.PBEventInstanceTable.GetConfig(Battle3DState.eventId, Battle3DState.eventLayer);
+            EventInstanceConfig levelConfig = App.CurGame.ConfigManager.RaidInstanceConfig.GetConfig(Battle3DState.eventId, Battle3DState.eventLayer);
 
             // Once the event's count reaches its reset count, only a toast is shown and no retry
             // happens.
             if (eventData.count >= eventData.resetCount)
             {
-                UICommon.ShowToast(App.multilanguage.GetMutiText("text_732"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_732"));
             }
             else if (dsUser.UserInfo.stamina < levelConfig.stamina)
             {
@@ -1225,20 +1225,20 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                 return;
             }else
             {
-                ((Battle3DState)App.GetInstance().fsmSystem.CurrentState).PrepareRestartBattle();
-                App.GetInstance().uiSystem.DeActive((int)FrameState.BattleResult, false);
+                ((Battle3DState)App.CurGame.GameStateMgr.CurrentState).PrepareRestartBattle();
+                App.CurGame.GUIFrameMgr.DeActive((int)FrameState.BattleResult, false);
             }
         }
         else if (Battle3DState.civ == Battle3DState.EBattleType.eEliteInstance)
         {
-            DataSysUser dsUser = (DataSysUser)App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.User);
-            DataSysAdventure dsAdventure = (DataSysAdventure)App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.Adventure);
+            DataSysUser dsUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+            DataSysAdventure dsAdventure = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
             // Elite retries are limited by a daily count read from level id 0 against
             // eliteInstanceDayCount.
             int count = dsAdventure.GetLevelCount(0);
-            if (count >= App.GetInstance().dataTables.PBConfigCache.globalConf.eliteInstanceDayCount)
+            if (count >= App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceDayCount)
             {
-                UICommon.ShowToast(App.multilanguage.GetMutiText("text_208"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_208"));
             }
             else if (dsUser.UserInfo.stamina < Battle3DState.eliteLevelConfig.Sta)
             {
@@ -1247,14 +1247,14 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             }
             else
             {
-                ((Battle3DState)App.GetInstance().fsmSystem.CurrentState).PrepareRestartBattle();
-                App.GetInstance().uiSystem.DeActive((int)FrameState.BattleResult, false);
+                ((Battle3DState)App.CurGame.GameStateMgr.CurrentState).PrepareRestartBattle();
+                App.CurGame.GUIFrameMgr.DeActive((int)FrameState.BattleResult, false);
             }
         }
         else if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
         {
-            ((Battle3DState)App.GetInstance().fsmSystem.CurrentState).PrepareRestartBattle();
-            App.GetInstance().uiSystem.DeActive((int)FrameState.BattleResult, false);
+            ((Battle3DState)App.CurGame.GameStateMgr.CurrentState).PrepareRestartBattle();
+            App.CurGame.GUIFrameMgr.DeActive((int)FrameState.BattleResult, false);
         }
     }
 
@@ -1265,22 +1265,22 @@ public class BattleResultFrameWrapper : MonoBehaviour {
     /// </summary>
     private void OnInsufficientChallengeCount(int difficuty, InstanceLevelConfig level, bool showResetCount = true)
     {
-        DataSysAdventure dsAdventure = (DataSysAdventure)App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.Adventure);
+        DataSysAdventure dsAdventure = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
         int levelResetCount = dsAdventure.GetLevelResetCount(level.levelId);
 
         if (levelResetCount >= level.ResetCount)
         {
-            UICommon.ShowToast(App.multilanguage.GetMutiText("text_519"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_519"));
             return;
         }
 
-        int itemGid = App.GetInstance().dataTables.PBConfigCache.globalConf.instanceResetItemId;
-        DataSysUser dsUser = (DataSysUser)App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.User);
-        DataSysShop dsShop = (DataSysShop)App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.Shop);
-        PBStoreConf conf = App.GetInstance().dataTables.GetStoreItemConf(itemGid);
+        int itemGid = App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId;
+        DataSysUser dsUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+        DataSysShop dsShop = (DataSysShop)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop);
+        PBStoreConf conf = App.CurGame.ConfigManager.GetStoreItemConf(itemGid);
         int price = dsShop.CalSingleShopItemMojo(itemGid, levelResetCount);
 
-        string content = string.Format(App.multilanguage.GetMutiText("text_466"),
+        string content = string.Format(App.Multilanguage.GetMutiText("text_466"),
                                         level.ResetCount, dsAdventure.GetLevelResetCount(level.levelId));
         DialogFeature1EventHandler fh1 = delegate()
         {
@@ -1291,11 +1291,11 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             // The daily purchase cap applies only when it is specified and greater than 0.
             if ((conf.dailyQuantitySpecified) && (record != null) && (conf.dailyQuantity <= record.dailyCount) && (conf.dailyQuantity > 0))
             {
-                UICommon.ShowToast(App.multilanguage.GetMutiText("text_520"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_520"));
             }
             else if (dsUser.UserInfo.mojo <= price)
             {
-                App.GetInstance().uiSystem.DeActive((int)FrameState.CommonDialog2, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)FrameState.CommonDialog2, false);
                 // The dialog is closed first, and the low-mojo prompt opens 0.3s later so the two
                 // dialogs do not overlap.
                 Invoke("ShowInsufficientMojo", 0.3f);
@@ -1304,7 +1304,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             {
                 Logger.Log("Buying ResetItem w/ GID: " + itemGid);
                 HttpItemSender.SendBuyItemRequset(itemGid, 0, 1, level.levelId);
-                App.GetInstance().uiSystem.DeActive((int)FrameState.CommonDialog2, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)FrameState.CommonDialog2, false);
             }
 
             return;
@@ -1312,14 +1312,14 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         DialogFeature2EventHandler fh2 = delegate()
         {
             Logger.Log("Right button hit.");
-            App.GetInstance().uiSystem.DeActive((int)FrameState.CommonDialog2, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)FrameState.CommonDialog2, false);
 
             return;
         };
         DialogEventHandler h = delegate(bool value) {
             return;
         };
-        UICommon.ShowCommonDlg(content, false, "icon_mojo", string.Empty, price.ToString(), string.Empty, App.multilanguage.GetMutiText("text_452"), App.multilanguage.GetMutiText("text_98"), string.Empty, h, fh1, fh2);
+        UICommon.ShowCommonDlg(content, false, "icon_mojo", string.Empty, price.ToString(), string.Empty, App.Multilanguage.GetMutiText("text_452"), App.Multilanguage.GetMutiText("text_98"), string.Empty, h, fh1, fh2);
     }
 
     /// <summary>
@@ -1327,14 +1327,14 @@ public class BattleResultFrameWrapper : MonoBehaviour {
     /// </summary>
     private void OnInsufficientStanima()
     {
-        DataSysItem dsItem = (DataSysItem)App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.Item);
-        DataSysUser dsUser = (DataSysUser)App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.User);
-        PBVipConf vipConf = App.GetInstance().dataTables.GetVipConf(dsUser.UserInfo.vip.vipLevel);
-        DataSysShop dsShop = (DataSysShop)App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.Shop);
-        int storeItemGid = App.GetInstance().dataTables.PBConfigCache.globalConf.staminaItemShopGid;
-        int itemId = App.GetInstance().dataTables.PBConfigCache.globalConf.staminaItemId;
-        PBItemConf itemConf = App.GetInstance().dataTables.GetItemConf(itemId);
-        PBStoreConf storeConf = App.GetInstance().dataTables.GetStoreItemConf(storeItemGid);
+        DataSysItem dsItem = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
+        DataSysUser dsUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(dsUser.UserInfo.vip.vipLevel);
+        DataSysShop dsShop = (DataSysShop)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop);
+        int storeItemGid = App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid;
+        int itemId = App.CurGame.ConfigManager.PbConf.globalConf.staminaItemId;
+        PBItemConf itemConf = App.CurGame.ConfigManager.GetItemConf(itemId);
+        PBStoreConf storeConf = App.CurGame.ConfigManager.GetStoreItemConf(storeItemGid);
         int price = dsShop.CalSingleShopItemMojo(storeItemGid);
         int itemCount = dsItem.GetItemCount(itemId);
 
@@ -1345,9 +1345,9 @@ public class BattleResultFrameWrapper : MonoBehaviour {
 
         System.Action action = delegate()
         {
-            UICommon.ShowCommonDlg(string.Format(App.multilanguage.GetMutiText("text_517"), itemConf.sp),
+            UICommon.ShowCommonDlg(string.Format(App.Multilanguage.GetMutiText("text_517"), itemConf.sp),
                                    false, "icon_mojo", "icon_tili", price.ToString(), itemCount.ToString(),
-                                   App.multilanguage.GetMutiText("text_452"), App.multilanguage.GetMutiText("text_453"), string.Empty, delegate(bool value) { return; }, fh1, fh2);
+                                   App.Multilanguage.GetMutiText("text_452"), App.Multilanguage.GetMutiText("text_453"), string.Empty, delegate(bool value) { return; }, fh1, fh2);
         };
 
         fh1 = delegate()
@@ -1355,7 +1355,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             Logger.Log("Left button hit.");
             if (dsUser.UserInfo.mojo <= price)
             {
-                App.GetInstance().uiSystem.DeActive((int)FrameState.CommonDialog2, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)FrameState.CommonDialog2, false);
                 Invoke("ShowInsufficientMojo", 0.3f);
                 return;
             }
@@ -1367,7 +1367,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             if ((storeConf.dailyQuantitySpecified) && (record != null)
                     && (storeConf.dailyQuantity + vipConf.drumstickCount <= record.dailyCount)) 
             {
-                UICommon.ShowToast(App.multilanguage.GetMutiText("text_518"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_518"));
                 return;
             }
             else
@@ -1382,12 +1382,12 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             var item = dsUser.GetItem(itemId);
             if (item != null)
             {
-                BagFrame.additionalMessage = string.Format(App.multilanguage.GetMutiText("text_527"), itemConf.sp);
+                BagFrame.additionalMessage = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConf.sp);
                 HttpItemSender.SendPBItemUseMessage(item.id, 1, 0);
-                App.GetInstance().uiSystem.DeActive((int)FrameState.CommonDialog2, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)FrameState.CommonDialog2, false);
             }else
             {
-                UICommon.ShowToast(App.multilanguage.GetMutiText("text_655"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_655"));
             }
         };
 
@@ -1399,9 +1399,9 @@ public class BattleResultFrameWrapper : MonoBehaviour {
     /// </summary>
     public void BuyStamina()
     {
-        DataSysUser dsUser = (DataSysUser)App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.User);
-        PBStoreConf storeConf = App.GetInstance().dataTables.GetStoreItemConf(50000004);
-        DataSysShop dsShop = (DataSysShop)App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.Shop);
+        DataSysUser dsUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+        PBStoreConf storeConf = App.CurGame.ConfigManager.GetStoreItemConf(50000004);
+        DataSysShop dsShop = (DataSysShop)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop);
         int price = dsShop.CalSingleShopItemMojo(50000004);
 
         if (dsUser.UserInfo.mojo <= price)
@@ -1424,15 +1424,15 @@ public class BattleResultFrameWrapper : MonoBehaviour {
     /// </summary>
     public void UserItem()
     {
-        DataSysUser dsUser = App.GetInstance().dataSystemCenter.GetDataSys((int)DataSystemID.User) as DataSysUser;
+        DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         PBViewItem item = dsUser.GetItem(50000004);
         if (item == null || item.count <= 0)
         {
-            UICommon.ShowToast(App.multilanguage.GetMutiText("text_655"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_655"));
             return;
         }
 
         HttpItemSender.SendPBItemUseMessage(item.id, 1, 0);
-        App.GetInstance().uiSystem.DeActive((int)FrameState.CommonDialog2, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)FrameState.CommonDialog2, false);
     }
 }

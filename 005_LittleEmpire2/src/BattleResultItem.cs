@@ -63,101 +63,101 @@ public class BattleResultItem : MonoBehaviour
         }
 
         if( DataSysUser.IsWarrior( info.gid ) ) {
-            PBWarriorConf heroConf = App.My.GameDB.GetWarriorConf( info.gid, 0 );
+            PBWarriorConf heroConf = App.CurGame.ConfigManager.GetWarriorConf( info.gid, 0 );
             if( heroConf != null ) {
                 Icon.spriteName = heroConf.icon;
                 if( heroConf.hero != null ) {
                     Icon.atlas = HeadAtlas;
                     quality = heroConf.hero.quality;
-                    strName = App.TextManager.GetMutiText( heroConf.nameId );
+                    strName = App.Multilanguage.GetMutiText( heroConf.nameId );
                 }
             }
         } else if( DataSysUser.IsItem( info.gid ) ) {
-            PBItemConf itemcof = App.My.GameDB.GetItemConf( info.gid );
+            PBItemConf itemcof = App.CurGame.ConfigManager.GetItemConf( info.gid );
             if( itemcof != null ) {
                 Icon.atlas = HighlordAtlas;
                 Icon.spriteName = itemcof.icon;
-                strName = App.TextManager.GetMutiText( itemcof.nameId );
+                strName = App.Multilanguage.GetMutiText( itemcof.nameId );
                 quality = itemcof.quality;
             }
         } else if( DataSysUser.IsGem( info.gid ) ) {
-            PBGemConf gemConf = App.My.GameDB.GetGemConf( info.gid );
+            PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf( info.gid );
             if( gemConf != null ) {
                 Icon.atlas = IconAtlas;
                 Icon.spriteName = gemConf.icon;
-                strName = App.TextManager.GetMutiText( gemConf.nameId );
+                strName = App.Multilanguage.GetMutiText( gemConf.nameId );
                 quality = gemConf.quality;
             }
         } else if( DataSysUser.IsGemFrag( info.gid ) ) {
-            PBGemFragmentConf gemFragConf = App.My.GameDB.GetGemFragmentConf( info.gid );
+            PBGemFragmentConf gemFragConf = App.CurGame.ConfigManager.GetGemFragmentConf( info.gid );
             // Both lookups run before the null check, so a missing fragment config fails on its
             // gemGid.
-            PBGemConf gemConf = App.My.GameDB.GetGemConf( gemFragConf.gemGid );
+            PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf( gemFragConf.gemGid );
             if( gemFragConf != null ) {
                 Icon.atlas = IconAtlas;
                 Icon.spriteName = gemConf.icon;
-                strName = App.TextManager.GetMutiText( gemFragConf.nameId );
+                strName = App.Multilanguage.GetMutiText( gemFragConf.nameId );
                 quality = gemConf.quality;
             }
         } else if( DataSysUser.IsEquip( info.gid ) ) {
-            PBEquipConf equipConf = App.My.GameDB.GetEquipConf( info.gid );
+            PBEquipConf equipConf = App.CurGame.ConfigManager.GetEquipConf( info.gid );
             if( equipConf != null ) {
                 Icon.atlas = IconAtlas;
                 Icon.spriteName = equipConf.icon;
                 quality = equipConf.quality;
-                strName = App.TextManager.GetMutiText( equipConf.nameId ) + ( equipConf.distinctionLevel > 0 ? ( "+" + equipConf.distinctionLevel ) : string.Empty );
+                strName = App.Multilanguage.GetMutiText( equipConf.nameId ) + ( equipConf.distinctionLevel > 0 ? ( "+" + equipConf.distinctionLevel ) : string.Empty );
             }
         } else if( DataSysUser.IsSoul( info.gid ) ) {
-            PBSoulFragmentConf soulConf = App.My.GameDB.GetSoulConf( info.gid );
+            PBSoulFragmentConf soulConf = App.CurGame.ConfigManager.GetSoulConf( info.gid );
             if( soulConf != null ) {
                 Icon.atlas = HeadAtlas;
                 Icon.spriteName = soulConf.icon;
                 quality = soulConf.quality;
-                strName = App.TextManager.GetMutiText( soulConf.nameId );
+                strName = App.Multilanguage.GetMutiText( soulConf.nameId );
             }
         } else if( DataSysUser.IsArtifact( info.gid ) ) {
-            PBArtifactConf soulConf = App.My.GameDB.GetArtifactConf( info.gid );
+            PBArtifactConf soulConf = App.CurGame.ConfigManager.GetArtifactConf( info.gid );
             if( soulConf != null ) {
                 Icon.atlas = ArtifactAtlas;
                 Icon.spriteName = soulConf.icon;
                 quality = soulConf.quality;
-                strName = App.TextManager.GetMutiText( soulConf.nameId );
+                strName = App.Multilanguage.GetMutiText( soulConf.nameId );
             }
         } else if( DataSysUser.IsScorll( info.gid ) ) {
-            PBScrollConf scrollConf = App.My.GameDB.GetScrollConf( info.gid );
+            PBScrollConf scrollConf = App.CurGame.ConfigManager.GetScrollConf( info.gid );
             if( scrollConf != null ) {
                 Icon.atlas = ArtifactAtlas;
                 Icon.spriteName = scrollConf.icon;
                 quality = scrollConf.quality;
-                strName = App.TextManager.GetMutiText( scrollConf.nameId );
+                strName = App.Multilanguage.GetMutiText( scrollConf.nameId );
             }
 
         } else if( DataSysUser.IsArtifactFragment( info.gid ) ) {
-            PBArtifactFragmentConf articFrag = App.My.GameDB.GetArtifactFragmentConf( info.gid );
+            PBArtifactFragmentConf articFrag = App.CurGame.ConfigManager.GetArtifactFragmentConf( info.gid );
             // A fragment takes the quality of what it combines into, which is either a scroll or
             // an artifact.
             int i_quality = 0;
             if( DataSysUser.IsScorll( articFrag.synthesisArtifactGid ) ) {
-                PBScrollConf scrollConf = App.My.GameDB.GetScrollConf( articFrag.synthesisArtifactGid );
+                PBScrollConf scrollConf = App.CurGame.ConfigManager.GetScrollConf( articFrag.synthesisArtifactGid );
                 i_quality = scrollConf.quality;
             } else {
-                PBArtifactConf articConf = App.My.GameDB.GetArtifactConf( articFrag.synthesisArtifactGid );
+                PBArtifactConf articConf = App.CurGame.ConfigManager.GetArtifactConf( articFrag.synthesisArtifactGid );
                 i_quality = articConf.quality;
             }
             if( articFrag != null ) {
                 Icon.atlas = ArtifactAtlas;
                 Icon.spriteName = articFrag.icon;
                 quality = i_quality;
-                strName = App.TextManager.GetMutiText( articFrag.nameId );
+                strName = App.Multilanguage.GetMutiText( articFrag.nameId );
                 // The fragment icon is adjusted by its cut index after the base sprite is set.
                 UIUtils.ChangeArtifactIconByIndex( ref Icon, articFrag.cutId );
             }
         } else if( ((GlobalType)info.gid).IsEquipFragment() ) {
-            PBEquipFragmentConf equipFrag = App.My.GameDB.GetEquipFragmentConf( info.gid );
-            PBEquipConf equipConf = App.My.GameDB.GetEquipConf( equipFrag.equipGid );
+            PBEquipFragmentConf equipFrag = App.CurGame.ConfigManager.GetEquipFragmentConf( info.gid );
+            PBEquipConf equipConf = App.CurGame.ConfigManager.GetEquipConf( equipFrag.equipGid );
             Icon.atlas = IconAtlas;
             Icon.spriteName = equipConf.icon;
-            strName = App.TextManager.GetMutiText( equipFrag.nameId );
+            strName = App.Multilanguage.GetMutiText( equipFrag.nameId );
             quality = equipConf.quality;
         } else if(info.gid==98000001) {
             Icon.atlas = HighlordAtlas;

@@ -31,14 +31,14 @@ public class BattleShopItem : MonoBehaviour
 
     void OnFrameIconClick( GameObject go )
     {
-        var shopInfo = App.My.GameDB.GetBattleShopItem(mGid);
+        var shopInfo = App.CurGame.ConfigManager.GetBattleShopItem(mGid);
         UIUtils.OnIconClickShowTips( shopInfo.itemGid, shopInfo.itemLevel, false );
     }
 
     public void OnExchangeButtonClick( GameObject go )
     {
-        DataSysUser user = App.My.WorldManager.GetDataSys( DataSystemType.DS_USER ) as DataSysUser;
-        var shopInfo = App.My.GameDB.GetBattleShopItem( mGid );
+        DataSysUser user = App.CurGame.DataSysMgr.GetDataSys( DataSysID.User ) as DataSysUser;
+        var shopInfo = App.CurGame.ConfigManager.GetBattleShopItem( mGid );
         // Score is checked before level, so a player short on both sees only the score message.
         if( user.protoBuf.arena.score >= shopInfo.scoreCount ) {
             // Reads the required level back from the label, which InitBattleShopItem sets to
@@ -50,12 +50,12 @@ public class BattleShopItem : MonoBehaviour
                 // The pending gid is stored on the list frame before the request is sent, so the
                 // response can be matched to this item.
                 BattleListFrame.Instance.arenaShopItemGid = mGid;
-                App.My.MainCamera.MsgDispatcher.SendMsg(new GUISendUpwardsMsg( gameObject, "ArenaShopExchangeReq", mGid, SendMessageOptions.RequireReceiver ));
+                App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUISendUpwardsMsg( gameObject, "ArenaShopExchangeReq", mGid, SendMessageOptions.RequireReceiver ));
             } else {
-                UICommon.ShowMessageBox( string.Format( App.TextManager.GetMutiText( "text_192" ), nCheckLevel ) );
+                UICommon.ShowMessageBox( string.Format( App.Multilanguage.GetMutiText( "text_192" ), nCheckLevel ) );
             }
         } else {
-            UICommon.ShowMessageBox( App.TextManager.GetMutiText( "text_668" ) );
+            UICommon.ShowMessageBox( App.Multilanguage.GetMutiText( "text_668" ) );
         }
     }
 
@@ -64,7 +64,7 @@ public class BattleShopItem : MonoBehaviour
     /// left as it is.
     /// </summary>
     public void RefreshBuyItem() {
-        DataSysUser user = App.My.WorldManager.GetDataSys( DataSystemType.DS_USER ) as DataSysUser;
+        DataSysUser user = App.CurGame.DataSysMgr.GetDataSys( DataSysID.User ) as DataSysUser;
         System.Collections.Generic.List<PBViewUserBuyRecord> userBuyRecord = user.protoBuf.buyRecord;
         for( int i = 0; i < userBuyRecord.Count; i++ ) {
             PBViewUserBuyRecord recordInfo = userBuyRecord[i];
@@ -76,7 +76,7 @@ public class BattleShopItem : MonoBehaviour
     }
 
     void SetAlreadyBuyCount( PBViewUserBuyRecord buyRecord, int shopGid ){
-        SetAlreadyBuyCount( buyRecord, App.My.GameDB.GetBattleShopItem( shopGid ) );
+        SetAlreadyBuyCount( buyRecord, App.CurGame.ConfigManager.GetBattleShopItem( shopGid ) );
     }
 
     void SetAlreadyBuyCount( PBViewUserBuyRecord record, PBArenaShopConf shopConf ) {
@@ -91,11 +91,11 @@ public class BattleShopItem : MonoBehaviour
         // the count label is hidden.
         if( shopConf.totalQuantity > 0 ) {
             nTemp = shopConf.totalQuantity - record.totalCount;
-            GOShowExchangeCount.GetComponent<UILabel>().text = App.TextManager.GetMutiText( "text_917" );
+            GOShowExchangeCount.GetComponent<UILabel>().text = App.Multilanguage.GetMutiText( "text_917" );
             GOShowExchangeCount.SetActive( true );
         } else if( shopConf.dailyQuantity > 0 ) {
             nTemp = ( shopConf.dailyQuantity - record.dailyCount );
-            GOShowExchangeCount.GetComponent<UILabel>().text = App.TextManager.GetMutiText( "text_643" );
+            GOShowExchangeCount.GetComponent<UILabel>().text = App.Multilanguage.GetMutiText( "text_643" );
             GOShowExchangeCount.SetActive( true );
         } else {
             // Unlimited stock uses int.MaxValue, so the exchange button stays enabled.
@@ -110,7 +110,7 @@ public class BattleShopItem : MonoBehaviour
         mGid = shopConf.gid;
         LabelNeedNum.text = shopConf.scoreCount.ToString();
         
-        DataSysUser user = App.My.WorldManager.GetDataSys( DataSystemType.DS_USER ) as DataSysUser;
+        DataSysUser user = App.CurGame.DataSysMgr.GetDataSys( DataSysID.User ) as DataSysUser;
         // The level hint is shown while the player's level is at or below the required one.
         if( user.protoBuf.level > shopConf.userLevel ) {
             LabelHL.gameObject.SetActive( false );

@@ -42,10 +42,10 @@ public class BattleSoldierItem : MonoBehaviour
         m_IsHero = false;
         warriorId = warroirGid;
 
-        PBWarriorConf pbWarriorConf = (PBWarriorConf)App.My.pBConfigManager.GetWarriorConf(warriorId,  0);
+        PBWarriorConf pbWarriorConf = (PBWarriorConf)App.CurGame.ConfigManager.GetWarriorConf(warriorId,  0);
         
         UILabel comp = nameLabel.GetComponent<UILabel>();
-        comp.text = App.language.GetMutiText(pbWarriorConf.nameId);
+        comp.text = App.Multilanguage.GetMutiText(pbWarriorConf.nameId);
 
         UILabel numLabel = Num.GetComponent<UILabel>();
         
@@ -65,14 +65,14 @@ public class BattleSoldierItem : MonoBehaviour
         m_IsHero = true;
         heroId = heroUid;
 
-        DataSysWarrior m_DataSysWarrior = App.My.dataSysManager.GetDataSys(PopupWindow.Type.Warrior) as DataSysWarrior;
+        DataSysWarrior m_DataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
 
         PBViewHero hero = m_DataSysWarrior.GetHero(heroId);
         warriorId = hero.gid;
-        PBWarriorConf warriorConf = (PBWarriorConf)App.My.pBConfigManager.GetHeroConf(heroId);
+        PBWarriorConf warriorConf = (PBWarriorConf)App.CurGame.ConfigManager.GetHeroConf(heroId);
 
         UILabel componet = nameLabel.GetComponent<UILabel>();
-        componet.text = App.language.GetMutiText(warriorConf.nameId);
+        componet.text = App.Multilanguage.GetMutiText(warriorConf.nameId);
 
          UILabel numLabel = Num.GetComponent<UILabel>();
          // A hero is a single unit, so its count always starts at one.

@@ -33,7 +33,7 @@ public class BistroFrameWapper : MonoBehaviour
         }
         // The tavern indicator comes back only when the building flag for the tavern is set;
         // otherwise it stays hidden.
-        if (heroTavernBuilding != null && LittleEmpire2.App.HeroTavernData.serverData.GetBuildingFlag(GlobalType.HeroTavern))
+        if (heroTavernBuilding != null && LittleEmpire2.App.CurGame.IndicatorManager.GetBuildingFlag(GlobalType.HeroTavern))
         {
             heroTavernBuilding.SetActive(true);
         }
@@ -45,7 +45,7 @@ public class BistroFrameWapper : MonoBehaviour
         // and no instance exists yet.
         if (heroTavernAdvanceEffect != null && tavernAdvanceEffectInstance == null)
         {
-            LogicObj obj = LittleEmpire2.App.BoSystem.GetFirstBuildingByType(10000006);
+            LogicObj obj = LittleEmpire2.App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000006);
             // Only the first indicator found, including inactive ones, is hidden and later
             // restored.
             IndicatorButton[] parentInd = obj.gbc.transform.GetComponentsInChildren<IndicatorButton>(true);
@@ -65,7 +65,7 @@ public class BistroFrameWapper : MonoBehaviour
     void UpdateResourceUIValue() 
     {
         // Gold and premium currency come from the user data system registered under id 14.
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser dataUser = LittleEmpire2.App.DataSysMng.GetDataSys(14) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser dataUser = LittleEmpire2.App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         UserGoldLabel.text = dataUser.m_UserInfo.gold.ToString();
         UserMojoLabel.text = dataUser.m_UserInfo.mojo.ToString();
     }
@@ -85,11 +85,11 @@ public class BistroFrameWapper : MonoBehaviour
     {
         FirstLottery.SetActive(LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.RecruitNum == 0 && true);
 
-        com.zenmera.highlordserver.proto.config.PBTavernConf tavernConf = LittleEmpire2.App.ConfigMng.GetTavernConf(0);
+        com.zenmera.highlordserver.proto.config.PBTavernConf tavernConf = LittleEmpire2.App.CurGame.ConfigManager.GetTavernConf(0);
         mojoSmall.text = tavernConf.cost.count.ToString();
 
         // The ten-recruit cost is read from the tier 1 config, the same one as the middle cost.
-        tavernConf = LittleEmpire2.App.ConfigMng.GetTavernConf(1);
+        tavernConf = LittleEmpire2.App.CurGame.ConfigManager.GetTavernConf(1);
         mojoMiddle.text = tavernConf.cost.count.ToString();
 
         mojoTen.text = tavernConf.tenCost.count.ToString();
@@ -98,20 +98,20 @@ public class BistroFrameWapper : MonoBehaviour
         // 0 the C# remainder is -1, giving 11.
         int leftTimes = (LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.RecruitNum - 1) % 10;
         leftTimes = 10 - leftTimes;
-        LeftNumberToGetHero.text = string.Format(LittleEmpire2.App.TextMgr.GetMutiText("text_296"), leftTimes);
-        LeftNumberToGetHero2.text = string.Format(LittleEmpire2.App.TextMgr.GetMutiText("text_296"), leftTimes);
+        LeftNumberToGetHero.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_296"), leftTimes);
+        LeftNumberToGetHero2.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_296"), leftTimes);
     }
 
     private void StartCounting()
     {
         RefreshUI();
         UpdateResourceUIValue();
-        com.zenmera.highlordserver.proto.config.PBTavernConf tavernConf = LittleEmpire2.App.ConfigMng.GetTavernConf(0);
+        com.zenmera.highlordserver.proto.config.PBTavernConf tavernConf = LittleEmpire2.App.CurGame.ConfigManager.GetTavernConf(0);
         // Small recruit stops its timer once today's count reaches the daily maximum.
         if (LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.TodaySmallTimes >= tavernConf.maxDailyCount)
         {
             StopCDSamllRecruit();
-            smallInfo.text = string.Format(LittleEmpire2.App.TextMgr.GetMutiText("text_293"));
+            smallInfo.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_293"));
         }
         else
         {
@@ -121,13 +121,13 @@ public class BistroFrameWapper : MonoBehaviour
         // The small timer's own text is cleared; countdown text goes into smallInfo instead.
         leftTimeSmall.text = string.Empty;
 
-        tavernConf = LittleEmpire2.App.ConfigMng.GetTavernConf(1);
+        tavernConf = LittleEmpire2.App.CurGame.ConfigManager.GetTavernConf(1);
         // Middle recruit uses a strict greater-than, so at exactly the maximum its timer still
         // runs.
         if (LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.TodayMiddleTime > tavernConf.maxDailyCount)
         {
             StopCDMiddleRecruit();
-            middleInfo.text = string.Format(LittleEmpire2.App.TextMgr.GetMutiText("text_293"));
+            middleInfo.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_293"));
         }
         else
         {
@@ -173,18 +173,18 @@ public class BistroFrameWapper : MonoBehaviour
         if (LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.CDSmallRecurit <= 0)
         {
             CancelInvoke("MinusOneSecond_SmallRecruit");
-            com.zenmera.highlordserver.proto.config.PBTavernConf tavernConf = LittleEmpire2.App.ConfigMng.GetTavernConf(0);
+            com.zenmera.highlordserver.proto.config.PBTavernConf tavernConf = LittleEmpire2.App.CurGame.ConfigManager.GetTavernConf(0);
             if (LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.TodaySmallTimes >= tavernConf.maxDailyCount)
             {
                 StopCDSamllRecruit();
-                smallInfo.text = string.Format(LittleEmpire2.App.TextMgr.GetMutiText("text_293"));
+                smallInfo.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_293"));
             }
             else
             {
                 int leftTimesSmall = tavernConf.maxDailyCount - LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.TodaySmallTimes;
                 // Remaining uses are clamped at 0 so the label never shows a negative count.
-                smallInfo.text = string.Format(LittleEmpire2.App.TextMgr.GetMutiText("text_294")) + (leftTimesSmall > 0 ? leftTimesSmall : 0).ToString() + "/" + tavernConf.maxDailyCount.ToString();
-                mojoSmall.text = LittleEmpire2.App.TextMgr.GetMutiText("Recruit_free");
+                smallInfo.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_294")) + (leftTimesSmall > 0 ? leftTimesSmall : 0).ToString() + "/" + tavernConf.maxDailyCount.ToString();
+                mojoSmall.text = LittleEmpire2.App.Multilanguage.GetMutiText("Recruit_free");
             }
         }
         else
@@ -192,7 +192,7 @@ public class BistroFrameWapper : MonoBehaviour
             // Each tick lowers the shared cooldown value itself, so the count keeps going down
             // only while this screen has the timer running.
             LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.CDSmallRecurit -= 1;
-            smallInfo.text = string.Format(LittleEmpire2.App.TextMgr.GetMutiText("text_1007"), ParseTime(LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.CDSmallRecurit));
+            smallInfo.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_1007"), ParseTime(LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.CDSmallRecurit));
         }
     }
 
@@ -201,13 +201,13 @@ public class BistroFrameWapper : MonoBehaviour
         if (LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.CDMiddleRecruit <= 0)
         {
             CancelInvoke("MinusOneSecond_MiddleRecruit");
-            middleInfo.text = string.Format(LittleEmpire2.App.TextMgr.GetMutiText("text_295"), 1);
-            mojoMiddle.text = LittleEmpire2.App.TextMgr.GetMutiText("Recruit_free");
+            middleInfo.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_295"), 1);
+            mojoMiddle.text = LittleEmpire2.App.Multilanguage.GetMutiText("Recruit_free");
         }
         else
         {
             LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.CDMiddleRecruit -= 1;
-            middleInfo.text = string.Format(LittleEmpire2.App.TextMgr.GetMutiText("text_1007"), ParseTime(LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.CDMiddleRecruit));
+            middleInfo.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_1007"), ParseTime(LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.CDMiddleRecruit));
         }
     }
 

@@ -135,8 +135,8 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         }
         else
         {
-            App.ChangeSceneUIs.DeActive(214, false);
-            App.ChangeSceneUIs.Active(200);
+            App.CurGame.GUIFrameMgr.DeActive(214, false);
+            App.CurGame.GUIFrameMgr.Active(200);
             if (profileBuilding != null)
             {
                 LittleEmpire2.UnityEx.GameObjectExtension.SetLayerRecursively(profileBuilding.viewObject, LayerMask.NameToLayer("Default"));
@@ -153,7 +153,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
             {
                 Vector3 CamPos = new Vector3(mainCamera.gameObject.transform.position.x - 2f, mainCamera.gameObject.transform.position.y, mainCamera.gameObject.transform.position.z);
                 Quaternion CamQua = mainCamera.gameObject.transform.rotation;
-                NormalCamAI normalAI = App.G_Camera.CurrentAI as NormalCamAI;
+                NormalCamAI normalAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
                 normalAI.CustomLerpTo(CamPos, CamQua, .5f, delegate()
                 {
                     bNeedCameraMove = false;
@@ -188,13 +188,13 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         PBTavernConf tavernConf;
         if (BistroFrame.s_ebistroType == 0)
         {//gold
-            tavernConf = App.GameDB.GetTavernConf(0);
+            tavernConf = App.CurGame.ConfigManager.GetTavernConf(0);
             Mojo.GetComponent<UISprite>().spriteName = "icon_gold";
         }
         else
         {//mojo
             Mojo.GetComponent<UISprite>().spriteName = "icon_mojo";
-            tavernConf = App.GameDB.GetTavernConf(1);
+            tavernConf = App.CurGame.ConfigManager.GetTavernConf(1);
         }
 
         cost = BistroFrame.s_ebIsTenDraw ? tavernConf.tenCost.count : tavernConf.cost.count;
@@ -211,7 +211,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
             // is shown. A count of 0 gives -1 % 10 = -1 in C#, so 11 would be shown.
             int recruitTime = (DataSysHeroRecruit.m_iDailyHeroDraw - 1) % 10;
 			recruitTime = 10 - recruitTime;
-			GetHeroLeftTime.text = string.Format(App.LangPackMgr.GetMutiText("text_296"), recruitTime);
+			GetHeroLeftTime.text = string.Format(App.Multilanguage.GetMutiText("text_296"), recruitTime);
         }
         else
         {
@@ -231,15 +231,15 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         rightPanel.GetComponent<UIPanel>().SetDirty();
         Radical.DestroyChildren(HeroStarParent.transform);
         int type = userReward.type;
-        ContinueLabel.text = App.LangPackMgr.GetMutiText("hero_lottery_continue");
+        ContinueLabel.text = App.Multilanguage.GetMutiText("hero_lottery_continue");
         soulDes.gameObject.SetActive(DataSysUser.IsSoul(type));
         ArtifactBoarder.SetActive(false);
         ChangeToSoul.gameObject.SetActive(false);
         if (DataSysUser.IsEquip(type))
         {
-            PBEquipConf pbEquipConf = App.GameDB.GetEquipConf(type);
-            RewardName.text = App.LangPackMgr.GetMutiText(pbEquipConf.nameId);
-            RewardDesc.text = App.LangPackMgr.GetMutiText(pbEquipConf.information);
+            PBEquipConf pbEquipConf = App.CurGame.ConfigManager.GetEquipConf(type);
+            RewardName.text = App.Multilanguage.GetMutiText(pbEquipConf.nameId);
+            RewardDesc.text = App.Multilanguage.GetMutiText(pbEquipConf.information);
             RefreshFlagStar(pbEquipConf.quality);
             // A single draw animates the icon, which also sets the name colour. In a ten-draw the
             // grid item carries the icon, so only the name colour is set here.
@@ -255,10 +255,10 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         }
         else if (DataSysUser.IsEquipFragment(type)) 
         {
-            PBEquipFragmentConf equipFragmentConf = App.GameDB.GetEquipFragmentConf(type);
-            PBEquipConf pbEquipConf = App.GameDB.GetEquipConf(equipFragmentConf.equipGid);
-            RewardName.text = App.LangPackMgr.GetMutiText(equipFragmentConf.nameId);
-            RewardDesc.text = App.LangPackMgr.GetMutiText(equipFragmentConf.info);
+            PBEquipFragmentConf equipFragmentConf = App.CurGame.ConfigManager.GetEquipFragmentConf(type);
+            PBEquipConf pbEquipConf = App.CurGame.ConfigManager.GetEquipConf(equipFragmentConf.equipGid);
+            RewardName.text = App.Multilanguage.GetMutiText(equipFragmentConf.nameId);
+            RewardDesc.text = App.Multilanguage.GetMutiText(equipFragmentConf.info);
             RefreshFlagStar(pbEquipConf.quality);
             if (!IsTenRecruit())
             {
@@ -272,9 +272,9 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         } 
 		else if (DataSysUser.IsArtifact(type))
 		{
-			PBArtifactConf pbArtifectConf = App.GameDB.GetArtifactConf(type);
-			RewardName.text = App.LangPackMgr.GetMutiText(pbArtifectConf.nameId);
-			RewardDesc.text = App.LangPackMgr.GetMutiText(pbArtifectConf.info);
+			PBArtifactConf pbArtifectConf = App.CurGame.ConfigManager.GetArtifactConf(type);
+			RewardName.text = App.Multilanguage.GetMutiText(pbArtifectConf.nameId);
+			RewardDesc.text = App.Multilanguage.GetMutiText(pbArtifectConf.info);
 			if (!IsTenRecruit())
 			{
 				StartIconShow(ArtifactAtlas, pbArtifectConf.icon, pbArtifectConf.quality, 0, userReward.count, true);
@@ -287,9 +287,9 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
 		}
 		else if (DataSysUser.IsScorll(type))
 		{
-			PBScrollConf ScrollConf = App.GameDB.GetScrollConf(type);
-			RewardName.text = App.LangPackMgr.GetMutiText(ScrollConf.nameId);
-			RewardDesc.text = App.LangPackMgr.GetMutiText(ScrollConf.info);
+			PBScrollConf ScrollConf = App.CurGame.ConfigManager.GetScrollConf(type);
+			RewardName.text = App.Multilanguage.GetMutiText(ScrollConf.nameId);
+			RewardDesc.text = App.Multilanguage.GetMutiText(ScrollConf.info);
 			if (!IsTenRecruit())
 			{
 				StartIconShow(ArtifactAtlas, ScrollConf.icon, ScrollConf.quality, 0, userReward.count);
@@ -302,23 +302,23 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
 		}
 		else if (DataSysUser.IsArtifactFragment(type))
 		{
-			PBArtifactFragmentConf ArtifactFragmentConf = App.GameDB.GetArtifactFragmentConf(type);
+			PBArtifactFragmentConf ArtifactFragmentConf = App.CurGame.ConfigManager.GetArtifactFragmentConf(type);
 			int quality = 0;
 			// A fragment builds either an artifact or a scroll; its quality is taken from that
 			// target. If the target is neither, quality stays 0, which gives a white name and no
 			// stars.
 			if (DataSysUser.IsArtifact(ArtifactFragmentConf.synthesisArtifactGid))
 			{
-				PBArtifactConf pbArtifectConf = App.GameDB.GetArtifactConf(ArtifactFragmentConf.synthesisArtifactGid);
+				PBArtifactConf pbArtifectConf = App.CurGame.ConfigManager.GetArtifactConf(ArtifactFragmentConf.synthesisArtifactGid);
 				quality = pbArtifectConf.quality;
 			}
 			else if (DataSysUser.IsScorll(ArtifactFragmentConf.synthesisArtifactGid))
 			{
-				PBScrollConf ScrollConf = App.GameDB.GetScrollConf(ArtifactFragmentConf.synthesisArtifactGid);
+				PBScrollConf ScrollConf = App.CurGame.ConfigManager.GetScrollConf(ArtifactFragmentConf.synthesisArtifactGid);
 				quality = ScrollConf.quality;
 			}
-			RewardName.text = App.LangPackMgr.GetMutiText(ArtifactFragmentConf.nameId);
-			RewardDesc.text = App.LangPackMgr.GetMutiText(ArtifactFragmentConf.desc);
+			RewardName.text = App.Multilanguage.GetMutiText(ArtifactFragmentConf.nameId);
+			RewardDesc.text = App.Multilanguage.GetMutiText(ArtifactFragmentConf.desc);
 			if (!IsTenRecruit())
 			{
 				// The sprite cut is chosen before StartIconShow, which then sets the sprite name
@@ -335,9 +335,9 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
 		}
 		else if (DataSysUser.IsGem(type))
 		{
-			PBGemConf pbGemConf = App.GameDB.GetGemConf(type);
-			RewardName.text = App.LangPackMgr.GetMutiText(pbGemConf.nameId);
-			RewardDesc.text = App.LangPackMgr.GetMutiText(pbGemConf.description);
+			PBGemConf pbGemConf = App.CurGame.ConfigManager.GetGemConf(type);
+			RewardName.text = App.Multilanguage.GetMutiText(pbGemConf.nameId);
+			RewardDesc.text = App.Multilanguage.GetMutiText(pbGemConf.description);
 			if (!IsTenRecruit())
 			{
 				StartIconShow(ItemAtlas, pbGemConf.icon, pbGemConf.quality, 0, userReward.count, true);
@@ -349,10 +349,10 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
 		}
 		else if (((GlobalType)type).IsGemFragment())
 		{
-			PBGemFragmentConf pbGemFragmentConf = App.GameDB.GetGemFragmentConf(type);
-			PBGemConf pbGemConf = App.GameDB.GetGemConf(pbGemFragmentConf.gemGid);
-			RewardName.text = App.LangPackMgr.GetMutiText(pbGemFragmentConf.nameId);
-			RewardDesc.text = string.Format(App.LangPackMgr.GetMutiText("text_1125"), pbGemFragmentConf.needCount, App.LangPackMgr.GetMutiText(App.GameDB.GetGemConf(pbGemFragmentConf.gemGid).nameId));
+			PBGemFragmentConf pbGemFragmentConf = App.CurGame.ConfigManager.GetGemFragmentConf(type);
+			PBGemConf pbGemConf = App.CurGame.ConfigManager.GetGemConf(pbGemFragmentConf.gemGid);
+			RewardName.text = App.Multilanguage.GetMutiText(pbGemFragmentConf.nameId);
+			RewardDesc.text = string.Format(App.Multilanguage.GetMutiText("text_1125"), pbGemFragmentConf.needCount, App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetGemConf(pbGemFragmentConf.gemGid).nameId));
 			if (!IsTenRecruit())
 			{
 				StartIconShow(ItemAtlas, pbGemConf.icon, pbGemConf.quality, 0, userReward.count, true);
@@ -364,9 +364,9 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
 		}
 		else if (DataSysUser.IsItem(type))
 		{
-			PBItemConf pbItemConf = App.GameDB.GetItemConf(type);
-			RewardName.text = App.LangPackMgr.GetMutiText(pbItemConf.nameId);
-			RewardDesc.text = App.LangPackMgr.GetMutiText(pbItemConf.descId);
+			PBItemConf pbItemConf = App.CurGame.ConfigManager.GetItemConf(type);
+			RewardName.text = App.Multilanguage.GetMutiText(pbItemConf.nameId);
+			RewardDesc.text = App.Multilanguage.GetMutiText(pbItemConf.descId);
 			if (!IsTenRecruit())
 			{
 				StartIconShow(HighlordAtlas, pbItemConf.icon, pbItemConf.quality, 0, userReward.count, true);
@@ -378,17 +378,17 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
 		}
         else if (DataSysUser.IsHero(type))
         {
-            PBWarriorConf heroConf = App.GameDB.GetHeroConf(type);
+            PBWarriorConf heroConf = App.CurGame.ConfigManager.GetHeroConf(type);
 
             this.heroConf = heroConf;
-            DataSysUser dsu = App.DataSystemMgr.GetDataSys(14) as DataSysUser;
-            RewardName.text = App.LangPackMgr.GetMutiText(heroConf.nameId);
-            RewardDesc.text = App.LangPackMgr.GetMutiText(heroConf.hero.descId);
+            DataSysUser dsu = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+            RewardName.text = App.Multilanguage.GetMutiText(heroConf.nameId);
+            RewardDesc.text = App.Multilanguage.GetMutiText(heroConf.hero.descId);
             soulNum.text = string.Empty;
             RefreshFlagStar(heroConf.hero.quality);
             if (!IsTenRecruit())
             {
-                DataSysWarrior DSW = App.DataSystemMgr.GetDataSys(200) as DataSysWarrior;
+                DataSysWarrior DSW = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
                 Dictionary<long, PBViewHero> dictionary = DSW.GetHeroDic();
                 // The full hero reveal plays for quality 3 and above, or while the player owns at
                 // most 3 heroes. Otherwise only the icon is shown, framed by the owned star grade.
@@ -408,14 +408,14 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         }
         else if (DataSysUser.IsSoul(type))
         {
-            PBSoulFragmentConf pbSoulConf = App.GameDB.GetSoulConf(type);
-            DataSysWarrior dataSysWarrior = App.DataSystemMgr.GetDataSys(200) as  DataSysWarrior;
+            PBSoulFragmentConf pbSoulConf = App.CurGame.ConfigManager.GetSoulConf(type);
+            DataSysWarrior dataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as  DataSysWarrior;
             PBViewSoulFragment soul = dataSysWarrior.GetSoul(pbSoulConf.gid);
             PBViewHero pBViewHero = dataSysWarrior.GetHeroWithSameGid(pbSoulConf.recruitHeroId);
-            PBWarriorConf heroConf = App.GameDB.GetHeroConf(pbSoulConf.recruitHeroId);
+            PBWarriorConf heroConf = App.CurGame.ConfigManager.GetHeroConf(pbSoulConf.recruitHeroId);
             this.heroConf = heroConf;
-            RewardName.text = App.LangPackMgr.GetMutiText(pbSoulConf.nameId);
-            RewardDesc.text = string.Format(App.LangPackMgr.GetMutiText("text_1124"), pbSoulConf.recruitCost, App.LangPackMgr.GetMutiText(App.GameDB.GetHeroConf(pbSoulConf.recruitHeroId).nameId));
+            RewardName.text = App.Multilanguage.GetMutiText(pbSoulConf.nameId);
+            RewardDesc.text = string.Format(App.Multilanguage.GetMutiText("text_1124"), pbSoulConf.recruitCost, App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetHeroConf(pbSoulConf.recruitHeroId).nameId));
             // soul is read without a null check, so the player must already hold this soul
             // fragment when the reward is shown.
             soulNum.text = soul.count.ToString();
@@ -430,14 +430,14 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
                 }
                 else
                 {
-                    DataSysUser dsu = App.DataSystemMgr.GetDataSys(14) as DataSysUser;
+                    DataSysUser dsu = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
                     StartIconShow(HeroAtlas, heroConf.icon, heroConf.hero.quality, 1, userReward.count, true);
                 }
             }
             if (userReward.fromHero)
             {
                 ChangeToSoul.gameObject.SetActive(true);
-                ChangeToSoul.text = string.Format(App.LangPackMgr.GetMutiText("text_297"), userReward.count);
+                ChangeToSoul.text = string.Format(App.Multilanguage.GetMutiText("text_297"), userReward.count);
             }
             RewardName.color = GetQualityColor(heroConf.hero.quality);
         }
@@ -445,7 +445,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
 
     void SetResourceBarData()
     {
-        DataSysUser dataSysUser = App.DataSystemMgr.GetDataSys(14) as DataSysUser;
+        DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         UserGoldLabel.text = dataSysUser.m_playerData.gold.ToString();
         UserMojoLabel.text = dataSysUser.m_playerData.mojo.ToString();
     }
@@ -455,7 +455,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         // The building whose position anchors the camera, hero model, effects and left panel. Its
         // layer is switched to HeroInfo so the building camera renders it, and CloseUI switches it
         // back to Default.
-        profileBuilding = App.BuildCompentMgr.GetFirstBuildingByType(10000006);
+        profileBuilding = App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000006);
         LittleEmpire2.UnityEx.GameObjectExtension.SetLayerRecursively(profileBuilding.viewObject, LayerMask.NameToLayer("HeroInfo"));
         UpdateLeftUIPosition();
         UpdateResourceUIValue();
@@ -517,7 +517,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         mainCamera.transform.position = new Vector3(profileBuilding.transform.position.x, profileBuilding.transform.position.y + 6f, profileBuilding.transform.position.z - 8f);
         mainCamera.transform.rotation =	 Quaternion.Euler(new Vector3(30f, 0f, 0f));
         StopShake(mainCamera.gameObject);
-        App.GameLogicModule.SurroundHeroTavern();
+        App.CurGame.LogicSceneMgr.SurroundHeroTavern();
         // The model appears after HeroShowHeroModelTimeDelay (4 s) and the UI after
         // HeroShowUITimeDelay (5 s). The UI delay should stay the larger of the two so the model
         // is up before the buttons return.
@@ -528,16 +528,16 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
 
 	
 	void PlayHero1(){
-		App.SoundMgr.Play(AudioResources.drawout_hero1);
+		App.Sound.Play(AudioResources.drawout_hero1);
 	}
 	void PlayHero2(){
-		App.SoundMgr.Play(AudioResources.drawout_hero2);
+		App.Sound.Play(AudioResources.drawout_hero2);
 	}
 	void PlayItem1(){
-		App.SoundMgr.Play(AudioResources.drawout_item1);
+		App.Sound.Play(AudioResources.drawout_item1);
 	}
 	void PlayItem2(){
-		App.SoundMgr.Play(AudioResources.drawout_item2);
+		App.Sound.Play(AudioResources.drawout_item2);
 	}
     void ShowHeroModelInHeroShow()
     {
@@ -569,7 +569,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
                 }
 
 
-                PBWarriorConf hero = App.GameDB.GetHeroConf(heroConf.gid);
+                PBWarriorConf hero = App.CurGame.ConfigManager.GetHeroConf(heroConf.gid);
 
                 // The configured uiSize is applied through HeroRoot, not heroGo; heroGo itself is
                 // reset to unit scale. For example, a prefab scale of 0.001 and uiSize 2 give a
@@ -607,7 +607,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         // happens only once per hero.
         if (currentHeroGid != 0)
         {
-			LogicObj tavern = App.BuildCompentMgr.GetFirstBuildingByType(10000014);
+			LogicObj tavern = App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000014);
             LogicObjFactory.CreateBornHero(SysUtil.GenId(), currentHeroGid, tavern.position, profileBuilding.position);
             currentHeroGid = 0;
         }
@@ -629,15 +629,15 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
     {
         currentHeroGid = heroConf.gid;
         string modelPath = heroConf.model + ".prefab";
-        App.ResourceMgr.GetAsset(modelPath, modelPath, new ResListener(OnLoadMeshPrefab, string.Empty), false, 0, 0);
+        App.Resource.GetAsset(modelPath, modelPath, new ResListener(OnLoadMeshPrefab, string.Empty), false, 0, 0);
         string texturePath = heroConf.texture + ".png";
         // The texture key takes the first 13 characters of the texture path, so shorter paths
         // throw. The animation path takes the model path up to its last "_", so a model name
         // without "_" also throws.
         string heroPrefix = heroConf.texture.Substring(0, 13);
-        App.ResourceMgr.GetAsset(texturePath, heroPrefix + "_tex", new ResListener(OnLoadTexture, string.Empty), false, 0, 0);
+        App.Resource.GetAsset(texturePath, heroPrefix + "_tex", new ResListener(OnLoadTexture, string.Empty), false, 0, 0);
         string aniPath = heroConf.model.Substring(0, heroConf.model.LastIndexOf("_")) + "_ani.prefab";
-        App.ResourceMgr.GetAsset(aniPath, aniPath, new ResListener(OnLoadAniPrefab, string.Empty), false, 0, 0);
+        App.Resource.GetAsset(aniPath, aniPath, new ResListener(OnLoadAniPrefab, string.Empty), false, 0, 0);
     }
 
     void DestroyModel()
@@ -690,7 +690,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
 
     public void UpdateResourceUIValue()
     {
-        DataSysUser dataSysUser = App.DataSystemMgr.GetDataSys(14) as DataSysUser;
+        DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         UserGoldLabel.text = dataSysUser.m_playerData.gold.ToString();
         UserMojoLabel.text = dataSysUser.m_playerData.mojo.ToString();
     }
@@ -698,7 +698,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
     //if user recruit again
     public void RecruitAgain()
     {
-        PBTavernConf pbTavernConf = App.GameDB.GetTavernConf(BistroFrame.s_ebistroType);
+        PBTavernConf pbTavernConf = App.CurGame.ConfigManager.GetTavernConf(BistroFrame.s_ebistroType);
         if (BistroFrame.s_ebistroType == 0)
         {
             // The right side of || false never changes the result.
@@ -929,7 +929,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         // would otherwise only reschedule itself while the UI appeared.
         if (bDataArrived && bDataLoaded && bTextureLoaded)
         {
-            App.GameLogicModule.CancelSurroundHeroTavern();
+            App.CurGame.LogicSceneMgr.CancelSurroundHeroTavern();
             mainCamera.gameObject.transform.position = new Vector3(profileBuilding.viewObject.transform.position.x - 2f, profileBuilding.viewObject.transform.position.y + 6f, profileBuilding.viewObject.transform.position.z + 8f);
             mainCamera.gameObject.transform.rotation =	Quaternion.Euler(new Vector3(30f, 180f, 0f));
             CancelInvoke("ShowHeroModelInHeroShow");
@@ -941,7 +941,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
 
     void PrepareUIforTenRecruit()
     {
-        ContinueLabel.text = App.LangPackMgr.GetMutiText("hero_lottery_ten_times");
+        ContinueLabel.text = App.Multilanguage.GetMutiText("hero_lottery_ten_times");
         // Deactivated before DestroyChildren so the old items stop showing at once, since Unity
         // destroys them only at the end of the frame.
         Radical.DeactivateChildren(RewardGrid.transform);
@@ -982,7 +982,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         {
             Vector3 CamPos = new Vector3(mainCamera.gameObject.transform.position.x + 2f, mainCamera.gameObject.transform.position.y, mainCamera.gameObject.transform.position.z);
             Quaternion CamQua = mainCamera.gameObject.transform.rotation;
-            NormalCamAI normalAI = App.G_Camera.CurrentAI as NormalCamAI;
+            NormalCamAI normalAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
             normalAI.CustomLerpTo(CamPos, CamQua, .5f, delegate()
             {
                 bNeedCameraMove = true;
@@ -1008,12 +1008,12 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         PBWarriorConf heroConf = null;
         if (DataSysUser.IsHero(nType))
         {
-            heroConf = App.GameDB.GetHeroConf(nType);
+            heroConf = App.CurGame.ConfigManager.GetHeroConf(nType);
         }
         else if (DataSysUser.IsSoul(nType))
         {
-            PBSoulFragmentConf pBSoulFragmentConf = App.GameDB.GetSoulConf(nType);
-            heroConf = App.GameDB.GetHeroConf(pBSoulFragmentConf.recruitHeroId);
+            PBSoulFragmentConf pBSoulFragmentConf = App.CurGame.ConfigManager.GetSoulConf(nType);
+            heroConf = App.CurGame.ConfigManager.GetHeroConf(pBSoulFragmentConf.recruitHeroId);
         }
         // Heroes always get the full reveal here, without the quality or hero-count check used for
         // single draws. Souls get it only under the quality 4 and fromHero rule.
@@ -1072,12 +1072,12 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         int nType = BistroLotteryFrame.ItemList[preGridIndex].type;
         if (DataSysUser.IsHero(nType))
         {
-            heroConf = App.GameDB.GetHeroConf(nType);
+            heroConf = App.CurGame.ConfigManager.GetHeroConf(nType);
         }
         else
         {
-            PBSoulFragmentConf pBSoulFragmentConf = App.GameDB.GetSoulConf(nType);
-            heroConf = App.GameDB.GetHeroConf(pBSoulFragmentConf.recruitHeroId);
+            PBSoulFragmentConf pBSoulFragmentConf = App.CurGame.ConfigManager.GetSoulConf(nType);
+            heroConf = App.CurGame.ConfigManager.GetHeroConf(pBSoulFragmentConf.recruitHeroId);
         }
         ShowTenRecruitItemDetails(preGridIndex);
         // Set after ShowTenRecruitItemDetails, because ShowReward must still see a ten-draw state
@@ -1107,7 +1107,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
             Vector3 CamPos = new Vector3(mainCamera.gameObject.transform.position.x - 2f, mainCamera.gameObject.transform.position.y, mainCamera.gameObject.transform.position.z);
             Quaternion CamQua = mainCamera.gameObject.transform.rotation;
             tenRecruitState = TenRecruitState.eShowDetails;
-            NormalCamAI normalAI = App.G_Camera.CurrentAI as NormalCamAI;
+            NormalCamAI normalAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
             bStartYetToContinue = true;
             normalAI.CustomLerpTo(CamPos, CamQua, .5f, delegate()
             {

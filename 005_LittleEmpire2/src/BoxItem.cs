@@ -45,14 +45,14 @@ public class BoxItem : MonoBehaviour
 
         // The icon comes from the upgrade config at the building's current level, and the name
         // from the base building config.
-        PBBuildingUpgradeConf pbBuildingUpgradeConf = (PBBuildingUpgradeConf)App.My.pBConfigManager.GetBuildingUpgradeConf(dataCompBuilding.buildingData.type, dataCompBuilding.buildingData.level);
-        PBBuildingConf pbBuildingConf = (PBBuildingConf)App.My.pBConfigManager.GetBuildingConf(dataCompBuilding.buildingData.type);
+        PBBuildingUpgradeConf pbBuildingUpgradeConf = (PBBuildingUpgradeConf)App.CurGame.ConfigManager.GetBuildingUpgradeConf(dataCompBuilding.buildingData.type, dataCompBuilding.buildingData.level);
+        PBBuildingConf pbBuildingConf = (PBBuildingConf)App.CurGame.ConfigManager.GetBuildingConf(dataCompBuilding.buildingData.type);
 
         UISprite comp = textureUI.GetComponent<UISprite>();
         comp.spriteName = pbBuildingUpgradeConf.icon;
 
         UILabel componet = nameLabel.GetComponent<UILabel>();
-        componet.text = App.language.GetMutiText(pbBuildingConf.nameId);
+        componet.text = App.Multilanguage.GetMutiText(pbBuildingConf.nameId);
     }
 
     /// <summary>
@@ -62,6 +62,6 @@ public class BoxItem : MonoBehaviour
     {
         DeleteBoxItemMsg msg = new DeleteBoxItemMsg(typeof(DeleteBoxItemMsg).Name);
 		msg.m_DeleteLobj = LObj;
-        App.My.mediatorManager.mainNotificationCenter.SendMsg(msg);
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
     }
 }

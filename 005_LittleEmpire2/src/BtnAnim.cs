@@ -40,7 +40,7 @@ public class BtnAnim : MonoBehaviour
 
     private void Update()
     {
-        this.progress += App.gameApp.ft;
+        this.progress += App.GameClock.DeltaTime;
         if (this.progress >= this.startTime)
         {
             // Snaps to rest once the slide overshoots; at 200 units per second the 100 unit slide
@@ -51,7 +51,7 @@ public class BtnAnim : MonoBehaviour
             }
             else
             {
-                this.OLocalPos.y += App.gameApp.ft * 200f;
+                this.OLocalPos.y += App.GameClock.DeltaTime * 200f;
                 this.Btn.transform.localPosition = this.OLocalPos;
             }
         }

@@ -71,7 +71,7 @@ public class BuildingItem : MonoBehaviour
             m_Texture.spriteName = m_BuildItemInfo.m_TextureName;
 
             LockLabel.SetActive(true);
-            String levelUnlockInfo = App.language.GetMutiText("text_192");
+            String levelUnlockInfo = App.Multilanguage.GetMutiText("text_192");
             // nUnlockLevel is zero-based, so a stored 4 is shown as level 5.
             levelUnlockInfo = levelUnlockInfo.Replace("{0}", (m_BuildItemInfo.nUnlockLevel+1).ToString());
             LockLabel.GetComponent<UILabel>().text = levelUnlockInfo;
@@ -123,7 +123,7 @@ public class BuildingItem : MonoBehaviour
                 }
 				else
 				{
-					PBItemConf _itemConfig = (PBItemConf)App.My.pBConfigManager.GetItemConf(m_BuildItemInfo.m_dbConsume.type);
+					PBItemConf _itemConfig = (PBItemConf)App.CurGame.ConfigManager.GetItemConf(m_BuildItemInfo.m_dbConsume.type);
 					m_GoldIcon.spriteName =_itemConfig.icon;
                     m_GoldIcon.atlas = CommonAtlas;
 				}
@@ -174,7 +174,7 @@ public class BuildingItem : MonoBehaviour
                 }
                 else
                 {
-                    PBItemConf _itemConfig = (PBItemConf)App.My.pBConfigManager.GetItemConf(m_BuildItemInfo.m_dbConsume.type);
+                    PBItemConf _itemConfig = (PBItemConf)App.CurGame.ConfigManager.GetItemConf(m_BuildItemInfo.m_dbConsume.type);
                     m_GoldIcon.spriteName = _itemConfig.icon;
                     m_GoldIcon.atlas = CommonAtlas;
                 }
@@ -205,7 +205,7 @@ public class BuildingItem : MonoBehaviour
 		// 强制锁住
 		if(m_BuildItemInfo.m_IsForceLock)
 		{
-			String levelUnlockInfo = App.language.GetMutiText("text_192");
+			String levelUnlockInfo = App.Multilanguage.GetMutiText("text_192");
             levelUnlockInfo = levelUnlockInfo.Replace("{0}", (m_BuildItemInfo.nUnlockLevel+1).ToString());
 
             LittleEmpire2.GameLogic.UI.UICommon.ShowToast(levelUnlockInfo);
@@ -213,7 +213,7 @@ public class BuildingItem : MonoBehaviour
 		// 建筑数达到极限
 		else if(m_BuildItemInfo.PlayerMaxCountFlag)
 		{
-			String ToastInfo = App.language.GetMutiText("text_523");
+			String ToastInfo = App.Multilanguage.GetMutiText("text_523");
 			
 			LittleEmpire2.GameLogic.UI.UICommon.ShowToast(ToastInfo);
 		}
@@ -222,7 +222,7 @@ public class BuildingItem : MonoBehaviour
 			// 建造界面显示建造按钮
 	    	LittleEmpire2.GameLogic.UI.CreateBuildingMsg msg = new LittleEmpire2.GameLogic.UI.CreateBuildingMsg(typeof(LittleEmpire2.GameLogic.UI.CreateBuildingMsg).Name);
 			msg.m_BuildItemInfo = m_BuildItemInfo;
-	        App.My.mediatorManager.mainNotificationCenter.SendMsg(msg);
+	        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
 		}
     }
 }

@@ -40,7 +40,7 @@ public class BuildingListAnim : MonoBehaviour
         }
         else
         {
-            this.OLocalPos.y += App.gameApp.ft * 200f;
+            this.OLocalPos.y += App.GameClock.DeltaTime * 200f;
             this.Frm.transform.localPosition = this.OLocalPos;
         }
     }

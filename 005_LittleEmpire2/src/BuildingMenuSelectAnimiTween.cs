@@ -273,7 +273,7 @@ public class BuildingMenuSelectAnimiTween : MonoBehaviour
         {
             if (!this.Y_SIZE_Tmp[i])
             {
-                this.OTime += App.gameApp.ft;
+                this.OTime += App.GameClock.DeltaTime;
                 if (this.OTime >= this.startTime[i])
                 {
                     this.BeginValueTo(i);

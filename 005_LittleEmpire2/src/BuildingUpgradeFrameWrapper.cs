@@ -133,23 +133,23 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
         DestroyModel();
 
         this.buildingUpgradeInfoData = data;
-        string txt = App.GetGameData().GetMutiText("text_290");    //LANGUAGE I 级
+        string txt = App.Multilanguage.GetMutiText("text_290");    //LANGUAGE I 级
         txt = txt.Replace("{0}", (data.Level + 2).ToString());
         Title.text = txt;
 
-        PBBuildingUpgradeConf upgradeConf1 = App.GetGameConfigData().GetBuildingUpgradeConf(data.BuildingID, data.Level + 1);
-        PBBuildingConf buildingConf = App.GetGameConfigData().GetBuildingConf(data.BuildingID);
-        Name.text = App.GetGameData().GetMutiText(buildingConf.nameId);
+        PBBuildingUpgradeConf upgradeConf1 = App.CurGame.ConfigManager.GetBuildingUpgradeConf(data.BuildingID, data.Level + 1);
+        PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(data.BuildingID);
+        Name.text = App.Multilanguage.GetMutiText(buildingConf.nameId);
 
         UILabel txtGold = CostGold.GetComponent<UILabel>();
         // Shows the config gold cost first; it is replaced by the reward count when a reward
         // exists.
-        txtGold.text = App.GetGameConfigData().GetCostGold(upgradeConf1).ToString();
+        txtGold.text = App.CurGame.ConfigManager.GetCostGold(upgradeConf1).ToString();
         
         //如果是消耗非游戏币或者宝石，lable要改成cost
-        DataSysUser userData = App.GetGameLogicData().GetDataSys((int)DataManager.DataName.USER) as DataSysUser;
-        PBConfReward reward = App.GetGameConfigData().GetReward(upgradeConf1);
-        DataSysItem DataSysItemInfo = App.GetGameLogicData().GetDataSys((int)DataManager.DataName.ITEM) as DataSysItem;
+        DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+        PBConfReward reward = App.CurGame.ConfigManager.GetReward(upgradeConf1);
+        DataSysItem DataSysItemInfo = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
         // The cost colour turns red (255,64,0) when the player holds less than reward.count of the
         // cost type, and is white otherwise.
         if (reward != null)
@@ -182,7 +182,7 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
             {
                 // Any other reward type is taken to be an item; its icon and owned count come from
                 // the item tables.
-                PBItemConf pbItem = App.GetGameConfigData().GetItemConf(reward.type);
+                PBItemConf pbItem = App.CurGame.ConfigManager.GetItemConf(reward.type);
                 CostResIcon.spriteName = pbItem.icon;
                 if (DataSysItemInfo.GetItemCount(reward.type) < reward.count)
                 {
@@ -205,7 +205,7 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
         if (IsNewIcon())
         {
             NewIcon.SetActive(true);
-            upgradeConf1 = App.GetGameConfigData().GetBuildingUpgradeConf(data.BuildingID, data.Level + 1);
+            upgradeConf1 = App.CurGame.ConfigManager.GetBuildingUpgradeConf(data.BuildingID, data.Level + 1);
         }
         else
         {
@@ -233,13 +233,13 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
             InitHouseGroup();
         }
 
-        DataSysUser UserDataSys = App.GetGameLogicData().GetDataSys((int)DataManager.DataName.USER) as DataSysUser;
-        PBBuildingUpgradeConf buildingUpgradeConf = App.GetGameConfigData().GetBuildingUpgradeConf(data.BuildingID, data.Level + 1);
+        DataSysUser UserDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+        PBBuildingUpgradeConf buildingUpgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(data.BuildingID, data.Level + 1);
         // Below the required user level the tip replaces the upgrade button; the tip shows
         // userLevel+1.
         if (UserDataSys.UserInfo.level < buildingUpgradeConf.userLevel)
         {
-            string txtLv = App.GetGameData().GetMutiText("text_192");  //STR_UPGRADE_USER_LV_TIP
+            string txtLv = App.Multilanguage.GetMutiText("text_192");  //STR_UPGRADE_USER_LV_TIP
             txtLv = txtLv.Replace("{0}", (buildingUpgradeConf.userLevel + 1).ToString());
             UpgradeLabel.gameObject.SetActive(true);
 
@@ -280,9 +280,9 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
     bool IsNewIcon()
     {
         bool IsNew = false;
-        PBBuildingUpgradeConf upgradeConf = App.GetGameConfigData().GetBuildingUpgradeConf(buildingUpgradeInfoData.BuildingID, buildingUpgradeInfoData.Level);
+        PBBuildingUpgradeConf upgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(buildingUpgradeInfoData.BuildingID, buildingUpgradeInfoData.Level);
         String OldIcon = upgradeConf.icon;
-        upgradeConf = App.GetGameConfigData().GetBuildingUpgradeConf(buildingUpgradeInfoData.BuildingID, buildingUpgradeInfoData.Level + 1);
+        upgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(buildingUpgradeInfoData.BuildingID, buildingUpgradeInfoData.Level + 1);
         String NewIcon = upgradeConf.icon;
         IsNew = String.Equals(OldIcon, NewIcon);
 
@@ -296,8 +296,8 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
         GoldmineGroup.SetActive(false);
         HouseGroup.SetActive(false);
 
-        PBBuildingUpgradeConf upgradeConf = App.GetGameConfigData().GetBuildingUpgradeConf(buildingUpgradeInfoData.BuildingID, buildingUpgradeInfoData.Level);
-        PBBuildingUpgradeConf upgradeConf1 = App.GetGameConfigData().GetBuildingUpgradeConf(buildingUpgradeInfoData.BuildingID, buildingUpgradeInfoData.Level + 1);
+        PBBuildingUpgradeConf upgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(buildingUpgradeInfoData.BuildingID, buildingUpgradeInfoData.Level);
+        PBBuildingUpgradeConf upgradeConf1 = App.CurGame.ConfigManager.GetBuildingUpgradeConf(buildingUpgradeInfoData.BuildingID, buildingUpgradeInfoData.Level + 1);
         SoldierSpace.text = upgradeConf.produceSoldierCount.ToString();
         SoldierSpace2.text = upgradeConf1.produceSoldierCount.ToString();
         // GetNewSoldier returns -1 when no production unlocks at the next level.
@@ -306,20 +306,20 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
         {
             NewSoldier.SetActive(true);
             // LANGUAGE 解锁 PBWarriorConf
-            PBWarriorConf conf = App.GetGameConfigData().GetWarriorConf(CurAddSoldierId, 0);
+            PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(CurAddSoldierId, 0);
             
-            string txt = App.GetGameData().GetMutiText("text_603");  
-            txt = txt.Replace("{0}", App.GetGameData().GetMutiText(conf.nameId));
+            string txt = App.Multilanguage.GetMutiText("text_603");  
+            txt = txt.Replace("{0}", App.Multilanguage.GetMutiText(conf.nameId));
             NewSoldierName.text = txt;
 
-            App.GetResManager().GetAsset(conf.model + ".prefab", conf.model + ".prefab", new ResListener(OnLoadMeshPrefab, string.Empty), false, 0, 0);
+            App.Resource.GetAsset(conf.model + ".prefab", conf.model + ".prefab", new ResListener(OnLoadMeshPrefab, string.Empty), false, 0, 0);
             // Substring(0,13) throws if the texture name is shorter than 13 characters.
             string temp = conf.texture.Substring(0, 13);
-            App.GetResManager().GetAsset(conf.texture + ".png", temp + "_tex", new ResListener(OnLoadTexture, string.Empty), false, 0, 0);
+            App.Resource.GetAsset(conf.texture + ".png", temp + "_tex", new ResListener(OnLoadTexture, string.Empty), false, 0, 0);
             // Strips the last "_" suffix to find the animation prefab; the model name must contain
             // "_".
             string last = conf.model.Substring(0, conf.model.LastIndexOf("_"));
-            App.GetResManager().GetAsset(last + "_ani.prefab", last + "_ani.prefab", new ResListener(OnLoadAniPrefab, string.Empty), false, 0, 0);
+            App.Resource.GetAsset(last + "_ani.prefab", last + "_ani.prefab", new ResListener(OnLoadAniPrefab, string.Empty), false, 0, 0);
         }
         else
         {
@@ -344,8 +344,8 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
     int GetNewSoldier()
     {
         int SoldierId = -1;
-        PBBuildingConf confData = App.GetGameConfigData().GetBuildingConf(buildingUpgradeInfoData.BuildingID);
-        DataSysWarrior warriorInfo = App.GetGameLogicData().GetDataSys((int)DataManager.DataName.WARRIOR) as DataSysWarrior;
+        PBBuildingConf confData = App.CurGame.ConfigManager.GetBuildingConf(buildingUpgradeInfoData.BuildingID);
+        DataSysWarrior warriorInfo = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
         foreach (PBBuildingProductionConf upgradeConf in confData.productionConf)
         {
             if (upgradeConf.buildingLevel == buildingUpgradeInfoData.Level + 1)
@@ -374,8 +374,8 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
     {
         UnlockUpgradeListClear();
 
-        DataSysWarrior warriorInfo = App.GetGameLogicData().GetDataSys((int)DataManager.DataName.WARRIOR) as DataSysWarrior;
-        PBBuildingConf confData = App.GetGameConfigData().GetBuildingConf(buildingUpgradeInfoData.BuildingID);
+        DataSysWarrior warriorInfo = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
+        PBBuildingConf confData = App.CurGame.ConfigManager.GetBuildingConf(buildingUpgradeInfoData.BuildingID);
 
         //排序
         List<PBBuildingProductionConf> ProductionConfs = confData.productionConf;
@@ -411,27 +411,27 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
         if (buildingUpgradeInfoData.BuildingID == (int)DataManager.BuildingName.TAVERN)     //酒馆
         {
             GoldIcon.spriteName = "icon_gold";
-            GoldTitle.text = App.GetGameData().GetMutiText("text_605");
-            PBBuildingConf buildingConf = App.GetGameConfigData().GetBuildingConf(buildingUpgradeInfoData.BuildingID);
+            GoldTitle.text = App.Multilanguage.GetMutiText("text_605");
+            PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(buildingUpgradeInfoData.BuildingID);
             GoldCurValue.text = "no config";
             GoldNextValue.text = "no config + 1";
         }
         else if (buildingUpgradeInfoData.BuildingID == (int)DataManager.BuildingName.HOUSE)     //居民点
         {
             GoldIcon.spriteName = "icon_population";
-            GoldTitle.text = App.GetGameData().GetMutiText("text_604");
+            GoldTitle.text = App.Multilanguage.GetMutiText("text_604");
 
-            PBBuildingConf buildingConf = App.GetGameConfigData().GetBuildingConf(buildingUpgradeInfoData.BuildingID);
+            PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(buildingUpgradeInfoData.BuildingID);
             // poplationConf is indexed by level and must hold an entry for Level+1.
             PopulationCurValue.text = buildingConf.poplationConf[buildingUpgradeInfoData.Level].popCount.ToString();
             PopulationNextValue.text = buildingConf.poplationConf[buildingUpgradeInfoData.Level + 1].popCount.ToString();
         }
         else if (((GlobalType)buildingUpgradeInfoData.BuildingID).IsDecoBuilding())
         {
-            PBBuildingConf buildingConf = App.GetGameConfigData().GetBuildingConf(buildingUpgradeInfoData.BuildingID);
+            PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(buildingUpgradeInfoData.BuildingID);
             GoldIcon.spriteName = "";
             string abilityID = buildingConf.decoDisplayConf[buildingUpgradeInfoData.Level].abilities[0];
-            GoldTitle.text = App.GetGameData().GetMutiText(App.GetGameConfigData().GetAttributeConf(abilityID).nameId);
+            GoldTitle.text = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(abilityID).nameId);
 
             // The current value comes from decoBattleConfs while the next comes from
             // decoDisplayConf.
@@ -454,14 +454,14 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
         if (buildingUpgradeInfoData.BuildingID == (int)DataManager.BuildingName.GOLDMINE)
         {
             GoldIcon.spriteName = "icon_gold";
-            GoldTitle.text = App.GetGameData().GetMutiText("text_600");
-            GoldTitleStore.text = App.GetGameData().GetMutiText("text_650");
+            GoldTitle.text = App.Multilanguage.GetMutiText("text_600");
+            GoldTitleStore.text = App.Multilanguage.GetMutiText("text_650");
 
-            PBBuildingConf buildingConf = App.GetGameConfigData().GetBuildingConf(buildingUpgradeInfoData.BuildingID);
+            PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(buildingUpgradeInfoData.BuildingID);
             // Per-hour output is shown with a localized unit suffix; both arrays need a Level+1
             // entry.
-            GoldCurValue.text = buildingConf.goldenMineConf[buildingUpgradeInfoData.Level].productionPerHour + "/" + App.GetGameData().GetMutiText("text_265");
-            GoldNextValue.text = buildingConf.goldenMineConf[buildingUpgradeInfoData.Level + 1].productionPerHour + "/" + App.GetGameData().GetMutiText("text_265");
+            GoldCurValue.text = buildingConf.goldenMineConf[buildingUpgradeInfoData.Level].productionPerHour + "/" + App.Multilanguage.GetMutiText("text_265");
+            GoldNextValue.text = buildingConf.goldenMineConf[buildingUpgradeInfoData.Level + 1].productionPerHour + "/" + App.Multilanguage.GetMutiText("text_265");
 
             GoldCur.text = buildingConf.goldenMineConf[buildingUpgradeInfoData.Level].storage.ToString();
             GoldNext.text = buildingConf.goldenMineConf[buildingUpgradeInfoData.Level + 1].storage.ToString();
@@ -550,7 +550,7 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
             // material setup.
             this._instance.GetComponentInChildren<SkinnedMeshRenderer>().gameObject.layer = LayerMask.NameToLayer("GUI");
 
-            PBWarriorConf conf = App.GetGameConfigData().GetWarriorConf(CurAddSoldierId, 0);
+            PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(CurAddSoldierId, 0);
             // Base scale 320 times conf.uiSize, e.g. uiSize 0.5 gives 160 on every axis.
             Vector3 SourceScale = new Vector3(320, 320, 320);
             SourceScale = SourceScale * conf.uiSize;

@@ -24,7 +24,7 @@ public class BundleDownloadFrameWapper : MonoBehaviour
 
     void Start()
     {
-        Desc.text = App.GetGameData().GetMutiText("Version_checking");
+        Desc.text = App.Multilanguage.GetMutiText("Version_checking");
     }
 
     void SetTotal(int t)
@@ -36,7 +36,7 @@ public class BundleDownloadFrameWapper : MonoBehaviour
 
     public void StartDownloadBaseCheckSum()
     {
-        Desc.text = App.GetGameData().GetMutiText("Res_checking");
+        Desc.text = App.Multilanguage.GetMutiText("Res_checking");
     }
     
     /// <summary>
@@ -52,15 +52,15 @@ public class BundleDownloadFrameWapper : MonoBehaviour
         {
             if (!isNew)
             {
-                DataSysLocalAccount DataByLocal = App.GetGameLogicData().GetDataSys((int)DataManager.DataName.LOCAL) as DataSysLocalAccount;
+                DataSysLocalAccount DataByLocal = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
                 // Devices with no stored account get the first-download text.
                 if (DataByLocal.HaveAccountInfoOnThisDevice())
                 {
-                    Desc.text = App.GetGameData().GetMutiText("Res_downloading");
+                    Desc.text = App.Multilanguage.GetMutiText("Res_downloading");
                 }
                 else
                 {
-                    Desc.text = App.GetGameData().GetMutiText("Res_downloading_first");
+                    Desc.text = App.Multilanguage.GetMutiText("Res_downloading_first");
                 }
                 isNew = true;
             }
@@ -89,6 +89,6 @@ public class BundleDownloadFrameWapper : MonoBehaviour
     }
     private void DownloadOver()
     {
-        (App.GetGameManager().GameStateManager.CurrentState as BundleDownLoadState).BundleLoadOver();
+        (App.CurGame.GameStateMgr.CurrentState as BundleDownLoadState).BundleLoadOver();
     }
 }

@@ -60,7 +60,7 @@ public class BuyDiamondFrameWrapper : MonoBehaviour
     {
 
 
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser datasysUser = App.Instance.DataSystems.GetDataSys(USER_ID) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser datasysUser = App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         CurVip.text = datasysUser.UserData.vip.vipLevel.ToString();
         // At level 14 there is no next VIP config to read, so the bar and its labels are hidden
         // and nothing further is computed.
@@ -75,13 +75,13 @@ public class BuyDiamondFrameWrapper : MonoBehaviour
         NeedHideVip1.SetActive(true);
         NeedHideVip2.SetActive(true);
         NextVip.text = (datasysUser.UserData.vip.vipLevel + 1).ToString();
-        var NextVipNode = App.Instance.Configs.GetVipConf(datasysUser.UserData.vip.vipLevel + 1);
+        var NextVipNode = App.CurGame.ConfigManager.GetVipConf(datasysUser.UserData.vip.vipLevel + 1);
         // Remaining diamonds for the next level, e.g. a next-level cost of 500 with 320 charged
         // shows 180.
         int diamondToNextVip = NextVipNode.diamondCount - (int)datasysUser.UserData.vip.chargeCount;
-        DiamondToNextVip.text = App.Texts.GetMutiText("text_579").Replace("{0}", diamondToNextVip.ToString());
+        DiamondToNextVip.text = App.Multilanguage.GetMutiText("text_579").Replace("{0}", diamondToNextVip.ToString());
 
-        var vipNode = App.Instance.Configs.GetVipConf(datasysUser.UserData.vip.vipLevel);
+        var vipNode = App.CurGame.ConfigManager.GetVipConf(datasysUser.UserData.vip.vipLevel);
         int NeedDiamond = NextVipNode.diamondCount;
 
         Progress.text = datasysUser.UserData.vip.chargeCount.ToString() + "/" + NeedDiamond.ToString();
@@ -103,7 +103,7 @@ public class BuyDiamondFrameWrapper : MonoBehaviour
     }
     int GetVipGiftCount()
     {
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser datasysUser = App.Instance.DataSystems.GetDataSys(USER_ID) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser datasysUser = App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         // Gifts still unclaimed: one per VIP level minus the rewards already taken, e.g. level 5
         // with 3 claimed gives 2.
         int count = datasysUser.UserData.vip.vipLevel - datasysUser.UserData.vip.buyRewardLevel.Count;
@@ -116,7 +116,7 @@ public class BuyDiamondFrameWrapper : MonoBehaviour
     {
         ClearItemList();
 
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser datasysUser = App.Instance.DataSystems.GetDataSys(USER_ID) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser datasysUser = App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         // Sorting by gid fixes the display order; the subtraction comparer relies on gid values
         // being small enough not to overflow.
         datasysUser.MojoConfs[0].prices.Sort(delegate(com.zenmera.highlordserver.proto.userconfigs.PBMojoPriceConf a, com.zenmera.highlordserver.proto.userconfigs.PBMojoPriceConf b)

@@ -24,9 +24,9 @@ public class BuyDiamondItem : MonoBehaviour
     {
         m_PBMojoPriceConf = MojoPriceConf;
 
-        Name.text = App.language.GetMutiText(MojoPriceConf.nameId);
+        Name.text = App.Multilanguage.GetMutiText(MojoPriceConf.nameId);
         Icon.spriteName = MojoPriceConf.icon;
-        String Info = App.language.GetMutiText("text_891");
+        String Info = App.Multilanguage.GetMutiText("text_891");
         Info = Info.Replace("{0}", MojoPriceConf.rmbPrice.ToString());
         Money.text = Info;
 
@@ -34,13 +34,13 @@ public class BuyDiamondItem : MonoBehaviour
         // A first-purchase bonus above zero replaces the regular amount and shows the hot flag.
         if (MojoPriceConf.firstTimeMojo > 0)
         {
-            Mojo = App.language.GetMutiText("text_889");
+            Mojo = App.Multilanguage.GetMutiText("text_889");
             Mojo = Mojo.Replace("{0}", MojoPriceConf.firstTimeMojo.ToString());
             HotFlag.SetActive(true);
         }
         else
         {
-            Mojo = App.language.GetMutiText("text_890");
+            Mojo = App.Multilanguage.GetMutiText("text_890");
             Mojo = Mojo.Replace("{0}", MojoPriceConf.eachTimeMojo.ToString());
             HotFlag.SetActive(false);
         }
@@ -48,16 +48,16 @@ public class BuyDiamondItem : MonoBehaviour
 
         if (MojoPriceConf.type == 1)
         {
-            DataSysUser m_DataSysUser = App.My.dataSysManager.GetDataSys(PopupWindow.Type.User) as DataSysUser;
+            DataSysUser m_DataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // For a month card, the remaining days or a purchase prompt override the currency
             // amount set above.
             if (m_DataSysUser.user.monthCardDays > 0)
             {
-                Diamond.text = App.language.GetMutiText("text_918").Replace("{0}", m_DataSysUser.user.monthCardDays.ToString());
+                Diamond.text = App.Multilanguage.GetMutiText("text_918").Replace("{0}", m_DataSysUser.user.monthCardDays.ToString());
             }
             else
             {
-                Diamond.text = App.language.GetMutiText("text_893");
+                Diamond.text = App.Multilanguage.GetMutiText("text_893");
             }
             this.Info.SetActive(true);
         }
@@ -72,12 +72,12 @@ public class BuyDiamondItem : MonoBehaviour
     {
         if (m_PBMojoPriceConf.type == 1)
         {
-            DataSysUser m_DataSysUser = App.My.dataSysManager.GetDataSys(PopupWindow.Type.User) as DataSysUser;
+            DataSysUser m_DataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // A month card can only be bought when five or fewer days remain and the today flag on
             // the user data is set; otherwise a notice is shown.
             if (m_DataSysUser.user.monthCardDays > 5 || !m_DataSysUser.m_RmbMonthCardToday)
             {
-                UICommon.ShowToast(App.language.GetMutiText("text_919"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_919"));
             }
             else
             {

@@ -27,19 +27,19 @@ public class BuyShopItemClk : MonoBehaviour
 
     void OnClick()
     {
-        DataSysUser m_DataSysUser = App.My.dataSysManager.GetDataSys(PopupWindow.Type.User) as DataSysUser;
+        DataSysUser m_DataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 	    int itemId = this.ShopItem.GetComponent<ShopItem>().Info.config.itemGid;
 	    int num = this.ShopItem.GetComponent<ShopItem>().Info.config.dailyQuantity;
 	    // A remaining buy limit of zero or less shows a message box and sends no request.
 	    if(ShopFrame.instance.GetMaxBuyNumber(itemId) <=0)
 	    {
-	        LittleEmpire2.GameLogic.UI.UICommon.ShowMessageBox(LittleEmpire2.App.language.GetMutiText("text_577"));
+	        LittleEmpire2.GameLogic.UI.UICommon.ShowMessageBox(LittleEmpire2.App.Multilanguage.GetMutiText("text_577"));
 		    return;
 	    }
 	    BuyShopItemMsg msg = new BuyShopItemMsg(typeof(BuyShopItemMsg).Name);
         msg.Id = this.ShopItem.GetComponent<ShopItem>().Info.config.itemGid;
         msg.nStoreId = this.ShopItem.GetComponent<ShopItem>().Info.nStoreId;
-        App.My.mediatorManager.mainNotificationCenter.SendMsg(msg);
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
     }
 
 }

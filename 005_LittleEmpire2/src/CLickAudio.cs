@@ -18,7 +18,7 @@ public class ClickAudio : MonoBehaviour
 		{
 			// The hard cast throws if the user data system is not a DataSysUser; a null result
 			// makes the next line throw.
-			DataSysUser userDataSys = (DataSysUser)App.Instance.DataSysMgr.GetDataSys((int)EDataSystem.eDS_USER);
+			DataSysUser userDataSys = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 			
 			if(userDataSys.IsEffectOn == true)
 			{

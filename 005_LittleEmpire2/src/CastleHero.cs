@@ -33,8 +33,8 @@ public class CastleHero : MonoBehaviour
 
     void InitCastleHero(PBViewHero Info)
     {
-        PBWarriorConf pbWarriorConf = (PBWarriorConf)App.My.pBConfigManager.GetHeroConf(Info);
-        String ConfigName = App.language.GetMutiText(pbWarriorConf.nameId);
+        PBWarriorConf pbWarriorConf = (PBWarriorConf)App.CurGame.ConfigManager.GetHeroConf(Info);
+        String ConfigName = App.Multilanguage.GetMutiText(pbWarriorConf.nameId);
 
         UILabel componet = NameLabel.GetComponent<UILabel>();
         componet.text = ConfigName;
@@ -44,7 +44,7 @@ public class CastleHero : MonoBehaviour
         componet.text = "Lv" + (Info.level + 1).ToString();
 
         UISprite headImage = Icon.GetComponent<UISprite>();
-        PBWarriorConf dbWarriorConf = (PBWarriorConf)App.My.pBConfigManager.GetWarriorConf(Info.gid, 0);
+        PBWarriorConf dbWarriorConf = (PBWarriorConf)App.CurGame.ConfigManager.GetWarriorConf(Info.gid, 0);
         headImage.spriteName = dbWarriorConf.icon;
 
     }

@@ -27,7 +27,7 @@ public class CastleItem : MonoBehaviour
     {
         UILabel timeLabel = TimeLabel.GetComponent<UILabel>();
 
-        DataSysUser m_DataSysUser = App.My.dataSysManager.GetDataSys(PopupWindow.Type.User) as DataSysUser;
+        DataSysUser m_DataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
         PBViewItem pbViewItem = m_DataSysUser.GetItem(ItemId);
         // The item may be gone from the user data (used up or expired); the label then keeps its
@@ -44,7 +44,7 @@ public class CastleItem : MonoBehaviour
     {
         ItemId = Id;
         UILabel componet = NameLabel.GetComponent<UILabel>();
-        PBItemConf pbItemConf = (PBItemConf)App.My.pBConfigManager.GetItemConf(ItemId);
-        componet.text = App.language.GetMutiText(pbItemConf.nameId);
+        PBItemConf pbItemConf = (PBItemConf)App.CurGame.ConfigManager.GetItemConf(ItemId);
+        componet.text = App.Multilanguage.GetMutiText(pbItemConf.nameId);
     }
 }

@@ -30,9 +30,9 @@ public class CastleScience : MonoBehaviour
 
     void InitCastleScience(int Id)
     {
-        PBTechConf pbTechConf = (PBTechConf)App.My.pBConfigManager.GetTechConf(Id);
+        PBTechConf pbTechConf = (PBTechConf)App.CurGame.ConfigManager.GetTechConf(Id);
         UILabel nameLabel = NameLabel.GetComponent<UILabel>();
-        DataSysUser m_DataSysUser = App.My.dataSysManager.GetDataSys(PopupWindow.Type.User) as DataSysUser;
+        DataSysUser m_DataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         nameLabel = LevelLabel.GetComponent<UILabel>();
         nameLabel.text = "Lv" + (m_DataSysUser.GetTechProductLevel(Id) + 1).ToString();
     }

@@ -42,20 +42,20 @@ public class CastleSoldier : MonoBehaviour
             LvIcon.SetActive(true);
             NumIcon.SetActive(true);
 
-            PBWarriorConf pbWarriorConf = (PBWarriorConf)App.My.pBConfigManager.GetWarriorConf(warriorGid, 0);
+            PBWarriorConf pbWarriorConf = (PBWarriorConf)App.CurGame.ConfigManager.GetWarriorConf(warriorGid, 0);
 
             UILabel componet = NameLabel.GetComponent<UILabel>();
-            componet.text = App.language.GetMutiText(pbWarriorConf.nameId);
+            componet.text = App.Multilanguage.GetMutiText(pbWarriorConf.nameId);
 
-            DataSysWarrior m_DataSysWarrior = App.My.dataSysManager.GetDataSys(PopupWindow.Type.Warrior) as DataSysWarrior;
+            DataSysWarrior m_DataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
 
             componet = NumLabel.GetComponent<UILabel>();
 
-            DataSysUser m_DataSysUser = App.My.dataSysManager.GetDataSys(PopupWindow.Type.User) as DataSysUser;
+            DataSysUser m_DataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             PBViewCrusade m_Crusade = m_DataSysUser.user.crusade;
             // While mediator 801 is active and a crusade stage is running, the count comes from
             // the crusade roster instead of the barracks.
-            if (App.My.mediatorManager.IsActive(801) && m_Crusade != null && m_Crusade.currentStage != 0)
+            if (App.CurGame.GUIFrameMgr.IsActive(801) && m_Crusade != null && m_Crusade.currentStage != 0)
             {
                 // soldiers is a flat list of pairs, gid then count, for example [101, 5, 102, 3]
                 // gives gid 102 a count of 3. A gid that is not listed leaves the label unchanged.
@@ -78,7 +78,7 @@ public class CastleSoldier : MonoBehaviour
             componet.text = "Lv" + (m_DataSysWarrior.GetSoldierProductLevel(warriorGid) + 1).ToString();
 
             UISprite headImage = Icon.GetComponent<UISprite>();
-            PBWarriorConf dbWarriorConf = (PBWarriorConf)App.My.pBConfigManager.GetWarriorConf(warriorGid, 0);
+            PBWarriorConf dbWarriorConf = (PBWarriorConf)App.CurGame.ConfigManager.GetWarriorConf(warriorGid, 0);
             headImage.spriteName = dbWarriorConf.icon;
         }
         else
@@ -88,7 +88,7 @@ public class CastleSoldier : MonoBehaviour
             
             UILabel componet = NameLabel.GetComponent<UILabel>();
             componet.text = String.Empty;
-            DataSysWarrior m_DataSysWarrior = App.My.dataSysManager.GetDataSys(PopupWindow.Type.Warrior) as DataSysWarrior;
+            DataSysWarrior m_DataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
             componet = NumLabel.GetComponent<UILabel>();
             componet.text = String.Empty;
 
@@ -108,9 +108,9 @@ public class CastleSoldier : MonoBehaviour
 
             SoldierRecruitmentInfo m_SoldierRecruitmentInfo = new SoldierRecruitmentInfo();
             m_SoldierRecruitmentInfo.TypeGid = SoldierId;
-            PBWarriorConf warriorConfig = (PBWarriorConf)App.My.pBConfigManager.GetWarriorConf(SoldierId, 0);
+            PBWarriorConf warriorConfig = (PBWarriorConf)App.CurGame.ConfigManager.GetWarriorConf(SoldierId, 0);
 
-            DataSysWarrior m_DataSysWarrior = App.My.dataSysManager.GetDataSys(PopupWindow.Type.Warrior) as DataSysWarrior;
+            DataSysWarrior m_DataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
             // The field named Level is filled with the soldier count, not a level.
             m_SoldierRecruitmentInfo.Level = m_DataSysWarrior.GetSoldierCount(SoldierId);
 
@@ -118,28 +118,28 @@ public class CastleSoldier : MonoBehaviour
 
             m_SoldierRecruitmentInfo.populationCost = warriorConfig.population;
 
-            m_SoldierRecruitmentInfo.Name = App.language.GetMutiText(warriorConfig.nameId);
+            m_SoldierRecruitmentInfo.Name = App.Multilanguage.GetMutiText(warriorConfig.nameId);
 
             // Cost and time are looked up first for building type 10000008 and then for 10000010;
             // if neither has an entry, they stay at their defaults.
-            PBBuildingProductionConf _production = App.My.pBConfigManager.GetBuildingProductionConf(10000008, m_SoldierRecruitmentInfo.CurLevel, SoldierId);
+            PBBuildingProductionConf _production = App.CurGame.ConfigManager.GetBuildingProductionConf(10000008, m_SoldierRecruitmentInfo.CurLevel, SoldierId);
             if (_production != null)
             {
-                m_SoldierRecruitmentInfo.CostGold = App.My.pBConfigManager.GetCostGold(_production);
+                m_SoldierRecruitmentInfo.CostGold = App.CurGame.ConfigManager.GetCostGold(_production);
                 m_SoldierRecruitmentInfo.ProductTime = _production.useTime;
             }
             else
             {
-                _production = App.My.pBConfigManager.GetBuildingProductionConf(10000010, m_SoldierRecruitmentInfo.CurLevel, SoldierId);
+                _production = App.CurGame.ConfigManager.GetBuildingProductionConf(10000010, m_SoldierRecruitmentInfo.CurLevel, SoldierId);
                 if (_production != null)
                 {
-                    m_SoldierRecruitmentInfo.CostGold = App.My.pBConfigManager.GetCostGold(_production);
+                    m_SoldierRecruitmentInfo.CostGold = App.CurGame.ConfigManager.GetCostGold(_production);
                     m_SoldierRecruitmentInfo.ProductTime = _production.useTime;
                 }
             }
             m_PopMsg.m_SoldierItemInfo = m_SoldierRecruitmentInfo;
 
-            App.My.mediatorManager.mainNotificationCenter.SendMsg(m_PopMsg);
+            App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(m_PopMsg);
         }
         
     }

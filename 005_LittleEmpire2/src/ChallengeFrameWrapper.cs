@@ -80,7 +80,7 @@ public class ChallengeFrameWrapper : MonoBehaviour
     public void UpdateChallengeFrame()
     {
         // Data-system id 106 is looked up as the battle list.
-        DataSysBattleList datasysBattle = App.Instance.DataSystems.GetDataSys(106) as DataSysBattleList;
+        DataSysBattleList datasysBattle = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleList) as DataSysBattleList;
         UILabel cs = Name.GetComponent<UILabel>();
         cs.text = "???";
         cs = Level.GetComponent<UILabel>();
@@ -90,7 +90,7 @@ public class ChallengeFrameWrapper : MonoBehaviour
 
     public void UpdateOpponentHero()
     {
-        DataSysBattleList datasysBattle = App.Instance.DataSystems.GetDataSys(106) as DataSysBattleList;
+        DataSysBattleList datasysBattle = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleList) as DataSysBattleList;
         UILabel cs = Name.GetComponent<UILabel>();
     }
 

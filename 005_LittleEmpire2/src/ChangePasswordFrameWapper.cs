@@ -45,6 +45,6 @@ public class ChangePasswordFrameWapper : MonoBehaviour
         EmpireRename.StringParam1 = account.text;
         EmpireRename.StringParam2 = oldPassword.text;
         EmpireRename.StringParam3 = password.text;
-        App.Instance.Frames.Messenger.SendMsg(EmpireRename);
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(EmpireRename);
     }
 }

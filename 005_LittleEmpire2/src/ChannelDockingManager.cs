@@ -32,7 +32,7 @@ public abstract class AbstractPurchaseManager
     /// </summary>
     public virtual void TriggerPurchaseSuccess()
     {
-        UICommon.ShowToast(App.DataSystem.GetMutiText("text_895"));
+        UICommon.ShowToast(App.Multilanguage.GetMutiText("text_895"));
         if (OnPurchaseSuccess != null)
         {
             OnPurchaseSuccess();
@@ -41,12 +41,12 @@ public abstract class AbstractPurchaseManager
         // 选美
         if (mojoInfo.type == 1)
         {
-            DataSysUser sys = App.GameLogic.GameStatemachine.GetDataSys(GameData.EnumDataSystem.User) as DataSysUser;
+            DataSysUser sys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             sys.isHandlePretty = false;
         }
 
         // Talking Data
-        DataSysUser dsu = App.GameLogic.GameStatemachine.GetDataSys(GameData.EnumDataSystem.User) as DataSysUser;
+        DataSysUser dsu = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         if (dsu != null)
         {
             var userId = "" + dsu.UserData.userInfo.id;
@@ -61,7 +61,7 @@ public abstract class AbstractPurchaseManager
 
     public virtual void TriggerOnPurchaseFail()
     {
-        UICommon.ShowToast(App.DataSystem.GetMutiText("text_896"));
+        UICommon.ShowToast(App.Multilanguage.GetMutiText("text_896"));
         if (OnPurchaseFail != null)
         {
             OnPurchaseFail();
@@ -72,7 +72,7 @@ public abstract class AbstractPurchaseManager
     {
         get
         {
-            return App.DataSystem.GetMutiText(mojoInfo.nameId);
+            return App.Multilanguage.GetMutiText(mojoInfo.nameId);
         }
     }
 }
@@ -262,7 +262,7 @@ public class ElnolinCallbackMessage : MonoBehaviour {
 			if(result){
 				LittleEmpire2.GameLogic.GameState.LoginState.isSdkInitSuccess = true;
 			}else{
-				string msg = App.DataSystem.GetMutiText("error_2");
+				string msg = App.Multilanguage.GetMutiText("error_2");
 				// The handler is built once and kept in a static field. OK retries init and Cancel
 				// quits.
 				if (mCallback1 == null){
@@ -294,7 +294,7 @@ public class ElnolinCallbackMessage : MonoBehaviour {
 				LittleEmpire2.GameLogic.GameState.LoginState.Channel_LoginIn(token);
 
 			} else {
-				string msg = App.DataSystem.GetMutiText("text_1130");
+				string msg = App.Multilanguage.GetMutiText("text_1130");
 				if (mCallback2 == null){
                     mCallback2 = new DialogEventHandler(delegate(bool IsOKClick)
                     {
@@ -331,7 +331,7 @@ public class ElnolinCallbackMessage : MonoBehaviour {
 		case JSON_COMMAND_FORUM:
 			break;
 		case JSON_COMMAND_EXIT:
-			string quitmsg = App.DataSystem.GetMutiText("quit_game_confirm");
+			string quitmsg = App.Multilanguage.GetMutiText("quit_game_confirm");
             if (mCallback3 == null)
             {
                 // Only OK quits. Cancel just closes the dialog.

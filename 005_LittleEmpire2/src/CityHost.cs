@@ -37,7 +37,7 @@ public class CityHost : MonoBehaviour
         int loadedCount = 0;
         for (int i = 0; i < LightmapCount; i++)
         {
-            App.ful.GetAsset(GenLightmapName(i), "lightmap_city", new ResListener(delegate(UnityEngine.Object a, string s)
+            App.Resource.GetAsset(GenLightmapName(i), "lightmap_city", new ResListener(delegate(UnityEngine.Object a, string s)
                 {
                     Texture2D t = a as Texture2D;
                     LightmapData lightmapData = new LightmapData();
@@ -52,7 +52,7 @@ public class CityHost : MonoBehaviour
                     {
                         LightmapSettings.lightmaps = newLightmapsFar.ToArray();
 
-                        App.GetInstance().loadingPanelLogic.DeActive(2, false);
+                        App.CurGame.GUIFrameMgr.DeActive(2, false);
                     }
 
                 }, i.ToString()), false, WWWDownloaderPriority.eDefault, 0);

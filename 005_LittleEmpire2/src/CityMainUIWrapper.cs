@@ -58,7 +58,7 @@ public class CityMainUIWrapper : MonoBehaviour
             // system (id 101).
             if (obj != null)
             {
-                DataSysBuildings datasysBuildings = App.Instance.DataSystems.GetDataSys(101) as DataSysBuildings;
+                DataSysBuildings datasysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
                 datasysBuildings.BoxObjs.Remove(obj);
             }
         }

@@ -87,9 +87,9 @@ public class ComponentItem : MonoBehaviour
         Level5.spriteName = string.Empty;
         Back5.spriteName = string.Empty;
 
-        DataSysWarrior m_DataSysWarrior = App.My.dataSysManager.GetDataSys(PopupWindow.Type.Warrior) as DataSysWarrior;
+        DataSysWarrior m_DataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
 
-        PBHeroArtifactConf artifactConfig = (PBHeroArtifactConf)App.My.pBConfigManager.GetHeroArtifactConf(this.Gid);
+        PBHeroArtifactConf artifactConfig = (PBHeroArtifactConf)App.CurGame.ConfigManager.GetHeroArtifactConf(this.Gid);
         if (artifactConfig != null)
         {
             // Active state depends on the hero currently open in HeroInformationFrame. An inactive
@@ -107,10 +107,10 @@ public class ComponentItem : MonoBehaviour
                 Desc.color = UnityEngine.Color.white;
             }
 
-            Name.text = LittleEmpire2.App.language.GetMutiText(artifactConfig.nameId);
-            Desc.text = LittleEmpire2.App.language.GetMutiText(artifactConfig.discriptionId);
+            Name.text = LittleEmpire2.App.Multilanguage.GetMutiText(artifactConfig.nameId);
+            Desc.text = LittleEmpire2.App.Multilanguage.GetMutiText(artifactConfig.discriptionId);
 
-            PBArtifactConf artifactConf = (PBArtifactConf)App.My.pBConfigManager.GetArtifactConf(artifactConfig.itemId);
+            PBArtifactConf artifactConf = (PBArtifactConf)App.CurGame.ConfigManager.GetArtifactConf(artifactConfig.itemId);
 
             if (artifactConf != null)
             {
@@ -122,7 +122,7 @@ public class ComponentItem : MonoBehaviour
 
         // If Gid also matches a team config, this block runs after the artifact block and
         // overwrites its name, description and colour.
-        PBHeroTeamConf heroComposite = (PBHeroTeamConf)App.My.pBConfigManager.GetHeroTeamConf(Gid);
+        PBHeroTeamConf heroComposite = (PBHeroTeamConf)App.CurGame.ConfigManager.GetHeroTeamConf(Gid);
         if (heroComposite != null)
         {
             bool m_Active =  m_DataSysWarrior.IsActiveTeamId(HeroInformationFrame.m_HeroId, Gid);
@@ -138,14 +138,14 @@ public class ComponentItem : MonoBehaviour
                 Desc.color = UnityEngine.Color.white;
             }
 
-            Name.text = LittleEmpire2.App.language.GetMutiText(heroComposite.nameId);
-            Desc.text = LittleEmpire2.App.language.GetMutiText(heroComposite.discriptionId);
+            Name.text = LittleEmpire2.App.Multilanguage.GetMutiText(heroComposite.nameId);
+            Desc.text = LittleEmpire2.App.Multilanguage.GetMutiText(heroComposite.discriptionId);
 
             int Index = 0;
             // Only the first five heroes get slots; any beyond that are counted but not drawn.
             foreach (int WarriorId in heroComposite.heroId)
             {
-                PBWarriorConf warriorConf = (PBWarriorConf)App.My.pBConfigManager.GetHeroConf(WarriorId, 0);
+                PBWarriorConf warriorConf = (PBWarriorConf)App.CurGame.ConfigManager.GetHeroConf(WarriorId, 0);
                 if (warriorConf == null)
                 {
                     // A missing hero config stops filling partway, so the slots after it stay

@@ -82,13 +82,13 @@ public class CreateNameFrameWrapper : MonoBehaviour
         // short-name toast.
         if (CalculateTotalLength(name) < MIN_NAME_LENGTH)
         {
-            UICommon.ShowToast(App.Texts.GetMutiText("text_743"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_743"));
             return;
         }
 
         if (CalculateTotalLength(name) > MAX_NAME_LENGTH)
         {
-            UICommon.ShowToast(App.Texts.GetMutiText("text_745"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_745"));
             return;
         }
 
@@ -97,7 +97,7 @@ public class CreateNameFrameWrapper : MonoBehaviour
         {
             if (!CheckValidChar(item))
             {
-                UICommon.ShowToast(App.Texts.GetMutiText("text_741"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_741"));
                 return;
             }
         }

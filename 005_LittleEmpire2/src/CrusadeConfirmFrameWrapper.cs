@@ -30,12 +30,12 @@ public class CrusadeConfirmFrameWrapper : MonoBehaviour
     #region 外部方法
     void InitUI()
     {
-        DataSysUser datasysUser = App.Instance.DataSystems.GetDataSys(14) as DataSysUser;
+        DataSysUser datasysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         PBViewCrusade crush = datasysUser.UserData.crusade;
 
         // Shows progress as current over final stage, e.g. 3/10.
         curWaveNum.text = crush.currentStage.ToString() + "/" + crush.finalStage.ToString();
-        PBCrusadeBonus buff = App.Instance.Configs.GetCrusadeBonusConf(CrusadeConfirmFrame.CrusadeMatchOpponent.bonus);
+        PBCrusadeBonus buff = App.CurGame.ConfigManager.GetCrusadeBonusConf(CrusadeConfirmFrame.CrusadeMatchOpponent.bonus);
         // When there is no bonus config, the buff icon is hidden and the remaining-time label is
         // left as it was.
         if (buff == null)
@@ -109,7 +109,7 @@ public class CrusadeConfirmFrameWrapper : MonoBehaviour
 
     void StartFight()
     {
-        DataSysUser datasysUser = App.Instance.DataSystems.GetDataSys(14) as DataSysUser;
+        DataSysUser datasysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         PBViewCrusade crush = datasysUser.UserData.crusade;
         // The current stage is recorded before the opponent is confirmed, so the result screen
         // knows which stage the fight started from.
@@ -120,7 +120,7 @@ public class CrusadeConfirmFrameWrapper : MonoBehaviour
     void CloseUI()
     {
         // Closes frame 803.
-        App.Instance.Frames.DeActive(803, false);
+        App.CurGame.GUIFrameMgr.DeActive(803, false);
     }
     #endregion
 }

@@ -49,7 +49,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
     {
         if (CrusadeFrame.rewards.Count > 0)
         {
-            CrusadeResultFrame frame = (CrusadeResultFrame)App.siteData.GetFrame((int)FrameID.CrusadeResultFrame);
+            CrusadeResultFrame frame = (CrusadeResultFrame)App.CurGame.GUIFrameMgr.GetFrame((int)FrameID.CrusadeResultFrame);
 
             frame.servRewards = new List<PBViewReward>();
             frame.servRewards.AddRange(CrusadeFrame.rewards);
@@ -57,7 +57,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
             frame.bonus = new List<int>();
             frame.bonus.AddRange(CrusadeFrame.buffs);
 
-            App.siteData.Active((int)FrameID.CrusadeResultFrame);
+            App.CurGame.GUIFrameMgr.Active((int)FrameID.CrusadeResultFrame);
 
             // Clearing here means a later refresh finds no rewards and will not open the result
             // screen a second time.
@@ -97,7 +97,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
     /// </summary>
     void RefreshUI()
     {
-        DataSysUser userData = (DataSysUser)App.userData.GetDataSys(DataSysManager.DATASYS_USER);
+        DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
 
         PBViewCrusade crusade = userData.data.crusade;
@@ -138,7 +138,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
             posTweenTopRight.enabled = true;
         }
 
-        PBVipConf vipConf = App.configData.GetVipConf(userData.data.vip.vipLevel);
+        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.data.vip.vipLevel);
         // The VIP allowance plus one, minus the attempts used. For example, 2 allowed with 1
         // played shows 2.
         remainCrusadeNum.text = (vipConf.airshipBattleCount + 1 - crusade.playedCount).ToString();
@@ -205,15 +205,15 @@ public class CrusadeFrameWrapper : MonoBehaviour
         warriorNum.text = haveWarriorCount.ToString();
 
 
-        curWaveNum.text = string.Format(App.textData.GetMutiText("text_947"), crusade.currentStage.ToString(), crusade.finalStage.ToString());
+        curWaveNum.text = string.Format(App.Multilanguage.GetMutiText("text_947"), crusade.currentStage.ToString(), crusade.finalStage.ToString());
 
 
         // 初始化buff列表
         for (int i = 0; i < crusade.bonuses.Count; i += 2)
         {
-            PBCrusadeBonus pb = App.configData.GetCrusadeBonusConf(crusade.bonuses[i]);
+            PBCrusadeBonus pb = App.CurGame.ConfigManager.GetCrusadeBonusConf(crusade.bonuses[i]);
             int time = crusade.bonuses[i + 1];
-            AddOneBuffItem(pb.icon, time, App.textData.GetMutiText(pb.descriptionId));
+            AddOneBuffItem(pb.icon, time, App.Multilanguage.GetMutiText(pb.descriptionId));
         }
 
         for (int i = 0; i < crusade.opponents.Count; i++)
@@ -281,13 +281,13 @@ public class CrusadeFrameWrapper : MonoBehaviour
 
     void ShowFightWarriorInformation()
     {
-        DataSysUser userData = (DataSysUser)App.userData.GetDataSys(DataSysManager.DATASYS_USER);
+        DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
         // Refuses when there is no crusade data or the player level is below the opening level.
         // The toast shows the opening level plus one.
-        if (userData.data.crusade == null || userData.data.level < App.configData.gameConfigData.globalConf.crusadeOpenLevel)
+        if (userData.data.crusade == null || userData.data.level < App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel)
         {
-            UICommon.ShowToast(string.Format(App.textData.GetMutiText("text_974"), (App.configData.gameConfigData.globalConf.crusadeOpenLevel + 1).ToString()));
+            UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_974"), (App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel + 1).ToString()));
             return;
         }
 
@@ -304,23 +304,23 @@ public class CrusadeFrameWrapper : MonoBehaviour
         }
 
 
-        App.siteData.Active((int)FrameID.CastlePvpFrame);
+        App.CurGame.GUIFrameMgr.Active((int)FrameID.CastlePvpFrame);
     }
 
     void OpenWarriorToBattle()
     {
-        DataSysUser userData = (DataSysUser)App.userData.GetDataSys(DataSysManager.DATASYS_USER);
+        DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
-        if (userData.data.crusade == null || userData.data.level < App.configData.gameConfigData.globalConf.crusadeOpenLevel)
+        if (userData.data.crusade == null || userData.data.level < App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel)
         {
-            UICommon.ShowToast(string.Format(App.textData.GetMutiText("text_974"), (App.configData.gameConfigData.globalConf.crusadeOpenLevel + 1).ToString()));
+            UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_974"), (App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel + 1).ToString()));
             return;
         }
 
         HeroToBattleFrame.ins.hasStore = false;
         HeroToBattleFrame.crusade = true;
         CrusadeFrame.RebuildCrusadeInvolvedHeroData();
-        App.siteData.Active((int)FrameID.HeroToBattleFrame);
+        App.CurGame.GUIFrameMgr.Active((int)FrameID.HeroToBattleFrame);
     }
 
     void OpenRewardListFrame()
@@ -329,7 +329,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
         // history order. Clearing first keeps Add from failing on duplicate keys.
         CrusadeRewardFrame.rewards.Clear();
 
-        DataSysUser userData = (DataSysUser)App.userData.GetDataSys(DataSysManager.DATASYS_USER);
+        DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
         PBViewCrusade crusade = userData.data.crusade;
 
@@ -340,36 +340,36 @@ public class CrusadeFrameWrapper : MonoBehaviour
             CrusadeRewardFrame.rewards.Add(i, crusade.historyRewards[i].rewards); 
         }
 
-        App.siteData.Active((int)FrameID.CrusadeRewardFrame);
+        App.CurGame.GUIFrameMgr.Active((int)FrameID.CrusadeRewardFrame);
     }
 
     void GoBackToCity()
     {
         CrusadeBoatController.instance.DoExit();
-        App.siteData.DeActive((int)FrameID.CrusadeFrame, false);
-        App.siteData.Active((int)FrameID.HomeFrame);
+        App.CurGame.GUIFrameMgr.DeActive((int)FrameID.CrusadeFrame, false);
+        App.CurGame.GUIFrameMgr.Active((int)FrameID.HomeFrame);
     }
 
 
     void StartCrusade()
     {
-        DataSysUser userData = (DataSysUser)App.userData.GetDataSys(DataSysManager.DATASYS_USER);
+        DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
-        if (userData.data.crusade == null || userData.data.level < App.configData.gameConfigData.globalConf.crusadeOpenLevel)
+        if (userData.data.crusade == null || userData.data.level < App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel)
         {
-            UICommon.ShowToast(string.Format(App.textData.GetMutiText("text_974"), (App.configData.gameConfigData.globalConf.crusadeOpenLevel + 1).ToString()));
+            UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_974"), (App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel + 1).ToString()));
             return;
         }
 
         PBViewCrusade crusade = userData.data.crusade;
 
-        PBVipConf vipConf = App.configData.GetVipConf(userData.data.vip.vipLevel);
+        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.data.vip.vipLevel);
 
         // The same attempt count as in RefreshUI. Zero or fewer remaining blocks the start before
         // any request is sent.
         if (vipConf.airshipBattleCount + 1 - crusade.playedCount <= 0)
         {
-            UICommon.ShowToast(App.textData.GetMutiText("text_839"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_839"));
             return;
         }
 
@@ -378,28 +378,28 @@ public class CrusadeFrameWrapper : MonoBehaviour
 
     void ResetCrusade()
     {
-        DataSysUser userData = (DataSysUser)App.userData.GetDataSys(DataSysManager.DATASYS_USER);
+        DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         PBViewCrusade crusade = userData.data.crusade;
-        PBVipConf vipConf = App.configData.GetVipConf(userData.data.vip.vipLevel);
+        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.data.vip.vipLevel);
 
         if (vipConf.airshipBattleCount + 1 - crusade.playedCount <= 0)
         {
-            UICommon.ShowToast(App.textData.GetMutiText("text_840"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_840"));
             return;
         }
 
         // Asks for confirmation first. ResetConfirm and CancelConfirm both close the
         // WhiteBoardFrame dialog.
-        UICommon.ShowCommonDlg(App.textData.GetMutiText("text_838"), false, string.Empty, string.Empty, string.Empty, string.Empty, App.textData.GetMutiText("text_173"),
-            App.textData.GetMutiText("text_98"), string.Empty, null,
+        UICommon.ShowCommonDlg(App.Multilanguage.GetMutiText("text_838"), false, string.Empty, string.Empty, string.Empty, string.Empty, App.Multilanguage.GetMutiText("text_173"),
+            App.Multilanguage.GetMutiText("text_98"), string.Empty, null,
             ResetConfirm,
             CancelConfirm);
     }
 
     void ReturnWarrior()
     {
-        UICommon.ShowCommonDlg(App.textData.GetMutiText("text_1141"), false, string.Empty, string.Empty, string.Empty, string.Empty, App.textData.GetMutiText("text_173"),
-                App.textData.GetMutiText("text_98"), string.Empty, null,
+        UICommon.ShowCommonDlg(App.Multilanguage.GetMutiText("text_1141"), false, string.Empty, string.Empty, string.Empty, string.Empty, App.Multilanguage.GetMutiText("text_173"),
+                App.Multilanguage.GetMutiText("text_98"), string.Empty, null,
                 ReturnWarriorConfirm,
                 CancelConfirm);
     }
@@ -410,29 +410,29 @@ public class CrusadeFrameWrapper : MonoBehaviour
     public void ReturnWarriorConfirm()
     {
         HttpCrusadeSender.SendPBCrusadeChangeStatusMessage(2);
-        App.siteData.DeActive((int)FrameID.WhiteBoardFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)FrameID.WhiteBoardFrame, false);
     }
 
     public void ResetConfirm()
     {
         HttpCrusadeSender.SendPBCrusadeChangeStatusMessage(1);
-        App.siteData.DeActive((int)FrameID.WhiteBoardFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)FrameID.WhiteBoardFrame, false);
     }
 
     public void StartConfirm()
     {
         HttpCrusadeSender.SendPBCrusadeChangeStatusMessage(0);
-        App.siteData.DeActive((int)FrameID.WhiteBoardFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)FrameID.WhiteBoardFrame, false);
     }
 
     public void CancelConfirm()
     {
-        App.siteData.DeActive((int)FrameID.WhiteBoardFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)FrameID.WhiteBoardFrame, false);
     }
 
     void ShowGameDetail()
     {
-        string content = App.textData.GetMutiText("text_842").Replace("\\n", "\n");
+        string content = App.Multilanguage.GetMutiText("text_842").Replace("\\n", "\n");
         DescriptionDialogFrame.ins.ShowDescriptionDialog(content, string.Empty);
     }
 }

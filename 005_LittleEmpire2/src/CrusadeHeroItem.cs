@@ -34,7 +34,7 @@ public class CrusadeHeroItem : MonoBehaviour
     {
         // The icon is always taken from the grade 0 config; grade only changes the frame,
         // background and decoration sprites.
-        PBWarriorConf heroConf = App.GameManager.ConfigManager.GetHeroConf(heroId, 0);
+        PBWarriorConf heroConf = App.CurGame.ConfigManager.GetHeroConf(heroId, 0);
         Icon.spriteName = heroConf.icon;
 
         IconBackGound.spriteName = LittleEmpire2.GameLogic.UI.Utils.UIUtils.GetSpriteFrameNameByHeroGrade(heroGrade);

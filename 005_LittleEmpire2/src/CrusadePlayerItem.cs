@@ -31,7 +31,7 @@ public class CrusadePlayerItem : MonoBehaviour {
         {
             Mask.SetActive(true);
         }
-        PBCrusadeBonus bonusConfig = App.GameManager.ConfigManager.GetCrusadeBonusConf(opponentData.bonus);
+        PBCrusadeBonus bonusConfig = App.CurGame.ConfigManager.GetCrusadeBonusConf(opponentData.bonus);
         string playerIconName = UIUtils.GetUserIcon(opponentData.icon);
         // With no bonus config the sprite name "null" is set and the buff icon is hidden.
         if (bonusConfig == null)
@@ -69,6 +69,6 @@ public class CrusadePlayerItem : MonoBehaviour {
         // The opponent is handed over through a static field before frame 803 opens, so it must be
         // set first.
         CrusadeConfirmFrame.opponentData = pbOpponentData;
-        App.GameManager.FrameMgr.Active(803);
+        App.CurGame.GUIFrameMgr.Active(803);
     }
 }

@@ -95,7 +95,7 @@ public class CrusadeResultFrameWrapper : MonoBehaviour
             gameObject.transform.parent = BuffGrid.transform;
             gameObject.transform.ResetLocalTRS();
             gameObject.AddComponent<QuickShowItemInfo>().Init(bonus[i], 0);
-            PBCrusadeBonus pb = App.configData.GetCrusadeBonusConf(bonus[i]);
+            PBCrusadeBonus pb = App.CurGame.ConfigManager.GetCrusadeBonusConf(bonus[i]);
             //icon
             gameObject.transform.FindChild("Icon").GetComponent<UISprite>().spriteName = pb.icon;
 
@@ -121,31 +121,31 @@ public class CrusadeResultFrameWrapper : MonoBehaviour
 
     public void SetTitle()
     {
-        ReceiveRewardFrame receiveReward = (ReceiveRewardFrame)App.siteData.GetFrame((int)FrameID.ReceiveRewardFrame);
-        DataSysUser userData = (DataSysUser)App.userData.GetDataSys(DataSysManager.DATASYS_USER);
+        ReceiveRewardFrame receiveReward = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame((int)FrameID.ReceiveRewardFrame);
+        DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
         PBViewCrusade crusade = userData.data.crusade;
 
         // The button text depends on whether the final stage is finished.
         if(crusade.finalFinished)
         {
-            ButtonLabel.text = App.textData.GetMutiText("text_1001");
+            ButtonLabel.text = App.Multilanguage.GetMutiText("text_1001");
         }
         else
         {
-            ButtonLabel.text = App.textData.GetMutiText("text_1011");
+            ButtonLabel.text = App.Multilanguage.GetMutiText("text_1011");
         }
 
 
         if (receiveReward.rewardType == 2)
         {
-            LabelTitle.text = App.textData.GetMutiText("text_751");
-            LabelTitleShadow.text = App.textData.GetMutiText("text_751");
+            LabelTitle.text = App.Multilanguage.GetMutiText("text_751");
+            LabelTitleShadow.text = App.Multilanguage.GetMutiText("text_751");
         }
         else
         {
-            LabelTitle.text = string.Format(App.textData.GetMutiText("text_954"), CrusadeResultFrame.waveNum.ToString());
-            LabelTitleShadow.text = string.Format(App.textData.GetMutiText("text_954"), CrusadeResultFrame.waveNum.ToString());
+            LabelTitle.text = string.Format(App.Multilanguage.GetMutiText("text_954"), CrusadeResultFrame.waveNum.ToString());
+            LabelTitleShadow.text = string.Format(App.Multilanguage.GetMutiText("text_954"), CrusadeResultFrame.waveNum.ToString());
         }
 
 
@@ -154,9 +154,9 @@ public class CrusadeResultFrameWrapper : MonoBehaviour
         // A rebornHeroId of 0 means no hero was reborn, so the line is cleared.
         if (CrusadeResultFrame.rebornHeroId != 0)
         {
-            PBWarriorConf pbWarrior = App.configData.GetHeroConf(CrusadeResultFrame.rebornHeroId, 0);
+            PBWarriorConf pbWarrior = App.CurGame.ConfigManager.GetHeroConf(CrusadeResultFrame.rebornHeroId, 0);
 
-            ReboneHeroName.text = string.Format(App.textData.GetMutiText("text_999"), App.textData.GetMutiText(pbWarrior.nameId));
+            ReboneHeroName.text = string.Format(App.Multilanguage.GetMutiText("text_999"), App.Multilanguage.GetMutiText(pbWarrior.nameId));
         }
         else
         {

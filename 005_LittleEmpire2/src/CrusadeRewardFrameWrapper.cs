@@ -33,6 +33,6 @@ public class CrusadeRewardFrameWrapper : MonoBehaviour
     
     void CloseUI()
     {
-        App.siteData.DeActive((int)FrameID.CrusadeRewardFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)FrameID.CrusadeRewardFrame, false);
     }
 }

@@ -23,7 +23,7 @@ public class CrusadeRewardItem : MonoBehaviour {
         Radical.DeactivateChildren(rewardGrid);
 
         Radical.DestroyChildren(rewardGrid.transform);
-        waveNum.text = string.Format(LittleEmpire2.App.TextManager.GetMutiText("text_954"),(waveIndex+1).ToString());
+        waveNum.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_954"),(waveIndex+1).ToString());
         // One is subtracted because the gold reward gets no cell; this assumes exactly one gold
         // entry in the list.
         ResetGridPosByItemNum(rewardsList.Count-1);

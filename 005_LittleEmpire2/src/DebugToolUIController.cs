@@ -144,27 +144,27 @@ public class DebugToolUIController : MonoBehaviour {
         {
             // The target state is queued before switching to loading so the loading state has
             // somewhere to go next.
-            App.Instance.mgrState.PushWaitingState(GameStateManager.StateType.EState_Login, new LoginStateParam());
+            App.CurGame.GameStateMgr.PushWaitingState(GameStateID.LOGIN, new LoginStateParam());
             LoadingStateParam param1 = new LoadingStateParam("Login", true);
-            App.Instance.mgrState.SwitchTo(GameStateManager.StateType.EState_Loading, param1);
+            App.CurGame.GameStateMgr.SwitchTo(GameStateID.LOADING, param1);
         }
         else if(value == 2)
         {
-            App.Instance.mgrState.PushWaitingState(GameStateManager.StateType.EState_ViewOthers, new ViewOthersStateParam());
+            App.CurGame.GameStateMgr.PushWaitingState(GameStateID.VIEW_OTHERS, new ViewOthersStateParam());
             LoadingStateParam param2 = new LoadingStateParam("Others", true);
-            App.Instance.mgrState.SwitchTo(GameStateManager.StateType.EState_Loading, param2);
+            App.CurGame.GameStateMgr.SwitchTo(GameStateID.LOADING, param2);
         }
         else if (value == 3)
         {
-            App.Instance.mgrState.PushWaitingState(GameStateManager.StateType.EState_Battle, new BattleStateParam());
+            App.CurGame.GameStateMgr.PushWaitingState(GameStateID.BATTLE, new BattleStateParam());
             LoadingStateParam param3 = new LoadingStateParam("Battle", true);
-            App.Instance.mgrState.SwitchTo(GameStateManager.StateType.EState_Loading, param3);
+            App.CurGame.GameStateMgr.SwitchTo(GameStateID.LOADING, param3);
         }
         else if (value == 4)
         {
-            App.Instance.mgrState.PushWaitingState(GameStateManager.StateType.EState_NewBattle, new NewBattleStateParam());
+            App.CurGame.GameStateMgr.PushWaitingState(GameStateID.NEW_BATTLE, new NewBattleStateParam());
             LoadingStateParam param4 = new LoadingStateParam("NewBattle", true);
-            App.Instance.mgrState.SwitchTo(GameStateManager.StateType.EState_Loading, param4);
+            App.CurGame.GameStateMgr.SwitchTo(GameStateID.LOADING, param4);
         }
         else if (value == 5)
         {

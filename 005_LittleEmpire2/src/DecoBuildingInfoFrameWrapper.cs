@@ -46,7 +46,7 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
         SampleBuildingDataComp dataComp = (SampleBuildingDataComp)SelBuilding.GetComp((int)DataComponentEnum.SAMPLE_BUILDING_DATA);
 
         Grid.gameObject.SetActive(true);
-        com.zenmera.highlordserver.proto.config.PBBuildingConf buildConf = App.My.GameDataMgr.GetBuildingConf(dataComp.Building.type);
+        com.zenmera.highlordserver.proto.config.PBBuildingConf buildConf = App.CurGame.ConfigManager.GetBuildingConf(dataComp.Building.type);
         if (buildConf != null)
         {
             // Clears rows from an earlier selection so they don't pile up when the panel is
@@ -67,7 +67,7 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
                     go.SetActive(true);
 
                     DecoAttrItem attrItem = go.GetComponent<DecoAttrItem>();
-                    attrItem.AttrNameLabel.text = App.LocalizeMgr.GetMutiText( App.My.GameDataMgr.GetAttributeConf(abl).nameId);
+                    attrItem.AttrNameLabel.text = App.Multilanguage.GetMutiText( App.CurGame.ConfigManager.GetAttributeConf(abl).nameId);
                     attrItem.AttrValueLabel.text = "+" + ablvalue;
                 }
                 // Asks the grid to lay out its new rows and scrolls the parent view back to the
@@ -89,17 +89,17 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
 
         // The icon comes from the per-level upgrade config. If that config is missing, the
         // previous sprite stays.
-        com.zenmera.highlordserver.proto.config.PBBuildingUpgradeConf upgradeConf = App.My.GameDataMgr.GetBuildingUpgradeConf(dataComp.Building.type, dataComp.Building.level);
+        com.zenmera.highlordserver.proto.config.PBBuildingUpgradeConf upgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(dataComp.Building.type, dataComp.Building.level);
         if (upgradeConf != null)
         {
             BuildingIcon.spriteName = upgradeConf.icon;
         }
 
-        com.zenmera.highlordserver.proto.config.PBBuildingConf buildConf = App.My.GameDataMgr.GetBuildingConf(dataComp.Building.type);
+        com.zenmera.highlordserver.proto.config.PBBuildingConf buildConf = App.CurGame.ConfigManager.GetBuildingConf(dataComp.Building.type);
         if (buildConf != null)
         {
-            TitleLabel.text = App.LocalizeMgr.GetMutiText(buildConf.nameId);
-            DescriptionLabel.text = App.LocalizeMgr.GetMutiText(buildConf.summaryId);
+            TitleLabel.text = App.Multilanguage.GetMutiText(buildConf.nameId);
+            DescriptionLabel.text = App.Multilanguage.GetMutiText(buildConf.summaryId);
         }
     }
 
@@ -111,7 +111,7 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
         SampleBuildingDataComp dataComp = (SampleBuildingDataComp)SelBuilding.GetComp((int)DataComponentEnum.SAMPLE_BUILDING_DATA);
 
         Grid.gameObject.SetActive(true);
-        com.zenmera.highlordserver.proto.config.PBBuildingConf buildConf = App.My.GameDataMgr.GetBuildingConf(dataComp.Building.type);
+        com.zenmera.highlordserver.proto.config.PBBuildingConf buildConf = App.CurGame.ConfigManager.GetBuildingConf(dataComp.Building.type);
         if (buildConf != null)
         {
             Grid.gameObject.RemoveAllChildren();
@@ -123,7 +123,7 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
             go.SetActive(true);
 
             DecoAttrItem attrItem = go.GetComponent<DecoAttrItem>();
-            attrItem.AttrNameLabel.text = App.LocalizeMgr.GetMutiText("text_539");
+            attrItem.AttrNameLabel.text = App.Multilanguage.GetMutiText("text_539");
 
             int level = dataComp.Building.level;
             // poplationConf is indexed by building level, so the table needs an entry for every
@@ -146,8 +146,8 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
 
         SampleBuildingDataComp dataComp = (SampleBuildingDataComp)SelBuilding.GetComp((int)DataComponentEnum.SAMPLE_BUILDING_DATA);
 
-        com.zenmera.highlordserver.proto.config.PBBuildingConf buildConf = App.My.GameDataMgr.GetBuildingConf(dataComp.Building.type);
-        string str = App.LocalizeMgr.GetMutiText("text_733");//“{0}/h，保存{1}小时后自动转换为金币收益”
+        com.zenmera.highlordserver.proto.config.PBBuildingConf buildConf = App.CurGame.ConfigManager.GetBuildingConf(dataComp.Building.type);
+        string str = App.Multilanguage.GetMutiText("text_733");//“{0}/h，保存{1}小时后自动转换为金币收益”
 
         int productionPerHour = buildConf.goldenMineConf[ dataComp.Building.level ].productionPerHour;//每小时生产金币数量
         str = str.Replace("{0}", productionPerHour.ToString());
@@ -159,7 +159,7 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
 
         long timeLeft = dataComp.Building.timeLeft;
 
-        str = App.LocalizeMgr.GetMutiText("text_734");
+        str = App.Multilanguage.GetMutiText("text_734");
         // Placeholders are filled with Replace rather than string.Format, so a localized text
         // without "{1}" simply leaves that value out.
         str = str.Replace("{0}", SysUtil.SecToStr(timeLeft));
@@ -173,12 +173,12 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
         SoldierItem.SetActive(true);
 
         SampleBuildingDataComp dataComp = (SampleBuildingDataComp)SelBuilding.GetComp((int)DataComponentEnum.SAMPLE_BUILDING_DATA);
-        com.zenmera.highlordserver.proto.config.PBBuildingUpgradeConf buildConf = App.My.GameDataMgr.GetBuildingUpgradeConf(dataComp.Building.type, dataComp.Building.level);
+        com.zenmera.highlordserver.proto.config.PBBuildingUpgradeConf buildConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(dataComp.Building.type, dataComp.Building.level);
         SSpace.text = buildConf.produceSoldierCount.ToString();
 
 
         //按士兵类型展开
-        DataSysSoldierRecruitment datasys = (DataSysSoldierRecruitment)App.My.DataSysMgr.GetDataSys((int)DataSystemEnum.SOLDIER_RECRUITMENT);
+        DataSysSoldierRecruitment datasys = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
         // Indexing by ItemId throws if the recruitment system has no entry for this building.
         SoldierRecruitmentUnit soldierInfo = datasys.m_buildings[SelBuilding.ItemId];
 
@@ -197,7 +197,7 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
 
             // Always uses the level-0 warrior config, so the icon does not change with the
             // soldier's level.
-            com.zenmera.highlordserver.proto.config.PBWarriorConf warriorConf = App.My.GameDataMgr.GetWarriorConf(info.ProductModel, 0);
+            com.zenmera.highlordserver.proto.config.PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(info.ProductModel, 0);
             iconItem.SIcon.spriteName = warriorConf.icon;
         }
 
@@ -216,17 +216,17 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
         SoldierUpgradeItem.SetActive(true);
 
         SampleBuildingDataComp dataComp = (SampleBuildingDataComp)SelBuilding.GetComp((int)DataComponentEnum.SAMPLE_BUILDING_DATA);
-        DataSysWarrior datasys = (DataSysWarrior)App.My.DataSysMgr.GetDataSys((int)DataSystemEnum.WARRIOR);
+        DataSysWarrior datasys = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior);
         // Only the first production is shown. An empty productions list throws here.
         int model = dataComp.Building.productions[0].production;
         Level.text = "Lv." + (datasys.GetSoldierProductLevel(model)+1);
         // Current level plus 2 is the next level shown, e.g. stored 3 shows "Lv.4" then "Lv.5".
         NextLevel.text = "Lv." + (datasys.GetSoldierProductLevel(model) + 2);
 
-        com.zenmera.highlordserver.proto.config.PBWarriorConf warriorConf = App.My.GameDataMgr.GetWarriorConf(model, 0);
+        com.zenmera.highlordserver.proto.config.PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(model, 0);
         Icon.spriteName = warriorConf.icon;
 
-        Name.text = App.LocalizeMgr.GetMutiText(warriorConf.nameId);
+        Name.text = App.Multilanguage.GetMutiText(warriorConf.nameId);
     }
 
     //==================================================

@@ -27,7 +27,7 @@ public class DelayCameraShakePlayer : FreezableBehaviour
                 elapseTime = 0;
                 bPlayEffect = false;
 
-                GameCamera gameCamera = App.GameApp.GraphicMain.gameCamera;
+                GameCamera gameCamera = App.CurGame.LogicSceneMgr.GameCamera;
                 if (gameCamera != null)
                 {
                     iTween.ShakePosition(gameCamera.cameraObject.gameObject, iTween.Hash("time", shakeTime, "amount", shakePos));

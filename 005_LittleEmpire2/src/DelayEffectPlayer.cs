@@ -46,7 +46,7 @@ public class DelayEffectPlayer : FreezableBehaviour
     {
         // The spawned effect is given 5 seconds; the component then removes itself so the effect
         // plays once.
-        App.GameApp.GraphicMain.SpawnBattlePrefab(effectName, m_playPos, 5f);
+        App.CurGame.LogicSceneMgr.SpawnBattlePrefab(effectName, m_playPos, 5f);
         Destroy(this);
     }
 

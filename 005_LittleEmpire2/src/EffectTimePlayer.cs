@@ -39,7 +39,7 @@ public class EffectTimePlayer : MonoBehaviour
     {
         // If the wait ends before PlayEffectAfterTime is called, effectName is still unset when
         // the spawn runs.
-        App.GameApp.GraphicMain.SpawnBattlePrefab(effectName, gameObject.transform.position, 2f);
+        App.CurGame.LogicSceneMgr.SpawnBattlePrefab(effectName, gameObject.transform.position, 2f);
         Destroy(this);
     }
 

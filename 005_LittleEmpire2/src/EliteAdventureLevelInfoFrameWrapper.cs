@@ -60,10 +60,10 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
     // Private methods
     private void RefreshUI()
     {
-        TitleLabel.text = App.LocalizeMgr.GetMutiText(m_eliteInstanceConfig.Name);
+        TitleLabel.text = App.Multilanguage.GetMutiText(m_eliteInstanceConfig.Name);
 
-        var userDataSys = (DataSysUser)App.My.DataSysMgr.GetDataSys((int)DataSystemEnum.USER);
-        var adevntureDataSys = (DataSysAdventure)App.My.DataSysMgr.GetDataSys((int)DataSystemEnum.ADVENTURE);
+        var userDataSys = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+        var adevntureDataSys = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
 
         // Red when the player has less stamina than the stage costs. The fight button applies the
         // same test.
@@ -73,14 +73,14 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
         GoldLabel.text = m_eliteInstanceConfig.Gold.ToString();
         ExpLabel.text = m_eliteInstanceConfig.Exp.ToString();
 
-        DescriptionLabel.text = App.LocalizeMgr.GetMutiText(m_eliteInstanceConfig.Description);
+        DescriptionLabel.text = App.Multilanguage.GetMutiText(m_eliteInstanceConfig.Description);
 
         // 挑战次数
         int levelCount = adevntureDataSys.GetLevelCount(ELITE_ADVENTURE_ORDER_STAMINA_ID);
         // Remaining tries equal the daily limit minus the tries used. Used tries above the limit
         // would show a negative number, but the label turns red once the limit is reached.
-        CountLabel.text = (App.My.GameDataMgr.GlobalDataTableMgr.globalConf.eliteInstanceDayCount - levelCount).ToString();
-        CountLabel.color = levelCount < App.My.GameDataMgr.GlobalDataTableMgr.globalConf.eliteInstanceDayCount ? m_countLabelColor : Color.red;
+        CountLabel.text = (App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceDayCount - levelCount).ToString();
+        CountLabel.color = levelCount < App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceDayCount ? m_countLabelColor : Color.red;
 
         // Fills only as many slots as both the frames and the rewards allow. RewardIcons,
         // RewardBackgroundIcons, ArtifactIndicators and SoulIndicatorObjs must be at least as long
@@ -94,7 +94,7 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
 
             if (GlobalTypeExtension.IsArtifact((GlobalType)m_eliteInstanceConfig.RewardArray[index].type))
             {
-                var artifactConf = App.My.GameDataMgr.GetArtifactConf(m_eliteInstanceConfig.RewardArray[index].type);
+                var artifactConf = App.CurGame.ConfigManager.GetArtifactConf(m_eliteInstanceConfig.RewardArray[index].type);
                 // Artifacts of conf type 2 hide the indicator; so does any other artifact reward.
                 // It stays shown only when no artifact config is found.
                 ArtifactIndicators[index].gameObject.SetActive(!(artifactConf != null && artifactConf.type == 2));
@@ -117,16 +117,16 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
     {
         Logger.LogCyan("Fight button trigger for elite instance w/ ID: " + m_eliteInstanceConfig.Id);
 
-        var userDataSys = (DataSysUser)App.My.DataSysMgr.GetDataSys((int)DataSystemEnum.USER);
-        var adevntureDataSys = (DataSysAdventure)App.My.DataSysMgr.GetDataSys((int)DataSystemEnum.ADVENTURE);
+        var userDataSys = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+        var adevntureDataSys = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
 
         int levelCount = adevntureDataSys.GetLevelCount(ELITE_ADVENTURE_ORDER_STAMINA_ID);
 
         // The daily limit is checked before stamina, so a player who is out of tries sees that
         // message first.
-        if (levelCount >= App.My.GameDataMgr.GlobalDataTableMgr.globalConf.eliteInstanceDayCount)
+        if (levelCount >= App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceDayCount)
         {
-            UICommon.ShowToast(App.LocalizeMgr.GetMutiText("text_208"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_208"));
             return;
         }
 
@@ -148,15 +148,15 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
     /// </summary>
     void OnInsufficientStanima()
     {
-        var itemDataSys = (DataSysItem)App.My.DataSysMgr.GetDataSys((int)DataSystemEnum.ITEM);
-        var userDataSys = (DataSysUser)App.My.DataSysMgr.GetDataSys((int)DataSystemEnum.USER);
-        var vipConf = App.My.GameDataMgr.GetVipConf(userDataSys.User.vip.vipLevel);
+        var itemDataSys = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
+        var userDataSys = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+        var vipConf = App.CurGame.ConfigManager.GetVipConf(userDataSys.User.vip.vipLevel);
 
-        var shopDataSys = (DataSysShop)App.My.DataSysMgr.GetDataSys((int)DataSystemEnum.SHOP);
-        var shopGid = App.My.GameDataMgr.GlobalDataTableMgr.globalConf.staminaItemShopGid;
-        var itemId = App.My.GameDataMgr.GlobalDataTableMgr.globalConf.staminaItemId;
-        var itemConf = App.My.GameDataMgr.GetItemConf(itemId);
-        var shopItemConf = App.My.GameDataMgr.GetStoreItemConf(shopGid, 0);
+        var shopDataSys = (DataSysShop)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop);
+        var shopGid = App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid;
+        var itemId = App.CurGame.ConfigManager.PbConf.globalConf.staminaItemId;
+        var itemConf = App.CurGame.ConfigManager.GetItemConf(itemId);
+        var shopItemConf = App.CurGame.ConfigManager.GetStoreItemConf(shopGid, 0);
         var mojoPrice = shopDataSys.CalSingleShopItemMojo(shopGid);
         var itemCount = itemDataSys.GetItemCount(itemId);
 
@@ -167,10 +167,10 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
 
         Action showDialogAction = () =>
         {
-            var str = string.Format(App.LocalizeMgr.GetMutiText("text_517"), itemConf.sp);
+            var str = string.Format(App.Multilanguage.GetMutiText("text_517"), itemConf.sp);
 
             UICommon.ShowCommonDlg(str, false, "icon_mojo", "icon_tili", mojoPrice.ToString(), itemCount.ToString(),
-                App.LocalizeMgr.GetMutiText("text_452"), App.LocalizeMgr.GetMutiText("text_453"), string.Empty,
+                App.Multilanguage.GetMutiText("text_452"), App.Multilanguage.GetMutiText("text_453"), string.Empty,
                 (bool flag) => { }, leftEventHandler, rightEventHandler);
         };
 
@@ -181,7 +181,7 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
             // A balance exactly equal to the price is also treated as too little.
             if (userDataSys.User.mojo <= mojoPrice)
             {
-                App.My.FrameMgr.DeActive((int)LoadedFrameEnum.LOAD_STAMINA_STORE_FRAME, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)LoadedFrameEnum.LOAD_STAMINA_STORE_FRAME, false);
                 // The stamina store frame is closed first, and the mojo dialog opens after a short
                 // delay; Invoke looks the method up by name.
                 Invoke("ShowInsufficientMojo", 0.3f);
@@ -193,7 +193,7 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
             // when the shop sets a quantity and a buy record exists.
             if (shopItemConf.dailyQuantitySpecified && buyRecord != null && shopItemConf.dailyQuantity + vipConf.drumstickCount <= buyRecord.dailyCount)
             {
-                UICommon.ShowToast(App.LocalizeMgr.GetMutiText("text_518"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_518"));
                 return;
             }
 
@@ -207,14 +207,14 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
             var itemView = userDataSys.GetItem(itemId);
             if (itemView != null)
             {
-                BagFrame.toastString = string.Format(App.LocalizeMgr.GetMutiText("text_527"), itemConf.sp);
+                BagFrame.toastString = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConf.sp);
                 HttpItemSender.SendPBItemUseMessage(itemView.id, 1, 0L);
 
-                App.My.FrameMgr.DeActive((int)LoadedFrameEnum.LOAD_STAMINA_STORE_FRAME, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)LoadedFrameEnum.LOAD_STAMINA_STORE_FRAME, false);
             }
             else
             {
-                UICommon.ShowToast(App.LocalizeMgr.GetMutiText("text_655"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_655"));
             }
 
         };
@@ -244,6 +244,6 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
     public void OnTweenAnimationDone()
     {
         if (m_isClosing)
-            App.My.FrameMgr.DeActive((int)LoadedFrameEnum.LOAD_ELITE_ADVENTURE_LEVEL_INFO_FRAME, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)LoadedFrameEnum.LOAD_ELITE_ADVENTURE_LEVEL_INFO_FRAME, false);
     }
 }

@@ -51,7 +51,7 @@ public class EliteInstanceInfoFrameWrapper : MonoBehaviour
 
     private void SetBattleManager()
     {
-        m_currentBattleManager = ( App.My.StateMgr.CurrentState as Battle3DState ).GetCurrentBattleManager();
+        m_currentBattleManager = ( App.CurGame.GameStateMgr.CurrentState as Battle3DState ).GetCurrentBattleManager();
     }
 
     private void InitConstains()
@@ -182,19 +182,19 @@ public class EliteInstanceInfoFrameWrapper : MonoBehaviour
         switch (constrainConfig.cType)
         {
             case BattleConstrain.Type.HeroCasualty:
-                result = string.Format(App.LocalizeMgr.GetMutiText("text_1056"), constrainConfig.number);
+                result = string.Format(App.Multilanguage.GetMutiText("text_1056"), constrainConfig.number);
                 break;
             case BattleConstrain.Type.HeroCount:
-                result = string.Format(App.LocalizeMgr.GetMutiText("text_1051"), constrainConfig.number);
+                result = string.Format(App.Multilanguage.GetMutiText("text_1051"), constrainConfig.number);
                 break;
             case BattleConstrain.Type.InterruptCount:
-                result = string.Format(App.LocalizeMgr.GetMutiText("text_1053"), constrainConfig.number);
+                result = string.Format(App.Multilanguage.GetMutiText("text_1053"), constrainConfig.number);
                 break;
             case BattleConstrain.Type.SoldierOff:
-                result = App.LocalizeMgr.GetMutiText("text_1052");
+                result = App.Multilanguage.GetMutiText("text_1052");
                 break;
             case BattleConstrain.Type.Timeout:
-                result = string.Format(App.LocalizeMgr.GetMutiText("text_1054"), constrainConfig.number);
+                result = string.Format(App.Multilanguage.GetMutiText("text_1054"), constrainConfig.number);
                 break;
             default:
                 break;
@@ -208,13 +208,13 @@ public class EliteInstanceInfoFrameWrapper : MonoBehaviour
         switch (constraintConf.cType)
         {
             case BattleConstrain.Type.HeroCasualty:
-                result = App.LocalizeMgr.GetMutiText("text_1058");
+                result = App.Multilanguage.GetMutiText("text_1058");
                 break;
             case BattleConstrain.Type.InterruptCount:
-                result = App.LocalizeMgr.GetMutiText("text_1057");
+                result = App.Multilanguage.GetMutiText("text_1057");
                 break;
             case BattleConstrain.Type.Timeout:
-                result = App.LocalizeMgr.GetMutiText("text_631");
+                result = App.Multilanguage.GetMutiText("text_631");
                 break;
             default:
                 break;

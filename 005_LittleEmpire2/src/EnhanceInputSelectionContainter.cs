@@ -142,7 +142,7 @@ public class EnhanceInputSelectionContainter : MonoBehaviour
     {
         int addedXP = 0;
 
-        var dataSys = (DataSysUser)App.GetGameManager().GetDataSys((int)EDataSystemID.USER);
+        var dataSys = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         var artifact = dataSys.GetArtifactByID(id);
         if (artifact != null)
         {
@@ -150,12 +150,12 @@ public class EnhanceInputSelectionContainter : MonoBehaviour
         }
         else
         {
-            var itemDataSys = (DataSysItem)App.GetGameManager().GetDataSys((int)EDataSystemID.ITEM);
+            var itemDataSys = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
             PBViewEquip equip = itemDataSys.GetEquip(id);
             if (equip != null)
             {
-                PBEquipConf artifactConf = (PBEquipConf)App.GetGameData().GetEquipConf(equip.gid);
-                var enchantConf = App.GetGameData().GetEquipEnhanceConf(artifactConf.type, equip.level);
+                PBEquipConf artifactConf = (PBEquipConf)App.CurGame.ConfigManager.GetEquipConf(equip.gid);
+                var enchantConf = App.CurGame.ConfigManager.GetEquipEnhanceConf(artifactConf.type, equip.level);
                 // The equip's absorbFactor counts only when an enhance configuration exists for
                 // its type and level; otherwise it adds 0.
                 if (enchantConf != null)
@@ -171,13 +171,13 @@ public class EnhanceInputSelectionContainter : MonoBehaviour
     {
         if (SelectedCountLabel != null)
         {
-            SelectedCountLabel.text = string.Format(App.GetGameData().GetFile(LittleEmpire2.Core.FileType.TEXT).GetMutiText("extra_artifact_selected_absorb"), m_inputList.Count);
+            SelectedCountLabel.text = string.Format(App.Multilanguage.GetMutiText("extra_artifact_selected_absorb"), m_inputList.Count);
         }
         if (GainExpLabel != null)
         {
             // Total XP is recomputed across all entries on every change; for example, entries
             // worth 100 and 40 give 140.
-            GainExpLabel.text = App.GetGameData().GetFile(FileType.TEXT).GetMutiText("text_335") + ": " +
+            GainExpLabel.text = App.Multilanguage.GetMutiText("text_335") + ": " +
                 m_inputList.Sum((entry) =>
                 {
                     return QueryItemAbsorbXP(entry.id);

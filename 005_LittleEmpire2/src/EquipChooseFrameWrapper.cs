@@ -50,7 +50,7 @@ public class EquipChooseFrameWrapper : MonoBehaviour{
 
     private void BuildTable(List<UIGameItem> items,GameObject table){
         ClearTableContent(WeaponGrid);
-		DataSysWarrior warriorSys = (DataSysWarrior)App.Instance.dataSystemManager.GetDataSys(GameDataSystem.WARRIOR);
+		DataSysWarrior warriorSys = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior);
 		// Items without a hero (heroId 0) sort after any equipped one, because they get
 		// int.MaxValue; ties then order by type and then by level with the opposite flag.
 		items.Sort(new CompareChain<UIGameItem>(true)
@@ -140,14 +140,14 @@ public class EquipChooseFrameWrapper : MonoBehaviour{
 		EquipInformationFrame.m_EquipInfo = equip.cbx;
 		EquipInformationFrame.backFrame = EquipInformationFrame.FRAME_IN_EQUIP_CHOOSE_FRAME;
         HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEquipHeroMessage(equip.cbx.id,HeroToBattleFrame.s_CurrentAppearanceType,HeroToBattleFrame.s_CurrentWarrior.id);
-        if(App.Instance.frameManagement.IsActive(FrameDefine.EQUIP_CHOOSE_FRAME))
+        if(App.CurGame.GUIFrameMgr.IsActive(FrameDefine.EQUIP_CHOOSE_FRAME))
         {
-            App.Instance.frameManagement.DeActive(FrameDefine.EQUIP_CHOOSE_FRAME,false);
+            App.CurGame.GUIFrameMgr.DeActive(FrameDefine.EQUIP_CHOOSE_FRAME,false);
         }
 	}
 	
 	public void CloseUI()
 	{
-        App.Instance.frameManagement.DeActive(FrameDefine.EQUIP_CHOOSE_FRAME, false);
+        App.CurGame.GUIFrameMgr.DeActive(FrameDefine.EQUIP_CHOOSE_FRAME, false);
 	}
 }

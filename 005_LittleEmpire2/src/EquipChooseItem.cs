@@ -95,7 +95,7 @@ public class EquipChooseItem : GameItem
 	private void RefreshEquipAtt(int equipId, int height)
 	{
 		// 获取装备的config
-		PBEquipConf equipConfig = App.GetGameInfo().GetGameConfig().GetEquipConf(equipId);
+		PBEquipConf equipConfig = App.CurGame.ConfigManager.GetEquipConf(equipId);
 
 		if (null == equipConfig)
 		{
@@ -127,7 +127,7 @@ public class EquipChooseItem : GameItem
 		// update.
 		EquipAblityGrid.repositionNow = true;
 
-		slotType.text = string.Format(App.GetLocalString("text_819"), equipConfig.distinctionLevel.ToString());
+		slotType.text = string.Format(App.Multilanguage.GetLocalString("text_819"), equipConfig.distinctionLevel.ToString());
 
 		int arrayIndex = 0;
 
@@ -141,7 +141,7 @@ public class EquipChooseItem : GameItem
 			}
 
 			UILabel label = equipAbilityLabels[arrayIndex];
-			string str1 = App.GetLocalString(App.GetGameInfo().GetGameConfig().GetAttributeConf(attributeConf.attrType).nameId);
+			string str1 = App.Multilanguage.GetLocalString(App.CurGame.ConfigManager.GetAttributeConf(attributeConf.attrType).nameId);
 			string str2 = "+";
 			string str3 = "" ;
 			// Percentage stats are stored times 100: initValue 150 with growth 10 at level 3 gives
@@ -233,7 +233,7 @@ public class EquipChooseItem : GameItem
 		{
 			equipSlots[slotIndex].SetActive(true);
 			// 获取宝石的信息
-			PBGemConf gemConfig = App.GetGameInfo().GetGameConfig().GetGemConf(gemId);
+			PBGemConf gemConfig = App.CurGame.ConfigManager.GetGemConf(gemId);
 			// With no gem config, the slot stays visible but the icon keeps its previous state.
 			if (null == gemConfig)
 			{
@@ -248,7 +248,7 @@ public class EquipChooseItem : GameItem
 	{
 		// Passes the shown gameItem up to the parent screen; a receiver for "ChooseEquip" is
 		// required.
-		App.GetGameManager().SendMessageX.SendMsg(new GUISendUpwardsMsg(gameObject, "ChooseEquip", gameItem, SendMessageOptions.RequireReceiver));
+		App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUISendUpwardsMsg(gameObject, "ChooseEquip", gameItem, SendMessageOptions.RequireReceiver));
 	}
 }
 

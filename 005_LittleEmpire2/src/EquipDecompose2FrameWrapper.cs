@@ -37,27 +37,27 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour {
     }
 
     public void OnEquipSelectButton(){
-        DataSysItem itemDataSys = (DataSysItem)App.Instance.dataSystemManager.GetDataSys(GameDataSystem.ITEM);
+        DataSysItem itemDataSys = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
         List<UIGameItem> tableViewData = new List<UIGameItem>();
 		itemDataSys.ReBuildBagList();
         // Only items with heroId 0 are offered; equipped items cannot be decomposed here.
         tableViewData.AddRange(itemDataSys.GetEquipList().FindAll(x => x.cbx.heroId == 0));
         if(tableViewData.Count == 0){
             //没有更多可拆解装备
-            UICommon.ShowToast(App.localizeManager.GetMutiText("text_1083"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1083"));
             return;
         }
-        EquipSelectFrame equipSelectionFrame = (EquipSelectFrame)App.Instance.frameManagement.GetFrame(FrameDefine.EQUIP_SELLECT_FRRAME);
+        EquipSelectFrame equipSelectionFrame = (EquipSelectFrame)App.CurGame.GUIFrameMgr.GetFrame(FrameDefine.EQUIP_SELLECT_FRRAME);
         equipSelectionFrame.SelectEquipCallback = OnEquipSelect;
-        App.Instance.frameManagement.Active(FrameDefine.EQUIP_SELLECT_FRRAME);
+        App.CurGame.GUIFrameMgr.Active(FrameDefine.EQUIP_SELLECT_FRRAME);
     }
 
     void OnEquipSelect(long equipId){
         m_EquipId = equipId;
-        DataSysItem itemDataSys = (DataSysItem)App.Instance.dataSystemManager.GetDataSys(GameDataSystem.ITEM);
+        DataSysItem itemDataSys = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
         PBViewEquip pBViewEquip = itemDataSys.GetEquip(equipId);
         GlobalType type = (GlobalType)(pBViewEquip.gid);
-        var equipConfig = App.Instance.staticDataManager.GetEquipConf(pBViewEquip.gid);
+        var equipConfig = App.CurGame.ConfigManager.GetEquipConf(pBViewEquip.gid);
         EquipIcon.SetIconType(type);
         EquipFrame.SetItemType(type);
         EquipBg.SetItemType(type);
@@ -79,21 +79,21 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour {
     }
 
     bool HasEnoughMojo(int mojo){
-        DataSysUser userData = (DataSysUser)App.Instance.dataSystemManager.GetDataSys(GameDataSystem.USER);
+        DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         return userData.PBUserDynamicAttrs.mojo >= mojo;
     }
 
     public void OnInfo(){
-        DescriptionDialogFrame.instance.ShowDescriptionDialog(App.localizeManager.GetMutiText("text_1023"),string.Empty);
+        DescriptionDialogFrame.instance.ShowDescriptionDialog(App.Multilanguage.GetMutiText("text_1023"),string.Empty);
     }
 
     public void OnDecompose(){
         // 0 means nothing is selected; it is reset to 0 after a successful decompose.
         if (m_EquipId != 0L)
         {
-            DataSysItem itemDataSys = (DataSysItem)App.Instance.dataSystemManager.GetDataSys(GameDataSystem.ITEM);
+            DataSysItem itemDataSys = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
             PBViewEquip pBViewEquip = itemDataSys.GetEquip(m_EquipId);
-            var equipConfig = App.Instance.staticDataManager.GetEquipConf(pBViewEquip.gid);
+            var equipConfig = App.CurGame.ConfigManager.GetEquipConf(pBViewEquip.gid);
             // Mojo is checked again at click time because the balance may have changed since
             // selection.
             if (HasEnoughMojo(equipConfig.decomposeCost))
@@ -105,7 +105,7 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour {
                         // try again.
                         if (success)
                         {
-                            ReceiveRewardFrame rewardFrame = App.Instance.frameManagement.GetFrame(FrameDefine.RECEIVE_REWARD_FRAME) as ReceiveRewardFrame;
+                            ReceiveRewardFrame rewardFrame = App.CurGame.GUIFrameMgr.GetFrame(FrameDefine.RECEIVE_REWARD_FRAME) as ReceiveRewardFrame;
                             rewardFrame.rewards = rewards;
                             rewardFrame.rewardType = ItemGetType.EQUIP_DECOMPOSE;
                             DecomposeEffect.Play();
@@ -128,11 +128,11 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour {
         }
         else
         {
-            UICommon.ShowToast(App.localizeManager.GetMutiText("text_1040"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1040"));
         }
     }
 
     void ShowRewardsUI(){
-        App.Instance.frameManagement.Active(FrameDefine.RECEIVE_REWARD_FRAME);
+        App.CurGame.GUIFrameMgr.Active(FrameDefine.RECEIVE_REWARD_FRAME);
     }
 }

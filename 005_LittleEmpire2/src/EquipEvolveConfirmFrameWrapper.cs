@@ -63,7 +63,7 @@ public class EquipEvolveConfirmFrameWrapper : MonoBehaviour
 
     void CloseUI()
     {
-        App.Instance.frameManagement.DeActive(FrameDefine.EQUIP_EVOLVE_CONFIRM_FRAME, false);
+        App.CurGame.GUIFrameMgr.DeActive(FrameDefine.EQUIP_EVOLVE_CONFIRM_FRAME, false);
     }
 
     void InitUI()
@@ -72,7 +72,7 @@ public class EquipEvolveConfirmFrameWrapper : MonoBehaviour
         // this runs.
         int equipid = EquipEvolveConfirmFrame.s_EquipId;
         int evolvelevel = EquipEvolveConfirmFrame.s_EquipEvolveLevel;
-        PBEquipConf equipconfig = App.Instance.staticDataManager.GetEquipConf(equipid);
+        PBEquipConf equipconfig = App.CurGame.ConfigManager.GetEquipConf(equipid);
         
 		Icon.spriteName = equipconfig.icon;
 		
@@ -81,7 +81,7 @@ public class EquipEvolveConfirmFrameWrapper : MonoBehaviour
         IconDecoration.spriteName = UIUtils.GetFrameDecorationForEquip(equipconfig.quality, equipconfig.distinctionLevel);
 		
 		//获取装备名称
-        EquipName.text = App.localizeManager.GetMutiText(equipconfig.nameId) + (equipconfig.distinctionLevel <= 0 ? string.Empty : "+" + equipconfig.distinctionLevel);
+        EquipName.text = App.Multilanguage.GetMutiText(equipconfig.nameId) + (equipconfig.distinctionLevel <= 0 ? string.Empty : "+" + equipconfig.distinctionLevel);
         EquipName.color = UIUtils.GetQualityColor(equipconfig.quality);
 		
 		//创建星星数量并显示
@@ -92,7 +92,7 @@ public class EquipEvolveConfirmFrameWrapper : MonoBehaviour
 		// Indexes materialList by slot, so materialList needs at least gemSlot entries.
 		for (int i = 0; i < equipconfig.gemSlot; i++)
 		{
-			PBGemConf gemConfig = App.Instance.staticDataManager.GetGemConf(equipconfig.materialList[i]); 
+			PBGemConf gemConfig = App.CurGame.ConfigManager.GetGemConf(equipconfig.materialList[i]); 
 			// Gems with the same ability are summed into one bonus, for example two +50 gems give
 			// +100.
 			if(gemValues.ContainsKey(gemConfig.ability)){
@@ -111,9 +111,9 @@ public class EquipEvolveConfirmFrameWrapper : MonoBehaviour
 			attrItem.SetActive(true);
 			attrItem.transform.parent = AttGrid.transform;
 			attrItem.transform.localScale = Vector3.one;
-			PBAttributeConf attributeconfig = App.Instance.staticDataManager.GetAttributeConf(attributeConfig.attrType);
+			PBAttributeConf attributeconfig = App.CurGame.ConfigManager.GetAttributeConf(attributeConfig.attrType);
 			
-			attrItem.transform.FindChild("name").GetComponent<UILabel>().text = App.localizeManager.GetMutiText(App.Instance.staticDataManager.GetAttributeConf(attributeConfig.attrType).nameId);
+			attrItem.transform.FindChild("name").GetComponent<UILabel>().text = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(attributeConfig.attrType).nameId);
 			attrItem.transform.FindChild("icon").GetComponent<UISprite>().spriteName = attributeconfig.icon;
 			// Value is initValue plus evolvelevel times attrGrowth; percentage types are divided
 			// by 100, so initValue 150, growth 20 at level 2 shows 1.9%.
@@ -137,8 +137,8 @@ public class EquipEvolveConfirmFrameWrapper : MonoBehaviour
 			attrItem.transform.parent = AttGrid.transform;
 			attrItem.transform.localScale = Vector3.one;
 			
-			PBAttributeConf attributeconfig = App.Instance.staticDataManager.GetAttributeConf(key);
-			attrItem.transform.FindChild("name").GetComponent<UILabel>().text = App.localizeManager.GetMutiText(App.Instance.staticDataManager.GetAttributeConf(key).nameId);
+			PBAttributeConf attributeconfig = App.CurGame.ConfigManager.GetAttributeConf(key);
+			attrItem.transform.FindChild("name").GetComponent<UILabel>().text = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(key).nameId);
 			attrItem.transform.FindChild("icon").GetComponent<UISprite>().spriteName = attributeconfig.icon;
 			attrItem.transform.FindChild("value").GetComponent<UILabel>().text = "0" ;
 			attrItem.transform.FindChild("addValue").GetComponent<UILabel>().text = "+" + (DataSysUser.IsAbilityTypePercentageShow(key)? 
@@ -149,12 +149,12 @@ public class EquipEvolveConfirmFrameWrapper : MonoBehaviour
 		AttGrid.Reposition();
 		////////////////进化后
 
-        PBEquipConf equipconfigAfter = App.Instance.staticDataManager.GetEquipConf(equipconfig.powerUpEquipGid);
+        PBEquipConf equipconfigAfter = App.CurGame.ConfigManager.GetEquipConf(equipconfig.powerUpEquipGid);
 		IconAfter.spriteName = equipconfigAfter.icon;
         IconBackGoundAfter.spriteName = UIUtils.GetSpriteNameByQuality(equipconfigAfter.quality);
         IconBackGoundTexAfter.spriteName = UIUtils.GetBackgroundNameByQuality(equipconfigAfter.quality);
         IconDecorationAfter.spriteName = UIUtils.GetFrameDecorationForEquip(equipconfigAfter.quality, equipconfigAfter.distinctionLevel);
-        EquipNameAfter.text = App.localizeManager.GetMutiText(equipconfigAfter.nameId) + (equipconfigAfter.distinctionLevel <= 0 ? string.Empty : "+" + equipconfigAfter.distinctionLevel);
+        EquipNameAfter.text = App.Multilanguage.GetMutiText(equipconfigAfter.nameId) + (equipconfigAfter.distinctionLevel <= 0 ? string.Empty : "+" + equipconfigAfter.distinctionLevel);
         EquipNameAfter.color = UIUtils.GetQualityColor(equipconfigAfter.quality);
 		
 		//创建星星数量并显示
@@ -171,9 +171,9 @@ public class EquipEvolveConfirmFrameWrapper : MonoBehaviour
 			attrItem.SetActive(true);
 			attrItem.transform.parent = AttGridAfter.transform;
 			attrItem.transform.localScale = Vector3.one;
-			PBAttributeConf attributeconfig = App.Instance.staticDataManager.GetAttributeConf(attributeConfig.attrType);
+			PBAttributeConf attributeconfig = App.CurGame.ConfigManager.GetAttributeConf(attributeConfig.attrType);
 			
-			attrItem.transform.FindChild("name").GetComponent<UILabel>().text = App.localizeManager.GetMutiText(App.Instance.staticDataManager.GetAttributeConf(attributeConfig.attrType).nameId);
+			attrItem.transform.FindChild("name").GetComponent<UILabel>().text = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(attributeConfig.attrType).nameId);
 			attrItem.transform.FindChild("icon").GetComponent<UISprite>().spriteName = attributeconfig.icon;
 			// The same evolvelevel is applied to the evolved item's attributes as to the current
 			// ones.

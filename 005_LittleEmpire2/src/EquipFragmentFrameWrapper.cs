@@ -47,7 +47,7 @@ public class EquipFragmentFrameWrapper : MonoBehaviour
     /// </summary>
     private int GetSuccessFragGid()
     {
-        DataSysUser dataItemSys = App.DataSystem.GetDataSys((int)DataCenter.Type.user) as DataSysUser;
+        DataSysUser dataItemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         var fragments = dataItemSys.User.equipFragments;
         // Only entries taken by the last rebuild are checked, so a gid that is new in the live
         // list is never reported here.
@@ -72,14 +72,14 @@ public class EquipFragmentFrameWrapper : MonoBehaviour
     {
         //获得成功
         long equipId = EquipId;
-        DataSysUser dataItemSys = (DataSysUser)App.DataSystem.GetDataSys(14);
+        DataSysUser dataItemSys = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         // FindLast picks the latest entry if several equips share the id; it yields null when none
         // matches, and that null still goes to the details frame.
         var EquipGid = dataItemSys.User.equips.FindLast(a => a.id == equipId);
 		EquipInformationFrame.ShowEquip = EquipGid;
         EquipInformationFrame.ShowEquipSource = ItemOperateFrom.EquipCompose;
         EquipInformationFrame.FirstEquip = true;
-        App.FrameMgr.Active((int)FrameType.EQUIP_INFORMATION_FRAME);
+        App.CurGame.GUIFrameMgr.Active((int)FrameType.EQUIP_INFORMATION_FRAME);
         // The list is rebuilt after the details frame opens so the spent fragments drop out of the
         // counts.
         ShowEquipFragmentFrame();
@@ -88,7 +88,7 @@ public class EquipFragmentFrameWrapper : MonoBehaviour
     private void ShowEquipFragmentFrame()
     {
         Clear();
-        DataSysUser dataItemSys = App.DataSystem.GetDataSys((int)DataCenter.Type.user) as DataSysUser;
+        DataSysUser dataItemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 		List<PBViewGemFragment> fragmentItems  = dataItemSys.User.gemFragment;
         // The empty-state label shows only when the player has no fragments at all.
         NoEquipDesc.SetActive(0 == fragmentItems.Count);
@@ -113,15 +113,15 @@ public class EquipFragmentFrameWrapper : MonoBehaviour
 
     private void DropListClick(PBViewGemFragment viewFragment)
     {
-        PBGemFragmentConf gemFragmentConfig = App.Config.GetGemFragmentConf(viewFragment.gid);
-        ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.FrameMgr.GetFrame((int)FrameType.ARTIFACT_ADVENTURE_LIST_FRAME);
+        PBGemFragmentConf gemFragmentConfig = App.CurGame.ConfigManager.GetGemFragmentConf(viewFragment.gid);
+        ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame((int)FrameType.ARTIFACT_ADVENTURE_LIST_FRAME);
         frame.SetGemFragmentConfig(gemFragmentConfig);
-        App.FrameMgr.Active((int)FrameType.ARTIFACT_ADVENTURE_LIST_FRAME);
+        App.CurGame.GUIFrameMgr.Active((int)FrameType.ARTIFACT_ADVENTURE_LIST_FRAME);
     }
 
     private void FragmentBarClick(PBViewGemFragment viewFragment)
     {
-        PBGemFragmentConf gemFragmentConfig = App.Config.GetGemFragmentConf(viewFragment.gid); 
+        PBGemFragmentConf gemFragmentConfig = App.CurGame.ConfigManager.GetGemFragmentConf(viewFragment.gid); 
         int currentCount = viewFragment.count;
         int needCount = gemFragmentConfig.needCount;
         // A request is sent only once the count reaches needCount; with fewer fragments the click
@@ -139,11 +139,11 @@ public class EquipFragmentFrameWrapper : MonoBehaviour
 	private int FragmentComparison(PBViewEquipFragment first, PBViewEquipFragment next)
 	{
 		// 按照装备品质
-		PBEquipFragmentConf firstEquipFragmentConfig = App.Config.GetEquipFragmentConf(first.gid);
-		PBEquipFragmentConf nextEquipFragmentConfig = App.Config.GetEquipFragmentConf(next.gid);
+		PBEquipFragmentConf firstEquipFragmentConfig = App.CurGame.ConfigManager.GetEquipFragmentConf(first.gid);
+		PBEquipFragmentConf nextEquipFragmentConfig = App.CurGame.ConfigManager.GetEquipFragmentConf(next.gid);
 			
-		PBEquipConf firstPBEquipConf = App.Config.GetEquipConf(firstEquipFragmentConfig.equipGid);
-		PBEquipConf nextPBEquipConf = App.Config.GetEquipConf(nextEquipFragmentConfig.equipGid);
+		PBEquipConf firstPBEquipConf = App.CurGame.ConfigManager.GetEquipConf(firstEquipFragmentConfig.equipGid);
+		PBEquipConf nextPBEquipConf = App.CurGame.ConfigManager.GetEquipConf(nextEquipFragmentConfig.equipGid);
 		
 		bool firstResult = first.count >= firstEquipFragmentConfig.synthesisCount;
 		bool nextResult = next.count >= nextEquipFragmentConfig.synthesisCount;

@@ -25,8 +25,8 @@ public class EquipFragmentItem : MonoBehaviour {
 	/// Assumes both the fragment config and its gem config exist; a missing one throws.
 	/// </summary>
 	public void InitItem(com.zenmera.highlordserver.proto.view.PBViewGemFragment gemFrag) {
-		var fragConf = App.GetGameInfo().GetGameConfig().GetGemFragmentConf(gemFrag.gid);
-		var gemConf = App.GetGameInfo().GetGameConfig().GetGemConf(fragConf.gemGid);
+		var fragConf = App.CurGame.ConfigManager.GetGemFragmentConf(gemFrag.gid);
+		var gemConf = App.CurGame.ConfigManager.GetGemConf(fragConf.gemGid);
 
         PbGemFragment = gemFrag;
         // The reward type is set to the fragment gid so the shared frame helper fills icon, frame,
@@ -50,12 +50,12 @@ public class EquipFragmentItem : MonoBehaviour {
 
     private void OnPlusClick(GameObject go)
     {
-        App.GetGameManager().SendMessageX.SendMsg(new GUISendUpwardsMsg(go, "DropListClick", PbGemFragment, SendMessageOptions.RequireReceiver));
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUISendUpwardsMsg(go, "DropListClick", PbGemFragment, SendMessageOptions.RequireReceiver));
     }
 
     private void OnFragmentBarClick(GameObject go)
     {
-        App.GetGameManager().SendMessageX.SendMsg(new GUISendUpwardsMsg(go, "FragmentBarClick", PbGemFragment, SendMessageOptions.RequireReceiver));
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUISendUpwardsMsg(go, "FragmentBarClick", PbGemFragment, SendMessageOptions.RequireReceiver));
     }
 
 	private void SetCountBar(com.zenmera.highlordserver.proto.view.PBViewGemFragment gemFragment, com.zenmera.highlordserver.proto.config.PBGemFragmentConf fragConf) {
@@ -77,7 +77,7 @@ public class EquipFragmentItem : MonoBehaviour {
 
 		// At or above the needed count the label shows a localized text instead of "count/need".
 		if (count >= needCount) {
-			LabelNumber.text = App.GetLocalString("text_76");
+			LabelNumber.text = App.Multilanguage.GetLocalString("text_76");
 		}
 		else {
 			LabelNumber.text = count.ToString() + "/" + needCount.ToString();

@@ -98,7 +98,7 @@ public class EquipFrameWrapper : MonoBehaviour
 		{
 			if(WeaponDrag.enabled)
 			{
-				DataSysItem dataItemSys = App.DataSystem.GetDataSys((int)DataCenter.Type.item) as DataSysItem;
+				DataSysItem dataItemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
 				BuildTable(dataItemSys.GetWeaponList());	
 			}
 		}
@@ -106,7 +106,7 @@ public class EquipFrameWrapper : MonoBehaviour
 		{
 			if(HelmetDrag.enabled)
 			{
-				DataSysItem dataItemSys = App.DataSystem.GetDataSys((int)DataCenter.Type.item) as DataSysItem;
+				DataSysItem dataItemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
 				BuildTable(dataItemSys.GetHelmetList());
 			}
 			
@@ -115,7 +115,7 @@ public class EquipFrameWrapper : MonoBehaviour
 		{
 			if(ArmorDrag.enabled)
 			{
-				DataSysItem dataItemSys = App.DataSystem.GetDataSys((int)DataCenter.Type.item) as DataSysItem;
+				DataSysItem dataItemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
 				BuildTable(dataItemSys.GetArmorList());
 			}
 			
@@ -124,7 +124,7 @@ public class EquipFrameWrapper : MonoBehaviour
 		{
 			if(DecorationDrag.enabled)
 			{
-				DataSysItem dataItemSys = App.DataSystem.GetDataSys((int)DataCenter.Type.item) as DataSysItem;
+				DataSysItem dataItemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
 				BuildTable(dataItemSys.GetDecorationList());
 			}
 			
@@ -133,19 +133,19 @@ public class EquipFrameWrapper : MonoBehaviour
 	
 	public void InitAllTables()
 	{
-		DataSysItem dataItemSys = App.DataSystem.GetDataSys((int)DataCenter.Type.item) as DataSysItem;
+		DataSysItem dataItemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
 		dataItemSys.ReBuildBagList();
 	}
 	
 	void BuildTable(List<UIGameItem> itemList)
 	{
         List<UIGameItem> sortList = new List<UIGameItem>();
-        DataSysWarrior warriorSys = App.DataSystem.GetDataSys((int)DataType.WARRIOR) as DataSysWarrior;
+        DataSysWarrior warriorSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
 
 		// During this tutorial step the item with EquipId 30000021 is moved to the front so that
 		// the first row holds it, and the others are sorted after it.
-		if(App.NewbieBootStrap.Current != null
-           && (App.NewbieBootStrap.Current.Data.stepid == "Contents/All/Grid/item0/EquipItem"))
+		if(App.CurGame.NewbieGuideManager.Current != null
+           && (App.CurGame.NewbieGuideManager.Current.Data.stepid == "Contents/All/Grid/item0/EquipItem"))
 		{
 		    List<UIGameItem> secondList = new List<UIGameItem>();
 			foreach(UIGameItem gameItem in itemList)
@@ -229,16 +229,16 @@ public class EquipFrameWrapper : MonoBehaviour
 	
 	public void CloseUI()
 	{
-        App.FrameMgr.DeActive((int)FrameType.EQUIP_COMPOSITE_FRAME);
-		if(App.NewbieBootStrap.Current != null
-           && (App.NewbieBootStrap.Current.Data.stepid == "Close"))
-			App.NewbieBootStrap.NextStep();
+        App.CurGame.GUIFrameMgr.DeActive((int)FrameType.EQUIP_COMPOSITE_FRAME);
+		if(App.CurGame.NewbieGuideManager.Current != null
+           && (App.CurGame.NewbieGuideManager.Current.Data.stepid == "Close"))
+			App.CurGame.NewbieGuideManager.NextStep();
 	}
 	
 	public void ChooseEquip(EquipItem equip)
 	{
 		EquipInformationFrame.ShowEquip = equip.gameItem.cbx;
         EquipInformationFrame.ShowEquipSource = ItemOperateFrom.EquipCompose;
-		App.FrameMgr.Active((int)FrameType.EQUIP_INFORMATION_FRAME);
+		App.CurGame.GUIFrameMgr.Active((int)FrameType.EQUIP_INFORMATION_FRAME);
 	}
 }

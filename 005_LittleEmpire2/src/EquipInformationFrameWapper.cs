@@ -65,7 +65,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
     public void InitEquipGems(PBViewEquip equip)
     {
         Radical.DestroyChildren(GemParent);
-        PBEquipConf equipConfig = App.GameDB.GetEquipConf(equip.gid);
+        PBEquipConf equipConfig = App.CurGame.ConfigManager.GetEquipConf(equip.gid);
         // The slot count and the step angle come from config for each equipment type, so the ring
         // adapts to any slot count. A gemSlot of 0 makes autoAngle infinite, but then the loop
         // never runs.
@@ -113,8 +113,8 @@ public class EquipInformationFrameWapper : MonoBehaviour
                 else
                 {
                     //检查是否符合镶嵌条件
-                    PBGemConf gemConfigData = App.GameDB.GetGemConf(gemId);
-                    DataSysUser dataSys = App.MyGame.Hero.GetDataSys(GameData.DataType.eDataTypeUser) as DataSysUser;
+                    PBGemConf gemConfigData = App.CurGame.ConfigManager.GetGemConf(gemId);
+                    DataSysUser dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
                     // If the player already owns the exact gem, the slot can be inlaid directly.
                     // The synthesis checks run only when the gem is missing from the bag.
                     int inlayGemIndex = dataSys._heroOriginData.gem.FindIndex((PBViewGem ec) =>
@@ -130,7 +130,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
                         // it unbuildable.
                         if (gemConfigData.material.Count == 0)
                         {
-                            PBGemFragmentConf gemFragConf = App.GameDB.GetGemFragmentConfByGemID(gemId);
+                            PBGemFragmentConf gemFragConf = App.CurGame.ConfigManager.GetGemFragmentConfByGemID(gemId);
                             if (gemFragConf != null)
                             {
                                 int fragIndex = dataSys._heroOriginData.gemFragment.FindIndex((PBViewGemFragment es) => { return es.gid == gemFragConf.gid; });
@@ -159,7 +159,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
                                 {
                                     //检查碎片
 
-                                    PBGemFragmentConf gemFragConf = App.GameDB.GetGemFragmentConfByGemID(gemConfigData.material[staticDataIndex].type);
+                                    PBGemFragmentConf gemFragConf = App.CurGame.ConfigManager.GetGemFragmentConfByGemID(gemConfigData.material[staticDataIndex].type);
                                     if (gemFragConf != null)
                                     {
                                         int fragIndex = dataSys._heroOriginData.gemFragment.FindIndex((ey) => { return ey.gid == gemFragConf.gid; });
@@ -238,7 +238,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
     {
         int gid = equip.gid;
         int level = equip.level;
-        PBEquipConf ec = App.GameDB.GetEquipConf(gid);
+        PBEquipConf ec = App.CurGame.ConfigManager.GetEquipConf(gid);
         if (null == ec)
         {
             return;
@@ -256,7 +256,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
         Dictionary<string, float> infoDic = new Dictionary<string, float>();
         if (equip.slot0Gid > 0)
         {
-            PBGemConf gemConf = App.GameDB.GetGemConf(equip.slot0Gid);
+            PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(equip.slot0Gid);
             if (infoDic.ContainsKey(gemConf.ability))
             {
                 infoDic[gemConf.ability] += gemConf.abilityValue;
@@ -268,7 +268,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
         }
         if (equip.slot1Gid > 0)
         {
-            PBGemConf gemConf = App.GameDB.GetGemConf(equip.slot1Gid);
+            PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(equip.slot1Gid);
             if (infoDic.ContainsKey(gemConf.ability))
             {
                 infoDic[gemConf.ability] += gemConf.abilityValue;
@@ -280,7 +280,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
         }
         if (equip.slot2Gid > 0)
         {
-            PBGemConf gemConf = App.GameDB.GetGemConf(equip.slot2Gid);
+            PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(equip.slot2Gid);
             if (infoDic.ContainsKey(gemConf.ability))
             {
                 infoDic[gemConf.ability] += gemConf.abilityValue;
@@ -292,7 +292,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
         }
         if (equip.slot3Gid > 0)
         {
-            PBGemConf gemConf = App.GameDB.GetGemConf(equip.slot3Gid);
+            PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(equip.slot3Gid);
             if (infoDic.ContainsKey(gemConf.ability))
             {
                 infoDic[gemConf.ability] += gemConf.abilityValue;
@@ -304,7 +304,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
         }
         if (equip.slot4Gid > 0)
         {
-            PBGemConf gemConf = App.GameDB.GetGemConf(equip.slot4Gid);
+            PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(equip.slot4Gid);
             if (infoDic.ContainsKey(gemConf.ability))
             {
                 infoDic[gemConf.ability] += gemConf.abilityValue;
@@ -316,7 +316,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
         }
         if (equip.slot5Gid > 0)
         {
-            PBGemConf gemConf = App.GameDB.GetGemConf(equip.slot5Gid);
+            PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(equip.slot5Gid);
             if (infoDic.ContainsKey(gemConf.ability))
             {
                 infoDic[gemConf.ability] += gemConf.abilityValue;
@@ -345,9 +345,9 @@ public class EquipInformationFrameWapper : MonoBehaviour
             attItemGo.transform.parent = AttGrid.transform;
             attItemGo.transform.localPosition = Vector3.zero;
             attItemGo.transform.localScale = Vector3.one;
-            PBAttributeConf pbAttConf = App.GameDB.GetAttributeConf(attConfig.attrType);
+            PBAttributeConf pbAttConf = App.CurGame.ConfigManager.GetAttributeConf(attConfig.attrType);
             attItemGo.GetComponent<UISprite>().spriteName = pbAttConf.icon;
-            string attName = App.MyGame.GetMutiText(App.GameDB.GetAttributeConf(attConfig.attrType).nameId);
+            string attName = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(attConfig.attrType).nameId);
             string attValueDesStr = "+";
             string attValueStr;
 
@@ -400,9 +400,9 @@ public class EquipInformationFrameWapper : MonoBehaviour
             attItemGo.transform.parent = AttGrid.transform;
             attItemGo.transform.localPosition = Vector3.zero;
             attItemGo.transform.localScale = Vector3.one;
-            PBAttributeConf pbAttConf = App.GameDB.GetAttributeConf(attriType);
+            PBAttributeConf pbAttConf = App.CurGame.ConfigManager.GetAttributeConf(attriType);
             attItemGo.GetComponent<UISprite>().spriteName = pbAttConf.icon;
-            attItemGo.transform.FindChild("attDesc").GetComponent<UILabel>().text = App.MyGame.GetMutiText(App.GameDB.GetAttributeConf(attriType).nameId) + "+0";
+            attItemGo.transform.FindChild("attDesc").GetComponent<UILabel>().text = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(attriType).nameId) + "+0";
             UILabel label = attItemGo.transform.FindChild("gemAtt").GetComponent<UILabel>();
             string attPlus = "+";
             string attValue;
@@ -498,7 +498,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
                     break;
             }
             // The distinction level is appended as "+N" only when it is positive.
-            EquipName.text = App.MyGame.GetMutiText(name) + (decoLevel > 0 ? ("+" + decoLevel.ToString()) : (string.Empty));
+            EquipName.text = App.Multilanguage.GetMutiText(name) + (decoLevel > 0 ? ("+" + decoLevel.ToString()) : (string.Empty));
             EquipName.color = textColor;
         }
     }
@@ -537,7 +537,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
 
 
 
-        PBEquipConf equipConfig = App.GameDB.GetEquipConf(equip.gid);
+        PBEquipConf equipConfig = App.CurGame.ConfigManager.GetEquipConf(equip.gid);
         // Upgrade is hidden whenever there is no power-up target, regardless of the open mode.
         if (equipConfig.powerUpEquipGid <= 0)
         {
@@ -545,7 +545,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
         }
 
         RefreshIcon(equipConfig.icon, equipConfig.nameId, equipConfig.quality, equipConfig.distinctionLevel);
-        Desc.text = App.MyGame.GetMutiText(equipConfig.information);
+        Desc.text = App.Multilanguage.GetMutiText(equipConfig.information);
         // equip.level is zero-based, so it is shown plus one.
         Level.text = "Lv." + (equip.level + 1).ToString();
         // Gems must be built before attributes so that both read the same equip. Neither one
@@ -577,7 +577,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
             User.text = GetWearerString(equip.heroId);
         }
         //设置超级属性文本信息
-        superValue.text = string.Format(App.MyGame.GetMutiText("text_819"), equipConfig.distinctionLevel.ToString());
+        superValue.text = string.Format(App.Multilanguage.GetMutiText("text_819"), equipConfig.distinctionLevel.ToString());
     }
     public static string GetWearerString(long heroId)
     {
@@ -588,7 +588,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
         }
         else
         {
-            return App.MyGame.GetMutiText("text_349") + ": " + App.MyGame.GetMutiText(App.GameDB.GetHeroConf(heroId).nameId);
+            return App.Multilanguage.GetMutiText("text_349") + ": " + App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetHeroConf(heroId).nameId);
         }
 
     }
@@ -653,7 +653,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
         else
         {
             GemSlots[index].SetActive(true);
-            PBGemConf gemConf = App.GameDB.GetGemConf(gemId);
+            PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(gemId);
             // An unknown gem leaves the slot visible, but the icon and label keep their previous
             // state.
             if (null == gemConf)
@@ -663,7 +663,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
             GemIcons[index].SetActive(true);
             GemIcons[index].GetComponent<UISprite>().spriteName = gemConf.icon;
             GemUnloadLabel[index].gameObject.SetActive(false);
-            GemAtts[index].text = App.MyGame.GetMutiText(App.GameDB.GetAttributeConf(gemConf.ability).nameId) + "+" + (DataSysUser.IsAbilityTypePercentageShow(gemConf.ability) ? ((gemConf.abilityValue / 100.0f) + "%") : (gemConf.abilityValue.ToString()));
+            GemAtts[index].text = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(gemConf.ability).nameId) + "+" + (DataSysUser.IsAbilityTypePercentageShow(gemConf.ability) ? ((gemConf.abilityValue / 100.0f) + "%") : (gemConf.abilityValue.ToString()));
             return;
         }
     }
@@ -676,7 +676,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
         {
             return;
         }
-        DataSysItem itemData = App.MyGame.Hero.GetDataSys(GameData.DataType.eDataTypeHeroItem) as DataSysItem;
+        DataSysItem itemData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
         // The bag is rebuilt first so the gem list reflects the current inventory.
         itemData.ReBuildBagList();
         List<UIGameItem> gemList = itemData.GetGemList();
@@ -730,7 +730,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
                 // can be swapped or removed.
                 if (curGemId <= 0)
                 {
-                    UICommon.ShowToast(App.MyGame.GetMutiText("gem_inlay_no_gem"));
+                    UICommon.ShowToast(App.Multilanguage.GetMutiText("gem_inlay_no_gem"));
                     return;
                 }
             }
@@ -739,7 +739,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
         {
             if (curGemId <= 0)
             {
-                UICommon.ShowToast(App.MyGame.GetMutiText("gem_inlay_no_gem"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("gem_inlay_no_gem"));
                 return;
             }
         }
@@ -749,21 +749,21 @@ public class EquipInformationFrameWapper : MonoBehaviour
         GemChooseFrame.m_pby = EquipInformationFrame.equip;
         GemChooseFrame._openedByFrameId = 206;
         GemChooseFrame._gemSlotIndex = index;
-        App.MyGame.GuiManager.Active(409);
+        App.CurGame.GUIFrameMgr.Active(409);
     }
     public void CloseUI()
     {
-        App.MyGame.GuiManager.DeActive(206, false);
+        App.CurGame.GUIFrameMgr.DeActive(206, false);
 
         // If the tutorial step is waiting on the close button, closing advances the guide. The
         // widget path must match the guide config exactly.
-        if (App.MyGame.Guide.CurrentStep != null && App.MyGame.Guide.CurrentStep.m_Finished.m_Widget == "Camera/Anchor/Panel/Close")
+        if (App.CurGame.NewbieGuideManager.CurrentStep != null && App.CurGame.NewbieGuideManager.CurrentStep.m_Finished.m_Widget == "Camera/Anchor/Panel/Close")
         {
-            App.MyGame.Guide.NextStep();
+            App.CurGame.NewbieGuideManager.NextStep();
         }
     }
     public void HeroTypeMsg(int heroType)
     {
-        UICommon.ShowToast(App.MyGame.GetMutiText(Utils.UIUtils.GetHeroTypeText(heroType)));
+        UICommon.ShowToast(App.Multilanguage.GetMutiText(Utils.UIUtils.GetHeroTypeText(heroType)));
     }
 }

@@ -97,7 +97,7 @@ public class EquipInlayFrameWapper : MonoBehaviour
             effectParticles[i].Simulate(0);
             effectParticles[i].Play();
         }
-        UICommon.ShowToast(App.localization.GetMutiText("text_875"));
+        UICommon.ShowToast(App.Multilanguage.GetMutiText("text_875"));
         // Rebuilt after InitUI because the inlay changes the bag contents the lists are built
         // from.
         RebuildTables();
@@ -140,7 +140,7 @@ public class EquipInlayFrameWapper : MonoBehaviour
                     break;
             }
             // A null name gives an empty label instead of a localization lookup.
-            EquipName.text = name == null ? string.Empty : App.localization.GetMutiText(name);
+            EquipName.text = name == null ? string.Empty : App.Multilanguage.GetMutiText(name);
             EquipName.color = c;
         }
             
@@ -169,7 +169,7 @@ public class EquipInlayFrameWapper : MonoBehaviour
     /// </summary>
     public void BuildOrShowTargetTable()
     {
-        var items = App.graphic.dataSystemManager.GetDataSys(DataSystemType.Item) as DataSysItem;
+        var items = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
         // The bag lists are rebuilt first so the Get...List calls below reflect the latest inlay
         // or removal.
         items.ReBuildBagList();
@@ -217,7 +217,7 @@ public class EquipInlayFrameWapper : MonoBehaviour
     /// </summary>
     void BuildTable(List<UIGameItem> itemsList, InfiniteListPopulator populator)
     {
-        var hs = App.graphic.dataSystemManager.GetDataSys(DataSystemType.Hero) as DataSysWarrior;
+        var hs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
         itemsList.Sort(
             new CompareChain<UIGameItem>(true)
             .Add<int>(t => { return t.equip.heroId == 0 ? int.MaxValue : hs.GetHeroPosInBattle(t.equip.heroId); }, true)
@@ -280,9 +280,9 @@ public class EquipInlayFrameWapper : MonoBehaviour
         IconBackGound.gameObject.SetActive(true);
         MainDesc.SetActive(false);
 
-        PBEquipConf conf = App.graphic.configManager.GetEquipConf(equip.gid);
+        PBEquipConf conf = App.CurGame.ConfigManager.GetEquipConf(equip.gid);
         RefreshIcon(conf.icon, conf.nameId, conf.quality);
-        Desc.text = App.localization.GetMutiText(conf.information);
+        Desc.text = App.Multilanguage.GetMutiText(conf.information);
         // Stored level is zero-based, so level 0 shows as "Lv.1".
         Level.text = "Lv." + (int)(equip.level + 1);
         RefreshStar(conf.quality);
@@ -366,7 +366,7 @@ public class EquipInlayFrameWapper : MonoBehaviour
         else
         {
             GemSlots[index].SetActive(true);
-            var gemConf = App.graphic.configManager.GetGemConf(gid);
+            var gemConf = App.CurGame.ConfigManager.GetGemConf(gid);
             // For an unknown gem id the slot stays active but its icon, label and text keep
             // whatever they showed before.
             if (gemConf == null)
@@ -374,14 +374,14 @@ public class EquipInlayFrameWapper : MonoBehaviour
             GemIcons[index].SetActive(true);
             GemIcons[index].GetComponent<UISprite>().spriteName = gemConf.icon;
             GemUnloadLabel[index].gameObject.SetActive(false);
-            GemAtts[index].text = App.localization.GetMutiText(App.graphic.configManager.GetAttributeConf(gemConf.ability).nameId) + "+" +
+            GemAtts[index].text = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(gemConf.ability).nameId) + "+" +
                     (DataSysUser.IsAbilityTypePercentageShow(gemConf.ability) ? (gemConf.abilityValue / 100f) + "%" : gemConf.abilityValue + "");
         }
     }
 
     public void GemInlay(int posIndex)
     {
-        var items = App.graphic.dataSystemManager.GetDataSys(DataSystemType.Item) as DataSysItem;
+        var items = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
         items.ReBuildBagList();
         var equipList = items.GetGemList();
         // Gids of the other three slots are gathered so gems already set there do not count as
@@ -433,20 +433,20 @@ public class EquipInlayFrameWapper : MonoBehaviour
             // slot still opens it so its gem can be removed or swapped.
             if (!hasCanUse && curGid <= 0)
             {
-                UICommon.ShowToast(App.localization.GetMutiText("gem_inlay_no_gem"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("gem_inlay_no_gem"));
                 return;
             }
         }
         if (equipList.Count == 0 && curGid <= 0)
         {
-            UICommon.ShowToast(App.localization.GetMutiText("gem_inlay_no_gem"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("gem_inlay_no_gem"));
             return;
         }
         // The chooser reads these statics when it opens, so they are set before Active is called.
         GemChooseFrame.currenEquip = EquipInlayFrame.currenEquip;
         GemChooseFrame.fromPanel = (int)UIPanelType.EquipInlayFrame;
         GemChooseFrame.posIndex = posIndex;
-        App.graphic.uiSystemManager.Active((int)UIPanelType.GemChooseFrame);
+        App.CurGame.GUIFrameMgr.Active((int)UIPanelType.GemChooseFrame);
     }
 
     public void ChooseEquip(EquipItem equipItem)
@@ -471,6 +471,6 @@ public class EquipInlayFrameWapper : MonoBehaviour
 
     public void CloseUI()
     {
-        App.graphic.uiSystemManager.DeActive((int)UIPanelType.EquipInlayFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)UIPanelType.EquipInlayFrame, false);
     }
 }

@@ -97,7 +97,7 @@ public class EquipItem : GameItem
 	private void RefreshEquipAtt(int equipId, int height)
 	{
 		// 获取装备的config
-		PBEquipConf equipConfig = App.GetGameInfo().GetGameConfig().GetEquipConf(equipId);
+		PBEquipConf equipConfig = App.CurGame.ConfigManager.GetEquipConf(equipId);
 
 		if (null == equipConfig)
 		{
@@ -126,7 +126,7 @@ public class EquipItem : GameItem
 			go.transform.localPosition = new Vector3(i * EquipAblityGrid.cellWidth,0,0);
 		}
 
-		slotType.text = string.Format(App.GetLocalString("text_819"), equipConfig.distinctionLevel.ToString());
+		slotType.text = string.Format(App.Multilanguage.GetLocalString("text_819"), equipConfig.distinctionLevel.ToString());
 
 		// 将所有的信息初始化为空
 		for (int i = 0; i < equipAbilityLabels.Length; ++i)
@@ -142,10 +142,10 @@ public class EquipItem : GameItem
 			{
 				return;
 			}
-			PBAttributeConf att = App.GetGameInfo().GetGameConfig().GetAttributeConf(attributeConf.attrType);
+			PBAttributeConf att = App.CurGame.ConfigManager.GetAttributeConf(attributeConf.attrType);
 
 			UILabel label = equipAbilityLabels[arrayIndex];
-			string str1 = App.GetLocalString(att.nameId);
+			string str1 = App.Multilanguage.GetLocalString(att.nameId);
 			string str2 = "+";
 			string str3 = "" ;
 			if (DataSysUser.IsAbilityTypePercentageShow(attributeConf.attrType))
@@ -234,7 +234,7 @@ public class EquipItem : GameItem
 		{
 			equipSlots[slotIndex].SetActive(true);
 			// 获取宝石的信息
-			PBGemConf gemConfig = App.GetGameInfo().GetGameConfig().GetGemConf(gemId);
+			PBGemConf gemConfig = App.CurGame.ConfigManager.GetGemConf(gemId);
 			if (null == gemConfig)
 			{
 				return;
@@ -276,8 +276,8 @@ public class EquipItem : GameItem
 		LastChooseEquipItemID = gameItem.gameNewItem.id;
 		SendMessageUpwards("ChooseEquip", this, SendMessageOptions.RequireReceiver);
 		// 如果现在指引是在选中“替换”的话，当玩家选中一个装备的时候，进入替换guide
-		if (App.GetGameManager().GameGuideManager.curGuideObj != null && App.GetGameManager().GameGuideManager.curGuideObj.guideObject.name == "Contents/All/Grid/item0/EquipItem") {
-			App.GetGameManager().GameGuideManager.NextStep();
+		if (App.CurGame.NewbieGuideManager.curGuideObj != null && App.CurGame.NewbieGuideManager.curGuideObj.guideObject.name == "Contents/All/Grid/item0/EquipItem") {
+			App.CurGame.NewbieGuideManager.NextStep();
 		}
 	}
 }

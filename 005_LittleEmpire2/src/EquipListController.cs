@@ -39,14 +39,14 @@ public class EquipListController : MonoBehaviour
 
     public void RefreshUI()
     {
-        DataSysItem itemData = (DataSysItem) App.GameManager.DataSysMgr.GetDataSys(201);
+        DataSysItem itemData = (DataSysItem) App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
 
         List<UIGameItem> uncommpounds = new List<UIGameItem>();
 		
         // Only unequipped items, with a heroId of 0, whose config type matches EquipType are
         // listed.
         uncommpounds.AddRange(itemData.GetEquipList().FindAll(
-                    (item) => { return item.Data.heroId == 0 && App.GameManager.ConfigManager.GetEquipConf(item.Data.gid).type == (int)EquipType; }
+                    (item) => { return item.Data.heroId == 0 && App.CurGame.ConfigManager.GetEquipConf(item.Data.gid).type == (int)EquipType; }
                     ));
 
 

@@ -76,13 +76,13 @@ public class EquipStrengthenFrameWrapper : MonoBehaviour
     {
         // Assumes an equip config exists for equip.gid; unlike RefreshEquipAtt there is no null
         // check.
-        PBEquipConf conf = App.graphic.configManager.GetEquipConf(equip.gid);
-        RefreshIcon(conf.icon, App.localization.GetMutiText(conf.nameId), conf.quality);
+        PBEquipConf conf = App.CurGame.ConfigManager.GetEquipConf(equip.gid);
+        RefreshIcon(conf.icon, App.Multilanguage.GetMutiText(conf.nameId), conf.quality);
         Level.text = "Lv." + (int)(equip.level + 1);
 
-        DataSysUser userDS = App.graphic.dataSystemManager.GetDataSys(DataSystemType.User) as DataSysUser;
+        DataSysUser userDS = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         // The upper limit shown is the player's level plus one.
-        MaxLevel.text = string.Format(App.localization.GetMutiText("equip_strengthen_max_level"), userDS._user.level + 1);
+        MaxLevel.text = string.Format(App.Multilanguage.GetMutiText("equip_strengthen_max_level"), userDS._user.level + 1);
 
         RefreshStar(conf.quality);
 
@@ -91,7 +91,7 @@ public class EquipStrengthenFrameWrapper : MonoBehaviour
 
         // Cost is looked up by equip type and current zero-based level; with no entry the gold
         // label is left empty.
-        PBEquipEnhanceConf enhanceConf = App.graphic.configManager.GetEquipEnhanceConf(conf.type, equip.level);
+        PBEquipEnhanceConf enhanceConf = App.CurGame.ConfigManager.GetEquipEnhanceConf(conf.type, equip.level);
         if (null != enhanceConf)
         {
             // Shown in orange-red when the player lacks the gold.
@@ -114,7 +114,7 @@ public class EquipStrengthenFrameWrapper : MonoBehaviour
         // level.
         AfterLevel.text = "Lv." + (int)(currentLevel + 2);
 
-        PBEquipConf equip = App.graphic.configManager.GetEquipConf(equipGid);
+        PBEquipConf equip = App.CurGame.ConfigManager.GetEquipConf(equipGid);
         if (null == equip)
             return;
 
@@ -126,7 +126,7 @@ public class EquipStrengthenFrameWrapper : MonoBehaviour
             if (count >= AttNames.Length)
                 return;
 
-            AttNames[count].text = App.localization.GetMutiText( App.graphic.configManager.GetAttributeConf(eqAttr.attrType).nameId );
+            AttNames[count].text = App.Multilanguage.GetMutiText( App.CurGame.ConfigManager.GetAttributeConf(eqAttr.attrType).nameId );
             // Value at level L is initValue + L * attrGrowth, for example 100 + 3 * 20 = 160,
             // shown as "1.6%" when the type is a percentage in hundredths.
             AttBefore[count].text = DataSysUser.IsAbilityTypePercentageShow(eqAttr.attrType) ? 
@@ -190,6 +190,6 @@ public class EquipStrengthenFrameWrapper : MonoBehaviour
 
     public void CloseUI()
     {
-        App.graphic.uiSystemManager.DeActive((int)UIPanelType.EquipStrengthenFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)UIPanelType.EquipStrengthenFrame, false);
     }
 }

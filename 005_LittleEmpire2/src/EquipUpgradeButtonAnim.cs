@@ -32,7 +32,7 @@ public class EquipUpgradeButtonAnim : MonoBehaviour
     {
         if (this.scaleController.Update(Time.deltaTime, this.isHover))
         {
-            App.BlackSmith.guiMgr.gui_mgr.SendMsg(new GUISendUpwardsMsg(base.gameObject, "UpgradeEquip", null, SendMessageOptions.DontRequireReceiver));
+            App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUISendUpwardsMsg(base.gameObject, "UpgradeEquip", null, SendMessageOptions.DontRequireReceiver));
         }
         // Scale is applied every frame, pressed or not, so the frame returns to the controller's
         // resting scale.

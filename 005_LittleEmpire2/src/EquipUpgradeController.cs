@@ -121,9 +121,9 @@ public class EquipUpgradeController : MonoBehaviour
     /// </summary>
     public void RefreshTotal(PBViewEquip nowDataEquip)
     {
-        PBEquipConf conf = App.GameManager.ConfigManager.GetEquipConf(nowDataEquip.gid);
-        DataSysUser DataUser = App.GameManager.DataSysMgr.GetDataSys(14) as DataSysUser;
-        RefreshIcon(conf.icon, LittleEmpire2.App.TextManager.GetMutiText(conf.nameId), conf.quality, conf.distinctionLevel);
+        PBEquipConf conf = App.CurGame.ConfigManager.GetEquipConf(nowDataEquip.gid);
+        DataSysUser DataUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+        RefreshIcon(conf.icon, LittleEmpire2.App.Multilanguage.GetMutiText(conf.nameId), conf.quality, conf.distinctionLevel);
         RefreshEquipAtt(this.currentEquip.gid, this.currentEquip.level);
         RefreshGold(DataUser.CommonBattleData.gold, conf.type, conf.quality, currentEquip.level);
     }
@@ -132,7 +132,7 @@ public class EquipUpgradeController : MonoBehaviour
     {
         // The enhance cost is looked up by type and current level; with no config the cost label
         // is cleared.
-        PBEquipEnhanceConf conf = App.GameManager.ConfigManager.GetEquipEnhanceConf(type, level);
+        PBEquipEnhanceConf conf = App.CurGame.ConfigManager.GetEquipEnhanceConf(type, level);
         if (conf != null)
         {
             if (userGold < conf.enhanceGold)
@@ -153,20 +153,20 @@ public class EquipUpgradeController : MonoBehaviour
 
     private void RefreshEquipAtt(int id, int level)
     {
-        PBEquipConf config = App.GameManager.ConfigManager.GetEquipConf(id);
+        PBEquipConf config = App.CurGame.ConfigManager.GetEquipConf(id);
 
         if (config == null)
         {
             return;
         }
-        DataSysUser DataUser = App.GameManager.DataSysMgr.GetDataSys(14) as DataSysUser;
+        DataSysUser DataUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         // The equipment is at max when its level reaches the player's level, so no next-level
         // preview is shown.
         bool MaxLevel = DataUser.CommonBattleData.level <= currentEquip.level;
         BeforeLevel.text = "Lv." + (level + 1).ToString();
         if (MaxLevel)
         {
-            this.MaxLevel.text = LittleEmpire2.App.TextManager.GetMutiText("text_209");
+            this.MaxLevel.text = LittleEmpire2.App.Multilanguage.GetMutiText("text_209");
             AfterLevel.gameObject.SetActive(false);
         }
         else
@@ -187,9 +187,9 @@ public class EquipUpgradeController : MonoBehaviour
                 return;
             }
             Atts[attNum].SetActive(true);
-            PBAttributeConf attConf = App.GameManager.ConfigManager.GetAttributeConf(att.attrType);
+            PBAttributeConf attConf = App.CurGame.ConfigManager.GetAttributeConf(att.attrType);
             Atts[attNum].GetComponent<UISprite>().spriteName = attConf.icon;
-            AttNames[attNum].text = LittleEmpire2.App.TextManager.GetMutiText(App.GameManager.ConfigManager.GetAttributeConf(att.attrType).nameId);
+            AttNames[attNum].text = LittleEmpire2.App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(att.attrType).nameId);
             // Value is initValue plus level times attrGrowth; percentage types divide by 100, so
             // 250 shows as "+2.5%".
             AttBefore[attNum].text = "+" + (DataSysUser.IsAbilityTypePercentageShow(att.attrType) ? ((att.initValue + level * att.attrGrowth) / 100d).ToString() + "%" : (att.initValue + level * att.attrGrowth).ToString());
@@ -283,9 +283,9 @@ public class EquipUpgradeController : MonoBehaviour
         ignoreClick = true;
         Invoke("CloseIgnore", .2f);
 
-        DataSysUser userData = App.GameManager.DataSysMgr.GetDataSys(14) as DataSysUser;
-        PBEquipConf conf = App.GameManager.ConfigManager.GetEquipConf(this.currentEquip.gid);
-        PBEquipEnhanceConf enhanceConf = App.GameManager.ConfigManager.GetEquipEnhanceConf(conf.type, this.currentEquip.level);
+        DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+        PBEquipConf conf = App.CurGame.ConfigManager.GetEquipConf(this.currentEquip.gid);
+        PBEquipEnhanceConf enhanceConf = App.CurGame.ConfigManager.GetEquipEnhanceConf(conf.type, this.currentEquip.level);
         // Gold is checked before the level cap, so a player short of both sees the gold prompt.
         if (enhanceConf.enhanceGold > userData.CommonBattleData.gold)
         {
@@ -294,7 +294,7 @@ public class EquipUpgradeController : MonoBehaviour
         }
         if (Equip.level >= userData.CommonBattleData.level)
         {
-            UICommon.ShowToast(LittleEmpire2.App.TextManager.GetMutiText("text_966"));
+            UICommon.ShowToast(LittleEmpire2.App.Multilanguage.GetMutiText("text_966"));
             return;
         }
         // The level changes before the frame is notified, so the frame sees the new level.
@@ -302,7 +302,7 @@ public class EquipUpgradeController : MonoBehaviour
         EquipUpgradeFrame.Equip = Equip;
         // Gold is lowered in local data only; frame 5 shows the new total only while active.
         userData.CommonBattleData.gold -= enhanceConf.enhanceGold;
-        if (LittleEmpire2.App.GameManager.FrameMgr.IsActive(5))
+        if (LittleEmpire2.App.CurGame.GUIFrameMgr.IsActive(5))
         {
             MainUIFrame.Instance.UpdateGold();
         }
@@ -314,9 +314,9 @@ public class EquipUpgradeController : MonoBehaviour
             EquipUpgradeFrame.Instance.LastLevel = Equip.level - 1;
             EquipUpgradeFrame.Instance.equip = Equip;
         }
-        EquipUpgradeFrame frame = (EquipUpgradeFrame)LittleEmpire2.App.GameManager.FrameMgr.GetFrame(216);
+        EquipUpgradeFrame frame = (EquipUpgradeFrame)LittleEmpire2.App.CurGame.GUIFrameMgr.GetFrame(216);
         frame.CallWapperFunction("OnUpgradeSuccess", EquipUpgradeFrame.Equip);
-        LittleEmpire2.App.SoundManager.Play(LittleEmpire2.Base.Sound.AudioResources.technology);
+        LittleEmpire2.App.Sound.Play(LittleEmpire2.Base.Sound.AudioResources.technology);
     }
     #endregion
 

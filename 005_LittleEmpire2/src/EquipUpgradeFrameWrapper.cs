@@ -227,7 +227,7 @@ public class EquipUpgradeFrameWrapper : MonoBehaviour {
             return;
         }
 
-        DataSysItem equipDataSys = App.Instance.gameData.GetDataSys((int)EDataSys.item) as DataSysItem;
+        DataSysItem equipDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
         equipDataSys.ReBuildBagList();
 
         List<UIGameItem> armorList = new List<UIGameItem>();
@@ -327,7 +327,7 @@ public class EquipUpgradeFrameWrapper : MonoBehaviour {
 
     private void BuildTable(List<UIGameItem> list, InfiniteListPopulator listTable)
     {
-        DataSysWarrior warriorDataSys = (DataSysWarrior)App.Instance.gameData.GetDataSys((int)EDataSys.warrior);
+        DataSysWarrior warriorDataSys = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior);
         // Sort keys in order: position in battle ascending, with unequipped items (heroId 0) keyed
         // as int.MaxValue so they come last; then exp; then level.
         list.Sort(new CompareChain<UIGameItem>(true)
@@ -380,17 +380,17 @@ public class EquipUpgradeFrameWrapper : MonoBehaviour {
     public void CloseUI()
     {
         EquipItem.selectedID = 0;
-        App.Instance.uiMgr.DeActive(UIIndex.EquipUpgradeFrame);
+        App.CurGame.GUIFrameMgr.DeActive(UIIndex.EquipUpgradeFrame);
     }
     public void LoadBuildingModel()
     {
-        var conf = App.Instance.dataTableMgr.GetBuildingUpgradeConf(10000005, 0);
+        var conf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(10000005, 0);
         string meshName = conf.model;
         string textureName = conf.texture;
 
-        App.resMgr.GetAsset(meshName + ".prefab", meshName + ".prefab", new ResListener(OnLoadMeshPrefab), false);
-        App.resMgr.GetAsset(textureName + ".png", textureName + "_tex", new ResListener(OnLoadTexture), false);
-		App.resMgr.GetAsset(textureName + "_lm" + ".png", textureName + "_tex", new ResListener(OnLoadlmTexture), false);
+        App.Resource.GetAsset(meshName + ".prefab", meshName + ".prefab", new ResListener(OnLoadMeshPrefab), false);
+        App.Resource.GetAsset(textureName + ".png", textureName + "_tex", new ResListener(OnLoadTexture), false);
+		App.Resource.GetAsset(textureName + "_lm" + ".png", textureName + "_tex", new ResListener(OnLoadlmTexture), false);
     }
 
 	void ClearScaleParam()
@@ -466,25 +466,25 @@ public class EquipUpgradeFrameWrapper : MonoBehaviour {
 
     public void OnUpgradeFromServer(PBViewEquip data)
     {
-        DataSysItem equipDataSys = App.Instance.gameData.GetDataSys((int)EDataSys.item) as DataSysItem;
+        DataSysItem equipDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
         UpdateItem(equipDataSys.GetEquip(data.id));
     }
 
 	public void OnUpgradeSuccess(PBViewEquip data)
 	{
-		DataSysItem equipDataSys = App.Instance.gameData.GetDataSys((int)EDataSys.item) as DataSysItem;
+		DataSysItem equipDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
 		UpdateItem(equipDataSys.GetEquip(data.id));
         upgradeController.RefreshTotal(data);
         PlayEffect();
 
-        var equipConf = App.Instance.dataTableMgr.GetEquipConf(data.gid);
+        var equipConf = App.CurGame.ConfigManager.GetEquipConf(data.gid);
         if (equipConf == null)
             return;
 
         List<string> atts = new List<string>();
         foreach (var att in equipConf.attrList)
         {
-            string name = App.mutiLanguage.GetMutiText(App.Instance.dataTableMgr.GetAttributeConf(att.attrType).nameId);
+            string name = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(att.attrType).nameId);
             name += " +";
             // Percentage attributes are stored scaled by 100: a growth of 250 is shown as "2.5%".
             string value = DataSysUser.IsAbilityTypePercentageShow(att.attrType) ? ((att.attrGrowth / 100.0).ToString() + "%") : att.attrGrowth.ToString();
@@ -565,9 +565,9 @@ public class EquipUpgradeFrameWrapper : MonoBehaviour {
 			smithyClone.transform.localScale = modelOrgnScale;
 			smithyClone.transform.localRotation = Quaternion.Euler(new Vector3(346.0605f, 16.60369f, 346.871f));
 
-            var conf = App.Instance.dataTableMgr.GetBuildingUpgradeConf(10000005, 0);
+            var conf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(10000005, 0);
 
-            GameObject go = (GameObject)GameObject.Instantiate(App.resMgr.LoadRes("building/" + conf.effect));
+            GameObject go = (GameObject)GameObject.Instantiate(App.Resource.LoadRes("building/" + conf.effect));
             go.transform.parent = smithyClone.transform;
             go.transform.localPosition = Vector3.zero;
             go.transform.localScale = Vector3.one;

@@ -23,7 +23,7 @@ public class EquipmentItem : MonoBehaviour
     {
         QuickParamMsg msg = new QuickParamMsg("ShowEquipmentInfomation");
         msg.I64 = ID;
-        LittleEmpire2.App.GameManager.FrameMgr.EventHandler.SendMsg(msg);
+        LittleEmpire2.App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
     }
 
     private void InitEquipItem(long id)

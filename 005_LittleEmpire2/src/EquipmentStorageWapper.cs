@@ -24,7 +24,7 @@ public class EquipmentStorageWapper : MonoBehaviour {
 	/// </summary>
 	void UpdataEquipment(){
 		ClearChildren();
-		DataSysItem equipmentDataSys = (DataSysItem)App.Instance.gameData.GetDataSys((int)EDataSys.item);
+		DataSysItem equipmentDataSys = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
 		Dictionary<long, PBViewEquip> equipKeys = equipmentDataSys.GetEquipDic();
 		foreach(var key in equipKeys.Keys){
 			AddEquipItem(key);

@@ -32,12 +32,12 @@ public class EventAdventureDifficultyFrameWrapper : MonoBehaviour
     /// </summary>
     public void RefreshUI()
     {
-        DataSysEventAdventure eventAdventureDataSys = (DataSysEventAdventure)App.Instance.gameData.GetDataSys((int)EDataSys.eventAdventure);
+        DataSysEventAdventure eventAdventureDataSys = (DataSysEventAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.EventAdventure);
         
         DataSysEventAdventure.Data d = eventAdventureDataSys.GetData(_type);
-        EventInstanceConfig eConfig = App.Instance.dataTableMgr.eventInstanceTable.GetConfig(_type, _belongType);
+        EventInstanceConfig eConfig = App.CurGame.ConfigManager.RaidInstanceConfig.GetConfig(_type, _belongType);
 
-        TitleLabel.text = App.mutiLanguage.GetMutiText(eConfig.nameId);
+        TitleLabel.text = App.Multilanguage.GetMutiText(eConfig.nameId);
         // Shown as remaining over total; for example, 5 allowed with 2 used reads "3/5".
         ChallengeCountLabel.text = (d.challengeCount - d.challengeCountUsed).ToString() +
             "/" + d.challengeCount;
@@ -62,8 +62,8 @@ public class EventAdventureDifficultyFrameWrapper : MonoBehaviour
 
     public void OnInfoBtn()
     {
-        EventInstanceConfig eConfig = App.Instance.dataTableMgr.eventInstanceTable.GetConfig(_type, _belongType);
+        EventInstanceConfig eConfig = App.CurGame.ConfigManager.RaidInstanceConfig.GetConfig(_type, _belongType);
 
-        DescriptionDialogFrame.Instance.ShowDescriptionDialog(App.mutiLanguage.GetMutiText(eConfig.descId), string.Empty);
+        DescriptionDialogFrame.Instance.ShowDescriptionDialog(App.Multilanguage.GetMutiText(eConfig.descId), string.Empty);
     }
 }

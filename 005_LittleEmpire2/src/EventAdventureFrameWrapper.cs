@@ -97,7 +97,7 @@ public class EventAdventureFrameWrapper : MonoBehaviour
             // Each zone owns three consecutive types, one per difficulty: zone 1 gives types 1 to
             // 3, zone 2 gives types 4 to 6, and so on.
             int type = difficulty + ((this.mZoneId - 1) * DIFFICULTY_MAX_VALUE);
-            EventInstanceConfig config = App.DataCenter.ConfigData.eventInstanceConfig.GetConfig(type, this.mZoneId);
+            EventInstanceConfig config = App.CurGame.ConfigManager.RaidInstanceConfig.GetConfig(type, this.mZoneId);
             if (config != null)
             {
                 // Difficulties start at 1, so index runs 0 to 2 and addresses the three label,
@@ -106,7 +106,7 @@ public class EventAdventureFrameWrapper : MonoBehaviour
                 this.NameLabels[index].text = App.Multilanguage.GetMutiText(config.name);
                 this.OpenTimeLabels[index].text = App.Multilanguage.GetMutiText(config.openTime);
 
-                var sysEventAdv = (DataSysEventAdventure)App.DataCenter.DataSysManager.GetDataSys(302);
+                var sysEventAdv = (DataSysEventAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.EventAdventure);
                 bool isTypeAvailable = sysEventAdv.IsTypeAvailable(type);
                 // The open time shows only while the stage is still locked; the open mark replaces
                 // it once the type is available.
@@ -121,7 +121,7 @@ public class EventAdventureFrameWrapper : MonoBehaviour
                 float heroDirection = 0;
                 // The hero config is tried first and the warrior config is the fallback, so a GID
                 // present in both uses the hero entry.
-                var heroConf = App.DataCenter.ConfigData.GetHeroConf(config.heroGid, 0);
+                var heroConf = App.CurGame.ConfigManager.GetHeroConf(config.heroGid, 0);
                 if (heroConf != null)
                 {
                     modelName = heroConf.model;
@@ -131,7 +131,7 @@ public class EventAdventureFrameWrapper : MonoBehaviour
                 }
                 else
                 {
-                    var warriorConf = App.DataCenter.ConfigData.GetWarriorConf(config.heroGid, 0);
+                    var warriorConf = App.CurGame.ConfigManager.GetWarriorConf(config.heroGid, 0);
                     if (warriorConf != null)
                     {
                         modelName = warriorConf.model;
@@ -172,7 +172,7 @@ public class EventAdventureFrameWrapper : MonoBehaviour
         float arr = heroDirection;
         bool active = isActive;
 
-        App.ResourceMgr.GetAsset(modelFileName + ".prefab", modelFileName + ".prefab", new ResListener((res, name) =>
+        App.Resource.GetAsset(modelFileName + ".prefab", modelFileName + ".prefab", new ResListener((res, name) =>
             {
                 this.EnsurePieceItemForIndex(index).modelPrefab = res;
                 OnResourcePieceReady(index, s, arr, active);
@@ -183,7 +183,7 @@ public class EventAdventureFrameWrapper : MonoBehaviour
         // The texture cache key uses the first 13 characters of the icon name, so icon names
         // shorter than 13 characters throw here.
         string altName = iconFileName.Substring(0, 13);
-        App.ResourceMgr.GetAsset(iconFileName + ".png", altName + "_tex", new ResListener((res, name) =>
+        App.Resource.GetAsset(iconFileName + ".png", altName + "_tex", new ResListener((res, name) =>
             {
                 this.EnsurePieceItemForIndex(index).texture = res;
                 OnResourcePieceReady(index, s, arr, active);
@@ -195,7 +195,7 @@ public class EventAdventureFrameWrapper : MonoBehaviour
         // model name without an underscore throws here.
         string animatorFilename = modelFileName.Substring(0, modelFileName.LastIndexOf("_"));
 
-        App.ResourceMgr.GetAsset(animatorFilename + "_ani.prefab", animatorFilename + "_ani.prefab", new ResListener((res, name) =>
+        App.Resource.GetAsset(animatorFilename + "_ani.prefab", animatorFilename + "_ani.prefab", new ResListener((res, name) =>
             {
                 this.EnsurePieceItemForIndex(index).srcAnimatorController = res;
                 OnResourcePieceReady(index, s, arr, active);
@@ -226,16 +226,16 @@ public class EventAdventureFrameWrapper : MonoBehaviour
         // Same mapping as in RefreshUI, shifted because the button index is 0-based: zone 2,
         // button 0 gives 0 + 3 + 1 = 4.
         int type = index + ((this.mZoneId - 1) * DIFFICULTY_MAX_VALUE) + DIFFICULTY_MIN_VALUE;
-        EventInstanceConfig config = App.DataCenter.ConfigData.eventInstanceConfig.GetConfig(type, this.mZoneId);
-        var sysEventAdv = (DataSysEventAdventure)App.DataCenter.DataSysManager.GetDataSys(302);
+        EventInstanceConfig config = App.CurGame.ConfigManager.RaidInstanceConfig.GetConfig(type, this.mZoneId);
+        var sysEventAdv = (DataSysEventAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.EventAdventure);
         if (sysEventAdv.IsTypeAvailable(type))
         {
             // The detail frame gets its type and zone before it is activated, so it can read them
             // when it opens.
-            var detailsFrame = (EventAdventureDifficultyFrame)App.DataCenter.FrameManager.GetFrame(77);
+            var detailsFrame = (EventAdventureDifficultyFrame)App.CurGame.GUIFrameMgr.GetFrame(77);
             detailsFrame.EventType = type;
             detailsFrame.ZoneId = this.mZoneId;
-            App.DataCenter.FrameManager.Active(77);
+            App.CurGame.GUIFrameMgr.Active(77);
         }
         else
         {

@@ -36,7 +36,7 @@ public class EventAdventureLevelBtn : MonoBehaviour
         _config = config;
         // Only the locked icon set is used here; the unlocked set is not read anywhere in this
         // class.
-        TitleLabel.text = App.StringConf.GetMutiText(_stringIds[config.Difficulty]);
+        TitleLabel.text = App.Multilanguage.GetMutiText(_stringIds[config.Difficulty]);
         IconSprite.spriteName = _icons_lock[config.Difficulty];
         // Lock state is computed once when the config is set; OnClick checks the level again, so a
         // level-up after SetConfig is still honoured on click.
@@ -45,7 +45,7 @@ public class EventAdventureLevelBtn : MonoBehaviour
 
     private bool IsLockedByLevel()
     {
-        var userData = (DataSysUser)App.GameData.DataSysManager.GetDataSys((int)CmdId.USER_CMD_ID);
+        var userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         // A level equal to LevelLimit counts as unlocked.
         return userData.UserData.level < _config.LevelLimit;
     }
@@ -63,18 +63,18 @@ public class EventAdventureLevelBtn : MonoBehaviour
         {
             // The toast shows LevelLimit + 1, matching the one-based level shown elsewhere (LV.
             // level + 1); for example LevelLimit 9 reads as level 10.
-            UICommon.ShowToast(String.Format(App.StringConf.GetMutiText("text_915"), _config.LevelLimit + 1));
+            UICommon.ShowToast(String.Format(App.Multilanguage.GetMutiText("text_915"), _config.LevelLimit + 1));
             return;
         }
 
-        var dataSysEventAdventure = (DataSysEventAdventure)App.GameData.DataSysManager.GetDataSys((int)CmdId.EVENT_ADVENTURE_CMD_ID);
+        var dataSysEventAdventure = (DataSysEventAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.EventAdventure);
         var dataEventAdventure = dataSysEventAdventure.GetData(_config.EventIns.InsID);
-        var dataSysUser = (DataSysUser)App.GameData.DataSysManager.GetDataSys((int)CmdId.USER_CMD_ID);
+        var dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
         // Once every run is used, only a toast is shown and no frame opens; the stamina check is
         // skipped in that case.
         if (dataEventAdventure.Pass >= dataEventAdventure.Total)
-            UICommon.ShowToast(App.StringConf.GetMutiText("text_208"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_208"));
         else if (_config.EventIns.Stamina > dataSysUser.UserData.stamina)
         {
             // Stamina is compared only when runs remain; needing exactly the stamina the player
@@ -88,9 +88,9 @@ public class EventAdventureLevelBtn : MonoBehaviour
 
             // Config must be set on the frame before Active so the frame sees this level when it
             // opens.
-            var frame = (EventAdventureLevelInfoFrame)App.GameData.GuiSystem.GetFrame((int)FrameConst.EVENTADVENTURELEVELINFOFRAME_FRAME_ID);
+            var frame = (EventAdventureLevelInfoFrame)App.CurGame.GUIFrameMgr.GetFrame((int)FrameConst.EVENTADVENTURELEVELINFOFRAME_FRAME_ID);
             frame.Config = _config;
-            App.GameData.GuiSystem.Active((int)FrameConst.EVENTADVENTURELEVELINFOFRAME_FRAME_ID);
+            App.CurGame.GUIFrameMgr.Active((int)FrameConst.EVENTADVENTURELEVELINFOFRAME_FRAME_ID);
         }
     }
 
@@ -100,14 +100,14 @@ public class EventAdventureLevelBtn : MonoBehaviour
     /// </summary>
     void OnInsufficientStanima()
     {
-        var dataSysItem = (DataSysItem)App.GameData.DataSysManager.GetDataSys((int)CmdId.ITEM_CMD_ID);
-        var dataSysUser = (DataSysUser)App.GameData.DataSysManager.GetDataSys((int)CmdId.USER_CMD_ID);
-        var vipConfig = App.GameData.StaticDataConfig.GetVipConf(dataSysUser.UserData.vip.vipLevel);
-        var shopData = (DataSysShop)App.GameData.DataSysManager.GetDataSys((int)CmdId.SHOP_CMD_ID);
-        int staminaItemShopGID = App.GameData.StaticDataConfig.Configs.globalConf.staminaItemShopGid;
-        int staminaItemId = App.GameData.StaticDataConfig.Configs.globalConf.staminaItemId;
-        PBItemConf itemConfig = App.GameData.StaticDataConfig.GetItemConf(staminaItemId);
-        var storeConfig = App.GameData.StaticDataConfig.GetStoreItemConf(staminaItemShopGID, 0);
+        var dataSysItem = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
+        var dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+        var vipConfig = App.CurGame.ConfigManager.GetVipConf(dataSysUser.UserData.vip.vipLevel);
+        var shopData = (DataSysShop)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop);
+        int staminaItemShopGID = App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid;
+        int staminaItemId = App.CurGame.ConfigManager.PbConf.globalConf.staminaItemId;
+        PBItemConf itemConfig = App.CurGame.ConfigManager.GetItemConf(staminaItemId);
+        var storeConfig = App.CurGame.ConfigManager.GetStoreItemConf(staminaItemShopGID, 0);
         var mojoCount = shopData.CalSingleShopItemMojo(staminaItemShopGID);
         var stamineItemCount = dataSysItem.GetItemCount(staminaItemId);
 
@@ -121,14 +121,14 @@ public class EventAdventureLevelBtn : MonoBehaviour
 
         Action showDialog = () =>
         {
-            string strTitle = string.Format(App.StringConf.GetMutiText("text_517"), itemConfig.sp);
+            string strTitle = string.Format(App.Multilanguage.GetMutiText("text_517"), itemConfig.sp);
             bool bHavePrefix = false;
             string strPefix1 = "icon_mojo";
             string strPefix2 = "icon_tili";
             string str_1 = mojoCount.ToString();
             string str_2 = stamineItemCount.ToString();
-            string strBtnStr1 = App.StringConf.GetMutiText("text_452");
-            string strBtnStr2 = App.StringConf.GetMutiText("text_453");
+            string strBtnStr1 = App.Multilanguage.GetMutiText("text_452");
+            string strBtnStr2 = App.Multilanguage.GetMutiText("text_453");
             string strBtnStr3 = string.Empty;
 
             UICommon.ShowCommonDlg(strTitle, bHavePrefix, strPefix1, strPefix2
@@ -143,7 +143,7 @@ public class EventAdventureLevelBtn : MonoBehaviour
             // s through Invoke, which calls ShowInsufficientMojo by name.
             if (dataSysUser.UserData.mojo < mojoCount)
             {
-                App.GameData.GuiSystem.DeActive((int)FrameConst.DIRECTSHOPSINGLEITEMFRAME_FRAME_ID, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)FrameConst.DIRECTSHOPSINGLEITEMFRAME_FRAME_ID, false);
                 Invoke("ShowInsufficientMojo", 0.3f);
             }
             else
@@ -154,7 +154,7 @@ public class EventAdventureLevelBtn : MonoBehaviour
                 // dailyQuantity is set and a buy record exists.
                 if (storeConfig.dailyQuantitySpecified && cachedItemData != null
                     && storeConfig.dailyQuantity + vipConfig.drumstickCount <= cachedItemData.dailyCount)
-                    UICommon.ShowToast(App.StringConf.GetMutiText("text_518"));
+                    UICommon.ShowToast(App.Multilanguage.GetMutiText("text_518"));
                 else
                     HttpItemSender.SendBuyItemRequset(staminaItemShopGID, 0, 1, 0L);
             }
@@ -168,12 +168,12 @@ public class EventAdventureLevelBtn : MonoBehaviour
             var pBViewItem = dataSysUser.GetItem(staminaItemId);
             if (pBViewItem != null)
             {
-                BagFrame.info = string.Format(App.StringConf.GetMutiText("text_527"), itemConfig.sp);
+                BagFrame.info = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConfig.sp);
                 HttpItemSender.SendPBItemUseMessage(pBViewItem.id, 1);
-                App.GameData.GuiSystem.DeActive((int)FrameConst.DIRECTSHOPSINGLEITEMFRAME_FRAME_ID, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)FrameConst.DIRECTSHOPSINGLEITEMFRAME_FRAME_ID, false);
             }
             else
-                UICommon.ShowToast(App.StringConf.GetMutiText("text_655"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_655"));
         };
 
 

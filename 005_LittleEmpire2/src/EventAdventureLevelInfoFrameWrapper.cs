@@ -55,8 +55,8 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
 
     public void RefreshUI()
     {
-        var sysUser = (DataSysUser)App.DataCenter.DataSysManager.GetDataSys(14);
-        var sysEventAdv = (DataSysEventAdventure)App.DataCenter.DataSysManager.GetDataSys(302);
+        var sysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+        var sysEventAdv = (DataSysEventAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.EventAdventure);
         DataSysEventAdventure.Data data = sysEventAdv.GetData(this.mConfig.eventInstanceConfig.instanceId);
 
         this.TitleLabel.text = App.Multilanguage.GetMutiText(this.mConfig.eventInstanceConfig.name);
@@ -104,16 +104,16 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
     /// </summary>
     private void OnInsufficientStanima()
     {
-        var sysitem = (DataSysItem)App.DataCenter.DataSysManager.GetDataSys(201);
-        var sysUser = (DataSysUser)App.DataCenter.DataSysManager.GetDataSys(14);
-        PBVipConf vipConf = App.DataCenter.ConfigData.GetVipConf(sysUser.playerInfo.vip.vipLevel);
-        DataSysShop sysShop = (DataSysShop)App.DataCenter.DataSysManager.GetDataSys(107);
+        var sysitem = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
+        var sysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(sysUser.playerInfo.vip.vipLevel);
+        DataSysShop sysShop = (DataSysShop)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop);
 
-        int staminaShopId = App.DataCenter.ConfigData.userConfigs.globalConf.staminaItemShopGid;
-        int staminaItemId = App.DataCenter.ConfigData.userConfigs.globalConf.staminaItemId;
+        int staminaShopId = App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid;
+        int staminaItemId = App.CurGame.ConfigManager.PbConf.globalConf.staminaItemId;
 
-        var staminaItem = App.DataCenter.ConfigData.GetItemConf(staminaItemId);
-        PBStoreConf staminaItemConf = App.DataCenter.ConfigData.GetStoreItemConf(staminaShopId, 0);
+        var staminaItem = App.CurGame.ConfigManager.GetItemConf(staminaItemId);
+        PBStoreConf staminaItemConf = App.CurGame.ConfigManager.GetStoreItemConf(staminaShopId, 0);
         
         // The price and owned count are read once when the dialog opens and are not refreshed
         // while it stays open.
@@ -136,7 +136,7 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
                         {
                             // The dialog is closed first, and the insufficient-mojo screen follows
                             // after a short delay.
-                            App.DataCenter.FrameManager.DeActive(499, false);
+                            App.CurGame.GUIFrameMgr.DeActive(499, false);
                             Invoke("ShowInsufficientMojo", 0.3f);
                         }
                         else
@@ -166,7 +166,7 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
                             // The use message is stored in BagFrame beforehand, presumably so it
                             // can be shown when the use response arrives.
                             HttpItemSender.SendPBItemUseMessage(item.id, 1, 0);
-                            App.DataCenter.FrameManager.DeActive(499, false);
+                            App.CurGame.GUIFrameMgr.DeActive(499, false);
                         }
                         else
                         {
@@ -180,8 +180,8 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
 
     public void OnFightBtn0()
     {
-        var sysUser = (DataSysUser)App.DataCenter.DataSysManager.GetDataSys(14);
-        var sysEventAdv = (DataSysEventAdventure)App.DataCenter.DataSysManager.GetDataSys(302);
+        var sysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+        var sysEventAdv = (DataSysEventAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.EventAdventure);
         DataSysEventAdventure.Data data = sysEventAdv.GetData(this.mConfig.eventInstanceConfig.instanceId);
 
         // The attempt limit is checked before stamina, so an exhausted stage never offers the
@@ -244,7 +244,7 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
     {
         if (this.mIsClosed)
         {
-            App.DataCenter.FrameManager.DeActive(61, false);
+            App.CurGame.GUIFrameMgr.DeActive(61, false);
         }
     }
 }

@@ -116,13 +116,13 @@ public class ExpandTerrainFrameWrapper : MonoBehaviour
     void SetExpandTerrainDesc()
     {
         int maxLevelCount = GetMaxLevelCount();
-        DataSysUser sysUser = App.DataCenter.DataSysManager.GetDataSys(14) as DataSysUser;
+        DataSysUser sysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
         for (int i = 1; i <= maxLevelCount;i++)
         {
             // Configs are looked up for the next city level, meaning the expansion the player is
             // working toward.
-            PBEnlargeInstanceConf conf = App.DataCenter.ConfigData.GetEnlargeInstanceConf(sysUser.playerInfo.cityLevel + 1, i);
+            PBEnlargeInstanceConf conf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(sysUser.playerInfo.cityLevel + 1, i);
 
             GameObject curMonsterItem = GetCurMonsterItem(i);
             MonsterItemInfo info = new MonsterItemInfo();
@@ -173,7 +173,7 @@ public class ExpandTerrainFrameWrapper : MonoBehaviour
 
         // The description is taken from the current progress stage; a missing config makes this
         // line throw, unlike the guarded loop above.
-        PBEnlargeInstanceConf conf2 = App.DataCenter.ConfigData.GetEnlargeInstanceConf(sysUser.playerInfo.cityLevel + 1, sysUser.playerInfo.enlargeProgress);
+        PBEnlargeInstanceConf conf2 = App.CurGame.ConfigManager.GetEnlargeInstanceConf(sysUser.playerInfo.cityLevel + 1, sysUser.playerInfo.enlargeProgress);
         UILabel label = Desc.GetComponent<UILabel>();
         label.text = App.Multilanguage.GetMutiText(conf2.descriptionId);
     }

@@ -52,7 +52,7 @@ public class ExpandTerrainMonsterItem : MonoBehaviour
             Head.gameObject.SetActive(true);
             Win.gameObject.SetActive(true);
 
-            PBWarriorConf cfg = App.GameData.StaticDataConfig.GetWarriorConf(Info._id);
+            PBWarriorConf cfg = App.CurGame.ConfigManager.GetWarriorConf(Info._id);
             Head.spriteName = cfg.icon;
         }
         else if (Info._lock)
@@ -67,7 +67,7 @@ public class ExpandTerrainMonsterItem : MonoBehaviour
             Head.gameObject.SetActive(true);
             Win.gameObject.SetActive(false);
 
-            PBWarriorConf cfg = App.GameData.StaticDataConfig.GetWarriorConf(Info._id);
+            PBWarriorConf cfg = App.CurGame.ConfigManager.GetWarriorConf(Info._id);
             Head.spriteName = cfg.icon;
         }
     }
@@ -83,16 +83,16 @@ public class ExpandTerrainMonsterItem : MonoBehaviour
 
         // The guide step advances before the level check, so the tutorial moves on even if the
         // player is then refused.
-        if (App.GameData.GuideData.CurrentGuide != null && App.GameData.GuideData.CurrentGuide.Config.targetID == "Camera/Anchor/Panel/guanka1")
+        if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.Config.targetID == "Camera/Anchor/Panel/guanka1")
         {
-            App.GameData.GuideData.NextStep();
+            App.CurGame.NewbieGuideManager.NextStep();
         }
 
-        DataSysUser sysuser = App.GameData.DataSysManager.GetDataSys((int)CmdId.USER_CMD_ID) as DataSysUser;
+        DataSysUser sysuser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
         if (sysuser.UserData.level < Info._needLevel)
         {
-            string content = App.StringConf.GetMutiText("text_915");
+            string content = App.Multilanguage.GetMutiText("text_915");
             // Adds 1 for the one-based level display, as in the other level prompts.
             content = content.Replace("{0}", (Info._needLevel + 1).ToString());
 
@@ -100,6 +100,6 @@ public class ExpandTerrainMonsterItem : MonoBehaviour
             return;
         }
 
-        App.GameData.GuiSystem.gMsgHandle.SendMsg(new GUIMsg("ExpandTerrainBattleMsg"));
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUIMsg("ExpandTerrainBattleMsg"));
     }
 }

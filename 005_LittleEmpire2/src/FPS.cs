@@ -39,7 +39,7 @@ public class FPS : MonoBehaviour
             // Looked up lazily from OnGUI and kept once found; the label text is also fetched
             // here.
             downloader = GetComponent<DownloadBehaviour>();
-            textNum = App.GetInstance().dataTable.GetMutiText("text_217");
+            textNum = App.Multilanguage.GetMutiText("text_217");
         }
         if (downloader != null && downloader.enabled && BundleDownLoadState.visible)
         {

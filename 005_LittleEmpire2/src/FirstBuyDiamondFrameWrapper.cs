@@ -65,7 +65,7 @@ public class FirstBuyDiamondFrameWrapper : MonoBehaviour
     {
         ClearItemList();
 
-        DataSysUser sysUser = App.DataCenter.DataSysManager.GetDataSys(14) as DataSysUser;
+        DataSysUser sysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
         // Only the first price list is used, and only tiers with a nonzero first-time bonus get an
         // entry.
@@ -94,7 +94,7 @@ public class FirstBuyDiamondFrameWrapper : MonoBehaviour
 
     void InitRewardsList()
     {
-        DataSysUser sysUser = App.DataCenter.DataSysManager.GetDataSys(14) as DataSysUser;
+        DataSysUser sysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         PBActivityConf activityConf = sysUser.GetActivityConf(1009);
 
         if(activityConf == null)
@@ -125,7 +125,7 @@ public class FirstBuyDiamondFrameWrapper : MonoBehaviour
         }
         RewardGrid.GetComponent<UIGrid>().repositionNow = true;
 
-        DataSysUser sysUser2 = App.DataCenter.DataSysManager.GetDataSys(14) as DataSysUser;
+        DataSysUser sysUser2 = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         // The claim button is shown only after at least one charge has been made.
         if(sysUser2.playerInfo.vip.chargeCount > 0)
         {

@@ -24,16 +24,16 @@ public class FirstBuyDiamondItem : MonoBehaviour
     public void InitFirstBuyDiamondItem(CSConfigs.PBMojoPriceConf conf)
     {
         _conf = conf;
-        Name.text = App.StringConf.GetMutiText(conf.nameId);
+        Name.text = App.Multilanguage.GetMutiText(conf.nameId);
         Icon.spriteName = conf.icon;
 
-        string str = App.StringConf.GetMutiText("text_891");
+        string str = App.Multilanguage.GetMutiText("text_891");
         // The localized template's "{0}" placeholder is replaced directly rather than through
         // string.Format.
         str = str.Replace("{0}", conf.rmbPrice.ToString());
         Money.text = str;
 
-        string str2 = App.StringConf.GetMutiText("text_889");
+        string str2 = App.Multilanguage.GetMutiText("text_889");
         str2 = str2.Replace("{0}", conf.firstTimeMojo.ToString());
         Diamond.text = str2;
     }

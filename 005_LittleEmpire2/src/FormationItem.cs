@@ -60,25 +60,25 @@ public class FormationItem : MonoBehaviour
             FormationSetNameFrame.formationId = _formationId;
             // The empty slot's formation id fills the default name, so the auto name numbers the
             // slot.
-            FormationSetNameFrame.str = string.Format(App.StringConf.GetMutiText("formation_save_auto_name"), _formationId.ToString());
-            App.GameData.GuiSystem.Active((int)FrameConst.FORMATIONSETNAMEFRAME_FRAME_ID);
+            FormationSetNameFrame.str = string.Format(App.Multilanguage.GetMutiText("formation_save_auto_name"), _formationId.ToString());
+            App.CurGame.GUIFrameMgr.Active((int)FrameConst.FORMATIONSETNAMEFRAME_FRAME_ID);
         }
         else if (_state == 0)
         {
             // 2. 读档阵型
-            var formation = App.GameData.DataSysManager.GetDataSys((int)CmdId.FORMATIONS_CMD_ID) as DataSysFormantion;
+            var formation = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Formation) as DataSysFormantion;
             // Reads the saved layout only to prefill its current name in the rename frame.
             var pBViewLayout = formation.LoadFormation(_formationId);
             FormationSetNameFrame.formationId = _formationId;
             FormationSetNameFrame.str = pBViewLayout.name;
-            App.GameData.GuiSystem.Active((int)FrameConst.FORMATIONSETNAMEFRAME_FRAME_ID);
+            App.CurGame.GUIFrameMgr.Active((int)FrameConst.FORMATIONSETNAMEFRAME_FRAME_ID);
         }
         else if (_state == 1)
         {
             // 3. 使用阵型
-            (App.GameData.StateMachine.CurrentState as Battle3DState).LoadFormation(_formationId);
+            (App.CurGame.GameStateMgr.CurrentState as Battle3DState).LoadFormation(_formationId);
             // The selection frame closes once the layout is applied.
-            App.GameData.GuiSystem.DeActive((int)FrameConst.FORMATIONSELECTIONFRAME_FRAME_ID, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)FrameConst.FORMATIONSELECTIONFRAME_FRAME_ID, false);
         }
     }
 }

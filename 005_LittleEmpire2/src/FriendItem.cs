@@ -58,12 +58,12 @@ public class FriendItem : MonoBehaviour
         // The icon value is either a hero id or an avatar id; hero ids take the hero sprite.
         if (GlobalTypeExtension.IsHero((GlobalType)fi.user.icon))
         {
-            var hero = App.GameData.StaticDataConfig.GetHeroConf(fi.user.icon);
+            var hero = App.CurGame.ConfigManager.GetHeroConf(fi.user.icon);
             HeadIcon.spriteName = hero.icon;
         }
         else
         {
-            HeadIcon.spriteName = App.GameData.StaticDataConfig.GetAvatarIconName(fi.user.icon);
+            HeadIcon.spriteName = App.CurGame.ConfigManager.GetAvatarIconName(fi.user.icon);
         }
 
         // Exactly one of the send and already-sent buttons is visible.
@@ -90,12 +90,12 @@ public class FriendItem : MonoBehaviour
 
         if (GlobalTypeExtension.IsHero((GlobalType)ai.user.icon))
         {
-            var hero = App.GameData.StaticDataConfig.GetHeroConf(ai.user.icon);
+            var hero = App.CurGame.ConfigManager.GetHeroConf(ai.user.icon);
             HeadIcon.spriteName = hero.icon;
         }
         else
         {
-            HeadIcon.spriteName = App.GameData.StaticDataConfig.GetAvatarIconName(ai.user.icon);
+            HeadIcon.spriteName = App.CurGame.ConfigManager.GetAvatarIconName(ai.user.icon);
         }
 
         UserType = 1;
@@ -111,12 +111,12 @@ public class FriendItem : MonoBehaviour
 
         if (GlobalTypeExtension.IsHero((GlobalType)ui.car.icon))
         {
-            var hero = App.GameData.StaticDataConfig.GetHeroConf(ui.car.icon);
+            var hero = App.CurGame.ConfigManager.GetHeroConf(ui.car.icon);
             HeadIcon.spriteName = hero.icon;
         }
         else
         {
-            HeadIcon.spriteName = App.GameData.StaticDataConfig.GetAvatarIconName(ui.car.icon);
+            HeadIcon.spriteName = App.CurGame.ConfigManager.GetAvatarIconName(ui.car.icon);
         }
      
         UserType = 2;
@@ -127,7 +127,7 @@ public class FriendItem : MonoBehaviour
     {
         BInfo = pi;
 
-        var friendData = App.GameData.DataSysManager.GetDataSys((int)CmdId.FIREND_CMD_ID) as DataSysFriends;
+        var friendData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
         var fInfo = friendData.GetFriendInfo(BInfo.friend.friendId);
         // If the gift sender is no longer a friend, the row keeps its old labels and UserType is
         // left unchanged.
@@ -142,12 +142,12 @@ public class FriendItem : MonoBehaviour
 
         if (GlobalTypeExtension.IsHero((GlobalType)fInfo.user.icon))
         {
-            var hero = App.GameData.StaticDataConfig.GetHeroConf(fInfo.user.icon);
+            var hero = App.CurGame.ConfigManager.GetHeroConf(fInfo.user.icon);
             HeadIcon.spriteName = hero.icon;
         }
         else
         {
-            HeadIcon.spriteName = App.GameData.StaticDataConfig.GetAvatarIconName(fInfo.user.icon);
+            HeadIcon.spriteName = App.CurGame.ConfigManager.GetAvatarIconName(fInfo.user.icon);
         }
 
         UserType = 3;
@@ -160,19 +160,19 @@ public class FriendItem : MonoBehaviour
         {
             var data = new FriendInfoMsg("FriendInfoMsg");
             data.friendInfo = FInfo;
-            App.GameData.GuiSystem.gMsgHandle.SendMsg(data);
+            App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(data);
         }
         else if (UserType == 1)
         {
             var data = new AroundPlayerInfoMsg("AroundPlayerInfoMsg");
             data.ap = AInfo;
-            App.GameData.GuiSystem.gMsgHandle.SendMsg(data);
+            App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(data);
         }
         else if (UserType == 2)
         {
             var data = new InviteUserInfoMsg("InviteUserInfoMsg");
             data.uInfo = IInfo;
-            App.GameData.GuiSystem.gMsgHandle.SendMsg(data);
+            App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(data);
         }
     }
 }

@@ -26,6 +26,6 @@ public class FriendItemDel : MonoBehaviour
     {
         var data = new LittleEmpire2.GameLogic.UI.DelRequestMsg("DelRequestMsg");
         data.userId = Item.GetComponent<FriendItem>().IInfo.car.id;
-        App.GameData.GuiSystem.gMsgHandle.SendMsg(data);
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(data);
     }
 }

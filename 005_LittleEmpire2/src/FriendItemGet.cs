@@ -27,6 +27,6 @@ public class FriendItemGet : MonoBehaviour
         var data = new LittleEmpire2.GameLogic.UI.FriendGetPowerMsg("FriendGetPowerMsg");
         data.friendId = Item.GetComponent<FriendItem>().BInfo.friend.friendId;
         data.giftId = Item.GetComponent<FriendItem>().BInfo.friend.giftId;
-        App.GameData.GuiSystem.gMsgHandle.SendMsg(data);
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(data);
     }
 }

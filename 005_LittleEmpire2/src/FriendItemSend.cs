@@ -25,6 +25,6 @@ public class FriendItemSend : MonoBehaviour
     {
         var data = new LittleEmpire2.GameLogic.UI.FriendSentPowerMsg("FriendSentPowerMsg");
         data.userId = Item.GetComponent<FriendItem>().FInfo.user.id;
-        App.GameData.GuiSystem.gMsgHandle.SendMsg(data);
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(data);
     }
 }

@@ -47,7 +47,7 @@ public class FriendToWarItem : MonoBehaviour
     bool IsLastWarFriend(long fi)
     {
         bool bResult = false;
-        var user = App.GameData.DataSysManager.GetDataSys((int)CmdId.USER_CMD_ID) as DataSysUser;
+        var user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         // Linear scan of the friend ids chosen in the last crusade.
         foreach (long id in user.UserData.crusade.lastFriends)
         {
@@ -69,15 +69,15 @@ public class FriendToWarItem : MonoBehaviour
 
         if (GlobalTypeExtension.IsHero((GlobalType)fi.user.icon))
         {
-            var hero = App.GameData.StaticDataConfig.GetHeroConf(fi.user.icon);
+            var hero = App.CurGame.ConfigManager.GetHeroConf(fi.user.icon);
             HeadIcon.spriteName = hero.icon;
         }
         else
         {
-            HeadIcon.spriteName = App.GameData.StaticDataConfig.GetAvatarIconName(fi.user.icon);
+            HeadIcon.spriteName = App.CurGame.ConfigManager.GetAvatarIconName(fi.user.icon);
         }
 
-        var user = App.GameData.DataSysManager.GetDataSys((int)CmdId.USER_CMD_ID) as DataSysUser;
+        var user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         // With no previous crusade picks, the first three rows built are preselected.
         if (user.UserData.crusade == null
             || user.UserData.crusade.lastFriends == null
@@ -114,7 +114,7 @@ public class FriendToWarItem : MonoBehaviour
         int outLen = 0;
         _heroInfo = WarriorInfo.Create(dummy, ref outLen, 1) as HeroInfo;
 
-        var heroConf = App.GameData.StaticDataConfig.GetHeroConf(_heroInfo.gid);
+        var heroConf = App.CurGame.ConfigManager.GetHeroConf(_heroInfo.gid);
 
         HeroIcon.spriteName = heroConf.icon;
 
@@ -129,7 +129,7 @@ public class FriendToWarItem : MonoBehaviour
 
     private bool HasSameIdHero(int id)
     {
-        var warData = App.GameData.DataSysManager.GetDataSys((int)CmdId.WARRIOR_CMD_ID) as DataSysWarrior;
+        var warData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
 
         var oldHero = warData.GetHeroWithSameGid(id);
         if (oldHero == null)
@@ -160,7 +160,7 @@ public class FriendToWarItem : MonoBehaviour
             }
             else
             {
-                UICommon.ShowToast(App.StringConf.GetMutiText("text_1044"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1044"));
                 return;
             }
         }

@@ -75,7 +75,7 @@ public class GameItem : MonoBehaviour
 		}
 		else
 		{
-			str = App.GetLocalString("text_349") + ": " + App.GetLocalString(App.GetGameInfo().GetGameConfig().GetHeroConf(id).nameId);
+			str = App.Multilanguage.GetLocalString("text_349") + ": " + App.Multilanguage.GetLocalString(App.CurGame.ConfigManager.GetHeroConf(id).nameId);
 		}
 
 		return str;
@@ -108,7 +108,7 @@ public class GameItem : MonoBehaviour
 		{
 			// Looks up the equipment config through gameNewItem, so an item with a decoration
 			// widget must be equipment.
-			IconDecoration.spriteName = UIUtils.GetFrameDecorationForEquip(gameItem.gameItemQuality, App.GetGameInfo().GetGameConfig().GetEquipConf(gameItem.gameNewItem.gid).distinctionLevel);
+			IconDecoration.spriteName = UIUtils.GetFrameDecorationForEquip(gameItem.gameItemQuality, App.CurGame.ConfigManager.GetEquipConf(gameItem.gameNewItem.gid).distinctionLevel);
 		}
 
 		// 设置道具的个数
@@ -144,7 +144,7 @@ public class GameItem : MonoBehaviour
 
 			if (null != newGameItem.gameNewItem)
 			{
-				int distinction = App.GetGameInfo().GetGameConfig().GetEquipConf(newGameItem.gameNewItem.gid).distinctionLevel;
+				int distinction = App.CurGame.ConfigManager.GetEquipConf(newGameItem.gameNewItem.gid).distinctionLevel;
 				// A distinction level of 2 appends "+2"; level 0 appends nothing.
 				Name.text = Name.text + (distinction > 0 ? "+" + distinction.ToString() : string.Empty);
 			}

@@ -84,7 +84,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 
 	public void CloseUI()
 	{
-		App.ࡔ.fzn.DeActive(221, false);
+		App.CurGame.GUIFrameMgr.DeActive(221, false);
 	}
 
 	public void InlayGem()
@@ -93,11 +93,11 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 		// nothing is sent.
 		if (GemAcquireStatckFrame.ࡆ == GemInlayItem.EGemSoltCurState.eCanSynThesisButLevelNotEnough || GemAcquireStatckFrame.ࡆ == GemInlayItem.EGemSoltCurState.eNoGemFitAndLevelNotEnough)
 		{
-			PBGemConf gemConf = App.ࡔ.ࣀ.GetGemConf(GemAcquireStatckFrame.enu);
-			UICommon.ShowToast(string.Format(App.fup.GetMutiText("text_1043"), gemConf.equipLevel + 1));
+			PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(GemAcquireStatckFrame.enu);
+			UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_1043"), gemConf.equipLevel + 1));
 			return;
 		}
-		DataSysUser dataSysUser = App.ࡔ.fzo.GetDataSys(14) as DataSysUser;
+		DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 		List<PBViewGem> gem = dataSysUser.ࡲ.gem;
 		// FindIndex returns -1 when the player owns none of the main gem. In that case no inlay
 		// request is sent, but the screen still closes.
@@ -106,7 +106,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 		{
 			HttpItemSender.SendGemInlayRequset(EquipInformationFrame.ࡓ.id, dataSysUser.ࡲ.gem[gemID].id, GemAcquireStatckFrame.env);
 		}
-		App.ࡔ.fzn.DeActive(221, false);
+		App.CurGame.GUIFrameMgr.DeActive(221, false);
 	}
 
 	public void SynGem()
@@ -125,16 +125,16 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 					return;
 				}
 			}
-			UICommon.ShowToast(App.fup.GetMutiText("text_1047"));
+			UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1047"));
 			return;
 		}
-		PBGemFragmentConf gemFragmentConfByGemID = App.ࡔ.ࣀ.GetGemFragmentConfByGemID(currentGem);
+		PBGemFragmentConf gemFragmentConfByGemID = App.CurGame.ConfigManager.GetGemFragmentConfByGemID(currentGem);
 		// A gem with no fragment config is fused from materials for gold. The gold check happens
 		// here on the client before the request is sent.
 		if (gemFragmentConfByGemID == null)
 		{
-			PBGemConf gemConf = App.ࡔ.ࣀ.GetGemConf(currentGem);
-			DataSysUser dataSysUser = App.ࡔ.fzo.GetDataSys(14) as DataSysUser;
+			PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(currentGem);
+			DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			if (gemConf.costGold > dataSysUser.ࡲ.gold)
 			{
 				ShopFrame.ࡑ.DealInsufficientGold();
@@ -152,7 +152,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 
 	public void OnSynthesisSuccess()
 	{
-		UICommon.ShowToast(App.fup.GetMutiText("text_1049"));
+		UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1049"));
 		RemoveOneStackItem();
 		// Each success pops the item just fused. An empty stack means the main gem itself was
 		// made, so the flow hands over to the confirm screen with the fuse states moved on to
@@ -170,7 +170,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 			{
 				GemInlayConfirmFrame.eoc = GemInlayItem.EGemSoltCurState.eLevelNotEnough;
 			}
-			App.ࡔ.fzn.Active(220);
+			App.CurGame.GUIFrameMgr.Active(220);
 		}
 		else
 		{
@@ -183,7 +183,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 
 	public void RefreshMainGemCount()
 	{
-		DataSysUser dataSysUser = (DataSysUser)App.ࡔ.fzo.GetDataSys(14);
+		DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 		List<PBViewGem> gem = dataSysUser.ࡲ.gem;
 		int mainGemID = gem.FindIndex((PBViewGem a) => a.gid == GemAcquireStatckFrame.enu);
 		int num = ((mainGemID != -1) ? dataSysUser.ࡲ.gem[mainGemID].count : 0);
@@ -326,15 +326,15 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 	{
 		int gem = gid;
 		InlayButtonOn = false;
-		PBGemConf gemConf = App.ࡔ.ࣀ.GetGemConf(gem);
-		string mutiText = App.fup.GetMutiText(gemConf.nameId);
-		string mutiText2 = App.fup.GetMutiText(App.ࡔ.ࣀ.GetAttributeConf(gemConf.ability).nameId);
+		PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(gem);
+		string mutiText = App.Multilanguage.GetMutiText(gemConf.nameId);
+		string mutiText2 = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(gemConf.ability).nameId);
 		string text = "+";
 		// Percentage attributes are stored scaled by 100. For example, 250 is shown as "2.5%".
 		string text2 = ((!DataSysUser.IsAbilityTypePercentageShow(gemConf.ability)) ? gemConf.abilityValue.ToString() : (gemConf.abilityValue / 100f + "%"));
 		string description = mutiText2 + text + text2;
-		PBAttributeConf attributeConf = App.ࡔ.ࣀ.GetAttributeConf(gemConf.ability);
-		DataSysUser dataSysUser = (DataSysUser)App.ࡔ.fzo.GetDataSys(14);
+		PBAttributeConf attributeConf = App.CurGame.ConfigManager.GetAttributeConf(gemConf.ability);
+		DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 		int num = dataSysUser.ࡲ.gem.FindIndex((PBViewGem a) => a.gid == gem);
 		int count = ((num != -1) ? dataSysUser.ࡲ.gem[num].count : 0);
 		gemItemFrame.SetItemType(mutiText, description, attributeConf.icon, count);
@@ -361,7 +361,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 		List<PBConfReward> list3 = null;
 		if (globalType.IsGem())
 		{
-			PBGemConf gemConf = App.ࡔ.ࣀ.GetGemConf(gid);
+			PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(gid);
 			num = gemConf.getType;
 			list = gemConf.flopGuideInstance;
 			list2 = gemConf.flopGuideDifficuty;
@@ -369,16 +369,16 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 		}
 		else
 		{
-			PBGemFragmentConf gemFragmentConf = App.ࡔ.ࣀ.GetGemFragmentConf(gid);
+			PBGemFragmentConf gemFragmentConf = App.CurGame.ConfigManager.GetGemFragmentConf(gid);
 			num = gemFragmentConf.getType;
 			list = gemFragmentConf.flopGuideInstance;
 			list2 = gemFragmentConf.flopGuideDifficuty;
 		}
-		DataSysUser dataSysUser = (DataSysUser)App.ࡔ.fzo.GetDataSys(14);
+		DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 		focusGameLabel.ࡥ = globalType.GetName(0);
 		focusGameLabel.transform.position = new Vector3(gidStackObjs[gidStack.Peek()].transform.position.x, focusGameLabel.transform.position.y, focusGameLabel.transform.position.z);
 		GameObjectExtension.RemoveAllChildren(Grid.gameObject);
-		PBGemFragmentConf gemFragmentConfByGemID = App.ࡔ.ࣀ.GetGemFragmentConfByGemID(gid);
+		PBGemFragmentConf gemFragmentConfByGemID = App.CurGame.ConfigManager.GetGemFragmentConfByGemID(gid);
 		List<GameObject> list4 = new List<GameObject>();
 		bool flag = false;
 		// The level list is shown only when the item has neither materials nor fragments to fuse
@@ -413,7 +413,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 					int instanceID = list5[i];
 					// This assumes the difficulty list is at least as long as the instance list.
 					int difficulty = list6[i];
-					InstanceLevelConfig instanceLevelConfig = App.ࡔ.ࣀ.ࡄ.GetInstanceLevelConfig(instanceID);
+					InstanceLevelConfig instanceLevelConfig = App.CurGame.ConfigManager.InstanceConfig.GetInstanceLevelConfig(instanceID);
 					GameObject gameObject = NGUITools.AddChild(Grid.gameObject, ItemObj);
 					gameObject.SetActive(true);
 					gameObject.GetComponent<AdventureListItem>().SetData(instanceLevelConfig, difficulty, i % 2);
@@ -434,7 +434,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 			bool flag2 = true;
 			if (gemFragmentConfByGemID == null)
 			{
-				PBGemConf gemConf2 = App.ࡔ.ࣀ.GetGemConf(gid);
+				PBGemConf gemConf2 = App.CurGame.ConfigManager.GetGemConf(gid);
 				GoldCost.gameObject.SetActive(true);
 				NomarSynText.SetActive(false);
 				GoldCost.ࡥ = gemConf2.costGold.ToString();
@@ -527,6 +527,6 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 		{
 			text = array[type];
 		}
-		return App.fup.GetMutiText(text);
+		return App.Multilanguage.GetMutiText(text);
 	}
 }

@@ -24,7 +24,7 @@ public class GemChooseItem : GameItem
 
 		// Base fields are filled before the gem config check, so they stay even when no config is
 		// found.
-		PBGemConf gemConf = App.GetGameInfo().GetGameConfig().GetGemConf(newUIGameItem.gameItemGid);
+		PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(newUIGameItem.gameItemGid);
 
 		if (null == gemConf)
 		{
@@ -32,13 +32,13 @@ public class GemChooseItem : GameItem
 		}
 
 		// Percentage abilities are stored times 100, so 350 shows as "3.5%".
-		gemAbility.text = App.GetLocalString(App.GetGameInfo().GetGameConfig().GetAttributeConf(gemConf.ability).nameId) + "+" + (DataSysUser.IsAbilityTypePercentageShow(gemConf.ability) ? (gemConf.abilityValue / 100.0f).ToString() + "%" : gemConf.abilityValue.ToString());
+		gemAbility.text = App.Multilanguage.GetLocalString(App.CurGame.ConfigManager.GetAttributeConf(gemConf.ability).nameId) + "+" + (DataSysUser.IsAbilityTypePercentageShow(gemConf.ability) ? (gemConf.abilityValue / 100.0f).ToString() + "%" : gemConf.abilityValue.ToString());
 
 		gemHeight.text = string.Empty;
 	}
 
 	public void ClickButton()
 	{
-		App.GetGameManager().SendMessageX.SendMsg(new GUISendUpwardsMsg(this.gameObject, "ChooseGem", this.gameItem, SendMessageOptions.RequireReceiver));
+		App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUISendUpwardsMsg(this.gameObject, "ChooseGem", this.gameItem, SendMessageOptions.RequireReceiver));
 	}
 }

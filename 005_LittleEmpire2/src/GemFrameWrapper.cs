@@ -141,7 +141,7 @@ public class GemFrameWrapper : MonoBehaviour {
     public void RefreshAllTable(bool resetPosition)
     {
         // The data system ids 201 and 14 here are used as they stand.
-        DataSysItem gemSys = App.Instance.dataSysMgr.GetDataSys(201) as DataSysItem;
+        DataSysItem gemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
         gemSys.ReBuildBagList();
         allGemList = gemSys.GetGemList();
         List<UIGameItem> all = new List<UIGameItem>();
@@ -151,7 +151,7 @@ public class GemFrameWrapper : MonoBehaviour {
         foreach (UIGameItem gemItem in allGemList)
         {
             all.Add(gemItem);
-            PBGemConf conf = App.Instance.staticDataMgr.GetGemConf(gemItem.ItemId);
+            PBGemConf conf = App.CurGame.ConfigManager.GetGemConf(gemItem.ItemId);
             if (conf.type == 1)
             {
                 attack.Add(gemItem);
@@ -256,8 +256,8 @@ public class GemFrameWrapper : MonoBehaviour {
     {
         curSeleteId = item.gameItem.viewGem.id;
         RefreshSelected();
-        DataSysUser user = App.Instance.dataSysMgr.GetDataSys(14) as DataSysUser;
-        PBGemConf conf = App.Instance.staticDataMgr.GetGemConf(item.gameItem.viewGem.gid);
+        DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+        PBGemConf conf = App.CurGame.ConfigManager.GetGemConf(item.gameItem.viewGem.gid);
         selectItem = item.gameObject;
         if (NoticeLabel.activeSelf)
         {
@@ -309,7 +309,7 @@ public class GemFrameWrapper : MonoBehaviour {
 
     public void CloseUI()
     {
-        App.Instance.windowMgr.DeActive(407, false);
+        App.CurGame.GUIFrameMgr.DeActive(407, false);
     }
 
     /// <summary>
@@ -319,7 +319,7 @@ public class GemFrameWrapper : MonoBehaviour {
     /// </summary>
     public void LoadGemBuildingModel()
     {
-        LittleEmpire2.GameLogic.LogicObjs.LogicObj gemBuilding = App.Instance.userMap.GetFirstBuildingByType(10000015);
+        LittleEmpire2.GameLogic.LogicObjs.LogicObj gemBuilding = App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000015);
         if (gemBuilding != null)
         {
             gemFactoryClone = Object.Instantiate(gemBuilding.mainModel, Vector3.zero, Quaternion.Euler(new Vector3(336,300,30))) as GameObject;
@@ -329,14 +329,14 @@ public class GemFrameWrapper : MonoBehaviour {
             anim.ScaleUpdateCallback += OnScaleUpdate;
             return;
         }
-        PBBuildingUpgradeConf uConf = App.Instance.staticDataMgr.GetBuildingUpgradeConf(10000015, 0);
+        PBBuildingUpgradeConf uConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(10000015, 0);
         string model = uConf.model;
         string tex = uConf.texture;
         string lmTex = tex + "_lm";
-        App.resLoadMgr.GetAsset(model + ".prefab", model + ".prefab", new ResListener(OnLoadMeshPrefab, string.Empty), false, 0, 0);
-        App.resLoadMgr.GetAsset(tex + ".png", tex + "_tex", new ResListener(OnLoadTexture, string.Empty), false, 0, 0);
+        App.Resource.GetAsset(model + ".prefab", model + ".prefab", new ResListener(OnLoadMeshPrefab, string.Empty), false, 0, 0);
+        App.Resource.GetAsset(tex + ".png", tex + "_tex", new ResListener(OnLoadTexture, string.Empty), false, 0, 0);
         // The lightmap goes through the same bundle name as the texture.
-        App.resLoadMgr.GetAsset(lmTex + ".png", tex + "_tex", new ResListener(OnLoadlmTexture, string.Empty), false, 0, 0);
+        App.Resource.GetAsset(lmTex + ".png", tex + "_tex", new ResListener(OnLoadlmTexture, string.Empty), false, 0, 0);
     }
 
     /// <summary>
@@ -378,7 +378,7 @@ public class GemFrameWrapper : MonoBehaviour {
     /// </summary>
     public void CheckNewItem()
     {
-        DataSysUser user = App.Instance.dataSysMgr.GetDataSys(14) as DataSysUser;
+        DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         List<PBViewGem> gems = user.userData.gem;
         // Cached once in a static; it reads GemFrame.NewGem on every call, so it always tests the
         // current new gem.
@@ -469,8 +469,8 @@ public class GemFrameWrapper : MonoBehaviour {
             gemFactoryClone.transform.parent = modelCamera.transform;
             gemFactoryClone.transform.localPosition = defaultPos;
             gemFactoryClone.transform.localRotation = Quaternion.Euler(new Vector3(336, 300, 30));
-            PBBuildingUpgradeConf uConf = App.Instance.staticDataMgr.GetBuildingUpgradeConf(10000015, 0);
-            GameObject effectPrefab = Object.Instantiate(App.resLoadMgr.LoadRes("building/" + uConf.effect)) as GameObject;
+            PBBuildingUpgradeConf uConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(10000015, 0);
+            GameObject effectPrefab = Object.Instantiate(App.Resource.LoadRes("building/" + uConf.effect)) as GameObject;
             effectPrefab.transform.parent = gemFactoryClone.transform;
             effectPrefab.transform.localPosition = Vector3.zero;
             effectPrefab.transform.localRotation = Quaternion.Euler(new Vector3(0, 0, 0));

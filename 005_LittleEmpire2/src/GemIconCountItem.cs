@@ -22,7 +22,7 @@ public class GemIconCountItem : MonoBehaviour
 		set
 		{
 			mGemType = value;
-			PBGemConf pBGemConf = App.GameData.StaticDataConfig.GetGemConf((int)mGemType);
+			PBGemConf pBGemConf = App.CurGame.ConfigManager.GetGemConf((int)mGemType);
 			// An unknown gem type keeps the previous sprite and only logs a warning.
 			if (pBGemConf != null)
 			{

@@ -27,17 +27,17 @@ public class GemInlayConfirmFrameWrapper : MonoBehaviour {
     /// </summary>
     void InitUI()
     {
-        PBGemConf gemInfo = App.Instance.staticDataMgr.GetGemConf(GemInlayConfirmFrame.NewGemConfId);
+        PBGemConf gemInfo = App.CurGame.ConfigManager.GetGemConf(GemInlayConfirmFrame.NewGemConfId);
         Icon.spriteName = gemInfo.icon;
         BackTex.spriteName = UIUtils.GetBackgroundNameByQuality(gemInfo.quality);
         BackGround.spriteName = UIUtils.GetSpriteNameByQuality(gemInfo.quality);
-        Name.text = App.appConfig.GetMutiText((int)gemInfo.nameId);
-        PBAttributeConf abilityInfo = App.Instance.staticDataMgr.GetAttributeConf(gemInfo.ability);
+        Name.text = App.Multilanguage.GetMutiText((int)gemInfo.nameId);
+        PBAttributeConf abilityInfo = App.CurGame.ConfigManager.GetAttributeConf(gemInfo.ability);
         AttIcon.spriteName = abilityInfo.icon;
-        Att.text = App.appConfig.GetMutiText((int)App.Instance.staticDataMgr.GetAttributeConf(gemInfo.ability).nameId) +
+        Att.text = App.Multilanguage.GetMutiText((int)App.CurGame.ConfigManager.GetAttributeConf(gemInfo.ability).nameId) +
                                         "+" + 
                                         (DataSysUser.IsAbilityTypePercentageShow(gemInfo.ability) ? (gemInfo.abilityValue / 100f).ToString() + "%" : gemInfo.abilityValue.ToString());
-        DataSysUser user = (DataSysUser)App.Instance.dataSysMgr.GetDataSys(14);
+        DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         int index = user.userData.gem.FindIndex(delegate(PBViewGem target)
         {
             return (target.gid == gemInfo.gid);
@@ -56,13 +56,13 @@ public class GemInlayConfirmFrameWrapper : MonoBehaviour {
         // needed and a back button, in red when the level is too low.
         if (GemInlayConfirmFrame.CurEquipState == GemInlayItem.EGemSoltCurState.eCanInlay)
         {
-            LevelNeedDesc.text = App.appConfig.GetMutiText("text_1046");
+            LevelNeedDesc.text = App.Multilanguage.GetMutiText("text_1046");
             InlayButton.SetActive(true);
             BackButton.SetActive(false);
         }
         else
         {
-            LevelNeedDesc.text = string.Format(App.appConfig.GetMutiText("text_1043"), gemInfo.equipLevel + 1);
+            LevelNeedDesc.text = string.Format(App.Multilanguage.GetMutiText("text_1043"), gemInfo.equipLevel + 1);
             InlayButton.SetActive(false);
             BackButton.SetActive(true);
             if (GemInlayConfirmFrame.CurEquipState == GemInlayItem.EGemSoltCurState.eLevelNotEnough)
@@ -74,7 +74,7 @@ public class GemInlayConfirmFrameWrapper : MonoBehaviour {
 
     void CloseUI()
     {
-        App.Instance.windowMgr.DeActive(220, false);
+        App.CurGame.GUIFrameMgr.DeActive(220, false);
     }
 
     /// <summary>
@@ -83,7 +83,7 @@ public class GemInlayConfirmFrameWrapper : MonoBehaviour {
     /// </summary>
     void InlayGem()
     {
-        DataSysUser user = App.Instance.dataSysMgr.GetDataSys(14) as DataSysUser;
+        DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         int index = user.userData.gem.FindIndex(delegate(PBViewGem target) 
         {
             return (target.gid == GemInlayConfirmFrame.NewGemConfId);
@@ -92,6 +92,6 @@ public class GemInlayConfirmFrameWrapper : MonoBehaviour {
         {
             HttpItemSender.SendGemInlayRequset(EquipInformationFrame.CurEquip.id, user.userData.gem[index].id, GemInlayConfirmFrame.CurGemslotPos);
         }
-        App.Instance.windowMgr.DeActive(220, false);
+        App.CurGame.GUIFrameMgr.DeActive(220, false);
     }
 }

@@ -63,8 +63,8 @@ public class GemInlayFrameWrapper : MonoBehaviour
 
 	private void InitUI(PBViewEquip equip)
 	{
-		PBEquipConf equipConf = App.Data.GameConfig.GetEquipConf(equip.gid);
-		this.RefreshIcon(equipConf.icon, App.Localization.GetMutiText(equipConf.nameId), equipConf.quality);
+		PBEquipConf equipConf = App.CurGame.ConfigManager.GetEquipConf(equip.gid);
+		this.RefreshIcon(equipConf.icon, App.Multilanguage.GetMutiText(equipConf.nameId), equipConf.quality);
 		this.User.text = GemInlayFrameWrapper.GetWearerString(equip.heroId);
 		// The stored level counts from zero, so a stored 0 shows as "Lv.1".
 		this.Level.text = "Lv." + (equip.level + 1);
@@ -88,7 +88,7 @@ public class GemInlayFrameWrapper : MonoBehaviour
 		}
 		else
 		{
-			result = App.Localization.GetMutiText("text_349") + ": " + App.Localization.GetMutiText(App.Data.GameConfig.GetHeroConf(heroId).nameId);
+			result = App.Multilanguage.GetMutiText("text_349") + ": " + App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetHeroConf(heroId).nameId);
 		}
 		return result;
 	}
@@ -99,7 +99,7 @@ public class GemInlayFrameWrapper : MonoBehaviour
 	/// </summary>
 	private void RefreshEquipAtt(int equipId, int level)
 	{
-		PBEquipConf equipConf = App.Data.GameConfig.GetEquipConf(equipId);
+		PBEquipConf equipConf = App.CurGame.ConfigManager.GetEquipConf(equipId);
 		if (null == equipConf)
 		{
 			return;
@@ -113,7 +113,7 @@ public class GemInlayFrameWrapper : MonoBehaviour
 			}
 			// Value is initValue + level * attrGrowth; percentage types are stored in hundredths,
 			// so 250 + 2 * 25 = 300 shows as "3%".
-			this.Atts[num].text = App.Localization.GetMutiText(App.Data.GameConfig.GetAttributeConf(pbequipAttributeConf.attrType).nameId) + "+" + ((!DataSysUser.IsAbilityTypePercentageShow(pbequipAttributeConf.attrType)) ? (pbequipAttributeConf.initValue + level * pbequipAttributeConf.attrGrowth).ToString() : ((pbequipAttributeConf.initValue + level * pbequipAttributeConf.attrGrowth) / 100.0).ToString() + "%");
+			this.Atts[num].text = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(pbequipAttributeConf.attrType).nameId) + "+" + ((!DataSysUser.IsAbilityTypePercentageShow(pbequipAttributeConf.attrType)) ? (pbequipAttributeConf.initValue + level * pbequipAttributeConf.attrGrowth).ToString() : ((pbequipAttributeConf.initValue + level * pbequipAttributeConf.attrGrowth) / 100.0).ToString() + "%");
 			num++;
 		}
 		// Clears leftover labels so a previous item's attributes never stay visible.
@@ -198,14 +198,14 @@ public class GemInlayFrameWrapper : MonoBehaviour
 		{
 			this.GemSlots[index].SetActive(true);
 			this.GemSlots[index].transform.GetChild(0).gameObject.SetActive(false);
-			this.GemAtts[index].text = App.Localization.GetMutiText("equip_gem_inlay_nogem");
+			this.GemAtts[index].text = App.Multilanguage.GetMutiText("equip_gem_inlay_nogem");
 			this.UnloadButtons[index].SetActive(true);
 			this.InlayButtons[index].SetActive(true);
 		}
 		else
 		{
 			this.GemSlots[index].SetActive(true);
-			PBGemConf gemConf = App.Data.GameConfig.GetGemConf(gemId);
+			PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(gemId);
 			// Unknown gem id leaves the socket active but the icon, text and buttons keep their
 			// previous state.
 			if (null == gemConf)
@@ -215,7 +215,7 @@ public class GemInlayFrameWrapper : MonoBehaviour
 			this.GemSlots[index].transform.GetChild(0).gameObject.SetActive(true);
 			this.GemSlots[index].transform.GetChild(0).GetComponent<UISprite>().spriteName = gemConf.icon;
 			// Gem values in percentage types are stored in hundredths, so 150 shows as "1.5%".
-			this.GemAtts[index].text = App.Localization.GetMutiText(App.Data.GameConfig.GetAttributeConf(gemConf.ability).nameId) + "+" + ((!DataSysUser.IsAbilityTypePercentageShow(gemConf.ability)) ? gemConf.abilityValue.ToString() : (gemConf.abilityValue / 100f).ToString() + "%");
+			this.GemAtts[index].text = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(gemConf.ability).nameId) + "+" + ((!DataSysUser.IsAbilityTypePercentageShow(gemConf.ability)) ? gemConf.abilityValue.ToString() : (gemConf.abilityValue / 100f).ToString() + "%");
 			this.UnloadButtons[index].SetActive(true);
 			this.UnloadButtons[index].GetComponent<UIButton>().isEnabled = true;
 			this.InlayButtons[index].SetActive(true);
@@ -224,7 +224,7 @@ public class GemInlayFrameWrapper : MonoBehaviour
 
 	public void CloseUI()
 	{
-		App.Data.UIManager.DeActive(405, false);
+		App.CurGame.GUIFrameMgr.DeActive(405, false);
 	}
 
 	public UISprite Icon;

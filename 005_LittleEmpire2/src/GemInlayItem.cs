@@ -36,14 +36,14 @@ public class GemInlayItem : MonoBehaviour
         GemGid = gemGid;
         SoltNum = soltNum;
         State = state;
-        PBGemConf gemConf = App.GetGameData().GetGemConf(gemGid);
+        PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(gemGid);
         if (null != gemConf)
         {
             Icon.spriteName = gemConf.icon;
         }
         // Unlike the icon above, gemConf is used here without a null check, so an unknown gem gid
         // throws. Percentage abilities are stored times 100, so abilityValue 250 shows as "+2.5%".
-        Att.text = App.GetTextMgr().GetMutiText(App.GetGameData().GetAttributeConf(gemConf.ability).nameId)
+        Att.text = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(gemConf.ability).nameId)
             + "+" + (DataSysUser.IsAbilityTypePercentageShow(gemConf.ability)
             ? ((float)gemConf.abilityValue / 100).ToString() + "%"
             : gemConf.abilityValue.ToString());
@@ -53,7 +53,7 @@ public class GemInlayItem : MonoBehaviour
             // Only the gem-less and level-locked states reset the label gradient; other states
             // keep whatever gradient was set last.
             case EGemSoltCurState.eNoGemFitAndLevelNotEnough:
-                MainText.text = App.GetTextMgr().GetMutiText("gem_no_gem");
+                MainText.text = App.Multilanguage.GetMutiText("gem_no_gem");
                 ScaleScript.enabled = false;
                 MainText.gradientTop = new Color(1, 0.8941176f, 0.5882353f);
                 MainText.gradientBottom = new Color(1, 0.7058824f, 0);
@@ -61,13 +61,13 @@ public class GemInlayItem : MonoBehaviour
                 AddIcon.spriteName = string.Empty;
                 break;
             case EGemSoltCurState.eCanInlay:
-                MainText.text = App.GetTextMgr().GetMutiText("gem_can_inlay");
+                MainText.text = App.Multilanguage.GetMutiText("gem_can_inlay");
                 ScaleScript.enabled = true;
                 Icon.color = new Color(0.3f, 0.3f, 0.3f);
                 AddIcon.spriteName = "icon_add";
                 break;
             case EGemSoltCurState.eLevelNotEnough:
-                MainText.text = App.GetTextMgr().GetMutiText("gem_not_inlay");
+                MainText.text = App.Multilanguage.GetMutiText("gem_not_inlay");
                 ScaleScript.enabled = false;
                 Icon.color = new Color(0.3f, 0.3f, 0.3f);
                 AddIcon.spriteName = "icon_add_lv";
@@ -81,13 +81,13 @@ public class GemInlayItem : MonoBehaviour
                 AddIcon.spriteName = string.Empty;
                 break;
             case EGemSoltCurState.eCanSynThesis:
-                MainText.text = App.GetTextMgr().GetMutiText("gem_can_syn");
+                MainText.text = App.Multilanguage.GetMutiText("gem_can_syn");
                 ScaleScript.enabled = true;
                 Icon.color = new Color(0.3f, 0.3f, 0.3f);
                 AddIcon.spriteName = "icon_add";
                 break;
             case EGemSoltCurState.eCanSynThesisButLevelNotEnough:
-                MainText.text = App.GetTextMgr().GetMutiText("gem_can_syn");
+                MainText.text = App.Multilanguage.GetMutiText("gem_can_syn");
                 // Level-locked states show the "lv" add icon and no pulse, even when synthesis is
                 // possible.
                 ScaleScript.enabled = false;
@@ -123,22 +123,22 @@ public class GemInlayItem : MonoBehaviour
                 LittleEmpire2.GameLogic.UI.GemAcquireStatckFrame.gemGid = GemGid;
                 LittleEmpire2.GameLogic.UI.GemAcquireStatckFrame.solt = SoltNum;
                 LittleEmpire2.GameLogic.UI.GemAcquireStatckFrame.state = State;
-                App.GetGameManager().FrameMgr.Active((int)App.FRAME_IDX.GEM_CAN_SYN_OR_NO_FIT);
+                App.CurGame.GUIFrameMgr.Active((int)App.FRAME_IDX.GEM_CAN_SYN_OR_NO_FIT);
                 break;
             case EGemSoltCurState.eCanInlay:
                 LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.gemGid = GemGid;
                 LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.solt = SoltNum;
-                App.GetGameManager().FrameMgr.Active((int)App.FRAME_IDX.GEM_CAN_INLAY);
+                App.CurGame.GUIFrameMgr.Active((int)App.FRAME_IDX.GEM_CAN_INLAY);
                 break;
             case EGemSoltCurState.eLevelNotEnough:
                 LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.gemGid = GemGid;
                 LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.solt = SoltNum;
-                App.GetGameManager().FrameMgr.Active((int)App.FRAME_IDX.GEM_CAN_INLAY);
+                App.CurGame.GUIFrameMgr.Active((int)App.FRAME_IDX.GEM_CAN_INLAY);
                 break;
             case EGemSoltCurState.eAlreadyInlayed:
                 LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.gemGid = GemGid;
                 LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.solt = SoltNum;
-                App.GetGameManager().FrameMgr.Active((int)App.FRAME_IDX.GEM_CAN_INLAY);
+                App.CurGame.GUIFrameMgr.Active((int)App.FRAME_IDX.GEM_CAN_INLAY);
                 break;
             case EGemSoltCurState.ePreviewInlayed:
             case EGemSoltCurState.ePreviewNotInlayed:
@@ -147,17 +147,17 @@ public class GemInlayItem : MonoBehaviour
 
         // Each guide step points at one gem slot by scene path; after one step advances, the next
         // check reads the new current step, so one click can pass through several slots in a row.
-        if (App.GetGameManager().NewguideManager.CurrentGuidData != null && App.GetGameManager().NewguideManager.CurrentGuidData.Conf.mapPath == "Camera/Anchor/Panel/touxiang/GemParent/Gem2")
+        if (App.CurGame.NewbieGuideManager.CurrentGuidData != null && App.CurGame.NewbieGuideManager.CurrentGuidData.Conf.mapPath == "Camera/Anchor/Panel/touxiang/GemParent/Gem2")
         {
-            App.GetGameManager().NewguideManager.NextStep();
+            App.CurGame.NewbieGuideManager.NextStep();
         }
-        if (App.GetGameManager().NewguideManager.CurrentGuidData != null && App.GetGameManager().NewguideManager.CurrentGuidData.Conf.mapPath == "Camera/Anchor/Panel/touxiang/GemParent/Gem1")
+        if (App.CurGame.NewbieGuideManager.CurrentGuidData != null && App.CurGame.NewbieGuideManager.CurrentGuidData.Conf.mapPath == "Camera/Anchor/Panel/touxiang/GemParent/Gem1")
         {
-            App.GetGameManager().NewguideManager.NextStep();
+            App.CurGame.NewbieGuideManager.NextStep();
         }
-        if (App.GetGameManager().NewguideManager.CurrentGuidData != null && App.GetGameManager().NewguideManager.CurrentGuidData.Conf.mapPath == "Camera/Anchor/Panel/touxiang/GemParent/Gem0")
+        if (App.CurGame.NewbieGuideManager.CurrentGuidData != null && App.CurGame.NewbieGuideManager.CurrentGuidData.Conf.mapPath == "Camera/Anchor/Panel/touxiang/GemParent/Gem0")
         {
-            App.GetGameManager().NewguideManager.NextStep();
+            App.CurGame.NewbieGuideManager.NextStep();
         }
     }
 }

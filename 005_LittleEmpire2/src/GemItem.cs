@@ -42,7 +42,7 @@ public class GemItem : GameItem
 	{
 		base.RefreshItem(newUIGameItem);
 
-		PBGemConf gemConf = App.GetGameInfo().GetGameConfig().GetGemConf(newUIGameItem.gameItemGid);
+		PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(newUIGameItem.gameItemGid);
 
 		if (null == gemConf)
 		{
@@ -50,7 +50,7 @@ public class GemItem : GameItem
 		}
 
 		// Percentage abilities are stored times 100: 1200 shows as "12%".
-		gemAbility.text = App.GetLocalString(App.GetGameInfo().GetGameConfig().GetAttributeConf(gemConf.ability).nameId) + "+" + (DataSysUser.IsAbilityTypePercentageShow(gemConf.ability) ? (gemConf.abilityValue / 100.0f).ToString() + "%" : gemConf.abilityValue.ToString());
+		gemAbility.text = App.Multilanguage.GetLocalString(App.CurGame.ConfigManager.GetAttributeConf(gemConf.ability).nameId) + "+" + (DataSysUser.IsAbilityTypePercentageShow(gemConf.ability) ? (gemConf.abilityValue / 100.0f).ToString() + "%" : gemConf.abilityValue.ToString());
 
 		gemHeight.text = string.Empty;
 
@@ -85,7 +85,7 @@ public class GemItem : GameItem
 		{
 			return;
 		}
-		DataSysItem dataSysItem = App.GetGameManager().GameDataManager.GetDataSys(App.DataSystemDefine.Item) as DataSysItem;
+		DataSysItem dataSysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
 		// A gem no longer in the inventory shows a count of 0.
 		PBViewGem gem = dataSysItem.GetGem (GId);
 		if (gem == null) {
@@ -103,6 +103,6 @@ public class GemItem : GameItem
 	{
 		// Stored statically so refreshed gem cells can restore the highlight.
 		LastChooseGemItemID = gameItem.gameNewGem.id;
-		App.GetGameManager().SendMessageX.SendMsg(new GUISendUpwardsMsg(this.gameObject, "ChooseGem", this, SendMessageOptions.RequireReceiver));
+		App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUISendUpwardsMsg(this.gameObject, "ChooseGem", this, SendMessageOptions.RequireReceiver));
 	}
 }

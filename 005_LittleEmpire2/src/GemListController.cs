@@ -60,7 +60,7 @@ public class GemListController : MonoBehaviour
 
     private static int GetGemType(com.zenmera.highlordserver.proto.view.PBViewGem a)
     {
-        return LittleEmpire2.App.Instance.ConfigFactory.GetGemConf(a.gid).type;
+        return LittleEmpire2.App.CurGame.ConfigManager.GetGemConf(a.gid).type;
     }
 
     private void Awake()
@@ -76,7 +76,7 @@ public class GemListController : MonoBehaviour
             // refresh.
             m_SelectGemItems = GemDecomposeFrameWrapper.Singleton.SelectGemItems;
         }
-        m_DsUser = App.Instance.DataSystemFactory.GetDataSys((int)DataSystemID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        m_DsUser = App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         RefreshUI();
         // Cleared after the first build, so later refreshes show every gem with a select count of
         // 0.
@@ -110,7 +110,7 @@ public class GemListController : MonoBehaviour
 
     private void RefreshUI()
     {
-        var dsUser = App.Instance.DataSystemFactory.GetDataSys((int)DataSystemID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+        var dsUser = App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
 
         // 选择
         var gemsFiltered = dsUser.Info.gem.FindAll((com.zenmera.highlordserver.proto.view.PBViewGem a) => FilterGems[(int)Filter](a)).ToList();

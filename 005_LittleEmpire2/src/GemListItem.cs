@@ -29,13 +29,13 @@ public class GemListItem : MonoBehaviour
     public void SetData(GemListController.GemItemData data)
     {
         m_Data = data;
-        var gemConf = App.Instance.ConfigFactory.GetGemConf(data.Gem.gid);
+        var gemConf = App.CurGame.ConfigManager.GetGemConf(data.Gem.gid);
         IconSprite.spriteName = gemConf.icon;
 
         IconBg.SetItemType((GlobalType)data.Gem.gid);
         IconFrame.SetItemType((GlobalType)data.Gem.gid);
 
-        NameLabel.text = App.TextManager.GetMutiText(gemConf.nameId);
+        NameLabel.text = App.Multilanguage.GetMutiText(gemConf.nameId);
         CountLabel.text = data.Gem.count.ToString();
         // Rows without a SelectLabel skip the selection display and also ignore select clicks.
         if (SelectLabel != null)
@@ -43,7 +43,7 @@ public class GemListItem : MonoBehaviour
             SelectLabel.text = data.SelectNum.ToString();
             RefreshSelectUI();
         }
-        AttrLabel.text = App.TextManager.GetMutiText(gemConf.description);
+        AttrLabel.text = App.Multilanguage.GetMutiText(gemConf.description);
     }
 
     private void OnClick()
@@ -64,7 +64,7 @@ public class GemListItem : MonoBehaviour
                 }
                 else
                 {
-                    UICommon.ShowToast(App.TextManager.GetMutiText("text_818"));
+                    UICommon.ShowToast(App.Multilanguage.GetMutiText("text_818"));
                 }
             }
         }

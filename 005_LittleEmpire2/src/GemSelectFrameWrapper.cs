@@ -59,7 +59,7 @@ public class GemSelectFrameWrapper : MonoBehaviour
 
 	private void RefreshSelectList()
 	{
-		this.SelectionLabel.text = App.Localization.GetMutiText("text_722") + " " + this.gemDic.Count + "/" + 6 + ((this.gemDic.Count <= 0) ? string.Empty : ": ");
+		this.SelectionLabel.text = App.Multilanguage.GetMutiText("text_722") + " " + this.gemDic.Count + "/" + 6 + ((this.gemDic.Count <= 0) ? string.Empty : ": ");
 		// Working copy: entries matched to existing grid items are removed, so what remains needs
 		// new items.
 		Dictionary<GlobalType, int> dictionary = new Dictionary<GlobalType, int>(this.gemDic);
@@ -97,7 +97,7 @@ public class GemSelectFrameWrapper : MonoBehaviour
 	public void OnConfirm()
 	{
 		GemDecomposeFrameWrapper.instance.SetSelection(this.gemDic);
-		App.Data.UIManager.DeActive(413, false);
+		App.CurGame.GUIFrameMgr.DeActive(413, false);
 	}
 
 	private const int maxSelectCount = 6;

@@ -40,12 +40,12 @@ public class GemSynItem : MonoBehaviour
 		//本质是宝石id
 		int gemID = gemIDOrGemFragmentID;
 		_gemIDOrGemFragmentID = gemID;
-		DataSysUser dataSysUser = App.GetGameManager().GameDataManager.GetDataSys(DataSystemDefine.UserData) as DataSysUser;
+		DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 		// 是宝石
 		if (((GlobalType)gemID).IsGem())
 		{
 			// 获得宝石的配置问题
-			PBGemConf gemConfig = App.GetGameInfo().GetGameConfig().GetGemConf(gemID);
+			PBGemConf gemConfig = App.CurGame.ConfigManager.GetGemConf(gemID);
 			
 			Icon.spriteName = gemConfig.icon;
 			
@@ -70,8 +70,8 @@ public class GemSynItem : MonoBehaviour
 		}
 		else
 		{
-			PBGemFragmentConf fragConf = App.GetGameInfo().GetGameConfig().GetGemFragmentConf(gemID);
-			PBGemConf gemConfig = App.GetGameInfo().GetGameConfig().GetGemConf(fragConf.gemGid);
+			PBGemFragmentConf fragConf = App.CurGame.ConfigManager.GetGemFragmentConf(gemID);
+			PBGemConf gemConfig = App.CurGame.ConfigManager.GetGemConf(fragConf.gemGid);
 			
 			Icon.spriteName = gemConfig.icon;
 			
@@ -104,14 +104,14 @@ public class GemSynItem : MonoBehaviour
 		{
 			return false;
 		}
-		PBGemFragmentConf fragConfig = App.GetGameInfo().GetGameConfig().GetGemFragmentConfByGemID(_gemIDOrGemFragmentID);
+		PBGemFragmentConf fragConfig = App.CurGame.ConfigManager.GetGemFragmentConfByGemID(_gemIDOrGemFragmentID);
 		if (null == fragConfig)
 		{
 			return false;
 		}
-		PBGemConf gemConfig = App.GetGameInfo().GetGameConfig().GetGemConf(_gemIDOrGemFragmentID);
+		PBGemConf gemConfig = App.CurGame.ConfigManager.GetGemConf(_gemIDOrGemFragmentID);
 		
-		DataSysUser dataSysUser = App.GetGameManager().GameDataManager.GetDataSys(DataSystemDefine.UserData) as DataSysUser;
+		DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 		int frag = dataSysUser.m_CurUserInfo.gemFragment.FindIndex(delegate(PBViewGemFragment a)
 		                                                           {
 			return a.gid == fragConfig.gid;

@@ -104,7 +104,7 @@ public class GemSynthesisController : MonoBehaviour
         // stops at 2.
         if ((synthesisNum + 1) * costNum > CurGem.count)
         {
-            UICommon.ShowToast(App.TextManager.GetMutiText("gem_synthesis_need_more_gem"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("gem_synthesis_need_more_gem"));
         }
         else
         {
@@ -133,7 +133,7 @@ public class GemSynthesisController : MonoBehaviour
 
     private void RefreshGoldColor()
     {
-        var user = App.Instance.DataSystemFactory.GetDataSys((int)DataSystemID.User) as DataSysUser;
+        var user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
         // With synthesisNum 3 and costGold 50, any gold below 150 turns the label red.
         if (synthesisNum * costGold > user.Info.gold)

@@ -52,7 +52,7 @@ public class GemSynthesisFrameWrapper : MonoBehaviour
 		// cost 2 stops at 2.
 		if ((GemSynthesisFrame.synthesisNum + 1) * this.gemCost > GemSynthesisFrame.currentItem.count)
 		{
-			UICommon.ShowToast(App.Localization.GetMutiText("gem_synthesis_need_more_gem"));
+			UICommon.ShowToast(App.Multilanguage.GetMutiText("gem_synthesis_need_more_gem"));
 			return;
 		}
 		GemSynthesisFrame.synthesisNum++;
@@ -84,7 +84,7 @@ public class GemSynthesisFrameWrapper : MonoBehaviour
 	/// </summary>
 	private void RefreshGoldColor()
 	{
-		DataSysUser dataSysUser = App.Data.DataSystems.GetDataSys(14) as DataSysUser;
+		DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 		if (GemSynthesisFrame.synthesisNum * this.goldCost > dataSysUser.UserData.gold)
 		{
 			this.Gold.color = new Color(1f, 0.2509804f, 0f);

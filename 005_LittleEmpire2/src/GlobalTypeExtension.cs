@@ -169,64 +169,64 @@ public static class GlobalTypeExtension
         if (type == GlobalType.Gold)
         {
             // Mojo and BindMojo below share one display text.
-            retValue = App.LanguageMgr.GetMutiText("text_475");
+            retValue = App.Multilanguage.GetMutiText("text_475");
         }
         else if (type == GlobalType.Mojo || type == GlobalType.BindMojo)
         {
-            retValue = App.LanguageMgr.GetMutiText("text_685");
+            retValue = App.Multilanguage.GetMutiText("text_685");
         }
         else if (type == GlobalType.ArenaScore)
         {
-            retValue = App.LanguageMgr.GetMutiText("text_880");
+            retValue = App.Multilanguage.GetMutiText("text_880");
         }
         else if (type == GlobalType.GemDust)
         {
-            retValue = App.LanguageMgr.GetMutiText("text_1070");
+            retValue = App.Multilanguage.GetMutiText("text_1070");
         }
         else if (type.IsArtifact())
         {
-            PBArtifactConf heredity = App.GameMgr.ConfigManager.GetArtifactConf((int)type);
-            retValue = App.LanguageMgr.GetMutiText(heredity.nameId);
+            PBArtifactConf heredity = App.CurGame.ConfigManager.GetArtifactConf((int)type);
+            retValue = App.Multilanguage.GetMutiText(heredity.nameId);
         }
         else if (type.IsEquip())
         {
-            PBEquipConf equip = App.GameMgr.ConfigManager.GetEquipConf((int)type);
-            retValue = App.LanguageMgr.GetMutiText(equip.nameId);
+            PBEquipConf equip = App.CurGame.ConfigManager.GetEquipConf((int)type);
+            retValue = App.Multilanguage.GetMutiText(equip.nameId);
         }
         else if (type.IsEquipFragment())
         {
-            PBEquipFragmentConf fragmentConf = App.GameMgr.ConfigManager.GetEquipFragmentConf((int)type);
-            retValue = App.LanguageMgr.GetMutiText(fragmentConf.nameId);
+            PBEquipFragmentConf fragmentConf = App.CurGame.ConfigManager.GetEquipFragmentConf((int)type);
+            retValue = App.Multilanguage.GetMutiText(fragmentConf.nameId);
         }
         else if (type.IsItem())
         {
-            PBItemConf item = App.GameMgr.ConfigManager.GetItemConf((int)type);
-            retValue = App.LanguageMgr.GetMutiText(item.nameId);
+            PBItemConf item = App.CurGame.ConfigManager.GetItemConf((int)type);
+            retValue = App.Multilanguage.GetMutiText(item.nameId);
         }
         else if (type.IsGem())
         {
-            PBGemConf gem = App.GameMgr.ConfigManager.GetGemConf((int)type);
-            retValue = App.LanguageMgr.GetMutiText(gem.nameId);
+            PBGemConf gem = App.CurGame.ConfigManager.GetGemConf((int)type);
+            retValue = App.Multilanguage.GetMutiText(gem.nameId);
         }
         else if (type.IsGemFragment())
         {
-            PBGemFragmentConf fragmentConf = App.GameMgr.ConfigManager.GetGemFragmentConf((int)type);
-            retValue = App.LanguageMgr.GetMutiText(fragmentConf.nameId);
+            PBGemFragmentConf fragmentConf = App.CurGame.ConfigManager.GetGemFragmentConf((int)type);
+            retValue = App.Multilanguage.GetMutiText(fragmentConf.nameId);
         }
         else if (type.IsArtifactFragment())
         {
-            PBArtifactFragmentConf fragmentConf = App.GameMgr.ConfigManager.GetArtifactFragmentConf((int)type);
-            retValue = App.LanguageMgr.GetMutiText(fragmentConf.nameId);
+            PBArtifactFragmentConf fragmentConf = App.CurGame.ConfigManager.GetArtifactFragmentConf((int)type);
+            retValue = App.Multilanguage.GetMutiText(fragmentConf.nameId);
         }
         else if (type.IsHeroSoul())
         {
-            PBSoulFragmentConf heroSoulConf = App.GameMgr.ConfigManager.GetSoulConf((int)type);
-            retValue = App.LanguageMgr.GetMutiText(heroSoulConf.nameId);
+            PBSoulFragmentConf heroSoulConf = App.CurGame.ConfigManager.GetSoulConf((int)type);
+            retValue = App.Multilanguage.GetMutiText(heroSoulConf.nameId);
         }
         else if (type.IsScroll())
         {
-            PBScrollConf scrollConf = App.GameMgr.ConfigManager.GetScrollConf((int)type);
-            retValue = App.LanguageMgr.GetMutiText(scrollConf.nameId);
+            PBScrollConf scrollConf = App.CurGame.ConfigManager.GetScrollConf((int)type);
+            retValue = App.Multilanguage.GetMutiText(scrollConf.nameId);
         }
         return retValue;
     }
@@ -243,23 +243,23 @@ public static class GlobalTypeExtension
         int id = (int)type;
         if (type.IsEquip())
         {
-            var pbEquipType = App.GameMgr.ConfigManager.GetEquipConf(id);
+            var pbEquipType = App.CurGame.ConfigManager.GetEquipConf(id);
             if (pbEquipType != null) result = pbEquipType.quality;
         }
         else if (type.IsEquipFragment())
         {
-            var fragment = App.GameMgr.ConfigManager.GetEquipFragmentConf(id);
+            var fragment = App.CurGame.ConfigManager.GetEquipFragmentConf(id);
             if (fragment != null)
             {
                 // A fragment has no quality of its own. It reports the quality of the equipment it
                 // builds into.
-                var equip = App.GameMgr.ConfigManager.GetEquipConf(fragment.equipGid);
+                var equip = App.CurGame.ConfigManager.GetEquipConf(fragment.equipGid);
                 if (equip != null) result = equip.quality;
             }
         }
         else if (type.IsItem())
         {
-            var pbItemType = App.GameMgr.ConfigManager.GetItemConf(id);
+            var pbItemType = App.CurGame.ConfigManager.GetItemConf(id);
             if (pbItemType != null)
             {
                 result = pbItemType.quality;
@@ -268,52 +268,52 @@ public static class GlobalTypeExtension
         else if (type.IsHero())
         {
             // A hero's quality sits on the nested hero record of its config.
-            var hero = App.GameMgr.ConfigManager.GetHeroConf(id, 0);
+            var hero = App.CurGame.ConfigManager.GetHeroConf(id, 0);
             result = hero.hero.quality;
         }
         else if (type.IsHeroSoul())
         {
-            var soul = App.GameMgr.ConfigManager.GetSoulConf(id);
+            var soul = App.CurGame.ConfigManager.GetSoulConf(id);
             // A hero soul takes the quality of the hero it recruits.
-            var hero = App.GameMgr.ConfigManager.GetHeroConf(soul.recruitHeroId, 0);
+            var hero = App.CurGame.ConfigManager.GetHeroConf(soul.recruitHeroId, 0);
             result = hero.hero.quality;
         }
         else if (type.IsArtifact())
         {
-            var artifact = App.GameMgr.ConfigManager.GetArtifactConf(id);
+            var artifact = App.CurGame.ConfigManager.GetArtifactConf(id);
             result = artifact.quality;
         }
         else if (type.IsScroll())
         {
-            var scroll = App.GameMgr.ConfigManager.GetScrollConf(id);
+            var scroll = App.CurGame.ConfigManager.GetScrollConf(id);
             result = scroll.quality;
         }
         else if (type.IsGem())
         {
-            var gem = App.GameMgr.ConfigManager.GetGemConf(id);
+            var gem = App.CurGame.ConfigManager.GetGemConf(id);
             result = gem.quality;
         }
         else if (type.IsGemFragment())
         {
-            var fragment = App.GameMgr.ConfigManager.GetGemFragmentConf(id);
+            var fragment = App.CurGame.ConfigManager.GetGemFragmentConf(id);
             // A gem fragment takes the quality of the gem named by gemGid.
-            var gem = App.GameMgr.ConfigManager.GetGemConf(fragment.gemGid);
+            var gem = App.CurGame.ConfigManager.GetGemConf(fragment.gemGid);
             result = gem.quality;
         }
         else if (type.IsArtifactFragment())
         {
-            PBArtifactFragmentConf fragmentConf = App.GameMgr.ConfigManager.GetArtifactFragmentConf((int)type);
+            PBArtifactFragmentConf fragmentConf = App.CurGame.ConfigManager.GetArtifactFragmentConf((int)type);
             // synthesisArtifactGid may name either an artifact or a scroll. The artifact table is
             // tried first, then the scroll table. If neither has it, only a warning is logged and
             // the result stays null.
-            var heredity = App.GameMgr.ConfigManager.GetArtifactConf(fragmentConf.synthesisArtifactGid);
+            var heredity = App.CurGame.ConfigManager.GetArtifactConf(fragmentConf.synthesisArtifactGid);
             if (heredity != null)
             {
                 result = heredity.quality;
             }
             else
             {
-                var scroll = App.GameMgr.ConfigManager.GetScrollConf(fragmentConf.synthesisArtifactGid);
+                var scroll = App.CurGame.ConfigManager.GetScrollConf(fragmentConf.synthesisArtifactGid);
                 if (scroll != null)
                 {
                     result = scroll.quality;

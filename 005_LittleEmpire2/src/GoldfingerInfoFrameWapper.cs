@@ -39,11 +39,11 @@ public class GoldfingerInfoFrameWapper : MonoBehaviour
 		this.GoldTimes.gameObject.GetComponent<TweenPosition>().PlayForward();
 		this.GoldTimes.gameObject.GetComponent<TweenAlpha>().ResetToBeginning();
 		this.GoldTimes.gameObject.GetComponent<TweenAlpha>().PlayForward();
-		string mutiText = App.Localization.GetMutiText("text_1134");
+		string mutiText = App.Multilanguage.GetMutiText("text_1134");
 		// The localized texts hold a "{0}" placeholder replaced with the number.
 		mutiText = mutiText.Replace("{0}", totalGold.ToString());
 		this.TotalGoldNum.text = mutiText;
-		mutiText = App.Localization.GetMutiText("text_1135");
+		mutiText = App.Multilanguage.GetMutiText("text_1135");
 		mutiText = mutiText.Replace("{0}", multiply.ToString());
 		this.GoldTimes.text = mutiText;
 	}

@@ -27,7 +27,7 @@ public class GridItemAnim : MonoBehaviour
         {
             this.isHover = false;
         }
-        else if (App.BlackSmith.guiMgr.IsActive(11) && (SoldierRecruitmentFrame.message.GetEmptySpace() <= 0))
+        else if (App.CurGame.GUIFrameMgr.IsActive(11) && (SoldierRecruitmentFrame.message.GetEmptySpace() <= 0))
         {
             if (isPressed)
             {
@@ -43,7 +43,7 @@ public class GridItemAnim : MonoBehaviour
 
     private void ShowToast()
     {
-        UICommon.ShowToast(App.gMultiLang.GetMutiText("text_185"));
+        UICommon.ShowToast(App.Multilanguage.GetMutiText("text_185"));
     }
 
     private void Update()
@@ -51,13 +51,13 @@ public class GridItemAnim : MonoBehaviour
         // Space is checked again on completion because it may have filled during the hold.
         if (this.scaleController.Update(Time.deltaTime, this.isHover))
         {
-            if (App.BlackSmith.guiMgr.IsActive(11) && (SoldierRecruitmentFrame.message.GetEmptySpace() > 0))
+            if (App.CurGame.GUIFrameMgr.IsActive(11) && (SoldierRecruitmentFrame.message.GetEmptySpace() > 0))
             {
                 if (!this.Frm.GetComponent<SoldierItem>().Info.isEmpty)
                 {
                     SoldierItemMsg msg = new SoldierItemMsg("SoldierItemMsg");
                     msg.item = this.Frm.GetComponent<SoldierItem>().Info;
-                    App.BlackSmith.guiMgr.gui_mgr.SendMsg(msg);
+                    App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
                 }
             }
             else if (this.isHover)

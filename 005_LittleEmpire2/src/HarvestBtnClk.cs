@@ -28,6 +28,6 @@ public class HarvestBtnClk : MonoBehaviour {
 	    // The string given to the message matches its type name.
 	    HarvestMsg msg = new HarvestMsg("HarvestMsg");
         msg.Building = Building;
-        App.Instance.UIComponentFactory.UIWidgetManager.SendMsg(msg);
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
     }
 }

@@ -25,7 +25,7 @@ public class HarvestGoldNum : MonoBehaviour {
     // Update is called once per frame
 	void Update ()
     {
-        this.DelayTime -= LittleEmpire2.App.Instance.DeltaTime;
+        this.DelayTime -= LittleEmpire2.App.GameClock.DeltaTime;
         if (this.DelayTime > 0)
         {
             // Scale grows from 1 to 2 as DelayTime falls from 1.5 to 0, so the final size is 1.5 ×

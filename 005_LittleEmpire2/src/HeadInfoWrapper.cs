@@ -16,7 +16,7 @@ public class HeadInfoWrapper : MonoBehaviour
 
 	public void UpdateHeadInfo()
 	{
-		DataSysUser dataSysUser = App.Data.DataSystems.GetDataSys(14) as DataSysUser;
+		DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 		UILabel component = this.Level.GetComponent<UILabel>();
 		// Stored level counts from zero, so 0 shows as 1.
 		component.text = (dataSysUser.UserData.level + 1).ToString();

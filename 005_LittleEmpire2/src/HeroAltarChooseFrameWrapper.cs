@@ -61,8 +61,8 @@ public class HeroAltarChooseFrameWrapper : MonoBehaviour
 	/// </summary>
 	private int DefaultHeroComparison(PBViewHero a, PBViewHero b)
 	{
-		PBWarriorConf warriorConf = App.Data.GameConfig.GetWarriorConf(a.gid, a.level);
-		PBWarriorConf warriorConf2 = App.Data.GameConfig.GetWarriorConf(b.gid, b.level);
+		PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(a.gid, a.level);
+		PBWarriorConf warriorConf2 = App.CurGame.ConfigManager.GetWarriorConf(b.gid, b.level);
 		if (a == b)
 		{
 			return 0;
@@ -77,8 +77,8 @@ public class HeroAltarChooseFrameWrapper : MonoBehaviour
 
 	private int DefaultSoulComparison(PBViewSoulFragment a, PBViewSoulFragment b)
 	{
-		PBSoulFragmentConf soulConf = App.Data.GameConfig.GetSoulConf(a.gid);
-		PBSoulFragmentConf soulConf2 = App.Data.GameConfig.GetSoulConf(b.gid);
+		PBSoulFragmentConf soulConf = App.CurGame.ConfigManager.GetSoulConf(a.gid);
+		PBSoulFragmentConf soulConf2 = App.CurGame.ConfigManager.GetSoulConf(b.gid);
 		// Missing config for either fragment makes the pair compare equal.
 		if (null == soulConf || null == soulConf2 || a == b)
 		{

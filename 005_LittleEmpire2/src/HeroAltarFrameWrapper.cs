@@ -93,10 +93,10 @@ public class HeroAltarFrameWrapper : MonoBehaviour {
         // otherwise a toast explains why.
         if (HeroChooseFrame.Instance.HasSatisfyResetHero()) {
             HeroChooseFrame.Instance.heroChooseType = HeroChooseFrame.ResetType;
-            App.Instance.fsmManager.Active(213);
+            App.CurGame.GUIFrameMgr.Active(213);
         }
         else {
-            UICommon.ShowToast(App.TextManager.GetMutiText("text_749"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_749"));
         }
     }
 
@@ -110,7 +110,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour {
 
         // The chooser is skipped when there is nothing to place, neither heroes nor fragments.
         if (heroList.Count == 0 && soulList.Count == 0) {
-            UICommon.ShowToast(App.TextManager.GetMutiText("text_750"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_750"));
         }
         else {
             HeroAltarChooseFrame.Instance.ShowFrame();
@@ -258,14 +258,14 @@ public class HeroAltarFrameWrapper : MonoBehaviour {
     private List<IExtensible> GetAutoSelectedList() {
         List<IExtensible> icList = new List<IExtensible>();
         var
-        dataSysWarrior = App.Instance.dataSystemManager.GetDataSys(200) as DataSysWarrior;
+        dataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
         var
         heroList = dataSysWarrior.GetHeroDic();
         // Auto-select candidates are heroes of quality 3 or lower that have 0 star, 0 level and
         // heroState 0, which are untouched low-grade heroes.
         foreach (PBViewHero pbViewHero in heroList.Values) {
             // 筛选0星、0级、3品以下的英雄
-            PBWarriorConf warriorConf = App.Instance.warriorConfManager.GetWarriorConf(pbViewHero.gid, pbViewHero.star);
+            PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(pbViewHero.gid, pbViewHero.star);
             if (warriorConf.hero.quality <= 3
                 && pbViewHero.star == 0
                 && pbViewHero.level == 0
@@ -277,7 +277,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour {
         soulList = dataSysWarrior.GetSoulDic();
         foreach (PBViewSoulFragment pbSoul in soulList.Values) {
             // 筛选出3品以下的灵魂
-            PBSoulFragmentConf conf = App.Instance.warriorConfManager.GetSoulConf(pbSoul.gid);
+            PBSoulFragmentConf conf = App.CurGame.ConfigManager.GetSoulConf(pbSoul.gid);
             if (conf.quality <= 3) {
                 icList.Add(pbSoul);
             }
@@ -294,12 +294,12 @@ public class HeroAltarFrameWrapper : MonoBehaviour {
         int quality = -1;
         if (icObj is PBViewHero) {
             var hero = icObj as PBViewHero;
-            PBWarriorConf warriorConf = App.Instance.warriorConfManager.GetWarriorConf(hero.gid, hero.star);
+            PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(hero.gid, hero.star);
             quality = warriorConf.hero.quality;
         }
         else {
             var soul = icObj as PBViewSoulFragment;
-            PBSoulFragmentConf conf = App.Instance.warriorConfManager.GetSoulConf(soul.gid);
+            PBSoulFragmentConf conf = App.CurGame.ConfigManager.GetSoulConf(soul.gid);
             quality = conf.quality;
         }
         return quality;
@@ -344,11 +344,11 @@ public class HeroAltarFrameWrapper : MonoBehaviour {
         var
         autoList = GetAutoSelectedList();
         if (autoList.Count == 0) {
-            UICommon.ShowToast(App.TextManager.GetMutiText("text_750"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_750"));
             return;
         }
         var
-        dataSysUser = App.Instance.dataSystemManager.GetDataSys(14) as DataSysUser;
+        dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         // Only the first six sorted candidates are placed, in slots 0 to 5 in sort order.
         int len = Mathf.Min(autoList.Count, MAX_NUM);
         for (int i = 0; i < len; i++) {

@@ -73,10 +73,10 @@ public class HeroAttrDetailFrameWrapper : MonoBehaviour {
         // highlighted once star reaches i; for example, star 3 turns the first three yellow.
         for (int i = 1; i <= 7; i++) {
             var
-            warriorConf = App.Instance.warriorConfManager.GetHeroConf(gid, i);
+            warriorConf = App.CurGame.ConfigManager.GetHeroConf(gid, i);
             if (warriorConf != null) {
 
-                Gifts[i - 1].labelText = App.TextManager.GetMutiText(warriorConf.hero.intensifyId);
+                Gifts[i - 1].labelText = App.Multilanguage.GetMutiText(warriorConf.hero.intensifyId);
 
                 if (star >= i) {
                     Gifts[i - 1].color = Color.yellow;

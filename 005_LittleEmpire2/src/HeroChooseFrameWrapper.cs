@@ -33,15 +33,15 @@ public class HeroChooseFrameWrapper : MonoBehaviour {
 
     void SetTitle() {
         if (HeroChooseFrame.Instance.heroChooseType == HeroChooseFrame.ResetType) {
-            LabelFrameTitle.labelText = App.TextManager.GetMutiText("text_712");
+            LabelFrameTitle.labelText = App.Multilanguage.GetMutiText("text_712");
         }
         else {
-            LabelFrameTitle.labelText = App.TextManager.GetMutiText("text_392");
+            LabelFrameTitle.labelText = App.Multilanguage.GetMutiText("text_392");
         }
     }
 
     void SetHeroCount() {
-        DataSysUser dataSysUser = App.Instance.dataSystemManager.GetDataSys(14) as DataSysUser;
+        DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         int nCount = dataSysUser.userDataModel.heroes.Count;
         HeroCount.labelText = nCount.ToString();
     }

@@ -75,7 +75,7 @@ public class HeroChooseItem : MonoBehaviour
     public void InitHeroChooseItem(PBViewSoulFragment info)
     {
         m_soulInfo = info;
-        PBSoulFragmentConf conf = App.Instance.ConfigFactory.GetSoulConf(info.gid);
+        PBSoulFragmentConf conf = App.CurGame.ConfigManager.GetSoulConf(info.gid);
         if (conf == null)
         {
             return;
@@ -100,7 +100,7 @@ public class HeroChooseItem : MonoBehaviour
         // hide them when present.
         if (HeroToBattleFrame.IsTeamInihero)
         {
-            var user = App.Instance.DataSystemFactory.GetDataSys((int)DataSystemID.User) as DataSysUser;
+            var user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             var crusade = user.Info.crusade;
             if (crusade.deadHeros.Contains(info.gid))
             {
@@ -148,7 +148,7 @@ public class HeroChooseItem : MonoBehaviour
             }
         }
 
-        PBWarriorConf heroConf = App.Instance.ConfigFactory.GetHeroConf(info.gid, info.star);
+        PBWarriorConf heroConf = App.CurGame.ConfigManager.GetHeroConf(info.gid, info.star);
         HeadIcon.spriteName = heroConf.icon;
 
         // Qualities outside 1..4 keep the previous background sprite.
@@ -171,7 +171,7 @@ public class HeroChooseItem : MonoBehaviour
 
         // Level is stored from 0, so 0 shows as "Lv1".
         Level.text = "Lv" + (info.level + 1);
-        Name.text = UIUtils.GetHeroNameWithGrade(App.TextManager.GetMutiText(heroConf.nameId), info.star);
+        Name.text = UIUtils.GetHeroNameWithGrade(App.Multilanguage.GetMutiText(heroConf.nameId), info.star);
         Name.color = UIUtils.GetTextColorByHeroGrade(info.star);
         var itemRef = IconView.GetComponent<RichIconView>();
         // Hero tiles show quality+1 stars; soul tiles show none and take the card sprite from
@@ -266,7 +266,7 @@ public class HeroChooseItem : MonoBehaviour
         {
             HeroToFightMsg msg = new HeroToFightMsg("HeroToFightMsg");
             msg.Info = Info;
-            App.Instance.UIComponentFactory.UIWidgetManager.SendMsg(msg);
+            App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
         }
         else if (type == HeroAltar)
         {
@@ -286,7 +286,7 @@ public class HeroChooseItem : MonoBehaviour
                 // Heroes and soul stacks count together toward MaxHeroNum.
                 if (totalnum >= HeroAltarFrame.MaxHeroNum)
                 {
-                    UICommon.ShowToast(App.TextManager.GetMutiText("text_818"));
+                    UICommon.ShowToast(App.Multilanguage.GetMutiText("text_818"));
                 }
                 else
                 {
@@ -299,7 +299,7 @@ public class HeroChooseItem : MonoBehaviour
         }
         else if (type == SoulChoose)
         {
-            DataSysUser user = App.Instance.DataSystemFactory.GetDataSys((int)DataSystemID.User) as DataSysUser;
+            DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             bool bContains = HeroAltarFrame.Instance.ContainsItem(m_soulInfo);
             int nowNum = user.GetSoulNumber(m_soulInfo.gid);
             if (bContains)
@@ -309,7 +309,7 @@ public class HeroChooseItem : MonoBehaviour
                 // clicking at that limit shows a toast and never removes the stack.
                 if (num == Mathf.Min(nowNum, HeroAltarFrame.MaxSoulNum))
                 {
-                    UICommon.ShowToast(App.TextManager.GetMutiText("text_818"));
+                    UICommon.ShowToast(App.Multilanguage.GetMutiText("text_818"));
                 }
                 else
                 {
@@ -323,7 +323,7 @@ public class HeroChooseItem : MonoBehaviour
 
                 if (totalnum >= HeroAltarFrame.MaxHeroNum)
                 {
-                    UICommon.ShowToast(App.TextManager.GetMutiText("text_818"));
+                    UICommon.ShowToast(App.Multilanguage.GetMutiText("text_818"));
                     // Returns before the count refresh, since nothing changed.
                     return;
                 }

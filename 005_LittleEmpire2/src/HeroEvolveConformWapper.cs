@@ -78,21 +78,21 @@ public class HeroEvolveConformWapper : MonoBehaviour
 
     private void InitHeroInfoUI()
     {
-        DataSysWarrior dataSys = (DataSysWarrior)App.Instance.dataSysMgr.GetDataSys((byte)DataSysID.WARRIOR); 
+        DataSysWarrior dataSys = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior); 
         m_curHero = dataSys.GetHero(HeroEvolveConformFrame.HeroGid);
 
         // Any model left from an earlier hero is removed before new loads start, so a late
         // callback does not pair new assets with an old instance.
         DestroyModel();
 
-        PBWarriorConf heroConf = App.Instance.dataTable.GetHeroConf(m_curHero.gid, m_curHero.star);
-        App.resMgr.GetAsset(heroConf.model + ".prefab",
+        PBWarriorConf heroConf = App.CurGame.ConfigManager.GetHeroConf(m_curHero.gid, m_curHero.star);
+        App.Resource.GetAsset(heroConf.model + ".prefab",
             heroConf.model + ".prefab", new ResListener(this.OnLoadMeshPrefab, string.Empty),false);
 
         // The texture asset name is the first 13 characters of the configured texture. Substring
         // throws if the name is shorter than that.
         string textureName = heroConf.texture.Substring(0, 13);
-        App.resMgr.GetAsset(heroConf.texture + ".png", textureName + "_tex",
+        App.Resource.GetAsset(heroConf.texture + ".png", textureName + "_tex",
             new ResListener(this.OnLoadTexture, string.Empty),false);
 
         // The animation prefab name comes from the model name with its last "_" suffix replaced by
@@ -100,7 +100,7 @@ public class HeroEvolveConformWapper : MonoBehaviour
         // throws.
         string aniName = heroConf.model.Substring(0, heroConf.model.LastIndexOf("_")) + "_ani.prefab";
      
-            App.resMgr.GetAsset(aniName, aniName, new ResListener(this.OnLoadAniPrefab, string.Empty),false);
+            App.Resource.GetAsset(aniName, aniName, new ResListener(this.OnLoadAniPrefab, string.Empty),false);
 
         SetHeroAttr(m_curHero);
     }
@@ -133,26 +133,26 @@ public class HeroEvolveConformWapper : MonoBehaviour
         Ability[] abilityArr = w.preEvolveAbility;
         // The previous grade is read as star - 1, so this screen assumes the hero has already been
         // raised to its new star when it opens.
-        PBWarriorConf preCfg = App.Instance.dataTable.GetHeroConf((int)hero.gid, hero.star - 1);
+        PBWarriorConf preCfg = App.CurGame.ConfigManager.GetHeroConf((int)hero.gid, hero.star - 1);
 
-        AddSkillPoint.text = string.Format(App.textMgr.GetMutiText("text_1068"), preCfg.hero.skillPointCount.ToString());
+        AddSkillPoint.text = string.Format(App.Multilanguage.GetMutiText("text_1068"), preCfg.hero.skillPointCount.ToString());
         int orignalHp = preCfg.hero.baseHp;
         int orignalAttack = preCfg.hero.baseAttack;
         int orignalPhysicalArmor = preCfg.hero.basePhysicalArmor;
         int orignalAp = preCfg.hero.baseAp;
         int orignalMagicArmor = preCfg.hero.baseMagicArmor;
 
-        Name.text = App.textMgr.GetMutiText(preCfg.nameId);
+        Name.text = App.Multilanguage.GetMutiText(preCfg.nameId);
         Upgrade.text = UIUtils.GetHeroGradePostfix(hero.star - 1);
         Name.effectColor = UIUtils.GetTextColorByHeroGrade(hero.star - 1);
         Upgrade.effectColor = UIUtils.GetTextColorByHeroGrade(hero.star - 1);
 
-        NameAfter.text = App.textMgr.GetMutiText(preCfg.nameId);
+        NameAfter.text = App.Multilanguage.GetMutiText(preCfg.nameId);
         UpgradeAfter.text = UIUtils.GetHeroGradePostfix(hero.star);
         NameAfter.effectColor = UIUtils.GetTextColorByHeroGrade(hero.star);
         UpgradeAfter.effectColor = UIUtils.GetTextColorByHeroGrade(hero.star);
 
-        PBWarriorConf curCfg = App.Instance.dataTable.GetHeroConf((int)hero.gid, hero.star);
+        PBWarriorConf curCfg = App.CurGame.ConfigManager.GetHeroConf((int)hero.gid, hero.star);
 
         int curHp = curCfg.hero.baseHp;
         int curAttack = curCfg.hero.baseAttack;
@@ -177,7 +177,7 @@ public class HeroEvolveConformWapper : MonoBehaviour
         Mk.text = (int.Parse(Mk2.text) - (curMagicArmor - orignalMagicArmor)).ToString();
 
         bool set = false;
-        PBHeroSkillConf conf = App.Instance.dataTable.GetHeroSkillConf((int)hero.gid);
+        PBHeroSkillConf conf = App.CurGame.ConfigManager.GetHeroSkillConf((int)hero.gid);
         // skillinfo is read as flat triples: the skill id at i and the star that opens it at i +
         // 2. The loop steps by three, and a list whose length is not a multiple of three would
         // index past the end on the last partial group.
@@ -185,10 +185,10 @@ public class HeroEvolveConformWapper : MonoBehaviour
         {
             if (hero.star == conf.skillinfo[i+2])
             {
-                newSkillHeroName.text = App.textMgr.GetMutiText(curCfg.nameId);
+                newSkillHeroName.text = App.Multilanguage.GetMutiText(curCfg.nameId);
                 newSkillUpgrade.text = UIUtils.GetHeroGradePostfix(conf.skillinfo[i+2]);
-                PBSkillConf skillConf = App.Instance.dataTable.GetSkillConf(conf.skillinfo[i]);
-                newSkillDesc.text = string.Format(App.textMgr.GetMutiText("hero_evolve_openskill"), App.textMgr.GetMutiText(skillConf.nameId));
+                PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(conf.skillinfo[i]);
+                newSkillDesc.text = string.Format(App.Multilanguage.GetMutiText("hero_evolve_openskill"), App.Multilanguage.GetMutiText(skillConf.nameId));
                 newSkillIcon.spriteName = skillConf.icon;
                 set = true;
                 break;
@@ -199,9 +199,9 @@ public class HeroEvolveConformWapper : MonoBehaviour
         // place and hides the skill icon.
         if (!set)
         {
-            newSkillHeroName.text = App.textMgr.GetMutiText(curCfg.nameId);
+            newSkillHeroName.text = App.Multilanguage.GetMutiText(curCfg.nameId);
             newSkillUpgrade.text = UIUtils.GetHeroGradePostfix(hero.star);
-            newSkillDesc.text = string.Format(App.textMgr.GetMutiText("text_991"), App.textMgr.GetMutiText(curCfg.hero.intensifyId));
+            newSkillDesc.text = string.Format(App.Multilanguage.GetMutiText("text_991"), App.Multilanguage.GetMutiText(curCfg.hero.intensifyId));
             newSkillIcon.gameObject.SetActive(false);
         }
     }
@@ -307,10 +307,10 @@ public class HeroEvolveConformWapper : MonoBehaviour
                 material.mainTexture = texture;
                 m_Materials.Add(material);
             }
-            PBWarriorConf heroConf = App.Instance.dataTable.GetHeroConf((int)m_curHero.gid, m_curHero.star);
+            PBWarriorConf heroConf = App.CurGame.ConfigManager.GetHeroConf((int)m_curHero.gid, m_curHero.star);
             HeroRoot.transform.rotation = Quaternion.Euler(0.0f, (float)heroConf.uiDirection, 0.0f);
 
-            DataSysWarrior dataSys = (DataSysWarrior)App.Instance.dataSysMgr.GetDataSys((byte)DataSysID.WARRIOR); 
+            DataSysWarrior dataSys = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior); 
             if (m_curHero != null)
             {
 
@@ -375,7 +375,7 @@ public class HeroEvolveConformWapper : MonoBehaviour
     {
         HeroInfo info = new HeroInfo(viewHero.gid, viewHero.level, viewHero.star);
 
-        DataSysItem dataSys = App.Instance.dataSysMgr.GetDataSys((byte)DataSysID.ITEM) as DataSysItem;
+        DataSysItem dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
         List<int> equipData = new List<int>();
         List<int> artifactData = new List<int>();
         List<int> gemData = new List<int>();
@@ -600,7 +600,7 @@ public class HeroEvolveConformWapper : MonoBehaviour
         {
             PBViewHeroArtifact artifact = null;
 
-            DataSysUser userDataSys = (DataSysUser)App.Instance.dataSysMgr.GetDataSys((byte)DataSysID.USER);
+            DataSysUser userDataSys = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             artifact = userDataSys.GetArtifactByID(viewHero.artifactId);
             artifactData.Add(artifact.gid);
             artifactData.Add((int)artifact.level);

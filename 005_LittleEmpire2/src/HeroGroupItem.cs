@@ -40,8 +40,8 @@ public class HeroGroupItem : MonoBehaviour
 
         // Config is looked up by hero id and star, so the name and bonus lists follow the hero's
         // current star.
-        com.zenmera.highlordserver.proto.config.PBWarriorConf conf = App.Instance.ConfigMgr.GetHeroConf(viewHero.gid, viewHero.star);
-        Name.text = App.TextMgr.GetMutiText(conf.nameId);
+        com.zenmera.highlordserver.proto.config.PBWarriorConf conf = App.CurGame.ConfigManager.GetHeroConf(viewHero.gid, viewHero.star);
+        Name.text = App.Multilanguage.GetMutiText(conf.nameId);
 
         // All four rows start hidden; only rows reached by the loops below are shown, so a hero
         // with two bonuses shows two rows.
@@ -67,7 +67,7 @@ public class HeroGroupItem : MonoBehaviour
 
         // The warrior data system is fetched by id 200 and cast with "as"; if the cast fails it is
         // null and the first artifact or team check throws.
-        GameLogic.DataSystem.DataSysWarrior dataWarrior = App.Instance.DataSysMgr.GetDataSys(200) as GameLogic.DataSystem.DataSysWarrior;
+        GameLogic.DataSystem.DataSysWarrior dataWarrior = App.CurGame.DataSysMgr.GetDataSys(GameLogic.DataSystem.DataSysID.Warrior) as GameLogic.DataSystem.DataSysWarrior;
         // Shared row cursor: the team loop continues from where the artifact loop stopped, e.g.
         // three artifacts and two teams fill rows 1-3 and then row 4.
         int index = 0;
@@ -76,13 +76,13 @@ public class HeroGroupItem : MonoBehaviour
         // Any bonus past the fourth row moves the cursor but is never drawn.
         foreach (int id in conf.hero.compositeId)
         {
-            com.zenmera.highlordserver.proto.config.PBHeroArtifactConf artifactConfig = App.Instance.ConfigMgr.GetHeroArtifactConf(id);
+            com.zenmera.highlordserver.proto.config.PBHeroArtifactConf artifactConfig = App.CurGame.ConfigManager.GetHeroArtifactConf(id);
             if (index == 0)
             {
                 Name1.gameObject.SetActive(true);
                 Desc1.gameObject.SetActive(true);
-                Name1.text = App.TextMgr.GetMutiText(artifactConfig.nameId);
-                Desc1.text = App.TextMgr.GetMutiText(artifactConfig.discriptionId);
+                Name1.text = App.Multilanguage.GetMutiText(artifactConfig.nameId);
+                Desc1.text = App.Multilanguage.GetMutiText(artifactConfig.discriptionId);
                 // While the battle-lineup frame is open, activity is judged by that frame's check
                 // rather than by the stored warrior data.
                 if (!GameLogic.UI.HeroToBattleFrame.Instance.IsOpen)
@@ -106,8 +106,8 @@ public class HeroGroupItem : MonoBehaviour
             {
                 Name2.gameObject.SetActive(true);
                 Desc2.gameObject.SetActive(true);
-                Name2.text = App.TextMgr.GetMutiText(artifactConfig.nameId);
-                Desc2.text = App.TextMgr.GetMutiText(artifactConfig.discriptionId);
+                Name2.text = App.Multilanguage.GetMutiText(artifactConfig.nameId);
+                Desc2.text = App.Multilanguage.GetMutiText(artifactConfig.discriptionId);
                 if (!GameLogic.UI.HeroToBattleFrame.Instance.IsOpen)
                 {
                     if (dataWarrior.IsActiveCompositeId(hero, id))
@@ -129,8 +129,8 @@ public class HeroGroupItem : MonoBehaviour
             {
                 Name3.gameObject.SetActive(true);
                 Desc3.gameObject.SetActive(true);
-                Name3.text = App.TextMgr.GetMutiText(artifactConfig.nameId);
-                Desc3.text = App.TextMgr.GetMutiText(artifactConfig.discriptionId);
+                Name3.text = App.Multilanguage.GetMutiText(artifactConfig.nameId);
+                Desc3.text = App.Multilanguage.GetMutiText(artifactConfig.discriptionId);
                 if (!GameLogic.UI.HeroToBattleFrame.Instance.IsOpen)
                 {
                     if (dataWarrior.IsActiveCompositeId(hero, id))
@@ -152,8 +152,8 @@ public class HeroGroupItem : MonoBehaviour
             {
                 Name4.gameObject.SetActive(true);
                 Desc4.gameObject.SetActive(true);
-                Name4.text = App.TextMgr.GetMutiText(artifactConfig.nameId);
-                Desc4.text = App.TextMgr.GetMutiText(artifactConfig.discriptionId);
+                Name4.text = App.Multilanguage.GetMutiText(artifactConfig.nameId);
+                Desc4.text = App.Multilanguage.GetMutiText(artifactConfig.discriptionId);
                 if (!GameLogic.UI.HeroToBattleFrame.Instance.IsOpen)
                 {
                     if (dataWarrior.IsActiveCompositeId(hero, id))
@@ -176,13 +176,13 @@ public class HeroGroupItem : MonoBehaviour
         // Same row filling as above, but reading team config and team activity checks.
         foreach (int id in conf.hero.teamid)
         {
-            com.zenmera.highlordserver.proto.config.PBHeroTeamConf teamConfig = App.Instance.ConfigMgr.GetHeroTeamConf(id);
+            com.zenmera.highlordserver.proto.config.PBHeroTeamConf teamConfig = App.CurGame.ConfigManager.GetHeroTeamConf(id);
             if (index == 0)
             {
                 Name1.gameObject.SetActive(true);
                 Desc1.gameObject.SetActive(true);
-                Name1.text = App.TextMgr.GetMutiText(teamConfig.nameId);
-                Desc1.text = App.TextMgr.GetMutiText(teamConfig.discriptionId);
+                Name1.text = App.Multilanguage.GetMutiText(teamConfig.nameId);
+                Desc1.text = App.Multilanguage.GetMutiText(teamConfig.discriptionId);
                 if (!GameLogic.UI.HeroToBattleFrame.Instance.IsOpen)
                 {
                     if (dataWarrior.IsActiveTeamId(hero, id))
@@ -204,8 +204,8 @@ public class HeroGroupItem : MonoBehaviour
             {
                 Name2.gameObject.SetActive(true);
                 Desc2.gameObject.SetActive(true);
-                Name2.text = App.TextMgr.GetMutiText(teamConfig.nameId);
-                Desc2.text = App.TextMgr.GetMutiText(teamConfig.discriptionId);
+                Name2.text = App.Multilanguage.GetMutiText(teamConfig.nameId);
+                Desc2.text = App.Multilanguage.GetMutiText(teamConfig.discriptionId);
                 if (!GameLogic.UI.HeroToBattleFrame.Instance.IsOpen)
                 {
                     if (dataWarrior.IsActiveTeamId(hero, id))
@@ -227,8 +227,8 @@ public class HeroGroupItem : MonoBehaviour
             {
                 Name3.gameObject.SetActive(true);
                 Desc3.gameObject.SetActive(true);
-                Name3.text = App.TextMgr.GetMutiText(teamConfig.nameId);
-                Desc3.text = App.TextMgr.GetMutiText(teamConfig.discriptionId);
+                Name3.text = App.Multilanguage.GetMutiText(teamConfig.nameId);
+                Desc3.text = App.Multilanguage.GetMutiText(teamConfig.discriptionId);
                 if (!GameLogic.UI.HeroToBattleFrame.Instance.IsOpen)
                 {
                     if (dataWarrior.IsActiveTeamId(hero, id))
@@ -250,8 +250,8 @@ public class HeroGroupItem : MonoBehaviour
             {
                 Name4.gameObject.SetActive(true);
                 Desc4.gameObject.SetActive(true);
-                Name4.text = App.TextMgr.GetMutiText(teamConfig.nameId);
-                Desc4.text = App.TextMgr.GetMutiText(teamConfig.discriptionId);
+                Name4.text = App.Multilanguage.GetMutiText(teamConfig.nameId);
+                Desc4.text = App.Multilanguage.GetMutiText(teamConfig.discriptionId);
                 if (!GameLogic.UI.HeroToBattleFrame.Instance.IsOpen)
                 {
                     if (dataWarrior.IsActiveTeamId(hero, id))

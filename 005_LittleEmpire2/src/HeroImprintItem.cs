@@ -73,7 +73,7 @@ public class HeroImprintItem : MonoBehaviour
 
     private void InitUIbysoulID(int soulId)
     {
-        GameLogic.DataSystem.DataSysWarrior dataWarrior = App.Instance.DataSysMgr.GetDataSys(200) as GameLogic.DataSystem.DataSysWarrior;
+        GameLogic.DataSystem.DataSysWarrior dataWarrior = App.CurGame.DataSysMgr.GetDataSys(GameLogic.DataSystem.DataSysID.Warrior) as GameLogic.DataSystem.DataSysWarrior;
 
         // Collects the distinct hero config ids the player owns, so duplicate copies count once.
         System.Collections.Generic.Dictionary<long, com.zenmera.highlordserver.proto.view.PBViewHero> dictOwnHero = dataWarrior.GetHeroDic();
@@ -94,12 +94,12 @@ public class HeroImprintItem : MonoBehaviour
         {
             num = soul.count;
         }
-        com.zenmera.highlordserver.proto.config.PBSoulFragmentConf confSoul = App.Instance.ConfigMgr.GetSoulConf(soulId);
+        com.zenmera.highlordserver.proto.config.PBSoulFragmentConf confSoul = App.CurGame.ConfigManager.GetSoulConf(soulId);
 
         // Star 0 is used so the name and quality come from the hero's base config.
-        com.zenmera.highlordserver.proto.config.PBWarriorConf confHero = App.Instance.ConfigMgr.GetHeroConf(confSoul.recruitHeroId, 0); //星级为0
+        com.zenmera.highlordserver.proto.config.PBWarriorConf confHero = App.CurGame.ConfigManager.GetHeroConf(confSoul.recruitHeroId, 0); //星级为0
         
-        Name.GetComponent<UILabel>().text = App.TextMgr.GetMutiText(confHero.nameId);
+        Name.GetComponent<UILabel>().text = App.Multilanguage.GetMutiText(confHero.nameId);
 
         // Adds stars to the grid without clearing the old ones; calling this twice on one item
         // doubles the stars.
@@ -207,17 +207,17 @@ public class HeroImprintItem : MonoBehaviour
                 GameLogic.UI.QuickParamMsg msg = new GameLogic.UI.QuickParamMsg(functionName);
                 msg.IntParam = ID;                
                 //broadcast msg
-                App.Instance.FrameMgr.MsgCenter.SendMsg(msg);
+                App.CurGame.GUIFrameMgr.MsgCenter.SendMsg(msg);
             }
             else
             {
                 //碎片信息
-                com.zenmera.highlordserver.proto.config.PBSoulFragmentConf conf = App.Instance.ConfigMgr.GetSoulConf(ID);
+                com.zenmera.highlordserver.proto.config.PBSoulFragmentConf conf = App.CurGame.ConfigManager.GetSoulConf(ID);
                 // Frame 66 is cast directly, so a frame of another type throws here.
-                GameLogic.UI.LogicFrame.ArtifactAdventureListFrame af = (GameLogic.UI.LogicFrame.ArtifactAdventureListFrame)App.Instance.FrameMgr.GetFrame(66);
+                GameLogic.UI.LogicFrame.ArtifactAdventureListFrame af = (GameLogic.UI.LogicFrame.ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame(66);
                 af.SetSoulConfig(conf);
 
-                App.Instance.FrameMgr.Active(66);
+                App.CurGame.GUIFrameMgr.Active(66);
             }
             return;
         }
@@ -244,7 +244,7 @@ public class HeroImprintItem : MonoBehaviour
         // Sends how many fragments are selected, e.g. 5 owned and 2 left sends 3.
         f.IntParam2 = soulCount - leftCount;
         //broadcast msg
-        App.Instance.FrameMgr.MsgCenter.SendMsg(f);
+        App.CurGame.GUIFrameMgr.MsgCenter.SendMsg(f);
     }
 
     /// <summary>

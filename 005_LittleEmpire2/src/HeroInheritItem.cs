@@ -31,10 +31,10 @@ public class HeroInheritItem : MonoBehaviour {
     void InitHeroItem(long heroId)
     {
         ID = heroId;
-        GameLogic.DataSystem.DataSysWarrior dataWarrior = App.Instance.DataSysMgr.GetDataSys(200) as GameLogic.DataSystem.DataSysWarrior;
+        GameLogic.DataSystem.DataSysWarrior dataWarrior = App.CurGame.DataSysMgr.GetDataSys(GameLogic.DataSystem.DataSysID.Warrior) as GameLogic.DataSystem.DataSysWarrior;
         com.zenmera.highlordserver.proto.view.PBViewHero PBViewHero = dataWarrior.GetHero(heroId);
-        com.zenmera.highlordserver.proto.config.PBWarriorConf conf = App.Instance.ConfigMgr.GetWarriorConf(PBViewHero.gid, 0);
-        Name.GetComponent<UILabel>().text = App.TextMgr.GetMutiText(conf.nameId);
+        com.zenmera.highlordserver.proto.config.PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(PBViewHero.gid, 0);
+        Name.GetComponent<UILabel>().text = App.Multilanguage.GetMutiText(conf.nameId);
         // Stored level is shown plus one, e.g. level 0 reads "Lv.1".
         Level.GetComponent<UILabel>().text = "Lv." + (PBViewHero.level + 1).ToString();
         Icon.GetComponent<UISprite>().spriteName = conf.icon;
@@ -69,7 +69,7 @@ public class HeroInheritItem : MonoBehaviour {
         GameLogic.UI.QuickParamMsg qpm = new GameLogic.UI.QuickParamMsg("SelectHeroInInherit");
         // Sends the unique hero id, not the config id.
         qpm.LongParam = ID;
-        App.Instance.FrameMgr.MsgCenter.SendMsg(qpm);
+        App.CurGame.GUIFrameMgr.MsgCenter.SendMsg(qpm);
         
     }
 

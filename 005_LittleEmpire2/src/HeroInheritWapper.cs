@@ -98,7 +98,7 @@ public class HeroInheritWapper : MonoBehaviour {
     {
         ClearHeroChildren();
         RewardRoot.SetActive(false);
-        DataSysWarrior heroes = (DataSysWarrior)App.My.dataSysManager.GetDataSys(DataSysKey.Warrior);
+        DataSysWarrior heroes = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior);
         Dictionary<long, PBViewHero> heroDic = heroes.GetHeroDic();
         int gridCount = 0;
         List<PBViewHero> viewHeros = new List<PBViewHero>();
@@ -125,10 +125,10 @@ public class HeroInheritWapper : MonoBehaviour {
     {
         ConfirmButton.isEnabled = false;
         _inheritHeroId = heroId;
-        DataSysWarrior heroes = (DataSysWarrior)App.My.dataSysManager.GetDataSys(DataSysKey.Warrior);
+        DataSysWarrior heroes = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior);
         PBViewHero hero = heroes.GetHero(heroId);
-        PBWarriorConf warrior = App.My.configDataLoader.GetWarriorConf(hero.gid, 0);
-        Name.GetComponent<UILabel>().text = App.My.mutiLangText.GetMutiText(warrior.nameId);
+        PBWarriorConf warrior = App.CurGame.ConfigManager.GetWarriorConf(hero.gid, 0);
+        Name.GetComponent<UILabel>().text = App.Multilanguage.GetMutiText(warrior.nameId);
         UISprite quality = OldQuality;
         if (null != quality)
         {
@@ -163,10 +163,10 @@ public class HeroInheritWapper : MonoBehaviour {
     void InitInheritHero(long inheritHeroId)
     {
         ConfirmButton.isEnabled = true;
-        DataSysWarrior heroes = (DataSysWarrior)App.My.dataSysManager.GetDataSys(DataSysKey.Warrior);
+        DataSysWarrior heroes = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior);
         PBViewHero hero = heroes.GetHero(inheritHeroId);
-        PBWarriorConf warrior = App.My.configDataLoader.GetWarriorConf(hero.gid, 0);
-        NewHeroName.GetComponent<UILabel>().text = App.My.mutiLangText.GetMutiText(warrior.nameId);
+        PBWarriorConf warrior = App.CurGame.ConfigManager.GetWarriorConf(hero.gid, 0);
+        NewHeroName.GetComponent<UILabel>().text = App.Multilanguage.GetMutiText(warrior.nameId);
         NewLevel.GetComponent<UILabel>().text = "Lv." + (hero.level + 1);
         UISprite quality = Quality;
         if (null != quality)
@@ -193,16 +193,16 @@ public class HeroInheritWapper : MonoBehaviour {
         Quality.gameObject.SetActive(true);
 
         //calc next level
-        PBHeroLevelConf levelDataConf = App.My.configDataLoader.GetHeroLevelConf(hero.level);
+        PBHeroLevelConf levelDataConf = App.CurGame.ConfigManager.GetHeroLevelConf(hero.level);
         // Inherited experience is the level's xp threshold scaled by the hero's expFactor, plus xp
         // inside that level. Example: expFactor 1.5, threshold 200, xp 30 gives 330.
         int inheritHeroTotalExp = (int)(warrior.hero.expFactor * levelDataConf.xp) + hero.xp;
         PBViewHero baseHero = heroes.GetHero(_inheritHeroId);
         int baseHeroTotalExp = 0;
-        var baseWarrior = App.My.configDataLoader.GetWarriorConf(baseHero.gid, 0);
+        var baseWarrior = App.CurGame.ConfigManager.GetWarriorConf(baseHero.gid, 0);
         // The base hero is looked up at level minus one, not at its own level as the inherited
         // hero is. If no level config exists there, its starting total is taken as zero.
-        PBHeroLevelConf conf = App.My.configDataLoader.GetHeroLevelConf(baseHero.level - 1);
+        PBHeroLevelConf conf = App.CurGame.ConfigManager.GetHeroLevelConf(baseHero.level - 1);
         if (conf == null)
         {
             baseHeroTotalExp = 0;
@@ -216,11 +216,11 @@ public class HeroInheritWapper : MonoBehaviour {
         // This raises the level while the next level's scaled threshold still fits inside the
         // combined experience. It stops at the last configured level, so the preview never goes
         // past the table.
-        for (; App.My.configDataLoader.GetHeroLevelConf(newToalLevel + 1) != null
-            && (baseWarrior.hero.expFactor * App.My.configDataLoader.GetHeroLevelConf(newToalLevel + 1).xp) <= newLevelTotalExp;
+        for (; App.CurGame.ConfigManager.GetHeroLevelConf(newToalLevel + 1) != null
+            && (baseWarrior.hero.expFactor * App.CurGame.ConfigManager.GetHeroLevelConf(newToalLevel + 1).xp) <= newLevelTotalExp;
             newToalLevel++)
         {
-            Logger.Log((newToalLevel + 1) + " " + (baseWarrior.hero.expFactor * App.My.configDataLoader.GetHeroLevelConf(newToalLevel + 1).xp) + " " + newLevelTotalExp);
+            Logger.Log((newToalLevel + 1) + " " + (baseWarrior.hero.expFactor * App.CurGame.ConfigManager.GetHeroLevelConf(newToalLevel + 1).xp) + " " + newLevelTotalExp);
         }
         int addLeveltmp = newToalLevel - baseHero.level;
         addLevel.text = "Lv." + (baseHero.level + 1) + "+[00ff00]" + addLeveltmp;
@@ -240,7 +240,7 @@ public class HeroInheritWapper : MonoBehaviour {
         // soul-fragment cost. A hero with 0 stars refunds none.
         for (int i = 0; i < hero.star; i++)
         {
-            PBWarriorConf hc = App.My.configDataLoader.GetHeroConf(hero.gid, i);
+            PBWarriorConf hc = App.CurGame.ConfigManager.GetHeroConf(hero.gid, i);
             honorTotal += hc.hero.costHonor;
             soulTotal += hc.hero.evolveSfCount;
         }
@@ -259,7 +259,7 @@ public class HeroInheritWapper : MonoBehaviour {
     private int GetSkillItemCost(int gid, int level)
     {
         int count = 0;
-        PBSkillConf skillConf = App.My.configDataLoader.GetSkillConf(gid);
+        PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(gid);
         // This adds up the item cost of the first "level" entries of the skill's level table.
         // Level 0 adds nothing, and the level must not go past the number of configured entries.
         for (int i = 0; i < level; i++)

@@ -132,14 +132,14 @@ public class HeroListItem : MonoBehaviour {
 
     void InitUIbyHeroID(long heroID)
     {
-        DataSysWarrior heroInfo = App.ins.data.GetDataSys((int)FuncConst.HeroList) as DataSysWarrior;
+        DataSysWarrior heroInfo = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
         PBViewHero WarriorInfo = heroInfo.GetHero(heroID);
         m_HeroView = WarriorInfo;
         InitExpBarSetting(WarriorInfo);
-        PBWarriorConf conf = App.ins.Conf.GetHeroConf(WarriorInfo.gid, WarriorInfo.star);
+        PBWarriorConf conf = App.CurGame.ConfigManager.GetHeroConf(WarriorInfo.gid, WarriorInfo.star);
 
         UILabel label = Name.GetComponent<UILabel>();
-        label.text = UIUtils.GetHeroNameWithGrade(App.utility.GetMutiText(conf.nameId), WarriorInfo.star);
+        label.text = UIUtils.GetHeroNameWithGrade(App.Multilanguage.GetMutiText(conf.nameId), WarriorInfo.star);
         label.color = UIUtils.GetTextColorByHeroGrade(WarriorInfo.star);
 
         // The stored level is zero-based, so it shows one higher; AddExpBar parses this "Lv." text
@@ -189,18 +189,18 @@ public class HeroListItem : MonoBehaviour {
             m_StepLength = 0;
             m_IsFullExp = false;
 
-            PBItemConf HeroExp = App.ins.Conf.GetItemConf(HeroListFrame.m_NeedItem.ItemId);
+            PBItemConf HeroExp = App.CurGame.ConfigManager.GetItemConf(HeroListFrame.m_NeedItem.ItemId);
             m_ItemExp = HeroExp.exp;
             LabelUsedNumber.text = string.Empty;
 
             SetHeroExp();
         }
-        DataSysWarrior heroInfos = App.ins.data.GetDataSys((int)FuncConst.HeroList) as DataSysWarrior;
+        DataSysWarrior heroInfos = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
     }
 
     private void SetHeroExp()
     {
-        DataSysWarrior dataSystem = App.ins.data.GetDataSys((int)FuncConst.HeroList) as DataSysWarrior;
+        DataSysWarrior dataSystem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
         GOFullExpFlag.SetActive(dataSystem.IsHeroFullExp(m_HeroView));
         int xp = m_HeroView.xp;
         int requiredExp = dataSystem.GetHeroExpByLv(m_HeroView.level);
@@ -235,7 +235,7 @@ public class HeroListItem : MonoBehaviour {
             // instead of wrapping to empty and adding a level.
             if (Mathf.RoundToInt(m_CurWidth) == 0 && m_IsFullExp)
             {
-                DataSysWarrior heroInfos = App.ins.data.GetDataSys((int)FuncConst.HeroList) as DataSysWarrior;
+                DataSysWarrior heroInfos = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
                 m_CurWidth = MaxWidth;
                 GOFullExpFlag.SetActive(heroInfos.IsHeroFullExp(m_HeroView));
                 break;
@@ -284,15 +284,15 @@ public class HeroListItem : MonoBehaviour {
     private void UseItem(int iItemCount)
     {
 
-        DataSysItem itemSys = App.ins.data.GetDataSys((int)FuncConst.ItemList) as DataSysItem;
-        DataSysWarrior dataWarriorInfo = App.ins.data.GetDataSys((int)FuncConst.HeroList) as DataSysWarrior;
+        DataSysItem itemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
+        DataSysWarrior dataWarriorInfo = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
         int iRetainNumber = HeroListFrame.m_NeedItem.GetRetainCount();
         int iItemNumber = itemSys.GetItemCount(HeroListFrame.m_NeedItem.ItemId) - iRetainNumber;
         // With none to spare, only a toast text is queued; Update shows it at most once per
         // second.
         if (iItemNumber == 0)
         {
-            m_TipString = App.utility.GetMutiText("text_700");
+            m_TipString = App.Multilanguage.GetMutiText("text_700");
             return;
         }
         // A count of zero, which hold ticks often pass, runs no loop and changes nothing.
@@ -322,7 +322,7 @@ public class HeroListItem : MonoBehaviour {
             else
             {
                 m_IsFullExp = true;
-                m_TipString = App.utility.GetMutiText("text_701");
+                m_TipString = App.Multilanguage.GetMutiText("text_701");
             }
         }
         if (bUseItem)
@@ -395,7 +395,7 @@ public class HeroListItem : MonoBehaviour {
         }
         // Tip timer keeps running while no tip is queued, so the first tip may show on the next
         // frame.
-        m_TipTimer += App.gameData.m_fScaledFrameTime;
+        m_TipTimer += App.GameClock.DeltaTime;
         if (!string.IsNullOrEmpty(m_TipString) && m_TipTimer > 1)
         {
             m_TipTimer = 0;
@@ -415,7 +415,7 @@ public class HeroListItem : MonoBehaviour {
     void OnClick()
     {
         // Clicks are ignored while the CARD_HERO guide step is active.
-        if (App.ins.ui.IsActive((int)GuideConst.GuideStepEnum.CARD_HERO))
+        if (App.CurGame.GUIFrameMgr.IsActive((int)GuideConst.GuideStepEnum.CARD_HERO))
         {
             return;
         }
@@ -433,7 +433,7 @@ public class HeroListItem : MonoBehaviour {
 
             QuickParamMsg msg = new QuickParamMsg(m_FunctionName);
             msg._long = ID;
-            App.ins.ui.uiMain.SendMsg(msg);
+            App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
         }
     }
 
@@ -529,7 +529,7 @@ public class HeroListItem : MonoBehaviour {
 
     void UpdateHeroState()
     {
-        DataSysWarrior heroInfos = App.ins.data.GetDataSys((int)FuncConst.HeroList) as DataSysWarrior;
+        DataSysWarrior heroInfos = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
         PBViewHero heroInfo = heroInfos.GetHero(ID);
         UILabel label = GoFightLabel.GetComponent<UILabel>();
         label.text = (heroInfo.heroState == 0) ? "Go Fight" : "Call Back";

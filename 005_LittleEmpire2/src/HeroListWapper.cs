@@ -39,7 +39,7 @@ public class HeroListWapper : MonoBehaviour
     {
         if (HeroListFrame.s_lastModel == HeroListFrameOpenModel.eHeroExp)
         {
-            title.text = App.My.mutiLangText.GetMutiText("text_968");
+            title.text = App.Multilanguage.GetMutiText("text_968");
         }
         InitHeroList();
     }
@@ -78,7 +78,7 @@ public class HeroListWapper : MonoBehaviour
     {
         _dicItemCount.Clear();
         _dicItemLongCount.Clear();
-        DataSysWarrior heroes = (DataSysWarrior)App.My.dataSysManager.GetDataSys(DataSysKey.Warrior);
+        DataSysWarrior heroes = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior);
         {
             Dictionary<long, PBViewHero> heroDic = heroes.GetHeroDic();
             List<PBViewHero> viewHeros = new List<PBViewHero>();

@@ -36,7 +36,7 @@ public class HeroModelItem : MonoBehaviour {
     void InitHeroModelItem(BattleHeroInfo _heroInfo)
     {
         DestroyModel();
-        m_heroConf = App.ins.Conf.GetHeroConf(_heroInfo.HeroInfo.gid, _heroInfo.HeroInfo.star);
+        m_heroConf = App.CurGame.ConfigManager.GetHeroConf(_heroInfo.HeroInfo.gid, _heroInfo.HeroInfo.star);
         m_charMaker = new CharMaker(m_heroConf, true, !(_heroInfo.Extra == 0), OnLoadHeroModel);
         m_charMaker.Make();
     }
@@ -56,7 +56,7 @@ public class HeroModelItem : MonoBehaviour {
         HeroRoot.transform.rotation = Quaternion.Euler(0, 180, 0);
         modelObj.transform.localScale = modelObj.transform.localScale * m_heroConf.uiSize;
         
-        DataSysWarrior dataHeroInfo = App.ins.data.GetDataSys((int)FuncConst.HeroList) as DataSysWarrior;
+        DataSysWarrior dataHeroInfo = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
         com.zenmera.highlordserver.proto.view.PBViewHero heroInfo = dataHeroInfo.GetHeroWithSameGid(m_heroConf.gid);
         if (heroInfo != null)
         {
@@ -87,7 +87,7 @@ public class HeroModelItem : MonoBehaviour {
 
     void OnClick()
     {
-        App.ins.ui.uiMain.SendMsg(new LittleEmpire2.GameLogic.UI.ClkHeroToBattleMsg("ClkHeroToBattleMsg"));
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new LittleEmpire2.GameLogic.UI.ClkHeroToBattleMsg("ClkHeroToBattleMsg"));
     }
 
     void InvalidatePanel()

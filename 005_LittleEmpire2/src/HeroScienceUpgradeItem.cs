@@ -31,6 +31,6 @@ public class HeroScienceUpgradeItem : MonoBehaviour {
     {
         ScienceUpgradeItemInfoMsg msg = new ScienceUpgradeItemInfoMsg("ScienceUpgradeItemInfoMsg");
         msg.ScienceInfo = Info;
-        App.ins.ui.uiMain.SendMsg(msg);
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
     }
 }

@@ -68,7 +68,7 @@ public class HeroSoulListWapper : MonoBehaviour
     private void InitImprintList()
     {
         NoSouls.SetActive(false);
-        DataSysWarrior heroes = (DataSysWarrior)App.My.dataSysManager.GetDataSys(DataSysKey.Warrior);
+        DataSysWarrior heroes = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior);
 
         Dictionary<int, PBViewSoulFragment> souls = heroes.GetSoulDic();
         List<int> gidLst = new List<int>();
@@ -77,7 +77,7 @@ public class HeroSoulListWapper : MonoBehaviour
         {
             {
                 //已武将化,判断是否有碎片,没有则忽略
-                if (null == App.My.configDataLoader.GetSoulConf(soul.gid))
+                if (null == App.CurGame.ConfigManager.GetSoulConf(soul.gid))
                 {
                     continue;
                 }
@@ -85,7 +85,7 @@ public class HeroSoulListWapper : MonoBehaviour
             viewSouls.Add(soul);
             gidLst.Add(soul.gid);
         }
-        Dictionary<int, PBSoulFragmentConf> soulConfs = App.My.configDataLoader.GetSoulDic();
+        Dictionary<int, PBSoulFragmentConf> soulConfs = App.CurGame.ConfigManager.GetSoulDic();
         // Configured souls with showType 0 that the player does not own are added with count 0, so
         // they are still listed.
         foreach (var gid in soulConfs.Keys)
@@ -105,7 +105,7 @@ public class HeroSoulListWapper : MonoBehaviour
 
         viewSouls.Sort(DefaultSoulComparator);
         ArrayList populatorLst = new ArrayList();
-        DataSysUser user = (DataSysUser)App.My.dataSysManager.GetDataSys(DataSysKey.User);
+        DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         // Below user level 9 the loop runs only once with i equal to 0, so only the first row of
         // up to four souls is shown.
         if (user.user.level < 9)//新手引导前

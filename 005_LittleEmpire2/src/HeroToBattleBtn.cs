@@ -22,7 +22,7 @@ public class HeroToBattleBtn : MonoBehaviour {
         HeroChooseItem chooseItem = Item.GetComponent<HeroChooseItem>();
         // The hero info is read at click time, so it reflects the item's current binding.
         msg._heroInfo = chooseItem.Info;
-        App.ins.ui.uiMain.SendMsg(msg);
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
     }
 
 }

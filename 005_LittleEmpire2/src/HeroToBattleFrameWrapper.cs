@@ -326,7 +326,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         List<HeroInfo> valrorioList = new List<HeroInfo>();
         if (!HeroToBattleFrame.Instance.IsCheckOtherUser)
         {
-            DataSysUser userSystem = (DataSysUser)GameApp.Get().dataSystemManager.GetDataSys(14);
+            DataSysUser userSystem = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             foreach (PBViewHero hero in userSystem.Proto.heroes)
             {
                 if (hero.heroState == 1) // 出战
@@ -380,7 +380,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
     static HeroInfo CreateHeroInfo(PBViewHero hero)
     {
         HeroInfo info = new HeroInfo(hero.gid, hero.level, hero.star);
-        DataSysItem ds = (DataSysItem)GameApp.Get().dataSystemManager.GetDataSys(201);
+        DataSysItem ds = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
         PBViewEquip n;
         List<int> euipList = new List<int>();
         List<int> artList = new List<int>();
@@ -642,7 +642,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             PBViewHeroArtifact n1 = null;
             if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
             {
-                DataSysUser userSystem = (DataSysUser)GameApp.Get().dataSystemManager.GetDataSys(14);
+                DataSysUser userSystem = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                 n1 = userSystem.GetArtifactByID(hero.artifactId);
             }
             else
@@ -683,7 +683,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 
     void ShowHeroDetailAttr(PBViewHero heroproto)
     {
-        PBWarriorConf conf = GameApp.Get().dataTableManager.GetHeroConf(heroproto.gid, heroproto.star);
+        PBWarriorConf conf = App.CurGame.ConfigManager.GetHeroConf(heroproto.gid, heroproto.star);
         
         CreateAllVALRORIOHeroInfos();
         VALRORIO.Warrior heroInfo = GetVALRORIOHero(heroproto);
@@ -697,7 +697,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         // player's stats are shown without it.
         if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
         {
-            abs = GameApp.Get().heroQualityManager.GetAddDecorateAbility(heroInfo.abilitys);
+            abs = App.CurGame.LogicSceneMgr.GetAddDecorateAbility(heroInfo.abilitys);
         }
         else
         {
@@ -712,8 +712,8 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         HeroAttrDetailFrame.Instance.hp = heroInfo.hp;
         HeroAttrDetailFrame.Instance.camp = heroInfo.camp;
         HeroAttrDetailFrame.Instance.power = heroInfo.power;
-        HeroAttrDetailFrame.Instance.Desc = GameApp.Get().textManager.GetMutiText(conf.hero.descId);
-        GameApp.Get().frameManager.Active(51);
+        HeroAttrDetailFrame.Instance.Desc = App.Multilanguage.GetMutiText(conf.hero.descId);
+        App.CurGame.GUIFrameMgr.Active(51);
     }
 
     /// <summary>
@@ -745,7 +745,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             float effVal = PowerRankManager.Instance.ComputeHero(war.info, GetFriends(war.pos));
             power += effVal;
         }
-        DataSysUser u = (DataSysUser)GameApp.Get().dataSystemManager.GetDataSys(14);
+        DataSysUser u = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         float userlevelval = PowerRankManager.Instance.ComputeUserLevel(u.Proto.level);
         power += userlevelval;
         return (int)power;
@@ -767,7 +767,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         VALRORIO.Ability[] abs = null;
         if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
         {
-            abs = GameApp.Get().heroQualityManager.GetAddDecorateAbility(heroInfo.abilitys);
+            abs = App.CurGame.LogicSceneMgr.GetAddDecorateAbility(heroInfo.abilitys);
         }
         else
         {
@@ -808,7 +808,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 
     void SetHeroData(PBViewHero heroproto)
     {
-        PBWarriorConf conf = GameApp.Get().dataTableManager.GetHeroConf(heroproto.gid, heroproto.star);
+        PBWarriorConf conf = App.CurGame.ConfigManager.GetHeroConf(heroproto.gid, heroproto.star);
 
         CreateAllVALRORIOHeroInfos();
         VALRORIO.Warrior heroInfo = GetVALRORIOHero(heroproto);
@@ -820,7 +820,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         VALRORIO.Ability[] abs = null;
         if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
         {
-            abs = GameApp.Get().heroQualityManager.GetAddDecorateAbility(heroInfo.abilitys);
+            abs = App.CurGame.LogicSceneMgr.GetAddDecorateAbility(heroInfo.abilitys);
         }
         else
         {
@@ -830,7 +830,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         BattlePowerAll.text = GetBattlePowerAll().ToString();
         // Passes the hero's gid as the skip value, while GetFriends compares against pos. The
         // decoration power rank is added on top of the per-hero value.
-        float effVal = PowerRankManager.Instance.ComputeHero(heroInfo.info, GetFriends(heroproto.gid)) + GameApp.Get().heroQualityManager.GetDecoPowerRank();
+        float effVal = PowerRankManager.Instance.ComputeHero(heroInfo.info, GetFriends(heroproto.gid)) + App.CurGame.LogicSceneMgr.GetDecoPowerRank();
         BattlePower.text = ((int)effVal).ToString();
 
         Hp.text = GetValue(AbilityType.hp, abs).ToString();
@@ -840,7 +840,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         Mk.text = GetValue(AbilityType.magicArmor, abs).ToString();
             
         AtkDistance.text = conf.attackRange.ToString();
-        Desc.text = GameApp.Get().textManager.GetMutiText(conf.hero.descId);
+        Desc.text = App.Multilanguage.GetMutiText(conf.hero.descId);
 
         HeroTypeIcon.spriteName = GetTypeIcon(conf.hero.type);
 
@@ -858,7 +858,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         HeroCom3.color = heroNotComposite;
         HeroCom4.color = heroNotComposite;
 
-        DataSysWarrior ds = (DataSysWarrior)GameApp.Get().dataSystemManager.GetDataSys(200);
+        DataSysWarrior ds = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior);
 
         int costCountry = 0;
 
@@ -869,10 +869,10 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         // silently.
         foreach (int id in conf.hero.compositeId)
         {
-            PBHeroArtifactConf heroArtConf = GameApp.Get().dataTableManager.GetHeroArtifactConf(id);
+            PBHeroArtifactConf heroArtConf = App.CurGame.ConfigManager.GetHeroArtifactConf(id);
             if (costCountry == 0)
             {
-                HeroCom1.text = GameApp.Get().textManager.GetMutiText(heroArtConf.nameId);
+                HeroCom1.text = App.Multilanguage.GetMutiText(heroArtConf.nameId);
                 if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
                 {
                     if (ds.IsActiveCompositeId(heroproto, id))
@@ -890,7 +890,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             }
             else if (costCountry == 1)
             {
-                HeroCom2.text = GameApp.Get().textManager.GetMutiText(heroArtConf.nameId);
+                HeroCom2.text = App.Multilanguage.GetMutiText(heroArtConf.nameId);
                 if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
                 {
                     if (ds.IsActiveCompositeId(heroproto, id))
@@ -908,7 +908,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             }
             else if (costCountry == 2)
             {
-                HeroCom3.text = GameApp.Get().textManager.GetMutiText(heroArtConf.nameId);
+                HeroCom3.text = App.Multilanguage.GetMutiText(heroArtConf.nameId);
                 if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
                 {
                     if (ds.IsActiveCompositeId(heroproto, id))
@@ -926,7 +926,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             }
             else if (costCountry == 3)
             {
-                HeroCom4.text = GameApp.Get().textManager.GetMutiText(heroArtConf.nameId);
+                HeroCom4.text = App.Multilanguage.GetMutiText(heroArtConf.nameId);
                 if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
                 {
                     if (ds.IsActiveCompositeId(heroproto, id))
@@ -948,10 +948,10 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         // labels.
         foreach (int teamId in conf.hero.teamid)
         {
-            PBHeroTeamConf heroteam = GameApp.Get().dataTableManager.GetHeroTeamConf(teamId);
+            PBHeroTeamConf heroteam = App.CurGame.ConfigManager.GetHeroTeamConf(teamId);
             if (costCountry == 0)
             {
-                HeroCom1.text = GameApp.Get().textManager.GetMutiText(heroteam.nameId);
+                HeroCom1.text = App.Multilanguage.GetMutiText(heroteam.nameId);
                 if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
                 {
                     if (ds.IsActiveTeamId(heroproto, teamId))
@@ -969,7 +969,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             }
             else if (costCountry == 1)
             {
-                HeroCom2.text = GameApp.Get().textManager.GetMutiText(heroteam.nameId);
+                HeroCom2.text = App.Multilanguage.GetMutiText(heroteam.nameId);
                 if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
                 {
                     if (ds.IsActiveTeamId(heroproto, teamId))
@@ -987,7 +987,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             }
             else if (costCountry == 2)
             {
-                HeroCom3.text = GameApp.Get().textManager.GetMutiText(heroteam.nameId);
+                HeroCom3.text = App.Multilanguage.GetMutiText(heroteam.nameId);
                 if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
                 {
                     if (ds.IsActiveTeamId(heroproto, teamId))
@@ -1005,7 +1005,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             }
             else if (costCountry == 3)
             {
-                HeroCom4.text = GameApp.Get().textManager.GetMutiText(heroteam.nameId);
+                HeroCom4.text = App.Multilanguage.GetMutiText(heroteam.nameId);
                 if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
                 {
                     if (ds.IsActiveTeamId(heroproto, teamId))
@@ -1063,10 +1063,10 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             ChangeHeroBtn.SetActive(true);
         }
 
-        PBWarriorConf conf = GameApp.Get().dataTableManager.GetHeroConf(hero.gid, hero.star);
+        PBWarriorConf conf = App.CurGame.ConfigManager.GetHeroConf(hero.gid, hero.star);
         // Star count is the config quality plus 1, so quality 0 shows one star.
         IconView.GetComponent<RichIconView>().SetStarCount((conf.hero.quality + 1));
-        Name.text = UIUtils.GetHeroNameWithGrade(GameApp.Get().textManager.GetMutiText(conf.nameId), hero.star);
+        Name.text = UIUtils.GetHeroNameWithGrade(App.Multilanguage.GetMutiText(conf.nameId), hero.star);
         // Levels are stored 0-based and displayed 1-based. For example, level 0 shows as "Lv1".
         // The same applies to the equip and artifact levels below.
         Lv.text = "Lv" + (hero.level + 1);
@@ -1179,7 +1179,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         // method.
         IconView.GetComponent<RichIconView>().SetStarCount(0);
 
-        DataSysUser user = (DataSysUser)GameApp.Get().dataSystemManager.GetDataSys(14);
+        DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         BattlePower.text = string.Empty;
         float userlevelval = PowerRankManager.Instance.ComputeUserLevel(user.Proto.level);
         BattlePowerAll.text = userlevelval.ToString();
@@ -1209,7 +1209,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         ClothGem.gameObject.SetActive(false);
         WeaponGem.gameObject.SetActive(false);
 
-        DataSysItem ds = (DataSysItem)GameApp.Get().dataSystemManager.GetDataSys(201);
+        DataSysItem ds = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
         PBEquipConf eq;
         PBViewEquip pbeq;
         if (hero.weaponId != 0)
@@ -1234,7 +1234,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
                 pbeq = GetEquip(hero.weaponId);
             }
 
-            eq = GameApp.Get().dataTableManager.GetEquipConf(pbeq.gid);
+            eq = App.CurGame.ConfigManager.GetEquipConf(pbeq.gid);
             // Shows a message when the config is missing, but execution continues and reads
             // eq.icon anyway.
             if (eq == null)
@@ -1309,7 +1309,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             {
                 pbeq = GetEquip(hero.clothId);
             }
-            eq = GameApp.Get().dataTableManager.GetEquipConf(pbeq.gid);
+            eq = App.CurGame.ConfigManager.GetEquipConf(pbeq.gid);
             Cloths.spriteName = eq.icon;
             ClothsLv.text = "Lv" + (pbeq.level + 1);
             int quality = eq.quality;
@@ -1376,7 +1376,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             {
                 pbeq = GetEquip(hero.decorationLeftId);
             }
-            eq = GameApp.Get().dataTableManager.GetEquipConf(pbeq.gid);
+            eq = App.CurGame.ConfigManager.GetEquipConf(pbeq.gid);
             DecorationLeft.spriteName = eq.icon;
             DecorationLeftLv.text = "Lv" + (pbeq.level + 1);
             int quality = eq.quality;
@@ -1443,7 +1443,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             {
                 pbeq = GetEquip(hero.decorationRightId);
             }
-            eq = GameApp.Get().dataTableManager.GetEquipConf(pbeq.gid);
+            eq = App.CurGame.ConfigManager.GetEquipConf(pbeq.gid);
             DecorationRight.spriteName = eq.icon;
             DecorationRightLv.text = "Lv" + (pbeq.level + 1);
             int quality = eq.quality;
@@ -1510,7 +1510,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             {
                 pbeq = GetEquip(hero.armetId);
             }
-            eq = GameApp.Get().dataTableManager.GetEquipConf(pbeq.gid);
+            eq = App.CurGame.ConfigManager.GetEquipConf(pbeq.gid);
             Armet.spriteName = eq.icon;
             ArmetLv.text = "Lv" + (pbeq.level + 1);
             int quality = eq.quality;
@@ -1562,7 +1562,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             PBViewHeroArtifact a = null;
             if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
             {
-                DataSysUser userSystem = (DataSysUser)GameApp.Get().dataSystemManager.GetDataSys(14);
+                DataSysUser userSystem = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                 a = userSystem.GetArtifactByID(hero.artifactId);
             }
             else
@@ -1630,7 +1630,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
     {
         bool result = false;
         
-        DataSysItem ds = (DataSysItem)GameApp.Get().dataSystemManager.GetDataSys(201);
+        DataSysItem ds = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
         PBViewEquip pbeq;
         int n1 = 0;
         int n2 = 0;
@@ -1710,7 +1710,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
     /// </summary>
     public static bool HasEquip(int type)
     {
-        DataSysItem ds = (DataSysItem)GameApp.Get().dataSystemManager.GetDataSys(201);
+        DataSysItem ds = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
         bool isHas = false;
         if (type == (int)ClothType.weapon)
         {
@@ -1737,7 +1737,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
     public static bool HasArt()
     {
         bool isHas = false;
-        DataSysUser u = (DataSysUser)GameApp.Get().dataSystemManager.GetDataSys(14);
+        DataSysUser u = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         
         foreach (PBViewHeroArtifact art in u.Proto.artifacts)
         {
@@ -1754,7 +1754,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
     public static bool GetCanUseEquip(List<UIGameItem> ds)
     {
         bool isHas = false;
-        DataSysItem d = (DataSysItem)GameApp.Get().dataSystemManager.GetDataSys(201);
+        DataSysItem d = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
         // Rebuilds the bag before scanning. An item is usable when its heroId is 0 or less,
         // meaning no hero wears it.
         d.ReBuildBagList();

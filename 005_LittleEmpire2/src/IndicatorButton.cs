@@ -10,10 +10,10 @@ using LittleEmpire2.GameLogic.Operation;
 public class IndicatorButton : MonoBehaviour {
 
 	void OnClick () {
-        BuildingOperationMgr buildingOpMgr = App.ins.guide.CurOperationMgr as BuildingOperationMgr;
+        BuildingOperationMgr buildingOpMgr = App.CurGame.LogicSceneMgr.OperationMgr as BuildingOperationMgr;
         if (buildingOpMgr != null)
         {
-            List<LogicObj> buildingList = App.ins.guide.GetLogicObjsByType((int)FuncConst.ObjType.Obj_Building);
+            List<LogicObj> buildingList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)FuncConst.ObjType.Obj_Building);
             foreach (LogicObj buildingObj in buildingList)
             {
                 // Selection happens only when SegmentSys has no current data.

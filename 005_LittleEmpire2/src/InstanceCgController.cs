@@ -102,7 +102,7 @@ public class InstanceCgController : MonoBehaviour
         backgroundAudioStartTime -= Time.deltaTime;
         if (backgroundAudioStartTime < 0 && !bkDone)
         {
-            App.GetInstance().m_Audio.PlayBkMusic(LittleEmpire2.Base.Sound.MusicResources.fight);
+            App.Sound.PlayBkMusic(LittleEmpire2.Base.Sound.MusicResources.fight);
             bkDone = true;
         }
 
@@ -152,7 +152,7 @@ public class InstanceCgController : MonoBehaviour
         iTween.ValueTo(gameObject, iTween.Hash("from", 1, "to", 0, "time", 1.0f, "onupdate", "FadeScreen"));
         var pd = fxRoot.GetComponent<CGEffectDelayPlayer>();
         pd.start = true;
-        App.GetInstance().m_Audio.Play("cg", false, 2, false);
+        App.Sound.Play("cg", false, 2, false);
     }
 
     private void FadeScreen(float val)
@@ -185,7 +185,7 @@ public class InstanceCgController : MonoBehaviour
         RenderSettings.fogStartDistance = originalFogStart;
         RenderSettings.fogEndDistance = originalFogEnd;
       
-        App.GetInstance().m_Audio.PlayBkMusic(LittleEmpire2.Base.Sound.MusicResources.fight);
+        App.Sound.PlayBkMusic(LittleEmpire2.Base.Sound.MusicResources.fight);
     }
 
     private void RemoveCurrentCamera()
@@ -240,16 +240,16 @@ public class InstanceCgController : MonoBehaviour
         {
             this.mod = mod;
             this.callback = callback;
-            PBWarriorConf warriorConf = App.GetInstance().dataTable.GetWarriorConf(gid, 0);
+            PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(gid, 0);
             // warriorConf.texture must have at least 13 characters, which also name its texture
             // bundle.
             String folder = warriorConf.texture.Substring(0, 13);
 
-            App.ful.GetAsset(warriorConf.model + ".prefab", warriorConf.model + ".prefab",
+            App.Resource.GetAsset(warriorConf.model + ".prefab", warriorConf.model + ".prefab",
                 new ResListener(OnLoadMeshPrefab, String.Empty), false, WWWDownloaderPriority.eHigh, 0);
-            App.ful.GetAsset(warriorConf.texture + ".png", folder + "_tex",
+            App.Resource.GetAsset(warriorConf.texture + ".png", folder + "_tex",
                 new ResListener(OnLoadTexture, String.Empty), false, WWWDownloaderPriority.eHigh, 0);
-            App.ful.GetAsset(warriorConf.texture + "_n.tga", folder + "_tex",
+            App.Resource.GetAsset(warriorConf.texture + "_n.tga", folder + "_tex",
                new ResListener(OnLoadNormalTexture, String.Empty), false, WWWDownloaderPriority.eHigh, 0);
         }
 

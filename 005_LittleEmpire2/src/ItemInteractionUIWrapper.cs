@@ -33,13 +33,13 @@ public class ItemInteractionUIWrapper : MonoBehaviour
         // before opening the popup if the count should show.
         this.LabelNum.gameObject.SetActive(LittleEmpire2.GameLogic.UI.ItemInteractionUIFrame.m_DisplayNum);
         LittleEmpire2.GameLogic.UI.ItemInteractionUIFrame.m_DisplayNum = false;
-        DataSysItem dataSysItem = App.MyApp.DataSysManager.GetDataSys(201) as DataSysItem;
+        DataSysItem dataSysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
         UIUtils.SetIconFrame(pbViewReward, this.SpriteIconFrame, this.SpriteIconFrameBg, this.SpriteIcon, this.LabelName, null, this.LabelDescription, this.ArtifactOutLine, this.ArtifactFragment, this.SoulFragment);
         // Only items get a count line; artifact fragments and every other type leave the label
         // blank.
         if (((GlobalType)pbViewReward.type).IsItem())
         {
-            this.LabelNum.text = string.Format(App.mutiLanManager.GetMutiText("text_191"), dataSysItem.GetItemCount(pbViewReward.type));
+            this.LabelNum.text = string.Format(App.Multilanguage.GetMutiText("text_191"), dataSysItem.GetItemCount(pbViewReward.type));
         }
         else if (((GlobalType)pbViewReward.type).IsArtifactFragment())
         {

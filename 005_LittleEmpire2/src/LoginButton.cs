@@ -17,8 +17,8 @@ public class LoginButton : MonoBehaviour
     {
         // Queues the building state first so the loading screen labelled "Home" continues into it.
         BuildingStateParam param1 = new BuildingStateParam();
-        App.Instance.mgrState.PushWaitingState(GameStateManager.StateType.EState_Building, param1);
+        App.CurGame.GameStateMgr.PushWaitingState(GameStateID.BUILDING, param1);
         LoadingStateParam param = new LoadingStateParam("Home", true);
-        App.Instance.mgrState.SwitchTo(GameStateManager.StateType.EState_Loading, param);
+        App.CurGame.GameStateMgr.SwitchTo(GameStateID.LOADING, param);
     }
 }

@@ -29,7 +29,7 @@ public class LoginedAccountListFrameWrapper : MonoBehaviour
 
     private void RealRefresh()
     {
-        DataSysLocalAccount dataSys = App.MyApp.DataSysManager.GetDataSys(13) as DataSysLocalAccount;
+        DataSysLocalAccount dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
         ArrayList listDatas = new ArrayList();
         // Accounts with no last user name are left out, so the list can be shorter than the stored
         // dictionary.

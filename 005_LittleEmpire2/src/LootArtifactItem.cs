@@ -46,7 +46,7 @@ public  class LootArtifactItem:LotteryItem
         nID = TempLootItem.artifactId;
         // While trigger 601 is active the selection comes from the draw frame, otherwise from the
         // synthesis frame.
-        if (App.GetGameData().FrameTrigger.IsActive(601))
+        if (App.CurGame.GUIFrameMgr.IsActive(601))
             SelectArtifact(LootFrameWrapper.SelectArtifact);
         else
             SelectArtifact(ArtifactSynthesisFrameWrapper.CurArtifactId);
@@ -60,8 +60,8 @@ public  class LootArtifactItem:LotteryItem
         // player level, the player holds no scroll for it and no matching fragment.
         if (MarkSprite != null)
         {
-            PBArtifactConf artConf = App.GetGameData().GetArtifactConf(this.nID);
-            DataSysUser userDataSys = App.GetGameData().GetDataSys(14) as DataSysUser;
+            PBArtifactConf artConf = App.CurGame.ConfigManager.GetArtifactConf(this.nID);
+            DataSysUser userDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             MarkSprite.color = Color.white;
             if (!userDataSys._UserInfo.chartArtGid.Contains((int)artConf.gid) &&
                 artConf.showLevel > userDataSys._UserInfo.level)
@@ -74,7 +74,7 @@ public  class LootArtifactItem:LotteryItem
                     int index = userDataSys._UserInfo.scrolls.FindIndex(a => { return a.gid == itemConf.gid; });
                     if (index == -1)
                     {
-                        PBScrollConf scrollConf = App.GetGameData().GetScrollConf(itemConf.gid);
+                        PBScrollConf scrollConf = App.CurGame.ConfigManager.GetScrollConf(itemConf.gid);
                         bool isHadFragment = false;
                         // The inner search does not depend on synConf, so every pass gives the
                         // same result; it only runs when the map has entries.
@@ -82,7 +82,7 @@ public  class LootArtifactItem:LotteryItem
                         {
                             var fragmentData = userDataSys._UserInfo.heroArtFragments.Find(a =>
                             {
-                                return App.GetGameData().GetArtifactFragmentConf(a.gid).synthesisArtifactGid ==
+                                return App.CurGame.ConfigManager.GetArtifactFragmentConf(a.gid).synthesisArtifactGid ==
                                        itemConf.gid;
                             });
                             if (fragmentData != null)

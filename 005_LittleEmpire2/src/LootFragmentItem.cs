@@ -99,7 +99,7 @@ public  class LootFragmentItem:LotteryItem
     /// </summary>
     public bool RefreshFragmentData()
     {
-        DataSysUser user = App.GetGameData().GetDataSys(14) as DataSysUser;
+        DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         artfrg = user.GetArtifactFragment(m_bitGid);
         if (null == artfrg)
             RefreshFragment(m_bitGid,0);
@@ -153,13 +153,13 @@ public  class LootFragmentItem:LotteryItem
 
     void OnClick()
     {
-        App.GetAudioManager().Play("clickbutton", false, 1f, false);
+        App.Sound.Play("clickbutton", false, 1f, false);
         int artifactFragmentGid;
         if (artfrg == null)
             artifactFragmentGid = m_bitGid;
         else
             artifactFragmentGid = artfrg.gid;
-        PBArtifactFragmentConf conf = App.GetGameData().GetArtifactFragmentConf(artifactFragmentGid);
+        PBArtifactFragmentConf conf = App.CurGame.ConfigManager.GetArtifactFragmentConf(artifactFragmentGid);
         // Type 2 fragments open the drop-source list directly instead of the info panel.
         if (conf.type == 2)
         {
@@ -172,31 +172,31 @@ public  class LootFragmentItem:LotteryItem
     }
     void OpenInstanceOutputMapUI(int GID)
     {
-        ArtifactAdventureListFrame okframe = (ArtifactAdventureListFrame)App.GetGameData().FrameManager.GetFrame(66);
-        okframe.SetArtifactFragmentConfig(App.GetGameData().GetArtifactFragmentConf(GID));
-        App.GetGameData().FrameManager.Active(66);
+        ArtifactAdventureListFrame okframe = (ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame(66);
+        okframe.SetArtifactFragmentConfig(App.CurGame.ConfigManager.GetArtifactFragmentConf(GID));
+        App.CurGame.GUIFrameMgr.Active(66);
     }
     void ShowArtifactFragmentInfo()
     {
-        DataSysUser userDs = App.GetGameData().GetDataSys(14) as DataSysUser;
+        DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         if (artfrg == null)
         {
             // During trigger 606 the tutorial step is advanced before the drop-source list opens.
-            if (App.GetGameData().FrameTrigger.IsActive(606))
+            if (App.CurGame.GUIFrameMgr.IsActive(606))
             {
-                if (App.GetGuideManager().GetCurrentSteps() != null)
+                if (App.CurGame.NewbieGuideManager.GetCurrentSteps() != null)
                 {
-                    if (App.GetGuideManager().GetCurrentSteps().StepData.ModelItemFilter ==
+                    if (App.CurGame.NewbieGuideManager.GetCurrentSteps().StepData.ModelItemFilter ==
                         "middle/PanelCombine/ArtifactCombineItem/NewguideFragmentPiece2")
                     {
-                        App.GetGuideManager().NextStep();
+                        App.CurGame.NewbieGuideManager.NextStep();
                     }
                 }
 
-                PBArtifactFragmentConf conf = App.GetGameData().GetArtifactFragmentConf(m_bitGid);
-                ArtifactAdventureListFrame okframe = (ArtifactAdventureListFrame)App.GetGameData().FrameManager.GetFrame(66);
+                PBArtifactFragmentConf conf = App.CurGame.ConfigManager.GetArtifactFragmentConf(m_bitGid);
+                ArtifactAdventureListFrame okframe = (ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame(66);
                 okframe.SetArtifactFragmentConfig(conf); 
-                App.GetGameData().FrameManager.Active(66);
+                App.CurGame.GUIFrameMgr.Active(66);
             }
             else
             {
@@ -204,17 +204,17 @@ public  class LootFragmentItem:LotteryItem
                 // info panel opens.
                 if (userDs._UserInfo.power <= 1)
                 {
-                    PBItemConf conf = App.GetGameData().GetItemConf(50000004);
-                    var msg = App.GetTextsManager().GetMutiText("text_516");
+                    PBItemConf conf = App.CurGame.ConfigManager.GetItemConf(50000004);
+                    var msg = App.Multilanguage.GetMutiText("text_516");
                     msg = msg.Replace("{0}", conf.power.ToString());
 
-                    DataSysItem userItemDataSys = App.GetGameData().GetDataSys(201) as DataSysItem;
-                    DataSysShop shopDataSys = App.GetGameData().GetDataSys(107) as DataSysShop;
+                    DataSysItem userItemDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
+                    DataSysShop shopDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
 
                     var shopMojo = shopDataSys.CalSingleShopItemMojo(50000004);
 
-                    string str = App.GetTextsManager().GetMutiText("text_452");
-                    string str2 = App.GetTextsManager().GetMutiText("text_453");
+                    string str = App.Multilanguage.GetMutiText("text_452");
+                    string str2 = App.Multilanguage.GetMutiText("text_453");
 
 
                     UICommon.ShowCommonDlg(msg, false, "icon_mojo", conf.icon, shopMojo.ToString(), userItemDataSys.GetItemCount(50000004).ToString(), str, str2, string.Empty, null, BuyStamina, UserItem);
@@ -224,7 +224,7 @@ public  class LootFragmentItem:LotteryItem
                 {
                     ArtifactFragmentInfoFrame.Instance.artFragment = null;
                     ArtifactFragmentInfoFrame.Instance.itemGid = m_bitGid;
-                    App.GetGameData().FrameManager.Active(602);
+                    App.CurGame.GUIFrameMgr.Active(602);
                 }
                 
             }
@@ -233,9 +233,9 @@ public  class LootFragmentItem:LotteryItem
         {
             // During the matching tutorial step, fragment 32100013 is shown as unowned by item id
             // so the guided view matches what the step expects.
-            if (artfrg.gid == 32100013 && App.GetGuideManager().GetCurrentSteps() != null)
+            if (artfrg.gid == 32100013 && App.CurGame.NewbieGuideManager.GetCurrentSteps() != null)
             {
-                if (App.GetGuideManager().GetCurrentSteps().StepData.ModelItemFilter ==
+                if (App.CurGame.NewbieGuideManager.GetCurrentSteps().StepData.ModelItemFilter ==
                     "middle/ArtifactCombineItem/NewguideFragmentPiece2")
                 {
                     ArtifactFragmentInfoFrame.Instance.artFragment = null;
@@ -254,17 +254,17 @@ public  class LootFragmentItem:LotteryItem
             }
 
 
-            App.GetGameData().FrameManager.Active(602);
+            App.CurGame.GUIFrameMgr.Active(602);
         }
 
         // Advances the tutorial when it waits on a fragment tap; this runs for owned and unowned
         // fragments but not after the stamina dialog returns early.
-        if (App.GetGuideManager().GetCurrentSteps() != null)
+        if (App.CurGame.NewbieGuideManager.GetCurrentSteps() != null)
         {
-            if (App.GetGuideManager().GetCurrentSteps().StepData.ModelItemFilter ==
+            if (App.CurGame.NewbieGuideManager.GetCurrentSteps().StepData.ModelItemFilter ==
                 "middle/ArtifactCombineItem/NewguideFragmentPiece2")
             {
-                App.GetGuideManager().NextStep();
+                App.CurGame.NewbieGuideManager.NextStep();
             }
         }
 
@@ -275,13 +275,13 @@ public  class LootFragmentItem:LotteryItem
         {
             ArtifactFragmentInfoFrame.Instance.artFragment = null;
             ArtifactFragmentInfoFrame.Instance.itemGid = m_bitGid;
-            App.GetGameData().FrameManager.Active(602);
-            if (App.GetGuideManager().GetCurrentSteps() != null)
+            App.CurGame.GUIFrameMgr.Active(602);
+            if (App.CurGame.NewbieGuideManager.GetCurrentSteps() != null)
             {
-                if (App.GetGuideManager().GetCurrentSteps().StepData.ModelItemFilter ==
+                if (App.CurGame.NewbieGuideManager.GetCurrentSteps().StepData.ModelItemFilter ==
                     "middle/ArtifactCombineItem/NewguideFragmentPiece2")
                 {
-                    App.GetGuideManager().NextStep();
+                    App.CurGame.NewbieGuideManager.NextStep();
                 }
             }
         }        
@@ -289,10 +289,10 @@ public  class LootFragmentItem:LotteryItem
 
     public void BuyStamina()
     {
-        DataSysUser userDs = App.GetGameData().GetDataSys(14) as DataSysUser;
-        PBStoreConf conf = App.GetGameData().GetStoreItemConf(50000004, 0);
+        DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+        PBStoreConf conf = App.CurGame.ConfigManager.GetStoreItemConf(50000004, 0);
 
-        DataSysShop shopDataSys = App.GetGameData().GetDataSys(107) as DataSysShop;
+        DataSysShop shopDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
         var shopMojo = shopDataSys.CalSingleShopItemMojo(50000004);
 
         // The mojo check comes before the daily limit so a short balance is handled first.
@@ -314,16 +314,16 @@ public  class LootFragmentItem:LotteryItem
 
     public void UserItem()
     {
-        DataSysUser userDs = App.GetGameData().GetDataSys(14) as DataSysUser;
+        DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         PBViewItem item = userDs.GetItem(50000004);
         // No request is sent unless the player holds at least one stamina item.
         if (item == null || item.count <= 0)
         {
-            UICommon.ShowToast(App.GetTextsManager().GetMutiText("text_655"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_655"));
             return;
         }
         HttpItemSender.SendPBItemUseMessage(item.id, 1, 0);
         // Frame 499 is closed right after the request goes out, without waiting for the reply.
-        App.GetGameData().FrameManager.DeActive(499, false);
+        App.CurGame.GUIFrameMgr.DeActive(499, false);
     }
 }

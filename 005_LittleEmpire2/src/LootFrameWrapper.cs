@@ -87,9 +87,9 @@ public class LootFrameWrapper : MonoBehaviour
 
     private void RefreshStamina()
     {
-        DataSysUser dataSysUser = App.MyApp.DataSysManager.GetDataSys(14) as DataSysUser;
+        DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
-        LabelCost.text = (App.MyApp.StaticDataManager.bpv.globalConf.grabCostPower).ToString() + " / " + dataSysUser.UserData.power;
+        LabelCost.text = (App.CurGame.ConfigManager.PbConf.globalConf.grabCostPower).ToString() + " / " + dataSysUser.UserData.power;
     }
     /// <summary>
     /// UI初始化
@@ -98,15 +98,15 @@ public class LootFrameWrapper : MonoBehaviour
     {
         lootList = this.ArtifactGrid.gameObject.transform.parent.gameObject.GetComponent<InfiniteListPopulator>();
 
-        DataSysUser data = App.MyApp.DataSysManager.GetDataSys(14) as DataSysUser;
+        DataSysUser data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
         
-        LabelCost.text = App.MyApp.StaticDataManager.bpv.globalConf.grabCostPower.ToString() + " / " + data.UserData.power;
+        LabelCost.text = App.CurGame.ConfigManager.PbConf.globalConf.grabCostPower.ToString() + " / " + data.UserData.power;
         
         // Protect times are seconds from midnight; 7200 becomes "02:00". Minutes are dropped, so
         // 5400 also shows as "01:00".
-        int startHour = App.MyApp.StaticDataManager.bpv.globalConf.grabProtectStartTime / 3600;
-        int endHour = App.MyApp.StaticDataManager.bpv.globalConf.grabProtectEndTime / 3600;
+        int startHour = App.CurGame.ConfigManager.PbConf.globalConf.grabProtectStartTime / 3600;
+        int endHour = App.CurGame.ConfigManager.PbConf.globalConf.grabProtectEndTime / 3600;
         string start;
         if (startHour < 10) { start = "0" + startHour + ":00"; }
         else
@@ -120,7 +120,7 @@ public class LootFrameWrapper : MonoBehaviour
             end = endHour + ":00";
         }
 
-        LabelGrabProtect.text = string.Format(App.mutiLanManager.GetMutiText("text_633"), start, end);
+        LabelGrabProtect.text = string.Format(App.Multilanguage.GetMutiText("text_633"), start, end);
         currentPower.text = data.UserData.power.ToString();
 
         // Every cache is rebuilt from scratch, so this method can run again after each combine.
@@ -129,7 +129,7 @@ public class LootFrameWrapper : MonoBehaviour
         artifactFragments.Clear();
         indexToArtifactDic.Clear();
 
-        List<int> artifactList = App.MyApp.StaticDataManager.GetCanLootArtifactByLevel(PBArtifactConf.PBArtifactType.ARTIFACT_NORMAL , data.UserData.level);
+        List<int> artifactList = App.CurGame.ConfigManager.GetCanLootArtifactByLevel(PBArtifactConf.PBArtifactType.ARTIFACT_NORMAL , data.UserData.level);
 
         List<int> scrollsList = new List<int>();
 
@@ -155,7 +155,7 @@ public class LootFrameWrapper : MonoBehaviour
                 continue;
 
             int gid = 0;
-            PBArtifactFragmentConf conf = App.MyApp.StaticDataManager.GetArtifactFragmentConf(fragment.gid);
+            PBArtifactFragmentConf conf = App.CurGame.ConfigManager.GetArtifactFragmentConf(fragment.gid);
             if (conf == null)
                 continue;
 
@@ -163,7 +163,7 @@ public class LootFrameWrapper : MonoBehaviour
             // combine into a type 1 artifact.
             if (conf.type != 4)
             {
-                PBArtifactConf article = App.MyApp.StaticDataManager.GetArtifactConf(conf.synthesisArtifactGid);
+                PBArtifactConf article = App.CurGame.ConfigManager.GetArtifactConf(conf.synthesisArtifactGid);
                 if (article.type != 1)
                     continue;
             }
@@ -188,11 +188,11 @@ public class LootFrameWrapper : MonoBehaviour
             int qulity;
             if(((GlobalType)item.Key).IsScroll())
             {
-                qulity = App.MyApp.StaticDataManager.GetScrollConf(item.Key).quality;
+                qulity = App.CurGame.ConfigManager.GetScrollConf(item.Key).quality;
             }
             else
             {
-                qulity = App.MyApp.StaticDataManager.GetArtifactConf(item.Key).quality + 10;
+                qulity = App.CurGame.ConfigManager.GetArtifactConf(item.Key).quality + 10;
             }
             return qulity;
         }, true));
@@ -309,7 +309,7 @@ public class LootFrameWrapper : MonoBehaviour
         if (selectedArtifact == artifactGid)
             return;
 
-        App.soundManager.Play("clickbutton", false);
+        App.Sound.Play("clickbutton", false);
         selectedArtifact = artifactGid;
 
         UpdateSelectedMark();
@@ -330,7 +330,7 @@ public class LootFrameWrapper : MonoBehaviour
     private void CloseLootUI()
     {
         selectedArtifact = 0;
-        App.MyApp.UIFrameManager.DeActive(601, false);
+        App.CurGame.GUIFrameMgr.DeActive(601, false);
     }
 
     private void UpdateSelectedMark()
@@ -352,7 +352,7 @@ public class LootFrameWrapper : MonoBehaviour
                     // The reply handler reads the static selectedArtifact when it runs, not the
                     // value from when the request was sent.
                     SynthesisArtifactOver(selectedArtifact);
-                    if(App.MyApp.UIFrameManager.IsActive(606))
+                    if(App.CurGame.GUIFrameMgr.IsActive(606))
                     {
                         ArtifactSynthesisFrame.WrapperObject.CallWapperFunction("RefreshUIData", null);
                     }
@@ -368,25 +368,25 @@ public class LootFrameWrapper : MonoBehaviour
         {
             if(((GlobalType)selectedArtifact).IsScroll())
             {
-                UICommon.ShowToast(App.mutiLanManager.GetMutiText("text_997"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_997"));
                 return;
             }
-            UICommon.ShowToast(App.mutiLanManager.GetMutiText("text_638"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_638"));
         }
     }
 
     private void SynthesisArtifactOver(int gid)
     {
-        App.soundManager.Play(AudioResources.levelup, false, false);
+        App.Sound.Play(AudioResources.levelup, false, false);
         combiner.SynthesisArtifact(gid);
         // The rebuild waits delayTime, 1 second, so the combine animation and effect can play
         // first.
         Invoke("RefreshUIAfterCombine", delayTime);
         PlayEffect();
 
-        if (App.MyApp.GuideManager.newPlayerGuideConf != null && App.MyApp.GuideManager.newPlayerGuideConf.step != null && App.MyApp.GuideManager.newPlayerGuideConf.step.componentName == "ConfirmButton")
+        if (App.CurGame.NewbieGuideManager.newPlayerGuideConf != null && App.CurGame.NewbieGuideManager.newPlayerGuideConf.step != null && App.CurGame.NewbieGuideManager.newPlayerGuideConf.step.componentName == "ConfirmButton")
         {
-            App.MyApp.GuideManager.NextStep();
+            App.CurGame.NewbieGuideManager.NextStep();
         }
     }
 
@@ -398,7 +398,7 @@ public class LootFrameWrapper : MonoBehaviour
         List<int> neededFragmentList = new List<int>();
         if(((GlobalType)gid).IsScroll())
         {
-            PBScrollConf scroll = App.MyApp.StaticDataManager.GetScrollConf(gid);
+            PBScrollConf scroll = App.CurGame.ConfigManager.GetScrollConf(gid);
             foreach (var pbScrollConfSynthesisConf in scroll.synthesisMaterialMap)
             {
                 neededFragmentList.Add(pbScrollConfSynthesisConf.gid);
@@ -406,7 +406,7 @@ public class LootFrameWrapper : MonoBehaviour
         }
         else
         {
-            PBArtifactConf artifact = App.MyApp.StaticDataManager.GetArtifactConf(gid);
+            PBArtifactConf artifact = App.CurGame.ConfigManager.GetArtifactConf(gid);
             foreach (var pbArtifactSynthesisConf in artifact.synConf)
             {
                 neededFragmentList.Add(pbArtifactSynthesisConf.gid);
@@ -414,7 +414,7 @@ public class LootFrameWrapper : MonoBehaviour
         }
 
 
-        DataSysUser user = App.MyApp.DataSysManager.GetDataSys(14) as DataSysUser;
+        DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         foreach (int fragmentGid in neededFragmentList)
         {
             int index = user.UserData.heroArtFragments.FindIndex((PBViewArtifactFragment frag) => { return frag.gid == fragmentGid; });
@@ -428,17 +428,17 @@ public class LootFrameWrapper : MonoBehaviour
 
     public void ShowNoWar()
     {
-        DataSysUser dataSysUser = App.MyApp.DataSysManager.GetDataSys(14) as DataSysUser;
-        DataSysItem item = App.MyApp.DataSysManager.GetDataSys(201) as DataSysItem;
-        PBItemConf config = App.MyApp.StaticDataManager.GetItemConf(globalNoWarItemGid);
-        string yes = App.mutiLanManager.GetMutiText("text_452");
-        string cancel = App.mutiLanManager.GetMutiText("text_453");
+        DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+        DataSysItem item = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
+        PBItemConf config = App.CurGame.ConfigManager.GetItemConf(globalNoWarItemGid);
+        string yes = App.Multilanguage.GetMutiText("text_452");
+        string cancel = App.Multilanguage.GetMutiText("text_453");
 
-        DataSysShop shop = App.MyApp.DataSysManager.GetDataSys(107) as DataSysShop;
-        PBStoreConf storeConf = App.MyApp.StaticDataManager.GetStoreItemConf(globalNoWarItemGid, 0);
+        DataSysShop shop = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
+        PBStoreConf storeConf = App.CurGame.ConfigManager.GetStoreItemConf(globalNoWarItemGid, 0);
 
         int buyCost = shop.CalSingleShopItemMojo(globalNoWarItemGid);
-        string cost = App.mutiLanManager.GetMutiText("text_627");
+        string cost = App.Multilanguage.GetMutiText("text_627");
         bool autoHide = false;
         string Title1 = "icon_mojo";
         string Icon1 = config.icon;
@@ -467,8 +467,8 @@ public class LootFrameWrapper : MonoBehaviour
 
     public void BuyNoWarItem()
     {
-        DataSysUser dataSysUser = App.MyApp.DataSysManager.GetDataSys(14) as DataSysUser;
-        PBStoreConf storeConf = App.MyApp.StaticDataManager.GetStoreItemConf(globalNoWarItemGid, 0);
+        DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+        PBStoreConf storeConf = App.CurGame.ConfigManager.GetStoreItemConf(globalNoWarItemGid, 0);
 
         int dailyLimit = storeConf.dailyQuantity;
 
@@ -484,18 +484,18 @@ public class LootFrameWrapper : MonoBehaviour
 
     public void UserNoWarItem()
     {
-        DataSysUser dataSysUser = App.MyApp.DataSysManager.GetDataSys(14) as DataSysUser;
+        DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
         PBViewItem item = dataSysUser.GetUnUsedItem(globalNoWarItemGid);
         // A missing item or a count of zero or less shows a toast instead of using the item.
         if(item == null || item.count <=0 )
         {
-            UICommon.ShowToast(App.mutiLanManager.GetMutiText("text_655"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_655"));
             return;
         }
 
         BagFrame.BagUseItem(item);
-        App.MyApp.UIFrameManager.DeActive(499,false);
+        App.CurGame.GUIFrameMgr.DeActive(499,false);
     }
 
     private int GetCost(PBStoreConf storeConf)
@@ -552,7 +552,7 @@ public class LootFrameWrapper : MonoBehaviour
     
     private void OpenArtifactSynFrame()
     {
-        App.MyApp.UIFrameManager.Active(606);
+        App.CurGame.GUIFrameMgr.Active(606);
     }
 
 }

@@ -28,9 +28,9 @@ public class LootListFrameWrapper : MonoBehaviour
     /// </summary>
     private void TempTestCode(List<PBViewPVPOpponent> list)
     {
-        int start = App.MyApp.StaticDataManager.bpv.globalConf.grabProtectStartTime;
+        int start = App.CurGame.ConfigManager.PbConf.globalConf.grabProtectStartTime;
         Logger.Log("XXXXX aa = " + start);
-        int end = App.MyApp.StaticDataManager.bpv.globalConf.grabProtectEndTime;
+        int end = App.CurGame.ConfigManager.PbConf.globalConf.grabProtectEndTime;
         Logger.Log("XXXXX bb = " + end);
 
         if (list.Count > 0)
@@ -67,11 +67,11 @@ public class LootListFrameWrapper : MonoBehaviour
         // Old rows are destroyed first so refreshing never doubles the list.
         ClearSubItems();
 
-        LabelCost.text = App.MyApp.StaticDataManager.bpv.globalConf.grabCostPower.ToString();
+        LabelCost.text = App.CurGame.ConfigManager.PbConf.globalConf.grabCostPower.ToString();
         // Same hour formatting as the loot frame: seconds from midnight divided by 3600, minutes
         // dropped.
-        int startHour = App.MyApp.StaticDataManager.bpv.globalConf.grabProtectStartTime / 3600;
-        int endHour = App.MyApp.StaticDataManager.bpv.globalConf.grabProtectEndTime / 3600;
+        int startHour = App.CurGame.ConfigManager.PbConf.globalConf.grabProtectStartTime / 3600;
+        int endHour = App.CurGame.ConfigManager.PbConf.globalConf.grabProtectEndTime / 3600;
         string start;
         if (startHour < 10) { start = "0" + startHour + ":00"; } else
         {
@@ -84,7 +84,7 @@ public class LootListFrameWrapper : MonoBehaviour
             end = endHour + ":00";
         }
 
-        LabelGrabProtect.text = string.Format(App.mutiLanManager.GetMutiText("text_633"), start, end);
+        LabelGrabProtect.text = string.Format(App.Multilanguage.GetMutiText("text_633"), start, end);
         foreach (var opponent in pList)
         {
             GameObject temp = Instantiate(SubItem) as GameObject;

@@ -68,7 +68,7 @@ public class LootListItem : MonoBehaviour {
             PBViewHeroSimple hero = opponent.heros.heros[i];
             // GetHeroConf is used without a null check, so every hero gid must have a config
             // entry.
-            PBWarriorConf conf = App.Instance.ConfDict.GetHeroConf(hero.gid, 0);
+            PBWarriorConf conf = App.CurGame.ConfigManager.GetHeroConf(hero.gid, 0);
             #region [Set hero icon]
             switch (i) {
                 case 0:
@@ -123,13 +123,13 @@ public class LootListItem : MonoBehaviour {
 
     string GetProbablityStr(PBViewPVPOpponent.PBGrabProb prob) {
         if (prob == PBViewPVPOpponent.PBGrabProb.easy) {
-            return App.UIManager.GetMutiText("text_635");
+            return App.Multilanguage.GetMutiText("text_635");
         } else if (prob == PBViewPVPOpponent.PBGrabProb.medium) {
-            return App.UIManager.GetMutiText("text_636");
+            return App.Multilanguage.GetMutiText("text_636");
         } else if (prob == PBViewPVPOpponent.PBGrabProb.difficult) {
-            return App.UIManager.GetMutiText("text_637");
+            return App.Multilanguage.GetMutiText("text_637");
         } else if (prob == PBViewPVPOpponent.PBGrabProb.hard) {
-            return App.UIManager.GetMutiText("text_665");
+            return App.Multilanguage.GetMutiText("text_665");
         }
         // A grab probability outside the four handled values shows the literal text "Unknown" and,
         // below, white.
@@ -181,7 +181,7 @@ public class LootListItem : MonoBehaviour {
         // Raiding a real player while focus is above zero asks for confirmation first; robots, or
         // zero focus, start at once.
         if (lootListItem.m_OpponentData.userSimple.isRobot == false && DataSysUser.focus > 0) {
-            UICommon.ShowCommonDlg(App.UIManager.GetMutiText("text_873"), true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, App.UIManager.GetMutiText("text_13"), OnConfirmBattle, null, null);
+            UICommon.ShowCommonDlg(App.Multilanguage.GetMutiText("text_873"), true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, App.Multilanguage.GetMutiText("text_13"), OnConfirmBattle, null, null);
         } else {
             DoLoot();
         }
@@ -189,7 +189,7 @@ public class LootListItem : MonoBehaviour {
 
     public void OnConfirmBattle(bool bConfirm) {
         // Frame 499 is closed whether or not the player confirmed.
-        App.Instance.FrameMgr.DeActive(499, false);
+        App.CurGame.GUIFrameMgr.DeActive(499, false);
         if (bConfirm) {
             DoLoot();
         }
@@ -198,22 +198,22 @@ public class LootListItem : MonoBehaviour {
     void DoLoot() {
         // If a guide step points at this row's icon, the guide advances so the tutorial follows
         // the raid.
-        if (App.Instance.GuideManager.CurrentModel != null) {
-            if (App.Instance.GuideManager.CurrentModel.GuideHole.guideWidgetPath == "Region/Grid/Item(Clone)/icon") {
-                App.Instance.GuideManager.NextStep();
+        if (App.CurGame.NewbieGuideManager.CurrentModel != null) {
+            if (App.CurGame.NewbieGuideManager.CurrentModel.GuideHole.guideWidgetPath == "Region/Grid/Item(Clone)/icon") {
+                App.CurGame.NewbieGuideManager.NextStep();
             }
         }
 
-        if (App.Instance.FrameMgr.IsActive(606)) {
+        if (App.CurGame.GUIFrameMgr.IsActive(606)) {
             ArtifactSynthesisFrame.Instance.CacheStack();
         }
 
         // Frame 605 is marked as a temporary close before it is deactivated and the frame stack is
         // stored, so it can come back after the battle.
-        App.Instance.FrameMgr.GetFrame(605).IsTempClose = true;
+        App.CurGame.GUIFrameMgr.GetFrame(605).IsTempClose = true;
 
-        App.Instance.FrameMgr.DeActive(605, false);
-        App.Instance.FrameMgr.PushStoreFrame();
+        App.CurGame.GUIFrameMgr.DeActive(605, false);
+        App.CurGame.GUIFrameMgr.PushStoreFrame();
 
         // A report id of -1 makes this a fresh raid rather than a replay.
         Battle3DState.battleReportID = -1L;

@@ -163,7 +163,7 @@ public virtual void RefreshNum(int num)
         equipDistinctionLevel = -1;
         if (DataSysUser.IsEquip(item.type))
         {
-            var equipConf = App.my.configManager.GetEquipConf(item.type);
+            var equipConf = App.CurGame.ConfigManager.GetEquipConf(item.type);
             // If the config is missing, the method returns early and leaves the whole slot showing
             // the previous reward.
             if (equipConf == null) return;
@@ -172,25 +172,25 @@ public virtual void RefreshNum(int num)
         	equipDistinctionLevel = equipConf.distinctionLevel;
             needDisplayStar = false;
             Icon.atlas = IconAtlas;
-            _rewardName = App.localeManager.GetMutiText(equipConf.nameId) + (equipConf.distinctionLevel > 0 ? "+" + equipConf.distinctionLevel.ToString() : string.Empty);
+            _rewardName = App.Multilanguage.GetMutiText(equipConf.nameId) + (equipConf.distinctionLevel > 0 ? "+" + equipConf.distinctionLevel.ToString() : string.Empty);
         }
         else if (DataSysUser.IsGem(item.type))
         {
-            var gemConf = App.my.configManager.GetGemConf(item.type);
+            var gemConf = App.CurGame.ConfigManager.GetGemConf(item.type);
             if (gemConf == null) return;
             icon = gemConf.icon;
-            _rewardName = App.localeManager.GetMutiText(gemConf.nameId);
+            _rewardName = App.Multilanguage.GetMutiText(gemConf.nameId);
             viewQuality = gemConf.quality;
             needDisplayStar = false;
             Icon.atlas = IconAtlas;
         }
         else if (((GlobalType)item.type).IsGemFragment())
         {
-            var gemFragmentConf = App.my.configManager.GetGemFragmentConf(item.type);
-            var gemConf = App.my.configManager.GetGemConf(gemFragmentConf.gemGid);
+            var gemFragmentConf = App.CurGame.ConfigManager.GetGemFragmentConf(item.type);
+            var gemConf = App.CurGame.ConfigManager.GetGemConf(gemFragmentConf.gemGid);
             if (gemConf == null) return;
             icon = gemConf.icon;
-            _rewardName = App.localeManager.GetMutiText(gemFragmentConf.nameId);
+            _rewardName = App.Multilanguage.GetMutiText(gemFragmentConf.nameId);
             viewQuality = gemConf.quality;
             needDisplayStar = false;
             Icon.atlas = IconAtlas;
@@ -199,9 +199,9 @@ public virtual void RefreshNum(int num)
         {
             // Heroes use the hero-grade sprite and colour set, keyed by starLv rather than by
             // viewQuality.
-            var heroConf= App.my.configManager.GetHeroConf(item.type, 0);
+            var heroConf= App.CurGame.ConfigManager.GetHeroConf(item.type, 0);
             icon = heroConf.icon;
-            var userDataSys = App.my.dataSystemManager.GetDataSys(14) as DataSysUser;
+            var userDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             viewQuality = heroConf.hero.quality;
             if (recruitLevel != -1)
             {
@@ -212,16 +212,16 @@ public virtual void RefreshNum(int num)
                 starLv = userDataSys.GetHeroStarByGid(item.type);
             }
             needDisplayStar = true;
-            _rewardName = UIUtils.GetHeroNameWithGrade(App.localeManager.GetMutiText(heroConf.nameId), starLv);
+            _rewardName = UIUtils.GetHeroNameWithGrade(App.Multilanguage.GetMutiText(heroConf.nameId), starLv);
             Icon.atlas = HeadAtlas;
         }
         else if (DataSysUser.IsSoul(item.type))
         {
-            var soulConf= App.my.configManager.GetSoulConf(item.type);
-            var heroConf= App.my.configManager.GetHeroConf(soulConf.recruitHeroId, 0);
+            var soulConf= App.CurGame.ConfigManager.GetSoulConf(item.type);
+            var heroConf= App.CurGame.ConfigManager.GetHeroConf(soulConf.recruitHeroId, 0);
             icon = heroConf.icon;
-            _rewardName = App.localeManager.GetMutiText(soulConf.nameId);
-            var userDataSys = App.my.dataSystemManager.GetDataSys(14) as DataSysUser;
+            _rewardName = App.Multilanguage.GetMutiText(soulConf.nameId);
+            var userDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // For souls, starLv is stored but isHero is false, so the quality-based frames are
             // used and the soul's star level does not show.
             starLv = userDataSys.GetSoulStarByGid(item.type);
@@ -231,9 +231,9 @@ public virtual void RefreshNum(int num)
         }
         else if(DataSysUser.IsArtifact(item.type))
         {
-            var artifactConf = App.my.configManager.GetArtifactConf(item.type);
+            var artifactConf = App.CurGame.ConfigManager.GetArtifactConf(item.type);
             icon = artifactConf.icon;
-            _rewardName = App.localeManager.GetMutiText(artifactConf.nameId);
+            _rewardName = App.Multilanguage.GetMutiText(artifactConf.nameId);
             viewQuality = artifactConf.quality;
             needDisplayStar = true;
             Icon.atlas = ArtifactAtlas;
@@ -244,9 +244,9 @@ public virtual void RefreshNum(int num)
         }
         else if(((GlobalType)item.type).IsScroll())
         {
-            var scrollConf = App.my.configManager.GetScrollConf(item.type);
+            var scrollConf = App.CurGame.ConfigManager.GetScrollConf(item.type);
             icon = scrollConf.icon;
-            _rewardName = App.localeManager.GetMutiText(scrollConf.nameId);
+            _rewardName = App.Multilanguage.GetMutiText(scrollConf.nameId);
             viewQuality = scrollConf.quality;
             needDisplayStar = true;
             Icon.atlas = ArtifactAtlas;
@@ -257,23 +257,23 @@ public virtual void RefreshNum(int num)
         }
         else if(DataSysUser.IsArtifactFragment(item.type))
         {
-            var fragmentConf = App.my.configManager.GetArtifactFragmentConf(item.type);
+            var fragmentConf = App.CurGame.ConfigManager.GetArtifactFragmentConf(item.type);
             // A fragment config type of 4 means the fragment builds a scroll, so the quality is
             // read from the scroll config. In RefreshItem the same choice is made with
             // DataSysUser.IsScorll on the target gid.
             if (fragmentConf.type == 4)
             {
-                var scrollConf = App.my.configManager.GetScrollConf(fragmentConf.synthesisArtifactGid);
+                var scrollConf = App.CurGame.ConfigManager.GetScrollConf(fragmentConf.synthesisArtifactGid);
                 viewQuality = scrollConf.quality;
             }
             else
             {
-                var artifactConf = App.my.configManager.GetArtifactConf(fragmentConf.synthesisArtifactGid);
+                var artifactConf = App.CurGame.ConfigManager.GetArtifactConf(fragmentConf.synthesisArtifactGid);
                 viewQuality = artifactConf.quality;
             }
             
             icon = fragmentConf.icon;
-            _rewardName = App.localeManager.GetMutiText(fragmentConf.nameId);
+            _rewardName = App.Multilanguage.GetMutiText(fragmentConf.nameId);
             needDisplayStar = true;
             Icon.atlas = ArtifactAtlas;
             this._currentCutId = fragmentConf.cutId;
@@ -284,20 +284,20 @@ public virtual void RefreshNum(int num)
         }
         else if (DataSysUser.IsItem(item.type))
         {
-            var itemConf= App.my.configManager.GetItemConf(item.type);
+            var itemConf= App.CurGame.ConfigManager.GetItemConf(item.type);
             Icon.atlas = HighlordAtlas;
             icon = itemConf.icon;
-            _rewardName = App.localeManager.GetMutiText(itemConf.nameId);
+            _rewardName = App.Multilanguage.GetMutiText(itemConf.nameId);
             viewQuality = itemConf.quality;
             needDisplayStar = false;
         }
         else if(((GlobalType)item.type).IsEquipFragment())
         {
-            var equipFragment = App.my.configManager.GetEquipFragmentConf(item.type);
-            var equipConf = App.my.configManager.GetEquipConf(equipFragment.equipGid);
+            var equipFragment = App.CurGame.ConfigManager.GetEquipFragmentConf(item.type);
+            var equipConf = App.CurGame.ConfigManager.GetEquipConf(equipFragment.equipGid);
             Icon.atlas = this.IconAtlas;
             icon = equipConf.icon;
-            _rewardName = App.localeManager.GetMutiText(equipFragment.nameId);
+            _rewardName = App.Multilanguage.GetMutiText(equipFragment.nameId);
             viewQuality = equipConf.quality;
             needDisplayStar = true;
         }
@@ -340,10 +340,10 @@ public virtual void RefreshNum(int num)
         equipDistinctionLevel = -1;
         if (DataSysUser.IsEquip(item.type))
         {
-            var equipConf = App.my.configManager.GetEquipConf(item.type);
+            var equipConf = App.CurGame.ConfigManager.GetEquipConf(item.type);
             if (equipConf == null) return;
             icon = equipConf.icon;
-            _rewardName = App.localeManager.GetMutiText(equipConf.nameId) + (equipConf.distinctionLevel > 0 ? "+" + equipConf.distinctionLevel.ToString() : string.Empty);
+            _rewardName = App.Multilanguage.GetMutiText(equipConf.nameId) + (equipConf.distinctionLevel > 0 ? "+" + equipConf.distinctionLevel.ToString() : string.Empty);
             viewQuality = equipConf.quality;
             equipDistinctionLevel = equipConf.distinctionLevel;
             needDisplayStar = false;
@@ -351,30 +351,30 @@ public virtual void RefreshNum(int num)
         }
         else if (DataSysUser.IsGem(item.type))
         {
-            var gemConf = App.my.configManager.GetGemConf(item.type);
+            var gemConf = App.CurGame.ConfigManager.GetGemConf(item.type);
             if (gemConf == null) return;
             icon = gemConf.icon;
-            _rewardName = App.localeManager.GetMutiText(gemConf.nameId);
+            _rewardName = App.Multilanguage.GetMutiText(gemConf.nameId);
             viewQuality = gemConf.quality;
             needDisplayStar = false;
             Icon.atlas = IconAtlas;
         }
         else if (((GlobalType)item.type).IsGemFragment())
         {
-            var gemFragmentConf = App.my.configManager.GetGemFragmentConf(item.type);
-            var gemConf = App.my.configManager.GetGemConf(gemFragmentConf.gemGid);
+            var gemFragmentConf = App.CurGame.ConfigManager.GetGemFragmentConf(item.type);
+            var gemConf = App.CurGame.ConfigManager.GetGemConf(gemFragmentConf.gemGid);
             if (gemConf == null) return;
             icon = gemConf.icon;
-            _rewardName = App.localeManager.GetMutiText(gemFragmentConf.nameId);
+            _rewardName = App.Multilanguage.GetMutiText(gemFragmentConf.nameId);
             viewQuality = gemConf.quality;
             needDisplayStar = false;
             Icon.atlas = IconAtlas;
         }
         else if (DataSysUser.IsHero(item.type))
         {
-            var heroConf= App.my.configManager.GetHeroConf(item.type, 0);
+            var heroConf= App.CurGame.ConfigManager.GetHeroConf(item.type, 0);
             icon = heroConf.icon;
-            var userDataSys = App.my.dataSystemManager.GetDataSys(14) as DataSysUser;
+            var userDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             viewQuality = heroConf.hero.quality;
             if (recruitLevel != -1)
             {
@@ -386,16 +386,16 @@ public virtual void RefreshNum(int num)
             }
             
             needDisplayStar = true;
-            _rewardName = UIUtils.GetHeroNameWithGrade(App.localeManager.GetMutiText(heroConf.nameId), starLv);
+            _rewardName = UIUtils.GetHeroNameWithGrade(App.Multilanguage.GetMutiText(heroConf.nameId), starLv);
             Icon.atlas = HeadAtlas;
         }
         else if (DataSysUser.IsSoul(item.type))
         {
-            var soulConf= App.my.configManager.GetSoulConf(item.type);
-            var heroConf= App.my.configManager.GetHeroConf(soulConf.recruitHeroId, 0);
+            var soulConf= App.CurGame.ConfigManager.GetSoulConf(item.type);
+            var heroConf= App.CurGame.ConfigManager.GetHeroConf(soulConf.recruitHeroId, 0);
             icon = heroConf.icon;
-            _rewardName = App.localeManager.GetMutiText(soulConf.nameId);
-            var userDataSys = App.my.dataSystemManager.GetDataSys(14) as DataSysUser;
+            _rewardName = App.Multilanguage.GetMutiText(soulConf.nameId);
+            var userDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             viewQuality = heroConf.hero.quality;
             starLv = userDataSys.GetSoulStarByGid(item.type);
             needDisplayStar = false;
@@ -403,9 +403,9 @@ public virtual void RefreshNum(int num)
         }
         else if(DataSysUser.IsArtifact(item.type))
         {
-            var artifactConf = App.my.configManager.GetArtifactConf(item.type);
+            var artifactConf = App.CurGame.ConfigManager.GetArtifactConf(item.type);
             icon = artifactConf.icon;
-            _rewardName = App.localeManager.GetMutiText(artifactConf.nameId);
+            _rewardName = App.Multilanguage.GetMutiText(artifactConf.nameId);
             viewQuality = artifactConf.quality;
             needDisplayStar = false;
             Icon.atlas = ArtifactAtlas;
@@ -416,9 +416,9 @@ public virtual void RefreshNum(int num)
         }
         else if(((GlobalType)item.type).IsScroll())
         {
-            var scrollConf = App.my.configManager.GetScrollConf(item.type);
+            var scrollConf = App.CurGame.ConfigManager.GetScrollConf(item.type);
             icon = scrollConf.icon;
-            _rewardName = App.localeManager.GetMutiText(scrollConf.nameId);
+            _rewardName = App.Multilanguage.GetMutiText(scrollConf.nameId);
             viewQuality = scrollConf.quality;
             needDisplayStar = true;
             Icon.atlas = ArtifactAtlas;
@@ -429,20 +429,20 @@ public virtual void RefreshNum(int num)
         }
         else if(DataSysUser.IsArtifactFragment(item.type))
         {
-            var fragmentConf = App.my.configManager.GetArtifactFragmentConf(item.type);
+            var fragmentConf = App.CurGame.ConfigManager.GetArtifactFragmentConf(item.type);
             if (DataSysUser.IsScorll(fragmentConf.synthesisArtifactGid))
             {
-                var scrollConf = App.my.configManager.GetScrollConf(fragmentConf.synthesisArtifactGid);
+                var scrollConf = App.CurGame.ConfigManager.GetScrollConf(fragmentConf.synthesisArtifactGid);
                 viewQuality = scrollConf.quality;
             }
             else
             {
-                var artifactConf = App.my.configManager.GetArtifactConf(fragmentConf.synthesisArtifactGid);
+                var artifactConf = App.CurGame.ConfigManager.GetArtifactConf(fragmentConf.synthesisArtifactGid);
                 viewQuality = artifactConf.quality;
             }
             
             icon = fragmentConf.icon;
-            _rewardName = App.localeManager.GetMutiText(fragmentConf.nameId);
+            _rewardName = App.Multilanguage.GetMutiText(fragmentConf.nameId);
             needDisplayStar = false;
             Icon.atlas = ArtifactAtlas;
             this._currentCutId = fragmentConf.cutId;
@@ -453,20 +453,20 @@ public virtual void RefreshNum(int num)
         }
         else if (DataSysUser.IsItem(item.type))
         {
-            var itemConf= App.my.configManager.GetItemConf(item.type);
+            var itemConf= App.CurGame.ConfigManager.GetItemConf(item.type);
             Icon.atlas = HighlordAtlas;
             icon = itemConf.icon;
-            _rewardName = App.localeManager.GetMutiText(itemConf.nameId);
+            _rewardName = App.Multilanguage.GetMutiText(itemConf.nameId);
             viewQuality = itemConf.quality;
             needDisplayStar = false;
         }
         else if(((GlobalType)item.type).IsEquipFragment())
         {
-            var equipFragment = App.my.configManager.GetEquipFragmentConf(item.type);
-            var equipConf = App.my.configManager.GetEquipConf(equipFragment.equipGid);
+            var equipFragment = App.CurGame.ConfigManager.GetEquipFragmentConf(item.type);
+            var equipConf = App.CurGame.ConfigManager.GetEquipConf(equipFragment.equipGid);
             Icon.atlas = this.IconAtlas;
             icon = equipConf.icon;
-            _rewardName = App.localeManager.GetMutiText(equipFragment.nameId);
+            _rewardName = App.Multilanguage.GetMutiText(equipFragment.nameId);
             viewQuality = equipConf.quality;
             needDisplayStar = true;
         }

@@ -65,7 +65,7 @@ public class MailListItem : MonoBehaviour
             FromTextLabel.gameObject.SetActive(true);
             // A FromId of -1 marks mail with no player sender, shown under a localized text
             // instead of a nickname.
-            FromLabel.text = mailItem.FromId == -1L ? App.TextManager.GetMutiText("text_499") : mailItem.FromNickText;
+            FromLabel.text = mailItem.FromId == -1L ? App.Multilanguage.GetMutiText("text_499") : mailItem.FromNickText;
             DateTimeLabel.text = LittleEmpire2.Base.Util.SysUtil.ToStandardDateTimeString(mailItem.MailTime);
             VictoryLabel.gameObject.SetActive(false);
             LoseLabel.gameObject.SetActive(false);
@@ -112,16 +112,16 @@ public class MailListItem : MonoBehaviour
         {
             // Frame ids 22, 23 and 54 must match the frames registered with the FrameManager, or
             // these casts fail.
-            var frame = (SysMailContentFrame)App.Instance.FrameManager.GetFrame(22);
+            var frame = (SysMailContentFrame)App.CurGame.GUIFrameMgr.GetFrame(22);
             frame.Data = mailItem;
             frame.IsFavorited = (itemType == ItemType.InFavoriteFolder);
-            App.Instance.FrameManager.Active(22);
+            App.CurGame.GUIFrameMgr.Active(22);
         }
         else if (mailItem.Category == MailCategory.PlayerMail)
         {
-            var frame = (PlayerMailContentFrame)App.Instance.FrameManager.GetFrame(23);
+            var frame = (PlayerMailContentFrame)App.CurGame.GUIFrameMgr.GetFrame(23);
             frame.MailItem = mailItem;
-            App.Instance.FrameManager.Active(23);
+            App.CurGame.GUIFrameMgr.Active(23);
         }
     }
 
@@ -143,10 +143,10 @@ public class MailListItem : MonoBehaviour
             LittleEmpire2.GameLogic.HttpMsgSender.HttpMailSender.SendMarkAsReadRequest(new List<long> {reportItem.Id});
         }
 
-        var frame = (BattleReportFrame) App.Instance.FrameManager.GetFrame(54);
+        var frame = (BattleReportFrame) App.CurGame.GUIFrameMgr.GetFrame(54);
         frame.ReportItem = reportItem;
         frame.IsFavorited = (itemType == ItemType.InFavoriteFolder);
-        App.Instance.FrameManager.Active(54);
+        App.CurGame.GUIFrameMgr.Active(54);
     }
 
     public enum ItemType

@@ -29,7 +29,7 @@ public class MessageBoxCloseAnim : MonoBehaviour
     void OnFinished()
     {
         // The false argument is passed straight to DeActive; its meaning lives in the UI manager.
-        App.my.uiManager.DeActive(FrmId, false);
+        App.CurGame.GUIFrameMgr.DeActive(FrmId, false);
     }
 
     void Update()

@@ -36,7 +36,7 @@ public class MonthCardFrameWrapper : MonoBehaviour
     /// </summary>
     void ShowMonthCardInfo()
     {
-        DataSysUser userDs = App.GetGameManager().DataSysManager.GetDataSys(DataSystemType.USER) as DataSysUser;
+        DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         PBActivityConf activityConf = userDs.GetActivityConf(1007);
         // No activity config means nothing is shown and the grid keeps whatever it already held.
         if (activityConf == null)

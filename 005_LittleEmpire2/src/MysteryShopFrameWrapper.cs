@@ -43,20 +43,20 @@ public class MysteryShopFrameWrapper : MonoBehaviour
     /// </summary>
     public void SetRefreshTime()
     {
-        DataSysShop shopDs = App.GetGameManager().DataSysManager.GetDataSys(DataSystemType.SHOP) as DataSysShop;
+        DataSysShop shopDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
         if (!MysteryShopFrame.IsGemShop)
         {
             var time = shopDs.LeftRefreshTime > 0 ? shopDs.LeftRefreshTime : 0;
             // For example, at 14:20 with 7200 seconds left this gives 16:20 and the label shows
             // 16.
             DateTime dateTime = DateTime.Now.AddSeconds(time);
-            LabelRefreshTime.text = dateTime.Hour + LittleEmpire2.App.GetMutiText("text_1129");
+            LabelRefreshTime.text = dateTime.Hour + LittleEmpire2.App.Multilanguage.GetMutiText("text_1129");
         }
         else
         {
             var time = shopDs.gemShopRefreshTime > 0 ? shopDs.gemShopRefreshTime : 0;
             DateTime dateTime = DateTime.Now.AddSeconds(time);
-            LabelRefreshTime.text = dateTime.Hour + LittleEmpire2.App.GetMutiText("text_1129");
+            LabelRefreshTime.text = dateTime.Hour + LittleEmpire2.App.Multilanguage.GetMutiText("text_1129");
         }
     }
 
@@ -65,13 +65,13 @@ public class MysteryShopFrameWrapper : MonoBehaviour
     {
         if(!MysteryShopFrame.IsGemShop)
         {
-            DataSysUser userDs = App.GetGameManager().DataSysManager.GetDataSys(DataSystemType.USER) as DataSysUser;
+            DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             var itemList = userDs.userGameData.mysteryItem.mysteryShopItem;
             shopItemId = itemList.IndexOf(id);
         }
         else
         {
-            DataSysUser userDs = App.GetGameManager().DataSysManager.GetDataSys(DataSystemType.USER) as DataSysUser;
+            DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             var itemList = userDs.userGameData.gemShop.shopItem;
             shopItemId = itemList.IndexOf(id);
         }
@@ -100,10 +100,10 @@ public class MysteryShopFrameWrapper : MonoBehaviour
     public void RefreshTotal()
     {
         ShowRefreshTips();
-        var itemConfs = App.GetGameManager().GameDataManager.GlobalConfData.mysteryShopConfs;
+        var itemConfs = App.CurGame.ConfigManager.PbConf.mysteryShopConfs;
 
         Dictionary<int, PBMysteryShopConf> itemConfDic = itemConfs.ToDictionary(m => m.gid);
-        DataSysUser userDs = App.GetGameManager().DataSysManager.GetDataSys(DataSystemType.USER) as DataSysUser;
+        DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         LabelNumValue.text = userDs.userGameData.altar.sacrificePoint.ToString();
         var itemList = userDs.userGameData.mysteryItem.mysteryShopItem;
         var buyList = userDs.userGameData.mysteryItem.mysteryBuyItem;
@@ -137,10 +137,10 @@ public class MysteryShopFrameWrapper : MonoBehaviour
     public void RefreshTotalGem()
     {
         ShowRefreshTips();
-        var itemConfs = App.GetGameManager().GameDataManager.GlobalConfData.gemShopConf;
+        var itemConfs = App.CurGame.ConfigManager.PbConf.gemShopConf;
 
         Dictionary<int, PBGemShopConf> itemConfDic = itemConfs.ToDictionary(m => m.gid);
-        DataSysUser userDs = App.GetGameManager().DataSysManager.GetDataSys(DataSystemType.USER) as DataSysUser;
+        DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         LabelNumValue.text = userDs.userGameData.gemShop.gemCoin.ToString();
         var itemList = userDs.userGameData.gemShop.shopItem;
         var buyList = userDs.userGameData.gemShop.buyItem;
@@ -189,19 +189,19 @@ public class MysteryShopFrameWrapper : MonoBehaviour
     {
         if (!MysteryShopFrame.IsGemShop)
         {
-            Title.text = LittleEmpire2.App.GetMutiText("text_400");
-            DataSysUser userDs = App.GetGameManager().DataSysManager.GetDataSys(DataSystemType.USER) as DataSysUser;
+            Title.text = LittleEmpire2.App.Multilanguage.GetMutiText("text_400");
+            DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             int freeCount = userDs.userGameData.mysteryItem.refreshCount;
             if (freeCount > 0)
             {
                  LabelRefreshCount.gameObject.SetActive(true);
                  LabelItemValue.transform.parent.gameObject.SetActive(false);
-                 LabelRefreshCount.text = string.Format(LittleEmpire2.App.GetMutiText("text_657"), freeCount);
+                 LabelRefreshCount.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_657"), freeCount);
             }
             else
             {
-                DataSysItem itemDs = App.GetGameManager().DataSysManager.GetDataSys(DataSystemType.ITEM) as DataSysItem;
-                int count = itemDs.GetItemCount(App.GetGameManager().GameDataManager.GlobalConfData.globalConf.mysteryItemGid);
+                DataSysItem itemDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
+                int count = itemDs.GetItemCount(App.CurGame.ConfigManager.PbConf.globalConf.mysteryItemGid);
                 LabelRefreshCount.gameObject.SetActive(false);
                 LabelItemValue.transform.parent.gameObject.SetActive(true);
                 LabelItemValue.text = count.ToString();
@@ -209,18 +209,18 @@ public class MysteryShopFrameWrapper : MonoBehaviour
         }
         else
         {
-            Title.text = LittleEmpire2.App.GetMutiText("text_1031");
-            DataSysUser userDs = App.GetGameManager().DataSysManager.GetDataSys(DataSystemType.USER) as DataSysUser;
+            Title.text = LittleEmpire2.App.Multilanguage.GetMutiText("text_1031");
+            DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             int freeCount = userDs.userGameData.gemShop.refreshCount;
             if (freeCount > 0)
             {
                 LabelRefreshCount.gameObject.SetActive(true);
                 LabelItemValue.transform.parent.gameObject.SetActive(false);
-                LabelRefreshCount.text = string.Format(LittleEmpire2.App.GetMutiText("text_657"), freeCount);
+                LabelRefreshCount.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_657"), freeCount);
             }
             else
             {      
-                DataSysItem itemDs = App.GetGameManager().DataSysManager.GetDataSys(DataSystemType.ITEM) as DataSysItem;
+                DataSysItem itemDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 LabelRefreshCount.gameObject.SetActive(false);
                 LabelItemValue.transform.parent.gameObject.SetActive(false);
             }

@@ -70,7 +70,7 @@ public class MysteryShopItem : MonoBehaviour
     /// </summary>
     private PBMysteryShopConf GetMysteryItemConf(int mysteryId)
     {
-        List<PBMysteryShopConf> lstMystery = App.TableManager.mysteryShopConfTable.mysteryShopConfs;
+        List<PBMysteryShopConf> lstMystery = App.CurGame.ConfigManager.PbConf.mysteryShopConfs;
         foreach (PBMysteryShopConf conf in lstMystery)
         {
             if (conf.gid == mysteryId)
@@ -82,7 +82,7 @@ public class MysteryShopItem : MonoBehaviour
     }
     private PBGemShopConf GetGemShopItemConf(int mysteryId)
     {
-        List<PBGemShopConf> lstGemConf = App.TableManager.mysteryShopConfTable.gemShopConf;
+        List<PBGemShopConf> lstGemConf = App.CurGame.ConfigManager.PbConf.gemShopConf;
         foreach (PBGemShopConf conf in lstGemConf)
         {
             if (conf.gid == mysteryId)
@@ -103,31 +103,31 @@ public class MysteryShopItem : MonoBehaviour
         if (!MysteryShopFrame.Instance.mIsGemShop)
         {
             PBMysteryShopConf conf = GetMysteryItemConf(mMysteryId);
-            DataSysUser locUserData = App.DataSystemManager.GetDataSys(DataSysID.USER) as DataSysUser;
+            DataSysUser locUserData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             if (locUserData.UserData.altar.sacrificePoint >= conf.altarCount)
             {
                 MysteryShopFrame.Instance.mExChangeId = mMysteryId;
-                App.UiMgr.uiRootTransformContainer.SendMsg(
+                App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(
               new GUISendUpwardsMsg(gameObject, "MysteryShopExchangeRequest", mMysteryId));
             }
             else
             {
-                UICommon.ShowMessageBox(App.LangManager.GetMutiText("text_658"));
+                UICommon.ShowMessageBox(App.Multilanguage.GetMutiText("text_658"));
             }
         }
         else
         {//gem
             PBGemShopConf conf = GetGemShopItemConf(mMysteryId);
-            DataSysUser locUserData = App.DataSystemManager.GetDataSys(DataSysID.USER) as DataSysUser;
+            DataSysUser locUserData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             if (locUserData.UserData.gemShop.gemCoin >= conf.gemCoin)
             {
                 MysteryShopFrame.Instance.mGemShopId = mMysteryId;
-                App.UiMgr.uiRootTransformContainer.SendMsg(
+                App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(
               new GUISendUpwardsMsg(gameObject, "GemShopExchangeRequest", mMysteryId));
             }
             else
             {
-                UICommon.ShowMessageBox(App.LangManager.GetMutiText("text_1042"));
+                UICommon.ShowMessageBox(App.Multilanguage.GetMutiText("text_1042"));
             }
         }
     }

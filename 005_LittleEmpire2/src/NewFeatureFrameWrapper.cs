@@ -28,9 +28,9 @@ public class NewFeatureFrameWrapper : MonoBehaviour
         if (conf == null)
             return;
         Icon.spriteName = conf.icon;
-        Name.text = App.GetMutiText(conf.iconName);
+        Name.text = App.Multilanguage.GetMutiText(conf.iconName);
         // The localized popup text goes through slash decoding before display.
-        Desc.text = StringExtension.DecodeSlashChar(App.GetMutiText(conf.popText));
+        Desc.text = StringExtension.DecodeSlashChar(App.Multilanguage.GetMutiText(conf.popText));
 
     }
 }

@@ -18,7 +18,7 @@ public class OnceButton : MonoBehaviour
     {
         // The timer runs all the time, not from the click, so the block lasts anywhere up to about
         // 5 seconds.
-        enableTimer += App.Instance.TickDeltaTime;
+        enableTimer += App.GameClock.DeltaTime;
         if (enableTimer > 5)
         {
             enableTimer = 0.0f;

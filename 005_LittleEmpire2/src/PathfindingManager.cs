@@ -25,7 +25,7 @@ public class PathfindingManager : MonoBehaviour
 
 		AstarData astarData = AstarPath.active.astarData;
 
-		rects = LittleEmpire2.App.Instance.GameManager.GetTerrainRects (chunkSize);
+		rects = LittleEmpire2.App.CurGame.LogicSceneMgr.GetTerrainRects (chunkSize);
 
 		// Terrain comes as one or two rects. With two, the graph covers their bounding box and the
 		// corner covered by neither is blocked by a collider.
@@ -171,7 +171,7 @@ public class PathfindingManager : MonoBehaviour
 		{
 			if (waitLeaveTime <= 0.0f)
 			{
-				BuildingState bldState = LittleEmpire2.App.Instance.GameStateM.curState as BuildingState;
+				BuildingState bldState = LittleEmpire2.App.CurGame.GameStateMgr.CurrentState as BuildingState;
 				if (bldState != null)
 				{
 					bldState.OnFirstInitiated();

@@ -35,23 +35,23 @@ public class PlayerInfoFrameWrapper : MonoBehaviour {
 
     // Use this for initialization
     void Start () {
-        FeedbackBtnObj.SetActive(App.GetGameManager().GameDataManager.GlobalConfData.globalConf.showFeedback);
+        FeedbackBtnObj.SetActive(App.CurGame.ConfigManager.PbConf.globalConf.showFeedback);
     }
 	
 	// Update is called once per frame
 	void Update () {
         // Runs every frame and recomputes both bars from the user data.
-        DataSysUser userDs = App.GetGameManager().DataSysManager.GetDataSys(DataSystemType.USER) as DataSysUser;
+        DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
         float preXp;
         // Level 0 needs the whole XP threshold; higher levels need the gap between this level's
         // and the previous level's thresholds. For example, thresholds of 100 and 250 give 150 for
         // level 1.
         if (userDs.userGameData.level == 0)
-            preXp = App.GetGameManager().GameDataManager.GetUserLevelConf(userDs.userGameData.level).xp;
+            preXp = App.CurGame.ConfigManager.GetUserLevelConf(userDs.userGameData.level).xp;
         else
-            preXp = App.GetGameManager().GameDataManager.GetUserLevelConf(userDs.userGameData.level).xp -
-                App.GetGameManager().GameDataManager.GetUserLevelConf(userDs.userGameData.level - 1).xp;
+            preXp = App.CurGame.ConfigManager.GetUserLevelConf(userDs.userGameData.level).xp -
+                App.CurGame.ConfigManager.GetUserLevelConf(userDs.userGameData.level - 1).xp;
         float curXp = userDs.userGameData.xp;
 
         // Levels are stored from zero but shown from one.
@@ -59,9 +59,9 @@ public class PlayerInfoFrameWrapper : MonoBehaviour {
         Xp.text = curXp.ToString() + "/" + preXp.ToString();
 
         //分钟回复一次体力
-        int userStaminaRecoverTime = App.GetGameManager().GameDataManager.GlobalConfData.globalConf.staminaRecoverTime;
+        int userStaminaRecoverTime = App.CurGame.ConfigManager.PbConf.globalConf.staminaRecoverTime;
         //总体力
-        int tatalStamina = App.GetGameManager().GameDataManager.GetUserLevelConf(userDs.userGameData.level).stamina;     //stamina base on level;
+        int tatalStamina = App.CurGame.ConfigManager.GetUserLevelConf(userDs.userGameData.level).stamina;     //stamina base on level;
         //当前体力
         int curriStamina = userDs.userGameData.stamina;   //current;
 
@@ -90,9 +90,9 @@ public class PlayerInfoFrameWrapper : MonoBehaviour {
 
         //Stamina
         //分钟回复一次体力
-        int userpowerRecoverTime = App.GetGameManager().GameDataManager.GlobalConfData.globalConf.powerRecoverTime;
+        int userpowerRecoverTime = App.CurGame.ConfigManager.PbConf.globalConf.powerRecoverTime;
         //总体力
-        int tatalpower = App.GetGameManager().GameDataManager.GetUserLevelConf(userDs.userGameData.level).energy;
+        int tatalpower = App.CurGame.ConfigManager.GetUserLevelConf(userDs.userGameData.level).energy;
         //当前体力
         int curripower = userDs.userGameData.power;   //current;
 
@@ -119,7 +119,7 @@ public class PlayerInfoFrameWrapper : MonoBehaviour {
 
     IEnumerator HttpRequestAddItem()
     {
-        DataSysUser userDs = App.GetGameManager().DataSysManager.GetDataSys(DataSystemType.USER) as DataSysUser;
+        DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
         Dictionary<string, string> formParams = new Dictionary<string, string>();
         formParams.Add("fm", "json");
@@ -161,19 +161,19 @@ public class PlayerInfoFrameWrapper : MonoBehaviour {
 
     IEnumerator HttpRequestAdvise()
     {
-        DataSysUser userDs = App.GetGameManager().DataSysManager.GetDataSys(DataSystemType.USER) as DataSysUser;
-        DataSysLocalAccount account = App.GetGameManager().DataSysManager.GetDataSys(DataSystemType.LOCALACCOUNT) as DataSysLocalAccount;
+        DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+        DataSysLocalAccount account = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
 
         Dictionary<string, string> formParams = new Dictionary<string, string>();
         formParams.Add("id", account.GetLastLoginedAccountID().ToString());
-        formParams.Add("v", App.GetGameManager().GameDataManager.GlobalConfData.version.ToString());
+        formParams.Add("v", App.CurGame.ConfigManager.PbConf.version.ToString());
         formParams.Add("na", System.Uri.EscapeUriString(userDs.userGameData.userInfo.name));
         formParams.Add("lan", "0");
         formParams.Add("m", SystemInfo.deviceModel);
         formParams.Add("server", account.GetLastLoginServerID().ToString());
         formParams.Add("r", SystemInfo.operatingSystem);
 
-        string URL = AddFormParams(App.GetGameManager().GameDataManager.GlobalConfData.globalConf.customerServiceUrl, formParams);
+        string URL = AddFormParams(App.CurGame.ConfigManager.PbConf.globalConf.customerServiceUrl, formParams);
 
         Logger.Log( URL );
         Application.OpenURL(URL);
@@ -187,7 +187,7 @@ public class PlayerInfoFrameWrapper : MonoBehaviour {
 
     private void SetPlayerInfo()
     {
-        DataSysUser userDs = App.GetGameManager().DataSysManager.GetDataSys(DataSystemType.USER) as DataSysUser;
+        DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
         HeadIcon.spriteName = UIUtils.GetUserIcon(userDs.userGameData.userInfo.icon);
         NickName.text = userDs.userGameData.userInfo.name;

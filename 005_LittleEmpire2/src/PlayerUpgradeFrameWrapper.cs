@@ -39,13 +39,13 @@ public class PlayerUpgradeFrameWrapper : UnityEngine.MonoBehaviour {
 		// A functionId of "0" is treated the same as empty, meaning no function is unlocked at
 		// this level.
 		if ((!string.IsNullOrEmpty(refConfig.functionId)) && ("0" != refConfig.functionId)) {
-			list.Add(LittleEmpire2.App.TextManager.GetMutiText("text_681"));
-			item.Add(LittleEmpire2.App.TextManager.GetMutiText(refConfig.functionId));
+			list.Add(LittleEmpire2.App.Multilanguage.GetMutiText("text_681"));
+			item.Add(LittleEmpire2.App.Multilanguage.GetMutiText(refConfig.functionId));
 		}
 
 		System.Collections.Generic.List<com.zenmera.highlordserver.proto.config.PBBuildingConf> unlockBuildingList = new System.Collections.Generic.List<com.zenmera.highlordserver.proto.config.PBBuildingConf>();
 		System.Collections.Generic.List<com.zenmera.highlordserver.proto.config.PBBuildingConf> upgradeBuildingList = new System.Collections.Generic.List<com.zenmera.highlordserver.proto.config.PBBuildingConf>();
-		System.Collections.Generic.Dictionary<int, com.zenmera.highlordserver.proto.config.PBBuildingConf> buildingConfs = LittleEmpire2.App.Instance.ConfigManager.GetBuildingConfDic();
+		System.Collections.Generic.Dictionary<int, com.zenmera.highlordserver.proto.config.PBBuildingConf> buildingConfs = LittleEmpire2.App.CurGame.ConfigManager.GetBuildingConfDic();
 		foreach (System.Collections.Generic.KeyValuePair<int, com.zenmera.highlordserver.proto.config.PBBuildingConf> pair in buildingConfs) {
 			com.zenmera.highlordserver.proto.config.PBBuildingConf buildingConf = pair.Value;
 			// Building gId 10000001 is always left out of both the unlock and upgrade lists.
@@ -68,11 +68,11 @@ public class PlayerUpgradeFrameWrapper : UnityEngine.MonoBehaviour {
 		}
 
 		if (unlockBuildingList.Count > 0) {
-			list.Add(LittleEmpire2.App.TextManager.GetMutiText("text_682"));
+			list.Add(LittleEmpire2.App.Multilanguage.GetMutiText("text_682"));
 
-			string buildingList = LittleEmpire2.App.TextManager.GetMutiText(unlockBuildingList[0].nameId);
+			string buildingList = LittleEmpire2.App.Multilanguage.GetMutiText(unlockBuildingList[0].nameId);
 			for (int i = 1; i < unlockBuildingList.Count; i++) {
-				buildingList = buildingList + " , " + LittleEmpire2.App.TextManager.GetMutiText(unlockBuildingList[i].nameId);
+				buildingList = buildingList + " , " + LittleEmpire2.App.Multilanguage.GetMutiText(unlockBuildingList[i].nameId);
 			}
 			item.Add(buildingList);
 		}
@@ -84,10 +84,10 @@ public class PlayerUpgradeFrameWrapper : UnityEngine.MonoBehaviour {
 			string buildingList = string.Empty;
 			for (int j = 0; j < upgradeBuildingList.Count; j++) {
 				if (j % 3 == 0) {
-					buildingList += LittleEmpire2.App.TextManager.GetMutiText(upgradeBuildingList[j].nameId);
+					buildingList += LittleEmpire2.App.Multilanguage.GetMutiText(upgradeBuildingList[j].nameId);
 
 					if (j == 0) {
-						list.Add(LittleEmpire2.App.TextManager.GetMutiText("text_683"));
+						list.Add(LittleEmpire2.App.Multilanguage.GetMutiText("text_683"));
 					} else {
 						list.Add(string.Empty);
 					}
@@ -98,7 +98,7 @@ public class PlayerUpgradeFrameWrapper : UnityEngine.MonoBehaviour {
 						item.Add(buildingList);
 					}
 				} else {
-					buildingList = buildingList + " , " + LittleEmpire2.App.TextManager.GetMutiText(upgradeBuildingList[j].nameId);
+					buildingList = buildingList + " , " + LittleEmpire2.App.Multilanguage.GetMutiText(upgradeBuildingList[j].nameId);
 					if (j == (upgradeBuildingList.Count - 1) || j % 3 == 2) {
 						item.Add(buildingList);
 						buildingList = string.Empty;
@@ -134,7 +134,7 @@ public class PlayerUpgradeFrameWrapper : UnityEngine.MonoBehaviour {
 	/// shown.
 	/// </summary>
 	private void FillRewardList (com.zenmera.highlordserver.proto.config.PBUserLevelConf refConfig) {
-		System.Collections.Generic.List<com.zenmera.highlordserver.proto.view.PBViewReward> rewards = LittleEmpire2.App.Instance.ConfigManager.ConvertToViewReward(refConfig.levelUpRewards);
+		System.Collections.Generic.List<com.zenmera.highlordserver.proto.view.PBViewReward> rewards = LittleEmpire2.App.CurGame.ConfigManager.ConvertToViewReward(refConfig.levelUpRewards);
 
 		int count = rewards.Count;
 
@@ -182,11 +182,11 @@ public class PlayerUpgradeFrameWrapper : UnityEngine.MonoBehaviour {
 		System.Collections.Generic.List<int> oldvs = new System.Collections.Generic.List<int>();
 		System.Collections.Generic.List<int> newvs = new System.Collections.Generic.List<int>();
 
-		LittleEmpire2.GameLogic.DataSystem.DataSysUser userDataSys = LittleEmpire2.App.Instance.DataSysManager.GetDataSys(14) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+		LittleEmpire2.GameLogic.DataSystem.DataSysUser userDataSys = LittleEmpire2.App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
 
 		// Levels are stored zero-based and shown one-based, hence the +1 on both sides.
 		if (oldConfig.userLevel >= 0) {
-			infos.Add(LittleEmpire2.App.TextManager.GetMutiText("text_676"));
+			infos.Add(LittleEmpire2.App.Multilanguage.GetMutiText("text_676"));
 			oldvs.Add(oldConfig.userLevel + 1);
 			newvs.Add(newConfig.userLevel + 1);
 		}
@@ -194,19 +194,19 @@ public class PlayerUpgradeFrameWrapper : UnityEngine.MonoBehaviour {
 		// The stamina and power rewards are read from oldConfig, the level just completed;
 		// unlockConfig is not read here.
 		if (oldConfig.rewardStamina > 0) {
-			infos.Add(LittleEmpire2.App.TextManager.GetMutiText("text_677"));
+			infos.Add(LittleEmpire2.App.Multilanguage.GetMutiText("text_677"));
 			oldvs.Add(userDataSys.User.stamina - oldConfig.rewardStamina);
 			newvs.Add(userDataSys.User.stamina);
 		}
 
 		if (oldConfig.rewardPower > 0) {
-			infos.Add(LittleEmpire2.App.TextManager.GetMutiText("text_678"));
+			infos.Add(LittleEmpire2.App.Multilanguage.GetMutiText("text_678"));
 			oldvs.Add(userDataSys.User.power - oldConfig.rewardPower);
 			newvs.Add(userDataSys.User.power);
 		}
 
 		if ((newConfig.battleCount - oldConfig.battleCount) > 0) {
-			infos.Add(LittleEmpire2.App.TextManager.GetMutiText("text_679"));
+			infos.Add(LittleEmpire2.App.Multilanguage.GetMutiText("text_679"));
 			oldvs.Add(oldConfig.battleCount);
 			newvs.Add(newConfig.battleCount);
 		}
@@ -215,7 +215,7 @@ public class PlayerUpgradeFrameWrapper : UnityEngine.MonoBehaviour {
 		// 500 -> 650.
 		int delta = newConfig.wallHp - oldConfig.wallHp;
 		if (delta > 0) {
-			infos.Add(LittleEmpire2.App.TextManager.GetMutiText("text_684"));
+			infos.Add(LittleEmpire2.App.Multilanguage.GetMutiText("text_684"));
 			oldvs.Add(userDataSys.User.wallHp - delta);
 			newvs.Add(userDataSys.User.wallHp);
 		}
@@ -281,9 +281,9 @@ public class PlayerUpgradeFrameWrapper : UnityEngine.MonoBehaviour {
 
 		m_ItemList.Clear();
 		
-		com.zenmera.highlordserver.proto.config.PBUserLevelConf preConfig = LittleEmpire2.App.Instance.ConfigManager.GetUserLevelConf(newLevel - 2);
-		com.zenmera.highlordserver.proto.config.PBUserLevelConf oldConfig = LittleEmpire2.App.Instance.ConfigManager.GetUserLevelConf(newLevel - 1);
-		com.zenmera.highlordserver.proto.config.PBUserLevelConf newConfig = LittleEmpire2.App.Instance.ConfigManager.GetUserLevelConf(newLevel);
+		com.zenmera.highlordserver.proto.config.PBUserLevelConf preConfig = LittleEmpire2.App.CurGame.ConfigManager.GetUserLevelConf(newLevel - 2);
+		com.zenmera.highlordserver.proto.config.PBUserLevelConf oldConfig = LittleEmpire2.App.CurGame.ConfigManager.GetUserLevelConf(newLevel - 1);
+		com.zenmera.highlordserver.proto.config.PBUserLevelConf newConfig = LittleEmpire2.App.CurGame.ConfigManager.GetUserLevelConf(newLevel);
 		int raiseCount = FillRaiseList (preConfig, oldConfig, newConfig);
 		FillRewardList (oldConfig);
 		int upgradeCount = FillUnlockList (oldConfig);

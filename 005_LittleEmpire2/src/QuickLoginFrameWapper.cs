@@ -44,7 +44,7 @@ public class QuickLoginFrameWapper : UnityEngine.MonoBehaviour {
 		if (string.IsNullOrEmpty(strName)) {
 			// An empty name shows the localized "new user" text, so GetUserName returns that text
 			// rather than an empty string.
-			labelName.text = LittleEmpire2.App.TextManager.GetMutiText("quick_login_new_user");
+			labelName.text = LittleEmpire2.App.Multilanguage.GetMutiText("quick_login_new_user");
 		} else {
 			labelName.text = strName;
 		}

@@ -71,14 +71,14 @@ public class ReceiveRewardFrameWrapper : UnityEngine.MonoBehaviour {
 	}
 	
 	public void SetTitle () {
-		LittleEmpire2.GameLogic.UI.LogicFrame.ReceiveRewardFrame receiveRewardFrame = LittleEmpire2.App.Instance.FrameManager.GetFrame(56) as LittleEmpire2.GameLogic.UI.LogicFrame.ReceiveRewardFrame;
+		LittleEmpire2.GameLogic.UI.LogicFrame.ReceiveRewardFrame receiveRewardFrame = LittleEmpire2.App.CurGame.GUIFrameMgr.GetFrame(56) as LittleEmpire2.GameLogic.UI.LogicFrame.ReceiveRewardFrame;
 		// Reward types 2 and 3 have their own titles; any other type uses the generic title.
 		switch (receiveRewardFrame.RewardType) {
-            case 2: LabelTitle.text = LittleEmpire2.App.TextManager.GetMutiText("text_751");
+            case 2: LabelTitle.text = LittleEmpire2.App.Multilanguage.GetMutiText("text_751");
                 break;
-            case 3: LabelTitle.text = LittleEmpire2.App.TextManager.GetMutiText("text_1025");
+            case 3: LabelTitle.text = LittleEmpire2.App.Multilanguage.GetMutiText("text_1025");
                 break;
-            default: LabelTitle.text = LittleEmpire2.App.TextManager.GetMutiText("text_570");
+            default: LabelTitle.text = LittleEmpire2.App.Multilanguage.GetMutiText("text_570");
                 break;
         }
 	}

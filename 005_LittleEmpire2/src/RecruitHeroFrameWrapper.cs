@@ -36,27 +36,27 @@ public class RecruitHeroFrameWrapper : UnityEngine.MonoBehaviour {
 			m_InstantiatedMeshObject = null;
 		}
 		
-		LittleEmpire2.GameLogic.DataSystem.DataSysWarrior dataSysWarrior = LittleEmpire2.App.Instance.DataSysManager.GetDataSys(200) as LittleEmpire2.GameLogic.DataSystem.DataSysWarrior;
+		LittleEmpire2.GameLogic.DataSystem.DataSysWarrior dataSysWarrior = LittleEmpire2.App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.Warrior) as LittleEmpire2.GameLogic.DataSystem.DataSysWarrior;
 		com.zenmera.highlordserver.proto.view.PBViewHero heroView = dataSysWarrior.GetHero(idInstance);
-		com.zenmera.highlordserver.proto.config.PBWarriorConf heroConf = LittleEmpire2.App.Instance.ConfigManager.GetHeroConf(heroView);
+		com.zenmera.highlordserver.proto.config.PBWarriorConf heroConf = LittleEmpire2.App.CurGame.ConfigManager.GetHeroConf(heroView);
 
 		moveSpeed.text = heroConf.moveSpeed.ToString();
 		distance.text = heroConf.attackRange.ToString();
-		name.text = LittleEmpire2.App.TextManager.GetMutiText(heroConf.nameId);
+		name.text = LittleEmpire2.App.Multilanguage.GetMutiText(heroConf.nameId);
 
 		int intLightmapIndex = 0;
 		
 		Logger.Log(" ******************** heroConf.model: " + heroConf.model + "   heroConf.texture: " + heroConf.texture);
-		LittleEmpire2.App.ResManager.GetAsset(heroConf.model + ".prefab", heroConf.model + ".prefab", new LittleEmpire2.Base.ResMgr.ResListener(new LittleEmpire2.Base.ResMgr.ResListener.OnResLoaded(OnLoadMeshPrefab), string.Empty), false, intLightmapIndex, 0);
+		LittleEmpire2.App.Resource.GetAsset(heroConf.model + ".prefab", heroConf.model + ".prefab", new LittleEmpire2.Base.ResMgr.ResListener(new LittleEmpire2.Base.ResMgr.ResListener.OnResLoaded(OnLoadMeshPrefab), string.Empty), false, intLightmapIndex, 0);
 		// The texture group key is the first 13 characters of the texture name, so that name must
 		// be at least 13 characters long.
 		string textureType = heroConf.texture.Substring(0, 13);
-		LittleEmpire2.App.ResManager.GetAsset(heroConf.texture + ".png", textureType + "_tex", new LittleEmpire2.Base.ResMgr.ResListener(new LittleEmpire2.Base.ResMgr.ResListener.OnResLoaded(this.OnLoadTexture), string.Empty), false, intLightmapIndex, 0);
+		LittleEmpire2.App.Resource.GetAsset(heroConf.texture + ".png", textureType + "_tex", new LittleEmpire2.Base.ResMgr.ResListener(new LittleEmpire2.Base.ResMgr.ResListener.OnResLoaded(this.OnLoadTexture), string.Empty), false, intLightmapIndex, 0);
 		
 		// The animation prefab name is the model name up to its last underscore. For example,
 		// "abc_01" gives "abc_ani.prefab".
 		string strAnimation = heroConf.model.Substring(0, heroConf.model.LastIndexOf("_"));
-		LittleEmpire2.App.ResManager.GetAsset(strAnimation + "_ani.prefab", strAnimation + "_ani.prefab", new LittleEmpire2.Base.ResMgr.ResListener(new LittleEmpire2.Base.ResMgr.ResListener.OnResLoaded(OnLoadAniPrefab), string.Empty), false, intLightmapIndex, 0);
+		LittleEmpire2.App.Resource.GetAsset(strAnimation + "_ani.prefab", strAnimation + "_ani.prefab", new LittleEmpire2.Base.ResMgr.ResListener(new LittleEmpire2.Base.ResMgr.ResListener.OnResLoaded(OnLoadAniPrefab), string.Empty), false, intLightmapIndex, 0);
 	}
 	
 	private void OnLoadMeshPrefab (UnityEngine.Object obj, string id) {

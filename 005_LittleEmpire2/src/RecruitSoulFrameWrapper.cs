@@ -15,8 +15,8 @@ public class RecruitSoulFrameWrapper : UnityEngine.MonoBehaviour {
 	
 	private void SetSoulInfomation(int soulId)
 	{
-		com.zenmera.highlordserver.proto.config.PBSoulFragmentConf conf = LittleEmpire2.App.Instance.ConfigManager.GetSoulConf(soulId);
-		name.text = LittleEmpire2.App.TextManager.GetMutiText(conf.nameId);
+		com.zenmera.highlordserver.proto.config.PBSoulFragmentConf conf = LittleEmpire2.App.CurGame.ConfigManager.GetSoulConf(soulId);
+		name.text = LittleEmpire2.App.Multilanguage.GetMutiText(conf.nameId);
 		icon.spriteName = conf.icon;
 	}
 }

@@ -47,7 +47,7 @@ public class RecruitmentItem : MonoBehaviour
         UISprite locSprite = Icon.GetComponent<UISprite>();
         // Looks up level 0 of the warrior type; if no config is found, the sprite keeps its
         // previous name.
-        PBWarriorConf locWarriorConf = App.TableManager.GetWarriorConf(Info.DwarfType, 0);
+        PBWarriorConf locWarriorConf = App.CurGame.ConfigManager.GetWarriorConf(Info.DwarfType, 0);
         if (locWarriorConf != null)
         {
             locSprite.spriteName = locWarriorConf.icon;
@@ -58,6 +58,6 @@ public class RecruitmentItem : MonoBehaviour
     {
         RecruitmentItemMsg locMsg = new RecruitmentItemMsg("RecruitmentItemMsg");
         locMsg.ProduceInfo = Info;
-        App.UiMgr.uiRootTransformContainer.SendMsg(locMsg);
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(locMsg);
     }
 }

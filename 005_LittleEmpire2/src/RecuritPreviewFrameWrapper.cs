@@ -39,9 +39,9 @@ public class RecuritPreviewFrameWrapper : UnityEngine.MonoBehaviour {
 	}
 	
 	public void RefreshTable (UnityEngine.GameObject rewardGrid, int lotteryType, LittleEmpire2.Base.InfiniteList.InfiniteListPopulator listPopulator) {
-		com.zenmera.highlordserver.proto.config.PBTavernRewardConf rewardConf = LittleEmpire2.App.Instance.ConfigManager.GetLotteryRewardConf (lotteryType);
+		com.zenmera.highlordserver.proto.config.PBTavernRewardConf rewardConf = LittleEmpire2.App.CurGame.ConfigManager.GetLotteryRewardConf (lotteryType);
 
-		System.Collections.Generic.List<com.zenmera.highlordserver.proto.view.PBViewReward> allRewards = LittleEmpire2.App.Instance.ConfigManager.ConvertToViewReward(rewardConf.rewards);
+		System.Collections.Generic.List<com.zenmera.highlordserver.proto.view.PBViewReward> allRewards = LittleEmpire2.App.CurGame.ConfigManager.ConvertToViewReward(rewardConf.rewards);
         allRewards.Sort(new System.Comparison<com.zenmera.highlordserver.proto.view.PBViewReward>(this.DefaultComparator));
 		
 		System.Collections.ArrayList datas = new System.Collections.ArrayList();
@@ -76,6 +76,6 @@ public class RecuritPreviewFrameWrapper : UnityEngine.MonoBehaviour {
     }
 
 	public void CloseUI () {
-		LittleEmpire2.App.Instance.FrameManager.DeActive(207, false);
+		LittleEmpire2.App.CurGame.GUIFrameMgr.DeActive(207, false);
 	}
 }

@@ -27,30 +27,30 @@ public class RegisterAccountFrameWapper : UnityEngine.MonoBehaviour {
 		if (string.IsNullOrEmpty(labelAccount.text) 
 			|| string.IsNullOrEmpty(inputPassword.text) 
 			|| string.IsNullOrEmpty(inputPasswordRepeat.text)) {
-			LittleEmpire2.GameLogic.UI.UICommon.ShowToast (LittleEmpire2.App.TextManager.GetMutiText("text_302"));
+			LittleEmpire2.GameLogic.UI.UICommon.ShowToast (LittleEmpire2.App.Multilanguage.GetMutiText("text_302"));
 			return;
 		}
 		
 		// The Agree object's visibility is the agreement checkbox state, toggled by OnAgreeMsg.
 		if (!Agree.activeSelf) {
-			LittleEmpire2.GameLogic.UI.UICommon.ShowToast(LittleEmpire2.App.TextManager.GetMutiText("text_1010"));
+			LittleEmpire2.GameLogic.UI.UICommon.ShowToast(LittleEmpire2.App.Multilanguage.GetMutiText("text_1010"));
 			return;
 		}
 		
 		if (!LittleEmpire2.Base.Util.SysUtil.isValidAccount (labelAccount.text))
 		{
-			LittleEmpire2.GameLogic.UI.UICommon.ShowToast (LittleEmpire2.App.TextManager.GetMutiText("text_167"));
+			LittleEmpire2.GameLogic.UI.UICommon.ShowToast (LittleEmpire2.App.Multilanguage.GetMutiText("text_167"));
 			return;
 		}
 		
 		// Passwords must be at least 6 characters long.
 		if (string.IsNullOrEmpty (inputPassword.text) || inputPassword.text.Length < 6) {
-			LittleEmpire2.GameLogic.UI.UICommon.ShowToast(LittleEmpire2.App.TextManager.GetMutiText("text_168"));
+			LittleEmpire2.GameLogic.UI.UICommon.ShowToast(LittleEmpire2.App.Multilanguage.GetMutiText("text_168"));
 			return;
 		}
 		
 		if (!inputPassword.text.Equals(inputPasswordRepeat.text)) {
-			LittleEmpire2.GameLogic.UI.UICommon.ShowToast(LittleEmpire2.App.TextManager.GetMutiText("text_303"));
+			LittleEmpire2.GameLogic.UI.UICommon.ShowToast(LittleEmpire2.App.Multilanguage.GetMutiText("text_303"));
 			return;
 		}
 		
@@ -60,6 +60,6 @@ public class RegisterAccountFrameWapper : UnityEngine.MonoBehaviour {
 		accountLoginMsg.Account = labelAccount.text;
 		accountLoginMsg.Password = inputPassword.text;
 		
-		LittleEmpire2.App.Instance.FrameManager.MsgCenter.SendMsg (accountLoginMsg);
+		LittleEmpire2.App.CurGame.GUIFrameMgr.MsgCenter.SendMsg (accountLoginMsg);
 	}
 }

@@ -22,7 +22,7 @@ public class ResWrapper : MonoBehaviour {
 	public void UpdateRes()
 	{
 		// Leaves the labels unchanged until user data is loaded.
-		var dataSysUser = App.My.GameDB.GetDataSys((int)DataSystemType.User) as DataSysUser;
+		var dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 		if(dataSysUser == null || dataSysUser.baseUserInfo == null)
 			return ;
 		

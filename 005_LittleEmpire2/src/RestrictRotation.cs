@@ -34,7 +34,7 @@ public class RestrictRotation : MonoBehaviour {
         {
             // Retried every frame until the current camera controller is an
             // AdventureChapterCameraAI.
-            this.cameraAI = App.Instance.World.CmrMgr.CurCmrCtrlStat as AdventureChapterCameraAI;
+            this.cameraAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as AdventureChapterCameraAI;
         }
         else if (!this.cameraAI.useLocalRotation)
         {

@@ -190,7 +190,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
     private void FinishScenario()
     {
         //关闭ScenarioFrame之前获得ScenarioFrame中的成员并关闭
-        ScenarioFrame frame = (ScenarioFrame)(App.My.gui.GetFrame((int)GuiFrameId.SCENARIO_FRAME));
+        ScenarioFrame frame = (ScenarioFrame)(App.CurGame.GUIFrameMgr.GetFrame((int)GuiFrameId.SCENARIO_FRAME));
         frame.OnCloseBtn(null);
     }
 
@@ -213,7 +213,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
             {
                 if (line.CharacterId != 0)
                 {
-                    var warriorConf = App.My.ConfMgr.GetWarriorConf(line.CharacterId, 0);
+                    var warriorConf = App.CurGame.ConfigManager.GetWarriorConf(line.CharacterId, 0);
 
                     loadingCount++;
 
@@ -223,7 +223,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
             else
             {
                 PBWarriorConf selectedHero = QueryFirstSuitableHero();
-                _selectedHeroName =  App.FileCfg.GetMutiText(selectedHero.nameId);
+                _selectedHeroName =  App.Multilanguage.GetMutiText(selectedHero.nameId);
 
                 Logger.Log("#" + i + "Loading player resource, model: " + selectedHero.model + ", texture: " + selectedHero.texture);
 
@@ -241,14 +241,14 @@ public class ScenarioFrameWrapper : MonoBehaviour
 
     PBWarriorConf QueryFirstSuitableHero()
     {
-        DataSysWarrior heroData = (DataSysWarrior)App.My.dataMgr.GetDataSys(DataSystemId.WARRIOR_ID);
+        DataSysWarrior heroData = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior);
 
         PBWarriorConf heroConf = null;
         foreach (var hero in heroData.GetHeroPosSortedDic().Values)
         {
             if (hero.heroState == (int)HeroState.HERO_FIGHTING)
             {
-                heroConf = App.My.ConfMgr.GetHeroConf(hero.id);
+                heroConf = App.CurGame.ConfigManager.GetHeroConf(hero.id);
                 break;
             }
         }
@@ -259,7 +259,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
           
             if (firstHero != null)
             {
-                heroConf = App.My.ConfMgr.GetHeroConf(firstHero.id);
+                heroConf = App.CurGame.ConfigManager.GetHeroConf(firstHero.id);
             }
             else
             {
@@ -278,7 +278,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
         var capturedLine = lineConfig;
         var capturedWarriorConf = warriorConf;
 
-        App.fileMgr.GetAsset(modelName + ".prefab", modelName + ".prefab", new ResListener((p, s) =>
+        App.Resource.GetAsset(modelName + ".prefab", modelName + ".prefab", new ResListener((p, s) =>
         {
             EnsurePieceItemForIndex(capturedIndex).mainObject = p;
             OnResourcePiecesReady(capturedIndex, capturedLine, capturedWarriorConf);
@@ -288,7 +288,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
         // texture name must be at least 13 long and names sharing those 13 characters share one
         // key.
         string texName = textureName.Substring(0, 13);
-        App.fileMgr.GetAsset(textureName + ".png", texName + "_tex", new ResListener((p, s) =>
+        App.Resource.GetAsset(textureName + ".png", texName + "_tex", new ResListener((p, s) =>
         {
             EnsurePieceItemForIndex(capturedIndex).texture = p;
             OnResourcePiecesReady(capturedIndex, capturedLine, capturedWarriorConf);
@@ -297,7 +297,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
         // The animation prefab name is the model name up to its last underscore plus "_ani"; a
         // model name with no underscore makes Substring throw.
         string aniName = modelName.Substring(0, modelName.LastIndexOf("_"));
-        App.fileMgr.GetAsset(aniName + "_ani.prefab", aniName + "_ani.prefab", new ResListener((p, s) =>
+        App.Resource.GetAsset(aniName + "_ani.prefab", aniName + "_ani.prefab", new ResListener((p, s) =>
         {
             EnsurePieceItemForIndex(capturedIndex).aniObject = p;
             OnResourcePiecesReady(capturedIndex, capturedLine, capturedWarriorConf);
@@ -375,7 +375,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
             if (render != null)
             {
                 //匹配场景以防脸部材质bug
-                var curr = App.My.GameStateMgr.CurrentGameState;
+                var curr = App.CurGame.GameStateMgr.CurrentGameState;
                 // The shader is only swapped in the battle and building states; in any other state
                 // the instantiated material is left untouched.
                 if (curr is LittleEmpire2.GameLogic.GameState.Battle3DState)
@@ -416,7 +416,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
 
             if (config.TalkerType != PBScenarioConf.PBInterlocutorType.WOLF)
             {
-                DataSysWarrior dataSysWarrior = App.My.dataMgr.GetDataSys(DataSystemId.WARRIOR_ID) as DataSysWarrior;
+                DataSysWarrior dataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
                 PBViewHero heroInfo = dataSysWarrior.GetHeroWithSameGid(warriorConf.gid);
                 if (heroInfo != null)
                 {
@@ -519,7 +519,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
                 //导致下面中文检测出错程序崩溃，所以没找到时设为空串，去掉下面+=":"
                 NPCTitleLabels[currIndex].Text = string.IsNullOrEmpty(currLine.TalkerName)
                     ? string.Empty
-                    : App.FileCfg.GetMutiText(currLine.TalkerName) + ":";
+                    : App.Multilanguage.GetMutiText(currLine.TalkerName) + ":";
             }
 
             yield return new WaitForSeconds(0.5f);
@@ -547,7 +547,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
             }
 
             _isWholeTextShowDown = false;
-            var text = App.FileCfg.GetMutiText(currLine.Text);
+            var text = App.Multilanguage.GetMutiText(currLine.Text);
             NPCLabelEffects[currIndex].ShowText(text, () =>
             {
                 Logger.Log("Line done callback.");

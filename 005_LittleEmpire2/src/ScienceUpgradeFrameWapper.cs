@@ -77,8 +77,8 @@ public class ScienceUpgradeFrameWapper : MonoBehaviour
     void UpdateScienceUpgradeDesc(ScienceUpgradeInfo ScienceUpgrade)
     {
         UILabel descUI = Desc.GetComponent<UILabel>();
-        descUI.text = App.fup.GetMutiText(ScienceUpgrade.itemGrade);
-        App.fup.GetMutiText(ScienceUpgrade.itemGrade);
+        descUI.text = App.Multilanguage.GetMutiText(ScienceUpgrade.itemGrade);
+        App.Multilanguage.GetMutiText(ScienceUpgrade.itemGrade);
         descUI = SpendTime.GetComponent<UILabel>();
         descUI.text = ScienceUpgrade.equipGrade.ToString();
     }

@@ -50,7 +50,7 @@ public class ScienceUpgradeItem : MonoBehaviour
         }
 
         UISprite locSprite = textureUI.GetComponent<UISprite>();
-        PBTechConf locTechConf = App.TableManager.GetTechConf(Info.Gid);
+        PBTechConf locTechConf = App.CurGame.ConfigManager.GetTechConf(Info.Gid);
         locSprite.spriteName = "icon_technology1";
         if (!Info.IsLocked)
         {
@@ -74,6 +74,6 @@ public class ScienceUpgradeItem : MonoBehaviour
         }
         ScienceUpgradeItemInfoMsg locMsg = new ScienceUpgradeItemInfoMsg("ScienceUpgradeItemInfoMsg");
         locMsg.ScienceInfo = Info;
-        App.UiMgr.uiRootTransformContainer.SendMsg(locMsg);
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(locMsg);
     }
 }

@@ -21,7 +21,7 @@ public class ScrollShowInfoFrameWapper : MonoBehaviour
     {
         // The synthesis button stays only for scroll items, and only while frame 606 is not
         // already active.
-        if (!((GlobalType)ScrollShowInfoFrame.show.gid).IsScroll() || App.My.modelManager.IsActive(606))
+        if (!((GlobalType)ScrollShowInfoFrame.show.gid).IsScroll() || App.CurGame.GUIFrameMgr.IsActive(606))
         {
             GoToSynButton.SetActive(false);
         }
@@ -34,31 +34,31 @@ public class ScrollShowInfoFrameWapper : MonoBehaviour
         // The gid decides which config table supplies the name and text.
         if (((GlobalType)ScrollShowInfoFrame.show.gid).IsScroll())
         {
-            PBScrollConf scrollConf = App.My.ConfManager.GetScrollConf(ScrollShowInfoFrame.show.gid);
-            name.text = App.fup.GetMutiText(scrollConf.nameId);
-            desc.text = App.fup.GetMutiText(scrollConf.info);
+            PBScrollConf scrollConf = App.CurGame.ConfigManager.GetScrollConf(ScrollShowInfoFrame.show.gid);
+            name.text = App.Multilanguage.GetMutiText(scrollConf.nameId);
+            desc.text = App.Multilanguage.GetMutiText(scrollConf.info);
         }
         else
         {
-            PBArtifactConf artifactConf = App.My.ConfManager.GetArtifactConf(ScrollShowInfoFrame.show.gid);
-            name.text = App.fup.GetMutiText(artifactConf.nameId);
-            desc.text = App.fup.GetMutiText(artifactConf.info);
+            PBArtifactConf artifactConf = App.CurGame.ConfigManager.GetArtifactConf(ScrollShowInfoFrame.show.gid);
+            name.text = App.Multilanguage.GetMutiText(artifactConf.nameId);
+            desc.text = App.Multilanguage.GetMutiText(artifactConf.info);
         }
     }
 
     void CloseUI()
     {
-        App.My.modelManager.DeActive(607);
+        App.CurGame.GUIFrameMgr.DeActive(607);
     }
 
     void GoToArtifactSynFrame()
     {
         // The synthesis target is read from the scroll config, so this must only run for scroll
         // items; the button is hidden for everything else.
-        ArtifactSynthesisFrameWrapper.artId = App.My.ConfManager.GetScrollConf(ScrollShowInfoFrame.show.gid).synthesisArt;
+        ArtifactSynthesisFrameWrapper.artId = App.CurGame.ConfigManager.GetScrollConf(ScrollShowInfoFrame.show.gid).synthesisArt;
         // Closes this frame before opening synthesis frame 606.
-        App.My.modelManager.DeActive(607);
-        App.My.modelManager.Active(606);
+        App.CurGame.GUIFrameMgr.DeActive(607);
+        App.CurGame.GUIFrameMgr.Active(606);
     
 
     }

@@ -24,19 +24,19 @@ public class ServerListItem : MonoBehaviour
         switch (data.status)
         {
             case (int)FuncConst.ServerStatus.RecomendId:
-                state0.text = App.utility.GetMutiText("text_995");
+                state0.text = App.Multilanguage.GetMutiText("text_995");
                 state_1.enabled = false;
                 state0.enabled = true;
                 state1.enabled = false;
                 break;
             case (int)FuncConst.ServerStatus.NormalId:
-                state1.text = App.utility.GetMutiText("text_994");
+                state1.text = App.Multilanguage.GetMutiText("text_994");
                 state_1.enabled = false;
                 state0.enabled = false;
                 state1.enabled = true;
                 break;
             case (int)FuncConst.ServerStatus.MainternceId:
-                state_1.text = App.utility.GetMutiText("text_996");
+                state_1.text = App.Multilanguage.GetMutiText("text_996");
                 state_1.enabled = true;
                 state0.enabled = false;
                 state1.enabled = false;
@@ -56,6 +56,6 @@ public class ServerListItem : MonoBehaviour
     {
         QuickParamMsg msg = new QuickParamMsg("SelectServer");
         msg._id = _data.zoneId;
-        App.ins.ui.uiMain.SendMsg(msg);
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
     }
 }

@@ -50,8 +50,8 @@ public class ServerListItemContainer : MonoBehaviour
             Text2.gameObject.SetActive(true);
 
             Background.gameObject.SetActive(true);
-            Text1.text = App.UIManager.GetMutiText("text_309");
-            Text2.text = App.UIManager.GetMutiText("text_309");
+            Text1.text = App.Multilanguage.GetMutiText("text_309");
+            Text2.text = App.Multilanguage.GetMutiText("text_309");
             Background.width = 360;
 
             for (var i = 0; i < Items.Length; i++)
@@ -66,8 +66,8 @@ public class ServerListItemContainer : MonoBehaviour
             Text2.gameObject.SetActive(true);
 
             Background.gameObject.SetActive(true);
-            Text1.text = App.UIManager.GetMutiText("text_310");
-            Text2.text = App.UIManager.GetMutiText("text_310");
+            Text1.text = App.Multilanguage.GetMutiText("text_310");
+            Text2.text = App.Multilanguage.GetMutiText("text_310");
             Background.width = 252;
 
             for (var i = 0; i < Items.Length; i++)

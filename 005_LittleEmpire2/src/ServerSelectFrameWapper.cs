@@ -37,7 +37,7 @@ public class ServerSelectFrameWapper : MonoBehaviour
    void InitServerList()
     {
         // Row order follows the enumeration order of ServerMap's keys.
-        DataSysLocalAccount sysLocalAccount = (DataSysLocalAccount)App.My.dataSystemManager.GetDataSys(13);
+        DataSysLocalAccount sysLocalAccount = (DataSysLocalAccount)App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount);
         ArrayList arr = new ArrayList();
         List<ServerItem> items = new List<ServerItem>();
         foreach (int sid in sysLocalAccount.ServerMap.Keys)

@@ -62,7 +62,7 @@ public class ShopCountFrameWrapper : MonoBehaviour
         }
         else
         {
-            DataSysShop sysDSShop = (DataSysShop)App.My.dataSystemManager.GetDataSys(107);
+            DataSysShop sysDSShop = (DataSysShop)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop);
             PBStoreConf pbStoreConf = sysDSShop.GetShopItemById(shopItemId);
             SetTotalCost(0 * num);
         }
@@ -98,7 +98,7 @@ public class ShopCountFrameWrapper : MonoBehaviour
         {
             if (ShopCountFrame.instance.shopCountFrameType != ShopCountFrame.ShopCountFrameTypeEnum.FuncList)
             {
-                UICommon.ShowToast(App.fup.GetMutiText("text_692"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_692"));
             }
         }
         else if (canBuyNumber >= 1)
@@ -112,7 +112,7 @@ public class ShopCountFrameWrapper : MonoBehaviour
         int canBuyNumber = GetCanBuyNumber();
         if (canBuyNumber == 0 && ShopCountFrame.instance.shopCountFrameType != ShopCountFrame.ShopCountFrameTypeEnum.FuncList)
         {
-            UICommon.ShowToast(App.fup.GetMutiText("text_692"));
+            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_692"));
         }
         // Adds a step of 10 or clamps to the maximum. Example: max 50 and current 45 give 50.
         if (canBuyNumber >= GetMultiStep())
@@ -152,7 +152,7 @@ public class ShopCountFrameWrapper : MonoBehaviour
         // Without a delegate, confirming does nothing and the frame stays open.
         if (ShopCountFrame.instance.ConfirmDelegate != null)
         {
-            App.My.modelManager.DeActive(Const.ANTI_CLOSE_FUNCTION_701);
+            App.CurGame.GUIFrameMgr.DeActive(Const.ANTI_CLOSE_FUNCTION_701);
             // The frame is closed before the delegate runs. The cost is parsed back from the
             // label, so the label must hold a plain integer or int.Parse throws.
             ShopCountFrame.instance.ConfirmDelegate(GetCurrentBuyNumber(), int.Parse(LabelTotalCost.text));
@@ -165,42 +165,42 @@ public class ShopCountFrameWrapper : MonoBehaviour
         // Example: gold 100 and count 3 show 300.
         if (this.shopItemId == 50000007)
         {
-            PBItemConf itemConf = App.My.ConfManager.GetItemConf(50000007);
+            PBItemConf itemConf = App.CurGame.ConfigManager.GetItemConf(50000007);
             int gold = itemConf.gold;
             int count = gold * this.GetCurrentBuyNumber();
-            LabelBuyLimitInfo.text = string.Format(App.fup.GetMutiText("text_737"), count, this.GetMaxBuyNumber());
+            LabelBuyLimitInfo.text = string.Format(App.Multilanguage.GetMutiText("text_737"), count, this.GetMaxBuyNumber());
         }
     }
     void SetTypeStyle()
     {
-        DataSysShop sysDSShop = (DataSysShop)App.My.dataSystemManager.GetDataSys(107);
+        DataSysShop sysDSShop = (DataSysShop)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop);
         PBStoreConf pbStoreConf = sysDSShop.GetShopItemById(shopItemId);
         PBViewUserBuyRecord pBViewUserBuyRecord = sysDSShop.GetBuyRecord(shopItemId);
 
         if (ShopCountFrame.instance.shopCountFrameType == ShopCountFrame.ShopCountFrameTypeEnum.Nomarl)
         {
-            LabelTitleBar.text = App.fup.GetMutiText("text_735");
+            LabelTitleBar.text = App.Multilanguage.GetMutiText("text_735");
             this.ResetGoldTips();
         }
         else if (ShopCountFrame.instance.shopCountFrameType == ShopCountFrame.ShopCountFrameTypeEnum.Shop)
         {
-            LabelTitleBar.text = App.fup.GetMutiText("text_572");
+            LabelTitleBar.text = App.Multilanguage.GetMutiText("text_572");
             if (shopItemId == 50000007)
             {
                 this.ResetGoldTips();
             }
-            else if (this.GetMaxBuyNumber() == App.My.ConfManager.GlobalConf.shopMaxBuyCount)
+            else if (this.GetMaxBuyNumber() == App.CurGame.ConfigManager.GlobalConf.shopMaxBuyCount)
             {
-                LabelBuyLimitInfo.text = App.fup.GetMutiText("text_740");
+                LabelBuyLimitInfo.text = App.Multilanguage.GetMutiText("text_740");
             }
             else
             {
-                LabelBuyLimitInfo.text = string.Format(App.fup.GetMutiText("text_573"), this.GetMaxBuyNumber());
+                LabelBuyLimitInfo.text = string.Format(App.Multilanguage.GetMutiText("text_573"), this.GetMaxBuyNumber());
             }
         }
         else if (ShopCountFrame.instance.shopCountFrameType == ShopCountFrame.ShopCountFrameTypeEnum.FuncList)
         {
-            LabelTitleBar.text = App.fup.GetMutiText("text_153");
+            LabelTitleBar.text = App.Multilanguage.GetMutiText("text_153");
             // FuncList mode shows no limit text.
             LabelBuyLimitInfo.text = "";
         }
@@ -223,14 +223,14 @@ public class ShopCountFrameWrapper : MonoBehaviour
         // SetCurrentBuyNumber below refreshes it.
         this.SetTypeStyle();
 
-        DataSysShop sysDSShop = (DataSysShop)App.My.dataSystemManager.GetDataSys(107);
+        DataSysShop sysDSShop = (DataSysShop)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop);
         PBStoreConf pbStoreConf = sysDSShop.GetShopItemById(shopItemId);
         PBViewReward viewReward = new PBViewReward();
         viewReward.count = 1;
         if (ShopCountFrame.instance.shopCountFrameType == ShopCountFrame.ShopCountFrameTypeEnum.Shop || ShopCountFrame.instance.shopCountFrameType == ShopCountFrame.ShopCountFrameTypeEnum.Nomarl)
         {
             // The extra-price note appears only when addPrice is above 0.
-            LabelAddPriceDescription.text = (pbStoreConf.addPrice > 0) ? App.fup.GetMutiText("text_574") : "";
+            LabelAddPriceDescription.text = (pbStoreConf.addPrice > 0) ? App.Multilanguage.GetMutiText("text_574") : "";
             SetTotalCost(sysDSShop.CalSingleShopItemMojo(shopItemId));
             viewReward.level = pbStoreConf.goodsLevel;
             viewReward.type = pbStoreConf.itemGid;

@@ -42,7 +42,7 @@ public class ShopFrameWrapper : MonoBehaviour
         // Only displayed items are listed. Id is reassigned to the position among them, so Ids
         // shift when display flags change. Example: hidden, shown, shown gives 0 and 1.
         ArrayList arr = new ArrayList();
-        DataSysShop sysShop = (DataSysShop)App.My.dataSystemManager.GetDataSys(107);
+        DataSysShop sysShop = (DataSysShop)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop);
         List<ShopItemInfo> itemList = sysShop.shopItems;
         int id = 0;
         foreach (ShopItemInfo item in itemList)
@@ -68,7 +68,7 @@ public class ShopFrameWrapper : MonoBehaviour
     /// </summary>
     int GetCost()
     {
-        List<PBViewReward> delta = App.My.ConfManager.ConvertToViewReward(info.conf.buyCosts);
+        List<PBViewReward> delta = App.CurGame.ConfigManager.ConvertToViewReward(info.conf.buyCosts);
         foreach (PBViewReward reward in delta)
         {
             if (reward.count != 0) return reward.count;

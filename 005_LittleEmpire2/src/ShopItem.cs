@@ -62,11 +62,11 @@ public class ShopItem : MonoBehaviour
         // whatever these widgets showed before.
         if (DataSysUser.IsItem(Info.GoodsData.itemGid))
         {
-            PBItemConf conf = App.TableManager.GetItemConf(Info.GoodsData.itemGid);
+            PBItemConf conf = App.CurGame.ConfigManager.GetItemConf(Info.GoodsData.itemGid);
             locTexture.spriteName = conf.icon;
-            Desc.text = App.LangManager.GetMutiText(conf.descId);
+            Desc.text = App.Multilanguage.GetMutiText(conf.descId);
             UILabel locLabel = nameLabel.GetComponent<UILabel>();
-            locLabel.text = App.LangManager.GetMutiText(conf.nameId);
+            locLabel.text = App.Multilanguage.GetMutiText(conf.nameId);
 
             BackIcon.spriteName = UIUtils.GetBackgroundNameByQuality(conf.quality);
             FrmIcon.spriteName = UIUtils.GetSpriteNameByQuality(conf.quality);
@@ -74,11 +74,11 @@ public class ShopItem : MonoBehaviour
         }
         else if (DataSysUser.IsGem(Info.GoodsData.itemGid))
         {
-            PBGemConf conf = App.TableManager.GetGemConf(Info.GoodsData.itemGid);
+            PBGemConf conf = App.CurGame.ConfigManager.GetGemConf(Info.GoodsData.itemGid);
             locTexture.spriteName = conf.icon;
-            Desc.text = App.LangManager.GetMutiText(conf.description);
+            Desc.text = App.Multilanguage.GetMutiText(conf.description);
             UILabel locLabel = nameLabel.GetComponent<UILabel>();
-            locLabel.text = App.LangManager.GetMutiText(conf.nameId);
+            locLabel.text = App.Multilanguage.GetMutiText(conf.nameId);
 
             BackIcon.spriteName = UIUtils.GetBackgroundNameByQuality(conf.quality);
             FrmIcon.spriteName = UIUtils.GetSpriteNameByQuality(conf.quality);
@@ -87,13 +87,13 @@ public class ShopItem : MonoBehaviour
         {
             // Only the equip branch checks for a missing config; the other branches dereference it
             // directly.
-            PBEquipConf conf = App.TableManager.GetEquipConf(Info.GoodsData.itemGid);
+            PBEquipConf conf = App.CurGame.ConfigManager.GetEquipConf(Info.GoodsData.itemGid);
             if (conf != null)
             {
                 locTexture.spriteName = conf.icon;
-                Desc.text = App.LangManager.GetMutiText(conf.information);
+                Desc.text = App.Multilanguage.GetMutiText(conf.information);
                 UILabel locLabel = nameLabel.GetComponent<UILabel>();
-                locLabel.text = App.LangManager.GetMutiText(conf.nameId);
+                locLabel.text = App.Multilanguage.GetMutiText(conf.nameId);
 
                 BackIcon.spriteName = UIUtils.GetBackgroundNameByQuality(conf.quality);
                 FrmIcon.spriteName = UIUtils.GetSpriteNameByQuality(conf.quality);
@@ -110,7 +110,7 @@ public class ShopItem : MonoBehaviour
     /// </summary>
     int GetCost(int itemGid)
     {
-        DataSysShop locSys = App.DataSystemManager.GetDataSys(DataSysID.SHOP) as DataSysShop;
+        DataSysShop locSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
         return locSys.CalSingleShopItemMojo(itemGid);
     }
 }

@@ -41,21 +41,21 @@ public class SkillLevelUpFrameWrapper : MonoBehaviour
     void InitUI()
     {
 
-        PBSkillConf skillConf = App.My.ConfManager.GetSkillConf(SkillLevelUpFrame.skillId);
+        PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(SkillLevelUpFrame.skillId);
 
-        PBItemConf item = App.My.ConfManager.GetItemConf(50000002);
+        PBItemConf item = App.CurGame.ConfigManager.GetItemConf(50000002);
 
 
         SkillStone.spriteName = item.icon;
-        SkillStoneName.text = App.fup.GetMutiText(item.nameId);
+        SkillStoneName.text = App.Multilanguage.GetMutiText(item.nameId);
 
         Icon1.spriteName = skillConf.icon;
         // level is zero-based: level 0 shows Lv1 now and Lv2 next.
         Lv1.text = "Lv" + (SkillLevelUpFrame.level + 1).ToString();
-        Name1.text = App.fup.GetMutiText(skillConf.nameId);
+        Name1.text = App.Multilanguage.GetMutiText(skillConf.nameId);
         Desc1.text = skillConf.GetDescription(SkillLevelUpFrame.level);
         Lv2.text = "Lv" + (SkillLevelUpFrame.level + 2).ToString();
-        Name2.text = App.fup.GetMutiText(skillConf.nameId);
+        Name2.text = App.Multilanguage.GetMutiText(skillConf.nameId);
         // A next level exists only while level + 1 is less than the number of level entries.
         if (SkillLevelUpFrame.level + 1 < skillConf.levelConfs.Count)
         {
@@ -83,7 +83,7 @@ public class SkillLevelUpFrameWrapper : MonoBehaviour
         {
             // Later checks overwrite clickResult: a stone shortage (3) replaces 0, 1 or 2, and a
             // gold shortage (4) replaces everything, so keep this order.
-            DataSysItem sysItem = (DataSysItem)App.My.dataSystemManager.GetDataSys(201);
+            DataSysItem sysItem = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
             PBViewItem focusItem = sysItem.GetCurSkillFragment();
             float num = 0f;
             // A missing fragment counts as 0.
@@ -109,7 +109,7 @@ public class SkillLevelUpFrameWrapper : MonoBehaviour
         //check gold
         {
             float coin = skillConf.levelConfs[SkillLevelUpFrame.level].costGold;
-            DataSysUser user = (DataSysUser)App.My.dataSystemManager.GetDataSys(14);
+            DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
           
 
 
@@ -123,7 +123,7 @@ public class SkillLevelUpFrameWrapper : MonoBehaviour
 
     public void CloseUI()
     {
-        App.My.modelManager.DeActive(Const.ANTI_CLOSE_FUNCTION_215);
+        App.CurGame.GUIFrameMgr.DeActive(Const.ANTI_CLOSE_FUNCTION_215);
     }
     public void LevelUpSkill()
     {
@@ -134,15 +134,15 @@ public class SkillLevelUpFrameWrapper : MonoBehaviour
         }
         else if (clickResult == 1)
         {
-            UICommon.ShowMessageBox(App.fup.GetMutiText("text_420"));
+            UICommon.ShowMessageBox(App.Multilanguage.GetMutiText("text_420"));
         }
         else if (clickResult == 2)
         {
-            UICommon.ShowMessageBox(App.fup.GetMutiText("text_418"));
+            UICommon.ShowMessageBox(App.Multilanguage.GetMutiText("text_418"));
         }
         else if (clickResult == 3)
         {
-            UICommon.ShowMessageBox(App.fup.GetMutiText("text_419"));
+            UICommon.ShowMessageBox(App.Multilanguage.GetMutiText("text_419"));
         }
         else if (clickResult == 4)
         {

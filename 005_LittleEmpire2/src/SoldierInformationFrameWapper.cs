@@ -94,7 +94,7 @@ public class SoldierInformationFrameWapper : MonoBehaviour
 		
 		Title.text = info.mName + " LV" + (info.mLevel + 1);
 		
-		PBWarriorConf conf = App.BattleDateManager.mConfig.GetWarriorConf(info.mSoldierType,0);
+		PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(info.mSoldierType,0);
 		
 		name = MK.GetComponent<UILabel>();
 		name.text = conf.warriorLevel[info.mLevel].magicArmor.ToString();	
@@ -114,12 +114,12 @@ public class SoldierInformationFrameWapper : MonoBehaviour
 		name = Defense.GetComponent<UILabel>();
 		name.text = conf.warriorLevel[info.mLevel].physicalArmor.ToString();	
 		
-		SkillName.text = App.StringManager.GetMutiText(conf.warriorPassiveId);
+		SkillName.text = App.Multilanguage.GetMutiText(conf.warriorPassiveId);
 		
 		UISprite sprite = Icon.GetComponent<UISprite>();
 		sprite.spriteName = conf.icon;
 		
-		Desc.GetComponent<UILabel>().text = App.StringManager.GetMutiText(conf.descId);
+		Desc.GetComponent<UILabel>().text = App.Multilanguage.GetMutiText(conf.descId);
 				
 		_bIsMeshPrefabReady = false;
 		_bIsAniPrefabReady = false;		
@@ -134,14 +134,14 @@ public class SoldierInformationFrameWapper : MonoBehaviour
 			mMonster = null;
 		}
 		
-		App.ResManager.GetAssetAsync((string) (conf.model + ".prefab"), (string)(conf.model + ".prefab"),
+		App.Resource.GetAssetAsync((string) (conf.model + ".prefab"), (string)(conf.model + ".prefab"),
 		                             new ResListener(OnLoadMeshPrefab, string.Empty),
 		                             AssetBundleType.TYPE_MODEL);
 		
 		// Texture bundle names use the first 13 characters of the texture name; a texture name
 		// shorter than 13 throws here.
 		string substr = conf.texture.Substring(0, 13);
-		App.ResManager.GetAssetAsync((string) (conf.texture + ".png"), (string)(substr + "_tex"),
+		App.Resource.GetAssetAsync((string) (conf.texture + ".png"), (string)(substr + "_tex"),
 		                             new ResListener(OnLoadTexture, string.Empty),
 		                             AssetBundleType.TYPE_MODEL);
 
@@ -150,7 +150,7 @@ public class SoldierInformationFrameWapper : MonoBehaviour
 		// no underscore makes LastIndexOf return -1 and Substring throw.
 		string aniFrame = conf.model.Substring(0, conf.model.LastIndexOf("_"));  
 		
-		App.ResManager.GetAssetAsync((string) (aniFrame + "_ani.prefab"), (string)(aniFrame + "_ani.prefab"),
+		App.Resource.GetAssetAsync((string) (aniFrame + "_ani.prefab"), (string)(aniFrame + "_ani.prefab"),
 		                             new ResListener(OnLoadAniPrefab, string.Empty),
 		                             AssetBundleType.TYPE_MODEL);
 	}
@@ -251,7 +251,7 @@ public class SoldierInformationFrameWapper : MonoBehaviour
 			mMonster.GetComponentInChildren<SkinnedMeshRenderer>().gameObject.layer
 		    	= LayerMask.NameToLayer("GUI");
 			
-			PBWarriorConf conf = App.BattleDateManager.mConfig.GetWarriorConf(mInfo.mSoldierType,0);
+			PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(mInfo.mSoldierType,0);
 			Vector3 scale = Vector3.one;
 			// uiSize is doubled; for example a uiSize of 0.5 gives a scale of 1.
 			scale = scale * conf.uiSize * 2;

@@ -58,7 +58,7 @@ public class SoldierItem : MonoBehaviour {
     void InitSoldierItem(SoldierRecruitmentInfo infoBinding)
     {
         Info = infoBinding;
-        var warriorData = App.GetGameData().GetDataSys<DataSysWarrior>(DataSysModName.kWarrior);
+        var warriorData = (App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior);
 
         // The stored level counts from zero, so the labels show level + 1.
         Info.level = warriorData.GetSoldierProductLevel(Info.WarriorGID);
@@ -73,7 +73,7 @@ public class SoldierItem : MonoBehaviour {
             LockedLabel.SetActive(true);
             LockedLabel.GetComponent<UILabel>().color = Color.gray;
             LockedLabel.GetComponent<UILabel>().gradientBottom = new Color(144/255.0f, 144/255.0f, 144/255.0f);
-            string lockedStr = App.GetTextMng().GetMutiText("text_187");
+            string lockedStr = App.Multilanguage.GetMutiText("text_187");
             // ConditionLevel counts from zero, so a ConditionLevel of 4 shows as 5 in the lock
             // text.
             lockedStr = lockedStr.Replace("{0}", (Info.ConditionLevel+1).ToString());
@@ -98,7 +98,7 @@ public class SoldierItem : MonoBehaviour {
 			
             label = GoldLabel.GetComponent<UILabel>();
             label.text = Info.BasePrice.ToString();
-            DataSysUser userdata = App.GetGameData().GetDataSys<DataSysUser>(DataSysModName.kUser); ;
+            DataSysUser userdata = (App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser); ;
             // The cost turns orange-red when the player's gold is below the base price, and white
             // otherwise.
             if( userdata.userInfo.gold < Info.BasePrice )
@@ -114,7 +114,7 @@ public class SoldierItem : MonoBehaviour {
             label.text = SysUtil.SecToStr(Info.baseTime);
 
 			label = NumLabel.GetComponent<UILabel>();
-			string numStr = App.GetTextMng().GetMutiText("text_524");
+			string numStr = App.Multilanguage.GetMutiText("text_524");
 			int num = warriorData.GetSoldierCount(Info.WarriorGID);
 			numStr = numStr.Replace("{0}", num.ToString());
 			label.text = numStr;
@@ -123,7 +123,7 @@ public class SoldierItem : MonoBehaviour {
             label.text = Info.population.ToString();
             //soldier icon
             UISprite spt = (UISprite)Icon.GetComponent(typeof(UISprite));
-            PBWarriorConf warriorConf = App.GetDataConfig().GetWarriorConf(Info.WarriorGID);
+            PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(Info.WarriorGID);
             spt.spriteName = warriorConf.icon;
             spt.color = Color.white;
             spt = (UISprite)BK.GetComponent(typeof(UISprite));
@@ -134,18 +134,18 @@ public class SoldierItem : MonoBehaviour {
         // Drops the earlier model and clears the load flags so assets still arriving from a
         // previous binding are not combined with the new ones.
         DestroyModel();
-        PBWarriorConf conf = App.GetDataConfig().GetWarriorConf(Info.WarriorGID);
-        App.GetResMng().GetAsset(conf.model + ".prefab", conf.model + ".prefab", new ResListener(OnLoadMeshPrefab, string.Empty), false, 0, 0);
+        PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(Info.WarriorGID);
+        App.Resource.GetAsset(conf.model + ".prefab", conf.model + ".prefab", new ResListener(OnLoadMeshPrefab, string.Empty), false, 0, 0);
 		
         // Takes the first 13 characters of the texture path as the bundle name; a path shorter
         // than 13 characters throws.
         string texDir = conf.texture.Substring(0, 13);
 		
-        App.GetResMng().GetAsset(conf.texture + ".png", texDir + "_tex", new ResListener(OnLoadTexture, string.Empty), false, 0, 0);
+        App.Resource.GetAsset(conf.texture + ".png", texDir + "_tex", new ResListener(OnLoadTexture, string.Empty), false, 0, 0);
         // The animation asset shares the model name up to its last underscore, so a model "x_y_1"
         // loads "x_y_ani.prefab"; a model name without an underscore throws here.
         string anim = conf.model.Substring(0, conf.model.LastIndexOf("_"));
-        App.GetResMng().GetAsset(anim + "_ani.prefab", anim + "_ani.prefab", new ResListener(OnLoadAniPrefab, string.Empty), false, 0, 0);
+        App.Resource.GetAsset(anim + "_ani.prefab", anim + "_ani.prefab", new ResListener(OnLoadAniPrefab, string.Empty), false, 0, 0);
     }
 
     void DestroyModel()
@@ -256,7 +256,7 @@ public class SoldierItem : MonoBehaviour {
             }
             // This line runs even when no SkinnedMeshRenderer was found, and then throws.
             dObj.GetComponentInChildren<SkinnedMeshRenderer>().gameObject.layer = LayerMask.NameToLayer("GUI");
-            PBWarriorConf conf = App.GetDataConfig().GetWarriorConf(Info.WarriorGID);
+            PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(Info.WarriorGID);
             Vector3 scale = dObj.transform.localScale;
             // uiSize multiplies the prefab's own scale; a prefab scale of 1 with uiSize 2 gives 2.
             scale *= conf.uiSize;

@@ -29,6 +29,6 @@ public class SoldierItemClk : MonoBehaviour {
         msg.Info = item.Info;
         // The SoldierItem reference must hold a SoldierItem component; Info is sent as it stands,
         // even if not yet initialised.
-        App.GetGameManager().GetFrameMng().gdr.SendMsg(msg);
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
     }
 }

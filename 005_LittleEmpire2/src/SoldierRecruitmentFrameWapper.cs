@@ -33,10 +33,10 @@ public class SoldierRecruitmentFrameWapper : MonoBehaviour
 	void RefreshSoldierRecruitmentFrame()
 	{
 		// Gets data system 102 and casts it; a different type gives null here.
-		DataSysSoldierRecruitment data = App.UserDataManager.GetDataSys(102) as DataSysSoldierRecruitment;
-		LogicObj obj = App.GameManager.LogicObjManager.GetObjByServerId(data.mBarrackId);
+		DataSysSoldierRecruitment data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
+		LogicObj obj = App.CurGame.LogicSceneMgr.GetObjByServerId(data.mBarrackId);
 		SampleBuildingDataComp comp = obj.GetComp(LEBaseCmp.CmpType.BuildingData) as SampleBuildingDataComp;
-		PBBuildingUpgradeConf conf = App.BattleDateManager.mConfig.GetBuildingUpgradeConf(comp.mData.type, comp.mData.level);
+		PBBuildingUpgradeConf conf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(comp.mData.type, comp.mData.level);
 		
 		int time = 0;
 		int totalCost = 0;
@@ -72,16 +72,16 @@ public class SoldierRecruitmentFrameWapper : MonoBehaviour
 		if(!bFlag)
 		{
 			Desc.transform.gameObject.SetActive(true);
-			DataSysUser data = App.UserDataManager.GetDataSys(LEDataSysType.User) as DataSysUser;
+			DataSysUser data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			int pop = data.mUserCommon.usedPopulation;
 			
 			if(pop >= data.GetMaxPopulation())
 			{
-				Desc.text = App.StringManager.GetMutiText("text_525");
+				Desc.text = App.Multilanguage.GetMutiText("text_525");
 			}
 			else
 			{
-				Desc.text = App.StringManager.GetMutiText("text_184");
+				Desc.text = App.Multilanguage.GetMutiText("text_184");
 			}
 		}
 		else

@@ -63,12 +63,12 @@ public class SoldierUpgradeInformationFrameWapper : MonoBehaviour
 	{
 		mInfo = info;
 		
-		string str = App.StringManager.GetMutiText("text_290");
+		string str = App.Multilanguage.GetMutiText("text_290");
 		str = str.Replace("{0}", (info.mLevel + 2).ToString());
 		
 		Title.text = str;
 		
-		PBWarriorConf conf = App.BattleDateManager.mConfig.GetWarriorConf(info.mType,0);
+		PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(info.mType,0);
 		
 		UILabel name = SpendTime.GetComponent<UILabel>();
 		name.text = SysUtil.SecToStr(info.mTime);	
@@ -127,13 +127,13 @@ public class SoldierUpgradeInformationFrameWapper : MonoBehaviour
 		}
 		
 		
-		App.ResManager.GetAssetAsync((string) (conf.model + ".prefab"), (string)(conf.model + ".prefab"),
+		App.Resource.GetAssetAsync((string) (conf.model + ".prefab"), (string)(conf.model + ".prefab"),
 		                             new ResListener(OnLoadMeshPrefab, string.Empty),
 		                             AssetBundleType.TYPE_COMMON);
 		
 		// Requires a texture name of at least 13 characters.
 		string substr = conf.texture.Substring(0, 13);
-		App.ResManager.GetAssetAsync((string) (conf.texture + ".png"), (string)(substr + "_tex"),
+		App.Resource.GetAssetAsync((string) (conf.texture + ".png"), (string)(substr + "_tex"),
 		                             new ResListener(OnLoadTexture, string.Empty),
 		                             AssetBundleType.TYPE_COMMON);
 
@@ -141,7 +141,7 @@ public class SoldierUpgradeInformationFrameWapper : MonoBehaviour
 		// Requires an underscore in the model name.
 		string aniFrame = conf.model.Substring(0, conf.model.LastIndexOf("_"));  
 		
-		App.ResManager.GetAssetAsync((string) (aniFrame + "_ani.prefab"), (string)(aniFrame + "_ani.prefab"),
+		App.Resource.GetAssetAsync((string) (aniFrame + "_ani.prefab"), (string)(aniFrame + "_ani.prefab"),
 		                             new ResListener(OnLoadAniPrefab, string.Empty),
 		                             AssetBundleType.TYPE_COMMON);
 	}
@@ -230,7 +230,7 @@ public class SoldierUpgradeInformationFrameWapper : MonoBehaviour
 		    	= LayerMask.NameToLayer("GUI");
 			
 			Vector3 scale = Vector3.one;
-			PBWarriorConf conf = App.BattleDateManager.mConfig.GetWarriorConf(mInfo.mType,0);
+			PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(mInfo.mType,0);
 			// For example, a uiSize of 0.75 gives a scale of 1.5.
 			scale = scale * conf.uiSize * 2;
 			mMonster.transform.localScale = scale;	

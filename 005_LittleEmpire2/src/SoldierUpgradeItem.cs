@@ -46,20 +46,20 @@ public class SoldierUpgradeItem : MonoBehaviour {
     void InitSoldierUpgradeItem(SoldierUpgradeInfo info)
     {
         Info = info;
-        PBWarriorConf conf = App.GetDataConfig().GetWarriorConf(Info.mSoldierGID);
+        PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(Info.mSoldierGID);
         // Unlocked entries show level + 1 and turn the cost orange-red when the player has less
         // gold than mGain.
         if (!Info.isLocked)
         {
             UILabel label = nameLabel.GetComponent<UILabel>();
-            label.text = App.GetTextMng().GetMutiText(conf.nameId);
+            label.text = App.Multilanguage.GetMutiText(conf.nameId);
             label = LevelLabel.GetComponent<UILabel>();
-            DataSysWarrior warriorData = App.GetGameData().GetDataSys<DataSysWarrior>(DataSysModName.kWarrior);
+            DataSysWarrior warriorData = (App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior);
             int GID = warriorData.GetSoldierProductLevel(Info.mSoldierGID);
             label.text = "Lv " + (GID + 1);
             label = GoldLabel.GetComponent<UILabel>();
             label.text = Info.mGain.ToString();
-            DataSysUser user = App.GetGameData().GetDataSys<DataSysUser>(DataSysModName.kUser);
+            DataSysUser user = (App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser);
             if( user.userInfo.gold < Info.mGain )
             {
                 label.color = new Color(1.0f, 64/255.0f, 0.0f);
@@ -77,7 +77,7 @@ public class SoldierUpgradeItem : MonoBehaviour {
         else
         {
             UILabel label = nameLabel.GetComponent<UILabel>();            
-            label.text = App.GetTextMng().GetMutiText(conf.nameId);
+            label.text = App.Multilanguage.GetMutiText(conf.nameId);
             label.GetComponent<UILabel>().color = Color.gray;
             label.GetComponent<UILabel>().gradientBottom = new Color(144/255.0f, 144/255.0f, 144/255.0f);
             label.GetComponent<UILabel>().effectColor = Color.gray;
@@ -85,7 +85,7 @@ public class SoldierUpgradeItem : MonoBehaviour {
             LockedLabel.SetActive(true);
             LockedLabel.GetComponent<UILabel>().color = Color.gray;
             LockedLabel.GetComponent<UILabel>().gradientBottom = new Color(144/255.0f, 144/255.0f, 144/255.0f);
-            string lockedStr = App.GetTextMng().GetMutiText("text_187");
+            string lockedStr = App.Multilanguage.GetMutiText("text_187");
             // mRequiredLevel counts from zero, so the lock text shows it plus one.
             lockedStr = lockedStr.Replace("{0}", (Info.mRequiredLevel + 1).ToString());
             LockedLabel.GetComponent<UILabel>().text = lockedStr;
@@ -103,15 +103,15 @@ public class SoldierUpgradeItem : MonoBehaviour {
             Object.Destroy(dObj);
             dObj = null;
         }
-        App.GetResMng().GetAsset(conf.model + ".prefab", conf.model + ".prefab", new ResListener(OnLoadMeshPrefab, string.Empty), false, 0, 0);
+        App.Resource.GetAsset(conf.model + ".prefab", conf.model + ".prefab", new ResListener(OnLoadMeshPrefab, string.Empty), false, 0, 0);
 		
         // The texture path must be at least 13 characters long, and the model name must contain an
         // underscore.
         string texDir = conf.texture.Substring(0, 13);
 		
-        App.GetResMng().GetAsset(conf.texture + ".png", texDir + "_tex", new ResListener(OnLoadTexture, string.Empty), false, 0, 0);
+        App.Resource.GetAsset(conf.texture + ".png", texDir + "_tex", new ResListener(OnLoadTexture, string.Empty), false, 0, 0);
         string anim = conf.model.Substring(0, conf.model.LastIndexOf("_"));
-        App.GetResMng().GetAsset(anim + "_ani.prefab", anim + "_ani.prefab", new ResListener(OnLoadAniPrefab, string.Empty), false, 0, 0);
+        App.Resource.GetAsset(anim + "_ani.prefab", anim + "_ani.prefab", new ResListener(OnLoadAniPrefab, string.Empty), false, 0, 0);
     }
 
     void OnClick()
@@ -119,7 +119,7 @@ public class SoldierUpgradeItem : MonoBehaviour {
         // A locked entry shows the required-level toast and sends no upgrade message.
         if (Info.isLocked)
         {
-            string lockedStr = App.GetTextMng().GetMutiText("text_187");
+            string lockedStr = App.Multilanguage.GetMutiText("text_187");
             lockedStr = lockedStr.Replace("{0}", (Info.mRequiredLevel + 1).ToString());
             UICommon.ShowToast(lockedStr);
         }
@@ -127,7 +127,7 @@ public class SoldierUpgradeItem : MonoBehaviour {
         {
             SoldierUpgradeItemInfoMsg msg = new SoldierUpgradeItemInfoMsg("SoldierUpgradeItemInfoMsg");
             msg.UpgradeInfo = Info;
-            App.GetGameManager().GetFrameMng().gdr.SendMsg(msg);
+            App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
         }
     }
     void OnLoadMeshPrefab(Object prefab, string path)
@@ -206,7 +206,7 @@ public class SoldierUpgradeItem : MonoBehaviour {
             }
             // This line throws if the model has no SkinnedMeshRenderer.
             dObj.GetComponentInChildren<SkinnedMeshRenderer>().gameObject.layer = LayerMask.NameToLayer ("GUI");
-            PBWarriorConf conf = App.GetDataConfig().GetWarriorConf(Info.mSoldierGID);
+            PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(Info.mSoldierGID);
             Vector3 scale = dObj.transform.localScale;
             scale *= conf.uiSize;
             dObj.transform.localScale = scale;

@@ -68,9 +68,9 @@ public class TaskCompleteFrameWrapper : MonoBehaviour {
     {
         if (TaskListFrame.endType == 1)
         {
-        PBTaskConf conf = App.GetGameData().GetTaskConf(id);
+        PBTaskConf conf = App.CurGame.ConfigManager.GetTaskConf(id);
         UILabel desc = Desc.GetComponent<UILabel>();
-        desc.text = App.fup.GetMutiText(conf.nameId);
+        desc.text = App.Multilanguage.GetMutiText(conf.nameId);
 
         //放在前面 目的是更改了内容模式要及时刷新
         {
@@ -103,7 +103,7 @@ public class TaskCompleteFrameWrapper : MonoBehaviour {
         // i is the 1-based slot number given by the reward's position in the converted list.
         // Rewards after the seventh are not shown.
         int i = 1;
-            List<PBViewReward> rewards = App.GetGameData().ConvertToViewReward(conf.rewards );
+            List<PBViewReward> rewards = App.CurGame.ConfigManager.ConvertToViewReward(conf.rewards );
             foreach (var reward in rewards)
         {
             // Slots 1 and 2 are skipped when the count is zero, but slots 3 to 7 are shown even
@@ -185,9 +185,9 @@ public class TaskCompleteFrameWrapper : MonoBehaviour {
         // Same steps as the branch for endType 1, but reading the daily task config.
         if (TaskListFrame.endType == 2)
         {
-            PBDailyTaskConf conf = App.GetGameData().GetDailyTaskConf(id);
+            PBDailyTaskConf conf = App.CurGame.ConfigManager.GetDailyTaskConf(id);
             UILabel desc = Desc.GetComponent<UILabel>();
-            desc.text = App.fup.GetMutiText(conf.nameId);
+            desc.text = App.Multilanguage.GetMutiText(conf.nameId);
 
             //放在前面 目的是更改了内容模式要及时刷新
             {
@@ -218,7 +218,7 @@ public class TaskCompleteFrameWrapper : MonoBehaviour {
             }
 
             int i = 1;
-            List<PBViewReward> rewards = App.GetGameData().ConvertToViewReward(conf.rewards);
+            List<PBViewReward> rewards = App.CurGame.ConfigManager.ConvertToViewReward(conf.rewards);
             foreach (var reward in rewards)
             {
                 if (i == 1 && reward.count != 0)
@@ -307,7 +307,7 @@ public class TaskCompleteFrameWrapper : MonoBehaviour {
 
         if (gid.IsArtifact())
         {
-            var conf = App.GetGameData().GetArtifactConf((int)gid);
+            var conf = App.CurGame.ConfigManager.GetArtifactConf((int)gid);
             if (conf != null)
             {
                 icon.atlas = ArtifactAtlas;
@@ -320,7 +320,7 @@ public class TaskCompleteFrameWrapper : MonoBehaviour {
         }
         else if (gid.IsEquip())
         {
-            var conf = App.GetGameData().GetEquipConf((int)gid);
+            var conf = App.CurGame.ConfigManager.GetEquipConf((int)gid);
             if (conf != null)
             {
                 icon.atlas = EquipAtlas;
@@ -333,10 +333,10 @@ public class TaskCompleteFrameWrapper : MonoBehaviour {
         }
         else if (gid.IsEquipFragment())
         {
-            var conf = App.GetGameData().GetEquipFragmentConf((int)gid);
+            var conf = App.CurGame.ConfigManager.GetEquipFragmentConf((int)gid);
             // The fragment's own config only says which equip it belongs to; the sprite is taken
             // from that equip's config.
-            var eqconf = conf != null ? App.GetGameData().GetEquipConf(conf.equipGid) : null;
+            var eqconf = conf != null ? App.CurGame.ConfigManager.GetEquipConf(conf.equipGid) : null;
             if (conf != null)
             {
                 icon.atlas = EquipAtlas; 
@@ -349,7 +349,7 @@ public class TaskCompleteFrameWrapper : MonoBehaviour {
         }
         else if (gid.IsItem())
         {
-            var conf = App.GetGameData().GetItemConf((int)gid);
+            var conf = App.CurGame.ConfigManager.GetItemConf((int)gid);
             if (conf != null)
             {
                 icon.atlas = CommonAtlas;
@@ -362,7 +362,7 @@ public class TaskCompleteFrameWrapper : MonoBehaviour {
         }
         else if (gid.IsGem())
         {
-            var conf = App.GetGameData().GetGemConf((int)gid);
+            var conf = App.CurGame.ConfigManager.GetGemConf((int)gid);
             if (conf != null)
             {
                 icon.atlas = EquipAtlas;
@@ -375,9 +375,9 @@ public class TaskCompleteFrameWrapper : MonoBehaviour {
         }
         else if (gid.IsGemFragment())
         {
-            var conf = App.GetGameData().GetGemFragmentConf((int)gid);
+            var conf = App.CurGame.ConfigManager.GetGemFragmentConf((int)gid);
             // Gem fragments use the parent gem's icon in the same way.
-            var gemconf = conf != null ? App.GetGameData().GetGemConf(conf.gemGid) : null;
+            var gemconf = conf != null ? App.CurGame.ConfigManager.GetGemConf(conf.gemGid) : null;
             if (conf != null)
             {
                 icon.atlas = EquipAtlas;
@@ -390,7 +390,7 @@ public class TaskCompleteFrameWrapper : MonoBehaviour {
         }
         else if (gid.IsArtifactFragment())
         {
-            var conf = App.GetGameData().GetArtifactFragmentConf((int)gid);
+            var conf = App.CurGame.ConfigManager.GetArtifactFragmentConf((int)gid);
             if (conf != null)
             {
                 icon.atlas = ArtifactAtlas;
@@ -403,7 +403,7 @@ public class TaskCompleteFrameWrapper : MonoBehaviour {
         }
         else if (gid.IsScroll())
         {
-            var conf = App.GetGameData().GetScrollConf((int)gid);
+            var conf = App.CurGame.ConfigManager.GetScrollConf((int)gid);
             if (conf != null)
             {
                 icon.atlas = ArtifactAtlas;
@@ -417,7 +417,7 @@ public class TaskCompleteFrameWrapper : MonoBehaviour {
         else if (gid.IsHero() && HeadAtlas != null)
         {
             icon.atlas = HeadAtlas;
-            var conf = App.GetGameData().GetWarriorConf((int)gid, level);
+            var conf = App.CurGame.ConfigManager.GetWarriorConf((int)gid, level);
             if (conf != null)
             {
                 icon.spriteName = conf.icon;
@@ -429,12 +429,12 @@ public class TaskCompleteFrameWrapper : MonoBehaviour {
         }
         else if (gid.IsHeroSoul())
         {
-            var conf = App.GetGameData().GetSoulConf((int)gid);
+            var conf = App.CurGame.ConfigManager.GetSoulConf((int)gid);
             if (conf != null)
             {
                 // The soul is drawn with the head of the hero it recruits, at level 0, and the
                 // soul overlay is set on top.
-                var heroconf = App.GetGameData().GetHeroConf(conf.recruitHeroId, 0);
+                var heroconf = App.CurGame.ConfigManager.GetHeroConf(conf.recruitHeroId, 0);
 
                 if (heroconf != null)
                 {
@@ -503,9 +503,9 @@ public class TaskCompleteFrameWrapper : MonoBehaviour {
     /// </summary>
     int GetRewardGold(int id)
     {
-        PBTaskConf conf = App.GetGameData().GetTaskConf(id);
+        PBTaskConf conf = App.CurGame.ConfigManager.GetTaskConf(id);
         int gold = 0;
-        List<PBViewReward> rewards = App.GetGameData().ConvertToViewReward(conf.rewards);
+        List<PBViewReward> rewards = App.CurGame.ConfigManager.ConvertToViewReward(conf.rewards);
         foreach (var reward in rewards)
         {
             if (reward.type == 98000001)
@@ -519,9 +519,9 @@ public class TaskCompleteFrameWrapper : MonoBehaviour {
 
     int GetRewardMojo(int id)
     {
-        PBTaskConf conf = App.GetGameData().GetTaskConf(id);
+        PBTaskConf conf = App.CurGame.ConfigManager.GetTaskConf(id);
         int mojo = 0;
-        List<PBViewReward> rewards = App.GetGameData().ConvertToViewReward(conf.rewards);
+        List<PBViewReward> rewards = App.CurGame.ConfigManager.ConvertToViewReward(conf.rewards);
         foreach (var reward in rewards)
         {
             if (reward.type == 98000002)
@@ -535,9 +535,9 @@ public class TaskCompleteFrameWrapper : MonoBehaviour {
 
     int GetRewardXp(int id)
     {
-        PBTaskConf conf = App.GetGameData().GetTaskConf(id);
+        PBTaskConf conf = App.CurGame.ConfigManager.GetTaskConf(id);
         int xp = 0;
-        List<PBViewReward> rewards = App.GetGameData().ConvertToViewReward(conf.rewards);
+        List<PBViewReward> rewards = App.CurGame.ConfigManager.ConvertToViewReward(conf.rewards);
         foreach (var reward in rewards)
         {
             if (reward.type == 98000005)

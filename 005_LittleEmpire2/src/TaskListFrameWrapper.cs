@@ -34,11 +34,11 @@ public class TaskListFrameWrapper : MonoBehaviour
     {
         if (LittleEmpire2.GameLogic.UI.TaskListFrame.endType == 1)
         {
-            Title.text = App.fup.GetMutiText("text_10");
+            Title.text = App.Multilanguage.GetMutiText("text_10");
         }
         else if (LittleEmpire2.GameLogic.UI.TaskListFrame.endType == 2)
         {
-            Title.text = App.fup.GetMutiText("text_511");
+            Title.text = App.Multilanguage.GetMutiText("text_511");
         }
     }
     void TaskListClear()

@@ -28,6 +28,6 @@ public class TopItemClk : MonoBehaviour
         // TopItem must carry a TopItem component, otherwise GetComponent returns null and this
         // line throws.
         msg.Info = TopItem.GetComponent<TopItem>().Info;
-        App.My.UIFrameManager.MsgDispatcher.SendMsg(msg);
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
     }
 }

@@ -119,7 +119,7 @@ public class UIDragPanelContentsCustomized : MonoBehaviour
         m_IsHaveCustumItemID = true;
         m_CustomItemID = lItem_ID;
 
-        DataSysWarrior sys = App.my.dataSystemManager.GetDataSys(EDataSystemType.EDST_Warrior) as DataSysWarrior;
+        DataSysWarrior sys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
 
         m_dwIconGID = sys.GetHero(m_CustomItemID).gid;
     }

@@ -31,10 +31,10 @@ public class UIGameItem : System.IComparable
         this.PBEquip = PBEquip;
         PBGem = null;
         PBItem = null;
-        PBEquipConf conf = LittleEmpire2.App.Instance.ConfMgr.GetEquipConf(this.PBEquip.gid);
+        PBEquipConf conf = LittleEmpire2.App.CurGame.ConfigManager.GetEquipConf(this.PBEquip.gid);
         itemQuality = conf.quality;
         itemIcon = conf.icon;
-        itemName = LittleEmpire2.App.Mutiplng.GetMutiText(conf.nameId);
+        itemName = LittleEmpire2.App.Multilanguage.GetMutiText(conf.nameId);
         itemCount = 1;
         itemGid = PBEquip.gid;
         itemId = PBEquip.id;
@@ -50,10 +50,10 @@ public class UIGameItem : System.IComparable
         PBEquip = null;
         this.PBGem = PBGem;
         PBItem = null;
-        PBGemConf conf = LittleEmpire2.App.Instance.ConfMgr.GetGemConf(this.PBGem.gid);
+        PBGemConf conf = LittleEmpire2.App.CurGame.ConfigManager.GetGemConf(this.PBGem.gid);
         itemQuality = conf.quality;
         itemIcon = conf.icon;
-        itemName = LittleEmpire2.App.Mutiplng.GetMutiText(conf.nameId);
+        itemName = LittleEmpire2.App.Multilanguage.GetMutiText(conf.nameId);
         itemCount = this.PBGem.count;
         itemGid = PBGem.gid;
         itemId = PBGem.id;
@@ -68,13 +68,13 @@ public class UIGameItem : System.IComparable
         PBEquip = null;
         PBGem = null;
         this.PBItem = PBItem;
-        PBItemConf conf = LittleEmpire2.App.Instance.ConfMgr.GetItemConf(PBItem.gid);
+        PBItemConf conf = LittleEmpire2.App.CurGame.ConfigManager.GetItemConf(PBItem.gid);
         // Only the PBItem constructor sets equipOrder from the source, so other instances sort as
         // 0.
         equipOrder = this.PBItem.order;
         itemQuality = conf.quality;
         itemIcon = conf.icon;
-        itemName = LittleEmpire2.App.Mutiplng.GetMutiText(conf.nameId);
+        itemName = LittleEmpire2.App.Multilanguage.GetMutiText(conf.nameId);
         itemCount = PBItem.count;
         itemGid = this.PBItem.gid;
         itemId = this.PBItem.id;
@@ -92,10 +92,10 @@ public class UIGameItem : System.IComparable
         PBEquip = null;
         PBGem = null;
         PBItem = null;
-        PBGemConf conf = LittleEmpire2.App.Instance.ConfMgr.GetGemConf(gid);
+        PBGemConf conf = LittleEmpire2.App.CurGame.ConfigManager.GetGemConf(gid);
         itemQuality = 1;
         itemIcon = conf.icon;
-        itemName = LittleEmpire2.App.Mutiplng.GetMutiText(conf.nameId);
+        itemName = LittleEmpire2.App.Multilanguage.GetMutiText(conf.nameId);
         itemCount = num;
         itemGid = gid;   
         equipOrder = 0;

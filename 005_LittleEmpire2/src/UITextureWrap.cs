@@ -66,7 +66,7 @@ public class UITextureWrap : UITexture
             m_tempTexture = null;
         }
 
-        m_tempTexture =App.render.LoadRes(tname) as Texture2D;
+        m_tempTexture =App.Resource.LoadRes(tname) as Texture2D;
 
         if (null == m_tempTexture)
         {

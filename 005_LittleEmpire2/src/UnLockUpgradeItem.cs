@@ -29,7 +29,7 @@ public class UnLockUpgradeItem : MonoBehaviour
     /// </summary>
     void InitUnLockUpgradeItem(UpgardeInfo upgardeInfo)
     {
-        var info = App.My.GameDB.GetWarriorConf(upgardeInfo.target, 0);
+        var info = App.CurGame.ConfigManager.GetWarriorConf(upgardeInfo.target, 0);
         Icon.spriteName = info.icon;
         // Displayed level is offset by two, e.g. addLv 3 shows "Lv 5".
         Lv.text = "Lv " + (upgardeInfo.addLv + 2).ToString();

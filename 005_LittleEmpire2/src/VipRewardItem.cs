@@ -41,23 +41,23 @@ public class VipRewardItem : MonoBehaviour
     /// </summary>
     void OnClick()
     {
-        if (App.My.UIFrameManager.IsActive(UIFrame.eFrameID.VIP2))
+        if (App.CurGame.GUIFrameMgr.IsActive(UIFrame.eFrameID.VIP2))
         {
             if (DataSysUser.IsSoul(gid))
             {
-                var pbSoulfragmentConf = App.My.GameDB.GetSoulConf(gid);
+                var pbSoulfragmentConf = App.CurGame.ConfigManager.GetSoulConf(gid);
                 // The cast assumes SOUL_SYNTHESIS is an ArtifactAdventureListFrame; the config is
                 // set before the frame is activated.
-                var artifact = (ArtifactAdventureListFrame)App.My.UIFrameManager.GetFrame(UIFrame.eFrameID.SOUL_SYNTHESIS);
+                var artifact = (ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame(UIFrame.eFrameID.SOUL_SYNTHESIS);
                 artifact.SetSoulConfig(pbSoulfragmentConf);
-                App.My.UIFrameManager.Active(UIFrame.eFrameID.SOUL_SYNTHESIS);
+                App.CurGame.GUIFrameMgr.Active(UIFrame.eFrameID.SOUL_SYNTHESIS);
             }
             else if (DataSysUser.IsArtifact(gid))
             {
                 // The upgrade frame reads the chosen artifact from this static field, so it must
                 // be set before Active.
                 ArtifactSynthesisFrameWrapper.selectedArtifactGid = gid;
-                App.My.UIFrameManager.Active(UIFrame.eFrameID.ARTIFACT_UPGRADE_ADVANCE);
+                App.CurGame.GUIFrameMgr.Active(UIFrame.eFrameID.ARTIFACT_UPGRADE_ADVANCE);
             }
             else
             {
@@ -90,7 +90,7 @@ public class VipRewardItem : MonoBehaviour
         // The branch order counts: each gid takes the first test that matches it.
         if (DataSysUser.IsWarrior(gid))
         {
-            var info = App.My.GameDB.GetWarriorConf(gid, 0);
+            var info = App.CurGame.ConfigManager.GetWarriorConf(gid, 0);
             if (info!= null)
             {
                 Icon.spriteName = info.icon;
@@ -99,18 +99,18 @@ public class VipRewardItem : MonoBehaviour
                 {
                     Icon.atlas = HeadAtlas;
                     rarity = info.hero.quality;
-                    itemName = App.Localization.GetMutiText(info.nameId);
+                    itemName = App.Multilanguage.GetMutiText(info.nameId);
                 }
             }
         }
         else if (DataSysUser.IsItem(gid))
         {
-            var info = App.My.GameDB.GetItemConf(gid);
+            var info = App.CurGame.ConfigManager.GetItemConf(gid);
             if (info != null)
             {
                 Icon.atlas = HighlordAtlas;
                 Icon.spriteName = info.icon;
-                itemName = App.Localization.GetMutiText(info.nameId);
+                itemName = App.Multilanguage.GetMutiText(info.nameId);
                 rarity = info.quality;
             }
 
@@ -118,27 +118,27 @@ public class VipRewardItem : MonoBehaviour
 
         else if (DataSysUser.IsGem(gid))
         {
-            var info = App.My.GameDB.GetGemConf(gid);
+            var info = App.CurGame.ConfigManager.GetGemConf(gid);
             if (info != null)
             {
                 Icon.atlas = IconAtlas;
                 Icon.spriteName = info.icon;
                 rarity = info.quality;
-                itemName = App.Localization.GetMutiText(info.nameId);
+                itemName = App.Multilanguage.GetMutiText(info.nameId);
             }
 
         }
         else if (DataSysUser.IsGemFrag(gid))
         {
-            var info = App.My.GameDB.GetGemFragmentConf(gid);
+            var info = App.CurGame.ConfigManager.GetGemFragmentConf(gid);
             // The icon and rarity come from the gem that the fragment builds, not from the
             // fragment itself.
-            var temp = App.My.GameDB.GetGemConf(info.gemGid);
+            var temp = App.CurGame.ConfigManager.GetGemConf(info.gemGid);
             if (info != null)
             {
                 Icon.atlas = IconAtlas;
                 Icon.spriteName = temp.icon;
-                itemName = App.Localization.GetMutiText(info.nameId);
+                itemName = App.Multilanguage.GetMutiText(info.nameId);
                 rarity = temp.quality;
             }
             // The fragment marker is shown even when no fragment config is found.
@@ -146,67 +146,67 @@ public class VipRewardItem : MonoBehaviour
         }
         else if (DataSysUser.IsEquip(gid))
         {
-            var info = App.My.GameDB.GetEquipConf(gid);
+            var info = App.CurGame.ConfigManager.GetEquipConf(gid);
             if (info != null)
             {
                 Icon.atlas = IconAtlas;
                 Icon.spriteName = info.icon;
                 rarity = info.quality;
-                itemName = App.Localization.GetMutiText(info.nameId);
+                itemName = App.Multilanguage.GetMutiText(info.nameId);
             }
 
         }
         else if (DataSysUser.IsSoul(gid))
         {
-            var info = App.My.GameDB.GetSoulConf(gid);
+            var info = App.CurGame.ConfigManager.GetSoulConf(gid);
             if (info != null)
             {
                 Icon.atlas = HeadAtlas;
                 Icon.spriteName = info.icon;
                 rarity = info.quality;
-                itemName = App.Localization.GetMutiText(info.nameId);
+                itemName = App.Multilanguage.GetMutiText(info.nameId);
                 Soul.SetActive(true);
             }
 
         }
         else if (DataSysUser.IsArtifact(gid))
         {
-            var info = App.My.GameDB.GetArtifactConf(gid);
+            var info = App.CurGame.ConfigManager.GetArtifactConf(gid);
             if (info != null)
             {
                 Icon.atlas = ArtifactAtlas;
                 Icon.spriteName = info.icon;
                 rarity = info.quality;
-                itemName = App.Localization.GetMutiText(info.nameId);
+                itemName = App.Multilanguage.GetMutiText(info.nameId);
                 ArtView.SetActive(true);
             }
 
         }
         else if (DataSysUser.IsScorll(gid))
         {
-            var info = App.My.GameDB.GetScrollConf(gid);
+            var info = App.CurGame.ConfigManager.GetScrollConf(gid);
             if (info != null)
             {
                 Icon.atlas = ArtifactAtlas;
                 Icon.spriteName = info.icon;
                 rarity = info.quality;
-                itemName = App.Localization.GetMutiText(info.nameId);
+                itemName = App.Multilanguage.GetMutiText(info.nameId);
             }
         }
         else if (DataSysUser.IsArtifactFragment(gid))
         {
-            var info = App.My.GameDB.GetArtifactFragmentConf(gid);
+            var info = App.CurGame.ConfigManager.GetArtifactFragmentConf(gid);
             int quality = 0;
             // A fragment's rarity follows whatever it builds, which is either a scroll or an
             // artifact.
             if (DataSysUser.IsScorll(info.synthesisArtifactGid))
             {
-                var scoreConfig = App.My.GameDB.GetScrollConf(info.synthesisArtifactGid);
+                var scoreConfig = App.CurGame.ConfigManager.GetScrollConf(info.synthesisArtifactGid);
                 quality = scoreConfig.quality;
             }
             else
             {
-                var artifactInfo = App.My.GameDB.GetArtifactConf(info.synthesisArtifactGid);
+                var artifactInfo = App.CurGame.ConfigManager.GetArtifactConf(info.synthesisArtifactGid);
                 quality = artifactInfo.quality;
             }
 
@@ -215,7 +215,7 @@ public class VipRewardItem : MonoBehaviour
                 Icon.atlas = ArtifactAtlas;
                 Icon.spriteName = info.icon;
                 rarity = quality;
-                itemName = App.Localization.GetMutiText(info.nameId);
+                itemName = App.Multilanguage.GetMutiText(info.nameId);
                 Fragment.SetActive(true);
                 // Artifact fragment icons are picked by cutId after the sprite name is set.
                 UIUtils.ChangeArtifactIconByIndex(ref Icon,info.cutId);
@@ -225,11 +225,11 @@ public class VipRewardItem : MonoBehaviour
         else if (((GlobalType)gid).IsEquipFragment())
         {
             // Equipment fragments use the icon and rarity of the whole equipment.
-            var info = App.My.GameDB.GetEquipFragmentConf(gid);
-            var Equipinfo = App.My.GameDB.GetEquipConf(info.equipGid);
+            var info = App.CurGame.ConfigManager.GetEquipFragmentConf(gid);
+            var Equipinfo = App.CurGame.ConfigManager.GetEquipConf(info.equipGid);
             Icon.atlas = IconAtlas;
             Icon.spriteName = Equipinfo.icon;
-            itemName = App.Localization.GetMutiText(info.nameId);
+            itemName = App.Multilanguage.GetMutiText(info.nameId);
             rarity = Equipinfo.quality;
             Fragment.SetActive(true);
         }

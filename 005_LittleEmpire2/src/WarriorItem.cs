@@ -96,7 +96,7 @@ public class WarriorItem : MonoBehaviour
 		this.DeadMask.SetActive(false);
 		this.hpProgress.gameObject.SetActive(false);
 		this.energyProgress.gameObject.SetActive(false);
-		PBWarriorConf warriorConf = App.ࡔ.ࣀ.GetWarriorConf(this.warriorId, 0);
+		PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(this.warriorId, 0);
 		UILabel component = this.NumberLabel.GetComponent<UILabel>();
 		UISprite component2 = this.WarriorIcon.GetComponent<UISprite>();
 		// A unit missing from BattleMainFrame.ࡕ gets an empty count label and keeps whatever tint
@@ -148,7 +148,7 @@ public class WarriorItem : MonoBehaviour
 		int num = 0;
 		HeroInfo heroInfo = (WarriorInfo.Create(ints, ref num, 1) as HeroInfo);
 		this.warriorId = heroInfo.ggi;
-		PBWarriorConf heroConf = App.ࡔ.ࣀ.GetHeroConf(heroInfo.ggi, 0);
+		PBWarriorConf heroConf = App.CurGame.ConfigManager.GetHeroConf(heroInfo.ggi, 0);
 		UILabel component = this.NumberLabel.GetComponent<UILabel>();
 		UISprite component2 = this.WarriorIcon.GetComponent<UISprite>();
 		this.RefreshStar(heroConf.hero.quality);
@@ -157,7 +157,7 @@ public class WarriorItem : MonoBehaviour
 		this.BackGround.GetComponent<UISprite>().spriteName = UIUtils.GetSpriteFrameNameByHeroGrade(heroInfo.ggn.fap);
 		this.BackTex.GetComponent<UISprite>().spriteName = UIUtils.GetSpriteBackgroundNameByHeroGrade(heroInfo.ggn.fap);
 		this.IconDecoration.spriteName = UIUtils.GetFrameDecorationByHeroGrade(heroInfo.ggn.fap);
-		DataSysUser dataSysUser = App.ࡔ.fzo.GetDataSys(14) as DataSysUser;
+		DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 		PBViewCrusade crusade = dataSysUser.ࡲ.crusade;
 		this.noRemainCount = false;
 		// Status 2, or status 1 with no remaining count, means the hero can't be used. Only the
@@ -273,10 +273,10 @@ public class WarriorItem : MonoBehaviour
 		this.isHero = true;
 		this.isFriendHero = false;
 		this.heroId = id;
-		DataSysWarrior dataSysWarrior = App.ࡔ.fzo.GetDataSys(200) as DataSysWarrior;
+		DataSysWarrior dataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
 		PBViewHero hero = dataSysWarrior.GetHero(this.heroId);
 		this.warriorId = hero.gid;
-		PBWarriorConf heroConf = App.ࡔ.ࣀ.GetHeroConf(hero.gid, hero.star);
+		PBWarriorConf heroConf = App.CurGame.ConfigManager.GetHeroConf(hero.gid, hero.star);
 		UILabel component = this.NumberLabel.GetComponent<UILabel>();
 		UISprite component2 = this.WarriorIcon.GetComponent<UISprite>();
 		this.RefreshStar(heroConf.hero.quality);
@@ -318,7 +318,7 @@ public class WarriorItem : MonoBehaviour
 		this.IconDecoration.spriteName = UIUtils.GetFrameDecorationByHeroGrade(hero.star);
 		if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
 		{
-			DataSysUser dataSysUser = App.ࡔ.fzo.GetDataSys(14) as DataSysUser;
+			DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			PBViewCrusade crusade = dataSysUser.ࡲ.crusade;
 			// Rebuilt before GetInCrusadeHero below, which reads the data this call produces.
 			CrusadeFrame.RebuildCrusadeInvolvedHeroData();
@@ -459,7 +459,7 @@ public class WarriorItem : MonoBehaviour
 			{
 				if (this.noRemainCount)
 				{
-					UICommon.ShowToast(App.fup.GetMutiText("text_1105"));
+					UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1105"));
 				}
 				return;
 			}
@@ -478,7 +478,7 @@ public class WarriorItem : MonoBehaviour
 				}
 				if (flag)
 				{
-					UICommon.ShowToast(App.fup.GetMutiText("crusade_friend_can_only_one_hero_inbattle"));
+					UICommon.ShowToast(App.Multilanguage.GetMutiText("crusade_friend_can_only_one_hero_inbattle"));
 					return;
 				}
 			}
@@ -539,7 +539,7 @@ public class WarriorItem : MonoBehaviour
 			{
 				if (this.noRemainCount && !UICommon.IsToastShowing())
 				{
-					UICommon.ShowToast(App.fup.GetMutiText("text_1105"));
+					UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1105"));
 				}
 				return;
 			}
@@ -558,7 +558,7 @@ public class WarriorItem : MonoBehaviour
 				{
 					if (!UICommon.IsToastShowing())
 					{
-						UICommon.ShowToast(App.fup.GetMutiText("crusade_friend_can_only_one_hero_inbattle"));
+						UICommon.ShowToast(App.Multilanguage.GetMutiText("crusade_friend_can_only_one_hero_inbattle"));
 					}
 					return;
 				}

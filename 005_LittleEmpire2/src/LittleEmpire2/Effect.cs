@@ -50,7 +50,7 @@ namespace LittleEmpire2
                 PoolDeleter.Active(root, 1f);
             }
             else
-                App.GameMgr.EffectMgr.RemoveEffect(root);
+                App.CurGame.EffectMgr.RemoveEffect(root);
         }
        
         public void Destroy()
@@ -63,7 +63,7 @@ namespace LittleEmpire2
                 system.Clear();
                 system.Stop();
             }
-            App.GameMgr.LogicSceneMgr.DespawnBattlePrefab(root, assetName);
+            App.CurGame.LogicSceneMgr.DespawnBattlePrefab(root, assetName);
             
             // Clearing root makes any later Destroy or EnableFreezing call return early.
             root = null;

@@ -27,7 +27,7 @@ namespace LittleEmpire2
 
         public override void InitiateInternal(bool fromPool)
         {
-            PBSkillConf skillConf = App.MyGame.Config.GetSkillConf(Action.skill.gid);
+            PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(Action.skill.gid);
             if (null != skillConf)
             {
                 // Config gravity is stored as a positive number and negated here, so the arc
@@ -67,15 +67,15 @@ namespace LittleEmpire2
                         PBWarriorConf warriorConf;
                         if (Action.targetWarrior.isHero)
                         {
-                            warriorConf = App.MyGame.Config.GetHeroConf(Action.targetWarrior.admin.id, Action.targetWarrior.admin.prestige);
+                            warriorConf = App.CurGame.ConfigManager.GetHeroConf(Action.targetWarrior.admin.id, Action.targetWarrior.admin.prestige);
                         }
                         else
                         {
-                            warriorConf = App.MyGame.Config.GetWarriorConf(Action.targetWarrior.admin.id, 0);
+                            warriorConf = App.CurGame.ConfigManager.GetWarriorConf(Action.targetWarrior.admin.id, 0);
                         }
                         if (null != warriorConf)
                         {
-                            LogicObj obj = App.MyGame.GameWorld.GetLogicObjectByWarrior(Action.targetWarrior);
+                            LogicObj obj = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(Action.targetWarrior);
                             if (null != obj)
                             {
                                 EffectComp effectComp = obj.GetComp(203) as EffectComp;

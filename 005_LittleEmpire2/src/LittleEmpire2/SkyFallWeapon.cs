@@ -25,7 +25,7 @@ namespace LittleEmpire2
         {
             endX = Action.endPointX;
             endZ = Action.endPointZ;
-            PBSkillConf skillConf = App.MyGame.Config.GetSkillConf(Action.skill.gid);
+            PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(Action.skill.gid);
             Vector3 startPos = GetWeaponStartPosition(Action, skillConf);
             startX = startPos.x;
             startY = startPos.y;

@@ -67,7 +67,7 @@ namespace LittleEmpire2
                     startY3 = skillConf.weaponStartPositionYs[action.fromWarrior.battleHero.idx];
                 }
 
-                LogicObj obj = App.MyGame.GameWorld.GetLogicObjectByWarrior(action.fromWarrior);
+                LogicObj obj = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(action.fromWarrior);
                 // With a model, the offset is turned into world space by the model transform, so
                 // it follows rotation and scale.
                 if (null != obj && null != obj.BaseModel)

@@ -25,18 +25,18 @@ namespace LittleEmpire2.GameLogic
         public void CacheCharacterAsset(String assetName, String pngName)
         {
             // Load character模型
-            App.ful.GetAsset(assetName + ".prefab", assetName + ".prefab", new ResListener(OnLoadMeshPrefab, String.Empty));
+            App.Resource.GetAsset(assetName + ".prefab", assetName + ".prefab", new ResListener(OnLoadMeshPrefab, String.Empty));
 
             // Load character贴图
             String folder = pngName.Substring(0, 13);
             // The texture bundle name comes from the first 13 characters of pngName plus "_tex".
-            App.ful.GetAsset(pngName + ".png", folder + "_tex", new ResListener(OnLoadTexture, String.Empty));
+            App.Resource.GetAsset(pngName + ".png", folder + "_tex", new ResListener(OnLoadTexture, String.Empty));
 
             // Load 动画
             String preFile = assetName.Substring(0, 11);
             // The animation prefab is named from the first 11 characters of assetName plus
             // "_ani.prefab".
-            App.ful.GetAsset(preFile + "_ani.prefab", preFile + "_ani.prefab", new ResListener(OnLoadAniPrefab, String.Empty));
+            App.Resource.GetAsset(preFile + "_ani.prefab", preFile + "_ani.prefab", new ResListener(OnLoadAniPrefab, String.Empty));
         }
 
         private void OnLoadMeshPrefab(UnityEngine.Object obj, String key)
@@ -48,7 +48,7 @@ namespace LittleEmpire2.GameLogic
                 // listener counting three events will wait forever.
                 return;
             }
-            App.GetInstance().eventCenter.SendEvent(new NorGameEvent("CachedOneAsset"));
+            App.CurGame.EventMgr.SendEvent(new NorGameEvent("CachedOneAsset"));
         }
 
         private void OnLoadAniPrefab(UnityEngine.Object obj, String key)
@@ -57,7 +57,7 @@ namespace LittleEmpire2.GameLogic
             {
                 Logger.LogWarning("Can not load AniPrefab");
             }
-            App.GetInstance().eventCenter.SendEvent(new NorGameEvent("CachedOneAsset"));
+            App.CurGame.EventMgr.SendEvent(new NorGameEvent("CachedOneAsset"));
         }
 
         private void OnLoadTexture(UnityEngine.Object obj, String key)
@@ -66,7 +66,7 @@ namespace LittleEmpire2.GameLogic
             {
                 Logger.LogWarning("Can not load Texture for character");
             }
-            App.GetInstance().eventCenter.SendEvent(new NorGameEvent("CachedOneAsset"));
+            App.CurGame.EventMgr.SendEvent(new NorGameEvent("CachedOneAsset"));
         }
     }
 }

@@ -158,7 +158,7 @@ namespace LittleEmpire2.GameLogic
         {
             // Data system 13 supplies the offline config. Its result goes into InitGameConfig,
             // which ignores null after logging it.
-            DataSysLocalAccount dataSysLocalAccount = (App.GetGameManager().DataSysMgr.GetDataSys(13) as DataSysLocalAccount);
+            DataSysLocalAccount dataSysLocalAccount = (App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount);
             PbConf = dataSysLocalAccount.LoadConfigure();
             InitGameConfig(PbConf);
         }
@@ -247,7 +247,7 @@ namespace LittleEmpire2.GameLogic
             this._SkillConfigDic = conf.skillConf.ToDictionary(one => one.gid);
             this.VipConfigDic = conf.vipConf.ToDictionary(d => d.vipLevel);
             this.BattleShopDic = conf.arenaShopConfs.ToDictionary(w => w.gid);
-            (App.GetGameManager().DataSysMgr.GetDataSys(107) as DataSysShop).InitDataSysShopInfo();                                  //为神秘商店的需求写的接口
+            (App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop).InitDataSysShopInfo();                                  //为神秘商店的需求写的接口
             this.StoreItemConfigDic = conf.items.ToDictionary(soulConf => soulConf.gid);
             // This keeps a reference to the protobuf list itself rather than a copy, so changes to
             // PbConf.enlargeInstanceItems show up in GetEnlargeInstanceConf.
@@ -625,7 +625,7 @@ namespace LittleEmpire2.GameLogic
         /// </summary>
         public PBWarriorConf GetHeroConf(long sid)
         {
-            DataSysWarrior DSWarrior = App.GetGameManager().DataSysMgr.GetDataSys(200) as DataSysWarrior;
+            DataSysWarrior DSWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
             var hero = DSWarrior.GetHero(sid);
             if (hero == null)
                 hero = HeroToBattleFrameWrapper.GetHero(sid);

@@ -166,7 +166,7 @@ namespace LittleEmpire2.GameLogic
         {
             GameStateFactory.Build(m_GameStateMgr);
             // The game always begins in the bundle download state.
-            m_GameStateMgr.SwitchTo(GameStateID.BundleDownload, new BundleDownLoadStateParam());
+            m_GameStateMgr.SwitchTo(GameStateID.BUNDLE_DOWNLOAD, new BundleDownLoadStateParam());
         }
 
         /// <summary>
@@ -178,19 +178,19 @@ namespace LittleEmpire2.GameLogic
             m_NewbieGuideMgr.Shutdown();
 
             //重置UserDataSys
-            DataSysUser dataSysmgr = App.GameMgr.DataSysMgr.GetDataSys(DataSysType.User) as DataSysUser;
+            DataSysUser dataSysmgr = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // The User data system is expected to be registered, because the cast result is used
             // without a check.
             dataSysmgr.CampResetNotFinished = -1;
             dataSysmgr.IsHaveBuild = false;
 
             //重置相机
-            var normalCamAI = App.GameMgr.LogicSceneMgr.CamCtrlMgr.NormalCamAI as NormalCamAI;
+            var normalCamAI = App.CurGame.LogicSceneMgr.CamCtrlMgr.NormalCamAI as NormalCamAI;
             // The camera repeats its initial jump the next time it initialises after login.
             if (normalCamAI != null) normalCamAI.NeedJumpAfterInit = true;
 
             //重置friendlySys，清理好友数据
-            DataSysFriends myFriend = App.GameMgr.DataSysMgr.GetDataSys(DataSysType.Friends) as DataSysFriends;
+            DataSysFriends myFriend = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
             // Friend data is cleared so it does not carry over to the next login.
             myFriend.Clear();
         }

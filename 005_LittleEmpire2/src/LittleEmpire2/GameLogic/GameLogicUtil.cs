@@ -18,14 +18,14 @@ namespace LittleEmpire2.GameLogic
         /// </summary>
         public static bool IsHeroCanEvolve(long hid)
         {
-            DataSysWarrior dsw = App.Singleton.DataCtrl.GetDataSys((int)DataSysID.Warrior) as DataSysWarrior;
-            DataSysItem dsi = App.Singleton.DataCtrl.GetDataSys((int)DataSysID.Item) as DataSysItem;
+            DataSysWarrior dsw = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
+            DataSysItem dsi = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
 
             PBViewHero hero = dsw.GetHero(hid);
             if (hero == null)
                 return false;
             float heroHonor = dsi.GetCurHonorCount();   
-            PBWarriorConf heroConfig = App.Singleton.GameConf.GetHeroConf(hero);
+            PBWarriorConf heroConfig = App.CurGame.ConfigManager.GetHeroConf(hero);
             var thisNeedHonor = heroConfig.hero.costHonor;
             if (heroHonor < thisNeedHonor)
             {
@@ -64,8 +64,8 @@ namespace LittleEmpire2.GameLogic
         /// </summary>
         public static bool IsHeroHaveSkillCanLevelUp(long hid)
         {
-            DataSysWarrior dsw = App.Singleton.DataCtrl.GetDataSys((int)DataSysID.Warrior) as DataSysWarrior;
-            DataSysUser dsu = App.Singleton.DataCtrl.GetDataSys((int)DataSysID.User) as DataSysUser;
+            DataSysWarrior dsw = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
+            DataSysUser dsu = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
             PBViewHero hero = dsw.GetHero(hid);
             if (hero == null)
@@ -85,7 +85,7 @@ namespace LittleEmpire2.GameLogic
             // Skills whose config cannot be found, for example an empty slot, are skipped.
             for (int i = 0; i < 4; i++)
             {
-                var skillConf = App.Singleton.GameConf.GetSkillConf(skillGids[i]);
+                var skillConf = App.CurGame.ConfigManager.GetSkillConf(skillGids[i]);
                 if (skillConf == null)
                     continue;
                 // The current level indexes levelConfs directly, so that entry holds the cost of
@@ -106,7 +106,7 @@ namespace LittleEmpire2.GameLogic
         {
             var heroInfo = new VALRORIO.Data.HeroInfo(h.gid, h.level, h.star);
 
-            DataSysItem dsi = App.Singleton.DataCtrl.GetDataSys((int)DataSysID.Item) as DataSysItem;
+            DataSysItem dsi = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
             // Two ints per equipped item, in the fixed order weapon, armet, left decoration, right
             // decoration, cloth.
             List<int> equipItemIds = new List<int>();
@@ -337,7 +337,7 @@ namespace LittleEmpire2.GameLogic
             if (h.artifactId != 0)
             {
                 PBViewHeroArtifact artifact = null;
-                DataSysUser dsu = App.Singleton.DataCtrl.GetDataSys((int)DataSysID.User) as DataSysUser;
+                DataSysUser dsu = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
                 artifact = dsu.GetArtifactByID(h.artifactId);
                 artifactIds.Add(artifact.gid);
                 artifactIds.Add(artifact.level);

@@ -216,7 +216,7 @@ namespace LittleEmpire2.Base.NetWork
 			{
 				return;
 			}
-			DataSysNet netDataSys = App.Instance.dataSysMgr.GetDataSys(15) as DataSysNet;
+			DataSysNet netDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Net) as DataSysNet;
 			if (m_MsgBuffer == null)
 			{
 				m_MsgBuffer = msg;
@@ -356,7 +356,7 @@ namespace LittleEmpire2.Base.NetWork
 			}
 			#endregion
 
-			DataSysNet netDataSys = App.Instance.dataSysMgr.GetDataSys(15) as DataSysNet;
+			DataSysNet netDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Net) as DataSysNet;
 			netDataSys.LastMsg = null;
 
 			// Clearing mWWW last lets the next Update send the following batch.
@@ -426,10 +426,10 @@ namespace LittleEmpire2.Base.NetWork
 			{
 				return;
 			}
-			var netDataSys = App.Instance.dataSysMgr.GetDataSys(15) as LittleEmpire2.GameLogic.DataSystem.DataSysNet;
+			var netDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Net) as LittleEmpire2.GameLogic.DataSystem.DataSysNet;
 			if (netDataSys.LastMsg != null && netDataSys.LastMsg.Content.action != PBBaseMessage.Action.RESOURCE_TICK)
 			{
-				string text = App.TextMgr.GetMutiText("text_299");
+				string text = App.Multilanguage.GetMutiText("text_299");
 				UICommon.ShowWWWError(text);
 				Logger.Log("www err : " + err);
 			}

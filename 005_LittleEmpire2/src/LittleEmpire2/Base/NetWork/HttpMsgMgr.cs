@@ -98,7 +98,7 @@ namespace LittleEmpire2.Base.NetWork
 
 				// The indicator is hidden for every reply, including empty ones that are skipped.
 				UICommon.HideNetWait();
-				App.HttpManager.NeedShowNetWait = false;
+				App.Http.NeedShowNetWait = false;
 				if (msg.Content == null)
 				{
 					Logger.LogWarning("find empty msg");

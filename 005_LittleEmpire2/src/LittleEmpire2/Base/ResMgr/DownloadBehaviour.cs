@@ -84,7 +84,7 @@ namespace LittleEmpire2.Base.ResMgr
             bool isChecksumFile = m_WWWFileUrl.Contains("checksum");
 
             UnityEngine.WWW wwwFile;
-            // Checksum files skip App.fuo and go straight to the remote URL, so the retry delay
+            // Checksum files skip App.BundleChecksum and go straight to the remote URL, so the retry delay
             // below never applies to them.
             if (isChecksumFile)
             {
@@ -92,7 +92,7 @@ namespace LittleEmpire2.Base.ResMgr
             }
             else
             {
-                wwwFile = App.fuo.GetWWW(m_WWWFileUrl, isSaveBundle, m_ReTryCount > 0);
+                wwwFile = App.BundleChecksum.GetWWW(m_WWWFileUrl, isSaveBundle, m_ReTryCount > 0);
                 if (m_ReTryCount > 1)
                 {
                     // This delay starts only from the third attempt: retry 2 waits 4 s and retry 3
@@ -149,19 +149,19 @@ namespace LittleEmpire2.Base.ResMgr
                     
                     // Everything before the first '.', e.g. "a.b.c" becomes "a".
                     string filename = m_WWWFileUrl.Substring(0, m_WWWFileUrl.IndexOf('.'));
-                    App.ful.GetAsset(filename + ".xml", filename, new ResListener(
+                    App.Resource.GetAsset(filename + ".xml", filename, new ResListener(
                          delegate(UnityEngine.Object obj, string id)
                          {
                              if (obj != null)
                              {
-                                 App.fup.AddTextFromTextAsset((TextAsset)obj);
+                                 App.Multilanguage.AddTextFromTextAsset((TextAsset)obj);
                              }
                          }
                         ));
                 }
 
 
-                App.fuo.OnBundleLoaded(m_WWWFileUrl);
+                App.BundleChecksum.OnBundleLoaded(m_WWWFileUrl);
                 yield break;
             }
             else

@@ -38,8 +38,8 @@ namespace LittleEmpire2.GameLogic.Adventure
                 param.SwitchingStateType = (int)GameStateManager.StateType.EState_Building;
                 param.TargetStateParam = new BuildingStateParam();
                 param.Style = SwitchingStateParam.SwitchingStyle.Fan;
-                App.Instance.mgrState.SwitchTo(GameStateManager.StateType.EState_Switching, param);
-                App.mgrSound.Play(AudioResources.build_placing, false, false, 1f);
+                App.CurGame.GameStateMgr.SwitchTo(GameStateID.SWITCH, param);
+                App.Sound.Play(AudioResources.build_placing, false, false, 1f);
                 Logger.Log("On Adventure Chapter close button click.");
                 mIsClicked = true;
             }

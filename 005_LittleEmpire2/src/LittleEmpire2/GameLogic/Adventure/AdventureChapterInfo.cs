@@ -14,7 +14,7 @@ namespace LittleEmpire2.GameLogic.Adventure
         {
             get
             {
-                InstanceConfig config = App.Instance.mgrConfig.instanceConfig.GetInstanceConfig(AdventureID);
+                InstanceConfig config = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfig(AdventureID);
                 if (config != null)
                 {
                     return config.UnlockLevel;

@@ -11,12 +11,12 @@ namespace LittleEmpire2.GameLogic.Adventure
     	void OnClick() {
             var chapterContainer = GameObject.FindObjectOfType<ChapterContainer>();
 
-            var cameraAi = (AdventureChapterCameraAI)App.GameMode.CurMode.CameraAi;
+            var cameraAi = (AdventureChapterCameraAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI;
             // The UI is restored only after the camera has finished leaving the chapter.
             cameraAi.PopFromChapter(() => {
                 gameObject.SetActive(false);
                 chapterContainer.ChapterButtonSet.SetActive(true);
-                var adventureDs = (DataSysAdventure)(App.DataCenter.GetDataSys(301));
+                var adventureDs = (DataSysAdventure)(App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure));
                 if (adventureDs.NewOpenInstance != null) {
                     AdventureChapterButton newUnlockBtn = null;
                     var ButtonSetsBtns = chapterContainer.ChapterButtonSet.transform.GetComponentsInChildren<AdventureChapterButton>();
@@ -26,10 +26,10 @@ namespace LittleEmpire2.GameLogic.Adventure
                             // Sub-index above 0 means the unlock plays in place. Otherwise the
                             // camera first moves forward, and the unlock runs in the move's
                             // callback.
-                            if (App.ConfMgr.instancePBConfMgr.GetIslandSubIndexByID(adventureDs.NewOpenInstance.Value) > 0) {
+                            if (App.CurGame.ConfigManager.InstanceConfig.GetIslandSubIndexByID(adventureDs.NewOpenInstance.Value) > 0) {
                                 newUnlockBtn.PlayUnlockAnimation();
                             } else {
-                                var opMgr =  (AdventureChapterOperationMgr)App.GameMode.CurMode.OperationMgr;
+                                var opMgr =  (AdventureChapterOperationMgr)App.CurGame.LogicSceneMgr.OperationMgr;
                                 opMgr.AutoMoveForward(() => { // Callback is called after the animation
                                     if (newUnlockBtn != null)
                                         newUnlockBtn.PlayUnlockAnimation();

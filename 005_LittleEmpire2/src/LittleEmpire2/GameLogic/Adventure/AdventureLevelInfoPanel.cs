@@ -15,7 +15,7 @@ namespace LittleEmpire2.GameLogic.Adventure
         
         void Awake()
         {
-            m_AdventureController = (DataSysAdventure)(App.DataCenter.GetDataSys(301));
+            m_AdventureController = (DataSysAdventure)(App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure));
 
             m_mask = GameObject.Find("MaskUI/Camera");
         }
@@ -47,7 +47,7 @@ namespace LittleEmpire2.GameLogic.Adventure
 
         public void SetData(int instanceLevel)
         {
-            var instConfig = App.ConfMgr.GetInstancePBConf(instanceLevel);
+            var instConfig = App.CurGame.ConfigManager.GetInstancePBConf(instanceLevel);
             if (instConfig == null || m_AdventureController == null)
             {
                 return;

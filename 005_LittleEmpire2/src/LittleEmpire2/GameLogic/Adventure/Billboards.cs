@@ -9,11 +9,11 @@ namespace LittleEmpire2.GameLogic.Adventure
     {
         public Transform[] Transforms;
 
-        private Camera cam;
+        private UnityEngine.Camera cam;
 
         void Start()
         {
-            cam = Camera.main;
+            cam = UnityEngine.Camera.main;
         }
 
         void Update()

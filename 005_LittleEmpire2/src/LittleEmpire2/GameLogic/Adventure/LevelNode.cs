@@ -125,11 +125,11 @@ namespace LittleEmpire2.GameLogic.Adventure
 
         private void OnDataUpdate()
         {
-            if (App.GameManager != null && App.Instance != null)
+            if (App.CurGame != null && App.Instance != null)
             {
                 // Data system 301 is cast to DataSysAdventure. The cast throws if a different type
                 // is registered under that id.
-                DataSysAdventure dse = (DataSysAdventure)App.Instance.DataManager.GetDataSys(301);
+                DataSysAdventure dse = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
 
                 if (dse != null)
                 {
@@ -234,9 +234,9 @@ namespace LittleEmpire2.GameLogic.Adventure
 
                 // Frame 53 is cast to AdventureLevelInfoFrame. Its level config is set before
                 // Active(53) so the panel opens with this level.
-                var t = (AdventureLevelInfoFrame)App.Instance.FrameManager.GetFrame(53);
-                t.LevelConfig = App.Instance.ConfigManager.ServerConfigManager.GetInstanceLevelConfig(this.LevelGID);
-                App.Instance.FrameManager.Active(53);
+                var t = (AdventureLevelInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(53);
+                t.LevelConfig = App.CurGame.ConfigManager.ServerConfigManager.GetInstanceLevelConfig(this.LevelGID);
+                App.CurGame.GUIFrameMgr.Active(53);
             }
             else
             {
@@ -246,7 +246,7 @@ namespace LittleEmpire2.GameLogic.Adventure
 
         public void OnEntryBtnClick(AdventureEntryBtn btn)
         {
-            DataSysUser userData = (DataSysUser)App.Instance.DataManager.GetDataSys(14);
+            DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
             Logger.Log("Entry button of Level " + this.LevelGID + " has been clicked.");
 

@@ -196,7 +196,7 @@ namespace LittleEmpire2.GameLogic.Camera
             if (State == CameraState.ZoomingIn)
             {
                 // 推进镜头到最初位置
-                gameCamera.CurrentCamera.transform.position += gameCamera.CurrentCamera.transform.forward * ZOOM_SPEED * App.DeltaTime;
+                gameCamera.CurrentCamera.transform.position += gameCamera.CurrentCamera.transform.forward * ZOOM_SPEED * App.GameClock.DeltaTime;
 
                 Vector3 nowPos = gameCamera.CurrentCamera.transform.position;
 
@@ -210,11 +210,11 @@ namespace LittleEmpire2.GameLogic.Camera
             else if (State == CameraState.ZoomingOut)
             {
                 // 远离镜头
-                gameCamera.CurrentCamera.transform.position -= gameCamera.CurrentCamera.transform.forward * ZOOM_SPEED * App.DeltaTime;
+                gameCamera.CurrentCamera.transform.position -= gameCamera.CurrentCamera.transform.forward * ZOOM_SPEED * App.GameClock.DeltaTime;
             }
             else if (State == CameraState.Rolling)
             {
-                float deltaA = ROLL_ANGULAR_SPEED * App.DeltaTime * rollDir;
+                float deltaA = ROLL_ANGULAR_SPEED * App.GameClock.DeltaTime * rollDir;
                 camStation += deltaA;
 
                 if (IsCloseEnough(camStation))
@@ -227,7 +227,7 @@ namespace LittleEmpire2.GameLogic.Camera
 
                     // Records the reached station under the NORMAL slot when the state is not an
                     // AdventureChapterState.
-                    AdventureChapterState state = App.RE.StateManager.CurrentState as AdventureChapterState;
+                    AdventureChapterState state = App.CurGame.GameStateMgr.CurrentState as AdventureChapterState;
                     if (state == null || state.CurrentChapterLevel == AdventureChapterState.ChapterLevel.NORMAL)
                     {
                         AdventureChapterState.NORMAL_CHOOSED_STATION = station = targetStation;
@@ -262,7 +262,7 @@ namespace LittleEmpire2.GameLogic.Camera
         void UpdateForEnterChapter()
         {
             // Linear 0 to 1 progress over TIME_TO_ENTER_OR_EXIT_CHAPTER seconds, using Time.time
-            // rather than App.DeltaTime. At 0.25 s the rate is 0.5.
+            // rather than App.GameClock.DeltaTime. At 0.25 s the rate is 0.5.
             var rate = Mathf.Min((Time.time - rollStartTime) / TIME_TO_ENTER_OR_EXIT_CHAPTER, 1f);
 
             gameCamera.CurrentCamera.transform.position = Vector3.Lerp(initPos, clausFocusPos, rate);

@@ -95,7 +95,7 @@ namespace LittleEmpire2.GameLogic.Camera
         /// </summary>
         public static void AddToFreezingLayer(LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj, GameObject obj)
         {
-            BattleObserveCamAI observeCamera = App.RE.LogicObjManager.CameraManager.CurrentCamera as BattleObserveCamAI;
+            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.camera as BattleObserveCamAI;
             if (observeCamera != null)
             {
                 observeCamera.AttachCombo(logicObj, obj);
@@ -104,7 +104,7 @@ namespace LittleEmpire2.GameLogic.Camera
 
         public static void AddToFreezingLayer(LittleEmpire2.GameLogic.LogicObjs.LogicObj spellData, float seconds)
         {
-            BattleObserveCamAI observeCamera = App.RE.LogicObjManager.CameraManager.CurrentCamera as BattleObserveCamAI;
+            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.camera as BattleObserveCamAI;
             if (observeCamera != null)
             {
                 observeCamera.TweenSpell(spellData, seconds);
@@ -113,7 +113,7 @@ namespace LittleEmpire2.GameLogic.Camera
 
         public static void ResetAllFreezingLayerObject()
         {
-            BattleObserveCamAI observeCamera = App.RE.LogicObjManager.CameraManager.CurrentCamera as BattleObserveCamAI;
+            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.camera as BattleObserveCamAI;
             if (observeCamera != null)
             {
                 observeCamera.StopTweenSpell();
@@ -122,7 +122,7 @@ namespace LittleEmpire2.GameLogic.Camera
 
         public static void OnFreezingStart()
         {
-            BattleObserveCamAI observeCamera = App.RE.LogicObjManager.CameraManager.CurrentCamera as BattleObserveCamAI;
+            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.camera as BattleObserveCamAI;
             if (observeCamera != null)
             {
                 observeCamera.NotifyFreezing(true);
@@ -131,7 +131,7 @@ namespace LittleEmpire2.GameLogic.Camera
 
         public static void OnFreezingEnd()
         {
-            BattleObserveCamAI observeCamera = App.RE.LogicObjManager.CameraManager.CurrentCamera as BattleObserveCamAI;
+            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.camera as BattleObserveCamAI;
             if (observeCamera != null)
             {
                 observeCamera.NotifyFreezing(false);
@@ -145,8 +145,8 @@ namespace LittleEmpire2.GameLogic.Camera
         void NotifyFreezing(bool freeze)
         {
             LittleEmpire2.GameLogic.GameState.Battle3DState.cinematics = freeze;
-            App.RE.BattleEffectController.FreezingAll(freeze);
-            var effectObjs = App.RE.LogicObjManager.GetLogicObjsByType(LogicObjType.EFFECT);
+            App.CurGame.EffectMgr.FreezingAll(freeze);
+            var effectObjs = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjType.EFFECT);
             foreach (var obj in effectObjs)
             {
                 var effectComp = obj.GetComp(LogicObjCompType.EFFECT) as LittleEmpire2.GameLogic.LogicObjs.EffectComp;
@@ -274,7 +274,7 @@ namespace LittleEmpire2.GameLogic.Camera
             Vector3 cameraPos = m_cameraTs.position;
 
             Ray ray = new Ray(cameraPos, m_cameraTs.forward);
-            m_sightPos = App.RE.LogicObjManager.GetTerrainInsect(ray);
+            m_sightPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(ray);
 
             m_maxScreenLowAngle = m_sightPos.x - SIGHT_MOVE_RANGE;//镜头向左移动的最大值
             m_maxScreenHighdAngle = m_sightPos.x + SIGHT_MOVE_RANGE; //镜头向右移动的最大值
@@ -353,7 +353,7 @@ namespace LittleEmpire2.GameLogic.Camera
                     var angleDelta = MIN_SIGHT_HEIGHT - gameCamera.m_RefSightPos.y;
                     var threhold = angleDelta * m_scale;
                     var maxDelta = Mathf.Max(MIN_RECOVER_SPEED, angleDelta * LOW_RECOVER_RATE);//求出移动速率
-                    var delta = Mathf.Min(App.DeltaTime * maxDelta, threhold);
+                    var delta = Mathf.Min(App.GameClock.DeltaTime * maxDelta, threhold);
 
                     UpdateCamera(m_cameraTs.position.y + delta);
 
@@ -364,7 +364,7 @@ namespace LittleEmpire2.GameLogic.Camera
                     var angleDelta = gameCamera.m_RefSightPos.y - m_heightSightDis;
                     var threhold = angleDelta * m_scale;
                     var maxDelta = Mathf.Max(MIN_RECOVER_SPEED, angleDelta * HIGH_RECOVER_RATE);
-                    var delta = Mathf.Min(App.DeltaTime * maxDelta, threhold);
+                    var delta = Mathf.Min(App.GameClock.DeltaTime * maxDelta, threhold);
 
                     UpdateCamera(m_cameraTs.position.y - delta);
 
@@ -380,7 +380,7 @@ namespace LittleEmpire2.GameLogic.Camera
             {
                 if (m_CenterAlly == null)
                 {
-                    var state = App.RE.StateManager.CurrentState as LittleEmpire2.GameLogic.GameState.Battle3DState;
+                    var state = App.CurGame.GameStateMgr.CurrentState as LittleEmpire2.GameLogic.GameState.Battle3DState;
                     var manager = state.GetCurrentBattleManager();
                     if (manager != null)
                     {
@@ -443,7 +443,7 @@ namespace LittleEmpire2.GameLogic.Camera
             {
                 var restDelta = m_targetLookDelta - m_lookDelta;
 
-                var speed = restDelta * 20f * App.DeltaTime;
+                var speed = restDelta * 20f * App.GameClock.DeltaTime;
                 if (Mathf.Abs(speed) > Mathf.Abs(restDelta))
                 {
                     speed = restDelta;

@@ -263,7 +263,7 @@ namespace LittleEmpire2.GameLogic.Camera
 		{
 			Vector3 camPos = m_gameCam.MainCamera.transform.position;
 			Ray ray = new Ray(camPos, m_gameCam.MainCamera.transform.forward);
-			Vector3 insect = App.GameManager.Terrain.GetTerrainInsect(ray);
+			Vector3 insect = App.CurGame.LogicSceneMgr.GetTerrainInsect(ray);
 			// The value is the horizontal distance to the look point divided by the camera height.
 			// A camera at height 0 gets 0 to avoid dividing by zero.
 			m_lookdownAngleTan = (camPos.y == 0) ? 0 : Vector2.Distance(new Vector2(camPos.x, camPos.z), new Vector2(insect.x, insect.z)) / camPos.y;
@@ -276,7 +276,7 @@ namespace LittleEmpire2.GameLogic.Camera
 		private Vector3 GetCameraLookAt()
 		{
 			Ray ray = new Ray(m_gameCam.MoveTouchFollowPos, m_gameCam.MainCamera.transform.forward);
-			return App.GameManager.Terrain.GetTerrainInsect(ray);
+			return App.CurGame.LogicSceneMgr.GetTerrainInsect(ray);
 		}
 
 		public override void LateUpdate()
@@ -331,7 +331,7 @@ namespace LittleEmpire2.GameLogic.Camera
 			{
 				// The step is 80 degrees per second, capped at 3 degrees per frame so a long frame
 				// does not jump. The sweep ends once the total passes 40 degrees.
-				float speed = App.Timer.FrameInterval * 80f;
+				float speed = App.GameClock.DeltaTime * 80f;
 				if (speed > 3f)
 				{
 					speed = 3f;
@@ -377,7 +377,7 @@ namespace LittleEmpire2.GameLogic.Camera
 				// Speed is proportional to the remaining distance, so the pan eases out. The floor
 				// of 0.5 still lets it reach the target.
 				m_lookTouchFollowSpeed = Mathf.Max(distance * m_lookTouchFollowInvert, m_minMoveDis);
-				float nextStep = Mathf.Min(m_lookTouchFollowSpeed * App.Timer.FrameInterval, distance);
+				float nextStep = Mathf.Min(m_lookTouchFollowSpeed * App.GameClock.DeltaTime, distance);
 				// The last step lands exactly on the target, so the pan ends without drifting past
 				// it.
 				if (nextStep == distance)
@@ -420,7 +420,7 @@ namespace LittleEmpire2.GameLogic.Camera
 
 				if (dy != 0 || dz != 0)
 				{
-					m_finalPos = m_gameCam.MoveTouchFollowPos = m_gameCam.MoveTouchFollowPos + App.Timer.FrameInterval * new Vector3(dy, 0, dz);
+					m_finalPos = m_gameCam.MoveTouchFollowPos = m_gameCam.MoveTouchFollowPos + App.GameClock.DeltaTime * new Vector3(dy, 0, dz);
 				}
 
 				// Only runs with no touches. Below height 14.14 the camera backs off along
@@ -435,7 +435,7 @@ namespace LittleEmpire2.GameLogic.Camera
 						float deltaPos = downLimit * m_lookdownAngleSin;
 						float deltaSpeed = Mathf.Max(m_minMoveDis, downLimit * m_lookAtSpeed);
 
-						float downDistance = Mathf.Min(App.Timer.FrameInterval * deltaSpeed, deltaPos);
+						float downDistance = Mathf.Min(App.GameClock.DeltaTime * deltaSpeed, deltaPos);
 						m_gameCam.MoveTouchFollowPos = m_finalPos = m_gameCam.MoveTouchFollowPos - m_gameCam.MainCamera.transform.forward * downDistance;
 					}
 				}
@@ -448,7 +448,7 @@ namespace LittleEmpire2.GameLogic.Camera
 						float deltaPos = upLimit * m_lookdownAngleSin;
 						float deltaSpeed = Mathf.Max(m_minMoveDis, upLimit * 15);
 
-						float upDistance = Mathf.Min(App.Timer.FrameInterval * deltaSpeed, deltaPos);
+						float upDistance = Mathf.Min(App.GameClock.DeltaTime * deltaSpeed, deltaPos);
 						m_gameCam.MoveTouchFollowPos = m_finalPos = m_gameCam.MoveTouchFollowPos + m_gameCam.MainCamera.transform.forward * upDistance;
 					}
 				}
@@ -470,7 +470,7 @@ namespace LittleEmpire2.GameLogic.Camera
 				{
 					absAngle = 10f * Mathf.Sign(rotateAngle);
 				}
-				float finalAngle = absAngle * App.Timer.FrameInterval;
+				float finalAngle = absAngle * App.GameClock.DeltaTime;
 
 				if (Mathf.Abs(finalAngle) > Mathf.Abs(rotateAngle))
 				{
@@ -481,7 +481,7 @@ namespace LittleEmpire2.GameLogic.Camera
 				m_rotateScaleStartSpeed += finalAngle;
 
 				Ray ray = new Ray(m_gameCam.MainCamera.transform.position, m_gameCam.MainCamera.transform.forward);
-				m_fixedPos = App.GameManager.Terrain.GetTerrainInsect(ray);
+				m_fixedPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(ray);
 
 				// Rotates about the terrain point under screen centre, so the view stays on the
 				// same spot.
@@ -501,7 +501,7 @@ namespace LittleEmpire2.GameLogic.Camera
 				float deltaZoom = m_lookScaleSpeed - m_lookScaleStartSpeed;
 				// The zoom closes 20 times the remaining pinch delta per second. Its size scales
 				// with height, so zoom feels the same near and far.
-				float rotateZoom = deltaZoom * 20f * App.Timer.FrameInterval;
+				float rotateZoom = deltaZoom * 20f * App.GameClock.DeltaTime;
 
 				if (Mathf.Abs(rotateZoom) > Mathf.Abs(deltaZoom))
 				{
@@ -541,7 +541,7 @@ namespace LittleEmpire2.GameLogic.Camera
 			Vector3 pos = camTrans.position;
 
 			// m_lowZoomSpeed is negative, so "down" moves the camera backward along forward.
-			camTrans.position = pos + m_gameCam.MainCamera.transform.forward * m_lowZoomSpeed * App.Timer.FrameInterval * (down ? 1 : -1);
+			camTrans.position = pos + m_gameCam.MainCamera.transform.forward * m_lowZoomSpeed * App.GameClock.DeltaTime * (down ? 1 : -1);
 
 			if (m_autoMoveUp)
 			{
@@ -596,7 +596,7 @@ namespace LittleEmpire2.GameLogic.Camera
 			if (m_bRotateCamera || m_bTouchMove || m_bRotateCMove) return;
 
 			Ray ray = new Ray(m_gameCam.MainCamera.transform.position, m_gameCam.MainCamera.transform.forward);
-			m_fixedPos = App.GameManager.Terrain.GetTerrainInsect(ray);
+			m_fixedPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(ray);
 			m_bRotateCamera = true;
 		}
 

@@ -33,7 +33,7 @@ namespace LittleEmpire2.GameLogic.Conf
             
             // Runs inside the constructor, so the config manager's helper must already exist when
             // elite configs are parsed.
-            var viewRewards = App.configManager.LoadConfigHelper.ConvertToViewReward(config.reward);
+            var viewRewards = App.CurGame.ConfigManager.ConvertToViewReward(config.reward);
             reward.AddRange(viewRewards);
         }
         

@@ -173,7 +173,7 @@ namespace LittleEmpire2.GameLogic.Conf
         {
             // Key is "raid_0" followed by 40001 plus the index, so the first instance uses
             // "raid_040001"; an unknown id gives -1 and "raid_040000".
-            return App.Localization.GetMutiText("raid_0" + (defaultLanguageBaseID + GetInstanceIndex(instanceId)));
+            return App.Multilanguage.GetMutiText("raid_0" + (defaultLanguageBaseID + GetInstanceIndex(instanceId)));
         }
     }
 

@@ -33,9 +33,9 @@ namespace LittleEmpire2.GameLogic.Controller
 
         public void Init()
         {
-            App.GameApp.EventManager.RegisterHandler(
+            App.CurGame.EventMgr.RegisterHandler(
                 "ShowBuildingIndicator", new EventMgr.EventHandler(OnIndicatorEvent));
-            App.GameApp.EventManager.RegisterHandler(
+            App.CurGame.EventMgr.RegisterHandler(
                 "ShowBuildingIndicatorByType", new EventMgr.EventHandler(OnIndicatorEventByType));
         }
 
@@ -43,9 +43,9 @@ namespace LittleEmpire2.GameLogic.Controller
         {
             // A new delegate over the same method and target compares equal, so this removes the
             // handlers added in Init.
-            App.GameApp.EventManager.UnRegisterHandler(
+            App.CurGame.EventMgr.UnRegisterHandler(
                 "ShowBuildingIndicator", new EventMgr.EventHandler(OnIndicatorEvent));
-            App.GameApp.EventManager.UnRegisterHandler(
+            App.CurGame.EventMgr.UnRegisterHandler(
                 "ShowBuildingIndicatorByType", new EventMgr.EventHandler(OnIndicatorEventByType));
         }
 
@@ -56,9 +56,9 @@ namespace LittleEmpire2.GameLogic.Controller
 
         public void OnIndicatorEvent(Event _event)
         {
-            DataSysUser user = (DataSysUser)App.GameApp.DataModelMgr.GetDataSys(DataSysType.SYS_USER);
+            DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             // Players below the configured prompt level ignore hint events entirely.
-            if (user._pbUser.level < App.GameApp.ConfigMgr.GlobalConfig.globalConf.promptLevel)
+            if (user._pbUser.level < App.CurGame.ConfigManager.PbConf.globalConf.promptLevel)
             {
                 return;
             }
@@ -74,15 +74,15 @@ namespace LittleEmpire2.GameLogic.Controller
 
         public void OnIndicatorEventByType(Event _event)
         {
-            DataSysUser user = (DataSysUser)App.GameApp.DataModelMgr.GetDataSys(DataSysType.SYS_USER);
-            if (user._pbUser.level < App.GameApp.ConfigMgr.GlobalConfig.globalConf.promptLevel)
+            DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+            if (user._pbUser.level < App.CurGame.ConfigManager.PbConf.globalConf.promptLevel)
             {
                 return;
             }
             ShowBuildingIndicatorByTypeEvent buildingIndicatorEvent = _event as ShowBuildingIndicatorByTypeEvent;
             if (buildingIndicatorEvent != null)
             {
-                DataSysBuildings dataSysBuildings = (DataSysBuildings)App.GameApp.DataModelMgr.GetDataSys(DataSysType.SYS_BUILDINGS);
+                DataSysBuildings dataSysBuildings = (DataSysBuildings)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings);
                 // Find returns the first building of that type; other buildings of the same type
                 // get no flag.
                 var data = dataSysBuildings._pbViewBuilding.Find(d => d.type == buildingIndicatorEvent.Type);
@@ -112,7 +112,7 @@ namespace LittleEmpire2.GameLogic.Controller
         {
             GlobalType type = buildingType;
             bool result = false;
-            DataSysBuildings dataSysBuildings = (DataSysBuildings)App.GameApp.DataModelMgr.GetDataSys(DataSysType.SYS_BUILDINGS);
+            DataSysBuildings dataSysBuildings = (DataSysBuildings)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings);
             // Returns false when the player owns no building of that type.
             var pbView = dataSysBuildings._pbViewBuilding.Find(data => data.type == (int)type);
             if (pbView != null)
@@ -143,7 +143,7 @@ namespace LittleEmpire2.GameLogic.Controller
         {
             GlobalType buildingType = type;
             bool result = false;
-            DataSysBuildings dataSysBuildings = (DataSysBuildings)App.GameApp.DataModelMgr.GetDataSys(DataSysType.SYS_BUILDINGS);
+            DataSysBuildings dataSysBuildings = (DataSysBuildings)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings);
             var pbView = dataSysBuildings._pbViewBuilding.Find(data => data.type == (int)buildingType);
             if (pbView != null)
             {

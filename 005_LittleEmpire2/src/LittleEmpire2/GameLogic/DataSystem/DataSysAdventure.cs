@@ -66,7 +66,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 // so a real id of 0 can never be stored here.
                 if (lastLevelId == 0)
                 {
-                    lastLevelId = App.Instance.gameData.instanceConfig.GetInstanceConfigByIndex(0).levelId;
+                    lastLevelId = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(0).levelId;
                 }
 
                 return lastLevelId;
@@ -83,7 +83,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             {
                 if (lastEliteLevelId == 0)
                 {
-                    lastEliteLevelId = App.Instance.gameData.instanceConfig.GetInstanceConfigByIndex(0).levelId;
+                    lastEliteLevelId = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(0).levelId;
                 }
 
                 return lastEliteLevelId;
@@ -165,8 +165,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
             // used; the result can go negative when more attempts were used than startCount
             // allows.
             return Mathf.Min(
-                App.Instance.gameData.globalConfig.globalConf.sweepDefaultCount,
-                App.Instance.gameData.instanceConfig.GetInstanceLevelConfig(levelId).startCount - GetLevelCount(levelId));
+                App.CurGame.ConfigManager.PbConf.globalConf.sweepDefaultCount,
+                App.CurGame.ConfigManager.InstanceConfig.GetInstanceLevelConfig(levelId).startCount - GetLevelCount(levelId));
         }
 
         public int GetLevelResetCount(int levelId)
@@ -188,7 +188,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
         public bool IsEliteInstanceLocked(int eliteInstanceId)
         {
-            var allianceLevelId = App.Instance.gameData.instanceConfig.GetInstanceConfigByIndex(GetFirstLockedEliteInstanceIndex()).allianceLevel;
+            var allianceLevelId = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(GetFirstLockedEliteInstanceIndex()).allianceLevel;
             return eliteInstanceId >= allianceLevelId;
         }
 
@@ -207,7 +207,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                     break;
             }
 
-            var counts = App.Instance.gameData.globalConfig.globalConf.starChestOpenCounts;
+            var counts = App.CurGame.ConfigManager.PbConf.globalConf.starChestOpenCounts;
             if (i < counts.Count)
             {
                 var totalStar = GetTotalLevelRank(instanceId);
@@ -220,7 +220,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public bool IsStarChestWithdrawn(int instanceId, int index)
         {
             var ret = false;
-            var foo = (DataSysUser)App.Instance.mainPlayer.GetDataSys(DS.USER);
+            var foo = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             var record = 0;
             if (foo.User.starChest != null)
             {
@@ -235,17 +235,17 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
         public int GetFirstLockedInstanceIndex()
         {
-            var ret = App.Instance.gameData.instanceConfig.GetInstanceCount();
-            var foo = (DataSysAdventure)App.Instance.mainPlayer.GetDataSys(DS.ADVENTURE);
-            var foo1 = (DataSysUser)App.Instance.mainPlayer.GetDataSys(DS.USER);
+            var ret = App.CurGame.ConfigManager.InstanceConfig.GetInstanceCount();
+            var foo = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
+            var foo1 = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             // A conquered last level counts as passed, so the next level id is the reach limit.
             var lastLevel = (int)foo.LastLevelId + (foo.IsNormalConquered ? 1 : 0);
 
             // Starts at index 1 because the first instance is always open; returns the instance
             // count when nothing is locked.
-            for (int i = 1; i < App.Instance.gameData.instanceConfig.GetInstanceCount(); ++i)
+            for (int i = 1; i < App.CurGame.ConfigManager.InstanceConfig.GetInstanceCount(); ++i)
             {
-                var instanceConfig = App.Instance.gameData.instanceConfig.GetInstanceConfigByIndex(i);
+                var instanceConfig = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(i);
                 if (instanceConfig.levelId > lastLevel
                     || instanceConfig.Level > foo1.User.level)
                 {
@@ -266,9 +266,9 @@ namespace LittleEmpire2.GameLogic.DataSystem
             // for unlocking elite instances.
             int alliance = (int)LastLevelId - (IsNormalConquered ? 0 : 1);
 
-            for (int i = 0; i < App.Instance.gameData.instanceConfig.GetInstanceCount(); ++i)
+            for (int i = 0; i < App.CurGame.ConfigManager.InstanceConfig.GetInstanceCount(); ++i)
             {
-                var instanceConfig = App.Instance.gameData.instanceConfig.GetInstanceConfigByIndex(i);
+                var instanceConfig = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(i);
 
                 if (instanceConfig.lastLevelId > alliance)
                 {
@@ -314,7 +314,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
         public int GetTotalLevelRank(int instanceId)
         {
-            var instance = App.Instance.gameData.instanceConfig.GetInstanceConfig(instanceId);
+            var instance = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfig(instanceId);
             if (instance == null)
             {
                 Logger.LogWarning("Failed to get adventure config of ID: " + instanceId);
@@ -390,13 +390,13 @@ namespace LittleEmpire2.GameLogic.DataSystem
             if (NewlyOpenedLevel.HasValue && NewlyOpenedLevelStarNow == 1)
             {
                 // Stops one short of the last instance because each index reads the one after it.
-                for (int i = 0; i < App.Instance.gameData.instanceConfig.GetInstanceCount() - 1; i++)
+                for (int i = 0; i < App.CurGame.ConfigManager.InstanceConfig.GetInstanceCount() - 1; i++)
                 {
-                    var ins = App.Instance.gameData.instanceConfig.GetInstanceConfigByIndex(i);
+                    var ins = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(i);
                     if (ins.lastLevelId == NewlyOpenedLevel.Value)
                     {
-                        var nextIns = App.Instance.gameData.instanceConfig.GetInstanceConfigByIndex(i + 1);
-                        var foo = (DataSysUser) App.Instance.mainPlayer.GetDataSys(DS.USER);
+                        var nextIns = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(i + 1);
+                        var foo = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                         if (nextIns.Level <= foo.User.level)
                         {
                             NewlyOpenedInstance = nextIns.allianceLevel;

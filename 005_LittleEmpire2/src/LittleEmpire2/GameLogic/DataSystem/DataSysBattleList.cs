@@ -15,7 +15,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
 		public void Init()
 		{
-			DataSysUser dataSysUser = App.My.dataSysContainer.GetDataSys(14) as DataSysUser;
+			DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			// The timer starts from the arena reward time left on the user record; system 14 must
 			// already hold user info when this runs.
 			this.battleListCDTime = (float)dataSysUser.userInfo.arena.rewardLeftTime;
@@ -101,7 +101,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 					}
 				}
 				listEquip.Add(pbviewEquip);
-				PBEquipConf equipConf = App.My.configMng.GetEquipConf(pbviewEquip.gid);
+				PBEquipConf equipConf = App.CurGame.ConfigManager.GetEquipConf(pbviewEquip.gid);
 				// Type 1 fills the weapon, 2 the cloth, 3 the armet and 4 the decorations. A later
 				// equip of the same type overwrites the earlier id, and other types are listed but
 				// not linked to the hero.
@@ -213,7 +213,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 		private static int GetSkillPriority(int gid, int skillGid)
 		{
 			int result = 0;
-			PBHeroSkillConf heroSkillConf = App.My.configMng.GetHeroSkillConf(gid);
+			PBHeroSkillConf heroSkillConf = App.CurGame.ConfigManager.GetHeroSkillConf(gid);
 			for (int i = 0; i < heroSkillConf.skillinfo.Count; i += 3)
 			{
 				if (skillGid == heroSkillConf.skillinfo[i])
@@ -259,7 +259,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 		public static HeroInfo CreateHeroInfoByViewData(PBViewHero ht, int isSelf, int side)
 		{
 			HeroInfo heroInfo = new HeroInfo(ht.gid, ht.level, ht.star, isSelf, side);
-			DataSysItem dataSysItem = App.My.dataSysContainer.GetDataSys(201) as DataSysItem;
+			DataSysItem dataSysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
 			List<int> list = new List<int>();
 			List<int> list2 = new List<int>();
 			List<int> list3 = new List<int>();
@@ -511,7 +511,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			// counter 20000 only resolve there if the user data holds them.
 			if (ht.artifactId > 0L)
 			{
-				DataSysUser dataSysUser = (DataSysUser)App.My.dataSysContainer.GetDataSys(14);
+				DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 				PBViewHeroArtifact artifactByID = dataSysUser.GetArtifactByID(ht.artifactId);
 				list2.Add(artifactByID.gid);
 				list2.Add(artifactByID.level);

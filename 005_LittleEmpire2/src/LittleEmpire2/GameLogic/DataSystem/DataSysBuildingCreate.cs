@@ -95,7 +95,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			this.violettipsready = false;
 			this.buildingCreateInfoList.Clear();
 			// The copy is sorted so the shared config list keeps its own order.
-			List<PBBuildingConf> list = new List<PBBuildingConf>(App.My.configMng.buildingConfs.buildingConf);
+			List<PBBuildingConf> list = new List<PBBuildingConf>(App.CurGame.ConfigManager.PbConf.buildingConf);
 			List<PBBuildingConf> list2 = list;
 			Comparison<PBBuildingConf> comparison = delegate(PBBuildingConf a, PBBuildingConf b)
 			{
@@ -104,32 +104,32 @@ namespace LittleEmpire2.GameLogic.DataSystem
 				return a.disOrder - b.disOrder;
 			};
 			list2.Sort(comparison);
-			DataSysUser dataSysUser = App.My.dataSysContainer.GetDataSys(14) as DataSysUser;
+			DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			foreach (PBBuildingConf pbbuildingConf in list)
 			{
 				// The cap on the building count depends on the current user level.
-				PBBuildingCountConf pbbuildingCountConf = App.My.configMng.GetBuildingCountConf(pbbuildingConf.gId, dataSysUser.userInfo.level);
+				PBBuildingCountConf pbbuildingCountConf = App.CurGame.ConfigManager.GetBuildingCountConf(pbbuildingConf.gId, dataSysUser.userInfo.level);
 				BuildingCreateInfo buildingCreateInfo = new BuildingCreateInfo();
 				buildingCreateInfo.gid = pbbuildingConf.gId;
 				buildingCreateInfo.category = pbbuildingConf.category;
-				buildingCreateInfo.name = App.localization.GetMutiText(pbbuildingConf.nameId);
-				buildingCreateInfo.desc = App.localization.GetMutiText(pbbuildingConf.descId);
-				buildingCreateInfo.curCount = App.My.buildingMng.GetBuildingCount(buildingCreateInfo.gid);
+				buildingCreateInfo.name = App.Multilanguage.GetMutiText(pbbuildingConf.nameId);
+				buildingCreateInfo.desc = App.Multilanguage.GetMutiText(pbbuildingConf.descId);
+				buildingCreateInfo.curCount = App.CurGame.LogicSceneMgr.GetBuildingCount(buildingCreateInfo.gid);
 				buildingCreateInfo.listIndex = pbbuildingConf.disOrder;
 				buildingCreateInfo.maxCount = pbbuildingCountConf.count;
 				// The level 0 upgrade entry holds the build cost, time and level need. Without it,
 				// cost, icon and the flags stay at their defaults, so the building counts as
 				// ready.
-				PBBuildingUpgradeConf buildingUpgradeConf = App.My.configMng.GetBuildingUpgradeConf(pbbuildingConf.gId, 0);
+				PBBuildingUpgradeConf buildingUpgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(pbbuildingConf.gId, 0);
 				if (buildingUpgradeConf != null)
 				{
 					buildingCreateInfo.iconName = buildingUpgradeConf.icon;
-					buildingCreateInfo.reward = App.My.configMng.GetReward(buildingUpgradeConf);
+					buildingCreateInfo.reward = App.CurGame.ConfigManager.GetReward(buildingUpgradeConf);
 					buildingCreateInfo.totalTime = buildingUpgradeConf.useTime;
 					buildingCreateInfo.userLevel = buildingUpgradeConf.userLevel;
 					buildingCreateInfo.levelNotReady = (dataSysUser.userInfo.level < buildingUpgradeConf.userLevel);
 					buildingCreateInfo.countNotReady = (buildingCreateInfo.curCount >= buildingCreateInfo.maxCount);
-					DataSysItem dataSysItem = App.My.dataSysContainer.GetDataSys(201) as DataSysItem;
+					DataSysItem dataSysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
 					if (buildingCreateInfo.reward != null)
 					{
 						// Reward type here is the cost currency: 98000002 is checked against mojo,

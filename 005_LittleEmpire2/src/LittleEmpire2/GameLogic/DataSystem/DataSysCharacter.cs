@@ -10,7 +10,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 		public CharacterData(int id)
 		{
 			this.gid = id;
-			this.conf = App.My.configMng.GetWarriorConf(this.gid, 0);
+			this.conf = App.CurGame.ConfigManager.GetWarriorConf(this.gid, 0);
 		}
 
 		public int gid;
@@ -143,10 +143,10 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			{
 				// When there is no gid, the uId is taken as a hero id and its gid is looked up in
 				// the warrior system.
-				DataSysWarrior dataSysWarrior = App.My.dataSysContainer.GetDataSys(200) as DataSysWarrior;
+				DataSysWarrior dataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
 				num = dataSysWarrior.GetHero(DataSysCharacter.m_selectedCharacterIDs.uId).gid;
 			}
-			PBWarriorConf warriorConf = App.My.configMng.GetWarriorConf(num, 0);
+			PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(num, 0);
 			if (warriorConf != null)
 			{
 				// The offset shifts 35 units left per width cell past the first, e.g. width 3

@@ -82,8 +82,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
             Logger.Log("Send ShowBuildingIndicatorByTypeEvent, type: " + EVENT_ADVENTURE_BUILDING_TYPE + ", shouldShow0: " + hasEasyPlayableEvent + ", shouldShow1: " + hasHardplayableEvent);
 
-            App.Instance.EventMgr.SendEvent(new ShowBuildingIndicatorByTypeEvent(EVENT_ADVENTURE_BUILDING_TYPE, hasEasyPlayableEvent, 0));
-            App.Instance.EventMgr.SendEvent(new ShowBuildingIndicatorByTypeEvent(EVENT_ADVENTURE_BUILDING_TYPE, hasHardplayableEvent, 1));
+            App.CurGame.EventMgr.SendEvent(new ShowBuildingIndicatorByTypeEvent(EVENT_ADVENTURE_BUILDING_TYPE, hasEasyPlayableEvent, 0));
+            App.CurGame.EventMgr.SendEvent(new ShowBuildingIndicatorByTypeEvent(EVENT_ADVENTURE_BUILDING_TYPE, hasHardplayableEvent, 1));
 
             // Listeners are called only after the building indicators have been sent, so they see
             // the new list.
@@ -113,10 +113,10 @@ namespace LittleEmpire2.GameLogic.DataSystem
             bool hasPlayableEvent = false;
 
             // 14 is DataSysID.User.
-            DataSysUser dataSysUser = (DataSysUser)App.Instance.dataSysMgr.GetDataSys(14);
+            DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
             //如果是困难事件，并且玩家等级不够，直接不显示
-            if (eventType != INSTANCE_TYPE_HARD || dataSysUser.pbUser.level >= App.Instance.ConfMgr.confData.globalConf.raidInstanceLevel)
+            if (eventType != INSTANCE_TYPE_HARD || dataSysUser.pbUser.level >= App.CurGame.ConfigManager.PbConf.globalConf.raidInstanceLevel)
             {
                 // Each difficulty owns three consecutive ids: easy is 1 to 3, hard is 4 to 6, hell
                 // would be 7 to 9.

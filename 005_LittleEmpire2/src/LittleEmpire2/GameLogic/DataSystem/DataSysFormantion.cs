@@ -40,7 +40,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         /// </summary>
         public string GetLocalAccountFormationPath()
         {
-            DataSysUser user = App.Instance.dataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+            DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
             string localAccountFormationPath = LittleEmpire2.Base.ResMgr.ResourceMgr.persistentDataPath + "record/" + user.pbUser.userInfo.id + "/";
 
@@ -162,7 +162,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             layout.heroLayoutData.Clear();
             layout.warriorLayoutData.Clear();
 
-            List<LogicObj> logicObjList = App.Instance.LogicWorld.GetLogicObjsByType(302);
+            List<LogicObj> logicObjList = App.CurGame.LogicSceneMgr.GetLogicObjsByType(302);
 
             foreach (LogicObj logicObj in logicObjList)
             {

@@ -50,17 +50,17 @@ namespace LittleEmpire2.GameLogic.DataSystem
             CustomCDLastRecordTime = DateTime.Now;
             EliteCDLastRecordTime = DateTime.Now ; 
       
-            App.Instance.EventMgr.SendEvent(new GameEvent.NorGameEvent("UpdateTimeDataFromServer"));
+            App.CurGame.EventMgr.SendEvent(new GameEvent.NorGameEvent("UpdateTimeDataFromServer"));
 
             //刷新主界面按钮检测
-            if (!App.Instance.UIMgr.IsActive((int)EUIType.LotteryResearch) &&
-                !App.Instance.UIMgr.IsActive((int)EUIType.RecuitWarrior))
+            if (!App.CurGame.GUIFrameMgr.IsActive((int)EUIType.LotteryResearch) &&
+                !App.CurGame.GUIFrameMgr.IsActive((int)EUIType.RecuitWarrior))
             {
-                DataSysUser dataSysUser = (DataSysUser)App.Instance.dataSysMgr.GetDataSys(DataSysID.User);
+                DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                 // Shows the tavern indicator at promptLevel or above when the custom draw is off
                 // cooldown with daily draws left, or the elite draw is off cooldown.
-                bool promptLotteryActive = dataSysUser.pbUser.level >= App.Instance.ConfMgr.confData.globalConf.promptLevel && (RemainNextGetRewardCustomTime <= 0 && ConsumeTimesCustom < App.Instance.ConfMgr.GetTavernConf(0).maxDailyCount || RemainNextGetRewardElitTime <= 0);
-                App.Instance.EventMgr.SendEvent(new GameEvent.ShowBuildingIndicatorByTypeEvent((int)CreateBuildingsType.WarriorBar, promptLotteryActive, 0));
+                bool promptLotteryActive = dataSysUser.pbUser.level >= App.CurGame.ConfigManager.PbConf.globalConf.promptLevel && (RemainNextGetRewardCustomTime <= 0 && ConsumeTimesCustom < App.CurGame.ConfigManager.GetTavernConf(0).maxDailyCount || RemainNextGetRewardElitTime <= 0);
+                App.CurGame.EventMgr.SendEvent(new GameEvent.ShowBuildingIndicatorByTypeEvent((int)CreateBuildingsType.WarriorBar, promptLotteryActive, 0));
             }
 
         }

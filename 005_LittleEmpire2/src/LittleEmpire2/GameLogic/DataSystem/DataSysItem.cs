@@ -42,12 +42,12 @@ namespace LittleEmpire2.GameLogic.DataSystem
             m_armorList.Clear();
             m_DecorationList.Clear();
             m_gemList.Clear();
-            DataSysUser dataSysUser = App.GetRunningData().GetDataSys(14) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             foreach (protobuf::view.PBViewEquip outEquip in dataSysUser.m_user.equips)
             {
                 m_equipList.Add(new UIGameItem(outEquip));
 
-                protobuf::config.PBEquipConf conf = App.GetRunningData().m_serverConfigure.GetEquipConf(outEquip.gid);
+                protobuf::config.PBEquipConf conf = App.CurGame.ConfigManager.GetEquipConf(outEquip.gid);
                 if (conf != null)
                 {
                     if (conf.type == 1)
@@ -87,8 +87,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public override void Update()
         {
             base.Update();
-            m_updateTime += App.GetGameManager().TickTime;
-            DataSysUser dataSysUser = App.GetRunningData().GetDataSys(14) as DataSysUser;
+            m_updateTime += App.GameClock.DeltaTime;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             foreach (protobuf::view.PBViewItem item in dataSysUser.m_user.items)
             {
                 if (item.leftTime >0)
@@ -167,7 +167,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public int GetCurHonorCount()
         {
             int count = 0;
-            DataSysUser dataSysUser = App.GetRunningData().GetDataSys(14) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             foreach (protobuf::view.PBViewItem item in dataSysUser.m_user.items)
             {
                 if (item.gid == 50000001)
@@ -185,7 +185,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public int GetItemCount(int gid)
         {
             int count = 0;
-            DataSysUser dataSysUser = App.GetRunningData().GetDataSys(14) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             foreach (protobuf::view.PBViewItem item in dataSysUser.m_user.items)
             {
                 if (item.gid == gid)
@@ -197,7 +197,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         }
         public long GetItemId(int gid)
         {
-            DataSysUser dataSysUser = App.GetRunningData().GetDataSys(14) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             foreach (protobuf::view.PBViewItem item in dataSysUser.m_user.items)
             {
                 if (item.gid == gid)
@@ -210,7 +210,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public int GetUnUsedItemCount(int gid)
         {
             int count = 0;
-            DataSysUser dataSysUser = App.GetRunningData().GetDataSys(14) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             foreach (protobuf::view.PBViewItem item in dataSysUser.m_user.items)
             {
                 if (item.gid == gid  && item.active == 0)
@@ -223,7 +223,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
         public protobuf::view.PBViewItem GetCurSkillFragment()
         {
-            DataSysUser dataSysUser = App.GetRunningData().GetDataSys(14) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             foreach (protobuf::view.PBViewItem item in dataSysUser.m_user.items)
             {
                 if (item.gid == 50000002)
@@ -249,7 +249,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
         public protobuf::view.PBViewGem GetGem(long gemId)
         {
-            DataSysUser dataSysUser = App.GetRunningData().GetDataSys(14) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             foreach (protobuf::view.PBViewGem gem in dataSysUser.m_user.gem)
             {
                 if (gem.id == gemId)
@@ -308,7 +308,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
         public string GetEquipTips(protobuf::view.PBViewEquip equip)
         {
-            protobuf::config.PBEquipConf conf = App.GetRunningData().m_serverConfigure.GetEquipConf(equip.gid);
+            protobuf::config.PBEquipConf conf = App.CurGame.ConfigManager.GetEquipConf(equip.gid);
             string colors = "FFFFFF";
             switch (conf.quality)
             {
@@ -352,7 +352,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
         public string GetGemTips(protobuf::view.PBViewGem gem)
         {
-            protobuf::config.PBGemConf conf = App.GetRunningData().m_serverConfigure.GetGemConf(gem.gid);
+            protobuf::config.PBGemConf conf = App.CurGame.ConfigManager.GetGemConf(gem.gid);
             string strInfo = "[FFFFFF]" + conf.nameId + "[-]" + "\n";
             strInfo += "[1C86EE]" + conf.description + "[-]";
             return strInfo;
@@ -360,7 +360,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
         public string GetItemTips(protobuf::view.PBViewItem item)
         {
-            protobuf::config.PBItemConf conf = App.GetRunningData().m_serverConfigure.GetItemConf(item.gid);
+            protobuf::config.PBItemConf conf = App.CurGame.ConfigManager.GetItemConf(item.gid);
             string strInfo = "[FFFFFF]" + conf.nameId + "[-]" + "\n";
             strInfo += "[FF7F00]" + "UseLevel  " + conf.useLevel + "[-]" + "\n";
             strInfo += "[4eff00]" + "SellPrice " + "[-]" + " [FFFFFF]" + conf.sellPrice[0].count + "[-]" + "\n";

@@ -47,11 +47,11 @@ namespace LittleEmpire2.GameLogic.DataSystem
         {
             commonScienceUpgradeInfo.Clear();
             // 从数据系统得到对应Object ,然后从data comp 里得到BuildingID
-            LittleEmpire2.GameLogic.LogicObjs.LogicObj buildingObj = App.LocalUser.logicObjMgr.GetObjByServerId(uniqueId);
+            LittleEmpire2.GameLogic.LogicObjs.LogicObj buildingObj = App.CurGame.LogicSceneMgr.GetObjByServerId(uniqueId);
             SampleBuildingDataComp data = buildingObj.GetComp(COMP_TYPE.COMP_TYPE_DATA) as SampleBuildingDataComp;
-            PBBuildingConf buildingConf = App.LocalUser.configMgr.GetBuildingConf(data.buildingID);
-            DataSysWarrior dataSysWarrior = App.LocalUser.dataSysMgr.GetDataSys( DataSysID.DSID_WARRIOR ) as DataSysWarrior;
-            DataSysUser dataSysUser = App.LocalUser.dataSysMgr.GetDataSys(DataSysID.DSID_USER) as DataSysUser;
+            PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(data.buildingID);
+            DataSysWarrior dataSysWarrior = App.CurGame.DataSysMgr.GetDataSys( DataSysID.Warrior ) as DataSysWarrior;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
             foreach (PBBuildingProductionConf productionConfig in buildingConf.productionConf)
             {
@@ -61,7 +61,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                     continue;
                 }    
                 // 从config里得到对应ProductionConf
-                PBTechConf techConfig = App.LocalUser.configMgr.GetTechConf(productionConfig.productionId);
+                PBTechConf techConfig = App.CurGame.ConfigManager.GetTechConf(productionConfig.productionId);
                 // Fill in 一个ProductionInfo
                 ScienceUpgradeInfo upgradeInfo = new ScienceUpgradeInfo();
                 upgradeInfo.techID = productionConfig.productionId;

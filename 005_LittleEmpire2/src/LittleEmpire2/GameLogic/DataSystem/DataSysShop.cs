@@ -31,7 +31,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
         public com.zenmera.highlordserver.proto.view.PBViewUserBuyRecord GetBuyRecord(int itemGid)
         {
-            DataSysUser dataSysUser = App.LocalUser.dataSysMgr.GetDataSys( DataSysID.DSID_USER ) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys( DataSysID.User ) as DataSysUser;
             List<com.zenmera.highlordserver.proto.view.PBViewUserBuyRecord> tempBuyRecord = dataSysUser.dbUser.buyRecord;
             foreach (var r in tempBuyRecord)
             {
@@ -47,22 +47,22 @@ namespace LittleEmpire2.GameLogic.DataSystem
         {
             if (GlobalTypeExtension.IsItem((GlobalType)itemGid))
             {
-                PBItemConf tempItemBase = App.LocalUser.configMgr.GetItemConf(itemGid);
+                PBItemConf tempItemBase = App.CurGame.ConfigManager.GetItemConf(itemGid);
                 return tempItemBase.buyPrice;
             }
             else if (GlobalTypeExtension.IsEquip((GlobalType)itemGid))
             {
-                PBEquipConf tempItemBase = App.LocalUser.configMgr.GetEquipConf(itemGid);
+                PBEquipConf tempItemBase = App.CurGame.ConfigManager.GetEquipConf(itemGid);
                 return tempItemBase.buyPrice;
             }
             else if (GlobalTypeExtension.IsArtifact((GlobalType)itemGid))
             {
-                PBArtifactConf tempItemBase = App.LocalUser.configMgr.GetArtifactConf(itemGid);
+                PBArtifactConf tempItemBase = App.CurGame.ConfigManager.GetArtifactConf(itemGid);
                 return tempItemBase.buyPrice;
             }
             else if (GlobalTypeExtension.IsGem((GlobalType)itemGid))
             {
-                PBGemConf tempItemBase = App.LocalUser.configMgr.GetGemConf(itemGid);
+                PBGemConf tempItemBase = App.CurGame.ConfigManager.GetGemConf(itemGid);
                 return tempItemBase.buyPrice;
             }
             else
@@ -92,7 +92,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         //计算道具的购买价格
         public int CalSingleShopItemMojo(int itemGid, int originCount)
         {
-            DataSysShop tempShopSys = App.LocalUser.dataSysMgr.GetDataSys(DataSysID.DSID_SHOP) as DataSysShop;
+            DataSysShop tempShopSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
             PBStoreConf curStoreConfig = tempShopSys.GetShopItemById(itemGid);
             int initPrice = GetItemPriceByGid(curStoreConfig.itemGid, curStoreConfig.goodsLevel);
             int addPrice = curStoreConfig.addPrice;
@@ -114,7 +114,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 originCount = 0;
             }
 
-            DataSysShop tempShopSys = App.LocalUser.dataSysMgr.GetDataSys(DataSysID.DSID_SHOP) as DataSysShop;
+            DataSysShop tempShopSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
             PBStoreConf curStoreConfig = tempShopSys.GetShopItemById(itemGid);
             int initPrice = GetItemPriceByGid(curStoreConfig.itemGid, curStoreConfig.goodsLevel);
             int addPrice = curStoreConfig.addPrice;
@@ -142,7 +142,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         {
             this.storeInfoList.Clear();
 
-            foreach (var storeConfigInfo in App.LocalUser.configMgr.storeConf.storeItems)
+            foreach (var storeConfigInfo in App.CurGame.ConfigManager.storeConf.storeItems)
             {
                 ShopItemInfo itemInfo = new ShopItemInfo();
                 itemInfo.storeInfo = storeConfigInfo;
@@ -195,7 +195,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 if (mysterCounterInterval <= -1f)
                 {
                     mysterShopNeedRequest = true;
-                    if (App.LocalUser.dataSysMgr.IsActive(751))
+                    if (App.CurGame.DataSysMgr.IsActive(751))
                     {
                         LittleEmpire2.GameLogic.HttpMsgSender.HttpShopSender.MysterShopAutoRefreshRequest();
                     }

@@ -72,13 +72,13 @@ namespace LittleEmpire2.GameLogic.DataSystem
             {
                 return;
             }
-            LogicObj buildingObj = App.Instance.ObjManager.GetObjByServerId(buildingServerId);
+            LogicObj buildingObj = App.CurGame.LogicSceneMgr.GetObjByServerId(buildingServerId);
             SampleBuildingDataComp dataComp = buildingObj.GetComp((int)GameComp.SampleBuildingData) as SampleBuildingDataComp;
-            PBBuildingConf buildingConf = App.Instance.ConfigManager.GetBuildingConf(dataComp.BuildingData.type);
+            PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(dataComp.BuildingData.type);
             // The sort runs on a copy, so the building config's own list keeps its order.
             List<PBBuildingProductionConf> productionConfs = new List<PBBuildingProductionConf>(buildingConf.productionConf);
             productionConfs.Sort((x, y) => x.buildingLevel - y.buildingLevel);
-            DataSysWarrior warriorSys = App.Instance.DataSysManager.GetDataSys((int)SysType.Warrior) as DataSysWarrior;
+            DataSysWarrior warriorSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
 
             SoldierRecruitmentUnit unit = new SoldierRecruitmentUnit();
 
@@ -91,12 +91,12 @@ namespace LittleEmpire2.GameLogic.DataSystem
                     SoldierRecruitmentInfo info = new SoldierRecruitmentInfo();
                     info.ProductionId = productionConf.productionId;
                     info.ProductionLevel = productionConf.productionLevel;
-                    info.CostGold = App.Instance.ConfigManager.GetCostGold(productionConf);
+                    info.CostGold = App.CurGame.ConfigManager.GetCostGold(productionConf);
                     info.UseTime = productionConf.useTime;
-                    PBWarriorConf warriorConf = App.Instance.ConfigManager.GetWarriorConf(info.ProductionId, 0);
+                    PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(info.ProductionId, 0);
                     info.SoldierCount = warriorSys.GetSoldierCount(productionConf.productionId);
                     info.Population = warriorConf.population;
-                    info.Name = App.TextManager.GetMutiText(warriorConf.nameId);
+                    info.Name = App.Multilanguage.GetMutiText(warriorConf.nameId);
                     info.ShowId = warriorConf.showId;
                     if (dataComp.BuildingData.level >= productionConf.buildingLevel)
                     {
@@ -182,7 +182,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                         //获取
                         CurrentHarvest = produceInfo;
                         Http_Building_Sender.BuildingHarvestRequest(produceInfo.BuildingServerId);
-                        App.Instance.EventManager.SendEvent(new HarvestSoldierEvent(produceInfo.WarriorId, 1, produceInfo.BuildingServerId));
+                        App.CurGame.EventMgr.SendEvent(new HarvestSoldierEvent(produceInfo.WarriorId, 1, produceInfo.BuildingServerId));
                     }
                     // The batch is dropped only when TotalTime hits exactly zero. With
                     // whole-second steps from a whole total this happens, but a fractional total

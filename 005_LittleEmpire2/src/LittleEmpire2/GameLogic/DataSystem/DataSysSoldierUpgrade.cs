@@ -54,10 +54,10 @@ namespace LittleEmpire2.GameLogic.DataSystem
         {
             bool hasUnlocked = false;
             UpgradeInfos.Clear();
-            LogicObj buildingObj = App.Instance.ObjManager.GetObjByServerId(buildingServerId);
+            LogicObj buildingObj = App.CurGame.LogicSceneMgr.GetObjByServerId(buildingServerId);
             SampleBuildingDataComp dataComp = buildingObj.GetComp((int)GameComp.SampleBuildingData) as SampleBuildingDataComp;
-            PBBuildingConf buildingConf = App.Instance.ConfigManager.GetBuildingConf(dataComp.BuildingData.type);
-            DataSysWarrior warriorSys = App.Instance.DataSysManager.GetDataSys((int)SysType.Warrior) as DataSysWarrior;
+            PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(dataComp.BuildingData.type);
+            DataSysWarrior warriorSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
             // Unlike recruitment, this sorts the shared config list in place, so its order changes
             // for every later reader.
             buildingConf.productionConf.Sort((x, y) => x.buildingLevel - y.buildingLevel);
@@ -68,8 +68,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
                     SoldierUpgradeInfo info = new SoldierUpgradeInfo();
                     info.ProductionId = productionConf.productionId;
                     info.ProductionLevel = productionConf.productionLevel;
-                    info.CostGold = App.Instance.ConfigManager.GetCostGold(productionConf);
-                    PBWarriorConf warriorConf = App.Instance.ConfigManager.GetWarriorConf(info.ProductionId, 0);
+                    info.CostGold = App.CurGame.ConfigManager.GetCostGold(productionConf);
+                    PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(info.ProductionId, 0);
                     info.SoldierCount = warriorSys.GetSoldierCount(productionConf.productionId);
                     info.Population = warriorConf.population;
                     info.UseTime = productionConf.useTime;
@@ -94,7 +94,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             UpgradeInfos.Sort((left, right) => DefaultComparator(left, right));
             // Tells the building indicator whether any upgrade option is unlocked for this
             // building type.
-            App.Instance.EventManager.SendEvent(new ShowBuildingIndicatorByTypeEvent(dataComp.BuildingData.type, hasUnlocked, 3));
+            App.CurGame.EventMgr.SendEvent(new ShowBuildingIndicatorByTypeEvent(dataComp.BuildingData.type, hasUnlocked, 3));
         }
         public override void Update()
         {

@@ -91,7 +91,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 return;
             }
             string url = m_serverInfoList[serverID].url;
-            App.GetInstance().ChangeServerURL(url);
+            App.Http.ChangeServerURL(url);
             Logger.Log("ChangeServerURL to:" + url);
         }
 
@@ -515,13 +515,13 @@ namespace LittleEmpire2.GameLogic.DataSystem
             }
             try
             {
-                App.GetRunningData().m_serverConfigure.InitGameConfig(pbConf);
+                App.CurGame.ConfigManager.InitGameConfig(pbConf);
                 m_gameConfigVersionID = pbConf.version;
             }
             catch (System.Exception)
             {
                 Logger.LogError("Init Conf fail!");
-                App.GetRunningData().m_serverConfigure = new ConfigureMgr();
+                App.CurGame.ConfigManager = new ConfigureMgr();
                 m_gameConfigVersionID = -1;
             }
         }

@@ -34,7 +34,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         /// </summary>
         public void AddHeroExp(PBViewHero hero, int exp)
         {
-            DataSysUser user = App.Get.player.GetDataSys(14) as DataSysUser;
+            DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // Ends because every branch either lowers exp or zeroes it; a requirement of
             // 0x7fffffff when config is missing keeps the first branch from running.
             while (exp > 0)
@@ -143,8 +143,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
         /// </summary>
         public int GetHeroExpByLv(int level)
         {
-            PBHeroLevelConf heroLevelConf = App.Get.mConfSet.GetHeroLevelConf(level);
-            PBHeroLevelConf conf2 = App.Get.mConfSet.GetHeroLevelConf(level - 1);
+            PBHeroLevelConf heroLevelConf = App.CurGame.ConfigManager.GetHeroLevelConf(level);
+            PBHeroLevelConf conf2 = App.CurGame.ConfigManager.GetHeroLevelConf(level - 1);
             if (conf2 == null)
             {
                 return ((heroLevelConf == null) ? 0x7fffffff : heroLevelConf.xp);
@@ -159,7 +159,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public int[] GetHeroSpells(PBViewHero hero)
         {
             List<int> list = new List<int>();
-            PBHeroSkillConf heroSkillConf = App.Get.mConfSet.GetHeroSkillConf(hero.gid);
+            PBHeroSkillConf heroSkillConf = App.CurGame.ConfigManager.GetHeroSkillConf(hero.gid);
             // skillinfo is read in triples: skill id, one unused field, then the star limit at i +
             // 2. Its length is assumed to be a multiple of 3.
             for (int i = 0; i < heroSkillConf.skillinfo.Count; i += 3)
@@ -187,9 +187,9 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public bool IsActiveCompositeId(PBViewHero hero, int compositeId)
         {
             bool flag = false;
-            PBHeroArtifactConf heroArtifactConf = App.Get.mConfSet.GetHeroArtifactConf(compositeId);
+            PBHeroArtifactConf heroArtifactConf = App.CurGame.ConfigManager.GetHeroArtifactConf(compositeId);
             PBViewHeroArtifact artifactByID = null;
-            DataSysUser user2 = (DataSysUser) App.Get.player.GetDataSys(14);
+            DataSysUser user2 = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             artifactByID = user2.GetArtifactByID(hero.artifactId);
             if ((artifactByID != null) && (artifactByID.gid == heroArtifactConf.itemId))
             {
@@ -205,7 +205,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public bool IsActiveTeamId(PBViewHero hero, int teamId)
         {
             bool flag = true;
-            foreach (int num in App.Get.mConfSet.GetHeroTeamConf(teamId).heroId)
+            foreach (int num in App.CurGame.ConfigManager.GetHeroTeamConf(teamId).heroId)
             {
                 if (!this.IsHeroActive(num))
                 {
@@ -222,7 +222,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public bool IsHeroActive(int heroGid)
         {
             bool flag = false;
-            DataSysUser user = App.Get.player.GetDataSys(14) as DataSysUser;
+            DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             foreach (PBViewHero hero in user.userInfo.heroes)
             {
                 if ((hero.heroState == 1) && (hero.gid == heroGid))
@@ -236,7 +236,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
         public bool IsHeroFullExp(PBViewHero hero)
         {
-            DataSysUser user = App.Get.player.GetDataSys(14) as DataSysUser;
+            DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // Full means the hero is at the user's level cap and holds exactly that level's
             // requirement, the value AddHeroExp clamps to.
             return ((hero.level == user.userInfo.level) && (this.GetHeroExpByLv(hero.level) == hero.xp));
@@ -268,7 +268,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         {
             foreach (PBViewHero local in this.heroDic.Values)
             {
-                PBWarriorConf conf = App.Get.mConfSet.GetHeroConf(local);
+                PBWarriorConf conf = App.CurGame.ConfigManager.GetHeroConf(local);
                 if (conf.hero.sfId == soulId)
                 {
                     return local;
@@ -284,7 +284,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public Dictionary<long, PBViewHero> GetHeroDic()
         {
             Dictionary<long, PBViewHero> dictionary = new Dictionary<long, PBViewHero>();
-            DataSysUser user = (DataSysUser) App.Get.player.GetDataSys(14);
+            DataSysUser user = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             foreach (PBViewHero hero in user.userInfo.heroes)
             {
                 dictionary.Add(hero.id, hero);
@@ -321,7 +321,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public Dictionary<long, PBViewHero> GetHeroPosSortedDic()
         {
             Dictionary<long, PBViewHero> dictionary = new Dictionary<long, PBViewHero>();
-            DataSysUser user = (DataSysUser) App.Get.player.GetDataSys(14);
+            DataSysUser user = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             // Sorts the user's shared hero list in place, so other readers see the new order. A
             // Dictionary does not promise to keep insertion order.
             user.userInfo.heroes.Sort(this.DefaultComparator);
@@ -344,7 +344,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public Dictionary<int, PBViewSoulFragment> GetSoulDic()
         {
             Dictionary<int, PBViewSoulFragment> dictionary = new Dictionary<int, PBViewSoulFragment>();
-            DataSysUser user = (DataSysUser) App.Get.player.GetDataSys(14);
+            DataSysUser user = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             foreach (PBViewSoulFragment fragment in user.userInfo.soulFragments)
             {
                 dictionary.Add(fragment.gid, fragment);
@@ -477,7 +477,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             {
                 this.AddSoul(fragment);
             }
-            App.Get.eventSys.SendEvent(new ShowBuildingIndicatorByTypeEvent(10000014, this.NeedShowRedMarkSoul(), 3));
+            App.CurGame.EventMgr.SendEvent(new ShowBuildingIndicatorByTypeEvent(10000014, this.NeedShowRedMarkSoul(), 3));
         }
 
         /// <summary>
@@ -486,10 +486,10 @@ namespace LittleEmpire2.GameLogic.DataSystem
         /// </summary>
         public bool NeedShowRedMarkSoul()
         {
-            DataSysUser user = (DataSysUser) App.Get.player.GetDataSys(14);
+            DataSysUser user = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             foreach (PBViewSoulFragment fragment in user.userInfo.soulFragments)
             {
-                PBSoulFragmentConf soulConf = App.Get.mConfSet.GetSoulConf(fragment.gid);
+                PBSoulFragmentConf soulConf = App.CurGame.ConfigManager.GetSoulConf(fragment.gid);
                 if ((soulConf != null) && (fragment.count >= soulConf.recruitCost))
                 {
                     if (user.userInfo.heroes.FindIndex(delegate (PBViewHero hero) {

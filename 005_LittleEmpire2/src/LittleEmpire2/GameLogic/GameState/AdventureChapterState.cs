@@ -72,12 +72,12 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             var camObj = GameObject.Find("Main Camera");
             UnityEngine.Camera cam = camObj.GetComponent<UnityEngine.Camera>();
-            App.Singleton.CameraSys.mainCamera = cam;
+            App.CurGame.LogicSceneMgr.GameCamera.camera = cam;
 
             var operationMgr = new AdventureChapterOperationMgr();
-            App.Singleton.OperationSys.SetOpMgr(operationMgr);
+            App.CurGame.LogicSceneMgr.SetOpMgr(operationMgr);
 
-            App.Singleton.PlayBkMusic(MusicResources.city);
+            App.Sound.PlayBkMusic(MusicResources.city);
 
             var param2 = param as AdventureChapterStateParam;
             bool needNormalCam = false;
@@ -98,7 +98,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 var needactiveLevelButton = param2.neadActiveSelectButton;
                 if (levelID > 0)
                 {
-                    var levelConfig = App.Singleton.GameConf.AdventureConf.GetInstanceLevelConfig(levelID);
+                    var levelConfig = App.CurGame.ConfigManager.InstanceConfig.GetInstanceLevelConfig(levelID);
                     if (levelConfig != null)
                     {
                         Logger.Log(string.Format("Active Instance: " + levelConfig.instanceId));
@@ -107,11 +107,11 @@ namespace LittleEmpire2.GameLogic.GameState
                         chapterID = levelConfig.instanceId;
                         if (needactiveLevelButton)
                         {
-                            var advLevelInfoFrame = App.Singleton.GameUI.GetFrame((int)FrameID.AdventureLevelInfoFrame) as AdventureLevelInfoFrame;
+                            var advLevelInfoFrame = App.CurGame.GUIFrameMgr.GetFrame((int)FrameID.AdventureLevelInfoFrame) as AdventureLevelInfoFrame;
                             advLevelInfoFrame.LevelIndex = activeLevelButton;
                             advLevelInfoFrame.InstanceCfg = levelConfig;
 
-                            App.Singleton.GameUI.Active((int)FrameID.AdventureLevelInfoFrame);
+                            App.CurGame.GUIFrameMgr.Active((int)FrameID.AdventureLevelInfoFrame);
                         }
                        
                     }
@@ -130,9 +130,9 @@ namespace LittleEmpire2.GameLogic.GameState
                 // the first locked instance.
                 if (LastIslandIndex0 == null)
                 {
-                    DataSysAdventure das = App.Singleton.DataCtrl.GetDataSys((int) DataSysID.Adventure) as DataSysAdventure;
+                    DataSysAdventure das = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure) as DataSysAdventure;
                     LastIslandIndex0 =
-                        App.Singleton.GameConf.AdventureConf.GetIslandIndex(das.GetFirstLockedInstanceIndex() - 1);
+                        App.CurGame.ConfigManager.InstanceConfig.GetIslandIndex(das.GetFirstLockedInstanceIndex() - 1);
                     CurrentIslandIndex = LastIslandIndex0;
                 }
 
@@ -140,8 +140,8 @@ namespace LittleEmpire2.GameLogic.GameState
                 // instance.
                 if (LastIslandIndex1 == null)
                 {
-                    DataSysAdventure das = App.Singleton.DataCtrl.GetDataSys((int)DataSysID.Adventure) as DataSysAdventure;
-                    LastIslandIndex1 = App.Singleton.GameConf.AdventureConf.GetIslandIndex(das.GetFirstLockedEliteInstanceIndex() - 1);
+                    DataSysAdventure das = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure) as DataSysAdventure;
+                    LastIslandIndex1 = App.CurGame.ConfigManager.InstanceConfig.GetIslandIndex(das.GetFirstLockedEliteInstanceIndex() - 1);
 
                 }
             }
@@ -149,15 +149,15 @@ namespace LittleEmpire2.GameLogic.GameState
             var camParam = new AdventureChapterCameraParam(needNormalCam, activeChapterAtStart, CurrentIslandIndex);
             // The camera AI is activated before ActiveChapterByID runs, so the chapter opens with
             // the camera already positioned.
-            App.Singleton.CameraSys.ActiveCameraAI(CameraAIType.AdventureChapterCameraAI, camParam);
-            App.Singleton.CameraSys.UpdateCameraAI(CameraAIType.AdventureChapterCameraAI, camParam);
+            App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(CameraAIType.AdventureChapterCameraAI, camParam);
+            App.CurGame.LogicSceneMgr.GameCamera.UpdateCameraAI(CameraAIType.AdventureChapterCameraAI, camParam);
 
             if (activeChapterAtStart)
             {
                 operationMgr.ActiveChapterByID(chapterID);
             }
             AdventureLevelInfoFrameWrapper.NeedPrepareFormation = false;
-            App.Singleton.GameUI.Active((int)FrameID.AdventuerFrame);
+            App.CurGame.GUIFrameMgr.Active((int)FrameID.AdventuerFrame);
 
             // Task indicator
             UpdateTaskIndicator(null);
@@ -166,8 +166,8 @@ namespace LittleEmpire2.GameLogic.GameState
 
             // These handlers are removed in Exit; without that, each new entry into the state
             // would add another copy.
-            App.Singleton.EventMgr.RegisterHandler("UpdateAdvTaskIndicator", UpdateTaskIndicator);
-            App.Singleton.EventMgr.RegisterHandler("UpdateHeroToBattleIndicator", UpdateHeroToBattleIndicator);
+            App.CurGame.EventMgr.RegisterHandler("UpdateAdvTaskIndicator", UpdateTaskIndicator);
+            App.CurGame.EventMgr.RegisterHandler("UpdateHeroToBattleIndicator", UpdateHeroToBattleIndicator);
         }
 
         public void SwitchMode(AdventureMode mode)
@@ -185,7 +185,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
                 AdventureUI.Singleton.RefreshModeUI();
 
-                var camAI = App.Singleton.CameraSys.CurrentCameraAI as AdventureChapterCameraAI;
+                var camAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as AdventureChapterCameraAI;
                 if (camAI != null)
                 {
                     if (mode == AdventureMode.Elite)
@@ -234,12 +234,12 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             base.Exit();
 
-            App.Singleton.EventMgr.UnRegisterHandler("UpdateAdvTaskIndicator", UpdateTaskIndicator);
-            App.Singleton.EventMgr.UnRegisterHandler("UpdateHeroToBattleIndicator", UpdateHeroToBattleIndicator);
+            App.CurGame.EventMgr.UnRegisterHandler("UpdateAdvTaskIndicator", UpdateTaskIndicator);
+            App.CurGame.EventMgr.UnRegisterHandler("UpdateHeroToBattleIndicator", UpdateHeroToBattleIndicator);
             // Handlers are removed before the frames close, so no indicator event reaches UI that
             // is being torn down.
-            App.Singleton.GameUI.DeActive((int)FrameID.AdventuerFrame, false);
-            App.Singleton.GameUI.CloseAllActiveFrm();
+            App.CurGame.GUIFrameMgr.DeActive((int)FrameID.AdventuerFrame, false);
+            App.CurGame.GUIFrameMgr.CloseAllActiveFrm();
         }
     }
 }

@@ -16,8 +16,8 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public override void Enter(GameStateParam param)
         {
-            App.Singleton.OperationSys.SetOpMgr(null);
-            App.Singleton.CameraSys.mainCamera = null;
+            App.CurGame.LogicSceneMgr.SetOpMgr(null);
+            App.CurGame.LogicSceneMgr.GameCamera.camera = null;
             // First throws if the scene has no root LevelNode.
             var rootNode = UnityEngine.Object.FindObjectsOfType<LevelNode>().Where(n => n.GetComponent<LevelNode>().IsRootNode).Select(n => n.GetComponent<LevelNode>()).First();
             UnityEngine.Object.FindObjectOfType<LevelSelector>().SelectedNode = rootNode;

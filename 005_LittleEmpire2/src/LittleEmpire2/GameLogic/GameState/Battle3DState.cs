@@ -138,7 +138,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			// The handler is registered once for the life of this state object, and Exit does not
 			// remove it. CacheOneAsset therefore relies on isFinishCacheAsset to ignore events
 			// that arrive outside a loading pass.
-			App.ins.eventMgr.RegisterHandler("CachedOneAsset", CacheOneAsset);
+			App.CurGame.EventMgr.RegisterHandler("CachedOneAsset", CacheOneAsset);
 		}
 
 		public static void EnterBattle(EBattleType type, bool needMovie = false, bool endWithGuide = false)
@@ -146,7 +146,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			IsCachingAssetDone = false;
 			needShowCGSwitching = needMovie;
 			isInTutorial = endWithGuide;
-			App.ins.vp4.m_virtualCamera.currentAI = null;
+			App.CurGame.LogicSceneMgr.GameCamera.m_AI = null;
 			battleType = type;
 			int colorIndex = GetCurrentSceneColorIndex();
 			string sceneName = GetCurrentSceneName();
@@ -158,7 +158,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			// then enters state 8 with the colour index.
 			param.switchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
 			param.metaDataCgRelated = true;
-			App.ins.state.SwitchTo(12, param);
+			App.CurGame.GameStateMgr.SwitchTo(GameStateID.SWITCH, param);
 
 			needSetFullHpReportFinish = false;
 			// Elite battles use the server's fail conditions. All other types get only a timeout
@@ -187,7 +187,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
 		public static void MakeTimerConstrains()
 		{
-			int timeOut = App.ins.configs.global.globalConf.battleFightTime;
+			int timeOut = App.CurGame.ConfigManager.PbConf.globalConf.battleFightTime;
 			battleConstrains = new BattleConstrains(new BattleConstrain(BattleConstrain.Type.Timeout, timeOut));
 		}
 
@@ -201,8 +201,8 @@ namespace LittleEmpire2.GameLogic.GameState
 					sceneName = "zc02"; //"竞技场_大漠"
 					break;
 				case Battle3DState.EBattleType.eExpand:
-					DataSysUser user = App.ins.dataSystemMgr.GetDataSys(14) as DataSysUser;
-					PBEnlargeInstanceConf conf = App.ins.configs.GetEnlargeInstanceConf(user.playerInfo.cityLevel + 1, user.playerInfo.enlargeProgress);
+					DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+					PBEnlargeInstanceConf conf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(user.playerInfo.cityLevel + 1, user.playerInfo.enlargeProgress);
 					sceneName = conf.scene;
 					break;
 				case Battle3DState.EBattleType.eInstance:
@@ -242,8 +242,8 @@ namespace LittleEmpire2.GameLogic.GameState
 					colorIndex = UnityEngine.Random.Range(0, 3);
 					break;
 				case Battle3DState.EBattleType.eExpand:
-					DataSysUser user = App.ins.dataSystemMgr.GetDataSys(14) as DataSysUser;
-					PBEnlargeInstanceConf conf = App.ins.configs.GetEnlargeInstanceConf(user.playerInfo.cityLevel + 1, user.playerInfo.enlargeProgress);
+					DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+					PBEnlargeInstanceConf conf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(user.playerInfo.cityLevel + 1, user.playerInfo.enlargeProgress);
 					// A missing config keeps colour 0 here. GetCurrentSceneName reads conf.scene
 					// without this check.
 					if (conf != null)
@@ -279,8 +279,8 @@ namespace LittleEmpire2.GameLogic.GameState
 		public override void Enter(GameStateParam param)
 		{
 			Logger.Log("Battle3D State Begin...");
-			DataSysUser user = App.ins.dataSystemMgr.GetDataSys(14) as DataSysUser;
-			PBUserLevelConf confUserLevel = App.ins.configs.GetUserLevelConf(user.playerInfo.level); //3.08 战斗区域套读配置
+			DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+			PBUserLevelConf confUserLevel = App.CurGame.ConfigManager.GetUserLevelConf(user.playerInfo.level); //3.08 战斗区域套读配置
 			DataSysBattleGrid.battleTopRightY = confUserLevel.battleRightTopY;
 			DataSysBattleGrid.battleTopRightX = confUserLevel.battleRightTopX;
 			// The lower-left bounds are capped at 6 and 7, which match the grid sizes passed to
@@ -298,8 +298,8 @@ namespace LittleEmpire2.GameLogic.GameState
 			
 			BattleMainFrame.InitCarryedWarroirDic(false);
 						
-			loadingFrame = App.ins.frmManager.GetFrame(2) as LoadingFrame;
-			App.ins.frmManager.SetMainAssetBarActive(true);
+			loadingFrame = App.CurGame.GUIFrameMgr.GetFrame(2) as LoadingFrame;
+			App.CurGame.GUIFrameMgr.SetMainAssetBarActive(true);
 
 			RenderSettings.ambientLight = new Color(0.93333334f, 0.93333334f, 0.93333334f);
 			InitSoliderData();
@@ -310,18 +310,18 @@ namespace LittleEmpire2.GameLogic.GameState
 						
 			InitCamera();
 			OperationMgr opMgr = new EmbattleOperation();
-			App.ins.vp4.SetOpMgr(opMgr);
+			App.CurGame.LogicSceneMgr.SetOpMgr(opMgr);
 
 
 			if (HasInstanceCg())
 			{
 				//隐藏副本背景和摄像机
 				isInstanceCg = true;
-				App.audioMgr.StopBkMusic();
+				App.Sound.StopBkMusic();
 			}
 			else
 			{
-				App.audioMgr.PlayBkMusic(MusicResources.fight);
+				App.Sound.PlayBkMusic(MusicResources.fight);
 				//创造战场环境
 				CreateBattleSceneObjects();
 			}
@@ -331,7 +331,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
 		private void InitSoliderData()
 		{
-			DataSysCharacter dataSysChara = App.ins.dataSystemMgr.GetDataSys(11) as DataSysCharacter;
+			DataSysCharacter dataSysChara = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Character) as DataSysCharacter;
 			dataSysChara.ClearSoldierData();
 
 			foreach(int gid in BattleMainFrame.iggidsIntoBattle_.Keys)
@@ -346,7 +346,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
 			if (!needShowCGSwitching)
 			{
-				App.ins.frmManager.Active(300);
+				App.CurGame.GUIFrameMgr.Active(300);
 				LoadFormation(0);
 			}
 			else
@@ -362,24 +362,24 @@ namespace LittleEmpire2.GameLogic.GameState
 		{
 			// The start movie uses scenario config key 1 for the current instance, and the end
 			// movie uses key 2.
-			ScenarioFrame scenarioFrame = (ScenarioFrame)App.ins.frmManager.GetFrame(59);
-			scenarioFrame.configId = App.ins.configs.confLoader.QueryConfig<int, int>(DataSysPlayBackData.instanceIdInUsing, 1);
+			ScenarioFrame scenarioFrame = (ScenarioFrame)App.CurGame.GUIFrameMgr.GetFrame(59);
+			scenarioFrame.configId = App.CurGame.ConfigManager.confLoader.QueryConfig<int, int>(DataSysPlayBackData.instanceIdInUsing, 1);
 			delayToActiveScenarioFrame = 1f;
 		}
 
 		public void LaunchEndMovie()
 		{
-			ScenarioFrame scenarioFrame = (ScenarioFrame)App.ins.frmManager.GetFrame(59);
-			scenarioFrame.configId = App.ins.configs.confLoader.QueryConfig<int, int>(DataSysPlayBackData.instanceIdInUsing, 2);
+			ScenarioFrame scenarioFrame = (ScenarioFrame)App.CurGame.GUIFrameMgr.GetFrame(59);
+			scenarioFrame.configId = App.CurGame.ConfigManager.confLoader.QueryConfig<int, int>(DataSysPlayBackData.instanceIdInUsing, 2);
 			// The battle UI is hidden before the end movie opens.
-			App.ins.frmManager.DeActive(300, false);
+			App.CurGame.GUIFrameMgr.DeActive(300, false);
 
 			ActivateScenarioFrame();
 		}
 
 		private void ActivateScenarioFrame()
 		{
-			App.ins.frmManager.Active(59);
+			App.CurGame.GUIFrameMgr.Active(59);
 		}
 
 		public void EndSceneMovieOver()
@@ -394,7 +394,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			{
 				curBattleState_ = EBattleState.eIdle;
 			}
-			App.ins.frmManager.Active(301);
+			App.CurGame.GUIFrameMgr.Active(301);
 		}
 
 		public void StartSceneMovieOver()
@@ -403,7 +403,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			
 			LoadFormation(0);
 			needShowCGSwitching = false;
-			App.ins.frmManager.Active(300);		
+			App.CurGame.GUIFrameMgr.Active(300);		
 		}
 
 		public void CreateBattleSceneObjects()
@@ -498,11 +498,11 @@ namespace LittleEmpire2.GameLogic.GameState
 									curBattleState_ = EBattleState.eIdle;
 								}
 								
-								App.ins.frmManager.Active(301);
+								App.CurGame.GUIFrameMgr.Active(301);
 
 								if (battleType == EBattleType.eEliteInstance)
 								{
-									App.ins.frmManager.DeActive(305, false);
+									App.CurGame.GUIFrameMgr.DeActive(305, false);
 								}
 							}
 						}
@@ -511,8 +511,8 @@ namespace LittleEmpire2.GameLogic.GameState
 							// The wait indicator is shown only on the first pass, and only when
 							// neither frame 43 nor frame 499 is active. isAboveOnReportExecute
 							// stops it being shown again on later frames.
-							if (!App.ins.frmManager.IsActive(43) && !isAboveOnReportExecute &&
-								!App.ins.frmManager.IsActive(499))
+							if (!App.CurGame.GUIFrameMgr.IsActive(43) && !isAboveOnReportExecute &&
+								!App.CurGame.GUIFrameMgr.IsActive(499))
 							UICommon.ShowNetWait();
 
 							isAboveOnReportExecute = true;
@@ -539,23 +539,23 @@ namespace LittleEmpire2.GameLogic.GameState
 			// the next battle starts empty.
 			DataSysPlayBackData.ClearPlayBackData();
 			
-			App.ins.frmManager.SetMainAssetBarActive(true);
+			App.CurGame.GUIFrameMgr.SetMainAssetBarActive(true);
 			battleSpeed_ = 1f;
 			
 			RemoveEventListener();
 
-			App.ins.frmManager.DeActive(300, false);
+			App.CurGame.GUIFrameMgr.DeActive(300, false);
 			
-			DataSysBattleGrid dbg = App.ins.dataSystemMgr.GetDataSys(10) as DataSysBattleGrid;
+			DataSysBattleGrid dbg = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleGrid) as DataSysBattleGrid;
 			dbg.ClearAllGridData();
 			
 			Assets.Scripts.GameLogic.LogicObjs.Weapon.WeaponsPool.Instance.Clear();
 			
-			App.ins.vp4.Clear();
-			App.ins.vp4.ClearBattlePool();
+			App.CurGame.LogicSceneMgr.Clear();
+			App.CurGame.LogicSceneMgr.ClearBattlePool();
 
 			BattleResultFrame.isRaidUsed_ = false;
-			App.ins.frmManager.CloseAllActiveFrm();
+			App.CurGame.GUIFrameMgr.CloseAllActiveFrm();
 		}
 
 		#endregion
@@ -573,7 +573,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				GameObject.Destroy(vesThree_RPrefab);
 			}
 
-			UnityEngine.Object vesThre_L = App.HResMgr.LoadRes("BattleDoor");
+			UnityEngine.Object vesThre_L = App.Resource.LoadRes("BattleDoor");
 			BrokenLeftDoor = (GameObject)GameObject.Instantiate(vesThre_L, new Vector3(-5.58f, 0, 0), Quaternion.identity);
 			vesThree_RPrefab = (GameObject)GameObject.Instantiate(vesThre_L, new Vector3(5.58f, 0, 0), Quaternion.Euler(0, 180f, 0));
 
@@ -626,7 +626,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			// the reference.
 			if (gameBoard != null)
 				return;
-			UnityEngine.Object res = App.HResMgr.LoadRes("GameBoardPiece2");
+			UnityEngine.Object res = App.Resource.LoadRes("GameBoardPiece2");
 
 			gameBoard = new GameObject("GameBoard");
 			Vector3 startPos = DataSysBattleGrid.IncPos;
@@ -649,7 +649,7 @@ namespace LittleEmpire2.GameLogic.GameState
 					GameObject go = (GameObject)GameObject.Instantiate(res, new Vector3(startPos.x - i * 0.62f, startPos.y, startPos.z - j * 0.62f), Quaternion.identity);
 					go.GetComponent<GameBoardPiece>().Initiate(i + "," + j, "BattleGrid", Color.white);
 					go.transform.parent = gameBoard.transform;
-					DataSysBattleGrid dbg = App.ins.dataSystemMgr.GetDataSys(10) as DataSysBattleGrid;
+					DataSysBattleGrid dbg = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleGrid) as DataSysBattleGrid;
 					BattleGridData gridData = dbg.GetGridData(i, j);
 					// Each grid cell keeps a reference to its tile, so GetGridData must return a
 					// cell for every index in the loop range.
@@ -718,9 +718,9 @@ namespace LittleEmpire2.GameLogic.GameState
 			{
 				cameraPos = cameraObject.transform.position = cameraObject.transform.position + cameraObject.transform.forward * cameraBottonOffset;
 			}
-			UnityEngine.Object.Instantiate(App.HResMgr.LoadRes("FreezingCamera"));
+			UnityEngine.Object.Instantiate(App.Resource.LoadRes("FreezingCamera"));
 
-			App.ins.vp4.m_virtualCamera.realRef = cameraObject.GetComponent<UnityEngine.Camera>();
+			App.CurGame.LogicSceneMgr.GameCamera.camera = cameraObject.GetComponent<UnityEngine.Camera>();
 
 			BattleCameraPath attachPath = cameraObject.AddComponent<BattleCameraPath>();
 			DataSysAdventure dataSysAdventure;
@@ -728,7 +728,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			switch (battleType)
 			{
 				case Battle3DState.EBattleType.eInstance:
-					dataSysAdventure = (DataSysAdventure)App.ins.dataSystemMgr.GetDataSys(301);
+					dataSysAdventure = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
 					rank = dataSysAdventure.GetLevelRank(instanceLevelConfig.id);
 					// The camera opens on the player's army when the chosen rank is below the
 					// stored rank or defaultAttack is 0. Otherwise it opens on the enemy.
@@ -761,38 +761,38 @@ namespace LittleEmpire2.GameLogic.GameState
 					NormalCamAIParam ncap = new NormalCamAIParam();
 					ncap.n3targetPos = cameraObject.transform.position;
 					ncap.qrotation = cameraObject.transform.rotation;
-					ncap.fnear = App.ins.vp4.m_virtualCamera.realRef.nearClipPlane;
-					ncap.ffar = App.ins.vp4.m_virtualCamera.realRef.farClipPlane;
+					ncap.fnear = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
+					ncap.ffar = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
 					ncap.deltaSpeed = 0.1f;
-					App.ins.vp4.m_virtualCamera.ActiveCameraAI(3, ncap);
+					App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(3, ncap);
 					break;
 			}
 			// Battle reports keep the normal camera AI set above. All other types use AI 2.
 			if (battleType !=Battle3DState.EBattleType.eBattleReport)
-			    App.ins.vp4.m_virtualCamera.ActiveCameraAI(2, null);
+			    App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(2, null);
 		}
 
 		public void PrepareRestartBattle()
 		{
-			App.ins.vp4.Clear();
+			App.CurGame.LogicSceneMgr.Clear();
 			ResetDoors();
 			isRealFight = true;
 			
-			App.audioMgr.PlayBkMusic(MusicResources.fight);
+			App.Sound.PlayBkMusic(MusicResources.fight);
 
 			CreateGameBoard();
 
-			DataSysBattleGrid dbg = App.ins.dataSystemMgr.GetDataSys(10) as DataSysBattleGrid;
+			DataSysBattleGrid dbg = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleGrid) as DataSysBattleGrid;
 			dbg.ClearAllGridData();
 
 			OperationMgr opMgr = new EmbattleOperation();
-			App.ins.vp4.SetOpMgr(opMgr);
+			App.CurGame.LogicSceneMgr.SetOpMgr(opMgr);
 			
-			BattleMainFrame battleMainFrame = App.ins.frmManager.GetFrame(300) as BattleMainFrame;
+			BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
 			battleMainFrame.battleContainer.GetComponent<BattleMainFrameWapper>().ResetBattle();
 
 			LoadFormation(0);
-			App.ins.vp4.m_virtualCamera.ActiveCameraAI(2, null);
+			App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(2, null);
 
 			CameraMoveTo(EBattleCameraMoveType.eViewMyArmy, false, false);
 			PlaybackData pd = DataSysPlayBackData.GetPlayback(battleType);
@@ -804,7 +804,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				{
 					mBattleEngine.gap.Clear();
 					ParseServerDataToBattleConstrains();
-					App.ins.frmManager.Active(305);
+					App.CurGame.GUIFrameMgr.Active(305);
 				}
 				else
 				{
@@ -950,12 +950,12 @@ namespace LittleEmpire2.GameLogic.GameState
                         cameraObject.transform.LookAt(new Vector3(cameraObject.transform.position.x, 0f, 0f));
 					}
 
-					if (App.ins.vp4.currOpMgr is EmbattleOperation)
+					if (App.CurGame.LogicSceneMgr.OperationMgr is EmbattleOperation)
 					{
-						(App.ins.vp4.currOpMgr as EmbattleOperation).ClearTempData();
+						(App.CurGame.LogicSceneMgr.OperationMgr as EmbattleOperation).ClearTempData();
 					}
 
-					App.ins.vp4.SetOpMgr(null);
+					App.CurGame.LogicSceneMgr.SetOpMgr(null);
 
 					// Entering the normal view also prepares the fight: the embattle operation is
 					// dropped and WarriorRunToTherePosition sets the state to eRunToPosition.
@@ -1032,13 +1032,13 @@ namespace LittleEmpire2.GameLogic.GameState
 					NormalCamAIParam ncap = new NormalCamAIParam();
 					ncap.n3targetPos = cameraObject.transform.position;
 					ncap.qrotation = cameraObject.transform.rotation;
-					ncap.fnear = App.ins.vp4.m_virtualCamera.realRef.nearClipPlane;
-					ncap.ffar = App.ins.vp4.m_virtualCamera.realRef.farClipPlane;
+					ncap.fnear = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
+					ncap.ffar = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
 					ncap.deltaSpeed = 0.1f;
-					App.ins.vp4.m_virtualCamera.ActiveCameraAI(3, ncap);
+					App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(3, ncap);
 					break;
 				case EBattleCameraMoveType.eViewMyArmy:
-					BattleMainFrame battleMainFrame = App.ins.frmManager.GetFrame(300) as BattleMainFrame;
+					BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
 					battleMainFrame.CallWapperFunction("OpenMainPanel", null);
 					BattleMainFrame.instance.CallWapperFunction("ShowSoldierPanel", true);
 					BattleMainFrame.instance.CallWapperFunction("ShowControlBoard", true);
@@ -1056,15 +1056,15 @@ namespace LittleEmpire2.GameLogic.GameState
 			if(App.ins.reWorkmanager.ReWorkInfo != null && App.ins.reWorkmanager.ReWorkInfo.reConnectReason == 3)
 				return;
 			ClearFormation();
-			DataSysFormantion dataSysFormation = App.ins.dataSystemMgr.GetDataSys(12) as DataSysFormantion;
-			DataSysWarrior dSysWarrior = App.ins.dataSystemMgr.GetDataSys(200) as DataSysWarrior;
+			DataSysFormantion dataSysFormation = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Formation) as DataSysFormantion;
+			DataSysWarrior dSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
 			PBViewLayout info = dataSysFormation.LoadFormation(current);
 			if (info == null)
 				return;
 			List<FormationElement> eles = dataSysFormation.ParseDataToFormationList(info);
 			foreach (FormationElement ele in eles)
 			{
-				PBWarriorConf conf = App.ins.configs.GetWarriorConf(ele.unit.spawnerGroupId, 0);
+				PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(ele.unit.spawnerGroupId, 0);
 				if (conf == null)
 					continue;
 				DataSysCharacter.currSelectedUnitIDs = new SelectCharacterIDs(ele.unit);
@@ -1089,7 +1089,7 @@ namespace LittleEmpire2.GameLogic.GameState
 					}
 				}
 
-				(App.ins.vp4.currOpMgr as EmbattleOperation).PutWarriorOnGrid(
+				(App.CurGame.LogicSceneMgr.OperationMgr as EmbattleOperation).PutWarriorOnGrid(
 				       ele.warriorRowIndex, ele.warriorColIndex, conf, null, scale);
 			}
 
@@ -1105,14 +1105,14 @@ namespace LittleEmpire2.GameLogic.GameState
 		{
 			// Only the player's own temporary units are destroyed. Enemy previews stay on the
 			// board.
-			List<LogicObj> lres = App.ins.vp4.GetLogicObjsByType(302); //所有的战士
+			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(302); //所有的战士
 			foreach (LogicObj logic in lres)
 			{
 				CharacterDataComp comp = logic.GetComp(200) as CharacterDataComp;
 				if (comp.isSelfArmy)
 				{
 					comp.SetGridsActive(false);
-					App.ins.vp4.DestroyLogicObj(logic.dwId);
+					App.CurGame.LogicSceneMgr.DestroyLogicObj(logic.dwId);
 				}
 			}
 
@@ -1140,7 +1140,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				battleSpeed_ = 1;
 			}
 
-			List<LogicObj> lres = App.ins.vp4.GetLogicObjsByType(300); //战场上的战士
+			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(300); //战场上的战士
 			foreach (LogicObj logic in lres)
 			{
 				AnimationComp compAni = logic.GetComp(204) as AnimationComp;
@@ -1171,7 +1171,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				param.gameStateID = 11;
 				param.stateParam = new AdventureChapterStateParam(instanceLevelConfig.id, false, -1, AdventureChapterState.AdventureMode.Normal);
 				param.switchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
-				App.ins.state.SwitchTo(12, param);
+				App.CurGame.GameStateMgr.SwitchTo(GameStateID.SWITCH, param);
 			}
 			else if (battleType == EBattleType.eEliteInstance)
 			{
@@ -1180,7 +1180,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				param.gameStateID = 11;
 				param.stateParam = new AdventureChapterStateParam(eliteInstanceConfig.chapterId, false, -1, AdventureChapterState.AdventureMode.Elite);
 				param.switchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
-				App.ins.state.SwitchTo(12, param);
+				App.CurGame.GameStateMgr.SwitchTo(GameStateID.SWITCH, param);
 			}
 			else
 			{
@@ -1189,7 +1189,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				param.gameStateID = 4;
 				param.stateParam = new BuildingStateParam();
 				param.switchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
-				App.ins.state.SwitchTo(12, param);
+				App.CurGame.GameStateMgr.SwitchTo(GameStateID.SWITCH, param);
 			}
 		}
 
@@ -1198,9 +1198,9 @@ namespace LittleEmpire2.GameLogic.GameState
 		/// </summary>
 		public void BattlePlayPlayBack()
 		{
-			App.ins.vp4.Clear();
+			App.CurGame.LogicSceneMgr.Clear();
 			DestroyGameBoard();
-			DataSysPlayBackData sysPlayBack = App.ins.dataSystemMgr.GetDataSys(203) as DataSysPlayBackData;
+			DataSysPlayBackData sysPlayBack = App.CurGame.DataSysMgr.GetDataSys(DataSysID.PlayBackData) as DataSysPlayBackData;
 			PlaybackData pbData = sysPlayBack.LoadPlayBackData();
 			if (pbData == null)
 				return;
@@ -1264,7 +1264,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
 		private void ClearAllTempWarriors()
 		{
-			App.ins.vp4.DestroyLogicObjsByType(302);
+			App.CurGame.LogicSceneMgr.DestroyLogicObjsByType(302);
 		}
 
 		private void OnStart()
@@ -1272,7 +1272,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			ClearAllTempWarriors();
 
 			OperationMgr opMgr = new BattleObserveOperationMgr();
-			App.ins.vp4.SetOpMgr(opMgr);
+			App.CurGame.LogicSceneMgr.SetOpMgr(opMgr);
 
 			isFighting = true;
 
@@ -1282,7 +1282,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			}
 			else
 			{
-				App.ins.frmManager.Active(305);	
+				App.CurGame.GUIFrameMgr.Active(305);	
 			}
 		}
 
@@ -1313,10 +1313,10 @@ namespace LittleEmpire2.GameLogic.GameState
 			
 			isLaunchBuff = false;
 			isShowExplode = false;
-			BattleMainFrame battleInfoFrame = App.ins.frmManager.GetFrame(300) as BattleMainFrame;
+			BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
 			battleInfoFrame.CallWapperFunction("FinishBattle", mBattleEngine.PB.isAttackerWin);
 
-			List<LogicObj> lres = App.ins.vp4.GetLogicObjsByType(300); //战场上的战士
+			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(300); //战场上的战士
 
 			foreach (LogicObj logic in lres)
 			{
@@ -1441,7 +1441,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				return;
 			}
 
-			BattleObserveCamAI ai = App.ins.vp4.m_virtualCamera.currentAI as BattleObserveCamAI;
+			BattleObserveCamAI ai = App.CurGame.LogicSceneMgr.GameCamera.m_AI as BattleObserveCamAI;
 			if (ai != null)
 			{
 				// The explosion is spawned only when the current camera AI is a
@@ -1454,7 +1454,7 @@ namespace LittleEmpire2.GameLogic.GameState
 					PrefabSettings ldsettings = goToBomb.GetComponent<PrefabSettings>();
 					ldsettings.PrefabStatus = PrefabStatus.End;
 					ldsettings.FadeOutSpeed = 5f / 10f;
-					App.audioMgr.Play("boom", false, 1f, false);
+					App.Sound.Play("boom", false, 1f, false);
 				});
 			}
 		}
@@ -1500,13 +1500,13 @@ namespace LittleEmpire2.GameLogic.GameState
 
 		private void ClearWeapons()
 		{
-			App.ins.vp4.DestroyLogicObjsByType(301);
+			App.CurGame.LogicSceneMgr.DestroyLogicObjsByType(301);
 		}
 
 		private bool TryToCreateWarriorByOldRes(Warrior w)
 		{
 			Warrior tempWarrior = w;
-			LogicObj logicObj = App.ins.vp4.FindLogicObj(302, delegate(LogicObj a)
+			LogicObj logicObj = App.CurGame.LogicSceneMgr.FindLogicObj(302, delegate(LogicObj a)
 			{
 				CharacterDataComp characterDataComp = a.GetComp(200) as CharacterDataComp;
 				// A live warrior takes over the temporary preview model at the matching side and
@@ -1525,7 +1525,7 @@ namespace LittleEmpire2.GameLogic.GameState
 		{
             // An existing temporary unit of the same side at the same cell is reused, so placing
             // an army twice does not duplicate its units.
-            LogicObj found = App.ins.vp4.FindLogicObj(302, delegate(LogicObj a)
+            LogicObj found = App.CurGame.LogicSceneMgr.FindLogicObj(302, delegate(LogicObj a)
             {
                 CharacterDataComp comp = a.GetComp(200) as CharacterDataComp;
                 return (null != comp) && (comp.isAllyArmy == left) && comp.UsingCharacterID.topIndex == w.rowIndex &&
@@ -1534,7 +1534,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             if (null == found)
             {
-                PBWarriorConf warriorConf = App.ins.configs.GetWarriorConf(w.propInfo.propId, w.propInfo.star);
+                PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(w.propInfo.propId, w.propInfo.star);
                 found = LogicObjFactory.CreateTempWarroir(SysUtil.GenId(), warriorConf.model, warriorConf.texture,
                     warriorConf.shadowX, warriorConf.shadowY, warriorConf.effectDetailList,
                     left, 1.0f);
@@ -1613,7 +1613,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			{
 				if (w.isAllyArmy)
 				{
-					BattleMainFrame battleInfoFrame = App.ins.frmManager.GetFrame(300) as BattleMainFrame;
+					BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
 					if(battleInfoFrame.battleContainer == null )
 					{
 						battleInfoFrame.CallWapperFunction("AddHero", w);
@@ -1624,7 +1624,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			}
 			else if (w.isWall)
 			{
-				BattleMainFrame battleInfoFrame = App.ins.frmManager.GetFrame(300) as BattleMainFrame;
+				BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
 				if (w.isAllyArmy)
 				{
 					leftWall = w;
@@ -1658,7 +1658,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
 		private void TryCancelLaunchedStartEffects()
 		{
-			List<LogicObj> lres = App.ins.vp4.GetLogicObjsByType(300); //战场上的战士
+			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(300); //战场上的战士
 			foreach (LogicObj logic in lres)
 			{
 				// This assumes every battlefield unit has an EffectComp.
@@ -1669,7 +1669,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
 		private void ClearAllBuffEffects()
 		{
-			List<LogicObj> lres = App.ins.vp4.GetLogicObjsByType(300); //战场上的战士
+			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(300); //战场上的战士
 			foreach (LogicObj logic in lres)
 			{
 				EffectComp eff = logic.GetComp(203) as EffectComp;
@@ -1759,10 +1759,10 @@ namespace LittleEmpire2.GameLogic.GameState
 				return;
 			}
 
-			ICollection<PBFlagEffectConf> all = App.ins.configs.GetFlagEffectConfs();
+			ICollection<PBFlagEffectConf> all = App.CurGame.ConfigManager.GetFlagEffectConfs();
 			foreach (PBFlagEffectConf fec in all)
 			{
-				App.ins.vp4.SpawnWarm(fec.effectName);
+				App.CurGame.LogicSceneMgr.SpawnWarm(fec.effectName);
 			}
 
 			PreWarm(leftArmy);
@@ -1794,25 +1794,25 @@ namespace LittleEmpire2.GameLogic.GameState
 
 		private void PrewarmEffects(int spellId)
 		{
-			PBSkillConf spell = App.ins.configs.GetSkillConf(spellId);
+			PBSkillConf spell = App.CurGame.ConfigManager.GetSkillConf(spellId);
 			foreach(PBSkillEffectDetailConf sedc in spell.effectDetailList)
 			{
-				App.ins.vp4.SpawnWarm(sedc.startEffectName);
+				App.CurGame.LogicSceneMgr.SpawnWarm(sedc.startEffectName);
 			}
 			
-			App.ins.vp4.SpawnWarm(spell.deadEffect);
-			App.ins.vp4.SpawnWarm(spell.flyEffect);
-			App.ins.vp4.SpawnWarm(spell.hitEffect);
-			App.ins.vp4.SpawnWarm(spell.endEffect);
+			App.CurGame.LogicSceneMgr.SpawnWarm(spell.deadEffect);
+			App.CurGame.LogicSceneMgr.SpawnWarm(spell.flyEffect);
+			App.CurGame.LogicSceneMgr.SpawnWarm(spell.hitEffect);
+			App.CurGame.LogicSceneMgr.SpawnWarm(spell.endEffect);
 
 			if (!string.IsNullOrEmpty(spell.hitSound))
 			{
-				App.audioMgr.Warm(spell.hitSound);
+				App.Sound.Warm(spell.hitSound);
 			}
 
 			if (!string.IsNullOrEmpty(spell.starSound))
 			{
-				App.audioMgr.Warm(spell.starSound);
+				App.Sound.Warm(spell.starSound);
 			}
 		}
 
@@ -1940,10 +1940,10 @@ namespace LittleEmpire2.GameLogic.GameState
 		{
 			TechSegment techSegment = null;
 			TechInfo myTech = new TechInfo();
-			DataSysBuildings building = App.ins.dataSystemMgr.GetDataSys(101) as DataSysBuildings;
+			DataSysBuildings building = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
 			foreach (PBViewBuilding v1 in building.buildings)
 			{
-				PBBuildingConf v2 = App.ins.configs.GetBuildingConf(v1.type);
+				PBBuildingConf v2 = App.CurGame.ConfigManager.GetBuildingConf(v1.type);
 				// The building level is used as an index into its deco configs. Levels beyond the
 				// list are skipped.
 				if (null != v2 && v2.decoBattleConfs.Count > v1.level)
@@ -1968,13 +1968,13 @@ namespace LittleEmpire2.GameLogic.GameState
 
 		public int GetMyCurrentFightCap()
 		{
-			DataSysWarrior ds = App.ins.dataSystemMgr.GetDataSys(200) as DataSysWarrior;
-			DataSysUser user = App.ins.dataSystemMgr.GetDataSys(14) as DataSysUser;
+			DataSysWarrior ds = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
+			DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
 			ArmyInfo dataInfo = new ArmyInfo(user.playerInfo.wallHp, null, ds.GetAllOnFightHeroGid());
 			dataInfo.techs = GetMyTechSegments();
 
-			List<LogicObj> all = App.ins.vp4.GetLogicObjsByType(302);
+			List<LogicObj> all = App.CurGame.LogicSceneMgr.GetLogicObjsByType(302);
 			foreach (LogicObj lo in all)
 			{
 				CharacterDataComp comp = lo.GetComp(200) as CharacterDataComp;
@@ -2012,8 +2012,8 @@ namespace LittleEmpire2.GameLogic.GameState
 				rightArmy.SetWallHp(leftSideWallHp);
 			}
 
-			DataSysWarrior dsWarrior = App.ins.dataSystemMgr.GetDataSys(200) as DataSysWarrior;
-			DataSysUser user = App.ins.dataSystemMgr.GetDataSys(14) as DataSysUser;
+			DataSysWarrior dsWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
+			DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
 			leftArmy = new ArmyInfo();
             leftArmy.Initiate(PlaybackElem.ToIntsInts(p.leftArmyData.ToArray()), p.versionId);
@@ -2027,7 +2027,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				case EBattleType.eInstance:
 					rightArmy.techs = GetCurrInstanceEnemySegments();
 
-					PBInstanceConf pbInstanceConf = App.ins.configs.GetInstancePBConf(DataSysPlayBackData.instanceIdInUsing);
+					PBInstanceConf pbInstanceConf = App.CurGame.ConfigManager.GetInstancePBConf(DataSysPlayBackData.instanceIdInUsing);
 					if (pbInstanceConf.specialEffectId != 0 && isFirstTimePassTutorial)
 					{
 						// The flag is passed on as the pair {effect id, level}. AddBuff below
@@ -2052,7 +2052,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			BattleResultFrame.myHeroIds_.Clear();
 			DataSysPlayBackData.involvedHeroIds_.Clear();
 			DataSysPlayBackData.involvedSoldiers_.Clear();
-			List<LogicObj> lres = App.ins.vp4.GetLogicObjsByType(302);
+			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(302);
 			foreach (LogicObj t in lres)
 			{
 				#region 设定战斗过程的策划需求动画状态，只播放已经做好的简单形式
@@ -2146,7 +2146,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				// opening clip first.
 				CameraMoveTo(EBattleCameraMoveType.eNormal, true, UnityEngine.Random.Range(0, 2) == 0);
 
-				BattleMainFrame battleInfoFrame = App.ins.frmManager.GetFrame(300) as BattleMainFrame;
+				BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
 				battleInfoFrame.CallWapperFunction("EnableAllUI", false);
 
 			}
@@ -2176,7 +2176,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			// bonus config ids. Each one adds a spell id and a spell level to the hero.
 			for (int i = 0; i < crusadeInfo.bonuses.Count; i += 2)
 			{
-				var bonus = App.ins.configs.GetCrusadeBonusConf(crusadeInfo.bonuses[i]);
+				var bonus = App.CurGame.ConfigManager.GetCrusadeBonusConf(crusadeInfo.bonuses[i]);
 				buffList.Add(bonus.spellId);
 				buffList.Add(bonus.spellLevel);
 			}
@@ -2251,10 +2251,10 @@ namespace LittleEmpire2.GameLogic.GameState
 			if (warriorConfs.Count == 0)
 			{
 				cachedWarriorCount = 0;
-                App.ins.frmManager.DeActive(2, false);
+                App.CurGame.GUIFrameMgr.DeActive(2, false);
 				if (!needShowCGSwitching)
 				{
-					App.ins.frmManager.Active(300);
+					App.CurGame.GUIFrameMgr.Active(300);
 				}
 				else
 				{
@@ -2275,28 +2275,28 @@ namespace LittleEmpire2.GameLogic.GameState
 			{
 				// GetWarriorConf may return null here, and the set then holds null as an entry,
 				// which counts toward the expected event total.
-				warriorConfs.Add(App.ins.configs.GetWarriorConf(ch, 0));
+				warriorConfs.Add(App.CurGame.ConfigManager.GetWarriorConf(ch, 0));
 			}
 
-			DataSysWarrior dataSysWarrior = App.ins.dataSystemMgr.GetDataSys(200) as DataSysWarrior;
+			DataSysWarrior dataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
 			Dictionary<long, PBViewHero> heroDic = dataSysWarrior.GetHeroDic();
 			foreach (PBViewHero heroInfo in heroDic.Values)
 			{
 				// Only heroes with heroState 1 are cached.
 				if (heroInfo.heroState == 1)
 				{
-					warriorConfs.Add(App.ins.configs.GetHeroConf(heroInfo.gid, heroInfo.star));
+					warriorConfs.Add(App.CurGame.ConfigManager.GetHeroConf(heroInfo.gid, heroInfo.star));
 				}
 			}
 
 			if (battleType == EBattleType.eCrusade)
 			{
-				DataSysUser user = App.ins.dataSystemMgr.GetDataSys(14) as DataSysUser;
+				DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 				PBViewCrusade crusadeInfo = user.playerInfo.crusade;
 
 				foreach (var friendHero in crusadeInfo.friendHeros)
 				{
-					warriorConfs.Add(App.ins.configs.GetHeroConf(friendHero.heroGid, 0));
+					warriorConfs.Add(App.CurGame.ConfigManager.GetHeroConf(friendHero.heroGid, 0));
 				}
 			}
 		}
@@ -2339,11 +2339,11 @@ namespace LittleEmpire2.GameLogic.GameState
                     PBWarriorConf warriorConf;
                     if (i.isHero)
                     {
-                        warriorConf = App.ins.configs.GetHeroConf(i.warriorId, i.propInfo.star);
+                        warriorConf = App.CurGame.ConfigManager.GetHeroConf(i.warriorId, i.propInfo.star);
                     }
                     else
                     {
-                        warriorConf = App.ins.configs.GetWarriorConf(i.warriorId, 0);
+                        warriorConf = App.CurGame.ConfigManager.GetWarriorConf(i.warriorId, 0);
                     }
                     warriorConfs.Add(warriorConf);
                 }
@@ -2410,7 +2410,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             // The loading frame is closed before the branch, so every path below starts with it
             // hidden.
-            App.ins.frmManager.DeActive(2, false);
+            App.CurGame.GUIFrameMgr.DeActive(2, false);
 
 			if (isNeedCacheAssetForPlayBack)
 				{
@@ -2421,7 +2421,7 @@ namespace LittleEmpire2.GameLogic.GameState
 						case Battle3DState.EBattleType.eLoot:
 							PutOnInstancePlayBackWarriors(pb);
 							CameraMoveTo(EBattleCameraMoveType.eNormal, true, true);
-							BattleMainFrame battleInfoFrame = App.ins.frmManager.GetFrame(300) as BattleMainFrame;
+							BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
 							battleInfoFrame.CallWapperFunction("EnableAllUI", false);
 							break;
 						case Battle3DState.EBattleType.eInstance:
@@ -2430,9 +2430,9 @@ namespace LittleEmpire2.GameLogic.GameState
 								ResetDoors();
 								
 								//CG播放结束，实例化背景和摄像机
-								GameObject go = GameObject.Instantiate(App.HResMgr.LoadRes("InstanceCg/1-1/CG"),
+								GameObject go = GameObject.Instantiate(App.Resource.LoadRes("InstanceCg/1-1/CG"),
 								                                       Vector3.zero, Quaternion.identity) as GameObject;
-								GameObject go2 = GameObject.Instantiate(App.HResMgr.LoadRes("InstanceCg/CgMask"),
+								GameObject go2 = GameObject.Instantiate(App.Resource.LoadRes("InstanceCg/CgMask"),
 								                                        Vector3.zero, Quaternion.identity) as GameObject;
 								InstanceCgController cgTemp = go.GetComponent<InstanceCgController>();
 								cgTemp.mask = go2.GetComponent<UIPanel>();
@@ -2453,11 +2453,11 @@ namespace LittleEmpire2.GameLogic.GameState
 						case Battle3DState.EBattleType.eBattleReport:
 							DestroyGameBoard();
 							PlayPlayBack(pb, BattleResultFrame.isReport_);
-							App.ins.frmManager.Active(300);
+							App.CurGame.GUIFrameMgr.Active(300);
 							break;
 						case Battle3DState.EBattleType.eEliteInstance:
 							Launch(pb);
-							App.ins.frmManager.Active(305);
+							App.CurGame.GUIFrameMgr.Active(305);
 							break;
 						default:
 							Launch(pb);
@@ -2468,7 +2468,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				{
 					if (!needShowCGSwitching)
 					{
-						App.ins.frmManager.Active(300);
+						App.CurGame.GUIFrameMgr.Active(300);
 					}
 					else
 					{
@@ -2497,14 +2497,14 @@ namespace LittleEmpire2.GameLogic.GameState
 
 		public bool HasInstanceCg()
 		{
-			DataSysAdventure dataSysAdventure = (DataSysAdventure)App.ins.dataSystemMgr.GetDataSys(301);
+			DataSysAdventure dataSysAdventure = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
 			// The intro CG plays only for instance 89000001 when its stored rank is 0.
 			return dataSysAdventure.GetLevelRank(DataSysPlayBackData.instanceIdInUsing) == 0 && DataSysPlayBackData.instanceIdInUsing == 89000001;
 		}
 
 		public void PlayPlayBack(PlaybackData playBackData, bool isReport = false)
 		{
-			App.ins.vp4.Clear();
+			App.CurGame.LogicSceneMgr.Clear();
 			ResetDoors();
 
 			// Playbacks run as non-real fights, so OnFinish sends nothing to the server and
@@ -2517,18 +2517,18 @@ namespace LittleEmpire2.GameLogic.GameState
 			needSetFullHpReportFinish = true;
 			StartFight();
 
-			App.audioMgr.PlayBkMusic(MusicResources.fight);
+			App.Sound.PlayBkMusic(MusicResources.fight);
 		}
 
 		private void ResetCamera()
 		{
 			GameObject cameraObject = GameObject.Find("Main Camera");
-			App.ins.vp4.m_virtualCamera.realRef = cameraObject.GetComponent<UnityEngine.Camera>();
+			App.CurGame.LogicSceneMgr.GameCamera.camera = cameraObject.GetComponent<UnityEngine.Camera>();
 			cameraObject.transform.position = new Vector3(0, 7.3f, -7.3f);
 			cameraObject.transform.LookAt(Vector3.zero);
 
 			OperationMgr opMgr = new EmbattleOperation();
-			App.ins.vp4.SetOpMgr(opMgr);
+			App.CurGame.LogicSceneMgr.SetOpMgr(opMgr);
 		}
 
 		private void SavePlayBack()
@@ -2570,7 +2570,7 @@ namespace LittleEmpire2.GameLogic.GameState
 		/// <returns></returns>
 		public bool HaveMyWarriorInBattleField()
 		{
-			return null != App.ins.vp4.FindLogicObj(302, delegate(LogicObj a)
+			return null != App.CurGame.LogicSceneMgr.FindLogicObj(302, delegate(LogicObj a)
 			{
 				CharacterDataComp characterDataComp = a.GetComp(200) as CharacterDataComp;
 				// This assumes every object of type 302 has a CharacterDataComp.
@@ -2583,9 +2583,9 @@ namespace LittleEmpire2.GameLogic.GameState
 		/// </summary>
 		public void AutoFormation()
 		{
-			if (App.ins.vp4.currOpMgr is EmbattleOperation)
+			if (App.CurGame.LogicSceneMgr.OperationMgr is EmbattleOperation)
 			{
-				EmbattleOperation bfOp = App.ins.vp4.currOpMgr as EmbattleOperation;
+				EmbattleOperation bfOp = App.CurGame.LogicSceneMgr.OperationMgr as EmbattleOperation;
 				bfOp.AutoFormation();
 			}
 		}

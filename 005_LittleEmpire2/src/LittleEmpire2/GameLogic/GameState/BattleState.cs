@@ -17,7 +17,7 @@ namespace LittleEmpire2.GameLogic.GameState
             Logger.Log( "Battle State Begin..." );
 
             // Clears the input operation manager so no input handler is active during battle.
-            App.s_Instance.m_Input.SetOpMgr(null);
+            App.CurGame.LogicSceneMgr.SetOpMgr(null);
         }
 
         public override void Update()
@@ -37,9 +37,9 @@ namespace LittleEmpire2.GameLogic.GameState
                 // The building state is queued before switching so the background loading state
                 // has a target to enter once the "Home" load completes; reversing these calls
                 // would switch with nothing waiting.
-                App.s_Instance.m_StateMachine.PushWaitingState( GAME_STATE.BUILDING_STATE, new BuildingStateParam() );
+                App.CurGame.GameStateMgr.PushWaitingState( GameStateID.BUILDING, new BuildingStateParam() );
                 LoadingStateParam loadingStateParam = new LoadingStateParam( "Home", true );
-                App.s_Instance.m_StateMachine.SwitchTo( GAME_STATE.BACKGROUND_LOADING, loadingStateParam );
+                App.CurGame.GameStateMgr.SwitchTo( GameStateID.LOADING, loadingStateParam );
             }
         }
     }

@@ -19,13 +19,13 @@ namespace LittleEmpire2.GameLogic.GameState
             GamePrepare();
 
             // Clears any input operation manager while startup is under way.
-            App.s_Instance.m_Input.SetOpMgr( null );
+            App.CurGame.LogicSceneMgr.SetOpMgr( null );
 
             // The download state is queued first so the loading screen opened below proceeds into
             // it.
-            App.s_Instance.m_StateMachine.PushWaitingState( GAME_STATE.BUNDLE_DOWNLOAD_STATE, new BundleDownLoadStateParam() );
+            App.CurGame.GameStateMgr.PushWaitingState( GameStateID.BUNDLE_DOWNLOAD, new BundleDownLoadStateParam() );
             LoadingStateParam temp = new LoadingStateParam( "DownLoading", true );
-            App.s_Instance.m_StateMachine.SwitchTo( GAME_STATE.BACKGROUND_LOADING, temp );
+            App.CurGame.GameStateMgr.SwitchTo( GameStateID.LOADING, temp );
         }
 
         public override void Update()
@@ -40,17 +40,17 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             // Configuration is loaded before the interface and data systems are built, since those
             // steps follow it in this order.
-            App.s_ConfMgr.InitMultiConf();
-            App.s_Instance.m_DataSvr.InitXMLConfig();
+            App.Multilanguage.InitMultiConf();
+            App.CurGame.UserNameMgr.InitXMLConfig();
             RegisterGuiAssets();
             // Builds the interface frames after their common assets are registered.
             GUIFrameFact.BuildUndeadGUI();
 
             GUIFrameFact.BuildBundleGUI();
 
-            DataSysFact.Build(App.s_Instance.m_DataMgr);
+            DataSysFact.Build(App.CurGame.DataSysMgr.m_DataMgr);
 
-            HttpMsgFact.Build( App.s_NetInstance.m_MessageNetwork );
+            HttpMsgFact.Build( App.Http );
         }
 
         private void RegisterGuiAssets()

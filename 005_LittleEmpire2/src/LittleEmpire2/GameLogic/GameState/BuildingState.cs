@@ -90,11 +90,11 @@ namespace LittleEmpire2.GameLogic.GameState
                 HeroInformationFrame.HeroGid = CachedFriendHeroGid;
             }
 
-            App.GarbageSys.FrameMgr.Active(UIFrameIDToOpenAfterBuildingFrame);
+            App.CurGame.GUIFrameMgr.Active(UIFrameIDToOpenAfterBuildingFrame);
 
             if (Battle3DState.PrepareBattleType == Battle3DState.EBattleType.eCrusade)
             {
-                NormalCamAI normalCamAi = App.GarbageSys.CameraSys.Cam_Logic.CurrentCamAI as NormalCamAI;
+                NormalCamAI normalCamAi = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
                 if (normalCamAi != null)
                     normalCamAi.StopCrusade();
             }
@@ -111,8 +111,8 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             Logger.Log("BuildingCreate");
 
-            DataSysUser dataSysUser = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_USER) as DataSysUser;
-            DataSysBuildings sysBuildings = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_BUILDING) as DataSysBuildings;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+            DataSysBuildings sysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
 
             // One building is expected per create event. If there are more, the error is logged,
             // but each one is still added and handled.
@@ -132,14 +132,14 @@ namespace LittleEmpire2.GameLogic.GameState
 
                 // Without an active create operation, the building is only recorded and no scene
                 // object is linked to it.
-                if (App.GarbageSys.OpMgr.CurrentOp == null)
+                if (App.CurGame.LogicSceneMgr.OperationMgr == null)
                 {
                     continue;
                 }
 
                 // This assumes the current operation is a CreateBuildingOperation. Any other type
                 // makes the cast null.
-                logicObj = (App.GarbageSys.OpMgr.CurrentOp as CreateBuildingOperation).ObjToCreate;
+                logicObj = (App.CurGame.LogicSceneMgr.OperationMgr as CreateBuildingOperation).ObjToCreate;
                 if (logicObj == null)
                 {
                     continue;
@@ -148,7 +148,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 // The placeholder object takes the server key so that later updates can find it
                 // through GetObjByServerId.
                 logicObj.ObjId = building.key;
-                DataSysSoldierRecruitment dataSysSr = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_SOLDIER_RECRUITMENT) as DataSysSoldierRecruitment;
+                DataSysSoldierRecruitment dataSysSr = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
                 // BarrackId is set to the new building for every type, not just barracks.
                 dataSysSr.BarrackId = logicObj.ObjId;
 
@@ -164,7 +164,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 if (building.type == BUILDINGTYPE_ARMYCAMP ||
                     building.type == BUILDINGTYPE_CONSTRUCTIONSITE)
                 {
-                    DataSysSoldierUpgrade dataSysSu = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_SOLDIER_UPGRADE) as DataSysSoldierUpgrade;
+                    DataSysSoldierUpgrade dataSysSu = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierUpgrade) as DataSysSoldierUpgrade;
                     dataSysSu.InitSoldierUpgradeInfo(building.key);
                 }
 
@@ -172,31 +172,31 @@ namespace LittleEmpire2.GameLogic.GameState
                 // picks the other sound.
                 if (building.timeLeft <= 0)
                 {
-                    App.SoundSys.Play(AudioResources.build_fall, false, false, 1);
+                    App.Sound.Play(AudioResources.build_fall, false, false, 1);
                 }
                 else
                 {
-                    App.SoundSys.Play(AudioResources.build_up, false, false, 1);
+                    App.Sound.Play(AudioResources.build_up, false, false, 1);
                 }
             }
 
             // pbBuilding is the last building in the list. An empty list leaves it null.
             if (CanContinueBuild(pbBuilding.type))
             {
-                (App.GarbageSys.FSM.CurrentGameSate as BuildingState).ToCreateBuildingOperation(pbBuilding.type);
+                (App.CurGame.GameStateMgr.CurrentState as BuildingState).ToCreateBuildingOperation(pbBuilding.type);
             }
             else
             {
                 // The guide only advances when its current step points at the create OK button.
-                if (App.GarbageSys.GuideMgr.CurrentStep != null &&
-                    App.GarbageSys.GuideMgr.CurrentStep.DesPos.cameraPath == CREATE_OK_BUTTON_PATH)
+                if (App.CurGame.NewbieGuideManager.CurrentStep != null &&
+                    App.CurGame.NewbieGuideManager.CurrentStep.DesPos.cameraPath == CREATE_OK_BUTTON_PATH)
                 {
-                    App.GarbageSys.GuideMgr.NextStep();
+                    App.CurGame.NewbieGuideManager.NextStep();
                 }
 
-                PBBuildingConf bconf = App.GarbageSys.ConfigSys.GetBuildingConf(pbBuilding.type);
+                PBBuildingConf bconf = App.CurGame.ConfigManager.GetBuildingConf(pbBuilding.type);
 
-                NormalCamAI ai = App.GarbageSys.CameraSys.Cam_Logic.CurrentCamAI as NormalCamAI;
+                NormalCamAI ai = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
 
                 // Mode -1 switches the view first. The surround effect is only cached here, so it
                 // plays after the switch rather than now.
@@ -217,25 +217,25 @@ namespace LittleEmpire2.GameLogic.GameState
                     }
                 }
           
-                (App.GarbageSys.FSM.CurrentGameSate as BuildingState).ToNormalOperation();
+                (App.CurGame.GameStateMgr.CurrentState as BuildingState).ToNormalOperation();
             }
 
             // Population and the forbidden-building marks are refreshed after every create,
             // whether or not placement continues.
-            dataSysUser.SetMaxPopulation(App.GarbageSys.LogicMgr.GetMaxPopulation());
-            App.GarbageSys.LogicMgr.ResetForbiddenBuilding();
+            dataSysUser.SetMaxPopulation(App.CurGame.LogicSceneMgr.GetMaxPopulation());
+            App.CurGame.LogicSceneMgr.ResetForbiddenBuilding();
         }
 
         private void BuildingDelete(GameEvent.Event e)
         {
             Logger.Log("BuildingDelete");
 
-            DataSysUser dataSysUser = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_USER) as DataSysUser;
-            DataSysBuildings sysBuildings = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_BUILDING) as DataSysBuildings;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+            DataSysBuildings sysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
 
             foreach (PBViewBuilding building in dataSysUser.DeleteUser.buildings)
             {
-                LogicObj logicObj = App.GarbageSys.LogicMgr.GetObjByServerId(building.key);
+                LogicObj logicObj = App.CurGame.LogicSceneMgr.GetObjByServerId(building.key);
                 if (logicObj == null)
                 {
                     continue;
@@ -243,8 +243,8 @@ namespace LittleEmpire2.GameLogic.GameState
 
                 // logicObj.ObjId is still read after the immediate destroy, to remove the
                 // recruitment unit.
-                App.GarbageSys.LogicMgr.DestroyLogicObjImm(logicObj.Id);
-                DataSysSoldierRecruitment dataSysSr = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_SOLDIER_RECRUITMENT) as DataSysSoldierRecruitment;
+                App.CurGame.LogicSceneMgr.DestroyLogicObjImm(logicObj.Id);
+                DataSysSoldierRecruitment dataSysSr = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
                 dataSysSr.DeleteUnit(logicObj.ObjId);
 
                 sysBuildings.DelBuilding(building);
@@ -255,7 +255,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     (building.type >= BUILDINGTYPE_FARM_FIRST &&
                      building.type <= BUILDINGTYPE_FARM_LAST))
                 {
-                    dataSysUser.SetMaxPopulation(App.GarbageSys.LogicMgr.GetMaxPopulation());
+                    dataSysUser.SetMaxPopulation(App.CurGame.LogicSceneMgr.GetMaxPopulation());
                 }
             }
         }
@@ -268,15 +268,15 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             bool res = true;
 
-            DataSysUser dataSysUser = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_USER) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
-            PBBuildingUpgradeConf bUpgradeConf = App.GarbageSys.ConfigSys.GetBuildingUpgradeConf(type, 0);
+            PBBuildingUpgradeConf bUpgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(type, 0);
 
             //检测物品消耗是否足够
-            DataSysItem itemDataSys = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_ITEM) as DataSysItem;
+            DataSysItem itemDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
 
 
-            PBConfReward reward = App.GarbageSys.ConfigSys.GetReward(bUpgradeConf);
+            PBConfReward reward = App.CurGame.ConfigManager.GetReward(bUpgradeConf);
             if (reward != null)
             {
                 // The cost is paid in mojo, gold or an item, depending on the reward type.
@@ -297,11 +297,11 @@ namespace LittleEmpire2.GameLogic.GameState
             }
 
             //检测该建筑是否达到数量限制
-            com.zenmera.highlordserver.proto.config.PBBuildingCountConf bCountConf = App.GarbageSys.ConfigSys.GetBuildingCountConf(type, dataSysUser.UserInformation.level);
+            com.zenmera.highlordserver.proto.config.PBBuildingCountConf bCountConf = App.CurGame.ConfigManager.GetBuildingCountConf(type, dataSysUser.UserInformation.level);
 
             // When the count for this type at the user's level reaches the limit, no more can be
             // placed.
-            if (App.GarbageSys.LogicMgr.GetBuildingCount(type) >= bCountConf.count)
+            if (App.CurGame.LogicSceneMgr.GetBuildingCount(type) >= bCountConf.count)
             {
                 res = false;
             }
@@ -311,7 +311,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 res = false;
             }
 
-            if (!App.GarbageSys.LogicMgr.CanPlaceNewBuilding(type))
+            if (!App.CurGame.LogicSceneMgr.CanPlaceNewBuilding(type))
             {
                 res = false;
             }
@@ -321,8 +321,8 @@ namespace LittleEmpire2.GameLogic.GameState
 
         private void BuildingUpdate(GameEvent.Event e)
         {
-            DataSysUser dataSysUser = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_USER) as DataSysUser;
-            DataSysBuildings sysBuildings = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_BUILDING) as DataSysBuildings;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+            DataSysBuildings sysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
 
             foreach (PBViewBuilding building in dataSysUser.UpdateUser.buildings)
             {
@@ -355,7 +355,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 }
             }
 
-            App.GarbageSys.LogicMgr.ResetForbiddenBuilding();
+            App.CurGame.LogicSceneMgr.ResetForbiddenBuilding();
         }
 
         private void ProduceResponse(PBViewBuilding building)
@@ -365,7 +365,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 return;
             }
 
-            LogicObj logicObj = App.GarbageSys.LogicMgr.GetObjByServerId(building.key);
+            LogicObj logicObj = App.CurGame.LogicSceneMgr.GetObjByServerId(building.key);
             if (logicObj == null)
             {
                 return;
@@ -383,7 +383,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             if (building.type == BUILDINGTYPE_BARRACK || building.type == BUILDINGTYPE_ARCHER_TOWER)
             {
-                DataSysSoldierRecruitment dataSysSr = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_SOLDIER_RECRUITMENT) as DataSysSoldierRecruitment;
+                DataSysSoldierRecruitment dataSysSr = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
                 SoldierRecruitmentUnit srUnit = dataSysSr.GetUnit(building.key);
                 // This assumes a recruitment unit already exists for every barrack or archer
                 // tower.
@@ -393,7 +393,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         private void UpgradeResponse(PBViewBuilding building)
         {
-            LogicObj logicObj = App.GarbageSys.LogicMgr.GetObjByServerId(building.key);
+            LogicObj logicObj = App.CurGame.LogicSceneMgr.GetObjByServerId(building.key);
             SampleBuildingDataComp dataComp = logicObj.GetComp((int)LogicObjs.Building.CompID.SAMPLE_BUILDING_DATA_COM) as SampleBuildingDataComp;
 
             dataComp.ServerBuilding = building;
@@ -403,7 +403,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         private void HarvestResponse(PBViewBuilding building)
         {
-            LogicObj logicObj = App.GarbageSys.LogicMgr.GetObjByServerId(building.key);
+            LogicObj logicObj = App.CurGame.LogicSceneMgr.GetObjByServerId(building.key);
             SampleBuildingDataComp dataComp = logicObj.GetComp((int)LogicObjs.Building.CompID.SAMPLE_BUILDING_DATA_COM) as SampleBuildingDataComp;
 
             // The switch uses the status stored before this update, which tells what just
@@ -436,13 +436,13 @@ namespace LittleEmpire2.GameLogic.GameState
                     if (dataComp.ServerBuilding.type == BUILDINGTYPE_GOLDMINE &&
                         logicObj.FSM.CurrentState is SampleBuildingProduceCompleteState)
                     {
-                        GameObject fxs010Go = UnityEngine.Object.Instantiate(App.ResLoader.LoadRes("fxs010")) as GameObject;
+                        GameObject fxs010Go = UnityEngine.Object.Instantiate(App.Resource.LoadRes("fxs010")) as GameObject;
                         Vector3 v3Pos = logicObj.GoBase.transform.position;
                         v3Pos.y += 3.0f;
                         fxs010Go.transform.position = v3Pos;
                         fxs010Go.AddComponent<Deleter>();
 
-                        GameObject goldNumGo = UnityEngine.Object.Instantiate(App.ResLoader.LoadRes("HarvestGoldNum")) as GameObject;
+                        GameObject goldNumGo = UnityEngine.Object.Instantiate(App.Resource.LoadRes("HarvestGoldNum")) as GameObject;
                         goldNumGo.transform.parent = logicObj.GoBase.transform;
                         BoxCollider boxCollider = logicObj.GoBase.GetComponent<BoxCollider>();
                         float scaleY = logicObj.GoBase.transform.localScale.y;
@@ -454,12 +454,12 @@ namespace LittleEmpire2.GameLogic.GameState
                         // same world size. At scale 1.5 the local scale is 0.02.
                         goldNumGo.transform.localScale = new Vector3(0.03f / scaleY, 0.03f / scaleY, 1.0f);
                         // The label faces the same way as the camera.
-                        goldNumGo.transform.forward = App.GarbageSys.CameraSys.Cam_Logic.CurrentCamera.transform.forward;
+                        goldNumGo.transform.forward = App.CurGame.LogicSceneMgr.GameCamera.camera.transform.forward;
 
-                        DataSysUser dataSysUser = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_USER) as DataSysUser;
+                        DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
                         goldNumGo.GetComponent<HarvestGoldNum>().GoldNum.TemplateTextContent = dataSysUser.ProductGold.ToString();
 
-                        App.SoundSys.Play(AudioResources.coins_collect, false, false, 1);
+                        App.Sound.Play(AudioResources.coins_collect, false, false, 1);
                     }
                     break;
             }
@@ -473,7 +473,7 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             if (building.type == BUILDINGTYPE_BARRACK || building.type == BUILDINGTYPE_ARCHER_TOWER)
             {
-                DataSysSoldierRecruitment dataSysSr = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_SOLDIER_RECRUITMENT) as DataSysSoldierRecruitment;
+                DataSysSoldierRecruitment dataSysSr = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
                 SoldierRecruitmentUnit srUnit = dataSysSr.GetUnit(building.key);
                 srUnit.WorkingFlag = false;
                 // The unit is cleared, then deleted and added again, so it starts with an empty
@@ -491,18 +491,18 @@ namespace LittleEmpire2.GameLogic.GameState
                 (building.type >= BUILDINGTYPE_FARM_FIRST &&
                  building.type <= BUILDINGTYPE_FARM_LAST))
             {
-                DataSysUser dataSysUser = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_USER) as DataSysUser;
-                dataSysUser.SetMaxPopulation(App.GarbageSys.LogicMgr.GetMaxPopulation());
+                DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+                dataSysUser.SetMaxPopulation(App.CurGame.LogicSceneMgr.GetMaxPopulation());
             }
         }
 
         private LogicObj HarvestUpgradeResponse(PBViewBuilding building)
         {
-            LogicObj logicObj = App.GarbageSys.LogicMgr.GetObjByServerId(building.key);
+            LogicObj logicObj = App.CurGame.LogicSceneMgr.GetObjByServerId(building.key);
 
             // If the building being upgraded is still selected, it is deselected first. Otherwise
             // it stays stuck and cannot be removed during the upgrade.
-            BuildingOperationMgr bOpMgr = App.GarbageSys.OpMgr.CurrentOp as BuildingOperationMgr;
+            BuildingOperationMgr bOpMgr = App.CurGame.LogicSceneMgr.OperationMgr as BuildingOperationMgr;
             if (bOpMgr != null)
             {
                 //升级的建筑处于选择状态，需要强制取消选中，否则会出现升级过程中无法删除状态
@@ -516,23 +516,23 @@ namespace LittleEmpire2.GameLogic.GameState
 
             // The old object is destroyed right away, before its replacement is built from the new
             // server data.
-            App.GarbageSys.LogicMgr.DestroyLogicObjImm(logicObj.Id);
+            App.CurGame.LogicSceneMgr.DestroyLogicObjImm(logicObj.Id);
 
             //删除兵营
-            DataSysSoldierRecruitment dataSysSr = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_SOLDIER_RECRUITMENT) as DataSysSoldierRecruitment;
+            DataSysSoldierRecruitment dataSysSr = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
             // CreateBuilding adds this recruitment unit again, so the old one is deleted first to
             // avoid a duplicate.
             dataSysSr.DeleteUnit(logicObj.ObjId);
 
             logicObj = CreateBuilding(building);
 
-            DataSysBuildingCreate dsBuildingCreate = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_BUILDING_CREATE) as DataSysBuildingCreate;
+            DataSysBuildingCreate dsBuildingCreate = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BuildingCreate) as DataSysBuildingCreate;
             // The create info and max population are recalculated because the level, and possibly
             // the type, changed.
             dsBuildingCreate.InitBuildingCreateInfo();
 
-            DataSysUser dataSysUser = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_USER) as DataSysUser;
-            dataSysUser.SetMaxPopulation(App.GarbageSys.LogicMgr.GetMaxPopulation());
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+            dataSysUser.SetMaxPopulation(App.CurGame.LogicSceneMgr.GetMaxPopulation());
 
             return logicObj;
         }
@@ -541,23 +541,23 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             Logger.Log("Building State Begin...");
 
-            App.GarbageSys.GameEventMgr.RegisterHandler("UserBuildingCreate", new GameEvent.EventMgr.EventHandler(BuildingCreate));
-            App.GarbageSys.GameEventMgr.RegisterHandler("UserBuildingDelete", new GameEvent.EventMgr.EventHandler(BuildingDelete));
-            App.GarbageSys.GameEventMgr.RegisterHandler("UserBuildingUpdate", new GameEvent.EventMgr.EventHandler(BuildingUpdate));
-            App.GarbageSys.GameEventMgr.RegisterHandler("UserSoulCreate", new GameEvent.EventMgr.EventHandler(UserSoulUpdate));
-            App.GarbageSys.GameEventMgr.RegisterHandler("UserSoulUpdate", new GameEvent.EventMgr.EventHandler(UserSoulUpdate));
-            App.GarbageSys.GameEventMgr.RegisterHandler("UserSoulDelete", new GameEvent.EventMgr.EventHandler(UserSoulUpdate));
+            App.CurGame.EventMgr.RegisterHandler("UserBuildingCreate", new GameEvent.EventMgr.EventHandler(BuildingCreate));
+            App.CurGame.EventMgr.RegisterHandler("UserBuildingDelete", new GameEvent.EventMgr.EventHandler(BuildingDelete));
+            App.CurGame.EventMgr.RegisterHandler("UserBuildingUpdate", new GameEvent.EventMgr.EventHandler(BuildingUpdate));
+            App.CurGame.EventMgr.RegisterHandler("UserSoulCreate", new GameEvent.EventMgr.EventHandler(UserSoulUpdate));
+            App.CurGame.EventMgr.RegisterHandler("UserSoulUpdate", new GameEvent.EventMgr.EventHandler(UserSoulUpdate));
+            App.CurGame.EventMgr.RegisterHandler("UserSoulDelete", new GameEvent.EventMgr.EventHandler(UserSoulUpdate));
 
             // Game input is turned off while the building state is set up.
             InputMgr.InControlOfGame = false;
 
             OperationMgr op = new BuildingOperationMgr();
-            App.GarbageSys.OpMgr.SetOpMgr(op);
+            App.CurGame.LogicSceneMgr.SetOpMgr(op);
 
-            DataSysAdventure advSys = (DataSysAdventure)App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_ADVENTURE);
+            DataSysAdventure advSys = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
             advSys.ResetNewlyOpenLevel();
 
-            DataSysUser dataSysUser = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_USER) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
             int level = dataSysUser.UserInformation.cityLevel;
 
@@ -591,7 +591,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
                 MainCameraGo.SetActive(false);
 
-                App.SoundSys.Play(AudioResources.beach, true, false, 1.0f);
+                App.Sound.Play(AudioResources.beach, true, false, 1.0f);
 
                 ChangeToBeachSceneMusic = true;
                 // The beach loop plays for 9 seconds of game time, and Update then switches to the
@@ -600,9 +600,9 @@ namespace LittleEmpire2.GameLogic.GameState
             }
             else
             {
-                App.GarbageSys.GuideMgr.TryStartStep();
+                App.CurGame.NewbieGuideManager.TryStartStep();
 
-                App.SoundSys.PlayBkMusic(MusicResources.city);
+                App.Sound.PlayBkMusic(MusicResources.city);
 
                 ChangeToBeachSceneMusic = false;
             }
@@ -610,11 +610,11 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public bool NeedShowRedMarkSoul()
         {
-            DataSysUser sysUser = (DataSysUser)App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_USER);
+            DataSysUser sysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
             foreach(PBViewSoulFragment soul in sysUser.UserInformation.soulFragments)
             {
-                PBSoulFragmentConf pbSoulConf = App.GarbageSys.ConfigSys.GetSoulConf(soul.gid);
+                PBSoulFragmentConf pbSoulConf = App.CurGame.ConfigManager.GetSoulConf(soul.gid);
                 if (pbSoulConf != null && soul.count >= pbSoulConf.recruitCost)
                 {
                     // A red mark shows only when there are enough fragments to recruit a hero the
@@ -632,11 +632,11 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public bool NeedShowRedMarkEquipFragment()
         {
-            DataSysUser sysUser = (DataSysUser)App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_USER);
+            DataSysUser sysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
             foreach (PBViewEquipFragment equipFragment in sysUser.UserInformation.equipFragments)
             {
-                PBEquipFragmentConf pbFragment = App.GarbageSys.ConfigSys.GetEquipFragmentConf(equipFragment.gid);
+                PBEquipFragmentConf pbFragment = App.CurGame.ConfigManager.GetEquipFragmentConf(equipFragment.gid);
 
                 // This assumes every fragment has a config entry, since a missing one is not
                 // checked.
@@ -652,7 +652,7 @@ namespace LittleEmpire2.GameLogic.GameState
         void UserSoulUpdate(GameEvent.Event e)
         {
             // This gets re-evaluated on soul create, update and delete alike.
-            App.GarbageSys.GameEventMgr.SendEvent(new ShowBuildingIndicatorByTypeEvent(10000014, NeedShowRedMarkSoul(), (int)Resource.ENUM.BuildingRedMarkPriorityType.BUILDING_RED_MARK_PRIORITY_TYPE_3));
+            App.CurGame.EventMgr.SendEvent(new ShowBuildingIndicatorByTypeEvent(10000014, NeedShowRedMarkSoul(), (int)Resource.ENUM.BuildingRedMarkPriorityType.BUILDING_RED_MARK_PRIORITY_TYPE_3));
         }
 
         public void OnFirstInitiated()
@@ -682,7 +682,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         void InitNameFrame()
         {
-            App.GarbageSys.FrameMgr.Active((int)FrameIDs.USER_CREATE_NAME);
+            App.CurGame.GUIFrameMgr.Active((int)FrameIDs.USER_CREATE_NAME);
         }
 
         void ChooseHero(bool bEnter)
@@ -692,20 +692,20 @@ namespace LittleEmpire2.GameLogic.GameState
 
         void ShowTerrainExpand()
         {
-            DataSysUser dataSysUser = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_USER) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             bool bNeedExpand = dataSysUser.IsNeedExpand;
             if (bNeedExpand)
             {
                 // Looks up the config at 5 for the level just reached. LastCityLevel only moves
                 // forward when a hint is shown, but the expand flag is always cleared.
-                PBEnlargeInstanceConf pbEnlargeConf = App.GarbageSys.ConfigSys.GetEnlargeInstanceConf(dataSysUser.LastCityLevel + 1, 5);
+                PBEnlargeInstanceConf pbEnlargeConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(dataSysUser.LastCityLevel + 1, 5);
 
                 if (pbEnlargeConf != null)
                 {
                     if (!string.IsNullOrEmpty(pbEnlargeConf.sucessHintID))
                     {
-                        ExpandTerrainWinFrame.Data.ExpandTerrainDesTxt = App.ConfigSys.GetMutiText(pbEnlargeConf.sucessHintID);
-                        App.GarbageSys.FrameMgr.Active((int)FrameIDs.EXPAND_TERRAIN_FRAME);
+                        ExpandTerrainWinFrame.Data.ExpandTerrainDesTxt = App.Multilanguage.GetMutiText(pbEnlargeConf.sucessHintID);
+                        App.CurGame.GUIFrameMgr.Active((int)FrameIDs.EXPAND_TERRAIN_FRAME);
                         dataSysUser.LastCityLevel = dataSysUser.UserInformation.cityLevel;
                     }
                 }
@@ -716,8 +716,8 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public void InitMonster()
         {
-            DataSysUser dataSysUser = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_USER) as DataSysUser;
-            PBEnlargeInstanceConf enlargeConf = App.GarbageSys.ConfigSys.GetEnlargeInstanceConf(dataSysUser.UserInformation.cityLevel + 1,
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+            PBEnlargeInstanceConf enlargeConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(dataSysUser.UserInformation.cityLevel + 1,
                                                                                                 dataSysUser.UserInformation.enlargeProgress);
 
             if (enlargeConf == null)
@@ -725,7 +725,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 return;
             }
 
-            com.zenmera.highlordserver.proto.config.PBWarriorConf warriorConf = App.GarbageSys.ConfigSys.GetWarriorConf(enlargeConf.mapMasterId, 0);
+            com.zenmera.highlordserver.proto.config.PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(enlargeConf.mapMasterId, 0);
             if (warriorConf == null)
             {
                 Logger.LogError(enlargeConf.mapMasterId);
@@ -776,21 +776,21 @@ namespace LittleEmpire2.GameLogic.GameState
 
             if (!App.GarbageSys.NeedShowCg)
             {
-                App.GarbageSys.FrameMgr.Active((int)FrameIDs.MAIN_FRAME);
+                App.CurGame.GUIFrameMgr.Active((int)FrameIDs.MAIN_FRAME);
                 MainUIFrame.Instance.NormalState();
             }
 
-            if (App.GarbageSys.GuideMgr.FirstInitiated)
+            if (App.CurGame.NewbieGuideManager.FirstInitiated)
             {
-                App.GarbageSys.FrameMgr.ClearFrameNeedRestoreStack();
+                App.CurGame.GUIFrameMgr.ClearFrameNeedRestoreStack();
                 UIFrameIDToOpenAfterBuildingFrame = 0;
             }
 
-            DataSysUser dataSysUser = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_USER) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             bool bNeedExpand = dataSysUser.IsNeedExpand;
             if (bNeedExpand)
             {
-                App.GarbageSys.FrameMgr.ClearFrameNeedRestoreStack();
+                App.CurGame.GUIFrameMgr.ClearFrameNeedRestoreStack();
             }
             else
             {
@@ -800,19 +800,19 @@ namespace LittleEmpire2.GameLogic.GameState
                     UIFrameIDToOpenAfterBuildingFrame != -1)
                 {
                     //Clear If Background Frame Is Specified.
-                    App.GarbageSys.FrameMgr.StoreFrame.Clear();
-                    App.GarbageSys.FrameMgr.StoreFrame.Add((int)FrameIDs.UIMAP_FRAME);
+                    App.CurGame.GUIFrameMgr.StoreFrame.Clear();
+                    App.CurGame.GUIFrameMgr.StoreFrame.Add((int)FrameIDs.UIMAP_FRAME);
                 }
                 else
                 {
-                    App.GarbageSys.FrameMgr.PopStoreFrame();
+                    App.CurGame.GUIFrameMgr.PopStoreFrame();
                 }
 
-                if (App.GarbageSys.FrameMgr.IsActive((int)FrameIDs.CRUSADE_FRAME))
+                if (App.CurGame.GUIFrameMgr.IsActive((int)FrameIDs.CRUSADE_FRAME))
                 {
                     // This assumes the current camera AI is a NormalCamAI, since it is a direct
                     // cast.
-                    NormalCamAI normalCamAi = (NormalCamAI)App.GarbageSys.CameraSys.Cam_Logic.CurrentCamAI;
+                    NormalCamAI normalCamAi = (NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI;
                     normalCamAi.StartCrusade(true);
                 }
             }
@@ -822,23 +822,23 @@ namespace LittleEmpire2.GameLogic.GameState
 
         void DestoryGui()
         {
-            App.GarbageSys.FrameMgr.CloseAllActiveFrm();
+            App.CurGame.GUIFrameMgr.CloseAllActiveFrm();
         }
 
         void InitBuildings()
         {
-            DataSysBuildings sysBuildings = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_BUILDING) as DataSysBuildings;
+            DataSysBuildings sysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
 
             foreach (PBViewBuilding building in sysBuildings.m_buildingList)
             {
                 CreateBuilding(building);
             }
 
-            DataSysBuildingCreate dsBuildingCreate = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_BUILDING_CREATE) as DataSysBuildingCreate;
+            DataSysBuildingCreate dsBuildingCreate = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BuildingCreate) as DataSysBuildingCreate;
             dsBuildingCreate.InitBuildingCreateInfo();
 
-            DataSysUser dataSysUser = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_USER) as DataSysUser;
-            dataSysUser.SetMaxPopulation(App.GarbageSys.LogicMgr.GetMaxPopulation());
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+            dataSysUser.SetMaxPopulation(App.CurGame.LogicSceneMgr.GetMaxPopulation());
         }
 
         static LogicObj CreateBuilding(PBViewBuilding building)
@@ -859,7 +859,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             if (building.type == BUILDINGTYPE_BARRACK || building.type == BUILDINGTYPE_ARCHER_TOWER)
             {
-                DataSysSoldierRecruitment dataSysSr = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_SOLDIER_RECRUITMENT) as DataSysSoldierRecruitment;
+                DataSysSoldierRecruitment dataSysSr = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
 
                 dataSysSr.AddUnitSoldierInfo(building.key);
 
@@ -877,12 +877,12 @@ namespace LittleEmpire2.GameLogic.GameState
 
                     foreach (PBViewBuilding.PBViewBuildingProduction pBuildingProd in building.productions)
                     {
-                        DataSysWarrior dataSysWarrior = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_WARRIOR) as DataSysWarrior;
+                        DataSysWarrior dataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
                         int level = dataSysWarrior.GetSoldierProductLevel(pBuildingProd.production);
 
                         SoldierProduceInfo produceInfo = new SoldierProduceInfo();
 
-                        PBBuildingProductionConf productionConf = App.GarbageSys.ConfigSys.GetBuildingProductionConf(building.type, level, pBuildingProd.production);
+                        PBBuildingProductionConf productionConf = App.CurGame.ConfigManager.GetBuildingProductionConf(building.type, level, pBuildingProd.production);
 
                         produceInfo.ProductionCount = pBuildingProd.productionCount;
                         // The whole batch time is useTime times count, while MakeTimeLeft and
@@ -895,7 +895,7 @@ namespace LittleEmpire2.GameLogic.GameState
                         produceInfo.BuildingId = building.key;
                         produceInfo.UnitLevel = level;
 
-                        PBWarriorConf warriorConf = App.GarbageSys.ConfigSys.GetWarriorConf(produceInfo.SoldierType, 0);
+                        PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(produceInfo.SoldierType, 0);
                         produceInfo.SoldierPopulation = warriorConf.population;
                         srUnit.ProduceInfoList.Add(produceInfo);
                     }
@@ -915,7 +915,7 @@ namespace LittleEmpire2.GameLogic.GameState
             if (building.type == BUILDINGTYPE_ARMYCAMP ||
                 building.type == BUILDINGTYPE_CONSTRUCTIONSITE)
             {
-                DataSysSoldierUpgrade dataSysSu = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_SOLDIER_UPGRADE) as DataSysSoldierUpgrade;
+                DataSysSoldierUpgrade dataSysSu = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierUpgrade) as DataSysSoldierUpgrade;
                 dataSysSu.InitSoldierUpgradeInfo(building.key);
             }
 
@@ -936,16 +936,16 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             GameObject go = new GameObject("HighLightCamera");
             UnityEngine.Camera cam = go.AddComponent<UnityEngine.Camera>();
-            cam.CopyFrom(App.GarbageSys.CameraSys.Cam_Logic.CurrentCamera);
+            cam.CopyFrom(App.CurGame.LogicSceneMgr.GameCamera.camera);
             // This camera draws only the HighLight layer, after the main camera and without
             // clearing colour, as an overlay. It starts off disabled.
             cam.depth = 100;
             cam.clearFlags = CameraClearFlags.Depth;
             cam.cullingMask = 1 << LayerMask.NameToLayer("HighLight");
             cam.enabled = false;
-            cam.transform.parent = App.GarbageSys.CameraSys.Cam_Logic.CurrentCamera.gameObject.transform;
+            cam.transform.parent = App.CurGame.LogicSceneMgr.GameCamera.camera.gameObject.transform;
 
-            App.GarbageSys.LogicMgr.HighlightCamera = cam;
+            App.CurGame.LogicSceneMgr.HighlightCamera = cam;
         }
 
         void InitCam()
@@ -957,22 +957,22 @@ namespace LittleEmpire2.GameLogic.GameState
             // The UI camera takes events only from the BuildingMenu layer.
             uiCam.eventReceiverMask = 1 << blayer;
 
-            App.GarbageSys.CameraSys.Cam_Logic.CurrentCamera = MainCameraGo.GetComponent<UnityEngine.Camera>();
+            App.CurGame.LogicSceneMgr.GameCamera.camera = MainCameraGo.GetComponent<UnityEngine.Camera>();
 
             NormalCamAIParam inData = new NormalCamAIParam();
             inData.InitPositionOffset = MainCameraGo.transform.localPosition;
             inData.InitRotation = MainCameraGo.transform.localRotation;
-            inData.InitNear = App.GarbageSys.CameraSys.Cam_Logic.CurrentCamera.nearClipPlane;
-            inData.InitFar = App.GarbageSys.CameraSys.Cam_Logic.CurrentCamera.farClipPlane;
+            inData.InitNear = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
+            inData.InitFar = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
             inData.InitZoom = 30.0f;
             inData.StepFactor = CAMERA_STEP_FACTOR;
             inData.Crusade = false;
 
-            App.GarbageSys.CameraSys.Cam_Logic.ActiveCameraAI((int)LogicCameraSys.ObjCameraModeMain, inData);
+            App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI((int)LogicCameraSys.ObjCameraModeMain, inData);
             // The AI is activated and then updated with the same parameters before Mode is set.
-            App.GarbageSys.CameraSys.Cam_Logic.UpdateCameraAI((int)LogicCameraSys.ObjCameraModeMain, inData);
+            App.CurGame.LogicSceneMgr.GameCamera.UpdateCameraAI((int)LogicCameraSys.ObjCameraModeMain, inData);
 
-            NormalCamAI normalCamAi = App.GarbageSys.CameraSys.Cam_Logic.CurrentCamAI as NormalCamAI;
+            NormalCamAI normalCamAi = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
             normalCamAi.Mode = 1;
         }
 
@@ -1005,7 +1005,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             InitNameFrame();
 
-            App.SoundSys.StopLoop(AudioResources.beach);
+            App.Sound.StopLoop(AudioResources.beach);
         }
 
         public override void Update()
@@ -1016,11 +1016,11 @@ namespace LittleEmpire2.GameLogic.GameState
                 {
                     // CgTime counts down by game time, and the music change happens on the frame
                     // after it reaches zero.
-                    CgTime -= App.TimeMgr.GTime;
+                    CgTime -= App.GameClock.DeltaTime;
                 }
                 else
                 {
-                    App.SoundSys.PlayBkMusic(MusicResources.city);
+                    App.Sound.PlayBkMusic(MusicResources.city);
                     ChangeToBeachSceneMusic = false;
                 }
             }
@@ -1030,12 +1030,12 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             // Each handler is unregistered the same way it was registered in Enter, to avoid
             // duplicates when Enter runs again.
-            App.GarbageSys.GameEventMgr.UnRegisterHandler("UserBuildingCreate", new GameEvent.EventMgr.EventHandler(BuildingCreate));
-            App.GarbageSys.GameEventMgr.UnRegisterHandler("UserBuildingDelete", new GameEvent.EventMgr.EventHandler(BuildingDelete));
-            App.GarbageSys.GameEventMgr.UnRegisterHandler("UserBuildingUpdate", new GameEvent.EventMgr.EventHandler(BuildingUpdate));
-            App.GarbageSys.GameEventMgr.UnRegisterHandler("UserSoulCreate", new GameEvent.EventMgr.EventHandler(UserSoulUpdate));
-            App.GarbageSys.GameEventMgr.UnRegisterHandler("UserSoulUpdate", new GameEvent.EventMgr.EventHandler(UserSoulUpdate));
-            App.GarbageSys.GameEventMgr.UnRegisterHandler("UserSoulDelete", new GameEvent.EventMgr.EventHandler(UserSoulUpdate));
+            App.CurGame.EventMgr.UnRegisterHandler("UserBuildingCreate", new GameEvent.EventMgr.EventHandler(BuildingCreate));
+            App.CurGame.EventMgr.UnRegisterHandler("UserBuildingDelete", new GameEvent.EventMgr.EventHandler(BuildingDelete));
+            App.CurGame.EventMgr.UnRegisterHandler("UserBuildingUpdate", new GameEvent.EventMgr.EventHandler(BuildingUpdate));
+            App.CurGame.EventMgr.UnRegisterHandler("UserSoulCreate", new GameEvent.EventMgr.EventHandler(UserSoulUpdate));
+            App.CurGame.EventMgr.UnRegisterHandler("UserSoulUpdate", new GameEvent.EventMgr.EventHandler(UserSoulUpdate));
+            App.CurGame.EventMgr.UnRegisterHandler("UserSoulDelete", new GameEvent.EventMgr.EventHandler(UserSoulUpdate));
 
             Radical.RemoveComponent(MainCameraGo, typeof(SoldierGoHome));
             Radical.RemoveComponent(MainCameraGo, typeof(HeroWandering));
@@ -1043,20 +1043,20 @@ namespace LittleEmpire2.GameLogic.GameState
             // Building positions are sent to the server when leaving this state.
             Http_Building_Sender.SendBuildingTransformChangeRequest();
 
-            App.GarbageSys.FrameMgr.DeActive((int)FrameIDs.MAIN_FRAME, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)FrameIDs.MAIN_FRAME, false);
 
             DestoryGui();
         }
 
         public void ToCreateBuildingOperation(int type)
         {
-            OperationMgr op = App.GarbageSys.OpMgr.CurrentOp;
+            OperationMgr op = App.CurGame.LogicSceneMgr.OperationMgr;
 
             CreateBuildingOperation cbOp = null;
             if (!(op is CreateBuildingOperation))
             {
                 cbOp = new CreateBuildingOperation();
-                App.GarbageSys.OpMgr.SetOpMgr(cbOp);
+                App.CurGame.LogicSceneMgr.SetOpMgr(cbOp);
             }
             else
             {
@@ -1068,7 +1068,7 @@ namespace LittleEmpire2.GameLogic.GameState
             cbOp.CreatedObj = cbOp.ObjToCreate = LogicObjFactory.CreateSampleBuilding(SysUtil.GenId(),
                                                                                             Vector3.zero, 
                                                                                             type, 0, null, false);
-            Vector3 freePos = App.GarbageSys.LogicMgr.FindFreeBuildingPos(cbOp.CreatedObj);
+            Vector3 freePos = App.CurGame.LogicSceneMgr.FindFreeBuildingPos(cbOp.CreatedObj);
             // Vector3.zero is treated as "no free spot found", so the spot under the camera's view
             // is used instead.
             if (freePos != Vector3.zero)
@@ -1078,9 +1078,9 @@ namespace LittleEmpire2.GameLogic.GameState
             }
             else
             {
-                Ray cameraRay = new Ray(App.GarbageSys.CameraSys.Cam_Logic.CurrentCamera.transform.position,
-                                        App.GarbageSys.CameraSys.Cam_Logic.CurrentCamera.transform.forward);
-                freePos = App.GarbageSys.LogicMgr.GetTerrainInsect(cameraRay);
+                Ray cameraRay = new Ray(App.CurGame.LogicSceneMgr.GameCamera.camera.transform.position,
+                                        App.CurGame.LogicSceneMgr.GameCamera.camera.transform.forward);
+                freePos = App.CurGame.LogicSceneMgr.GetTerrainInsect(cameraRay);
                 // The fallback position is cut down to whole numbers on x and z. Casting to int
                 // rounds toward zero, so -3.7 becomes -3.
                 freePos = new Vector3((int)freePos.x, freePos.y, (int)freePos.z);
@@ -1091,7 +1091,7 @@ namespace LittleEmpire2.GameLogic.GameState
             SampleBuildingCreatingState createState = cbOp.ObjToCreate.FSM.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_CREATING) as SampleBuildingCreatingState;
             // A blocked position can still be moved, but HasCreated is only set when the spot is
             // free.
-            if (App.GarbageSys.LogicMgr.IsForbidenBuild(freePos, cbOp.CreatedObj))
+            if (App.CurGame.LogicSceneMgr.IsForbidenBuild(freePos, cbOp.CreatedObj))
             {
                 createState.IsPlaceable = false;
             }
@@ -1103,7 +1103,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             Bm = BuildingMode.create;
 
-            MainUIFrame mainUI = App.GarbageSys.FrameMgr.GetFrame((int)FrameIDs.MAIN_FRAME) as MainUIFrame;
+            MainUIFrame mainUI = App.CurGame.GUIFrameMgr.GetFrame((int)FrameIDs.MAIN_FRAME) as MainUIFrame;
             mainUI.CreateState();
         }
 
@@ -1119,16 +1119,16 @@ namespace LittleEmpire2.GameLogic.GameState
             if (obj != null)
             {
                 TranslateBuildingOperation tbOp = new TranslateBuildingOperation(obj);
-                App.GarbageSys.OpMgr.SetOpMgr(tbOp);
+                App.CurGame.LogicSceneMgr.SetOpMgr(tbOp);
                 obj.FSM.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_MOVE_OR_SELECT);
             }
 
-            CityMainUIFrame ui = App.GarbageSys.FrameMgr.GetFrame((int)FrameIDs.CITY_UI_FRAME) as CityMainUIFrame;
+            CityMainUIFrame ui = App.CurGame.GUIFrameMgr.GetFrame((int)FrameIDs.CITY_UI_FRAME) as CityMainUIFrame;
             ui.TransformState();
 
-            App.GarbageSys.FrameMgr.DeActive((int)FrameIDs.BUILDING_FRAME, false);
-            App.GarbageSys.FrameMgr.DeActive((int)FrameIDs.MAIN_FRAME, false);
-            App.GarbageSys.FrameMgr.Active((int)FrameIDs.CITY_UI_FRAME);
+            App.CurGame.GUIFrameMgr.DeActive((int)FrameIDs.BUILDING_FRAME, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)FrameIDs.MAIN_FRAME, false);
+            App.CurGame.GUIFrameMgr.Active((int)FrameIDs.CITY_UI_FRAME);
         }
 
         public void ToNormalOperation()
@@ -1136,20 +1136,20 @@ namespace LittleEmpire2.GameLogic.GameState
             Bm = BuildingMode.normal;
 
             OperationMgr op = new BuildingOperationMgr();
-            App.GarbageSys.OpMgr.SetOpMgr(op);
+            App.CurGame.LogicSceneMgr.SetOpMgr(op);
 
             HideAllBuildingsGrounds();
 
-            MainUIFrame mainUI = App.GarbageSys.FrameMgr.GetFrame((int)FrameIDs.MAIN_FRAME) as MainUIFrame;
+            MainUIFrame mainUI = App.CurGame.GUIFrameMgr.GetFrame((int)FrameIDs.MAIN_FRAME) as MainUIFrame;
             mainUI.NormalState();
 
-            App.GarbageSys.FrameMgr.Active((int)FrameIDs.MAIN_FRAME);
-            App.GarbageSys.FrameMgr.DeActive((int)FrameIDs.CITY_UI_FRAME, false);
+            App.CurGame.GUIFrameMgr.Active((int)FrameIDs.MAIN_FRAME);
+            App.CurGame.GUIFrameMgr.DeActive((int)FrameIDs.CITY_UI_FRAME, false);
         }
 
         public void OutOfBag()
         {
-            DataSysBuildings sysBuildings = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_BUILDING) as DataSysBuildings;
+            DataSysBuildings sysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
             if (sysBuildings.InBagBuildings.Count > 0)
             {
                 // Only the first building in the bag is taken out on each call.
@@ -1170,10 +1170,10 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public void StoreAllBuildingPos()
         {
-            DataSysBuildings sysBuildings = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_BUILDING) as DataSysBuildings;
+            DataSysBuildings sysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
             sysBuildings.AllBuildingPosition.Clear();
 
-            List<LogicObj> loList = App.GarbageSys.LogicMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
+            List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
             foreach (LogicObj obj in loList)
             {
                 // Entries are keyed by logic id. A duplicate id would make Add throw.
@@ -1183,10 +1183,10 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public void RestoreAllBuildingPos()
         {
-            DataSysBuildings sysBuildings = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_BUILDING) as DataSysBuildings;
+            DataSysBuildings sysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
             foreach (long id in sysBuildings.AllBuildingPosition.Keys)
             {
-                LogicObj lo = App.GarbageSys.LogicMgr.GetObj(id);
+                LogicObj lo = App.CurGame.LogicSceneMgr.GetObj(id);
                 if (lo != null)
                 {
                     lo.GoBase.transform.position = sysBuildings.AllBuildingPosition[id];
@@ -1197,7 +1197,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public void ShowAllBuildingsGrounds()
         {
-            List<LogicObj> loList = App.GarbageSys.LogicMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
+            List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
             foreach (LogicObj obj in loList)
             {
                 SampleBuildingDataComp dataComp = obj.GetComp((int)LogicObjs.Building.CompID.SAMPLE_BUILDING_DATA_COM) as SampleBuildingDataComp;
@@ -1207,7 +1207,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public void HideAllBuildingsGrounds()
         {
-            List<LogicObj> loList = App.GarbageSys.LogicMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
+            List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
             foreach (LogicObj obj in loList)
             {
                 SampleBuildingDataComp dataComp = obj.GetComp((int)LogicObjs.Building.CompID.SAMPLE_BUILDING_DATA_COM) as SampleBuildingDataComp;
@@ -1217,9 +1217,9 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public void AllObjToTransformState()
         {
-            if (App.GarbageSys.OpMgr.CurrentOp is TranslateBuildingOperation)
+            if (App.CurGame.LogicSceneMgr.OperationMgr is TranslateBuildingOperation)
             {
-                List<LogicObj> loList = App.GarbageSys.LogicMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
+                List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
                 foreach (LogicObj obj in loList)
                 {
                     if (!(obj.FSM.CurrentState is SampleBuildingToBagState))
@@ -1228,19 +1228,19 @@ namespace LittleEmpire2.GameLogic.GameState
                     }
                 }
 
-                CityMainUIFrame ui = App.GarbageSys.FrameMgr.GetFrame((int)FrameIDs.CITY_UI_FRAME) as CityMainUIFrame;
+                CityMainUIFrame ui = App.CurGame.GUIFrameMgr.GetFrame((int)FrameIDs.CITY_UI_FRAME) as CityMainUIFrame;
                 ui.ToAllTransformState();
             }
         }
 
         public void ToSelectRowState()
         {
-            if (App.GarbageSys.OpMgr.CurrentOp is TranslateBuildingOperation)
+            if (App.CurGame.LogicSceneMgr.OperationMgr is TranslateBuildingOperation)
             {
-                LogicObj op_select_lo = (App.GarbageSys.OpMgr.CurrentOp as TranslateBuildingOperation).SelectedObject;
+                LogicObj op_select_lo = (App.CurGame.LogicSceneMgr.OperationMgr as TranslateBuildingOperation).SelectedObject;
                 SampleBuildingDataComp op_select_dataComp = op_select_lo.GetComp((int)LogicObjs.Building.CompID.SAMPLE_BUILDING_DATA_COM) as SampleBuildingDataComp;
 
-                List<LogicObj> loList = App.GarbageSys.LogicMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
+                List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
                 foreach (LogicObj obj in loList)
                 {
                     if (!(obj.FSM.CurrentState is SampleBuildingToBagState))
@@ -1263,15 +1263,15 @@ namespace LittleEmpire2.GameLogic.GameState
                     }
                 }
 
-                CityMainUIFrame ui = App.GarbageSys.FrameMgr.GetFrame((int)FrameIDs.CITY_UI_FRAME) as CityMainUIFrame;
+                CityMainUIFrame ui = App.CurGame.GUIFrameMgr.GetFrame((int)FrameIDs.CITY_UI_FRAME) as CityMainUIFrame;
                 ui.ToSelectRowState();
             }
         }
 
         private void SaveLocalBuildingData()
         {
-            List<LogicObj> loList = App.GarbageSys.LogicMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
-            DataSysBuildings sysBuildings = App.GarbageSys.DataSysMgr.GetDataSys((int)DataSysMgr.DataSysType.DATA_SYS_BUILDING) as DataSysBuildings;
+            List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
+            DataSysBuildings sysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
             sysBuildings.m_buildingList.Clear();
             foreach (LogicObj obj in loList)
             {

@@ -52,8 +52,8 @@ namespace LittleEmpire2.GameLogic.GameState
             // download frame needs when it is activated below.
             GamePrepare();
             ////禁止屏幕操作
-            GameApp.GetInstance().m_logicManager.SetOpMgr(null);
-            GameApp.GetInstance().m_uiRoot.Active(UIFrameMgr.UI_FRAME_ID_BUNDLE_DOWNLOAD);
+            App.CurGame.LogicSceneMgr.SetOpMgr(null);
+            App.CurGame.GUIFrameMgr.Active(UIFrameMgr.UI_FRAME_ID_BUNDLE_DOWNLOAD);
 
             // initialize sdk
             ChannelDockingManager.GetInstance().InitChannelSDK();
@@ -69,9 +69,9 @@ namespace LittleEmpire2.GameLogic.GameState
         private void GamePrepare()
         {
             // init multilanguage
-            GameApp.s_instance.InitMultiConf();
+            App.Multilanguage.InitMultiConf();
             // xml 
-            GameApp.GetInstance().m_logicConfigMgr.InitXMLConfig();
+            App.CurGame.UserNameMgr.InitXMLConfig();
             // guiframe
             UI.GuiAssetRegister.RegisterGuiFrameCommonAssetes();
             // register guiframe
@@ -79,9 +79,9 @@ namespace LittleEmpire2.GameLogic.GameState
 
             UI.GUIFrameFact.BuildBundleGUI();
             // dataSystem
-            DataSysFact.Build(GameApp.GetInstance().m_dataSysMgr);
+            DataSysFact.Build(App.CurGame.DataSysMgr);
             // httpSystem
-            HttpMsgFact.Build(GameApp.instance.m_httpMsgMgr);
+            HttpMsgFact.Build(App.Http.MsgMgr);
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             LoadChecksumAndStartDownloadedIfNecessary();
 
-            BundleDownloadFrame frame = GameApp.GetInstance().m_uiRoot.GetFrame(UIFrameMgr.UI_FRAME_ID_BUNDLE_DOWNLOAD) as BundleDownloadFrame;
+            BundleDownloadFrame frame = App.CurGame.GUIFrameMgr.GetFrame(UIFrameMgr.UI_FRAME_ID_BUNDLE_DOWNLOAD) as BundleDownloadFrame;
             if (frame != null)
             {
                 m_FrameWapper = frame.m_customeframe.GetComponent<BundleDownloadFrameWapper>();
@@ -130,7 +130,7 @@ namespace LittleEmpire2.GameLogic.GameState
         }
         public override void Exit()
         {
-            GameApp.GetInstance().m_uiRoot.DeActive(UIFrameMgr.UI_FRAME_ID_BUNDLE_DOWNLOAD, false);
+            App.CurGame.GUIFrameMgr.DeActive(UIFrameMgr.UI_FRAME_ID_BUNDLE_DOWNLOAD, false);
         }
         #endregion
 
@@ -141,7 +141,7 @@ namespace LittleEmpire2.GameLogic.GameState
         /// </summary>
         private static void LoadChecksum(string sChecksumText, BundleCheckModule eModule)
         {
-            BundleChecksumData data = GameApp.s_instance.GetChecksumData(eModule);
+            BundleChecksumData data = App.BundleChecksum.GetChecksumData(eModule);
             data.SetServerChecksumDic(sChecksumText);
         }
 
@@ -157,7 +157,7 @@ namespace LittleEmpire2.GameLogic.GameState
             LoadChecksum(BundleChecksumMgr.s_basicText, BundleCheckModule.eBasic);
             LoadChecksum(BundleChecksumMgr.s_priorityText, BundleCheckModule.ePriority);
 
-            List<ChecksumData> needdownloadBundles = GameApp.s_instance.ComputeNeedDownLoadBundles();
+            List<ChecksumData> needdownloadBundles = App.BundleChecksum.ComputeNeedDownLoadBundles();
 
             m_DownloadedBundleNames.Clear();
 
@@ -193,7 +193,7 @@ namespace LittleEmpire2.GameLogic.GameState
             }
             else
             {
-                BundleDownloadFrame bundleDownloadFrame = GameApp.GetInstance().m_uiRoot.GetFrame( UIFrameMgr.UI_FRAME_ID_BUNDLE_DOWNLOAD ) as BundleDownloadFrame;
+                BundleDownloadFrame bundleDownloadFrame = App.CurGame.GUIFrameMgr.GetFrame( UIFrameMgr.UI_FRAME_ID_BUNDLE_DOWNLOAD ) as BundleDownloadFrame;
 
                 bundleDownloadFrame.CallWapperFunction( "SetTotal" , m_RequiredNum );
 
@@ -239,7 +239,7 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             // add bundle
             Logger.LogGreen("load bundle : " + www.url);
-            GameApp.s_instance.AddLocalBundles(www);
+            App.BundleChecksum.AddLocalBundles(www);
         }
 
         /// <summary>
@@ -252,7 +252,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             GUIFrameFact.BuildGlobalUI();
 
-            GameApp.GetInstance().m_uiRoot.InitAssetBarUI();
+            App.CurGame.GUIFrameMgr.InitAssetBarUI();
 
             // 不允许系统自动锁屏
 
@@ -260,15 +260,15 @@ namespace LittleEmpire2.GameLogic.GameState
 
             // 登录界面
 
-            DataSysLocalAccount localAccountData = GameApp.GetInstance().m_dataSysMgr.GetDataSys(EDataSystemType.DataSysLocalAccount) as DataSysLocalAccount;
+            DataSysLocalAccount localAccountData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
 
             // Local account config is initialised before the switch away from this state.
             localAccountData.TryInitLocalConfig();
 
             // LOGIN must be queued as the waiting state before LOADING starts, so that LOADING can
             // move on to it after loading the "Login" scene.
-            GameApp.GetInstance().m_gameState.PushWaitingState(GameStateID.LOGIN, new LoginStateParam());
-            GameApp.GetInstance().m_gameState.SwitchTo(GameStateID.LOADING, new LoadingStateParam("Login"));
+            App.CurGame.GameStateMgr.PushWaitingState(GameStateID.LOGIN, new LoginStateParam());
+            App.CurGame.GameStateMgr.SwitchTo(GameStateID.LOADING, new LoadingStateParam("Login"));
 
 
             if (null == m_AutoRunHandler)
@@ -282,7 +282,7 @@ namespace LittleEmpire2.GameLogic.GameState
             // Sets s_IsStart after an auto-run delay of 2.
             AutoRunEvent ae = new AutoRunEvent(m_AutoRunHandler);
             ae.m_AutoRunDelay = 2;
-            GameApp.GetInstance().m_eventHandler.SendEvent( ae );
+            App.CurGame.EventMgr.SendEvent( ae );
         }
 
         /// <summary>

@@ -85,22 +85,22 @@ namespace LittleEmpire2.GameLogic.GameState
 
             Logger.Log( "Login State Begin..." );
 
-            DataSysUser user = GameApp.GetInstance().m_dataSysMgr.GetDataSys( EDataSystemType.DataSysUser ) as DataSysUser;
+            DataSysUser user = App.CurGame.DataSysMgr.GetDataSys( DataSysID.User ) as DataSysUser;
             // User data and the task list are cleared so that nothing from the previous account
             // carries into the next login.
             user.ResetAllData();
 
-            DataSysTaskList tasklist = GameApp.GetInstance().m_dataSysMgr.GetDataSys( EDataSystemType.DataSysTaskList ) as DataSysTaskList;
+            DataSysTaskList tasklist = App.CurGame.DataSysMgr.GetDataSys( DataSysID.TaskList ) as DataSysTaskList;
             tasklist.Clear();
             DataSysFact.s_isLogin = true; //登录成功后允许向服务器同步动态配置数据
 
-            m_LocalAccountData = GameApp.GetInstance().m_dataSysMgr.GetDataSys( EDataSystemType.DataSysLocalAccount ) as DataSysLocalAccount;
+            m_LocalAccountData = App.CurGame.DataSysMgr.GetDataSys( DataSysID.LocalAccount ) as DataSysLocalAccount;
             // The record path must be set before the local records are loaded.
             m_LocalAccountData.InitRecordPath();
             m_LocalAccountData.LoadLocalRecordData();
 
             //禁止屏幕操作
-            GameApp.GetInstance().m_logicManager.SetOpMgr(null);
+            App.CurGame.LogicSceneMgr.SetOpMgr(null);
 
             if (s_IsInitializeChannel)
             {
@@ -150,10 +150,10 @@ namespace LittleEmpire2.GameLogic.GameState
         /// </summary>
         public override void Exit()
         {
-            GameApp.GetInstance().m_uiRoot.DeActive(UIFrameMgr.UI_FRAME_ID_LOGIN, false);
+            App.CurGame.GUIFrameMgr.DeActive(UIFrameMgr.UI_FRAME_ID_LOGIN, false);
 
-            GameApp.s_instance.StopBkMusic();
-            GameApp.s_instance.ClearLoopsAndStoped();
+            App.Sound.StopBkMusic();
+            App.Sound.ClearLoopsAndStoped();
         }
 
         /// <summary>
@@ -161,13 +161,13 @@ namespace LittleEmpire2.GameLogic.GameState
         /// </summary>
         public void EnterBuildingState()
         {
-            GameApp.GetInstance().m_gameState.PushWaitingState(GameStateID.BUILDING, new BuildingStateParam());
+            App.CurGame.GameStateMgr.PushWaitingState(GameStateID.BUILDING, new BuildingStateParam());
 
             // BUILDING is queued first so that LOADING moves to it after loading the "zhucheng"
             // scene.
             LoadingStateParam loadingParams = new LoadingStateParam("zhucheng");
 
-            GameApp.GetInstance().m_gameState.SwitchTo(GameStateID.LOADING, loadingParams);
+            App.CurGame.GameStateMgr.SwitchTo(GameStateID.LOADING, loadingParams);
             // Set after the switch so that the next Enter skips the launcher and opens the account
             // login frame.
             m_Status = ELoginState.eAlreadyInGame;
@@ -185,7 +185,7 @@ namespace LittleEmpire2.GameLogic.GameState
         /// </summary>
         public static void RemoveAllLocalAccountInfo()
         {
-            DataSysLocalAccount localAccountData = GameApp.GetInstance().m_dataSysMgr.GetDataSys(EDataSystemType.DataSysLocalAccount) as DataSysLocalAccount;
+            DataSysLocalAccount localAccountData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
             localAccountData.DeleteLocalRecordData();
 
             localAccountData.m_Accounts.Clear();
@@ -201,7 +201,7 @@ namespace LittleEmpire2.GameLogic.GameState
             localAccountData.SetLastLoginedAccountID(0);
             localAccountData.SetLastLoginServerID(0);
 
-            GameApp.s_instance.m_uiRoot.DeActive(UIFrameMgr.UI_FRAME_ID_ALL_ACCOUNT, false);
+            App.CurGame.GUIFrameMgr.DeActive(UIFrameMgr.UI_FRAME_ID_ALL_ACCOUNT, false);
 
             QuickLoginFrame.s_FrameWapper.CallWapperFunction("ClearAllInfo", null);
         }
@@ -239,7 +239,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         private void OpenAccountLogin()
         {
-            GameApp.GetInstance().m_uiRoot.Active(UIFrameMgr.UI_FRAME_ID_LOGIN);
+            App.CurGame.GUIFrameMgr.Active(UIFrameMgr.UI_FRAME_ID_LOGIN);
         }
         #endregion
         #region static_interface_for_UI
@@ -269,12 +269,12 @@ namespace LittleEmpire2.GameLogic.GameState
         public static void Channel_LoginOut()
         {
             ChannelTokenHelper.Clear();
-            if (GameApp.GetInstance().m_gameState.m_CurrentState is LoginState)
+            if (App.CurGame.GameStateMgr.CurrentState is LoginState)
             {
-                if (!GameApp.GetInstance().m_uiRoot.IsActive(UIFrameMgr.UI_FRAME_ID_LOGIN))
+                if (!App.CurGame.GUIFrameMgr.IsActive(UIFrameMgr.UI_FRAME_ID_LOGIN))
                 {
                     QuickLoginFrame.s_isPopupReenterFrame = true;
-                    GameApp.GetInstance().m_uiRoot.Active(UIFrameMgr.UI_FRAME_ID_LOGIN);
+                    App.CurGame.GUIFrameMgr.Active(UIFrameMgr.UI_FRAME_ID_LOGIN);
                 }
                 else
                 {
@@ -284,9 +284,9 @@ namespace LittleEmpire2.GameLogic.GameState
             else
             {
                 // logout from game, back to login frame
-                GameApp.GetInstance().m_gameState.PushWaitingState(GameStateID.LOGIN, new LoginStateParam());
-                GameApp.GetInstance().m_gameState.SwitchTo(GameStateID.LOADING, new LoadingStateParam("Login"));
-                GameApp.GetInstance().m_network.Shutdown();
+                App.CurGame.GameStateMgr.PushWaitingState(GameStateID.LOGIN, new LoginStateParam());
+                App.CurGame.GameStateMgr.SwitchTo(GameStateID.LOADING, new LoadingStateParam("Login"));
+                App.Http.Shutdown();
 
             }
         }
@@ -303,9 +303,9 @@ namespace LittleEmpire2.GameLogic.GameState
         /// </summary>
         public static void Channel_LeavePlatform()
         {
-            if (GameApp.GetInstance().m_gameState.m_CurrentState is LoginState)
+            if (App.CurGame.GameStateMgr.CurrentState is LoginState)
             {
-                GameApp.GetInstance().m_uiRoot.Active(UIFrameMgr.UI_FRAME_ID_LOGIN);
+                App.CurGame.GUIFrameMgr.Active(UIFrameMgr.UI_FRAME_ID_LOGIN);
             }
         }
 

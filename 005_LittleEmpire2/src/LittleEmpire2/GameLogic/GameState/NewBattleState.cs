@@ -25,11 +25,11 @@ namespace LittleEmpire2.GameLogic.GameState
             Logger.Log( "NewBattle State Begin..." );
         
             OperationMgr opMgr = new TestBattleOperation();
-            GameApp.GetInstance().m_logicManager.SetOpMgr(opMgr);
+            App.CurGame.LogicSceneMgr.SetOpMgr(opMgr);
 
             this.InitCam();
 
-            GameApp.s_instance.m_uiRoot.Active(UIFrameMgr.UI_FRAME_ID_NewBattle);
+            App.CurGame.GUIFrameMgr.Active(UIFrameMgr.UI_FRAME_ID_NewBattle);
         }
 
         /// <summary>
@@ -40,14 +40,14 @@ namespace LittleEmpire2.GameLogic.GameState
         private void InitCam()
         {
             GameObject gameObject = GameObject.Find("Main Camera");
-            GameApp.GetInstance().m_logicManager.m_CameraMgr.m_Camera = gameObject.GetComponent<UnityEngine.Camera>();
+            App.CurGame.LogicSceneMgr.GameCamera.camera = gameObject.GetComponent<UnityEngine.Camera>();
             NormalCamAIParam cam = new NormalCamAIParam();
             cam.m_targetLocalPos = gameObject.transform.localPosition;
             cam.m_targetLocalRot = gameObject.transform.localRotation;
-            cam.m_nearClipPlane = GameApp.GetInstance().m_logicManager.m_CameraMgr.m_Camera.nearClipPlane;
-            cam.m_farClipPlane = GameApp.GetInstance().m_logicManager.m_CameraMgr.m_Camera.farClipPlane;
-            GameApp.GetInstance().m_logicManager.m_CameraMgr.ActiveCameraAI((int)CConstant.BattleCameraID.NormalCameraID, cam);
-            GameApp.GetInstance().m_logicManager.m_CameraMgr.UpdateCameraAI((int)CConstant.BattleCameraID.NormalCameraID, cam);
+            cam.m_nearClipPlane = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
+            cam.m_farClipPlane = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
+            App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI((int)CConstant.BattleCameraID.NormalCameraID, cam);
+            App.CurGame.LogicSceneMgr.GameCamera.UpdateCameraAI((int)CConstant.BattleCameraID.NormalCameraID, cam);
         }
 
         public override void Update()
@@ -58,7 +58,7 @@ namespace LittleEmpire2.GameLogic.GameState
         public override void Exit()
         {
             // The frame is deactivated with false, matching the other states' Exit.
-            GameApp.GetInstance().m_uiRoot.DeActive(UIFrameMgr.UI_FRAME_ID_NewBattle, false);
+            App.CurGame.GUIFrameMgr.DeActive(UIFrameMgr.UI_FRAME_ID_NewBattle, false);
 
         }
 

@@ -14,10 +14,10 @@ namespace LittleEmpire2.GameLogic.GameState
         /// </summary>
         public override void Enter(GameStateParam param)
         {
-            GameApp.GetInstance().m_logicManager.SetOpMgr(null);
+            App.CurGame.LogicSceneMgr.SetOpMgr(null);
 
             var gameObject = GameObject.Find("Main Camera");
-            GameApp.GetInstance().m_logicManager.m_CameraMgr.m_Camera = gameObject.GetComponent<UnityEngine.Camera>();
+            App.CurGame.LogicSceneMgr.GameCamera.camera = gameObject.GetComponent<UnityEngine.Camera>();
         }
     }
 }

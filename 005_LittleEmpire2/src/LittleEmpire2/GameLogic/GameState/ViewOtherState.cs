@@ -22,12 +22,12 @@ namespace LittleEmpire2.GameLogic.GameState
 		{
 			Logger.Log("ViewOthers State Begin...");
 			OperationMgr operationMgr = new OtherViewOperationMgr();
-			App.gameLogic.gameModel.SetOpMgr(operationMgr);
-			DataSysFriends dataSysFriends = App.gameLogic.dataSysMgr.GetDataSys(105) as DataSysFriends;
+			App.CurGame.LogicSceneMgr.SetOpMgr(operationMgr);
+			DataSysFriends dataSysFriends = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
 			InitCam();
 			InitTerrain(dataSysFriends.playerAvatarInfo.cityLevel);
 			InitBuilding();
-			App.gameLogic.uiLogic.Active(27);
+			App.CurGame.GUIFrameMgr.Active(27);
 		}
 		public override void Update()
 		{
@@ -45,7 +45,7 @@ namespace LittleEmpire2.GameLogic.GameState
 		}
 		private void InitBuilding()
 		{
-			DataSysFriends dataSysFriends = App.gameLogic.dataSysMgr.GetDataSys(105) as DataSysFriends;
+			DataSysFriends dataSysFriends = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
 			foreach (com.zenmera.highlordserver.proto.view.PBViewBuilding current in dataSysFriends.playerAvatarInfo.buildings)
 			{
 				// The returned object is dropped here, so any tracking of created buildings has to
@@ -81,16 +81,16 @@ namespace LittleEmpire2.GameLogic.GameState
 			// does not exist, NameToLayer returns -1 and the shift gives a mask that does not pick
 			// it out.
 			uICamera.eventReceiverMask = 1 << num;
-			App.gameLogic.gameModel.cameraCtrl.m_camera = gameObject.GetComponent<UnityEngine.Camera>();
+			App.CurGame.LogicSceneMgr.GameCamera.camera = gameObject.GetComponent<UnityEngine.Camera>();
 			NormalCamAIParam normalCamAIParam = new NormalCamAIParam();
 			normalCamAIParam.localPos = gameObject.transform.localPosition;
 			normalCamAIParam.localRot = gameObject.transform.localRotation;
-			normalCamAIParam.nearClip = App.gameLogic.gameModel.cameraCtrl.m_camera.nearClipPlane;
-			normalCamAIParam.farClip = App.gameLogic.gameModel.cameraCtrl.m_camera.farClipPlane;
-			App.gameLogic.gameModel.cameraCtrl.ActiveCameraAI(1, normalCamAIParam);
+			normalCamAIParam.nearClip = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
+			normalCamAIParam.farClip = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
+			App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(1, normalCamAIParam);
 			// The AI is updated right after it is activated so it applies these values straight
 			// away, without waiting for a frame.
-			App.gameLogic.gameModel.cameraCtrl.UpdateCameraAI(1, normalCamAIParam);
+			App.CurGame.LogicSceneMgr.GameCamera.UpdateCameraAI(1, normalCamAIParam);
 		}
 		/// <summary>
 		/// Undoes Enter: hides UI 27, closes any frames still open, and clears the game model that
@@ -98,9 +98,9 @@ namespace LittleEmpire2.GameLogic.GameState
 		/// </summary>
 		public override void Exit()
 		{
-			App.gameLogic.uiLogic.DeActive(27, false);
-			App.gameLogic.uiLogic.CloseAllActiveFrm();
-			App.gameLogic.gameModel.Clear();
+			App.CurGame.GUIFrameMgr.DeActive(27, false);
+			App.CurGame.GUIFrameMgr.CloseAllActiveFrm();
+			App.CurGame.LogicSceneMgr.Clear();
 		}
 	}
 }

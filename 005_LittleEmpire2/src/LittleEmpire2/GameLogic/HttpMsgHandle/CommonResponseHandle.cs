@@ -30,7 +30,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
         {
             if (comResponse == null)
                 return;
-            var duser = App.Instance.DataManager.GetDataSys(GAME_DATA.USER) as DataSysUser;
+            var duser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             if (comResponse.create != null)
             {
                 duser.UpdateCreates(comResponse.create);
@@ -46,7 +46,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // as an upgrade.
                 if (newUser.levelSpecified)
                 {
-                    var fduDiser = App.Instance.DataManager.GetDataSys(GAME_DATA.USER) as DataSysUser;
+                    var fduDiser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
                     if (!fduDiser.IsSetLevel)
                     {
                         olduser.level = newUser.level;
@@ -59,7 +59,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         // Set before the building data is rebuilt, so the popup and the building
                         // list both reflect the new level.
                         PlayerUpgradeFrame.Instance.SetShowUpgradeFlag(true);
-                        var datasysbuildingCreate = App.Instance.DataManager.GetDataSys(GAME_DATA.DATASYS_BUILDING_CREATE) as DataSysBuildingCreate;
+                        var datasysbuildingCreate = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BuildingCreate) as DataSysBuildingCreate;
                         datasysbuildingCreate.InitBuildingCreateInfo();
                         // Only the exact new level is matched. A jump from 4 to 6 skips level 5,
                         // so event 2 is never sent for that player. Event ids are 1, 2, 3, 4 and
@@ -203,7 +203,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (olduser.arena != null)
                 {
                     mainUser.arena = olduser.arena;
-                    var datasyb = App.Instance.DataManager.GetDataSys(GAME_DATA.DATASYS_BATTLE) as DataSysBattleList;
+                    var datasyb = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleList) as DataSysBattleList;
                     // Kept in the battle data so the countdown can run without reading the arena
                     // object again.
                     datasyb.RemainRewardExpireTime = olduser.arena.rewardLeftTime;
@@ -230,7 +230,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                     // Runs whenever army is present, even if neither list changed, so the warrior
                     // data is always rebuilt from the merged army.
-                    var dataSysWarrior = App.Instance.DataManager.GetDataSys(GAME_DATA.DATASYS_WARRIOR) as DataSysWarrior;
+                    var dataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
                     dataSysWarrior.SetArmy(mainUser.army);
                 }
 
@@ -238,7 +238,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // the invite list through this path. Duplicate ids keep the first entry.
                 if (olduser.inviteUsers != null && olduser.inviteUsers.Count != 0)
                 {
-                    var dfriend = App.Instance.DataManager.GetDataSys(GAME_DATA.DATASYS_FRIENDS) as DataSysFriends;
+                    var dfriend = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
                     dfriend.m_inviteUserInfos.Clear();
                     foreach (var user in olduser.inviteUsers)
                     {
@@ -255,7 +255,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // friends screen is refreshed only when it is open.
                 if (olduser.friends != null && olduser.friends.Count != 0)
                 {
-                    var datasysfriends = App.Instance.DataManager.GetDataSys(GAME_DATA.DATASYS_FRIENDS) as DataSysFriends;
+                    var datasysfriends = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
                     datasysfriends.m_friendInfos.Clear();
                     foreach (var user in olduser.friends)
                     {
@@ -267,7 +267,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         }
                     }
 
-                    if (App.Instance.UIManager.IsActive(UIType.Friend))
+                    if (App.CurGame.GUIFrameMgr.IsActive(UIType.Friend))
                     {
                         FriendsFrame.Instance.Refresh();
                     }
@@ -281,7 +281,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 if (olduser.friendRelation != null && olduser.friendRelation.Count != 0)
                 {
-                    var datasysfriends = App.Instance.DataManager.GetDataSys(GAME_DATA.DATASYS_FRIENDS) as DataSysFriends;
+                    var datasysfriends = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
                     foreach (var relation in olduser.friendRelation)
                     {
                         datasysfriends.UpdateFriendRelation(relation);
@@ -291,7 +291,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // Keyed by friendId. A second gift from the same friend is dropped.
                 if (olduser.gifts != null && olduser.gifts.Count != 0)
                 {
-                    var datasysfriends = App.Instance.DataManager.GetDataSys(GAME_DATA.DATASYS_FRIENDS) as DataSysFriends;
+                    var datasysfriends = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
                     datasysfriends.m_gifts.Clear();
                     foreach (var user in olduser.gifts)
                     {
@@ -306,7 +306,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 if (olduser.userGuide != null && newbie && olduser.userGuide.status == PBViewUserGuide.PBGuideStatus.GuideStatus_NotActive)
                 {
-                    App.Instance.GuideManager.ActiveGuides(olduser.userGuide.guideGid);
+                    App.CurGame.NewbieGuideManager.ActiveGuides(olduser.userGuide.guideGid);
                 }
 
                 // Tasks are keyed by taskGid, and the first of any duplicates wins. taskType 1
@@ -314,7 +314,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // holds.
                 if (olduser.tasks != null && olduser.tasks.Count > 0)
                 {
-                    var datasystask = App.Instance.DataManager.GetDataSys(GAME_DATA.DATASYS_TASK) as DataSysTaskList;
+                    var datasystask = App.CurGame.DataSysMgr.GetDataSys(DataSysID.TaskList) as DataSysTaskList;
                     datasystask.MainTaskDic.Clear();
                     foreach (var task in olduser.tasks)
                     {
@@ -328,12 +328,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         }
                     }
                     MainUIFrame.Instance.UpdateMainUIValue();
-                    App.Instance.MsgCenter.SendEvent(new NorGameEvent("UpdateAdvTaskIndicator"));
+                    App.CurGame.EventMgr.SendEvent(new NorGameEvent("UpdateAdvTaskIndicator"));
                 }
 
                 if (olduser.dailytasks != null && olduser.dailytasks.Count > 0)
                 {
-                    var datasystask = App.Instance.DataManager.GetDataSys(GAME_DATA.DATASYS_TASK) as DataSysTaskList;
+                    var datasystask = App.CurGame.DataSysMgr.GetDataSys(DataSysID.TaskList) as DataSysTaskList;
                     datasystask.m_dailyTasksDic.Clear();
                     foreach (var task in olduser.dailytasks)
                     {
@@ -347,21 +347,21 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         }
                     }
                     MainUIFrame.Instance.UpdateMainUIValue();
-                    App.Instance.MsgCenter.SendEvent(new NorGameEvent("UpdateAdvTaskIndicator"));
+                    App.CurGame.EventMgr.SendEvent(new NorGameEvent("UpdateAdvTaskIndicator"));
                 }
 
                 // Clearing before refilling replaces the whole revenge list instead of merging
                 // into it.
                 if (olduser.hasPVPRevenge)
                 {
-                    var dataSysRevenge = (DataSysRevenge)App.Instance.DataManager.GetDataSys(GAME_DATA.DATASYS_REVENGE);
+                    var dataSysRevenge = (DataSysRevenge)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Revenge);
                     dataSysRevenge.ClearArenaRevengeData();
                     dataSysRevenge.CreateData(olduser.pvpRevengeList, DataSysRevenge.RevengeBattleType.Arena);
                 }
 
                 if (olduser.hasGrabRevenge)
                 {
-                    var dataSysRevenge = (DataSysRevenge)App.Instance.DataManager.GetDataSys(GAME_DATA.DATASYS_REVENGE);
+                    var dataSysRevenge = (DataSysRevenge)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Revenge);
                     dataSysRevenge.ClearGrabRevengeData();
                     dataSysRevenge.CreateData(olduser.grabRevengeList, DataSysRevenge.RevengeBattleType.Grab);
                 }
@@ -371,10 +371,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     // The toast appears only on a real increase over a known local VIP level. It
                     // is skipped when there was no local VIP record.
                     if (mainUser.vip != null && mainUser.vip.vipLevel < olduser.vip.vipLevel)
-                        UICommon.ShowToast(App.s_LangTable.GetMutiText("text_979").Replace("{0}", string.Empty + olduser.vip.vipLevel));
+                        UICommon.ShowToast(App.Multilanguage.GetMutiText("text_979").Replace("{0}", string.Empty + olduser.vip.vipLevel));
 
                     mainUser.vip = olduser.vip;
-                    if (App.Instance.UIManager.IsActive(UIType.BuyDiamond))
+                    if (App.CurGame.GUIFrameMgr.IsActive(UIType.BuyDiamond))
                     {
                         BuyDiamondFrame.Instance.Refresh();
                     }
@@ -394,7 +394,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     mainUser.buildings.Clear();
                     mainUser.buildings.AddRange(olduser.buildings);
-                    var dataSysBuilding = App.Instance.DataManager.GetDataSys(GAME_DATA.DATASYS_BUILDING) as DataSysBuildings;
+                    var dataSysBuilding = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
                     dataSysBuilding.BuildingMoveSource.Clear();
                     dataSysBuilding.BuildingMoveSource.AddRange(mainUser.buildings);
                 }
@@ -403,7 +403,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     mainUser.heroes.Clear();
                     mainUser.heroes.AddRange(olduser.heroes);
-                    var dataSysWarrior = App.Instance.DataManager.GetDataSys(GAME_DATA.DATASYS_WARRIOR) as DataSysWarrior;
+                    var dataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
                     dataSysWarrior.UpdateHeros(mainUser.heroes);
                 }
 
@@ -417,7 +417,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     mainUser.soulFragments.Clear();
                     mainUser.soulFragments.AddRange(olduser.soulFragments);
-                    var dataSysWarrior = App.Instance.DataManager.GetDataSys(GAME_DATA.DATASYS_WARRIOR) as DataSysWarrior;
+                    var dataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
                     dataSysWarrior.UpdateSouls(mainUser.soulFragments);
                 }
 
@@ -425,7 +425,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     mainUser.equips.Clear();
                     mainUser.equips.AddRange(olduser.equips);
-                    var dataSysItem = App.Instance.DataManager.GetDataSys(GAME_DATA.DATASYS_ITEM) as DataSysItem;
+                    var dataSysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                     dataSysItem.UpdateEquips(mainUser.equips);
                 }
 
@@ -433,7 +433,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     mainUser.gem.Clear();
                     mainUser.gem.AddRange(olduser.gem);
-                    var dataSysItem = App.Instance.DataManager.GetDataSys(GAME_DATA.DATASYS_ITEM) as DataSysItem;
+                    var dataSysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                     dataSysItem.UpdateGems(mainUser.gem);
                 }
 
@@ -464,7 +464,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     // not ask again until that flag is set elsewhere.
                     if (mainUser.mysteryItem.leftMysteryRefreshTimeSpecified)
                     {
-                        var dataSysShop = App.Instance.DataManager.GetDataSys(GAME_DATA.DATASYS_SHOP) as DataSysShop;
+                        var dataSysShop = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
                         dataSysShop.LeftTimeToMysteryRefresh = mainUser.mysteryItem.leftMysteryRefreshTime;
                         dataSysShop.NeedUpdateMyserySale = false;
                     }
@@ -475,7 +475,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     mainUser.gemShop = olduser.gemShop;
                     if (mainUser.gemShop.leftRefreshTimeSpecified)
                     {
-                        var dataSysShop = App.Instance.DataManager.GetDataSys(GAME_DATA.DATASYS_SHOP) as DataSysShop;
+                        var dataSysShop = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
                         dataSysShop.LeftTimeToGemRefresh = mainUser.gemShop.leftRefreshTime;
                         dataSysShop.NeedUpdateGemSale = false;
                     }
@@ -670,13 +670,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 if (olduser.instance != null)
                 {
-                    var dataSysAdventure = (DataSysAdventure)App.Instance.DataManager.GetDataSys(GAME_DATA.DATASYS_ADVENTURE);
+                    var dataSysAdventure = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
                     dataSysAdventure.UpdateData(olduser.instance);
                 }
 
                 if (olduser.raidInstance != null)
                 {
-                    var dataSysEventAdventure = (DataSysEventAdventure)App.Instance.DataManager.GetDataSys(GAME_DATA.DATASYS_EVENT_ADVENTURE);
+                    var dataSysEventAdventure = (DataSysEventAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.EventAdventure);
                     dataSysEventAdventure.UpdateData(olduser.raidInstance);
                 }
 
@@ -688,12 +688,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // The change event fires after all city fields are merged, so listeners see the
                 // complete state. The arena opponent list is still rebuilt after this.
                 duser.TriggerChangeEvent();
-                App.Instance.MsgCenter.SendEvent(new NorGameEvent("UpdateHeroToBattleIndicator"));
+                App.CurGame.EventMgr.SendEvent(new NorGameEvent("UpdateHeroToBattleIndicator"));
                 if (olduser.arenaOpps != null && olduser.arenaOpps.Count > 0)
                 {
-                    var datasysbattle = App.Instance.DataManager.GetDataSys(GAME_DATA.DATASYS_BATTLE) as DataSysBattleList;
+                    var datasysbattle = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleList) as DataSysBattleList;
                     datasysbattle.battleInfoDic.Clear();
-                    var dataself = App.Instance.DataManager.GetDataSys(GAME_DATA.USER) as DataSysUser;
+                    var dataself = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
                     foreach (var opp in olduser.arenaOpps)
                     {
                         BattleItemInfo oppinfo = new BattleItemInfo();
@@ -720,7 +720,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     }
 
                     // Refresh only when the arena tab, index 0, is the visible tab.
-                    if (App.Instance.UIManager.IsActive(UIType.BattleList) && BattleListFrame.Instance.CurrentIndex == 0)
+                    if (App.CurGame.GUIFrameMgr.IsActive(UIType.BattleList) && BattleListFrame.Instance.CurrentIndex == 0)
                     {
                         BattleListFrame.Instance.Refresh();
                     }
@@ -731,7 +731,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             // address.
             if (comResponse.serverSpecified)
             {
-                App.SocialPlatformAdapter.ChangeServerURL(comResponse.server);
+                App.Http.ChangeServerURL(comResponse.server);
             }
         }
 

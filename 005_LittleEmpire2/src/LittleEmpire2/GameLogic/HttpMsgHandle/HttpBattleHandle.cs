@@ -81,16 +81,16 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				}
 				// This assumes the current state is Battle3DState. Any other state gives null and
 				// throws on the next line.
-				Battle3DState battle3DState = App.gameLogic.stateManager.currentState as Battle3DState;
+				Battle3DState battle3DState = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
 				battle3DState.CachePlayBackAsset(pBArenaPVPFightMessage.response.playback);
 				BattleListFrame.s_instance.targetName = pBArenaPVPFightMessage.response.oppName;
 				// A missing or empty opponent list leaves the previous list as it was; a non-empty
 				// one replaces it completely.
 				if (pBArenaPVPFightMessage.response.opps != null && pBArenaPVPFightMessage.response.opps.Count > 0)
 				{
-					DataSysBattleList dataSysBattleList = App.gameLogic.dataSysMgr.GetDataSys(106) as DataSysBattleList;
+					DataSysBattleList dataSysBattleList = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleList) as DataSysBattleList;
 					dataSysBattleList.DataDic.Clear();
-					DataSysUser dataSysUser = App.gameLogic.dataSysMgr.GetDataSys(14) as DataSysUser;
+					DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 					using (List<com.zenmera.highlordserver.proto.view.PBViewPVPOpponent>.Enumerator enumerator2 = pBArenaPVPFightMessage.response.opps.GetEnumerator())
 					{
 						while (enumerator2.MoveNext())
@@ -169,20 +169,20 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				}
 				ScenarioConfig t = null;
 				ScenarioConfig t2 = null;
-                DataSysAdventure data =(DataSysAdventure) App.gameLogic.dataSysMgr.GetDataSys(301);
+                DataSysAdventure data =(DataSysAdventure) App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
 				// The scenario configs are only looked up for a level with rank 0. Whether the two
 				// scenario flags passed to EnterBattle are true depends on whether the config
 				// exists for slot 1 and slot 2.
 				if (data.GetLevelRank(DataSysPlayBackData.s_instanceId) == 0)
 				{
-					t = App.gameLogic.configMgr.m_scenarioConfigManager.QueryConfig(DataSysPlayBackData.s_instanceId, 1);
-					t2 = App.gameLogic.configMgr.m_scenarioConfigManager.QueryConfig(DataSysPlayBackData.s_instanceId, 2);
+					t = App.CurGame.ConfigManager.ScenarioConfig.QueryConfig(DataSysPlayBackData.s_instanceId, 1);
+					t2 = App.CurGame.ConfigManager.ScenarioConfig.QueryConfig(DataSysPlayBackData.s_instanceId, 2);
 				}
 				// If the tutorial is waiting on the fight button, it is advanced now that the
 				// fight has been accepted.
-				if (App.gameLogic.guideMgr.m_currentStep != null && App.gameLogic.guideMgr.m_currentStep.info.widget == "TweenRoot/FightButton")
+				if (App.CurGame.NewbieGuideManager.m_currentStep != null && App.CurGame.NewbieGuideManager.m_currentStep.info.widget == "TweenRoot/FightButton")
 				{
-					App.gameLogic.guideMgr.NextStep();
+					App.CurGame.NewbieGuideManager.NextStep();
 				}
 				// This must be set before EnterBattle so that the battle it starts can read it.
 				Battle3DState.s_specialBattle = instancePrepare.response.specialBattle;
@@ -250,7 +250,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 			{
 				CommonResponseHandle.Handle(raidInstancePrepare.commonResponse);
 				DataSysPlayBackData.s_raidInstancePlayback = raidInstancePrepare.response.playback;
-				App.gameLogic.uiLogic.PushStoreFrame();
+				App.CurGame.GUIFrameMgr.PushStoreFrame();
 				Battle3DState.EnterBattle(Battle3DState.EBattleType.eRaidInstance, false, false);
 			}
 			else
@@ -311,9 +311,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 			if (eliteInstancePrepare.commonResponse.success)
 			{
 				CommonResponseHandle.Handle(eliteInstancePrepare.commonResponse);
-				App.gameLogic.uiLogic.DeActive(72, false);
+				App.CurGame.GUIFrameMgr.DeActive(72, false);
 				DataSysPlayBackData.s_eliteInstancePlayback = eliteInstancePrepare.response.playback;
-				App.gameLogic.uiLogic.PushStoreFrame();
+				App.CurGame.GUIFrameMgr.PushStoreFrame();
 				Battle3DState.EnterBattle(Battle3DState.EBattleType.eEliteInstance, false, false);
 			}
 			else

@@ -34,10 +34,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (body.commonResponse.success)
             {
                 CommonResponseHandle.Handle(body.commonResponse);
-                DataSysItem sysItem = App.GameData.DataSysMgr.GetDataSys(201) as DataSysItem;
+                DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 sysItem.ReBuildBagList();
 
-                LittleEmpire2.GameLogic.UI.BagFrame frame = App.GameData.FrameMgr.GetFrame(400) as LittleEmpire2.GameLogic.UI.BagFrame;
+                LittleEmpire2.GameLogic.UI.BagFrame frame = App.CurGame.GUIFrameMgr.GetFrame(400) as LittleEmpire2.GameLogic.UI.BagFrame;
                 // GetFrame(400) is used without checking whether the frame is open. The reply is
                 // expected only while the bag frame exists.
                 frame.CallWapperFunction("RefreshBag", null);
@@ -60,10 +60,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(body.commonResponse);
 
-                DataSysItem sysItem = App.GameData.DataSysMgr.GetDataSys(201) as DataSysItem;
+                DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 sysItem.ReBuildBagList();
 
-                LittleEmpire2.GameLogic.UI.BagFrame frame = App.GameData.FrameMgr.GetFrame(400) as LittleEmpire2.GameLogic.UI.BagFrame;
+                LittleEmpire2.GameLogic.UI.BagFrame frame = App.CurGame.GUIFrameMgr.GetFrame(400) as LittleEmpire2.GameLogic.UI.BagFrame;
                 frame.CallWapperFunction("RefreshBag", null);
             }
             else
@@ -103,39 +103,39 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(body.commonResponse);
 
-                DataSysItem sysItem = App.GameData.DataSysMgr.GetDataSys(201) as DataSysItem;
+                DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 sysItem.ReBuildBagList();
 
-                if (App.GameData.FrameMgr.IsActive(216))
+                if (App.CurGame.GUIFrameMgr.IsActive(216))
                 {
                     // The bag is rebuilt just above, so this lookup by id picks up the enhanced
                     // values the server sent. The screens below are then refreshed with that fresh
                     // object.
                     EquipUpgradeFrame.Equip = sysItem.GetEquip(EquipUpgradeFrame.Equip.id);
-                    LittleEmpire2.GameLogic.UI.EquipUpgradeFrame frame = App.GameData.FrameMgr.GetFrame(216) as LittleEmpire2.GameLogic.UI.EquipUpgradeFrame;
+                    LittleEmpire2.GameLogic.UI.EquipUpgradeFrame frame = App.CurGame.GUIFrameMgr.GetFrame(216) as LittleEmpire2.GameLogic.UI.EquipUpgradeFrame;
                     // The frame's own enhanceMessage is passed back so it can match this reply to
                     // the request it sent.
                     frame.CallWapperFunction("OnUpgradeFromServer", EquipUpgradeFrame.Instance.enhanceMessage);
 
-                    if (App.GameData.FrameMgr.IsActive(408))
+                    if (App.CurGame.GUIFrameMgr.IsActive(408))
                     {
-                        EquipChooseFrame frame1 = App.GameData.FrameMgr.GetFrame(408) as EquipChooseFrame;
+                        EquipChooseFrame frame1 = App.CurGame.GUIFrameMgr.GetFrame(408) as EquipChooseFrame;
                         frame1.CallWapperFunction("UpdateItem", EquipUpgradeFrame.Equip);
                     }
 
-                    if (App.GameData.FrameMgr.IsActive(406))
+                    if (App.CurGame.GUIFrameMgr.IsActive(406))
                     {
-                        EquipFrame frame2 = App.GameData.FrameMgr.GetFrame(406) as EquipFrame;
+                        EquipFrame frame2 = App.CurGame.GUIFrameMgr.GetFrame(406) as EquipFrame;
                         frame2.CallWapperFunction("UpdateItem", EquipUpgradeFrame.Equip);
                     }
                 }
 
-                if (App.GameData.FrameMgr.IsActive(201))
+                if (App.CurGame.GUIFrameMgr.IsActive(201))
                 {
                     HeroInformationFrame.Instance.Refresh();
                 }
 
-                if (App.GameData.FrameMgr.IsActive(212))
+                if (App.CurGame.GUIFrameMgr.IsActive(212))
                 {
                     HeroToBattleFrame.Instance.Refresh();
                 }
@@ -187,19 +187,19 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 EquipInformationFrame.Equip = body.response.newEquip;
                 EquipInformationFrame.Instance.CallWapperFunction("InitUI", EquipInformationFrame.Equip);
 
-                App.GameData.FrameMgr.Active(222);
+                App.CurGame.GUIFrameMgr.Active(222);
 
-                if (App.GameData.FrameMgr.IsActive(406))
+                if (App.CurGame.GUIFrameMgr.IsActive(406))
                     EquipFrame.Instance.CallWapperFunction("RefreshTable", null);
 
-                if (App.GameData.FrameMgr.IsActive(212))
+                if (App.CurGame.GUIFrameMgr.IsActive(212))
                 {
                     HeroToBattleFrame.Instance.Refresh();
                 }
 
                 // The event is sent on every success so the battle indicator matches the changed
                 // equipment, even when no screen above was open.
-                App.GameData.EventMgr.SendEvent(new GameEvent.NorGameEvent("UpdateHeroToBattleIndicator"));
+                App.CurGame.EventMgr.SendEvent(new GameEvent.NorGameEvent("UpdateHeroToBattleIndicator"));
             }
             else
             {
@@ -219,18 +219,18 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(body.commonResponse);
 
-                DataSysItem sysItem = App.GameData.DataSysMgr.GetDataSys(201) as DataSysItem;
+                DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 sysItem.ReBuildBagList();
 
                 // OnSynthesisSuccess is called here whether or not frame 221 is open, and called
                 // again below when it is.
                 GemAcquireStatckFrame.Instance.CallWapperFunction("OnSynthesisSuccess", null);
-                if (App.GameData.FrameMgr.IsActive(206))
+                if (App.CurGame.GUIFrameMgr.IsActive(206))
                 {
                     EquipInformationFrame.Instance.CallWapperFunction("InitUI", EquipInformationFrame.Equip);
                 }
 
-                if (App.GameData.FrameMgr.IsActive(221))
+                if (App.CurGame.GUIFrameMgr.IsActive(221))
                 {
                     GemAcquireStatckFrame.Instance.CallWapperFunction("OnSynthesisSuccess", null);
                 }
@@ -250,23 +250,23 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 CommonResponseHandle.Handle(body.commonResponse);
 
                 // 刷新背包数据
-                DataSysItem sysItem = App.GameData.DataSysMgr.GetDataSys(201) as DataSysItem;
+                DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 sysItem.ReBuildBagList();
 
                 // The frame is refreshed before the toast, so the new fragment counts are shown
                 // along with the message.
-                if (App.GameData.FrameMgr.IsActive(741))
+                if (App.CurGame.GUIFrameMgr.IsActive(741))
                 {
                     EquipFragmentFrame.Instance.Refresh();
-                    UICommon.ShowToast(App.TextMgr.GetMutiText("text_1049"));
+                    UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1049"));
                 }
 
-                if (App.GameData.FrameMgr.IsActive(221))
+                if (App.CurGame.GUIFrameMgr.IsActive(221))
                 {
                     GemAcquireStatckFrame.Instance.CallWapperFunction("OnSynthesisSuccess", null);
                 }
 
-                if (App.GameData.FrameMgr.IsActive(206))
+                if (App.CurGame.GUIFrameMgr.IsActive(206))
                 {
                     EquipInformationFrame.Instance.CallWapperFunction("InitUI", EquipInformationFrame.Equip);
                 }
@@ -289,38 +289,38 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(body.commonResponse);
 
-                DataSysItem sysItem = App.GameData.DataSysMgr.GetDataSys(201) as DataSysItem;
+                DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 // The equipment is looked up again by id so the information screen shows the gem
                 // now set in it, not the copy it held before.
                 EquipInformationFrame.Equip = sysItem.GetEquip(EquipInformationFrame.Equip.id);
-                EquipInformationFrame frame = App.GameData.FrameMgr.GetFrame(206) as LittleEmpire2.GameLogic.UI.EquipInformationFrame;
+                EquipInformationFrame frame = App.CurGame.GUIFrameMgr.GetFrame(206) as LittleEmpire2.GameLogic.UI.EquipInformationFrame;
                 frame.CallWapperFunction("InitUI", EquipInformationFrame.Equip);
 
                 sysItem.ReBuildBagList();
 
-                if (App.GameData.FrameMgr.IsActive(408))
+                if (App.CurGame.GUIFrameMgr.IsActive(408))
                 {
-                    EquipChooseFrame frame1 = App.GameData.FrameMgr.GetFrame(408) as EquipChooseFrame;
+                    EquipChooseFrame frame1 = App.CurGame.GUIFrameMgr.GetFrame(408) as EquipChooseFrame;
                     frame1.CallWapperFunction("UpdateItem", GemInlayFrame.gem);
                 }
 
-                if (App.GameData.FrameMgr.IsActive(406))
+                if (App.CurGame.GUIFrameMgr.IsActive(406))
                 {
-                    EquipFrame frame2 = App.GameData.FrameMgr.GetFrame(406) as EquipFrame;
+                    EquipFrame frame2 = App.CurGame.GUIFrameMgr.GetFrame(406) as EquipFrame;
                     frame2.CallWapperFunction("UpdateItem", EquipInformationFrame.Equip);
                 }
 
-                if (App.GameData.FrameMgr.IsActive(212))
+                if (App.CurGame.GUIFrameMgr.IsActive(212))
                 {
                     HeroToBattleFrame.Instance.Refresh();
                 }
 
                 // The guide advances only when a guide is running and its current step completes
                 // on "Inlay". Otherwise the guide is left as it is.
-                if (App.GameData.GuideMgr.CurrentGuide != null && App.GameData.GuideMgr.CurrentGuide.CurrentGuideStep.completeEvent == "Inlay")
-                    App.GameData.GuideMgr.NextStep();
+                if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.CurrentGuideStep.completeEvent == "Inlay")
+                    App.CurGame.NewbieGuideManager.NextStep();
 
-                App.GameData.EventMgr.SendEvent(new GameEvent.NorGameEvent("UpdateHeroToBattleIndicator"));
+                App.CurGame.EventMgr.SendEvent(new GameEvent.NorGameEvent("UpdateHeroToBattleIndicator"));
             }
             else
             {
@@ -341,9 +341,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 CommonResponseHandle.Handle(body.commonResponse);
 
                 // Frame 409 is closed first, so the screens refreshed below are not left under it.
-                App.GameData.FrameMgr.DeActive(409, false);
+                App.CurGame.GUIFrameMgr.DeActive(409, false);
 
-                DataSysItem sysItem = App.GameData.DataSysMgr.GetDataSys(201) as DataSysItem;
+                DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 // The equipment the chooser holds is replaced with the current one from item data,
                 // since the gem has just been taken out.
                 GemChooseFrame.Equip = sysItem.GetEquip(GemChooseFrame.Equip.id);
@@ -353,13 +353,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     case 217:
                         EquipInlayFrame.DataEquip = sysItem.GetEquip(EquipInlayFrame.DataEquip.id);
-                        EquipInlayFrame frame = App.GameData.FrameMgr.GetFrame(217) as EquipInlayFrame;
+                        EquipInlayFrame frame = App.CurGame.GUIFrameMgr.GetFrame(217) as EquipInlayFrame;
                         frame.CallWapperFunction("OnUnInlaySuccess", GemChooseFrame.Equip);
                         break;
 
                     case 206:
                         EquipInformationFrame.Equip = sysItem.GetEquip(EquipInformationFrame.Equip.id);
-                        EquipInformationFrame frame1 = App.GameData.FrameMgr.GetFrame(206) as EquipInformationFrame;
+                        EquipInformationFrame frame1 = App.CurGame.GUIFrameMgr.GetFrame(206) as EquipInformationFrame;
                         // The information screen is given the chooser's equipment, which was
                         // refreshed by id just above.
                         frame1.CallWapperFunction("InitUI", GemChooseFrame.Equip);
@@ -368,18 +368,18 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // The bag is rebuilt after the per-screen refresh, so the screens above read
                 // equipment by id from data built before this call.
                 sysItem.ReBuildBagList();
-                if (App.GameData.FrameMgr.IsActive(406))
+                if (App.CurGame.GUIFrameMgr.IsActive(406))
                 {
-                    EquipFrame frame2 = App.GameData.FrameMgr.GetFrame(406) as EquipFrame;
+                    EquipFrame frame2 = App.CurGame.GUIFrameMgr.GetFrame(406) as EquipFrame;
                     frame2.CallWapperFunction("UpdateItem", GemInlayFrame.gem);
                 }
 
-                if (App.GameData.FrameMgr.IsActive(212))
+                if (App.CurGame.GUIFrameMgr.IsActive(212))
                 {
                     HeroToBattleFrame.Instance.Refresh();
                 }
 
-                App.GameData.EventMgr.SendEvent(new GameEvent.NorGameEvent("UpdateHeroToBattleIndicator"));
+                App.CurGame.EventMgr.SendEvent(new GameEvent.NorGameEvent("UpdateHeroToBattleIndicator"));
 
                 sysItem.ReBuildBagList();
             }
@@ -434,7 +434,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (body.commonResponse.success)
             {
                 CommonResponseHandle.Handle(body.commonResponse);
-                if (App.GameData.FrameMgr.IsActive(80))
+                if (App.CurGame.GUIFrameMgr.IsActive(80))
                 {
                     GoldfingerInfoFrame.Instance.Refresh();
                     // The first entry of golds is read without a check, so the reply must hold at
@@ -446,7 +446,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     GoldfingerInfoFrame.Instance.SetEffect();
                 }
 
-                if (App.GameData.FrameMgr.IsActive(38))
+                if (App.CurGame.GUIFrameMgr.IsActive(38))
                 {
                     // The shop tab is refreshed with a fixed item gid here, not with the last
                     // bought gid used in the item-buy handler.
@@ -472,7 +472,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(body.commonResponse);
 
-                if (App.GameData.FrameMgr.IsActive(38))
+                if (App.CurGame.GUIFrameMgr.IsActive(38))
                 {
                     // While the shop is open, the shop refresh and its result tip are the whole
                     // reaction. The early return skips every dialog and toast below.
@@ -485,28 +485,28 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // item. It shows the gold tip, updates the open dialogs, and returns before the
                 // general branches run.
                 if (ShopCountFrame.Instance.curInfoType == ShopCountFrame.FreshenTipType && 
-                    HttpItemSender.BuyItemGid != App.GameData.ConfigMgr.ConfigData.globalConf.instanceResetItemId)
+                    HttpItemSender.BuyItemGid != App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                 {
                     ShopCountFrame.Instance.ShowBuyGoldTips();
-                    if (App.GameData.FrameMgr.IsActive(214))
+                    if (App.CurGame.GUIFrameMgr.IsActive(214))
                     {
                         BistroLotteryFrame.Instance.CallWapperFunction("UpdateResourceUIValue", null);
                     }
 
-                    if (App.GameData.FrameMgr.IsActive(301))
+                    if (App.CurGame.GUIFrameMgr.IsActive(301))
                     {
-                        DataSysItem bagData1 = App.GameData.DataSysMgr.GetDataSys(201) as DataSysItem;
+                        DataSysItem bagData1 = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                         // The dialog count comes from unused items of the gid just bought, read
                         // after CommonResponseHandle has applied the reply.
                         CommonDialogFrame.Instance.CallWapperFunction("SetValue2", bagData1.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
 
-                        if (HttpItemSender.BuyItemGid == App.GameData.ConfigMgr.ConfigData.globalConf.staminaItemShopGid)
+                        if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
                         {
-                            DataSysShop shopMgr = App.GameData.DataSysMgr.GetDataSys(
-                                107) as DataSysShop;
+                            DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
+                                DataSysID.Shop) as DataSysShop;
                             // The cost is worked out again only when the purchase was the stamina
                             // item, so the dialog shows its price after this buy.
-                            int curMojo1 = shopMgr.CalSingleShopItemMojo(App.GameData.ConfigMgr.ConfigData.globalConf.staminaItemShopGid);
+                            int curMojo1 = shopMgr.CalSingleShopItemMojo(App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid);
                             CommonDialogFrame.Instance.CallWapperFunction("SetValue1", curMojo1.ToString());
                         }
                     }
@@ -514,7 +514,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     return;
                 }
 
-                if (App.GameData.FrameMgr.IsActive(71))
+                if (App.CurGame.GUIFrameMgr.IsActive(71))
                 {
                     FundFrame.Instance.Refresh();
                 }
@@ -522,108 +522,108 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // The checks below are independent ifs. When several frames are open at once, each
                 // one pushes its own values into the same CommonDialogFrame, and the last one
                 // wins.
-                if (App.GameData.FrameMgr.IsActive(601))
+                if (App.CurGame.GUIFrameMgr.IsActive(601))
                 {
-                    DataSysItem bagData = App.GameData.DataSysMgr.GetDataSys(201) as DataSysItem;
+                    DataSysItem bagData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                     CommonDialogFrame.Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
                 }
 
-                if (App.GameData.FrameMgr.IsActive(54))
+                if (App.CurGame.GUIFrameMgr.IsActive(54))
                 {
-                    DataSysItem bagData2 = App.GameData.DataSysMgr.GetDataSys(201) as DataSysItem;
+                    DataSysItem bagData2 = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                     CommonDialogFrame.Instance.CallWapperFunction("SetValue2", bagData2.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
                 }
 
-                if (App.GameData.FrameMgr.IsActive(301))
+                if (App.CurGame.GUIFrameMgr.IsActive(301))
                 {
-                    DataSysItem bagData = App.GameData.DataSysMgr.GetDataSys(201) as DataSysItem;
+                    DataSysItem bagData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                     CommonDialogFrame.Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
 
-                    if (HttpItemSender.BuyItemGid == App.GameData.ConfigMgr.ConfigData.globalConf.staminaItemShopGid)
+                    if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
                     {
-                        DataSysShop shopMgr = App.GameData.DataSysMgr.GetDataSys(
-                            107) as DataSysShop;
-                        int curMojo = shopMgr.CalSingleShopItemMojo(App.GameData.ConfigMgr.ConfigData.globalConf.staminaItemShopGid);
+                        DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
+                            DataSysID.Shop) as DataSysShop;
+                        int curMojo = shopMgr.CalSingleShopItemMojo(App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid);
                         CommonDialogFrame.Instance.CallWapperFunction("SetValue1", curMojo.ToString());
                     }
                 }
 
-                if (App.GameData.FrameMgr.IsActive(33))
+                if (App.CurGame.GUIFrameMgr.IsActive(33))
                 {
-                    DataSysShop shopMgr = App.GameData.DataSysMgr.GetDataSys(
-                        107) as DataSysShop;
+                    DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
+                        DataSysID.Shop) as DataSysShop;
                     // Frame 33 always shows the count and cost of the fixed item 50000004,
                     // whatever gid was bought.
                     int curMojo = shopMgr.CalSingleShopItemMojo(50000004);
-                    DataSysItem bagData = App.GameData.DataSysMgr.GetDataSys(201) as DataSysItem;
+                    DataSysItem bagData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                     CommonDialogFrame.Instance.CallWapperFunction("SetValue2", 
                         bagData.GetUnUsedItemCount(50000004).ToString());
                     CommonDialogFrame.Instance.CallWapperFunction("SetValue1", curMojo.ToString());
                 }
 
-                if (App.GameData.FrameMgr.IsActive(77))
+                if (App.CurGame.GUIFrameMgr.IsActive(77))
                 {
                     // Frame 499 must also be open before the dialog count is written. With only
                     // frame 77 open, just the stamina cost is updated.
-                    if (App.GameData.FrameMgr.IsActive(499))
+                    if (App.CurGame.GUIFrameMgr.IsActive(499))
                     {
-                        DataSysItem bagData = (DataSysItem)App.GameData.DataSysMgr.GetDataSys(201);
+                        DataSysItem bagData = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
                         CommonDialogFrame.Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
                     }
 
-                    if (HttpItemSender.BuyItemGid == App.GameData.ConfigMgr.ConfigData.globalConf.staminaItemShopGid)
+                    if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
                     {
-                        DataSysShop shopMgr = App.GameData.DataSysMgr.GetDataSys(
-                            107) as DataSysShop;
-                        int curMojo1 = shopMgr.CalSingleShopItemMojo(App.GameData.ConfigMgr.ConfigData.globalConf.staminaItemShopGid);
+                        DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
+                            DataSysID.Shop) as DataSysShop;
+                        int curMojo1 = shopMgr.CalSingleShopItemMojo(App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid);
                         CommonDialogFrame.Instance.CallWapperFunction("SetValue1", curMojo1.ToString());
                     }
                 }
 
-                if (App.GameData.FrameMgr.IsActive(53))
+                if (App.CurGame.GUIFrameMgr.IsActive(53))
                 {
-                    if (App.GameData.FrameMgr.IsActive(499))
+                    if (App.CurGame.GUIFrameMgr.IsActive(499))
                     {
-                        DataSysItem bagData1 = (DataSysItem)App.GameData.DataSysMgr.GetDataSys(201);
+                        DataSysItem bagData1 = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
                         // When buying the instance reset item, this shows text_971 instead of the
                         // generic text_820 toast. Either way, the dialog count below is still
                         // updated.
-                        if (HttpItemSender.BuyItemGid == App.GameData.ConfigMgr.ConfigData.globalConf.instanceResetItemId)
+                        if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                         {
-                            UICommon.ShowToast(App.TextMgr.GetMutiText("text_971"));
+                            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_971"));
 
                         }
                         else
                         {
 
-                            if (HttpItemSender.BuyItemGid == App.GameData.ConfigMgr.ConfigData.globalConf.staminaItemShopGid)
+                            if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
                             {
-                                DataSysShop shopMgr = App.GameData.DataSysMgr.GetDataSys(
-                                    107) as DataSysShop;
-                                int curMojo1 = shopMgr.CalSingleShopItemMojo(App.GameData.ConfigMgr.ConfigData.globalConf.staminaItemShopGid);
+                                DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
+                                    DataSysID.Shop) as DataSysShop;
+                                int curMojo1 = shopMgr.CalSingleShopItemMojo(App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid);
                                 CommonDialogFrame.Instance.CallWapperFunction("SetValue1", curMojo1.ToString());
                             }
 
-                            UICommon.ShowToast(App.TextMgr.GetMutiText("text_820"));
+                            UICommon.ShowToast(App.Multilanguage.GetMutiText("text_820"));
                         }
                         CommonDialogFrame.Instance.CallWapperFunction("SetValue2", bagData1.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
                     }
-                    else if (HttpItemSender.BuyItemGid == App.GameData.ConfigMgr.ConfigData.globalConf.instanceResetItemId)
+                    else if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                     {
-                        UICommon.ShowToast(App.TextMgr.GetMutiText("text_971"));
+                        UICommon.ShowToast(App.Multilanguage.GetMutiText("text_971"));
                     }
                     else
                     {
-                        UICommon.ShowToast(App.TextMgr.GetMutiText("text_820"));
+                        UICommon.ShowToast(App.Multilanguage.GetMutiText("text_820"));
                     }
                 }
-                else if (App.GameData.FrameMgr.IsActive(301) && HttpItemSender.BuyItemGid == App.GameData.ConfigMgr.ConfigData.globalConf.instanceResetItemId)
+                else if (App.CurGame.GUIFrameMgr.IsActive(301) && HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                 {
-                    UICommon.ShowToast(App.TextMgr.GetMutiText("text_971"));
+                    UICommon.ShowToast(App.Multilanguage.GetMutiText("text_971"));
                 }
                 else
                 {
-                    UICommon.ShowMessageBox(App.TextMgr.GetMutiText("text_820"));
+                    UICommon.ShowMessageBox(App.Multilanguage.GetMutiText("text_820"));
                 }
             }
             else
@@ -645,8 +645,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(body.commonResponse);
 
-                if (App.GameData.FrameMgr.IsActive(400) 
-                    || App.GameData.FrameMgr.IsActive(53))
+                if (App.CurGame.GUIFrameMgr.IsActive(400) 
+                    || App.CurGame.GUIFrameMgr.IsActive(53))
                 {
                     // BagFrame.tipStr is set before the use request is sent. A non-empty value
                     // means the user expects feedback. When the reply carries generated rewards,
@@ -655,11 +655,11 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     { // there is tip
                         if (body.response.generateRewards.Count > 0)
                         { //show reward frame
-                            ReceiveRewardFrame rewardFrame = (ReceiveRewardFrame)App.GameData.FrameMgr.GetFrame(56);
+                            ReceiveRewardFrame rewardFrame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(56);
                             // The reward list is handed to the frame before it is activated, so it
                             // is in place when the frame opens.
                             rewardFrame.rewards = body.response.generateRewards;
-                            App.GameData.FrameMgr.Active(56);
+                            App.CurGame.GUIFrameMgr.Active(56);
                         }
                         else
                         {
@@ -672,13 +672,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     // it set.
                     BagFrame.tipStr = string.Empty;
 
-                    DataSysItem reBuildDataSys = App.GameData.DataSysMgr.GetDataSys(
-                        201) as DataSysItem;
+                    DataSysItem reBuildDataSys = App.CurGame.DataSysMgr.GetDataSys(
+                        DataSysID.Item) as DataSysItem;
                     reBuildDataSys.ReBuildBagList();
 
-                    if (App.GameData.FrameMgr.IsActive(400))
+                    if (App.CurGame.GUIFrameMgr.IsActive(400))
                     {
-                        BagFrame frame = App.GameData.FrameMgr.GetFrame(400) as BagFrame;
+                        BagFrame frame = App.CurGame.GUIFrameMgr.GetFrame(400) as BagFrame;
                         // The bag redraw is fed the list rebuilt just above, and happens only when
                         // frame 400 itself is open, not for frame 53 alone.
                         frame.CallWapperFunction("UpdateBag", reBuildDataSys.GetItemList());
@@ -689,15 +689,15 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     UICommon.ShowToast(BagFrame.tipStr);
                 }
 
-                if (App.GameData.FrameMgr.IsActive(33))
+                if (App.CurGame.GUIFrameMgr.IsActive(33))
                 {
-                    PBItemConf itemConfig = App.GameData.ConfigMgr.GetItemConf(50000004);
+                    PBItemConf itemConfig = App.CurGame.ConfigManager.GetItemConf(50000004);
                     // text_528 is a format string, and the power of item 50000004 is filled into
                     // it.
-                    UICommon.ShowToast(string.Format(App.TextMgr.GetMutiText("text_528"),itemConfig.power));
+                    UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_528"),itemConfig.power));
                 }
 
-                if (App.GameData.FrameMgr.IsActive(601))
+                if (App.CurGame.GUIFrameMgr.IsActive(601))
                 {
                     // For update stamina count
                     LootFrame.Instance.CallWapperFunction("RefreshStamina", null);

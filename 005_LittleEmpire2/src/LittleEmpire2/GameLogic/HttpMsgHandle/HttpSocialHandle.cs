@@ -29,7 +29,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(tempMsg.commonResponse);
 
-                if (App.Instance.FrameManager.IsActive(FrameType.FriendsFrame))
+                if (App.CurGame.GUIFrameMgr.IsActive(FrameType.FriendsFrame))
                 {
                     FriendsFrame.Instance.Refresh();
                 }
@@ -50,7 +50,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 CommonResponseHandle.Handle(tempMsg.commonResponse);
                 // The list of around players is rebuilt from scratch on each reply. Dictionary.Add
                 // throws if the server sends the same user id twice.
-                DataSysFriends dataSysFriends = App.Instance.DataSystemManager.GetDataSys(DataSystemType.Friends) as DataSysFriends;
+                DataSysFriends dataSysFriends = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
                 dataSysFriends.AroundPlayers.Clear();
                 foreach (PBViewUserSimple view in tempMsg.response.users)
                 {
@@ -60,13 +60,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 }
                 // If the find-friend frame is already open it is refreshed; otherwise it is
                 // opened, and that open shows the new list.
-                if (App.Instance.FrameManager.IsActive(FrameType.FindFriendFrame))
+                if (App.CurGame.GUIFrameMgr.IsActive(FrameType.FindFriendFrame))
                 {
                     FindFriendFrame.Instance.Refresh();
                 }
                 else
                 {
-                    App.Instance.FrameManager.Active(FrameType.FindFriendFrame);
+                    App.CurGame.GUIFrameMgr.Active(FrameType.FindFriendFrame);
                 }
 
             }
@@ -85,13 +85,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 CommonResponseHandle.Handle(tempMsg.commonResponse);
                 // A successful invite refreshes or opens the same find-friend frame used for the
                 // around-player list.
-                if (App.Instance.FrameManager.IsActive(FrameType.FindFriendFrame))
+                if (App.CurGame.GUIFrameMgr.IsActive(FrameType.FindFriendFrame))
                 {
                     FindFriendFrame.Instance.Refresh();
                 }
                 else
                 {
-                    App.Instance.FrameManager.Active(FrameType.FindFriendFrame);
+                    App.CurGame.GUIFrameMgr.Active(FrameType.FindFriendFrame);
                 }
             }
             else
@@ -149,7 +149,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (tempMsg.commonResponse.success)
             {
                 CommonResponseHandle.Handle(tempMsg.commonResponse);
-                DataSysFriends dataSysFriends = (App.Instance.DataSystemManager.GetDataSys(DataSystemType.Friends) as DataSysFriends);
+                DataSysFriends dataSysFriends = (App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends);
                 // A missing city is only logged. It is still stored, and the switch to the
                 // visiting state goes ahead with a null city.
                 if (tempMsg.response.city == null)
@@ -164,7 +164,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 swichStateparam.SceneId = (int)GameScene.ChengHuang;
                 swichStateparam.StateParam = new BuildingStateParam();
                 swichStateparam.Style = SwitchingStateParam.SwitchingStyle.Fan;
-                App.Instance.GameStateManager.SwitchTo(GameStateType.VisitingState, swichStateparam);
+                App.CurGame.GameStateMgr.SwitchTo(GameStateID.VIEW_OTHERS, swichStateparam);
             }
             else
             {
@@ -232,17 +232,17 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     UnityEngine.Debug.Log("HandleFindUserResponse is null!");
 
-                    UICommon.ShowToast(App.TextManager.GetMutiText("text_1019"));
+                    UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1019"));
                 }
                 else
                 {
                     // Id, mode and name are set before Active, so the frame opens showing the
                     // found player.
-                    PlayerInteractionFrame frame = (App.Instance.FrameManager.GetFrame(FrameType.PlayerInfoFrame) as PlayerInteractionFrame);
+                    PlayerInteractionFrame frame = (App.CurGame.GUIFrameMgr.GetFrame(FrameType.PlayerInfoFrame) as PlayerInteractionFrame);
                     frame.PlayerId = tempMsg.response.user.id;
                     frame.FrameMode = (int)PlayerInfoFrameType.FindPlayerInfoFrame;
                     frame.PlayerName = tempMsg.response.user.name;
-                    App.Instance.FrameManager.Active(FrameType.PlayerInfoFrame);
+                    App.CurGame.GUIFrameMgr.Active(FrameType.PlayerInfoFrame);
                 }
             }
             else

@@ -87,12 +87,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				// The sound, the return of the main screen to its normal state and the cleared
 				// selection only happen on success, so a rejected sale leaves the building
 				// selected.
-				App.SoundMgr.Play(AudioResources.sell);
+				App.Sound.Play(AudioResources.sell);
                 // The cast yields null if the eMain frame is not a MainUIFrame, and the next line
                 // would then throw.
-                var _uiframe = App.UIFrameMgr.GetFrame((int)EUIFrameType.eMain) as MainUIFrame;
+                var _uiframe = App.CurGame.GUIFrameMgr.GetFrame((int)EUIFrameType.eMain) as MainUIFrame;
                 _uiframe.NormalState();
-				(App.NormalState.BldgOperMgr as BuildingOperationMgr).SelectBuilding(null);
+				(App.CurGame.LogicSceneMgr.OperationMgr as BuildingOperationMgr).SelectBuilding(null);
             }
             else
             {
@@ -168,7 +168,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 var _status = msg.commonResponse.success;
                 foreach (PBViewBuilding pBViewBuilding in msg.commonResponse.update.buildings)
                 {
-					App.GameEventSender.SendEvent(new SoldierGoEvent(pBViewBuilding.key, _status));
+					App.CurGame.EventMgr.SendEvent(new SoldierGoEvent(pBViewBuilding.key, _status));
                 }
             }
         }
@@ -180,7 +180,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (msg.commonResponse.success)
             {
                 CommonResponseHandle.Handle(msg.commonResponse);
-                var _dataSysBuildings = App.DataSysMgr.GetDataSys((int)DataSystemClassId.eCBuilding) as DataSysBuildings;
+                var _dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
                 // After a successful move the buildings collection in DataSysBuildings is emptied,
                 // after the shared update has already run.
                 _dataSysBuildings.buildings.Clear();
@@ -205,9 +205,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 // The city level is read only after CommonResponseHandle.Handle, so ExpandTerrain
                 // gets whatever level the shared update left in DataSysUser.
-                var _dataSysUser = App.DataSysMgr.GetDataSys((int)DataSystemClassId.eCUser) as DataSysUser;
+                var _dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
                 int _cityLevel = _dataSysUser.user.cityLevel;
-                App.NormalState.ExpandTerrain(_cityLevel);
+                App.CurGame.LogicSceneMgr.ExpandTerrain(_cityLevel);
             }
             else
             {
@@ -318,7 +318,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 CommonResponseHandle.Handle(msg.commonResponse);
                 // The task frame is activated only after the shared update, so it opens with the
                 // reward already applied.
-                App.UIFrameMgr.Active((int)EUIFrameType.eTask);
+                App.CurGame.GUIFrameMgr.Active((int)EUIFrameType.eTask);
             }
             else
             {

@@ -34,7 +34,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     // This marks the hero screen as showing someone else's army and not the
                     // player's own.
                     HeroToBattleFrame.Instance.IsVisit = true;
-                    App.My.GameEngine.Active(0xd4);
+                    App.CurGame.GUIFrameMgr.Active(0xd4);
                 }
                 return;
             }
@@ -51,7 +51,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (message.commonResponse.success)
             {
                 CommonResponseHandle.Handle(message.commonResponse);
-                DataSysWarrior dataSys = App.My.DataManager.GetDataSys(200) as DataSysWarrior;
+                DataSysWarrior dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
                 // Heroes and soul fragments are updated only when the city block says those fields
                 // are set. A missing field keeps the local data unchanged.
                 if (message.commonResponse.city != null)
@@ -66,28 +66,28 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     }
                     // The tutorial moves on only when the current step points at this exact UI
                     // path. The string must match the step config exactly.
-                    if ((App.My.GuideManager.CurrentStep != null) && (App.My.GuideManager.CurrentStep.Config.TargetPath == "Right/Root/1"))
+                    if ((App.CurGame.NewbieGuideManager.CurrentStep != null) && (App.CurGame.NewbieGuideManager.CurrentStep.Config.TargetPath == "Right/Root/1"))
                     {
-                        App.My.GuideManager.NextStep();
+                        App.CurGame.NewbieGuideManager.NextStep();
                     }
                 }
                 // The lottery rewards are replaced before the frame is opened or re-initialised,
                 // because both read this list.
                 BistroLotteryFrame.Rewards.Clear();
                 BistroLotteryFrame.Rewards.AddRange(message.response.rewards);
-                if (App.My.GameEngine.IsActive(200))
+                if (App.CurGame.GUIFrameMgr.IsActive(200))
                 {
-                    App.My.GameEngine.DeActive(200, false);
+                    App.CurGame.GUIFrameMgr.DeActive(200, false);
                 }
                 // If the frame is already open it is re-initialised in place. Otherwise it is
                 // opened, which starts it from these rewards.
-                if (App.My.GameEngine.IsActive(0xd6))
+                if (App.CurGame.GUIFrameMgr.IsActive(0xd6))
                 {
                     BistroLotteryFrame.Instance.CallWapperFunction("InitUI", null);
                 }
                 else
                 {
-                    App.My.GameEngine.Active(0xd6);
+                    App.CurGame.GUIFrameMgr.Active(0xd6);
                 }
                 BistroLotteryFrame.Instance.CallWapperFunction("UpdateResourceUIValue", null);
                 // The custom event is sent only when the server both sets the field and marks it
@@ -110,14 +110,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 CommonResponseHandle.Handle(message.commonResponse);
                 // This frame is fetched and called even when it is not active, so it must exist in
                 // the engine.
-                HeroInheritFrame frame = App.My.GameEngine.GetFrame(0xcb) as HeroInheritFrame;
+                HeroInheritFrame frame = App.CurGame.GUIFrameMgr.GetFrame(0xcb) as HeroInheritFrame;
                 frame.CallWapperFunction("RefreshRewards", null);
-                if (App.My.GameEngine.IsActive(0xca))
+                if (App.CurGame.GUIFrameMgr.IsActive(0xca))
                 {
-                    HeroListFrame frame2 = App.My.GameEngine.GetFrame(0xca) as HeroListFrame;
+                    HeroListFrame frame2 = App.CurGame.GUIFrameMgr.GetFrame(0xca) as HeroListFrame;
                     frame2.CallWapperFunction("RefreshCurrentList", null);
                 }
-                if (App.My.GameEngine.IsActive(0xc9))
+                if (App.CurGame.GUIFrameMgr.IsActive(0xc9))
                 {
                     HeroInformationFrame.Instance.Refresh();
                 }
@@ -149,7 +149,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (message.commonResponse.success)
             {
                 CommonResponseHandle.Handle(message.commonResponse);
-                DataSysWarrior dataSys = App.My.DataManager.GetDataSys(200) as DataSysWarrior;
+                DataSysWarrior dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
                 if (message.commonResponse.city != null)
                 {
                     if (message.commonResponse.city.hasHeroes)
@@ -162,7 +162,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     }
                     // The sacrifice point is copied only inside the city check. The altar is
                     // assumed to be present whenever the city is.
-                    DataSysUser user = App.My.DataManager.GetDataSys(14) as DataSysUser;
+                    DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
                     user.City.altar.sacrificePoint = message.commonResponse.city.altar.sacrificePoint;
                 }
                 HeroAltarFrame.Instance.HeroSacrificeSuccess();
@@ -182,24 +182,24 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 CommonResponseHandle.Handle(message.commonResponse);
                 // The evolved hero's id comes from the confirm frame's static HeroId, which must
                 // still hold the selection made before the request.
-                App.My.GameEngine.Active(0xcc);
-                DataSysWarrior dataSys = App.My.DataManager.GetDataSys(200) as DataSysWarrior;
+                App.CurGame.GUIFrameMgr.Active(0xcc);
+                DataSysWarrior dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
                 HeroInformationFrame.HeroId = HeroEvolveConformFrame.HeroId;
                 HeroInformationFrame.Hero = dataSys.GetHero(HeroInformationFrame.HeroId);
                 HeroInformationFrame.Instance.Refresh();
-                if (App.My.GameEngine.IsActive(0xca))
+                if (App.CurGame.GUIFrameMgr.IsActive(0xca))
                 {
                     HeroListFrame.Instance.CallWapperFunction("RefreshCurrentList", null);
                 }
-                if (App.My.GameEngine.IsActive(0xd4))
+                if (App.CurGame.GUIFrameMgr.IsActive(0xd4))
                 {
                     HeroToBattleFrame.Instance.Refresh();
                 }
                 // The tutorial advances only after the information screen has been refreshed with
                 // the evolved hero.
-                if ((App.My.GuideManager.CurrentStep != null) && (App.My.GuideManager.CurrentStep.Config.TargetPath == "Panel/bg/shuxing/Data/AdvButton"))
+                if ((App.CurGame.NewbieGuideManager.CurrentStep != null) && (App.CurGame.NewbieGuideManager.CurrentStep.Config.TargetPath == "Panel/bg/shuxing/Data/AdvButton"))
                 {
-                    App.My.GuideManager.NextStep();
+                    App.CurGame.NewbieGuideManager.NextStep();
                 }
             }
             else
@@ -216,11 +216,11 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(message.commonResponse);
                 HeroToBattleFrame.Instance.Refresh();
-                if ((App.My.GuideManager.CurrentStep != null) && (App.My.GuideManager.CurrentStep.Config.TargetPath == "Panel/Grid/ChooseHeroItem(Clone)"))
+                if ((App.CurGame.NewbieGuideManager.CurrentStep != null) && (App.CurGame.NewbieGuideManager.CurrentStep.Config.TargetPath == "Panel/Grid/ChooseHeroItem(Clone)"))
                 {
-                    App.My.GuideManager.NextStep();
+                    App.CurGame.NewbieGuideManager.NextStep();
                 }
-                App.My.GlobalEvent.SendEvent(new NorGameEvent("UpdateHeroToBattleIndicator"));
+                App.CurGame.EventMgr.SendEvent(new NorGameEvent("UpdateHeroToBattleIndicator"));
             }
             else
             {
@@ -238,14 +238,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 HeroSoulListFrame.Instance.CallWapperFunction("RefreshCurrentList", null);
                 // The hero is found by the gid chosen in the lottery frame, so that static value
                 // must still be set when the reply arrives.
-                PBViewHero heroWithSameGid = (App.My.DataManager.GetDataSys(200) as DataSysWarrior).GetHeroWithSameGid(BistroLotteryFrame.SelectedHeroGid);
+                PBViewHero heroWithSameGid = (App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior).GetHeroWithSameGid(BistroLotteryFrame.SelectedHeroGid);
                 HeroInformationFrame.Hero = heroWithSameGid;
                 // Page 0 is set before Active, so the information screen opens on its first page.
                 HeroInformationFrame.PageIndex = 0;
-                App.My.GameEngine.Active(0xc9);
-                if ((App.My.GuideManager.CurrentStep != null) && (App.My.GuideManager.CurrentStep.Config.TargetPath == "Panel/GridImprint/item0/SoulItem"))
+                App.CurGame.GUIFrameMgr.Active(0xc9);
+                if ((App.CurGame.NewbieGuideManager.CurrentStep != null) && (App.CurGame.NewbieGuideManager.CurrentStep.Config.TargetPath == "Panel/GridImprint/item0/SoulItem"))
                 {
-                    App.My.GuideManager.NextStep();
+                    App.CurGame.NewbieGuideManager.NextStep();
                 }
             }
             else
@@ -264,20 +264,20 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 HeroToBattleFrame.Instance.Refresh();
                 // Two separate checks run in order. If the first one advances to a step aimed at
                 // the second path, both steps advance in the same reply.
-                if ((App.My.GuideManager.CurrentStep != null) && (App.My.GuideManager.CurrentStep.Config.TargetPath == "Panel/Grid/item0/EquipChooseItem"))
+                if ((App.CurGame.NewbieGuideManager.CurrentStep != null) && (App.CurGame.NewbieGuideManager.CurrentStep.Config.TargetPath == "Panel/Grid/item0/EquipChooseItem"))
                 {
-                    App.My.GuideManager.NextStep();
+                    App.CurGame.NewbieGuideManager.NextStep();
                 }
-                if ((App.My.GuideManager.CurrentStep != null) && (App.My.GuideManager.CurrentStep.Config.TargetPath == "ScrollView/Grid/item0/ListItem(Clone)"))
+                if ((App.CurGame.NewbieGuideManager.CurrentStep != null) && (App.CurGame.NewbieGuideManager.CurrentStep.Config.TargetPath == "ScrollView/Grid/item0/ListItem(Clone)"))
                 {
-                    App.My.GuideManager.NextStep();
+                    App.CurGame.NewbieGuideManager.NextStep();
                 }
-                if (App.My.GameEngine.IsActive(0x2e))
+                if (App.CurGame.GUIFrameMgr.IsActive(0x2e))
                 {
-                    App.My.GameEngine.DeActive(0x2e, false);
+                    App.CurGame.GUIFrameMgr.DeActive(0x2e, false);
                 }
                 // Sent after the refresh so listeners see the updated equipment.
-                App.My.GlobalEvent.SendEvent(new NorGameEvent("UpdateHeroToBattleIndicator"));
+                App.CurGame.EventMgr.SendEvent(new NorGameEvent("UpdateHeroToBattleIndicator"));
             }
             else
             {
@@ -293,7 +293,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(message.commonResponse);
                 HeroToBattleFrame.Instance.Refresh();
-                App.My.GlobalEvent.SendEvent(new NorGameEvent("UpdateHeroToBattleIndicator"));
+                App.CurGame.EventMgr.SendEvent(new NorGameEvent("UpdateHeroToBattleIndicator"));
             }
             else
             {
@@ -309,9 +309,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(message.commonResponse);
                 HeroInformationFrame.Instance.Refresh();
-                if ((App.My.GuideManager.CurrentStep != null) && (App.My.GuideManager.CurrentStep.Config.TargetPath == "Panel/bg/jineng/cost/Add"))
+                if ((App.CurGame.NewbieGuideManager.CurrentStep != null) && (App.CurGame.NewbieGuideManager.CurrentStep.Config.TargetPath == "Panel/bg/jineng/cost/Add"))
                 {
-                    App.My.GuideManager.NextStep();
+                    App.CurGame.NewbieGuideManager.NextStep();
                 }
             }
             else

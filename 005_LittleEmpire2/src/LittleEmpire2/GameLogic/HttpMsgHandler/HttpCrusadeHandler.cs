@@ -21,13 +21,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
             if (message.commonResponse.success)
             {
                 CommonResponseHandle.Handle(message.commonResponse);
-                if (App.My.GameEngine.IsActive(801))
+                if (App.CurGame.GUIFrameMgr.IsActive(801))
                 {
                     CrusadeFrame.Instance.CallWapperFunction("RefreshUI", null);
                 }
-                if (App.My.GameEngine.IsActive(76))
+                if (App.CurGame.GUIFrameMgr.IsActive(76))
                 {
-                    App.My.GameEngine.DeActive(76, false);
+                    App.CurGame.GUIFrameMgr.DeActive(76, false);
                 }
                 // The return screen opens only when something came back or was sold. The lists are
                 // cleared before each AddRange, so soldiers from an earlier status change never
@@ -40,7 +40,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                     CrusadeWarriorReturnFrame.Instance.SoldSoldiers.AddRange(message.response.soldSoldiers);
                     CrusadeWarriorReturnFrame.Instance.SoldRewards.Clear();
                     CrusadeWarriorReturnFrame.Instance.SoldRewards.AddRange(message.response.soldRewards);
-                    App.My.GameEngine.Active(805);
+                    App.CurGame.GUIFrameMgr.Active(805);
                 }
             }
             else
@@ -58,9 +58,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 // The playback must be stored before EnterBattle runs, because the battle is built
                 // from the stored playback.
                 DataSysPlayBackData.Playback = message.response.playback;
-                App.My.GameEngine.DeActive(5, false);
-                App.My.GameEngine.DeActive(0x323, false);
-                App.My.GameEngine.PushStoreFrame();
+                App.CurGame.GUIFrameMgr.DeActive(5, false);
+                App.CurGame.GUIFrameMgr.DeActive(0x323, false);
+                App.CurGame.GUIFrameMgr.PushStoreFrame();
                 // When the boat controller exists, the battle starts only after its exit animation
                 // finishes. Starting it sooner would cut the tween short.
                 if (null != CrusadeBoatController.Instance)
@@ -72,7 +72,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 }
                 else
                 {
-                    App.My.GameEngine.DeActive(0x321, false);
+                    App.CurGame.GUIFrameMgr.DeActive(0x321, false);
                     Battle3DState.EnterBattle(Battle3DState.EBattleType.eCrusade, false, false);
                 }
             }
@@ -134,13 +134,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 CommonResponseHandle.Handle(message.commonResponse);
                 // The dictionary is keyed by friend user id. Two heroes from the same friend would
                 // make Add throw, so the reply is expected to hold one hero per friend.
-                DataSysFriends dataSys = App.My.DataManager.GetDataSys(0x69) as DataSysFriends;
+                DataSysFriends dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
                 dataSys.CrusadeFriendHeroes.Clear();
                 foreach (PBCrusadeFriendMessage.FriendHero heroe in message.response.heros)
                 {
                     dataSys.CrusadeFriendHeroes.Add(heroe.user.id, heroe);
                 }
-                App.My.GameEngine.Active(0x4c);
+                App.CurGame.GUIFrameMgr.Active(0x4c);
             }
             else
             {

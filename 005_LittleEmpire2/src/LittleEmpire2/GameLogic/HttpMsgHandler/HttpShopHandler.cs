@@ -20,7 +20,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
 
             if (tempMsg.commonResponse.success)
             {
-                UICommon.ShowMessageBox(App.TextManager.GetMutiText("text_669"));
+                UICommon.ShowMessageBox(App.Multilanguage.GetMutiText("text_669"));
 
                 // The common response is applied before the item refresh, so the frame reads the
                 // updated state rather than the old one.
@@ -40,7 +40,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
 
             if (tempMsg.commonResponse.success)
             {
-                UICommon.ShowMessageBox(App.TextManager.GetMutiText("text_669"));
+                UICommon.ShowMessageBox(App.Multilanguage.GetMutiText("text_669"));
                 HttpMsgHandle.CommonResponseHandle.Handle(tempMsg.commonResponse);
                 // Gem shop exchanges refresh the same MysteryShopFrame as mystery exchanges, so
                 // both shops rely on that frame's single item refresh.
@@ -148,7 +148,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
 
             if (tempMsg.commonResponse.success)
             {
-                UICommon.ShowMessageBox(App.TextManager.GetMutiText("text_669"));
+                UICommon.ShowMessageBox(App.Multilanguage.GetMutiText("text_669"));
                 HttpMsgHandle.CommonResponseHandle.Handle(tempMsg.commonResponse);
                 ArenaShopFrame.Instance.RefreshBattleShopExchange();
             }
@@ -168,15 +168,15 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 HttpMsgHandle.CommonResponseHandle.Handle(tempMsg.commonResponse);
                 // The activity and fund frames are refreshed only if they are open. The same reply
                 // serves both, so each check is made independently.
-                if (App.Instance.FrameManager.IsActive(FrameType.ActivityRewardFrame))
+                if (App.CurGame.GUIFrameMgr.IsActive(FrameType.ActivityRewardFrame))
                 {
                     ActivityRewardFrame.Instance.Refresh();
                     // The guide advances only when its current step targets this exact UI path.
                     // Changing the path string in the prefab or the config breaks that match.
-                    if (App.Instance.GuideManager.CurrentStep != null && App.Instance.GuideManager.CurrentStep.Config.UIPath == "Panel/Grid/item0/get")
-                        App.Instance.GuideManager.NextStep();
+                    if (App.CurGame.NewbieGuideManager.CurrentStep != null && App.CurGame.NewbieGuideManager.CurrentStep.Config.UIPath == "Panel/Grid/item0/get")
+                        App.CurGame.NewbieGuideManager.NextStep();
                 }
-                if (App.Instance.FrameManager.IsActive(FrameType.FundFrame))
+                if (App.CurGame.GUIFrameMgr.IsActive(FrameType.FundFrame))
                 {
                     FundFrame.Instance.Refresh();
                 }
@@ -184,9 +184,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 // above is open.
                 if (tempMsg.response != null)
                 {
-                    ReceiveRewardFrame frame = (ReceiveRewardFrame)App.Instance.FrameManager.GetFrame(FrameType.ReceiveRewardFrame);
+                    ReceiveRewardFrame frame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(FrameType.ReceiveRewardFrame);
                     frame.Rewards = tempMsg.response.reward;
-                    App.Instance.FrameManager.Active(FrameType.ReceiveRewardFrame);
+                    App.CurGame.GUIFrameMgr.Active(FrameType.ReceiveRewardFrame);
 
                 }
 
@@ -207,14 +207,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 // The reward popup is nested inside the VIP frame check. If the VIP frame is
                 // closed, the rewards are still applied by the common response, but no popup is
                 // shown.
-                if (App.Instance.FrameManager.IsActive(FrameType.VipInfoFrame))
+                if (App.CurGame.GUIFrameMgr.IsActive(FrameType.VipInfoFrame))
                 {
                     VipInfoFrame.Instance.Refresh();
                     if (tempMsg.response != null)
                     {
-                        ReceiveRewardFrame frame = (ReceiveRewardFrame)App.Instance.FrameManager.GetFrame(FrameType.ReceiveRewardFrame);
+                        ReceiveRewardFrame frame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(FrameType.ReceiveRewardFrame);
                         frame.Rewards = tempMsg.response.reward;
-                        App.Instance.FrameManager.Active(FrameType.ReceiveRewardFrame);
+                        App.CurGame.GUIFrameMgr.Active(FrameType.ReceiveRewardFrame);
                     }
                 }
             }
@@ -234,14 +234,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 HttpMsgHandle.CommonResponseHandle.Handle(tempMsg.commonResponse);
                 // The activation code frame is closed before the reward popup opens, so the popup
                 // is not left under it.
-                App.Instance.FrameManager.DeActive(FrameType.ActivationCodeFrame, false);
+                App.CurGame.GUIFrameMgr.DeActive(FrameType.ActivationCodeFrame, false);
                 if (tempMsg.response != null)
                 {
                     // The rewards are assigned to the frame before Active is called, so the frame
                     // has them when it opens.
-                    ReceiveRewardFrame frame = (ReceiveRewardFrame)App.Instance.FrameManager.GetFrame(FrameType.ReceiveRewardFrame);
+                    ReceiveRewardFrame frame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(FrameType.ReceiveRewardFrame);
                     frame.Rewards = tempMsg.response.reward;
-                    App.Instance.FrameManager.Active(FrameType.ReceiveRewardFrame);
+                    App.CurGame.GUIFrameMgr.Active(FrameType.ReceiveRewardFrame);
                 }
             }
             else

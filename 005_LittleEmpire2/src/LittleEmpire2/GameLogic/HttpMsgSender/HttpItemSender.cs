@@ -272,14 +272,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         {
             PBItemConf itemConf = null;
 
-            DataSysUser m_sysUser = App.My.GameDataMgr.GetDataSys( (int)DataSystemType.DST_USER ) as DataSysUser;
+            DataSysUser m_sysUser = App.CurGame.DataSysMgr.GetDataSys( DataSysID.User ) as DataSysUser;
             // Looks up the bag entry by its per-user id to get its gid; if no entry matches,
             // itemConf stays null and nothing is sent.
             foreach ( PBViewItem item in m_sysUser.m_Package.items )
             {
                 if ( item.id == id )
                 {
-                    itemConf = App.My.ConfMgr.GetItemConf( item.gid );
+                    itemConf = App.CurGame.ConfigManager.GetItemConf( item.gid );
                     break;
                 }
             }
@@ -294,55 +294,55 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             // sending; types 1 to 4 fill the text with the matching amount from the config.
             if ( itemConf.type == 1)
             {
-                BagFrame.m_message = string.Format(App.My.mMultLanMgr.GetMutiText("text_527"), itemConf.sp);
+                BagFrame.m_message = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConf.sp);
             }
             else if ( itemConf.type == 2 )
             {
-                BagFrame.m_message = string.Format(App.My.mMultLanMgr.GetMutiText("text_528"), itemConf.power);
+                BagFrame.m_message = string.Format(App.Multilanguage.GetMutiText("text_528"), itemConf.power);
             }
             else if (itemConf.type == 3)
             {
-                BagFrame.m_message = string.Format(App.My.mMultLanMgr.GetMutiText("text_529"), itemConf.gold);
+                BagFrame.m_message = string.Format(App.Multilanguage.GetMutiText("text_529"), itemConf.gold);
             }
             else if (itemConf.type == 4)
             {
-                BagFrame.m_message = string.Format(App.My.mMultLanMgr.GetMutiText("text_530"), itemConf.mojo);
+                BagFrame.m_message = string.Format(App.Multilanguage.GetMutiText("text_530"), itemConf.mojo);
             }
             else if (itemConf.type == 5)
             {
                 // Type 5 needs the item named by boxGid to be held first; if it is missing a toast
                 // names it and no request is sent.
-                DataSysUser dataUser = (DataSysUser)App.My.GameDataMgr.GetDataSys(14);
+                DataSysUser dataUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                 if (dataUser.GetItem(itemConf.boxGid) == null)
                 {
-                    var boxItemConf = App.My.ConfMgr.GetItemConf(itemConf.boxGid);
-                    UICommon.ShowToast(string.Format(App.My.mMultLanMgr.GetMutiText("text_531"), App.My.mMultLanMgr.GetMutiText(boxItemConf.nameId)));
+                    var boxItemConf = App.CurGame.ConfigManager.GetItemConf(itemConf.boxGid);
+                    UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_531"), App.Multilanguage.GetMutiText(boxItemConf.nameId)));
                     return;
                 }
-                BagFrame.m_message = App.My.mMultLanMgr.GetMutiText("use_item_get_new_item");
+                BagFrame.m_message = App.Multilanguage.GetMutiText("use_item_get_new_item");
             }
             else if (itemConf.type == 6)
             {
 
                 // Type 6 is the same check using boxKey; the request is only sent once the
                 // matching item is in the bag.
-                DataSysUser dataUser = (DataSysUser)App.My.GameDataMgr.GetDataSys(14);
+                DataSysUser dataUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                 if (dataUser.GetItem(itemConf.boxKey) == null)
                 {
-                    var boxItemConf = App.My.ConfMgr.GetItemConf(itemConf.boxKey);
-                    UICommon.ShowToast(string.Format(App.My.mMultLanMgr.GetMutiText("text_532"), App.My.mMultLanMgr.GetMutiText(boxItemConf.nameId)));
+                    var boxItemConf = App.CurGame.ConfigManager.GetItemConf(itemConf.boxKey);
+                    UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_532"), App.Multilanguage.GetMutiText(boxItemConf.nameId)));
                     return;
                 }
 
-                BagFrame.m_message = App.My.mMultLanMgr.GetMutiText("use_item_get_new_item");
+                BagFrame.m_message = App.Multilanguage.GetMutiText("use_item_get_new_item");
             }
             else if (itemConf.type == 8)
             {
-                BagFrame.m_message = App.My.mMultLanMgr.GetMutiText("text_674");
+                BagFrame.m_message = App.Multilanguage.GetMutiText("text_674");
             }
             else
             {
-                BagFrame.m_message = App.My.mMultLanMgr.GetMutiText("item_use_success");
+                BagFrame.m_message = App.Multilanguage.GetMutiText("item_use_success");
             }
 
 

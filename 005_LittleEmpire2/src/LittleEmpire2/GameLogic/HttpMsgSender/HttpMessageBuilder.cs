@@ -52,7 +52,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 
                 // The as cast gives null if the data system is not a DataSysLocalAccount, and the
                 // next line would then throw.
-                var localAccountDataSys = App.AppInstance.FSMManager.GetDataSys((int)DataSysID.LocalAccount) as DataSysLocalAccount;
+                var localAccountDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
                 commonRequest.confVersion = localAccountDataSys.GetConfVersionID();
             }
 

@@ -47,7 +47,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         {
             // The as cast yields null if the user data system is missing or of another type, and
             // reading User on the next line would then throw.
-            var account = App.AppInstance.FSMManager.GetDataSys((int) DataSysID.User) as DataSysUser;
+            var account = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             var msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBMysteryAutoRefreshMessage>();
             // Only the auto refresh sends the user ID in the body; the manual refresh relies on
             // the common header alone.

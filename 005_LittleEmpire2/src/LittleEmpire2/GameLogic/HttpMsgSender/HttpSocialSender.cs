@@ -180,7 +180,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             // is 0.
             body.request.friendId = 0;
             body.request.operation = 3;
-            DataSysFriends dataSysFriends =  App.My.gameData.GetDataSys((int)DataSysModType.Friends) as DataSysFriends;
+            DataSysFriends dataSysFriends =  App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
             // The gift ids come from the locally cached friend data, so that cache must already be
             // loaded; an empty cache sends an empty id list.
             body.request.giftId.AddRange(dataSysFriends.GetGiftIds());
@@ -244,7 +244,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         {
             // Reads the current addFriend value from cached user data, so the local data must hold
             // the value to send before this is called.
-            DataSysUser dataSysUser = App.My.gameData.GetDataSys((int)DataSysModType.User) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             PBEnlargeFriendMessage body = HttpMessageBuilder.Instance.BuildCommonMessage<PBEnlargeFriendMessage>();
             body.request.addFriendNum = dataSysUser.data.addFriend;
 
@@ -262,7 +262,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         {
             // Sends the icon already stored in local user data; the caller sets userInfo.icon
             // first.
-            DataSysUser dataSysUser = App.My.gameData.GetDataSys((int)DataSysModType.User) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             PBChangeIconMessage body = HttpMessageBuilder.Instance.BuildCommonMessage<PBChangeIconMessage>();
             body.request.gid = dataSysUser.data.userInfo.icon;
 
@@ -280,7 +280,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         {
             // Sends the signature already stored in local user data; the caller sets userInfo.sign
             // first.
-            DataSysUser dataSysUser = App.My.gameData.GetDataSys((int)DataSysModType.User) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             PBChangeSignMessage body = HttpMessageBuilder.Instance.BuildCommonMessage<PBChangeSignMessage>();
             body.request.sign = dataSysUser.data.userInfo.sign;
 

@@ -72,7 +72,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		public static void BuildingProduceRequest(LogicObj logic)
 		{
 			PBProduceBuildingMessage produceBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBProduceBuildingMessage>();
-			LittleEmpire2.GameLogic.DataSystem.DataSysSoldierRecruitment dataSys = App.My.DataSysManager.GetDataSys(DataSystem.DataSysManager.DataSysType.SOLDIER_RECRUITMENT) as LittleEmpire2.GameLogic.DataSystem.DataSysSoldierRecruitment;
+			LittleEmpire2.GameLogic.DataSystem.DataSysSoldierRecruitment dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as LittleEmpire2.GameLogic.DataSystem.DataSysSoldierRecruitment;
 			PBProduceBuildingMessage.PBProduceBuilding pbProduceBuilding = new PBProduceBuildingMessage.PBProduceBuilding();
 			pbProduceBuilding.key = logic.ServerItemId;
             // Throws KeyNotFoundException if this barrack has no entry in BarrackSoldierInfo; an
@@ -96,7 +96,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			// Soldier and science upgrades reuse the produce message and ACTION_BUILDING_PRODUCE,
 			// sending a single production with count 1.
 			PBProduceBuildingMessage produceBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBProduceBuildingMessage>();
-			LittleEmpire2.GameLogic.DataSystem.DataSysSoldierUpgrade dataSys = App.My.DataSysManager.GetDataSys(DataSystem.DataSysManager.DataSysType.SOLDIER_UPGRADE) as LittleEmpire2.GameLogic.DataSystem.DataSysSoldierUpgrade;
+			LittleEmpire2.GameLogic.DataSystem.DataSysSoldierUpgrade dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierUpgrade) as LittleEmpire2.GameLogic.DataSystem.DataSysSoldierUpgrade;
 			PBProduceBuildingMessage.PBProduceBuilding pbProduceBuilding = new PBProduceBuildingMessage.PBProduceBuilding();
 			pbProduceBuilding.key = logic.ServerItemId;
 			PBProduceBuildingMessage.PBBuildingProduction pbProduction = new PBProduceBuildingMessage.PBBuildingProduction();
@@ -117,7 +117,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		public static void BuildingUpgradeScienceRequest (LogicObj logic)
 		{
 			PBProduceBuildingMessage produceBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBProduceBuildingMessage>();
-			LittleEmpire2.GameLogic.DataSystem.DataSysScienceUpgrade dataSys = App.My.DataSysManager.GetDataSys(DataSystem.DataSysManager.DataSysType.SCIENCE_UPGRADE) as LittleEmpire2.GameLogic.DataSystem.DataSysScienceUpgrade;
+			LittleEmpire2.GameLogic.DataSystem.DataSysScienceUpgrade dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.ScienceUpgrade) as LittleEmpire2.GameLogic.DataSystem.DataSysScienceUpgrade;
 			PBProduceBuildingMessage.PBProduceBuilding pbProduceBuilding = new PBProduceBuildingMessage.PBProduceBuilding();
 			pbProduceBuilding.key = logic.ServerItemId;
 			PBProduceBuildingMessage.PBBuildingProduction pbProduction = new PBProduceBuildingMessage.PBBuildingProduction();
@@ -176,7 +176,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		
 		public static void SendBuildingTransformChangeRequest ()
 		{
-			LittleEmpire2.GameLogic.DataSystem.DataSysBuildings buildingDataSys = App.My.DataSysManager.GetDataSys(DataSystem.DataSysManager.DataSysType.BUILDINGS) as LittleEmpire2.GameLogic.DataSystem.DataSysBuildings;
+			LittleEmpire2.GameLogic.DataSystem.DataSysBuildings buildingDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as LittleEmpire2.GameLogic.DataSystem.DataSysBuildings;
 			System.Collections.Generic.List<LittleEmpire2.GameLogic.DataSystem.BuildingInfo> posDatas = buildingDataSys.BuildingsPosition;
 			// Nothing pending means no request is sent at all.
 			if (posDatas.Count == 0)
@@ -186,7 +186,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			foreach (LittleEmpire2.GameLogic.DataSystem.BuildingInfo data in posDatas) {
 				// Buildings whose object no longer exists are skipped, so the message can end up
 				// with fewer entries than were pending, or none.
-				if (null != App.My.GameObjMgr.GetObjByServerId(data.ObjId)) {
+				if (null != App.CurGame.LogicSceneMgr.GetObjByServerId(data.ObjId)) {
 					PBMoveBuildingMessage.PBMoveMessage moveMsg = new PBMoveBuildingMessage.PBMoveMessage();
 					moveMsg.key = data.ObjId;
                     moveMsg.centerX = data.PlanePosition.x;
@@ -230,7 +230,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		
 		public static void ExpandTerrainFightRequest (VALRORIO.Data.PlaybackData pb, bool isSuccess)
 		{
-			LittleEmpire2.GameLogic.DataSystem.DataSysUser dataUser = App.My.DataSysManager.GetDataSys(DataSystem.DataSysManager.DataSysType.USER) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
+			LittleEmpire2.GameLogic.DataSystem.DataSysUser dataUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
 			PBEnlargeCityFightMessage fightMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBEnlargeCityFightMessage>();
 			// City level and enlarge progress are read from the locally cached user, so they must
 			// still match the server when this is sent.

@@ -38,7 +38,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             if (BistroFrame.Mojo)
             {
                 int cost = 0;
-                PBTavernConf conf = App.My.CSVCenter.GetTavernConf(BistroFrame.RecruitType);
+                PBTavernConf conf = App.CurGame.ConfigManager.GetTavernConf(BistroFrame.RecruitType);
                 // The ten-recruit flag picks tenCost over the single cost from the tavern config
                 // for the current recruit type.
                 cost = BistroFrame.IsTenRecruiteType ? conf.tenCost.count : conf.cost.count;
@@ -68,11 +68,11 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             request.isTenRecruite = BistroFrame.IsTenRecruiteType;
 
             // account is fetched here but never read afterward.
-            DataSysLocalAccount account = App.My.GameDataMgr.GetDataSys(13)
+            DataSysLocalAccount account = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount)
                 as DataSysLocalAccount;
             PBCommonRequest common = new PBCommonRequest();
             common.token = DataSysUser.AccessToken;
-            common.confVersion = App.My.CSVCenter.version.version;
+            common.confVersion = App.CurGame.ConfigManager.PbConf.version.version;
 
             PBRecruitHeroMessage req = new PBRecruitHeroMessage();
             req.request = request;
@@ -159,7 +159,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBHeroCanFightMessage msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBHeroCanFightMessage>();
             msg.request.hero = heroID;
             // warriorDS is fetched but never used in this request.
-            DataSysWarrior warriorDS = App.My.GameDataMgr.GetDataSys(200) as DataSysWarrior;
+            DataSysWarrior warriorDS = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
             msg.request.pos = pos;
 
             PBBaseMessage baseMessage = new PBBaseMessage();

@@ -18,17 +18,17 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 
         public static void SendLoginRequest(string email, string password, int serverID)
         {
-            DataSysLocalAccount localAccount = App.My.dataLayers.GetDataSys(13) as DataSysLocalAccount;
+            DataSysLocalAccount localAccount = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
             if (localAccount.IsServerMaintain(serverID))
             {
-                UICommon.ShowToast(App.Lang.GetMutiText("text_313"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_313"));
                 return;
             }
 
             PBViewUserAccount localUserAccount = localAccount.GetLocalAccountByEmail(email);
             if (localUserAccount == null)
             {
-                UICommon.ShowToast(App.Lang.GetMutiText("no_local_account_error"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("no_local_account_error"));
                 return;
             }
 
@@ -72,10 +72,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         {
             PBLoginMessage login = HttpMessageBuilder.Instance.BuildLoginMessage<PBLoginMessage>();
 
-            DataSysLocalAccount localAccount = App.My.dataLayers.GetDataSys(13) as DataSysLocalAccount;
+            DataSysLocalAccount localAccount = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
             if (localAccount.IsServerMaintain(serverID))
             {
-                UICommon.ShowToast(App.Lang.GetMutiText("text_313"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_313"));
                 return;
             }
 
@@ -130,7 +130,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         {
             PBLoginMessage login = HttpMessageBuilder.Instance.BuildLoginMessage<PBLoginMessage>();
 
-            DataSysLocalAccount localAccount = App.My.dataLayers.GetDataSys(13) as DataSysLocalAccount;
+            DataSysLocalAccount localAccount = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
             PBViewUserAccount userAccount = localAccount.GetLastLoginUserAccount();
             if (userAccount == null)
             {
@@ -139,7 +139,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 
             if (localAccount.IsServerMaintain(userAccount.lastServerId))
             {
-                UICommon.ShowToast(App.Lang.GetMutiText("text_313"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_313"));
                 return;
             }
 
@@ -200,7 +200,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 
         public static void SendGetServerListRequest(string email, string pw)
         {
-            DataSysLocalAccount localAccount = App.My.dataLayers.GetDataSys(13) as DataSysLocalAccount;
+            DataSysLocalAccount localAccount = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
             PBGetServerListMessage.PBRequest request = new PBGetServerListMessage.PBRequest();
             if (!String.IsNullOrEmpty(email))
                 request.email = email;
@@ -228,9 +228,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 
         public static void SendNewUserGetServerListRequest()
         {
-            DataSysLocalAccount localAccount = App.My.dataLayers.GetDataSys(13) as DataSysLocalAccount;
+            DataSysLocalAccount localAccount = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
             string defaultSSOURL = "http://sso.login.example:82/api/".Replace("http://", string.Empty);
-            App.SSO.ChangeServerURL(defaultSSOURL);
+            App.Http.ChangeServerURL(defaultSSOURL);
             PBGetServerListMessage.PBRequest request = new PBGetServerListMessage.PBRequest();
             PBGetServerListMessage m1 = new PBGetServerListMessage();
 
@@ -263,9 +263,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 
         public static void SendCreateNewUserGetServerListRequest(string email, string password)
         {
-            DataSysLocalAccount localAccount = App.My.dataLayers.GetDataSys(13) as DataSysLocalAccount;
+            DataSysLocalAccount localAccount = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
             string defaultSSOURL = "http://sso.login.example:82/api/".Replace("http://", string.Empty);
-            App.SSO.ChangeServerURL(defaultSSOURL);
+            App.Http.ChangeServerURL(defaultSSOURL);
             PBGetServerListMessage.PBRequest request = new PBGetServerListMessage.PBRequest();
             PBGetServerListMessage m1 = new PBGetServerListMessage();
             request.password = password;
@@ -292,7 +292,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 
         public static void SendChangePasswordRequest(string email, string oldpassword, string newpassword)
         {
-            DataSysLocalAccount localAccount = App.My.dataLayers.GetDataSys(13) as DataSysLocalAccount;
+            DataSysLocalAccount localAccount = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
             localAccount.oldChangedEmail = email;
             localAccount.oldChangedPassword = newpassword;
             PBChangePasswordMessage.PBRequest request = new PBChangePasswordMessage.PBRequest();
@@ -317,7 +317,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 
         public static void SendSetNameRequest(string name)
         {
-            DataSysLocalAccount localAccount = App.My.dataLayers.GetDataSys(13) as DataSysLocalAccount;
+            DataSysLocalAccount localAccount = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
             localAccount.setPlayerName = name;
             PBSetNameMessage m = HttpMessageBuilder.Instance.BuildCommonMessage<PBSetNameMessage>();
             m.request.name = name;

@@ -185,7 +185,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public void LaunchSkill(int nSubSkillID, int nSkillID, int nAttackerID, Vector3 vLookDir)
         {
-            PBSkillConf skillConf = App.Instance.ConfigMgr.GetSkillConf(nSkillID);
+            PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(nSkillID);
             // A comma-separated animation plays the first clip once and then loops the second one.
             // Otherwise the clip is picked by nSubSkillID, which must be a valid index into
             // animations.

@@ -21,7 +21,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         public override void Load(LoaderParam param)
         {
             SingleObjectLoaderParam resParam = (param as SingleObjectLoaderParam);
-            UnityEngine.Object resObj = App.GetResLoader().LoadRes(resParam.m_resPath);
+            UnityEngine.Object resObj = App.Resource.LoadRes(resParam.m_resPath);
             GameObject obj = UnityEngine.Object.Instantiate(resObj) as GameObject;
             obj.transform.position = Vector3.zero;
 
@@ -50,7 +50,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         private void InitShadow(GameObject character)
         {
-            GameObject shadow = UnityEngine.Object.Instantiate(App.GetResLoader().LoadRes("shadow"), character.transform.position, Quaternion.identity) as GameObject;
+            GameObject shadow = UnityEngine.Object.Instantiate(App.Resource.LoadRes("shadow"), character.transform.position, Quaternion.identity) as GameObject;
             shadow.transform.parent = character.transform;
             shadow.transform.localPosition = Vector3.zero;
             shadow.transform.localScale = new Vector3(1.5f, 0.001f, 1.5f) * 4f;

@@ -27,7 +27,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         public BuildingLoader(long logicObjId, int gridPos, int buildingConfId)
             : base(logicObjId, gridPos, false)
         {
-            _buildConf = App.GetGameManager().GetConfigManager().GetBuildingConf(buildingConfId);
+            _buildConf = App.CurGame.ConfigManager.GetBuildingConf(buildingConfId);
             
         }
 
@@ -50,12 +50,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 _neecDust = true;
             }
 
-            App.GetResLoader().GetAsset(_prefabPath + ".prefab", _prefabPath + ".prefab",
+            App.Resource.GetAsset(_prefabPath + ".prefab", _prefabPath + ".prefab",
                 new ResListener(OnLoadMeshPrefab, string.Empty), param.bLunchGirl, 1, size);
-            App.GetResLoader().GetAsset(_dayTexturePath + ".png", _dayTexturePath + "_tex",
+            App.Resource.GetAsset(_dayTexturePath + ".png", _dayTexturePath + "_tex",
                 new ResListener(OnLoadTexture, string.Empty), param.bLunchGirl, 1, size);
             // The night texture request uses the day path with _tex as its second argument.
-            App.GetResLoader().GetAsset(_nightTexturePath + ".png", _dayTexturePath + "_tex",
+            App.Resource.GetAsset(_nightTexturePath + ".png", _dayTexturePath + "_tex",
                 new ResListener(OnLoadlmTexture, string.Empty), param.bLunchGirl, 1, size);
         }
 

@@ -106,8 +106,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public void SetGridsActive(bool active)
         {
-            DataSystemMgr dsm = App.Instance.DataSystemMgr;
-            DataSysBattleGrid battleGridSys = dsm.GetDataSys(10) as DataSysBattleGrid;
+            DataSystemMgr dsm = App.CurGame.DataSysMgr;
+            DataSysBattleGrid battleGridSys = dsm.GetDataSys(DataSysID.BattleGrid) as DataSysBattleGrid;
 
             LogicObj parent = active ? this.Owner : null;
             for (int y = rect.top; y > rect.top - rect.height; --y)

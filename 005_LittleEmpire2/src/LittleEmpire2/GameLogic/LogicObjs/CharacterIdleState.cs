@@ -13,7 +13,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             // The handler is registered in the constructor and never unregistered in this class,
             // so it stays registered as long as the event manager holds it.
-            App.Instance.EventMgr.RegisterHandler("ImageBallArrive", ImageBallArrive);
+            App.CurGame.EventMgr.RegisterHandler("ImageBallArrive", ImageBallArrive);
         }
 
         /// <summary>

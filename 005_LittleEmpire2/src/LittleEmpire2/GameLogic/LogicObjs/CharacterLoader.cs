@@ -42,18 +42,18 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             _shadowHeight = resParam.m_shadowHeight;
             _loadingPoint = resParam.m_loadingPoint;
             _effectConfList = resParam.m_effectConfList;
-            App.GetResLoader().GetAsset(resParam.m_resPath + ".prefab", resParam.m_resPath + ".prefab",
+            App.Resource.GetAsset(resParam.m_resPath + ".prefab", resParam.m_resPath + ".prefab",
                new ResListener(OnLoadMeshPrefab, string.Empty), false, 0, 0);
 
             // The texture key uses the first 13 characters of the path, so shorter paths throw.
             string textureName = _textureFolder.Substring(0, 13);
-            App.GetResLoader().GetAsset(_textureFolder + ".png", textureName + "_tex",
+            App.Resource.GetAsset(_textureFolder + ".png", textureName + "_tex",
                 new ResListener(OnLoadTexture, string.Empty), false, 0, 0);
 
             // The animation prefab shares the mesh path up to its last underscore. A mesh path
             // a_b_c gives a_b_ani.prefab, and a path with no underscore throws.
             string aniPrefabName = resParam.m_resPath.Substring(0, resParam.m_resPath.LastIndexOf("_"));
-            App.GetResLoader().GetAsset(aniPrefabName + "_ani.prefab", aniPrefabName + "_ani.prefab",
+            App.Resource.GetAsset(aniPrefabName + "_ani.prefab", aniPrefabName + "_ani.prefab",
                 new ResListener(OnLoadAniPrefab, string.Empty), false, 0, 0);
         }
 
@@ -214,7 +214,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             {
                 return;
             }
-            GameObject shadow = UnityEngine.Object.Instantiate(App.GetResLoader().LoadRes("shadow"), character.transform.position, Quaternion.identity) as GameObject;
+            GameObject shadow = UnityEngine.Object.Instantiate(App.Resource.LoadRes("shadow"), character.transform.position, Quaternion.identity) as GameObject;
             shadow.transform.parent = character.transform;
             shadow.transform.localPosition = Vector3.zero;
             shadow.transform.localScale = new Vector3(width, 0.001f, height) * 4f;

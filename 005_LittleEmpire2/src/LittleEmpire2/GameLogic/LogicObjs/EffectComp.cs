@@ -107,7 +107,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             CharacterDataComp dataComp = m_parentLogicObj.GetComp(200) as CharacterDataComp;
             if (null != dataComp && null != dataComp.m_CharacterData)
             {
-                m_Conf = App.m_DataCenter.m_ConfigManager.GetWarriorConf(dataComp.m_CharacterData.warriorConf.id, dataComp.m_CharacterData.warriorConf.star);
+                m_Conf = App.CurGame.ConfigManager.GetWarriorConf(dataComp.m_CharacterData.warriorConf.id, dataComp.m_CharacterData.warriorConf.star);
                 if (m_Conf != null)
                 {
                     // Includes inactive children so bones under disabled objects are still found.
@@ -161,7 +161,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             {
                 foreach (GameObject obj in effectList)
                 {
-                    App.m_DataCenter.m_RendererManager3D.RemoveEffect(obj);
+                    App.CurGame.EffectMgr.RemoveEffect(obj);
                 }
             }
             m_flagEffectDica.Clear();
@@ -188,7 +188,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             if (m_Conf == null)
                 return;
 
-            PBFlagEffectConf conf = App.m_DataCenter.m_ConfigManager.GetFlagEffectConf(flagId);
+            PBFlagEffectConf conf = App.CurGame.ConfigManager.GetFlagEffectConf(flagId);
             if (conf == null)
                 return;
 
@@ -311,7 +311,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
             foreach (GameObject obj in m_flagEffectDica[flagId])
             {
-                App.m_DataCenter.m_RendererManager3D.RemoveEffect(obj);
+                App.CurGame.EffectMgr.RemoveEffect(obj);
             }
 
             m_flagEffectDica.Remove(flagId);
@@ -326,7 +326,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             if (Battle3DState.m_bAutoPlayEffect)
                 return;
 
-            PBSkillConf conf = App.m_DataCenter.m_ConfigManager.GetSkillConf(skillGid);
+            PBSkillConf conf = App.CurGame.ConfigManager.GetSkillConf(skillGid);
 
             if (conf != null)
             {
@@ -383,7 +383,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             if (Battle3DState.m_bAutoPlayEffect)
                 return;
 
-            PBSkillConf conf = App.m_DataCenter.m_ConfigManager.GetSkillConf(skillGid);
+            PBSkillConf conf = App.CurGame.ConfigManager.GetSkillConf(skillGid);
 
             //起手特效播放
             if (conf != null)
@@ -488,7 +488,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public static void CreateSkillEndEffect(WeaponAction action, int skillId, Vector3 targetPos)
         {
-            PBSkillConf conf = App.m_DataCenter.m_ConfigManager.GetSkillConf(skillId);
+            PBSkillConf conf = App.CurGame.ConfigManager.GetSkillConf(skillId);
             if (conf != null)
             {
                 if (!string.IsNullOrEmpty(conf.endEffect))
@@ -506,14 +506,14 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                     if ((int)System.Enum.Parse(typeof(SpellConfig.TriggerType), conf.triggerTypeEnum.ToString(), true) == 0)
                         lifeTime = 5f;
 
-                    App.m_DataCenter.m_RendererManager.SpawnBattlePrefab(conf.endEffect, originalPosition, lifeTime);
+                    App.CurGame.LogicSceneMgr.SpawnBattlePrefab(conf.endEffect, originalPosition, lifeTime);
                 }
             }
         }
 
         public void CreateAttackDoTimeEndEffect(Vector3 position, int skillGid, int levelIndex)
         {
-            PBSkillConf conf = App.m_DataCenter.m_ConfigManager.GetSkillConf(skillGid);
+            PBSkillConf conf = App.CurGame.ConfigManager.GetSkillConf(skillGid);
             // Assumes the skill exists and levelIndex is within levelConfs.
             PBSkillLevelConf levelConf = conf.levelConfs[levelIndex];
             float startTime = conf.attackDoTime;
@@ -532,7 +532,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public void CreateDeadEffect(int warriorConfId)
         {
-            PBWarriorConf conf = App.m_DataCenter.m_ConfigManager.GetWarriorConf(warriorConfId, 0);
+            PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(warriorConfId, 0);
             for (int i = 0; i < conf.deadEffect.Count;i++ )
             {
                 if (!string.IsNullOrEmpty(conf.deadEffect[i]))
@@ -553,7 +553,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             if (null == m_parentLogicObj || null == m_parentLogicObj.m_gameObject)
                 return;
 
-            PBSkillConf conf = App.m_DataCenter.m_ConfigManager.GetSkillConf(skillGId);
+            PBSkillConf conf = App.CurGame.ConfigManager.GetSkillConf(skillGId);
             if (null == conf)
                 return;
 
@@ -582,7 +582,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 pos = bone.TransformPoint(localOffset);
             }
 
-            GameObject effect = App.m_DataCenter.m_RendererManager.SpawnBattlePrefab(effectName, pos);
+            GameObject effect = App.CurGame.LogicSceneMgr.SpawnBattlePrefab(effectName, pos);
             if (null == effect)
                 return;
 
@@ -641,7 +641,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 pos = m_parentLogicObj.m_gameObject.transform.TransformPoint(new Vector3(0, 0, offsetZ));
             }
 
-            GameObject effect = App.m_DataCenter.m_RendererManager.SpawnBattlePrefab(effectName, pos, 2f);
+            GameObject effect = App.CurGame.LogicSceneMgr.SpawnBattlePrefab(effectName, pos, 2f);
             if (null == effect)
                 return;
 
@@ -673,7 +673,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             CharacterDataComp dataComp = m_parentLogicObj.GetComp(200) as CharacterDataComp;
             if (null != dataComp && null != dataComp.m_CharacterData)
             {
-                PBWarriorConf warriorConf = App.m_DataCenter.m_ConfigManager.GetWarriorConf(dataComp.m_CharacterData.warriorConfId, 0);
+                PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(dataComp.m_CharacterData.warriorConfId, 0);
 
                 if (!string.IsNullOrEmpty(warriorConf.playEffect))
                 {

@@ -134,12 +134,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             
             if (null == m_CacheHPLabelContainer)
             {
-                m_CacheHPLabelContainer= (GameObject.Instantiate(App.m_ResourceManager.LoadRes("HPTextContainer")) as GameObject);
+                m_CacheHPLabelContainer= (GameObject.Instantiate(App.Resource.LoadRes("HPTextContainer")) as GameObject);
             }
 
             if (null == m_CacheHPProgressBarContainer)
             {
-                m_CacheHPProgressBarContainer = (GameObject.Instantiate(App.m_ResourceManager.LoadRes("HPProgressBarContainer")) as GameObject);
+                m_CacheHPProgressBarContainer = (GameObject.Instantiate(App.Resource.LoadRes("HPProgressBarContainer")) as GameObject);
             }
             
             m_hpMsgContainer = m_CacheHPLabelContainer.GetComponent<HPTextContainerWrapper>();
@@ -193,7 +193,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 --m_hpItemsCount;
             }
             
-            mItems.Enqueue(new HPItem(App.m_UITextManager.GetMutiText("attribute_013"), EHPShowType.eMiss, VALRORIO.DamageType.Normal, true));
+            mItems.Enqueue(new HPItem(App.Multilanguage.GetMutiText("attribute_013"), EHPShowType.eMiss, VALRORIO.DamageType.Normal, true));
             m_hpItemsCount += 2;
         }
 
@@ -220,7 +220,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 mItems.Dequeue();
                 --m_hpItemsCount;
             }
-            string strAbility = App.m_UITextManager.GetMutiText(App.m_DataCenter.m_ConfigManager.GetAttributeConf(abilityType).nameId);
+            string strAbility = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(abilityType).nameId);
 
             mItems.Enqueue(new HPItem(strAbility, showType, VALRORIO.DamageType.Normal, true));
             ++m_hpItemsCount;

@@ -102,7 +102,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             // When the lookup fails the error is only logged; the later conf.model access then
             // throws on null.
-            PBWarriorConf conf = App.GameDataMgr.StaticDataMan.GetWarriorConf(type, 0);
+            PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(type, 0);
             if (conf == null)
             {
                 Logger.LogError("HarvestSoldier no such type: " + type);
@@ -135,7 +135,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
             // Same building-follower setup as CreateHarvestSoldier, keyed by hero id; a missing
             // config is only logged here too.
-            PBWarriorConf conf = App.GameDataMgr.StaticDataMan.GetWarriorConf(heroId, 0);
+            PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(heroId, 0);
             if (conf == null)
             {
                 Logger.LogError("HarvestSoldier no such type: " + heroId);
@@ -167,7 +167,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             loader.Load(new TerrainLoaderParam(node));
             // Only buildings and the arena are added to LogicObjMgr here; avatars and warriors
             // returned by other methods are left for the caller to register.
-            App.GameDataMgr.LogicObjMgr.AddLogicObj(l);
+            App.CurGame.LogicSceneMgr.AddLogicObj(l);
 
             return l;
         }
@@ -178,7 +178,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public static string GetBuildingMeshName(int confId, int confLvl)
         {
-            PBBuildingUpgradeConf pbb = App.GameDataMgr.StaticDataMan.GetBuildingUpgradeConf(confId, confLvl);
+            PBBuildingUpgradeConf pbb = App.CurGame.ConfigManager.GetBuildingUpgradeConf(confId, confLvl);
             if (pbb == null)
             {
                 return string.Empty;
@@ -190,7 +190,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             // The texture is always taken from level 0, whatever confLvl is, and there is no null
             // check on the result.
-            PBBuildingUpgradeConf pbb = App.GameDataMgr.StaticDataMan.GetBuildingUpgradeConf(confId, 0);
+            PBBuildingUpgradeConf pbb = App.CurGame.ConfigManager.GetBuildingUpgradeConf(confId, 0);
 
             return pbb.texture;
         }
@@ -211,7 +211,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             if (b != null)
                 l.Name = b.key;
 
-            PBBuildingConf conf = App.GameDataMgr.StaticDataMan.GetBuildingConf(confId);
+            PBBuildingConf conf = App.CurGame.ConfigManager.GetBuildingConf(confId);
             l.AddComp<SampleBuildingDataComp>(1, c =>
             {
                 c.Initiate(conf, confLvl);
@@ -230,7 +230,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             // gets a BuildingAStar component.
             if (confId != ROAD_ORIGINAL_ID && confId != ROAD_ORIGINAL_LINK_ID)
             {
-                BuildingState bs = App.GameDataMgr.StateMgr.BuildingState as BuildingState;
+                BuildingState bs = App.CurGame.GameStateMgr.CurrentState as BuildingState;
                 bs.AStar.WaitBuilding(true);
                 l.AddComp<BuildingAStar>(14, c =>
                 {
@@ -282,7 +282,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             param.StandNow = stand;
             loader.Load(param);
             
-            App.GameDataMgr.LogicObjMgr.AddLogicObj(l);
+            App.CurGame.LogicSceneMgr.AddLogicObj(l);
             l.StateMgr.ChangeToState(normalState.InitState);
             return l;
         }
@@ -314,7 +314,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             BuildingLoaderParam param = new BuildingLoaderParam(meshName, texName, lightMapRes, true);
             loader.Load(param);
 
-            App.GameDataMgr.LogicObjMgr.AddLogicObj(l);
+            App.CurGame.LogicSceneMgr.AddLogicObj(l);
 
             l.StateMgr.ChangeToState(normalState.InitState);
 
@@ -380,9 +380,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
             // Heroes look up their config by model and skin; other warriors use skin 0.
             if (v.IsHero)
-                conf = App.GameDataMgr.StaticDataMan.GetHeroConf(v.Config.model, v.Config.modelSkin);
+                conf = App.CurGame.ConfigManager.GetHeroConf(v.Config.model, v.Config.modelSkin);
             else
-                conf = App.GameDataMgr.StaticDataMan.GetWarriorConf(v.Config.model, 0);
+                conf = App.CurGame.ConfigManager.GetWarriorConf(v.Config.model, 0);
 
             if (conf == null)
             {
@@ -444,7 +444,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             VALRORIO.Warrior warrior = v;
 
-            PBWarriorConf conf = App.GameDataMgr.StaticDataMan.GetWarriorConf(warrior.Config.model, 0);
+            PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(warrior.Config.model, 0);
             if (conf == null)
             {
                 Logger.LogError("can't find Warrior config, gid: " + warrior.Config.model);
@@ -465,7 +465,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public static LogicObj CreateWonderHero(long bornId, int heroId, long buildingId)
         {
-            PBWarriorConf conf = App.GameDataMgr.StaticDataMan.GetWarriorConf(heroId, 0);
+            PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(heroId, 0);
             if (conf == null)
             {
                 Logger.LogError("CreateWonderHero no such type: " + heroId);
@@ -511,10 +511,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             if (action.Config.skillId != 0)
             {
-                PBSkillConf skillConf = App.GameDataMgr.StaticDataMan.GetSkillConf(action.Config.skillId);
+                PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(action.Config.skillId);
                 if (skillConf.pathType == SkillPathType.TRAIL)
                 {
-                    LogicObj warriorEffect = App.GameDataMgr.LogicObjMgr.GetLogicObjectByWarrior(action.Source);
+                    LogicObj warriorEffect = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(action.Source);
                     EffectComp effect1 = warriorEffect.GetComp(203) as EffectComp;
                     // Returns early if the source effect is not prepared for this skill, so no
                     // line object is created in that case.
@@ -525,7 +525,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
                     Transform one = effect1.GetBoneTransformByType(TransformType.BODY);
 
-                    LogicObj targetEffect = App.GameDataMgr.LogicObjMgr.GetLogicObjectByWarrior(action.Target);
+                    LogicObj targetEffect = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(action.Target);
                     EffectComp effect2 = targetEffect.GetComp(203) as EffectComp;
                     Transform two = effect2.GetBoneTransformByType(TransformType.BODY);
 
@@ -566,7 +566,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 {
                     parentNode = dict[suit.boneName];
                 }
-                UnityEngine.Object resObj = App.ResMgr.LoadRes(suit.startEffectName);
+                UnityEngine.Object resObj = App.Resource.LoadRes(suit.startEffectName);
                 if (resObj != null)
                 {
                     // The config's X and Z are swapped when building the local offset.

@@ -55,11 +55,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             }
             if (immediateAdd)
             {
-                App.C.LogicObjMgr.AddLogicObjImm(this);
+                App.CurGame.LogicSceneMgr.AddLogicObjImm(this);
             }
             else
             {
-                App.C.LogicObjMgr.AddLogicObj(this);
+                App.CurGame.LogicSceneMgr.AddLogicObj(this);
             }
         }
 
@@ -84,7 +84,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         private void OnDestroy()
         {
             if (App.Instance == null) return;
-            App.C.LogicObjMgr.DestroyLogicObj(m_id);
+            App.CurGame.LogicSceneMgr.DestroyLogicObj(m_id);
             gameObject.transform.parent = null;
             if (m_stateMgr != null) 
             {

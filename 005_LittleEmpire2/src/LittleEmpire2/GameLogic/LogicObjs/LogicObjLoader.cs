@@ -54,7 +54,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         virtual public void Load(LoaderParam param)
         {
             SingleObjectLoaderParam resParam = (param as SingleObjectLoaderParam);
-            UnityEngine.Object resObj = App.GetResLoader().LoadRes(resParam.m_resPath);
+            UnityEngine.Object resObj = App.Resource.LoadRes(resParam.m_resPath);
 
             logicObj.gameObj = UnityEngine.Object.Instantiate(resObj) as GameObject;
             logicObj.gameObj.transform.position = Vector3.zero;

@@ -18,7 +18,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             SpawnLoaderParam resParam = param as SpawnLoaderParam;
 
-            logicObj.gameObj = App.GetGameManager().GetLogicManager().SpawnBattlePrefab(resParam.m_prefab);
+            logicObj.gameObj = App.CurGame.LogicSceneMgr.SpawnBattlePrefab(resParam.m_prefab);
             logicObj.isInitFinished = true;
         }
 

@@ -227,7 +227,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public LogicObj SelectMonster(Vector2 pos)
         {
-            Ray ray = App.GetGameManager().m_LogicSceneMgr.GameCamera.ScreenPointToRay(pos);
+            Ray ray = App.CurGame.LogicSceneMgr.GameCamera.ScreenPointToRay(pos);
 
             List<LogicObj> monsters = GetLogicObjsByType(100);
             if (monsters.Count != 0)
@@ -257,7 +257,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             LogicObj logicObj = null;
 
-            Ray ray = App.GetGameManager().m_LogicSceneMgr.GameCamera.ScreenPointToRay(pos);
+            Ray ray = App.CurGame.LogicSceneMgr.GameCamera.ScreenPointToRay(pos);
 
             List<LogicObj> monsters = GetLogicObjsByType(1);
             if (monsters.Count != 0)
@@ -291,7 +291,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             {
                 return false;
             }
-            Ray ray = App.GetGameManager().m_LogicSceneMgr.GameCamera.ScreenPointToRay(pos);
+            Ray ray = App.CurGame.LogicSceneMgr.GameCamera.ScreenPointToRay(pos);
             BoxCollider collider = logicobj.gbc.GetComponent<BoxCollider>();
             RaycastHit h;
             if (collider != null && collider.Raycast(ray, out h, 10000f))
@@ -308,7 +308,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public LogicObj SelectObj(Vector2 pos, int classtype)
         {
-            Ray ray = App.GetGameManager().m_LogicSceneMgr.GameCamera.ScreenPointToRay(pos);
+            Ray ray = App.CurGame.LogicSceneMgr.GameCamera.ScreenPointToRay(pos);
 
             LogicObj logicObj = null;
 
@@ -343,7 +343,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public bool HitObj(Vector2 pos, LogicObj logicobj)
         {
-            Ray ray = App.GetGameManager().m_LogicSceneMgr.GameCamera.ScreenPointToRay(pos);
+            Ray ray = App.CurGame.LogicSceneMgr.GameCamera.ScreenPointToRay(pos);
 
             if (null == logicobj.gbc)
             {
@@ -368,12 +368,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs
          /// </summary>
          public Vector3 GetTerrainInsect(Vector2 pos)
          {
-             if (App.GetGameManager().m_LogicSceneMgr.GameCamera == null)
+             if (App.CurGame.LogicSceneMgr.GameCamera == null)
              {
                  return Vector3.zero;
              }
 
-             Ray ray = App.GetGameManager().m_LogicSceneMgr.GameCamera.ScreenPointToRay(pos);
+             Ray ray = App.CurGame.LogicSceneMgr.GameCamera.ScreenPointToRay(pos);
 
              float enter;
              m_terrainPlane.Raycast(ray, out enter);
@@ -507,7 +507,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             HideSceneLogicObjs = false;
 
-            App.GetGameManager().m_particleMgr.Clear();
+            App.CurGame.EffectMgr.Clear();
 
             foreach (LogicObj obj in m_logicObjs.Values)
             {
@@ -669,7 +669,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             // find all buildings
             int count = 0;
-            DataSysBuildings dsb = App.GetGameManager().m_gdmgr.GetDataSys(101) as DataSysBuildings;
+            DataSysBuildings dsb = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
             foreach (var b in dsb.m_Buildings)
             {
                 if (b.type == type)
@@ -702,7 +702,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public int GetMaxPopulation()
         {
-            DataSysBuildings dsb = App.GetGameManager().m_gdmgr.GetDataSys(101) as DataSysBuildings;
+            DataSysBuildings dsb = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
             int maxPop = 0;
             foreach (var b in dsb.m_Buildings)
             {
@@ -711,7 +711,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                     if (b.type == 10000003 || 
                         (b.type >= 10100001 && b.type <= 10100014))
                     {
-                        PBBuildingPopulationConf bpconf = App.GetGameManager().m_gcmgr.GetBuildingPopulationConf(b.type, b.level);
+                        PBBuildingPopulationConf bpconf = App.CurGame.ConfigManager.GetBuildingPopulationConf(b.type, b.level);
                         if (bpconf != null)
                         {
                             maxPop += bpconf.popCount;
@@ -719,7 +719,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                     }
                 }
             }
-            return maxPop + App.GetGameManager().m_gcmgr.GetInitConfig().population;
+            return maxPop + App.CurGame.ConfigManager.GetInitConfig().population;
         }
 
         /// <summary>
@@ -767,19 +767,19 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             LogicObj obj = null;
             
-            if (App.GetGameManager().m_LogicSceneMgr.OperationMgr is BuildingOperationMgr)
+            if (App.CurGame.LogicSceneMgr.OperationMgr is BuildingOperationMgr)
             {
-                obj = (App.GetGameManager().m_LogicSceneMgr.OperationMgr as BuildingOperationMgr).m_SelectedObj;
+                obj = (App.CurGame.LogicSceneMgr.OperationMgr as BuildingOperationMgr).m_SelectedObj;
             }
             
-            if (App.GetGameManager().m_LogicSceneMgr.OperationMgr is CreateBuildingOperation)
+            if (App.CurGame.LogicSceneMgr.OperationMgr is CreateBuildingOperation)
             {
-                obj = (App.GetGameManager().m_LogicSceneMgr.OperationMgr as CreateBuildingOperation).m_bInstance;
+                obj = (App.CurGame.LogicSceneMgr.OperationMgr as CreateBuildingOperation).m_bInstance;
             }
 
             if (obj != null && obj.gbc != null)
             {
-                if (App.GetGameManager().m_LogicSceneMgr.IsForbidenBuild(obj.gbc.transform.position, obj))
+                if (App.CurGame.LogicSceneMgr.IsForbidenBuild(obj.gbc.transform.position, obj))
                 {
                     SampleBuildingDataComp comp = obj.GetComp(1) as SampleBuildingDataComp;
                     if (comp.m_OriPos != Vector3.zero)
@@ -788,7 +788,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                         obj.gbc.transform.position = comp.m_OriPos;
 
                         // re-init the comp with ori
-                        DataSysBuildings dsb = App.GetGameManager().m_gdmgr.GetDataSys(101) as DataSysBuildings;
+                        DataSysBuildings dsb = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
                         dsb.TransformBuilding(obj);
                     }
 
@@ -809,18 +809,18 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 return;
             }
 
-            DataSysUser du = App.GetGameManager().m_gdmgr.GetDataSys(14) as DataSysUser;
+            DataSysUser du = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             int iCurCityLv = du.m_CurUser.cityLevel;
             
             GameObject goTerrainRoot = new GameObject("GroundsRoot");
 
-            UnityEngine.Object resourceObject = App.GetFileManager().LoadRes("GroundPrefab");
+            UnityEngine.Object resourceObject = App.Resource.LoadRes("GroundPrefab");
             GameObject goDefautlTerrain = UnityEngine.Object.Instantiate(resourceObject) as GameObject;   
             goDefautlTerrain.transform.parent = goTerrainRoot.transform;
             goDefautlTerrain.transform.position = new Vector3(-12, 0.1f, 12);
 
             // build ground
-            resourceObject = App.GetFileManager().LoadRes("HalfGroundPrefab");
+            resourceObject = App.Resource.LoadRes("HalfGroundPrefab");
             
             for (int i=1; i<=iCurCityLv; i++)
             {
@@ -927,13 +927,13 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public bool IsForbidenCreateBuild(Vector3 pos, int type)
         {
-            var du = App.GetGameManager().m_gdmgr.GetDataSys(14) as DataSysUser;
+            var du = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             int iCurCityLv = du.m_CurUser.cityLevel;
 
             bool isForbiden = false;
 
             List<LogicObj> objList = GetLogicObjsByType(1);
-            PBBuildingConf conf = App.GetGameManager().m_gcmgr.GetBuildingConf(type);
+            PBBuildingConf conf = App.CurGame.ConfigManager.GetBuildingConf(type);
 
             float width = conf.width;
             float height = conf.height;
@@ -972,7 +972,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public bool CanPlaceNewBuilding(int type)
         {
-            PBBuildingConf conf = App.GetGameManager().m_gcmgr.GetBuildingConf(type);
+            PBBuildingConf conf = App.CurGame.ConfigManager.GetBuildingConf(type);
             int width = conf.width;
             Vector3 pos = Vector3.zero;
             bool bFind = false;
@@ -1090,7 +1090,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public bool IsForbidenBuild(Vector3 pos, LogicObj logicObj)
         {
-            DataSysUser du = App.GetGameManager().m_gdmgr.GetDataSys(14) as DataSysUser;
+            DataSysUser du = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             int iCurCityLv = du.m_CurUser.cityLevel;
 
             SampleBuildingDataComp comp = logicObj.GetComp(1) as SampleBuildingDataComp;
@@ -1206,7 +1206,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
             GameObject poolerRoot = m_spawnManager.Spawn(pooldir);
 
-			App.GetGameManager().m_particleMgr.AddEffect(poolerRoot, pooldir);
+			App.CurGame.EffectMgr.AddEffect(poolerRoot, pooldir);
 
             return poolerRoot;
         }
@@ -1342,13 +1342,13 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 		/// </summary>
 		public void SurroundHeroTavern()
 		{
-			LogicObj tavernObj = App.GetGameManager().m_LogicSceneMgr.GetFirstBuildingByType(10000006);
+			LogicObj tavernObj = App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000006);
 
 			if (tavernObj != null)
 			{
 				BeginPlaySurround();
 
-                UnityEngine.Object prefabObj = App.GetFileManager().LoadRes("yingxiongzhaohuan_001");
+                UnityEngine.Object prefabObj = App.Resource.LoadRes("yingxiongzhaohuan_001");
 				if (prefabObj != null)
 				{
 					m_effecObj = UnityEngine.Object.Instantiate(prefabObj) as GameObject;
@@ -1371,9 +1371,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         private void BeginPlaySurround()
         {
             LogicObj tavernObj =
-                App.GetGameManager().m_LogicSceneMgr.GetFirstBuildingByType(10000006);
+                App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000006);
 
-            var aiCam = App.GetGameManager().m_LogicSceneMgr.GameCamera.m_curCamAI as NormalCamAI;
+            var aiCam = App.CurGame.LogicSceneMgr.GameCamera.m_curCamAI as NormalCamAI;
             aiCam.m_bInLerping = false;
 
             aiCam.CustomRotateAround(tavernObj.gbc.transform.position, 30);
@@ -1392,12 +1392,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 		public void AfterSurroundHeroTavern()
 		{
             LogicObj tavernObj =
-                App.GetGameManager().m_LogicSceneMgr.GetFirstBuildingByType(10000006);
+                App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000006);
 
             Vector3 setPos = new Vector3(tavernObj.gbc.transform.position.x - 2, tavernObj.gbc.transform.position.y + 6, tavernObj.gbc.transform.position.z + 8);
             Quaternion targetRotation = Quaternion.Euler(new Vector3(30, 180, 0));
 
-            var aiCam = App.GetGameManager().m_LogicSceneMgr.GameCamera.m_curCamAI as NormalCamAI;
+            var aiCam = App.CurGame.LogicSceneMgr.GameCamera.m_curCamAI as NormalCamAI;
             aiCam.CustomLerpTo(setPos, targetRotation, 0.3f, () => {Logger.Log("Camera done custom lerping."); });
             
             m_pendingLerpSurround = false;
@@ -1409,7 +1409,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public void CancelSurroundHeroTavern()
         {
-            var aiCam = App.GetGameManager().m_LogicSceneMgr.GameCamera.m_curCamAI as NormalCamAI;
+            var aiCam = App.CurGame.LogicSceneMgr.GameCamera.m_curCamAI as NormalCamAI;
             aiCam.StopLerp(false);
 			m_pendingLerpSurround = false;
             if (m_effecObj != null)
@@ -1458,14 +1458,14 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             Ability[] result = CloneAbility(abilities);
 
-            DataSysBuildings dsb = App.GetGameManager().m_gdmgr.GetDataSys(101) as DataSysBuildings;
+            DataSysBuildings dsb = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
             foreach (var b in dsb.m_Buildings)
             {
                 if (((GlobalType)b.type).IsDecoBuilding() == false)
                 {
                     continue;
                 }
-                PBBuildingConf conf = App.GetGameManager().m_gcmgr.GetBuildingConf(b.type);
+                PBBuildingConf conf = App.CurGame.ConfigManager.GetBuildingConf(b.type);
                 List<PBBuildingDecoBattleConf> battleConf = conf.decoBattleConfs;
                 if (battleConf.Count <= b.level)
                 {
@@ -1497,7 +1497,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         public int GetDecoPowerRank()
         {
             int result = 0;
-            DataSysBuildings dsb = App.GetGameManager().m_gdmgr.GetDataSys(101) as DataSysBuildings;
+            DataSysBuildings dsb = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
             foreach (var b in dsb.m_Buildings)
             {
                 if (((GlobalType)b.type).IsDecoBuilding() == false)
@@ -1505,7 +1505,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                     continue;
                 }
 
-                PBBuildingConf conf = App.GetGameManager().m_gcmgr.GetBuildingConf(b.type);
+                PBBuildingConf conf = App.CurGame.ConfigManager.GetBuildingConf(b.type);
                 List<PBBuildingDecoBattleConf> battleConf = conf.decoBattleConfs;
                 if (battleConf != null && battleConf.Count > b.level)
                 {

@@ -106,7 +106,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         public static float GetWalkSpeedScale(int metierId, int equipmentMask)
         {
             WarriorConfig config = ConfigsManager.Instance.GetWarriorConfig(metierId, equipmentMask);
-            PBWarriorConf proto = config.IsHero ? App.Instance.ConfigProtoMgr.GetHeroConf(config.RaceId, config.HeroLevel) : App.Instance.ConfigProtoMgr.GetWarriorConf(config.RaceId, 0);
+            PBWarriorConf proto = config.IsHero ? App.CurGame.ConfigManager.GetHeroConf(config.RaceId, config.HeroLevel) : App.CurGame.ConfigManager.GetWarriorConf(config.RaceId, 0);
             if (proto != null)
             {
                 return proto.moveActRate;
@@ -196,7 +196,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         private void DestoryWarrior()
         {
-            App.Instance.GarbageCollector.DestroyLogicObj(belong.Id);
+            App.CurGame.LogicSceneMgr.DestroyLogicObj(belong.Id);
         }
 
         protected override void OnResLoaded(GameObject gameObject)
@@ -225,7 +225,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             this.effectShaderIcedOver = Shader.Find("Custom/IcedOver");
             this.effectShaderWeakness = Shader.Find("Custom/IcedOver");
 
-            PBWarriorConf config = m_Warrior.IsHero ? App.Instance.ConfigProtoMgr.GetHeroConf(m_Warrior.Proto.RaceId, m_Warrior.Proto.HeroLevel) : App.Instance.ConfigProtoMgr.GetWarriorConf(m_Warrior.Proto.RaceId, 0);
+            PBWarriorConf config = m_Warrior.IsHero ? App.CurGame.ConfigManager.GetHeroConf(m_Warrior.Proto.RaceId, m_Warrior.Proto.HeroLevel) : App.CurGame.ConfigManager.GetWarriorConf(m_Warrior.Proto.RaceId, 0);
 
             gameObject.transform.localRotation = Quaternion.identity;
 
@@ -504,7 +504,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 // turning to face forward while that attacker is still alive.
                 if (war_action.Target != null && !war_action.Target.IsFaked && !war_action.action.IsMeleeAttack)
                 {
-                    LogicObj look = App.Instance.GarbageCollector.GetLogicObjectByWarrior(war_action.Target);
+                    LogicObj look = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(war_action.Target);
                     if (null != look && null != look.GameObj)
                     {
                         lastAttacker = war_action.Target;
@@ -534,14 +534,14 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 return;
             }
 
-            PBFlagEffectConf flagEffectConfig = App.Instance.ConfigProtoMgr.GetFlagEffectConf(flag);
+            PBFlagEffectConf flagEffectConfig = App.CurGame.ConfigManager.GetFlagEffectConf(flag);
             if (flagEffectConfig == null )
             {
                 return;
             }
             if (!string.IsNullOrEmpty(flagEffectConfig.showStringID) && m_Warrior.IsHero)
             {
-                hpComponent.ShowBuff(App.s_LanguageStrings.GetMutiText(flagEffectConfig.showStringID));
+                hpComponent.ShowBuff(App.Multilanguage.GetMutiText(flagEffectConfig.showStringID));
             }
 
             // effectSpecialShow codes: 2 is stone, 3 is ice, 4 is weakness, 5 is enlarge to 1.2, 6
@@ -554,7 +554,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                     warriorMaterial.shader = effectShaderStone;
                     if (null == stoneTex)
                     {
-                        stoneTex = App.s_ResMan.LoadRes("StoneEffectTex") as Texture;
+                        stoneTex = App.Resource.LoadRes("StoneEffectTex") as Texture;
                     }
                     warriorMaterial.SetTexture("_StoneTex", stoneTex);
                     break;
@@ -565,7 +565,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                     warriorMaterial.shader = effectShaderIcedOver;
                     if (null == icedOverTex)
                     {
-                        icedOverTex = App.s_ResMan.LoadRes("WaterbumpTex") as Texture;
+                        icedOverTex = App.Resource.LoadRes("WaterbumpTex") as Texture;
                     }
                     warriorMaterial.SetTexture("_icyNormals", icedOverTex);
                     warriorMaterial.SetColor("_icyColor", new Color(133f / 255f, 225f / 255f, 244f / 255f));
@@ -604,7 +604,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 return;
             }
 
-            PBFlagEffectConf flagEffectConfig = App.Instance.ConfigProtoMgr.GetFlagEffectConf(flag);
+            PBFlagEffectConf flagEffectConfig = App.CurGame.ConfigManager.GetFlagEffectConf(flag);
             if (flagEffectConfig == null)
             {
                 return;
@@ -734,7 +734,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
             bool isHurt = (deltaHp <= 0.0f);
 
-            PBSkillConf skillConfig = App.Instance.ConfigProtoMgr.GetSkillConf(skillId);
+            PBSkillConf skillConfig = App.CurGame.ConfigManager.GetSkillConf(skillId);
 
             if (skillConfig != null)
             {
@@ -756,7 +756,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 {
                     if (m_Warrior.IsFaked)
                     {
-                        App.Instance.GarbageCollector.SpawnBattlePrefab("shoujiceshi_melee", new Vector3(belong.GameObj.transform.position.x, 0.5f, target.m_WarrZ), 1f);
+                        App.CurGame.LogicSceneMgr.SpawnBattlePrefab("shoujiceshi_melee", new Vector3(belong.GameObj.transform.position.x, 0.5f, target.m_WarrZ), 1f);
                     }
                     else
                     {
@@ -770,13 +770,13 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
                 if (m_Warrior.IsFaked)
                 {
-                    App.s_SoundEngine.Play("atkdoor", false, voiceVolumn, false);
+                    App.Sound.Play("atkdoor", false, voiceVolumn, false);
 
                     // The first damaging or healing event on a faked warrior shows the skip button
                     // once per component.
                     if (!m_HaveUpdateBattleMaskOptionForBattleStart)
                     {
-                        BattleMainFrame frame = App.Instance.UIMan.GetFrame(300) as BattleMainFrame;
+                        BattleMainFrame frame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
                         if (frame != null)
                         {
                             BattleMainFrameWapper wapper = frame.m_WrapperGo.GetComponent<BattleMainFrameWapper>();
@@ -788,7 +788,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 }
                 else if (!string.IsNullOrEmpty(skillConfig.hitSound))
                 {
-                    App.s_SoundEngine.Play(skillConfig.hitSound, false, voiceVolumn, false);
+                    App.Sound.Play(skillConfig.hitSound, false, voiceVolumn, false);
                 }
             }
         }
@@ -904,7 +904,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                     }
                     else
                     {
-                        PBSkillConf skillConf = App.Instance.ConfigProtoMgr.GetSkillConf(m_Warrior.SkillId);
+                        PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(m_Warrior.SkillId);
                         if (skillConf.animations.Count > 0)
                         {
                             // If the skill level is past the end of the animation list, the first
@@ -1091,7 +1091,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             int skillId = m_Warrior.SkillId;
             int skillTargetIndex = m_Warrior.CurrentSkill.TargetIndex;
 
-            PBSkillConf skillConf = App.Instance.ConfigProtoMgr.GetSkillConf(skillId);
+            PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(skillId);
             // Skills with actTurning turn to the target only if it is more than 0.01 units away on
             // the ground plane. This avoids a LookRotation of a zero vector.
             if (skillConf.actTurning != 0)
@@ -1111,13 +1111,13 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
             if (m_Warrior.IsHero)
             {
-                hpComponent.ShowSkill(App.s_LanguageStrings.GetMutiText(skillConf.nameId));
+                hpComponent.ShowSkill(App.Multilanguage.GetMutiText(skillConf.nameId));
             }
 
             // play sound
             if (!string.IsNullOrEmpty(skillConf.starSound))
             {
-                App.s_SoundEngine.Play(skillConf.starSound);
+                App.Sound.Play(skillConf.starSound);
             }
         }
 
@@ -1201,7 +1201,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             if (null == m_SheepModel)
             {
-                UnityEngine.Object sheep = App.s_ResMan.LoadRes("sheep");
+                UnityEngine.Object sheep = App.Resource.LoadRes("sheep");
                 m_SheepModel = UnityEngine.Object.Instantiate(sheep) as GameObject;
                 m_SheepModel.transform.parent = belong.GameObj.transform;
                 m_SheepModel.transform.localScale = Vector3.one / 2;

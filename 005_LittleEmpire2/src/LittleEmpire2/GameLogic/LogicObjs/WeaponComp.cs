@@ -46,7 +46,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
 			_isElectric = false;
 
-            _prefab = App.GetGameManager().GetLogicManager().SpawnBattlePrefab(prefab);
+            _prefab = App.CurGame.LogicSceneMgr.SpawnBattlePrefab(prefab);
             _prefab.transform.parent = transform;
             _prefab.transform.localPosition = Vector3.zero;
             _prefab.transform.localRotation = Quaternion.identity;
@@ -58,7 +58,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 			_weaponUpdator = null;
 			if (_skillId != 0)
 			{
-				_skillConf = App.GetGameManager().GetConfigManager().GetSkillConf(_skillId);
+				_skillConf = App.CurGame.ConfigManager.GetSkillConf(_skillId);
 				if (null != _skillConf)
 				{
 					try
@@ -103,12 +103,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             _weaponAction.OnRestart += OnRestart;
             _weaponAction.OnFinish += OnFinished;
 
-            _skillConf = App.GetGameManager().GetConfigManager().GetSkillConf(_skillId);
+            _skillConf = App.CurGame.ConfigManager.GetSkillConf(_skillId);
             // Only trace weapons whose skill has actTurning set turn the caster toward the target
             // before the first frame.
             if (null != _skillConf && _skillConf.actTurning != 0 && _weaponAction is VALRORIO.Actions.TraceWeaponAction)
 			{
-				LogicObj srcObj = App.GetGameManager().GetLogicManager().GetLogicObjectByWarrior(_weaponAction.WarriorId);
+				LogicObj srcObj = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(_weaponAction.WarriorId);
 				if (null != srcObj)
 				{
 					WarriorComp warriorComp = srcObj.GetComp((int)LogicCompType.warrior) as WarriorComp;
@@ -176,7 +176,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
             if (_isElectric)
             {
-                GameObject go = App.GetGameManager().GetLogicManager().SpawnBattlePrefab(_skillConf.flyEffect, _weaponUpdator.UpdatePosition(), 2f);
+                GameObject go = App.CurGame.LogicSceneMgr.SpawnBattlePrefab(_skillConf.flyEffect, _weaponUpdator.UpdatePosition(), 2f);
                 ElectricArcPlayer player = go.GetComponent<ElectricArcPlayer>();
                 if (null != player)
                 {
@@ -236,7 +236,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             }
             else
             {
-                App.GetGameManager().SceneEffectsManager.RemoveEffectSmooth(_prefab);
+                App.CurGame.EffectMgr.RemoveEffectSmooth(_prefab);
             }
             _prefab = null;
         }

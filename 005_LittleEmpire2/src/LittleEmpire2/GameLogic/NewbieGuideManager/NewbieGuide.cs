@@ -89,7 +89,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             // Every collider and button helper here does nothing when newbie tips are off.
             if (!App.GameManager.GameData.enableNewbieTips)
                 return;
-            var frame = App.GameManager.guiFrameMgr.GetFrame(frameid);
+            var frame = App.CurGame.GUIFrameMgr.GetFrame(frameid);
             if (frame == null)
                 return;
             GameObject obj = frame.gui_object;
@@ -121,7 +121,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
         {
             if (!App.GameManager.GameData.enableNewbieTips)
                 return;
-            var frame = App.GameManager.guiFrameMgr.GetFrame(frameid);
+            var frame = App.CurGame.GUIFrameMgr.GetFrame(frameid);
             if (frame == null)
                 return;
             GameObject obj = frame.gui_object;
@@ -233,7 +233,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                             //drag时调整指示符
                             if (App.GameManager.GameData.m_currentIndex == 1)
                             {
-                                DataSysBattleGrid battleGrid = App.GameManager.mDataSysMgr.GetDataSys(10) as DataSysBattleGrid;
+                                DataSysBattleGrid battleGrid = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleGrid) as DataSysBattleGrid;
                                 BattleGridData battleGridData = battleGrid.GetGridData(1, 2);
                                 if (battleGridData.mGridObj == null)
                                     return;
@@ -244,7 +244,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                                 Vector2 posA = GetScreenPos(this.mCamera, targetTransform);
                                 // The grid cell is a scene object, so it is projected with the
                                 // game camera, not mCamera.
-                                Vector2 posB = GetScreenPos(App.GameManager.SceneMgr.GameCamera.m_camera, battleGridData.mGridObj.transform);
+                                Vector2 posB = GetScreenPos(App.CurGame.LogicSceneMgr.GameCamera.m_camera, battleGridData.mGridObj.transform);
                                 mRect.x = posA.x + sub * (posB.x - posA.x);
                                 mRect.y = posA.y + sub * (posB.y - posA.y);
                                 // Scales against a 640 pixel tall layout; on a 1080 pixel screen
@@ -328,12 +328,12 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             // target.
             if (target == null)
                 return;
-            GameCamera gameCamera = App.GameManager.SceneMgr.GameCamera;
+            GameCamera gameCamera = App.CurGame.LogicSceneMgr.GameCamera;
             Ray ray = new Ray(gameCamera.m_camera.transform.position, gameCamera.m_camera.transform.forward);
-            Vector3 zeroPoint = App.GameManager.SceneMgr.GetTerrainInsect(ray);
+            Vector3 zeroPoint = App.CurGame.LogicSceneMgr.GetTerrainInsect(ray);
             Vector3 pos = target.position;
             Vector2 move = new Vector2(-zeroPoint.x + pos.x, -zeroPoint.z + pos.z);
-            NormalCamAI ai = (NormalCamAI)App.GameManager.SceneMgr.GameCamera.m_AI;
+            NormalCamAI ai = (NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI;
             ai.AutoMoveCam(move);
         }
         public void Update()
@@ -344,21 +344,21 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                 this.mWaitTime = 0;
                 return;
             }
-            if (uiID != App.GameManager.mUIStateManager.currentState.stateID)
+            if (uiID != App.CurGame.GameStateMgr.CurrentState.stateID)
             {
                 return;
             }
             //进入剧情
             if (mMissionid != 0)
             {
-                ScenarioFrame sf = (ScenarioFrame)App.GameManager.guiFrameMgr.GetFrame(59);
-                sf.mScenario = App.GameManager.configManager.NewBieConfig.QueryConfig(mMissionid);
+                ScenarioFrame sf = (ScenarioFrame)App.CurGame.GUIFrameMgr.GetFrame(59);
+                sf.mScenario = App.CurGame.ConfigManager.ScenarioConfig.QueryConfig(mMissionid);
                 if (sf.mScenario != null)
                 {
                     // Other frames are closed before frame 59 opens, and frame 5 is hidden.
-                    App.GameManager.guiFrameMgr.CloseNonNiewbieFrames();
-                    App.GameManager.guiFrameMgr.Active(59);
-                    App.GameManager.guiFrameMgr.DeActive(5, false);
+                    App.CurGame.GUIFrameMgr.CloseNonNiewbieFrames();
+                    App.CurGame.GUIFrameMgr.Active(59);
+                    App.CurGame.GUIFrameMgr.DeActive(5, false);
                 }
                 else
                 {
@@ -367,7 +367,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                 mMissionid = 0;
             }
             //新手剧情激活 不做引导处理
-            if (App.GameManager.guiFrameMgr.IsActive(59))
+            if (App.CurGame.GUIFrameMgr.IsActive(59))
             {
                 this.mWaitTime = 0;
                 return;
@@ -391,7 +391,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                 case 2:
                     // Type 2 points into the scene, so the whole of frame 5 is locked rather than
                     // all but one element.
-                    if (mDelay >= 0.0f && App.GameManager.guiFrameMgr.IsActive(5))
+                    if (mDelay >= 0.0f && App.CurGame.GUIFrameMgr.IsActive(5))
                     {
                         EnableFrameColliders(5, false);
                     }
@@ -417,7 +417,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             if (targetTransform == null)
             {
                 //GameObject.Find("WanRenZhan")似乎早引导完成一点, 为了避免万人战中出现不合理的引导, 加些判断
-                GUIFrame frame = App.GameManager.guiFrameMgr.GetTopMostFrame();
+                GUIFrame frame = App.CurGame.GUIFrameMgr.GetTopMostFrame();
                 if (frame != null)
                 {
                     switch (frame.guiframe_id)
@@ -434,7 +434,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                 if (this.mWaitTime > 3.0f)
                 {
                     Logger.LogRed("Jump tutorial id:" + App.GameManager.GameData.m_currentIndex);
-                    App.GameManager.GameData.FinishWholeGuides();
+                    App.CurGame.NewbieGuideManager.FinishWholeGuides();
                 }
 
                 return;
@@ -453,7 +453,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                         mCamera = t.camera;
                     break;
                 case 2://2.新手使用场景相机激活新手引导  目前使用场景相机激活新手引导
-                    mCamera = App.GameManager.SceneMgr.GameCamera.m_camera;
+                    mCamera = App.CurGame.LogicSceneMgr.GameCamera.m_camera;
                     break;
                 case 3://3 //拖拽开始 士兵拖入守卫点  结束
                     Transform t3 = targetTransform.root.FindChild("Camera");
@@ -516,7 +516,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                 case 1:
                 case 3:
                     {
-                        GUIFrame frame = App.GameManager.guiFrameMgr.GetNewbieTargetFrame(mArrowDesc.parent);
+                        GUIFrame frame = App.CurGame.GUIFrameMgr.GetNewbieTargetFrame(mArrowDesc.parent);
                         if (frame == null)
                             return null;
                         GameObject obj = frame.gui_object;
@@ -550,7 +550,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             LittleEmpire2.GameLogic.GameEvent.AutoRunEvent.HandlerDelegate handler = new LittleEmpire2.GameLogic.GameEvent.AutoRunEvent.HandlerDelegate(EnableColliders);
             LittleEmpire2.GameLogic.GameEvent.AutoRunEvent ev = new LittleEmpire2.GameLogic.GameEvent.AutoRunEvent(handler);
             ev.mDelayRunTime = 0.3f;
-            App.GameManager.GameEvent.SendEvent(ev);
+            App.CurGame.EventMgr.SendEvent(ev);
         }
         private void EnableColliders()
         {

@@ -50,7 +50,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
         {
             get
             {
-                return (!IsFinished && CurrentGuide != null && CurrentGuide.StateId == App.Instance.StateMgr.CurrentState.StateId);
+                return (!IsFinished && CurrentGuide != null && CurrentGuide.StateId == App.CurGame.GameStateMgr.CurrentState.StateId);
             }
         }
 
@@ -157,7 +157,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "NoTarget";
             guide.Target.Message = "Pass";
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -186,7 +186,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/TopRightActivity/Gift";
             guide.Target.Message = "GiftMenuMsg";
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -199,7 +199,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/TopRightActivity/GiftMenu/qiandao";
             guide.Target.Message = "SignInMsg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -229,7 +229,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/TopRightActivity/Gift";
             guide.Target.Message = "GiftMenuMsg";
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -242,7 +242,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/TopRightActivity/GiftMenu/firstLevelUp";
             guide.Target.Message = "FirstLevelUpMsg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -255,7 +255,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Panel/Grid/item0/get";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -272,7 +272,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Content";
             guide.Target.Message = "OnReceiveRewardCloseBtn";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 4);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -285,7 +285,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Close";
             guide.Target.Message = "CloseActiviyRewardMsg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 5);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -321,7 +321,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "b_020_herobar_1(Clone)";
             guide.Target.Message = string.Empty;
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -334,7 +334,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Anchor/Panel/MenuPos/ButtonFeature4";
             guide.Target.Message = "BuildingFeature4Msg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -348,7 +348,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Panel/GridImprint/item0/SoulItem";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -362,7 +362,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Panel/Close";
             guide.Target.Message = "CloseHeroInformation";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 4);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -376,7 +376,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Close";
             guide.Target.Message = "CloseSoulHeroList";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 5);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -405,7 +405,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "b_006_tavern_1(Clone)";
             guide.Target.Message = string.Empty;
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -418,7 +418,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Anchor/Panel/MenuPos/ButtonFeature";
             guide.Target.Message = "BuildingFeatureMsg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -432,7 +432,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Right/Root/1";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -446,7 +446,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Buttons/Confirm";
             guide.Target.Message = "CloseUI";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 5);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -460,7 +460,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Right/Root/ButtonClose";
             guide.Target.Message = "CloseHeroRecruit";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 6);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -487,7 +487,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Panel/BottomRight/ButtonHero";
             guide.Target.Message = "ButtonHeroMsg";
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -500,7 +500,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "HeroListPanel/Grid/HeroItemNewbieGuide";
             guide.Target.Message = "ActiveHeroMsg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -513,7 +513,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Panel/Grid/ChooseHeroItem(Clone)";
             guide.Target.Message = "HeroToFightMsg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -526,7 +526,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "ButtonClose";
             guide.Target.Message = "HeroToBattleClose";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 4);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -555,7 +555,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.Target.Message = "OpenInstanceMsg";
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
             AllGuides.Add(guideId, guides);
@@ -582,7 +582,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.Target.Message = "OpenInstanceMsg";
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -595,7 +595,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "UI Root/ChapterButtonSet/ChapterButton81000001";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -612,7 +612,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             // to point at.
             guide.Target.Path = "UI Root/LevelCanvas/LevelBtn8900000" + levelIndex.ToString();
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -625,7 +625,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "TweenRoot/FightButton";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 4);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -640,7 +640,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             // StateId is set after the target here. Order within a step does not matter, since
             // every field is assigned before SetTextAndModel and Add.
             guide.StateId = 8;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 5);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -668,7 +668,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.Target.Message = "OpenInstanceMsg";
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -681,7 +681,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "UI Root/ChapterButtonSet/ChapterButton81000001";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -694,7 +694,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "UI Root/LevelCanvas/LevelBtn89000001";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -707,7 +707,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "TweenRoot/FightButton";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 4);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -723,7 +723,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.Target.Path = "MainUIS/SoldierBoard/AnchorBottom/WarriorItem1";
             guide.Target.Message = string.Empty;
             guide.StateId = 8;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 5);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -736,7 +736,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.Target.Path = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.Target.Message = "BattleConfirmButton";
             guide.StateId = 8;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 6);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -765,7 +765,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Panel/BottomRight/ButtonHero";
             guide.Target.Message = "ButtonHeroMsg";
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -778,7 +778,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "HeroEquip/Artifact";
             guide.Target.Message = "ChangeArtifactMsg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -791,7 +791,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "ScrollView/Grid/item0/ListItem(Clone)";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -804,7 +804,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "ButtonClose";
             guide.Target.Message = "HeroToBattleClose";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 4);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -834,7 +834,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Panel/BottomRight/ButtonHero";
             guide.Target.Message = "ButtonHeroMsg";
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -847,7 +847,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "HeroEquip/Weapon";
             guide.Target.Message = "ChangeWeaponMsg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -860,7 +860,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Panel/Grid/item0/EquipChooseItem";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -875,7 +875,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "HeroEquip/Weapon";
             guide.Target.Message = "ChangeWeaponMsg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 4);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -888,7 +888,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Anchor/Panel/ButtonRoot/ButtonStrength";
             guide.Target.Message = "EquipInfo_Strength";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 5);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -901,7 +901,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "EquipInfo/Button";
             guide.Target.Message = "UpgradeEquip";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 6);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -929,7 +929,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.Target.Message = "OpenInstanceMsg";
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -942,7 +942,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "UI Root/ChapterButtonSet/ChapterButton81000001";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -955,7 +955,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "UI Root/LevelCanvas/LevelBtn89000002";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -968,7 +968,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "TweenRoot/FightButton";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 4);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -981,7 +981,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.Target.Path = "MainUIS/MainPanel/AnchorRight/Root/SmallBoard/AutoLoad";
             guide.Target.Message = "AutoFormation";
             guide.StateId = 8;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 5);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -994,7 +994,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.Target.Path = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.Target.Message = "BattleConfirmButton";
             guide.StateId = 8;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 6);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1026,7 +1026,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.Target.Message = "OpenInstanceMsg";
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1039,7 +1039,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "UI Root/ChapterButtonSet/ChapterButton81000001";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1052,7 +1052,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "UI Root/LevelCanvas/LevelBtn89000005";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1065,7 +1065,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "TweenRoot/FightButton";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 4);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1078,7 +1078,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.Target.Path = "MainUIS/MainPanel/AnchorRight/Root/SmallBoard/Clear";
             guide.Target.Message = "ClearFormation";
             guide.StateId = 8;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 5);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1091,7 +1091,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.Target.Path = "MainUIS/MainPanel/AnchorRight/Root/SmallBoard/AutoLoad";
             guide.Target.Message = "AutoFormation";
             guide.StateId = 8;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 6);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1104,7 +1104,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.Target.Path = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.Target.Message = "BattleConfirmButton";
             guide.StateId = 8;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 7);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 7);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1117,7 +1117,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "UI Root/LevelCanvas/LevelBtn89000006";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 8);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 8);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1130,7 +1130,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "TweenRoot/FightButton";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 9);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 9);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1143,7 +1143,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.Target.Path = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.Target.Message = "BattleConfirmButton";
             guide.StateId = 8;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 10);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 10);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1172,7 +1172,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.Target.Message = "OpenInstanceMsg";
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1185,7 +1185,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "UI Root/ChapterButtonSet/ChapterButton81000001";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1198,7 +1198,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "UI Root/LevelCanvas/LevelBtn89000007";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1212,7 +1212,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "TweenRoot/FightButton";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 4);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1225,7 +1225,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.Target.Path = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.Target.Message = "BattleConfirmButton";
             guide.StateId = 8;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 5);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1238,7 +1238,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "UI Root/LevelCanvas/LevelBtn89000008";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 6);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1251,7 +1251,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "TweenRoot/FightButton";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 7);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 7);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1264,7 +1264,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.Target.Path = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.Target.Message = "BattleConfirmButton";
             guide.StateId = 8;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 8);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 8);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1293,7 +1293,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.Target.Message = "OpenInstanceMsg";
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1306,7 +1306,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "UI Root/ChapterButtonSet/ChapterButton81000001";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1319,7 +1319,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "UI Root/LevelCanvas/LevelBtn89000009";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1332,7 +1332,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "TweenRoot/FightButton";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 4);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1345,7 +1345,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.Target.Path = "MainUIS/MainPanel/AnchorRight/Root/SmallBoard/AutoLoad";
             guide.Target.Message = "AutoFormation";
             guide.StateId = 8;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 5);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1358,7 +1358,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.Target.Path = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.Target.Message = "BattleConfirmButton";
             guide.StateId = 8;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 6);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1371,7 +1371,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "UI Root/LevelCanvas/LevelBtn89000010";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 7);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 7);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1384,7 +1384,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 11;
             guide.Target.Path = "TweenRoot/FightButton";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 8);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 8);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1397,7 +1397,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.Target.Path = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.Target.Message = "BattleConfirmButton";
             guide.StateId = 8;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 9);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 9);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1426,7 +1426,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Panel/BottomRight/ButtonHero";
             guide.Target.Message = "ButtonHeroMsg";
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1439,7 +1439,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "HeroListPanel/Grid/HeroItemNewbieGuide";
             guide.Target.Message = "ActiveHeroMsg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1452,7 +1452,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Panel/Grid/ChooseHeroItem(Clone)";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1467,7 +1467,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "HeroListPanel/Grid/HeroItemNewbieGuide";
             guide.Target.Message = "ActiveHeroMsg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 4);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1480,7 +1480,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Panel/Grid/ChooseHeroItem(Clone)";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 5);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1493,7 +1493,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "ButtonClose";
             guide.Target.Message = "HeroToBattleClose";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 6);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1523,7 +1523,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Panel/BottomRight/ButtonHero";
             guide.Target.Message = "ButtonHeroMsg";
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1536,7 +1536,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "HeroModelPanel/Grid/HeroModelItem(Clone)";
             guide.Target.Message = "ClkHeroToBattleMsg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1549,7 +1549,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Panel/bg/shuxing/Data/AdvButton";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1562,7 +1562,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Panel/Close";
             guide.Target.Message = "ClosePromoteHeroConform";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 4);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1578,7 +1578,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Panel/bg/tabSkill";
             guide.Target.Message = "TabSkillMsg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 5);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1591,7 +1591,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Panel/bg/jineng/cost/Add";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 6);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1604,7 +1604,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Panel/Close";
             guide.Target.Message = "CloseHeroInformation";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 7);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 7);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1617,7 +1617,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "ButtonClose";
             guide.Target.Message = "HeroToBattleClose";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 8);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 8);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1646,7 +1646,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Panel/BottomRight/ButtonTask";
             guide.Target.Message = "OpenTaskListMsg";
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1659,7 +1659,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Panel/Grid/item0";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1674,7 +1674,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Anchor/Panel/waikuang";
             guide.Target.Message = "TaskCompleteOkMsg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1687,7 +1687,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Panel/TaskListClose";
             guide.Target.Message = "TaskListCloseMsg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 4);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1716,7 +1716,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Panel/BottomRight/ButtonHero";
             guide.Target.Message = "ButtonHeroMsg";
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1729,7 +1729,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "HeroModelPanel/Grid/HeroModelItem(Clone)";
             guide.Target.Message = "ClkHeroToBattleMsg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1742,7 +1742,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Panel/bg/tabSkill";
             guide.Target.Message = "TabSkillMsg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1755,7 +1755,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Panel/bg/jineng/cost/Add";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 4);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1768,7 +1768,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Panel/Close";
             guide.Target.Message = "CloseHeroInformation";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 5);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1781,7 +1781,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "ButtonClose";
             guide.Target.Message = "HeroToBattleClose";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 6);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1812,7 +1812,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "h_039_model_01(Clone)";
             guide.Target.Message = string.Empty;
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1825,7 +1825,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Anchor/Panel/guanka1";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1853,7 +1853,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Commandpost";
             guide.Target.Message = string.Empty;
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1883,7 +1883,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Panel/BottomRight/ButtonCreate";
             guide.Target.Message = "CreateBuildingFrameMsg";
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1896,7 +1896,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Panel/BuildingBoard/panel_bgup/Panel/Grid/NewGuideBuilding";
             guide.Target.Message = "CreateBuildingMsg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1909,7 +1909,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Anchor/Panel/MenuPos/ButtonCreateOk";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1922,7 +1922,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "b_010_elfhouse_1(Clone)";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 4);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1935,7 +1935,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Anchor/Panel/MenuPos/ButtonFeature2";
             guide.Target.Message = "BuildingFeature2Msg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 5);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1966,7 +1966,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "b_018_campingground_1(Clone)";
             guide.Target.Message = string.Empty;
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -1980,7 +1980,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Anchor/Panel/MenuPos/ButtonFeature";
             guide.Target.Message = "BuildingFeatureMsg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2009,7 +2009,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Panel/BottomRight/ButtonCreate";
             guide.Target.Message = "CreateBuildingFrameMsg";
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2022,7 +2022,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Panel/BuildingBoard/panel_bgup/Panel/Grid/NewGuideBuilding";
             guide.Target.Message = "CreateBuildingMsg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2035,7 +2035,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Anchor/Panel/MenuPos/ButtonCreateOk";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2067,7 +2067,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "b_017_treasurebox_1(Clone)";
             guide.Target.Message = string.Empty;
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2080,7 +2080,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Anchor/Panel/MenuPos/ButtonFeature3";
             guide.Target.Message = "BuildingFeature3Msg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2094,7 +2094,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "ConfirmButton";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2108,7 +2108,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Panel/Close";
             guide.Target.Message = "OnArtifactInfoCloseBtn";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 9);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 9);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2122,7 +2122,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Close";
             guide.Target.Message = "CloseLootUI";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2156,7 +2156,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "b_017_treasurebox_1(Clone)";
             guide.Target.Message = string.Empty;
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2169,7 +2169,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Anchor/Panel/MenuPos/ButtonFeature3";
             guide.Target.Message = "BuildingFeature3Msg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2183,7 +2183,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "middle/PanelCombine/ArtifactCombineItem/NewguideFragmentPiece0";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2197,7 +2197,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "middle/PanelCombine/ArtifactCombineItem/NewguideFragmentPiece2";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2211,7 +2211,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "ComposeButton";
             guide.Target.Message = "GoToLoot";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 4);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2225,7 +2225,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Region/Grid/Item(Clone)/icon";
             guide.Target.Message = string.Empty;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 5);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2238,7 +2238,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.Target.Path = "MainUIS/MainPanel/AnchorRight/Root/SmallBoard/AutoLoad";
             guide.Target.Message = "AutoFormation";
             guide.StateId = 8;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 6);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2251,7 +2251,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.Target.Path = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.Target.Message = "BattleConfirmButton";
             guide.StateId = 8;
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 7);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 7);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2265,7 +2265,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "CloseBtn";
             guide.Target.Message = "OnArtifactAdventureListCloseBtn";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 4);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2279,7 +2279,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "ConfirmButton";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 10);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 10);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2293,7 +2293,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "CloseBtn";
             guide.Target.Message = "CloseUI";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 11);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 11);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2306,7 +2306,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "ConfirmButton";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 12);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 12);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2320,7 +2320,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Panel/Close";
             guide.Target.Message = "OnArtifactInfoCloseBtn";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 13);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 13);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2334,7 +2334,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Close";
             guide.Target.Message = "CloseLootUI";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 14);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 14);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2365,7 +2365,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "b_005_smithy_1(Clone)";
             guide.Target.Message = string.Empty;
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2378,7 +2378,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Anchor/Panel/MenuPos/ButtonFeature2";
             guide.Target.Message = "BuildingFeature2Msg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2392,7 +2392,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Contents/All/Grid/item0/EquipItem";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2407,7 +2407,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Anchor/Panel/touxiang/GemParent/Gem0";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2420,7 +2420,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Inlay";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2433,7 +2433,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Anchor/Panel/touxiang/GemParent/Gem1";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2446,7 +2446,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Inlay";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2459,7 +2459,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Anchor/Panel/touxiang/GemParent/Gem2";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2472,7 +2472,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Inlay";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2486,7 +2486,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Anchor/Panel/ButtonRoot/ButtonUpgrade";
             guide.Target.Message = "EquipInfo_Upgrade";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2499,7 +2499,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Close";
             guide.Target.Message = "CloseUI";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2512,7 +2512,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Anchor/Panel/Close";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2525,7 +2525,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Close";
             guide.Target.Message = "Pass";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 3);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2554,7 +2554,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "b_019_warbase_1(Clone)";
             guide.Target.Message = string.Empty;
-            var conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 1);
+            var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2567,7 +2567,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.StateId = 4;
             guide.Target.Path = "Camera/Anchor/Panel/MenuPos/ButtonFeature2";
             guide.Target.Message = "BuildingFeature2Msg";
-            conf = App.Instance.ConfigMgr.GetGuideDetailConf(guideId, 2);
+            conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
 
@@ -2594,7 +2594,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                 {
                     // Looked up by CurrentGuideId, which is the running list. The forced flag
                     // belongs to the guide being interrupted, not to the one requested.
-                    var conf = App.Instance.ConfigMgr.GetGuideConf(CurrentGuideId);
+                    var conf = App.CurGame.ConfigManager.GetGuideConf(CurrentGuideId);
                     // 不是强制引导，抛弃
                     if (!conf.isForce)
                     {
@@ -2633,7 +2633,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
         /// </summary>
         public void TryStartStep()
         {
-            if (App.Instance.StateMgr.CurrentState is LittleEmpire2.GameLogic.GameState.BuildingState)
+            if (App.CurGame.GameStateMgr.CurrentState is LittleEmpire2.GameLogic.GameState.BuildingState)
             {
                 if (IsReadyToStart)
                 {
@@ -2660,7 +2660,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
 
             // While frame 59 is active, nothing moves forward. Calls made during that time are not
             // remembered, so the step moves only on a later call.
-            if (App.Instance.FrameMgr.IsActive(59))
+            if (App.CurGame.GUIFrameMgr.IsActive(59))
             {
                 return;
             }
@@ -2669,14 +2669,14 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             {
                 // Other open frames are closed before the first step, so the first target is not
                 // hidden under an unrelated panel.
-                App.Instance.FrameMgr.CloseNonNiewbieFrames();
+                App.CurGame.GUIFrameMgr.CloseNonNiewbieFrames();
                 ActivateGuide(0);
             }
             else if (CurrentStep == CurrentGuides.Count - 1)
             {
                 // The current step's state has to be the game's current state before the list can
                 // end. A call made from another state returns and leaves the last step active.
-                if (CurrentGuide.StateId != App.Instance.StateMgr.CurrentState.StateId)
+                if (CurrentGuide.StateId != App.CurGame.GameStateMgr.CurrentState.StateId)
                 {
                     return;
                 }
@@ -2687,7 +2687,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             {
                 // The same state check applies between steps. For example, a step built for state
                 // 11 is not left while the game is still in state 4.
-                if (CurrentGuide.StateId != App.Instance.StateMgr.CurrentState.StateId)
+                if (CurrentGuide.StateId != App.CurGame.GameStateMgr.CurrentState.StateId)
                 {
                     return;
                 }
@@ -2753,10 +2753,10 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
         /// </summary>
         void EnableOnGUI(bool enable)
         {
-            NewbiewOnGUI onGui = App.RootObject.GetComponent<NewbiewOnGUI>();
+            NewbiewOnGUI onGui = App.Root.GetComponent<NewbiewOnGUI>();
             if (onGui == null && enable)
             {
-                onGui = App.RootObject.AddComponent<NewbiewOnGUI>();
+                onGui = App.Root.AddComponent<NewbiewOnGUI>();
                 onGui.mgr = this;
             }
 

@@ -32,7 +32,7 @@ namespace LittleEmpire2.GameLogic.Operation
 				prior = InputActionPrior.INPUT_OP
 			};
 
-			App.framework.inputMgr.RegisterListener(m_inputActionListener);
+			App.Input.RegisterListener(m_inputActionListener);
 			m_isInMoveing = false;
 		}
 
@@ -41,13 +41,13 @@ namespace LittleEmpire2.GameLogic.Operation
 			// Clears the global drag flag in case this manager is released in the middle of a
 			// drag.
 			InputMgr.bFireDragEvent = false;
-			App.framework.inputMgr.UnRegisterListener(m_inputActionListener);
+			App.Input.UnRegisterListener(m_inputActionListener);
 		}
 
 		public void AutoMoveForward(Action act)
 		{
 			Action onFinish = act;
-			var cameraAI = (AdventureChapterCameraAI) App.game.m_mainScene.cameraMgr.m_currCameraAi;
+			var cameraAI = (AdventureChapterCameraAI) App.CurGame.LogicSceneMgr.GameCamera.m_AI;
 
 			// Cleared only in the move's completion callback, so input stays blocked until the
 			// camera actually arrives.
@@ -64,7 +64,7 @@ namespace LittleEmpire2.GameLogic.Operation
 		protected override void CaptureInputAction(InputAction ia)
 		{
 			//执行模型场景操作: 选中一个模型按钮
-			var cameraAI = (AdventureChapterCameraAI) App.game.m_mainScene.cameraMgr.m_currCameraAi;
+			var cameraAI = (AdventureChapterCameraAI) App.CurGame.LogicSceneMgr.GameCamera.m_AI;
 
 			switch (ia.actionType)
 			{
@@ -141,22 +141,22 @@ namespace LittleEmpire2.GameLogic.Operation
 		{
 			var chapterContainer = ChapterContainer.instance;
 
-			InstanceConfig instance = App.game.dataBaseMgr.m_instanceDB.GetInstanceConfigByIndex(id);
+			InstanceConfig instance = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(id);
 
 			if (instance != null)
 			{
 				if (chapterContainer.LevelMapCloseObj != null)
 				{
-					var sysAdventure = (DataSysAdventure) App.game.dataSysMgr.GetDataSys((uint) E_DataSysType.E_DataSys_Adventure);
+					var sysAdventure = (DataSysAdventure) App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
 					// When the current instance is passed, one fewer chapter is needed, so the
 					// player can open the chapter whose prerequisite is the current one.
 					if (sysAdventure.m_maxPassedChapterNum >= instance.m_nPreInsId - (sysAdventure.m_bPassedCurInstance ? 1 : 0))
 					{
-						var sysUser = (DataSysUser) App.game.dataSysMgr.GetDataSys((uint) E_DataSysType.E_DataSys_User);
+						var sysUser = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 						if (sysUser.m_UserInfo.level >= instance.m_nPreLevel)
 						{
 
-							var camAi = (AdventureChapterCameraAI) App.game.m_mainScene.cameraMgr.m_currCameraAi;
+							var camAi = (AdventureChapterCameraAI) App.CurGame.LogicSceneMgr.GameCamera.m_AI;
 							var buttons = GameObject.Find("ChapterButtonModels").GetComponent<ChapterModelButtons>();
 							// The UI changes below wait for the camera push to end; the close
 							// buttons are switched right away.
@@ -177,25 +177,25 @@ namespace LittleEmpire2.GameLogic.Operation
 							chapterContainer.ModeButtonObj.SetActive(false);
 							chapterContainer.ChapterMapCloseObj.SetActive(false);
 							chapterContainer.LevelMapCloseObj.SetActive(true);
-							if (App.game.guideMgr.m_cacheGuideInfo != null)
+							if (App.CurGame.NewbieGuideManager.m_cacheGuideInfo != null)
 							{
 								// Advances the guide only when it is pointing at this exact
 								// chapter button.
-								if (App.game.guideMgr.m_cacheGuideInfo.targetGo.path == "UI Root/ChapterButtonSet/ChapterButton81000001")
+								if (App.CurGame.NewbieGuideManager.m_cacheGuideInfo.targetGo.path == "UI Root/ChapterButtonSet/ChapterButton81000001")
 								{
-									App.game.guideMgr.NextStep();
+									App.CurGame.NewbieGuideManager.NextStep();
 								}
 							}
 						}
 						else
 						{
 							// The level shown is one above the stored requirement.
-							UICommon.ShowToast(String.Format(App.stringDB.GetMutiText("text_667"), instance.m_nPreLevel + 1));
+							UICommon.ShowToast(String.Format(App.Multilanguage.GetMutiText("text_667"), instance.m_nPreLevel + 1));
 						}
 					}
 					else
 					{
-						UICommon.ShowToast(App.stringDB.GetMutiText("text_666"));
+						UICommon.ShowToast(App.Multilanguage.GetMutiText("text_666"));
 					}
 				}
 				else
@@ -221,7 +221,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
 		private void ActiveChapterByIDNow(int instanceId)
 		{
-			var index = App.game.dataBaseMgr.m_instanceDB.GetInstanceIndex(instanceId);
+			var index = App.CurGame.ConfigManager.InstanceConfig.GetInstanceIndex(instanceId);
 			ActivateChapter(index, false);
 		}
 

@@ -21,12 +21,12 @@ namespace LittleEmpire2.GameLogic.Operation
 				prior = InputActionPrior.INPUT_OP
 			};
 
-			App.framework.inputMgr.RegisterListener(m_inputActionListener);
+			App.Input.RegisterListener(m_inputActionListener);
 		}
 
 		public override void Release()
 		{
-			App.framework.inputMgr.UnRegisterListener(m_inputActionListener);
+			App.Input.UnRegisterListener(m_inputActionListener);
 		}
 
 		protected override void CaptureInputAction(InputAction ia)
@@ -40,7 +40,7 @@ namespace LittleEmpire2.GameLogic.Operation
 				{
 					IA_OnePointPress click = ia as IA_OnePointPress;
 					// 500 is the pick distance passed to SelectObj.
-					m_logicObj = App.game.m_mainScene.SelectObj(click.m_vClickPos, 500);
+					m_logicObj = App.CurGame.LogicSceneMgr.SelectObj(click.m_vClickPos, 500);
 					ExecuteSelection();
 				}
 			}
@@ -50,7 +50,7 @@ namespace LittleEmpire2.GameLogic.Operation
 				if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.OSXEditor)
 				{
 					IA_OnePointClick click = ia as IA_OnePointClick;
-					m_logicObj = App.game.m_mainScene.SelectObj(click.pos, 500);
+					m_logicObj = App.CurGame.LogicSceneMgr.SelectObj(click.pos, 500);
 					ExecuteSelection();
 				}
 			}

@@ -24,17 +24,17 @@ namespace LittleEmpire2.GameLogic.Operation
 				prior = InputActionPrior.INPUT_OP
 			};
 
-			App.framework.inputMgr.RegisterListener(m_inputActionListener);
+			App.Input.RegisterListener(m_inputActionListener);
 		}
 
 		public override void Release()
 		{
-			App.framework.inputMgr.UnRegisterListener(m_inputActionListener);
+			App.Input.UnRegisterListener(m_inputActionListener);
 		}
 
 		protected override void CaptureInputAction(InputAction ia)
 		{
-			var camAi = App.game.m_mainScene.cameraMgr.m_currCameraAi as BattleObserveCamAI;
+			var camAi = App.CurGame.LogicSceneMgr.GameCamera.m_AI as BattleObserveCamAI;
 			if (camAi == null)
 				return;
 
@@ -124,8 +124,8 @@ namespace LittleEmpire2.GameLogic.Operation
 
 		private void MoveCamera(BattleObserveCamAI p_cameraAi, Vector2 vCurPos)
 		{
-			var vStart3dPos = App.game.m_mainScene.GetTerrainInsect(m_lastDragPos);
-			var vEnd3dPos = App.game.m_mainScene.GetTerrainInsect(vCurPos);
+			var vStart3dPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(m_lastDragPos);
+			var vEnd3dPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(vCurPos);
 
 			// Only the x difference between the two terrain hits is passed on, so the pan follows
 			// the finger along world x.

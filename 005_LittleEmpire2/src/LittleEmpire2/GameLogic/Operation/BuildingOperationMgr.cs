@@ -68,14 +68,14 @@ namespace LittleEmpire2.GameLogic.Operation
         /// </summary>
         public BuildingOperationMgr()
         {
-            LittleEmpire2.GameLogic.GameState.BuildingState state = App.GetInstance().m_gameState.CurrentState() as LittleEmpire2.GameLogic.GameState.BuildingState;
+            LittleEmpire2.GameLogic.GameState.BuildingState state = App.CurGame.GameStateMgr.CurrentState() as LittleEmpire2.GameLogic.GameState.BuildingState;
             this.buildingOperationSoundMgr = state.opSoundMgr;
 
             _whell = new InputActionListener();
             _whell.IsActive = true;
             _whell.m_OnInputListener += CaptureInputAction;
             _whell.m_Priority = InputActionPrior.INPUT_OP;
-            App.GetInstance().inputMgr.RegisterListener(_whell);
+            App.Input.RegisterListener(_whell);
         }
 
         internal LogicObj SelectingBuilding
@@ -92,9 +92,9 @@ namespace LittleEmpire2.GameLogic.Operation
         /// </summary>
         public override void Release()
         {
-            App.GetInstance().inputMgr.UnRegisterListener(_whell);
+            App.Input.UnRegisterListener(_whell);
 
-            if (App.GetInstance().m_gameState.CurrentState() is BuildingState)      //若当前为建造状态，则切换至普通状态
+            if (App.CurGame.GameStateMgr.CurrentState() is BuildingState)      //若当前为建造状态，则切换至普通状态
             {
                 if (_buildingObj != null)
                 {
@@ -111,12 +111,12 @@ namespace LittleEmpire2.GameLogic.Operation
         /// </summary>
         void ExecuteMoveCam()
         {
-            UnityEngine.Vector3 position = App.GetInstance().mapMgr.GetTerrainInsect(_OldPosition);
-            UnityEngine.Vector3 oldposition = App.GetInstance().mapMgr.GetTerrainInsect(_prePosition);
+            UnityEngine.Vector3 position = App.CurGame.LogicSceneMgr.GetTerrainInsect(_OldPosition);
+            UnityEngine.Vector3 oldposition = App.CurGame.LogicSceneMgr.GetTerrainInsect(_prePosition);
 
             UnityEngine.Vector2 v = new UnityEngine.Vector2(position.x - oldposition.x, position.z - oldposition.z);
 
-            (App.GetInstance().mapMgr.MainCam.CameraAi as NormalCamAI).CamMove(v);
+            (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).CamMove(v);
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace LittleEmpire2.GameLogic.Operation
             {
                 var poolGoldCollider = goldPool.gameObject.GetComponent<BoxCollider>();
                 // The ray depends only on m_down, so it is the same on every pass of the loop.
-                Ray ray = App.GetInstance().mapMgr.MainCam.ScreenPointToRay(m_down);
+                Ray ray = App.CurGame.LogicSceneMgr.GameCamera.ScreenPointToRay(m_down);
                 RaycastHit hit;
                 if (poolGoldCollider != null && poolGoldCollider.Raycast(ray, out hit, 10000))
                 {
@@ -155,7 +155,7 @@ namespace LittleEmpire2.GameLogic.Operation
             foreach (IndicatorButton Furn in arrFurnPools)
             {
                 var poolFurnCollider = Furn.GetComponent<BoxCollider>();
-                Ray ray = App.GetInstance().mapMgr.MainCam.ScreenPointToRay(m_down);
+                Ray ray = App.CurGame.LogicSceneMgr.GameCamera.ScreenPointToRay(m_down);
                 RaycastHit hit;
                 if (poolFurnCollider != null && poolFurnCollider.Raycast(ray, out hit, 10000))
                 {
@@ -173,8 +173,8 @@ namespace LittleEmpire2.GameLogic.Operation
         private bool ClickMonster(UnityEngine.Vector2 m_down)
         {
             //若在组队界面，不允许触发
-            if (LittleEmpire2.App.GetInstance().teamMgr.IsActive) return false;
-            LogicObj obj = App.GetInstance().mapMgr.SelectMonster(m_down);
+            if (LittleEmpire2.App.CurGame.GUIFrameMgr.IsActive) return false;
+            LogicObj obj = App.CurGame.LogicSceneMgr.SelectMonster(m_down);
             if (obj != null)
             {
                 WanderWarriorComp monsterComp = obj.GetComp(LogicCompDefinition.WANDER_WARRLR) as WanderWarriorComp;
@@ -228,7 +228,7 @@ namespace LittleEmpire2.GameLogic.Operation
                 buildingObj.m_ObjState.ChangeToState((int)BUILDING_STATE.NORMAL);
 
                 //原建筑出界的话,归位并重新计算建筑对应的terrain数据
-                if (App.GetInstance().mapMgr.IsForbidenBuild(buildingObj.m_GameObj.transform.position, buildingObj))
+                if (App.CurGame.LogicSceneMgr.IsForbidenBuild(buildingObj.m_GameObj.transform.position, buildingObj))
                 {
                     SampleBuildingDataComp buildingDataComp = buildingObj.GetComp(LogicCompDefinition.BUILDING_DATACOMP) as SampleBuildingDataComp;
                     // A zero m_originalPos means no valid position was recorded, so the building
@@ -236,7 +236,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     if (buildingDataComp.m_originalPos != UnityEngine.Vector3.zero)
                     {
                         buildingObj.m_GameObj.transform.position = buildingDataComp.m_originalPos;
-                        DataSysBuildings sys = App.currentApp.DataSysMgr.GetDataSys((int)DATA_SYS_TYPE.BUILDINGS) as DataSysBuildings;
+                        DataSysBuildings sys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
                         // Re-applies the restored position to the building data so the terrain
                         // occupancy matches it again.
                         sys.TransformBuilding(buildingObj);
@@ -257,19 +257,19 @@ namespace LittleEmpire2.GameLogic.Operation
                 {
                     HarvestSelectMsg msg = new HarvestSelectMsg("HarvestSelectMsg");
                     msg.Building = _buildingObj;
-                    App.GetInstance().UIMgr.SendMsg(msg);
+                    App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
                 }
                 else
                 {
                     int buildingType = buildingDataComp.mPBBuilding.type;
-                    PBBuildingConf conf = App.GetInstance().confMgr.GetBuildingConf(buildingType);
-                    DataSysUser player = (DataSysUser)App.currentApp.DataSysMgr.GetDataSys((int)DATA_SYS_TYPE.USER);
+                    PBBuildingConf conf = App.CurGame.ConfigManager.GetBuildingConf(buildingType);
+                    DataSysUser player = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                     // Buildings that are level-gated show a toast and are not selected while the
                     // player is below buildingLimitLv. The method still returns true, so the tap
                     // is consumed.
                     if (conf != null && player != null && conf.buildingLimitLvSpecified && player.userInfo.level < conf.buildingLimitLv)
                     {
-                        UICommon.ShowToast(App.langResMgr.GetMutiText(conf.buildingToast));
+                        UICommon.ShowToast(App.Multilanguage.GetMutiText(conf.buildingToast));
                         _buildingObj = null;
                     }
                     else
@@ -287,7 +287,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
         bool SelectBuilding(UnityEngine.Vector2 m_down)
         {
-            return SelectBuilding(App.GetInstance().mapMgr.SelectBuilding(m_down));
+            return SelectBuilding(App.CurGame.LogicSceneMgr.SelectBuilding(m_down));
         }
 
         /// <summary>
@@ -296,14 +296,14 @@ namespace LittleEmpire2.GameLogic.Operation
         /// </summary>
         bool SelectArena(UnityEngine.Vector2 pos)
         {
-            NormalCamAI camAI = App.GetInstance().mapMgr.MainCam.CameraAi as NormalCamAI;
+            NormalCamAI camAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
             if (!camAI.IsSpecialCamState())
             {
-                LogicObj obj = App.GetInstance().mapMgr.SelectObj(pos, (int)LogicDefinition.BUILDING_ARENA);
+                LogicObj obj = App.CurGame.LogicSceneMgr.SelectObj(pos, (int)LogicDefinition.BUILDING_ARENA);
                 if (obj != null)
                 {
                     camAI.StartCrusade(false);
-                    App.currentApp.UIMgr.Active((int)LittleEmpire2.GameLogic.UI.UI_ID.UI_ONE_FINGER_SURROUND);
+                    App.CurGame.GUIFrameMgr.Active((int)LittleEmpire2.GameLogic.UI.UI_ID.UI_ONE_FINGER_SURROUND);
                     return true;
                 }
             }
@@ -319,16 +319,16 @@ namespace LittleEmpire2.GameLogic.Operation
                 return false;
 
             bool bHit = false;
-            NormalCamAI camAI = App.GetInstance().mapMgr.MainCam.CameraAi as NormalCamAI;
+            NormalCamAI camAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
             if (!camAI.IsSpecialCamState())
             {
-                List<LogicObj> terrians = App.GetInstance().mapMgr.GetLogicObjsByType((int)LogicDefinition.MAP_TERRIANS);
+                List<LogicObj> terrians = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicDefinition.MAP_TERRIANS);
                 if (terrians.Count > 0)
                 {
-                    bHit = App.GetInstance().mapMgr.HitObj(pos, terrians[0]);
+                    bHit = App.CurGame.LogicSceneMgr.HitObj(pos, terrians[0]);
                 }
                 if (bHit)
-                    App.currentApp.UIMgr.Active((int)UI_ID.UI_OP);
+                    App.CurGame.GUIFrameMgr.Active((int)UI_ID.UI_OP);
             }
 
             return bHit;
@@ -345,14 +345,14 @@ namespace LittleEmpire2.GameLogic.Operation
             {
                 if (!m_DrawGround)
                 {
-                    (App.currentApp.m_gameState.CurrentState() as BuildingState).ShowAllBuildingsGrounds();
-                    App.GetInstance().mapMgr.BuildGround();
+                    (App.CurGame.GameStateMgr.CurrentState() as BuildingState).ShowAllBuildingsGrounds();
+                    App.CurGame.LogicSceneMgr.BuildGround();
                     m_DrawGround = true;
                 }
                 // Buildings with an even size snap to whole units, and those with an odd size snap
                 // to half units so their footprint lines up with the cells. For example, a 3x2
                 // building at x=7.8, z=4.3 lands at (6.5, 4).
-                UnityEngine.Vector3 position = App.GetInstance().mapMgr.GetTerrainInsect(_prePosition);
+                UnityEngine.Vector3 position = App.CurGame.LogicSceneMgr.GetTerrainInsect(_prePosition);
                 SampleBuildingDataComp buildingDataComp = _buildingObj.GetComp(LogicCompDefinition.BUILDING_DATACOMP) as SampleBuildingDataComp;
                 int width = buildingDataComp.width;
                 int height = buildingDataComp.height;
@@ -393,7 +393,7 @@ namespace LittleEmpire2.GameLogic.Operation
                 // result for that cell.
                 SampleBuildingTransformingState state = _buildingObj.m_ObjState.ChangeToState((int)BUILDING_STATE.TRANSFORMING) as SampleBuildingTransformingState;
 
-                if (App.GetInstance().mapMgr.IsForbidenBuild(realMapPosition, _buildingObj))
+                if (App.CurGame.LogicSceneMgr.IsForbidenBuild(realMapPosition, _buildingObj))
                 {
                     state.mIsCanBuild = false;
 
@@ -407,7 +407,7 @@ namespace LittleEmpire2.GameLogic.Operation
                 {
                     state.mIsCanBuild = true;
 
-                        DataSysBuildings sys = (DataSysBuildings)App.currentApp.DataSysMgr.GetDataSys((int)DATA_SYS_TYPE.BUILDINGS);
+                        DataSysBuildings sys = (DataSysBuildings)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings);
                         // Building data is updated only for legal cells, so blocked positions are
                         // never written to the terrain data.
                         sys.TransformBuilding(_buildingObj);
@@ -447,7 +447,7 @@ namespace LittleEmpire2.GameLogic.Operation
             if (CommonDialogFrame.GetInstance().IsActive || UICommon.IsNetWaitting())
                 return;
 
-            NormalCamAI camAI = App.GetInstance().mapMgr.MainCam.CameraAi as NormalCamAI;
+            NormalCamAI camAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
 
             if (camAI.IsSpecialCamState())
                 return;
@@ -500,13 +500,13 @@ namespace LittleEmpire2.GameLogic.Operation
 
                     // Pressing on the selected building takes priority over any building that
                     // overlaps it at that point.
-                    if (App.GetInstance().mapMgr.IsSelectBuilding(press.m_curr, _buildingObj))
+                    if (App.CurGame.LogicSceneMgr.IsSelectBuilding(press.m_curr, _buildingObj))
                     {
                         _CanDestroyObj = _buildingObj;
                     }
                     else
                     {
-                        _CanDestroyObj = App.GetInstance().mapMgr.SelectBuilding(press.m_curr);
+                        _CanDestroyObj = App.CurGame.LogicSceneMgr.SelectBuilding(press.m_curr);
                     }
 
                     break;
@@ -521,7 +521,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     // would otherwise take this tap.
                     if (BuildingListFrame.GetInstance().IsActive)  //盖住的话，按钮点击无效
                     {
-                        App.GetInstance().uiNormalMgr.DeActive((int)UI_ID.UI_BUILDING_LIST, false);
+                        App.CurGame.GUIFrameMgr.DeActive((int)UI_ID.UI_BUILDING_LIST, false);
                         MainUIFrame.GetInstance().NormalState();
                     }
 
@@ -552,14 +552,14 @@ namespace LittleEmpire2.GameLogic.Operation
                     {
                         if (m_DrawGround)
                         {
-                            (App.currentApp.m_gameState.CurrentState() as BuildingState).HideAllBuildingsGrounds();
-                            App.GetInstance().mapMgr.DestroyGround();
+                            (App.CurGame.GameStateMgr.CurrentState() as BuildingState).HideAllBuildingsGrounds();
+                            App.CurGame.LogicSceneMgr.DestroyGround();
                             m_DrawGround = false;
                         }
                         // When the drag is released on forbidden ground, the building stays in
                         // TRANSFORMING and is marked blocked. Otherwise it returns to SELECTED,
                         // with mIsOnSelfGround recording whether the drag began on it.
-                        if (App.GetInstance().mapMgr.IsForbidenBuild(_buildingObj.m_GameObj.transform.position, _buildingObj))
+                        if (App.CurGame.LogicSceneMgr.IsForbidenBuild(_buildingObj.m_GameObj.transform.position, _buildingObj))
                         {
                             SampleBuildingTransformingState state = _buildingObj.m_ObjState.ChangeToState((int)BUILDING_STATE.TRANSFORMING) as SampleBuildingTransformingState;
 

@@ -32,23 +32,23 @@ namespace LittleEmpire2.GameLogic.Operation
             _whell.IsActive = true;
             _whell.m_OnInputListener += CaptureInputAction;
             _whell.m_Priority = InputActionPrior.INPUT_OP;
-            App.GetInstance().inputMgr.RegisterListener(_whell);
+            App.Input.RegisterListener(_whell);
             // Release destroys the ground that is built here, so each construction must be paired
             // with a Release.
-            App.GetInstance().mapMgr.BuildGround();
+            App.CurGame.LogicSceneMgr.BuildGround();
         }
 
         public override void Release()
         {
-            App.GetInstance().inputMgr.UnRegisterListener(_whell);
-            if (App.GetInstance().m_gameState.CurrentState() is BuildingState)      //若当前为建造状态，则切换至普通状态
+            App.Input.UnRegisterListener(_whell);
+            if (App.CurGame.GameStateMgr.CurrentState() is BuildingState)      //若当前为建造状态，则切换至普通状态
             {
                 if (m_cacheDestroyObj != null)
                 {
                     m_cacheDestroyObj.m_ObjState.ChangeToState((int)BUILDING_STATE.NORMAL);
                 }
             }
-            App.GetInstance().mapMgr.DestroyGround();
+            App.CurGame.LogicSceneMgr.DestroyGround();
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace LittleEmpire2.GameLogic.Operation
             //拖拽是否在建筑上
             if (m_creatingBuilding == m_cacheDestroyObj)
             {
-                Vector3 position = App.GetInstance().mapMgr.GetTerrainInsect(_OldPositionForBuilding);
+                Vector3 position = App.CurGame.LogicSceneMgr.GetTerrainInsect(_OldPositionForBuilding);
                 SampleBuildingDataComp buildingDataComp = m_creatingBuilding.GetComp(LogicCompDefinition.BUILDING_DATACOMP) as SampleBuildingDataComp;
                 int width = buildingDataComp.width;
                 int height = buildingDataComp.height;
@@ -97,7 +97,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
                 var state = m_cacheDestroyObj.m_ObjState.ChangeToState((int)BUILDING_STATE.CREATING);
 
-                if (App.GetInstance().mapMgr.IsForbidenBuild(realMapPosition, m_creatingBuilding))
+                if (App.CurGame.LogicSceneMgr.IsForbidenBuild(realMapPosition, m_creatingBuilding))
                 {
                     (state as SampleBuildingCreatingState).mIsCanBuild = false;
                 }
@@ -120,12 +120,12 @@ namespace LittleEmpire2.GameLogic.Operation
         {
             // Moves the camera by three times the finger's terrain delta, in the same direction as
             // the finger.
-            UnityEngine.Vector3 oldposition = App.GetInstance().mapMgr.GetTerrainInsect(_prePositionForBuilding);
-            UnityEngine.Vector3 position = App.GetInstance().mapMgr.GetTerrainInsect(_OldPositionForBuilding);
+            UnityEngine.Vector3 oldposition = App.CurGame.LogicSceneMgr.GetTerrainInsect(_prePositionForBuilding);
+            UnityEngine.Vector3 position = App.CurGame.LogicSceneMgr.GetTerrainInsect(_OldPositionForBuilding);
 
             UnityEngine.Vector2 v = new UnityEngine.Vector2(-oldposition.x + position.x, -oldposition.z + position.z);
 
-            (App.GetInstance().mapMgr.MainCam.CameraAi as NormalCamAI).CamMove(v * 3);
+            (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).CamMove(v * 3);
         }
 
         /// <summary>
@@ -134,12 +134,12 @@ namespace LittleEmpire2.GameLogic.Operation
         /// </summary>
         void ExecuteMoveCam()
         {
-            UnityEngine.Vector3 oldposition = App.GetInstance().mapMgr.GetTerrainInsect(_prePositionForBuilding);
-            UnityEngine.Vector3 position = App.GetInstance().mapMgr.GetTerrainInsect(_OldPositionForBuilding);
+            UnityEngine.Vector3 oldposition = App.CurGame.LogicSceneMgr.GetTerrainInsect(_prePositionForBuilding);
+            UnityEngine.Vector3 position = App.CurGame.LogicSceneMgr.GetTerrainInsect(_OldPositionForBuilding);
 
             UnityEngine.Vector2 v = new UnityEngine.Vector2(oldposition.x - position.x, oldposition.z - position.z);
 
-            (App.GetInstance().mapMgr.MainCam.CameraAi as NormalCamAI).CamMove(v);
+            (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).CamMove(v);
         }
 
         protected override void CaptureInputAction(InputAction action)
@@ -165,7 +165,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     if (_firstOP)
                     {
                         _firstOP = false;
-                        _bCanDestroy = App.GetInstance().mapMgr.IsSelectBuilding(drag.m_curr, m_cacheDestroyObj);
+                        _bCanDestroy = App.CurGame.LogicSceneMgr.IsSelectBuilding(drag.m_curr, m_cacheDestroyObj);
                     }
 
                     if (m_creatingBuilding != null && _bCanDestroy)
@@ -183,12 +183,12 @@ namespace LittleEmpire2.GameLogic.Operation
 
                     // This result is always overwritten by the check below, so only the building
                     // being created can become m_creatingBuilding.
-                    m_creatingBuilding = App.GetInstance().mapMgr.SelectBuilding(press.m_curr);
+                    m_creatingBuilding = App.CurGame.LogicSceneMgr.SelectBuilding(press.m_curr);
                     _prePositionForBuilding = _OldPositionForBuilding = press.m_curr;
 
 
                     //创建和删除此建筑相同
-                    if (App.GetInstance().mapMgr.IsSelectBuilding(press.m_curr, m_cacheDestroyObj))
+                    if (App.CurGame.LogicSceneMgr.IsSelectBuilding(press.m_curr, m_cacheDestroyObj))
                     {
                         m_creatingBuilding = m_cacheDestroyObj;
                     }
@@ -200,7 +200,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     break;
 
                 case ActionType.ONE_FINGER_UP:
-                    NormalCamAI camAIForUP = App.GetInstance().mapMgr.MainCam.CameraAi as NormalCamAI;
+                    NormalCamAI camAIForUP = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
                     camAIForUP.PrepareLookScale();
                     _prePositionForBuilding = _OldPositionForBuilding = UnityEngine.Vector2.zero;
                     old = cur = Vector2.zero;
@@ -209,7 +209,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     break;
 
                 case ActionType.ONE_FINGER_END:
-                    NormalCamAI camAIforEND = App.GetInstance().mapMgr.MainCam.CameraAi as NormalCamAI;
+                    NormalCamAI camAIforEND = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
                     camAIforEND.PrepareLookScale();
                     old = cur = _prePositionForBuilding = _OldPositionForBuilding = UnityEngine.Vector2.zero;
                     break;
@@ -218,7 +218,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     break;
 
                 case ActionType.TWO_FINGER_DRAG:
-                    NormalCamAI camAI1 = App.GetInstance().mapMgr.MainCam.CameraAi as NormalCamAI;
+                    NormalCamAI camAI1 = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
                     IA_TwoPointDrag twodrag1 = action as IA_TwoPointDrag;
                     float Distant = UnityEngine.Vector2.Distance(twodrag1.down, twodrag1.curr);
                     camAI1.CamLookScale(Distant);
@@ -250,7 +250,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     break;
 
                 case ActionType.TWO_FINGER_END:
-                    NormalCamAI camAI2 = App.GetInstance().mapMgr.MainCam.CameraAi as NormalCamAI;
+                    NormalCamAI camAI2 = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
                     camAI2.PrepareLookScale();
                     old = cur = _prePositionForBuilding = _OldPositionForBuilding = UnityEngine.Vector2.zero;
                     break;

@@ -60,20 +60,20 @@ namespace LittleEmpire2.GameLogic.Operation
             _listener.Enable = true;
             _listener.InputActionCallback = CaptureInputAction;
             _listener.ActionPrior = InputActionPrior.INPUT_OP;
-            App.InputSystem.InputMgr.RegisterListener(_listener);
+            App.Input.RegisterListener(_listener);
             InitBattleGridGameObjectReference();
         }
 
 
         public void InitBattleGridGameObjectReference()
         {
-            _dataSysBattleGrid = App.GameEngine.GlobalGameData.GetDataSys(DataSysName.BattleGrid) as DataSysBattleGrid;
-            dataSysWarrior = App.GameEngine.GlobalGameData.GetDataSys(DataSysName.Warrior) as DataSysWarrior;
+            _dataSysBattleGrid = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleGrid) as DataSysBattleGrid;
+            dataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
          }
 
         public override void Release()
         {
-            App.InputSystem.InputMgr.UnRegisterListener(_listener);
+            App.Input.UnRegisterListener(_listener);
         }
 
         protected override void CaptureInputAction(InputAction action)
@@ -110,7 +110,7 @@ namespace LittleEmpire2.GameLogic.Operation
                             // The picked unit's scene object is destroyed. From here on it exists
                             // only as _selectedWarrior plus the ghost model, and _isExchanged
                             // marks it as coming from the board rather than the panel.
-                            App.GameEngine.LogicSceneMgr.DestroyLogicObj(logicObj._objId);
+                            App.CurGame.LogicSceneMgr.DestroyLogicObj(logicObj._objId);
                             UpdateCurrentInputAction(inputAction._Pos, 3);
 
                             _isExchanged = true;          //3，改变状态
@@ -157,7 +157,7 @@ namespace LittleEmpire2.GameLogic.Operation
                             characterDataComp.SetGridsActive(false);
                             DataSysCharacter._selectedWarrior = characterDataComp._characterIds;
 
-                            App.GameEngine.LogicSceneMgr.DestroyLogicObj(logicObj._objId);
+                            App.CurGame.LogicSceneMgr.DestroyLogicObj(logicObj._objId);
                             _dataSysBattleGrid.ClearGridMark();
                             UpdateCurrentInputAction(oneTouchListenner.WorldX, 3);
 
@@ -208,7 +208,7 @@ namespace LittleEmpire2.GameLogic.Operation
 					// click-to-place branch below is skipped.
 					if (TestData_hero)
 					{
-						if (!App.GameEngine.UIDataCenter.IsActive((int)LogicFrameIdDefine.FRAME_ID_WARRIOR_INFO))
+						if (!App.CurGame.GUIFrameMgr.IsActive((int)LogicFrameIdDefine.FRAME_ID_WARRIOR_INFO))
 						{
 							TryShowEnemyInfo(clickInputAction._Pos);
 						}
@@ -222,7 +222,7 @@ namespace LittleEmpire2.GameLogic.Operation
 	                    }
 	                    else
 	                    {
-	                        PBWarriorConf conf = App.GameEngine.GameData.GetWarriorConf(DataSysCharacter._selectedWarrior.ID, 0);
+	                        PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(DataSysCharacter._selectedWarrior.ID, 0);
 	                        UpdateDataByWorldPosition(GetWarriorWorldPos(clickInputAction._Pos, Vector2.zero), conf, 4);
 
 	                        //这个判断是为了让滑动返回的时候不会误设为false
@@ -247,7 +247,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
         private void StopWarriorSelectedByClick()
         {
-            BattleMainFrame battleMainFrame = App.GameEngine.UIDataCenter.GetFrame((int)LogicFrameIdDefine.FRAME_ID_ARMY) as BattleMainFrame;
+            BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame((int)LogicFrameIdDefine.FRAME_ID_ARMY) as BattleMainFrame;
             battleMainFrame.CallWapperFunction("StopAllAlphaTween", null);
         }
         
@@ -264,7 +264,7 @@ namespace LittleEmpire2.GameLogic.Operation
         private void UpdateCurrentInputAction(Vector2 inputPos, int comeFromWhere)
         {
 
-            PBWarriorConf conf = App.GameEngine.GameData.GetWarriorConf(DataSysCharacter._selectedWarrior.ID, 0);
+            PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(DataSysCharacter._selectedWarrior.ID, 0);
 
             // Mode 3 means a drag is in progress, and it only updates the ghost and the cell
             // highlights. Mode 4 means a drop, and it commits the placement through
@@ -365,7 +365,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
             // This returns true only when an own unit occupies exactly the same rect. That unit is
             // moved to the source rect of the held unit, and the two swap.
-            return (UnityEngine.Object)App.GameEngine.LogicSceneMgr.FindLogicObj(LogicObjTypeDef.OBJ_TYPE_PLAYER_COUNT, delegate(LogicObj l)
+            return (UnityEngine.Object)App.CurGame.LogicSceneMgr.FindLogicObj(LogicObjTypeDef.OBJ_TYPE_PLAYER_COUNT, delegate(LogicObj l)
             {
                 CharacterDataComp characterDataComp = l.GetComp(LogicObjComponentID.DATA_COMP) as CharacterDataComp;
                 if (characterDataComp._isSelfCamp && characterDataComp._gridRect.IsPerfectMatch(rectOut))
@@ -409,7 +409,7 @@ namespace LittleEmpire2.GameLogic.Operation
         /// <param name="overlapRect"></param>
         private void RemoveAllWarriorOverLappedThisRectArea(GridRect overlapRect)
         {
-            List<LogicObj> logicObjs = App.GameEngine.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeDef.OBJ_TYPE_PLAYER_COUNT);
+            List<LogicObj> logicObjs = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeDef.OBJ_TYPE_PLAYER_COUNT);
 
             foreach (LogicObj logicObj in logicObjs)
             {
@@ -422,7 +422,7 @@ namespace LittleEmpire2.GameLogic.Operation
                         {
                             BattleMainFrame.BackOneWarrior(characterDataComp._characterIds);
                             characterDataComp.SetGridsActive(false);
-                            App.GameEngine.LogicSceneMgr.DestroyLogicObj(logicObj._objId);
+                            App.CurGame.LogicSceneMgr.DestroyLogicObj(logicObj._objId);
                         }
 
                     }
@@ -477,16 +477,16 @@ namespace LittleEmpire2.GameLogic.Operation
             // 超过人数则给alert
             if (!_isExchanged && warriorConf.hero != null && BattleMainFrame.EnoughHerosInBattle())
             {
-                DataSysUser dsUser = App.GameEngine.GlobalGameData.GetDataSys(DataSysName.UserData) as DataSysUser;
+                DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
                 // 判断当前状态  设置提示文字
                 if (Battle3DState.battleType == Battle3DState.EBattleType.eEliteInstance)
                 {
-                    UICommon.ShowMessageBox(string.Format(App.MutiLangSystem.GetMutiText("hero_mebattle_max_hero_num_elite_instance"), App.GameEngine.GameData.GetUserLevelConf(dsUser.UserData.level).battleCount));
+                    UICommon.ShowMessageBox(string.Format(App.Multilanguage.GetMutiText("hero_mebattle_max_hero_num_elite_instance"), App.CurGame.ConfigManager.GetUserLevelConf(dsUser.UserData.level).battleCount));
                 }
                 else
                 {
-                    UICommon.ShowMessageBox(string.Format(App.MutiLangSystem.GetMutiText("hero_mebattle_max_hero_num"), App.GameEngine.GameData.GetUserLevelConf(dsUser.UserData.level).battleCount));
+                    UICommon.ShowMessageBox(string.Format(App.Multilanguage.GetMutiText("hero_mebattle_max_hero_num"), App.CurGame.ConfigManager.GetUserLevelConf(dsUser.UserData.level).battleCount));
                 }
                   if (null != _modalGo)
                   {
@@ -538,16 +538,16 @@ namespace LittleEmpire2.GameLogic.Operation
 
 			
 			// 新手进程
-			if (App.GameEngine.NewbieMgr._guideData != null 
-			    && App.GameEngine.NewbieMgr._guideData.GuideId == 3 
+			if (App.CurGame.NewbieGuideManager._guideData != null 
+			    && App.CurGame.NewbieGuideManager._guideData.GuideId == 3 
 			    && BattleMainFrame.CurrentHeroInBattleCount() == 1 
-			    && App.GameEngine.NewbieMgr.CurrentStep==1)
+			    && App.CurGame.NewbieGuideManager.CurrentStep==1)
 			{
-				App.GameEngine.NewbieMgr.NextStep();
+				App.CurGame.NewbieGuideManager.NextStep();
 			}
 			
 
-            BattleMainFrame battleMainFrame = App.GameEngine.UIDataCenter.GetFrame((int)LogicFrameIdDefine.FRAME_ID_ARMY) as BattleMainFrame;
+            BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame((int)LogicFrameIdDefine.FRAME_ID_ARMY) as BattleMainFrame;
             if (null != battleMainFrame._sprPrepared)
             {
                 battleMainFrame._sprPrepared.GetComponent<BattleMainFrameWapper>().CalculateMyFightCap();
@@ -610,20 +610,20 @@ namespace LittleEmpire2.GameLogic.Operation
 		{
 			string tmpTextureAssetName = textureAssetName;
 			string cachedResPath = string.Format("{0}.prefab", modelAssetName);
-			GameObject sub = GameObject.Instantiate(App.GameRes.TryGetAsset(cachedResPath)) as GameObject;
+			GameObject sub = GameObject.Instantiate(App.Resource.TryGetAsset(cachedResPath)) as GameObject;
 			sub.transform.position = new Vector3(0, 0, 0);
 
 			// The animation prefab shares the model name up to its last underscore. A model name
 			// with no underscore makes Substring throw.
 			string aniPrefab = modelAssetName.Substring(0, modelAssetName.LastIndexOf("_")) + "_ani.prefab";
-			CharacterLoader.CopyAnimation(sub, App.GameRes.TryGetAsset(aniPrefab), null);
+			CharacterLoader.CopyAnimation(sub, App.Resource.TryGetAsset(aniPrefab), null);
 			
 			if(tmpTextureAssetName.StartsWith("h_", StringComparison.OrdinalIgnoreCase))//资源的texture命名中，hero模型的texture开始于‘h_’
 			{
 				// 设置材质
 				MaterialModifier.ModifySkinnedMeshMaterial(sub, delegate(Material mat) {
 					mat.shader = Shader.Find("Mobile/Diffuse");
-					mat.mainTexture = App.GameRes.TryGetAsset(tmpTextureAssetName + ".png") as Texture;
+					mat.mainTexture = App.Resource.TryGetAsset(tmpTextureAssetName + ".png") as Texture;
 				});
 			}
 			else
@@ -634,7 +634,7 @@ namespace LittleEmpire2.GameLogic.Operation
 					smr.sharedMaterial.shader = Shader.Find("Mobile/Diffuse");
 					// This changes the shared material, so every instance using it gets this
 					// texture.
-					smr.sharedMaterial.mainTexture = App.GameRes.TryGetAsset(tmpTextureAssetName + ".png") as Texture;
+					smr.sharedMaterial.mainTexture = App.Resource.TryGetAsset(tmpTextureAssetName + ".png") as Texture;
 				}
 			}
 
@@ -769,7 +769,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
         private Vector3 GetWarriorWorldPos(Vector2 inputWorldPos, Vector2 screenOffsetY)
         {
-            return App.GameEngine.LogicSceneMgr.GetTerrainInsect(inputWorldPos + screenOffsetY);
+            return App.CurGame.LogicSceneMgr.GetTerrainInsect(inputWorldPos + screenOffsetY);
 		}
 		
 		
@@ -826,7 +826,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
             if (focusCol >= 0 && focusRow >= 0 && focusCol < DataSysBattleGrid.COLS_NUMBER && focusRow < DataSysBattleGrid.ROWS_NUMBER)
             {
-                DataSysBattleGrid dsBG = App.GameEngine.GlobalGameData.GetDataSys(DataSysName.BattleGrid) as DataSysBattleGrid;
+                DataSysBattleGrid dsBG = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleGrid) as DataSysBattleGrid;
                 BattleGridData bgd = dsBG.GetGridData(focusCol, focusRow);
                 // Only cells blocked for own placement carry a pickable own unit.
                 if (bgd._blockSelfPut)
@@ -1065,7 +1065,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     if (_isExchanged)
                     {
                         BattleMainFrame.BackOneWarrior(DataSysCharacter._selectedWarrior);
-                        BattleMainFrame battleMainFrame = App.GameEngine.UIDataCenter.GetFrame((int)LogicFrameIdDefine.FRAME_ID_ARMY) as BattleMainFrame;
+                        BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame((int)LogicFrameIdDefine.FRAME_ID_ARMY) as BattleMainFrame;
                         if (null != battleMainFrame._sprPrepared)
                         {
                             battleMainFrame._sprPrepared.GetComponent<BattleMainFrameWapper>().CalculateMyFightCap();
@@ -1089,14 +1089,14 @@ namespace LittleEmpire2.GameLogic.Operation
 		private void TryShowEnemyInfo(Vector2 inputPos)
 		{
 			// 引导阶段，不再获取敌方信息
-			if (null != App.GameEngine.NewbieMgr._guideData && App.GameEngine.NewbieMgr._guideData.CurrentStepData.Target == "MainUIS/SoldierBoard/AnchorBottom/WarriorItem1")
+			if (null != App.CurGame.NewbieGuideManager._guideData && App.CurGame.NewbieGuideManager._guideData.CurrentStepData.Target == "MainUIS/SoldierBoard/AnchorBottom/WarriorItem1")
 			{
 				return;
 			}
 
 			Vector3 pos = GetWarriorWorldPos(inputPos, Vector2.zero);
 			Vector2 worldPos = new Vector2(pos.x, pos.z);
-			App.GameEngine.LogicSceneMgr.FindLogicObj(LogicObjTypeDef.OBJ_TYPE_PLAYER_COUNT, delegate(LogicObj l)
+			App.CurGame.LogicSceneMgr.FindLogicObj(LogicObjTypeDef.OBJ_TYPE_PLAYER_COUNT, delegate(LogicObj l)
 	        {
 	            CharacterDataComp characterDataComp = l.GetComp( LogicObjComponentID.DATA_COMP) as CharacterDataComp;
 				if(null != characterDataComp)
@@ -1115,13 +1115,13 @@ namespace LittleEmpire2.GameLogic.Operation
 		{
 			EnemyWarriorTipsFrame.Level = selectWarriorLevel;
 			EnemyWarriorTipsFrame.SelectedCharacter = selectWarriorIDs;
-			if (App.GameEngine.UIDataCenter.IsActive((int)LogicFrameIdDefine.FRAME_ID_ENEMY_TIPS))
+			if (App.CurGame.GUIFrameMgr.IsActive((int)LogicFrameIdDefine.FRAME_ID_ENEMY_TIPS))
 			{
 				EnemyWarriorTipsFrame._instance.ShowInfo();
 			}
 			else
 			{
-				App.GameEngine.UIDataCenter.Active((int)LogicFrameIdDefine.FRAME_ID_ENEMY_TIPS);
+				App.CurGame.GUIFrameMgr.Active((int)LogicFrameIdDefine.FRAME_ID_ENEMY_TIPS);
 			}
 		}
 		
@@ -1136,9 +1136,9 @@ namespace LittleEmpire2.GameLogic.Operation
 			this._isExchanged = false;
 			
 			// 获取最大上阵数量限制
-			DataSysUser dsUser = App.GameEngine.GlobalGameData.GetDataSys(DataSysName.UserData) as DataSysUser;
+			DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			
-            _maxHeroInBattle = App.GameEngine.GameData.GetUserLevelConf(dsUser.UserData.level).battleCount;
+            _maxHeroInBattle = App.CurGame.ConfigManager.GetUserLevelConf(dsUser.UserData.level).battleCount;
 
             // In elite instances, a HeroNum constraint overrides the level-based hero cap.
             if (Battle3DState.battleType == Battle3DState.EBattleType.eEliteInstance)
@@ -1178,7 +1178,7 @@ namespace LittleEmpire2.GameLogic.Operation
 				if (0 == BattleMainFrame._HeroesInPanel[pbHero.id])
 					continue;
 				 
-				PBWarriorConf heroConf= App.GameEngine.GameData.GetHeroConf(pbHero.id);
+				PBWarriorConf heroConf= App.CurGame.ConfigManager.GetHeroConf(pbHero.id);
 				// Units with attack range 1 or less count as melee and are placed first. Because
 				// GetFirstEmptyCell scans from the front columns, melee units end up in front.
 				if (heroConf.attackRange <= 1)
@@ -1197,7 +1197,7 @@ namespace LittleEmpire2.GameLogic.Operation
 				if (0 == BattleMainFrame._CanPutWarriorsDict[warriorGid])
 					continue;
 				
-				PBWarriorConf warriorConf = App.GameEngine.GameData.GetWarriorConf(warriorGid, 0);
+				PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(warriorGid, 0);
 				if ( warriorConf.attackRange <= 1)
 				{
 					//这个是士兵
@@ -1215,7 +1215,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			PutShortDistanceWarrior();
 			PutLongDistanceWarrior();
 			
-			BattleMainFrame battleMainFrame = App.GameEngine.UIDataCenter.GetFrame((int)LogicFrameIdDefine.FRAME_ID_ARMY) as BattleMainFrame;
+			BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame((int)LogicFrameIdDefine.FRAME_ID_ARMY) as BattleMainFrame;
             if (null != battleMainFrame._sprPrepared)
             {
                 battleMainFrame._sprPrepared.GetComponent<BattleMainFrameWapper>().CalculateMyFightCap();
@@ -1270,7 +1270,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			if (null != gridRect)
 			{
 				float scale = 1.0f;
-				PBWarriorConf heroConf= App.GameEngine.GameData.GetHeroConf(cid);
+				PBWarriorConf heroConf= App.CurGame.ConfigManager.GetHeroConf(cid);
 				
 				PBViewHero viewHero = dataSysWarrior.GetHero(cid);
 	            if (null != viewHero)
@@ -1301,7 +1301,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			GridRect gridRect = GetFirstEmptyCell(2, 2);
 			if (null != gridRect)
 			{
-				PBWarriorConf heroConf= App.GameEngine.GameData.GetHeroConf(cid);
+				PBWarriorConf heroConf= App.CurGame.ConfigManager.GetHeroConf(cid);
 				
 				AutoPutOneWarrior(gridRect._lastColIndex, gridRect._lastRowIndex, heroConf, new SelectCharacterIDs(cid, heroConf.gid));
 				_heroesInBattleCount++;
@@ -1319,7 +1319,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			// The gid is peeked, not dequeued, so the same type is placed again until
 			// AutoPutOneWarrior has used up its stock.
 			int gid = _shortDistanceShouldBePutWarriors.Peek();
-			PBWarriorConf warriorConf = App.GameEngine.GameData.GetWarriorConf(gid, 0);
+			PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(gid, 0);
 			GridRect gridRect = GetFirstEmptyCell(warriorConf.width, warriorConf.height);
 			
 			if (null != gridRect)
@@ -1341,7 +1341,7 @@ namespace LittleEmpire2.GameLogic.Operation
 				return;
 			
 			int gid = _longDistanceShouldBePutWarriors.Peek();
-			PBWarriorConf warriorConf = App.GameEngine.GameData.GetWarriorConf(gid, 0);
+			PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(gid, 0);
 			GridRect gridRect = GetFirstEmptyCell(warriorConf.width, warriorConf.height);
 			
 			if (null != gridRect)
@@ -1366,7 +1366,7 @@ namespace LittleEmpire2.GameLogic.Operation
 		{
 			List<HeroInfo> valrorioHeroes = new List<HeroInfo>();
 			
-			DataSysUser dsUser = App.GameEngine.GlobalGameData.GetDataSys(DataSysName.UserData) as DataSysUser;
+			DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			foreach (PBViewHero viewHero in dsUser.UserData.heroes)    
 	        {
 	            if (viewHero.heroState == (int)GameProtoDefines.EHeroState.HeroInBattle)
@@ -1455,7 +1455,7 @@ namespace LittleEmpire2.GameLogic.Operation
 		{
 			HeroInfo heroData = new HeroInfo(viewHero.gid, viewHero.level, viewHero.star);
 			
-			DataSysItem dsItem = App.GameEngine.GlobalGameData.GetDataSys(DataSysName.Item) as DataSysItem;
+			DataSysItem dsItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
 			List<int> equips = new List<int>();
 			List<int> artifacts = new List<int>();
 			List<int> gems = new List<int>();
@@ -1677,7 +1677,7 @@ namespace LittleEmpire2.GameLogic.Operation
 				PBViewHeroArtifact viewHeroArtifact=null;
 
 	            //	从所有神器中提取出具体某一神器
-	            DataSysUser dsUser = App.GameEngine.GlobalGameData.GetDataSys(DataSysName.UserData) as DataSysUser;
+	            DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 	            viewHeroArtifact= dsUser.GetArtifactByID(viewHero.artifactId);
 
 

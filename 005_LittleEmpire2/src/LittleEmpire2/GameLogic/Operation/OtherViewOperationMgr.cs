@@ -18,25 +18,25 @@ namespace LittleEmpire2.GameLogic.Operation
             mInputActionListener.IsActive = true;
             mInputActionListener.CallBackFun = CaptureInputAction;
             mInputActionListener.Prior = InputActionPrior.INPUT_OP;
-            App.GetGameManager().GetInputManager().RegisterListener(mInputActionListener);
+            App.Input.RegisterListener(mInputActionListener);
         }
 
         public override void Release()
         {
-            App.GetGameManager().GetInputManager().UnRegisterListener(mInputActionListener);
+            App.Input.UnRegisterListener(mInputActionListener);
         }
 
         void ExecuteMoveCam()
         {
-            Vector3 endPosPoint = App.GetGameManager().SceneManager.GetTerrainInsect(endPos);
-            Vector3 beginPosPoint = App.GetGameManager().SceneManager.GetTerrainInsect(beginPos);
+            Vector3 endPosPoint = App.CurGame.LogicSceneMgr.GetTerrainInsect(endPos);
+            Vector3 beginPosPoint = App.CurGame.LogicSceneMgr.GetTerrainInsect(beginPos);
             Vector2 offset = new Vector2(beginPosPoint.x - endPosPoint.x, beginPosPoint.z - endPosPoint.z);
-            (App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI).CamMove(offset);
+            (App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI).CamMove(offset);
         }
 
         protected override void CaptureInputAction(InputAction inputAction)
         {
-            LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAI = App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI;
+            LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI;
             switch (inputAction.Type)
             {
                 case InputAction.INPUT_ACTION_TYPE_ONE_POINT_DRAG:
@@ -68,7 +68,7 @@ namespace LittleEmpire2.GameLogic.Operation
                 case InputAction.INPUT_ACTION_TYPE_ONE_POINT_MOVE:
                     mMoveOffset = endPos - beginPos;
                     beginPos = endPos = Vector2.zero;
-                    tmpCamAI = App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
+                    tmpCamAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
                     tmpCamAI.PrepareLookScale();
                     mBeginPos = mEndPos = Vector2.zero;
                     break;

@@ -17,25 +17,25 @@ namespace LittleEmpire2.GameLogic.Operation
             mInputActionListener.IsActive = true;
             mInputActionListener.CallBackFun = CaptureInputAction;
             mInputActionListener.Prior = InputActionPrior.INPUT_OP;
-            App.GetGameManager().GetInputManager().RegisterListener(mInputActionListener);
+            App.Input.RegisterListener(mInputActionListener);
         }
 
         public override void Release()
         {
-            App.GetGameManager().GetInputManager().UnRegisterListener(mInputActionListener);
+            App.Input.UnRegisterListener(mInputActionListener);
         }
 
         private void CreateAvatar(Vector2 pos)
         {
-            Vector3 point = App.GetGameManager().SceneManager.GetTerrainInsect(pos);
+            Vector3 point = App.CurGame.LogicSceneMgr.GetTerrainInsect(pos);
         }
 
         void ExecuteMoveCam()
         {
-            Vector3 endPosPoint = App.GetGameManager().SceneManager.GetTerrainInsect(endPos);
-            Vector3 beginPosPoint = App.GetGameManager().SceneManager.GetTerrainInsect(beginPos);
+            Vector3 endPosPoint = App.CurGame.LogicSceneMgr.GetTerrainInsect(endPos);
+            Vector3 beginPosPoint = App.CurGame.LogicSceneMgr.GetTerrainInsect(beginPos);
             Vector2 offset = new Vector2(beginPosPoint.x - endPosPoint.x, beginPosPoint.z - endPosPoint.z);
-            (App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI).CamMove(offset);
+            (App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI).CamMove(offset);
         }
 
         void ExecuteSelect()
@@ -77,13 +77,13 @@ namespace LittleEmpire2.GameLogic.Operation
                     }
                     break;
                 case InputAction.INPUT_ACTION_TYPE_TWO_POINT_DRAG:
-                    LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAI = App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
+                    LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
                     IA_TwoPointDrag twoPointDrag = inputAction as IA_TwoPointDrag;
                     float scale = Vector2.Distance(twoPointDrag.Point1PressPos, twoPointDrag.Point2Pos);
                     tmpCamAI.CamLookScale(scale);
                     break;
                 case InputAction.INPUT_ACTION_TYPE_TWO_POINT_UPSEED:
-                    LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAIUp = App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
+                    LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAIUp = App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
                     tmpCamAIUp.PrepareLookScale();//保存当前摄像机追踪值，下次缩放从此值起始变化
                     beginPos = endPos = Vector2.zero;
                     break;

@@ -24,9 +24,9 @@ namespace LittleEmpire2.GameLogic.Operation
             mInputActionListener.IsActive = true;
             mInputActionListener.CallBackFun = CaptureInputAction;
             mInputActionListener.Prior = InputActionPrior.INPUT_OP;
-            App.GetGameManager().GetInputManager().RegisterListener(mInputActionListener);
+            App.Input.RegisterListener(mInputActionListener);
             TransformMode = 0;
-            App.GetGameManager().SceneManager.BuildGround();
+            App.CurGame.LogicSceneMgr.BuildGround();
         }
         public LittleEmpire2.GameLogic.LogicObjs.LogicObj CurrentSelectBuilding
         {
@@ -35,8 +35,8 @@ namespace LittleEmpire2.GameLogic.Operation
 
         public override void Release()
         {
-            App.GetGameManager().GetInputManager().UnRegisterListener(mInputActionListener);
-            if (App.GetGameManager().GetGameState().CurState is LittleEmpire2.GameLogic.GameState.BuildingState)
+            App.Input.UnRegisterListener(mInputActionListener);
+            if (App.CurGame.GameStateMgr.CurrentState is LittleEmpire2.GameLogic.GameState.BuildingState)
             {
                 if (selectObj != null)
                 {
@@ -48,14 +48,14 @@ namespace LittleEmpire2.GameLogic.Operation
                 }
            
             }
-            App.GetGameManager().SceneManager.DestroyGround();
+            App.CurGame.LogicSceneMgr.DestroyGround();
         }
 
         void ExecuteMoveBuilding()
         {
             if (selectObj != null)
             {
-                Vector3 endPos = App.GetGameManager().SceneManager.GetTerrainInsect(this.endPos);
+                Vector3 endPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(this.endPos);
                 LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp dataComp = selectObj.GetComp(LittleEmpire2.GameLogic.LogicObjs.Comp.LogicObjCompUtil.COMP_BUILDING) as LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp;
                 int xWide = dataComp.XWide;
                 int zWide = dataComp.ZWide;
@@ -80,14 +80,14 @@ namespace LittleEmpire2.GameLogic.Operation
                 Vector3 finalPos = new Vector3((int)endPos.x - offsetX, endPos.y, (int)endPos.z - offsetZ);
                 selectObj.ActorObject.transform.position = finalPos;
                 LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingTransformingState transformingState = selectObj.StateMachine.CurState as LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingTransformingState;
-                if (App.GetGameManager().SceneManager.IsForbidenBuild(finalPos, selectObj))
+                if (App.CurGame.LogicSceneMgr.IsForbidenBuild(finalPos, selectObj))
                 {
                     transformingState.IsCanPlace = false;
                 }
                 else
                 {
                     transformingState.IsCanPlace = true;
-                    LittleEmpire2.GameLogic.DataSystem.DataSysBuildings dataSysBuildings = App.GetGameManager().GetDataSystemManager().GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysUtil.DATA_SYS_BUILDINGS) as LittleEmpire2.GameLogic.DataSystem.DataSysBuildings;
+                    LittleEmpire2.GameLogic.DataSystem.DataSysBuildings dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.Buildings) as LittleEmpire2.GameLogic.DataSystem.DataSysBuildings;
                     dataSysBuildings.TransformBuilding(selectObj);
                     if (firstTransform)
                     {
@@ -97,7 +97,7 @@ namespace LittleEmpire2.GameLogic.Operation
                 }
 
                 //发现选择到屏幕外面了，移动下摄像机
-                Vector3 objPos = App.GetGameManager().SceneManager.CurCamera.UnityCamera.WorldToScreenPoint(finalPos);
+                Vector3 objPos = App.CurGame.LogicSceneMgr.GameCamera.camera.WorldToScreenPoint(finalPos);
                 if (objPos.x < 0 || objPos.x > Screen.width || objPos.y < 0 || objPos.y > Screen.height)
                 {
                     ExecuteMoveCamByBuilding();
@@ -107,11 +107,11 @@ namespace LittleEmpire2.GameLogic.Operation
 
         void ExecuteMoveRow()
         {
-            Vector3 beginPos = App.GetGameManager().SceneManager.GetTerrainInsect(this.beginPos);
-            Vector3 endPos = App.GetGameManager().SceneManager.GetTerrainInsect(this.endPos);
+            Vector3 beginPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(this.beginPos);
+            Vector3 endPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(this.endPos);
             Vector2 moveOffset = new Vector2((int)(beginPos.x - endPos.x), (int)(beginPos.z - endPos.z));
-            LittleEmpire2.GameLogic.DataSystem.DataSysBuildings dataSysBuildings = App.GetGameManager().GetDataSystemManager().GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysUtil.DATA_SYS_BUILDINGS) as LittleEmpire2.GameLogic.DataSystem.DataSysBuildings;
-            List<LittleEmpire2.GameLogic.LogicObjs.LogicObj> buildingList = App.GetGameManager().SceneManager.GetLogicObjsByType((int)LittleEmpire2.GameLogic.LogicObjs.LogicObjTypeDef.LogicObjTypeBuilding);
+            LittleEmpire2.GameLogic.DataSystem.DataSysBuildings dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.Buildings) as LittleEmpire2.GameLogic.DataSystem.DataSysBuildings;
+            List<LittleEmpire2.GameLogic.LogicObjs.LogicObj> buildingList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LittleEmpire2.GameLogic.LogicObjs.LogicObjTypeDef.LogicObjTypeBuilding);
             foreach (LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj in buildingList)
             {
                 if(logicObj.StateMachine.CurState is LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingTransformingState)
@@ -125,11 +125,11 @@ namespace LittleEmpire2.GameLogic.Operation
 
         void ExecuteMoveAllBuilding()
         {
-            Vector3 beginPos = App.GetGameManager().SceneManager.GetTerrainInsect(this.beginPos);
-            Vector3 endPos = App.GetGameManager().SceneManager.GetTerrainInsect(this.endPos);
+            Vector3 beginPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(this.beginPos);
+            Vector3 endPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(this.endPos);
             Vector2 moveOffset = new Vector2((int)(beginPos.x - endPos.x), (int)(beginPos.z - endPos.z));
-            LittleEmpire2.GameLogic.DataSystem.DataSysBuildings dataSysBuildings = App.GetGameManager().GetDataSystemManager().GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysUtil.DATA_SYS_BUILDINGS) as LittleEmpire2.GameLogic.DataSystem.DataSysBuildings;
-            List<LittleEmpire2.GameLogic.LogicObjs.LogicObj> buildingList = App.GetGameManager().SceneManager.GetLogicObjsByType((int)LittleEmpire2.GameLogic.LogicObjs.LogicObjTypeDef.LogicObjTypeBuilding);
+            LittleEmpire2.GameLogic.DataSystem.DataSysBuildings dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.Buildings) as LittleEmpire2.GameLogic.DataSystem.DataSysBuildings;
+            List<LittleEmpire2.GameLogic.LogicObjs.LogicObj> buildingList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LittleEmpire2.GameLogic.LogicObjs.LogicObjTypeDef.LogicObjTypeBuilding);
             foreach (LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj in buildingList)
             {
                 if (!(logicObj.StateMachine.CurState is LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingToBagState))
@@ -143,12 +143,12 @@ namespace LittleEmpire2.GameLogic.Operation
 
         void ExecuteSelect()
         {
-            LittleEmpire2.GameLogic.UI.CityMainUIFrame uiFrame = App.GetGameManager().GetGUIManager().GetFrame(LittleEmpire2.GameLogic.UI.CityMainUIDef.CityMainUIFrameId) as LittleEmpire2.GameLogic.UI.CityMainUIFrame;
+            LittleEmpire2.GameLogic.UI.CityMainUIFrame uiFrame = App.CurGame.GUIFrameMgr.GetFrame(LittleEmpire2.GameLogic.UI.CityMainUIDef.CityMainUIFrameId) as LittleEmpire2.GameLogic.UI.CityMainUIFrame;
             if (selectObj != null && CanConfirm)
             {
                 uiFrame.TransformState();
                 LittleEmpire2.GameLogic.UI.GUIMsg guiMsg = new LittleEmpire2.GameLogic.UI.GUIMsg("ToBoxMsg");
-                App.GetGameManager().GetGUIManager().MsgDispatcher.SendMsg(guiMsg);
+                App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(guiMsg);
                 return;
             }
             else if (selectObj == null)
@@ -187,18 +187,18 @@ namespace LittleEmpire2.GameLogic.Operation
 
         void ExecuteMoveCam()
         {
-            Vector3 endPosPoint = App.GetGameManager().SceneManager.GetTerrainInsect(endPos);
-            Vector3 beginPosPoint = App.GetGameManager().SceneManager.GetTerrainInsect(beginPos);
+            Vector3 endPosPoint = App.CurGame.LogicSceneMgr.GetTerrainInsect(endPos);
+            Vector3 beginPosPoint = App.CurGame.LogicSceneMgr.GetTerrainInsect(beginPos);
             Vector2 offset = new Vector2(beginPosPoint.x - endPosPoint.x, beginPosPoint.z - endPosPoint.z);
-            (App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI).CamMove(offset);
+            (App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI).CamMove(offset);
         }
 
         void ExecuteMoveCamByBuilding()
         {
-            Vector3 endPosPoint = App.GetGameManager().SceneManager.GetTerrainInsect(endPos);
-            Vector3 beginPosPoint = App.GetGameManager().SceneManager.GetTerrainInsect(beginPos);
+            Vector3 endPosPoint = App.CurGame.LogicSceneMgr.GetTerrainInsect(endPos);
+            Vector3 beginPosPoint = App.CurGame.LogicSceneMgr.GetTerrainInsect(beginPos);
             Vector2 offset = new Vector2(-beginPosPoint.x + endPosPoint.x, -beginPosPoint.z + endPosPoint.z);
-            (App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI).CamMove(offset*3);
+            (App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI).CamMove(offset*3);
         }
         
 
@@ -242,7 +242,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     IA_OnePointPress onePointPress = inputAction as IA_OnePointPress;
                     lastSelectObj = selectObj;
                     beginPos = endPos = onePointPress.PressPos;
-                    selectObj = App.GetGameManager().SceneManager.SelectBuilding(onePointPress.PressPos);
+                    selectObj = App.CurGame.LogicSceneMgr.SelectBuilding(onePointPress.PressPos);
                     if (TransformMode == 0)
                     {
                         ExecuteSelect();
@@ -257,20 +257,20 @@ namespace LittleEmpire2.GameLogic.Operation
                     }
                     break;
                 case InputAction.INPUT_ACTION_TYPE_ONE_POINT_MOVE:
-                    LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAI = App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
+                    LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
                     tmpCamAI.PrepareLookScale();
                     beginPos = endPos = Vector2.zero;
                     beginAnglePos = endAnglePos = Vector2.zero;
                     firstTransform = true;
                     break;
                 case InputAction.INPUT_ACTION_TYPE_ONE_POINT_CLICK:
-                    LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAIX = App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
+                    LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAIX = App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
                     tmpCamAIX.PrepareLookScale();
                     beginPos = endPos = Vector2.zero;
                     beginAnglePos = endAnglePos = Vector2.zero;
                      break;
                 case InputAction.INPUT_ACTION_TYPE_TWO_POINT_DRAG:
-                    LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAI1 = App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
+                    LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAI1 = App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
                     IA_TwoPointDrag twoPointDrag = inputAction as IA_TwoPointDrag;
                     float scale = Vector2.Distance(twoPointDrag.Point1PressPos, twoPointDrag.Point2Pos);
                     tmpCamAI1.CamLookScale(scale);
@@ -295,7 +295,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     }
                     break;
                 case InputAction.INPUT_ACTION_TYPE_TWO_POINT_UPSEED:
-                    LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAIXX = App.GetGameManager().SceneManager.CurCamera.CameraAI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
+                    LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAIXX = App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
                     tmpCamAIXX.PrepareLookScale();
                     beginPos = endPos = Vector2.zero;
                     beginAnglePos = endAnglePos = Vector2.zero;

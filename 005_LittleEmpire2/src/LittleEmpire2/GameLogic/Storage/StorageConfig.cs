@@ -76,7 +76,7 @@ namespace LittleEmpire2.GameLogic.Storage
 
 				// Returns null when no local account system is registered; callers that combine
 				// this into a path must handle that.
-				DataSysLocalAccount account = App.Instance.DataSysMgr.GetDataSys((int)EDataSystem.eDS_LOCALACCOUNT) as DataSysLocalAccount;
+				DataSysLocalAccount account = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
 				if (account != null)
 				{
 					string userPathName = GetUserFolderName(account);
@@ -106,7 +106,7 @@ namespace LittleEmpire2.GameLogic.Storage
 			{
 				string recordPath = null;
 
-				DataSysLocalAccount localAccount = App.Instance.DataSysMgr.GetDataSys((int)EDataSystem.eDS_LOCALACCOUNT) as DataSysLocalAccount;
+				DataSysLocalAccount localAccount = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
 
 				if (localAccount != null)
 				{

@@ -41,7 +41,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleChooseMessage(GUIMsg msg)
         {
-            App.m_GUIMgr.DeActive((int)(EGUIFrame.AllianceIconChoose), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(EGUIFrame.AllianceIconChoose), false);
 
         }
 

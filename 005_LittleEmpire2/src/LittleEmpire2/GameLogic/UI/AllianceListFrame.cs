@@ -44,7 +44,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseMessage(GUIMsg msgMgr)
         {
-            App.m_GUIMgr.DeActive((int)(EGUIFrame.AllianceList), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(EGUIFrame.AllianceList), false);
         }
 
         /// <summary>
@@ -53,8 +53,8 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleCreateMessage(GUIMsg msg)
         {
-            App.m_GUIMgr.Active((int)EGUIFrame.AllianceIconChoose);
-            App.m_GUIMgr.DeActive((int)(EGUIFrame.AllianceList), false);
+            App.CurGame.GUIFrameMgr.Active((int)EGUIFrame.AllianceIconChoose);
+            App.CurGame.GUIFrameMgr.DeActive((int)(EGUIFrame.AllianceList), false);
         }
 
         private void HandleRefreshMessage(GUIMsg msgMgr)

@@ -70,14 +70,14 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseMessage(GUIMsg msg)
         {
-            App.m_GUIMgr.DeActive((int)(EGUIFrame.AllianceMain), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(EGUIFrame.AllianceMain), false);
         }
 
         private void HandleAllianceLevelUpMessage(GUIMsg msg)
         {
             // The dialog must be active before its content and callback are set, because the
             // fields are written on CommonDialogFrame.Instance.
-            App.m_GUIMgr.Active((int)GUIFrame.EGUIFrame.CommonDialogFrame);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrame.EGUIFrame.CommonDialogFrame);
 
             CommonDialogFrame.Instance.m_Content = "Are you sure to cost 9999999 $ ?";
             CommonDialogFrame.Instance.m_ViewMode = true;
@@ -96,12 +96,12 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleAllianceDonateMessage (GUIMsg msg )
         {
-            App.m_GUIMgr.Active((int)GUIFrame.EGUIFrame.AllianceDonateFrame);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrame.EGUIFrame.AllianceDonateFrame);
         }
 
         private void HandleAllianceQuitMessage (GUIMsg msg)
         {
-            App.m_GUIMgr.Active((int)GUIFrame.EGUIFrame.CommonDialogFrame);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrame.EGUIFrame.CommonDialogFrame);
 
             CommonDialogFrame.Instance.m_Content = "Are you sure to Quit Alliance ?";
             CommonDialogFrame.Instance.m_ViewMode = true;
@@ -110,7 +110,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleAllianceScienceUpgradeMessage(GUIMsg msg)
         {
-            App.m_GUIMgr.Active((int)GUIFrame.EGUIFrame.CommonDialogFrame);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrame.EGUIFrame.CommonDialogFrame);
 
             CommonDialogFrame.Instance.m_Content = "Are you sure to cost 9999999 $ ?";
             // Unlike the level-up handler, this one leaves m_ViewMode at whatever value the dialog
@@ -130,9 +130,9 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void ScienceUpgradeDialogConfirm(bool confirm)
         {
-            DataSysUser UserDataSys = App.m_DataSysMgr.GetDataSys((int)EDataSys.User) as DataSysUser;
+            DataSysUser UserDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
            
-            App.m_GUIMgr.DeActive((int)(EGUIFrame.CommonDialogFrame), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(EGUIFrame.CommonDialogFrame), false);
         }
 
         private void AllianceQuitDialogConfirm(bool confirm)
@@ -140,8 +140,8 @@ namespace LittleEmpire2.GameLogic.UI
             // Set before the flag is checked, so cancelling the quit dialog also marks the player
             // as having left.
             LeftAlliance = true ;
-            DataSysUser UserDataSys = App.m_DataSysMgr.GetDataSys((int)EDataSys.User) as DataSysUser;
-            App.m_GUIMgr.DeActive((int)(EGUIFrame.CommonDialogFrame), false);
+            DataSysUser UserDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+            App.CurGame.GUIFrameMgr.DeActive((int)(EGUIFrame.CommonDialogFrame), false);
         }
     } 
 }

@@ -68,7 +68,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleAllianceMemberClose(GUIMsg msg)
         {
-            App.m_GUIMgr.DeActive((int)(EGUIFrame.AllianceMemberInfo), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(EGUIFrame.AllianceMemberInfo), false);
         }
 
         private void HandleAllianceMemberApplyFriend(GUIMsg msg)

@@ -35,9 +35,9 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseArenaShopMsg(GUIMsg msg)
         {
-            App.m_GUIMgr.DeActive((int)GUIFrame.EGUIFrame.ArenaShopFrame, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrame.EGUIFrame.ArenaShopFrame, false);
             // The bubble sound plays only when the shop is closed through this message.
-            App.m_SoundMgr.Play(AudioResources.bubble, false, false, 1);
+            App.Sound.Play(AudioResources.bubble, false, false, 1);
         }
 
         /// <summary>

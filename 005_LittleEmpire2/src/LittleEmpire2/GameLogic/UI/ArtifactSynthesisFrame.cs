@@ -54,7 +54,7 @@ namespace LittleEmpire2.GameLogic.UI
             ArtifactSynthesisFrameWrapper.CurValue = 0;
             // If the loot screen is open underneath, it reloads so it reflects any combining done
             // here.
-            if (App.ins.GUIFrameMgr.IsActive((int)EError.LootFrame))
+            if (App.CurGame.GUIFrameMgr.IsActive((int)EError.LootFrame))
             {
                 LootFrame.ins.CallWapperFunction("InitUI");
             }

@@ -61,7 +61,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public override void Active()
         {
-            DataSysItem itemdata = App.ins.DataMan.GetDataSys(EDataType.eItem) as DataSysItem;
+            DataSysItem itemdata = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
             itemdata.ReBuildBagList();
             base.Active();
             CallWapperFunction("RefreshBag", itemdata.GetItemList());
@@ -71,14 +71,14 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseBag(GUIMsg msg)
         {
-            App.ins.GUIFrameMgr.DeActive((int)EError.BagFrame);
+            App.CurGame.GUIFrameMgr.DeActive((int)EError.BagFrame);
             // Passing null hides any open tooltip.
             UITooltip.ShowText(null);
         }
 
         private void HandleSellBagItem(GUIMsg msg)
         {
-            App.ins.GUIFrameMgr.Active((int)EError.PlaySellFrame);
+            App.CurGame.GUIFrameMgr.Active((int)EError.PlaySellFrame);
             UITooltip.ShowText(null);
         }
 
@@ -99,7 +99,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             item = _item;
 
-            var itemConf = App.ins.configMan.GetItemConf(item.gid);
+            var itemConf = App.CurGame.ConfigManager.GetItemConf(item.gid);
 
             // This item type goes to the hero list instead of being used from the bag.
             if (itemConf.type == (int)EItemType.eItemType_DrakKnight)
@@ -111,54 +111,54 @@ namespace LittleEmpire2.GameLogic.UI
 
             if (itemConf.type == 1)
             {
-                maskText = string.Format(App.fup.GetMutiText("text_527"), itemConf.sp);
+                maskText = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConf.sp);
             }
             else if (itemConf.type == 2)
             {
-                maskText = string.Format(App.fup.GetMutiText("text_528"), itemConf.power);
+                maskText = string.Format(App.Multilanguage.GetMutiText("text_528"), itemConf.power);
             }
             else if (itemConf.type == 3)
             {
-                maskText = string.Format(App.fup.GetMutiText("text_529"), itemConf.gold);
+                maskText = string.Format(App.Multilanguage.GetMutiText("text_529"), itemConf.gold);
             }
             else if(itemConf.type == 4)
             {
-                maskText = string.Format(App.fup.GetMutiText("text_530"), itemConf.mojo);
+                maskText = string.Format(App.Multilanguage.GetMutiText("text_530"), itemConf.mojo);
             }
             else if (itemConf.type == 5)
             {
                 // Type 5 needs the item named by boxGid in the inventory; without it a toast is
                 // shown and nothing is sent.
-                var user = App.ins.DataMan.GetDataSys(EDataType.eUser) as DataSysUser;
+                var user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
                 if(user.GetItem(itemConf.boxGid) == null)
                 {
-                    var conf = App.ins.configMan.GetItemConf(itemConf.boxGid);
-                    UICommon.ShowToast(string.Format(App.fup.GetMutiText("text_531"), App.fup.GetMutiText(conf.nameId)));
+                    var conf = App.CurGame.ConfigManager.GetItemConf(itemConf.boxGid);
+                    UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_531"), App.Multilanguage.GetMutiText(conf.nameId)));
                     return;
                 }
 
-                maskText = App.fup.GetMutiText("use_item_get_new_item");
+                maskText = App.Multilanguage.GetMutiText("use_item_get_new_item");
             }
             else if (itemConf.type == 6)
             {               
-                var user = App.ins.DataMan.GetDataSys(EDataType.eUser) as DataSysUser;
+                var user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
                 // Type 6 likewise needs the boxKey item.
                 if (user.GetItem(itemConf.boxKey) == null)
                 {
-                    var conf = App.ins.configMan.GetItemConf(itemConf.boxKey);
-                    UICommon.ShowToast(string.Format(App.fup.GetMutiText("text_532"), App.fup.GetMutiText(conf.nameId)));
+                    var conf = App.CurGame.ConfigManager.GetItemConf(itemConf.boxKey);
+                    UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_532"), App.Multilanguage.GetMutiText(conf.nameId)));
                     return;
                 }
 
-                maskText = App.fup.GetMutiText("use_item_get_new_item");
+                maskText = App.Multilanguage.GetMutiText("use_item_get_new_item");
             }
             else if(itemConf.type == 8)
             {
-                maskText = App.fup.GetMutiText("text_674");
+                maskText = App.Multilanguage.GetMutiText("text_674");
             }
             else
             {
-                maskText = App.fup.GetMutiText("item_use_success");
+                maskText = App.Multilanguage.GetMutiText("item_use_success");
             }
             // Uses one unit of the item; the trailing 0 is passed as it is.
             HttpItemSender.SendPBItemUseMessage(item.id, 1, 0);
@@ -167,7 +167,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleBagToShop(GUIMsg msg)
         {
             UITooltip.ShowText(null);
-            App.ins.GUIFrameMgr.Active((int)EError.ShopFrame);
+            App.CurGame.GUIFrameMgr.Active((int)EError.ShopFrame);
         }
 
         /// <summary>
@@ -181,7 +181,7 @@ namespace LittleEmpire2.GameLogic.UI
                 HttpItemSender.SendPBItemUseMessage(item.id, 1, 0);
             }
 
-            App.ins.GUIFrameMgr.DeActive((int)EError.MaskFrame);
+            App.CurGame.GUIFrameMgr.DeActive((int)EError.MaskFrame);
         }
     }
 }

@@ -63,8 +63,8 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleRefreshBattleListMsg(GUIMsg msg)
 		{
-			var dataSysUser = App.Inst.GameData.GetDataSys(GameDataManager.DataSystemType.eDST_User) as DataSysUser;
-			int refreshMojo = App.Inst.Config.globalConf.arenaRefreshMojo;
+			var dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+			int refreshMojo = App.CurGame.ConfigManager.PbConf.globalConf.arenaRefreshMojo;
 			// A refresh needs at least arenaRefreshMojo. Having exactly that amount is enough.
 			if (dataSysUser._UserData.mojo < refreshMojo)
 			{
@@ -78,33 +78,33 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleBattleListInfoMsg(GUIMsg msg)
 		{
-			string desc = App.mutiText.GetMutiText("text_756").Replace("\\n", "\n");
+			string desc = App.Multilanguage.GetMutiText("text_756").Replace("\\n", "\n");
 			// All spaces are removed from the help text after the literal "\n" sequences are
 			// turned into line breaks.
 			desc = desc.Replace(" ", string.Empty);
-			string title = App.mutiText.GetMutiText("text_863");
+			string title = App.Multilanguage.GetMutiText("text_863");
 			DescriptionDialogFrame.instance.ShowDescriptionDialog(desc, title);
 		}
 
 		private void HandlePvpWithOtherMsg(GUIMsg msg)
 		{
-			var dataSysUser = App.Inst.GameData.GetDataSys(GameDataManager.DataSystemType.eDST_User) as DataSysUser;
+			var dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			// A stamina of 1 or less blocks the battle. Instead, a dialog offers to buy the
 			// stamina item or use one from the inventory.
 			if (dataSysUser._UserData.power <= 1)
 			{
-				PBItemConf itemConf = App.Inst.Config.GetItemConf(50000004);
-				PBStoreConf storeConf = App.Inst.Config.GetStoreItemConf(50000004);
-				string title = App.mutiText.GetMutiText("text_516");
+				PBItemConf itemConf = App.CurGame.ConfigManager.GetItemConf(50000004);
+				PBStoreConf storeConf = App.CurGame.ConfigManager.GetStoreItemConf(50000004);
+				string title = App.Multilanguage.GetMutiText("text_516");
 				// {0} is filled with the stamina that one item grants.
 				title = title.Replace("{0}", itemConf.power.ToString());
 
-				DataSysItem dataSysItem = App.Inst.GameData.GetDataSys(GameDataManager.DataSystemType.eDST_Item) as DataSysItem;
-				DataSysUser dataSysUser_ = App.Inst.GameData.GetDataSys(GameDataManager.DataSystemType.eDST_User) as DataSysUser;
-				DataSysShop dataSysShop = App.Inst.GameData.GetDataSys(GameDataManager.DataSystemType.eDST_Shop) as DataSysShop;
+				DataSysItem dataSysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
+				DataSysUser dataSysUser_ = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+				DataSysShop dataSysShop = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
 				int mojoNum = dataSysShop.CalSingleShopItemMojo(50000004);
-				string okTitle= App.mutiText.GetMutiText("text_452");
-				string cancelTitle = App.mutiText.GetMutiText("text_453");
+				string okTitle= App.Multilanguage.GetMutiText("text_452");
+				string cancelTitle = App.Multilanguage.GetMutiText("text_453");
 				UICommon.ShowCommonDlg(title, false, "icon_mojo", itemConf.icon, 
 					mojoNum.ToString(), dataSysItem.GetItemCount(50000004).ToString(),
 					okTitle, cancelTitle, string.Empty, null, BuyStamina, UserItem);
@@ -113,8 +113,8 @@ namespace LittleEmpire2.GameLogic.UI
 			{
 				// The store frame is pushed before this frame is deactivated, so the screen stack
 				// can come back here after the battle.
-				App.Inst.GuiManager.PushStoreFrame();
-				App.Inst.GuiManager.DeActive((int)PreserveFrameID.PFID_BATTLELIST, true);
+				App.CurGame.GUIFrameMgr.PushStoreFrame();
+				App.CurGame.GUIFrameMgr.DeActive((int)PreserveFrameID.PFID_BATTLELIST, true);
 
 				PvpWithOtherMsg msg_ = msg as PvpWithOtherMsg;
 				DataSysBattleList.currentOpponentOpenId = msg_.pvpOpponent.openId;
@@ -128,9 +128,9 @@ namespace LittleEmpire2.GameLogic.UI
 
 		public void BuyStamina()
 		{
-			var dataSysUser = App.Inst.GameData.GetDataSys(GameDataManager.DataSystemType.eDST_User) as DataSysUser;
-			PBStoreConf storeConf = App.Inst.Config.GetStoreItemConf(50000004);
-			DataSysShop dataSysShop = App.Inst.GameData.GetDataSys(GameDataManager.DataSystemType.eDST_Shop) as DataSysShop;
+			var dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+			PBStoreConf storeConf = App.CurGame.ConfigManager.GetStoreItemConf(50000004);
+			DataSysShop dataSysShop = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
 			int mojoNum = dataSysShop.CalSingleShopItemMojo(50000004);
 			// This check uses <=, so a balance equal to the price also counts as too little mojo,
 			// unlike the arena refresh check.
@@ -155,19 +155,19 @@ namespace LittleEmpire2.GameLogic.UI
 
 		public void UserItem()
 		{
-			var dataSysUser = App.Inst.GameData.GetDataSys(GameDataManager.DataSystemType.eDST_User) as DataSysUser;
+			var dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			PBViewItem item = dataSysUser.GetItem(50000004);
 			// A missing item and a zero count both get the same "none left" toast, and no request
 			// is sent.
 			if (item == null || item.count <= 0)
 			{
-				string title = App.mutiText.GetMutiText("text_655");
+				string title = App.Multilanguage.GetMutiText("text_655");
 				UICommon.ShowToast(title);
 			}
 			else
 			{
 				HttpItemSender.SendPBItemUseMessage(item.id, 1);
-				App.Inst.GuiManager.DeActive((int)PreserveFrameID.PFID_ITEMINFO, false);
+				App.CurGame.GUIFrameMgr.DeActive((int)PreserveFrameID.PFID_ITEMINFO, false);
 			}
 		}
 
@@ -211,7 +211,7 @@ namespace LittleEmpire2.GameLogic.UI
 		private void HandleCloseBattleListMsg(GUIMsg msg)
 		{
 			Logger.Log("HandleCloseBattleListMsg");
-			App.Inst.GuiManager.DeActive((int)PreserveFrameID.PFID_BATTLELIST);
+			App.CurGame.GUIFrameMgr.DeActive((int)PreserveFrameID.PFID_BATTLELIST);
 			base.GetAudio().Play(AudioResources.bubble, false, false, 1f);
 		}
 
@@ -233,10 +233,10 @@ namespace LittleEmpire2.GameLogic.UI
 			//self side
 			CallWapperFunction("SetCost");
 
-			DataSysBattleList dataSysBattleList = App.Inst.GameData.GetDataSys(GameDataManager.DataSystemType.eDST_BattleList) as DataSysBattleList;
+			DataSysBattleList dataSysBattleList = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleList) as DataSysBattleList;
 			if (m_eBattleListShowState == (int)eBattleListShowState.ePVP)
 			{
-				var dataSysUser = App.Inst.GameData.GetDataSys(GameDataManager.DataSystemType.eDST_User) as DataSysUser;
+				var dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 				int selfGlobalRank = 0;
 				// If there is no arena record, the rank stays 0.
 				if (dataSysUser._UserData.arena != null)
@@ -283,7 +283,7 @@ namespace LittleEmpire2.GameLogic.UI
 				// baseline is then updated so the toast shows only once per change.
 				if(selfGlobalRank < m_battleListOldSelfRank)
 				{
-					string title = App.mutiText.GetMutiText("text_443");
+					string title = App.Multilanguage.GetMutiText("text_443");
 					// The rank is stored zero-based, so it is shown plus one, e.g. stored 4 shows
 					// as 5.
 					title = title.Replace("{0}", (selfGlobalRank + 1).ToString());
@@ -296,13 +296,13 @@ namespace LittleEmpire2.GameLogic.UI
 				{
 					if(m_bLose)
 					{
-						string title = App.mutiText.GetMutiText("text_611");
+						string title = App.Multilanguage.GetMutiText("text_611");
 						title = title.Replace("{0}", m_loseUserId.ToString());
 						UICommon.ShowToast(title);
 					}
 					else
 					{
-						string title = App.mutiText.GetMutiText("text_438");
+						string title = App.Multilanguage.GetMutiText("text_438");
 						UICommon.ShowToast(title);
 					}
 					

@@ -106,8 +106,8 @@ namespace LittleEmpire2.GameLogic.UI
 
 		public static bool EnoughHerosInBattle ()
 		{
-			var playerData = (DataSysUser)Game.GetInstance ().GetDataSys (14);
-			var m_levelConf = Game.GetInstance ().m_ResourceManager.GetUserLevelConf (playerData.viewUser.level);
+			var playerData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys (DataSysID.User);
+			var m_levelConf = App.CurGame.ConfigManager.GetUserLevelConf (playerData.viewUser.level);
 			int heroTotalCount = m_levelConf.battleCount;
 
 			if(Battle3DState.civ==Battle3DState.EBattleType.eEliteInstance)
@@ -199,7 +199,7 @@ namespace LittleEmpire2.GameLogic.UI
 							return false;
 						}
 
-						DataSysUser dataSysUser = (DataSysUser)Game.GetInstance ().GetDataSys(14);
+						DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 						PBViewCrusade pBViewCrusade = dataSysUser.viewUser.crusade;
 						var findIndex = pBViewCrusade.friendHeros.Find(x=>x.user.id == selectCharacter.userId);
 						if(findIndex == null || findIndex.status == 2 || (findIndex.status == 1 && findIndex.remainCount == 0))
@@ -211,7 +211,7 @@ namespace LittleEmpire2.GameLogic.UI
 					//自己的
 					else
 					{
-						DataSysUser dataSysUser = (DataSysUser)Game.GetInstance ().GetDataSys(14);
+						DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 						PBViewCrusade pBViewCrusade = dataSysUser.viewUser.crusade;
 						if(pBViewCrusade.deadHeros.Contains(selectCharacter.configId))
 						{
@@ -332,8 +332,8 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		public static void InitCarryedWarroirDic(bool needTweenUI)
 		{
-			DataSysWarrior dataSysWarrior = (DataSysWarrior)Game.GetInstance ().GetDataSys (200);
-			DataSysUser dataSysUser = (DataSysUser)Game.GetInstance ().GetDataSys (14);
+			DataSysWarrior dataSysWarrior = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys (DataSysID.Warrior);
+			DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys (DataSysID.User);
 
 			myHeroGidStockDic.Clear ();
 			warroirStockDic.Clear ();
@@ -351,7 +351,7 @@ namespace LittleEmpire2.GameLogic.UI
 					//玩家的英雄如果在跨服战中死亡 就不带上了
 					if(Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
 					{
-						DataSysUser localDataSysUser = (DataSysUser)Game.GetInstance ().GetDataSys (14);
+						DataSysUser localDataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys (DataSysID.User);
 						PBViewCrusade localPBViewCrusade = localDataSysUser.viewUser.crusade;
 						if(localPBViewCrusade.deadHeros.Contains(viewHero.gid))
 						{
@@ -369,7 +369,7 @@ namespace LittleEmpire2.GameLogic.UI
 			//跨服战 上阵的友军英雄
 			if(Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
 			{
-				DataSysUser localDataSysUser = (DataSysUser)Game.GetInstance ().GetDataSys (14);
+				DataSysUser localDataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys (DataSysID.User);
 				PBViewCrusade localPBViewCrusade = localDataSysUser.viewUser.crusade;
 				for (int i = 0; i < localPBViewCrusade.soldiers.Count; i+=2) 
 				{
@@ -477,31 +477,31 @@ namespace LittleEmpire2.GameLogic.UI
 		}
 		void HandleAutoFormation(GUIMsg _msg)
 		{
-			var state = Game.instance.m_GameStateManager.m_curState as Battle3DState;
+			var state = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
 
 			state.AutoFormation();
 		}
 
 		void HandleMyOtherFormation(GUIMsg _msg)
 		{
-			var state = Game.instance.m_GameStateManager.m_curState as Battle3DState;
+			var state = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
 			state.SwithViewBattle(Battle3DState.EBattleCameraMoveType.eViewMyArmy);
 
-			if(Game.GetInstance().m_FrameMananger.IsActive(302))
+			if(App.CurGame.GUIFrameMgr.IsActive(302))
 			{
-				Game.GetInstance().m_FrameMananger.DeActive(302, false);
+				App.CurGame.GUIFrameMgr.DeActive(302, false);
 			}				
 		}
 
 		void HandleViewOtherFormation(GUIMsg _msg)
 		{
-			var state = Game.instance.m_GameStateManager.m_curState as Battle3DState;
+			var state = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
 			state.SwithViewBattle(Battle3DState.EBattleCameraMoveType.eViewEnemy);
 		}
 		
 		void HandleChallenge (GUIMsg _msg)
 		{
-			var state = Game.instance.m_GameStateManager.m_curState as Battle3DState;
+			var state = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
 			state.CameraMoveTo(Battle3DState.EBattleCameraMoveType.eViewMyArmy, true, false);
 		}
 
@@ -509,7 +509,7 @@ namespace LittleEmpire2.GameLogic.UI
 		//清除阵型
 		void HandleClearFormation(GUIMsg msg)
 		{
-			var state = Game.instance.m_GameStateManager.m_curState as Battle3DState;
+			var state = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
 			if (state != null)
 			{
 				state.ClearFormation();
@@ -525,7 +525,7 @@ namespace LittleEmpire2.GameLogic.UI
 		/// <param name="msg"></param>
 		void HandleSaveFormation(GUIMsg msg)
 		{
-			var bo = Game.GetInstance().m_logicSceneMgr.FindLogicObj(302, delegate(LogicObj obj)
+			var bo = App.CurGame.LogicSceneMgr.FindLogicObj(302, delegate(LogicObj obj)
 			{
 				var comp = obj.GetComp(200) as CharacterDataComp;
 
@@ -533,7 +533,7 @@ namespace LittleEmpire2.GameLogic.UI
 				{
 					//is left so show tab
 					FormationFrame.m_saveOrLoad = 0;
-					Game.GetInstance().m_FrameMananger.Active(303);
+					App.CurGame.GUIFrameMgr.Active(303);
 
 					return true;
 				}
@@ -543,7 +543,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 			//没有找到己方英雄且己方英雄大于0 就显示 判断
 			if (bo == null) {
-				UICommon.ShowToast (Game.instance.m_PersonLanguage.GetMutiText ("text_821"));
+				UICommon.ShowToast (App.Multilanguage.GetMutiText ("text_821"));
 			}
 		}
 		#endregion
@@ -554,7 +554,7 @@ namespace LittleEmpire2.GameLogic.UI
 		void HandleLoadFormation(GUIMsg msgMgr)
 		{
 			FormationFrame.m_saveOrLoad = 1;
-			Game.GetInstance().m_FrameMananger.Active(303);
+			App.CurGame.GUIFrameMgr.Active(303);
 		}
 
 		#endregion
@@ -567,7 +567,7 @@ namespace LittleEmpire2.GameLogic.UI
 			if (!Battle3DState.isPlaying)
 				return;
 			
-			var state = Game.instance.m_GameStateManager.m_curState as Battle3DState;
+			var state = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
 			state.BattleSkip ();
 		}
 		#endregion
@@ -576,7 +576,7 @@ namespace LittleEmpire2.GameLogic.UI
 		//战斗加速
 		void HandleBattleSpeedUp(GUIMsg msg)
 		{
-			var state = Game.instance.m_GameStateManager.m_curState as Battle3DState;
+			var state = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
 			state.BattleSpeedUp ();
 			CallWapperFunction("ChangeSpeedUpText", Battle3DState.GameSpeed);
 		}
@@ -590,11 +590,11 @@ namespace LittleEmpire2.GameLogic.UI
 			if (!Battle3DState.isPlaying)
 				return;
 
-			var state = Game.instance.m_GameStateManager.m_curState as Battle3DState;
+			var state = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
 
 			if (state != null)
 			{
-				Game.GetInstance().m_FrameMananger.DeActive(300, false);
+				App.CurGame.GUIFrameMgr.DeActive(300, false);
 
 				state.BattleQuit();
 			}
@@ -605,7 +605,7 @@ namespace LittleEmpire2.GameLogic.UI
 		//战斗回放
 		void HandleBattlePlayPlayBack(GUIMsg msg)
 		{
-			var state = Game.instance.m_GameStateManager.m_curState as Battle3DState;
+			var state = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
 			state.BattlePlayPlayBack();
 			CallWapperFunction("ChangeSpeedUpText", 1);
 		}
@@ -614,7 +614,7 @@ namespace LittleEmpire2.GameLogic.UI
 		void HandleAutoSkillManaged(GUIMsg msg)
 		{
 			GUIAutoSpellMsg autoSpellMsg = (GUIAutoSpellMsg)msg;
-			var state = Game.instance.m_GameStateManager.m_curState as Battle3DState;
+			var state = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
 			state.AutoSpellLeftSide(autoSpellMsg.autoSpell);
 		}
 		#region 发起战斗
@@ -623,29 +623,29 @@ namespace LittleEmpire2.GameLogic.UI
 			if (!Battle3DState.isPlaying)
 				return;
 
-			if (!(Game.instance.m_GameStateManager.m_curState is Battle3DState))
+			if (!(App.CurGame.GameStateMgr.CurrentState is Battle3DState))
 				return;
 
 
-			if (Game.GetInstance().m_FrameMananger.IsActive(302))
+			if (App.CurGame.GUIFrameMgr.IsActive(302))
 			{
-				Game.GetInstance().m_FrameMananger.DeActive(302, false);
+				App.CurGame.GUIFrameMgr.DeActive(302, false);
 			}
 
-			if (!(Game.instance.m_GameStateManager.m_curState as Battle3DState).HaveMyWarriorInBattleField ()) 
+			if (!(App.CurGame.GameStateMgr.CurrentState as Battle3DState).HaveMyWarriorInBattleField ()) 
 			{
-				if (Game.instance.ARGManager.m_GuideLogic != null) 
+				if (App.CurGame.NewbieGuideManager.m_GuideLogic != null) 
 				{
-					(Game.instance.m_GameStateManager.m_curState as Battle3DState).AutoFormation ();
+					(App.CurGame.GameStateMgr.CurrentState as Battle3DState).AutoFormation ();
 				} else {
-					UICommon.ShowMessageBox (Game.instance.m_PersonLanguage.GetMutiText ("hero_mebattle_nowarrior_in_battle"));
+					UICommon.ShowMessageBox (App.Multilanguage.GetMutiText ("hero_mebattle_nowarrior_in_battle"));
 					return;
 				}
 			}
 
-			DataSysFormantion sysFormantion = (DataSysFormantion)Game.GetInstance ().GetDataSys (12);
+			DataSysFormantion sysFormantion = (DataSysFormantion)App.CurGame.DataSysMgr.GetDataSys (DataSysID.Formation);
 
-			(Game.instance.m_GameStateManager.m_curState as Battle3DState).StartFightScenePrepare ();
+			(App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartFightScenePrepare ();
 		
 			switch (Battle3DState.civ) 
 			{
@@ -657,7 +657,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 			case Battle3DState.EBattleType.eArena:
 				BattleResultFrame.heroConfigIds.Clear();
-				DataSysFormantion dataSysFormantion = (DataSysFormantion)Game.GetInstance().GetDataSys(12);
+				DataSysFormantion dataSysFormantion = (DataSysFormantion)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Formation);
 				com.zenmera.highlordserver.proto.view.PBViewLayout pBViewLayout_arena = dataSysFormantion.GenerateFormantionByActorList();
 				for (int i = 0; i < pBViewLayout_arena.heroLayoutData.Count; i += 4)
 				{
@@ -665,13 +665,13 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				sysFormantion.SaveFormationToDisk(0, pBViewLayout_arena, string.Empty);
 				LittleEmpire2.GameLogic.HttpMsgSender.HttpBattleSender.SendArenaPVPFightMessageRequset(DataSysBattleList.instance.userSimple.id, pBViewLayout_arena, Battle3DState.reportEvent);
-				BattleMainFrame battleMainFrame = Game.GetInstance().m_FrameMananger.GetFrame(300) as BattleMainFrame;
+				BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
 				battleMainFrame.CallWapperFunction("EnableAllUI", false);
 				break;
 
 			case Battle3DState.EBattleType.eLoot:
 				BattleResultFrame.heroConfigIds.Clear();
-				DataSysFormantion dataSysFormantion_loot = (DataSysFormantion)Game.GetInstance().GetDataSys(12);
+				DataSysFormantion dataSysFormantion_loot = (DataSysFormantion)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Formation);
 				com.zenmera.highlordserver.proto.view.PBViewLayout pBViewLayout_loot = dataSysFormantion_loot.GenerateFormantionByActorList();
 				for (int i = 0; i < pBViewLayout_loot.heroLayoutData.Count; i += 4)
 				{
@@ -679,12 +679,12 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				sysFormantion.SaveFormationToDisk(0, pBViewLayout_loot, string.Empty);
 				HttpMsgSender.HttpLootListSender.SendLootRequest(DataSysPlayBackData.instance.userSimple.id, pBViewLayout_loot, DataSysPlayBackData.lootSoldierBoolean, Battle3DState.reportEvent);
-				BattleMainFrame battleMainFrame_loot = Game.GetInstance().m_FrameMananger.GetFrame(300) as BattleMainFrame;
+				BattleMainFrame battleMainFrame_loot = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
 				battleMainFrame_loot.CallWapperFunction("EnableAllUI", false);
 				break;
 
 			case Battle3DState.EBattleType.eInstance:
-					LogicObj heroObj = Game.GetInstance().m_logicSceneMgr.FindLogicObj(302, delegate(LogicObj item)
+					LogicObj heroObj = App.CurGame.LogicSceneMgr.FindLogicObj(302, delegate(LogicObj item)
 				{
 					CharacterDataComp comp_d = item.GetComp(200) as CharacterDataComp;
 					if (comp_d != null && comp_d.isOtherForamtion == true && comp_d.isLeft == false)
@@ -699,48 +699,48 @@ namespace LittleEmpire2.GameLogic.UI
 					sysFormantion.SaveFormationToDisk(0, null, string.Empty);
 				}
 
-				var playConf = Game.GetInstance().m_ResourceManager.GetInstancePBConf(DataSysPlayBackData.playBackDataInstanceId);
+				var playConf = App.CurGame.ConfigManager.GetInstancePBConf(DataSysPlayBackData.playBackDataInstanceId);
 
-					(Game.instance.m_GameStateManager.m_curState as Battle3DState).StartInstanceFight(DataSysPlayBackData.fightServerReturn, playConf.wallHp);
+					(App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartInstanceFight(DataSysPlayBackData.fightServerReturn, playConf.wallHp);
 
 				break;
 
 			case Battle3DState.EBattleType.eRaidInstance:
                 sysFormantion.SaveFormationToDisk(0, null, string.Empty);
                
-                (Game.instance.m_GameStateManager.m_curState as Battle3DState).StartInstanceFight(DataSysPlayBackData.fightServerRetRaid, Battle3DState.battleRecordData.wallHp);
+                (App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartInstanceFight(DataSysPlayBackData.fightServerRetRaid, Battle3DState.battleRecordData.wallHp);
                 
 				break;
 			case Battle3DState.EBattleType.eEliteInstance:
 				EliteInstanceInfoFrame.instance.CallWapperFunction("HideAllPanel");
 				sysFormantion.SaveFormationToDisk(0, null, string.Empty);
-					(Game.instance.m_GameStateManager.m_curState as Battle3DState).StartInstanceFight(DataSysPlayBackData.eliteInstanceBossReportInfo, Battle3DState.eliteInstanceData.sectionId);
+					(App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartInstanceFight(DataSysPlayBackData.eliteInstanceBossReportInfo, Battle3DState.eliteInstanceData.sectionId);
 				break;
 		
 			case Battle3DState.EBattleType.eCrusade:
 				sysFormantion.SaveFormationToDisk(0, null, string.Empty);
-				(Game.instance.m_GameStateManager.m_curState as Battle3DState).StartInstanceFight(DataSysPlayBackData.crusadeEnemyId, -1);
+				(App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartInstanceFight(DataSysPlayBackData.crusadeEnemyId, -1);
 			
 				break;
 
             case Battle3DState.EBattleType.eExpand:
-                 DataSysUser sysuser = (DataSysUser)Game.instance.GetDataSys(14);
-                 PBEnlargeInstanceConf ExpandConf = Game.instance.m_ResourceManager.GetEnlargeInstanceConf(sysuser.viewUser.cityLevel + 1, sysuser.viewUser.enlargeProgress);
+                 DataSysUser sysuser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+                 PBEnlargeInstanceConf ExpandConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(sysuser.viewUser.cityLevel + 1, sysuser.viewUser.enlargeProgress);
                  if (ExpandConf == null)
                  {
                      Logger.LogError("UserData.ViewUser.cityLevel+1 " + (sysuser.viewUser.cityLevel + 1) + "  UserData.ViewUser.enlargeProgress " + sysuser.viewUser.enlargeProgress);
                  }
                 sysFormantion.SaveFormationToDisk(0, null, string.Empty);
-                (Game.instance.m_GameStateManager.m_curState as Battle3DState).StartInstanceFight(DataSysPlayBackData.fightServerRetExpand, ExpandConf.wallHp);
+                (App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartInstanceFight(DataSysPlayBackData.fightServerRetExpand, ExpandConf.wallHp);
                 break;
             case Battle3DState.EBattleType.eBattleReport:
 				break;
 		}
 
-			if (Game.GetInstance ().m_logicSceneMgr.m_opMgr is EmbattleOperation)
-				((EmbattleOperation)Game.GetInstance ().m_logicSceneMgr.m_opMgr).ClearTempData ();
+			if (App.CurGame.LogicSceneMgr.OperationMgr is EmbattleOperation)
+				((EmbattleOperation)App.CurGame.LogicSceneMgr.OperationMgr).ClearTempData ();
 			
-			Game.GetInstance ().m_logicSceneMgr.SetOpMgr (null);
+			App.CurGame.LogicSceneMgr.SetOpMgr (null);
 		}
 		#endregion
 	}

@@ -76,9 +76,9 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.Active();
             // The 3D battle frame is closed first so the result screen is not drawn over it.
-            if (MainGame.Instance.FrameMgr.IsActive((int)UIIndex.GUI_BATTLE3D))
+            if (App.CurGame.GUIFrameMgr.IsActive((int)UIIndex.GUI_BATTLE3D))
             {
-                MainGame.Instance.FrameMgr.DeActive((int)UIIndex.GUI_BATTLE3D, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)UIIndex.GUI_BATTLE3D, false);
             }
 
             if (m_BattleSummary != null)
@@ -87,13 +87,13 @@ namespace LittleEmpire2.GameLogic.UI
                 // add the same entries twice.
                 CallWapperFunction("ClearAll", null);
                 CallWapperFunction("SetWinResult", m_BattleSummary.leftWin);
-                DataSysUser user = MainGame.Instance.PlayerState.GetDataSys((int)GUIProtocol.ERefCounter.EUser) as DataSysUser;
+                DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
                 // Own losses appear in crusades always, and in other non-arena, non-loot battles
                 // only once the player has reached the rookie protection end level.
                 if (Battle3DState.m_battleType == Battle3DState.EBattleType.eCrusade ||
                 (Battle3DState.m_battleType != Battle3DState.EBattleType.eArena &&
-                Battle3DState.m_battleType != Battle3DState.EBattleType.eLoot && user.account.level >= MainGame.Instance.GameConfState.PBConfData.globalConf.rookieProtectEndLevel))
+                Battle3DState.m_battleType != Battle3DState.EBattleType.eLoot && user.account.level >= App.CurGame.ConfigManager.PbConf.globalConf.rookieProtectEndLevel))
                 {
                     // leftWarriorDead holds flat pairs of type and count, so the loop steps by
                     // two; an odd Count would index past the end.
@@ -147,32 +147,32 @@ namespace LittleEmpire2.GameLogic.UI
                     }
                     else if (DataSysUser.IsSoul(resultItem.m_nRewardType))
                     {
-                        resultItem.m_nQualityOrEnchantLevel = MainGame.Instance.GameConfState.GetSoulConf(resultItem.m_nRewardType).quality;
+                        resultItem.m_nQualityOrEnchantLevel = App.CurGame.ConfigManager.GetSoulConf(resultItem.m_nRewardType).quality;
                         rewardSoulResult.Add(resultItem);
                     }
                     else if (DataSysUser.IsArtifact(resultItem.m_nRewardType))
                     {
-                        resultItem.m_nQualityOrEnchantLevel = MainGame.Instance.GameConfState.GetArtifactConf(resultItem.m_nRewardType).quality;
+                        resultItem.m_nQualityOrEnchantLevel = App.CurGame.ConfigManager.GetArtifactConf(resultItem.m_nRewardType).quality;
                         rewardArtifactResult.Add(resultItem);
                     }
                     else if (DataSysUser.IsArtifactFragment(resultItem.m_nRewardType))
                     {
                         // A fragment takes the quality of what it builds, which may be a scroll or
                         // an artifact, so the lookup differs by target.
-                        int artifactType = MainGame.Instance.GameConfState.GetArtifactFragmentConf(resultItem.m_nRewardType).synthesisArtifactGid;
+                        int artifactType = App.CurGame.ConfigManager.GetArtifactFragmentConf(resultItem.m_nRewardType).synthesisArtifactGid;
                         if (DataSysUser.IsScorll(artifactType))
                         {
-                            resultItem.m_nQualityOrEnchantLevel = MainGame.Instance.GameConfState.GetScrollConf(artifactType).quality;
+                            resultItem.m_nQualityOrEnchantLevel = App.CurGame.ConfigManager.GetScrollConf(artifactType).quality;
                         }
                         else
                         {
-                            resultItem.m_nQualityOrEnchantLevel = MainGame.Instance.GameConfState.GetArtifactConf(artifactType).quality;
+                            resultItem.m_nQualityOrEnchantLevel = App.CurGame.ConfigManager.GetArtifactConf(artifactType).quality;
                         }
                         rewardArtifactFragmentResult.Add(resultItem);
                     }
                     else if (DataSysUser.IsEquip(resultItem.m_nRewardType))
                     {
-                        resultItem.m_nQualityOrEnchantLevel = MainGame.Instance.GameConfState.GetEquipConf(resultItem.m_nRewardType).quality;
+                        resultItem.m_nQualityOrEnchantLevel = App.CurGame.ConfigManager.GetEquipConf(resultItem.m_nRewardType).quality;
                         rewardEquipResult.Add(resultItem);
                     }
                     else if (DataSysUser.IsGem(resultItem.m_nRewardType))
@@ -184,7 +184,7 @@ namespace LittleEmpire2.GameLogic.UI
                     else if (DataSysUser.IsItem(resultItem.m_nRewardType))
                     {
                         // For plain items the sort key is showId, not quality.
-                        resultItem.m_nQualityOrEnchantLevel = MainGame.Instance.GameConfState.GetItemConf(resultItem.m_nRewardType).showId;
+                        resultItem.m_nQualityOrEnchantLevel = App.CurGame.ConfigManager.GetItemConf(resultItem.m_nRewardType).showId;
                         rewardItemResult.Add(resultItem);
                     }
                     else
@@ -250,7 +250,7 @@ namespace LittleEmpire2.GameLogic.UI
                 }
             }
 
-            MainGame.Instance.AudioMgr.StopBkMusic();
+            App.Sound.StopBkMusic();
         }
 
         /// <summary>
@@ -268,22 +268,22 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseMessage(GUIMsg msg)
         {
-            MainGame.Instance.FrameMgr.DeActive((int)GUIProtocol.UIIndex.GUI_BATTLE_RESULT, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIProtocol.UIIndex.GUI_BATTLE_RESULT, false);
             // Both branches quit the battle; the private branch also resets m_Private so the next
             // result starts non-private.
             if (m_Private)
             {
-                if (MainGame.Instance.GameStateMgr.CurrentState is Battle3DState)
+                if (App.CurGame.GameStateMgr.CurrentState is Battle3DState)
                 {
-                    (MainGame.Instance.GameStateMgr.CurrentState as Battle3DState).BattleQuit();
+                    (App.CurGame.GameStateMgr.CurrentState as Battle3DState).BattleQuit();
                 }
                 m_Private = false;
             }
             else
             {
-                if (MainGame.Instance.GameStateMgr.CurrentState is Battle3DState)
+                if (App.CurGame.GameStateMgr.CurrentState is Battle3DState)
                 {
-                    (MainGame.Instance.GameStateMgr.CurrentState as Battle3DState).BattleQuit();
+                    (App.CurGame.GameStateMgr.CurrentState as Battle3DState).BattleQuit();
                 }
             }
         }
@@ -296,14 +296,14 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 return;
             }
-            MainGame.Instance.FrameMgr.DeActive((int)GUIProtocol.UIIndex.GUI_BATTLE_RESULT, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIProtocol.UIIndex.GUI_BATTLE_RESULT, false);
             // A private report with loaded playback data replays that data, or enters
             // battle-report mode when not already in battle.
             if (m_Private && DataSysPlayBackData.m_loadPlaybackData != null)
             {
-                if (MainGame.Instance.GameStateMgr.CurrentState is Battle3DState)
+                if (App.CurGame.GameStateMgr.CurrentState is Battle3DState)
                 {
-                    (MainGame.Instance.GameStateMgr.CurrentState as Battle3DState).PlayPlayBack(DataSysPlayBackData.m_loadPlaybackData, m_Sharable);
+                    (App.CurGame.GameStateMgr.CurrentState as Battle3DState).PlayPlayBack(DataSysPlayBackData.m_loadPlaybackData, m_Sharable);
                 }
                 else
                 {
@@ -314,7 +314,7 @@ namespace LittleEmpire2.GameLogic.UI
             // This path assumes the current state is Battle3DState; otherwise the cast yields null
             // and the call throws.
             PlaybackData playback = DataSysPlayBackData.GetResultPlayback(Battle3DState.m_battleType);
-            (MainGame.Instance.GameStateMgr.CurrentState as Battle3DState).PlayPlayBack(playback, false);
+            (App.CurGame.GameStateMgr.CurrentState as Battle3DState).PlayPlayBack(playback, false);
         }
 
         /// <summary>
@@ -328,8 +328,8 @@ namespace LittleEmpire2.GameLogic.UI
             }
 
             PBConfigLevel pbLevel = Battle3DState.m_battleLevel; 
-            Battle3DState.m_battleLevel = MainGame.Instance.GameConfState.PBConfData.pBConfLevel.GetNextLevelConfig(pbLevel);
-            DataSysAdventure instanceData = (DataSysAdventure)MainGame.Instance.PlayerState.GetDataSys((int)GUIProtocol.ERefCounter.EAdventure);
+            Battle3DState.m_battleLevel = App.CurGame.ConfigManager.PBConfData.pBConfLevel.GetNextLevelConfig(pbLevel);
+            DataSysAdventure instanceData = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
             int rankLevel = instanceData.GetLevelRank(Battle3DState.m_battleLevel.instanceType);
             // The stored max rank is only ever lowered, down to the player's rank on the new
             // stage.
@@ -337,7 +337,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 Battle3DState.m_battleLevelMaxRank = rankLevel;
             }
-            InstanceConfig config = MainGame.Instance.GameConfState.PBConfData.pBConfLevel.GetInstanceConfig(Battle3DState.m_battleLevel.preInstanceId);
+            InstanceConfig config = App.CurGame.ConfigManager.PBConfData.pBConfLevel.GetInstanceConfig(Battle3DState.m_battleLevel.preInstanceId);
             // A previous stage of the same instance type clears the newly-opened instance flag.
             if(config != null && config.instanceType == Battle3DState.m_battleLevel.instanceType)
             {

@@ -58,7 +58,7 @@ namespace LittleEmpire2.GameLogic.UI
             msgMgr.RegisterHandler("PreviewRecruit".ToHash(), HandlePreviewRecruit);
             // Registered on the game event manager as well as the GUI manager, so both must be
             // unregistered together.
-            MainGame.Instance.GameEventMgr.RegisterHandler("UpdateTimeDataFromServer",HandleUpdateTimeDataFromServer);
+            App.CurGame.EventMgr.RegisterHandler("UpdateTimeDataFromServer",HandleUpdateTimeDataFromServer);
         }
 
         override internal void UnRegisterHandlers(GUIMsgMgr msgMgr)
@@ -70,7 +70,7 @@ namespace LittleEmpire2.GameLogic.UI
             msgMgr.UnRegisterHandler("CloseHeroRecruit".ToHash(), HandleCloseHeroRecruit);
             msgMgr.UnRegisterHandler("HeroRecharge".ToHash(), HandleHeroRecharge);
             msgMgr.UnRegisterHandler("PreviewRecruit".ToHash(), HandlePreviewRecruit);
-            MainGame.Instance.GameEventMgr.UnRegisterHandler("UpdateTimeDataFromServer", HandleUpdateTimeDataFromServer);
+            App.CurGame.EventMgr.UnRegisterHandler("UpdateTimeDataFromServer", HandleUpdateTimeDataFromServer);
         }
 
         public override void Active()
@@ -78,7 +78,7 @@ namespace LittleEmpire2.GameLogic.UI
             base.Active();
             // The base town frame is hidden while the tavern is open; closing the tavern
             // reactivates it.
-            MainGame.Instance.FrameMgr.DeActive((int)UIIndex.GUI_BASE, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)UIIndex.GUI_BASE, false);
 
             // Cooldowns are resynced to server time before the countdown starts, so stale timers
             // are not shown.
@@ -86,8 +86,8 @@ namespace LittleEmpire2.GameLogic.UI
 
             CallWapperFunction("StartCounting", null);
 
-            DataSysUser userData = (DataSysUser)MainGame.Instance.PlayerState.GetDataSys(
-               (int)GUIProtocol.ERefCounter.EUser);
+            DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(
+               DataSysID.User);
             // Subscribed here and removed in DeActive; the two must stay paired or the handler
             // fires after close.
             userData.Change += OnUserDataChange;
@@ -98,9 +98,9 @@ namespace LittleEmpire2.GameLogic.UI
             }
 
             // Camera input is off while the tavern is open, and DeActive turns it back on.
-            if (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI is NormalCamAI)
+            if (App.CurGame.LogicSceneMgr.GameCamera.m_AI is NormalCamAI)
             {
-                (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI as NormalCamAI).enableInput = false;
+                (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).enableInput = false;
             }
         }
 
@@ -108,20 +108,20 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.DeActive();
 
-            DataSysUser userData = (DataSysUser)MainGame.Instance.PlayerState.GetDataSys(
-               (int)GUIProtocol.ERefCounter.EUser);
+            DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(
+               DataSysID.User);
             userData.Change -= OnUserDataChange;
 
             // With no camera manager the unsubscribe above still runs, only the input restore is
             // skipped.
-            if (MainGame.Instance.CurrentWorld.camMgr == null)
+            if (App.CurGame.LogicSceneMgr.GameCamera == null)
             {
                 return;
             }
 
-            if (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI is NormalCamAI)
+            if (App.CurGame.LogicSceneMgr.GameCamera.m_AI is NormalCamAI)
             {
-                (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI as NormalCamAI).enableInput = true;
+                (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).enableInput = true;
             }
         }
 
@@ -147,7 +147,7 @@ namespace LittleEmpire2.GameLogic.UI
             // Tavern config 0 drives the small recruit.
             LastSelectedType = 0;
 
-            PBTavernConf tavernConf = MainGame.Instance.GameConfState.GetTavernConf(0);
+            PBTavernConf tavernConf = App.CurGame.ConfigManager.GetTavernConf(0);
 
             // Counts as a recharge recruit when the middle cooldown is running or today's small
             // recruit limit is reached. The check reads the middle cooldown, not the small one.
@@ -165,7 +165,7 @@ namespace LittleEmpire2.GameLogic.UI
             // Middle recruit uses tavern config 1 and checks the small cooldown, mirroring the
             // crossed check in the small recruit.
             LastSelectedType = 1;
-            PBTavernConf tavernConf = MainGame.Instance.GameConfState.GetTavernConf(1);
+            PBTavernConf tavernConf = App.CurGame.ConfigManager.GetTavernConf(1);
 
             IsRechargeHero = DataSysHeroRecruit.TotalSmallRecruitCDTime > 0 ||
                              DataSysHeroRecruit.MiddleRecruitDailyCount >= tavernConf.maxDailyCount ||
@@ -188,12 +188,12 @@ namespace LittleEmpire2.GameLogic.UI
         private void SetCameraPosition()
         {
             // Assumes a building of this type exists; a null result throws when renderObj is read.
-            LogicObj tavernObj = MainGame.Instance.CurrentWorld.GetFirstBuildingByType(10000006);
-            if (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI is NormalCamAI &&(MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI as NormalCamAI).mainCam != null
-                        && null != ((NormalCamAI)MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI).mainCam.cam)
+            LogicObj tavernObj = App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000006);
+            if (App.CurGame.LogicSceneMgr.GameCamera.m_AI is NormalCamAI &&(App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).mainCam != null
+                        && null != ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).mainCam.cam)
             {
-                    OldPosition = ((NormalCamAI)MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI).mainCam.cam.transform.position;
-                    OldRotation = ((NormalCamAI)MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI).mainCam.cam.transform.rotation;
+                    OldPosition = ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).mainCam.cam.transform.position;
+                    OldRotation = ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).mainCam.cam.transform.rotation;
 
                     // The target sits 2 left, 6 up and 8 toward positive z from the tavern, for
                     // example (10,0,10) gives (8,6,18).
@@ -201,13 +201,13 @@ namespace LittleEmpire2.GameLogic.UI
                         tavernObj.renderObj.transform.position.y + 6,
                         tavernObj.renderObj.transform.position.z + 8f);
 
-                    ((NormalCamAI)MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI).mainCam.cam.transform.position = NewPosition + new Vector3(0, 3f, 0);
+                    ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).mainCam.cam.transform.position = NewPosition + new Vector3(0, 3f, 0);
                 
                     NewRotation = Quaternion.Euler(new Vector3(30.0f, -180, 0.0f));
 
-                    ((NormalCamAI)MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI).mainCam.cam.transform.rotation = NewRotation;
-                    (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI as NormalCamAI).isCenterLock = false;
-                    (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI as NormalCamAI).CustomLerpTo(NewPosition, NewRotation, 0.5f, delegate()
+                    ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).mainCam.cam.transform.rotation = NewRotation;
+                    (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).isCenterLock = false;
+                    (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).CustomLerpTo(NewPosition, NewRotation, 0.5f, delegate()
                     {
                         Logger.Log("Camera done custom lerping.");
                     });
@@ -218,38 +218,38 @@ namespace LittleEmpire2.GameLogic.UI
         {
             CallWapperFunction("StopCounting", null);
 
-            MainGame.Instance.FrameMgr.DeActive((int)UIIndex.GUI_ACQUIREHEROPAY, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)UIIndex.GUI_ACQUIREHEROPAY, false);
             
-            if (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI is NormalCamAI &&
-                       (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI as NormalCamAI).mainCam != null
-                        && null != ((NormalCamAI)MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI).mainCam.cam)
+            if (App.CurGame.LogicSceneMgr.GameCamera.m_AI is NormalCamAI &&
+                       (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).mainCam != null
+                        && null != ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).mainCam.cam)
             {
                
                 // Mirrors the opening move: the camera starts 3 below the saved pose and lerps up
                 // over 0.3 seconds.
                 Vector3 OldPosition = this.OldPosition;
-                ((NormalCamAI)MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI).mainCam.cam.transform.position = OldPosition + new Vector3(0, -3f, 0);
-                ((NormalCamAI)MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI).mainCam.cam.transform.rotation = this.OldRotation;
+                ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).mainCam.cam.transform.position = OldPosition + new Vector3(0, -3f, 0);
+                ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).mainCam.cam.transform.rotation = this.OldRotation;
 
-                (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI as NormalCamAI).CustomLerpTo(this.OldPosition, this.OldRotation, 0.3f, delegate()
+                (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).CustomLerpTo(this.OldPosition, this.OldRotation, 0.3f, delegate()
                 {
                     Logger.Log("Camera done custom lerping.");
-                    (MainGame.Instance.CurrentWorld.camMgr.CurrentCameraAI as NormalCamAI).isCenterLock = true;
+                    (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).isCenterLock = true;
                 });
             }
 
-            MainGame.Instance.FrameMgr.Active(((int)GUIProtocol.UIIndex.GUI_BASE));
+            App.CurGame.GUIFrameMgr.Active(((int)GUIProtocol.UIIndex.GUI_BASE));
             IsFromBistroTab = false;
-            DataSysUser userData = (DataSysUser)MainGame.Instance.PlayerState.GetDataSys(
-               (int)GUIProtocol.ERefCounter.EUser);
+            DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(
+               DataSysID.User);
             // The tavern marker is highlighted from promptLevel on, when a recruit is likely
             // available, using the same crossed cooldown check as the recruit handlers.
-            bool highlight = userData.account.level >= MainGame.Instance.GameConfState.PBConfData.globalConf.promptLevel &&
+            bool highlight = userData.account.level >= App.CurGame.ConfigManager.PbConf.globalConf.promptLevel &&
                 (DataSysHeroRecruit.TotalMiddleRecruitCDTime  <= 0 &&
-                DataSysHeroRecruit.SmallRecruitDailyCount < MainGame.Instance.GameConfState.GetTavernConf(0).maxDailyCount ||
+                DataSysHeroRecruit.SmallRecruitDailyCount < App.CurGame.ConfigManager.GetTavernConf(0).maxDailyCount ||
                 !(DataSysHeroRecruit.TotalSmallRecruitCDTime > 0));
 
-            MainGame.Instance.GameEventMgr.SendEvent(new ShowBuildingIndicatorByTypeEvent(10000006,
+            App.CurGame.EventMgr.SendEvent(new ShowBuildingIndicatorByTypeEvent(10000006,
                 highlight, 0));
         }
 
@@ -261,7 +261,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandlePreviewRecruit(GUIMsg msg)
         {
-            MainGame.Instance.FrameMgr.Active((int)GUIProtocol.UIIndex.GUI_PREVIEWRECRUIT);   
+            App.CurGame.GUIFrameMgr.Active((int)GUIProtocol.UIIndex.GUI_PREVIEWRECRUIT);   
         }
 
         public void HandleUpdateTimeDataFromServer(LittleEmpire2.GameLogic.GameEvent.Event e)

@@ -71,7 +71,7 @@ namespace LittleEmpire2.GameLogic.UI
             mbCreating = false;
             base.Active();
 
-            DataSysBuildingCreate bcs = App.singleton.gGameMgr.GetDataSys(100) as DataSysBuildingCreate;
+            DataSysBuildingCreate bcs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BuildingCreate) as DataSysBuildingCreate;
             bcs.InitBuildingCreateInfo();
             bcs.mbCreatingBuilding = false;
 
@@ -84,9 +84,9 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.DeActive();
 
-            App.singleton.mAudio.Play(AudioResources.bubble);
+            App.Sound.Play(AudioResources.bubble);
 
-            DataSysBuildingCreate bcs = App.singleton.gGameMgr.GetDataSys(100) as DataSysBuildingCreate;
+            DataSysBuildingCreate bcs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BuildingCreate) as DataSysBuildingCreate;
             bcs.mbCreatingBuilding = false;
 
             MainUIFrame.instance.UpdateMainUIValue();
@@ -100,7 +100,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             CallWapperFunction("BuildingListClear");
 
-            DataSysBuildingCreate bcs = App.singleton.gGameMgr.GetDataSys(100) as DataSysBuildingCreate;
+            DataSysBuildingCreate bcs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BuildingCreate) as DataSysBuildingCreate;
             foreach (BuildingCreateInfo bci in bcs.mListCreateInfo)
             {
                 CallWapperFunction("AddBuildingItem", bci);
@@ -116,7 +116,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void UpdateBuildingItem(int _kind)
         {
-            DataSysBuildingCreate bcs = App.singleton.gGameMgr.GetDataSys(100) as DataSysBuildingCreate;
+            DataSysBuildingCreate bcs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BuildingCreate) as DataSysBuildingCreate;
 
             foreach (BuildingCreateInfo bci in bcs.mListCreateInfo)
             {
@@ -147,10 +147,10 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
 
-            App.singleton.gGameMgr.ResetForbiddenBuilding();
+            App.CurGame.LogicSceneMgr.ResetForbiddenBuilding();
 
-            DataSysUser userDS = App.singleton.gGameMgr.GetDataSys(14) as DataSysUser;
-            DataSysBuildingCreate bcs = App.singleton.gGameMgr.GetDataSys(100) as DataSysBuildingCreate;
+            DataSysUser userDS = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+            DataSysBuildingCreate bcs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BuildingCreate) as DataSysBuildingCreate;
 
             CreateBuildingMsg msg = _msg as CreateBuildingMsg;
             BuildingCreateInfo bci = msg.bci;
@@ -161,25 +161,25 @@ namespace LittleEmpire2.GameLogic.UI
                 if (bci.mCost.type == 98000001)
                 {
                     ShopFrame.instance.DealInsufficientGold();
-                    App.singleton.gGameMgr.DeActive(10);
+                    App.CurGame.GUIFrameMgr.DeActive(10);
                     MainUIFrame.instance.NormalState();
                 }
                 else if (bci.mCost.type == 98000002)
                 {
                     ShopFrame.instance.DealInsufficientMojo();
-                    App.singleton.gGameMgr.DeActive(10);
+                    App.CurGame.GUIFrameMgr.DeActive(10);
                     MainUIFrame.instance.NormalState();
                 }
                 else
                 {
-                    UICommon.ShowToast(App.singleton.gTextMgr.GetMutiText("text_881"));
+                    UICommon.ShowToast(App.Multilanguage.GetMutiText("text_881"));
                 }
 
                 return;
             }
 
             //check build number
-            var countConfig = App.singleton.gConfigMgr.GetBuildingCountConf(bci.mBuildingType, (int)userDS.mUserInfo.level);
+            var countConfig = App.CurGame.ConfigManager.GetBuildingCountConf(bci.mBuildingType, (int)userDS.mUserInfo.level);
             if (countConfig == null)
             {
                 UICommon.ShowToast("CountConf is null");
@@ -188,14 +188,14 @@ namespace LittleEmpire2.GameLogic.UI
 
             // Reaching the limit exactly already blocks, e.g. a limit of 3 with 3 built refuses a
             // fourth.
-            if (App.singleton.gGameMgr.GetBuildingCount(bci.mBuildingType) >= countConfig.count)
+            if (App.CurGame.LogicSceneMgr.GetBuildingCount(bci.mBuildingType) >= countConfig.count)
             {
                 UICommon.ShowMessageBox("can not build more this building!!!");
                 return;
             }
 
             //check userlevel
-            var upgradeconfig = App.singleton.gConfigMgr.GetBuildingUpgradeConf(bci.mBuildingType, 0);
+            var upgradeconfig = App.CurGame.ConfigManager.GetBuildingUpgradeConf(bci.mBuildingType, 0);
             if (upgradeconfig == null)
             {
                 UICommon.ShowMessageBox("UpgradeConf is null");
@@ -208,9 +208,9 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
 
-            if (!App.singleton.gGameMgr.CanPlaceNewBuilding(bci.mBuildingType))
+            if (!App.CurGame.LogicSceneMgr.CanPlaceNewBuilding(bci.mBuildingType))
             {
-                string text = App.singleton.gTextMgr.GetMutiText("text_193");
+                string text = App.Multilanguage.GetMutiText("text_193");
                 UICommon.ShowToast(text);
                 return;
             }
@@ -221,17 +221,17 @@ namespace LittleEmpire2.GameLogic.UI
             // The chosen entry is stored before the frame closes so the placement step can read
             // it.
             bcs.mCreateBuildingInfo = bci;
-            App.singleton.gGameMgr.DeActive(10);
+            App.CurGame.GUIFrameMgr.DeActive(10);
 
             // show all buildings grounds
-            BuildingState bs = App.singleton.mState.GetCurState() as BuildingState;
+            BuildingState bs = App.CurGame.GameStateMgr.CurrentState as BuildingState;
             bs.ShowAllBuildingsGrounds();
 
             //to create building operation
             bs.ToCreateBuildingOperation(msg.bci.mBuildingType);
 
             //maybe switch view
-            NormalCamAI ai = App.singleton.gGameMgr.mGameCam.mAI as NormalCamAI;
+            NormalCamAI ai = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
             if (ai.GetCurView() == ((int)(NormalCamAI.ViewType.Top)))
             {
                 ai.ChangeView();
@@ -280,10 +280,10 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleToTransformMsg(GUIMsg _msg)
         {
-            BuildingState bs = App.singleton.mState.GetCurState() as BuildingState;
+            BuildingState bs = App.CurGame.GameStateMgr.CurrentState as BuildingState;
             bs.ToTranslateOperation();
 
-            NormalCamAI ai = App.singleton.gGameMgr.mGameCam.mAI as NormalCamAI;
+            NormalCamAI ai = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
             ai.ChangeView();
         }
 
@@ -292,10 +292,10 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleBuildingListCloseMsg(GUIMsg _msg)
         {
-            App.singleton.gGameMgr.DeActive(10);
-            App.singleton.gGameMgr.DeActive(17);
-            App.singleton.gGameMgr.Active(5);
-            MainUIFrame mf = App.singleton.gGameMgr.GetFrame(5) as MainUIFrame;
+            App.CurGame.GUIFrameMgr.DeActive(10);
+            App.CurGame.GUIFrameMgr.DeActive(17);
+            App.CurGame.GUIFrameMgr.Active(5);
+            MainUIFrame mf = App.CurGame.GUIFrameMgr.GetFrame(5) as MainUIFrame;
             mf.NormalState();
         }
     }

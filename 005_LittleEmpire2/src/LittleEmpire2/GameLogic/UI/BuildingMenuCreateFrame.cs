@@ -67,12 +67,12 @@ namespace LittleEmpire2.GameLogic.UI
 
                 // Cancel destroys the placed object, clears the operation's data and returns to
                 // normal operation, then leaves the side view that placement had switched to.
-                App.singleton.gGameMgr.DestroyLogicObj(createBuilding.mdwInstanceID);
+                App.CurGame.LogicSceneMgr.DestroyLogicObj(createBuilding.mdwInstanceID);
                 
-                (App.singleton.gGameMgr.mOperation as Operation.CreateBuildingOperation).bcs = null;
-                (App.singleton.mState.GetCurState() as GameState.BuildingState).ToNormalOperation();
+                (App.CurGame.LogicSceneMgr.OperationMgr as Operation.CreateBuildingOperation).bcs = null;
+                (App.CurGame.GameStateMgr.CurrentState as GameState.BuildingState).ToNormalOperation();
 
-                Camera.NormalCamAI ai = App.singleton.gGameMgr.mGameCam.mAI as Camera.NormalCamAI;
+                Camera.NormalCamAI ai = App.CurGame.LogicSceneMgr.GameCamera.m_AI as Camera.NormalCamAI;
                 if (ai.GetCurView() == ((int)(Camera.NormalCamAI.ViewType.Side)))
                 {
                     ai.ChangeView();

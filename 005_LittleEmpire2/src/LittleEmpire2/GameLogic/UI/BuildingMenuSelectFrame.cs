@@ -88,17 +88,17 @@ namespace LittleEmpire2.GameLogic.UI
 				Transform transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/NameLabel");
 				UILabel component = transform.gameObject.GetComponent<UILabel>();
 				SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
-				PBBuildingConf buildingConf = App.ࡔ.ࣀ.GetBuildingConf(sampleBuildingDataComp.ࢢ.type);
+				PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(sampleBuildingDataComp.ࢢ.type);
 				int type = sampleBuildingDataComp.ࢢ.type;
 				// Only these types show a level suffix. The stored level is zero-based, so it is
 				// shown plus one; stored level 0 displays as "Lv1".
 				if (type == 10000002 || type == 10000003 || type == 10000004 || type == 10000011 || type == 10000013 || type == 10000008 || type == 10000010 || type == 10100003 || type == 10100004 || type == 10100013 || type == 10100016 || type == 10100009)
 				{
-					component.ࡥ = App.fup.GetMutiText(buildingConf.nameId) + "   Lv" + (sampleBuildingDataComp.ࢢ.level + 1).ToString();
+					component.ࡥ = App.Multilanguage.GetMutiText(buildingConf.nameId) + "   Lv" + (sampleBuildingDataComp.ࢢ.level + 1).ToString();
 				}
 				else
 				{
-					component.ࡥ = App.fup.GetMutiText(buildingConf.nameId);
+					component.ࡥ = App.Multilanguage.GetMutiText(buildingConf.nameId);
 				}
 			}
 		}
@@ -108,10 +108,10 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		public bool NeedShowRedMarkEquipFragment()
 		{
-			DataSysUser dataSysUser = (DataSysUser)App.ࡔ.fzo.GetDataSys(14);
+			DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 			foreach (var current in dataSysUser.ࡲ.equipFragments)
 			{
-				PBEquipFragmentConf equipFragmentConf = App.ࡔ.ࣀ.GetEquipFragmentConf(current.gid);
+				PBEquipFragmentConf equipFragmentConf = App.CurGame.ConfigManager.GetEquipFragmentConf(current.gid);
 				if (current.count >= equipFragmentConf.synthesisCount)
 				{
 					return true;
@@ -128,7 +128,7 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			if (DataSysHeroRecruit.ࢢ <= 0)
 			{
-				PBTavernConf tavernConf = App.ࡔ.ࣀ.GetTavernConf(0);
+				PBTavernConf tavernConf = App.CurGame.ConfigManager.GetTavernConf(0);
 				if (DataSysHeroRecruit.cay < tavernConf.maxDailyCount)
 				{
 					return true;
@@ -395,7 +395,7 @@ namespace LittleEmpire2.GameLogic.UI
 			// There is no upgrade entry for the next level when the building is at its top level.
 			// In that case flag is set, Upgrade is left out, and every other button moves one slot
 			// left with count reduced by one.
-			PBBuildingUpgradeConf buildingUpgradeConf = App.ࡔ.ࣀ.GetBuildingUpgradeConf(sampleBuildingDataComp.ࢢ.type, sampleBuildingDataComp.ࢢ.level + 1);
+			PBBuildingUpgradeConf buildingUpgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(sampleBuildingDataComp.ࢢ.type, sampleBuildingDataComp.ࢢ.level + 1);
 			if (buildingUpgradeConf == null)
 			{
 				flag = true;
@@ -406,7 +406,7 @@ namespace LittleEmpire2.GameLogic.UI
 			{
 				this.ShowBuildingFeature(1, 1, false);
 				this.SetFeatureIcon("icon_allsoldier");
-				this.SetFeatureText(App.fup.GetMutiText("text_564"));
+				this.SetFeatureText(App.Multilanguage.GetMutiText("text_564"));
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000002)
 			{
@@ -416,14 +416,14 @@ namespace LittleEmpire2.GameLogic.UI
 					this.ShowSell(2, 3);
 					this.ShowBuildingFeature(3, 3, false);
 					this.SetFeatureIcon("icon_info");
-					this.SetFeatureText(App.fup.GetMutiText("text_755"));
+					this.SetFeatureText(App.Multilanguage.GetMutiText("text_755"));
 				}
 				else
 				{
 					this.ShowSell(1, 2);
 					this.ShowBuildingFeature(2, 2, false);
 					this.SetFeatureIcon("icon_info");
-					this.SetFeatureText(App.fup.GetMutiText("text_755"));
+					this.SetFeatureText(App.Multilanguage.GetMutiText("text_755"));
 				}
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000003)
@@ -434,14 +434,14 @@ namespace LittleEmpire2.GameLogic.UI
 					this.ShowSell(2, 3);
 					this.ShowBuildingFeature(3, 3, false);
 					this.SetFeatureIcon("icon_info");
-					this.SetFeatureText(App.fup.GetMutiText("text_755"));
+					this.SetFeatureText(App.Multilanguage.GetMutiText("text_755"));
 				}
 				else
 				{
 					this.ShowSell(1, 2);
 					this.ShowBuildingFeature(2, 2, false);
 					this.SetFeatureIcon("icon_info");
-					this.SetFeatureText(App.fup.GetMutiText("text_755"));
+					this.SetFeatureText(App.Multilanguage.GetMutiText("text_755"));
 				}
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000004)
@@ -460,23 +460,23 @@ namespace LittleEmpire2.GameLogic.UI
 			{
 				this.ShowBuildingFeature(1, 3, false);
 				this.SetFeatureIcon("icon_equipup");
-				this.SetFeatureText(App.fup.GetMutiText("text_535"));
+				this.SetFeatureText(App.Multilanguage.GetMutiText("text_535"));
 				this.ShowBuildingFeature2(2, 3, false);
 				this.SetFeature2Icon("icon_item_27");
-				this.SetFeature2Text(App.fup.GetMutiText("text_348"));
+				this.SetFeature2Text(App.Multilanguage.GetMutiText("text_348"));
 				this.ShowBuildingFeature3(3, 3, false);
 				this.SetFeature3Icon("icon_equipfragment");
-				this.SetFeature3Text(App.fup.GetMutiText("text_1027"));
+				this.SetFeature3Text(App.Multilanguage.GetMutiText("text_1027"));
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000006)
 			{
 				// The indicator dot follows a per-building flag. The second argument selects which
 				// button's flag is read; it matches the button position minus one, as seen in 423
 				// (4th button, index 3) and 472 (3rd button, index 2).
-				bool buildingButtonFlag = App.ࡔ.ࢌ.GetBuildingButtonFlag(GlobalType.HeroTavern, 0);
+				bool buildingButtonFlag = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.HeroTavern, 0);
 				this.ShowBuildingFeature(1, 1, buildingButtonFlag);
 				this.SetFeatureIcon("icon_item_26");
-				this.SetFeatureText(App.fup.GetMutiText("text_565"));
+				this.SetFeatureText(App.Multilanguage.GetMutiText("text_565"));
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000011)
 			{
@@ -486,23 +486,23 @@ namespace LittleEmpire2.GameLogic.UI
 					this.ShowSell(2, 4);
 					this.ShowBuildingFeature(3, 4, false);
 					this.SetFeatureIcon("icon_info");
-					this.SetFeatureText(App.fup.GetMutiText("text_755"));
+					this.SetFeatureText(App.Multilanguage.GetMutiText("text_755"));
 					// Only the upgradable layout reads the flag. In the max-level layout the same
 					// button is shown without an indicator.
-					bool buildingButtonFlag2 = App.ࡔ.ࢌ.GetBuildingButtonFlag(GlobalType.TrainingInstitute, 3);
+					bool buildingButtonFlag2 = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.TrainingInstitute, 3);
 					this.ShowBuildingFeature2(4, 4, buildingButtonFlag2);
 					this.SetFeature2Icon("icon_soldierup");
-					this.SetFeature2Text(App.fup.GetMutiText("text_568"));
+					this.SetFeature2Text(App.Multilanguage.GetMutiText("text_568"));
 				}
 				else
 				{
 					this.ShowSell(1, 3);
 					this.ShowBuildingFeature(2, 3, false);
 					this.SetFeatureIcon("icon_info");
-					this.SetFeatureText(App.fup.GetMutiText("text_755"));
+					this.SetFeatureText(App.Multilanguage.GetMutiText("text_755"));
 					this.ShowBuildingFeature2(3, 3, false);
 					this.SetFeature2Icon("icon_soldierup");
-					this.SetFeature2Text(App.fup.GetMutiText("text_568"));
+					this.SetFeature2Text(App.Multilanguage.GetMutiText("text_568"));
 				}
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000013)
@@ -513,54 +513,54 @@ namespace LittleEmpire2.GameLogic.UI
 					this.ShowSell(2, 4);
 					this.ShowBuildingFeature(3, 4, false);
 					this.SetFeatureIcon("icon_info");
-					this.SetFeatureText(App.fup.GetMutiText("text_755"));
-					bool buildingButtonFlag2 = App.ࡔ.ࢌ.GetBuildingButtonFlag(GlobalType.Knowledgetrees, 3);
+					this.SetFeatureText(App.Multilanguage.GetMutiText("text_755"));
+					bool buildingButtonFlag2 = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.Knowledgetrees, 3);
 					this.ShowBuildingFeature2(4, 4, buildingButtonFlag2);
 					this.SetFeature2Icon("icon_soldierup");
-					this.SetFeature2Text(App.fup.GetMutiText("text_568"));
+					this.SetFeature2Text(App.Multilanguage.GetMutiText("text_568"));
 				}
 				else
 				{
 					this.ShowSell(1, 3);
 					this.ShowBuildingFeature(2, 3, false);
 					this.SetFeatureIcon("icon_info");
-					this.SetFeatureText(App.fup.GetMutiText("text_755"));
+					this.SetFeatureText(App.Multilanguage.GetMutiText("text_755"));
 					this.ShowBuildingFeature2(3, 3, false);
 					this.SetFeature2Icon("icon_soldierup");
-					this.SetFeature2Text(App.fup.GetMutiText("text_568"));
+					this.SetFeature2Text(App.Multilanguage.GetMutiText("text_568"));
 				}
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000014)
 			{
 				this.ShowBuildingFeature(1, 4, false);
 				this.SetFeatureIcon("icon_herosacrifice");
-				this.SetFeatureText(App.fup.GetMutiText("text_563"));
+				this.SetFeatureText(App.Multilanguage.GetMutiText("text_563"));
 				this.ShowBuildingFeature2(2, 4, false);
 				this.SetFeature2Icon("icon_mysteriousshop");
-				this.SetFeature2Text(App.fup.GetMutiText("text_400"));
-				bool buildingButtonFlag3 = App.ࡔ.ࢌ.GetBuildingButtonFlag(GlobalType.HeroAltar, 2);
+				this.SetFeature2Text(App.Multilanguage.GetMutiText("text_400"));
+				bool buildingButtonFlag3 = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.HeroAltar, 2);
 				this.ShowBuildingFeature3(3, 4, buildingButtonFlag3);
 				this.SetFeature3Icon("icon_allhero");
-				this.SetFeature3Text(App.fup.GetMutiText("text_562"));
-				bool buildingButtonFlag4 = App.ࡔ.ࢌ.GetBuildingButtonFlag(GlobalType.HeroAltar, 3);
+				this.SetFeature3Text(App.Multilanguage.GetMutiText("text_562"));
+				bool buildingButtonFlag4 = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.HeroAltar, 3);
 				this.ShowBuildingFeature4(4, 4, buildingButtonFlag4);
 				this.SetFeature4Icon("icon_soul");
-				this.SetFeature4Text(App.fup.GetMutiText("text_135"));
+				this.SetFeature4Text(App.Multilanguage.GetMutiText("text_135"));
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000015)
 			{
 				this.ShowBuildingFeature(1, 4, false);
 				this.SetFeatureIcon("icon_item_14");
-				this.SetFeatureText(App.fup.GetMutiText("text_324"));
+				this.SetFeatureText(App.Multilanguage.GetMutiText("text_324"));
 				this.ShowBuildingFeature2(2, 4, false);
 				this.SetFeature2Icon("icon_gemreback");
-				this.SetFeature2Text(App.fup.GetMutiText("text_1029"));
+				this.SetFeature2Text(App.Multilanguage.GetMutiText("text_1029"));
 				this.ShowBuildingFeature3(3, 4, false);
 				this.SetFeature3Icon("icon_gemshop");
-				this.SetFeature3Text(App.fup.GetMutiText("text_1031"));
+				this.SetFeature3Text(App.Multilanguage.GetMutiText("text_1031"));
 				this.ShowBuildingFeature4(4, 4, false);
 				this.SetFeature4Icon("icon_gemfragment");
-				this.SetFeature4Text(App.fup.GetMutiText("text_1094"));
+				this.SetFeature4Text(App.Multilanguage.GetMutiText("text_1094"));
 			}
 			else if (sampleBuildingDataComp.ࢢ.type != 10000016)
 			{
@@ -572,20 +572,20 @@ namespace LittleEmpire2.GameLogic.UI
 						this.ShowSell(2, 4);
 						this.ShowBuildingFeature(3, 4, false);
 						this.SetFeatureIcon("icon_info");
-						this.SetFeatureText(App.fup.GetMutiText("text_755"));
+						this.SetFeatureText(App.Multilanguage.GetMutiText("text_755"));
 						this.ShowBuildingFeature2(4, 4, false);
 						this.SetFeature2Icon("icon_population");
-						this.SetFeature2Text(App.fup.GetMutiText("text_566"));
+						this.SetFeature2Text(App.Multilanguage.GetMutiText("text_566"));
 					}
 					else
 					{
 						this.ShowSell(1, 3);
 						this.ShowBuildingFeature(2, 3, false);
 						this.SetFeatureIcon("icon_info");
-						this.SetFeatureText(App.fup.GetMutiText("text_755"));
+						this.SetFeatureText(App.Multilanguage.GetMutiText("text_755"));
 						this.ShowBuildingFeature2(3, 3, false);
 						this.SetFeature2Icon("icon_population");
-						this.SetFeature2Text(App.fup.GetMutiText("text_566"));
+						this.SetFeature2Text(App.Multilanguage.GetMutiText("text_566"));
 					}
 				}
 				else if (sampleBuildingDataComp.ࢢ.type == 10000010)
@@ -596,56 +596,56 @@ namespace LittleEmpire2.GameLogic.UI
 						this.ShowSell(2, 4);
 						this.ShowBuildingFeature(3, 4, false);
 						this.SetFeatureIcon("icon_info");
-						this.SetFeatureText(App.fup.GetMutiText("text_755"));
+						this.SetFeatureText(App.Multilanguage.GetMutiText("text_755"));
 						this.ShowBuildingFeature2(4, 4, false);
 						this.SetFeature2Icon("icon_population");
-						this.SetFeature2Text(App.fup.GetMutiText("text_566"));
+						this.SetFeature2Text(App.Multilanguage.GetMutiText("text_566"));
 					}
 					else
 					{
 						this.ShowSell(1, 3);
 						this.ShowBuildingFeature(2, 3, false);
 						this.SetFeatureIcon("icon_info");
-						this.SetFeatureText(App.fup.GetMutiText("text_755"));
+						this.SetFeatureText(App.Multilanguage.GetMutiText("text_755"));
 						this.ShowBuildingFeature2(3, 3, false);
 						this.SetFeature2Icon("icon_population");
-						this.SetFeature2Text(App.fup.GetMutiText("text_566"));
+						this.SetFeature2Text(App.Multilanguage.GetMutiText("text_566"));
 					}
 				}
 				else if (sampleBuildingDataComp.ࢢ.type == 10000017)
 				{
 					this.ShowBuildingFeature(1, 4, false);
 					this.SetFeatureIcon("icon_loot");
-					this.SetFeatureText(App.fup.GetMutiText("text_618"));
+					this.SetFeatureText(App.Multilanguage.GetMutiText("text_618"));
 					this.ShowBuildingFeature2(2, 4, false);
 					this.SetFeature2Icon("icon_item_29");
-					this.SetFeature2Text(App.fup.GetMutiText("text_341"));
+					this.SetFeature2Text(App.Multilanguage.GetMutiText("text_341"));
 					this.ShowBuildingFeature3(3, 4, false);
 					this.SetFeature3Icon("icon_artifactcompose");
-					this.SetFeature3Text(App.fup.GetMutiText("text_912"));
+					this.SetFeature3Text(App.Multilanguage.GetMutiText("text_912"));
 					this.ShowBuildingFeature4(4, 4, false);
 					this.SetFeature4Icon("icon_baseartifact");
-					this.SetFeature4Text(App.fup.GetMutiText("text_1093"));
+					this.SetFeature4Text(App.Multilanguage.GetMutiText("text_1093"));
 				}
 				else if (sampleBuildingDataComp.ࢢ.type == 10000018)
 				{
-					bool buildingButtonFlag = App.ࡔ.ࢌ.GetBuildingButtonFlag(GlobalType.ExpeditionCamp, 0);
+					bool buildingButtonFlag = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.ExpeditionCamp, 0);
 					this.ShowBuildingFeature(1, 2, buildingButtonFlag);
 					this.SetFeatureIcon("icon_item_38");
-					this.SetFeatureText(App.fup.GetMutiText("text_739"));
-					buildingButtonFlag = App.ࡔ.ࢌ.GetBuildingButtonFlag(GlobalType.ExpeditionCamp, 1);
+					this.SetFeatureText(App.Multilanguage.GetMutiText("text_739"));
+					buildingButtonFlag = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.ExpeditionCamp, 1);
 					this.ShowBuildingFeature2(2, 2, buildingButtonFlag);
 					this.SetFeature2Icon("icon_item_39");
-					this.SetFeature2Text(App.fup.GetMutiText("text_882"));
+					this.SetFeature2Text(App.Multilanguage.GetMutiText("text_882"));
 				}
 				else if (sampleBuildingDataComp.ࢢ.type == 10000019)
 				{
 					this.ShowBuildingFeature(1, 2, false);
 					this.SetFeatureIcon("icon_honorshop");
-					this.SetFeatureText(App.fup.GetMutiText("text_449"));
+					this.SetFeatureText(App.Multilanguage.GetMutiText("text_449"));
 					this.ShowBuildingFeature2(2, 2, false);
 					this.SetFeature2Icon("icon_tobattle");
-					this.SetFeature2Text(App.fup.GetMutiText("text_447"));
+					this.SetFeature2Text(App.Multilanguage.GetMutiText("text_447"));
 				}
 				else if (GlobalTypeExtension.IsDecoBuilding((GlobalType)sampleBuildingDataComp.ࢢ.type))
 				{
@@ -655,14 +655,14 @@ namespace LittleEmpire2.GameLogic.UI
 						this.ShowSell(2, 3);
 						this.ShowBuildingFeature(3, 3, false);
 						this.SetFeatureIcon("icon_info");
-						this.SetFeatureText(App.fup.GetMutiText("text_755"));
+						this.SetFeatureText(App.Multilanguage.GetMutiText("text_755"));
 					}
 					else
 					{
 						this.ShowSell(1, 2);
 						this.ShowBuildingFeature(2, 2, false);
 						this.SetFeatureIcon("icon_info");
-						this.SetFeatureText(App.fup.GetMutiText("text_755"));
+						this.SetFeatureText(App.Multilanguage.GetMutiText("text_755"));
 					}
 				}
 			}
@@ -687,7 +687,7 @@ namespace LittleEmpire2.GameLogic.UI
 				this.ShowSpeedUp(1, 2);
 				this.ShowBuildingFeature(2, 2, false);
 				this.SetFeatureIcon("icon_info");
-				this.SetFeatureText(App.fup.GetMutiText("text_755"));
+				this.SetFeatureText(App.Multilanguage.GetMutiText("text_755"));
 			}
 			else
 			{
@@ -707,7 +707,7 @@ namespace LittleEmpire2.GameLogic.UI
 		private void SetUnSelected()
 		{
 			this.SelectedBuilding.gbb.ChangeToState(1);
-			((BuildingOperationMgr)App.ࡔ.ࣆ.ࡾ).SelectBuilding(null);
+			((BuildingOperationMgr)App.CurGame.LogicSceneMgr.ࡾ).SelectBuilding(null);
 		}
 		private void HandleSellBuildingMsg(GUIMsg msg)
 		{
@@ -718,22 +718,22 @@ namespace LittleEmpire2.GameLogic.UI
 			// Set before any early return, so a refused action, such as a rookie-level block,
 			// still consumes the press.
 			this.handled = true;
-			DataSysUser dataSysUser = (DataSysUser)App.ࡔ.fzo.GetDataSys(14);
-			int rookieProtectEndLevel = App.ࡔ.ࣀ.bpv.globalConf.rookieProtectEndLevel;
+			DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+			int rookieProtectEndLevel = App.CurGame.ConfigManager.PbConf.globalConf.rookieProtectEndLevel;
 			this.SetUnSelected();
 			// Selling is blocked below the configured rookie-protection level. The building has
 			// already been deselected when the toast appears.
 			if (dataSysUser.ࡲ.level < rookieProtectEndLevel)
 			{
-				string mutiText = App.fup.GetMutiText("text_953");
+				string mutiText = App.Multilanguage.GetMutiText("text_953");
 				UICommon.ShowToast(mutiText);
 				return;
 			}
-			BuildingSellInfoFrame buildingSellInfoFrame = (BuildingSellInfoFrame)App.ࡔ.fzn.GetFrame(21);
-			string text = App.fup.GetMutiText("text_522");
+			BuildingSellInfoFrame buildingSellInfoFrame = (BuildingSellInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(21);
+			string text = App.Multilanguage.GetMutiText("text_522");
 			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
-			PBBuildingConf buildingConf = App.ࡔ.ࣀ.GetBuildingConf(sampleBuildingDataComp.gak);
-			string mutiText2 = App.fup.GetMutiText(buildingConf.nameId);
+			PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(sampleBuildingDataComp.gak);
+			string mutiText2 = App.Multilanguage.GetMutiText(buildingConf.nameId);
 			text = text.Replace("{0}", mutiText2);
 			// upgradeConf is indexed by the zero-based current level, so the refund shown belongs
 			// to the building's present level, not the next one.
@@ -744,7 +744,7 @@ namespace LittleEmpire2.GameLogic.UI
 			CommonDialogFrame.emb.OnDialogConfirm += new DialogEventHandler(this.Sell);
 			CommonDialogFrame.emb.emc = text;
 			CommonDialogFrame.emb.ࡊ = true;
-			App.ࡔ.fzn.Active(499);
+			App.CurGame.GUIFrameMgr.Active(499);
 		}
 		/// <summary>
 		/// Dialog callback. Nothing is sent when the player cancels.
@@ -765,8 +765,8 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			this.handled = true;
 			this.SetUnSelected();
-			((BuildingState)App.ࡔ.ࠓ.ࡑ).ToTranslateOperation(this.SelectedBuilding);
-			NormalCamAI normalCamAI = (NormalCamAI)App.ࡔ.ࣆ.ࢋ.fwe;
+			((BuildingState)App.CurGame.GameStateMgr.ࡑ).ToTranslateOperation(this.SelectedBuilding);
+			NormalCamAI normalCamAI = (NormalCamAI)App.CurGame.LogicSceneMgr.ࢋ.fwe;
 			normalCamAI.ChangeView();
 		}
 		private void HandleUpgradeBuildingMsg(GUIMsg msg)
@@ -779,17 +779,17 @@ namespace LittleEmpire2.GameLogic.UI
 			this.handled = true;
 			this.SetUnSelected();
 			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
-			DataSysUser dataSysUser = (DataSysUser)App.ࡔ.fzo.GetDataSys(14);
+			DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 			// Looked up for the next level. This value and dataSysUser are not used below; the
 			// upgrade frame receives only the type and the current level.
-			PBBuildingUpgradeConf buildingUpgradeConf = App.ࡔ.ࣀ.GetBuildingUpgradeConf(sampleBuildingDataComp.ࢢ.type, sampleBuildingDataComp.ࢢ.level + 1);
-			BuildingUpgradeInfoFrame buildingUpgradeInfoFrame = (BuildingUpgradeInfoFrame)App.ࡔ.fzn.GetFrame(20);
+			PBBuildingUpgradeConf buildingUpgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(sampleBuildingDataComp.ࢢ.type, sampleBuildingDataComp.ࢢ.level + 1);
+			BuildingUpgradeInfoFrame buildingUpgradeInfoFrame = (BuildingUpgradeInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(20);
 			BuildingUpgradeInfoData upgradeInfo = new BuildingUpgradeInfoData();
 			upgradeInfo.elw = sampleBuildingDataComp.ࢢ.type;
 			upgradeInfo.ࡢ = sampleBuildingDataComp.ࢢ.level;
 			buildingUpgradeInfoFrame.ࣅ = this.SelectedBuilding;
 			buildingUpgradeInfoFrame.ࢨ = upgradeInfo;
-			App.ࡔ.fzn.Active(20);
+			App.CurGame.GUIFrameMgr.Active(20);
 		}
 		private void HandleSpeedupMsg(GUIMsg msg)
 		{
@@ -830,7 +830,7 @@ namespace LittleEmpire2.GameLogic.UI
 			// example, 90 minutes gives h = 1.5, num = 7 and a cost of 8; 0 seconds gives a cost
 			// of 1.
 			int num3 = (int)(num + 1f);
-			DataSysUser dataSysUser = (DataSysUser)App.ࡔ.fzo.GetDataSys(14);
+			DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 			// With too little currency, no dialog opens and the shop's insufficient-currency flow
 			// runs instead.
 			if (dataSysUser.ࡲ.mojo < num3)
@@ -838,12 +838,12 @@ namespace LittleEmpire2.GameLogic.UI
 				ShopFrame.ࡑ.DealInsufficientMojo();
 				return;
 			}
-			string mutiText = App.fup.GetMutiText("text_613");
+			string mutiText = App.Multilanguage.GetMutiText("text_613");
 			mutiText = mutiText.Replace("{0}", num3.ToString());
 			CommonDialogFrame.emb.OnDialogConfirm += new DialogEventHandler(this.SpeedUp);
 			CommonDialogFrame.emb.ࡊ = true;
 			CommonDialogFrame.emb.emc = mutiText;
-			App.ࡔ.fzn.Active(499);
+			App.CurGame.GUIFrameMgr.Active(499);
 		}
 		/// <summary>
 		/// On confirm, the request is sent and soldier productions (productionType 1) are harvested
@@ -853,7 +853,7 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			if (confirmed)
 			{
-				App.ࡍ.Play(AudioResources.training_finished, false, false, 1f);
+				App.Sound.Play(AudioResources.training_finished, false, false, 1f);
 				Http_Building_Sender.SpeedUpBuildingRequest(this.SelectedBuilding);
 				SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
 				foreach (var current in sampleBuildingDataComp.ࢢ.productions)
@@ -862,7 +862,7 @@ namespace LittleEmpire2.GameLogic.UI
 					{
 						HarvestSoldierEvent harvestSoldierEvent = new HarvestSoldierEvent(current.production, current.productionCount, sampleBuildingDataComp.ࢢ.key);
 						harvestSoldierEvent.ࢎ = true;
-						App.ࡔ.ࢥ.SendEvent(harvestSoldierEvent);
+						App.CurGame.EventMgr.SendEvent(harvestSoldierEvent);
 					}
 				}
 			}
@@ -874,14 +874,14 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		private bool HandleBuildingFunctionAvailability(int buildingType, int menuIndex)
 		{
-			DataSysUser dataSysUser = (DataSysUser)App.ࡔ.fzo.GetDataSys(14);
+			DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 			bool result = true;
-			PBBuildingConf buildingConf = App.ࡔ.ࣀ.GetBuildingConf(buildingType);
+			PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(buildingType);
 			if (buildingConf != null)
 			{
 				if (menuIndex < buildingConf.menuLevelLimit.Count && menuIndex < buildingConf.menuLevelToast.Count && dataSysUser.ࡲ.level < buildingConf.menuLevelLimit[menuIndex])
 				{
-					UICommon.ShowToast(App.fup.GetMutiText(buildingConf.menuLevelToast[menuIndex]));
+					UICommon.ShowToast(App.Multilanguage.GetMutiText(buildingConf.menuLevelToast[menuIndex]));
 					result = false;
 				}
 			}
@@ -905,7 +905,7 @@ namespace LittleEmpire2.GameLogic.UI
 			if (sampleBuildingDataComp.ࢢ.type == 10000001)
 			{
 				CastleFrame.ࢥ.ࡍ = 1;
-				App.ࡔ.fzn.Active(37);
+				App.CurGame.GUIFrameMgr.Active(37);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000002)
 			{
@@ -917,31 +917,31 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000016)
 			{
-				App.ࡔ.fzn.Active(19);
+				App.CurGame.GUIFrameMgr.Active(19);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000005)
 			{
-				App.ࡔ.fzn.Active(216);
+				App.CurGame.GUIFrameMgr.Active(216);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000006)
 			{
 				// Looks up the first building of this type rather than using SelectedBuilding, and
 				// hides its floating indicator before opening the frame.
-				LogicObj firstBuildingByType = App.ࡔ.ࣆ.GetFirstBuildingByType(10000006);
+				LogicObj firstBuildingByType = App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000006);
 				IndicatorButton componentInChildren = firstBuildingByType.gbc.transform.GetComponentInChildren<IndicatorButton>();
 				if (componentInChildren != null)
 				{
 					componentInChildren.gameObject.SetActive(false);
 				}
-				App.ࡔ.fzn.Active(200);
+				App.CurGame.GUIFrameMgr.Active(200);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000014)
 			{
-				App.ࡔ.fzn.Active(720);
+				App.CurGame.GUIFrameMgr.Active(720);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000015)
 			{
-				App.ࡔ.fzn.Active(414);
+				App.CurGame.GUIFrameMgr.Active(414);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000008 || sampleBuildingDataComp.ࢢ.type == 10000010)
 			{
@@ -953,27 +953,27 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000018)
 			{
-				EventAdventureFrame eventAdventureFrame = (EventAdventureFrame)App.ࡔ.fzn.GetFrame(60);
+				EventAdventureFrame eventAdventureFrame = (EventAdventureFrame)App.CurGame.GUIFrameMgr.GetFrame(60);
 				eventAdventureFrame.enh = 1;
-				App.ࡔ.fzn.Active(60);
+				App.CurGame.GUIFrameMgr.Active(60);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000019)
 			{
-				App.ࡔ.fzn.Active(752);
+				App.CurGame.GUIFrameMgr.Active(752);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000017)
 			{
-				DataSysUser dataSysUser = (DataSysUser)App.ࡔ.fzo.GetDataSys(14);
-				int grabOpenLevel = App.ࡔ.ࣀ.bpv.globalConf.grabOpenLevel;
+				DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+				int grabOpenLevel = App.CurGame.ConfigManager.PbConf.globalConf.grabOpenLevel;
 				// The open level is compared with the stored zero-based level but displayed plus
 				// one, matching the "Lv" label in Active.
 				if (dataSysUser.ࡲ.level >= grabOpenLevel)
 				{
-					App.ࡔ.fzn.Active(601);
+					App.CurGame.GUIFrameMgr.Active(601);
 				}
 				else
 				{
-					string mutiText = App.fup.GetMutiText("text_724");
+					string mutiText = App.Multilanguage.GetMutiText("text_724");
 					mutiText = mutiText.Replace("{0}", (grabOpenLevel + 1).ToString());
 					UICommon.ShowToast(mutiText);
 				}
@@ -985,9 +985,9 @@ namespace LittleEmpire2.GameLogic.UI
 		}
 		private void ShowInfo()
 		{
-			DecoBuildingInfoFrame decoBuildingInfoFrame = (DecoBuildingInfoFrame)App.ࡔ.fzn.GetFrame(58);
+			DecoBuildingInfoFrame decoBuildingInfoFrame = (DecoBuildingInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(58);
 			decoBuildingInfoFrame.emo = this.SelectedBuilding;
-			App.ࡔ.fzn.Active(58);
+			App.CurGame.GUIFrameMgr.Active(58);
 		}
 		private void HandleBuildingFeature2Msg(GUIMsg msg)
 		{
@@ -1004,7 +1004,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			if (sampleBuildingDataComp.ࢢ.type == 10000005)
 			{
-				App.ࡔ.fzn.Active(406);
+				App.CurGame.GUIFrameMgr.Active(406);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000014)
 			{
@@ -1013,46 +1013,46 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000015)
 			{
-				App.ࡔ.fzn.Active(412);
+				App.CurGame.GUIFrameMgr.Active(412);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000008 || sampleBuildingDataComp.ࢢ.type == 10000010)
 			{
-				SoldierRecruitmentFrame soldierRecruitmentFrame = (SoldierRecruitmentFrame)App.ࡔ.fzn.GetFrame(11);
+				SoldierRecruitmentFrame soldierRecruitmentFrame = (SoldierRecruitmentFrame)App.CurGame.GUIFrameMgr.GetFrame(11);
 				soldierRecruitmentFrame.ࢣ = this.SelectedBuilding;
-				DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.ࡔ.fzo.GetDataSys(102);
+				DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
 				dataSysSoldierRecruitment.ceo = this.SelectedBuilding.ࡠ;
-				App.ࡔ.fzn.Active(11);
+				App.CurGame.GUIFrameMgr.Active(11);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000011 || sampleBuildingDataComp.ࢢ.type == 10000013)
 			{
-				SoldierUpgradeFrame soldierUpgradeFrame = (SoldierUpgradeFrame)App.ࡔ.fzn.GetFrame(13);
+				SoldierUpgradeFrame soldierUpgradeFrame = (SoldierUpgradeFrame)App.CurGame.GUIFrameMgr.GetFrame(13);
 				soldierUpgradeFrame.erq = this.SelectedBuilding;
-				App.ࡔ.fzn.Active(13);
+				App.CurGame.GUIFrameMgr.Active(13);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000019)
 			{
-				App.ࡔ.fzn.Active(33);
+				App.CurGame.GUIFrameMgr.Active(33);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000017)
 			{
-				ArtifactFrame artifactFrame = (ArtifactFrame)App.ࡔ.fzn.GetFrame(45);
+				ArtifactFrame artifactFrame = (ArtifactFrame)App.CurGame.GUIFrameMgr.GetFrame(45);
 				artifactFrame.ࠓ = true;
-				App.ࡔ.fzn.Active(45);
+				App.CurGame.GUIFrameMgr.Active(45);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000018)
 			{
-				DataSysUser dataSysUser = (DataSysUser)App.ࡔ.fzo.GetDataSys(14);
+				DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 				// The same plus-one display rule applies to this level gate and to the elite gate
 				// below.
-				if (dataSysUser.ࡲ.level >= App.ࡔ.ࣀ.bpv.globalConf.raidInstanceLevel)
+				if (dataSysUser.ࡲ.level >= App.CurGame.ConfigManager.PbConf.globalConf.raidInstanceLevel)
 				{
-					EventAdventureFrame eventAdventureFrame = (EventAdventureFrame)App.ࡔ.fzn.GetFrame(60);
+					EventAdventureFrame eventAdventureFrame = (EventAdventureFrame)App.CurGame.GUIFrameMgr.GetFrame(60);
 					eventAdventureFrame.enh = 2;
-					App.ࡔ.fzn.Active(60);
+					App.CurGame.GUIFrameMgr.Active(60);
 				}
 				else
 				{
-					UICommon.ShowToast(string.Format(App.fup.GetMutiText("text_974"), App.ࡔ.ࣀ.bpv.globalConf.raidInstanceLevel + 1));
+					UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_974"), App.CurGame.ConfigManager.PbConf.globalConf.raidInstanceLevel + 1));
 				}
 			}
 		}
@@ -1071,12 +1071,12 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			if (sampleBuildingDataComp.ࢢ.type == 10000005)
 			{
-				App.ࡔ.fzn.Active(411);
+				App.CurGame.GUIFrameMgr.Active(411);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000017)
 			{
-				DataSysUser dataSysUser = (DataSysUser)App.ࡔ.fzo.GetDataSys(14);
-				int grabOpenLevel = App.ࡔ.ࣀ.bpv.globalConf.grabOpenLevel;
+				DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+				int grabOpenLevel = App.CurGame.ConfigManager.PbConf.globalConf.grabOpenLevel;
 				if (dataSysUser.ࡲ.level >= grabOpenLevel)
 				{
 					// The preset id is applied only when this object is non-null; otherwise the
@@ -1085,30 +1085,30 @@ namespace LittleEmpire2.GameLogic.UI
 					{
 						ArtifactSynthesisFrameWrapper.ࠔ = 31100010;
 					}
-					App.ࡔ.fzn.Active(606);
+					App.CurGame.GUIFrameMgr.Active(606);
 				}
 				else
 				{
-					string mutiText = App.fup.GetMutiText("text_724");
+					string mutiText = App.Multilanguage.GetMutiText("text_724");
 					mutiText = mutiText.Replace("{0}", (grabOpenLevel + 1).ToString());
 					UICommon.ShowToast(mutiText);
 				}
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000014)
 			{
-				App.ࡔ.fzn.Active(202);
+				App.CurGame.GUIFrameMgr.Active(202);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000015)
 			{
 				MysteryShopFrame.ࡠ.epx = true;
-				App.ࡔ.fzn.Active(751);
+				App.CurGame.GUIFrameMgr.Active(751);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000018)
 			{
-				DataSysUser dataSysUser2 = (DataSysUser)App.ࡔ.fzo.GetDataSys(14);
-				if (dataSysUser2.ࡲ.level < App.ࡔ.ࣀ.bpv.globalConf.eliteInstanceOpenLevel)
+				DataSysUser dataSysUser2 = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+				if (dataSysUser2.ࡲ.level < App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceOpenLevel)
 				{
-					UICommon.ShowToast(string.Format(App.fup.GetMutiText("text_1018"), App.ࡔ.ࣀ.bpv.globalConf.eliteInstanceOpenLevel + 1));
+					UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_1018"), App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceOpenLevel + 1));
 				}
 				else
 				{
@@ -1119,7 +1119,7 @@ namespace LittleEmpire2.GameLogic.UI
 					switchingStateParam.ࢊ = 11;
 					switchingStateParam.ࡐ = new AdventureChapterStateParam(0, false, -1, AdventureChapterState.AdventureMode.Elite);
 					switchingStateParam.ࢭ = SwitchingStateParam.SwitchingStyle.Fan;
-					App.ࡔ.ࠓ.SwitchTo(12, switchingStateParam);
+					App.CurGame.GameStateMgr.SwitchTo(GameStateID.SWITCH, switchingStateParam);
 				}
 			}
 		}
@@ -1138,15 +1138,15 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			if (sampleBuildingDataComp.ࢢ.type == 10000014)
 			{
-				App.ࡔ.fzn.Active(218);
+				App.CurGame.GUIFrameMgr.Active(218);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000015)
 			{
-				App.ࡔ.fzn.Active(741);
+				App.CurGame.GUIFrameMgr.Active(741);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000017)
 			{
-				App.ࡔ.fzn.Active(75);
+				App.CurGame.GUIFrameMgr.Active(75);
 			}
 		}
 	}

@@ -46,20 +46,20 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleOk(GUIMsg msg)
         {
-            App.Instance.GUIMainMgr.DeActive((int)(UIFrames.eBuildingSellInfoFrame), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(UIFrames.eBuildingSellInfoFrame), false);
 
             TargetBuilding._getStateMachine().ChangeToState((int)(LogicObjs.MainCityStates.eBuildingSelling));
 
             HttpMsgSender.Http_Building_Sender.SellBuildingRequest(TargetBuilding);
 
-            App.Instance._getAudioSys().Play(AudioResources.bubble, false, false, 1.0f);
+            App.Sound.Play(AudioResources.bubble, false, false, 1.0f);
         }
 
         private void HandleCancel(GUIMsg msg)
         {
-            App.Instance.GUIMainMgr.DeActive((int)(UIFrames.eBuildingSellInfoFrame), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(UIFrames.eBuildingSellInfoFrame), false);
 
-            App.Instance._getAudioSys().Play(AudioResources.bubble, false, false, 1.0f);
+            App.Sound.Play(AudioResources.bubble, false, false, 1.0f);
         }
         #endregion
     }

@@ -55,14 +55,14 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleBuildingUpgradeMsg(GUIMsg msg)
         {
-            DataSystem.DataSysUser dataSysUser = App.Instance.m_DataSysMgr.GetDataSys((int)(LittleEmpire2.GameLogic.Type.DataType.EDataSys.eUser)) as DataSystem.DataSysUser;
+            DataSystem.DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSystem.DataSysID.User) as DataSystem.DataSysUser;
             SampleBuildingDataComp buildingComp = TargetBuilding.GetComp((int)(LittleEmpire2.GameLogic.LogicComps.ELogicCompSet.eLogicComp_Building_Data)) as SampleBuildingDataComp;
-            PBBuildingUpgradeConf nextLevelData = App.Instance.m_ConfigMgr.GetBuildingUpgradeConf(buildingComp.m_sampleBuildingData.type, buildingComp.m_sampleBuildingData.level + 1);
+            PBBuildingUpgradeConf nextLevelData = App.CurGame.ConfigManager.GetBuildingUpgradeConf(buildingComp.m_sampleBuildingData.type, buildingComp.m_sampleBuildingData.level + 1);
 
-            DataSystem.DataSysUser dataSysUser2 = App.Instance.m_DataSysMgr.GetDataSys((int)(LittleEmpire2.GameLogic.Type.DataType.EDataSys.eUser)) as DataSystem.DataSysUser;
-            com.zenmera.highlordserver.proto.config.PBConfReward fee = App.Instance.m_ConfigMgr.GetReward(nextLevelData);
+            DataSystem.DataSysUser dataSysUser2 = App.CurGame.DataSysMgr.GetDataSys(DataSystem.DataSysID.User) as DataSystem.DataSysUser;
+            com.zenmera.highlordserver.proto.config.PBConfReward fee = App.CurGame.ConfigManager.GetReward(nextLevelData);
 
-            DataSystem.DataSysItem dataSysItem = App.Instance.m_DataSysMgr.GetDataSys((int)(LittleEmpire2.GameLogic.Type.DataType.EDataSys.eItem)) as DataSystem.DataSysItem;
+            DataSystem.DataSysItem dataSysItem = App.CurGame.DataSysMgr.GetDataSys(DataSystem.DataSysID.Item) as DataSystem.DataSysItem;
 
             if (fee != null)
             {
@@ -84,10 +84,10 @@ namespace LittleEmpire2.GameLogic.UI
                 }
                 else
                 {
-                    PBItemConf itemConf = App.Instance.m_ConfigMgr.GetItemConf(fee.type);
+                    PBItemConf itemConf = App.CurGame.ConfigManager.GetItemConf(fee.type);
                     if (dataSysItem.GetItemCount(fee.type) < fee.count)
                     {
-                        UICommon.ShowToast(App.UiLocalizationManager.GetMutiText("text_881"));
+                        UICommon.ShowToast(App.Multilanguage.GetMutiText("text_881"));
                         return;
                     }
                 }
@@ -95,21 +95,21 @@ namespace LittleEmpire2.GameLogic.UI
 
             if (dataSysUser.m_userData.level < nextLevelData.userLevel)
             {
-                string hind = App.UiLocalizationManager.GetMutiText("text_192");
+                string hind = App.Multilanguage.GetMutiText("text_192");
                 hind = hind.Replace("{0}", (nextLevelData.userLevel + 1).ToString());
                 UICommon.ShowToast(hind);
                 return;
             }
 
-            App.Instance.GUIMainMgr.DeActive((int)(UIFrames.eBuildingUpgradeInfoFrame), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(UIFrames.eBuildingUpgradeInfoFrame), false);
             HttpMsgSender.Http_Building_Sender.UpgradeBuildingRequest(TargetBuilding);
         }
 
         private void HandleBuildingUpgradeCloseMsg(GUIMsg msg)
         {
-            App.Instance.GUIMainMgr.DeActive((int)(UIFrames.eBuildingUpgradeInfoFrame), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(UIFrames.eBuildingUpgradeInfoFrame), false);
 
-            App.Instance._getAudioSys().Play(AudioResources.bubble, false, false, 1.0f);
+            App.Sound.Play(AudioResources.bubble, false, false, 1.0f);
         }
         #endregion
     }

@@ -43,19 +43,19 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleMonthCardMsg(GUIMsg msg)
         {
-            App.Instance.GUIMainMgr.Active((int)UIFrames.eMonthCardFrame);
+            App.CurGame.GUIFrameMgr.Active((int)UIFrames.eMonthCardFrame);
         }
 
         private void HandleVipInfoMsg(GUIMsg msg)
         {
-            App.Instance.GUIMainMgr.DeActive((int)UIFrames.eBuyDiamondFrame, false);
-            App.Instance.GUIMainMgr.Active((int)UIFrames.eShopFrame);
+            App.CurGame.GUIFrameMgr.DeActive((int)UIFrames.eBuyDiamondFrame, false);
+            App.CurGame.GUIFrameMgr.Active((int)UIFrames.eShopFrame);
         }
 
         private void HandleCloseBuyDiamondMsg(GUIMsg msg)
         {
-            App.Instance.GUIMainMgr.DeActive((int)UIFrames.eBuyDiamondFrame, false);
-            App.Instance._getAudioSys().Play(AudioResources.bubble, false, false, 1.0f);
+            App.CurGame.GUIFrameMgr.DeActive((int)UIFrames.eBuyDiamondFrame, false);
+            App.Sound.Play(AudioResources.bubble, false, false, 1.0f);
         }
         #endregion
 

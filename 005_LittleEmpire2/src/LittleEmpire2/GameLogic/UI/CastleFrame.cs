@@ -61,29 +61,29 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleUserRegMsg(GUIMsg msg)
         {
-            App.Instance.GUIMainMgr.DeActive((int)(UIFrames.eCastleFrame), false);
-            App.Instance.GUIMainMgr.Active((int)(UIFrames.ePortraitFrame));
+            App.CurGame.GUIFrameMgr.DeActive((int)(UIFrames.eCastleFrame), false);
+            App.CurGame.GUIFrameMgr.Active((int)(UIFrames.ePortraitFrame));
         }
 
         private void HandleChangeHeadMsg(GUIMsg msg)
         {
-            App.Instance.GUIMainMgr.Active((int)(UIFrames.eChangeHeadFrame));
+            App.CurGame.GUIFrameMgr.Active((int)(UIFrames.eChangeHeadFrame));
         }
 
         private void HandleChangePasswordMsg(GUIMsg msg)
         {
-            App.Instance.GUIMainMgr.Active((int)(UIFrames.eChangePasswordFrame));
+            App.CurGame.GUIFrameMgr.Active((int)(UIFrames.eChangePasswordFrame));
         }
 
         private void HandleChangeAccountMsg(GUIMsg msg)
         {
-            App.Instance.GUIMainMgr.DeActive((int)(UIFrames.eCastleFrame), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(UIFrames.eCastleFrame), false);
 
 
-            App.Instance._getStateMgr().PushWaitingState((int)(EGameState.eLoginState), new LoginStateParam());
+            App.CurGame.GameStateMgr.PushWaitingState(GameStateID.LOGIN, new LoginStateParam());
 
             LoadingStateParam param = new LoadingStateParam("Login", true);
-            App.Instance._getStateMgr().SwitchTo((int)EGameState.eLoadingState, param);
+            App.CurGame.GameStateMgr.SwitchTo(GameStateID.LOADING, param);
         }
 
         private void HandleCastleSoldierMsg(GUIMsg msg)
@@ -114,8 +114,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         private int SoldierComparator(PBViewArmySoldierCount lhs, PBViewArmySoldierCount rhs)
         {
-            PBWarriorConf lhsWarriorConf = App.Instance.m_ConfigMgr.GetWarriorConf(lhs.type, 0);
-            PBWarriorConf rhsWarriorConf = App.Instance.m_ConfigMgr.GetWarriorConf(rhs.type, 0);
+            PBWarriorConf lhsWarriorConf = App.CurGame.ConfigManager.GetWarriorConf(lhs.type, 0);
+            PBWarriorConf rhsWarriorConf = App.CurGame.ConfigManager.GetWarriorConf(rhs.type, 0);
             return lhsWarriorConf.showId == rhsWarriorConf.showId ? 0 : lhsWarriorConf.showId < rhsWarriorConf.showId ? -1 : 1;
         }
 
@@ -123,7 +123,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
 
             this.CallWapperFunction("CastleObjsClear", null);
-            DataSysUser dataSysUser = App.Instance.m_DataSysMgr.GetDataSys((int)(LittleEmpire2.GameLogic.Type.DataType.EDataSys.eUser)) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             if (iType == (int)(Testing.ECastleWindowType.eBaseInfo))
             {
 
@@ -172,7 +172,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             else if (iType == (int)Testing.ECastleWindowType.eCrusadeSoldier)
             {
-                DataSysUser dataUser = App.Instance.m_DataSysMgr.GetDataSys((int)(LittleEmpire2.GameLogic.Type.DataType.EDataSys.eUser)) as DataSysUser;
+                DataSysUser dataUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
                 PBViewCrusade crusade = dataUser.m_userData.crusade;
 
                 List<PBViewArmySoldierCount> defenses = new List<PBViewArmySoldierCount>();
@@ -208,8 +208,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseCastleMsg(GUIMsg msg)
         {
-            App.Instance.GUIMainMgr.DeActive((int)(UIFrames.eCastleFrame), false);
-            App.Instance._getAudioSys().Play(AudioResources.bubble, false, false, 1.0f);
+            App.CurGame.GUIFrameMgr.DeActive((int)(UIFrames.eCastleFrame), false);
+            App.Sound.Play(AudioResources.bubble, false, false, 1.0f);
         }
         #endregion
     }

@@ -35,8 +35,8 @@ namespace LittleEmpire2.GameLogic.UI
         #region Handler
         private void HandleCloseChangeHeadMsg(GUIMsg msg)
         {
-            App.Instance.GUIMainMgr.DeActive((int)(UIFrames.eChangeHeadFrame), false);
-            App.Instance._getAudioSys().Play(AudioResources.bubble, false, false, 1.0f);
+            App.CurGame.GUIFrameMgr.DeActive((int)(UIFrames.eChangeHeadFrame), false);
+            App.Sound.Play(AudioResources.bubble, false, false, 1.0f);
         }
         #endregion
 
@@ -51,7 +51,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             int nIndex = 0;
 
-            System.Collections.Generic.Dictionary<int, com.zenmera.highlordserver.proto.config.PBIconConf> dicTemp = App.Instance.m_ConfigMgr.GetIconConfDic();
+            System.Collections.Generic.Dictionary<int, com.zenmera.highlordserver.proto.config.PBIconConf> dicTemp = App.CurGame.ConfigManager.GetIconConfDic();
 
             foreach (com.zenmera.highlordserver.proto.config.PBIconConf conf in dicTemp.Values)
             {
@@ -61,10 +61,10 @@ namespace LittleEmpire2.GameLogic.UI
 
             this.CallWapperFunction("SetHeroHeadPos", nIndex / 5);
 
-            DataSystem.DataSysUser dataSysUser = App.Instance.m_DataSysMgr.GetDataSys((int)(LittleEmpire2.GameLogic.Type.DataType.EDataSys.eUser)) as DataSystem.DataSysUser;
+            DataSystem.DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSystem.DataSysID.User) as DataSystem.DataSysUser;
             foreach (com.zenmera.highlordserver.proto.view.PBViewHero iter in dataSysUser.m_userData.heroes)
             {
-                com.zenmera.highlordserver.proto.config.PBWarriorConf hero = App.Instance.m_ConfigMgr.GetHeroConf(iter.gid, iter.star);
+                com.zenmera.highlordserver.proto.config.PBWarriorConf hero = App.CurGame.ConfigManager.GetHeroConf(iter.gid, iter.star);
                 this.CallWapperFunction("AddHeroHeadItem", hero);
             }
         }

@@ -37,7 +37,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void OnChargeCloseBtn(GUIMsg msg)
         {
-            App.Instance.GUIMainMgr.DeActive((int)(UIFrames.eChargeRewardFrame), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(UIFrames.eChargeRewardFrame), false);
         }
         #endregion
         private void HandleChargeRewardMsg(GUIMsg msg)

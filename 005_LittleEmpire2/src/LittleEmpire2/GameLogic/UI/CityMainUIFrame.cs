@@ -61,7 +61,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleRotateCamMsg(GUIMsg msg)
         {
-            NormalCamAI ai = App.m_Instance.mGameLogicWorld.mapCamera.CameraAI as NormalCamAI;
+            NormalCamAI ai = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
             ai.ChangeView();
         }
 
@@ -71,7 +71,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleBoxMsg(GUIMsg msg)
         {
-            List<LogicObj> objList = App.m_Instance.mGameLogicWorld.GetLogicObjsByType((int)LogicObj.EType.eBuilding);
+            List<LogicObj> objList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObj.EType.eBuilding);
             foreach (LogicObj obj in objList)
             {
                 ObjToBag(obj);
@@ -90,7 +90,7 @@ namespace LittleEmpire2.GameLogic.UI
             if (obj == null) return;
             obj.mLogicObjSFSM.ChangeToState((int)Building.BuildingSFSM.EState.eRemove2Bag);
 
-            DataSysBuildings dataSysBuildings = App.m_Instance.mDataSystemMgr.GetDataSys((int)ESysID.eBulidings) as DataSysBuildings;
+            DataSysBuildings dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
             dataSysBuildings.BuildToBox(obj);
         }
 
@@ -100,7 +100,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleToBoxMsg(GUIMsg msg)
         {
-            TranslateBuildingOperation translateOperation = App.m_Instance.mGameLogicWorld.curOperation as TranslateBuildingOperation;
+            TranslateBuildingOperation translateOperation = App.CurGame.LogicSceneMgr.OperationMgr as TranslateBuildingOperation;
             LogicObj obj = translateOperation.TranslateLogicObj;
             ObjToBag(obj);
 
@@ -114,7 +114,7 @@ namespace LittleEmpire2.GameLogic.UI
         public void Refresh()
         {
             this.CallWapperFunction("Clear");
-            DataSysBuildings dataSysBuildings = App.m_Instance.mDataSystemMgr.GetDataSys((int)ESysID.eBulidings) as DataSysBuildings;
+            DataSysBuildings dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
             foreach (LogicObj obj in dataSysBuildings.buildingsInBag)
             {
                 this.CallWapperFunction("AddBoxItem", obj);
@@ -128,7 +128,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleTransformSaveMsg(GUIMsg msg)
         {
-            DataSysBuildings dataSysBuildings = App.m_Instance.mDataSystemMgr.GetDataSys((int)ESysID.eBulidings) as DataSysBuildings;
+            DataSysBuildings dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
             if (dataSysBuildings.buildingsInBag.Count > 0)
             {
                 Logger.Log("Bag is not empty!!!");
@@ -136,7 +136,7 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
 
-            if (App.m_Instance.mGameLogicWorld.HasForbidenBuildling())
+            if (App.CurGame.LogicSceneMgr.HasForbidenBuildling())
             {
                 Logger.Log("Can not place Building there!!!");
                 UICommon.ShowMessageBox("Can not place Building there!!!"); 
@@ -145,10 +145,10 @@ namespace LittleEmpire2.GameLogic.UI
 
             // Camera angle index -1 marks a view that must be switched back before normal play
             // resumes.
-            if (App.m_Instance.mGameLogicWorld.curOperation is TranslateBuildingOperation)
+            if (App.CurGame.LogicSceneMgr.OperationMgr is TranslateBuildingOperation)
             {
-                (App.m_Instance.mGameStateMgr.mCurrentState as BuildingState).ToNormalOperation();
-                NormalCamAI ai = App.m_Instance.mGameLogicWorld.mapCamera.CameraAI as NormalCamAI;
+                (App.CurGame.GameStateMgr.CurrentState as BuildingState).ToNormalOperation();
+                NormalCamAI ai = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
                 if (ai.mCurCamAngleIndex == -1) ai.ChangeView();
             }
         }
@@ -162,7 +162,7 @@ namespace LittleEmpire2.GameLogic.UI
             Logger.LogWarning("HandleDeleteBoxItemMsg");
             DeleteBoxItemMsg item = msg as DeleteBoxItemMsg;
             this.CallWapperFunction("DeleteBoxItem",item.tid);
-            DataSysBuildings dataSysBuildings = App.m_Instance.mDataSystemMgr.GetDataSys((int)ESysID.eBulidings) as DataSysBuildings;
+            DataSysBuildings dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
             dataSysBuildings.buildingsInBag.Remove(item.tid);
             Refresh();
         }
@@ -173,24 +173,24 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleTransformCancelMsg(GUIMsg msg)
         {
-            DataSysBuildings dataSysBuildings = App.m_Instance.mDataSystemMgr.GetDataSys((int)ESysID.eBulidings) as DataSysBuildings;
+            DataSysBuildings dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
             foreach (LogicObj obj in dataSysBuildings.buildingsInBag)
             {
-                App.m_Instance.mGameLogicWorld.AddLogicObjImm(obj);
+                App.CurGame.LogicSceneMgr.AddLogicObjImm(obj);
             }
             dataSysBuildings.buildingsInBag.Clear();
             this.CallWapperFunction("Clear");
 
 
-            (App.m_Instance.mGameStateMgr.mCurrentState as BuildingState).ToNormalOperation();
+            (App.CurGame.GameStateMgr.CurrentState as BuildingState).ToNormalOperation();
             // The camera is restored before RestoreAllBuildingPos moves buildings back to where
             // they were.
-            NormalCamAI ai = App.m_Instance.mGameLogicWorld.mapCamera.CameraAI as NormalCamAI;
+            NormalCamAI ai = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
             if (ai.mCurCamAngleIndex == -1) ai.ChangeView();
-            (App.m_Instance.mGameStateMgr.mCurrentState as BuildingState).RestoreAllBuildingPos();
+            (App.CurGame.GameStateMgr.CurrentState as BuildingState).RestoreAllBuildingPos();
 
             // Frame 17 is deactivated by raw id rather than through the frame id enum.
-            App.m_Instance.mGuiManager.DeActive(17, false);
+            App.CurGame.GUIFrameMgr.DeActive(17, false);
             
         }
 
@@ -200,13 +200,13 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleContinueToBoxMsg(GUIMsg msg)
         {
-            if ((App.m_Instance.mGameLogicWorld.curOperation as TranslateBuildingOperation).placeInBox)
+            if ((App.CurGame.LogicSceneMgr.OperationMgr as TranslateBuildingOperation).placeInBox)
             {
-                (App.m_Instance.mGameLogicWorld.curOperation as TranslateBuildingOperation).placeInBox = false;
+                (App.CurGame.LogicSceneMgr.OperationMgr as TranslateBuildingOperation).placeInBox = false;
             }
-            else if (!(App.m_Instance.mGameLogicWorld.curOperation as TranslateBuildingOperation).placeInBox)
+            else if (!(App.CurGame.LogicSceneMgr.OperationMgr as TranslateBuildingOperation).placeInBox)
             {
-                (App.m_Instance.mGameLogicWorld.curOperation as TranslateBuildingOperation).placeInBox = true;
+                (App.CurGame.LogicSceneMgr.OperationMgr as TranslateBuildingOperation).placeInBox = true;
             }
         }
 
@@ -216,15 +216,15 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleSelectRowMsg(GUIMsg msg)
         {
-            TranslateBuildingOperation op = App.m_Instance.mGameLogicWorld.curOperation as TranslateBuildingOperation;
+            TranslateBuildingOperation op = App.CurGame.LogicSceneMgr.OperationMgr as TranslateBuildingOperation;
             if (op.selectRowStatue == 0)
             {
-                (App.m_Instance.mGameStateMgr.mCurrentState as BuildingState).ToSelectRowState();
+                (App.CurGame.GameStateMgr.CurrentState as BuildingState).ToSelectRowState();
                 op.selectRowStatue = 1;
             }
             else if (op.selectRowStatue == 1)
             {
-                (App.m_Instance.mGameStateMgr.mCurrentState as BuildingState).ShowAllBuildingsGrounds();
+                (App.CurGame.GameStateMgr.CurrentState as BuildingState).ShowAllBuildingsGrounds();
                 op.selectRowStatue = 0;
             }
         }

@@ -100,14 +100,14 @@ namespace LittleEmpire2.GameLogic.UI
         {
             if (DialogConfirmEvent != null) DialogConfirmEvent(true);
            
-            App.m_Instance.mGuiManager.DeActive((int)EFrameIDs.eCommonDialog, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)EFrameIDs.eCommonDialog, false);
         }
 
         private void HandleCommonDialogCancel(GUIMsg msg)
         {
             if (DialogConfirmEvent != null) DialogConfirmEvent(false);
 
-            App.m_Instance.mGuiManager.DeActive((int)EFrameIDs.eCommonDialog, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)EFrameIDs.eCommonDialog, false);
         }
 
         private void HandleCommonDialogFeature1(GUIMsg msg)
@@ -129,7 +129,7 @@ namespace LittleEmpire2.GameLogic.UI
             base.Active();
             CallWapperFunction("FillContent", m_ConfirmDialogStr);
             CallWapperFunction("ShowType", cancelBtnShowed);
-            CallWapperFunction("SetLabel3", label3Str == string.Empty? App.mLocalManager.GetMutiText("text_13") : label3Str);
+            CallWapperFunction("SetLabel3", label3Str == string.Empty? App.Multilanguage.GetMutiText("text_13") : label3Str);
             
             if (!cancelBtnShowed)
             {

@@ -34,7 +34,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleRandomName(GUIMsg msg)
         {
-            CallWapperFunction("RandomNewName", App.m_Instance.mRandomNameManager.RandomNewName());
+            CallWapperFunction("RandomNewName", App.CurGame.UserNameMgr.RandomNewName());
         }
 
 
@@ -59,14 +59,14 @@ namespace LittleEmpire2.GameLogic.UI
         public void HandleCreateNameFailed(int errCode)
         {
 
-            string str = App.mLocalManager.GetMutiText("error_" + errCode.ToString());
+            string str = App.Multilanguage.GetMutiText("error_" + errCode.ToString());
 
             UICommon.ShowToast(str);
         }
 
         public void HandleCreateNameSuccess()
         {
-            App.m_Instance.mGuiManager.DeActive((int)EFrameIDs.eCreateName,false);
+            App.CurGame.GUIFrameMgr.DeActive((int)EFrameIDs.eCreateName,false);
         }
         #endregion
     }

@@ -47,11 +47,11 @@ namespace LittleEmpire2.GameLogic.UI
 
             // Frame 5 is always closed when this frame opens; the hang-up frame is closed only if
             // it is open.
-            App.m_Instance.mGuiManager.DeActive(5, false);
+            App.CurGame.GUIFrameMgr.DeActive(5, false);
 
-            if (App.m_Instance.mGuiManager.IsActive((int)EFrameIDs.eHangUp))
+            if (App.CurGame.GUIFrameMgr.IsActive((int)EFrameIDs.eHangUp))
             {
-                App.m_Instance.mGuiManager.DeActive((int)EFrameIDs.eHangUp, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)EFrameIDs.eHangUp, false);
             }
         }
 
@@ -59,8 +59,8 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // With no map camera, the method returns before base.DeActive, so the frame is not
             // deactivated.
-            if (App.m_Instance.mGameLogicWorld.mapCamera == null) return;
-            NormalCamAI ai = App.m_Instance.mGameLogicWorld.mapCamera.CameraAI as NormalCamAI;
+            if (App.CurGame.LogicSceneMgr.GameCamera == null) return;
+            NormalCamAI ai = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
             if (ai != null)
             {
                 ai.StopCrusade();
@@ -78,7 +78,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             inCrusadeHeroData.Clear();
 
-            DataSysUser userData = App.m_Instance.mDataSystemMgr.GetDataSys((int)ESysID.eUser) as DataSysUser;
+            DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             PBViewCrusade crusadeData = userData.mUserData.crusade;
             for (int i = 0; i < crusadeData.fightedHeros.Count; i += 3)
             {

@@ -45,16 +45,16 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void OnReceiveRewardCloseBtn(GUIMsg msg)
         {
-            App.m_Instance.mGuiManager.DeActive((int)EFrameIDs.CrusadeResult,false);
+            App.CurGame.GUIFrameMgr.DeActive((int)EFrameIDs.CrusadeResult,false);
             CrusadeFrame.m_Instance.CallWapperFunction("EnableOppsTween");
 
-            DataSysUser userData = App.m_Instance.mDataSystemMgr.GetDataSys((int)ESysID.eUser) as DataSysUser;
+            DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             PBViewCrusade crusadeData = userData.mUserData.crusade;
             if (crusadeData.finalFinished)
             {
-                ExpandTerrainWinFrame.m_Instance.titleStr = App.mLocalManager.GetMutiText("text_1001");
-                ExpandTerrainWinFrame.m_Instance.tipsStr = App.mLocalManager.GetMutiText("text_1002");
-                App.m_Instance.mGuiManager.Active((int)EFrameIDs.ExpandTerrainWin);
+                ExpandTerrainWinFrame.m_Instance.titleStr = App.Multilanguage.GetMutiText("text_1001");
+                ExpandTerrainWinFrame.m_Instance.tipsStr = App.Multilanguage.GetMutiText("text_1002");
+                App.CurGame.GUIFrameMgr.Active((int)EFrameIDs.ExpandTerrainWin);
             }
         }
         

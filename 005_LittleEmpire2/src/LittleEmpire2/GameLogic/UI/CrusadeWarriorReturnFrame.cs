@@ -52,7 +52,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseWarriorReturn(GUIMsg msg)
         {
-            App.ࡔ.fzn.DeActive(805);
+            App.CurGame.GUIFrameMgr.DeActive(805);
         }
 
         public override void Active()

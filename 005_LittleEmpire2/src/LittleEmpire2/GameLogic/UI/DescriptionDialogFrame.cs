@@ -42,8 +42,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleDescriptionDialogClose(GUIMsg msg)
         {
-            App.ࡔ.fzn.DeActive(731);
-            App.ࡍ.Play(AudioResources.bubble);
+            App.CurGame.GUIFrameMgr.DeActive(731);
+            App.Sound.Play(AudioResources.bubble);
         }
 
         private void HandleOnClkDesc(GUIMsg msg)
@@ -65,7 +65,7 @@ namespace LittleEmpire2.GameLogic.UI
             emr = desc;
             // Must come after the assignments above; activating first would show the previous url
             // and text.
-            App.ࡔ.fzn.Active(731);
+            App.CurGame.GUIFrameMgr.Active(731);
 
         }
 

@@ -50,7 +50,7 @@ namespace LittleEmpire2.GameLogic.UI
         public override void Active()
         {
             base.Active();
-            DataSysItem itemSys = App.ࡔ.fzo.GetDataSys((int)EDataSystemType.Type_ItemsBag) as DataSysItem;
+            DataSysItem itemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
             // The bag list is rebuilt first so the tables reflect the current items.
             itemSys.ReBuildBagList();
             Logger.Log("HeroToBattleFrame.ChangeEquipIndex" + HeroToBattleFrame.ࢲ);

@@ -36,7 +36,7 @@ namespace LittleEmpire2.GameLogic.UI
         public override void Active()
         {
             // Rebuilds the bag before base.Active so the wrapper's reinit sees fresh item data.
-            DataSysItem itemSys = App.ࡔ.fzo.GetDataSys((int)EDataSystemType.Type_ItemsBag) as DataSysItem;
+            DataSysItem itemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
             itemSys.ReBuildBagList();
             base.Active();
             CallWapperFunction("ReInitUI");
@@ -45,7 +45,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleCloseEquipDecompose(GUIMsg msg)
         {
             // Frame 403 is closed by a fixed id.
-            App.ࡔ.fzn.DeActive(403);
+            App.CurGame.GUIFrameMgr.DeActive(403);
 
         }
 

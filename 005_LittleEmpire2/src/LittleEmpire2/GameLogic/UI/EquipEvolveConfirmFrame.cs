@@ -52,7 +52,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.Active();
             // The level-up sound plays before the wrapper builds the UI.
-            App.ࡍ.Play(AudioResources.levelup);
+            App.Sound.Play(AudioResources.levelup);
             CallWapperFunction("InitUI");
         }
     }

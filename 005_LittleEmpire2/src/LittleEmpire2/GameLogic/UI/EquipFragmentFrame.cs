@@ -40,14 +40,14 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void ShowEquipFragmentFrame()
         {
-            App.ࡔ.fzn.Active(741);
+            App.CurGame.GUIFrameMgr.Active(741);
 
         }
 
         private void HandleCloseEquipFragment(GUIMsg msg)
         {
-            App.ࡔ.fzn.DeActive(741);
-            App.ࡍ.Play(AudioResources.bubble);
+            App.CurGame.GUIFrameMgr.DeActive(741);
+            App.Sound.Play(AudioResources.bubble);
         }
 
 

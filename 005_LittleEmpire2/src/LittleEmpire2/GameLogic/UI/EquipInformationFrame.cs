@@ -65,8 +65,8 @@ namespace LittleEmpire2.GameLogic.UI
             msgMgr.RegisterHandler(SysUtil.StringToHash("EquipInfo_Upgrade"), this.HandleEquipInfo_Upgrade);
             // Gem events come through a separate event system, so they are registered apart from
             // the GUI messages.
-            App.ࡔ.ࢥ.RegisterHandler("UserGemCreate", this.HandleUserGemCreate);
-            App.ࡔ.ࢥ.RegisterHandler("UserGemFragmentUpdate", this.HandleUserGemFragmentUpdate);
+            App.CurGame.EventMgr.RegisterHandler("UserGemCreate", this.HandleUserGemCreate);
+            App.CurGame.EventMgr.RegisterHandler("UserGemFragmentUpdate", this.HandleUserGemFragmentUpdate);
         }
 
         internal override void UnRegisterHandlers(GUIMsgMgr msgMgr)
@@ -77,8 +77,8 @@ namespace LittleEmpire2.GameLogic.UI
             msgMgr.UnRegisterHandler(SysUtil.StringToHash("EquipInfo_Strength"), this.HandleEquipInfo_Strength);
             msgMgr.UnRegisterHandler(SysUtil.StringToHash("EquipInfo_GemInlay"), this.HandleEquipInfo_GemInlay);
             msgMgr.UnRegisterHandler(SysUtil.StringToHash("EquipInfo_Upgrade"), this.HandleEquipInfo_Upgrade);
-            App.ࡔ.ࢥ.UnRegisterHandler("UserGemCreate", this.HandleUserGemCreate);
-            App.ࡔ.ࢥ.UnRegisterHandler("UserGemFragmentUpdate", this.HandleUserGemFragmentUpdate);
+            App.CurGame.EventMgr.UnRegisterHandler("UserGemCreate", this.HandleUserGemCreate);
+            App.CurGame.EventMgr.UnRegisterHandler("UserGemFragmentUpdate", this.HandleUserGemFragmentUpdate);
         }
 
 
@@ -86,7 +86,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // Gem events can arrive while closed; the UI is only rebuilt when frame 206 is
             // showing.
-            if (App.ࡔ.fzn.IsActive(206))
+            if (App.CurGame.GUIFrameMgr.IsActive(206))
             {
                 CallWapperFunction("InitUI", ࡓ);
             }
@@ -94,7 +94,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void HandleUserGemFragmentUpdate(Event evt)
         {
-            if (App.ࡔ.fzn.IsActive(206))
+            if (App.CurGame.GUIFrameMgr.IsActive(206))
             {
                 CallWapperFunction("InitUI", ࡓ);
             }
@@ -125,7 +125,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private bool HaveEquip(int equipSlot)
         {
-            DataSysItem itemSys = App.ࡔ.fzo.GetDataSys((int)EDataSystemType.Type_ItemsBag) as DataSysItem;
+            DataSysItem itemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
             if (equipSlot == 1 && null != itemSys.GetEquip(HeroToBattleFrame.eph.weaponId))
             {
                 return true;
@@ -155,8 +155,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleEquipInfo_Change(GUIMsg msg)
         {
-            var itemSys = App.ࡔ.fzo.GetDataSys((int)EDataSystemType.Type_ItemsBag) as DataSysItem;
-            PBEquipConf equipConf = App.ࡔ.ࣀ.GetEquipConf(ࡓ.gid);
+            var itemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
+            PBEquipConf equipConf = App.CurGame.ConfigManager.GetEquipConf(ࡓ.gid);
             // The bag is rebuilt before counting so the count uses current items.
             itemSys.ReBuildBagList();
             int usableCount = 0;
@@ -188,18 +188,18 @@ namespace LittleEmpire2.GameLogic.UI
             // opened.
             if (usableCount > 0)
             {
-                App.ࡔ.fzn.Active(408);
+                App.CurGame.GUIFrameMgr.Active(408);
             }
             else
             {
-                UICommon.ShowToast(App.fup.GetMutiText("text_426"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_426"));
                 return;
             }
             // The id must be stored before frame 408 opens so that screen knows which piece is
             // being replaced.
             EquipChooseFrame.ࠃ = ࡓ.id;
-            App.ࡔ.fzn.Active(408);
-            App.ࡔ.fzn.DeActive(206);
+            App.CurGame.GUIFrameMgr.Active(408);
+            App.CurGame.GUIFrameMgr.DeActive(206);
         }
 
         /// <summary>
@@ -227,15 +227,15 @@ namespace LittleEmpire2.GameLogic.UI
             // Removal is only sent when the chosen slot really holds equipment.
             if (!HaveEquip(HeroToBattleFrame.ࢲ))
             {
-                UICommon.ShowMessageBox(App.fup.GetMutiText("equip_wear_no_equip_to_unload"));
+                UICommon.ShowMessageBox(App.Multilanguage.GetMutiText("equip_wear_no_equip_to_unload"));
                 return;
             }
             Http_HeroManagemnet_Sender.SendPBUnEquipHeroMessage((int)(HeroToBattleFrame.ࢲ), (HeroToBattleFrame.eph.id));
-            App.ࡔ.fzn.DeActive(206);
+            App.CurGame.GUIFrameMgr.DeActive(206);
             // The choose screen is closed too if it is open, so it does not show a stale list.
-            if (App.ࡔ.fzn.IsActive(408))
+            if (App.CurGame.GUIFrameMgr.IsActive(408))
             {
-                App.ࡔ.fzn.DeActive(408);
+                App.CurGame.GUIFrameMgr.DeActive(408);
             }
         }
 
@@ -244,21 +244,21 @@ namespace LittleEmpire2.GameLogic.UI
             // The upgrade screen gets both the whole equipment and its id before it opens.
             EquipUpgradeFrame.ene = ࡓ;
             EquipUpgradeFrame.ࡥ.enc = ࡓ.id;
-            App.ࡔ.fzn.Active(216);
-            App.ࡔ.fzn.DeActive(206);
+            App.CurGame.GUIFrameMgr.Active(216);
+            App.CurGame.GUIFrameMgr.DeActive(206);
         }
 
         private void HandleEquipInfo_GemInlay(GUIMsg msg)
         {
             GemInlayFrame.ࠐ = ࡓ;
-            App.ࡔ.fzn.Active(405);
-            App.ࡔ.fzn.DeActive(206);
+            App.CurGame.GUIFrameMgr.Active(405);
+            App.CurGame.GUIFrameMgr.DeActive(206);
 
         }
 
         private void HandleEquipInfo_Upgrade(GUIMsg msg)
         {
-            PBEquipConf equipConf = App.ࡔ.ࣀ.GetEquipConf(ࡓ.gid);
+            PBEquipConf equipConf = App.CurGame.ConfigManager.GetEquipConf(ࡓ.gid);
             bool allSlotsFilled = true;
             // Only the first gemSlot slots are checked; slots past 5 fall to default and count as
             // filled.
@@ -323,7 +323,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             else
             {
-                UICommon.ShowToast(App.fup.GetMutiText("text_1045"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1045"));
             }
         }
     }

@@ -57,9 +57,9 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleEquipStrengtheng(GUIMsg msg)
         {
-            DataSysUser userData = App.GetGameData().GetDataSys(EGameDataId.eUser) as DataSysUser;
-            var equipConfig = App.GetGameData().m_ConfigData.GetEquipConf(m_ViewPbEquip.gid);
-            var lvUpConfig = App.GetGameData().m_ConfigData.GetEquipEnhanceConf(equipConfig.type, m_ViewPbEquip.level);
+            DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+            var equipConfig = App.CurGame.ConfigManager.GetEquipConf(m_ViewPbEquip.gid);
+            var lvUpConfig = App.CurGame.ConfigManager.GetEquipEnhanceConf(equipConfig.type, m_ViewPbEquip.level);
             // Cost comes from the enhance entry for the equipment type at its current level, the
             // level about to be left.
             if (lvUpConfig.enhanceGold > userData.m_PbUser.gold)
@@ -67,7 +67,7 @@ namespace LittleEmpire2.GameLogic.UI
                 ShopFrame.Instance.DealInsufficientGold();
             }else if (m_ViewPbEquip.level >= userData.m_PbUser.level)
             {
-                UICommon.ShowToast(App.GetGameText().GetMutiText("text_209"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_209"));
             }
             else
             {
@@ -83,16 +83,16 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleOneKeyEquipStrengtheng(GUIMsg msg)
         {
-            DataSysUser userData = App.GetGameData().GetDataSys(EGameDataId.eUser) as DataSysUser;
-            var equipConfig = App.GetGameData().m_ConfigData.GetEquipConf(m_ViewPbEquip.gid);
-            var lvUpConfig = App.GetGameData().m_ConfigData.GetEquipEnhanceConf(equipConfig.type, m_ViewPbEquip.level);
+            DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+            var equipConfig = App.CurGame.ConfigManager.GetEquipConf(m_ViewPbEquip.gid);
+            var lvUpConfig = App.CurGame.ConfigManager.GetEquipEnhanceConf(equipConfig.type, m_ViewPbEquip.level);
             if (lvUpConfig.enhanceGold > userData.m_PbUser.gold)
             {
                 ShopFrame.Instance.DealInsufficientGold();
             }
             else if (m_ViewPbEquip.level >= userData.m_PbUser.level)
             {
-                UICommon.ShowToast(App.GetGameText().GetMutiText("text_209"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_209"));
             }
             else
             {

@@ -81,7 +81,7 @@ namespace LittleEmpire2.GameLogic.UI
             // Cleared so the next opening must supply a fresh equipment view.
             m_ViewPbEquip = null;
             // The storage screen is refreshed only if it is open, so that it shows the new levels.
-            if (App.GetGuiManager().IsActive(EFrameIDs.EQUIPMENT_STORAGE))
+            if (App.CurGame.GUIFrameMgr.IsActive(EFrameIDs.EQUIPMENT_STORAGE))
             {
                 //装备界面
                 EquipFrame.Instance.CallWapperFunction("RefreshTable",null);

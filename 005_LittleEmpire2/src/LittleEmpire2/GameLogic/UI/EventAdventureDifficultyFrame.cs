@@ -40,7 +40,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void OnCloseBtn(GUIMsg msg)
         {
-            App.GetGuiManager().DeActive(m_NeedId);
+            App.CurGame.GUIFrameMgr.DeActive(m_NeedId);
         }
 
         public override void Active()

@@ -64,14 +64,14 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleExpandTerrainBattleMsg(GUIMsg msg)
         {
-            DataSysUser user_data = App.GetGameData().GetDataSys(EGameDataId.eUser) as DataSysUser;
-            PBEnlargeInstanceConf confObj = App.GetGameData().m_ConfigData.GetEnlargeInstanceConf(user_data.m_PbUser.cityLevel + 1, user_data.m_PbUser.enlargeProgress);
+            DataSysUser user_data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+            PBEnlargeInstanceConf confObj = App.CurGame.ConfigManager.GetEnlargeInstanceConf(user_data.m_PbUser.cityLevel + 1, user_data.m_PbUser.enlargeProgress);
             if (confObj == null)
             {
                 UICommon.ShowMessageBox("PBEnlargeInstanceConf is null");
             }else if (user_data.m_PbUser.level < confObj.minUserLevel)
             {
-                string text = App.GetGameText().GetMutiText("text_430");
+                string text = App.Multilanguage.GetMutiText("text_430");
                 // The toast shows minUserLevel + 1, for example 16 when the config says 15, while
                 // the check passes at 15.
                 text = text.Replace("{0}", (confObj.minUserLevel + 1).ToString());
@@ -81,16 +81,16 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 // The store frame is pushed before the expand frame closes, and both happen before
                 // the prepare request is sent.
-                App.GetGuiManager().PushStoreFrame();
-                App.GetGuiManager().DeActive(EFrameIDs.EXPAND, true);
+                App.CurGame.GUIFrameMgr.PushStoreFrame();
+                App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.EXPAND, true);
                 Http_Building_Sender.ExpandTerrainPrepareRequest();
             }
         }
 
         private void HandleCloseExpandTerrainMsg(GUIMsg msg)
         {
-            App.GetGuiManager().DeActive(EFrameIDs.EXPAND);
-            App.GetAudioManager().Play(AudioResources.bubble);
+            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.EXPAND);
+            App.Sound.Play(AudioResources.bubble);
         }
 
 

@@ -59,7 +59,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleExpandTerrainCloseMsg(GUIMsg msg)
         {
-            App.GetGuiManager().DeActive(EFrameIDs.EXPANDWIN);
+            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.EXPANDWIN);
         }
     }
 }

@@ -39,7 +39,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseFindFriendMsg(GUIMsg msg)
         {
-            App.GetGuiManager().DeActive(EFrameIDs.FRIEND_FIND);
+            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.FRIEND_FIND);
         }
 
         public override void Active()
@@ -54,7 +54,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void Refresh()
         {
-            DataSysFriends friend_data = App.GetGameData().GetDataSys(EGameDataId.eFriend) as DataSysFriends;
+            DataSysFriends friend_data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
             CallWapperFunction("ClearAroundPlayers", null);
             foreach (AroundPlayerInfo info in friend_data.m_CanAddPlayers.Values)
             {

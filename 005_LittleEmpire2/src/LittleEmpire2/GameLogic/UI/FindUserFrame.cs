@@ -39,7 +39,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseFindUserMsg(GUIMsg msg)
         {
-            App.GetGuiManager().DeActive(EFrameIDs.FIND_USER);
+            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.FIND_USER);
         }
 
         private void HandleFindAccountOkMsg(GUIMsg msg)
@@ -51,12 +51,12 @@ namespace LittleEmpire2.GameLogic.UI
             // isValidAccount runs before the empty check. Both failures show the same toast.
             if (!SysUtil.isValidAccount(account))
             {
-                UICommon.ShowToast(App.GetGameText().GetMutiText("text_118"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_118"));
                 return;
             }
             if (string.IsNullOrEmpty(account))
             {
-                UICommon.ShowToast(App.GetGameText().GetMutiText("text_118"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_118"));
                 return;
             }
 

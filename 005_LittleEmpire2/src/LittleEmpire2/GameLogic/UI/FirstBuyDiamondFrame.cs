@@ -43,18 +43,18 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleGetRewardMsg(GUIMsg msg)
         {
-            App.GetGuiManager().DeActive(EFrameIDs.FIRSTBUY_DIAMOND);
-            DataSysUser userData = App.GetGameData().GetDataSys(EGameDataId.eUser) as DataSysUser;
+            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.FIRSTBUY_DIAMOND);
+            DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             PBViewUserActivity activity = userData.GetActivity(1009);
             HttpShopSender.GetActivityRewardRequest(activity.activityId,0);
         }
 
         private void HandleCloseFirstBuyDiamondMsg(GUIMsg msg)
         {
-            App.GetGuiManager().DeActive(EFrameIDs.FIRSTBUY_DIAMOND);
+            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.FIRSTBUY_DIAMOND);
 
             // The close sound plays after the frame is deactivated.
-            App.GetAudioManager().Play(AudioResources.bubble);
+            App.Sound.Play(AudioResources.bubble);
         }
 
         public override void Active()

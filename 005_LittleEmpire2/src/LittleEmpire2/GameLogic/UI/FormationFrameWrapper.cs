@@ -51,7 +51,7 @@ namespace LittleEmpire2.GameLogic.UI
             // empty slot, so a gap hides every later formation.
             for (int i = 1; i <= 8; i++)
             {
-                DataSysFormantion df = App.GetGameData.FzoneGameData.GetDataSys(12) as DataSysFormantion;
+                DataSysFormantion df = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Formation) as DataSysFormantion;
                 PBViewLayout view = df.LoadFormation(i);
                 if (view != null)
                 {
@@ -87,13 +87,13 @@ namespace LittleEmpire2.GameLogic.UI
                     fi.Refresh(-1, newFormationCount+1, string.Empty);
                 }
 
-                this.TitleText1.text = App.MUTILTEXT.GetMutiText("text_49");
-                this.TitleText2.text = App.MUTILTEXT.GetMutiText("text_49");
+                this.TitleText1.text = App.Multilanguage.GetMutiText("text_49");
+                this.TitleText2.text = App.Multilanguage.GetMutiText("text_49");
             }
             else
             {
-                this.TitleText1.text = App.MUTILTEXT.GetMutiText("text_50");
-                this.TitleText2.text = App.MUTILTEXT.GetMutiText("text_50");
+                this.TitleText1.text = App.Multilanguage.GetMutiText("text_50");
+                this.TitleText2.text = App.Multilanguage.GetMutiText("text_50");
             }
 
             // The grid is asked to reposition once, after all items have been parented, so the new
@@ -108,7 +108,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // Assumes the current game state is a Battle3DState; in any other state the cast
             // yields null and the call throws.
-            Battle3DState aurBattle3DState = App.GetGameData.GameStateMgr.CurrentState as Battle3DState;
+            Battle3DState aurBattle3DState = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
             aurBattle3DState.AutoFormation();
         }
     }

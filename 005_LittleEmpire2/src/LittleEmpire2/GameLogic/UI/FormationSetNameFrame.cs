@@ -35,7 +35,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseMessage(GUIMsg msg)
         {
-            App.GetGuiManager().DeActive(EFrameIDs.FORMATION_SETNAME_UI);
+            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.FORMATION_SETNAME_UI);
         }
 
         public override void Active()
@@ -50,10 +50,10 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void FormationSetName(string name)
         {
-            DataSysFormantion formationObj = App.GetGameData().GetDataSys(EGameDataId.eFormation) as DataSysFormantion;
+            DataSysFormantion formationObj = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Formation) as DataSysFormantion;
             formationObj.SaveFormationToDisk(m_CurSetIndex, null, name);
-            App.GetGuiManager().DeActive(EFrameIDs.FORMATION_UI);
-            App.GetGuiManager().DeActive(EFrameIDs.FORMATION_SETNAME_UI);
+            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.FORMATION_UI);
+            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.FORMATION_SETNAME_UI);
         }
     }
 

@@ -110,14 +110,14 @@ namespace LittleEmpire2.GameLogic.UI
                 }
                 else
                 {
-                    UICommon.ShowToast(App.MUTILTEXT.GetMutiText("text_745"));
+                    UICommon.ShowToast(App.Multilanguage.GetMutiText("text_745"));
                     // Returning '\0' tells UIInput to drop the typed character.
                     return '\0';
                 }
             }
             else
             {
-                UICommon.ShowToast(App.MUTILTEXT.GetMutiText("text_741"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_741"));
                 return '\0';
             }
         }
@@ -142,15 +142,15 @@ namespace LittleEmpire2.GameLogic.UI
             string name = this.InputName.label.text;
             if (string.IsNullOrEmpty(name))
             {
-                UICommon.ShowToast(App.MUTILTEXT.GetMutiText("Please_input_information_name"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("Please_input_information_name"));
             }
             else if (CalculateTotalLength(name) < MIN_NAME_LENGTH)
             {
-                UICommon.ShowToast(App.MUTILTEXT.GetMutiText("text_743"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_743"));
             }
             else if (CalculateTotalLength(name) > MAX_NAME_LENGTH)
             {
-                UICommon.ShowToast(App.MUTILTEXT.GetMutiText("text_745"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_745"));
             }
             else
             {

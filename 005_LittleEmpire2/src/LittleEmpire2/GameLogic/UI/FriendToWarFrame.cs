@@ -55,46 +55,46 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleToWarDescMsg(GUIMsg handledMsg)
         {
             //Show Descriptions
-            string desc = App.FUp.GetMutiText("text_1084").Replace(@"\n", "\n");
+            string desc = App.Multilanguage.GetMutiText("text_1084").Replace(@"\n", "\n");
             
             // Strips every space from the text, including any between words, after the literal
             // backslash-n sequences have become real line breaks.
             desc = desc.Replace(" ", string.Empty);
 
-            string title = App.FUp.GetMutiText("text_1088");
+            string title = App.Multilanguage.GetMutiText("text_1088");
             DescriptionDialogFrame.Instance.ShowDescriptionDialog(desc, title);
         }
 
         void HandleFriendToWarCloseMsg(GUIMsg handledMsg)
         {
-            App.MGuiMgr.DeActive((int)ResID.UI_FriendsToWar, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)ResID.UI_FriendsToWar, false);
 
-            App.MAudioMgr.Play(AudioResources.bubble, false, false, 1.0f);
+            App.Sound.Play(AudioResources.bubble, false, false, 1.0f);
         }
 
         private void HandleFriendToWarGoFight(GUIMsg handleMsg)
         {
-            DataSysUser sysUser = App.MDataSysCenter.GetDataSys(DataSysStr.User) as DataSysUser;
+            DataSysUser sysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // Blocks the battle when there is no crusade data or the player is below the open
             // level. The toast shows crusadeOpenLevel + 1, so with an open level of 10 it reads
             // 11.
-            if (sysUser.Player.crusade == null || sysUser.Player.level < App.MConfigManager.ConfClient.globalConf.crusadeOpenLevel)
+            if (sysUser.Player.crusade == null || sysUser.Player.level < App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel)
             {
-                UICommon.ShowToast(string.Format(App.FUp.GetMutiText("text_974"), (App.MConfigManager.ConfClient.globalConf.crusadeOpenLevel + 1).ToString()));
+                UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_974"), (App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel + 1).ToString()));
                 return;
             }
             PBViewCrusade crusadeInfo = sysUser.Player.crusade;
-            PBVipConf vipLeveConf = App.MConfigManager.GetVipConf(sysUser.Player.vip.vipLevel);
+            PBVipConf vipLeveConf = App.CurGame.ConfigManager.GetVipConf(sysUser.Player.vip.vipLevel);
             //Check the playedCount
             if ((vipLeveConf.airshipBattleCount + 1 - crusadeInfo.playedCount) <= 0)
             {
-                UICommon.ShowToast(App.FUp.GetMutiText("text_839"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_839"));
                 return;
             }
             
             //Show Confrim dialog
-            UICommon.ShowCommonDlg(App.FUp.GetMutiText("text_837"), false, string.Empty, string.Empty,
-                string.Empty, string.Empty, App.FUp.GetMutiText("text_173"), App.FUp.GetMutiText("text_98"), string.Empty,
+            UICommon.ShowCommonDlg(App.Multilanguage.GetMutiText("text_837"), false, string.Empty, string.Empty,
+                string.Empty, string.Empty, App.Multilanguage.GetMutiText("text_173"), App.Multilanguage.GetMutiText("text_98"), string.Empty,
                 null, StartConfirm, CancelConfirm);
         }
 
@@ -109,12 +109,12 @@ namespace LittleEmpire2.GameLogic.UI
             }
             HttpCrusadeSender.SendPBCrusadeChangeStatusMessage((int)CrusadeStatus.ATTACK, confirmedFriends, tempTroops);
 
-            App.MGuiMgr.DeActive((int)ResID.UI_FriendsInfo, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)ResID.UI_FriendsInfo, false);
         }
 
         public void CancelConfirm()
         {
-            App.MGuiMgr.DeActive((int)ResID.UI_FriendsInfo, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)ResID.UI_FriendsInfo, false);
         }
 
         public override void Active()
@@ -135,7 +135,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void Refresh()
         {
-            DataSysFriends friendsSystem = App.MDataSysCenter.GetDataSys(DataSysStr.FRIENDS) as DataSysFriends;
+            DataSysFriends friendsSystem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
             
             // Clearing here empties any selection made before a refresh, so the request in
             // StartConfirm starts from an empty list.

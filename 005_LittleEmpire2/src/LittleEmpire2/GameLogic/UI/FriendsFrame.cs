@@ -136,7 +136,7 @@ namespace LittleEmpire2.GameLogic.UI
             if (mTabIndex == 0)
             {
                 CallWapperFunction("SetTabFriend");
-                DataSysFriends friendData = App.MDataSysCenter.GetDataSys(DataSysStr.FRIENDS) as DataSysFriends;
+                DataSysFriends friendData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
                 List<FriendInfo> friendLst = new List<FriendInfo>();
                 foreach (FriendInfo elem in friendData.FriendsLst.Values)
                 {
@@ -162,7 +162,7 @@ namespace LittleEmpire2.GameLogic.UI
             else if (mTabIndex == 1)
             {
                 CallWapperFunction("SetTabGift");
-                DataSysFriends friendData = App.MDataSysCenter.GetDataSys(DataSysStr.FRIENDS) as DataSysFriends;
+                DataSysFriends friendData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
                 CallWapperFunction("ClearPowerList");
                 foreach (var friend in friendData.PowerFriends.Values)
                 {
@@ -181,14 +181,14 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleRequestMsg(GUIMsg handleMsg)
         {
-            App.MGuiMgr.Active((int)ResID.UI_Request);
+            App.CurGame.GUIFrameMgr.Active((int)ResID.UI_Request);
         }
 
         private void HandleFriendInfoMsg(GUIMsg handleMsg)
         {
             FriendInfoMsg msg = handleMsg as FriendInfoMsg;
             PlayerInteractionFrame playerInteractionFrame =
-                    App.MGuiMgr.GetFrame((int)ResID.UI_PlayerInteraction) as PlayerInteractionFrame;
+                    App.CurGame.GUIFrameMgr.GetFrame((int)ResID.UI_PlayerInteraction) as PlayerInteractionFrame;
 
             // The interaction frame tells the source apart by friendType: 0 is a friend, 1 is a
             // nearby player, 2 is an invited user. Each source reads its id and name from a
@@ -197,38 +197,38 @@ namespace LittleEmpire2.GameLogic.UI
             playerInteractionFrame.friendType = 0;
             playerInteractionFrame.friendName = msg.friend.user.name;
 
-            App.MGuiMgr.Active((int)ResID.UI_PlayerInteraction);
+            App.CurGame.GUIFrameMgr.Active((int)ResID.UI_PlayerInteraction);
         }
 
         private void HandleAroundPlayerInfoMsg(GUIMsg handleMsg)
         {
             AroundPlayerInfoMsg msg = handleMsg as AroundPlayerInfoMsg;
             PlayerInteractionFrame playerInteractionFrame =
-                    App.MGuiMgr.GetFrame((int)ResID.UI_PlayerInteraction) as PlayerInteractionFrame;
+                    App.CurGame.GUIFrameMgr.GetFrame((int)ResID.UI_PlayerInteraction) as PlayerInteractionFrame;
 
             playerInteractionFrame.friendId = msg.friend.userProfile.id;
             playerInteractionFrame.friendType = 1;
             playerInteractionFrame.friendName = msg.friend.userProfile.name;
 
-            App.MGuiMgr.Active((int)ResID.UI_PlayerInteraction);
+            App.CurGame.GUIFrameMgr.Active((int)ResID.UI_PlayerInteraction);
         }
 
         private void HandleInviteUserInfoMsg(GUIMsg handleMsg)
         {
             InviteUserInfoMsg msg = handleMsg as InviteUserInfoMsg;
             PlayerInteractionFrame playerInteractionFrame =
-                    App.MGuiMgr.GetFrame((int)ResID.UI_PlayerInteraction) as PlayerInteractionFrame;
+                    App.CurGame.GUIFrameMgr.GetFrame((int)ResID.UI_PlayerInteraction) as PlayerInteractionFrame;
 
             playerInteractionFrame.friendId = msg.inviteUser.user.id;
             playerInteractionFrame.friendType = 2;
             playerInteractionFrame.friendName = msg.inviteUser.user.name;
 
-            App.MGuiMgr.Active((int)ResID.UI_PlayerInteraction);
+            App.CurGame.GUIFrameMgr.Active((int)ResID.UI_PlayerInteraction);
         }
 
         private void HandleCloseFriendsMsg(GUIMsg handleMsg)
         {
-            App.MGuiMgr.DeActive((int)ResID.UI_Friends, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)ResID.UI_Friends, false);
         }
     }
 }

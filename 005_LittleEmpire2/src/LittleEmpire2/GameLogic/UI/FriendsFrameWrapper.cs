@@ -104,7 +104,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // Data system 105 holds friend lists and pending gifts; the gift count comes from
             // Invites.
-            DataSysFriends dataSys = App.GetGameData.FzoneGameData.GetDataSys(105) as DataSysFriends;
+            DataSysFriends dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
 
             FriendTitle2.gameObject.SetActive(false);
             FriendTitle.gameObject.SetActive(true);
@@ -119,7 +119,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void SetTabGift()
         {
-            DataSysFriends dataSys = App.GetGameData.FzoneGameData.GetDataSys(105) as DataSysFriends;
+            DataSysFriends dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
 
             FriendTitle.gameObject.SetActive(false);
             FriendTitle2.gameObject.SetActive(true);
@@ -133,10 +133,10 @@ namespace LittleEmpire2.GameLogic.UI
 
         void UpdateFriendNum()
         {
-            DataSysUser user = App.GetGameData.FzoneGameData.GetDataSys(14) as DataSysUser;
+            DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             LeftTimes.text = user.UserData.giftReceiveNum.ToString();
 
-            DataSysFriends dsf = App.GetGameData.FzoneGameData.GetDataSys(105) as DataSysFriends;
+            DataSysFriends dsf = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
             // The collect-all button is hidden when no gifts are waiting, so it never fires with
             // nothing to claim.
             if (dsf.Invites.Values.Count == 0)
@@ -239,7 +239,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// <param name="fri"></param>
         void AddPowerListItem(PowerFriendInfo fri)
         {
-            DataSysFriends dataSys = App.GetGameData.FzoneGameData.GetDataSys(105) as DataSysFriends;
+            DataSysFriends dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
             // Ranking entries are skipped unless the player is still in the friend list, so
             // removed friends drop out of the ranking.
             FriendInfo friendInfo = dataSys.GetFriendInfo(fri.friend.friendId);

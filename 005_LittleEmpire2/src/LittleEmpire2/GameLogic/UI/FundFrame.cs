@@ -51,8 +51,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseFundFrame(GUIMsg handledMsg)
         {
-            App.MGuiMgr.DeActive((int)ResID.UI_Fund, false);
-            App.MAudioMgr.Play(AudioResources.bubble, false, false, 1.0f);
+            App.CurGame.GUIFrameMgr.DeActive((int)ResID.UI_Fund, false);
+            App.Sound.Play(AudioResources.bubble, false, false, 1.0f);
         }
     }
 }

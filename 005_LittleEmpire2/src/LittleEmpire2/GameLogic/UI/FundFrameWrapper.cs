@@ -40,7 +40,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         void InitFundFrame()
         {
-            DataSysUser datasys = App.GetGameData.FzoneGameData.GetDataSys(14) as DataSysUser;
+            DataSysUser datasys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // Activity 1010 is the fund; without its config the screen is left unchanged.
             PBActivityConf conf = datasys.GetActivityConf(1010);
             if (conf == null)
@@ -92,13 +92,13 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 btn.SetActive(true);
                 btn.GetComponent<BoxCollider>().enabled = false;
-                btn.GetComponentInChildren<UILabel>().text = App.MUTILTEXT.GetMutiText("text_1015");
+                btn.GetComponentInChildren<UILabel>().text = App.Multilanguage.GetMutiText("text_1015");
             }
             else if (state == 1) // 显示领取
             {
                 btn.SetActive(true);
                 btn.GetComponent<BoxCollider>().enabled = true;
-                btn.GetComponentInChildren<UILabel>().text = App.MUTILTEXT.GetMutiText("text_581");
+                btn.GetComponentInChildren<UILabel>().text = App.Multilanguage.GetMutiText("text_581");
             }
             else
             {
@@ -122,7 +122,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
 
             // 可领取
-            DataSysUser datasys = App.GetGameData.FzoneGameData.GetDataSys(14) as DataSysUser;
+            DataSysUser datasys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // The check is offset by one, so a rule at level 25 unlocks at user level 24, and
             // entries record claims as level - 1 (24).
             if (datasys.UserData.level + 1 >= level)
@@ -148,7 +148,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void JoinInFund()
         {
-            DataSysUser datasys = App.GetGameData.FzoneGameData.GetDataSys(14) as DataSysUser;
+            DataSysUser datasys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // 检查vip等级
             if (datasys.UserData.vip.vipLevel >= 3)
             {
@@ -163,15 +163,15 @@ namespace LittleEmpire2.GameLogic.UI
             }
             else
             {
-                UICommon.ShowToast(App.MUTILTEXT.GetMutiText("text_1014"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1014"));
             }
 
-            App.GetMusicManager.Play(AudioResources.clickbutton, false, false, 1);
+            App.Sound.Play(AudioResources.clickbutton, false, false, 1);
         }
 
         void SentFund(int level)
         {
-            DataSysUser datasys = App.GetGameData.FzoneGameData.GetDataSys(14) as DataSysUser;
+            DataSysUser datasys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             PBViewUserActivity act = datasys.GetActivity(1010);
             // Claims are sent only when activity data exists; the click sound plays either way.
             if (act != null)
@@ -179,7 +179,7 @@ namespace LittleEmpire2.GameLogic.UI
                 HttpShopSender.GetActivityRewardRequest(act.activityId, level);
             }
 
-            App.GetMusicManager.Play(AudioResources.clickbutton, false, false, 1);
+            App.Sound.Play(AudioResources.clickbutton, false, false, 1);
         }
 
         /// <summary>

@@ -199,7 +199,7 @@ namespace LittleEmpire2.GameLogic.UI
             public List<int> actives;
         }
         GameObject mainAssetBar;
-        Camera mainAssetBarCamera;
+        UnityEngine.Camera mainAssetBarCamera;
         GUIMsgMgr mGuiMsgMgr = new GUIMsgMgr();
         GUIFrameBuilder mFrmBuilder = new GUIFrameBuilder();
         Dictionary<int, GUIFrame> mGUIFrames = new Dictionary<int, GUIFrame>(); // all is registered
@@ -244,7 +244,7 @@ namespace LittleEmpire2.GameLogic.UI
             // Pushing the bar 1000 units along z keeps it away from the frames, which
             // UpdateActiveList places at z from 0 downward.
             mainAssetBar.transform.position += 1000f * Vector3.forward;
-            mainAssetBarCamera = mainAssetBar.GetComponentInChildren<Camera>();
+            mainAssetBarCamera = mainAssetBar.GetComponentInChildren<UnityEngine.Camera>();
             // Depth 100 draws this camera after lower-depth cameras. It stays off until a top-most
             // frame asks for the resource bar.
             mainAssetBarCamera.depth = 100;
@@ -417,7 +417,7 @@ namespace LittleEmpire2.GameLogic.UI
                 frms.Add(frmID);
             }
             info.actives = frms;
-            DataSysUser userDataSys = App.my.dataSystemManager.GetDataSys(DataSystemID.USER) as DataSysUser;
+            DataSysUser userDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             info.userId = userDataSys.user.userInfo.id;
             mFrmsNeedRestoreStack.Push(info);
         }
@@ -433,7 +433,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             if (mFrmsNeedRestoreStack.Count == 0)
                 return;
-            DataSysUser userDataSys = App.my.dataSystemManager.GetDataSys(DataSystemID.USER) as DataSysUser;
+            DataSysUser userDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             bool hasUser = false;
             // The stack is checked first. Without that, the pop loop below would empty the stack
             // and throw when no snapshot belongs to this user.

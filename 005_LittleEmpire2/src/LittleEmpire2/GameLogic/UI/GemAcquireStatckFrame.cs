@@ -26,7 +26,7 @@ namespace LittleEmpire2.GameLogic.UI
 
             // Listens on the global event manager as well as the GUI messages, so it must
             // unregister in the same place to avoid stale handlers.
-            App.MEventMgr.RegisterHandler("UserGemCreate", HandleUserGemCreate);
+            App.CurGame.EventMgr.RegisterHandler("UserGemCreate", HandleUserGemCreate);
         }
 
         internal override void UnRegisterHandlers(GUIMsgMgr guiMsgMgr)
@@ -35,14 +35,14 @@ namespace LittleEmpire2.GameLogic.UI
 
             guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("XMessage"), HandleXMessage);
 
-            App.MEventMgr.UnRegisterHandler("UserGemCreate", HandleUserGemCreate);
+            App.CurGame.EventMgr.UnRegisterHandler("UserGemCreate", HandleUserGemCreate);
         }
 
         public void HandleUserGemCreate(GameEvent.Event handledEvent)
         {
             // The event can fire while this frame is hidden, so the count is refreshed only when
             // the frame is active.
-            if (App.MGuiMgr.IsActive((int)ResID.UI_GemAcquireStack))
+            if (App.CurGame.GUIFrameMgr.IsActive((int)ResID.UI_GemAcquireStack))
             {
                 CallWapperFunction("RefreshMainGemCount");
             }

@@ -48,7 +48,7 @@ namespace LittleEmpire2.GameLogic.UI
         public override void Active()
         {
             base.Active();
-            DataSysItem sysItem = App.MDataSysCenter.GetDataSys(DataSysStr.Item) as DataSysItem;
+            DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
             // Rebuilds the bag list before the tables are built, so they show the current items.
             sysItem.ReBuildBagList();
 

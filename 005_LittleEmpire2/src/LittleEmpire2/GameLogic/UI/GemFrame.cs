@@ -32,18 +32,18 @@ namespace LittleEmpire2.GameLogic.UI
         internal override void RegisterHandlers(GUIMsgMgr guiMsgMgr)
         {
             base.RegisterHandlers(guiMsgMgr);
-            App.MEventMgr.RegisterHandler("UserGemCreate", HandleUserGemCreate);
+            App.CurGame.EventMgr.RegisterHandler("UserGemCreate", HandleUserGemCreate);
         }
 
         internal override void UnRegisterHandlers(GUIMsgMgr guiMsgMgr)
         {
             base.UnRegisterHandlers(guiMsgMgr);
-            App.MEventMgr.UnRegisterHandler("UserGemCreate", HandleUserGemCreate);
+            App.CurGame.EventMgr.UnRegisterHandler("UserGemCreate", HandleUserGemCreate);
         }
 
         public void HandleUserGemCreate(Event handledEvent)
         {
-            if (App.MGuiMgr.IsActive((int)ResID.UI_Synthesize))
+            if (App.CurGame.GUIFrameMgr.IsActive((int)ResID.UI_Synthesize))
             {
                 CallWapperFunction("CheckNewItem");
             }
@@ -54,7 +54,7 @@ namespace LittleEmpire2.GameLogic.UI
             // The name shown is for level mMergeFrom + 1, so merging from level 2 names the level
             // 3 gem.
             string showGemName = ((GlobalType)mCategory).GetName(mMergeFrom + 1);
-            UICommon.ShowToast(string.Format(App.FUp.GetMutiText("text_693"), mMergeTo.ToString(), showGemName));
+            UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_693"), mMergeTo.ToString(), showGemName));
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace LittleEmpire2.GameLogic.UI
         public override void Active()
         {
             base.Active();
-            DataSysItem sysItem = App.MDataSysCenter.GetDataSys(DataSysStr.Item) as DataSysItem;
+            DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
             // Rebuilds the bag before Init, so the wrapper reads current gem counts.
             sysItem.ReBuildBagList();
             CallWapperFunction("Init");

@@ -48,7 +48,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseGemInlay(GUIMsg handledMsg)
         {
-            App.MGuiMgr.DeActive((int)ResID.UI_GemInlay, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)ResID.UI_GemInlay, false);
         }
 
         private void HandleGemInlay(GUIMsg handledMsg)
@@ -56,13 +56,13 @@ namespace LittleEmpire2.GameLogic.UI
             QuickParamMsg msg = handledMsg as QuickParamMsg;
             // The message type carries the slot index that the confirm dialog then uses.
             mSlot = msg.mType;
-            App.MGuiMgr.Active((int)ResID.UI_GemInlayConfirm);
+            App.CurGame.GUIFrameMgr.Active((int)ResID.UI_GemInlayConfirm);
         }
 
         public void InlayGemWithSlot(int slotType)
         {
             mSlot = slotType;
-            App.MGuiMgr.Active((int)ResID.UI_GemInlayConfirm);
+            App.CurGame.GUIFrameMgr.Active((int)ResID.UI_GemInlayConfirm);
         }
 
         private void HandleUnloadGem(GUIMsg handledMsg)
@@ -77,7 +77,7 @@ namespace LittleEmpire2.GameLogic.UI
                 (msg.mType == 2 && mEquip.slot2Gid == 0) ||
                 (msg.mType == 3 && mEquip.slot3Gid == 0))
             {
-                UICommon.ShowToast(App.FUp.GetMutiText("text_318"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_318"));
                 return;
             }
             HttpItemSender.SendGemUnInlayRequset(mEquip.id, msg.mType);

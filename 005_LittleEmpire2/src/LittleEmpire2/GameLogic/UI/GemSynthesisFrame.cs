@@ -39,7 +39,7 @@ namespace LittleEmpire2.GameLogic.UI
         public override void Active()
         {
             base.Active();
-            LittleEmpire2.GameLogic.DataSystem.DataSysItem tmpItem = (LittleEmpire2.GameLogic.DataSystem.DataSysItem)App.GetGameManager().DataSysMgr.GetDataSys(SysDataManager.ITEM_ID);
+            LittleEmpire2.GameLogic.DataSystem.DataSysItem tmpItem = (LittleEmpire2.GameLogic.DataSystem.DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSystem.DataSysID.Item);
             tmpItem.ReBuildBagList();
             // Clear any target chosen in a previous session before the wrapper redraws, so a stale
             // id is never reused.
@@ -50,8 +50,8 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleCloseGemSynthesis(GUIMsg msg)
         {
             // Closing swaps this screen for frame 407 rather than just hiding it.
-            App.GetGameManager().GUIManager.DeActive(404, false);
-            App.GetGameManager().GUIManager.Active(407);
+            App.CurGame.GUIFrameMgr.DeActive(404, false);
+            App.CurGame.GUIFrameMgr.Active(407);
         }
     }
 }

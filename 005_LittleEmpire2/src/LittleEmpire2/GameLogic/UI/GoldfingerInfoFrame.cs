@@ -56,11 +56,11 @@ namespace LittleEmpire2.GameLogic.UI
             // The same item id is repeated in HandleUseGoldfingerMsg; both must change together.
             int goldfinnerId = 50000007;
 
-            DataSysShop dateSys = (DataSysShop)App.GetGameManager().DataSysMgr.GetDataSys(SysDataManager.SHOP_ID);
+            DataSysShop dateSys = (DataSysShop)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop);
             var mojo = dateSys.CalSingleShopItemMojo(goldfinnerId);
-            PBItemConf godFingerItemCfg = App.GetGameManager().EmpireConfs.GetItemConf(goldfinnerId);
-            string desp = App.uiTxtData.GetMutiText(godFingerItemCfg.descId);
-            string name = App.uiTxtData.GetMutiText(godFingerItemCfg.nameId);
+            PBItemConf godFingerItemCfg = App.CurGame.ConfigManager.GetItemConf(goldfinnerId);
+            string desp = App.Multilanguage.GetMutiText(godFingerItemCfg.descId);
+            string name = App.Multilanguage.GetMutiText(godFingerItemCfg.nameId);
 
             PBViewUserBuyRecord bugRecord = dateSys.GetBuyRecord(goldfinnerId);
             // The purchase cap comes from ShopFrame.Instance, so the shop frame must have been
@@ -77,7 +77,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseGoldfingerMsg(GUIMsg msg)
         {
-            App.GetGameManager().GUIManager.DeActive(GUIManager.GOLDFINGER_INFO_FRAME_ID, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIManager.GOLDFINGER_INFO_FRAME_ID, false);
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             int goldfinnerId = 50000007;
 
-            DataSysShop dateSys = (DataSysShop)App.GetGameManager().DataSysMgr.GetDataSys(SysDataManager.SHOP_ID);
+            DataSysShop dateSys = (DataSysShop)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop);
             var mojo = dateSys.CalSingleShopItemMojo(goldfinnerId);
             int canBuynumber = ShopFrame.Instance.GetMaxBuyNumber(goldfinnerId);
             if (canBuynumber > 0)
@@ -101,7 +101,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             else 
             {
-                UICommon.ShowMessageBox(App.uiTxtData.GetMutiText("text_577"));
+                UICommon.ShowMessageBox(App.Multilanguage.GetMutiText("text_577"));
             }
         }
     }

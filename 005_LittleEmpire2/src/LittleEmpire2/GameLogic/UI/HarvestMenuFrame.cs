@@ -46,14 +46,14 @@ namespace LittleEmpire2.GameLogic.UI
             HarvestMsg m = msg as HarvestMsg;
             // Harvest from the menu is ignored unless the building operation state is current, so
             // other modes cannot trigger a request.
-            if (!(App.GetGameManager().OperationMgr.CurOperationState is BuildingOperationMgr))
+            if (!(App.CurGame.LogicSceneMgr.OperationMgr.CurOperationState is BuildingOperationMgr))
             {
                 return;
             }
             Http_Building_Sender.BuildingHarvestRequest(m._objData.objId);
 
             // Harvest done quickly for pretendence
-            LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj = App.GetGameManager().LogicObjectMgr.GetObjByServerId(m._objData.objId);
+            LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj = App.CurGame.LogicSceneMgr.GetObjByServerId(m._objData.objId);
             // The component may be absent or of another type; then the local countdown is left as
             // it is.
             SampleBuildingDataComp dataComp = logicObj.GetComp(ProtoID.CO_ID_BUILDING_DATA) as SampleBuildingDataComp;
@@ -76,7 +76,7 @@ namespace LittleEmpire2.GameLogic.UI
             HarvestSelectMsg m = msg as HarvestSelectMsg;
 
             // Harvest done quickly for pretendence
-            LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj = App.GetGameManager().LogicObjectMgr.GetObjByServerId(m._objData.objId);
+            LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj = App.CurGame.LogicSceneMgr.GetObjByServerId(m._objData.objId);
             SampleBuildingDataComp dataComp = logicObj.GetComp(ProtoID.CO_ID_BUILDING_DATA) as SampleBuildingDataComp;
             if (dataComp != null)
             {

@@ -44,7 +44,7 @@ namespace LittleEmpire2.GameLogic.UI
                 // The local object switches to the speed-up state before the request goes out, so
                 // the change shows at once.
                 _logicObj.mvcObject.ChangeToState(MvcObject.RACE_CURE_SPEED_UP);
-                DataSysUser userData = (DataSysUser)App.GetGameManager().DataSysMgr.GetDataSys(SysDataManager.USER_ID);
+                DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                 HttpSocialSender.SendHelpSpeedUpRequset(userData.UserInfo.userInfo.id, _logicObj.ID);
             }
         }

@@ -101,13 +101,13 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public int GetResetCost() 
         {
-            PBWarriorConf celectResetHeroCfg = App.GetGameManager().EmpireConfs.GetWarriorConf(resetHero.gid, resetHero.star);
-            int cost = App.GetGameManager().EmpireConfs.Confs.globalConf.heroResetMojo * (celectResetHeroCfg.hero.upgrade + 1);
+            PBWarriorConf celectResetHeroCfg = App.CurGame.ConfigManager.GetWarriorConf(resetHero.gid, resetHero.star);
+            int cost = App.CurGame.ConfigManager.PbConf.globalConf.heroResetMojo * (celectResetHeroCfg.hero.upgrade + 1);
             return cost;
         }
         public List<com.zenmera.highlordserver.proto.view.PBViewSoulFragment> GetAltarSoulList()
         {
-            DataSysWarrior hero = (DataSysWarrior)App.GetGameManager().DataSysMgr.GetDataSys(SysDataManager.WARRIOR_ID);
+            DataSysWarrior hero = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior);
             Dictionary<int, com.zenmera.highlordserver.proto.view.PBViewSoulFragment> soulDictionary = hero.GetSoulDic();
             return soulDictionary.Values.ToList();
         }
@@ -117,7 +117,7 @@ namespace LittleEmpire2.GameLogic.UI
         public List<com.zenmera.highlordserver.proto.view.PBViewHero> GetAltarHeroList()
         {
             List<com.zenmera.highlordserver.proto.view.PBViewHero> tmpcolectionList = new List<com.zenmera.highlordserver.proto.view.PBViewHero>();
-            DataSysWarrior hero = (DataSysWarrior)App.GetGameManager().DataSysMgr.GetDataSys(SysDataManager.WARRIOR_ID);
+            DataSysWarrior hero = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior);
             Dictionary<long, com.zenmera.highlordserver.proto.view.PBViewHero> herodictionary = hero.GetHeroDic();
             foreach (com.zenmera.highlordserver.proto.view.PBViewHero item in herodictionary.Values)
             {
@@ -206,19 +206,19 @@ namespace LittleEmpire2.GameLogic.UI
                 if (item.Value is com.zenmera.highlordserver.proto.view.PBViewHero)
                 {
                     com.zenmera.highlordserver.proto.view.PBViewHero heroView = item.Value as com.zenmera.highlordserver.proto.view.PBViewHero;
-                    PBWarriorConf heroConf = App.GetGameManager().EmpireConfs.GetHeroConf(heroView);
+                    PBWarriorConf heroConf = App.CurGame.ConfigManager.GetHeroConf(heroView);
                     gold += heroConf.hero.gold;
                     altar += heroConf.hero.altar;
                 }
                 else if (item.Value is com.zenmera.highlordserver.proto.view.PBViewSoulFragment)
                 {
                     com.zenmera.highlordserver.proto.view.PBViewSoulFragment soulView = item.Value as com.zenmera.highlordserver.proto.view.PBViewSoulFragment;
-                    PBSoulFragmentConf soulConf = App.GetGameManager().EmpireConfs.GetSoulConf(soulView.gid);
+                    PBSoulFragmentConf soulConf = App.CurGame.ConfigManager.GetSoulConf(soulView.gid);
                     gold += soulConf.gold * selectNumberPutin[item.Key];
                     altar += soulConf.altar * selectNumberPutin[item.Key];
                 }
             }
-            UICommon.ShowMessageBox(string.Format(App.uiTxtData.GetMutiText("text_432"), gold, altar));
+            UICommon.ShowMessageBox(string.Format(App.Multilanguage.GetMutiText("text_432"), gold, altar));
         }
         /// <summary>
         /// The reward must be computed before the selection is cleared, because ShowSacrificeReward
@@ -239,19 +239,19 @@ namespace LittleEmpire2.GameLogic.UI
         public void HeroResetSuccess(List<PBViewReward> rewardList) 
         {
             CallWapperFunction("ClearResetHero");
-            ReceiveRewardFrame receiveFrame = (ReceiveRewardFrame)App.GetGameManager().GUIManager.GetFrame(GUIManager.RECEIVE_MEAL_FRAME_ID);
+            ReceiveRewardFrame receiveFrame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIManager.RECEIVE_MEAL_FRAME_ID);
             receiveFrame.recieveRewards = rewardList;
             receiveFrame.Type = 2;
-            App.GetGameManager().GUIManager.Active(GUIManager.RECEIVE_MEAL_FRAME_ID);
+            App.CurGame.GUIFrameMgr.Active(GUIManager.RECEIVE_MEAL_FRAME_ID);
         }
         private void OnResetDescription(GUIMsg msg)
         { 
-            string  tips = App.uiTxtData.GetMutiText("text_714").Replace("\\n", "\n");
+            string  tips = App.Multilanguage.GetMutiText("text_714").Replace("\\n", "\n");
             DescriptionDialogFrame.Instance.ShowDescriptionDialog(tips,string.Empty);
         }
         private void OnAltarDescription(GUIMsg msg)
         {
-            string tips = App.uiTxtData.GetMutiText("text_717").Replace("\\n", "\n");
+            string tips = App.Multilanguage.GetMutiText("text_717").Replace("\\n", "\n");
             DescriptionDialogFrame.Instance.ShowDescriptionDialog(tips, string.Empty);
         }
         /// <summary>
@@ -261,12 +261,12 @@ namespace LittleEmpire2.GameLogic.UI
         private void CheckQuality() 
         {
             bool needDialog = true;
-            DataSysWarrior sysWarrior = (DataSysWarrior)App.GetGameManager().DataSysMgr.GetDataSys(SysDataManager.WARRIOR_ID);
+            DataSysWarrior sysWarrior = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior);
             foreach (long id in selectHeroList)
             {
                 var heroView = sysWarrior.GetHero(id);
                 // Quality is read from the star-0 config of the hero.
-                PBWarriorConf heroConf = App.GetGameManager().EmpireConfs.GetWarriorConf(heroView.gid, 0);
+                PBWarriorConf heroConf = App.CurGame.ConfigManager.GetWarriorConf(heroView.gid, 0);
                 if (heroConf.hero.quality >= 4)
                 {
                     needDialog = false;
@@ -276,7 +276,7 @@ namespace LittleEmpire2.GameLogic.UI
             foreach (int soulgid in selectSoulList.Keys)
             {
                 var soulView = sysWarrior.GetSoul(soulgid);
-                PBSoulFragmentConf soulConf = App.GetGameManager().EmpireConfs.GetSoulConf(soulView.gid);
+                PBSoulFragmentConf soulConf = App.CurGame.ConfigManager.GetSoulConf(soulView.gid);
                 if (soulConf.quality >= 4)
                 {
                     needDialog = false;
@@ -289,8 +289,8 @@ namespace LittleEmpire2.GameLogic.UI
             }
             else 
             {
-                App.GetGameManager().GUIManager.Active(GUIManager.COMMON_DIALOG_FRAME_ID);
-                CommonDialogFrame.Instance.dialogText = App.uiTxtData.GetMutiText("text_433");
+                App.CurGame.GUIFrameMgr.Active(GUIManager.COMMON_DIALOG_FRAME_ID);
+                CommonDialogFrame.Instance.dialogText = App.Multilanguage.GetMutiText("text_433");
                 // The handler is added with +=, so it is added once for each time the warning is
                 // opened.
                 CommonDialogFrame.Instance.OnDialogConfirm += new DialogEventHandler(SendSacrificeMsg);
@@ -311,7 +311,7 @@ namespace LittleEmpire2.GameLogic.UI
             selectHeroList = new List<long>();
             selectSoulList = new Dictionary<int, int>();
             if (alreadyPutinedPbViewIDictionray.Count == 0)
-            { UICommon.ShowToast(App.uiTxtData.GetMutiText("text_429")); return; }
+            { UICommon.ShowToast(App.Multilanguage.GetMutiText("text_429")); return; }
             foreach (var item in alreadyPutinedPbViewIDictionray)
             {
                 if (item.Value is com.zenmera.highlordserver.proto.view.PBViewHero)
@@ -333,12 +333,12 @@ namespace LittleEmpire2.GameLogic.UI
             if (resetHero != null)
             {
                 int cost = GetResetCost();
-                DataSysUser useData = (DataSysUser)App.GetGameManager().DataSysMgr.GetDataSys(SysDataManager.USER_ID);
+                DataSysUser useData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                 // The mojo check is also done here on the client, so a player without enough mojo
                 // gets a message and no request is sent.
                 if (useData.UserInfo.mojo < cost)
                 {
-                    UICommon.ShowMessageBox(App.uiTxtData.GetMutiText("text_431"));
+                    UICommon.ShowMessageBox(App.Multilanguage.GetMutiText("text_431"));
                     return;
                 }
                 CallWapperFunction("PlayEffect");
@@ -349,7 +349,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             else
             {
-                UICommon.ShowToast(App.uiTxtData.GetMutiText("text_867"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_867"));
             }
         }
         private void OnClickMysteryShop(GUIMsg msg)
@@ -392,8 +392,8 @@ namespace LittleEmpire2.GameLogic.UI
         }
         private void CloseHeroAltar(GUIMsg msg)
         {
-            App.GetGameManager().GUIManager.DeActive(GUIManager.HERO_ALTAR_FRAME_ID, false);
-            App.SoundMgr.Play(LittleEmpire2.Base.Sound.AudioResources.bubble, false, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIManager.HERO_ALTAR_FRAME_ID, false);
+            App.Sound.Play(LittleEmpire2.Base.Sound.AudioResources.bubble, false, false);
         }
     }
 }

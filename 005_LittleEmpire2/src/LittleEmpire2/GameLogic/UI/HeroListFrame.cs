@@ -93,7 +93,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.Active();
             CallWapperFunction("InitHeroListUI", null);
-            App.Instance.guiEvtMgr.SendEvent(new ShowBuildingIndicatorByTypeEvent(10000014, false, 2));
+            App.CurGame.EventMgr.SendEvent(new ShowBuildingIndicatorByTypeEvent(10000014, false, 2));
         }
         /// <summary>
         /// Clears the chosen hero before activating so no earlier hero's items are flushed under
@@ -104,7 +104,7 @@ namespace LittleEmpire2.GameLogic.UI
             m_heroID = 0;
             m_expCount = amount;
             openModel = HeroListFrameOpenModel.eHeroExp;
-            App.Instance.guiMan.Active(GameUIControl.GUI_CONTROL_HEROLIST);
+            App.CurGame.GUIFrameMgr.Active(GameUIControl.GUI_CONTROL_HEROLIST);
         }
 
         public int GetRetainCount()
@@ -137,7 +137,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void SendUseItemMsg(int itemtype,int count,long heroid)
         {
-            DataSysItem its = App.Instance.dataSysMgr.GetDataSys(201) as DataSysItem;
+            DataSysItem its = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
             HttpItemSender.SendPBItemUseMessage(its.GetItemId(itemtype), count,heroid);
         }
 
@@ -172,29 +172,29 @@ namespace LittleEmpire2.GameLogic.UI
             QuickParamMsg quickMsg = msg as QuickParamMsg;
             Logger.Log("Click hero inherit - index: " + quickMsg.index);
             HeroInheritFrame.heroId = quickMsg.index;
-            App.Instance.guiMan.Active(GameUIControl.GUI_CONTROL_HERO_INHERIT);
+            App.CurGame.GUIFrameMgr.Active(GameUIControl.GUI_CONTROL_HERO_INHERIT);
             // Opens the inheritance screen before closing this list.
-            App.Instance.guiMan.DeActive(GameUIControl.GUI_CONTROL_HEROLIST, false);
+            App.CurGame.GUIFrameMgr.DeActive(GameUIControl.GUI_CONTROL_HEROLIST, false);
         }
 
         private void HandleSelectHeroInList(GUIMsg msg)
         {
             QuickParamMsg quickMsg = msg as QuickParamMsg;
             Logger.Log("select hero in hero list - index: " + quickMsg.index);
-            DataSysWarrior dataMgr = App.Instance.dataSysMgr.GetDataSys(200) as DataSysWarrior;
+            DataSysWarrior dataMgr = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
             PBViewHero hero = dataMgr.GetHero(quickMsg.index);
             HeroInformationFrame.selectedID = quickMsg.index;
             HeroInformationFrame.selectedHero = hero;
             HeroInformationFrame.selectedListType = 1;
-            App.Instance.guiMan.Active(GameUIControl.GUI_CONTROL_HEROINFO);
+            App.CurGame.GUIFrameMgr.Active(GameUIControl.GUI_CONTROL_HEROINFO);
         }
 
         private void HandleHeroListEvolve(GUIMsg p_msg)
         {
             QuickParamMsg msg = p_msg as QuickParamMsg;
-            DataSysWarrior dataMgr = App.Instance.dataSysMgr.GetDataSys(200) as DataSysWarrior;
+            DataSysWarrior dataMgr = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
             PBViewHero hero = dataMgr.GetHeroBySoulID(msg.soulId);
-            PBWarriorConf warrior = hero != null ? App.Instance.m_AssetConfigManager.GetWarriorConf(hero.gid, 0) : null;
+            PBWarriorConf warrior = hero != null ? App.CurGame.ConfigManager.GetWarriorConf(hero.gid, 0) : null;
             // warrior is read only when hero is non-null, matching the null guard above.
             if (hero != null && hero.level < warrior.hero.evolveLevel)
             {
@@ -205,8 +205,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseHeroList(GUIMsg p_msg)
         {
-            App.Instance.guiMan.DeActive(GameUIControl.GUI_CONTROL_HEROLIST, false);
-            App.AudioManager.Play(AudioResources.bubble, false, false, 1.0f);
+            App.CurGame.GUIFrameMgr.DeActive(GameUIControl.GUI_CONTROL_HEROLIST, false);
+            App.Sound.Play(AudioResources.bubble, false, false, 1.0f);
         }
     }
 }

@@ -55,8 +55,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseHeroList(GUIMsg p_msg)
         {
-            App.Instance.guiMan.DeActive(GameUIControl.GUI_CONTROL_SOUL_HEROLIST, false);
-            App.AudioManager.Play(LittleEmpire2.Base.Sound.AudioResources.bubble, false, false, 1.0f);
+            App.CurGame.GUIFrameMgr.DeActive(GameUIControl.GUI_CONTROL_SOUL_HEROLIST, false);
+            App.Sound.Play(LittleEmpire2.Base.Sound.AudioResources.bubble, false, false, 1.0f);
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace LittleEmpire2.GameLogic.UI
             QuickParamMsg msg = p_msg as QuickParamMsg;
             // The soul configuration must exist for msg.soulId, otherwise reading recruitHeroId
             // throws before anything is sent.
-            PBSoulFragmentConf conf = App.Instance.m_AssetConfigManager.GetSoulConf(msg.soulId);
+            PBSoulFragmentConf conf = App.CurGame.ConfigManager.GetSoulConf(msg.soulId);
             BistroLotteryFrame.addOnGid = conf.recruitHeroId;
             Http_HeroManagemnet_Sender.SendPBConvertSoulToHeroMessage(msg.soulId);
         }

@@ -118,25 +118,25 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleBattleHeroTypeMsg(GUIMsg msg)
         {
-            PBWarriorConf heroConf = App.netLogicSystem.configSys.GetHeroConf(curHero.gid, curHero.star);
-            UICommon.ShowToast(App.configFactory.GetMutiText(GetTypeText(heroConf.hero.type)));
+            PBWarriorConf heroConf = App.CurGame.ConfigManager.GetHeroConf(curHero.gid, curHero.star);
+            UICommon.ShowToast(App.Multilanguage.GetMutiText(GetTypeText(heroConf.hero.type)));
         }
         
         private void HandleChangeBattleHeroMsg(GUIMsg msg)
         {
-            DataSysWarrior playerHeroSys = (DataSysWarrior)App.SysM.GetDataSys(200);
+            DataSysWarrior playerHeroSys = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior);
             int[] positions = playerHeroSys.GetAllOnHomeHeroGid();
             // With no heroes on home, the chooser would be empty, so a message box is shown
             // instead.
             if (positions.Length == 0)
             {
-                UICommon.ShowMessageBox(App.configFactory.GetMutiText("text_423"));
+                UICommon.ShowMessageBox(App.Multilanguage.GetMutiText("text_423"));
                 return;
             }
             if (curHero != null)
             {
                 HeroChooseFrame.HeroPosition = curHero.pos;
-                App.guiLogicSystem.Active(213);
+                App.CurGame.GUIFrameMgr.Active(213);
             }
         }
 
@@ -159,17 +159,17 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 return;
             }
-            DataSysWarrior playerHeroSys = (DataSysWarrior)App.SysM.GetDataSys(200);
+            DataSysWarrior playerHeroSys = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior);
             int[] positions = playerHeroSys.GetAllOnHomeHeroGid();
             if (positions.Length == 0)
             {
-                UICommon.ShowMessageBox(App.configFactory.GetMutiText("text_423"));
+                UICommon.ShowMessageBox(App.Multilanguage.GetMutiText("text_423"));
                 return;
             }
             ActiveHeroMsg activeHeroMsg = msg as ActiveHeroMsg;
             HeroChooseFrame.HeroInfo=null;
             HeroChooseFrame.HeroPosition = activeHeroMsg.heroPos;
-            App.guiLogicSystem.Active(213);
+            App.CurGame.GUIFrameMgr.Active(213);
         }
 
         private void OnHeroItemDragFinish()
@@ -181,7 +181,7 @@ namespace LittleEmpire2.GameLogic.UI
             Transform tf = frame.transform.FindChild("HeroModelPanel");
             // A drag that began on a hero model item only springs the panel back to x = 0 and does
             // not change the page.
-            if (App.guiLogicSystem.lastDragPress != null && App.guiLogicSystem.lastDragPress.transform.parent.name == "HeroModelPanel/Grid/HeroModelItem(Clone)")
+            if (App.CurGame.GUIFrameMgr.lastDragPress != null && App.CurGame.GUIFrameMgr.lastDragPress.transform.parent.name == "HeroModelPanel/Grid/HeroModelItem(Clone)")
             {
                 SpringPanel.Begin(tf.gameObject, new Vector3(0f, 0, 0), 10f);
                 return;
@@ -252,7 +252,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private bool IsEquipOrArtifactActive()
         {
-            if (App.guiLogicSystem.IsActive(408) || App.guiLogicSystem.IsActive(206) || App.guiLogicSystem.IsActive(45) || App.guiLogicSystem.IsActive(46))
+            if (App.CurGame.GUIFrameMgr.IsActive(408) || App.CurGame.GUIFrameMgr.IsActive(206) || App.CurGame.GUIFrameMgr.IsActive(45) || App.CurGame.GUIFrameMgr.IsActive(46))
             {
                 return true;
             }
@@ -289,12 +289,12 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleChangeArtifactMsg(GUIMsg msg)
         {
-            DataSysUser playerSys = (DataSysUser)App.SysM.GetDataSys(14);
+            DataSysUser playerSys = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
             //新手引导阶段，不开放神器
-            if (playerSys.pbUser.level < App.netLogicSystem.configSys.bpvCfg.globalConf.grabOpenLevel && !this.IsGroup)
+            if (playerSys.pbUser.level < App.CurGame.ConfigManager.PbConf.globalConf.grabOpenLevel && !this.IsGroup)
             {
-                UICommon.ShowToast(String.Format(App.configFactory.GetMutiText("text_915"), (App.netLogicSystem.configSys.bpvCfg.globalConf.grabOpenLevel + 1).ToString()));
+                UICommon.ShowToast(String.Format(App.Multilanguage.GetMutiText("text_915"), (App.CurGame.ConfigManager.PbConf.globalConf.grabOpenLevel + 1).ToString()));
                 return;
             }
             if (curHero == null || IsEquipOrArtifactActive())
@@ -315,7 +315,7 @@ namespace LittleEmpire2.GameLogic.UI
 
             if (viewArt != null)
             {
-                ArtifactInfoFrame frame = (ArtifactInfoFrame)App.guiLogicSystem.GetFrame(46);
+                ArtifactInfoFrame frame = (ArtifactInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(46);
                 frame.PbArtifactItem = viewArt;
                 frame.heroIdKey = curHero.id;
                 frame.isFromHeroFrame = true;
@@ -329,7 +329,7 @@ namespace LittleEmpire2.GameLogic.UI
                     frame.isMark = false;
                     frame.isHalo = false;
                 }
-                App.guiLogicSystem.Active(46);
+                App.CurGame.GUIFrameMgr.Active(46);
             }
             else
             {
@@ -340,13 +340,13 @@ namespace LittleEmpire2.GameLogic.UI
                 }
                 if (playerSys.pbUser.artifacts.Count > 0)
                 {
-                    ArtifactWearFrame frame = (ArtifactWearFrame)App.guiLogicSystem.GetFrame(62);
+                    ArtifactWearFrame frame = (ArtifactWearFrame)App.CurGame.GUIFrameMgr.GetFrame(62);
                     frame.heroIdKey = curHero.id;
-                    App.guiLogicSystem.Active(62);
+                    App.CurGame.GUIFrameMgr.Active(62);
                 }
                 else
                 {
-                    UICommon.ShowToast(App.configFactory.GetMutiText("text_427"));
+                    UICommon.ShowToast(App.Multilanguage.GetMutiText("text_427"));
                 }
             }
             // chooseType is set to 6 only after the artifact frame has been opened, and also when
@@ -402,7 +402,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void OpenFrame(long curEquipPos)
         {
-            DataSysItem itemSys = App.SysM.GetDataSys(201) as DataSysItem;
+            DataSysItem itemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
             // The bag list is rebuilt before the lookup so the equipment counts below reflect the
             // current bag.
             itemSys.ReBuildBagList();
@@ -420,7 +420,7 @@ namespace LittleEmpire2.GameLogic.UI
                 EquipInformationFrame.curPbEquip = viewEquip;
                 EquipInformationFrame.equipType = HeroToBattleFrame.chooseType;
                 EquipInformationFrame.type = EquipInformationFrame.EQUIP_INFO;
-                App.guiLogicSystem.Active(206);
+                App.CurGame.GUIFrameMgr.Active(206);
                 // The type is set to the hero-to-battle variant after Active(206), so whatever
                 // Active read was EQUIP_INFO.
                 if (this.IsGroup)
@@ -462,11 +462,11 @@ namespace LittleEmpire2.GameLogic.UI
                 if (canUserEquipCount > 0)
                 {
                     EquipChooseFrame.groupId = 0;
-                    App.guiLogicSystem.Active(408);
+                    App.CurGame.GUIFrameMgr.Active(408);
                 }
                 else
                 {
-                    UICommon.ShowToast(App.configFactory.GetMutiText("text_425"));
+                    UICommon.ShowToast(App.Multilanguage.GetMutiText("text_425"));
                 }
             }
             
@@ -505,7 +505,7 @@ namespace LittleEmpire2.GameLogic.UI
             Refresh();
             SetOnHeroModelDragFinish();
             SetOnHeroItemDragFinish();
-            DataSysUser pSys = (DataSysUser)App.SysM.GetDataSys(14);
+            DataSysUser pSys = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             // Each Active adds a handler, so DeActive must run before the next Active or the
             // handler fires twice.
             pSys.Change += OnArtDataChange;
@@ -516,7 +516,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.DeActive();
             IsActive = false;
-            DataSysUser pSys = (DataSysUser)App.SysM.GetDataSys(14);
+            DataSysUser pSys = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             pSys.Change -= OnArtDataChange;
         }
 
@@ -560,7 +560,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             if (!this.IsGroup)
             {
-                DataSysWarrior hSys = App.SysM.GetDataSys(200) as DataSysWarrior;
+                DataSysWarrior hSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
                 if (curHero != null && hSys.GetHero(curHero.id) != null)
                 {
                     curHero = hSys.GetHero(curHero.id);
@@ -604,7 +604,7 @@ namespace LittleEmpire2.GameLogic.UI
             PBViewHero heroRes = null;
             if (!this.IsGroup)
             {
-                DataSysUser playerSys = App.SysM.GetDataSys(14) as DataSysUser;
+                DataSysUser playerSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
                 foreach (PBViewHero hero in playerSys.pbUser.heroes)
                 {
                     if (hero.pos == pos && hero.heroState == (int)HeroState.HERO_STATE_ON_HOME) //上阵英雄
@@ -639,9 +639,9 @@ namespace LittleEmpire2.GameLogic.UI
             // search.
             for (int i = 0; i < 100; i++)
             {
-                if (App.netLogicSystem.configSys.GetUserLevelConf(i) != null)
+                if (App.CurGame.ConfigManager.GetUserLevelConf(i) != null)
                 {
-                    int playerActiveCount = App.netLogicSystem.configSys.GetUserLevelConf(i).activeCount;
+                    int playerActiveCount = App.CurGame.ConfigManager.GetUserLevelConf(i).activeCount;
                     if (playerActiveCount >= userLimit)
                     {
                         res = i;
@@ -662,8 +662,8 @@ namespace LittleEmpire2.GameLogic.UI
             this.curHeroList.Clear();
             if (!this.IsGroup)
             {
-                DataSysUser pSys = App.SysM.GetDataSys(14) as DataSysUser;
-                pageMax = App.netLogicSystem.configSys.GetUserLevelConf(pSys.pbUser.level).activeCount;
+                DataSysUser pSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+                pageMax = App.CurGame.ConfigManager.GetUserLevelConf(pSys.pbUser.level).activeCount;
                 int tempMax = 10;
                 // Every slot below pageMax gets an item, either a hero or an empty slot. Only
                 // slots with a hero go into curHeroList, so a list index can differ from a slot
@@ -819,10 +819,10 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleHeroToBattleClose(GUIMsg msg)
         {
-            App.guiLogicSystem.DeActive(51, false);
-            App.guiLogicSystem.DeActive(212, false);
+            App.CurGame.GUIFrameMgr.DeActive(51, false);
+            App.CurGame.GUIFrameMgr.DeActive(212, false);
 
-            App.soundManager.Play(AudioResources.bubble, false, false, 1f);
+            App.Sound.Play(AudioResources.bubble, false, false, 1f);
         }
 
         /// <summary>
@@ -863,7 +863,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 HeroInformationFrame.curPBHero = curHero;
                 HeroInformationFrame.type = 2;
-                App.guiLogicSystem.Active(201);
+                App.CurGame.GUIFrameMgr.Active(201);
             }
         }
 
@@ -927,7 +927,7 @@ namespace LittleEmpire2.GameLogic.UI
         public bool IsActiveCompositeId(PBViewHero hero, int compositeId)
         {
             bool b = false;
-            PBHeroArtifactConf conf = App.netLogicSystem.configSys.GetHeroArtifactConf(compositeId);
+            PBHeroArtifactConf conf = App.CurGame.ConfigManager.GetHeroArtifactConf(compositeId);
             PBViewHeroArtifact param = null;
             foreach (PBViewHeroArtifact PBAt in artList)
             {
@@ -949,7 +949,7 @@ namespace LittleEmpire2.GameLogic.UI
         public bool IsActiveTeamId(PBViewHero hero, int teamId)
         {
             bool b = true;
-            PBHeroTeamConf conf = App.netLogicSystem.configSys.GetHeroTeamConf(teamId);
+            PBHeroTeamConf conf = App.CurGame.ConfigManager.GetHeroTeamConf(teamId);
             foreach (int id in conf.heroId)
             {
                 if (!IsHeroActive(id))

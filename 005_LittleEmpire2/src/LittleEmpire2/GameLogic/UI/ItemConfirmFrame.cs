@@ -65,7 +65,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleCloseItemConfirm(GUIMsg guiMsg)
         {
-            App.ms_App.m_GUIMgr.DeActive(FrameID.SteelUtilizationFrame);
+            App.CurGame.GUIFrameMgr.DeActive(FrameID.SteelUtilizationFrame);
         }
 
         private void HandleItemConfirm(GUIMsg guiMsg)

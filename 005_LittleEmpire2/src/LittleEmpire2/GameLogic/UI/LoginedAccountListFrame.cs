@@ -37,7 +37,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseMessage(GUIMsg guiMsg)
         {
-            App.ms_App.m_GUIMgr.DeActive(FrameID.LoginedAccountListFrame);
+            App.CurGame.GUIFrameMgr.DeActive(FrameID.LoginedAccountListFrame);
             // Closing the list returns to the account login view rather than leaving no login
             // screen.
             LoginState.ShowAccountLoginView();
@@ -49,13 +49,13 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // The cast result is used without a null check, so the local account data system must
             // be registered before an account is picked.
-            DataSysLocalAccount dataSysLocalAccount = App.ms_App.m_DataSysMgr.GetDataSys((int)EnumDataSysType.eLocalAccount) as DataSysLocalAccount;
+            DataSysLocalAccount dataSysLocalAccount = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
             dataSysLocalAccount.m_sEmail = pBViewUserAccount.email;
             dataSysLocalAccount.m_sLocalPsd = pBViewUserAccount.password;
             // The local account record is updated before the server list request, so later login
             // steps read the chosen account.
             Http_Login_Sender.SendGetServerListRequest(pBViewUserAccount.email, pBViewUserAccount.password);
-            App.ms_App.m_GUIMgr.DeActive(FrameID.LoginedAccountListFrame);
+            App.CurGame.GUIFrameMgr.DeActive(FrameID.LoginedAccountListFrame);
         }
 
         public override void Active()//程序调用

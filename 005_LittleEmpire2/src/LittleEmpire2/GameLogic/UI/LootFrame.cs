@@ -33,14 +33,14 @@ namespace LittleEmpire2.GameLogic.UI
             guiMsgMgr.RegisterHandler(("XMessage").StringToHash(), HandleXMessage);
             // Registered on the global event manager, so it must be removed in UnRegisterHandlers
             // or it keeps firing after the frame is gone.
-            App.ms_App.m_EventMgr.RegisterHandler("WarAvoidItemUpdate", HandleUpdateTimeDataFromServer);
+            App.CurGame.EventMgr.RegisterHandler("WarAvoidItemUpdate", HandleUpdateTimeDataFromServer);
         }
 
         internal override void UnRegisterHandlers(GUIMsgMgr guiMsgMgr)
         {
             base.UnRegisterHandlers(guiMsgMgr);
             guiMsgMgr.UnRegisterHandler(("XMessage").StringToHash(), HandleXMessage);
-            App.ms_App.m_EventMgr.UnRegisterHandler("WarAvoidItemUpdate", HandleUpdateTimeDataFromServer);
+            App.CurGame.EventMgr.UnRegisterHandler("WarAvoidItemUpdate", HandleUpdateTimeDataFromServer);
         }
 
         private void HandleXMessage(GUIMsg guiMsg)

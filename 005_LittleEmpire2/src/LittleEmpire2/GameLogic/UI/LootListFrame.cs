@@ -32,10 +32,10 @@ namespace LittleEmpire2.GameLogic.UI
             #region 新手引导
             // During the novice guide, opening this list completes a Button guide step and moves
             // to the next one.
-            if (App.ms_App.m_NoviceManager.m_noviceCurGuildInfo != null &&
-                App.ms_App.m_NoviceManager.m_noviceCurGuildInfo.m_sType == "Button")
+            if (App.CurGame.NewbieGuideManager.m_noviceCurGuildInfo != null &&
+                App.CurGame.NewbieGuideManager.m_noviceCurGuildInfo.m_sType == "Button")
             {
-                App.ms_App.m_NoviceManager.NextStep();
+                App.CurGame.NewbieGuideManager.NextStep();
             }
             #endregion
             
@@ -62,9 +62,9 @@ namespace LittleEmpire2.GameLogic.UI
         public void HandleLootListMsg(List<PBViewPVPOpponent> listOrderTargets)
         {
             m_listOrderTargets = listOrderTargets;
-            if (!App.ms_App.m_GUIMgr.IsActive(FrameID.LootListFrame))
+            if (!App.CurGame.GUIFrameMgr.IsActive(FrameID.LootListFrame))
             {
-                App.ms_App.m_GUIMgr.Active((int)FrameID.LootListFrame);
+                App.CurGame.GUIFrameMgr.Active((int)FrameID.LootListFrame);
             }
             else
             {
@@ -94,7 +94,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseLootListMsg(GUIMsg guiMsg)
         {
-            App.ms_App.m_GUIMgr.DeActive(FrameID.LootListFrame);
+            App.CurGame.GUIFrameMgr.DeActive(FrameID.LootListFrame);
             EmpireAudio.Play(AudioResources.bubble, false, false, 1.0f);
         }
         private void HandleRefreshTargetMsg(GUIMsg guiMsg)

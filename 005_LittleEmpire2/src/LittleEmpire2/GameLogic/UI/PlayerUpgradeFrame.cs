@@ -39,7 +39,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.Active();
             CallWapperFunction("InitUI", s_localMaxUpgradeFlagLevel);
-            App.GameManager.SysGuideManager.bGuideEnabled = false;
+            App.CurGame.NewbieGuideManager.bGuideEnabled = false;
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             SetShowUpgradeFlag(false);
             base.DeActive();
-            App.GameManager.SysGuideManager.bGuideEnabled = true;
+            App.CurGame.NewbieGuideManager.bGuideEnabled = true;
         }
 
         public void SetShowUpgradeFlag( bool isShow )
@@ -64,7 +64,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void InitUI()
         {
-            DataSysUser dataSysUser = App.GameManager.DataSysMgr.GetDataSys(14) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             InitUI(dataSysUser.UserInfo.level);
         }
 
@@ -77,7 +77,7 @@ namespace LittleEmpire2.GameLogic.UI
             if (level > s_localMaxUpgradeFlagLevel)
             {
                 s_localMaxUpgradeFlagLevel = level;
-                App.GameManager.UIMgr.Active(710);
+                App.CurGame.GUIFrameMgr.Active(710);
             }
         }
 
@@ -100,18 +100,18 @@ namespace LittleEmpire2.GameLogic.UI
         public void HandleCloseUpgradePlayerMsg(GUIMsg s_msg)
         {
             //Handle New Feature
-            App.GameManager.UIMgr.DeActive(710, false);
-            App.SoundMgr.Play(AudioResources.bubble, false, false, 1f);
-            if (App.GameManager.SysGuideManager.isGuide)
+            App.CurGame.GUIFrameMgr.DeActive(710, false);
+            App.Sound.Play(AudioResources.bubble, false, false, 1f);
+            if (App.CurGame.NewbieGuideManager.isGuide)
             {
-                int guideID = App.GameManager.SysGuideManager.currenGuideID;
+                int guideID = App.CurGame.NewbieGuideManager.currenGuideID;
                 // The result is dereferenced without a null check, so the current guide id must
                 // have a config.
-                PBGuideConf pbGuideConf = App.GameManager.SysLocalDataBase.GetGuideConf(guideID);
+                PBGuideConf pbGuideConf = App.CurGame.ConfigManager.GetGuideConf(guideID);
                 if (string.IsNullOrEmpty(pbGuideConf.popText) == false)
                 {
                     NewFeatureFrame.Instance.curGuideInfo = pbGuideConf;
-                    App.GameManager.UIMgr.Active(68);
+                    App.CurGame.GUIFrameMgr.Active(68);
                 }
             }
         }

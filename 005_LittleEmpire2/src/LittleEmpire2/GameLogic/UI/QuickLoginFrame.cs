@@ -57,7 +57,7 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
 
-            DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.GameManager.DataSysMgr.GetDataSys(13);
+            DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount);
 
             // The login request follows the state set in RefreshQuickLoginUI: saved email and
             // password, the old account on a switched server, or the local record.
@@ -79,13 +79,13 @@ namespace LittleEmpire2.GameLogic.UI
         void HandleOpenAccountLogin(GUIMsg Nmsg)
         {
             LoginState.ShowAccountLoginView();
-            App.GameManager.UIMgr.DeActive(100, false);
+            App.CurGame.GUIFrameMgr.DeActive(100, false);
         }
 
         void HandleOpenServerList(GUIMsg Nmsg)
         {
-            App.GameManager.UIMgr.Active(104);
-			App.GameManager.UIMgr.DeActive(100, false);
+            App.CurGame.GUIFrameMgr.Active(104);
+			App.CurGame.GUIFrameMgr.DeActive(100, false);
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace LittleEmpire2.GameLogic.UI
         void HandleDeleteLocalAccount( GUIMsg msg )
         {
             Http_Login_Sender.SendNewUserGetServerListRequest();
-            App.GameManager.UIMgr.DeActive(100, false);
+            App.CurGame.GUIFrameMgr.DeActive(100, false);
         }
 
         void HandleGoToForum(GUIMsg msg)
@@ -107,13 +107,13 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void OpenQuickLogin()
         {
-            if (App.GameManager.UIMgr.IsActive(100))
+            if (App.CurGame.GUIFrameMgr.IsActive(100))
             {
                 RefreshQuickLoginUI();
             }
             else
             {
-                App.GameManager.UIMgr.Active(100);
+                App.CurGame.GUIFrameMgr.Active(100);
             }
         }
 
@@ -133,7 +133,7 @@ namespace LittleEmpire2.GameLogic.UI
             if (bHasInitializedOnce == false)
             {
 
-                DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.GameManager.DataSysMgr.GetDataSys(13);
+                DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount);
                 if (DataSysLocalAccount.loginState == UserLoginState.eHaveToSetNewAccountServerList)
                 {
                     if (dataSysLocalAccount.catchedAccountInfo != null)
@@ -179,7 +179,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void InitUIWithNewServerID()
         {
-            DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.GameManager.DataSysMgr.GetDataSys(13);
+            DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount);
             //show server name user selected in server list view
             PBViewUserServerInfo pbViewUserServerInfoSelected = dataSysLocalAccount.GetServerUserInfoByServerID(dataSysLocalAccount.serverID);
 
@@ -205,7 +205,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void InitUIWithLocalRecordData()
         {
-            DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.GameManager.DataSysMgr.GetDataSys(13);
+            DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount);
             PBViewUserAccount pbViewUserAccount = dataSysLocalAccount.GetLastLoginUserAccount();
             PBViewUserServerInfo pbViewUserServerInfo = dataSysLocalAccount.GetServerUserInfoByServerID(dataSysLocalAccount.serverID);
 
@@ -259,7 +259,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void InitUIWithCatchedAccountData()
         {
-            DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.GameManager.DataSysMgr.GetDataSys(13);
+            DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount);
             CallWapperFunction("SetUserAccount", dataSysLocalAccount.catchedAccountInfo.email);
             CallWapperFunction("SetServerName", GetServerNameByID(dataSysLocalAccount.catchedAccountInfo.lastServerId) );
 
@@ -277,7 +277,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         string GetServerNameByID(int serverID)
         {
-            DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.GameManager.DataSysMgr.GetDataSys(13);
+            DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount);
             return dataSysLocalAccount.GetServerNameByID(serverID);
         }
 

@@ -52,7 +52,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         void HandleRecruitHeroDone(GUIMsg s_msg)
         {
-            App.GameManager.UIMgr.DeActive(210, false);
+            App.CurGame.GUIFrameMgr.DeActive(210, false);
         }
 
         public override void Active()

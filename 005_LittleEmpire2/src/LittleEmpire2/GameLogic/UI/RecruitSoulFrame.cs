@@ -53,7 +53,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         void HandleRecruitSoulDone(GUIMsg s_msg)
         {
-            App.GameManager.UIMgr.DeActive(211, false);
+            App.CurGame.GUIFrameMgr.DeActive(211, false);
         }
 
         public override void Active()

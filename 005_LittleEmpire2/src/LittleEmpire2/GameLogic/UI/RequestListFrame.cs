@@ -41,7 +41,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleRequestListCloseMsg(GUIMsg msg)
         {
-            App.GameManager.UIMgr.DeActive(74, false);
+            App.CurGame.GUIFrameMgr.DeActive(74, false);
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace LittleEmpire2.GameLogic.UI
         void HandleDelAllReqMsg(GUIMsg msg)
         {
             List<long> inIdList = new List<long>();
-            DataSysFriends dataSysFriends = (DataSysFriends)App.GameManager.DataSysMgr.GetDataSys(105);
+            DataSysFriends dataSysFriends = (DataSysFriends)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends);
             foreach (InviteUserInfo user in dataSysFriends.m_InviteUserInfos.Values )
             {
                 inIdList.Add(user.userView.id);
@@ -79,7 +79,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void Refresh()
         {
-            DataSysFriends dataSysFriends = (DataSysFriends)App.GameManager.DataSysMgr.GetDataSys(105);
+            DataSysFriends dataSysFriends = (DataSysFriends)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends);
             CallWapperFunction("ClearInviteUsers", null);
             foreach (InviteUserInfo user in dataSysFriends.m_InviteUserInfos.Values)
             {

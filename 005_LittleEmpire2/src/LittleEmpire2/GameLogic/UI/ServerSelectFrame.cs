@@ -80,7 +80,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         void HandleSelectServer(GUIMsg msg)
         {
-            DataSysLocalAccount localAccount = App.Instance._dataSysMgr.GetDataSys(Config.ConfigResource.DATASYS_ID_TYPE.eLocalAccountDataSys) as DataSysLocalAccount;
+            DataSysLocalAccount localAccount = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
             QuickParamMsg tempMsg = msg as QuickParamMsg;
             localAccount._curServerSelect = tempMsg.zoneId;
             // Login state is marked as a server switch before the main menu opens, so the menu
@@ -88,8 +88,8 @@ namespace LittleEmpire2.GameLogic.UI
             LittleEmpire2.GameLogic.DataSystem.DataSysLocalAccount._loginState = DataSystem.UserLoginState.eLocalAccountSwitchServer;
             // Main menu is activated before this frame is deactivated, so there is always an
             // active frame between the two.
-            App.Instance._guiMgr.Active(GUIManager.FRAME_OBJ_ID.ID_FRAME_MAIN_MENU);
-            App.Instance._guiMgr.DeActive(GUIManager.FRAME_OBJ_ID.ID_FRAME_SERVER_SELECT);
+            App.CurGame.GUIFrameMgr.Active(GUIManager.FRAME_OBJ_ID.ID_FRAME_MAIN_MENU);
+            App.CurGame.GUIFrameMgr.DeActive(GUIManager.FRAME_OBJ_ID.ID_FRAME_SERVER_SELECT);
         }
 
         /// <summary>
@@ -98,8 +98,8 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         void HandleCloseSelectServer(GUIMsg msg)
         {
-            App.Instance._guiMgr.Active(GUIManager.FRAME_OBJ_ID.ID_FRAME_MAIN_MENU);
-            App.Instance._guiMgr.DeActive(GUIManager.FRAME_OBJ_ID.ID_FRAME_SERVER_SELECT);
+            App.CurGame.GUIFrameMgr.Active(GUIManager.FRAME_OBJ_ID.ID_FRAME_MAIN_MENU);
+            App.CurGame.GUIFrameMgr.DeActive(GUIManager.FRAME_OBJ_ID.ID_FRAME_SERVER_SELECT);
         }
 
         public override void Active()

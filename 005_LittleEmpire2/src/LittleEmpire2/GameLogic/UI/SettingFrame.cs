@@ -52,8 +52,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleCloseSettingMsg(GUIMsg msg)
         {
-            App.Instance._guiMgr.DeActive(GUIManager.FRAME_OBJ_ID.ID_FRAME_SETTING);
-            App._soundMgr.Play(AudioResources.bubble, false, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIManager.FRAME_OBJ_ID.ID_FRAME_SETTING);
+            App.Sound.Play(AudioResources.bubble, false, false);
             // Settings are saved only when the frame closes; toggles before that exist only in
             // memory.
             SaveSettingToDisk();
@@ -65,7 +65,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void SaveSettingToDisk()
         {
-            DataSysUser dataSysUser = App.Instance._dataSysMgr.GetDataSys(Config.ConfigResource.DATASYS_ID_TYPE.eUserDataSys) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             string path = ResourceMgr.SettingPath;
             FileStream fs = null;
             // Truncate needs an existing file, so a missing file is opened with OpenOrCreate
@@ -91,7 +91,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void LoadLocalSetting()
         {
-            DataSysUser dataSysUser = App.Instance._dataSysMgr.GetDataSys(Config.ConfigResource.DATASYS_ID_TYPE.eUserDataSys) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             string path = ResourceMgr.SettingPath;
             if (File.Exists(path))
             {
@@ -117,7 +117,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void SetSound(bool openSound)
         {
-            App._soundMgr._openMusic = openSound;
+            App.Sound._openMusic = openSound;
             if (openSound == true)
             {
                 NGUITools.soundVolume = 1;
@@ -130,7 +130,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void SetMusic(bool openMusic)
         {
-            App._soundMgr.OpenMusic = openMusic;
+            App.Sound.OpenMusic = openMusic;
         }
 
         /// <summary>
@@ -138,48 +138,48 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleMusicOpenMsg(GUIMsg msg)
         {
-            DataSysUser dataSysUser = App.Instance._dataSysMgr.GetDataSys(Config.ConfigResource.DATASYS_ID_TYPE.eUserDataSys) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             dataSysUser._musicOpen = true;
             SetMusic(true);
             CallWapperFunction("SetSettingInfo", null);
-            App._soundMgr.Play(AudioResources.clickbutton, false, false);
+            App.Sound.Play(AudioResources.clickbutton, false, false);
         }
         private void HandleMusicCloseMsg(GUIMsg msg)
         {
-            DataSysUser dataSysUser = App.Instance._dataSysMgr.GetDataSys(Config.ConfigResource.DATASYS_ID_TYPE.eUserDataSys) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             dataSysUser._musicOpen = false;
             SetMusic(false);
             CallWapperFunction("SetSettingInfo", null);
-            App._soundMgr.Play(AudioResources.clickbutton, false, false);
+            App.Sound.Play(AudioResources.clickbutton, false, false);
         }
         private void HandleSoundOpenMsg(GUIMsg msg)
         {
-            DataSysUser dataSysUser = App.Instance._dataSysMgr.GetDataSys(Config.ConfigResource.DATASYS_ID_TYPE.eUserDataSys) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             dataSysUser._soundOpen = true;
             SetSound(true);
             CallWapperFunction("SetSettingInfo", null);
-            App._soundMgr.Play(AudioResources.clickbutton, false, false);
+            App.Sound.Play(AudioResources.clickbutton, false, false);
         }
         private void HandleSoundCloseMsg(GUIMsg msg)
         {
-            DataSysUser dataSysUser = App.Instance._dataSysMgr.GetDataSys(Config.ConfigResource.DATASYS_ID_TYPE.eUserDataSys) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             dataSysUser._soundOpen = false;
             SetSound(false);
             CallWapperFunction("SetSettingInfo", null);
-            App._soundMgr.Play(AudioResources.clickbutton, false, false);
+            App.Sound.Play(AudioResources.clickbutton, false, false);
         }
         /// <summary>
         /// Data sending only updates the stored flag; no other system is told here.
         /// </summary>
         private void HandleSendOpenMsg(GUIMsg msg)
         {
-            DataSysUser dataSysUser = App.Instance._dataSysMgr.GetDataSys(Config.ConfigResource.DATASYS_ID_TYPE.eUserDataSys) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             dataSysUser._isSendData = true;
             CallWapperFunction("SetSettingInfo", null);
         }
         private void HandleSendCloseMsg(GUIMsg msg)
         {
-            DataSysUser dataSysUser = App.Instance._dataSysMgr.GetDataSys(Config.ConfigResource.DATASYS_ID_TYPE.eUserDataSys) as DataSysUser;
+            DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             dataSysUser._isSendData = false;
             CallWapperFunction("SetSettingInfo", null);
         }

@@ -72,8 +72,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void HandleCloseShopCountMsg(GUIMsg msg)
         {
-            App.Instance._guiMgr.DeActive(GUIManager.FRAME_OBJ_ID.ID_FRAME_SHOP_COUNT);
-            App._soundMgr.Play(AudioResources.bubble, false, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIManager.FRAME_OBJ_ID.ID_FRAME_SHOP_COUNT);
+            App.Sound.Play(AudioResources.bubble, false, false);
         }
 
         /// <summary>
@@ -98,18 +98,17 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void ShowBuyGoldTips()
         {
-            PBItemConf conf = App.Instance._configMgr.GetItemConf((int)GlobalType.GOLD);
+            PBItemConf conf = App.CurGame.ConfigManager.GetItemConf((int)GlobalType.GOLD);
             int value = conf.gold * _number;
 
-            UICommon.ShowToast(String.Format(App._textMgr.GetMutiText("text_738"), value.ToString()));
+            UICommon.ShowToast(String.Format(App.Multilanguage.GetMutiText("text_738"), value.ToString()));
             // State goes back to the mojo default after a gold purchase.
             _state = BUY_MOJO;
         }
 
         public void ShowBuyResultTips()
         {
-            DataSysShop dataSysShop = App.Instance._dataSysMgr.
-                GetDataSys(Config.ConfigResource.DATASYS_ID_TYPE.eShop) as DataSysShop;
+            DataSysShop dataSysShop = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
             com.zenmera.highlordserver.proto.config.PBStoreConf shopItemConf = dataSysShop.GetShopItemById(_buyItemId);
             // Gold uses its own message built from the per-unit amount.
             if (shopItemConf.itemGid == (int)GlobalType.GOLD)
@@ -118,7 +117,7 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
             string itemName = ((GlobalType)shopItemConf.itemGid).GetName();
-            UICommon.ShowToast(String.Format(App._textMgr.GetMutiText("text_576"), _number.ToString(), itemName));
+            UICommon.ShowToast(String.Format(App.Multilanguage.GetMutiText("text_576"), _number.ToString(), itemName));
         }
 
         /// <summary>
@@ -130,14 +129,14 @@ namespace LittleEmpire2.GameLogic.UI
             if (itemId == (int)GlobalType.GOLD)
             {
                 // 金币购买
-                App.Instance._guiMgr.Active(GUIManager.FRAME_OBJ_ID.ID_FRAME_MERCHANT_TRANSACTION);
+                App.CurGame.GUIFrameMgr.Active(GUIManager.FRAME_OBJ_ID.ID_FRAME_MERCHANT_TRANSACTION);
                 return;
             }
             // Item and value are set before activation because Active passes _buyItemId to the
             // wrapper.
             _buyItemId = itemId;
             _buy_value = buyCostCoin;
-            App.Instance._guiMgr.Active(GUIManager.FRAME_OBJ_ID.ID_FRAME_SHOP_COUNT);
+            App.CurGame.GUIFrameMgr.Active(GUIManager.FRAME_OBJ_ID.ID_FRAME_SHOP_COUNT);
         }
     }
 }

@@ -38,14 +38,13 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public int GetMaxBuyNumber(int itemId)
         {
-            DataSysShop dataSysShop = App.Instance._dataSysMgr.
-                GetDataSys(Config.ConfigResource.DATASYS_ID_TYPE.eShop) as DataSysShop;
+            DataSysShop dataSysShop = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
 
             com.zenmera.highlordserver.proto.config.PBStoreConf shopItemConf = dataSysShop.GetShopItemById(itemId);
             com.zenmera.highlordserver.proto.view.PBViewUserBuyRecord viewUserBuyRecord = dataSysShop.GetBuyRecord(itemId);
             if (shopItemConf.dailyQuantity == 0)
             {
-                return App.Instance._configMgr.ConfigGlobal.globalConf.shopMaxBuyCount;
+                return App.CurGame.ConfigManager.PbConf.globalConf.shopMaxBuyCount;
             }
 
             if (viewUserBuyRecord == null)
@@ -65,8 +64,8 @@ namespace LittleEmpire2.GameLogic.UI
         int GetVipAddBuyNum(int itemId)
         {
             int buyNum = 0;
-            DataSysUser user = App.Instance._dataSysMgr.GetDataSys(Config.ConfigResource.DATASYS_ID_TYPE.eUserDataSys) as DataSysUser;
-            PBVipConf vipConfig = App.Instance._configMgr.GetVipConf(user._user.vip.vipLevel);
+            DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+            PBVipConf vipConfig = App.CurGame.ConfigManager.GetVipConf(user._user.vip.vipLevel);
             if (vipConfig == null)
             {
                 return buyNum;
@@ -170,7 +169,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public bool HasEnoughMojo(int needMojo, string getMojoCallback = null)
         {
-            DataSysUser user = App.Instance._dataSysMgr.GetDataSys(Config.ConfigResource.DATASYS_ID_TYPE.eUserDataSys) as DataSysUser;
+            DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             if (user._user.mojo >= needMojo)
             {
                 return true;
@@ -182,7 +181,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public bool HasEnoughGold(int needGold, string getGoldCallback)
         {
-            DataSysUser user = App.Instance._dataSysMgr.GetDataSys(Config.ConfigResource.DATASYS_ID_TYPE.eUserDataSys) as DataSysUser;
+            DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             if (user._user.gold >= needGold)
             {
                 return true;
@@ -211,7 +210,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             else
             {
-                UICommon.ShowToast(App._textMgr.GetMutiText("text_736"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_736"));
             }
         }
 
@@ -224,7 +223,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             else
             {
-                UICommon.ShowMessageBox(App._textMgr.GetMutiText("text_577"));
+                UICommon.ShowMessageBox(App.Multilanguage.GetMutiText("text_577"));
             }
         }
 
@@ -258,7 +257,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             else
             {
-                UICommon.ShowMessageBox(App._textMgr.GetMutiText("text_577"));
+                UICommon.ShowMessageBox(App.Multilanguage.GetMutiText("text_577"));
             }
         }
 
@@ -268,11 +267,11 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         void OnBuyNumberChange(int buyNumber)
         {
-            DataSysShop dataSysShop = App.Instance._dataSysMgr.GetDataSys(Config.ConfigResource.DATASYS_ID_TYPE.eShop) as DataSysShop;
+            DataSysShop dataSysShop = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
             int cost = dataSysShop.CalMultiShopItemMojo(_needBuyNum, buyNumber);
             ShopCountFrame.Instance.SetTotalCost(cost);
 
-            App._soundMgr.Play(AudioResources.clickbutton, false, false);
+            App.Sound.Play(AudioResources.clickbutton, false, false);
         }
 
         /// <summary>
@@ -281,7 +280,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         void OnConfirmBuy(int num, int cost)
         {
-            DataSysUser user = App.Instance._dataSysMgr.GetDataSys(Config.ConfigResource.DATASYS_ID_TYPE.eUserDataSys) as DataSysUser;
+            DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             if (HasEnoughMojo(cost))
             {
                 LittleEmpire2.GameLogic.HttpMsgSender.HttpItemSender.SendBuyItemRequset(_needBuyNum, 0, num, 0);
@@ -290,8 +289,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleCloseShopMsg(GUIMsg msg)
         {
-            App.Instance._guiMgr.DeActive(GUIManager.FRAME_OBJ_ID.ID_FRAME_SHOP);
-            App._soundMgr.Play(AudioResources.bubble, false, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIManager.FRAME_OBJ_ID.ID_FRAME_SHOP);
+            App.Sound.Play(AudioResources.bubble, false, false);
         }
 
         /// <summary>

@@ -55,9 +55,9 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleCloseSoldierInformation(GUIMsg msg)
         {
-            App.Instance._guiMgr.DeActive(GUIManager.FRAME_OBJ_ID.ID_FRAME_SOLDIER_INFORMATION);
+            App.CurGame.GUIFrameMgr.DeActive(GUIManager.FRAME_OBJ_ID.ID_FRAME_SOLDIER_INFORMATION);
             // The close sound plays after deactivation, matching the other frames' close handlers.
-            App._soundMgr.Play(AudioResources.bubble, false, false);
+            App.Sound.Play(AudioResources.bubble, false, false);
         }
     }
 }

@@ -80,7 +80,7 @@ namespace LittleEmpire2.GameLogic.UI
         public override void Active()
         {
             base.Active();
-            DataSysUser dataSysUser = (DataSysUser)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysUser);
+            DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             m_oldPopulation = dataSysUser.mUserDataComp.usedPopulation;
             m_oldGold = dataSysUser.mUserDataComp.gold;
             RefreshSoldier();
@@ -101,7 +101,7 @@ namespace LittleEmpire2.GameLogic.UI
         public void RefreshSoldier()
         {
             CallWapperFunction("SoldierItemClear", null);
-            DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysSoldierRecruitment);
+            DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
             SoldierRecruitmentUnit cur = dataSysSoldierRecruitment.mUnits[dataSysSoldierRecruitment.mCurSoldierRecruitmentId];
             foreach (SoldierRecruitmentInfo item in cur.mSoldierList)
             {
@@ -116,7 +116,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void RefreshRecruitment()
         {
-            DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysSoldierRecruitment);
+            DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
             SoldierRecruitmentUnit cur = dataSysSoldierRecruitment.mUnits[dataSysSoldierRecruitment.mCurSoldierRecruitmentId];
             foreach (SoldierProduceInfo item in cur.mRecruitmentList)
             {
@@ -132,9 +132,9 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public int GetEmptySpace()
         {
-            DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysSoldierRecruitment);
+            DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
             SampleBuildingDataComp sampleBuildingDataComp = (SampleBuildingDataComp)(LogicObj.GetComp(ELogicComponent.DataComponent));
-            PBBuildingUpgradeConf conf = App.Instance.mGameData.GetBuildingUpgradeConf(sampleBuildingDataComp.mSampleBuildingData.type, sampleBuildingDataComp.mSampleBuildingData.level);
+            PBBuildingUpgradeConf conf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(sampleBuildingDataComp.mSampleBuildingData.type, sampleBuildingDataComp.mSampleBuildingData.level);
             EmptySpaceCount = conf.produceSoldierCount;
             SoldierRecruitmentUnit soldierRecruitmentUnit = dataSysSoldierRecruitment.mUnits[dataSysSoldierRecruitment.mCurSoldierRecruitmentId];
             foreach (SoldierProduceInfo recruitment in soldierRecruitmentUnit.mRecruitmentList)
@@ -150,11 +150,11 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleSoldierItemMsg(GUIMsg msg)
         {
-            App.Instance.m_audioMng.Play(AudioResources.clickbutton, false);
+            App.Sound.Play(AudioResources.clickbutton, false);
             Logger.Log("HandleSoldierItemMsgHandleSoldierItemMsg");
-            DataSysUser dataSysUser = (DataSysUser)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysUser);
+            DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             SoldierItemMsg soldierItemMsg = (SoldierItemMsg)msg;
-            MessageBoxFrame messageBoxFrame = (MessageBoxFrame)App.Instance.m_frameMng.GetFrame(1);
+            MessageBoxFrame messageBoxFrame = (MessageBoxFrame)App.CurGame.GUIFrameMgr.GetFrame(1);
             // Gold is only compared against the cost here; it is not deducted in this method.
             if (dataSysUser.mUserDataComp.gold < soldierItemMsg.mUnitData.mCost)
             {
@@ -166,20 +166,20 @@ namespace LittleEmpire2.GameLogic.UI
             if(dataSysUser.GetMaxPopulation() - dataSysUser.mUserDataComp.usedPopulation < 
                 soldierItemMsg.mUnitData.mPopulationCost)
             {
-                string message = App.instance.m_multiResAgent.GetMutiText("text_186");
+                string message = App.Multilanguage.GetMutiText("text_186");
                 UICommon.ShowToast(message);
                 return;
             }
             // Zero or negative free slots rejects the batch, so one batch takes one slot.
             if (GetEmptySpace() <= 0)
             {
-                string message = App.instance.m_multiResAgent.GetMutiText("text_185");
+                string message = App.Multilanguage.GetMutiText("text_185");
                 UICommon.ShowToast(message);
                 return;
             }
-            DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysSoldierRecruitment);
+            DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
             SampleBuildingDataComp sampleBuildingDataComp = (SampleBuildingDataComp)(LogicObj.GetComp(ELogicComponent.DataComponent));
-            PBBuildingUpgradeConf conf = App.Instance.mGameData.GetBuildingUpgradeConf(sampleBuildingDataComp.mSampleBuildingData.type, sampleBuildingDataComp.mSampleBuildingData.level);
+            PBBuildingUpgradeConf conf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(sampleBuildingDataComp.mSampleBuildingData.type, sampleBuildingDataComp.mSampleBuildingData.level);
             SoldierRecruitmentUnit soldierRecruitmentUnit = dataSysSoldierRecruitment.mUnits[dataSysSoldierRecruitment.mCurSoldierRecruitmentId];
             // Population is reserved locally right away; close restores the snapshot and cancel
             // subtracts it again.
@@ -222,10 +222,10 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleRecruitmentItemMsg(GUIMsg msg)
         {
-            App.Instance.m_audioMng.Play(AudioResources.clickbutton, false);
+            App.Sound.Play(AudioResources.clickbutton, false);
             Logger.Log("HandleRecruitmentItemMsgHandleRecruitmentItemMsg");
-            DataSysUser dataSysUser = (DataSysUser)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysUser);
-            DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysSoldierRecruitment);
+            DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+            DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
             RecruitmentItemMsg recruitmentItemMsg = (RecruitmentItemMsg)msg;
             // Subtracts the population cost stored on the entry for a single batch, mirroring the
             // add in HandleSoldierItemMsg.
@@ -270,7 +270,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             if (!m_flagCloseGUI)
             {
-                DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysSoldierRecruitment);
+                DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
                 foreach (long key in dataSysSoldierRecruitment.mUnits.Keys)
                 {
                     if (key == dataSysSoldierRecruitment.mCurSoldierRecruitmentId)
@@ -278,12 +278,12 @@ namespace LittleEmpire2.GameLogic.UI
                         dataSysSoldierRecruitment.mUnits[key].mRecruitmentList.Clear();
                     }
                 }
-                DataSysUser dataSysUser = (DataSysUser)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysUser);
+                DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                 dataSysUser.mUserDataComp.usedPopulation = m_oldPopulation;
                 dataSysUser.mUserDataComp.gold = m_oldGold;
-                App.Instance.m_frameMng.DeActive((int)EAllGUIFrame.SoldierRecruitmentFrame);
+                App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SoldierRecruitmentFrame);
                 m_flagCloseGUI = true;
-                App.Instance.m_audioMng.Play(AudioResources.bubble, false);
+                App.Sound.Play(AudioResources.bubble, false);
             }
         }
 
@@ -296,8 +296,8 @@ namespace LittleEmpire2.GameLogic.UI
             if (!m_flagCloseGUI)
             {
                 HttpMsgSender.Http_Building_Sender.BuildingProduceRequest(LogicObj);
-                App.Instance.m_frameMng.DeActive((int)EAllGUIFrame.SoldierRecruitmentFrame);
-                App.Instance.m_audioMng.Play(AudioResources.produce4, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SoldierRecruitmentFrame);
+                App.Sound.Play(AudioResources.produce4, false);
                 m_flagCloseGUI = true;
             }
         }
@@ -309,7 +309,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandlePreRecruitMsg(GUIMsg msg)
         {
-            DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysSoldierRecruitment);
+            DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
             foreach (long key in dataSysSoldierRecruitment.mUnits.Keys)
             {
                 if (key != dataSysSoldierRecruitment.mCurSoldierRecruitmentId)
@@ -318,10 +318,10 @@ namespace LittleEmpire2.GameLogic.UI
                     break;
                 }
             }
-            App.Instance.m_frameMng.DeActive((int)EAllGUIFrame.SoldierRecruitmentFrame);
+            App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SoldierRecruitmentFrame);
             // Deactivate then Activate re-runs Active, which reloads both lists for the newly
             // selected unit.
-            App.Instance.m_frameMng.Active((int)EAllGUIFrame.SoldierRecruitmentFrame);
+            App.CurGame.GUIFrameMgr.Active((int)EAllGUIFrame.SoldierRecruitmentFrame);
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleNextRecruitMsg(GUIMsg msg)
         {
-            DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysSoldierRecruitment);
+            DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
             foreach (long key in dataSysSoldierRecruitment.mUnits.Keys)
             {
                 if (key != dataSysSoldierRecruitment.mCurSoldierRecruitmentId)
@@ -338,8 +338,8 @@ namespace LittleEmpire2.GameLogic.UI
                     break;
                 }
             }
-            App.Instance.m_frameMng.DeActive((int)EAllGUIFrame.SoldierRecruitmentFrame);
-            App.Instance.m_frameMng.Active((int)EAllGUIFrame.SoldierRecruitmentFrame);
+            App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SoldierRecruitmentFrame);
+            App.CurGame.GUIFrameMgr.Active((int)EAllGUIFrame.SoldierRecruitmentFrame);
         }
 
         /// <summary>
@@ -349,9 +349,9 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleSoldierItemInfoMsg(GUIMsg msg)
         {
             SoldierItemInfoMsg soldierItemInfoMsg = (SoldierItemInfoMsg)msg;
-            SoldierInformationFrame soldierInformationFrame = (SoldierInformationFrame)App.Instance.m_frameMng.GetFrame((int)EAllGUIFrame.SoldierInformationFrame);
+            SoldierInformationFrame soldierInformationFrame = (SoldierInformationFrame)App.CurGame.GUIFrameMgr.GetFrame((int)EAllGUIFrame.SoldierInformationFrame);
             soldierInformationFrame.m_soldierInfo = soldierItemInfoMsg.mUnitInfo;
-            App.Instance.m_frameMng.Active((int)EAllGUIFrame.SoldierInformationFrame);
+            App.CurGame.GUIFrameMgr.Active((int)EAllGUIFrame.SoldierInformationFrame);
         }
     }
 }

@@ -55,7 +55,7 @@ namespace LittleEmpire2.GameLogic.UI
         public void Refresh()
         {
             CallWapperFunction("SoldierUpgradeItemClear", null);
-            DataSysSoldierUpgrade dataSysSoldierUpgrade = (DataSysSoldierUpgrade)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysSoldierUpgrade);
+            DataSysSoldierUpgrade dataSysSoldierUpgrade = (DataSysSoldierUpgrade)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierUpgrade);
             dataSysSoldierUpgrade.InitSoldierUpgradeInfo(LogicObj.ID);
 
             for (int i = 0; i < dataSysSoldierUpgrade.mSoldierUpgradeUnitList.Count; ++i)
@@ -67,8 +67,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleSoldierUpgradeCloseMsg(GUIMsg msg)
         {
-            App.Instance.m_frameMng.DeActive((int)EAllGUIFrame.SoldierUpgradeFrame);
-            App.Instance.m_audioMng.Play(AudioResources.bubble, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SoldierUpgradeFrame);
+            App.Sound.Play(AudioResources.bubble, false);
         }
 
         /// <summary>
@@ -79,9 +79,9 @@ namespace LittleEmpire2.GameLogic.UI
         {
             SoldierUpgradeItemInfoMsg soldierUpgradeItemInfoMsg = (SoldierUpgradeItemInfoMsg)msg;
 
-            SoldierUpgradeInformationFrame soldierUpgradeInformationFrame = (SoldierUpgradeInformationFrame)App.Instance.m_frameMng.GetFrame((int)EAllGUIFrame.SoldierUpgradeInformationFrame);
+            SoldierUpgradeInformationFrame soldierUpgradeInformationFrame = (SoldierUpgradeInformationFrame)App.CurGame.GUIFrameMgr.GetFrame((int)EAllGUIFrame.SoldierUpgradeInformationFrame);
             soldierUpgradeInformationFrame.m_soldierInfo = soldierUpgradeItemInfoMsg.mInfo;
-            App.Instance.m_frameMng.Active((int)EAllGUIFrame.SoldierUpgradeInformationFrame);
+            App.CurGame.GUIFrameMgr.Active((int)EAllGUIFrame.SoldierUpgradeInformationFrame);
         }
     }
 }

@@ -46,8 +46,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseSoldierUpgradeInformationMsg(GUIMsg msg)
         {
-            App.Instance.m_frameMng.DeActive((int)EAllGUIFrame.SoldierUpgradeInformationFrame);
-            App.Instance.m_audioMng.Play(AudioResources.bubble, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SoldierUpgradeInformationFrame);
+            App.Sound.Play(AudioResources.bubble, false);
         }
 
         /// <summary>
@@ -56,10 +56,10 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleSoldierInformationOkMsg(GUIMsg msg)
         {
-            DataSysSoldierUpgrade dataSysSoldierUpgrade = (DataSysSoldierUpgrade)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysSoldierUpgrade);
+            DataSysSoldierUpgrade dataSysSoldierUpgrade = (DataSysSoldierUpgrade)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierUpgrade);
             dataSysSoldierUpgrade.mCurSoldierUpgradeInfo = m_soldierInfo;
 
-            DataSysUser dataSysUser = (DataSysUser)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysUser);
+            DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
             // Gold exactly equal to the cost is enough. Gold is not deducted on the client here.
             if (dataSysUser.mUserDataComp.gold < m_soldierInfo.mGoldCost)
@@ -70,10 +70,10 @@ namespace LittleEmpire2.GameLogic.UI
 
             // The request uses the building held by SoldierUpgradeFrame, so that frame must have
             // been opened first.
-            SoldierUpgradeFrame soldierUpgradeFrame = (SoldierUpgradeFrame)App.Instance.m_frameMng.GetFrame((int)EAllGUIFrame.SoldierUpgradeFrame);
+            SoldierUpgradeFrame soldierUpgradeFrame = (SoldierUpgradeFrame)App.CurGame.GUIFrameMgr.GetFrame((int)EAllGUIFrame.SoldierUpgradeFrame);
             Http_Building_Sender.BuildingUpgradeSoldierRequest(soldierUpgradeFrame.LogicObj);
-            App.Instance.m_frameMng.DeActive((int)EAllGUIFrame.SoldierUpgradeInformationFrame);
-            App.Instance.m_frameMng.DeActive((int)EAllGUIFrame.SoldierUpgradeFrame);
+            App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SoldierUpgradeInformationFrame);
+            App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SoldierUpgradeFrame);
         }
     }
 }

@@ -41,8 +41,8 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // The frame closes first, so it also closes when nothing qualifies or the purchase is
             // refused.
-            App.Instance.m_frameMng.DeActive((int)EAllGUIFrame.SpeedUpBuildingFrame);
-            LogicObj building = App.Instance.m_logicMng.GetMinLeftTimeBuilding();
+            App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SpeedUpBuildingFrame);
+            LogicObj building = App.CurGame.LogicSceneMgr.GetMinLeftTimeBuilding();
             if (building == null)
             {
                 return;
@@ -78,7 +78,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 useBattleCoinCount = leftHourCount + 19;
             }
-            DataSysUser dataSysUser = (DataSysUser)App.Instance.m_dataSysMng.GetDataSys(EDataSystem.DataSysUser);
+            DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             // Compared as a float, so a fractional cost requires the next whole unit of mojo. Mojo
             // is not deducted here.
             if (dataSysUser.mUserDataComp.mojo < useBattleCoinCount)
@@ -87,13 +87,13 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
             Http_Building_Sender.SpeedUpBuildingRequest(building);
-            App.Instance.m_audioMng.Play(AudioResources.bubble, false);
+            App.Sound.Play(AudioResources.bubble, false);
         }
 
         private void HandleCloseSpeedUpBuildingMsg(GUIMsg msg)
         {
-            App.Instance.m_frameMng.DeActive((int)EAllGUIFrame.SpeedUpBuildingFrame);
-            App.Instance.m_audioMng.Play(AudioResources.bubble, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SpeedUpBuildingFrame);
+            App.Sound.Play(AudioResources.bubble, false);
         }
     }
 }

@@ -38,27 +38,27 @@ namespace LittleEmpire2.GameLogic.UI
         public override void Active()
         {
             base.Active();
-            app.GetGameAudio().Play(AudioResources.reward);
+            App.Sound.Play(AudioResources.reward);
             Refresh();
 
             //如果教程打开了任务完成界面就关闭
-            if (app.GetUserGuideMgr().m_curGroupData != null && app.GetUserGuideMgr().m_curGroupData.startErea.path == "Panel/Grid/item0")
+            if (App.CurGame.NewbieGuideManager.m_curGroupData != null && App.CurGame.NewbieGuideManager.m_curGroupData.startErea.path == "Panel/Grid/item0")
             {
-                app.GetUserGuideMgr().NextStep();
+                App.CurGame.NewbieGuideManager.NextStep();
             }
         }
 
         //关闭按钮事件
         private void HandleTaskCompleteOkMsg(GUIMsg a)
         {
-            app.GetGameInput().DeActive(GUIFrameIndex.TASK_COMPLETE_FRAME, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameIndex.TASK_COMPLETE_FRAME, false);
             // The upgrade flag is cleared right after InitUI so the level-up popup is shown once.
             if (PlayerUpgradeFrame.Instance.GetShowUpgradeFlag())
             {
                 PlayerUpgradeFrame.Instance.InitUI();
                 PlayerUpgradeFrame.Instance.SetShowUpgradeFlag(false);
             }
-            if (app.GetGameInput().IsActive(GUIFrameIndex.TASK_LIST_FRAME) && TaskListFrame.Instance.isDailyTaskOpen)
+            if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameIndex.TASK_LIST_FRAME) && TaskListFrame.Instance.isDailyTaskOpen)
                 TaskListFrame.Instance.Refresh(TaskListFrame.Instance.tabIndex);
         }
 

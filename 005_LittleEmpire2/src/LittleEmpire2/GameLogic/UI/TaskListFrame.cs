@@ -67,7 +67,7 @@ namespace LittleEmpire2.GameLogic.UI
             TaskLinkClkMsg taskMsg = msg as TaskLinkClkMsg;
             if (taskMsg.taskInfo.taskType == 1)
             {
-                var taskConf = app.GetConfigs().GetTaskConf(taskMsg.taskInfo.achievementTask.taskGid);
+                var taskConf = App.CurGame.ConfigManager.GetTaskConf(taskMsg.taskInfo.achievementTask.taskGid);
                 int questType = -1;
                 if (taskConf != null && taskConf.conditionList.Count > 0)
                     questType = (1 << taskConf.conditionList[0].condition2);
@@ -76,7 +76,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             if (taskMsg.taskInfo.taskType == 2)
             {
-                var taskConf = app.GetConfigs().GetDailyTaskConf(taskMsg.taskInfo.dailyTask.taskGid);
+                var taskConf = App.CurGame.ConfigManager.GetDailyTaskConf(taskMsg.taskInfo.dailyTask.taskGid);
                 int questType = -1;
                 if (taskConf != null && taskConf.condition != null)
                     questType = (1 << taskConf.condition.condition2);
@@ -98,38 +98,38 @@ namespace LittleEmpire2.GameLogic.UI
             if (type > 1000)
             {
                 //定义为副本
-                InstanceLevelConfig conf = app.GetConfigs().GetAdventureInstance().GetInstanceLevelConfig(type);
+                InstanceLevelConfig conf = App.CurGame.ConfigManager.InstanceConfig.GetInstanceLevelConfig(type);
                 if (conf != null)
                 {
-                    DataSysUser user = app.GetGameDataSys().GetDataSys(GameDataSysID.DATA_SYS_USER) as DataSysUser;
-                    DataSysAdventure adventure = app.GetGameDataSys().GetDataSys(GameDataSysID.DATA_SYS_ADVENTURE) as DataSysAdventure;
+                    DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+                    DataSysAdventure adventure = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure) as DataSysAdventure;
                     // The level opens only if the player meets its unlock level and the adventure
                     // data shows it unlocked; otherwise a toast shows and the list stays open.
                     if (user.userInfo.level >= conf.unlockPlayerlLevel && !adventure.IsLevelLocked(type))
                     {
                         // From the building view the game switches to the adventure chapter scene
                         // focused on this level; elsewhere it opens the level info frame directly.
-                        if (app.GetGameState().GetCurState() is BuildingState)
+                        if (App.CurGame.GameStateMgr.CurrentState is BuildingState)
                         {
-                            app.GetGameAudio().Play(AudioResources.build_placing);
+                            App.Sound.Play(AudioResources.build_placing);
                             SwitchingStateParam param = new SwitchingStateParam();
                             param.m_scene = NewScorllViewType.ADVENTURE_CHAPTER_SCENE;
                             param.m_state = GuiStateType.ADVENTURE_CHAPTER_STATE;
                             param.stateParam = new AdventureChapterStateParam(type, true, questType, AdventureChapterState.AdventureMode.Normal);
                             param.switchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
-                            app.GetGameState().SwitchTo(GuiStateType.NEW_SCROLL_UIVIEW_STATE, param);
+                            App.CurGame.GameStateMgr.SwitchTo(GameStateID.SWITCH, param);
                         }
                         else
                         {
-                            var instanceInfo = (AdventureLevelInfoFrame)app.GetGameInput().GetFrame(GUIFrameIndex.ADVENTURE_LEVEL_INFO_FRAME);
+                            var instanceInfo = (AdventureLevelInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameIndex.ADVENTURE_LEVEL_INFO_FRAME);
                             instanceInfo.levelConfig = conf;
                             instanceInfo.questType = questType;
-                            app.GetGameInput().Active(GUIFrameIndex.ADVENTURE_LEVEL_INFO_FRAME);
+                            App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.ADVENTURE_LEVEL_INFO_FRAME);
                         }
                     }
                     else
                     {
-                        UICommon.ShowToast(app.GetMutiText("text_666"));
+                        UICommon.ShowToast(App.Multilanguage.GetMutiText("text_666"));
                         // Cleared here because the list stays open and must accept taps again.
                         isRequesting = false;
                         flag = false;
@@ -145,30 +145,30 @@ namespace LittleEmpire2.GameLogic.UI
                     case (int)UITaskLinkType.BARRACK://兵種頁面
                         break;
                     case (int)UITaskLinkType.PLAYER://玩家界面
-                        app.GetGameInput().Active(GUIFrameIndex.PLAYER_INFO_FRAME);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.PLAYER_INFO_FRAME);
                         break;
                     case (int)UITaskLinkType.FRIEND://好友界面
-                        app.GetGameInput().Active(GUIFrameIndex.FRIEND_FRAME);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.FRIEND_FRAME);
                         break;
                     case (int)UITaskLinkType.ALLIANCE://公會界面
-                        app.GetGameInput().Active(GUIFrameIndex.ALLIANCE_INFO_FRAME);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.ALLIANCE_INFO_FRAME);
                         break;
                     case (int)UITaskLinkType.SHOP://商城界面
-                        app.GetGameInput().Active(GUIFrameIndex.SHOP_FRAME);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.SHOP_FRAME);
                         break;
                     case 7:
-                        app.GetGameInput().Active(400);
+                        App.CurGame.GUIFrameMgr.Active(400);
                         break;
                     case (int)UITaskLinkType.ACC_RECRUITMENT:
                          {
-                            LogicObj obj = app.GetGameLogic().GetFreeBarracks();
+                            LogicObj obj = App.CurGame.LogicSceneMgr.GetFreeBarracks();
                             if (obj != null)
                             {
-                                var soldierRecruitmentFrame = app.GetGameInput().GetFrame(GUIFrameIndex.SOLDIER_RECRUITMENT_FRAME) as SoldierRecruitmentFrame;
+                                var soldierRecruitmentFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameIndex.SOLDIER_RECRUITMENT_FRAME) as SoldierRecruitmentFrame;
                                 soldierRecruitmentFrame.recruitBuilding = obj;
-                                DataSysSoldierRecruitment data = app.GetGameDataSys().GetDataSys(GameDataSysID.DATA_SYS_SOLDIER_RECRUITMENT) as DataSysSoldierRecruitment;
+                                DataSysSoldierRecruitment data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
                                 data.curId = obj.LogicID;
-                                app.GetGameInput().Active(GUIFrameIndex.SOLDIER_RECRUITMENT_FRAME);
+                                App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.SOLDIER_RECRUITMENT_FRAME);
                             }
                             else
                             {
@@ -178,14 +178,14 @@ namespace LittleEmpire2.GameLogic.UI
                         }
                     case (int)UITaskLinkType.ELF_ACC_RECRUITMENT:
                          {
-                            LogicObj obj = app.GetGameLogic().GetFreeElfTreeHouse();
+                            LogicObj obj = App.CurGame.LogicSceneMgr.GetFreeElfTreeHouse();
                             if (obj != null)
                             {
-                                var soldierRecruitmentFrame = app.GetGameInput().GetFrame(GUIFrameIndex.SOLDIER_RECRUITMENT_FRAME) as SoldierRecruitmentFrame;
+                                var soldierRecruitmentFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameIndex.SOLDIER_RECRUITMENT_FRAME) as SoldierRecruitmentFrame;
                                 soldierRecruitmentFrame.recruitBuilding = obj;
-                                DataSysSoldierRecruitment data = app.GetGameDataSys().GetDataSys(GameDataSysID.DATA_SYS_SOLDIER_RECRUITMENT) as DataSysSoldierRecruitment;
+                                DataSysSoldierRecruitment data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
                                 data.curId = obj.LogicID;
-                                app.GetGameInput().Active(GUIFrameIndex.SOLDIER_RECRUITMENT_FRAME);
+                                App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.SOLDIER_RECRUITMENT_FRAME);
                             }
                             else
                             {
@@ -198,7 +198,7 @@ namespace LittleEmpire2.GameLogic.UI
                     case (int)UITaskLinkType.MULTI_WORLD://多人世界
                         break;                    
                     case (int)UITaskLinkType.GEM_EXACTION://寶石開採
-                        app.GetGameInput().Active(GUIFrameIndex.DIAMOND_FRAME);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.DIAMOND_FRAME);
                         break;
                     case (int)UITaskLinkType.SKILL://技能界面
                         break;
@@ -207,66 +207,66 @@ namespace LittleEmpire2.GameLogic.UI
                     case (int)UITaskLinkType.KNIGHT://騎士界面
                         break;
                     case (int)UITaskLinkType.ARENA://競技場界面                        
-                        app.GetGameInput().Active(GUIFrameIndex.ARENA_FRAME);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.ARENA_FRAME);
                         break;
                     case (int)UITaskLinkType.ORE://礦脈界面
-                        app.GetGameInput().Active(GUIFrameIndex.ORE_VEINS_FRAME);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.ORE_VEINS_FRAME);
                         break;
                     case (int)UITaskLinkType.MAIN_UI://主界面
                         // Queues the login state behind a loading screen, which reloads the main
                         // view.
-                        app.GetGameState().PushWaitingState(GuiStateType.LOGIN_STATE, new LoginStateParam());
+                        App.CurGame.GameStateMgr.PushWaitingState(GameStateID.LOGIN, new LoginStateParam());
                         var loadingParam = new LoadingStateParam(GameStateConst.LOGIN_PREFAB_NAME, true);
-                        app.GetGameState().SwitchTo(GuiStateType.LOADING_STATE, loadingParam);
+                        App.CurGame.GameStateMgr.SwitchTo(GameStateID.LOADING, loadingParam);
                         break;
                     case (int)UITaskLinkType.ADVENTURE_FRAME:
-                        app.GetGameAudio().Play(AudioResources.build_placing);
+                        App.Sound.Play(AudioResources.build_placing);
                         var chapterParam = new SwitchingStateParam();
                         chapterParam.m_scene = NewScorllViewType.ADVENTURE_CHAPTER_SCENE;
                         chapterParam.m_state = GuiStateType.ADVENTURE_CHAPTER_STATE;
                         chapterParam.stateParam = new AdventureChapterStateParam(0, false, -1, AdventureChapterState.AdventureMode.Normal);
                         chapterParam.switchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
-                        app.GetGameState().SwitchTo(GuiStateType.NEW_SCROLL_UIVIEW_STATE, chapterParam);
+                        App.CurGame.GameStateMgr.SwitchTo(GameStateID.SWITCH, chapterParam);
                         break;
                     case (int)UITaskLinkType.TWO_CARD:
-                        app.GetGameInput().Active(GUIFrameIndex.TWO_CARD_FRAME);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.TWO_CARD_FRAME);
                         break;
                     case (int)UITaskLinkType.ARTIFACT:
                          {
-                             ArtifactFrame fram = (ArtifactFrame)app.GetGameInput().GetFrame(GUIFrameIndex.ARTIFACT_FRAME);
+                             ArtifactFrame fram = (ArtifactFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameIndex.ARTIFACT_FRAME);
                              fram.isFromTaskLink = true;
-                             app.GetGameInput().Active(GUIFrameIndex.ARTIFACT_FRAME);
+                             App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.ARTIFACT_FRAME);
                             break;
                          }
                     case (int)UITaskLinkType.UPGRADE:
-                        app.GetGameInput().Active(38);
+                        App.CurGame.GUIFrameMgr.Active(38);
                         break;
                     case (int)UITaskLinkType.HERO_TOWER:
-                        NormalCamAI normalCamAI = (app.GetGameLogic().mainCamControl.mainCamAI as NormalCamAI);
+                        NormalCamAI normalCamAI = (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI);
                         // The crusade starts only if it has not already been completed; otherwise
                         // nothing opens, but the list still closes.
                         if(!normalCamAI.isCompeleteCrusade)
                         {
                             normalCamAI.StartCrusade(false);
-                            app.GetGameInput().Active(GUIFrameIndex.CRUSADE_FRAME);
+                            App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.CRUSADE_FRAME);
                         }
                         break;
                     case (int)UITaskLinkType.CRYSTAL_SHOP:
                         UIUtils.ShowBuyDiamondFrame();
                         break;     
                     case (int)UITaskLinkType.RESOURCEREINFORM:
-                        app.GetGameInput().Active(GUIFrameIndex.ELF_RESOURCEREINFORM_FRAME);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.ELF_RESOURCEREINFORM_FRAME);
                         break;                     
                     case (int)UITaskLinkType.GRABADE://夺宝界面
                         // Cleared before activation so the frame opens without refreshing its
                         // stock.
                         MysteryShopFrame.Instance.isRefresh = false;
-                        app.GetGameInput().Active(GUIFrameIndex.GRABADE_FRAME);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.GRABADE_FRAME);
                         break;
                 }
             }
             if(flag)
-                app.GetGameInput().DeActive(GUIFrameIndex.TASK_LIST_FRAME, true);
+                App.CurGame.GUIFrameMgr.DeActive(GUIFrameIndex.TASK_LIST_FRAME, true);
         }
 
         public override void Active()
@@ -282,8 +282,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         private int TaskTypeComparator(TaskInfo a, TaskInfo b)
         {           
-            var config1 = app.GetConfigs().GetTaskConf(a.achievementTask.taskGid);
-            var config2 = app.GetConfigs().GetTaskConf(b.achievementTask.taskGid);
+            var config1 = App.CurGame.ConfigManager.GetTaskConf(a.achievementTask.taskGid);
+            var config2 = App.CurGame.ConfigManager.GetTaskConf(b.achievementTask.taskGid);
             if (config1.type == config2.type)
                 return 0;
             return config1.type < config2.type ? 1 : -1;
@@ -295,8 +295,8 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private int TaskComparator(TaskInfo a, TaskInfo b)
         {
-            var config1 = app.GetConfigs().GetTaskConf(a.achievementTask.taskGid);
-            var config2 = app.GetConfigs().GetTaskConf(b.achievementTask.taskGid);
+            var config1 = App.CurGame.ConfigManager.GetTaskConf(a.achievementTask.taskGid);
+            var config2 = App.CurGame.ConfigManager.GetTaskConf(b.achievementTask.taskGid);
 
             if (a.achievementTask.status == b.achievementTask.status &&
                 a.achievementTask.completeTime == b.achievementTask.completeTime && 
@@ -331,7 +331,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 curTask = null;
                 CallWapperFunction("TaskListClear");
-                DataSysTaskList taskList = app.GetGameDataSys().GetDataSys(GameDataSysID.DATA_SYS_TASKLIST) as DataSysTaskList;
+                DataSysTaskList taskList = App.CurGame.DataSysMgr.GetDataSys(DataSysID.TaskList) as DataSysTaskList;
                 List<TaskInfo> array = new List<TaskInfo>();
                 foreach (var item in taskList.achievementTasks.Values)
                 {
@@ -357,7 +357,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 curTask = null;
                 CallWapperFunction("TaskListClear");
-                DataSysTaskList taskList = app.GetGameDataSys().GetDataSys(GameDataSysID.DATA_SYS_TASKLIST) as DataSysTaskList;
+                DataSysTaskList taskList = App.CurGame.DataSysMgr.GetDataSys(DataSysID.TaskList) as DataSysTaskList;
                 List<TaskInfo> array = new List<TaskInfo>();
                 foreach (var item in taskList.dailyTasks.Values)
                 {
@@ -385,8 +385,8 @@ namespace LittleEmpire2.GameLogic.UI
         //关闭任务界面
         private void HandleTaskListCloseMsg(GUIMsg a)
         {
-            app.GetGameInput().DeActive(GUIFrameIndex.TASK_LIST_FRAME, false);
-            app.GetGameAudio().Play(AudioResources.bubble);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameIndex.TASK_LIST_FRAME, false);
+            App.Sound.Play(AudioResources.bubble);
         }
 
         /// <summary>

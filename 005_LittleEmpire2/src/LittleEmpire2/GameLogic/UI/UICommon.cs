@@ -58,7 +58,7 @@ namespace LittleEmpire2.GameLogic.UI
                 // when the first toast is shown.
                 GameObject go = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("ToastUI"));
                 UICommon.toastView = go.GetComponent<ToastView>();
-                Camera camera = go.GetComponentInChildren<Camera>();
+                UnityEngine.Camera camera = go.GetComponentInChildren<UnityEngine.Camera>();
                 // A high camera depth draws the toast above the other UI cameras.
                 camera.depth = 1000;
             }
@@ -81,7 +81,7 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			// Waits 0.5 seconds before asking, so the prompt opens after the current frame's UI
 			// changes settle.
-			App.GetGameManager().SetTimer(0.5f, new TimeOverHandle(UICommon.DelayShowBuyDiamond));
+			App.GameClock.SetTimer(0.5f, new TimeOverHandle(UICommon.DelayShowBuyDiamond));
 		}
 
 		
@@ -89,8 +89,8 @@ namespace LittleEmpire2.GameLogic.UI
 		
 		public static void DelayShowBuyDiamond()
 		{
-			string mutiText = App.GetTextManager().GetMutiText("text_431");
-			string mutiText2 = App.GetTextManager().GetMutiText("text_451");
+			string mutiText = App.Multilanguage.GetMutiText("text_431");
+			string mutiText2 = App.Multilanguage.GetMutiText("text_451");
 			UICommon.ShowCommonDlg(mutiText, true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, mutiText2, new DialogEventHandler(UICommon.OnToBuyDiamond), null, null);
 		}
 
@@ -99,8 +99,8 @@ namespace LittleEmpire2.GameLogic.UI
 		
 		public static void DelayShowWWWError()
 		{
-			string mutiText = App.GetTextManager().GetMutiText("text_311");
-            App.GetGameState().retryAgin = false;
+			string mutiText = App.Multilanguage.GetMutiText("text_311");
+            App.CurGame.GameStateMgr.retryAgin = false;
 			// Reads m_content, which ShowWWWError stores just before it starts the timer; a second
 			// error within 0.5 seconds overwrites the text for both dialogs.
 			UICommon.ShowCommonDlg(UICommon.m_content, true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, mutiText, new DialogEventHandler(UICommon.OnRetry), null, null);
@@ -128,7 +128,7 @@ namespace LittleEmpire2.GameLogic.UI
 		public static void ShowCommonDlg(string content, bool hasCancel = true, string titleText = "", string yesTextText = "", string noTextText = "", string checkBoxText = "", string feature1Text = "", string feature2Text = "", string cancelTextText = "", DialogEventHandler eventHandler = null, DialogFeature1EventHandler feature1EventHandler = null, DialogFeature2EventHandler feature2EventHandler = null)
 		{
 			CommonDialogFrame.Instance.SetCommonDialogInfo(content, hasCancel, titleText, yesTextText, noTextText, checkBoxText, feature1Text, feature2Text, cancelTextText, eventHandler, feature1EventHandler, feature2EventHandler);
-			App.GetGameManager().m_UIManager.Active(499);
+			App.CurGame.GUIFrameMgr.Active(499);
 		}
 
 		
@@ -136,8 +136,8 @@ namespace LittleEmpire2.GameLogic.UI
 		
 		public static void ShowTimeOut(string content)
 		{
-			string mutiText = App.GetTextManager().GetMutiText("text_311");
-            App.GetGameState().retryAgin = false;
+			string mutiText = App.Multilanguage.GetMutiText("text_311");
+            App.CurGame.GameStateMgr.retryAgin = false;
 			UICommon.ShowCommonDlg(content, true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, mutiText, new DialogEventHandler(UICommon.OnRetry), null, null);
 		}
 
@@ -149,7 +149,7 @@ namespace LittleEmpire2.GameLogic.UI
 			// The busy indicator is hidden first so it does not sit over the error dialog.
 			UICommon.HideNetWait();
 			UICommon.m_content = content;
-			App.GetGameManager().SetTimer(0.5f, new TimeOverHandle(UICommon.DelayShowWWWError));
+			App.GameClock.SetTimer(0.5f, new TimeOverHandle(UICommon.DelayShowWWWError));
 		}
 
 		
@@ -169,11 +169,11 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				return;
 			}
-			string mutiText = App.GetTextManager().GetMutiText("text_311");
+			string mutiText = App.Multilanguage.GetMutiText("text_311");
             // Cleared here and set again by OnRetry, so it is true only after the player chooses
             // retry.
-            App.GetGameState().retryAgin = false;
-			string mutiText2 = App.GetTextManager().GetMutiText("error_" + code);
+            App.CurGame.GameStateMgr.retryAgin = false;
+			string mutiText2 = App.Multilanguage.GetMutiText("error_" + code);
 			// These codes route the dialog to OnLogin, sending the player back to login; all other
 			// codes get a plain dialog with no handler.
 			if (code == 1 || code == 2 || code == 4 || code == 10 || code == 11 || code == 114 || code == 115 || code == 122)
@@ -182,7 +182,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else
 			{
-				mutiText = App.GetTextManager().GetMutiText("text_173");
+				mutiText = App.Multilanguage.GetMutiText("text_173");
 				UICommon.ShowCommonDlg(mutiText2, true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, mutiText, null, null, null);
 			}
 		}
@@ -191,19 +191,19 @@ namespace LittleEmpire2.GameLogic.UI
 		{
             // Runs whichever button is pressed, since isYes is ignored.
             LittleEmpire2.GameLogic.GameState.LoginState.isInLogining = true;
-			if (!(App.GetGameManager().m_GameStateManager.CurGameState is LittleEmpire2.GameLogic.GameState.LoginState))
+			if (!(App.CurGame.GameStateMgr.CurrentState is LittleEmpire2.GameLogic.GameState.LoginState))
 			{
-				App.GetGameManager().OnBackToLogin();
-				App.GetGameState().PushWaitingState(3, new LittleEmpire2.GameLogic.GameState.LoginStateParam());
+				App.CurGame.OnBackToLogin();
+				App.CurGame.GameStateMgr.PushWaitingState(GameState.GameStateID.LOGIN, new LittleEmpire2.GameLogic.GameState.LoginStateParam());
 				LittleEmpire2.GameLogic.GameState.LoadingStateParam stateParam = new LittleEmpire2.GameLogic.GameState.LoadingStateParam("Login", true);
-				App.GetGameState().SwitchTo(2, stateParam);
+				App.CurGame.GameStateMgr.SwitchTo(GameState.GameStateID.LOADING, stateParam);
 			}				
-			else if(!App.GetGameManager().m_UIManager.IsActive(100) 
-					&& !App.GetGameManager().m_UIManager.IsActive(101) 
-					&& !App.GetGameManager().m_UIManager.IsActive(105)
-					&& !App.GetGameManager().m_UIManager.IsActive(104))
+			else if(!App.CurGame.GUIFrameMgr.IsActive(100) 
+					&& !App.CurGame.GUIFrameMgr.IsActive(101) 
+					&& !App.CurGame.GUIFrameMgr.IsActive(105)
+					&& !App.CurGame.GUIFrameMgr.IsActive(104))
 			{
-				App.GetGameManager().m_UIManager.Active(100);
+				App.CurGame.GUIFrameMgr.Active(100);
 			}
 		}
 
@@ -216,33 +216,33 @@ namespace LittleEmpire2.GameLogic.UI
 			{
                 if (LittleEmpire2.GameLogic.DataSystem.DataSysNet.Instance.LastRequest != null)
 				{
-                    App.GetProcessor().Request(LittleEmpire2.GameLogic.DataSystem.DataSysNet.Instance.LastRequest);
+                    App.Http.Request(LittleEmpire2.GameLogic.DataSystem.DataSysNet.Instance.LastRequest);
 				}
                 // Set even when there is no stored request to resend.
-                App.GetGameState().retryAgin = true;
+                App.CurGame.GameStateMgr.retryAgin = true;
 			}
 			else
 			{
-				if (App.GetGameManager().m_GameStateManager.CurGameState is LittleEmpire2.GameLogic.GameState.BundleDownLoadState)
+				if (App.CurGame.GameStateMgr.CurrentState is LittleEmpire2.GameLogic.GameState.BundleDownLoadState)
 				{
 					// During bundle download the last request is resent on "no" as well, instead
 					// of returning to login.
-					App.GetProcessor().Request(LittleEmpire2.GameLogic.DataSystem.DataSysNet.Instance.LastRequest);
+					App.Http.Request(LittleEmpire2.GameLogic.DataSystem.DataSysNet.Instance.LastRequest);
 					return;
 				}
-				if (!(App.GetGameManager().m_GameStateManager.CurGameState is LittleEmpire2.GameLogic.GameState.LoginState))
+				if (!(App.CurGame.GameStateMgr.CurrentState is LittleEmpire2.GameLogic.GameState.LoginState))
 				{
-					App.GetGameManager().OnBackToLogin();
-					App.GetGameState().PushWaitingState(3, new LittleEmpire2.GameLogic.GameState.LoginStateParam());
+					App.CurGame.OnBackToLogin();
+					App.CurGame.GameStateMgr.PushWaitingState(GameState.GameStateID.LOGIN, new LittleEmpire2.GameLogic.GameState.LoginStateParam());
 					LittleEmpire2.GameLogic.GameState.LoadingStateParam stateParam = new LittleEmpire2.GameLogic.GameState.LoadingStateParam("Login", true);
-					App.GetGameState().SwitchTo(2, stateParam);
+					App.CurGame.GameStateMgr.SwitchTo(GameState.GameStateID.LOADING, stateParam);
 				}
-				else if (!App.GetGameManager().m_UIManager.IsActive(100) 
-					&& !App.GetGameManager().m_UIManager.IsActive(101) 
-					&& !App.GetGameManager().m_UIManager.IsActive(105)
-					&& !App.GetGameManager().m_UIManager.IsActive(104))
+				else if (!App.CurGame.GUIFrameMgr.IsActive(100) 
+					&& !App.CurGame.GUIFrameMgr.IsActive(101) 
+					&& !App.CurGame.GUIFrameMgr.IsActive(105)
+					&& !App.CurGame.GUIFrameMgr.IsActive(104))
 					{
-						App.GetGameManager().m_UIManager.Active(100);
+						App.CurGame.GUIFrameMgr.Active(100);
 					}
 			}
 		}
@@ -252,7 +252,7 @@ namespace LittleEmpire2.GameLogic.UI
 		
 		public static bool IsNetWaitting()
 		{
-			return App.GetGameManager().m_UIManager.IsActive(43);
+			return App.CurGame.GUIFrameMgr.IsActive(43);
 		}
 
 		
@@ -263,7 +263,7 @@ namespace LittleEmpire2.GameLogic.UI
             // The count is reset rather than decremented on every path HideNetWait can reach, so
             // one hide clears any number of shows.
             waitNum++;
-			App.GetGameManager().m_UIManager.Active(43);
+			App.CurGame.GUIFrameMgr.Active(43);
 		}
 
         static int waitNum = 0;
@@ -272,13 +272,13 @@ namespace LittleEmpire2.GameLogic.UI
 		
 		public static void HideNetWait()
 		{
-            if(App.GetGameManager().m_UIManager.IsActive(43))
+            if(App.CurGame.GUIFrameMgr.IsActive(43))
             {
-                App.GetGameManager().m_UIManager.DeActive(43, false);
+                App.CurGame.GUIFrameMgr.DeActive(43, false);
                 // Any visible indicator is hidden at once and the count cleared.
                 waitNum = 0;
             }
-            else if(!App.GetGameManager().m_UIManager.IsActive(43))
+            else if(!App.CurGame.GUIFrameMgr.IsActive(43))
             {
                 waitNum = 0;
             }
@@ -287,7 +287,7 @@ namespace LittleEmpire2.GameLogic.UI
                 waitNum--;
                 if (waitNum <= 0)
                 {
-                    App.GetGameManager().m_UIManager.DeActive(43, false);
+                    App.CurGame.GUIFrameMgr.DeActive(43, false);
                     waitNum = 0;
                 }
             }

@@ -60,8 +60,8 @@ namespace LittleEmpire2.GameLogic.UI
         }
         public void HandleCloseShopCountMsg(GUIMsg msg)
         {
-            app.GetGameInput().DeActive(GUIFrameIndex.USE_COUNT_FRAME, false);
-            app.GetGameAudio().Play(AudioResources.bubble);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameIndex.USE_COUNT_FRAME, false);
+            App.Sound.Play(AudioResources.bubble);
         }
         /// <summary>
         /// Callbacks are dropped on every close so a later opening cannot call the previous
@@ -80,17 +80,17 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void ShowBuyGoldTips()
         {
-            PBItemConf goldConf = app.GetConfigs().GetItemConf((int)GlobalType.GLOBAL_GOLD);
+            PBItemConf goldConf = App.CurGame.ConfigManager.GetItemConf((int)GlobalType.GLOBAL_GOLD);
             // Gold cost is the per-unit gold price times the chosen count, for example 50 × 3 =
             // 150.
             int totalCost = goldConf.gold * currentNum;
-            UICommon.ShowToast(string.Format(app.GetMutiText("text_738"), totalCost.ToString()));
+            UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_738"), totalCost.ToString()));
             itemType = CLOSE_TIP_DELEGATE;
         }
 
         public void ShowBuyResultTips()
         {
-            DataSysShop dataSysShop = app.GetGameDataSys().GetDataSys(GameDataSysID.DATA_SYS_SHOP) as DataSysShop;
+            DataSysShop dataSysShop = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
             PBStoreConf conf = dataSysShop.GetShopItemById(itemId);
             // Buying gold shows the cost toast instead of the item-count toast.
             if (conf.itemGid == (int)GlobalType.GLOBAL_GOLD)
@@ -99,7 +99,7 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
             string name = ((GlobalType)conf.itemGid).GetName();
-            UICommon.ShowToast(string.Format(app.GetMutiText("text_576"), currentNum.ToString(), name));
+            UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_576"), currentNum.ToString(), name));
         }
         /// <summary>
         /// maxValue defaults to int.MaxValue, which leaves the count unlimited.
@@ -108,7 +108,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             this.itemId = itemId;
             maxNum = maxValue;
-            app.GetGameInput().Active(GUIFrameIndex.USE_COUNT_FRAME);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.USE_COUNT_FRAME);
         }
     }
 }

@@ -39,7 +39,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleButtonFriendsOthersMsg(GUIMsg msg)
         {
-            App.BlackSmith.guiMgr.Active(0x1a);
+            App.CurGame.GUIFrameMgr.Active(0x1a);
         }
 
         /// <summary>
@@ -48,13 +48,13 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleToHomeMsg(GUIMsg msg)
         {
-            App.BlackSmith.guiMgr.DeActive(0x1b, false);
+            App.CurGame.GUIFrameMgr.DeActive(0x1b, false);
             SwitchingStateParam stateParam = new SwitchingStateParam();
             stateParam.stateName = "zhucheng";
             stateParam.stateType = 4;
             stateParam.stateData = new BuildingStateParam();
             stateParam.SwitchingType = SwitchingStateParam.SwitchingStyle.Fan;
-            App.BlackSmith.gameStateMgr.SwitchTo(0xc, stateParam);
+            App.CurGame.GameStateMgr.SwitchTo(GameState.GameStateID.SWITCH, stateParam);
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // The cast yields null if the data system is not a DataSysFriends, and the next lines
             // would then throw.
-            DataSysFriends dataSys = App.BlackSmith.dataSysMgr.GetDataSys(0x69) as DataSysFriends;
+            DataSysFriends dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSystem.DataSysID.Friends) as DataSysFriends;
             HeroToBattleFrame.message.heroes.Clear();
             HeroToBattleFrame.message.heroes.AddRange(dataSys.visitUserInfo.heroes);
             HeroToBattleFrame.message.equips.Clear();
@@ -74,7 +74,7 @@ namespace LittleEmpire2.GameLogic.UI
             HeroToBattleFrame.message.artifacts.AddRange(dataSys.visitUserInfo.artifacts);
             // The visit flag must be set before Active so the hero frame opens in visiting mode.
             HeroToBattleFrame.message.isVisit = true;
-            App.BlackSmith.guiMgr.Active(0xd4);
+            App.CurGame.GUIFrameMgr.Active(0xd4);
         }
 
         public override void Active()

@@ -36,7 +36,7 @@ namespace Assets.Scripts.GameLogic.Camera
         {
             mfinishedCB = finishedCB;
 
-            Object obj = App.CliInst.LoadRes(assetName);
+            Object obj = App.Resource.LoadRes(assetName);
 
             animPack = (Instantiate(obj) as GameObject);
 

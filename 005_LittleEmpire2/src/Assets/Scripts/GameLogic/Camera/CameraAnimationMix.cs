@@ -29,7 +29,7 @@ namespace Assets.Scripts.GameLogic.Camera
 
             public Clip(string name)
             {
-                Object obj = App.CliInst.LoadRes(name);
+                Object obj = App.Resource.LoadRes(name);
 
                 animPack = (Instantiate(obj) as GameObject);
 

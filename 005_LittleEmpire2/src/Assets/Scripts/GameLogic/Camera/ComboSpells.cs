@@ -213,7 +213,7 @@ namespace Assets.Scripts.GameLogic.Camera
                     // instead.
                     for (int i = objs.Count, j = 1; j < i; ++j)
                     {
-                        App.World.freezeMgr.Freezing(objs.Get(j), true);
+                        App.CurGame.EffectMgr.Freezing(objs.Get(j), true);
                     }
                 }
             }

@@ -27,7 +27,7 @@ namespace Assets.Scripts.GameLogic.Camera
             param.minDistance = 0.01f;
             param.cameraFov = aIParam.fov;
 
-            List<LogicObj> objs = App.World.logicScene.GetLogicObjsByType(100);
+            List<LogicObj> objs = App.CurGame.LogicSceneMgr.GetLogicObjsByType(100);
             fpsBody = objs[0].gbc.transform;
         }
 

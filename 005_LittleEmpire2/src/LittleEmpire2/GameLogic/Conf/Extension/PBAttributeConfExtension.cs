@@ -9,7 +9,7 @@ namespace LittleEmpire2.GameLogic.Conf.Extension
         /// </summary>
         public static string GetText(this PBAttributeConf pbAttributeConf)
         {
-            return App.instance.exportSettings.GetMutiText(pbAttributeConf.nameId);
+            return App.Multilanguage.GetMutiText(pbAttributeConf.nameId);
         }
     }
 }

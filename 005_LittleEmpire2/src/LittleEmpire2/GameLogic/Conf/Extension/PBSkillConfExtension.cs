@@ -18,7 +18,7 @@ namespace LittleEmpire2.GameLogic.Conf.Extension
             // The template key comes from the skill gid. For gid 1001 the key is
             // "skill_desc_1001".
             var descriptionId = "skill_desc_" + pbSkillConf.gid;
-            string description = App.instance.exportSettings.GetMutiText(descriptionId);
+            string description = App.Multilanguage.GetMutiText(descriptionId);
 
             var levelConf = pbSkillConf.levelConfs[level];
             // Only fields set in the message replace their placeholder; any other placeholder

@@ -22,12 +22,12 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
         }
         public static int GetConfEquipType(this PBViewEquip equip)
         {
-            return App.Get.mConfSet.GetEquipConf(equip.gid).type;
+            return App.CurGame.ConfigManager.GetEquipConf(equip.gid).type;
         }
 
         public static List<PBEquipAttributeConf> GetConfArtifactAttr(this PBViewEquip equip)
         {
-            PBEquipConf conf = App.Get.mConfSet.GetEquipConf(equip.gid);
+            PBEquipConf conf = App.CurGame.ConfigManager.GetEquipConf(equip.gid);
             if (conf != null)
             {
                 return conf.attrList;
@@ -37,7 +37,7 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
 
         public static int GetConfQuality(this PBViewEquip equip)
         {
-            return App.Get.mConfSet.GetEquipConf(equip.gid).quality;
+            return App.CurGame.ConfigManager.GetEquipConf(equip.gid).quality;
         }
 
         public static Color GetConfQualityColor(this PBViewEquip equip)
@@ -89,39 +89,39 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
         {
             if (DataSysUser.IsEquip(reward.type))
             {
-                PBEquipConf conf = App.Get.mConfSet.GetEquipConf(reward.type);
+                PBEquipConf conf = App.CurGame.ConfigManager.GetEquipConf(reward.type);
                 return conf.quality;
             }
             if (DataSysUser.IsGem(reward.type))
             {
-                PBGemConf conf2 = App.Get.mConfSet.GetGemConf(reward.type);
+                PBGemConf conf2 = App.CurGame.ConfigManager.GetGemConf(reward.type);
                 return conf2.quality;
             }
             if (DataSysUser.IsHero(reward.type))
             {
-                PBWarriorConf conf3 = App.Get.mConfSet.GetHeroConf(reward.type, 0);
+                PBWarriorConf conf3 = App.CurGame.ConfigManager.GetHeroConf(reward.type, 0);
                 return conf3.hero.quality;
             }
             if (DataSysUser.IsSoul(reward.type))
             {
-                PBSoulFragmentConf conf4 = App.Get.mConfSet.GetSoulConf(reward.type);
-                PBWarriorConf conf5 = App.Get.mConfSet.GetHeroConf(conf4.recruitHeroId, 0);
+                PBSoulFragmentConf conf4 = App.CurGame.ConfigManager.GetSoulConf(reward.type);
+                PBWarriorConf conf5 = App.CurGame.ConfigManager.GetHeroConf(conf4.recruitHeroId, 0);
                 return conf5.hero.quality;
             }
             if (DataSysUser.IsArtifact(reward.type))
             {
-                PBArtifactConf conf6 = App.Get.mConfSet.GetArtifactConf(reward.type);
+                PBArtifactConf conf6 = App.CurGame.ConfigManager.GetArtifactConf(reward.type);
                 return conf6.quality;
             }
             if (DataSysUser.IsArtifactFragment(reward.type))
             {
-                PBArtifactFragmentConf conf7 = App.Get.mConfSet.GetArtifactFragmentConf(reward.type);
+                PBArtifactFragmentConf conf7 = App.CurGame.ConfigManager.GetArtifactFragmentConf(reward.type);
                 if (DataSysUser.IsScorll(conf7.synthesisArtifactGid))
                 {
-                    PBScrollConf conf8 = App.Get.mConfSet.GetScrollConf(conf7.synthesisArtifactGid);
+                    PBScrollConf conf8 = App.CurGame.ConfigManager.GetScrollConf(conf7.synthesisArtifactGid);
                     return conf8.quality;
                 }
-                PBArtifactConf conf9 = App.Get.mConfSet.GetArtifactConf(conf7.synthesisArtifactGid);
+                PBArtifactConf conf9 = App.CurGame.ConfigManager.GetArtifactConf(conf7.synthesisArtifactGid);
                 return conf9.quality;
             }
             return 0;

@@ -40,14 +40,14 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
         {
             if (((GlobalType) artifact.gid).IsScroll())
             {
-                return App.Get.mConfSet.GetScrollConf(artifact.gid).icon;
+                return App.CurGame.ConfigManager.GetScrollConf(artifact.gid).icon;
             }
-            return App.Get.mConfSet.GetArtifactConf(artifact.gid).icon;
+            return App.CurGame.ConfigManager.GetArtifactConf(artifact.gid).icon;
         }
 
         private static int GetConfAbsorbXP(this PBViewHeroArtifact artifact)
         {
-            return App.Get.mConfSet.GetArtifactConf(artifact.gid).absorbXp;
+            return App.CurGame.ConfigManager.GetArtifactConf(artifact.gid).absorbXp;
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
 
         public static List<int> GetConfMakeUpArtifacts(this PBViewHeroArtifact artifact)
         {
-            PBArtifactConf conf = App.Get.mConfSet.GetArtifactConf(artifact.gid);
+            PBArtifactConf conf = App.CurGame.ConfigManager.GetArtifactConf(artifact.gid);
             return conf.makeUpArts;
         }
 
@@ -88,7 +88,7 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
         public static string GetConfPassiveSkillInfoString(this PBViewHeroArtifact artifact)
         {
             string str = string.Empty;
-            PBSkillConf skillConf = App.Get.mConfSet.GetSkillConf(artifact.GetConfPassiveSkillGid());
+            PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(artifact.GetConfPassiveSkillGid());
             if (skillConf != null)
             {
                 int skillLvl = artifact.GetConfSkillLevel();
@@ -99,13 +99,13 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
 
         public static string GetConfPassiveSkillTitleString(this PBViewHeroArtifact artifact)
         {
-            PBSkillConf skillConf = App.Get.mConfSet.GetSkillConf(artifact.GetConfPassiveSkillGid());
+            PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(artifact.GetConfPassiveSkillGid());
             if (skillConf == null)
             {
                 return string.Empty;
             }
             // Skill levels are stored from 0, so the title shows one higher.
-            return string.Format(App.mLocalization.GetMutiText("extra_artifact_passive_skill_title"), App.mLocalization.GetMutiText(skillConf.nameId), artifact.GetConfSkillLevel() + 1);
+            return string.Format(App.Multilanguage.GetMutiText("extra_artifact_passive_skill_title"), App.Multilanguage.GetMutiText(skillConf.nameId), artifact.GetConfSkillLevel() + 1);
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
             int num = 0;
             if (artifact.level > 0)
             {
-                PBArtifactLevelConf levelConf = App.Get.mConfSet.GetArtifactLevelConf(artifact.gid, artifact.level - 1);
+                PBArtifactLevelConf levelConf = App.CurGame.ConfigManager.GetArtifactLevelConf(artifact.gid, artifact.level - 1);
                 num = levelConf.levelUpXp;
             }
             return num;
@@ -126,9 +126,9 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
         {
             if (((GlobalType) artifact.gid).IsScroll())
             {
-                return App.Get.mConfSet.GetScrollConf(artifact.gid).quality;
+                return App.CurGame.ConfigManager.GetScrollConf(artifact.gid).quality;
             }
-            return App.Get.mConfSet.GetArtifactConf(artifact.gid).quality;
+            return App.CurGame.ConfigManager.GetArtifactConf(artifact.gid).quality;
         }
 
         public static Color GetConfQualityColor(this PBViewHeroArtifact artifact)
@@ -141,9 +141,9 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
         {
             if (((GlobalType) artifact.gid).IsScroll())
             {
-                return App.Get.mConfSet.GetScrollConf(artifact.gid).showLv;
+                return App.CurGame.ConfigManager.GetScrollConf(artifact.gid).showLv;
             }
-            return App.Get.mConfSet.GetArtifactConf(artifact.gid).showLevel;
+            return App.CurGame.ConfigManager.GetArtifactConf(artifact.gid).showLevel;
         }
 
         public static int GetConfSkillLevel(this PBViewHeroArtifact artifact)
@@ -160,29 +160,29 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
         {
             if (((GlobalType) artifact.gid).IsScroll())
             {
-                return App.Get.mConfSet.GetScrollConf(artifact.gid).info;
+                return App.CurGame.ConfigManager.GetScrollConf(artifact.gid).info;
             }
-            return App.Get.mConfSet.GetArtifactConf(artifact.gid).info;
+            return App.CurGame.ConfigManager.GetArtifactConf(artifact.gid).info;
         }
 
         public static string GetConfNameID(this PBViewHeroArtifact artifact)
         {
             if (((GlobalType) artifact.gid).IsScroll())
             {
-                return App.Get.mConfSet.GetScrollConf(artifact.gid).nameId;
+                return App.CurGame.ConfigManager.GetScrollConf(artifact.gid).nameId;
             }
-            return App.Get.mConfSet.GetArtifactConf(artifact.gid).nameId;
+            return App.CurGame.ConfigManager.GetArtifactConf(artifact.gid).nameId;
         }
 
         public static List<PBArtifactSynthesisConf> GetConfSynthesisFragments(this PBViewHeroArtifact artifact)
         {
-            PBArtifactConf conf = App.Get.mConfSet.GetArtifactConf(artifact.gid);
+            PBArtifactConf conf = App.CurGame.ConfigManager.GetArtifactConf(artifact.gid);
             return conf.synConf;
         }
 
         public static int GetConfType(this PBViewHeroArtifact artifact)
         {
-            return App.Get.mConfSet.GetArtifactConf(artifact.gid).type;
+            return App.CurGame.ConfigManager.GetArtifactConf(artifact.gid).type;
         }
 
         /// <summary>
@@ -194,7 +194,7 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
         {
             int num = artifact.xpSpecified ? artifact.xp : 0;
             int num2 = num + artifact.GetConfAbsorbXP();
-            int num3 = (artifact.level > 0) ? App.Get.mConfSet.GetArtifactLevelConf(artifact.gid, artifact.level - 1).levelUpXp : 0;
+            int num3 = (artifact.level > 0) ? App.CurGame.ConfigManager.GetArtifactLevelConf(artifact.gid, artifact.level - 1).levelUpXp : 0;
             return (num2 + num3);
         }
 
@@ -203,18 +203,18 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
         /// </summary>
         public static int GetMaxLevel(this PBViewHeroArtifact artifact)
         {
-            PBArtifactConf conf = App.Get.mConfSet.GetArtifactConf(artifact.gid);
+            PBArtifactConf conf = App.CurGame.ConfigManager.GetArtifactConf(artifact.gid);
             return conf.levelConfMap.Count;
         }
 
         private static PBArtifactLevelConf GetLevelConf(this PBViewHeroArtifact artifact)
         {
-            return App.Get.mConfSet.GetArtifactLevelConf(artifact.gid, artifact.level);
+            return App.CurGame.ConfigManager.GetArtifactLevelConf(artifact.gid, artifact.level);
         }
 
         public static bool IsHighestLevel(this PBViewHeroArtifact artifact)
         {
-            PBArtifactConf conf = App.Get.mConfSet.GetArtifactConf(artifact.gid);
+            PBArtifactConf conf = App.CurGame.ConfigManager.GetArtifactConf(artifact.gid);
             return (artifact.level == (conf.levelConfMap.Count - 1));
         }
 

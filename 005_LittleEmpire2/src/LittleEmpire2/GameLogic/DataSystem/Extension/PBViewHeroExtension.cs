@@ -9,7 +9,7 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
         /// </summary>
         public static int GetQuality(this PBViewHero hero)
         {
-            return App.Get.mConfSet.GetHeroConf(hero.gid, hero.star).hero.quality;
+            return App.CurGame.ConfigManager.GetHeroConf(hero.gid, hero.star).hero.quality;
         }
     }
 }

@@ -9,13 +9,13 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
         /// </summary>
         public static int GetCanUseIndex(this PBViewItem item)
         {
-            bool canUse = App.Get.mConfSet.GetItemConf(item.gid).canUse;
+            bool canUse = App.CurGame.ConfigManager.GetItemConf(item.gid).canUse;
             return (!canUse ? 0 : 1);
         }
 
         public static int GetShowIndex(this PBViewItem item)
         {
-            return App.Get.mConfSet.GetItemConf(item.gid).showId;
+            return App.CurGame.ConfigManager.GetItemConf(item.gid).showId;
         }
     }
 }

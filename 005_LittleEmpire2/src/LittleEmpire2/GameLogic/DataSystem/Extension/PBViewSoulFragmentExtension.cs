@@ -8,12 +8,12 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
     {
         public static int GetQuality(this PBViewSoulFragment soul)
         {
-            return App.Get.mConfSet.GetSoulConf(soul.gid).quality;
+            return App.CurGame.ConfigManager.GetSoulConf(soul.gid).quality;
         }
 
         public static int GetRecruitHeroGid(this PBViewSoulFragment soul)
         {
-            return App.Get.mConfSet.GetSoulConf(soul.gid).recruitHeroId;
+            return App.CurGame.ConfigManager.GetSoulConf(soul.gid).recruitHeroId;
         }
 
         /// <summary>
@@ -22,7 +22,7 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
         /// </summary>
         public static int GetSoulRecruitState(this PBViewSoulFragment soul)
         {
-            DataSysWarrior warrior = App.Get.player.GetDataSys(200) as DataSysWarrior;
+            DataSysWarrior warrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
             Dictionary<long, PBViewHero> dictionary = warrior.GetHeroDic();
             List<int> list = new List<int>();
             foreach (long num in dictionary.Keys)
@@ -32,12 +32,12 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
                     list.Add(dictionary[num].gid);
                 }
             }
-            int recruitHeroId = App.Get.mConfSet.GetSoulConf(soul.gid).recruitHeroId;
+            int recruitHeroId = App.CurGame.ConfigManager.GetSoulConf(soul.gid).recruitHeroId;
             if (list.Contains(recruitHeroId))
             {
                 return 1;
             }
-            if (App.Get.mConfSet.GetSoulConf(soul.gid).recruitCost <= soul.count)
+            if (App.CurGame.ConfigManager.GetSoulConf(soul.gid).recruitCost <= soul.count)
             {
                 return 2;
             }

@@ -30,7 +30,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 		
 		public override void Enter()
 		{
-			LogicObj building = App.My.ctlTerrain.GetObjByServerId(avatarServerId);
+			LogicObj building = App.CurGame.LogicSceneMgr.GetObjByServerId(avatarServerId);
 			// With no building the state does nothing, and Update returns early because
 			// meshRenderer stays null.
 			if(building == null)

@@ -82,7 +82,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 			// removes the avatar.
 			if(pathFollower.pathEnd || currentHA <= 0.0f)
 			{
-				App.My.ctlTerrain.DestroyLogicObj(logicObj.logicObjID);
+				App.CurGame.LogicSceneMgr.DestroyLogicObj(logicObj.logicObjID);
 			}
 		}
 	}

@@ -36,7 +36,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 			}
 			aiComp.enabled = true;
 
-		    LogicObj building = App.My.ctlTerrain.GetObjByServerId(destinationServerId);
+		    LogicObj building = App.CurGame.LogicSceneMgr.GetObjByServerId(destinationServerId);
 		    // The building must exist for its server id, because destination is used without a
 		    // null check.
 		    destination = building.resGameObj;
@@ -69,7 +69,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 					    state.destination = destinationPos;
 					logicObj.ChangeToState(105); 
 					
-					App.My.eventMgr.SendEvent (new GameEvent.ArriveHomeEvent ( destinationLOID, destinationServerId ) );
+					App.CurGame.EventMgr.SendEvent (new GameEvent.ArriveHomeEvent ( destinationLOID, destinationServerId ) );
 				}
 			}
 		}

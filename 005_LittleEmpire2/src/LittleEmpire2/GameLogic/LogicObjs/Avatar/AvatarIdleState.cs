@@ -37,7 +37,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 			    // building state.
 			    if (isTransfered)
 			    {
-			        BuildingState buildingState = App.My.State as BuildingState;
+			        BuildingState buildingState = App.CurGame.GameStateMgr.CurrentState as BuildingState;
 			        if (buildingState != null) aiComp.You.transform.position = buildingState.TerrainServer.GetRandomTarget();
 			    }
 			}
@@ -77,7 +77,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 				    }
 				    else
 				    {
-                        BuildingState buildingState = App.My.State as BuildingState;
+                        BuildingState buildingState = App.CurGame.GameStateMgr.CurrentState as BuildingState;
                         if (buildingState != null) aiComp.SearchPath(buildingState.TerrainServer.GetRandomTarget());
 				        timer = 0;
 				    }

@@ -52,14 +52,14 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
             go.animation.Play("walk");
             go.animation.wrapMode = WrapMode.Loop;
 
-            DataSysUser user = App.My.gameData.GetDataSys((int)DataSysModType.User) as DataSysUser;
+            DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // Level is read once at load time, so later city upgrades do not widen the wander area
             // of this avatar.
             cityLevel = user.data.cityLevel;
 
             // The cityLevel + 1 offset is also used for the targets in Update, so both calls must
             // keep the same offset.
-            go.transform.position = App.My.ctlTerrain.GetOpenningRectCenter(cityLevel + 1);
+            go.transform.position = App.CurGame.LogicSceneMgr.GetOpenningRectCenter(cityLevel + 1);
         }
 
         void Update()
@@ -67,7 +67,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
             if (pathFollower.pathEnd)
             {
                 // A single-point path sends the avatar straight to the target.
-                Vector3 target = App.My.ctlTerrain.GetRandomOpenningTarget(cityLevel+1);
+                Vector3 target = App.CurGame.LogicSceneMgr.GetRandomOpenningTarget(cityLevel+1);
                 List<Vector3> path = new List<Vector3>();
                 path.Add(target);
                pathFollower.OnPathComplete(path);

@@ -29,7 +29,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 			{
 				newpos.y += renderer.bounds.size.y;
 			}
-			Vector3 screenpos = App.Instance.GameManager.MainCameraController.mainCamera.WorldToScreenPoint(newpos);
+			Vector3 screenpos = App.CurGame.LogicSceneMgr.GameCamera.camera.WorldToScreenPoint(newpos);
 			// Zero depth puts the point at the UI camera's own plane instead of the main camera's
 			// distance.
 			screenpos.z = 0.0f;
@@ -57,7 +57,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 			base.OnEnableInternal();
 			
 			Vector3 node_position = obj.go.transform.position;
-			Vector3 screenpos = App.Instance.GameManager.MainCameraController.mainCamera.WorldToScreenPoint(node_position);
+			Vector3 screenpos = App.CurGame.LogicSceneMgr.GameCamera.camera.WorldToScreenPoint(node_position);
 			
 			Transform cameraT = menu.transform.FindChild("Camera");
 
@@ -97,7 +97,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 			base.OnResLoaded(go);
 
 			// The menu starts hidden and is shown only when the component is enabled.
-			menu = GameObject.Instantiate(App.ResLoader.LoadRes("TopMenuUI")) as GameObject;
+			menu = GameObject.Instantiate(App.Resource.LoadRes("TopMenuUI")) as GameObject;
 			menu.SetActive(false);
 		}
 	}

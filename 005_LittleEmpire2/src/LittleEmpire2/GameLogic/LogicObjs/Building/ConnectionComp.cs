@@ -135,7 +135,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
 		protected override void OnResLoaded(GameObject go)
 		{
 			base.OnResLoaded(go);
-			UnityEngine.Object res = App.ful.LoadRes(mResName);
+			UnityEngine.Object res = App.Resource.LoadRes(mResName);
 			// Each side gets its own instance of the same resource, turned so that it faces its
 			// side of the host.
 			WallTop.Initiate(GameObject.Instantiate(res) as GameObject, mHost.gameObject, Quaternion.Euler(-90f, 90f, 0f));
@@ -172,7 +172,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
 			WallLeft.RemoveConnection();
 			WallRight.RemoveConnection();
 			Vector3 pos = mHost.WorldPos;
-			List<LogicObj> buildings = App.GetGameMgr().LogicManager.GetLogicObjsByType(LogicObjType.BUILDING);
+			List<LogicObj> buildings = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjType.BUILDING);
 			foreach (LogicObj host in buildings)
 			{
 				// Skips the host itself and buildings without a connection component, since

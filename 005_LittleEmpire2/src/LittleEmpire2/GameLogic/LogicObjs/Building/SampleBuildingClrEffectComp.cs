@@ -33,7 +33,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         // Update is called once per frame
         void Update()
         {
-            mClrTimer += App.GetRunTime().DeltaTime;
+            mClrTimer += App.GameClock.DeltaTime;
             if (mClrTimer > ClrTime)
                 mClrTimer = 0f;
             // Brightness moves from 1 at timer 0 down to 0.5 at timer 1 and back up to 1 at timer

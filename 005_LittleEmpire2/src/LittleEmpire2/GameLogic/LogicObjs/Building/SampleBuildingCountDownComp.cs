@@ -40,7 +40,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         void Update()
         {
             // Keeps the floating UI turned to face the same way as the main camera.
-            ui.transform.forward = (App.GetGameMgr().LogicManager.CameraMgr().MainCamera.transform.forward);
+            ui.transform.forward = (App.CurGame.LogicSceneMgr.GameCamera.camera.transform.forward);
             if (InProduce)
             {
                 switch (buildType)
@@ -55,7 +55,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
 
                         mTimer.text = SysUtil.SecToStr((int)sodierrecruitmentUnit.PBViewSoldierBuildUnitList[0].beginTime);
 
-                        mIon.spriteName = App.GetGameMgr().ConfMgr.GetWarriorConf(sodierrecruitmentUnit.PBViewSoldierBuildUnitList[0].soldierType, 0).icon;
+                        mIon.spriteName = App.CurGame.ConfigManager.GetWarriorConf(sodierrecruitmentUnit.PBViewSoldierBuildUnitList[0].soldierType, 0).icon;
                         // Counts on beginTime and onceTime as numbers of the same unit, giving the
                         // bar width as a share of one unit's build time.
                         float v1 = sodierrecruitmentUnit.PBViewSoldierBuildUnitList[0].beginTime / sodierrecruitmentUnit.PBViewSoldierBuildUnitList[0].onceTime;
@@ -66,7 +66,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
                     case GlobalType.TrainingInstitute:   //培训所
                     case GlobalType.Knowledgetrees:        //知识树
 
-                        mIon.spriteName = App.GetGameMgr().ConfMgr.GetWarriorConf(data.mBDUnit.productions[0].production, 0).icon;
+                        mIon.spriteName = App.CurGame.ConfigManager.GetWarriorConf(data.mBDUnit.productions[0].production, 0).icon;
                         mTimer.text = SysUtil.SecToStr(data.mBDUnit.timeLeft);
                         break;
                 }
@@ -101,14 +101,14 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
 
             if (InProduce)
             {
-                dataSysSoldierRecruitment = App.GetGameMgr().DataSysManager.GetDataSys((int)DataSysType.SOLDIER_RECRUITEMENT) as DataSysSoldierRecruitment;
-                DataSysWarrior warriorSys = App.GetGameMgr().DataSysManager.GetDataSys((int)DataSysType.WARRIOR) as DataSysWarrior;
+                dataSysSoldierRecruitment = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
+                DataSysWarrior warriorSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
                 int level = warriorSys.GetSoldierProductLevel(data.mBDUnit.productions[0].production);
                 // A product level of -1 is treated as level 0 when looking up the production
                 // config.
                 if (level == -1)
                     level = 0;
-                PBBuildingProductionConf conf = App.GetGameMgr().ConfMgr.GetBuildingProductionConf(data.mBDUnit.type, level, data.mBDUnit.productions[0].production);
+                PBBuildingProductionConf conf = App.CurGame.ConfigManager.GetBuildingProductionConf(data.mBDUnit.type, level, data.mBDUnit.productions[0].production);
                 // total feeds the progress bar in Update, so it must be set before the first
                 // frame.
                 data.total = conf.useTime;
@@ -118,7 +118,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             {
                 // Uses the time for the next level, since the building is upgrading from its
                 // current level.
-                PBBuildingUpgradeConf tempPBBuildingUpgradeConf = App.GetGameMgr().ConfMgr.GetBuildingUpgradeConf(data.mBDUnit.type, data.mBDUnit.level + 1);
+                PBBuildingUpgradeConf tempPBBuildingUpgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(data.mBDUnit.type, data.mBDUnit.level + 1);
                 data.total = tempPBBuildingUpgradeConf.useTime;
                 mIon.gameObject.SetActive(false);
             }
@@ -149,14 +149,14 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
 
             // Built in OnResLoaded, so ui and the UI lookups below have to be in place before
             // Update or OnEnableInternal use them.
-            ui = GameObject.Instantiate(App.ful.LoadRes("CountDownUI")) as GameObject;
+            ui = GameObject.Instantiate(App.Resource.LoadRes("CountDownUI")) as GameObject;
             ui.transform.parent = mHost.gameObject.transform;
             BoxCollider box = mHost.gameObject.GetComponent<BoxCollider>();
             float scaleY = mHost.gameObject.transform.localScale.y;
             // Sits one unit above the top of the host's box collider, with the height scaled by
             // the host's y scale.
             ui.transform.position = mHost.gameObject.transform.position + new Vector3(0, box.size.y * scaleY + 1f);
-            ui.transform.forward = (App.GetGameMgr().LogicManager.CameraMgr().MainCamera.transform.forward);
+            ui.transform.forward = (App.CurGame.LogicSceneMgr.GameCamera.camera.transform.forward);
             Transform timer = ui.transform.Find("TimeLabel");
             if (timer != null && timer.gameObject != null)
             {

@@ -60,7 +60,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         {
             if (mProduceSoldier == null)
             {
-                mProduceSoldier = GameObject.Instantiate(App.ful.LoadRes("BuildingMenuCreate")) as GameObject;
+                mProduceSoldier = GameObject.Instantiate(App.Resource.LoadRes("BuildingMenuCreate")) as GameObject;
             }
             // Kept hidden until Update finds that the camera is not being dragged.
             mProduceSoldier.SetActive(false);
@@ -73,7 +73,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             data = mParent.Host.GetComp(CompConst.BLDG_DATA) as SampleBuildingDataComp;
             data.ShowGround(SampleBuildingDataComp.GROUND_BUILD);
 
-            BuildingMenuCreateFrame uif = App.GetGameMgr().UIMgr.GetFrame(UIConst.BuildingMenuCreateFrame) as BuildingMenuCreateFrame;
+            BuildingMenuCreateFrame uif = App.CurGame.GUIFrameMgr.GetFrame(UIConst.BuildingMenuCreateFrame) as BuildingMenuCreateFrame;
             uif.CurrentSampleBuildingState = mParent.Host;
             uif.ShowQuene = false;
             uif.UIGameObj = mProduceSoldier;
@@ -84,7 +84,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             {
                 Vector3 worldPos = mParent.Host.gameObject.transform.position;
                 ////将世界坐标转换为屏幕坐标
-                Vector3 tempPos = App.GetGameMgr().LogicManager.CameraMgr().MainCamera.WorldToScreenPoint(worldPos);
+                Vector3 tempPos = App.CurGame.LogicSceneMgr.GameCamera.camera.WorldToScreenPoint(worldPos);
                 // Maps the building's screen position onto the UI camera so the menu starts over
                 // the building.
                 mBaseTran.position = mUICanorma.ScreenToWorldPoint(tempPos);
@@ -111,14 +111,14 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
 
         private void MoveCamToCreatingBuilding()
         {
-            GameCamera cam = App.GetGameMgr().LogicManager.CameraMgr();
+            GameCamera cam = App.CurGame.LogicSceneMgr.GameCamera;
             Ray cameraRay = new Ray(cam.MainCamera.transform.position, cam.MainCamera.transform.forward);
-            Vector3 camPos = App.GetGameMgr().LogicManager.GetTerrainInsect(cameraRay);
+            Vector3 camPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(cameraRay);
             Vector3 hosPos = mParent.Host.gameObject.transform.position;
             // Only the difference in x and z between the building and where the camera ray hits
             // the terrain is passed on as the move.
             Vector2 moveTo = new Vector2(-camPos.x + hosPos.x, -camPos.z + hosPos.z);
-            NormalCamAI normalCamAI = (NormalCamAI)App.GetGameMgr().LogicManager.CameraMgr().FocusAI;
+            NormalCamAI normalCamAI = (NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI;
             normalCamAI.AutoMoveCam(moveTo);
         }
 
@@ -145,7 +145,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         public override void Update()
         {
             Vector3 worldPos = mParent.Host.gameObject.transform.position;
-            Vector3 tempPos = App.GetGameMgr().LogicManager.CameraMgr().MainCamera.WorldToScreenPoint(worldPos);
+            Vector3 tempPos = App.CurGame.LogicSceneMgr.GameCamera.camera.WorldToScreenPoint(worldPos);
 
             // Depth is zeroed before mapping to the UI camera, unlike in Enter.
             tempPos.z = 0f;
@@ -159,7 +159,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
                 }
 
                
-                NormalCamAI normalCamAI = (NormalCamAI)App.GetGameMgr().LogicManager.CameraMgr().FocusAI;
+                NormalCamAI normalCamAI = (NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI;
 
                 // The menu stays hidden while the camera is being dragged and shows again once the
                 // drag ends.

@@ -32,7 +32,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             UnityEngine.Vector3 center = target.position;
             // The resource is loaded once and instantiated four times, so all four puffs share the
             // same prefab.
-            UnityEngine.Object res = App.ResMgr.LoadRes("fxs008");
+            UnityEngine.Object res = App.Resource.LoadRes("fxs008");
             UnityEngine.GameObject effect = UnityEngine.Object.Instantiate(res) as UnityEngine.GameObject;
             effect.transform.position = center + new UnityEngine.Vector3(offset, 0, 0);
             effect = UnityEngine.Object.Instantiate(res) as UnityEngine.GameObject;
@@ -51,39 +51,39 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         {
             // Target names carry the "(Clone)" suffix that Unity gives instantiated objects, so
             // they must match the scene object name exactly.
-            if (App.Instance.GuideMgr.CurStep != null && App.Instance.GuideMgr.CurStep.Config.TargetName == "b_006_tavern_1(Clone)")
+            if (App.CurGame.NewbieGuideManager.CurStep != null && App.CurGame.NewbieGuideManager.CurStep.Config.TargetName == "b_006_tavern_1(Clone)")
             {
-                App.Instance.GuideMgr.NextStep();
+                App.CurGame.NewbieGuideManager.NextStep();
             }
 
-            if (App.Instance.GuideMgr.CurStep != null && App.Instance.GuideMgr.CurStep.Config.TargetName == "b_005_smithy_1(Clone)")
+            if (App.CurGame.NewbieGuideManager.CurStep != null && App.CurGame.NewbieGuideManager.CurStep.Config.TargetName == "b_005_smithy_1(Clone)")
             {
-                App.Instance.GuideMgr.NextStep();
+                App.CurGame.NewbieGuideManager.NextStep();
             }
 
-            if (App.Instance.GuideMgr.CurStep != null && App.Instance.GuideMgr.CurStep.Config.TargetName == "b_018_campingground_1(Clone)")
+            if (App.CurGame.NewbieGuideManager.CurStep != null && App.CurGame.NewbieGuideManager.CurStep.Config.TargetName == "b_018_campingground_1(Clone)")
             {
-                App.Instance.GuideMgr.NextStep();
+                App.CurGame.NewbieGuideManager.NextStep();
             }
 
-            if (App.Instance.GuideMgr.CurStep != null && App.Instance.GuideMgr.CurStep.Config.TargetName == "b_017_treasurebox_1(Clone)")
+            if (App.CurGame.NewbieGuideManager.CurStep != null && App.CurGame.NewbieGuideManager.CurStep.Config.TargetName == "b_017_treasurebox_1(Clone)")
             {
-                App.Instance.GuideMgr.NextStep();
+                App.CurGame.NewbieGuideManager.NextStep();
             }
 
-            if (App.Instance.GuideMgr.CurStep != null && App.Instance.GuideMgr.CurStep.Config.TargetName == "b_019_warbase_1(Clone)")
+            if (App.CurGame.NewbieGuideManager.CurStep != null && App.CurGame.NewbieGuideManager.CurStep.Config.TargetName == "b_019_warbase_1(Clone)")
             {
-                App.Instance.GuideMgr.NextStep();
+                App.CurGame.NewbieGuideManager.NextStep();
             }
 
-            if (App.Instance.GuideMgr.CurStep != null && App.Instance.GuideMgr.CurStep.Config.TargetName == "b_020_herobar_1(Clone)")
+            if (App.CurGame.NewbieGuideManager.CurStep != null && App.CurGame.NewbieGuideManager.CurStep.Config.TargetName == "b_020_herobar_1(Clone)")
             {
-                App.Instance.GuideMgr.NextStep();
+                App.CurGame.NewbieGuideManager.NextStep();
             }
 
-            if (App.Instance.GuideMgr.CurStep != null && App.Instance.GuideMgr.CurStep.Config.TargetName == "b_010_elfhouse_1(Clone)")
+            if (App.CurGame.NewbieGuideManager.CurStep != null && App.CurGame.NewbieGuideManager.CurStep.Config.TargetName == "b_010_elfhouse_1(Clone)")
             {
-                App.Instance.GuideMgr.NextStep();
+                App.CurGame.NewbieGuideManager.NextStep();
             }
         }
 
@@ -91,7 +91,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         {
             // The data component must be fetched before ShowCurrentMenu, which reads its status.
             this.mDataComp = base.mFsm.mLogicObj.GetComp((int)EBuildingLogicConp.Data) as SampleBuildingDataComp;
-            BuildingMenuSelectFrame menuFrame = App.Instance.FrameMgr.GetFrame(FrameNames.BuildingMenuSelectFrame) as BuildingMenuSelectFrame;
+            BuildingMenuSelectFrame menuFrame = App.CurGame.GUIFrameMgr.GetFrame(FrameNames.BuildingMenuSelectFrame) as BuildingMenuSelectFrame;
             // The menu is told which building is selected before its contents are chosen, so its
             // buttons act on this object.
             menuFrame.SelectedBuilding = base.mFsm.mLogicObj;
@@ -107,7 +107,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             {
                 // Half the building size puts the dust at the edges of the footprint.
                 SampleBuildingSelectedState.PlayDustEffect(base.mFsm.mLogicObj.mGameObject.transform, this.mDataComp.Size / 2);
-                App.SoundMgr.Play(AudioResources.build_fall);
+                App.Sound.Play(AudioResources.build_fall);
             }
 
             // The tutorial advances last, after the menu and highlights are showing.
@@ -120,8 +120,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         /// </summary>
         public override void Exit()
         {
-            App.Instance.FrameMgr.DeActive(FrameNames.BuildingMenuSelectFrame, false);
-            MainUIFrame mainFrame = App.Instance.FrameMgr.GetFrame(FrameNames.Main_UI_Frame) as MainUIFrame;
+            App.CurGame.GUIFrameMgr.DeActive(FrameNames.BuildingMenuSelectFrame, false);
+            MainUIFrame mainFrame = App.CurGame.GUIFrameMgr.GetFrame(FrameNames.Main_UI_Frame) as MainUIFrame;
             mainFrame.NormalState();
             base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Ground, false);
             base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Flag, false);
@@ -133,22 +133,22 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         {
             // The frame is activated before it is fetched, so the GetFrame call below finds it
             // ready to fill.
-            App.Instance.FrameMgr.Active(FrameNames.BuildingMenuSelectFrame);
+            App.CurGame.GUIFrameMgr.Active(FrameNames.BuildingMenuSelectFrame);
             
-            MainUIFrame mainFrame = App.Instance.FrameMgr.GetFrame(FrameNames.Main_UI_Frame) as MainUIFrame;
+            MainUIFrame mainFrame = App.CurGame.GUIFrameMgr.GetFrame(FrameNames.Main_UI_Frame) as MainUIFrame;
             if (mainFrame != null)
             {
                 mainFrame.ContractState();
             }
 
             // This result is used without a null check, unlike the main frame above.
-            BuildingListFrame listFrame = App.Instance.FrameMgr.GetFrame(FrameNames.BuildingListFrame) as BuildingListFrame;
+            BuildingListFrame listFrame = App.CurGame.GUIFrameMgr.GetFrame(FrameNames.BuildingListFrame) as BuildingListFrame;
             if (listFrame.IsActive == true)
             {
-                App.Instance.FrameMgr.DeActive(FrameNames.BuildingListFrame, false);
+                App.CurGame.GUIFrameMgr.DeActive(FrameNames.BuildingListFrame, false);
             }
 
-            BuildingMenuSelectFrame menuFrame = App.Instance.FrameMgr.GetFrame(FrameNames.BuildingMenuSelectFrame) as BuildingMenuSelectFrame;
+            BuildingMenuSelectFrame menuFrame = App.CurGame.GUIFrameMgr.GetFrame(FrameNames.BuildingMenuSelectFrame) as BuildingMenuSelectFrame;
             
             // A status outside these four cases leaves the menu showing whatever it showed before.
             switch (mDataComp.Data.status)
@@ -175,13 +175,13 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         /// </summary>
         public void ToTranslateOperation()
         {
-            BuildingState buildingState = App.Instance.GameStateMgr.CurState as BuildingState;
+            BuildingState buildingState = App.CurGame.GameStateMgr.CurState as BuildingState;
             buildingState.Mode = BuildingState.BuildingMode.translate;
             buildingState.StoreAllBuildingPos();
             buildingState.ShowAllBuildingsGrounds();
 
             TranslateBuildingOperation operation = new TranslateBuildingOperation(base.mFsm.mLogicObj);
-            App.Instance.SceneMgr.SetOpMgr(operation);
+            App.CurGame.LogicSceneMgr.SetOpMgr(operation);
             base.mFsm.mLogicObj.mStateMgr.ChangeToState((int)ELogicObjState.TRANSLATE);
         }
     }

@@ -33,7 +33,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         {
             base.mFsm.mLogicObj.enabled = true;
             // 离开时重新放到场景里的空闲位置，而不是原来的位置。
-            base.mFsm.mLogicObj.mGameObject.transform.position = App.Instance.SceneMgr.FindFreeBuildingPos(base.mFsm.mLogicObj);
+            base.mFsm.mLogicObj.mGameObject.transform.position = App.CurGame.LogicSceneMgr.FindFreeBuildingPos(base.mFsm.mLogicObj);
         }
     }
 }

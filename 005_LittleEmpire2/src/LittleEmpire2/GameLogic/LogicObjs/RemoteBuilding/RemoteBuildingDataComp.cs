@@ -91,21 +91,21 @@ namespace LittleEmpire2.GameLogic.LogicObjs.RemoteBuilding
             string model;
             if (null != ViewBuild)
             {
-                PBBuildingUpgradeConf upgradeConf = App.MyGame.Config.GetBuildingUpgradeConf(BuildingId, UpgradeId);
+                PBBuildingUpgradeConf upgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(BuildingId, UpgradeId);
                 model = upgradeConf.model;
             }
             else
             {
-                PBBuildingUpgradeConf upgradeConf = App.MyGame.Config.GetBuildingUpgradeConf(BuildingId, 0);
+                PBBuildingUpgradeConf upgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(BuildingId, 0);
                 model = upgradeConf.model;
             }
             GameObject shadow = null;
-            UnityEngine.Object shadowObj = App.Loader.LoadRes("BuildingShadow/" + model + "_s");
+            UnityEngine.Object shadowObj = App.Resource.LoadRes("BuildingShadow/" + model + "_s");
             // When no per-model shadow exists, a generic shadow is scaled from the footprint, e.g.
             // width 4 and height 6 give scale (0.4, 1, 0.6).
             if(shadowObj == null)
             {
-                shadowObj = App.Loader.LoadRes("BuildingShadowPrefab");
+                shadowObj = App.Resource.LoadRes("BuildingShadowPrefab");
                 shadow = MonoBehaviour.Instantiate(shadowObj) as GameObject;
                 float scalez = (float)Height * 0.1f;
                 float scalex = (float)Width * 0.1f;
@@ -124,11 +124,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs.RemoteBuilding
 
         void LoadEffect(GameObject ro)
         {
-            PBBuildingUpgradeConf upgradeConf = App.MyGame.Config.GetBuildingUpgradeConf(BuildingId, UpgradeId);
+            PBBuildingUpgradeConf upgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(BuildingId, UpgradeId);
             // A missing config or an empty effect name means the building shows no effect.
             if (null != upgradeConf && !string.IsNullOrEmpty(upgradeConf.effect))
             {
-                UnityEngine.Object obj = App.Loader.LoadRes("building/" + upgradeConf.effect);
+                UnityEngine.Object obj = App.Resource.LoadRes("building/" + upgradeConf.effect);
                 if (null != obj)
                 {
                     GameObject comp = MonoBehaviour.Instantiate(obj) as GameObject;

@@ -16,7 +16,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.RemoteBuilding
         {
             if (null == helpSpeedUpUI)
             {
-                helpSpeedUpUI = MonoBehaviour.Instantiate(App.Loader.LoadRes("HelpSpeedUpUI")) as GameObject;
+                helpSpeedUpUI = MonoBehaviour.Instantiate(App.Resource.LoadRes("HelpSpeedUpUI")) as GameObject;
                 helpSpeedUpUI.SetActive(false);
             }
         }
@@ -27,11 +27,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs.RemoteBuilding
 
             Vector3 pos = FSM.LogicObj.BaseModel.transform.position;
             // The frame is told which object the prompt belongs to before the prompt is shown.
-            HelpSpeedUpFrame frame = App.MyGame.UIMgr.GetFrame(28) as HelpSpeedUpFrame;
+            HelpSpeedUpFrame frame = App.Multilanguage.UIMgr.GetFrame(28) as HelpSpeedUpFrame;
             frame.LogicObj = FSM.LogicObj;
             helpSpeedUpUI.transform.position = pos;
             // Turned to face the same way as the camera so it reads as a billboard.
-            helpSpeedUpUI.transform.forward = App.MyGame.GameWorld.CameraCtrl.cam.transform.forward;
+            helpSpeedUpUI.transform.forward = App.CurGame.LogicSceneMgr.GameCamera.camera.transform.forward;
             helpSpeedUpUI.SetActive(true);
         }
 

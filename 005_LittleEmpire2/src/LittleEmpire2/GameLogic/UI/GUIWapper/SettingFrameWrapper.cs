@@ -27,7 +27,7 @@ namespace LittleEmpire2.GameLogic.UI.GUIWapper
         void SetSettingInfo()
         {
             // Data system 14 is cast to DataSysUser; the cast throws if it holds another type.
-            DataSystem.DataSysUser user = (DataSystem.DataSysUser)App.My.dataSystemManager.GetDataSys(14);
+            DataSystem.DataSysUser user = (DataSystem.DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSystem.DataSysID.User);
 
             bool musicStatus = user.MusicStatus;
             bool soundStatus = user.SoundStatus;

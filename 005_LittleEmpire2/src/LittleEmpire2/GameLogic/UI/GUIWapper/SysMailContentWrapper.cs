@@ -56,7 +56,7 @@ namespace LittleEmpire2.GameLogic.UI.GUIWapper
             TitleLabel.text = _mail.MailTitle;
             // A sender of -1 marks a system sender and shows a localized name instead of
             // SenderName.
-            FromLabel.text = _mail.From == -1 ? App.fup.GetMutiText("text_499") : _mail.SenderName;
+            FromLabel.text = _mail.From == -1 ? App.Multilanguage.GetMutiText("text_499") : _mail.SenderName;
             DateLabel.text = Base.Util.SysUtil.ToStandardDateTimeString(_mail.CreatedAt);
             ContentLabel.text = _mail.Content.DecodeSlashChar();
             // A favourite mail shows its icon at half alpha.
@@ -107,7 +107,7 @@ namespace LittleEmpire2.GameLogic.UI.GUIWapper
                 //如果包含附件物品但没有附件状态信息，则显示附件领取状态
                 AttachmentView.SetActive(false);
                 AttachmentStatusMsgLabel.gameObject.SetActive(hasAttachment);
-                AttachmentStatusMsgLabel.text = _mail.AttachmentItems.Count > 0 ? App.fup.GetMutiText("mail_attachment_taken") /*已收取附件*/ : string.Empty;
+                AttachmentStatusMsgLabel.text = _mail.AttachmentItems.Count > 0 ? App.Multilanguage.GetMutiText("mail_attachment_taken") /*已收取附件*/ : string.Empty;
             }
 
             //更新控件尺寸

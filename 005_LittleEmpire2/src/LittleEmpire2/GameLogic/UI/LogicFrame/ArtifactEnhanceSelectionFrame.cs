@@ -42,18 +42,18 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
         private void OnCloseBtn(GUIMsg msg) 
         {
-            App.ins.GUIFrameMgr.DeActive(this.ID);
+            App.CurGame.GUIFrameMgr.DeActive(this.ID);
         }
 
         private void OnConfirmBtn(GUIMsg msg) 
         {
             // The active check stops a stale confirm message from firing the callback after the
             // frame has closed.
-            if (null != onConfirm && App.ins.GUIFrameMgr.IsActive(this.ID))
+            if (null != onConfirm && App.CurGame.GUIFrameMgr.IsActive(this.ID))
             {
                 var container = this.mWrapper.GetComponent<EnhanceInputSelectionContainter>();
-                DataSysUser user = (DataSysUser)App.ins.DataMan.GetDataSys(EDataType.eUser);
-                DataSysItem sysItem = (DataSysItem)App.ins.DataMan.GetDataSys(EDataType.eItem);
+                DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+                DataSysItem sysItem = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
 
                 
                 bool hasHigherQualityItem = false;
@@ -87,8 +87,8 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
                 if (hasHigherQualityItem) {
                     // The mask blocks other input while the dialog is open.
-                    App.ins.GUIFrameMgr.Active((int)EError.MaskFrame);
-                    CommonDialogFrame.m_params.msg = App.fup.GetMutiText("text_328");
+                    App.CurGame.GUIFrameMgr.Active((int)EError.MaskFrame);
+                    CommonDialogFrame.m_params.msg = App.Multilanguage.GetMutiText("text_328");
                     CommonDialogFrame.m_params.isNeedCancel = true;                     
 
                     // The handler is added with +=, so the list and the frame close only when the
@@ -96,12 +96,12 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                     CommonDialogFrame.m_params.OnDialogConfirm += delegate( bool bConfirm) {
                         if (bConfirm) {                            
                             onConfirm(container.SelectItemList);                
-                            App.ins.GUIFrameMgr.DeActive(this.ID);                                      
+                            App.CurGame.GUIFrameMgr.DeActive(this.ID);                                      
                         }                            
                     };                    
                 }else{
                     onConfirm(container.SelectItemList);                
-                    App.ins.GUIFrameMgr.DeActive(this.ID);                                      
+                    App.CurGame.GUIFrameMgr.DeActive(this.ID);                                      
                 }
             }
         }

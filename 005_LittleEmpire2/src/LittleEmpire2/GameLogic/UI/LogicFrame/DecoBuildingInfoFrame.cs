@@ -38,8 +38,8 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         {
             // Closes by this frame's own id (dmf) rather than a fixed number, so it works whatever
             // id it was built with.
-            App.ࡔ.fzn.DeActive(dmf);
-            App.ࡍ.Play(AudioResources.bubble);
+            App.CurGame.GUIFrameMgr.DeActive(dmf);
+            App.Sound.Play(AudioResources.bubble);
         }
 
         public override void Active()

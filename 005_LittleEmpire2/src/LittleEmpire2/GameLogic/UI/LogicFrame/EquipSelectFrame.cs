@@ -31,7 +31,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
         private void OnCloseBtn(GUIMsg msg)
         {
-            App.ࡔ.fzn.DeActive(dmf);
+            App.CurGame.GUIFrameMgr.DeActive(dmf);
         }
 
         public override void Active()

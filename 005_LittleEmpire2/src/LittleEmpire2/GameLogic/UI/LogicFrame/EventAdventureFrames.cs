@@ -42,7 +42,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         private void OnCloseBtn(GUIMsg msg)
         {
             // Closes by this instance's id, so other open copies stay up.
-            App.GetGuiManager().DeActive(m_NeedId);
+            App.CurGame.GUIFrameMgr.DeActive(m_NeedId);
         }
 
         public override void Active()
@@ -84,7 +84,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         /// </summary>
         private void OnCloseBtn(GUIMsg msg)
         {
-            App.GetGuiManager().DeActive(EFrameIDs.EVENTADVENTURELEVELINFO);
+            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.EVENTADVENTURELEVELINFO);
         }
 
         public override void Active()

@@ -38,7 +38,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         #region private
         private void OnUICloseBtn(GUIMsg guiMsg)
         {
-            App.ms_App.m_GUIMgr.DeActive(FrameID.MailComposeFrame);
+            App.CurGame.GUIFrameMgr.DeActive(FrameID.MailComposeFrame);
         }
 
         private void OnUISendBtn(GUIMsg guiMsg)

@@ -38,7 +38,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         public void OnCloseMailUIFrame(GUIMsg guiMsg)
         {
             Logger.Log("MailUIFrame: Close button clicked.");
-            App.ms_App.m_GUIMgr.DeActive(FrameID.MailUIFrame);
+            App.CurGame.GUIFrameMgr.DeActive(FrameID.MailUIFrame);
         }
         #endregion
         #endregion

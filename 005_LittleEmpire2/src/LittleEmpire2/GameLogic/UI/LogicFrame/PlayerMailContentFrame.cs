@@ -78,7 +78,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
         public void OnUICloseBtn(GUIMsg msg)
         {
-            App.GameManager.UIMgr.DeActive(frameID, false);
+            App.CurGame.GUIFrameMgr.DeActive(frameID, false);
         }
 
         /// <summary>
@@ -87,16 +87,16 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         /// </summary>
         public void OnUIRemoveBtn(GUIMsg msg)
         {
-            App.GameManager.UIMgr.Active(499);
-            CommonDialogFrame.eventData.content = App.Localization.GetMutiText("text_621");
+            App.CurGame.GUIFrameMgr.Active(499);
+            CommonDialogFrame.eventData.content = App.Multilanguage.GetMutiText("text_621");
             CommonDialogFrame.eventData.bShowOption = true;
             CommonDialogFrame.eventData.OnDialogConfirm += OnConfirmRemoval;
         }
 
         public void OnUIBlockBtn(GUIMsg msg)
         {
-            App.GameManager.UIMgr.Active(499);
-            CommonDialogFrame.eventData.content = App.Localization.GetMutiText("text_509");
+            App.CurGame.GUIFrameMgr.Active(499);
+            CommonDialogFrame.eventData.content = App.Multilanguage.GetMutiText("text_509");
             CommonDialogFrame.eventData.bShowOption = true;
             CommonDialogFrame.eventData.OnDialogConfirm += OnConfirmBlock;
         }
@@ -107,9 +107,9 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         /// </summary>
         public void OnUISocialBtn(GUIMsg msg)
         {
-            App.GameManager.UIMgr.Active(29);
+            App.CurGame.GUIFrameMgr.Active(29);
             //set sender info
-            PlayerInteractionFrame frame = (PlayerInteractionFrame)App.GameManager.UIMgr.GetFrame(29);
+            PlayerInteractionFrame frame = (PlayerInteractionFrame)App.CurGame.GUIFrameMgr.GetFrame(29);
             frame.senderID = mailItem.senderId;
             frame.senderName = mailItem.senderName;
             frame.level = 0;
@@ -138,7 +138,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                         MailController.Instance.TriggerChangeEvent();
                     }
 
-                    App.GameManager.UIMgr.DeActive(23, false);
+                    App.CurGame.GUIFrameMgr.DeActive(23, false);
                 });
             }
             else
@@ -146,7 +146,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                 Logger.Log("Mail removal canceled.");
             }
 
-            App.GameManager.UIMgr.DeActive(499, false);
+            App.CurGame.GUIFrameMgr.DeActive(499, false);
         }
 
         /// <summary>
@@ -161,15 +161,15 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                     {
                         if (pbBaseMsg != null)
                         {
-                            App.GameManager.UIMgr.Active(499);
+                            App.CurGame.GUIFrameMgr.Active(499);
                             CommonDialogFrame.eventData.content = (this.mailItem.senderName + " has been blocked.");
                             CommonDialogFrame.eventData.bShowOption = true;
-                            CommonDialogFrame.eventData.OnDialogConfirm += delegate(bool a) { App.GameManager.UIMgr.DeActive(499, false); };
+                            CommonDialogFrame.eventData.OnDialogConfirm += delegate(bool a) { App.CurGame.GUIFrameMgr.DeActive(499, false); };
                         }
                     });
             }
 
-            App.GameManager.UIMgr.DeActive(499, false);
+            App.CurGame.GUIFrameMgr.DeActive(499, false);
         }
 
         /// <summary>
@@ -202,7 +202,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                         // view to redraw itself.
                         MailController.Instance.TriggerChangeEvent();
 
-                        UICommon.ShowToast(App.Localization.GetMutiText("text_870"));
+                        UICommon.ShowToast(App.Multilanguage.GetMutiText("text_870"));
                         CallWapperFunction("RefreshUI", null);
                     }
                 });
@@ -212,7 +212,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                 Logger.Log("Mail set/unset favorite canceled.");
             }
 
-            App.GameManager.UIMgr.DeActive(499, false);
+            App.CurGame.GUIFrameMgr.DeActive(499, false);
         }
 
         /// <summary>
@@ -221,9 +221,9 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         /// </summary>
         public void OnUIReplyBtn(GUIMsg msg)
         {
-            App.GameManager.UIMgr.DeActive(frameID, false);
-            App.GameManager.UIMgr.Active(24);
-            MailComposeFrame mailComposeFrame = (MailComposeFrame)App.GameManager.UIMgr.GetFrame(24);
+            App.CurGame.GUIFrameMgr.DeActive(frameID, false);
+            App.CurGame.GUIFrameMgr.Active(24);
+            MailComposeFrame mailComposeFrame = (MailComposeFrame)App.CurGame.GUIFrameMgr.GetFrame(24);
             Logger.Log("Setting Mail Item: " + mailItem.senderName);
             mailComposeFrame.mailItem = mailItem;
         }

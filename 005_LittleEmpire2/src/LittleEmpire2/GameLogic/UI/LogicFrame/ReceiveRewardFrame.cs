@@ -44,7 +44,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         void OnReceiveRewardCloseBtn(GUIMsg msg)
         {
             // Closes by activeInstanceID rather than a fixed frame id.
-            App.GameManager.UIMgr.DeActive(activeInstanceID, false);
+            App.CurGame.GUIFrameMgr.DeActive(activeInstanceID, false);
         }
 
         public override void DeActive()

@@ -46,9 +46,9 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         /// </summary>
         public void OnCloseBtn(GUIMsg msg)
         {
-            if (App.GameManager.ApplicationMgr.ActiveGameState is Battle3DState)
+            if (App.CurGame.GameStateMgr.CurrentState is Battle3DState)
             {
-                Battle3DState rslt = (Battle3DState)App.GameManager.ApplicationMgr.ActiveGameState;
+                Battle3DState rslt = (Battle3DState)App.CurGame.GameStateMgr.CurrentState;
                 if (scenarioConfig.type == 1)
                 {
                     rslt.StartSceneMovieOver();
@@ -58,12 +58,12 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                     rslt.EndSceneMovieOver();
                 }
             }
-            BuildingState bs = App.GameManager.ApplicationMgr.ActiveGameState as BuildingState;
+            BuildingState bs = App.CurGame.GameStateMgr.CurrentState as BuildingState;
             if (bs != null)
             {
-                App.GameManager.UIMgr.Active(5);
+                App.CurGame.GUIFrameMgr.Active(5);
             }
-            App.GameManager.UIMgr.DeActive(activeInstanceID, false);
+            App.CurGame.GUIFrameMgr.DeActive(activeInstanceID, false);
         }
 
         /// <summary>

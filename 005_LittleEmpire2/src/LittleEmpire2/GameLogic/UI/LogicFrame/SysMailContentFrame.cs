@@ -54,7 +54,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
         private void OnUICloseBtn(GUIMsg a)
         {
-            app.GetGameInput().DeActive(dataSysId, false);
+            App.CurGame.GUIFrameMgr.DeActive(dataSysId, false);
         }
 
         /// <summary>
@@ -63,9 +63,9 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         /// </summary>
         private void OnUIRemoveBtn(GUIMsg a)
         {
-            app.GetGameInput().Active(499);
-            CommonDialogFrame.Instance.content = app.GetMutiText("text_621");
-            CommonDialogFrame.Instance.titleString = app.GetMutiText("text_13");
+            App.CurGame.GUIFrameMgr.Active(499);
+            CommonDialogFrame.Instance.content = App.Multilanguage.GetMutiText("text_621");
+            CommonDialogFrame.Instance.titleString = App.Multilanguage.GetMutiText("text_13");
             CommonDialogFrame.Instance.hasCancel = true;
             CommonDialogFrame.Instance.OnDialogConfirm += OnConfirmRemoval;
         }
@@ -94,7 +94,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                         }
                         // Runs even when the response is null, so the mailbox closes on a failed
                         // request too, but the change event fires only on success.
-                        app.GetGameInput().DeActive(GUIFrameIndex.MAILBOX_FRAME, false);
+                        App.CurGame.GUIFrameMgr.DeActive(GUIFrameIndex.MAILBOX_FRAME, false);
                     });
                 }
                 else
@@ -106,7 +106,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                             Logger.Log("Mail #" + this.mailItem.mailId + " remove response callback invoked.");
                             MailController.Instance.TriggerChangeEvent();
                         }
-                        app.GetGameInput().DeActive(GUIFrameIndex.MAILBOX_FRAME, false);
+                        App.CurGame.GUIFrameMgr.DeActive(GUIFrameIndex.MAILBOX_FRAME, false);
                     });
                 }
             }
@@ -114,7 +114,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             {
                 Logger.Log("Mail removal canceled.");
             }
-            app.GetGameInput().DeActive(GUIFrameIndex.COMMON_DIALOG_FRAME, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameIndex.COMMON_DIALOG_FRAME, false);
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                     {
                         Logger.Log("Mail #" + this.mailItem.mailId + " set favorite response callback invoked.");
                         MailController.Instance.TriggerChangeEvent();
-                        UICommon.ShowToast(app.GetMutiText("text_870"));
+                        UICommon.ShowToast(App.Multilanguage.GetMutiText("text_870"));
                         this.CallWapperFunction("RefreshUI");
                     }
                 });
@@ -152,7 +152,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                 Logger.Log("Mail set/unset favorite canceled.");
             }
             // Closes the common dialog even though this path never opened it.
-            app.GetGameInput().DeActive(GUIFrameIndex.COMMON_DIALOG_FRAME, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameIndex.COMMON_DIALOG_FRAME, false);
         }
 
         /// <summary>
@@ -167,22 +167,22 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                 {
                     if (a1 != null)
                     {
-                        app.GetGameInput().DeActive(GUIFrameIndex.MAILBOX_FRAME, false);
+                        App.CurGame.GUIFrameMgr.DeActive(GUIFrameIndex.MAILBOX_FRAME, false);
                         MailController.Instance.TriggerChangeEvent();
                         // The cast assumes the frame registered under RECEIVE_REWARD_FRAME is a
                         // ReceiveRewardFrame; rewardList must be set before Active so the frame
                         // shows it.
-                        var frame = (ReceiveRewardFrame)app.GetGameInput().GetFrame(GUIFrameIndex.RECEIVE_REWARD_FRAME);
+                        var frame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameIndex.RECEIVE_REWARD_FRAME);
                         frame.rewardList = mailItem.attachments.Select(q=>q.ToViewReward()).ToList();
-                        app.GetGameInput().Active(GUIFrameIndex.RECEIVE_REWARD_FRAME);
-                        app.GetGameAudio().Play(AudioResources.reward);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.RECEIVE_REWARD_FRAME);
+                        App.Sound.Play(AudioResources.reward);
                     }
                 });
 
             }
             else
             {
-                UICommon.ShowToast(app.GetMutiText("text_646"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_646"));
             }
         }
     }

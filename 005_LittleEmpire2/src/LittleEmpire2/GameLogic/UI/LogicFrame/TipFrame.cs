@@ -31,7 +31,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
         public void OnClose(GUIMsg msg)
         {
-            app.GetGameInput().DeActive(GUIFrameIndex.TIP_FRAME, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameIndex.TIP_FRAME, false);
         }
     }
 }

@@ -92,12 +92,12 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             if (((GlobalType)gid).IsHero())
             {
                 //获取icon
-                var hero_conf = App.ࡔ.ࣀ.GetHeroConf(gid, 0);
+                var hero_conf = App.CurGame.ConfigManager.GetHeroConf(gid, 0);
                 return hero_conf.icon;
             }
             else
             {
-                return App.ࡔ.ࣀ.GetAvatarIconName(gid);
+                return App.CurGame.ConfigManager.GetAvatarIconName(gid);
             }
         }
 
@@ -288,11 +288,11 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             // shown.
             if (DataSysUser.cfk)
             {
-                App.ࡔ.fzn.Active(63);
+                App.CurGame.GUIFrameMgr.Active(63);
             }
             else
             {
-                UICommon.ShowToast(App.fup.GetMutiText("text_1113"));
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1113"));
             }
         }
 
@@ -387,7 +387,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
         //根据soul gid 创建 英雄 viewHero 
         public static PBViewHero CreatePBViewHeroBySoulGid(int soulGid)
         {
-            var soulConf = App.ࡔ.ࣀ.GetSoulConf(soulGid);
+            var soulConf = App.CurGame.ConfigManager.GetSoulConf(soulGid);
             return CreatePBViewHeroByHeroGid(soulConf.recruitHeroId);
         }
 
@@ -414,7 +414,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
         //根据装备gid 创建 viewEquip
         private static PBViewEquip CreatePBViewEquipByGid(int equipGid)
         {
-            var equipConf = App.ࡔ.ࣀ.GetEquipConf(equipGid);
+            var equipConf = App.CurGame.ConfigManager.GetEquipConf(equipGid);
             var viewEquip = new PBViewEquip();
             viewEquip.gid = equipGid;
             viewEquip.level = 0;
@@ -451,8 +451,8 @@ namespace LittleEmpire2.GameLogic.UI.Utils
         //获取装备是否可以升级
         public static int GetEquipState(PBViewEquip equip)
         {
-            var equipConf = App.ࡔ.ࣀ.GetEquipConf(equip.gid);
-            var user = App.ࡔ.fzo.GetDataSys(14) as DataSysUser;
+            var equipConf = App.CurGame.ConfigManager.GetEquipConf(equip.gid);
+            var user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             var filled = 0;
             var available = 0;
             // Return codes: 2 means every slot is filled, 1 means at least one empty slot has a
@@ -473,7 +473,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                 }
                 else
                 {
-                    var gemConf = App.ࡔ.ࣀ.GetGemConf(gemGid);
+                    var gemConf = App.CurGame.ConfigManager.GetGemConf(gemGid);
                     var index = user.ࡲ.gem.FindIndex(gem => gem.gid == gemGid);
                     if (index != -1 && gemConf.equipLevel <= equip.level)
                     {
@@ -506,7 +506,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             // target equipment before the view is built.
             if (((GlobalType)gid).IsEquipFragment())
             {
-                var fragmentConf = App.ࡔ.ࣀ.GetEquipFragmentConf(gid);
+                var fragmentConf = App.CurGame.ConfigManager.GetEquipFragmentConf(gid);
                 gid = fragmentConf.equipGid;
             }
 
@@ -515,8 +515,8 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             // opens.
             EquipInformationFrame.ࡏ = EquipInformationFrame.ࠂ;
             EquipInformationFrame.ࡓ = viewEquip;
-            var frame = App.ࡔ.fzn.GetFrame(206) as EquipInformationFrame;
-            App.ࡔ.fzn.Active(206);
+            var frame = App.CurGame.GUIFrameMgr.GetFrame(206) as EquipInformationFrame;
+            App.CurGame.GUIFrameMgr.Active(206);
         }
 
         #endregion
@@ -527,7 +527,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
         public static int GetHeroAdvItemCount(int gid)
         {
             var count = 0;
-            var user = App.ࡔ.fzo.GetDataSys(14) as DataSysUser;
+            var user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             if (((GlobalType)gid).IsEquip())
             {
                 count = user.GetHeroAdvCanUseEquip(gid);
@@ -538,7 +538,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             }
             else if (((GlobalType)gid).IsItem())
             {
-                var itemSys = App.ࡔ.fzo.GetDataSys(201) as DataSysItem;
+                var itemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 count = itemSys.GetItemCount(gid);
             }
 
@@ -636,8 +636,8 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                     case 3:
                         // The frame is activated before its fields are set, unlike the equipment
                         // path, which sets static fields first.
-                        App.ࡔ.fzn.Active(46);
-                        var frame = App.ࡔ.fzn.GetFrame(46) as ArtifactInfoFrame;
+                        App.CurGame.GUIFrameMgr.Active(46);
+                        var frame = App.CurGame.GUIFrameMgr.GetFrame(46) as ArtifactInfoFrame;
                         frame.ࣁ = artifact;
                         frame.eka = false;
                         frame.ࣇ = true;
@@ -654,7 +654,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             }
             else if (((GlobalType)itemGid).IsArtifactFragment())
             {
-                var fragmentConf = App.ࡔ.ࣀ.GetArtifactFragmentConf(itemGid);
+                var fragmentConf = App.CurGame.ConfigManager.GetArtifactFragmentConf(itemGid);
                 var target = (GlobalType)fragmentConf.synthesisArtifactGid;
                 // A fragment that forms a scroll is shown as a plain item. Otherwise the info
                 // frame for the target artifact is shown at level 0.
@@ -665,8 +665,8 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                 else
                 {
                     var targetArtifact = CreateArtifactByGid((int)target, 0);
-                    App.ࡔ.fzn.Active(46);
-                    var infoFrame = App.ࡔ.fzn.GetFrame(46) as ArtifactInfoFrame;
+                    App.CurGame.GUIFrameMgr.Active(46);
+                    var infoFrame = App.CurGame.GUIFrameMgr.GetFrame(46) as ArtifactInfoFrame;
                     infoFrame.ࣁ = targetArtifact;
                     infoFrame.eka = false;
                     infoFrame.ࣇ = true;
@@ -723,24 +723,24 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             // conf is read for that gid.
             if (DataSysUser.IsEquip(reward.type))
             {
-                var equipConf = App.ࡔ.ࣀ.GetEquipConf(reward.type);
+                var equipConf = App.CurGame.ConfigManager.GetEquipConf(reward.type);
                 frame.ࣁ = GetSpriteNameByQuality(equipConf.quality);
                 background.ࣁ = GetBackgroundNameByQuality(equipConf.quality);
                 icon.ࣁ = equipConf.icon;
                 icon.ࡑ = equipAtlas;
-                name = App.fup.GetMutiText(equipConf.nameId);
-                desc = App.fup.GetMutiText(equipConf.information);
+                name = App.Multilanguage.GetMutiText(equipConf.nameId);
+                desc = App.Multilanguage.GetMutiText(equipConf.information);
             }
             else if (((GlobalType)reward.type).IsEquipFragment())
             {
-                var equipFragmentConf = App.ࡔ.ࣀ.GetEquipFragmentConf(reward.type);
-                var fragmentEquipConf = App.ࡔ.ࣀ.GetEquipConf(equipFragmentConf.equipGid);
+                var equipFragmentConf = App.CurGame.ConfigManager.GetEquipFragmentConf(reward.type);
+                var fragmentEquipConf = App.CurGame.ConfigManager.GetEquipConf(equipFragmentConf.equipGid);
                 frame.ࣁ = GetSpriteNameByQuality(fragmentEquipConf.quality);
                 background.ࣁ = GetBackgroundNameByQuality(fragmentEquipConf.quality);
                 icon.ࣁ = fragmentEquipConf.icon;
                 icon.ࡑ = equipAtlas;
-                name = App.fup.GetMutiText(equipFragmentConf.nameId);
-                desc = App.fup.GetMutiText(equipFragmentConf.info);
+                name = App.Multilanguage.GetMutiText(equipFragmentConf.nameId);
+                desc = App.Multilanguage.GetMutiText(equipFragmentConf.info);
                 if (fragmentMark != null)
                 {
                     fragmentMark.SetActive(true);
@@ -748,24 +748,24 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             }
             else if (DataSysUser.IsGem(reward.type))
             {
-                var gemConf = App.ࡔ.ࣀ.GetGemConf(reward.type);
+                var gemConf = App.CurGame.ConfigManager.GetGemConf(reward.type);
                 frame.ࣁ = GetSpriteNameByQuality(gemConf.quality);
                 background.ࣁ = GetBackgroundNameByQuality(gemConf.quality);
                 icon.ࣁ = gemConf.icon;
                 icon.ࡑ = equipAtlas;
-                name = App.fup.GetMutiText(gemConf.nameId);
-                desc = App.fup.GetMutiText(gemConf.description);
+                name = App.Multilanguage.GetMutiText(gemConf.nameId);
+                desc = App.Multilanguage.GetMutiText(gemConf.description);
             }
             else if (DataSysUser.IsGemFrag(reward.type))
             {
-                var gemFragmentConf = App.ࡔ.ࣀ.GetGemFragmentConf(reward.type);
-                var fragmentGemConf = App.ࡔ.ࣀ.GetGemConf(gemFragmentConf.gemGid);
+                var gemFragmentConf = App.CurGame.ConfigManager.GetGemFragmentConf(reward.type);
+                var fragmentGemConf = App.CurGame.ConfigManager.GetGemConf(gemFragmentConf.gemGid);
                 frame.ࣁ = GetSpriteNameByQuality(fragmentGemConf.quality);
                 background.ࣁ = GetBackgroundNameByQuality(fragmentGemConf.quality);
                 icon.ࣁ = fragmentGemConf.icon;
                 icon.ࡑ = equipAtlas;
-                name = App.fup.GetMutiText(fragmentGemConf.nameId);
-                desc = App.fup.GetMutiText(fragmentGemConf.description);
+                name = App.Multilanguage.GetMutiText(fragmentGemConf.nameId);
+                desc = App.Multilanguage.GetMutiText(fragmentGemConf.description);
                 if (fragmentMark != null)
                 {
                     fragmentMark.SetActive(true);
@@ -773,24 +773,24 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             }
             else if (DataSysUser.IsItem(reward.type))
             {
-                var itemConf = App.ࡔ.ࣀ.GetItemConf(reward.type);
+                var itemConf = App.CurGame.ConfigManager.GetItemConf(reward.type);
                 frame.ࣁ = GetSpriteNameByQuality(itemConf.quality);
                 background.ࣁ = GetBackgroundNameByQuality(itemConf.quality);
                 icon.ࣁ = itemConf.icon;
                 icon.ࡑ = commonAtlas;
-                name = App.fup.GetMutiText(itemConf.nameId);
-                desc = App.fup.GetMutiText(itemConf.descId);
+                name = App.Multilanguage.GetMutiText(itemConf.nameId);
+                desc = App.Multilanguage.GetMutiText(itemConf.descId);
             }
             else if (DataSysUser.IsSoul(reward.type))
             {
-                var soulConf = App.ࡔ.ࣀ.GetSoulConf(reward.type);
-                var soulHeroConf = App.ࡔ.ࣀ.GetHeroConf(soulConf.recruitHeroId, 0);
+                var soulConf = App.CurGame.ConfigManager.GetSoulConf(reward.type);
+                var soulHeroConf = App.CurGame.ConfigManager.GetHeroConf(soulConf.recruitHeroId, 0);
                 frame.ࣁ = GetSpriteNameByQuality(soulHeroConf.hero.quality);
                 background.ࣁ = GetBackgroundNameByQuality(soulHeroConf.hero.quality);
                 icon.ࣁ = soulHeroConf.icon;
                 icon.ࡑ = heroAtlas;
-                name = App.fup.GetMutiText(soulConf.nameId);
-                desc = App.fup.GetMutiText(soulConf.desc);
+                name = App.Multilanguage.GetMutiText(soulConf.nameId);
+                desc = App.Multilanguage.GetMutiText(soulConf.desc);
                 if (soulMark != null)
                 {
                     soulMark.SetActive(true);
@@ -798,34 +798,34 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             }
             else if (((GlobalType)reward.type).IsHero())
             {
-                var heroConf = App.ࡔ.ࣀ.GetHeroConf(reward.type, 0);
+                var heroConf = App.CurGame.ConfigManager.GetHeroConf(reward.type, 0);
                 frame.ࣁ = GetSpriteNameByQuality(heroConf.hero.quality);
                 background.ࣁ = GetBackgroundNameByQuality(heroConf.hero.quality);
                 icon.ࣁ = heroConf.icon;
                 icon.ࡑ = heroAtlas;
-                name = App.fup.GetMutiText(heroConf.nameId);
-                desc = App.fup.GetMutiText(heroConf.hero.descId);
+                name = App.Multilanguage.GetMutiText(heroConf.nameId);
+                desc = App.Multilanguage.GetMutiText(heroConf.hero.descId);
             }
             else if (((GlobalType)reward.type).IsSoldier())
             {
-                var warriorConf = App.ࡔ.ࣀ.GetWarriorConf(reward.type, 0);
+                var warriorConf = App.CurGame.ConfigManager.GetWarriorConf(reward.type, 0);
                 // Soldiers have no quality in their conf, so green (quality 2) is forced, and they
                 // get no description.
                 frame.ࣁ = GetSpriteNameByQuality(2);
                 background.ࣁ = GetBackgroundNameByQuality(2);
                 icon.ࣁ = warriorConf.icon;
                 icon.ࡑ = heroAtlas;
-                name = App.fup.GetMutiText(warriorConf.nameId);
+                name = App.Multilanguage.GetMutiText(warriorConf.nameId);
             }
             else if (DataSysUser.IsArtifact(reward.type))
             {
-                var artifactConf = App.ࡔ.ࣀ.GetArtifactConf(reward.type);
+                var artifactConf = App.CurGame.ConfigManager.GetArtifactConf(reward.type);
                 frame.ࣁ = GetSpriteNameByQuality(artifactConf.quality);
                 background.ࣁ = GetBackgroundNameByQuality(artifactConf.quality);
                 icon.ࣁ = artifactConf.icon;
                 icon.ࡑ = artifactAtlas;
-                name = App.fup.GetMutiText(artifactConf.nameId);
-                desc = App.fup.GetMutiText(artifactConf.info);
+                name = App.Multilanguage.GetMutiText(artifactConf.nameId);
+                desc = App.Multilanguage.GetMutiText(artifactConf.info);
                 if (artifactMark != null)
                 {
                     artifactMark.SetActive(true);
@@ -833,28 +833,28 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             }
             else if (((GlobalType)reward.type).IsScroll())
             {
-                var scrollConf = App.ࡔ.ࣀ.GetScrollConf(reward.type);
+                var scrollConf = App.CurGame.ConfigManager.GetScrollConf(reward.type);
                 frame.ࣁ = GetSpriteNameByQuality(scrollConf.quality);
                 background.ࣁ = GetBackgroundNameByQuality(scrollConf.quality);
                 icon.ࣁ = scrollConf.icon;
                 icon.ࡑ = artifactAtlas;
-                name = App.fup.GetMutiText(scrollConf.nameId);
-                desc = App.fup.GetMutiText(scrollConf.info);
+                name = App.Multilanguage.GetMutiText(scrollConf.nameId);
+                desc = App.Multilanguage.GetMutiText(scrollConf.info);
             }
             else if (DataSysUser.IsArtifactFragment(reward.type))
             {
-                var artifactFragmentConf = App.ࡔ.ࣀ.GetArtifactFragmentConf(reward.type);
+                var artifactFragmentConf = App.CurGame.ConfigManager.GetArtifactFragmentConf(reward.type);
                 var quality = 0;
                 // Only fragments that form an artifact show the fragment mark. Scroll fragments
                 // show only the artifact mark.
                 if (DataSysUser.IsScorll(artifactFragmentConf.synthesisArtifactGid))
                 {
-                    var targetScrollConf = App.ࡔ.ࣀ.GetScrollConf(artifactFragmentConf.synthesisArtifactGid);
+                    var targetScrollConf = App.CurGame.ConfigManager.GetScrollConf(artifactFragmentConf.synthesisArtifactGid);
                     quality = targetScrollConf.quality;
                 }
                 else
                 {
-                    var targetArtifactConf = App.ࡔ.ࣀ.GetArtifactConf(artifactFragmentConf.synthesisArtifactGid);
+                    var targetArtifactConf = App.CurGame.ConfigManager.GetArtifactConf(artifactFragmentConf.synthesisArtifactGid);
                     quality = targetArtifactConf.quality;
                     if (fragmentMark != null)
                     {
@@ -866,11 +866,11 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                 background.ࣁ = GetBackgroundNameByQuality(quality);
                 icon.ࣁ = artifactFragmentConf.icon;
                 icon.ࡑ = artifactAtlas;
-                name = App.fup.GetMutiText(artifactFragmentConf.nameId);
+                name = App.Multilanguage.GetMutiText(artifactFragmentConf.nameId);
                 // Fragment icons use one cell of the shared grid, chosen by cutId. The atlas is
                 // set first, because this call changes the sprite's UV offsets.
                 ChangeArtifactIconByIndex(ref icon, artifactFragmentConf.cutId);
-                desc = App.fup.GetMutiText(artifactFragmentConf.desc);
+                desc = App.Multilanguage.GetMutiText(artifactFragmentConf.desc);
                 if (artifactMark != null)
                 {
                     artifactMark.SetActive(true);
@@ -878,13 +878,13 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             }
             else if (((GlobalType)reward.type).IsCursadeBuff())
             {
-                var bonusConf = App.ࡔ.ࣀ.GetCrusadeBonusConf(reward.type);
+                var bonusConf = App.CurGame.ConfigManager.GetCrusadeBonusConf(reward.type);
                 frame.ࣁ = GetSpriteNameByQuality(bonusConf.quality);
                 background.ࣁ = GetBackgroundNameByQuality(bonusConf.quality);
                 icon.ࣁ = bonusConf.icon;
                 icon.ࡑ = crusadeAtlas;
-                name = App.fup.GetMutiText(bonusConf.nameId);
-                desc = App.fup.GetMutiText(bonusConf.descriptionId);
+                name = App.Multilanguage.GetMutiText(bonusConf.nameId);
+                desc = App.Multilanguage.GetMutiText(bonusConf.descriptionId);
             }
             else if (reward.type == 98000002 || reward.type == 98000003)
             {
@@ -892,7 +892,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                 background.ࣁ = GetBackgroundNameByQuality(4);
                 icon.ࣁ = "icon_mojo";
                 icon.ࡑ = commonAtlas;
-                name = App.fup.GetMutiText("text_685");
+                name = App.Multilanguage.GetMutiText("text_685");
             }
             else if (reward.type == 98000001)
             {
@@ -900,7 +900,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                 background.ࣁ = GetBackgroundNameByQuality(2);
                 icon.ࣁ = "icon_gold";
                 icon.ࡑ = commonAtlas;
-                name = App.fup.GetMutiText("text_475");
+                name = App.Multilanguage.GetMutiText("text_475");
             }
             else
             {

@@ -51,7 +51,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
 			// walkable again and newly covered nodes are blocked.
 			if (baseBC != null && !oldBounds.Equals(baseBC.bounds))
 			{
-				BuildingState bldState = App.Instance.GameStateM.curState as BuildingState;
+				BuildingState bldState = App.CurGame.GameStateMgr.CurrentState as BuildingState;
 				if (bldState != null)
 				{
 					bldState.pathF.UpdateGraphs(oldBounds);
@@ -94,7 +94,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
 					oldBounds = baseBC.bounds;	// 无需刷新A星的情况
 				}
 
-				BuildingState bldState = App.Instance.GameStateM.curState as BuildingState;
+				BuildingState bldState = App.CurGame.GameStateMgr.CurrentState as BuildingState;
 				if (bldState != null)
 				{
 					// Lowers the count of buildings that must appear before the first graph scan.
@@ -111,7 +111,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
 				// readable below.
 				GameObject.Destroy (baseBC.gameObject);
 
-				BuildingState bldState = App.Instance.GameStateM.curState as BuildingState;
+				BuildingState bldState = App.CurGame.GameStateMgr.CurrentState as BuildingState;
 				if (bldState != null)
 				{
 					bldState.pathF.UpdateGraphs(baseBC.bounds);

@@ -36,20 +36,20 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
 
 		private void OnEnable()
 		{
-			App.GetGameMgr().EventMgr.RegisterHandler("ArriveHome", BackHome);
+			App.CurGame.EventMgr.RegisterHandler("ArriveHome", BackHome);
 			// Expects a ForestTemple to exist while this is enabled; home is used with no null
 			// check.
-			LogicObj home = App.GetGameMgr().LogicManager.GetFirstBuildingByType((int)GlobalType.ForestTemple);
+			LogicObj home = App.CurGame.LogicSceneMgr.GetFirstBuildingByType((int)GlobalType.ForestTemple);
 			mHomeInWorldId = home.WorldId;
 			mWanderCandidates.Clear();
-			DataSysWarrior warriorSys = App.GetGameMgr().DataSysManager.GetDataSys((int)DataSysType.WARRIOR) as DataSysWarrior;
+			DataSysWarrior warriorSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
 			Dictionary<long, PBViewHero> heros = warriorSys.GetHeroDic();
 			foreach (PBViewHero hero in heros.Values)
 			{
 				mWanderCandidates.Add(hero.gid);
 			}
 			mWanderers.Clear();
-			DataSysUser userSys = App.GetGameMgr().DataSysManager.GetDataSys((int)DataSysType.USER_INFO) as DataSysUser;
+			DataSysUser userSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			int castleLevel = userSys.view.cityLevel;
 			// Integer division: city level 5 allows 5 / 2 + 1 = 3 wanderers, and level 0 allows 1.
 			mMaxWanderCount = (castleLevel / 2) + 1;
@@ -60,7 +60,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
 
 		private void OnDisable()
 		{
-			App.GetGameMgr().EventMgr.UnRegisterHandler("ArriveHome", BackHome);
+			App.CurGame.EventMgr.UnRegisterHandler("ArriveHome", BackHome);
 		}
 
 		private void WaitNext()

@@ -33,8 +33,8 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
         public void OnEnable()
         {
             // 在 OnEnable/OnDisable 中成对注册和注销，禁用期间不会处理事件。
-            App.Instance.EventMgr.RegisterHandler("HarvestSoldier", this.HarvestSoldier);
-            App.Instance.EventMgr.RegisterHandler("SoldierGo", this.SoldierGo);
+            App.CurGame.EventMgr.RegisterHandler("HarvestSoldier", this.HarvestSoldier);
+            App.CurGame.EventMgr.RegisterHandler("SoldierGo", this.SoldierGo);
         }
 
         /// <summary>
@@ -42,8 +42,8 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
         /// </summary>
         public void OnDisable()
         {
-            App.Instance.EventMgr.UnRegisterHandler("HarvestSoldier", this.HarvestSoldier);
-            App.Instance.EventMgr.UnRegisterHandler("SoldierGo", this.SoldierGo);
+            App.CurGame.EventMgr.UnRegisterHandler("HarvestSoldier", this.HarvestSoldier);
+            App.CurGame.EventMgr.UnRegisterHandler("SoldierGo", this.SoldierGo);
             // 禁用时丢弃等待中的收获事件，它们不会再被处理。已经启动的协程不受影响。
             this.mWaitingEvents.Clear();
         }
@@ -143,7 +143,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
         private static void CreateSoldier(int soldierType, long userId, int buildingType)
         {
             // 使用该类型的第一个建筑作为出发点，结果未做空检查。
-            var building = App.Instance.SceneMgr.GetFirstBuildingByType(buildingType);
+            var building = App.CurGame.LogicSceneMgr.GetFirstBuildingByType(buildingType);
             LogicObjFactory.CreateHarvestSoldier(SysUtil.GenId(), soldierType, building.Id, userId);
         }
     }

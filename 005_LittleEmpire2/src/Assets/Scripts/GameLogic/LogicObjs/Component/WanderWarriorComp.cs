@@ -53,7 +53,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
             }
             animationComp.PlayAnimation("walk");
 
-            DataSysWarrior dataSysWarrior = App.game.dataSystemManager.GetDataSys(200) as DataSysWarrior;
+            DataSysWarrior dataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
             var warrior = dataSysWarrior.GetHeroWithSameGid(mRoleID);
             // A hero whose skill slots hold this skill id, at a level other than -1, is drawn 1.3
             // times larger.
@@ -135,7 +135,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
                     ResumeState();
                 else
                 {
-                    UnityEngine.Object myFile = App.resManager.LoadRes("fxs008");
+                    UnityEngine.Object myFile = App.Resource.LoadRes("fxs008");
                     GameObject item = UnityEngine.Object.Instantiate(myFile) as GameObject;
                     item.transform.position = this.transform.position;
                 }

@@ -23,7 +23,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Weapon
         public WeaponComp Fetch(WeaponAction action)
         {
             string effect = "imageBall";
-            PBSkillConf skillConfig = App.MyGame.Config.GetSkillConf(action.skill.gid);
+            PBSkillConf skillConfig = App.CurGame.ConfigManager.GetSkillConf(action.skill.gid);
             // A gid of 0 logs an error but still fetches a projectile with the default effect.
             if(0 != action.skill.gid)
             {

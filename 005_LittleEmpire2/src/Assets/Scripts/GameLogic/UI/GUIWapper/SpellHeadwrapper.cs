@@ -37,7 +37,7 @@ namespace Assets.Scripts.GameLogic.UI.GUIWapper
             // Greyed base icon; the full-colour fill drawn over it reveals charge progress.
             icon.color = new Color(0.5f, 0.5f, 0.5f, 1f);
 
-            PBWarriorConf conf = App.BattleDateManager.mConfig.GetHeroConf(miWarrior.mData.mHeroId, miWarrior.mData.mHeroLevel);
+            PBWarriorConf conf = App.CurGame.ConfigManager.GetHeroConf(miWarrior.mData.mHeroId, miWarrior.mData.mHeroLevel);
             string icon_name = conf.icon;
             iconFill.spriteName = icon_name;
             icon.spriteName = icon_name;

@@ -62,7 +62,7 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
                 DataSysPlayBackData.playBackData = playBackData;
                 BattleResultFrame.isFromReport = true;
                 // Frame 301 is opened last, after all static data it reads has been set.
-                App.Instance.FrameMgr.Active(301);
+                App.CurGame.GUIFrameMgr.Active(301);
 
             }
             else

@@ -54,7 +54,7 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
             // found, the read-state icon set above stays.
             if (!IsSystemMail)
             {
-                string iconName = App.TableManager.IconConfTable.GetAvatarIconName(data.SenderTemplateGid);
+                string iconName = App.CurGame.ConfigManager.GetAvatarIconName(data.SenderTemplateGid);
                 if (iconName != null)
                 {
                     this.MainIcon.spriteName = iconName;
@@ -98,17 +98,17 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
             if (IsSystemMail)
             {
                 Logger.Log("Initiating SysMailContentFrame.");
-                App.UiMgr.Active(NGUIUCFrameID.SYSMAILCONTENTFRAME);
+                App.CurGame.GUIFrameMgr.Active(NGUIUCFrameID.SYSMAILCONTENTFRAME);
 
-                SysMailContentFrame locFrame = (SysMailContentFrame)App.UiMgr.GetFrame(NGUIUCFrameID.SYSMAILCONTENTFRAME);
+                SysMailContentFrame locFrame = (SysMailContentFrame)App.CurGame.GUIFrameMgr.GetFrame(NGUIUCFrameID.SYSMAILCONTENTFRAME);
                 locFrame.MailItem = mailItem;
             }
             else
             {
                 Logger.Log("Initiating PlayerMailContentFrame.");
-                App.UiMgr.Active(NGUIUCFrameID.PLAYERMAILCONTENTFRAME);
+                App.CurGame.GUIFrameMgr.Active(NGUIUCFrameID.PLAYERMAILCONTENTFRAME);
 
-                PlayerMailContentFrame locFrame = (PlayerMailContentFrame)App.UiMgr.GetFrame(NGUIUCFrameID.PLAYERMAILCONTENTFRAME);
+                PlayerMailContentFrame locFrame = (PlayerMailContentFrame)App.CurGame.GUIFrameMgr.GetFrame(NGUIUCFrameID.PLAYERMAILCONTENTFRAME);
                 locFrame.MailContent = mailItem;
             }
         }

@@ -168,11 +168,11 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
                 // type falls back to the stored Title.
                 if (!string.IsNullOrEmpty(this.TitleKey))
                 {
-                    var text = App.TextManager.GetMutiText(this.TitleKey);
+                    var text = App.Multilanguage.GetMutiText(this.TitleKey);
                     switch (this.Type)
                     {
                         case MailType.ArenaRankReward:
-                            text = App.TextManager.GetMutiText("text_690");
+                            text = App.Multilanguage.GetMutiText("text_690");
                             return text;
                     }
                 }
@@ -190,11 +190,11 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
                 // first two parameters; other types return the stored Content.
                 if (!string.IsNullOrEmpty(this.ContentKey))
                 {
-                    var text = App.TextManager.GetMutiText(this.ContentKey);
+                    var text = App.Multilanguage.GetMutiText(this.ContentKey);
                     switch(this.Type)
                     {
                         case MailType.ArenaRankReward:
-                            text = App.TextManager.GetMutiText("text_691");
+                            text = App.Multilanguage.GetMutiText("text_691");
                             // The arena reward text needs at least two ContentParms; with fewer,
                             // indexing throws ArgumentOutOfRangeException.
                             return string.Format(text, this.ContentParms[0], this.ContentParms[1]);

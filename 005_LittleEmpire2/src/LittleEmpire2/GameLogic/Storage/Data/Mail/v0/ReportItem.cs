@@ -283,7 +283,7 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
                 // opponent name and the rank change as {0} and {1}, while grab reports take the
                 // opponent name and the item name.
                 if (Type == MailType.AttackReport || Type == MailType.DefenceReport)
-                    return string.Format(App.TextManager.GetMutiText(this.ContentKey), OppoUserName_, RankChange);
+                    return string.Format(App.Multilanguage.GetMutiText(this.ContentKey), OppoUserName_, RankChange);
                 else if (Type == MailType.GrabWinReport || Type == MailType.GrabLostReport)
                 {
                     Logger.Log("GrabFragement: " + GrabItemID);
@@ -291,23 +291,23 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
                     // GrabItemID is looked up first as an artifact fragment and then as a scroll;
                     // if neither config is found, the text shows "<Unknown>" and a warning is
                     // logged.
-                    var fragmentConf = App.DataManager.ConfigManager.GetArtifactFragmentConf(GrabItemID);
+                    var fragmentConf = App.CurGame.ConfigManager.GetArtifactFragmentConf(GrabItemID);
                     if (fragmentConf != null)
                     {
-                        nameID = App.TextManager.GetMutiText(fragmentConf.nameId);
+                        nameID = App.Multilanguage.GetMutiText(fragmentConf.nameId);
                     }
                     else
                     {
-                        var scrollConf = App.DataManager.ConfigManager.GetScrollConf(GrabItemID);
+                        var scrollConf = App.CurGame.ConfigManager.GetScrollConf(GrabItemID);
                         if (scrollConf != null)
                         {
-                            nameID = App.TextManager.GetMutiText(scrollConf.nameId);
+                            nameID = App.Multilanguage.GetMutiText(scrollConf.nameId);
                         }
                         else
                             Logger.LogWarning("Unfound grab item ID: " + GrabItemID);
                     }
                         
-                    return string.Format(App.TextManager.GetMutiText(this.ContentKey), OppoUserName_, nameID);
+                    return string.Format(App.Multilanguage.GetMutiText(this.ContentKey), OppoUserName_, nameID);
                 }
                 else
                     return string.Empty;
