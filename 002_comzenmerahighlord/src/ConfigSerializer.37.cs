@@ -224,16 +224,16 @@ namespace com.zenmera.highlord
                 global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType value = instance.bounceTypeEnum;
                 // The header for field 103 is (103 << 3) | 0 = 824, which takes two varint bytes.
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(103, global::ProtoBuf.WireType.Variant, dest);
-                // Enum members are mapped explicitly to wire numbers: NUKE_MAGIC is 0 and RANDOM
+                // Enum members are mapped explicitly to wire numbers: straight is 0 and random
                 // is 1. Any other PBBounceType value throws instead of being written as its raw
                 // number.
-                if (value == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.NUKE_MAGIC)
+                if (value == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.straight)
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 }
                 else
                 {
-                    if (value != global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.RANDOM)
+                    if (value != global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.random)
                     {
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
                     }
@@ -247,17 +247,17 @@ namespace com.zenmera.highlord
             {
                 global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType value2 = instance.weaponRepeatTypeEnum;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(113, global::ProtoBuf.WireType.Variant, dest);
-                // UNDEFINED is 0, INSTANT is 1 and PARALLEL is 2. Any other member throws. A set
-                // flag with UNDEFINED still writes the value 0 explicitly.
-                if (value2 == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.UNDEFINED)
+                // sameSpot is 0, random is 1 and randomOnce is 2. Any other member throws. A set
+                // flag with sameSpot still writes the value 0 explicitly.
+                if (value2 == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.sameSpot)
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 }
-                else if (value2 == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.INSTANT)
+                else if (value2 == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.random)
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 }
-                else if (value2 == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.PARALLEL)
+                else if (value2 == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.randomOnce)
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 }
@@ -720,10 +720,10 @@ namespace com.zenmera.highlord
                     switch (num2)
                     {
                         case 0:
-                            num23 = global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.NUKE_MAGIC;
+                            num23 = global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.straight;
                             break;
                         case 1:
-                            num23 = global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.RANDOM;
+                            num23 = global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.random;
                             break;
                         default:
                             source.ThrowEnumException(typeof(global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType), num2);
@@ -760,18 +760,18 @@ namespace com.zenmera.highlord
                     }
                     num2 = source.ReadInt32();
                     global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType num24 = default(global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType);
-                    // Wire values 0, 1 and 2 map to UNDEFINED, INSTANT and PARALLEL. Any other
+                    // Wire values 0, 1 and 2 map to sameSpot, random and randomOnce. Any other
                     // number throws through ThrowEnumException, the same as the bounce type.
                     switch (num2)
                     {
                         case 0:
-                            num24 = global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.UNDEFINED;
+                            num24 = global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.sameSpot;
                             break;
                         case 1:
-                            num24 = global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.INSTANT;
+                            num24 = global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.random;
                             break;
                         case 2:
-                            num24 = global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.PARALLEL;
+                            num24 = global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType.randomOnce;
                             break;
                         default:
                             source.ThrowEnumException(typeof(global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.PBWeaponRepeatType), num2);
@@ -832,12 +832,12 @@ namespace com.zenmera.highlord
 
         /// <summary>
         /// Writes a bare PBBounceType as field 1 of a wrapper message, using the same mapping as
-        /// field 103: NUKE_MAGIC is 0 and RANDOM is 1. The header byte is (1 &lt;&lt; 3) | 0 = 8.
+        /// field 103: straight is 0 and random is 1. The header byte is (1 &lt;&lt; 3) | 0 = 8.
         /// </summary>
         private static void Write(global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType instance, global::ProtoBuf.ProtoWriter dest)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-            if (instance == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.NUKE_MAGIC)
+            if (instance == global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.straight)
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
             }
@@ -845,7 +845,7 @@ namespace com.zenmera.highlord
             {
                 // Values other than the two known members throw here. A header has already been
                 // written, so the output is incomplete when the exception is raised.
-                if (instance != global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.RANDOM)
+                if (instance != global::com.zenmera.highlordserver.proto.config.PBSkillLevelConf.A.PBBounceType.random)
                 {
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object)instance);
                 }
