@@ -1,3 +1,4 @@
+using LittleEmpire2;
 using com.zenmera.highlordserver.proto;
 using ProtoBuf;
 using Pathfinding;

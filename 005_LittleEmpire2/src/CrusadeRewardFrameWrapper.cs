@@ -1,3 +1,4 @@
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;

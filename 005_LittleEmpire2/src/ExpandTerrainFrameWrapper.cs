@@ -1,3 +1,4 @@
+using LittleEmpire2;
 using UnityEngine;
 using LittleEmpire2.Base.Multilanguage;
 using com.zenmera.highlordserver.proto.config;

@@ -1,3 +1,4 @@
+using LittleEmpire2;
 using System.Collections.Generic;
 using UnityEngine;
 using com.zenmera.highlordserver.proto.view;

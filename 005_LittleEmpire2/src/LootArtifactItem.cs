@@ -1,3 +1,4 @@
+using LittleEmpire2;
 using UnityEngine;
 using com.zenmera;
 using LittleEmpire2.GameLogic;

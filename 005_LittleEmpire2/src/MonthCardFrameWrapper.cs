@@ -1,3 +1,4 @@
+using LittleEmpire2;
 using UnityEngine;
 using System.Collections.Generic;
 using com.zenmera.highlordserver.proto.view;

@@ -1,3 +1,4 @@
+using LittleEmpire2;
 using UnityEngine;
 using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2.GameLogic.UI.Utils;
