@@ -1,3 +1,4 @@
+using LittleEmpire2;
 using com.zenmera.highlordserver.proto;
 using ProtoBuf;
 using Pathfinding;
@@ -39,6 +40,6 @@ public class AccountLoginFrameWapper : MonoBehaviour {
 		AccountLoginMsg msg = new AccountLoginMsg("AccountLogin");
 		msg.account = accounttempLabel.text;
 		msg.password = input.value;
-		App.netState.staticClient.SendMsg(msg);
+		App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
 	}
 }

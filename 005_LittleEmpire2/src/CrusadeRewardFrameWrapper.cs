@@ -1,3 +1,4 @@
+using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
@@ -33,6 +34,6 @@ public class CrusadeRewardFrameWrapper : MonoBehaviour
     
     void CloseUI()
     {
-        App.siteData.DeActive((int)FrameID.CrusadeRewardFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)FrameID.CrusadeRewardFrame, false);
     }
 }

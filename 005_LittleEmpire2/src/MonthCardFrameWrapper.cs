@@ -1,3 +1,4 @@
+using LittleEmpire2;
 using UnityEngine;
 using System.Collections.Generic;
 using com.zenmera.highlordserver.proto.view;
@@ -36,7 +37,7 @@ public class MonthCardFrameWrapper : MonoBehaviour
     /// </summary>
     void ShowMonthCardInfo()
     {
-        DataSysUser userDs = App.GetGameManager().DataSysManager.GetDataSys(DataSystemType.USER) as DataSysUser;
+        DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         PBActivityConf activityConf = userDs.GetActivityConf(1007);
         // No activity config means nothing is shown and the grid keeps whatever it already held.
         if (activityConf == null)
