@@ -26,7 +26,7 @@ public class EventDelegate
         mMethodName = methodName;
     }
 
-    public bool oneShot;
+    bool oneShot;
 
     // A copied delegate (Instantiate keeps only the script and the name) finds the method by name.
     public void Execute()
