@@ -53,7 +53,7 @@ namespace HighlordVALRORIO
             }
 
             // Attacker warriors are logged as "left" and all others as "right".
-            bool isLeft = warrior.Army == mBattleMgr.AttackerArmy;
+            bool isLeft = warrior.Army == mBattleMgr.leftArmy;
 
             mWarriors.Add(new WarriorLog(warrior, isLeft, mLogWriter));
         }
@@ -125,7 +125,7 @@ namespace HighlordVALRORIO
             // which is the warrior argument.
             if (type == 0)
             {
-                string feed = "Frame=" + mWarrior.BattleMgr.FrameCount + " spellType=" + type + ", target warrior={0}, pos=({4},{5})," + " target army={1}" + ", damage={2:0.0}, damageType={3}";
+                string feed = "Frame=" + mWarrior.Battle.frameCount + " spellType=" + type + ", target warrior={0}, pos=({4},{5})," + " target army={1}" + ", damage={2:0.0}, damageType={3}";
                 string content = string.Format(feed, mWarrior.Id, mIsLeft ? "left" : "right", diff, damageType.ToString(), mWarrior.X, mWarrior.Y);
 
                 mLogWriter.WriteLine(content);
@@ -135,7 +135,7 @@ namespace HighlordVALRORIO
                 // The side of the source warrior is worked out from this warrior's side: same army
                 // gives the same side, otherwise the opposite side.
                 bool srctarget = warrior.Army == mWarrior.Army ? mIsLeft : !mIsLeft;
-                string feed = "Frame=" + mWarrior.BattleMgr.FrameCount + " spellType={0},target warrior={1}, pos=({7},{8})" + ", target army={2}"+
+                string feed = "Frame=" + mWarrior.Battle.frameCount + " spellType={0},target warrior={1}, pos=({7},{8})" + ", target army={2}"+
                     ",source warrior={3}"+",pos=({9},{10})"+
                     ",source army={4}"+
                     ",damage={5:0.0}, damageType={6}";
@@ -148,20 +148,20 @@ namespace HighlordVALRORIO
 
         public void OnStateChanged(VALRORIO.Warrior.State newState, VALRORIO.Warrior.State oldState)
         {
-            string content = "Frame=" + mWarrior.BattleMgr.FrameCount + " warrior=" + mWarrior.Id + "pos=({0},{1})" + "  army=" + (mIsLeft ? "left" : "right") + " newState=" + newState.ToString() + ",oldState=" + oldState.ToString();
+            string content = "Frame=" + mWarrior.Battle.frameCount + " warrior=" + mWarrior.Id + "pos=({0},{1})" + "  army=" + (mIsLeft ? "left" : "right") + " newState=" + newState.ToString() + ",oldState=" + oldState.ToString();
             mLogWriter.WriteLine(String.Format(content, mWarrior.X, mWarrior.Y));
         }
 
         public void OnStarAction(WarAction action)
         {
             string feed = "Frame={0} warrior={1} pos=({2},{3}), army={4}, WarAction={5} ";
-            string content = String.Format(feed, mWarrior.BattleMgr.FrameCount, mWarrior.Id,mWarrior.X, mWarrior.Y, mIsLeft ? "left" : "right", action.GetType().ToString());
+            string content = String.Format(feed, mWarrior.Battle.frameCount, mWarrior.Id,mWarrior.X, mWarrior.Y, mIsLeft ? "left" : "right", action.GetType().ToString());
 
-            if (action.Target1 != null)
+            if (action.getMainTarget != null)
             {
-                bool srctarget = action.Target1.Army == mWarrior.Army ? mIsLeft : !mIsLeft;
+                bool srctarget = action.getMainTarget.Army == mWarrior.Army ? mIsLeft : !mIsLeft;
                 string component = " first target={0}, pos=({1},{2}), army={3}"; 
-                content += String.Format(component, action.Target1.Id,action.Target1.X,action.Target1.Y, srctarget?"left":"right");
+                content += String.Format(component, action.getMainTarget.Id,action.getMainTarget.X,action.getMainTarget.Y, srctarget?"left":"right");
             }
             mLogWriter.WriteLine(content);
         }

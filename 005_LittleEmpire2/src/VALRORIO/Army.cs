@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using UnityEngine;
 
 using VALRORIO.Configs;
 using VALRORIO.Data;
@@ -64,6 +63,7 @@ namespace VALRORIO
 
 		private CompareWarriorInfo mCompareWarriorInfo;	// 入场排序
 		private bool		mIsDefense;				// 防御状态
+		internal float		followHitAdjustDistance; // 冲锋停在目标前的距离
 
 
 		////////////////////////////////////////////////////////////////////////////////
@@ -79,8 +79,8 @@ namespace VALRORIO
 			mManager = _manager;
 			mX = _X;
 
-			int kTerrainDevide = _manager.TerrainDevide;	// 地形分割数
-			int kTowerSides = _manager.TowerSides;			// 据点的边数
+			int kTerrainDevide = _manager.count;	// 地形分割数
+			int kTowerSides = _manager.blood;			// 据点的边数
 
 			// 小兵武将列表
 			mWarriorsArray = CreateWarriorArrays (kTerrainDevide, kTowerSides * 2);
@@ -174,6 +174,12 @@ namespace VALRORIO
 			get{ return mState == State.Lose; }
 		}
 
+		// 是否胜利
+		public bool Won
+		{
+			get{ return mState == State.Win; }
+		}
+
 		// 所属的战斗管理器
 		public BattleManager Manager
 		{
@@ -230,14 +236,14 @@ namespace VALRORIO
 					if (nearest == null) {
 						better = true;
 					} else if (mIsPlayer) {
-						better = war.LandX > front;
+						better = war.x > front;
 					} else {
-						better = war.LandX < front;
+						better = war.x < front;
 					}
 
 					if (better) {
 						nearest = war;
-						front = nearest.LandX;
+						front = nearest.x;
 					}
 				}
 			}
@@ -248,7 +254,7 @@ namespace VALRORIO
 		// 战士随机数生成器
 		internal BattleRandom mRandom
 		{
-			get{ return mManager.BattleRandom; }
+			get{ return mManager.battleRandom; }
 		}
 			
 		////////////////////////////////////////////////////////////////////////////////
@@ -296,7 +302,7 @@ namespace VALRORIO
 
 			if (_Info != null) {
 				// 装载信息
-				FillWarriors (_Info.Warriors);
+				FillWarriors (_Info.warriorInfos);
 
 				// 计数
 				mTotalAlive = 0;
@@ -312,8 +318,8 @@ namespace VALRORIO
 		// 战术
 		public TechSegment GetTechSegment(int _Index)
 		{
-			if( mInformation != null && mInformation.TechSegments != null && _Index >= 0 && _Index < mInformation.TechSegments.Length)
-				return mInformation.TechSegments[_Index];
+			if( mInformation != null && mInformation.techSegments != null && _Index >= 0 && _Index < mInformation.techSegments.Length)
+				return mInformation.techSegments[_Index];
 
 			return null;
 		}
@@ -337,7 +343,7 @@ namespace VALRORIO
 		{
 			for (int i = 0, c = mHeroes.Count; i < c; i++) {
 				Hero hero = mHeroes.Get (i);
-				if (hero.InformationId == _HeroId) {
+				if (hero.info.heroId == _HeroId) {
 					return hero;
 				}
 			}
@@ -348,7 +354,7 @@ namespace VALRORIO
 		// 是否是敌人
 		public bool IsEnemy(Warrior _Warrior)
 		{
-			return mIsPlayer != _Warrior.IsPlayer;
+			return mIsPlayer != _Warrior.isOwnSide;
 		}
 
 		// 加入影子小兵
@@ -366,8 +372,8 @@ namespace VALRORIO
 			// Ghosts are spread around the master's centre. With center = X + Width/2 = 10, a
 			// LifeMax of 2 and a count of 3, the start is 10 - 2*3/2 = 7, clamped to 0. Each ghost
 			// then steps forward by its own Width.
-			int warriorHP = ConfigsManager.ConfigInstance.GetWarriorConfig(_Category,_WarriorType).LifeMax;
-			int power = _Warrior.Information.X + _Warrior.Information.Width / 2;
+			int warriorHP = (int)ConfigsManager.Instance.GetWarriorConfig(_Category,_WarriorType).height;
+			int power = _Warrior.info.y + _Warrior.info.Height / 2;
 			int X = power - warriorHP * _Count / 2;
 			if (X < 0)
 				X = 0;
@@ -376,9 +382,9 @@ namespace VALRORIO
 			for (int i = 0; i < _Count; i++) {
 				
 				WarriorInfo info = WarriorInfo.Create (_Category, _WarriorType, 0);
-				info.Layer = 0;
-				info.X = X;
-				info.HeroId = -1; // 在战场出现
+				info.x = 0;
+				info.y = X;
+				info.heroId = -1; // 在战场出现
 				Warrior war = CreateWarrior (info, true);
 				war.SetGhost (_Warrior, _Power); // 设置流星小兵
 				if (mIsPlayer) {
@@ -392,7 +398,7 @@ namespace VALRORIO
 				if(WalkInBattle(war) != null)
 					ghosts.Add (war);
 
-				X += info.Width;
+				X += info.Height;
 			}
 
 		}
@@ -403,12 +409,12 @@ namespace VALRORIO
 			if (mIsPlayer) {
 				// Maps the shuffle index to a row offset from mX. With 4 tower sides and index 1,
 				// the player gets mX+2 and the enemy gets mX-3.
-				_Warrior.Y = mManager.TowerSides - 1 - _ShuffleIndex + mX;
+				_Warrior.Y = mManager.blood - 1 - _ShuffleIndex + mX;
 			} else {
-				_Warrior.Y = mX - (mManager.TowerSides - _ShuffleIndex);
+				_Warrior.Y = mX - (mManager.blood - _ShuffleIndex);
 			}
 
-			_Warrior.Lane = _Pos;
+			_Warrior.Y = _Pos;
 		}
 
 		// 胜利
@@ -438,8 +444,8 @@ namespace VALRORIO
 		// 检查军队条件
 		internal bool PassConstrains()
 		{
-			if (mInformation.Constrains != null) {
-				return mInformation.Constrains.Pass (this);
+			if (mInformation.battleConstrains != null) {
+				return mInformation.battleConstrains.Pass (this);
 			}
 
 			return true;
@@ -531,7 +537,7 @@ namespace VALRORIO
 							if(war == mHomeBase)
 								continue;
 
-							Warrior.State wstat = war.State;
+							Warrior.State wstat = war.CurrentState;
 
 							if( wstat == Warrior.State.dead)
 							{
@@ -540,7 +546,7 @@ namespace VALRORIO
 								lst.SetNull (i);
 
 								// 加入缓存待移除清单
-								if(war.IsWaiting)
+								if(war.HasActions)
 									mFreeBlocks.Add (war);
 
 								// 类型不同，放入不同列表
@@ -571,7 +577,7 @@ namespace VALRORIO
 								// 清除被追踪列表中自己
 								if (war.IsGhost) {
 									
-									mGhostWarriors.TryGetValue (war.Master, out ghosts);
+									mGhostWarriors.TryGetValue (war.GhostOwner, out ghosts);
 
 									if (ghosts != null) {
 										ghosts.Remove (war);
@@ -593,7 +599,7 @@ namespace VALRORIO
 
 								// 是否有战士
 									if (!mHasWarrior)
-										mHasWarrior =  war.IsMarching;
+										mHasWarrior =  war.IsMoving;
 
 									break;
 								}
@@ -605,7 +611,7 @@ namespace VALRORIO
 					}
 
 					// 全军覆没
-					if (!mHomeBase.IsAlive) {
+					if (!mHomeBase.IsActive) {
 						// 没有主基地
 						mState = State.Lose;
 					} else if(mTotalAlive == 0 && !mReshuffled) {
@@ -714,7 +720,7 @@ namespace VALRORIO
 				{
 					Warrior war = lst.Get (i);
 					if (_Warrior.IsTargetValid(war) && _Warrior.IsTargetInRoundRange (war, _AtkRadius)) {
-						if(_FavorHero && war.IsCommanding)
+						if(_FavorHero && war.config.isWall)
 						{
 							heroWarrior = war;
 						}
@@ -750,7 +756,7 @@ namespace VALRORIO
 				for(int i = 0; i < count; ++i)
 				{
 					Warrior war = lst.Get (i);
-					if (war != exceptHero && war.IsHero && war.IsAlive) {
+					if (war != exceptHero && war.config.isHero && war.IsActive) {
 						mTargets.Add (war);
 					}
 				}
@@ -768,7 +774,7 @@ namespace VALRORIO
 			if (cnt > 0) {
 				// This uses the shared battle random, so the choice stays deterministic as long as
 				// calls happen in the same order.
-				target = mTargets[mManager.BattleRandom.RandomInt(cnt)];
+				target = mTargets[mManager.battleRandom.RandomInt(cnt)];
 			}
 
 			return target;
@@ -785,10 +791,10 @@ namespace VALRORIO
 				for(int i = 0; i < count; ++i)
 				{
 					Warrior war = lst.Get (i);
-					if (war.IsHero && war.IsAlive) {
+					if (war.config.isHero && war.IsActive) {
 						if (target == null) {
 							target = war;
-						} else if (war.NP < target.NP) {
+						} else if (war.hp < target.hp) {
 							target = war;
 						}
 					}
@@ -809,7 +815,7 @@ namespace VALRORIO
 				for(int i = 0; i < count; ++i)
 				{
 					Warrior war = lst.Get (i);
-					if (war.IsHero && war.IsAlive) {
+					if (war.config.isHero && war.IsActive) {
 						mTargets.Add (war);
 					}
 				}
@@ -830,7 +836,7 @@ namespace VALRORIO
 				for(int i = 0; i < count; ++i)
 				{
 					Warrior war = lst.Get (i);
-					if (war != exceptHero && war.IsHero && war.IsAlive) {
+					if (war != exceptHero && war.config.isHero && war.IsActive) {
 						mTargets.Add (war);
 					}
 				}
@@ -844,7 +850,7 @@ namespace VALRORIO
 		public static bool IsPossibleTarget(Warrior _Raiser, Warrior _Warrior, SpellConfig _Spell)
 		{
 			// 存活 且 不是己方主基地 且 不隐藏 且 满足主基地目标限制
-			return _Warrior.IsAlive && _Warrior != _Raiser.Army.mHomeBase && !_Warrior.Config.Hide && !(_Spell.GstTarget != 0 && _Warrior.IsCommanding);
+			return _Warrior.IsActive && _Warrior != _Raiser.Army.mHomeBase && !_Warrior.Config.hide && !(_Spell.gstTarget != 0 && _Warrior.config.isWall);
 		}
 
 
@@ -888,8 +894,8 @@ namespace VALRORIO
 			mTargets.Clear ();
 
 
-			float width = _Spell.AtkDistance;
-			float hight = _Spell.AtkRadius;
+			float width = _Spell.waveRange;
+			float hight = _Spell.unWareTime;
 
 			int blockCount = mBlocks.Count;
 
@@ -900,7 +906,7 @@ namespace VALRORIO
 				}
 			}
 
-			return _Spell.Filter.Filter (_Warrior, mTargets, _Spell.FilterParam, _Num);
+			return _Spell.filter.Filter (_Warrior, mTargets, _Spell.targetPriority, _Num);
 		}
 
 		// 获取前面的目标
@@ -913,8 +919,8 @@ namespace VALRORIO
 			mTargets.Clear ();
 
 
-			float width = _Spell.AtkDistance;
-			float hight = _Spell.AtkRadius;
+			float width = _Spell.waveRange;
+			float hight = _Spell.unWareTime;
 
 
 			// 所有敌人
@@ -930,7 +936,7 @@ namespace VALRORIO
 				}
 			}
 			// 过滤
-			Warrior[] ret = _Spell.Filter.Filter (_Warrior, mTargets, _Spell.FilterParam, _Num);
+			Warrior[] ret = _Spell.filter.Filter (_Warrior, mTargets, _Spell.targetPriority, _Num);
 
 			if (ret == null || ret.Length == 0) {
 				// 攻击障碍物
@@ -954,8 +960,8 @@ namespace VALRORIO
 			mTargets.Clear ();
 
 
-			float position = _Warrior.LandY;
-			float range = _Warrior.Information.Width;
+			float position = _Warrior.y;
+			float range = _Warrior.info.Height;
 
 			// 每个线条的第一个单位
 			foreach(CompactArray<Warrior> lst in mWarriorsArray)
@@ -973,7 +979,7 @@ namespace VALRORIO
 				}
 			}
 			// 过滤
-			Warrior[] ret = _Spell.Filter.Filter (_Warrior, mTargets, _Spell.FilterParam, _Num);
+			Warrior[] ret = _Spell.filter.Filter (_Warrior, mTargets, _Spell.targetPriority, _Num);
 
 			return ret;
 		}
@@ -983,18 +989,18 @@ namespace VALRORIO
 		{
 			// The vertical band is the attacker's extent widened by _Hight on both sides. Only the
 			// X test depends on which way the attacker faces.
-			float top = _T1.TopY - _Hight;
-			float bottom = _T1.BottomY + _Hight;
+			float top = _T1.bottom - _Hight;
+			float bottom = _T1.top + _Hight;
 
-			if (top < _T2.BottomY && bottom > _T2.TopY) {
+			if (top < _T2.top && bottom > _T2.bottom) {
 				// 在横向上有交错
 
-				if (_T1.IsPlayer) {
+				if (_T1.isOwnSide) {
 					// 目标朝左
-					return _T2.LandX - _T1.LandX >= 0 && _T1.LeftX + _Width >= _T2.FrontX;
+					return _T2.x - _T1.x >= 0 && _T1.right + _Width >= _T2.left;
 				} else {
 					// 目标朝右
-					return _T2.LandX - _T1.LandX <= 0 && _T1.FrontX - _Width <= _T2.LeftX;
+					return _T2.x - _T1.x <= 0 && _T1.left - _Width <= _T2.right;
 				}
 			}
 
@@ -1029,7 +1035,7 @@ namespace VALRORIO
 				}
 			}
 			// 过滤
-			Warrior[] ret = _Spell.Filter.Filter (_Warrior, mTargets, _Spell.FilterParam, _Num);
+			Warrior[] ret = _Spell.filter.Filter (_Warrior, mTargets, _Spell.targetPriority, _Num);
 
 			return ret;
 		}
@@ -1046,8 +1052,8 @@ namespace VALRORIO
 		{
 			Warrior[] targets = GetTraceRandomTargets (_Raiser, _Spell, 1);
 			if (targets != null && targets.Length > 0) {
-				_X = targets [0].PositionX;
-				_Y = targets [0].LandY;
+				_X = targets [0].x;
+				_Y = targets [0].y;
 				return true;
 			} else {
 				float min = X;
@@ -1055,8 +1061,8 @@ namespace VALRORIO
 
 				// When no target exists, a random point is chosen between the two armies' start X
 				// values and across the terrain rows, and false is returned.
-				_X = min + mManager.BattleRandom.Random (max - min);
-				_Y = mManager.BattleRandom.Random (mManager.TerrainDevide);
+				_X = min + mManager.battleRandom.Random (max - min);
+				_Y = mManager.battleRandom.Random (mManager.count);
 
 				return false;
 			}
@@ -1072,8 +1078,8 @@ namespace VALRORIO
 
 			mTargets.Clear ();
 
-			float width = _Spell.AtkDistance;
-			float hight = _Spell.AtkRadius;
+			float width = _Spell.waveRange;
+			float hight = _Spell.unWareTime;
 
 			// 所有敌人
 			foreach(CompactArray<Warrior> lst in mWarriorsArray)
@@ -1088,7 +1094,7 @@ namespace VALRORIO
 				}
 			}
 			// 过滤
-			Warrior[] ret = _Spell.Filter.Filter (_Raiser, mTargets, _Spell.FilterParam, _Num);
+			Warrior[] ret = _Spell.filter.Filter (_Raiser, mTargets, _Spell.targetPriority, _Num);
 
 			return ret;
 		}
@@ -1102,8 +1108,8 @@ namespace VALRORIO
 
 			mTargets.Clear ();
 
-			float width = _Spell.AtkDistance;
-			float hight = _Spell.AtkRadius;
+			float width = _Spell.waveRange;
+			float hight = _Spell.unWareTime;
 
 			float x, y;
 			_Spell.GetParabolaPosition (_Raiser, out x, out y);
@@ -1121,7 +1127,7 @@ namespace VALRORIO
 				}
 			}
 			// 过滤
-			Warrior[] ret = _Spell.Filter.Filter (_Raiser, mTargets, _Spell.FilterParam, _Num);
+			Warrior[] ret = _Spell.filter.Filter (_Raiser, mTargets, _Spell.targetPriority, _Num);
 
 			return ret;
 		}
@@ -1161,12 +1167,12 @@ namespace VALRORIO
 		{
 			// Only confirmed units are recorded as dead. Their halos are removed from every living
 			// unit at that point.
-			if (_Warrior.IsConfirmed) {
-				mDead.Add (_Warrior.Information);
+			if (_Warrior.IsCountable) {
+				mDead.Add (_Warrior.info);
 				RemoveHalo (_Warrior);
 
-				if (_Warrior.IsHero) {
-					mHeroesDead.Add ((HeroInfo)_Warrior.Information);
+				if (_Warrior.config.isHero) {
+					mHeroesDead.Add ((HeroInfo)_Warrior.info);
 				}
 			}
 		}
@@ -1178,9 +1184,9 @@ namespace VALRORIO
 		// 士兵入场
 		protected Warrior WalkInBattle(Warrior _Warrior)
 		{
-			if (AddWarrior (_Warrior, _Warrior.ShuffleIndex)) {
+			if (AddWarrior (_Warrior, _Warrior.info.y)) {
 				_Warrior.StartFight ();
-				_Warrior.StartMove (_Warrior.WarriorSpeed);
+				_Warrior.StartMove (_Warrior.BaseMoveSpeed);
 				return _Warrior;
 			}
 
@@ -1209,12 +1215,12 @@ namespace VALRORIO
 						// units are never linked.
 						for (int i = lst.Count - 1; i >= 0; i--) {
 							Warrior war = lst.Get (i);
-							if (!war.IsCommanding && !war.IsGhost && !war.IsPending) {
+							if (!war.config.isWall && !war.IsGhost && IsWalkedIn(war)) {
 
 								bool intersect;
 
 								// 是主基地则不用判断相交
-								if(_Warrior.IsCommanding) {
+								if(_Warrior.config.isWall) {
 									intersect = true;
 								} else {
 									intersect = _Warrior.IsYIntersect (war);
@@ -1248,7 +1254,7 @@ namespace VALRORIO
 							// Ghost units skip enemy blocks when linking to enemies. The loop
 							// stops at the first Y-overlapping enemy in a lane unless that enemy
 							// is the commanding unit, so a base never ends the search.
-							if (!normal && war.IsBlock) {
+							if (!normal && war.config.isBlock) {
 								continue;
 							}
 
@@ -1258,7 +1264,7 @@ namespace VALRORIO
 								// each other in both directions.
 								war.AddFrontWarrior (_Warrior);
 
-								if (!war.IsCommanding) {
+								if (!war.config.isWall) {
 									break;
 								}
 							}
@@ -1276,17 +1282,17 @@ namespace VALRORIO
 				mManager.FireAddWarrior(_Warrior);
 
 				// 按种类分布小兵列表
-				if (_Warrior.IsHero) {
+				if (_Warrior.config.isHero) {
 					Hero hero = (Hero)_Warrior;
 
 					// 带入自动释放大招设置
-					hero.mAI.mAutoSpell = mAutoSpell;
+					hero.spellBehavior.hasAutomatic = mAutoSpell;
 
 					// 加入英雄列表
 					mHeroes.Add (hero);
-				} else if(_Warrior.IsBlock) {
+				} else if(_Warrior.config.isBlock) {
 					mBlocks.Add (_Warrior);
-				} else if(_Warrior.IsCommanding) {
+				} else if(_Warrior.config.isWall) {
 					// 加入主基地
 					mHomeBase = _Warrior;
 				}
@@ -1314,14 +1320,14 @@ namespace VALRORIO
 				// The player's rank counts from the rear edge of the unit, Layer minus Length plus
 				// one, while the enemy uses Layer directly. This matches the ordering
 				// CompareWarriorInfo uses for sorting.
-				descIndex = _Info.Layer - _Info.Length + 1;
+				descIndex = _Info.x - _Info.Width + 1;
 			} else {
-				descIndex = _Info.Layer;
+				descIndex = _Info.x;
 			}
 
 
-			int pos = _Info.X;
-			int end = pos + _Info.Width;
+			int pos = _Info.y;
+			int end = pos + _Info.Height;
 
 			// 与待入场的碰撞检查
 
@@ -1334,9 +1340,9 @@ namespace VALRORIO
 
 						int descIndex2;
 						if (mIsPlayer) {
-							descIndex2 = info.Layer - info.Length + 1;
+							descIndex2 = info.x - info.Width + 1;
 						} else {
-							descIndex2 = info.Layer;
+							descIndex2 = info.x;
 						}
 
 
@@ -1345,8 +1351,8 @@ namespace VALRORIO
 						// the inner loop stops.
 						if (descIndex > descIndex2) {
 							// 靠前的单位
-							int iEnd = info.X + info.Width;
-							if (pos < iEnd && end > info.X) {
+							int iEnd = info.y + info.Height;
+							if (pos < iEnd && end > info.y) {
 								return false;
 							}
 						} else {
@@ -1371,10 +1377,10 @@ namespace VALRORIO
 					// A unit still standing behind the entry line, as judged by IsBlockedPending,
 					// keeps new units in its rows from entering. A unit that has crossed the line
 					// frees the rows.
-					if (!war.IsCommanding && IsBlockedPending(war)) {
+					if (!war.config.isWall && IsBlockedPending(war)) {
 						// 碰撞障碍检测
-						float delta = _Info.FrontWidth;
-						if (war.IsYIntersect (delta, _Info.Width)) {
+						float delta = _Info.CenterY;
+						if (war.IsYIntersect (delta, _Info.Height)) {
 							return false;
 						}
 					}
@@ -1390,9 +1396,9 @@ namespace VALRORIO
 		private bool IsBlockedPending(Warrior _Warrior)
 		{
 			if (mIsPlayer) {
-				return _Warrior.FrontX <= mX;
+				return _Warrior.left <= mX;
 			} else {
-				return _Warrior.LeftX >= mX;
+				return _Warrior.right >= mX;
 			}
 		}
 
@@ -1400,9 +1406,9 @@ namespace VALRORIO
 		internal bool IsWalkedIn(Warrior _Warrior)
 		{
 			if (mIsPlayer) {
-				return _Warrior.LeftX > mX;
+				return _Warrior.right > mX;
 			} else {
-				return _Warrior.FrontX < mX;
+				return _Warrior.left < mX;
 			}
 		}
 
@@ -1412,9 +1418,9 @@ namespace VALRORIO
 			if (mIsPlayer) {
 				// This gives walk-in progress as a fraction. It is 1 when the unit's edge sits
 				// exactly on mX and falls by 1 per CMGH of distance still to cover.
-				return 1 - (mX - _War.LeftX)/CMGH;
+				return 1 - (mX - _War.right)/CMGH;
 			} else {
-				return 1 - (_War.FrontX - mX)/CMGH;
+				return 1 - (_War.left - mX)/CMGH;
 			}
 		}
 
@@ -1424,7 +1430,7 @@ namespace VALRORIO
 			mAutoSpell = _Auto;
 
 			mHeroes.Foreach ((hero)=>{
-				hero.mAI.mAutoSpell = _Auto;
+				hero.spellBehavior.hasAutomatic = _Auto;
 			});
 		}
 
@@ -1448,7 +1454,7 @@ namespace VALRORIO
 				for(int i = 0; i < count; ++i)
 				{
 					Warrior war = lst.Get (i);
-					if (war.IsAlive) {
+					if (war.IsActive) {
 						war.AddHalo (_Halo);
 					}
 				}
@@ -1506,7 +1512,7 @@ namespace VALRORIO
 				for(int i = 0; i < count; ++i)
 				{
 					Warrior war = lst.Get (i);
-					if (war.IsAlive) {
+					if (war.IsActive) {
 						war.RemoveHalo (_Halo);
 					}
 				}
@@ -1548,19 +1554,19 @@ namespace VALRORIO
 					// The home base is forced to layer TowerSides at X 0, and its LifeMax is set
 					// to TerrainDevide. Units with a layer below TowerSides start on the field,
 					// and the rest are queued by their X lane to walk in.
-					if (war.IsCommanding) {
+					if (war.Config.isWall) {
 						// 主基地
-						war.Layer = mManager.TowerSides;
-						war.X = 0;
-						war.Tech.RushingSpeed = 1;
-						war.Tech.LifeMax = mManager.TerrainDevide;
+						war.x = mManager.blood;
+						war.y = 0;
+						war.Config.width = 1;
+						war.Config.height = mManager.count;
 						infos.Add (war);
-					} else if (war.Layer < mManager.TowerSides) {
+					} else if (war.x < mManager.blood) {
 						// 当前状态小兵
 						infos.Add (war);
 					} else {
 						// 等待进场小兵
-						mPendingWarriorsArray [war.X].Add (war);
+						mPendingWarriorsArray [war.y].Add (war);
 						// 唤醒小兵行走管理
 						mReshuffled = true;
 					}
@@ -1576,7 +1582,7 @@ namespace VALRORIO
 				foreach (WarriorInfo info in infos) {
 					Warrior war = CreateWarrior (info, false);
 
-					AddWarrior (war, info.X);
+					AddWarrior (war, info.y);
 				}
 			}
 		}
@@ -1586,9 +1592,9 @@ namespace VALRORIO
 		private Warrior CreateWarrior(WarriorInfo _WarInfo, bool _Ghost)
 		{
 			Warrior warrior = ArmyHelper.CreateWarrior (_WarInfo, mInformation, mManager.AllocateWarriorId(), _Ghost);
-			warrior.mArmy = this;
+			warrior.army = this;
 
-			SetWarriorPosition (warrior, _WarInfo.Layer, _WarInfo.X);
+			SetWarriorPosition (warrior, _WarInfo.x, _WarInfo.y);
 
 			return warrior;
 		}
@@ -1611,9 +1617,9 @@ namespace VALRORIO
 			{
 
 				if (mIsPlayer) {
-					return (w1.Layer - w1.Length) - (w2.Layer - w2.Length);
+					return (w1.x - w1.Width) - (w2.x - w2.Width);
 				} else {
-					return w1.Layer - w2.Layer;
+					return w1.x - w2.x;
 				}
 			}
 		}

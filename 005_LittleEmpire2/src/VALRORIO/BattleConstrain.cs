@@ -198,7 +198,7 @@ namespace VALRORIO
         {
             // Passes while the camp has no more heroes than the limit, so a limit of 0 needs a
             // camp with none.
-            return a.ownerCamp.GetHeroCount() <= count;
+            return a.Information.GetHeroCount() <= count;
         }
     };
     /// <summary>
@@ -219,7 +219,7 @@ namespace VALRORIO
         /// <returns>当军队士兵数量为0时返回true否则返回false</returns>
         public bool Pass(Army a)
         {
-            return a.ownerCamp.GetSoldierCount() == 0;
+            return a.Information.GetSoldierCount() == 0;
         }
     };
     /// <summary>
@@ -247,10 +247,10 @@ namespace VALRORIO
         public bool Pass(Army a)
         {
             // Before the battle ends this goal never fails, because the count can still rise.
-            if(a.battle.isFinished)
+            if(a.Manager.isFinished)
             {
                 // Needs at least count interrupts, so a count of 0 always passes once finished.
-                return a.interruptCount >= count;
+                return a.SpellInterruptedCount >= count;
             }
             return true;
         }
@@ -281,7 +281,7 @@ namespace VALRORIO
         {
             // The limit is compared with battleTime, which is in seconds without freeze time, so p
             // is read as seconds here.
-            if (millSeconds <= a.battle.battleTime)
+            if (millSeconds <= a.Manager.battleTime)
             {
                 return false;
             }
@@ -312,9 +312,8 @@ namespace VALRORIO
         /// <returns>当目标武将阵亡数量大于等于这一场战斗中的武将阵亡数量返回true否则返回false</returns>
         public bool Pass(Army army)
         {
-            // Reads heroKilledCount from the enemy camp, taken here as the heroes this army has
-            // lost.
-            return army.enemyCamp.heroKilledCount <= count;
+            // The heroes this army has lost.
+            return army.DeadHeroes.Count <= count;
         }
     };
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using VALRORIO.Actions;
 using VALRORIO.Data;
 using VALRORIO.Utils;
-using UnityEngine;
 
 namespace VALRORIO
 {
@@ -410,15 +409,15 @@ namespace VALRORIO
                     ExecuteManipulations();
 
                     // 判断是否有单方失败
-                    if (mArmies[0].isWarrioirDeath)
+                    if (mArmies[0].Lost)
                     {
                         // The flag passed to Finish depends only on whether the army with dead
                         // warriors is isplaying, not on which side it is.
-                        Finish(!mArmies[0].isplaying);
+                        Finish(!mArmies[0].IsPlayer);
                     }
-                    else if (mArmies[1].isWarrioirDeath)
+                    else if (mArmies[1].Lost)
                     {
-                        Finish(!mArmies[1].isplaying);
+                        Finish(!mArmies[1].IsPlayer);
                     }
 
                     // The frame count is the key that recorded inputs are stamped with and that
@@ -510,7 +509,7 @@ namespace VALRORIO
                 {
                     // The isplaying army gets the given result and the other army gets the
                     // opposite one.
-                    if (a.isplaying)//胜利方判断
+                    if (a.IsPlayer)//胜利方判断
                     {
                         if (victory)
                         {
@@ -534,7 +533,7 @@ namespace VALRORIO
                     }
                 }
                 mPlayBack = null;
-                mResult.Initiate(victory, jumped, mRecoder.GetPlayback(), leftArmy.armyInfo, rightArmy.armyInfo);
+                mResult.Initiate(victory, jumped, mRecoder.GetPlayback(), leftArmy.DeadWarriors, rightArmy.DeadWarriors);
                 if (OnFinish != null)
                     OnFinish();
                 // Every caller must expect this throw; Update catches it to stop the frame loop.
@@ -578,7 +577,7 @@ namespace VALRORIO
                     var m = mManipulations[i];
                     // Each action is stamped with the frame it runs on before it is recorded, so a
                     // replay fires it on the same frame.
-                    m.frame = mActualCounter;
+                    m.Frame = mActualCounter;
                     mRecoder.Record(m);
                     // If this action finishes the battle, the throw skips the Clear below and the
                     // remaining actions stay queued.
@@ -732,7 +731,7 @@ namespace VALRORIO
             }
             else
             {
-                return mResult.mPlayback;
+                return mResult.playback;
             }
         }
 
@@ -801,7 +800,7 @@ namespace VALRORIO
         /// <summary>
         /// 左边军队所在阵营的英雄
         /// </summary>
-        public Hero hero { get { return leftArmy.hero; } }
+        public Hero hero { get { return leftArmy.MainHero; } }
         /// <summary>
         /// 是否播放回放数据
         /// </summary>

@@ -37,7 +37,7 @@ namespace VALRORIO
 			SpellConfig config = ConfigsManager.Instance.GetSpellConfig(effectId, 0);
 			if (config != null)
 			{
-				passive = config.IsPassive;
+				passive = config.isPassive;
 			}
 			else
 			{
@@ -92,7 +92,7 @@ namespace VALRORIO
 			{
 				// shownEffectId 默认开始显示的是被动技能的ID，只要有一个技能不是被动技能，就可以结束寻找了
 				SpellConfig spell = ConfigsManager.Instance.GetSpellConfig(effectId, 0);
-				if (spell != null && !spell.IsPassive)
+				if (spell != null && !spell.isPassive)
 				{
 					shownEffectId = effectId;
 					passive = false;

@@ -77,7 +77,7 @@ namespace VALRORIO
 		public bool Update (Warrior owner, float deltaTime)
 		{
 			bool changed = false;
-			int max = durations.Capacity;
+			int max = durations.Count;
 			for (int i = 0; i < max; i++) {
 				StatusDuration sd = durations.Get (i);
 				if (sd.Update (deltaTime)) {
@@ -133,7 +133,7 @@ namespace VALRORIO
 		 */
 		public void Remove (Warrior owner)
 		{
-			int max = durations.Capacity;
+			int max = durations.Count;
 			for (int i = 0; i < max; i++) {
 				owner.RemoveFlags (durations.Get (i).flags);
 			}
@@ -149,7 +149,7 @@ namespace VALRORIO
 		public float Sorb (float value)
 		{
 			if (value > 0) {
-				int max = durations.Capacity;
+				int max = durations.Count;
 				for (int i = 0; i < max; i++) {
 					StatusDuration sd = durations.Get (i);
 					if (sd.value <= 0) {
@@ -183,7 +183,7 @@ namespace VALRORIO
 		private void UpdateTotalValue ()
 		{
 			totalValue = 0;
-			int max = durations.Capacity;
+			int max = durations.Count;
 			for (int i = 0; i < max; i++) {
 				totalValue += durations.Get (i).value;
 			}

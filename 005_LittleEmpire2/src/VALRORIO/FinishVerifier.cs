@@ -35,7 +35,7 @@ namespace VALRORIO
 				} else {
 					if (started) {
 						if (dTime > 30) {
-							if (hero.Dead == lastHero && enemy.Dead == lastEnemy && VerifyArmy (hero) && VerifyArmy (enemy)) {
+							if (hero.DeadWarriors.Count == lastHero && enemy.DeadWarriors.Count == lastEnemy && VerifyArmy (hero) && VerifyArmy (enemy)) {
 								return true;
 							}
 							Reset ();
@@ -61,8 +61,8 @@ namespace VALRORIO
 		private void Reset ()
 		{
 			dTime = 0;
-			lastHero = hero.Dead;
-			lastEnemy = enemy.Dead;
+			lastHero = hero.DeadWarriors.Count;
+			lastEnemy = enemy.DeadWarriors.Count;
 			Reset (hero);
 			Reset (enemy);
 		}
@@ -73,11 +73,11 @@ namespace VALRORIO
 		 */
 		bool VerifyArmy (Army army)
 		{
-			foreach (var arr in army.WarriorGroups) {
-				int max = arr.Capacity;
+			foreach (var arr in army.WarriorsArray) {
+				int max = arr.Count;
 				for (int i = 0; i < max; i++) {
 					Warrior wrr = arr.Get (i);
-					if (wrr.currentHp < -20f) {
+					if (wrr.totalDeltaHp < -20f) {
 						return false;
 					}
 				}
@@ -87,13 +87,13 @@ namespace VALRORIO
 
 		private void Reset (Army army)
 		{
-			foreach (var arr in army.WarriorGroups) {
-				int max = arr.Capacity;
+			foreach (var arr in army.WarriorsArray) {
+				int max = arr.Count;
 				for (int i = 0; i < max; i++) {
 					Warrior wrr = arr.Get (i);
 					// Zeroes currentHp so the next window only sees what accumulates after this
 					// reset.
-					wrr.currentHp = 0;
+					wrr.totalDeltaHp = 0;
 				}
 			}
 		}

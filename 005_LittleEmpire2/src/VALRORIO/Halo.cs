@@ -49,7 +49,7 @@ namespace VALRORIO
 		/// </summary>
 		public void Buff (Warrior target)
 		{
-			Bullet bullet = owner.Bullet;
+			Bullet bullet = owner.bullet;
 			bullet.Initiate (owner, skillInfo);
 			eeicConfig.ExecuteDirect (bullet, owner, target, 1);
 		}
@@ -59,7 +59,7 @@ namespace VALRORIO
 		/// </summary>
 		public void Debuff (Warrior target)
 		{
-			switch (eeicConfig.modifier) {
+			switch (eeicConfig.Operation) {
 			case EffectConfig.Modifier.changeAttByFix:
 				{
 					target.RevertChangeAttr (eeicConfig, 1);
@@ -75,7 +75,7 @@ namespace VALRORIO
 		     */
 		public int GetSpellType ()
 		{
-			return skillInfo.spellType;
+			return skillInfo.ID;
 		}
 	}
 }

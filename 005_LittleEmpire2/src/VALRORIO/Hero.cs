@@ -43,7 +43,7 @@ namespace VALRORIO
 
 		public void PostTapSpell (int index)
 		{
-			owner.PostManipulation (new TapSpellManipulation (team, position, index));
+			battle.PostManipulation (new TapSpellManipulation (isOwnSide, info.heroId, index));
 		}
 
 		/// <summary>

@@ -17,9 +17,9 @@ namespace VALRORIO
 		public void Prepare (BattleManager bm)
 		{
 			this.bm = bm;
-			bm.LoadArmy (playback.leftArmy, playback.rightArmy, playback.randSeed, playback.mode);
+			bm.LoadArmy (playback.LeftArmy, playback.RightArmy, playback.RandSeed, playback.BattleMode);
 			ManipulationArray.Clear ();
-			ManipulationArray.AddRange (playback.data);
+			ManipulationArray.AddRange (playback.Manipulations);
 		}
 
 		/// <summary>
@@ -29,11 +29,11 @@ namespace VALRORIO
 		public void Update (int frame)
 		{
 			bool compact = false;
-			int max = ManipulationArray.Capacity;
+			int max = ManipulationArray.Count;
 			for (int i = 0; i < max; i++) {
 				Manipulation o = ManipulationArray.Get (i);
 				if (o != null) {
-					if (o.frame <= frame) {
+					if (o.Frame <= frame) {
 						bm.PostManipulationInternal (o);
 						ManipulationArray.SetNull (i);
 						compact = true;

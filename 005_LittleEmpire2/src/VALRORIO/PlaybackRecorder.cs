@@ -17,12 +17,12 @@ namespace VALRORIO
 		{
 			playback = new Playback ();
 			// Resets the list too, so one recorder can record several fights.
-			playback.version = 1;
-			playback.gameVersion = Configs.ConfigsManager.Instance.gameVersion;
-			playback.randSeed = theSeed;
-			playback.mode = m;
-			playback.leftArmy = leftArmy;
-			playback.rightArmy = rightArmy;
+			playback.Version = 1;
+			playback.ShardKey = Configs.ConfigsManager.Instance.ConfigVersion;
+			playback.RandSeed = theSeed;
+			playback.BattleMode = m;
+			playback.LeftArmy = leftArmy;
+			playback.RightArmy = rightArmy;
 			list.Clear ();
 		}
 
@@ -37,7 +37,7 @@ namespace VALRORIO
 		public Playback GetPlayback ()
 		{
 			if (playback != null) {
-				playback.data = list.ToArray ();
+				playback.Manipulations = list.ToArray ();
 			}
 			return playback;
 		}

@@ -18,7 +18,7 @@ namespace VALRORIO
 				attackTimes = new SpellConfig.AttackTime[]{ new SpellConfig.AttackTime (0.1f, 0.1f) };
 			} else {
 				foreach (var a in atks) {
-					totalWeight += a.weight;
+					totalWeight += a.dynamicScale;
 				}
 			}
 		}
@@ -26,19 +26,19 @@ namespace VALRORIO
 
 		public float FrontTime {
 			get {
-				return attackTimes [index].front;
+				return attackTimes [index].executeScale;
 			}
 		}
 
 		public float BackTime {
 			get {
-				return attackTimes [index].back;
+				return attackTimes [index].returnDelay;
 			}
 		}
 
 		public int Repeat {
 			get {
-				return attackTimes [index].repeatTimes;
+				return attackTimes [index].type;
 			}
 		}
 
@@ -51,7 +51,7 @@ namespace VALRORIO
 			if (totalWeight > 0) {
 				float w = r.Random (totalWeight);
 				for (int i = 0; i < attackTimes.Length; i++) {
-					w -= attackTimes [i].weight;
+					w -= attackTimes [i].dynamicScale;
 					if (w <= 0) {
 						index = i;
 						break;
@@ -69,13 +69,13 @@ namespace VALRORIO
 
 		public BranchSpell (SpellConfig.BranchSpellConfig conf, int level, Warrior owner)
 		{
-			this.condition = conf.condition;
-			spell = Spell.Create (ConfigsManager.Instance.GetSpellConfig (conf.spellID, level), owner);
+			this.condition = conf.conditions;
+			spell = Spell.Create (ConfigsManager.Instance.GetSpellConfig (conf.newSpellID, level), owner);
 		}
 
 		public bool CanTrigger {
 			get {
-				Bullet bullet = spell.owner.Bullet;
+				Bullet bullet = spell.owner.bullet;
 				bullet.Initiate (spell.owner, spell.spellConfig);
 				return condition.Pass (bullet);
 			}
@@ -131,10 +131,10 @@ namespace VALRORIO
 			this.spellConfig = conf;
 			this.owner = owner;
 			attackTime = new AttackTimeControll (conf.attackTimes);
-			if (conf.branches != null && conf.branches.Length > 0) {
-				branches = new BranchSpell[conf.branches.Length];
+			if (conf.branchSpells != null && conf.branchSpells.Length > 0) {
+				branches = new BranchSpell[conf.branchSpells.Length];
 				for (int i = 0; i < branches.Length; i++) {
-					branches [i] = new BranchSpell (conf.branches [i], conf.level, owner);
+					branches [i] = new BranchSpell (conf.branchSpells [i], conf.level, owner);
 				}
 			}
 
@@ -156,7 +156,7 @@ namespace VALRORIO
 
 		internal bool RandomDodge {
 			get {
-				return owner.random.RandomBoolean (spellConfig.dodge);
+				return owner.Random.RandomBoolean (spellConfig.triggerChance);
 			}
 		}
 
@@ -169,7 +169,7 @@ namespace VALRORIO
 		public virtual float FillRate {
 			get {
 				// Example: 2 seconds into a 4 second cooldown gives 0.5; clamped to 0..1.
-				float r = a_value / spellConfig.coolDown;
+				float r = a_value / spellConfig.cloldDown;
 				if (r < 0) {
 					return 0;
 				}
@@ -182,13 +182,13 @@ namespace VALRORIO
 
 		public virtual float LeftCDTime {
 			get {
-				return spellConfig.coolDown - a_value;
+				return spellConfig.cloldDown - a_value;
 			}
 		}
 
 		public int SpellType {
 			get {
-				return spellConfig.spellType;
+				return spellConfig.ID;
 			}
 		}
 
@@ -204,19 +204,19 @@ namespace VALRORIO
 		/// </summary>
 		public bool IsTapToLaunch {
 			get {
-				return spellConfig.trigger == SpellConfig.TriggerType.attackToLaunch;
+				return spellConfig.triggerType == SpellConfig.TriggerType.attackToLaunch;
 			}
 		}
 
 		public bool IsAutoLaunch {
 			get {
-				return spellConfig.trigger == SpellConfig.TriggerType.tapToLaunch;
+				return spellConfig.triggerType == SpellConfig.TriggerType.tapToLaunch;
 			}
 		}
 
 		public SpellConfig.TriggerType TriggerType {
 			get {
-				return spellConfig.trigger;
+				return spellConfig.triggerType;
 			}
 		}
 
@@ -256,7 +256,7 @@ namespace VALRORIO
 			}
 			if (traceTargets != null) {
 				aoeX = traceTargets [0].x;
-				aoeWidth = traceTargets [0].width;
+				aoeWidth = traceTargets [0].y;
 			}
 		}
 
@@ -268,12 +268,12 @@ namespace VALRORIO
 			get {
 				if (branches != null) {
 					foreach (var b in branches) {
-						if (b.spell.spellConfig.executeType == SpellConfig.SpellExecuteType.trace && b.CanTrigger && b.spell.spellConfig.FindTraceTargets (owner) != null) {
+						if (b.spell.spellConfig.spellExecuteType == SpellConfig.SpellExecuteType.trace && b.CanTrigger && b.spell.spellConfig.FindTraceTargets (owner) != null) {
 							return true;
 						}
 					}
 				}
-				if (spellConfig.executeType == SpellConfig.SpellExecuteType.trace) {
+				if (spellConfig.spellExecuteType == SpellConfig.SpellExecuteType.trace) {
 					return (spellConfig.FindTraceTargets (owner) != null);
 				} else {
 					return false;
@@ -283,10 +283,10 @@ namespace VALRORIO
 
 		public bool Silencing {
 			get {
-				if (owner.lastTapSpell > 0 && !owner.IsAnyFlagOn (spellConfig.dodgeFlags)) {
+				if (owner.MoveDirection > 0 && !owner.IsAnyFlagOn (spellConfig.banFlags)) {
 					return true;
 				}
-				if (owner.IsSilencing) {
+				if (owner.IsSpelling) {
 					return true;
 				}
 				return false;
@@ -299,7 +299,7 @@ namespace VALRORIO
 		internal static Spell Create (SpellConfig sci, Warrior owner)
 		{
 			Spell spell;
-			if (sci.trigger == SpellConfig.TriggerType.tapToLaunch) {
+			if (sci.triggerType == SpellConfig.TriggerType.tapToLaunch) {
 				spell = new BigSpell (sci, owner);
 			} else {
 				spell = new Spell (sci, owner);
@@ -317,7 +317,7 @@ namespace VALRORIO
 			/**
 			 * 更改英雄的CD时间
 			 */
-			a_value = spellConfig.startCDTime;
+			a_value = spellConfig.initialCD;
 			// A start cooldown at or past the full cooldown makes the spell ready at once.
 			if (FillRate >= 1.0f) {
 				SetReady ();
@@ -350,7 +350,7 @@ namespace VALRORIO
 		 */
 		public void SetReady ()
 		{
-			a_value = spellConfig.coolDown;
+			a_value = spellConfig.cloldDown;
 			status = State.ready;
 		}
 
@@ -378,11 +378,11 @@ namespace VALRORIO
 		internal bool ExecuteAttack ()
 		{
 			// Any dodge flag on the owner cancels the attack and keeps the trace targets.
-			if (!owner.IsAnyFlagOn (spellConfig.dodgeFlags)) {
+			if (!owner.IsAnyFlagOn (spellConfig.banFlags)) {
 				if (spellConfig.isPassive) {
 					TriggerPassive (owner, spellConfig, remainDodgeTime, null);
 				} else {
-					switch (spellConfig.executeType) {
+					switch (spellConfig.spellExecuteType) {
 					case SpellConfig.SpellExecuteType.trace:
 						if (traceTargets != null && traceTargets.Length > 0) {
 							spellConfig.StartTraceAction (owner, traceTargets);
@@ -392,7 +392,7 @@ namespace VALRORIO
 						spellConfig.StartCallAction (owner);
 						break;
 					case SpellConfig.SpellExecuteType.rush:
-						Warrior target = owner.battleField.army2.GetNearestFrontTarget (owner, spellConfig);
+						Warrior target = owner.battle.rightArmy.GetNearestFrontTarget (owner, spellConfig);
 						if (target != null) {
 							spellConfig.StartRushAction (owner, new Warrior[]{ target });
 						}
@@ -423,7 +423,7 @@ namespace VALRORIO
 
 		private int TriggerInternal ()
 		{
-			if (!owner.IsAnyFlagOn (spellConfig.dodgeFlags)) {
+			if (!owner.IsAnyFlagOn (spellConfig.banFlags)) {
 				if (branches != null) {
 					foreach (var b in branches) {
 						if (b.CanTrigger) {
@@ -435,8 +435,8 @@ namespace VALRORIO
 						}
 					}
 				}
-				attackTime.Reset (owner.random);
-				switch (spellConfig.trigger) {
+				attackTime.Reset (owner.Random);
+				switch (spellConfig.triggerType) {
 				case SpellConfig.TriggerType.tapToLaunch:
 					if (!InitiativeTrigger (true)) {
 						return FAILURE_NO_TARGET;
@@ -479,9 +479,9 @@ namespace VALRORIO
 		internal static void TriggerPassive (Warrior owner, SpellConfig sci, float deltaTime, int[] flags)
 		{
 			//立刻执行addition的效果，将该效果应用于warrior本身
-			PassiveRevertAction pra = owner.allocator.Allocate<PassiveRevertAction> ();
+			PassiveRevertAction pra = owner.Pool.Allocate<PassiveRevertAction> ();
 			pra.Start (owner, deltaTime, flags, sci);
-			foreach (EffectConfig sic in sci.effects) {
+			foreach (EffectConfig sic in sci.effectsConfig) {
 				sic.ExecutePassive (owner);
 			}
 		}
@@ -497,7 +497,7 @@ namespace VALRORIO
 						}
 					}
 				}
-				switch (spellConfig.executeType) {
+				switch (spellConfig.spellExecuteType) {
 				case SpellConfig.SpellExecuteType.trace:
 					return (spellConfig.FindTraceTargets (owner) != null);
 				case SpellConfig.SpellExecuteType.aoe:
@@ -511,13 +511,13 @@ namespace VALRORIO
 
 		private bool InitiativeTrigger (bool tapIt)
 		{
-			switch (spellConfig.executeType) {
+			switch (spellConfig.spellExecuteType) {
 			case SpellConfig.SpellExecuteType.trace:
 				if (traceTargets == null) {
 					traceTargets = spellConfig.FindTraceTargets (owner);
 					if (traceTargets != null) {
 						aoeX = traceTargets [0].x;
-						aoeWidth = traceTargets [0].width;
+						aoeWidth = traceTargets [0].y;
 					}
 				}
 
@@ -606,9 +606,9 @@ namespace VALRORIO
 			// -1 means not ready; otherwise the tap state or a failure code.
 			canCast = -1;
 			if (Ready) {
-				canCast = owner.lastTapSpell;
+				canCast = owner.MoveDirection;
 				if (canCast > 0) {
-					if (owner.IsAnyFlagOn (spellConfig.dodgeFlags)) {
+					if (owner.IsAnyFlagOn (spellConfig.banFlags)) {
 						canCast = FAILURE_DODGE;
 					} else {
 						if (!SeekingTarget) {
@@ -634,7 +634,7 @@ namespace VALRORIO
 		public SpellBehavior (Warrior w)
 		{
 			warrior = w;
-			totalEnergy = w.info.maxEnergy;
+			totalEnergy = w.info.Config.maxEnergy;
 		}
 
 		public float EnergyRate {
@@ -661,12 +661,12 @@ namespace VALRORIO
 		internal void OnInitiated ()
 		{
 			energy = warrior.GetDynamicAbility (AbilityType.energy);
-			DeltaEnergy (warrior.armyInfo.fillingEnergy100);
+			DeltaEnergy (warrior.army.Information.fillingEnergy100);
 		}
 
 		internal Spell GetSpellByIndex (int i)
 		{
-			int id = warrior.info.GetSpellIdByIndex (i);
+			int id = warrior.info.Config.GetSpellIdByIndex (i);
 			if (id > 0) {
 				return GetSpell (id);
 			}
@@ -688,7 +688,7 @@ namespace VALRORIO
 			for (int i = 0; i < spells.Length; i++) {
 				Spell s = spells [i];
 				s.PrepareStart ();
-				switch (s.spellConfig.trigger) {
+				switch (s.spellConfig.triggerType) {
 				case SpellConfig.TriggerType.passive:
 					s.Trigger ();
 					break;
@@ -715,7 +715,7 @@ namespace VALRORIO
 				deltaRestoreInSec = warrior.GetDynamicAbility (AbilityType.energyRestorePerSec);
 				DeltaEnergy (deltaRestoreInSec * deltaTime);
 			}
-			bool tapEnable = warrior.lastTapSpell > 0;
+			bool tapEnable = warrior.MoveDirection > 0;
 
 			// Spell speed scales cooldown progress only; the delay before auto casting uses real
 			// time.
@@ -754,7 +754,7 @@ namespace VALRORIO
 			if (spells.Length == 0) {
 				return -1;
 			}
-			if (entry.lastTapSpell > 0) {
+			if (entry.MoveDirection > 0) {
 				// Later spells are tried first, each passing its own random roll.
 				for (int i = spells.Length - 1; i >= 0; i--) {
 					Spell s = spells [i];
@@ -775,7 +775,7 @@ namespace VALRORIO
 
 		internal int TapToLaunchSpell (int i)
 		{
-			int flag = warrior.lastTapSpell;
+			int flag = warrior.MoveDirection;
 			if (flag > 0) {
 				Spell s = GetSpell (i);
 				if (s != null && s.IsAutoLaunch && s.Ready) {
@@ -789,7 +789,7 @@ namespace VALRORIO
 
 		private float GetRandomDelayTime ()
 		{
-			return warrior.random.Random (0.5f, 0.7f);
+			return warrior.Random.Random (0.5f, 0.7f);
 		}
 	}
 }

@@ -145,6 +145,9 @@ namespace VALRORIO
 		private float speedRatio = 1;
 
 		private List<AbilityType> removedEffects = new List<AbilityType>();
+
+		/// <summary>目标排序用的优先值</summary>
+		internal float comparePriority;
 		
 		/// <param name="id">战士Id，用于复活</param>
 		/// <param name="info">武士动态属性</param>
@@ -153,13 +156,13 @@ namespace VALRORIO
 			this.id = id;
 
 			this.info = info;
-			config = info.ࡻ;
+			config = info.Config;
 
 			spellBehavior = new SpellBehavior(this);
 			spellBehavior.SetConfigs(info.GetSpells());
 
-			halfWidth = info.ࣈ * 0.5f;
-			halfHeight = info.ࡿ * 0.5f;
+			halfWidth = info.Width * 0.5f;
+			halfHeight = info.Height * 0.5f;
 			Army = null;
 		}
 
@@ -234,19 +237,19 @@ namespace VALRORIO
 		public int Id => id;
 
 		/// <summary>武士种类Id</summary>
-		public int TypeId => config.ࢅ;
+		public int TypeId => config.ID;
 
 		/// <summary>武士等级Id</summary>
-		public int Level => info.fbz;
+		public int Level => info.level;
 
 		/// <summary>武士类别</summary>
-		public WarriorCategory Category => config.ࢯ;
+		public WarriorCategory Category => config.category;
 
 		/// <summary>武士静态属性</summary>
 		public WarriorConfig Config => config;
 
 		/// <summary>有未完成的动作</summary>
-		internal bool HasActions => !actions.ࠔ;
+		internal bool HasActions => !actions.Empty;
 
 		/// <summary>走动比率，0~1</summary>
 		public float WalkingProgress
@@ -276,8 +279,8 @@ namespace VALRORIO
 				army = value;
 				if (army != null)
 				{
-					battle = army.gff;
-					isOwnSide = army.gfb;
+					battle = army.Manager;
+					isOwnSide = army.IsPlayer;
 				}
 				else
 				{
@@ -285,7 +288,7 @@ namespace VALRORIO
 				}
 				// The speed is signed by side: the own side moves in +x and the other side in −x.
 				// A warrior without an army counts as own side.
-				baseSpeed = isOwnSide ? config.far : -config.far;
+				baseSpeed = isOwnSide ? config.speed : -config.speed;
 			}
 		}
 
@@ -293,28 +296,28 @@ namespace VALRORIO
 		public BattleManager Battle => battle;
 
 		/// <summary>是否飞行</summary>
-		public bool IsFlying => config.ࣆ;
+		public bool IsFlying => config.isAirborne;
 
 		/// <summary>是否修地形</summary>
-		public bool CanRepairTerrain => config.ࣃ;
+		public bool CanRepairTerrain => config.canRepairTerrain;
 
 		/// <summary>是否按位置经过</summary>
-		public bool PassByPosition => config.ࡏ;
+		public bool PassByPosition => config.passByPosition;
 
 		/// <summary>移动时是否乱堆</summary>
-		public bool MoveInCrowd => config.ࡡ;
+		public bool MoveInCrowd => config.moveInCrowd;
 
 		/// <summary>是否移动时震动</summary>
-		public bool ShakeOnMove => config.ࣅ;
+		public bool ShakeOnMove => config.shakeOnMove;
 
 		/// <summary>能否发射火箭</summary>
-		public bool CanFireRocket => config.ࡓ;
+		public bool CanFireRocket => config.canFireRocket;
 
 		/// <summary>经验值</summary>
-		public int Exp => info.fca;
+		public int Exp => info.exp;
 
 		/// <summary>经验奖励</summary>
-		public int ExpReward => info.ࣉ;
+		public int ExpReward => info.expReward;
 
 		/// <summary>战场x坐标</summary>
 		public float ScreenX => battle.EngineToScreenX(x);
@@ -329,10 +332,10 @@ namespace VALRORIO
 		public float ScreenBottom => battle.EngineToScreenY(bottom);
 
 		/// <summary>战场宽度</summary>
-		public float ScreenWidth => battle.EngineToScreenSize(info.ࣈ);
+		public float ScreenWidth => battle.EngineToScreenSize(info.Width);
 
 		/// <summary>战场高度</summary>
-		public float ScreenHeight => battle.EngineToScreenSize(info.ࡿ);
+		public float ScreenHeight => battle.EngineToScreenSize(info.Height);
 
 		/// <summary>世界x坐标</summary>
 		public float WorldX => battle.EngineToWorldX(x);
@@ -350,7 +353,7 @@ namespace VALRORIO
 
 		public bool IsGhost => ghost != null;
 
-		public Warrior GhostOwner => ghost.fcs;
+		public Warrior GhostOwner => ghost.ghost;
 
 		/// <summary>死了</summary>
 		public bool IsDead => state == State.dead;
@@ -386,7 +389,7 @@ namespace VALRORIO
 			{
 				bool facingLeft;
 				// With battle.ࠄ set the facing is mirrored.
-				if (battle.ࠄ)
+				if (battle.isShowTarget)
 				{
 					facingLeft = !isOwnSide;
 				}
@@ -419,16 +422,16 @@ namespace VALRORIO
 		public float SpeedRatio => speedRatio;
 
 		/// <summary>瞄准</summary>
-		public float ShootRate => ConfigsManager.ࣉ.QueryShoot(GetAbility(AbilityType.shoot)) + GetEffect(AbilityType.shoot) * 0.0001f;
+		public float ShootRate => ConfigsManager.Instance.QueryShoot(GetAbility(AbilityType.shoot)) + GetEffect(AbilityType.shoot) * 0.0001f;
 
 		/// <summary>闪避</summary>
-		public float MissRate => ConfigsManager.ࣉ.QueryMiss(GetAbility(AbilityType.miss)) + GetEffect(AbilityType.miss) * 0.0001f;
+		public float MissRate => ConfigsManager.Instance.QueryMiss(GetAbility(AbilityType.miss)) + GetEffect(AbilityType.miss) * 0.0001f;
 
 		/// <summary>暴击</summary>
-		public float CriticalRate => ConfigsManager.ࣉ.QueryCritical(GetAbility(AbilityType.critical)) + GetEffect(AbilityType.critical) * 0.0001f;
+		public float CriticalRate => ConfigsManager.Instance.QueryCritical(GetAbility(AbilityType.critical)) + GetEffect(AbilityType.critical) * 0.0001f;
 
 		/// <summary>韧性</summary>
-		public float TenacityRate => ConfigsManager.ࣉ.QueryTenacity(GetAbility(AbilityType.tenacity)) + GetEffect(AbilityType.tenacity) * 0.0001f;
+		public float TenacityRate => ConfigsManager.Instance.QueryTenacity(GetAbility(AbilityType.tenacity)) + GetEffect(AbilityType.tenacity) * 0.0001f;
 
 		/// <summary>属性序列</summary>
 		public Ability[] Abilities
@@ -563,7 +566,7 @@ namespace VALRORIO
 					case State.spelling:
 						// While attacking or spelling, the current spell adds its own steel armor;
 						// currentSpell must be set in those states.
-						power += currentSpell.ࢎ.ࠔ;
+						power += currentSpell.spellConfig.steelArmorPower;
 						break;
 				}
 				return power;
@@ -628,7 +631,7 @@ namespace VALRORIO
 			{
 				if (!IsGhost)
 				{
-					switch (config.ࢯ)
+					switch (config.category)
 					{
 						case WarriorCategory.Soldier:
 						case WarriorCategory.Hero:
@@ -678,19 +681,19 @@ namespace VALRORIO
 		public bool HasShield => GetDynamicAbility(AbilityType.shield) > 0 || GetDynamicAbility(AbilityType.superShield) > 0;
 
 		/// <summary>当前怒气</summary>
-		public float Energy => spellBehavior.ࡓ;
+		public float Energy => spellBehavior.energy;
 
 		/// <summary>施法列表</summary>
-		public Spell[] Spells => spellBehavior.ࢵ;
+		public Spell[] Spells => spellBehavior.spells;
 
 		/// <summary>大招</summary>
-		public BigSpell Ultimate => spellBehavior.fdi;
+		public BigSpell Ultimate => spellBehavior.ultimate;
 
 		/// <summary>施法中，则不为null</summary>
 		public Spell CurrentSpell => currentSpell;
 
 		/// <summary>施法中的法术类型</summary>
-		public int CurrentSpellType => currentSpell != null ? currentSpell.ࢬ : 0;
+		public int CurrentSpellType => currentSpell != null ? currentSpell.SpellType : 0;
 
 		/// <summary>状态持续时间</summary>
 		public float StateDuration => stateDuration;
@@ -702,10 +705,10 @@ namespace VALRORIO
 		internal float BaseMoveSpeed => baseSpeed * GetScale(AbilityType.moveSpeedScale);
 	
 		/// <summary>随机数</summary>
-		internal BattleRandom Random => battle.ࢊ;
+		internal BattleRandom Random => battle.battleRandom;
 		
 		/// <summary>内存池</summary>
-		internal ActionsPool Pool => battle.exm;
+		internal ActionsPool Pool => battle.actionsPool;
 
 		#endregion
 
@@ -776,7 +779,7 @@ namespace VALRORIO
 		/// <summary>设置属性改变值</summary>
 		internal void DeltaAbility(Ability ability)
 		{
-			DeltaAbility(ability.evj, ability.evk);
+			DeltaAbility(ability.abilityType, ability.value);
 		}
 
 		/// <summary>设置属性改变值</summary>
@@ -811,10 +814,10 @@ namespace VALRORIO
 				{
 					if (effect.Update(this, delta))
 					{
-						removedEffects.Add(effect.ࠤ);
+						removedEffects.Add(effect.ability);
 						if (OnRemoveEffect != null)
 						{
-							OnRemoveEffect(effect.ࠤ);
+							OnRemoveEffect(effect.ability);
 						}
 					}
 				}
@@ -838,7 +841,7 @@ namespace VALRORIO
 			effects.TryGetValue((int)type, out effect);
 			if (effect != null)
 			{
-				return effect.ࢌ;
+				return effect.totalValue;
 			}
 			return 0;
 		}
@@ -931,14 +934,14 @@ namespace VALRORIO
 				effect.Remove(this, spellType, false);
 			}
 			// Cancels the pending revert of that spell's passive by zeroing its ࢲ field.
-			for (int i = actions.ghe, o = 0; o < i; o++)
+			for (int i = actions.Count, o = 0; o < i; o++)
 			{
 				WarAction action = actions.Get(o);
-				if (action != null && !action.ࢿ)
+				if (action != null && !action.finished)
 				{
 					if (action is PassiveRevertAction revertAction && revertAction.GetSpellType() == spellType)
 					{
-						revertAction.ࢲ = 0;
+						revertAction.wait = 0;
 					}
 				}
 			}
@@ -951,9 +954,9 @@ namespace VALRORIO
 		/// </summary>
 		internal void RevertChangeAttr(EffectConfig effectConfig, float scale)
 		{
-			AbilityType type = (AbilityType)(int)effectConfig.gfv;
-			float value = (float)effectConfig.ࠊ * scale;
-			float duration = (float)effectConfig.gfw;
+			AbilityType type = (AbilityType)(int)effectConfig.Value1;
+			float value = (float)effectConfig.Value2 * scale;
+			float duration = (float)effectConfig.Value3;
 
 			switch (type)
 			{
@@ -974,7 +977,7 @@ namespace VALRORIO
 						effects.TryGetValue((int)type, out Effect effect);
 						if (effect != null)
 						{
-							effect.Remove(this, effectConfig.ezk.ࢹ, true);
+							effect.Remove(this, effectConfig.OwnerSpell.ID, true);
 						}
 					}
 					break;
@@ -984,21 +987,21 @@ namespace VALRORIO
 		internal void ChangeAttr(Warrior source, int spellType, EffectConfig effectConfig, float scale)
 		{
 			EffectConfig current = effectConfig;
-			AbilityType type = (AbilityType)(int)current.gfv;
-			float value = (float)current.ࠊ * scale;
-			float duration = (float)current.gfw;
+			AbilityType type = (AbilityType)(int)current.Value1;
+			float value = (float)current.Value2 * scale;
+			float duration = (float)current.Value3;
 
 			switch (type)
 			{
 				case AbilityType.hp:
 				{
-					AddFlags(current.ࢇ);
+					AddFlags(current.Buffers);
 					DeltaHp(source, spellType, value, DamageType.Normal);
 					break;
 				}
 				case AbilityType.maxHp:
 				{
-					AddFlags(current.ࢇ);
+					AddFlags(current.Buffers);
 					maxHp += value;
 					DeltaHp(source, spellType, value, DamageType.Normal);
 					RevertAction revertAction = Pool.Allocate<RevertAction>();
@@ -1008,7 +1011,7 @@ namespace VALRORIO
 						// hp is clamped down to the restored cap.
 						if (IsActive)
 						{
-							RemoveFlags(current.ࢇ);
+							RemoveFlags(current.Buffers);
 							maxHp -= value;
 							if (hp > maxHp)
 							{
@@ -1020,7 +1023,7 @@ namespace VALRORIO
 				}
 				case AbilityType.energy:
 				{
-					AddFlags(current.ࢇ);
+					AddFlags(current.Buffers);
 					spellBehavior.DeltaEnergy(value);
 					break;
 				}
@@ -1039,7 +1042,7 @@ namespace VALRORIO
 					{
 						duration = -1;
 					}
-					AddEffect(spellType, type, value, duration, current.ࢇ);
+					AddEffect(spellType, type, value, duration, current.Buffers);
 					break;
 				}
 			}
@@ -1049,13 +1052,13 @@ namespace VALRORIO
 		{
 			foreach (Effect effect in effects.Values)
 			{
-				if (effect.ggq)
+				if (effect.IsBuff)
 				{
 					effect.Remove(this);
-					removedEffects.Add(effect.ࠤ);
+					removedEffects.Add(effect.ability);
 					if (OnRemoveEffect != null)
 					{
-						OnRemoveEffect(effect.ࠤ);
+						OnRemoveEffect(effect.ability);
 					}
 				}
 			}
@@ -1103,14 +1106,14 @@ namespace VALRORIO
 		internal bool UpdateActions()
 		{
 			bool removed = false;
-			for (int count = actions.ghe, i = 0; i < count; i++)
+			for (int count = actions.Count, i = 0; i < count; i++)
 			{
 				WarAction action = actions.Get(i);
 				if (action != null)
 				{
-					if (action.ࢿ)
+					if (action.finished)
 					{
-						battle.exm.Recycle(action);
+						battle.actionsPool.Recycle(action);
 						actions.SetNull(i);
 						removed = true;
 					}
@@ -1124,7 +1127,7 @@ namespace VALRORIO
 			{
 				actions.Compact();
 			}
-			return actions.ࠔ;
+			return actions.Empty;
 		}
 
 		/// <summary>
@@ -1135,7 +1138,7 @@ namespace VALRORIO
 		public virtual void Update()
 		{
 			speedRatio = 1;
-			if (battle.ࠂ > 0)
+			if (battle.mFreezeCount > 0)
 			{
 				if (isOwnSide && IsSpelling)
 				{
@@ -1184,7 +1187,7 @@ namespace VALRORIO
 							speedRatio *= GetScale(AbilityType.moveSpeedScale);
 							break;
 						case State.attacking:
-							float cd = currentSpell.ࢎ.ࢍ;
+							float cd = currentSpell.spellConfig.cloldDown;
 							if (cd > 0)
 							{
 								// The attack animation speed follows the cooldown scale. A slowed
@@ -1199,9 +1202,9 @@ namespace VALRORIO
 								else
 								{
 									float interval = cd / scale;
-									if (interval < currentSpell.ggz)
+									if (interval < currentSpell.BackTime)
 									{
-										speedRatio *= currentSpell.ggz / interval;
+										speedRatio *= currentSpell.BackTime / interval;
 									}
 								}
 							}
@@ -1383,7 +1386,7 @@ namespace VALRORIO
 
 		public bool IsBlockedByFriend()
 		{
-			for (int i = frontWarriors.ghe, o = 0; o < i; o++)
+			for (int i = frontWarriors.Count, o = 0; o < i; o++)
 			{
 				Warrior front = frontWarriors.Get(o);
 				if (front.isOwnSide == isOwnSide)
@@ -1437,7 +1440,7 @@ namespace VALRORIO
 							case State.dead:
 								break;
 							default:
-								army.ࡶ.SpellInterrupt();
+								army.mEnemyArmy.SpellInterrupt();
 								break;
 						}
 					}
@@ -1498,7 +1501,7 @@ namespace VALRORIO
 		{
 			// The hit happens once, after the gha wind-up time. The warrior leaves the state after
 			// ggz. Releasing the freeze at the moment of the hit lets the battle resume.
-			if (!attackExecuted && stateTime > currentSpell.gha)
+			if (!attackExecuted && stateTime > currentSpell.FrontTime)
 			{
 				if (isOwnSide && freezeRequested)
 				{
@@ -1510,11 +1513,11 @@ namespace VALRORIO
 				{
 					if (SpellInterrupted != null)
 					{
-						SpellInterrupted(currentSpell.ࢬ);
+						SpellInterrupted(currentSpell.SpellType);
 					}
 				}
 			}
-			else if (stateTime > currentSpell.ggz)
+			else if (stateTime > currentSpell.BackTime)
 			{
 				StartNextState();
 			}
@@ -1595,7 +1598,7 @@ namespace VALRORIO
 				totalDeltaHp += delta;
 				// Queued through battle.exn rather than firing OnDeltaHp directly. FireOnDeltaHp
 				// is the separate entry point that raises that event.
-				battle.exn.Queue(source, this, spellType, delta, damageType);
+				battle.deltaHpManager.Queue(source, this, spellType, delta, damageType);
 
 				if (OnDetailedDeltaHp != null)
 				{
@@ -1734,7 +1737,7 @@ namespace VALRORIO
 				critical = 1;
 			}
 			float criticalScale = critical;
-			float bonus = GetDynamicAbility(attackType == AttackType.physical ? AbilityType.physicalDamage : AbilityType.magicDamage);
+			float bonus = GetDynamicAbility(attackType == AttackType.physical ? AbilityType.realPhysical : AbilityType.realMagic);
 			float armor;
 			if (defender != null)
 			{
@@ -1768,7 +1771,7 @@ namespace VALRORIO
 
 		internal float GetPoison(Warrior defender, AttackType attackType, float attackRatio, float apRatio, float extra, float scale, float addition)
 		{
-			float bonus = GetDynamicAbility(attackType == AttackType.physical ? AbilityType.physicalDamage : AbilityType.magicDamage);
+			float bonus = GetDynamicAbility(attackType == AttackType.physical ? AbilityType.realPhysical : AbilityType.realMagic);
 			float armor = defender.GetArmor(attackType);
 			float damageFree = defender.GetDynamicAbility(AbilityType.damageFree);
 			// Unlike GetDamage, the scale applies only to the attack and ap part, and there is no
@@ -1824,7 +1827,7 @@ namespace VALRORIO
 				if (interruptPower > defender.SteelArmorPower)
 				{
 					// The hurt duration is scaled by the defender's own config factor.
-					defender.StartHurt(hurtTime * defender.config.fas);
+					defender.StartHurt(hurtTime * defender.config.hurtRate);
 				}
 			}
 		}
@@ -1949,7 +1952,7 @@ namespace VALRORIO
 
 		internal bool IsTargetValid(Warrior other)
 		{
-			return this != other && other.IsActive && !other.config.faq;
+			return this != other && other.IsActive && !other.config.hide;
 		}
 
 		internal bool IsTargetInRoundRange(Warrior other, float range)
@@ -1974,7 +1977,7 @@ namespace VALRORIO
 		internal Warrior GetBackwardNearestFriend(float range)
 		{
 			Warrior nearest = null;
-			for (int i = backWarriors.ghe, o = 0; o < i; o++)
+			for (int i = backWarriors.Count, o = 0; o < i; o++)
 			{
 				Warrior back = backWarriors.Get(o);
 				if (IsTargetValid(back))
@@ -2014,9 +2017,9 @@ namespace VALRORIO
 		/// </summary>
 		internal void RemoveFrontBackRelation()
 		{
-			if (frontWarriors.ࠔ)
+			if (frontWarriors.Empty)
 			{
-				for (int count = backWarriors.ghe, k = 0; k < count; k++)
+				for (int count = backWarriors.Count, k = 0; k < count; k++)
 				{
 					Warrior back = backWarriors.Get(k);
 					back.frontWarriors.Remove(this);
@@ -2024,12 +2027,12 @@ namespace VALRORIO
 			}
 			else
 			{
-				for (int i = frontWarriors.ghe, o = 0; o < i; o++)
+				for (int i = frontWarriors.Count, o = 0; o < i; o++)
 				{
 					Warrior front = frontWarriors.Get(o);
 					front.backWarriors.Remove(this);
 					front.frontWarriors.Remove(this);
-					for (int j = backWarriors.ghe, p = 0; p < j; p++)
+					for (int j = backWarriors.Count, p = 0; p < j; p++)
 					{
 						Warrior back = backWarriors.Get(p);
 						if (front.IsYIntersect(back))
@@ -2056,13 +2059,13 @@ namespace VALRORIO
 		internal virtual void UpdateAbilities()
 		{
 			abilities.Clear();
-			if (config.ࡊ != null)
+			if (config.configAbilities != null)
 			{
-				foreach (Ability ability in config.ࡊ)
+				foreach (Ability ability in config.configAbilities)
 				{
-					if (ability.evk != 0)
+					if (ability.value != 0)
 					{
-						SetAbility(ability.evj, ability.evk);
+						SetAbility(ability.abilityType, ability.value);
 					}
 				}
 				// Formula values for these stats are used only when the config lists no nonzero
@@ -2079,14 +2082,14 @@ namespace VALRORIO
 		{
 			if (armyInfo != null)
 			{
-				if (config.faz != null)
+				if (config.heroRelatedPart != null)
 				{
-					if (config.faz.Length > 0)
+					if (config.heroRelatedPart.Length > 0)
 					{
-						Team[] teams = ConfigsManager.ࣉ.GetBuiltTeams(config.faz, armyInfo.ggb);
+						Team[] teams = ConfigsManager.Instance.GetBuiltTeams(config.heroRelatedPart, armyInfo.levelSpells);
 						foreach (Team team in teams)
 						{
-							DeltaAbilities(team.ࢉ);
+							DeltaAbilities(team.abilities);
 						}
 					}
 				}
@@ -2094,9 +2097,9 @@ namespace VALRORIO
 			// maxHp = hp ability × hpScale. A saved hp value from info overrides full health and
 			// raises maxHp if it is higher.
 			maxHp = GetDynamicAbility(AbilityType.hp) * GetScale(AbilityType.hpScale);
-			if (info.ࡗ != 0)
+			if (info.life != 0)
 			{
-				hp = info.ࡗ;
+				hp = info.life;
 				if (maxHp < hp)
 				{
 					maxHp = hp;
@@ -2129,7 +2132,7 @@ namespace VALRORIO
 							OnFlagOn(flag);
 						}
 
-						if (state == State.spelling && !attackExecuted && IsAnyFlagOn(currentSpell.ࢎ.ࡈ))
+						if (state == State.spelling && !attackExecuted && IsAnyFlagOn(currentSpell.spellConfig.banFlags))
 						{
 							StartWait();
 							RemovePendingActions();
@@ -2206,10 +2209,10 @@ namespace VALRORIO
 		private void RemovePendingActions()
 		{
 			bool removed = false;
-			for (int count = actions.ghe, i = 0; i < count; i++)
+			for (int count = actions.Count, i = 0; i < count; i++)
 			{
 				WarAction action = actions.Get(i);
-				if (action != null && action.evx >= 0)
+				if (action != null && action.startWait >= 0)
 				{
 					actions.SetNull(i);
 					removed = true;
@@ -2230,7 +2233,7 @@ namespace VALRORIO
 			float speed = baseSpeed * GetScale(AbilityType.moveSpeedScale);
 			if (speed != 0)
 			{
-				for (int i = frontWarriors.ghe, o = 0; o < i; o++)
+				for (int i = frontWarriors.Count, o = 0; o < i; o++)
 				{
 					Warrior front = frontWarriors.Get(o);
 					if (front.IsActive)

@@ -27,7 +27,7 @@ namespace VALRORIO.Actions {
     /// start from clean values.
     /// </summary>
     public bool Execute(Warrior w, float damageScale) {
-      if (w != null && w.isAlive) {
+      if (w != null && w.IsActive) {
         toWarrior = w;
 
         damageType = DamageType.Normal;
@@ -43,16 +43,16 @@ namespace VALRORIO.Actions {
 
         // Base hit chance of 0.9 plus attacker and bullet bonuses minus defender dodge and bullet
         // resistance; allies are always hit.
-        float realHit = 0.9f + fromWarrior.realShowingHit + this.hit + cfgSpell.hitScale - (w.realShowingDodge + this.resistance);
-        if (fromWarrior.armyGroup == w.armyGroup) {
+        float realHit = 0.9f + fromWarrior.ShootRate + this.hit + cfgSpell.extraShoot - (w.MissRate + this.resistance);
+        if (fromWarrior.isOwnSide == w.isOwnSide) {
           realHit = 1;
         }
 
-        if (w.random.RandomBoolean(realHit)) {
+        if (w.Random.RandomBoolean(realHit)) {
           fromWarrior.FireOnHitBullet(this);
           w.FireOnHitBullet(this);
 
-          foreach (EffectConfig effectConfig in cfgSpell.effects) {
+          foreach (EffectConfig effectConfig in cfgSpell.effectsConfig) {
             effectConfig.ExecuteBullet(this.fromWarrior, this, damageScale);
           }
 
@@ -132,15 +132,15 @@ namespace VALRORIO.Actions {
     }
 
     internal void Damage(EffectConfig effectConfig, Warrior w, float damageScale) {
-      if (w != null && w.isAlive) {
-        SpellConfig cfgSpell = effectConfig.cfgSpell;
-        AttackType attackType = cfgSpell.attackType;
-        int spellType = cfgSpell.spellType;
+      if (w != null && w.IsActive) {
+        SpellConfig cfgSpell = effectConfig.OwnerSpell;
+        AttackType attackType = cfgSpell.executeType;
+        int spellType = cfgSpell.ID;
 
         // Crit chance starts at 0.05, adds attacker and bullet crit and subtracts target
         // resistance; the result picks damage type 1 or 0.
-        float real = 0.05f + fromWarrior.isCrit + this.code - (w.shining + this.resis);
-        this.damageType = (DamageType)((w.random.RandomBoolean(real))?1:0);
+        float real = 0.05f + fromWarrior.CriticalRate + this.code - (w.TenacityRate + this.resis);
+        this.damageType = (DamageType)((w.Random.RandomBoolean(real))?1:0);
 
         float scale, attack, apAttack;
         effectConfig.Fetch(out scale, out attack, out apAttack);
@@ -151,7 +151,7 @@ namespace VALRORIO.Actions {
         // Listeners run before damage is computed so their changes to coef and violence apply
         // here.
         float damage = fromWarrior.GetDamage(w, attackType, scale, attack, apAttack, this.damageType) * damageScale * (1f + this.coef) + this.violence;
-        fromWarrior.Damage(spellType, this, w, damage, this.damageType, cfgSpell.attackAbilityType, cfgSpell.attackAbilityValue);
+        fromWarrior.Damage(spellType, this, w, damage, this.damageType, cfgSpell.interruptPower, cfgSpell.hurtDuration);
 
         if (w.HasTheoryDamageListener()) {
           // Theory damage ignores the target and crits, and is floored at zero.

@@ -29,7 +29,7 @@ namespace VALRORIO.Actions
         {
             // Summons a ghost warrior on the caster's side using the stored type, level, scale and
             // element.
-            this.warrior.gameController.AddGhostWarrior(this.warrior, this.type, this.level, this.scale, this.elementId);
+            this.warrior.army.AddGhostWarrior(this.warrior, this.type, this.level, this.scale, this.elementId);
         }
     }
 }

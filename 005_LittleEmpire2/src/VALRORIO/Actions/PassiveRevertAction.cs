@@ -27,7 +27,7 @@ namespace VALRORIO.Actions
 
         public int GetSpellType()
         {
-            return this.spellConfig.spellType;
+            return this.spellConfig.ID;
         }
 
         protected override void OnFinished()
@@ -41,7 +41,7 @@ namespace VALRORIO.Actions
         {
             this.warrior.RemoveFlags(statuses);
 
-            foreach (EffectConfig effectConfig in spellConfig.effects)
+            foreach (EffectConfig effectConfig in spellConfig.effectsConfig)
             {
                 effectConfig.RevertExecutePassive(this.warrior);
             }

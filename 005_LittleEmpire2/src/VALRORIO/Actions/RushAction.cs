@@ -17,7 +17,7 @@ namespace VALRORIO.Actions {
       base.StartInternal();
       float distance = this.mainTarget.GetDistanceX(this.warrior);
       this.wait = distance / this.speed;
-      speedX = warrior.front ? this.speed : -this.speed;
+      speedX = warrior.isOwnSide ? this.speed : -this.speed;
       warrior.SetState(Warrior.State.rushing);
     }
 
@@ -25,7 +25,7 @@ namespace VALRORIO.Actions {
       this.speed = 0f;
 
       // Only a live warrior that has arrived moves on to its next state.
-      if (warrior.isAlive && warrior.isArrived) {
+      if (warrior.IsActive && warrior.IsRushing) {
         warrior.StartNextState();
       }
       base.OnFinished();
@@ -34,7 +34,7 @@ namespace VALRORIO.Actions {
     protected override void UpdateInternal(float lastTime) {
       base.UpdateInternal(lastTime);
 
-      if (!warrior.isAlive) {
+      if (!warrior.IsActive) {
         Finish();
         return;
       }
@@ -42,8 +42,8 @@ namespace VALRORIO.Actions {
       this.warrior.x += speedX * lastTime;
 
       // Finish
-      if (Army.IsInFrontArea(this.warrior, this.mainTarget, this.owningArmy.followHitAdjustDistance, 0f)) {
-        if (this.mainTarget.isArrived) {
+      if (Army.IsInFrontArea(this.warrior, this.mainTarget, this.warrior.army.followHitAdjustDistance, 0f)) {
+        if (this.mainTarget.IsRushing) {
           RushAction action = this.mainTarget.GetAction<RushAction>();
           if (action != null && action.mainTarget == this.warrior) {
             action.wait = 0;
@@ -51,7 +51,7 @@ namespace VALRORIO.Actions {
         }
 
         wait = 0f;
-      } else if (!this.mainTarget.isAlive) {
+      } else if (!this.mainTarget.IsActive) {
         Finish();
       }
     }

@@ -34,27 +34,27 @@ namespace VALRORIO.Actions
             }
         }
 
-        public override float damageX
+        public override float TargetX
         {
             get
             {
                 if (mainTarget != null)
                 {
-                    return mainTarget.screenX;
+                    return mainTarget.ScreenX;
                 }
-                return warrior.baseController.EngineToScreenX(fictionalTargetX_);
+                return warrior.battle.EngineToScreenX(fictionalTargetX_);
             }
         }
 
-        public override float damageY
+        public override float TargetY
         {
             get
             {
                 if (mainTarget != null)
                 {
-                    return mainTarget.screenY;
+                    return mainTarget.ScreenY;
                 }
-                return warrior.baseController.EngineToScreenY(y);
+                return warrior.battle.EngineToScreenY(currentY);
             }
         }
 
@@ -71,21 +71,21 @@ namespace VALRORIO.Actions
         /// </summary>
         protected override bool PreviewFinish() {
             if (mainTarget != null) {
-                targetArmy_ = mainTarget.owningArmy;
-                float warriorX = warrior.owningArmy.defaultFront;
-                float targetX = warrior.owningArmy.target.defaultFront;
+                targetArmy_ = mainTarget.army;
+                float warriorX = warrior.army.X;
+                float targetX = warrior.army.mEnemyArmy.X;
                 // Aims 10 percent beyond the enemy front, e.g. own front 0 and enemy 10 gives 11.
                 this.fictionalTargetX_ = targetX + 0.1f * (targetX - warriorX);
 
-                float dis = fictionalTargetX_ - this.x;
+                float dis = fictionalTargetX_ - this.currentX;
                 if (dis > 0) {
-                    this.speedX = this.speed;
+                    this.speedX = this.config.moveSpeed;
                 } else {
-                    this.speedX = -this.speed;
+                    this.speedX = -this.config.moveSpeed;
                 }
                 // Duration is set to the elapsed fraction so the remaining travel continues from
                 // the current position.
-                duration = (this.x - startX) / this.speedX;
+                duration = (this.currentX - startX) / this.speedX;
                 wait = (fictionalTargetX_ - startX) / this.speedX;
                 speedY = 0;
 
@@ -116,7 +116,7 @@ namespace VALRORIO.Actions
             if (mainTarget == null)
             {
                 hitTargets_.Clear();
-                Warrior[] targets = targetArmy_.GetAOETargets(warrior, x, y, 0f, 0f, center);
+                Warrior[] targets = targetArmy_.GetAOETargets(warrior, currentX, currentY, 0f, 0f, config);
                 if (targets.Length > 0) {
                     foreach (Warrior target in targets) {
                         if (TryToHit(target)) {

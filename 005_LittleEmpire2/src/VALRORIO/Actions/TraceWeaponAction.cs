@@ -19,8 +19,8 @@ namespace VALRORIO.Actions
         /// the action finishes.
         /// </summary>
         protected override bool CanStartAction() {
-            if (mainTarget.isDead) {
-                Warrior[] findTargets = center.FindTraceTargets(warrior);
+            if (mainTarget.IsDead) {
+                Warrior[] findTargets = config.FindTraceTargets(warrior);
                 if (findTargets != null) {
                     this.mainTarget = findTargets[0];
                     hitTargets_.Clear();
@@ -28,19 +28,19 @@ namespace VALRORIO.Actions
                 }
             }
 
-            return !mainTarget.isDead;
+            return !mainTarget.IsDead;
         }
 
         private void CalculateSpeeds() {
-            float dx = mainTarget.x - x;
+            float dx = mainTarget.x - currentX;
             float dy = 0;
-            if (!mainTarget.isFly) {
-                dy = mainTarget.logicY - y;
+            if (!mainTarget.IsFlying) {
+                dy = mainTarget.y - currentY;
             }
 
             // Flight time is capped at 3 seconds, so far targets get a faster projectile; grounded
             // targets also get vertical travel.
-            this.wait = Math.Abs(dx) / this.speed;
+            this.wait = Math.Abs(dx) / this.config.moveSpeed;
             if (this.wait > 3f) {
               this.wait = 3f;
             }

@@ -23,37 +23,37 @@ namespace VALRORIO.Actions
 
         public float impactWidthScreen {
             get {
-                return this.warrior.baseController.EngineToScreenSize(impactLength);
+                return this.warrior.battle.EngineToScreenSize(impactLength);
             }
         }
 
         public float impactHeightScreen {
             get {
-                return this.warrior.baseController.EngineToScreenSize(impactHeight);
+                return this.warrior.battle.EngineToScreenSize(impactHeight);
             }
         }
 
-        public override float damageX {
+        public override float TargetX {
             get {
-                return this.warrior.baseController.EngineToScreenX(targetX);
+                return this.warrior.battle.EngineToScreenX(targetX);
             }
         }
     
-        public override float damageY {
+        public override float TargetY {
             get {
-                return warrior.baseController.EngineToScreenY(targetY);
+                return warrior.battle.EngineToScreenY(targetY);
             }
         }
 
-        public override float damageLogicX {
+        public override float TargetWorldX {
             get {
-                return warrior.baseController.EngineToWorldX(targetX);
+                return warrior.battle.EngineToWorldX(targetX);
             }
         }
 
-        public override float damageLogicY {
+        public override float TargetWorldZ {
             get {
-                return warrior.baseController.EngineToWorldZ(targetY);
+                return warrior.battle.EngineToWorldZ(targetY);
             }
         }
 
@@ -62,12 +62,12 @@ namespace VALRORIO.Actions
             base.StartInternal();
             executeTargets_.Clear();
 
-            float deltX = this.targetX - this.x;
-            float tarY = this.targetY - this.y;
+            float deltX = this.targetX - this.currentX;
+            float tarY = this.targetY - this.currentY;
             // With zero speed wait keeps its prior value and is then clamped.
-            if (this.speed > 0)
+            if (this.config.moveSpeed > 0)
             {
-                this.wait = BattleMath.Length(deltX, tarY) / this.speed;
+                this.wait = BattleMath.Length(deltX, tarY) / this.config.moveSpeed;
             }
             
 
@@ -95,7 +95,7 @@ namespace VALRORIO.Actions
             hitTargets_.Clear();
             // Targets already hit by this action are skipped, so a repeated Execute does not hit
             // twice.
-            Warrior[] targets = targetArmy.GetAOETargets(warrior, x, y, impactLength, impactHeight, center);
+            Warrior[] targets = targetArmy.GetAOETargets(warrior, currentX, currentY, impactLength, impactHeight, config);
             foreach (Warrior target in targets) {
                 if (TryToHit(target)) {
                     hitTargets_.Add(target);

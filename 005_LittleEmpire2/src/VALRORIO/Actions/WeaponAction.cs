@@ -1,5 +1,4 @@
 using System;
-using UnityEngine;
 using VALRORIO.Utils;
 using VALRORIO.Configs;
 
@@ -29,6 +28,8 @@ namespace VALRORIO.Actions
         protected float damageRate = 1;
         /** 已经反弹的次数 */
         protected int bounceCount = 0;
+        /** 穿透时间 */
+        internal float penetrateTime;
         #endregion
 
         public WeaponAction()
@@ -39,36 +40,44 @@ namespace VALRORIO.Actions
 
         public float ScreenX
         {
-            get { return evy.ࡦ.EngineToScreenX(startX); }
+            get { return warrior.battle.EngineToScreenX(startX); }
         }
         public float ScreenY
         {
-            get { return evy.ࡦ.EngineToScreenY(startY); }
+            get { return warrior.battle.EngineToScreenY(startY); }
         }
         public virtual float TargetX
         {
             // With no target every target value falls back to zero.
-            get { return ewa != null ? ewa.ࡌ : 0f; }
+            get { return mainTarget != null ? mainTarget.ScreenX : 0f; }
         }
         public virtual float TargetY
         {
-            get { return ewa != null ? ewa.ࡹ : 0f; }
+            get { return mainTarget != null ? mainTarget.ScreenY : 0f; }
         }
         public virtual float WorldX
         {
-            get { return evy.ࡦ.EngineToWorldX(startX); }
+            get { return warrior.battle.EngineToWorldX(startX); }
         }
         public virtual float WorldZ
         {
-            get{ return evy.ࡦ.EngineToWorldZ(startY);}
+            get{ return warrior.battle.EngineToWorldZ(startY);}
+        }
+        public virtual float TargetWorldX
+        {
+            get { return mainTarget != null ? mainTarget.WorldX : 0f; }
+        }
+        public virtual float TargetWorldZ
+        {
+            get { return mainTarget != null ? mainTarget.WorldZ : 0f; }
         }
         public virtual float TargetHeight
         {
-            get { return ewa != null ? ewa.ࢵ : 0f; }
+            get { return mainTarget != null ? mainTarget.ScreenHeight : 0f; }
         }
         public virtual float TargetRadius
         {
-            get { return ewa != null ? ewa.ghq : 0f; }
+            get { return mainTarget != null ? mainTarget.halfWidth : 0f; }
         }
         public Bullet BulletLogic
         {
@@ -87,23 +96,23 @@ namespace VALRORIO.Actions
             currentY = startY;
             speedX = speedY = 0f;
             damageRate = 1f;
-            bullet.Initiate(evy, config);
+            bullet.Initiate(warrior, config);
         }
 
         /** 是否应当继续反跳 */
         protected override bool PreviewFinish()
         {
             // With a null target there is nothing to bounce from, so the action finishes.
-            if (this.bounceCount < config.ezs && ewa != null)
+            if (this.bounceCount < config.bounceCount && mainTarget != null)
             {
                 Warrior nextTarget = null;
-                switch (this.config.ࣂ)
+                switch (this.config.bounceType)
                 {
                     case SpellConfig.BounceType.straight:
-                    nextTarget = ewa.GetBackwardNearestFriend(config.ezt);
+                    nextTarget = mainTarget.GetBackwardNearestFriend(config.bounceRadius);
                         break;
                     case SpellConfig.BounceType.random:
-                    nextTarget = ewa.GetRandomFriend(config.ezt, true);
+                    nextTarget = mainTarget.GetRandomFriend(config.bounceRadius, true);
                         break;
                 }
                 if (nextTarget != null)
@@ -134,10 +143,10 @@ namespace VALRORIO.Actions
             bounceCount++;
             // The next strike starts from the current target, so this position must be read before
             // slot 0 is replaced.
-            startX = ewa.ࣉ;
-            startY = ewa.gic;
-            this.ࢳ.Set(0, nextTarget);
-            damageRate *= config.ezu;
+            startX = mainTarget.x;
+            startY = mainTarget.y;
+            this.hitTargets_.Set(0, nextTarget);
+            damageRate *= config.bouncePower;
             this.Restart();
         }
 
@@ -149,16 +158,16 @@ namespace VALRORIO.Actions
         }
         protected override void Execute()
         {
-             if(config.ࢅ!=null&&!ࢳ.ࠔ){
+             if(config.effectsConfig!=null&&!hitTargets_.Empty){
                  CompactArray<Warrior> splashTargets = null;
-                 for (int i = 0, length = ࢳ.ghe; i < length; i++)
+                 for (int i = 0, length = hitTargets_.Count; i < length; i++)
                  {
-                     Warrior target = ࢳ.Get(i);
+                     Warrior target = hitTargets_.Get(i);
                      // Splash is gathered only when the hit reports success, the splash radius ezz
                      // is positive and the target passes ࠃ.
-                     if (bullet.Execute(target, damageRate)&& config.ezz > 0 && target.ࠃ)
+                     if (bullet.Execute(target, damageRate)&& config.splashRadius > 0 && target.IsCountable)
                      {
-                         Warrior[] friends = target.GetRoundFriends(config.ezz);
+                         Warrior[] friends = target.GetRoundFriends(config.splashRadius);
                          if (friends.Length > 0)
                          {
                              if (splashTargets == null)
@@ -167,7 +176,7 @@ namespace VALRORIO.Actions
                              {
                                  // Contains keeps an ally next to two hit targets from being
                                  // splashed twice in one strike.
-                                 if(!item.ࢫ&&!splashTargets.Contains(item))
+                                 if(item.IsCountable&&!splashTargets.Contains(item))
                                      splashTargets.Add(item);
                              }
                          }
@@ -178,7 +187,7 @@ namespace VALRORIO.Actions
                  // between two main hits.
                  if (splashTargets != null)
                  {
-                     for (int i = 0, length = splashTargets.ghe; i < length; i++)
+                     for (int i = 0, length = splashTargets.Count; i < length; i++)
                      {
                          Warrior item=splashTargets.Get(i);
                          // Splash uses half of the current damageRate, so a rate of 0.8 gives 0.4

@@ -31,6 +31,8 @@ namespace VALRORIO.Configs
         /// </summary>
         public int cooldown;
         public SpellConfig spell;
+        public int quality;
+        public float abilityValue;
         public void Initiate(int id, Ability[] ab, SpellConfig spell)
         {
             base.Initiate(id, ab);

@@ -67,14 +67,14 @@ namespace VALRORIO.Configs
         /// <returns>参数的值</returns>
         public double Get(Bullet bullet)
         {
-            if (bullet.target != null)
+            if (bullet.toWarrior != null)
             {
                 switch (attr)
                 {
-                    case AbilityType.ElusionRate://闪避
+                    case AbilityType.miss://闪避
                         // Only the evasion attribute is supported; other types and a missing
                         // target give 0.
-                        return bullet.target.elusion;
+                        return bullet.toWarrior.MissRate;
                     default:
                         break;
                 }
@@ -116,10 +116,10 @@ namespace VALRORIO.Configs
         /// <returns>参数的值</returns>
         public double Get(Bullet bullet)
         {
-            if (bullet.target != null)
+            if (bullet.toWarrior != null)
             {
                 // A missing target gives 0, which a comparison cannot tell apart from a real 0.
-                return bullet.target.GetShowingAbility(attr);
+                return bullet.toWarrior.GetShowingAbility(attr);
             }
             return 0.0;
         }
@@ -148,9 +148,9 @@ namespace VALRORIO.Configs
 
         public double Get(Bullet bullet)
         {
-            if (bullet.source != null)
+            if (bullet.fromWarrior != null)
             {
-                return bullet.source.GetShowingAbility(attr);
+                return bullet.fromWarrior.GetShowingAbility(attr);
             }
             return 0.0;
         }
@@ -177,10 +177,10 @@ namespace VALRORIO.Configs
         /// <returns>参数的值</returns>
         public double Get(Bullet bullet)
         {
-            if (bullet.target != null)
+            if (bullet.toWarrior != null)
             {
                 // 1 means the flag is on and 0 means off or no target.
-                return bullet.target.IsFlagOn(this.attrFlag) ? 1 : 0;
+                return bullet.toWarrior.IsFlagOn(this.attrFlag) ? 1 : 0;
             }
             return 0.0f;
         }
@@ -211,22 +211,22 @@ namespace VALRORIO.Configs
             switch(type)
             {
                 case 0:
-                    warrior = bullet.target;
+                    warrior = bullet.toWarrior;
                     break;
                 case 1:
-                    warrior = bullet.source;
+                    warrior = bullet.fromWarrior;
                     break;
             }
             if (warrior != null)
             {
-                var wi = warrior.warriorInfo;
+                var wi = warrior.info;
                 // Boss is checked first, so a boss that is also a hero gives 0, heroes or staff
                 // give 1, and others give -1.
-                if (wi.isBoss)
+                if (wi.IsBoss)
                 {
                     return 0.0;
                 }
-                if (wi.isHero || wi.isStaff)
+                if (wi.Config.isHero || wi.Config.isMonster)
                 {
                     return 1.0;
                 }
@@ -257,9 +257,9 @@ namespace VALRORIO.Configs
         /// <returns>参数的值</returns>
         public double Get(Bullet bullet)
         {
-            if (bullet.source != null)
+            if (bullet.fromWarrior != null)
             {
-                return bullet.source.IsFlagOn(attrId) ? 1 : 0;
+                return bullet.fromWarrior.IsFlagOn(attrId) ? 1 : 0;
             }
             return 0.0f;
         }
@@ -290,12 +290,12 @@ namespace VALRORIO.Configs
         {
             // This checks the target but reads the source, so it returns the source's evasion only
             // when a target exists.
-            if (bullet.target != null)
+            if (bullet.toWarrior != null)
             {
                 switch (attr)
                 {
-                    case AbilityType.ElusionRate://闪避
-                        return bullet.source.elusion;
+                    case AbilityType.miss://闪避
+                        return bullet.fromWarrior.MissRate;
                     default:
                         break;
                 }
@@ -325,7 +325,7 @@ namespace VALRORIO.Configs
         {
             // Draws from the shared battle random stream, so the order of draws must match between
             // live play and replay.
-            return bullet.source.battleRandom.Random();
+            return bullet.fromWarrior.Random.Random();
         }
     }
 
@@ -348,10 +348,10 @@ namespace VALRORIO.Configs
         /// <returns>是敌人为1不是为0</returns>
         public double Get(Bullet bullet)
         {
-            if (bullet.source != null && bullet.target != null)
+            if (bullet.fromWarrior != null && bullet.toWarrior != null)
             {
                 // Gives 1 for opposite sides and also when either end is missing.
-                return bullet.source.isLeft == bullet.target.isLeft ? 0 : 1;
+                return bullet.fromWarrior.isOwnSide == bullet.toWarrior.isOwnSide ? 0 : 1;
             }
             return 1;
         }
@@ -385,7 +385,7 @@ namespace VALRORIO.Configs
                 case RESULT_IS_CRIT:
                     {
                         // Any result type other than crit gives 0.
-                        return bullet.resultState == DamageType.Critical ? 1 : 0;
+                        return bullet.damageType == DamageType.Critical ? 1 : 0;
                     }
                 default:
                     break;
@@ -415,17 +415,17 @@ namespace VALRORIO.Configs
 
         public double Get(Bullet bullet)
         {
-            if (bullet.action != null)
+            if (bullet.cfgSpell != null)
             {
                 switch (which)
                 {
                     case TARGET_ORDER:
-                        return bullet.action.priority;
+                        return (int)bullet.cfgSpell.targetPriority;
                     case TARGET_TYPE:
                         // Gives 0 for target type 0 and 1 for any other value.
-                        return (int)bullet.action.targetType == 0 ? 0 : 1;
+                        return (int)bullet.cfgSpell.targetPosition == 0 ? 0 : 1;
                     case SELF_TYPE:
-                        return bullet.action.isDirectAttack;
+                        return (int)bullet.cfgSpell.triggerType;
                     default:
                         break;
                 }
@@ -465,16 +465,16 @@ namespace VALRORIO.Configs
         public double Get(Bullet bullet)
         {
             // This checks the action but uses source and target without a null check.
-            if (bullet.action != null)
+            if (bullet.cfgSpell != null)
             {
                 switch (type)
                 {
                     case TYPE_YUANJU:
-                        return bullet.source.GetAbsoluteDistance(bullet.target);
+                        return bullet.fromWarrior.GetAbsoluteDistance(bullet.toWarrior);
                     case TYPE_XDISTANCE:
-                        return bullet.source.GetAbsoluteDistanceX(bullet.target);
+                        return bullet.fromWarrior.GetAbsoluteDistanceX(bullet.toWarrior);
                     case TYPE_YDISTANCE:
-                        return bullet.source.GetAbsoluteDistanceY(bullet.target);
+                        return bullet.fromWarrior.GetAbsoluteDistanceY(bullet.toWarrior);
                     default:
                         break;
                 }
@@ -497,27 +497,26 @@ namespace VALRORIO.Configs
 
         public double Get(Bullet bullet)
         {
-            if (bullet.source != null)
+            if (bullet.fromWarrior != null)
             {
-                var warrior = bullet.source;
+                var warrior = bullet.fromWarrior;
                 if (!warrior.IsBlockedByFriend())
                 {
-                    // Looks up the nearest target through the battle's hero, passing this warrior
-                    // and action.
-                    var neibortarget = warrior.battle.hero.GetNearestFrontTarget(warrior, bullet.action);
+                    // Looks up the nearest target in the enemy army for this warrior and spell.
+                    var neibortarget = warrior.army.mEnemyArmy.GetNearestFrontTarget(warrior, bullet.cfgSpell);
                     if (neibortarget == null)
                     {
                         return 0.0f;
                     }
-                    if (warrior.isLeft)
+                    if (warrior.isOwnSide)
                     {
                         // Needs a gap larger than the distance in the facing direction; an equal
                         // gap gives 0.
-                        return neibortarget.leftX > warrior.rightX + TARGET_TO_ME_DISTANCE_TERM ? 1 : 0;
+                        return neibortarget.left > warrior.right + TARGET_TO_ME_DISTANCE_TERM ? 1 : 0;
                     }
                     else
                     {
-                        return neibortarget.rightX < warrior.leftX - TARGET_TO_ME_DISTANCE_TERM ? 1 : 0;
+                        return neibortarget.right < warrior.left - TARGET_TO_ME_DISTANCE_TERM ? 1 : 0;
                     }
                 }
             }

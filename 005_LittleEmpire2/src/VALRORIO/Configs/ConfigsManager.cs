@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 
-using UnityEngine;
 
 using VALRORIO.Actions;
 
@@ -69,7 +68,7 @@ namespace VALRORIO.Configs
             WarriorConfig wc = GetWarriorConfig(warriorType, 0);
             if (wc == null)
                 return WarriorCategory.Soldier;
-            return wc.ࢯ;
+            return wc.category;
         }
 
         public List<int> GetWarriorsByCategory(WarriorCategory category)
@@ -185,7 +184,7 @@ namespace VALRORIO.Configs
             Team[] teams = teamConfigs;
             foreach (Team team in teams)
             {
-                _teamsById[team.ࡆ] = team;
+                _teamsById[team.ID] = team;
             }
 
             // Groups warrior types by the category of their level 0 config; every warrior array
@@ -194,7 +193,7 @@ namespace VALRORIO.Configs
             foreach (KeyValuePair<int, WarriorConfig[]> w in warriorConfigs)
             {
                 List<int> a;
-                WarriorCategory b = w.Value[0].ࢯ;
+                WarriorCategory b = w.Value[0].category;
                 _warriorsByCategory.TryGetValue(b, out a);
                 if (a == null)
                 {
@@ -240,8 +239,8 @@ namespace VALRORIO.Configs
         /// </summary>
         public void SetSpellConfig(SpellConfig config)
         {
-            int spellType = config.ࢹ;
-            int level = config.ࠌ;
+            int spellType = config.ID;
+            int level = config.level;
             SpellConfig[] a;
             _cacheSpellConfigs.TryGetValue(spellType, out a);
             if(a==null||a.Length==0)
@@ -273,7 +272,7 @@ namespace VALRORIO.Configs
             EquipConfig a;
             if (_cacheEquipConfigs.TryGetValue(equipId, out a))
             {
-                return a.ࠇ;
+                return a.rank;
             }
             return 0;
         }
@@ -472,7 +471,7 @@ namespace VALRORIO.Configs
 
 
         // valid conditions
-        public VALRORIO.Config.Conditions ValidConditions;
+        public VALRORIO.Configs.Conditions ValidConditions;
 
         // where to select the targets
         public TargetSelector Selector = TargetSelector.target;
@@ -590,14 +589,14 @@ namespace VALRORIO.Configs
             {
                 case RegisterMoment.direct:
                     {
-                        Bullet bullet = warrior.ࢲ;
+                        Bullet bullet = warrior.bullet;
                         bullet.Initiate(warrior, this.OwnerSpell);
                         ExecuteDirect(bullet, warrior, SelectTarget(warrior, bullet), 1);
                     }
                     break;
 
                 case RegisterMoment.halo:
-                    warrior.fdw.AddHalo(new Halo(warrior, this.OwnerSpell, this));
+                    warrior.army.AddHalo(new Halo(warrior, this.OwnerSpell, this));
                     break;
 
                 case RegisterMoment.startBullet:
@@ -649,7 +648,7 @@ namespace VALRORIO.Configs
                     break;
                 
                 case RegisterMoment.halo :
-                    warrior.fdw.RemoveHalo(warrior, this);
+                    warrior.army.RemoveHalo(warrior, this);
                     break;
 
                 case RegisterMoment.startBullet :
@@ -692,7 +691,7 @@ namespace VALRORIO.Configs
                 return;
             // When the bullet's target has that flag set, only damage effects still apply; every
             // other effect is skipped.
-            if (((this._modifier != Modifier.damage) && bullet.evm != null) && bullet.evm.ࢫ)
+            if (((this._modifier != Modifier.damage) && bullet.toWarrior != null) && !bullet.toWarrior.IsCountable)
                 return;
 
             if(ValidConditions!=null&&!ValidConditions.Pass(bullet))
@@ -735,7 +734,7 @@ namespace VALRORIO.Configs
                 case Modifier.changeAttByFix :
                     {
                         foreach (Warrior target in targets)
-                            target.ChangeAttr(warrior, this.OwnerSpell.ࢹ, this, alpha);
+                            target.ChangeAttr(warrior, this.OwnerSpell.ID, this, alpha);
                     }
                     break;
 
@@ -812,9 +811,9 @@ namespace VALRORIO.Configs
             skillAtk3 = (float)this._value3;
             if (skillAtk1 == 0f && skillAtk2 == 0f && skillAtk3 == 0f)
             {
-                skillAtk1 = this.OwnerSpell.fac;
-                skillAtk2 = this.OwnerSpell.fad;
-                skillAtk3 = this.OwnerSpell.ࢢ;
+                skillAtk1 = this.OwnerSpell.attackRate;
+                skillAtk2 = this.OwnerSpell.apRate;
+                skillAtk3 = this.OwnerSpell.extraDamage;
             }
         }
 
@@ -828,15 +827,15 @@ namespace VALRORIO.Configs
 
         void WarriorEventPassiveEffect(Warrior warrior)
         {
-            Bullet bullet = warrior.ࢲ;
+            Bullet bullet = warrior.bullet;
             bullet.Initiate(warrior, OwnerSpell);
             BulletPassiveEffect(warrior, bullet);
         }
 
         void WarriorPassiveEffect(Warrior warrior)
         {
-            Bullet bullet = warrior.ࢲ;
-            bullet.Initiate(warrior, warrior.gij.ࢎ);
+            Bullet bullet = warrior.bullet;
+            bullet.Initiate(warrior, warrior.CurrentSpell.spellConfig);
             BulletPassiveEffect(warrior, bullet);
         }
 
@@ -849,7 +848,7 @@ namespace VALRORIO.Configs
             bool can = false;
             try
             {
-                if (warrior.gih)
+                if (warrior.IsActive)
                 {
                     switch (RegisterOn)
                     {
@@ -857,10 +856,10 @@ namespace VALRORIO.Configs
                             can = true;
                             break;
                         case RegisterTarget.source:
-                            can = bullet.evl == warrior;
+                            can = bullet.fromWarrior == warrior;
                             break;
                         case RegisterTarget.target:
-                            can = bullet.evm == warrior;
+                            can = bullet.toWarrior == warrior;
                             break;
                     }
                 }
@@ -887,34 +886,34 @@ namespace VALRORIO.Configs
                         targets = ConvertTargets(warrior);
                         break;
                     case TargetSelector.target:
-                        targets = ConvertTargets(bullet.evm);
+                        targets = ConvertTargets(bullet.toWarrior);
                         break;
                     case TargetSelector.source:
-                        targets = ConvertTargets(bullet.evl);
+                        targets = ConvertTargets(bullet.fromWarrior);
                         break;
                     case TargetSelector.enemyRanHero:
-                        targets = ConvertTargets(warrior.fdw.ࡶ.GetRandomHero());
+                        targets = ConvertTargets(warrior.army.mEnemyArmy.GetRandomHero());
                         break;
                     case TargetSelector.enemyAllHero:
-                        targets = warrior.fdw.ࡶ.GetAllHero();
+                        targets = warrior.army.mEnemyArmy.GetAllHero();
                         break;
                     case TargetSelector.enemyWeakHero:
-                        targets = ConvertTargets(warrior.fdw.ࡶ.GetWeakHero());
+                        targets = ConvertTargets(warrior.army.mEnemyArmy.GetWeakHero());
                         break;
                     case TargetSelector.friendWeakHero:
-                        targets = ConvertTargets(warrior.fdw.GetWeakHero());
+                        targets = ConvertTargets(warrior.army.GetWeakHero());
                         break;
                     case TargetSelector.friendAllHeroExcludeMe :
-                        targets = warrior.fdw.GetAllHero(warrior);
+                        targets = warrior.army.GetAllHero(warrior);
                         break;
                     case TargetSelector.friendRanHeroExcludeMe :
-                        targets = ConvertTargets(warrior.fdw.GetRandomHero(warrior));
+                        targets = ConvertTargets(warrior.army.GetRandomHero(warrior));
                         break;
                     case TargetSelector.friendAllHero :
-                        targets = warrior.fdw.GetAllHero();
+                        targets = warrior.army.GetAllHero();
                         break;
                     case TargetSelector.enemyNearestFront :
-                        targets = ConvertTargets(warrior.fdw.ࡶ.GetNearestFrontTarget(warrior, this.OwnerSpell));
+                        targets = ConvertTargets(warrior.army.mEnemyArmy.GetNearestFrontTarget(warrior, this.OwnerSpell));
                         break;
                 }
             }
@@ -930,7 +929,7 @@ namespace VALRORIO.Configs
         /// </summary>
         internal static Warrior[] ConvertTargets(Warrior target)
         {
-            if (target != null && target.gih)
+            if (target != null && target.IsActive)
             {
                 return new Warrior[]{target};
             }
@@ -939,64 +938,64 @@ namespace VALRORIO.Configs
 
         void Heal(Warrior warrior, Warrior target, float alpha)
         {
-            if (target != null && target.gih && target.ࡧ)
+            if (target != null && target.IsActive && target.IsWounded)
             {
                 float num;
                 float num2;
                 float num3;
                 this.Fetch(out num, out num2, out num3);
                 float num4 = warrior.GetTotalAttack(num, num2, num3) * target.GetScale(AbilityType.healScale) * alpha;
-                target.DeltaHp(warrior, this.OwnerSpell.ࢹ, num4, DamageType.Normal);
+                target.DeltaHp(warrior, this.OwnerSpell.ID, num4, DamageType.Normal);
             }
         }
 
         void Poison(Warrior warrior, Warrior target, float alpha)
         {
-            if (target != null && target.gih)
+            if (target != null && target.IsActive)
             {
                 float num = (float)this._value1;
                 float num2 = (float)this._value2;
                 float num3 = (float)this._value3;
-                float num4 = warrior.GetPoison(target,this.OwnerSpell.ezp, this.OwnerSpell.fac, this.OwnerSpell.fad, this.OwnerSpell.ࢢ, num, num2) * alpha;
+                float num4 = warrior.GetPoison(target,this.OwnerSpell.executeType, this.OwnerSpell.attackRate, this.OwnerSpell.apRate, this.OwnerSpell.extraDamage, num, num2) * alpha;
                 // Only positive amounts are added as an effect; zero or negative results are
                 // dropped.
                 if (num4 > 0f)
                 {
-                    target.AddEffect(this.OwnerSpell.ࢹ, AbilityType.poison, num4, num3, this.Buffers);
+                    target.AddEffect(this.OwnerSpell.ID, AbilityType.poison, num4, num3, this.Buffers);
                 }
             }
         }
 
         void AutoHp(Warrior warrior, Warrior target, float alpha)
         {
-            if(target != null&&target.gih)
+            if(target != null&&target.IsActive)
             {
                 float num = (float)this._value1;
                 float num2 = (float)this._value2;
                 float num3 = (float)this._value3;
-                float num4 = warrior.GetAutoHp(target, this.OwnerSpell.fac, this.OwnerSpell.fad, this.OwnerSpell.ࢢ, num, num2) * alpha;
+                float num4 = warrior.GetAutoHp(target, this.OwnerSpell.attackRate, this.OwnerSpell.apRate, this.OwnerSpell.extraDamage, num, num2) * alpha;
                 // Same rule as Poison: a non-positive amount adds nothing.
                 if (num4 > 0f)
                 {
-                    target.AddEffect(this.OwnerSpell.ࢹ, AbilityType.autoHp, num4, num3, this.Buffers);
+                    target.AddEffect(this.OwnerSpell.ID, AbilityType.autoHp, num4, num3, this.Buffers);
                 }
             }
         }
 
         void ChangeCD(Warrior target, float alpha)
         {
-            if(target !=null&&target.gih)
+            if(target !=null&&target.IsActive)
             {
                 Spell spell = null;
                 int num = (int)this._value1;
                 // Values below 10 are spell slot indexes; 10 and above are spell ids.
                 if (num < 10)
                 {
-                    spell = target.ࠋ.GetSpellByIndex(num);
+                    spell = target.spellBehavior.GetSpellByIndex(num);
                 }
                 else
                 {
-                    spell = target.ࠋ.GetSpell(num);
+                    spell = target.spellBehavior.GetSpell(num);
                 }
                 if(spell !=null)
                 {
@@ -1061,21 +1060,21 @@ namespace VALRORIO.Configs
             // Zero reads the stat from the bullet's source, any other value from its target.
             if (this._value1 == 0)
             {
-                eWarrior = bullet.evl;
+                eWarrior = bullet.fromWarrior;
             }
             else
             {
-                eWarrior = bullet.evm;
+                eWarrior = bullet.toWarrior;
             }
             Warrior warrior = eWarrior;
             AbilityType at = (AbilityType)((int)this._value2);
             switch (at)
             {
                 case AbilityType.hp:
-                    hp = warrior.ࡂ;
+                    hp = warrior.hp;
                     break;
                 case AbilityType.maxHp:
-                    hp = warrior.fdx;
+                    hp = warrior.maxHp;
                     break;
                 default:
                     hp = warrior.GetShowingAbility(at);
@@ -1088,7 +1087,7 @@ namespace VALRORIO.Configs
             {
                 // The change is always attributed to the bullet's source, whichever warrior the
                 // stat was read from.
-                target.DeltaHp(bullet.evl, OwnerSpell.ࢹ, hp, DamageType.Normal);
+                target.DeltaHp(bullet.fromWarrior, OwnerSpell.ID, hp, DamageType.Normal);
             }
         }
     }

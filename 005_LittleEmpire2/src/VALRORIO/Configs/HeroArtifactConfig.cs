@@ -10,5 +10,10 @@ namespace VALRORIO.Configs
 		public int riseAmor;
 		public int health;
 		public int parentID;
+		public int gid;
+		public int heroSkillId;
+		public int itemId;
+		public int itemSkillId;
+		public int itemExtraPassiveSkillId;
 	}
 }

@@ -143,6 +143,21 @@ namespace VALRORIO.Configs
 		public float moveSpeed;
 		public float moveAccelerate;
 		public float maxMoveSpeed = 1000.0f;
+		public float energyCost;
+		public float initialCD;
+		public float hurtDuration;
+		public float interruptPower;
+		public float steelArmorPower;
+		public int[] banFlags;
+		public int bounceCount;
+		public float bouncePower;
+		public float bounceRadius;
+		public float splashRadius;
+		public float extraShoot;
+		public float attackRate;
+		public float apRate;
+		public float extraDamage;
+		public int gstTarget;
 		
 		private EffectConfig[] m_EffectsConfig;
 		private bool m_EffectContainAttackModifier;
@@ -189,9 +204,9 @@ namespace VALRORIO.Configs
 				for (int i = 0; i < m_EffectsConfig.Length; ++i)
 				{
 					EffectConfig config = m_EffectsConfig[i];
-					config.spellConfig = this;
+					config.OwnerSpell = this;
 					
-					switch (config.modifier)
+					switch (config.Operation)
 					{
 						case EffectConfig.Modifier.damage:
 							m_EffectContainAttackModifier = true;
@@ -323,11 +338,11 @@ namespace VALRORIO.Configs
 			Army targetArmy;
 			switch (targetGroup)
 			{
-				case TargetGroup.ally:
+				case TargetGroup.self:
 					targetArmy = army;
 					break;
 				default:
-					targetArmy = army.enemyArmy;
+					targetArmy = army.mEnemyArmy;
 					break;
 			}
 			return targetArmy;
@@ -401,13 +416,13 @@ namespace VALRORIO.Configs
 			foreach (Warrior target in targets)
 			{
 				float scale = warrior.GetDynamicAbility(AbilityType.throughAttackScale);
-				bool canThough = warrior.random.RandomBoolean(scale);
+				bool canThough = warrior.Random.RandomBoolean(scale);
 				WarAction action = CreateTraceAction(warrior, canThough);
 				// id is the target's position in the list, starting at zero.
-				action.id = index++;
+				action.customFlag = index++;
 				if (delay > 0.0f)
 				{
-					action.executeDelay = delay;
+					action.startWait = delay;
 				}
 				action.Start(warrior, target);
 				delay += repeatInterval;
@@ -416,12 +431,12 @@ namespace VALRORIO.Configs
 		
 		internal void StartCallAction(Warrior warrior)
 		{
-			CallWarriorAction action = warrior.playback.Allocate<CallWarriorAction>();
-			action.executeDelay = attackTime;
-			action.ID = targetMaxHP;
-			action.iconID = intExtra2;
-			action.distance = floatExtra3;
-			action.mixed = intExtra4;
+			CallWarriorAction action = warrior.Pool.Allocate<CallWarriorAction>();
+			action.startWait = attackTime;
+			action.type = targetMaxHP;
+			action.level = intExtra2;
+			action.scale = floatExtra3;
+			action.elementId = intExtra4;
 			action.Start(warrior);
 		}
 		
@@ -434,11 +449,11 @@ namespace VALRORIO.Configs
 			Warrior target = targets[0];
 			
 			// rush action
-			RushAction rush = warrior.playback.Allocate<RushAction>();
-			rush.executeDelay = attackTime;
-			rush.sourceX = warrior.positionX;
-			rush.sourceY = warrior.positionY;
-			rush.spell = this;
+			RushAction rush = warrior.Pool.Allocate<RushAction>();
+			rush.startWait = attackTime;
+			rush.startX = warrior.x;
+			rush.startY = warrior.y;
+			rush.config = this;
 			rush.speed = this.maxAttackThrough;
 			rush.Start(warrior, target);
 		}
@@ -446,10 +461,10 @@ namespace VALRORIO.Configs
 		internal void GetParabolaPosition(Warrior warrior, out float x, out float y)
 		{
 			// The offset mirrors with side, so attackExtra always points toward the enemy.
-			x = warrior.positionX + (warrior.isLeftSide ? (float)attackExtra : -(float)attackExtra);
-			y = warrior.positionY + (float)attackExtra2;
-			warrior.valrorioMap.ConstrainX(x);
-			warrior.valrorioMap.ConstrainY(y);
+			x = warrior.x + (warrior.isOwnSide ? (float)attackExtra : -(float)attackExtra);
+			y = warrior.y + (float)attackExtra2;
+			warrior.battle.ConstrainX(x);
+			warrior.battle.ConstrainY(y);
 		}
 		
 		/// <summary>
@@ -458,13 +473,13 @@ namespace VALRORIO.Configs
 		/// </summary>
 		internal bool FindAOETarget(Warrior warrior, out float x, out float y)
 		{
-			x = warrior.positionX;
-			y = warrior.positionY;
+			x = warrior.x;
+			y = warrior.y;
 			switch (targetPosition)
 			{
 				case TargetPosition.front:
 					// Centres the wave half its width in front of the caster's leading edge.
-					x = warrior.isLeftSide ? warrior.positionRight + waveRange * 0.5f : warrior.positionLeft - waveRange * 0.5f;
+					x = warrior.isOwnSide ? warrior.right + waveRange * 0.5f : warrior.left - waveRange * 0.5f;
 					break;
 
 				case TargetPosition.parabola:
@@ -477,7 +492,7 @@ namespace VALRORIO.Configs
 							.GetMostFrontTargets(warrior, this, 1);
 						if (results != null && results.Length > 0)
 						{
-							x = results[0].hitX;
+							x = results[0].x;
 							return true;
 						}
 						return false;
@@ -521,20 +536,20 @@ namespace VALRORIO.Configs
 									break;
 							}
 						}
-						action = CreateUnTrace(warrior, warrior.positionX, warrior.positionY, x, y, waveRange, unWareTime);
+						action = CreateUnTrace(warrior, warrior.x, warrior.y, x, y, waveRange, unWareTime);
 						break;
 					
 					case TargetPosition.arround:
 					case TargetPosition.mostFront:
 					case TargetPosition.parabola:
-						action = CreateUnTrace(warrior, warrior.positionX, warrior.positionY, x, y, waveRange, unWareTime);
+						action = CreateUnTrace(warrior, warrior.x, warrior.y, x, y, waveRange, unWareTime);
 						break;
 				}
 				if (action != null)
 				{
 					if (delay > 0f)
 					{
-						action.executeDelay = delay;
+						action.startWait = delay;
 					}
 					action.Start(warrior);
 					delay += repeatInterval;
@@ -553,7 +568,7 @@ namespace VALRORIO.Configs
 			{
 				if (skillDelay > 0)
 				{
-					DelayedAction action = owner.playback.Allocate<DelayedAction>();
+					DelayedAction action = owner.Pool.Allocate<DelayedAction>();
 					action.Start(owner, skillDelay, () =>
 					            {                                                                  
 						// The owner is captured so the delayed call still fires for the warrior
@@ -585,7 +600,7 @@ namespace VALRORIO.Configs
 				{
 					spell.SetTraceTargets(targets);
 				}
-				spell.coldDown = clodDown == 0 ? -1 : clodDown;
+				spell.remainDodgeTime = clodDown == 0 ? -1 : clodDown;
 				spell.SetReady();
 				if (isExecute)
 				{                  
@@ -614,47 +629,47 @@ namespace VALRORIO.Configs
 		/// </summary>
 		private UnTraceWeaponAction StartFrontAOEAction(Warrior source)
 		{
-			float x = source.isLeftSide ? source.positionRight : source.positionLeft;
+			float x = source.isOwnSide ? source.right : source.left;
 			float endX;
 			float wave;
 			ExecuteType executeType;
 			if (this.penetrateTime > 0.0f)
 			{
 				wave = 0.05f;
-				x += (wave * (source.isLeftSide ? 0.5f : -0.5f));
-				endX = x + (source.isLeftSide ? waveRange : -waveRange);
+				x += (wave * (source.isOwnSide ? 0.5f : -0.5f));
+				endX = x + (source.isOwnSide ? waveRange : -waveRange);
 				executeType = ExecuteType.Always;
 			}
 			else
 			{
 				wave = waveRange;
-				endX = x += (wave * (source.isLeftSide ? 0.5f : -0.5f));
+				endX = x += (wave * (source.isOwnSide ? 0.5f : -0.5f));
 				executeType = ExecuteType.OnFinished;
 			}
 			UnTraceWeaponAction action = CreateUnTrace(source,
 				x,
-				source.positionY,
+				source.y,
 				endX,
-				source.positionY,
+				source.y,
 				wave,
 				unWareTime);
-			action.actionType = executeType;
+			action.executeType = executeType;
 			return action;
 		}
 		
 		private UnTraceWeaponAction CreateUnTrace(
 			Warrior source, float beginX, float beginY, float endX, float endY, float waveRange, float clodDown)
 		{
-			UnTraceWeaponAction action = source.playback.Allocate<UnTraceWeaponAction>();
-			action.sourceX = beginX;
-			action.sourceY = beginY;
-			action.endX = endX;
-			action.endY = endY;
-			action.waveRange = waveRange;
-			action.clodDown = clodDown;
+			UnTraceWeaponAction action = source.Pool.Allocate<UnTraceWeaponAction>();
+			action.startX = beginX;
+			action.startY = beginY;
+			action.targetX = endX;
+			action.targetY = endY;
+			action.impactLength = waveRange;
+			action.impactHeight = clodDown;
 			action.penetrateTime = this.penetrateTime;
 			action.targetArmy = GetTargetArmy(source.army);
-			action.spell = this;
+			action.config = this;
 			return action;
 		}
 		
@@ -667,7 +682,7 @@ namespace VALRORIO.Configs
 			WeaponAction action;
 			if (canThough)
 			{
-				TraceThroughWeaponAction throughAction = source.playback.Allocate<TraceThroughWeaponAction>();
+				TraceThroughWeaponAction throughAction = source.Pool.Allocate<TraceThroughWeaponAction>();
 				throughAction.penetrateTime = this.penetrateTime;
 				action = throughAction;
 			}
@@ -675,19 +690,19 @@ namespace VALRORIO.Configs
 			{
 				if (penetrateTime == 0.0f)
 				{
-					action = source.playback.Allocate<WeaponAction>();
+					action = source.Pool.Allocate<WeaponAction>();
 				}
 				else
 				{
-					TraceWeaponAction traceAction = source.playback.Allocate<TraceWeaponAction>();
+					TraceWeaponAction traceAction = source.Pool.Allocate<TraceWeaponAction>();
 					traceAction.penetrateTime = this.penetrateTime;
 					action = traceAction;
 				}
 			}
 			
-			action.sourceX = source.positionX;
-			action.sourceY = source.positionY;
-			action.spell = this;
+			action.startX = source.x;
+			action.startY = source.y;
+			action.config = this;
 			return action;
 		}
 	}

@@ -34,6 +34,23 @@ namespace VALRORIO.Configs
 		public Dictionary<int, int> itemReplace = new Dictionary<int, int>();
 		public Dictionary<int, int> soldersReplace = new Dictionary<int, int>();
 		public Dictionary<int, HeroArtifactConfig> reliceReplaceDic = new Dictionary<int, HeroArtifactConfig>();
+		public float width;
+		public float height;
+		public float hurtRate;
+		public float maxEnergy;
+		public int upgrade;
+		public bool hide;
+		public bool isBoss;
+		public bool isBuilding;
+		public bool isSummoned;
+		public bool isRanged;
+		public bool canRepairTerrain;
+		public bool passByPosition;
+		public bool moveInCrowd;
+		public bool shakeOnMove;
+		public bool canFireRocket;
+		public int[] heroRelatedPart = new int[0];
+		public Dictionary<int, int> skillBarIndexMap = new Dictionary<int, int>();
 		#region attribute
 		public bool isHero
 		{

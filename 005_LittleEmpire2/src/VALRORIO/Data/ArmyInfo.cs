@@ -18,6 +18,8 @@ namespace VALRORIO.Data
 		private List<HeroInfo> m_Heroes = new List<HeroInfo>();
 		private List<WarriorInfo> m_Warriors = new List<WarriorInfo>();
 		private WallInfo m_WallInfo;
+		/// <summary>Energy every warrior of this army starts with on top of its own</summary>
+		public float fillingEnergy100;
 		
 		public TechSegment[] techSegments
 		{
@@ -77,7 +79,7 @@ namespace VALRORIO.Data
 			{
 				m_Heroes.Add((HeroInfo)info);
 			}
-			else if (info.isFake)
+			else if (info.Config.isWall)
 			{
 				if (m_WallInfo == null)
 				{
@@ -100,7 +102,7 @@ namespace VALRORIO.Data
 			{
 				if (m_WallInfo != null)
 				{
-					m_WallInfo.health = value;
+					m_WallInfo.life = value;
 				}
 				else
 				{
@@ -137,7 +139,7 @@ namespace VALRORIO.Data
 		{
 			foreach (WarriorInfo info in army.m_Warriors)
 			{
-				if (!info.isFake)
+				if (!info.Config.isWall)
 				{
 					Merge(info, ignoreElite);
 				}
@@ -220,7 +222,7 @@ namespace VALRORIO.Data
 				PlaybackElem.ToInts(warriors),
 				PlaybackElem.ToInts(techSegments),
 				this.levelSpells ?? new int[0],
-				m_BattleConstrains == null ? new int[0] : PlaybackElem.ToInts(m_BattleConstrains.data),
+				m_BattleConstrains == null ? new int[0] : PlaybackElem.ToInts(m_BattleConstrains.protobufConstrains),
 				m_AtkHpSpellsID ?? new int[0],
 			};
 		}
@@ -232,7 +234,7 @@ namespace VALRORIO.Data
 			{
 				foreach (WarriorInfo info in m_Warriors)
 				{
-					if (info.configType == type)
+					if (info.BaseType == type)
 					{
 						list.Add(info);
 					}

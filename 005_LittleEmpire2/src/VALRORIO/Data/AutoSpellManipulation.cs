@@ -37,11 +37,11 @@ namespace VALRORIO.Data
 			Army army;
 			if (isLeft)
 			{
-				army = bm.LeftArmy;
+				army = bm.leftArmy;
 			}
 			else
 			{
-				army = bm.RightArmy;
+				army = bm.rightArmy;
 			}
 
 			// Changes auto-casting for every hero of that side, not for one slot.

@@ -85,8 +85,8 @@ namespace VALRORIO.Data
 			m_SelfDeaths = selfDeaths;
 			m_EnemyDeaths = enemyDeaths;
 			
-			m_SelfSurvival = GetLiveWarriors(playback.selfData.warriorInfos, selfDeaths);
-			m_EnemySurvival = GetLiveWarriors(playback.enemyData.warriorInfos, enemyDeaths);
+			m_SelfSurvival = GetLiveWarriors(playback.LeftArmy.warriorInfos, selfDeaths);
+			m_EnemySurvival = GetLiveWarriors(playback.RightArmy.warriorInfos, enemyDeaths);
 		}
 		
 		/// <summary>
@@ -98,7 +98,7 @@ namespace VALRORIO.Data
 			List<WarriorInfo> results = new List<WarriorInfo>();
 			foreach (WarriorInfo self in warriors)
 			{
-				if (self.isFake)
+				if (self.Config.isWall)
 				{
 					continue;
 				}

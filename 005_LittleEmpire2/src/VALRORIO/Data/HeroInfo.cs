@@ -81,23 +81,23 @@ namespace VALRORIO.Data
 					ArtifactConfig config = ConfigsManager.Instance.GetArtifactConfig(artifactSlots[i], artifactSlots[i + 1]);
 					if (config != null)
 					{
-						if (config.Spell != null)
+						if (config.spell != null)
 						{
-							list.Add(config.Spell);
+							list.Add(config.spell);
 						}
 
 						// When the artifact type has no hero entry, TryGetValue leaves that slot
 						// null, and later loops skip nulls.
-						Config.HeroArtifacts.TryGetValue(config.ArtifactType, out artifactConfigs[i / 2]);
+						Config.reliceReplaceDic.TryGetValue(config.id, out artifactConfigs[i / 2]);
 					}
 				}
 				// Spells granted by the hero artifact entries are added after all the spells
 				// carried by the artifact configs.
 				foreach (HeroArtifactConfig artifactConfig in artifactConfigs)
 				{
-					if (artifactConfig != null && artifactConfig.SpellType > 0)
+					if (artifactConfig != null && artifactConfig.itemExtraPassiveSkillId > 0)
 					{
-						SpellConfig spellConfig = ConfigsManager.Instance.GetSpellConfig(artifactConfig.SpellType, 0);
+						SpellConfig spellConfig = ConfigsManager.Instance.GetSpellConfig(artifactConfig.itemExtraPassiveSkillId, 0);
 						list.Add(spellConfig);
 					}
 				}
@@ -118,9 +118,9 @@ namespace VALRORIO.Data
 						// 这个地方至多只能有一层，就不写循环处理了
 						foreach (HeroArtifactConfig artifactConfig in artifactConfigs)
 						{
-							if (artifactConfig != null && artifactConfig.SourceSpellType == itemType)
+							if (artifactConfig != null && artifactConfig.heroSkillId == itemType)
 							{
-								itemType = artifactConfig.TargetSpellType;
+								itemType = artifactConfig.itemSkillId;
 								break;
 							}
 						}
@@ -206,7 +206,7 @@ namespace VALRORIO.Data
 		{
 			// Monsters serialize only the base warrior record, so GetData and SetData must make
 			// the same category check or the reader's index drifts.
-			if (Config.Category == WarriorCategory.Monster)
+			if (Config.category == WarriorCategory.Monster)
 			{
 				return base.GetData();
 			}
@@ -217,7 +217,7 @@ namespace VALRORIO.Data
 		{
 			base.SetData(datas, ref index, verion);
 
-			if (Config.Category != WarriorCategory.Monster)
+			if (Config.category != WarriorCategory.Monster)
 			{
 				// Order must match GetData: spells, equips, gems, then artifacts, one array each.
 				spellSlots = datas[index++];

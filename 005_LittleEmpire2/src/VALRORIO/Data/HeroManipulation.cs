@@ -44,11 +44,11 @@ namespace VALRORIO.Data
 			Army army;
 			if (isLeft)
 			{
-				army = bm.LeftArmy;
+				army = bm.leftArmy;
 			}
 			else
 			{
-				army = bm.RightArmy;
+				army = bm.rightArmy;
 			}
 			return army.GetHero(slotIndex);
 		}

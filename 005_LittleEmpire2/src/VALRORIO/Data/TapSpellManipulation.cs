@@ -33,7 +33,7 @@ namespace VALRORIO.Data
 			{
 				// A negative result means the cast was rejected; the code is forwarded so the
 				// failure can be reported.
-				int result = hero.SpellCaster.TapToLaunchSpell(spellType);
+				int result = hero.spellBehavior.TapToLaunchSpell(spellType);
 				if (result < 0)
 				{
 					// A hero that can't be found in the slot is skipped silently.

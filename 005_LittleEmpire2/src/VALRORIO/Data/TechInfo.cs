@@ -148,7 +148,7 @@ namespace VALRORIO.Data
 
 		public void Affect(Warrior warrior)
 		{
-			bool isHero = warrior.IsHero;
+			bool isHero = warrior.config.isHero;
 			foreach (TechItem item in items.Values)
 			{
 				bool effective = false;

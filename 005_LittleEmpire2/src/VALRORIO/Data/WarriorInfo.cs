@@ -19,6 +19,10 @@ namespace VALRORIO.Data
 		public long tag;
 		public int life;
 		public int speed;
+		public int exp;
+		public int expReward;
+		/// <summary>Slot in the army's hero list; -1 for a warrior called up in battle</summary>
+		public int heroId;
 
 		public readonly WarriorConfig Config;
 
@@ -55,32 +59,32 @@ namespace VALRORIO.Data
 
 		public int BaseType
 		{
-			get { return Config.BaseType; }
+			get { return Config.ID; }
 		}
 
 		public bool IsFlying
 		{
-			get { return Config.IsFlying; }
+			get { return Config.isAirborne; }
 		}
 
 		public bool IsRanged
 		{
-			get { return Config.IsRanged; }
+			get { return Config.isRanged; }
 		}
 
 		public bool IsBoss
 		{
-			get { return Config.IsBoss; }
+			get { return Config.isBoss; }
 		}
 
 		public bool IsBuilding
 		{
-			get { return Config.IsBuilding; }
+			get { return Config.isBuilding; }
 		}
 
 		public bool IsSummoned
 		{
-			get { return Config.IsSummoned; }
+			get { return Config.isSummoned; }
 		}
 
 		public int Level
@@ -95,12 +99,12 @@ namespace VALRORIO.Data
 
 		public int Width
 		{
-			get { return Config.Width; }
+			get { return (int)Config.width; }
 		}
 
 		public int Height
 		{
-			get { return Config.Height; }
+			get { return (int)Config.height; }
 		}
 
 		public VALRORIO.Configs.WarriorConfig WarriorConfig
@@ -195,9 +199,9 @@ namespace VALRORIO.Data
 			{
 				new int[]
 				{
-					Config.BaseType, /*baseType*/
+					Config.ID, /*baseType*/
 					level, /*level */
-					Config.MType, /*mType*/
+					Config.upgrade, /*mType*/
 					x, /*fx*/
 					y, /*fy*/
 					reserved, /*bit reserved*/

@@ -245,15 +245,15 @@ namespace VALRORIO.Highlord
             foreach (PBConditionsConf confs in conf.conditionsConf)
             {
                 Conditions conditions = new Conditions();
-                conditions.gid = confs.gid;
-                conditions.conditionArray = new Condition[confs.condition.Count];
+                conditions.id = confs.gid;
+                conditions.cs = new Condition[confs.condition.Count];
                 for (int i = 0; i < confs.condition.Count; i++)
                 {
-                    conditions.conditionArray[i] = LoadOneCondition(confs.condition[i]);
+                    conditions.cs[i] = LoadOneCondition(confs.condition[i]);
                 }
                 // Add throws on a duplicate conditions gid, so every gid in conditionsConf must be
                 // unique.
-                resultMap.Add(conditions.gid, conditions);
+                resultMap.Add(conditions.id, conditions);
             }
             return resultMap;
         }
@@ -488,16 +488,16 @@ namespace VALRORIO.Highlord
         void AddEquipConfigAbility(EquipConfig equipConfig, int i, PBEquipAttributeConf confPB)
         {
             var attrType = (AbilityType)Enum.Parse(typeof(AbilityType), confPB.attrType);
-            equipConfig.attrs[i] = attrType;
+            equipConfig.abtype[i] = attrType;
             if (Ability.IsScaleAbilityType(attrType))
             {
-                equipConfig.initVal[i] = ValueToScale((float)confPB.initValue);
-                equipConfig.attrGrowth[i] = ValueToScale((float)confPB.attrGrowth);
+                equipConfig.baseAbValue[i] = ValueToScale((float)confPB.initValue);
+                equipConfig.increment[i] = ValueToScale((float)confPB.attrGrowth);
             }
             else
             {
-                equipConfig.initVal[i] = (float)confPB.initValue;
-                equipConfig.attrGrowth[i] = (float)confPB.attrGrowth;
+                equipConfig.baseAbValue[i] = (float)confPB.initValue;
+                equipConfig.increment[i] = (float)confPB.attrGrowth;
             }
         }
 
@@ -509,13 +509,13 @@ namespace VALRORIO.Highlord
             {
                 var equipConfig = new EquipConfig(equipConfPB.gid);
                 equipMap[equipConfPB.gid] = equipConfig;
-                equipConfig.quality = equipConfPB.quality;
+                equipConfig.rank = equipConfPB.quality;
                 // Base attributes fill the first slots and power-up attributes follow them, offset
                 // by attrList.Count.
                 int attributeCount = equipConfPB.attrList.Count + equipConfPB.powerupAttrList.Count;
-                equipConfig.attrs = new AbilityType[attributeCount];
-                equipConfig.initVal = new float[attributeCount];
-                equipConfig.attrGrowth = new float[attributeCount];
+                equipConfig.abtype = new AbilityType[attributeCount];
+                equipConfig.baseAbValue = new float[attributeCount];
+                equipConfig.increment = new float[attributeCount];
                 for (int i = 0; i < equipConfPB.attrList.Count; i++)
                 {
                     PBEquipAttributeConf confPB = equipConfPB.attrList[i];
@@ -535,12 +535,12 @@ namespace VALRORIO.Highlord
         {
             if (skillConfPB.attackTypeEnumSpecified)
             {
-                skillConfig.attackType = (AttackType) Enum.Parse(typeof (AttackType), skillConfPB.attackTypeEnum.ToString(), true);
+                skillConfig.executeType = (AttackType) Enum.Parse(typeof (AttackType), skillConfPB.attackTypeEnum.ToString(), true);
             }
             skillConfig.cooldown = skillConfPB.cooldown;
             skillConfig.triggerPossibility = skillConfPB.triggerPossibility;
             skillConfig.triggerType = (SpellConfig.TriggerType) Enum.Parse(typeof (SpellConfig.TriggerType), skillConfPB.triggerTypeEnum.ToString(), true);
-            skillConfig.spellType = skillConfPB.spellType;
+            skillConfig.ID = skillConfPB.spellType;
             skillConfig.energyCost = skillConfPB.energeCost;
             skillConfig.hurtDuration = skillConfPB.hurtDuration;
             if (skillConfPB.spellExecuteTypeEnumSpecified)
@@ -576,7 +576,7 @@ namespace VALRORIO.Highlord
                     var time = new SpellConfig.AttackTime();
                     time.execute = skillConfPB.attackDoTimes[i];
                     time.total = skillConfPB.attackTotalTimes[i];
-                    time.weight = skillConfPB.animationWeights[i];
+                    time.dynamicScale = skillConfPB.animationWeights[i];
                     time.round = i;
                     skillConfig.attackTimes[i] = time;
                 }
@@ -588,7 +588,7 @@ namespace VALRORIO.Highlord
                 skillConfig.attackTimes[0].execute = skillConfPB.attackDoTime;
                 skillConfig.attackTimes[0].total = skillConfPB.attackTotalTime;
                 skillConfig.attackTimes[0].round = 0;
-                skillConfig.attackTimes[0].weight = 1;
+                skillConfig.attackTimes[0].dynamicScale = 1;
             }
 
             skillConfig.interruptPower = skillConfPB.interruptPower;
@@ -677,7 +677,7 @@ namespace VALRORIO.Highlord
                 param1,
                 effectConfPB.extra2);
 
-            effectConfig.targetSelector = (EffectConfig.TargetSelector)Enum.Parse(
+            effectConfig.Selector = (EffectConfig.TargetSelector)Enum.Parse(
                 typeof(EffectConfig.TargetSelector),
                 effectConfPB.targetSelectorEnum.ToString(),
                 true);
@@ -686,12 +686,12 @@ namespace VALRORIO.Highlord
             // unset when no target is specified.
             if (effectConfPB.registerTargetEnumSpecified)
             {
-                effectConfig.registerTarget = (EffectConfig.RegisterTarget)Enum.Parse(
+                effectConfig.RegisterOn = (EffectConfig.RegisterTarget)Enum.Parse(
                     typeof(EffectConfig.RegisterTarget),
                     effectConfPB.registerTargetEnum.ToString(),
                     true);
 
-                effectConfig.registerMoment = (EffectConfig.RegisterMoment)Enum.Parse(
+                effectConfig.Moment = (EffectConfig.RegisterMoment)Enum.Parse(
                     typeof(EffectConfig.RegisterMoment),
                     effectConfPB.registerMomentEnum.ToString(),
                     true);
@@ -700,11 +700,11 @@ namespace VALRORIO.Highlord
             if (effectConfPB.conditionID > 0)
             {
                 // The indexer throws when a positive conditionID is missing from the map.
-                effectConfig.conditions = conditionsMap[effectConfPB.conditionID];
+                effectConfig.ValidConditions = conditionsMap[effectConfPB.conditionID];
             }
             if (effectConfPB.flags.Count > 0)
             {
-                effectConfig.flags = effectConfPB.flags.ToArray();
+                effectConfig.Buffers = effectConfPB.flags.ToArray();
             }
             return effectConfig;
         }
@@ -765,7 +765,7 @@ namespace VALRORIO.Highlord
                         {
                             list.Add(CreateEffectConfig(effectConfPB, conditionsMap));
                         }
-                        skillConfig.effects = list.ToArray();
+                        skillConfig.effectsConfig = list.ToArray();
                     }
                     else if (cachedEffects != null)
                     {
@@ -774,11 +774,11 @@ namespace VALRORIO.Highlord
                         {
                             list.Add(CreateEffectConfig(effectConfPB, conditionsMap));
                         }
-                        skillConfig.effects = list.ToArray();
+                        skillConfig.effectsConfig = list.ToArray();
                     }
                     else
                     {
-                        skillConfig.effects = new EffectConfig[0];
+                        skillConfig.effectsConfig = new EffectConfig[0];
                     }
                 }
             }

@@ -28,10 +28,10 @@ namespace VALRORIO.Highlord {
         return null;
       } else {
         VALRORIO.Data.PlaybackData dst = new VALRORIO.Data.PlaybackData();
-        dst.versionId = src.versionId;
-        dst.configVersionId = src.configVersionId;
-        dst.mode = (int)src.mode;
-        dst.randomSeed = src.randomSeed;
+        dst.versionId = src.Version;
+        dst.configVersionId = src.ShardKey;
+        dst.mode = (int)src.BattleMode;
+        dst.randomSeed = src.RandSeed;
 
         // Clearing first keeps a reused message from appending onto stale data.
         dst.leftArmyData.Clear();

@@ -178,7 +178,7 @@ namespace VALRORIO.Highlord {
     /// a listed one adds its employment weight times level plus one.
     /// </summary>
     float ComputeSpell(HeroInfo hero) {
-      int[] spells = hero.spells;
+      int[] spells = hero.Spells;
       if (spells == null) {
         return 0f;
       }
@@ -189,7 +189,7 @@ namespace VALRORIO.Highlord {
         int id = spells[i];
         int level = spells[i + 1];
         
-        if (hero.config.heroSpellDict.TryGetValue(id, out employment)) {
+        if (hero.Config.skillBarIndexMap.TryGetValue(id, out employment)) {
           result += gems_.heroSpellScales[employment] * (level + 1);
         }
       }
@@ -218,7 +218,7 @@ namespace VALRORIO.Highlord {
     /// scale times level plus one, plus a combine bonus when the hero config lists that artifact.
     /// </summary>
     float ComputeArtifact(HeroInfo hero) {
-      int[] artifacts = hero.artifacts;
+      int[] artifacts = hero.Artifacts;
 
       if (artifacts == null) {
         return 0f;
@@ -233,8 +233,8 @@ namespace VALRORIO.Highlord {
         result += (float)(gems_.artifactBase * Math.Sqrt(artifact.abilityValue) * gems_.artifactAbilityScale * (level + 1));
 
         HeroArtifactConfig heroArtifactConfig = null;
-        if (hero.config.heroArtifacts.TryGetValue(id, out heroArtifactConfig)) {
-          result += gems_.GetCombinePowerRank(heroArtifactConfig.powerId);
+        if (hero.Config.reliceReplaceDic.TryGetValue(id, out heroArtifactConfig)) {
+          result += gems_.GetCombinePowerRank(heroArtifactConfig.gid);
         }
       }
 
@@ -245,12 +245,12 @@ namespace VALRORIO.Highlord {
     /// Every team built from the hero's team types and the given repository adds its combine power.
     /// </summary>
     float ComputeTeam(HeroInfo hero, int[] teamRepository) {
-      int[] types = hero.config.heroTeam;
+      int[] types = hero.Config.heroRelatedPart;
       float result = 0f;
 
       Team[] teams = ConfigsManager.Instance.GetBuiltTeams(types, teamRepository);
       foreach (Team t in teams) {
-        result += gems_.GetCombinePowerRank(t.powerId);
+        result += gems_.GetCombinePowerRank(t.ID);
       }
 
       return result;
@@ -259,12 +259,12 @@ namespace VALRORIO.Highlord {
     public float ComputeHero(HeroInfo hero, int[] teamRepository) {
       float result = 0f;
       // Base grows linearly with battle level, e.g. base 50, scale 2, level 10 gives 70.
-      result += gems_.heroBase + gems_.heroLevelScale * hero.battleLevel;
-      result += ComputeEquip(hero.equipment);
-      result += gems_.heroHpScale * hero.config.heroHp;
+      result += gems_.heroBase + gems_.heroLevelScale * hero.level;
+      result += ComputeEquip(hero.Equips);
+      result += gems_.heroHpScale * hero.Config.upgradeHPScale;
 
       result += ComputeSpell(hero);
-      result += ComputeGem(hero.gems);
+      result += ComputeGem(hero.Gems);
       result += ComputeArtifact(hero);
       result += ComputeTeam(hero, teamRepository);
 
@@ -277,30 +277,30 @@ namespace VALRORIO.Highlord {
     /// </summary>
     public float Compute(ArmyInfo armyInfo) {
       float result = 0;
-      int[] gems = armyInfo.powers;
+      int[] gems = armyInfo.levelSpells;
       int armyLevel;
-      if (armyInfo.skillsIndexes == null || armyInfo.skillsIndexes.Length == 0) {
+      if (armyInfo.techLevelSpells == null || armyInfo.techLevelSpells.Length == 0) {
         armyLevel = 0;
       } else {
-        armyLevel = armyInfo.skillsIndexes[0];
+        armyLevel = armyInfo.techLevelSpells[0];
       }
-      foreach (WarriorInfo warriorInfo in armyInfo.warriors) {
+      foreach (WarriorInfo warriorInfo in armyInfo.warriorInfos) {
         result += Compute(warriorInfo, gems, armyLevel);
       }
       TechInfo tech = null;
-      if (armyInfo.techs != null && armyInfo.techs.Length > 0) {
-        tech = armyInfo.techs[0].tech;
+      if (armyInfo.techSegments != null && armyInfo.techSegments.Length > 0) {
+        tech = armyInfo.techSegments[0].Tech;
       }
 
       return result;
     }
 
     float Compute(WarriorInfo warriorInfo, int[] gems, int armyLevel) {
-      if (warriorInfo.isSoldier) {
-        return gems_.GetSoldierPowerRank(warriorInfo.type, warriorInfo.battleLevel);
-      } else if (warriorInfo.isMonster) {
-        return gems_.GetMonsterPowerRank(warriorInfo.type, warriorInfo.battleLevel);
-      } else if (warriorInfo.isHero) {
+      if (warriorInfo.Config.isSolider) {
+        return gems_.GetSoldierPowerRank(warriorInfo.BaseType, warriorInfo.level);
+      } else if (warriorInfo.Config.isMonster) {
+        return gems_.GetMonsterPowerRank(warriorInfo.BaseType, warriorInfo.level);
+      } else if (warriorInfo.Config.isHero) {
         // Heroes must be HeroInfo instances, since the cast throws otherwise.
         return ComputeHero((HeroInfo)warriorInfo, gems) + armyLevel;
       } else {
