@@ -1,0 +1,55 @@
+using com.zenmera.highlordserver.proto.rpc;
+using LittleEmpire2.GameLogic.Controller;
+using LittleEmpire2.GameLogic.UI;
+
+namespace LittleEmpire2.GameLogic.HttpMsgHandle
+{
+    /// <summary>
+    /// Mail replies. Downloaded mail goes into the mail store; the waiting caller gets the reply,
+    /// or null when the server refused it.
+    /// </summary>
+    public static class HttpMailHandler
+    {
+        /// <summary>
+        /// One callback for every mail operation, set by the sender of the latest one.
+        /// </summary>
+        public static System.Action<PBBaseMessage> OnMessageRecv;
+
+        public static void HandleMailOperationResponse(PBBaseMessage msg)
+        {
+            PBMailOperationMessage message = msg.mailOperation;
+            if (message.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(message.commonResponse);
+                MailController.Instance.AddMails(message.response.mail);
+            }
+            else
+            {
+                Logger.Log("error code:" + message.commonResponse.error);
+                UICommon.ShowNetErrorCode(message.commonResponse.error, null);
+            }
+            if (OnMessageRecv != null)
+            {
+                OnMessageRecv(message.commonResponse.success ? msg : null);
+            }
+        }
+
+        /// <summary>
+        /// The sender hands its callback to the request itself, so only the common response is
+        /// applied here.
+        /// </summary>
+        public static void HandleMailSendResponse(PBBaseMessage msg)
+        {
+            PBSendMailMessage message = msg.sendMail;
+            if (message.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(message.commonResponse);
+            }
+            else
+            {
+                Logger.Log("error code:" + message.commonResponse.error);
+                UICommon.ShowNetErrorCode(message.commonResponse.error, null);
+            }
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using com.zenmera.highlordserver.proto.rpc;
+using com.zenmera.highlordserver.proto.view;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI;
+
+namespace LittleEmpire2.GameLogic.HttpMsgHandle
+{
+    /// <summary>
+    /// Arena replies: the opponents and the top ranks go into the battle list data and the open
+    /// battle list is redrawn. Region rank and spy have no payload and their senders send nothing.
+    /// </summary>
+    public static class HttpPvpHandle
+    {
+        public static void HandleGetPVPRegionRankResponse(PBBaseMessage msg)
+        {
+        }
+
+        public static void HandleSpyUserHeroResponse(PBBaseMessage msg)
+        {
+        }
+
+        public static void HandleGetPVPTopRankResponse(PBBaseMessage msg)
+        {
+            PBGetPVPTopRankMessage message = msg.getPVPTopRank;
+            if (!message.commonResponse.success)
+            {
+                Logger.Log("error code:" + message.commonResponse.error);
+                UICommon.ShowNetErrorCode(message.commonResponse.error, null);
+                return;
+            }
+            CommonResponseHandle.Handle(message.commonResponse);
+            DataSysBattleList battleList = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleList) as DataSysBattleList;
+            battleList.topList.Clear();
+            foreach (PBViewPVPRankItem item in message.response.topRankItems)
+            {
+                battleList.topList[item.id] = new TopListItemInfo { rankItem = item };
+            }
+            BattleListFrame.instance.Refresh();
+        }
+
+        public static void HandleFindPVPOpponentResponse(PBBaseMessage msg)
+        {
+            PBFindPVPOpponentMessage message = msg.findPVPOpponent;
+            if (!message.commonResponse.success)
+            {
+                Logger.Log("error code:" + message.commonResponse.error);
+                UICommon.ShowNetErrorCode(message.commonResponse.error, null);
+                return;
+            }
+            CommonResponseHandle.Handle(message.commonResponse);
+            DataSysBattleList battleList = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleList) as DataSysBattleList;
+            battleList.battleUsers.Clear();
+            foreach (PBViewPVPOpponent opponent in message.response.opps)
+            {
+                battleList.battleUsers[opponent.userSimple.id] = new BattleItemInfo { index = battleList.battleUsers.Count, pvpOpponent = opponent };
+            }
+            BattleListFrame.instance.Refresh();
+        }
+    }
+}
