@@ -10,68 +10,68 @@ namespace com.zenmera.highlord
         private static com.zenmera.highlordserver.proto.config.PBAbilityType Read(com.zenmera.highlordserver.proto.config.PBAbilityType _, global::ProtoBuf.ProtoReader source)
         {
             com.zenmera.highlordserver.proto.config.PBAbilityType value = default;
-            // Enums travel as plain varint int32. Zero is a valid value here, mapped to None, not
+            // Enums travel as plain varint int32. Zero is a valid value here, mapped to hp, not
             // a marker for "absent".
             int raw = source.ReadInt32();
             switch (raw)
             {
-                case 0: value = com.zenmera.highlordserver.proto.config.PBAbilityType.None; break;
-                case 1: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Hp; break;
-                case 2: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Mana; break;
-                case 3: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Rage; break;
-                case 4: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Att; break;
-                case 5: value = com.zenmera.highlordserver.proto.config.PBAbilityType.MAtt; break;
-                case 6: value = com.zenmera.highlordserver.proto.config.PBAbilityType.ArmorDef; break;
-                case 7: value = com.zenmera.highlordserver.proto.config.PBAbilityType.MagicDef; break;
-                case 8: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Hit; break;
-                case 9: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Parry; break;
-                case 10: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Critical; break;
-                case 11: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Tenacity; break;
-                case 12: value = com.zenmera.highlordserver.proto.config.PBAbilityType.CriticalDamage; break;
-                case 13: value = com.zenmera.highlordserver.proto.config.PBAbilityType.HpStealRatio; break;
-                case 14: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Reflect; break;
-                case 15: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Stun; break;
-                case 16: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Sneer; break;
-                case 17: value = com.zenmera.highlordserver.proto.config.PBAbilityType.ResistCriticalDamage; break;
-                case 18: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Weak; break;
-                case 19: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Ambush; break;
-                case 20: value = com.zenmera.highlordserver.proto.config.PBAbilityType.UncontrollableRate; break;
-                case 21: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Air; break;
-                case 22: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Insect; break;
-                case 23: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Earth; break;
-                case 24: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Ice; break;
-                case 25: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Fire; break;
-                case 26: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Metal; break;
-                case 27: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Ice2; break;
-                case 28: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Insect2; break;
-                case 29: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Fire2; break;
-                case 30: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Metal2; break;
-                case 31: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Earth2; break;
-                case 32: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Air2; break;
-                case 33: value = com.zenmera.highlordserver.proto.config.PBAbilityType.AttSpeed; break;
-                case 34: value = com.zenmera.highlordserver.proto.config.PBAbilityType.MoveSpeed; break;
-                case 35: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Critical2; break;
-                case 36: value = com.zenmera.highlordserver.proto.config.PBAbilityType.CriticalDamage2; break;
-                case 37: value = com.zenmera.highlordserver.proto.config.PBAbilityType.HpMax; break;
-                case 38: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Reborn; break;
-                case 39: value = com.zenmera.highlordserver.proto.config.PBAbilityType.AttrMaxLimit; break;
-                case 40: value = com.zenmera.highlordserver.proto.config.PBAbilityType.FatalBlow; break;
-                case 41: value = com.zenmera.highlordserver.proto.config.PBAbilityType.FatalBlowResist; break;
-                case 42: value = com.zenmera.highlordserver.proto.config.PBAbilityType.FatalDamage; break;
-                case 43: value = com.zenmera.highlordserver.proto.config.PBAbilityType.FatalDamageResist; break;
-                case 44: value = com.zenmera.highlordserver.proto.config.PBAbilityType.HealEffect; break;
-                case 45: value = com.zenmera.highlordserver.proto.config.PBAbilityType.CritDamageDec; break;
-                case 46: value = com.zenmera.highlordserver.proto.config.PBAbilityType.CritTenacity; break;
-                case 47: value = com.zenmera.highlordserver.proto.config.PBAbilityType.CounterBuff; break;
-                case 48: value = com.zenmera.highlordserver.proto.config.PBAbilityType.CounterBuffResist; break;
-                case 49: value = com.zenmera.highlordserver.proto.config.PBAbilityType.CounterDebuff; break;
-                case 50: value = com.zenmera.highlordserver.proto.config.PBAbilityType.CounterDebuffResist; break;
-                case 51: value = com.zenmera.highlordserver.proto.config.PBAbilityType.TenacityRecover; break;
-                case 52: value = com.zenmera.highlordserver.proto.config.PBAbilityType.HpRecoverRatio; break;
-                case 53: value = com.zenmera.highlordserver.proto.config.PBAbilityType.HpDecInjure; break;
-                case 54: value = com.zenmera.highlordserver.proto.config.PBAbilityType.Treatment; break;
-                case 55: value = com.zenmera.highlordserver.proto.config.PBAbilityType.ManaRecoverRatio; break;
-                // A number with no matching case throws instead of falling back to None. Config
+                case 0: value = com.zenmera.highlordserver.proto.config.PBAbilityType.hp; break;
+                case 1: value = com.zenmera.highlordserver.proto.config.PBAbilityType.maxHp; break;
+                case 2: value = com.zenmera.highlordserver.proto.config.PBAbilityType.physicalArmor; break;
+                case 3: value = com.zenmera.highlordserver.proto.config.PBAbilityType.magicArmor; break;
+                case 4: value = com.zenmera.highlordserver.proto.config.PBAbilityType.damageFree; break;
+                case 5: value = com.zenmera.highlordserver.proto.config.PBAbilityType.attack; break;
+                case 6: value = com.zenmera.highlordserver.proto.config.PBAbilityType.ap; break;
+                case 7: value = com.zenmera.highlordserver.proto.config.PBAbilityType.realPhysical; break;
+                case 8: value = com.zenmera.highlordserver.proto.config.PBAbilityType.realMagic; break;
+                case 9: value = com.zenmera.highlordserver.proto.config.PBAbilityType.killToHeal; break;
+                case 10: value = com.zenmera.highlordserver.proto.config.PBAbilityType.autoHp; break;
+                case 11: value = com.zenmera.highlordserver.proto.config.PBAbilityType.poison; break;
+                case 12: value = com.zenmera.highlordserver.proto.config.PBAbilityType.critical; break;
+                case 13: value = com.zenmera.highlordserver.proto.config.PBAbilityType.miss; break;
+                case 14: value = com.zenmera.highlordserver.proto.config.PBAbilityType.shoot; break;
+                case 15: value = com.zenmera.highlordserver.proto.config.PBAbilityType.tenacity; break;
+                case 16: value = com.zenmera.highlordserver.proto.config.PBAbilityType.throughAttackScale; break;
+                case 17: value = com.zenmera.highlordserver.proto.config.PBAbilityType.coolDownScale; break;
+                case 18: value = com.zenmera.highlordserver.proto.config.PBAbilityType.moveSpeedScale; break;
+                case 19: value = com.zenmera.highlordserver.proto.config.PBAbilityType.violenceScale; break;
+                case 20: value = com.zenmera.highlordserver.proto.config.PBAbilityType.hpScale; break;
+                case 21: value = com.zenmera.highlordserver.proto.config.PBAbilityType.attackScale; break;
+                case 22: value = com.zenmera.highlordserver.proto.config.PBAbilityType.apScale; break;
+                case 23: value = com.zenmera.highlordserver.proto.config.PBAbilityType.physicalArmorScale; break;
+                case 24: value = com.zenmera.highlordserver.proto.config.PBAbilityType.magicArmorScale; break;
+                case 25: value = com.zenmera.highlordserver.proto.config.PBAbilityType.healScale; break;
+                case 26: value = com.zenmera.highlordserver.proto.config.PBAbilityType.energy; break;
+                case 27: value = com.zenmera.highlordserver.proto.config.PBAbilityType.energyRestorePerSec; break;
+                case 28: value = com.zenmera.highlordserver.proto.config.PBAbilityType.energyRestorePerKill; break;
+                case 29: value = com.zenmera.highlordserver.proto.config.PBAbilityType.energyReduce; break;
+                case 30: value = com.zenmera.highlordserver.proto.config.PBAbilityType.faint; break;
+                case 31: value = com.zenmera.highlordserver.proto.config.PBAbilityType.stone; break;
+                case 32: value = com.zenmera.highlordserver.proto.config.PBAbilityType.interruptPower; break;
+                case 33: value = com.zenmera.highlordserver.proto.config.PBAbilityType.steelArmorPower; break;
+                case 34: value = com.zenmera.highlordserver.proto.config.PBAbilityType.shield; break;
+                case 35: value = com.zenmera.highlordserver.proto.config.PBAbilityType.superShield; break;
+                case 36: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v0; break;
+                case 37: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v1; break;
+                case 38: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v2; break;
+                case 39: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v3; break;
+                case 40: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v4; break;
+                case 41: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v5; break;
+                case 42: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v6; break;
+                case 43: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v7; break;
+                case 44: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v8; break;
+                case 45: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v9; break;
+                case 46: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v10; break;
+                case 47: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v11; break;
+                case 48: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v12; break;
+                case 49: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v13; break;
+                case 50: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v14; break;
+                case 51: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v15; break;
+                case 52: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v16; break;
+                case 53: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v17; break;
+                case 54: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v18; break;
+                case 55: value = com.zenmera.highlordserver.proto.config.PBAbilityType.v19; break;
+                // A number with no matching case throws instead of falling back to hp. Config
                 // data written with newer ability types cannot be read until their cases are added
                 // above.
                 default: source.ThrowEnumException(typeof(com.zenmera.highlordserver.proto.config.PBAbilityType), raw); break;
