@@ -70,10 +70,10 @@ namespace LittleEmpire2
                 LogicObj obj = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(action.fromWarrior);
                 // With a model, the offset is turned into world space by the model transform, so
                 // it follows rotation and scale.
-                if (null != obj && null != obj.BaseModel)
+                if (null != obj && null != obj.GameObj)
                 {
                     Vector3 offset = new Vector3(startY2, startY3, startZ2);
-                    Vector3 worldOffset = obj.BaseModel.transform.TransformPoint(offset);
+                    Vector3 worldOffset = obj.GameObj.transform.TransformPoint(offset);
                     startX = worldOffset.x;
                     startZ = worldOffset.z;
                     startY = worldOffset.y;

@@ -1112,7 +1112,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				if (comp.isSelfArmy)
 				{
 					comp.SetGridsActive(false);
-					App.CurGame.LogicSceneMgr.DestroyLogicObj(logic.dwId);
+					App.CurGame.LogicSceneMgr.DestroyLogicObj(logic.ID);
 				}
 			}
 
@@ -1548,10 +1548,10 @@ namespace LittleEmpire2.GameLogic.GameState
                     comp.SetCharacterInfo(new SelectCharacterIDs(0, w.warriorId), false, left);
                     comp.InitRect(gr);
 
-                    found.gbc.transform.Rotate(Vector3.up, left ? 90 : -90);
+                    found.GameObj.transform.Rotate(Vector3.up, left ? 90 : -90);
                     if (warriorConf.mirror == 1 && !left)
                     {
-                        found.gbc.transform.localScale = new Vector3(-1, 1, 1);
+                        found.GameObj.transform.localScale = new Vector3(-1, 1, 1);
                     }
                     // Left units are measured from IncPos going down in x by (row + 1) cells, and
                     // right units from DecPos going up by row cells. Both are then offset by half
@@ -1564,15 +1564,15 @@ namespace LittleEmpire2.GameLogic.GameState
                         + new Vector3(w.rowIndex, 0, -w.colIndex) * 0.62f
                         + new Vector3(gr.colCount, 0, -gr.rowCount) * 0.5f * 0.62f;
 
-                    found.gbc.transform.position = target;
+                    found.GameObj.transform.position = target;
 
                     // The prepare rect is centred on the placed position. Its size is the
                     // footprint in cells times 0.62.
                     comp.SetPrepareRect(new Rect(
-                        found.gbc.transform.position.x - gr.colCount * 0.5f * 0.62f,
-                         found.gbc.transform.position.z - gr.rowCount * 0.5f * 0.62f, gr.colCount * 0.62f, gr.rowCount * 0.62f));
+                        found.GameObj.transform.position.x - gr.colCount * 0.5f * 0.62f,
+                         found.GameObj.transform.position.z - gr.rowCount * 0.5f * 0.62f, gr.colCount * 0.62f, gr.rowCount * 0.62f));
 
-                    Animation tempAni = found.gbc.animation;
+                    Animation tempAni = found.GameObj.animation;
                     // A random start point in the idle loop keeps neighbouring units from
                     // animating in step.
                     tempAni["idle"].normalizedTime = UnityEngine.Random.Range(0, 1.0f);
@@ -2057,7 +2057,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			{
 				#region 设定战斗过程的策划需求动画状态，只播放已经做好的简单形式
 
-				Animation tempAni = t.gbc.animation;
+				Animation tempAni = t.GameObj.animation;
 				tempAni["walk"].wrapMode = WrapMode.Loop;
 				tempAni.Play("walk");
 

@@ -147,18 +147,18 @@ namespace LittleEmpire2.GameLogic.GameState
 
                 // The placeholder object takes the server key so that later updates can find it
                 // through GetObjByServerId.
-                logicObj.ObjId = building.key;
+                logicObj.ServerID = building.key;
                 DataSysSoldierRecruitment dataSysSr = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
                 // BarrackId is set to the new building for every type, not just barracks.
-                dataSysSr.BarrackId = logicObj.ObjId;
+                dataSysSr.BarrackId = logicObj.ServerID;
 
-                SampleBuildingDataComp dataComp = logicObj.GetComp((int)LogicObjs.Building.CompID.SAMPLE_BUILDING_DATA_COM) as SampleBuildingDataComp;
+                SampleBuildingDataComp dataComp = logicObj.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
                 dataComp.ServerBuilding = building;
 
-                logicObj.FSM.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_CONSTRUCTING);
+                logicObj.StateMgr.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_CONSTRUCTING);
                 if (building.type == BUILDINGTYPE_BARRACK || building.type == BUILDINGTYPE_ARCHER_TOWER)
                 {
-                    dataSysSr.AddUnitSoldierInfo(logicObj.ObjId);
+                    dataSysSr.AddUnitSoldierInfo(logicObj.ServerID);
                 }
 
                 if (building.type == BUILDINGTYPE_ARMYCAMP ||
@@ -206,14 +206,14 @@ namespace LittleEmpire2.GameLogic.GameState
 
                     if (bconf.buildCamera == 1)
                     {
-                        ai.SetCacheSurroundingCenterPosition(logicObj.GoBase.transform.position);
+                        ai.SetCacheSurroundingCenterPosition(logicObj.GameObj.transform.position);
                     }
                 }
                 else
                 {
                     if (bconf.buildCamera == 1)
                     {
-                        ai.PlaySurroundingEffect(logicObj.GoBase.transform.position, null);
+                        ai.PlaySurroundingEffect(logicObj.GameObj.transform.position, null);
                     }
                 }
           
@@ -243,9 +243,9 @@ namespace LittleEmpire2.GameLogic.GameState
 
                 // logicObj.ObjId is still read after the immediate destroy, to remove the
                 // recruitment unit.
-                App.CurGame.LogicSceneMgr.DestroyLogicObjImm(logicObj.Id);
+                App.CurGame.LogicSceneMgr.DestroyLogicObjImm(logicObj.ID);
                 DataSysSoldierRecruitment dataSysSr = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
-                dataSysSr.DeleteUnit(logicObj.ObjId);
+                dataSysSr.DeleteUnit(logicObj.ServerID);
 
                 sysBuildings.DelBuilding(building);
 
@@ -371,7 +371,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 return;
             }
 
-            SampleBuildingDataComp dataComp = logicObj.GetComp((int)LogicObjs.Building.CompID.SAMPLE_BUILDING_DATA_COM) as SampleBuildingDataComp;
+            SampleBuildingDataComp dataComp = logicObj.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
             if (dataComp == null)
             {
                 return;
@@ -379,7 +379,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             dataComp.ServerBuilding = building;
 
-            logicObj.FSM.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_PRODUCING);
+            logicObj.StateMgr.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_PRODUCING);
 
             if (building.type == BUILDINGTYPE_BARRACK || building.type == BUILDINGTYPE_ARCHER_TOWER)
             {
@@ -394,17 +394,17 @@ namespace LittleEmpire2.GameLogic.GameState
         private void UpgradeResponse(PBViewBuilding building)
         {
             LogicObj logicObj = App.CurGame.LogicSceneMgr.GetObjByServerId(building.key);
-            SampleBuildingDataComp dataComp = logicObj.GetComp((int)LogicObjs.Building.CompID.SAMPLE_BUILDING_DATA_COM) as SampleBuildingDataComp;
+            SampleBuildingDataComp dataComp = logicObj.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
 
             dataComp.ServerBuilding = building;
 
-            logicObj.FSM.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_CONSTRUCTING);
+            logicObj.StateMgr.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_CONSTRUCTING);
         }
 
         private void HarvestResponse(PBViewBuilding building)
         {
             LogicObj logicObj = App.CurGame.LogicSceneMgr.GetObjByServerId(building.key);
-            SampleBuildingDataComp dataComp = logicObj.GetComp((int)LogicObjs.Building.CompID.SAMPLE_BUILDING_DATA_COM) as SampleBuildingDataComp;
+            SampleBuildingDataComp dataComp = logicObj.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
 
             // The switch uses the status stored before this update, which tells what just
             // finished. The stored building is replaced with the new one only inside each case.
@@ -434,22 +434,22 @@ namespace LittleEmpire2.GameLogic.GameState
                     // This only runs for a gold mine whose state shows the harvest as ready. The
                     // gold number shown is the user's ProductGold.
                     if (dataComp.ServerBuilding.type == BUILDINGTYPE_GOLDMINE &&
-                        logicObj.FSM.CurrentState is SampleBuildingProduceCompleteState)
+                        logicObj.StateMgr.mCurState is SampleBuildingProduceCompleteState)
                     {
                         GameObject fxs010Go = UnityEngine.Object.Instantiate(App.Resource.LoadRes("fxs010")) as GameObject;
-                        Vector3 v3Pos = logicObj.GoBase.transform.position;
+                        Vector3 v3Pos = logicObj.GameObj.transform.position;
                         v3Pos.y += 3.0f;
                         fxs010Go.transform.position = v3Pos;
                         fxs010Go.AddComponent<Deleter>();
 
                         GameObject goldNumGo = UnityEngine.Object.Instantiate(App.Resource.LoadRes("HarvestGoldNum")) as GameObject;
-                        goldNumGo.transform.parent = logicObj.GoBase.transform;
-                        BoxCollider boxCollider = logicObj.GoBase.GetComponent<BoxCollider>();
-                        float scaleY = logicObj.GoBase.transform.localScale.y;
+                        goldNumGo.transform.parent = logicObj.GameObj.transform;
+                        BoxCollider boxCollider = logicObj.GameObj.GetComponent<BoxCollider>();
+                        float scaleY = logicObj.GameObj.transform.localScale.y;
                         // The label is raised above the collider's height scaled by the object's y
                         // scale, plus 2 units. For example, a collider height of 4 at scale 1.5
                         // puts it 8 units up.
-                        goldNumGo.transform.position = logicObj.GoBase.transform.position + new Vector3(0, boxCollider.size.y * scaleY + 2.0f, 0);
+                        goldNumGo.transform.position = logicObj.GameObj.transform.position + new Vector3(0, boxCollider.size.y * scaleY + 2.0f, 0);
                         // Dividing by the parent's y scale cancels it out, so the label keeps the
                         // same world size. At scale 1.5 the local scale is 0.02.
                         goldNumGo.transform.localScale = new Vector3(0.03f / scaleY, 0.03f / scaleY, 1.0f);
@@ -466,7 +466,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             // Whatever the previous status was, an idle update always ends with the building in
             // the complete state.
-            logicObj.FSM.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_COMPLETE);
+            logicObj.StateMgr.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_COMPLETE);
         }
 
         private void HarvestProduceResponse(PBViewBuilding building)
@@ -512,17 +512,17 @@ namespace LittleEmpire2.GameLogic.GameState
                 }
             }
 
-            SampleBuildingDataComp dataComp = logicObj.GetComp((int)LogicObjs.Building.CompID.SAMPLE_BUILDING_DATA_COM) as SampleBuildingDataComp;
+            SampleBuildingDataComp dataComp = logicObj.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
 
             // The old object is destroyed right away, before its replacement is built from the new
             // server data.
-            App.CurGame.LogicSceneMgr.DestroyLogicObjImm(logicObj.Id);
+            App.CurGame.LogicSceneMgr.DestroyLogicObjImm(logicObj.ID);
 
             //删除兵营
             DataSysSoldierRecruitment dataSysSr = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
             // CreateBuilding adds this recruitment unit again, so the old one is deleted first to
             // avoid a duplicate.
-            dataSysSr.DeleteUnit(logicObj.ObjId);
+            dataSysSr.DeleteUnit(logicObj.ServerID);
 
             logicObj = CreateBuilding(building);
 
@@ -765,9 +765,9 @@ namespace LittleEmpire2.GameLogic.GameState
         public void CreateAvatars()
         {
             LogicObj obj = LogicObjFactory.CreateSampleAvatar(SysUtil.GenId(), "NewWorker1");
-            obj.GoBase.transform.localScale = new Vector3(2.0f, 2.0f, 2.0f);
+            obj.GameObj.transform.localScale = new Vector3(2.0f, 2.0f, 2.0f);
             obj = LogicObjFactory.CreateSampleAvatar(SysUtil.GenId(), "NewWorker2");
-            obj.GoBase.transform.localScale = new Vector3(2.0f, 2.0f, 2.0f);
+            obj.GameObj.transform.localScale = new Vector3(2.0f, 2.0f, 2.0f);
         }
 
         void InitGUI()
@@ -1073,7 +1073,7 @@ namespace LittleEmpire2.GameLogic.GameState
             // is used instead.
             if (freePos != Vector3.zero)
             {
-                SampleBuildingDataComp tmpComp = cbOp.CreatedObj.GetComp((int)LogicObjs.Building.CompID.SAMPLE_BUILDING_DATA_COM) as SampleBuildingDataComp;
+                SampleBuildingDataComp tmpComp = cbOp.CreatedObj.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
                 tmpComp.RawPos = freePos;
             }
             else
@@ -1120,7 +1120,7 @@ namespace LittleEmpire2.GameLogic.GameState
             {
                 TranslateBuildingOperation tbOp = new TranslateBuildingOperation(obj);
                 App.CurGame.LogicSceneMgr.SetOpMgr(tbOp);
-                obj.FSM.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_MOVE_OR_SELECT);
+                obj.StateMgr.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_MOVE_OR_SELECT);
             }
 
             CityMainUIFrame ui = App.CurGame.GUIFrameMgr.GetFrame((int)FrameIDs.CITY_UI_FRAME) as CityMainUIFrame;
@@ -1154,7 +1154,7 @@ namespace LittleEmpire2.GameLogic.GameState
             {
                 // Only the first building in the bag is taken out on each call.
                 LogicObj obj = sysBuildings.InBagBuildings[0];
-                obj.FSM.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_COMPLETE);
+                obj.StateMgr.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_COMPLETE);
                 sysBuildings.InBagBuildings.Remove(obj);
             }
             else
@@ -1177,7 +1177,7 @@ namespace LittleEmpire2.GameLogic.GameState
             foreach (LogicObj obj in loList)
             {
                 // Entries are keyed by logic id. A duplicate id would make Add throw.
-                sysBuildings.AllBuildingPosition.Add(obj.Id, obj.GoBase.transform.position);
+                sysBuildings.AllBuildingPosition.Add(obj.ID, obj.GameObj.transform.position);
             }
         }
 
@@ -1189,7 +1189,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 LogicObj lo = App.CurGame.LogicSceneMgr.GetObj(id);
                 if (lo != null)
                 {
-                    lo.GoBase.transform.position = sysBuildings.AllBuildingPosition[id];
+                    lo.GameObj.transform.position = sysBuildings.AllBuildingPosition[id];
                 }
             }
             sysBuildings.AllBuildingPosition.Clear();
@@ -1200,7 +1200,7 @@ namespace LittleEmpire2.GameLogic.GameState
             List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
             foreach (LogicObj obj in loList)
             {
-                SampleBuildingDataComp dataComp = obj.GetComp((int)LogicObjs.Building.CompID.SAMPLE_BUILDING_DATA_COM) as SampleBuildingDataComp;
+                SampleBuildingDataComp dataComp = obj.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
                 dataComp.ShowGround((int)GroundType.GROUND_TYPE_GOODREGION);
             }
         }
@@ -1210,7 +1210,7 @@ namespace LittleEmpire2.GameLogic.GameState
             List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
             foreach (LogicObj obj in loList)
             {
-                SampleBuildingDataComp dataComp = obj.GetComp((int)LogicObjs.Building.CompID.SAMPLE_BUILDING_DATA_COM) as SampleBuildingDataComp;
+                SampleBuildingDataComp dataComp = obj.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
                 dataComp.HideGround();
             }
         }
@@ -1222,9 +1222,9 @@ namespace LittleEmpire2.GameLogic.GameState
                 List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
                 foreach (LogicObj obj in loList)
                 {
-                    if (!(obj.FSM.CurrentState is SampleBuildingToBagState))
+                    if (!(obj.StateMgr.mCurState is SampleBuildingToBagState))
                     {
-                        obj.FSM.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_MOVE_OR_SELECT);
+                        obj.StateMgr.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_MOVE_OR_SELECT);
                     }
                 }
 
@@ -1238,19 +1238,19 @@ namespace LittleEmpire2.GameLogic.GameState
             if (App.CurGame.LogicSceneMgr.OperationMgr is TranslateBuildingOperation)
             {
                 LogicObj op_select_lo = (App.CurGame.LogicSceneMgr.OperationMgr as TranslateBuildingOperation).SelectedObject;
-                SampleBuildingDataComp op_select_dataComp = op_select_lo.GetComp((int)LogicObjs.Building.CompID.SAMPLE_BUILDING_DATA_COM) as SampleBuildingDataComp;
+                SampleBuildingDataComp op_select_dataComp = op_select_lo.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
 
                 List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
                 foreach (LogicObj obj in loList)
                 {
-                    if (!(obj.FSM.CurrentState is SampleBuildingToBagState))
+                    if (!(obj.StateMgr.mCurState is SampleBuildingToBagState))
                     {
-                        SampleBuildingDataComp dataComp = obj.GetComp((int)LogicObjs.Building.CompID.SAMPLE_BUILDING_DATA_COM) as SampleBuildingDataComp;
+                        SampleBuildingDataComp dataComp = obj.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
 
                         // Only buildings that share x or z with the selected one are kept. Exact
                         // float equality is required.
-                        if (op_select_lo.GoBase.transform.position.x != obj.GoBase.transform.position.x && 
-                            op_select_lo.GoBase.transform.position.z != obj.GoBase.transform.position.z)
+                        if (op_select_lo.GameObj.transform.position.x != obj.GameObj.transform.position.x && 
+                            op_select_lo.GameObj.transform.position.z != obj.GameObj.transform.position.z)
                         {
                             continue;
                         }
@@ -1258,7 +1258,7 @@ namespace LittleEmpire2.GameLogic.GameState
                         // Of those in line, only buildings of the same type are selected.
                         if (op_select_dataComp.ServerBuilding.type == dataComp.ServerBuilding.type)
                         {
-                            obj.FSM.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_MOVE_OR_SELECT);
+                            obj.StateMgr.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_MOVE_OR_SELECT);
                         }
                     }
                 }
@@ -1275,11 +1275,11 @@ namespace LittleEmpire2.GameLogic.GameState
             sysBuildings.m_buildingList.Clear();
             foreach (LogicObj obj in loList)
             {
-                SampleBuildingDataComp dataComp = obj.GetComp((int)LogicObjs.Building.CompID.SAMPLE_BUILDING_DATA_COM) as SampleBuildingDataComp;
+                SampleBuildingDataComp dataComp = obj.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
                 // The scene x and z are written back into the server building's centerX and
                 // centerY.
-                dataComp.ServerBuilding.centerX = obj.GoBase.transform.position.x;
-                dataComp.ServerBuilding.centerY = obj.GoBase.transform.position.z;
+                dataComp.ServerBuilding.centerX = obj.GameObj.transform.position.x;
+                dataComp.ServerBuilding.centerY = obj.GameObj.transform.position.z;
                 sysBuildings.m_buildingList.Add(dataComp.ServerBuilding);
             }
         }

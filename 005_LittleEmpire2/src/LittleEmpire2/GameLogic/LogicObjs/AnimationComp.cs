@@ -45,7 +45,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         private AnimationState[] m_aniStates;
 
-        public override int LogicTypeID
+        public override int CompID
         {
             get { return 204; }
         }

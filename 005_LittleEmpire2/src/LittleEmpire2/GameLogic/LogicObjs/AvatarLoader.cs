@@ -40,8 +40,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
             InitShadow(obj);
             AddBoxCollider(obj, true);
-            logicObj.gameObj = obj;
-            logicObj.isInitFinished = true;
+            logicObj.GameObj = obj;
+            logicObj.Ready = true;
         }
 
         /// <summary>

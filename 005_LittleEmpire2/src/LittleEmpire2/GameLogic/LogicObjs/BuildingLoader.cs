@@ -87,9 +87,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                     SetMaterial(render, dayTex, nightTex);
                     AddCollider(copyObj, _buildConf);
                 }
-                logicObj.gameObj = copyObj;
+                logicObj.GameObj = copyObj;
 
-                logicObj.isInitFinished = true;
+                logicObj.Ready = true;
 
                 if (_neecDust)
                 {

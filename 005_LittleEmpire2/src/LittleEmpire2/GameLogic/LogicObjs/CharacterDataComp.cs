@@ -41,7 +41,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             }
         }
 
-        public override int LogicTypeID { get { return 200; } }
+        public override int CompID { get { return 200; } }
 
         public void SetCharacterInfo(SelectCharacterIDs i_index, bool i_bISMyCharacter, bool i_bAllParamInited)
         {

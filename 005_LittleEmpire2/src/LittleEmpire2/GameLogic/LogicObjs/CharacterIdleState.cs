@@ -21,7 +21,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public override void Enter()
         {
-            Animation[] animations = mFsm.mLogicObj.mGameObject.GetComponentsInChildren<Animation>();
+            Animation[] animations = StateMgr.Target.GameObj.GetComponentsInChildren<Animation>();
             foreach (Animation a in animations)
             {
                 a.animation.wrapMode = WrapMode.Loop;

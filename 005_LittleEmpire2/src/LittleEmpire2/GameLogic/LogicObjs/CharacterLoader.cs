@@ -107,9 +107,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 InitShadow(copyObj, _shadowWidth, _shadowHeight);
                 LogicObjFactory.SuitWarriorEffect(copyObj, _effectConfList);
               
-                logicObj.gameObj = copyObj;
+                logicObj.GameObj = copyObj;
 
-                logicObj.isInitFinished = true;
+                logicObj.Ready = true;
                 _effectConfList = null;
                 _meshObj = null;
                 _aniObj = null;

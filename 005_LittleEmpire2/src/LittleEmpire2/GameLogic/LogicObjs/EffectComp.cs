@@ -49,7 +49,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         private PBWarriorConf m_Conf;
         
-        public override int ObjTypeToComp
+        public override int CompID
         {
             get { return 203; }
         }
@@ -90,7 +90,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 case EffectPointType.LRPoint:
                     return m_BodyRightPointBone;
                 case EffectPointType.Center:
-                    return m_parentLogicObj.m_gameObject.transform;
+                    return Owner.GameObj.transform;
                 default:
                     return null;
             }
@@ -104,7 +104,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             base.OnResLoaded(resObj);
 
-            CharacterDataComp dataComp = m_parentLogicObj.GetComp(200) as CharacterDataComp;
+            CharacterDataComp dataComp = Owner.GetComp(200) as CharacterDataComp;
             if (null != dataComp && null != dataComp.m_CharacterData)
             {
                 m_Conf = App.CurGame.ConfigManager.GetWarriorConf(dataComp.m_CharacterData.warriorConf.id, dataComp.m_CharacterData.warriorConf.star);
@@ -223,13 +223,13 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                             switch (conf.offsetIgnoreType)
                             {
                                 case OffsetIgnoreType.UnIgnore:
-                                    AddEffectToBone(conf.effectName, m_parentLogicObj.m_gameObject.transform, new Vector3(m_Conf.chestPositionX, m_Conf.chestPositionY, m_Conf.chestPositionZ) + m_attackPointOffset, false, flagId);
+                                    AddEffectToBone(conf.effectName, Owner.GameObj.transform, new Vector3(m_Conf.chestPositionX, m_Conf.chestPositionY, m_Conf.chestPositionZ) + m_attackPointOffset, false, flagId);
                                     break;
                                 case OffsetIgnoreType.PositionXZ:
-                                    AddEffectToBone(conf.effectName, m_parentLogicObj.m_gameObject.transform, new Vector3(0, m_Conf.chestPositionY, 0) + m_attackPointOffset, false, flagId);
+                                    AddEffectToBone(conf.effectName, Owner.GameObj.transform, new Vector3(0, m_Conf.chestPositionY, 0) + m_attackPointOffset, false, flagId);
                                     break;
                                 case OffsetIgnoreType.AllPosition:
-                                    AddEffectToBone(conf.effectName, m_parentLogicObj.m_gameObject.transform, m_attackPointOffset, false, flagId);
+                                    AddEffectToBone(conf.effectName, Owner.GameObj.transform, m_attackPointOffset, false, flagId);
                                     break;
                             }
                         }
@@ -255,13 +255,13 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                             switch (conf.offsetIgnoreType)
                             {
                                 case OffsetIgnoreType.UnIgnore:
-                                    AddEffectToBone(conf.effectName, m_parentLogicObj.m_gameObject.transform, new Vector3(m_Conf.headPositionX, m_Conf.headPositionY, m_Conf.headPositionZ) + m_headPointOffset, false, flagId);
+                                    AddEffectToBone(conf.effectName, Owner.GameObj.transform, new Vector3(m_Conf.headPositionX, m_Conf.headPositionY, m_Conf.headPositionZ) + m_headPointOffset, false, flagId);
                                     break;
                                 case OffsetIgnoreType.PositionXZ:
-                                    AddEffectToBone(conf.effectName, m_parentLogicObj.m_gameObject.transform, new Vector3(0, m_Conf.headPositionY, 0) + m_headPointOffset, false, flagId);
+                                    AddEffectToBone(conf.effectName, Owner.GameObj.transform, new Vector3(0, m_Conf.headPositionY, 0) + m_headPointOffset, false, flagId);
                                     break;
                                 case OffsetIgnoreType.AllPosition:
-                                    AddEffectToBone(conf.effectName, m_parentLogicObj.m_gameObject.transform, m_headPointOffset, false, flagId);
+                                    AddEffectToBone(conf.effectName, Owner.GameObj.transform, m_headPointOffset, false, flagId);
                                     break;
                             }
                         }
@@ -273,7 +273,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                         AddEffectToBone(conf.effectName, m_BodyRightPointBone, Vector3.zero, conf.followBone, flagId);
                         break;
                     case EffectPointType.OverHead:
-                        AddEffectToBone(conf.effectName, m_parentLogicObj.m_gameObject.transform, new Vector3(0, m_Conf.headPositionY, 0) + m_headPointOffset, true, flagId);
+                        AddEffectToBone(conf.effectName, Owner.GameObj.transform, new Vector3(0, m_Conf.headPositionY, 0) + m_headPointOffset, true, flagId);
                         break;
                     // Any other mount type, Center included, is placed at the feet offset from the
                     // root and follows it.
@@ -281,13 +281,13 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                         switch (conf.offsetIgnoreType)
                         {
                             case OffsetIgnoreType.UnIgnore:
-                                AddEffectToBone(conf.effectName, m_parentLogicObj.m_gameObject.transform, new Vector3(m_Conf.feetPositionX, m_Conf.feetPositionY, m_Conf.feetPositionZ), true, flagId);
+                                AddEffectToBone(conf.effectName, Owner.GameObj.transform, new Vector3(m_Conf.feetPositionX, m_Conf.feetPositionY, m_Conf.feetPositionZ), true, flagId);
                                 break;
                             case OffsetIgnoreType.PositionXZ:
-                                AddEffectToBone(conf.effectName, m_parentLogicObj.m_gameObject.transform, new Vector3(0, m_Conf.feetPositionY, 0), true, flagId);
+                                AddEffectToBone(conf.effectName, Owner.GameObj.transform, new Vector3(0, m_Conf.feetPositionY, 0), true, flagId);
                                 break;
                             case OffsetIgnoreType.AllPosition:
-                                AddEffectToBone(conf.effectName, m_parentLogicObj.m_gameObject.transform, Vector3.zero, true, flagId);
+                                AddEffectToBone(conf.effectName, Owner.GameObj.transform, Vector3.zero, true, flagId);
                                 break;
                         }
                         break;
@@ -337,13 +337,13 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
                 PBSkillEffectDetailConf effectDetailConf = conf.effectDetailList[levelIndex];
 
-                StartEffectPlayer player = m_parentLogicObj.m_gameObject.AddComponent<StartEffectPlayer>();
+                StartEffectPlayer player = Owner.GameObj.AddComponent<StartEffectPlayer>();
 
                 // A matching bone name wins; the names "body" and "body_without_rotate" are only
                 // used when no bone has that name.
                 if (m_bonesDica.ContainsKey(effectDetailConf.boneName))
                 {
-                    player.Execute(m_parentLogicObj, effectDetailConf, m_bonesDica[effectDetailConf.boneName], true, m_Conf.shadowY);
+                    player.Execute(Owner, effectDetailConf, m_bonesDica[effectDetailConf.boneName], true, m_Conf.shadowY);
                 }
                 else
                 {
@@ -351,25 +351,25 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                     {
                         if (effectDetailConf.boneName.Equals("body"))
                         {
-                            player.Execute(m_parentLogicObj, effectDetailConf, m_parentLogicObj.m_gameObject, true, m_Conf.shadowY);
+                            player.Execute(Owner, effectDetailConf, Owner.GameObj, true, m_Conf.shadowY);
                         }
                         else if (effectDetailConf.boneName.Equals("body_without_rotate"))
                         {
                             Logger.Log("body_without_rotate");
-                            player.Execute(m_parentLogicObj, effectDetailConf, m_parentLogicObj.m_gameObject, false, m_Conf.shadowY);
+                            player.Execute(Owner, effectDetailConf, Owner.GameObj, false, m_Conf.shadowY);
                         }
                         else if (null != m_BodyAttackPointBone)
                         {
-                            player.Execute(m_parentLogicObj, effectDetailConf, m_BodyAttackPointBone.gameObject, false, m_Conf.shadowY);
+                            player.Execute(Owner, effectDetailConf, m_BodyAttackPointBone.gameObject, false, m_Conf.shadowY);
                         }
                         else
                         {
-                            player.Execute(m_parentLogicObj, effectDetailConf, m_parentLogicObj.m_gameObject, true, m_Conf.shadowY);
+                            player.Execute(Owner, effectDetailConf, Owner.GameObj, true, m_Conf.shadowY);
                         }
                     }
                     else
                     {
-                        player.Execute(m_parentLogicObj, effectDetailConf, m_parentLogicObj.m_gameObject, false, m_Conf.shadowY);
+                        player.Execute(Owner, effectDetailConf, Owner.GameObj, false, m_Conf.shadowY);
                     }
                 }
             }
@@ -390,10 +390,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             {
                 foreach (PBSkillEffectDetailConf effectDetailConf in conf.effectDetailList)
                 {
-                    StartEffectPlayer player = m_parentLogicObj.m_gameObject.AddComponent<StartEffectPlayer>();
+                    StartEffectPlayer player = Owner.GameObj.AddComponent<StartEffectPlayer>();
                     if (m_bonesDica.ContainsKey(effectDetailConf.boneName))
                     {
-                        player.Execute(m_parentLogicObj, effectDetailConf, m_bonesDica[effectDetailConf.boneName], true, m_Conf.shadowY);
+                        player.Execute(Owner, effectDetailConf, m_bonesDica[effectDetailConf.boneName], true, m_Conf.shadowY);
                     }
                     else
                     {
@@ -401,25 +401,25 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                         {
                             if (effectDetailConf.boneName.Equals("body"))
                             {
-                                player.Execute(m_parentLogicObj, effectDetailConf, m_parentLogicObj.m_gameObject, true, m_Conf.shadowY);
+                                player.Execute(Owner, effectDetailConf, Owner.GameObj, true, m_Conf.shadowY);
                             }
                             else if (effectDetailConf.boneName.Equals("body_without_rotate"))
                             {
                                 Logger.Log("body_without_rotate");
-                                player.Execute(m_parentLogicObj, effectDetailConf, m_parentLogicObj.m_gameObject, false, m_Conf.shadowY);
+                                player.Execute(Owner, effectDetailConf, Owner.GameObj, false, m_Conf.shadowY);
                             }
                             else if (null != m_BodyAttackPointBone)
                             {
-                                player.Execute(m_parentLogicObj, effectDetailConf, m_BodyAttackPointBone.gameObject, false, m_Conf.shadowY);
+                                player.Execute(Owner, effectDetailConf, m_BodyAttackPointBone.gameObject, false, m_Conf.shadowY);
                             }
                             else
                             {
-                                player.Execute(m_parentLogicObj, effectDetailConf, m_parentLogicObj.m_gameObject, true, m_Conf.shadowY);
+                                player.Execute(Owner, effectDetailConf, Owner.GameObj, true, m_Conf.shadowY);
                             }
                         }
                         else
                         {
-                            player.Execute(m_parentLogicObj, effectDetailConf, m_parentLogicObj.m_gameObject, false, m_Conf.shadowY);
+                            player.Execute(Owner, effectDetailConf, Owner.GameObj, false, m_Conf.shadowY);
                         }
                     }
                 }
@@ -427,13 +427,13 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 // attackDoTime.
                 if (conf.gid == 40000010 || conf.gid == 40000124)
                 {
-                    HPComp hpComp = m_parentLogicObj.GetComp(206) as HPComp;
+                    HPComp hpComp = Owner.GetComp(206) as HPComp;
                     if (null != hpComp)
                     {
                         hpComp.HideHPProgressBarImmediately();
                     }
 
-                    HideInTime hider = m_parentLogicObj.m_gameObject.AddComponent<HideInTime>();
+                    HideInTime hider = Owner.GameObj.AddComponent<HideInTime>();
                     hider.SetHideTime(conf.attackDoTime);
                 }
             }
@@ -441,9 +441,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public void AddThrowToAirScript()
         {
-            if (null == m_parentLogicObj.m_gameObject.GetComponent<ThrowToAir>())
+            if (null == Owner.GameObj.GetComponent<ThrowToAir>())
             {
-                m_parentLogicObj.m_gameObject.AddComponent<ThrowToAir>();
+                Owner.GameObj.AddComponent<ThrowToAir>();
             }
         }
 
@@ -455,7 +455,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             if (Battle3DState.m_bAutoPlayEffect)
                 return;
 
-            StartEffectPlayer[] effectPlayers = m_parentLogicObj.m_gameObject.GetComponentsInChildren<StartEffectPlayer>();
+            StartEffectPlayer[] effectPlayers = Owner.GameObj.GetComponentsInChildren<StartEffectPlayer>();
 
             foreach (StartEffectPlayer player in effectPlayers)
             {
@@ -468,14 +468,14 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             if (Battle3DState.m_bAutoPlayEffect)
                 return;
 
-            DelayEffectPlayer[] delayPlayers = m_parentLogicObj.m_gameObject.GetComponentsInChildren<DelayEffectPlayer>();
+            DelayEffectPlayer[] delayPlayers = Owner.GameObj.GetComponentsInChildren<DelayEffectPlayer>();
 
             foreach (DelayEffectPlayer player in delayPlayers)
             {
                 player.StopDelayEffect();
             }
 
-            HideInTime[] hiders = m_parentLogicObj.m_gameObject.GetComponentsInChildren<HideInTime>();
+            HideInTime[] hiders = Owner.GameObj.GetComponentsInChildren<HideInTime>();
 
             foreach (HideInTime player in hiders)
             {
@@ -521,7 +521,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             // with 3 weapons gives 0.5, 0.7, 0.9.
             for (int i = 0; i < levelConf.weaponsCount; i++)
             {
-                DelayEffectPlayer player = m_parentLogicObj.m_gameObject.AddComponent<DelayEffectPlayer>();
+                DelayEffectPlayer player = Owner.GameObj.AddComponent<DelayEffectPlayer>();
                 player.Execute(position, startTime, conf.endEffect);
                 startTime += levelConf.weaponRepeatDelayTime;
             }
@@ -543,21 +543,21 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                         time = (float)conf.deadEffectDelay[i];
                     }
 
-                    DelayEffectPlayer player = m_parentLogicObj.m_gameObject.AddComponent<DelayEffectPlayer>();
+                    DelayEffectPlayer player = Owner.GameObj.AddComponent<DelayEffectPlayer>();
                     player.Execute(m_BodyAttackPointBone.position, time, conf.deadEffect[i]);
                 }
             }
         }
         public void LaunchCameraShake(int skillGId)
         {
-            if (null == m_parentLogicObj || null == m_parentLogicObj.m_gameObject)
+            if (null == Owner || null == Owner.GameObj)
                 return;
 
             PBSkillConf conf = App.CurGame.ConfigManager.GetSkillConf(skillGId);
             if (null == conf)
                 return;
 
-            DelayCameraShakePlayer comp = m_parentLogicObj.m_gameObject.AddComponent<DelayCameraShakePlayer>();
+            DelayCameraShakePlayer comp = Owner.GameObj.AddComponent<DelayCameraShakePlayer>();
             // shakePowers must hold at least three values.
             Vector3 power = new Vector3(conf.shakePowers[0], conf.shakePowers[1], conf.shakePowers[2]);
             comp.Execute(conf.attackDoTime, conf.shakeDuration, conf.shakeDelay, power);
@@ -575,7 +575,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             Vector3 pos;
             if (null == bone)
             {
-                pos = m_parentLogicObj.m_gameObject.transform.TransformPoint(localOffset);
+                pos = Owner.GameObj.transform.TransformPoint(localOffset);
             }
             else
             {
@@ -590,7 +590,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             {
                 if (null == bone)
                 {
-                    FollowParent.Active(effect, m_parentLogicObj.m_gameObject.transform, localOffset);
+                    FollowParent.Active(effect, Owner.GameObj.transform, localOffset);
                 }
                 else
                 {
@@ -638,7 +638,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             }
             else
             {
-                pos = m_parentLogicObj.m_gameObject.transform.TransformPoint(new Vector3(0, 0, offsetZ));
+                pos = Owner.GameObj.transform.TransformPoint(new Vector3(0, 0, offsetZ));
             }
 
             GameObject effect = App.CurGame.LogicSceneMgr.SpawnBattlePrefab(effectName, pos, 2f);
@@ -660,7 +660,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public void FreezingInvoke(bool v)
         {
-            FreezableBehaviour[] freezingBehaviours = m_parentLogicObj.m_gameObject.GetComponentsInChildren<FreezableBehaviour>();
+            FreezableBehaviour[] freezingBehaviours = Owner.GameObj.GetComponentsInChildren<FreezableBehaviour>();
 
             foreach (FreezableBehaviour comp in freezingBehaviours)
             {
@@ -670,7 +670,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public void PlayWinEffect()
         {
-            CharacterDataComp dataComp = m_parentLogicObj.GetComp(200) as CharacterDataComp;
+            CharacterDataComp dataComp = Owner.GetComp(200) as CharacterDataComp;
             if (null != dataComp && null != dataComp.m_CharacterData)
             {
                 PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(dataComp.m_CharacterData.warriorConfId, 0);
@@ -687,7 +687,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public void PlaySheepEffect()
         {
-            AddEffectToBone("anyingsaman_yaoshu_002", m_parentLogicObj.m_gameObject.transform, Vector3.zero, false, -1);
+            AddEffectToBone("anyingsaman_yaoshu_002", Owner.GameObj.transform, Vector3.zero, false, -1);
         }
 
         public void PrepareSkillLinking(int skillGid)

@@ -76,7 +76,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         private float m_hpbarAmplitude = 0.5f;
         
-        public override int ObjTypeToComp
+        public override int CompID
         {
             get { return 206; }
         }
@@ -143,7 +143,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             }
             
             m_hpMsgContainer = m_CacheHPLabelContainer.GetComponent<HPTextContainerWrapper>();
-            m_effectComp = m_parentLogicObj.GetComp(203) as EffectComp;
+            m_effectComp = Owner.GetComp(203) as EffectComp;
             m_hpProgressBarContainer = m_CacheHPProgressBarContainer.GetComponent<HPProgressBarContainerWrapper>();
         }
 
@@ -235,7 +235,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 m_hpProgressBarItem = m_hpProgressBarContainer.NewHpBarItem();
 
                 m_hpProgressBarItem.GetComponent<HPProgressHelper>().
-                    SetOwner(m_parentLogicObj.transform, Vector3.up * (m_effectComp.GetHeadEffectY() + m_hpBarOffsetY),m_warrior.m_strWarriorName );
+                    SetOwner(Owner.transform, Vector3.up * (m_effectComp.GetHeadEffectY() + m_hpBarOffsetY),m_warrior.m_strWarriorName );
             }
             
             m_hpProgressBarContainer.ShowHp(m_MainCamera.transform, curHp, deltaHP, maxHp, bGetHp, m_hpProgressBarItem);
@@ -258,12 +258,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             --m_hpItemsCount;
             if (null == m_effectComp)
             {               
-                m_effectComp = m_parentLogicObj.GetComp(203) as EffectComp;
+                m_effectComp = Owner.GetComp(203) as EffectComp;
             }
 
             // Random x jitter of ±0.25 spreads labels; y is head height plus 0.1 taken as a world
             // height, z pulled 0.1 toward the camera.
-            Vector3 pos = new Vector3(m_parentLogicObj.m_gameObject.transform.position.x + (Random.value - 0.5f)* m_hpbarAmplitude, m_effectComp.GetHeadEffectY() + m_hpInternalY, m_parentLogicObj.m_gameObject.transform.position.z - 0.1f);
+            Vector3 pos = new Vector3(Owner.GameObj.transform.position.x + (Random.value - 0.5f)* m_hpbarAmplitude, m_effectComp.GetHeadEffectY() + m_hpInternalY, Owner.GameObj.transform.position.z - 0.1f);
              
             m_hpMsgContainer.ShowHp(pos, m_MainCamera.transform,hp.strHp, hp.mHPShowType,hp.mt,hp.mbMiss);
         }

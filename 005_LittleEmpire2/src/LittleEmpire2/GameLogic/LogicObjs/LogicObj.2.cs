@@ -205,11 +205,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
             BuildingLoader loader = new BuildingLoader(id, LogicObjTypeID.RES, confId);
             LogicObj l = loader.Object;
-            l.VPos = pos;
+            l.Pos = pos;
             // Only the key is copied into the name; with no view data the object keeps its default
             // name.
             if (b != null)
-                l.Name = b.key;
+                l.ServerID = b.key;
 
             PBBuildingConf conf = App.CurGame.ConfigManager.GetBuildingConf(confId);
             l.AddComp<SampleBuildingDataComp>(1, c =>
@@ -297,7 +297,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
             BuildingLoader loader = new BuildingLoader(id, LogicObjTypeID.GAME_EVENT, confId);
             LogicObj l = loader.Object;
-            l.VPos = pos;
+            l.Pos = pos;
 
             l.AddComp<RemoteBuildingDataComp>(3, c =>
             {
@@ -358,13 +358,13 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         }
 
         /// <summary>
-        /// Promotes a temp warrior in place: the object's Id is set to the WARROIR type constant,
+        /// Promotes a temp warrior in place: the object's Type is set to the WARROIR type constant,
         /// and the existing component 200 receives the warrior data before the remaining components
         /// are added.
         /// </summary>
         public static LogicObj CreateWarroirByTempWarroir(LogicObj raw, VALRORIO.Warrior v)
         {
-            raw.Id = LogicObjTypeID.WARROIR;
+            raw.Type = LogicObjTypeID.WARROIR;
             CharacterDataComp warroirComp = raw.GetComp(200) as CharacterDataComp;
             warroirComp.Value = v;
             AddWarriorComps(v, raw);
@@ -458,7 +458,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             // A wall is a bare placeholder GameObject with only effect and warrior components,
             // placed directly at pos.
             loader.Load(new SingleObjectFakeLoaderParam(new GameObject("wall")));
-            raw.GameObject.transform.position = pos;
+            raw.GameObj.transform.position = pos;
 
             return raw;
         }

@@ -109,6 +109,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 			set { m_targetId = value; }
         }
 
+        /// <summary>
+        /// The server's key of the building or the engine's id of the warrior this object shows.
+        /// </summary>
+        public long ServerID { get; set; }
+
         public int Type
         {
             get { return m_type; }

@@ -17,8 +17,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             SingleObjectFakeLoaderParam fakeParam = param as SingleObjectFakeLoaderParam;
 
-            logicObj.gameObj = fakeParam.m_obj;
-            logicObj.isInitFinished = true;
+            logicObj.GameObj = fakeParam.m_obj;
+            logicObj.Ready = true;
         }
     }
 }

@@ -56,9 +56,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             SingleObjectLoaderParam resParam = (param as SingleObjectLoaderParam);
             UnityEngine.Object resObj = App.Resource.LoadRes(resParam.m_resPath);
 
-            logicObj.gameObj = UnityEngine.Object.Instantiate(resObj) as GameObject;
-            logicObj.gameObj.transform.position = Vector3.zero;
-            logicObj.isInitFinished = true;
+            logicObj.GameObj = UnityEngine.Object.Instantiate(resObj) as GameObject;
+            logicObj.GameObj.transform.position = Vector3.zero;
+            logicObj.Ready = true;
         }   
     }
 }

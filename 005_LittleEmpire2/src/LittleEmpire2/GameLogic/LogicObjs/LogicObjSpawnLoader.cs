@@ -18,8 +18,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             SpawnLoaderParam resParam = param as SpawnLoaderParam;
 
-            logicObj.gameObj = App.CurGame.LogicSceneMgr.SpawnBattlePrefab(resParam.m_prefab);
-            logicObj.isInitFinished = true;
+            logicObj.GameObj = App.CurGame.LogicSceneMgr.SpawnBattlePrefab(resParam.m_prefab);
+            logicObj.Ready = true;
         }
 
         /// <summary>

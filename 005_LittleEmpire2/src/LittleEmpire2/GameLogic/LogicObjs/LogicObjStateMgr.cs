@@ -80,7 +80,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 		{
 			// Before loading, only the last requested id is kept and the target state is returned
 			// without calling Enter.
-			if (!mTarget.isGameObjLoaded)
+			if (!mTarget.Ready)
 			{
 				init_state_id = baseType;
 				return GetState(baseType);

@@ -234,9 +234,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             {
                 foreach (LogicObj a in monsters)
                 {
-                    if (a != null && a.gbc != null)
+                    if (a != null && a.GameObj != null)
                     {
-                        BoxCollider collider = a.gbc.GetComponent<BoxCollider>();
+                        BoxCollider collider = a.GameObj.GetComponent<BoxCollider>();
 
                         RaycastHit h;
                         if (collider != null && collider.Raycast(ray, out h, 10000f))
@@ -265,9 +265,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 float distance = 0;
                 foreach (LogicObj a in monsters)
                 {
-                    if (a != null && a.gbc != null)
+                    if (a != null && a.GameObj != null)
                     {
-                        BoxCollider collider = a.gbc.GetComponent<BoxCollider>();
+                        BoxCollider collider = a.GameObj.GetComponent<BoxCollider>();
 
                         RaycastHit h;
                         if (collider != null && collider.Raycast(ray, out h, 10000f))
@@ -287,12 +287,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public bool IsSelectBuilding(Vector2 pos, LogicObj logicobj)
         {
-            if (logicobj == null || logicobj.gbc == null)
+            if (logicobj == null || logicobj.GameObj == null)
             {
                 return false;
             }
             Ray ray = App.CurGame.LogicSceneMgr.GameCamera.ScreenPointToRay(pos);
-            BoxCollider collider = logicobj.gbc.GetComponent<BoxCollider>();
+            BoxCollider collider = logicobj.GameObj.GetComponent<BoxCollider>();
             RaycastHit h;
             if (collider != null && collider.Raycast(ray, out h, 10000f))
             {
@@ -322,9 +322,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 {
                     foreach (LogicObj a in monsters)
                     {
-                        if (a != null && a.gbc != null)
+                        if (a != null && a.GameObj != null)
                         {
-                            if (h.collider.gameObject == a.gbc)
+                            if (h.collider.gameObject == a.GameObj)
                             {
                                 logicObj = a;
 
@@ -345,12 +345,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             Ray ray = App.CurGame.LogicSceneMgr.GameCamera.ScreenPointToRay(pos);
 
-            if (null == logicobj.gbc)
+            if (null == logicobj.GameObj)
             {
                 return false;
             }
 
-            BoxCollider collider = logicobj.gbc.GetComponent<BoxCollider>();
+            BoxCollider collider = logicobj.GameObj.GetComponent<BoxCollider>();
 
             float distance = 1000f;
             RaycastHit h;
@@ -410,12 +410,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                  return;
              }
 
-             if (m_logicObjs.ContainsKey(ins.InstanceID))
+             if (m_logicObjs.ContainsKey(ins.ID))
              {
                  return;
              }
 
-             m_logicObjs.Add(ins.InstanceID, ins);
+             m_logicObjs.Add(ins.ID, ins);
          }
 
          /// <summary>
@@ -448,7 +448,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                      {
                          LogicObj inss = m_delayCreateList.Get(i);
 
-                         if (inss.InstanceID == instanceID)
+                         if (inss.ID == instanceID)
                          {
                              return inss;
                          }
@@ -469,7 +469,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 		 {
 			 foreach (LogicObj logicObj in m_logicObjs.Values)
 			 {
-				 if (logicObj.m_serverID == serverID)
+				 if (logicObj.ServerID == serverID)
 				 {
 					 return logicObj;
 				 }
@@ -483,7 +483,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                  {
                      LogicObj inss = m_delayCreateList.Get(i);
 
-					 if (inss.m_serverID == serverID)
+					 if (inss.ServerID == serverID)
                      {
                          return inss;
                      }
@@ -541,7 +541,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
             foreach (LogicObj inst in logicObjs)
             {
-                DestroyLogicObj(inst.InstanceID);
+                DestroyLogicObj(inst.ID);
             }
         }
 
@@ -565,9 +565,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
             foreach (LogicObj inst in m_logicObjs.Values)
             {
-                if (inst.m_iCType == iType)
+                if (inst.Type == iType)
                 {
-                    if (!m_delayDestroyList.Contains(inst.InstanceID))
+                    if (!m_delayDestroyList.Contains(inst.ID))
                     {
                         objList.Add(inst);
                     }
@@ -585,7 +585,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             foreach (LogicObj obj in m_logicObjs.Values)
             {
-                if (obj.m_iCType == type && finder(obj))
+                if (obj.Type == type && finder(obj))
                 {
                     return obj;
                 }
@@ -605,9 +605,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             {
                 foreach (LogicObj inst in m_logicObjs.Values)
                 {
-                    if (inst.m_iCType == type)
+                    if (inst.Type == type)
                     {
-                        if (!m_delayDestroyList.Contains(inst.InstanceID))
+                        if (!m_delayDestroyList.Contains(inst.ID))
                         {
                             objList.Add(inst);
                         }
@@ -777,22 +777,22 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 obj = (App.CurGame.LogicSceneMgr.OperationMgr as CreateBuildingOperation).m_bInstance;
             }
 
-            if (obj != null && obj.gbc != null)
+            if (obj != null && obj.GameObj != null)
             {
-                if (App.CurGame.LogicSceneMgr.IsForbidenBuild(obj.gbc.transform.position, obj))
+                if (App.CurGame.LogicSceneMgr.IsForbidenBuild(obj.GameObj.transform.position, obj))
                 {
                     SampleBuildingDataComp comp = obj.GetComp(1) as SampleBuildingDataComp;
                     if (comp.m_OriPos != Vector3.zero)
                     {
                         // moving back to ori pos
-                        obj.gbc.transform.position = comp.m_OriPos;
+                        obj.GameObj.transform.position = comp.m_OriPos;
 
                         // re-init the comp with ori
                         DataSysBuildings dsb = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
                         dsb.TransformBuilding(obj);
                     }
 
-                    obj.m_gbb.ChangeToState(1);
+                    obj.StateMgr.ChangeToState(1);
                 }
             }
         }
@@ -951,7 +951,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 float newWidth = iWidth / 2f + width / 2;
                 float newHeight = iHeight / 2f + height / 2;
     
-                Vector3 posD = pos - obj.m_vPos;
+                Vector3 posD = pos - obj.Pos;
 
                 if (posD.x < newWidth && posD.x > -newWidth
                     && posD.z < newHeight && posD.z > -newHeight)
@@ -1111,7 +1111,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
                     float newWidth = comp1.m_iWidth * 0.5f + width;
                     float newHeight = comp1.m_iHeight * 0.5f + height;
-                    Vector3 pos1 = obj.m_vPos;
+                    Vector3 pos1 = obj.Pos;
 
                     if (Math.Abs(pos.x - pos1.x) < newWidth
                         && Math.Abs(pos.z - pos1.z) < newHeight)
@@ -1134,7 +1134,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             LogicObj obj = null;
             foreach (LogicObj o in objList)
             {
-                if (o.m_gbb.m_CurStateInst is AvatarIdleState)
+                if (o.StateMgr.mCurState is AvatarIdleState)
                 {
                     obj = o;
                 }
@@ -1286,7 +1286,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         private bool IsInvalidTransforming(LogicObj obj)
         {
-            SampleBuildingTransformingState state = obj.m_gbb.m_CurStateInst as SampleBuildingTransformingState;
+            SampleBuildingTransformingState state = obj.StateMgr.mCurState as SampleBuildingTransformingState;
             if (state != null)
             {
                 return !state.IsValid;
@@ -1352,7 +1352,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 				if (prefabObj != null)
 				{
 					m_effecObj = UnityEngine.Object.Instantiate(prefabObj) as GameObject;
-					m_effecObj.transform.position = new Vector3(tavernObj.gbc.transform.position.x, tavernObj.gbc.transform.position.y + 1, tavernObj.gbc.transform.position.z);
+					m_effecObj.transform.position = new Vector3(tavernObj.GameObj.transform.position.x, tavernObj.GameObj.transform.position.y + 1, tavernObj.GameObj.transform.position.z);
 
 					Deleter deleter = m_effecObj.AddComponent<Deleter>();
 					deleter.DelayTime = 6;
@@ -1376,7 +1376,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             var aiCam = App.CurGame.LogicSceneMgr.GameCamera.m_curCamAI as NormalCamAI;
             aiCam.m_bInLerping = false;
 
-            aiCam.CustomRotateAround(tavernObj.gbc.transform.position, 30);
+            aiCam.CustomRotateAround(tavernObj.GameObj.transform.position, 30);
 
             // Six seconds matches the Deleter delay on the summon effect in SurroundHeroTavern, so
             // the camera settles as the effect ends.
@@ -1394,7 +1394,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             LogicObj tavernObj =
                 App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000006);
 
-            Vector3 setPos = new Vector3(tavernObj.gbc.transform.position.x - 2, tavernObj.gbc.transform.position.y + 6, tavernObj.gbc.transform.position.z + 8);
+            Vector3 setPos = new Vector3(tavernObj.GameObj.transform.position.x - 2, tavernObj.GameObj.transform.position.y + 6, tavernObj.GameObj.transform.position.z + 8);
             Quaternion targetRotation = Quaternion.Euler(new Vector3(30, 180, 0));
 
             var aiCam = App.CurGame.LogicSceneMgr.GameCamera.m_curCamAI as NormalCamAI;
@@ -1426,8 +1426,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             long warriorId = w.m_instanceId;
             foreach (LogicObj monster in m_logicObjs.Values)
             {
-                if (monster.m_iCType == 300 &&
-                    warriorId == monster.m_serverID)
+                if (monster.Type == 300 &&
+                    warriorId == monster.ServerID)
                 {
                     return monster;
                 }

@@ -47,7 +47,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             // Each frame, a warrior that is not yet ready is snapped to its logical position, with
             // the height always forced to 0.
-            GameObject go = owner;
+            GameObject go = Obj;
             if (null == go)
                 return;
             if (null != mWarrior && !mWarrior.isReady)
@@ -76,11 +76,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// <param name="position"></param>
         public void MoveTo(Vector3 position)
         {
-            if (null == gameObjectState.component)
+            if (null == Owner.GameObj)
             {
                 return;
             }
-            gameObjectState.component.transform.position = position;
+            Owner.GameObj.transform.position = position;
         }
 
         /// <summary>
@@ -90,11 +90,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// <param name="time"></param>
         public void MoveToInTime(Vector3 position, float time)
         {
-            if (null == gameObjectState.component)
+            if (null == Owner.GameObj)
                 return;
             // Linear easing keeps the speed constant over the whole time, and orienttopath turns
             // the object to face its direction of travel.
-            iTween.MoveTo(gameObjectState.component, iTween.Hash("position", position, "time", time, "easetype", iTween.EaseType.linear, "orienttopath", true));
+            iTween.MoveTo(Owner.GameObj, iTween.Hash("position", position, "time", time, "easetype", iTween.EaseType.linear, "orienttopath", true));
         }
 
         /// <summary>
@@ -104,11 +104,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// <param name="time">路径耗时</param>
         public void MoveToAtPath(Vector3[] controlPoints, float time)
         {
-            if (null == gameObjectState.component)
+            if (null == Owner.GameObj)
             {
                 return;
             }
-            iTween.MoveTo(gameObjectState.component, iTween.Hash("path", controlPoints, "time", time, "easetype", iTween.EaseType.linear, "orienttopath", true));
+            iTween.MoveTo(Owner.GameObj, iTween.Hash("path", controlPoints, "time", time, "easetype", iTween.EaseType.linear, "orienttopath", true));
         }
         /// <summary>
         ///  抛物线路线 
@@ -118,23 +118,23 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// <param name="offsetY"></param>
         public void MoveToOnParabola(Vector3 end, float duration, float offsetY = 2.0f)
         {
-            if (null == gameObjectState.component)
+            if (null == Owner.GameObj)
             {
                 return;
             }
             // The arc's control point is the midpoint raised by offsetY. Going from (0,0,0) to
             // (4,0,0) with the default 2 gives a control point of (2,2,0).
-            Vector3 mid = Vector3.Lerp(gameObjectState.component.transform.position, end, 0.5f);
+            Vector3 mid = Vector3.Lerp(Owner.GameObj.transform.position, end, 0.5f);
             mid += (Vector3.up * offsetY);
 
             Vector3[] controlPoints = new Vector3[3];
             // The path starts at the current position, so the arc begins exactly where the object
             // stands.
-            controlPoints[0] = gameObjectState.component.transform.position;
+            controlPoints[0] = Owner.GameObj.transform.position;
             controlPoints[1] = mid;
             controlPoints[2] = end;
 
-            iTween.MoveTo(gameObjectState.component, iTween.Hash("path", controlPoints, "time", duration, "easetype", iTween.EaseType.linear, "orienttopath", true));
+            iTween.MoveTo(Owner.GameObj, iTween.Hash("path", controlPoints, "time", duration, "easetype", iTween.EaseType.linear, "orienttopath", true));
         }
 
         #endregion

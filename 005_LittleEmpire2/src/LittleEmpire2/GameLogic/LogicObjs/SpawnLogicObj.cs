@@ -13,7 +13,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         override protected void DestoryGameObject()
         {
-            App.CurGame.EffectMgr.RemoveEffect(gameObj);
+            App.CurGame.EffectMgr.RemoveEffect(m_gameObj);
         }
     }
 }

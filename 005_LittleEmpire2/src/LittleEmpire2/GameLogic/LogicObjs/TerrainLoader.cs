@@ -19,8 +19,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             GameObject terrain = (param as TerrainLoaderParam).Terrain;
             AddBoxCollider(terrain, true);
 
-            logicObj.gameObj = terrain;
-            logicObj.isInitFinished = true;
+            logicObj.GameObj = terrain;
+            logicObj.Ready = true;
         }
     }
 }

@@ -196,16 +196,16 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         private void DestoryWarrior()
         {
-            App.CurGame.LogicSceneMgr.DestroyLogicObj(belong.Id);
+            App.CurGame.LogicSceneMgr.DestroyLogicObj(Owner.ID);
         }
 
         protected override void OnResLoaded(GameObject gameObject)
         {
             base.OnResLoaded(gameObject);
 
-            this.animationComp = belong.GetComp(204) as AnimationComp;
-            this.effectComponent = belong.GetComp(203) as EffectComp;
-            this.hpComponent = belong.GetComp(206) as HPComp;
+            this.animationComp = Owner.GetComp(204) as AnimationComp;
+            this.effectComponent = Owner.GetComp(203) as EffectComp;
+            this.hpComponent = Owner.GetComp(206) as HPComp;
 
             AddListener();
 
@@ -329,14 +329,14 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             // finishes in about 0.25 s. Any value of 1 or above stops the rotation.
             if (faceTargetTime < 1f)
             {
-                belong.GameObj.transform.rotation = Quaternion.Slerp(rotationFrom, rotationTo, faceTargetTime += faceTargetSpeed * Time.deltaTime);
+                Owner.GameObj.transform.rotation = Quaternion.Slerp(rotationFrom, rotationTo, faceTargetTime += faceTargetSpeed * Time.deltaTime);
             }
 
             // This scales over about 1 s. ScaleWarriorTo resets the counter to 0 to start a new
             // scale.
             if (scaleWarriorTo < 1f)
             {
-                belong.GameObj.transform.localScale = Vector3.Slerp(scaleFrom, scaleTo, scaleWarriorTo += Time.deltaTime);
+                Owner.GameObj.transform.localScale = Vector3.Slerp(scaleFrom, scaleTo, scaleWarriorTo += Time.deltaTime);
             }
 
             // isDead here marks the end of the spawn fade-in, not a real death. The death fade
@@ -756,7 +756,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 {
                     if (m_Warrior.IsFaked)
                     {
-                        App.CurGame.LogicSceneMgr.SpawnBattlePrefab("shoujiceshi_melee", new Vector3(belong.GameObj.transform.position.x, 0.5f, target.m_WarrZ), 1f);
+                        App.CurGame.LogicSceneMgr.SpawnBattlePrefab("shoujiceshi_melee", new Vector3(Owner.GameObj.transform.position.x, 0.5f, target.m_WarrZ), 1f);
                     }
                     else
                     {
@@ -833,10 +833,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                     FaceForward();
                 }
 
-                if (!belong.GameObj.activeSelf)
+                if (!Owner.GameObj.activeSelf)
                 {
                     activeChanged = true;
-                    belong.GameObj.SetActive(true);
+                    Owner.GameObj.SetActive(true);
                 }
             }
 
@@ -935,7 +935,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
                     if (m_Warrior.IsForward && Battle3DState.DynamicFocus)
                     {
-                        BattleObserveCamAI.AddToFreezingLayer(belong,m_Warrior.CurrentSkill.FreezeDuration);
+                        BattleObserveCamAI.AddToFreezingLayer(Owner,m_Warrior.CurrentSkill.FreezeDuration);
                     }
 
                     // A spell that interrupts an attack cancels the attack's start effects before
@@ -972,7 +972,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                         BackFromSheep();
                     }
 
-                    CharacterDataComp charDataComp = belong.GetComp(200) as CharacterDataComp;
+                    CharacterDataComp charDataComp = Owner.GetComp(200) as CharacterDataComp;
                     if (null != charDataComp)
                     {
                         charDataComp.HideShadow();
@@ -999,7 +999,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
                         // A HideInTime on the object is removed so it cannot hide the unit while
                         // it fades out.
-                        HideInTime hitSec = belong.GameObj.GetComponent<HideInTime>();
+                        HideInTime hitSec = Owner.GameObj.GetComponent<HideInTime>();
                         if (null != hitSec)
                         {
                             hitSec.enabled = false;
@@ -1082,7 +1082,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             effectComponent.DestoryAllEffectEffects();
             animationComp.SpeedOffset = 1f;
             warriorMaterial.shader = originalShader;
-            belong.GameObj.SetActive(true);
+            Owner.GameObj.SetActive(true);
         }
 
         private void LaunchSkill()
@@ -1096,7 +1096,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             // the ground plane. This avoids a LookRotation of a zero vector.
             if (skillConf.actTurning != 0)
             {
-                Vector3 localPos = new Vector3(belong.GameObj.transform.position.x, 0f, belong.GameObj.transform.position.z);
+                Vector3 localPos = new Vector3(Owner.GameObj.transform.position.x, 0f, Owner.GameObj.transform.position.z);
                 if (Vector3.Distance(localPos, new Vector3(m_Warrior.TargetX, 0f, m_Warrior.TargetZ)) > 0.01f)
                 {
                     FaceTarget();
@@ -1123,18 +1123,18 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         private void FaceTarget()
         {
-            RotateToFace(new Vector3(m_Warrior.TargetX, belong.GameObj.transform.position.y, m_Warrior.TargetZ));
+            RotateToFace(new Vector3(m_Warrior.TargetX, Owner.GameObj.transform.position.y, m_Warrior.TargetZ));
         }
 
         private void FaceForward()
         {
             if (m_Warrior.IsForward)
             {
-                RotateToFace(belong.GameObj.transform.position + Vector3.right);
+                RotateToFace(Owner.GameObj.transform.position + Vector3.right);
             }
             else
             {
-                RotateToFace(belong.GameObj.transform.position + Vector3.left);
+                RotateToFace(Owner.GameObj.transform.position + Vector3.left);
             }
         }
 
@@ -1170,8 +1170,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         private void RotateToFace(Vector3 target)
         {
-            rotationFrom = belong.GameObj.transform.localRotation;
-            Vector3 direction = target - belong.GameObj.transform.position;
+            rotationFrom = Owner.GameObj.transform.localRotation;
+            Vector3 direction = target - Owner.GameObj.transform.position;
             rotationTo = Quaternion.LookRotation(new Vector3(direction.x, 0f, direction.z));
             faceTargetSpeed = 4f;
             faceTargetTime = 0f;
@@ -1179,8 +1179,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public void RotateToFaceBySpeed(Vector3 target,float speed)
         {
-            rotationFrom = belong.GameObj.transform.localRotation;
-            Vector3 direction = target - belong.GameObj.transform.position;
+            rotationFrom = Owner.GameObj.transform.localRotation;
+            Vector3 direction = target - Owner.GameObj.transform.position;
             rotationTo = Quaternion.LookRotation(new Vector3(direction.x, 0f, direction.z));
             faceTargetSpeed = speed;
             faceTargetTime = 0f;
@@ -1188,7 +1188,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         private void ScaleWarriorTo(float scale)
         {
-            scaleFrom = belong.GameObj.transform.localScale;
+            scaleFrom = Owner.GameObj.transform.localScale;
             scaleTo = originalScale * scale;
             scaleWarriorTo = 0f;
         }
@@ -1203,7 +1203,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             {
                 UnityEngine.Object sheep = App.Resource.LoadRes("sheep");
                 m_SheepModel = UnityEngine.Object.Instantiate(sheep) as GameObject;
-                m_SheepModel.transform.parent = belong.GameObj.transform;
+                m_SheepModel.transform.parent = Owner.GameObj.transform;
                 m_SheepModel.transform.localScale = Vector3.one / 2;
                 m_SheepModel.transform.localPosition = Vector3.zero;
                 m_SheepModel.transform.localRotation = Quaternion.identity;
@@ -1213,7 +1213,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             }
 
             effectComponent.PlaySheepEffect();
-            Radical.DeactivateChildren(belong.GameObj.transform);
+            Radical.DeactivateChildren(Owner.GameObj.transform);
             m_SheepModel.SetActive(true);
             Radical.ActivateChildren(m_SheepModel.transform);
             m_IsSheep = true;
@@ -1243,7 +1243,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         private void BackFromSheep()
         {
-            Radical.ActivateChildren(belong.GameObj.transform);
+            Radical.ActivateChildren(Owner.GameObj.transform);
             m_SheepModel.SetActive(false);
             m_IsSheep = false;
             if (!animationComp.IsCrossfading)

@@ -111,7 +111,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 				LogicObj srcObj = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(_weaponAction.WarriorId);
 				if (null != srcObj)
 				{
-					WarriorComp warriorComp = srcObj.GetComp((int)LogicCompType.warrior) as WarriorComp;
+					WarriorComp warriorComp = srcObj.GetComp((int)LogicObjCompID.Debug) as WarriorComp;
 					if (null != warriorComp)
 					{
 						warriorComp.RotateToFaceBySpeed(_weaponUpdator.GetTargetPosition(), 16f);

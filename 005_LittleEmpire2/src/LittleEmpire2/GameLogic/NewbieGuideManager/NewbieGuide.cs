@@ -15,7 +15,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
     /// Describes where the guide points: the owning frame id, the child object name and a screen
     /// pixel offset added to the hint position.
     /// </summary>
-    public class ArrowDesc { public float x; public int parent; public int guiframeid; public string path; public string instancename; public float offsetX; public float offsetY; };
+    public class ArrowDesc { public float x; public int parent; public int guiframeid; public string path; public string instancename; public float offsetX; public float offsetY; public int style; public string message; };
 
     /// <summary>
     /// Drives one tutorial step: it finds the target, blocks other input, times the pulsing hint
@@ -51,7 +51,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
         /// Countdown in seconds before the hint draws; input locking runs only while it is still
         /// zero or above.
         /// </summary>
-        private float mDelay = 0.6f;
+        public float mDelay = 0.6f;
         private bool mIsRevTime = true;
         private float mWaitTime = 0;
         private Texture2D mPanelTex;

@@ -16,12 +16,12 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             if (mgr != null)
             {
                 // No hint is drawn once the manager has been cleared.
-                if (mgr.isClear)
+                if (mgr.IsFinished)
                     return;
 
-                if (mgr.mNewbieGuide != null)
+                if (mgr.CurrentGuide != null)
                 {
-                    mgr.mNewbieGuide.OnGUI();
+                    mgr.CurrentGuide.OnGUI();
                 }
             }
         }

@@ -59,13 +59,13 @@ namespace LittleEmpire2.GameLogic.Operation
 		private void ExecuteSelection()
 		{
 			// Taps that miss a node or hit an object without a model are ignored.
-			if (m_logicObj != null && m_logicObj.masterModel != null)
+			if (m_logicObj != null && m_logicObj.GameObj != null)
 			{
-				string name = m_logicObj.masterModel.name;
+				string name = m_logicObj.GameObj.name;
 				Logger.Log("Tap action detected: " + name);
 				var go = GameObject.Find("LevelSelector");
 				var levelSelector = go.GetComponent<LevelSelector>();
-				levelSelector.MoveTo(m_logicObj.masterModel.GetComponent<LevelNode>());
+				levelSelector.MoveTo(m_logicObj.GameObj.GetComponent<LevelNode>());
 			}
 		}
 	}

@@ -98,7 +98,7 @@ namespace LittleEmpire2.GameLogic.Operation
             {
                 if (_buildingObj != null)
                 {
-                    _buildingObj.m_ObjState.ChangeToState((int)BUILDING_STATE.NORMAL);
+                    _buildingObj.StateMgr.ChangeToState((int)BUILDING_STATE.NORMAL);
                 }
             }
         }
@@ -177,7 +177,7 @@ namespace LittleEmpire2.GameLogic.Operation
             LogicObj obj = App.CurGame.LogicSceneMgr.SelectMonster(m_down);
             if (obj != null)
             {
-                WanderWarriorComp monsterComp = obj.GetComp(LogicCompDefinition.WANDER_WARRLR) as WanderWarriorComp;
+                WanderWarriorComp monsterComp = obj.GetComp(LogicObjCompID.Follower) as WanderWarriorComp;
                 if (monsterComp != null)
                 {
                     monsterComp.RandomActing();
@@ -204,38 +204,38 @@ namespace LittleEmpire2.GameLogic.Operation
             {
                 // The building is already selected, so this tap places it and clears the
                 // selection.
-                if (buildingObj.m_ObjState.m_curState is SampleBuildingSelectedState)
+                if (buildingObj.StateMgr.mCurState is SampleBuildingSelectedState)
                 {
                     //玩家主动取消选择建筑，放置建筑
-                    buildingObj.m_ObjState.ChangeToState((int)BUILDING_STATE.NORMAL);
+                    buildingObj.StateMgr.ChangeToState((int)BUILDING_STATE.NORMAL);
                     _buildingObj = null;
                 }
                 else//不是建筑被选中状态，切换到建筑被选中状态，显示建造界面
                 {
-                    SampleBuildingDataComp buildingDataComp = buildingObj.GetComp(LogicCompDefinition.BUILDING_DATACOMP) as SampleBuildingDataComp;
+                    SampleBuildingDataComp buildingDataComp = buildingObj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
                     // Resets the placement flags so the building starts as placeable and not yet
                     // dropped back on its own ground.
                     buildingDataComp.mIsCanBuild = true;
                     buildingDataComp.mIsOnSelfGround = false;
                     buildingOperationSoundMgr.PlaySelectionSound((GlobalType)buildingDataComp.mPBBuilding.type);
-                    buildingObj.m_ObjState.ChangeToState((int)BUILDING_STATE.SELECTED);
+                    buildingObj.StateMgr.ChangeToState((int)BUILDING_STATE.SELECTED);
                 }
                 _CanDestroyObj = null;
                 return true;
             }
             else if (buildingObj != null)//选择了另一个建筑,原建筑处于非选择状态
             {
-                buildingObj.m_ObjState.ChangeToState((int)BUILDING_STATE.NORMAL);
+                buildingObj.StateMgr.ChangeToState((int)BUILDING_STATE.NORMAL);
 
                 //原建筑出界的话,归位并重新计算建筑对应的terrain数据
-                if (App.CurGame.LogicSceneMgr.IsForbidenBuild(buildingObj.m_GameObj.transform.position, buildingObj))
+                if (App.CurGame.LogicSceneMgr.IsForbidenBuild(buildingObj.GameObj.transform.position, buildingObj))
                 {
-                    SampleBuildingDataComp buildingDataComp = buildingObj.GetComp(LogicCompDefinition.BUILDING_DATACOMP) as SampleBuildingDataComp;
+                    SampleBuildingDataComp buildingDataComp = buildingObj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
                     // A zero m_originalPos means no valid position was recorded, so the building
                     // stays where it is.
                     if (buildingDataComp.m_originalPos != UnityEngine.Vector3.zero)
                     {
-                        buildingObj.m_GameObj.transform.position = buildingDataComp.m_originalPos;
+                        buildingObj.GameObj.transform.position = buildingDataComp.m_originalPos;
                         DataSysBuildings sys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
                         // Re-applies the restored position to the building data so the terrain
                         // occupancy matches it again.
@@ -247,7 +247,7 @@ namespace LittleEmpire2.GameLogic.Operation
             //新建筑初次处在被选中状态,显示建造界面
             if (_buildingObj != buildingObj && _buildingObj != null)
             {
-                SampleBuildingDataComp buildingDataComp = _buildingObj.GetComp(LogicCompDefinition.BUILDING_DATACOMP) as SampleBuildingDataComp;
+                SampleBuildingDataComp buildingDataComp = _buildingObj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
                 buildingDataComp.mIsCanBuild = true;
                 buildingDataComp.mIsOnSelfGround = false;
 
@@ -274,7 +274,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     }
                     else
                     {
-                        _buildingObj.m_ObjState.ChangeToState((int)BUILDING_STATE.SELECTED);
+                        _buildingObj.StateMgr.ChangeToState((int)BUILDING_STATE.SELECTED);
                         buildingOperationSoundMgr.PlaySelectionSound((GlobalType)buildingDataComp.mPBBuilding.type);
                     }
                 }
@@ -353,7 +353,7 @@ namespace LittleEmpire2.GameLogic.Operation
                 // to half units so their footprint lines up with the cells. For example, a 3x2
                 // building at x=7.8, z=4.3 lands at (6.5, 4).
                 UnityEngine.Vector3 position = App.CurGame.LogicSceneMgr.GetTerrainInsect(_prePosition);
-                SampleBuildingDataComp buildingDataComp = _buildingObj.GetComp(LogicCompDefinition.BUILDING_DATACOMP) as SampleBuildingDataComp;
+                SampleBuildingDataComp buildingDataComp = _buildingObj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
                 int width = buildingDataComp.width;
                 int height = buildingDataComp.height;
                 float offsetW;
@@ -379,19 +379,19 @@ namespace LittleEmpire2.GameLogic.Operation
 
                 // If the building is still in the same cell, nothing is done, which avoids
                 // repeated state changes and sounds.
-                if (_buildingObj.mTransForm == realMapPosition)
+                if (_buildingObj.Pos == realMapPosition)
                 {
                     return;
                 }
 
-                _buildingObj.mTransForm = realMapPosition;
+                _buildingObj.Pos = realMapPosition;
 
 
 
 
                 // Entering TRANSFORMING on every cell change lets the state show the mIsCanBuild
                 // result for that cell.
-                SampleBuildingTransformingState state = _buildingObj.m_ObjState.ChangeToState((int)BUILDING_STATE.TRANSFORMING) as SampleBuildingTransformingState;
+                SampleBuildingTransformingState state = _buildingObj.StateMgr.ChangeToState((int)BUILDING_STATE.TRANSFORMING) as SampleBuildingTransformingState;
 
                 if (App.CurGame.LogicSceneMgr.IsForbidenBuild(realMapPosition, _buildingObj))
                 {
@@ -548,7 +548,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     _OldPosition = _prePosition = UnityEngine.Vector2.zero;
                     camAI.PrepareLookScale();
                     _firstMove = true;
-                    if (_buildingObj != null && _buildingObj.m_GameObj != null)
+                    if (_buildingObj != null && _buildingObj.GameObj != null)
                     {
                         if (m_DrawGround)
                         {
@@ -559,9 +559,9 @@ namespace LittleEmpire2.GameLogic.Operation
                         // When the drag is released on forbidden ground, the building stays in
                         // TRANSFORMING and is marked blocked. Otherwise it returns to SELECTED,
                         // with mIsOnSelfGround recording whether the drag began on it.
-                        if (App.CurGame.LogicSceneMgr.IsForbidenBuild(_buildingObj.m_GameObj.transform.position, _buildingObj))
+                        if (App.CurGame.LogicSceneMgr.IsForbidenBuild(_buildingObj.GameObj.transform.position, _buildingObj))
                         {
-                            SampleBuildingTransformingState state = _buildingObj.m_ObjState.ChangeToState((int)BUILDING_STATE.TRANSFORMING) as SampleBuildingTransformingState;
+                            SampleBuildingTransformingState state = _buildingObj.StateMgr.ChangeToState((int)BUILDING_STATE.TRANSFORMING) as SampleBuildingTransformingState;
 
                             state.mIsCanBuild = false;
 
@@ -569,10 +569,10 @@ namespace LittleEmpire2.GameLogic.Operation
                         }
                         else
                         {
-                            SampleBuildingDataComp buildingDataComp = _buildingObj.GetComp(LogicCompDefinition.BUILDING_DATACOMP) as SampleBuildingDataComp;
+                            SampleBuildingDataComp buildingDataComp = _buildingObj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
                             buildingDataComp.mIsCanBuild = false;
                             buildingDataComp.mIsOnSelfGround = _CanDestroyObj == _buildingObj;
-                            _buildingObj.m_ObjState.ChangeToState((int)BUILDING_STATE.SELECTED);
+                            _buildingObj.StateMgr.ChangeToState((int)BUILDING_STATE.SELECTED);
                         }
                     }
 

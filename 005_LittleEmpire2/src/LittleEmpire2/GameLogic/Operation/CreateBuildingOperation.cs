@@ -45,7 +45,7 @@ namespace LittleEmpire2.GameLogic.Operation
             {
                 if (m_cacheDestroyObj != null)
                 {
-                    m_cacheDestroyObj.m_ObjState.ChangeToState((int)BUILDING_STATE.NORMAL);
+                    m_cacheDestroyObj.StateMgr.ChangeToState((int)BUILDING_STATE.NORMAL);
                 }
             }
             App.CurGame.LogicSceneMgr.DestroyGround();
@@ -62,7 +62,7 @@ namespace LittleEmpire2.GameLogic.Operation
             if (m_creatingBuilding == m_cacheDestroyObj)
             {
                 Vector3 position = App.CurGame.LogicSceneMgr.GetTerrainInsect(_OldPositionForBuilding);
-                SampleBuildingDataComp buildingDataComp = m_creatingBuilding.GetComp(LogicCompDefinition.BUILDING_DATACOMP) as SampleBuildingDataComp;
+                SampleBuildingDataComp buildingDataComp = m_creatingBuilding.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
                 int width = buildingDataComp.width;
                 int height = buildingDataComp.height;
 
@@ -88,14 +88,14 @@ namespace LittleEmpire2.GameLogic.Operation
 
                 Vector3 realMapPosition = new Vector3((int)position.x - offsetW, position.y, (int)position.z - offsetH);   //  建造位置偏移,防止取用int发生计算偏差
 
-                if (realMapPosition == m_creatingBuilding.mTransForm)
+                if (realMapPosition == m_creatingBuilding.Pos)
                 {
                     return;
                 }
 
-                m_creatingBuilding.mTransForm = realMapPosition;
+                m_creatingBuilding.Pos = realMapPosition;
 
-                var state = m_cacheDestroyObj.m_ObjState.ChangeToState((int)BUILDING_STATE.CREATING);
+                var state = m_cacheDestroyObj.StateMgr.ChangeToState((int)BUILDING_STATE.CREATING);
 
                 if (App.CurGame.LogicSceneMgr.IsForbidenBuild(realMapPosition, m_creatingBuilding))
                 {

@@ -99,7 +99,7 @@ namespace LittleEmpire2.GameLogic.Operation
 						
                         if (null != logicObj)//如果拖拽第一时间选中对象
                         {
-                            CharacterDataComp characterDataComp = logicObj.GetComp(LogicObjComponentID.DATA_COMP) as CharacterDataComp;
+                            CharacterDataComp characterDataComp = logicObj.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
 
                             // The source rect is saved so that an exchange can move the displaced
                             // unit into the spot just vacated.
@@ -110,7 +110,7 @@ namespace LittleEmpire2.GameLogic.Operation
                             // The picked unit's scene object is destroyed. From here on it exists
                             // only as _selectedWarrior plus the ghost model, and _isExchanged
                             // marks it as coming from the board rather than the panel.
-                            App.CurGame.LogicSceneMgr.DestroyLogicObj(logicObj._objId);
+                            App.CurGame.LogicSceneMgr.DestroyLogicObj(logicObj.ID);
                             UpdateCurrentInputAction(inputAction._Pos, 3);
 
                             _isExchanged = true;          //3，改变状态
@@ -151,13 +151,13 @@ namespace LittleEmpire2.GameLogic.Operation
                         
                         if (null != logicObj)
                         {
-                            CharacterDataComp characterDataComp = logicObj.GetComp(LogicObjComponentID.DATA_COMP) as CharacterDataComp;
+                            CharacterDataComp characterDataComp = logicObj.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
 
                             this._tempWarriorRect = characterDataComp._gridRect;//1.2记录下来那个格子的坐标
                             characterDataComp.SetGridsActive(false);
                             DataSysCharacter._selectedWarrior = characterDataComp._characterIds;
 
-                            App.CurGame.LogicSceneMgr.DestroyLogicObj(logicObj._objId);
+                            App.CurGame.LogicSceneMgr.DestroyLogicObj(logicObj.ID);
                             _dataSysBattleGrid.ClearGridMark();
                             UpdateCurrentInputAction(oneTouchListenner.WorldX, 3);
 
@@ -367,11 +367,11 @@ namespace LittleEmpire2.GameLogic.Operation
             // moved to the source rect of the held unit, and the two swap.
             return (UnityEngine.Object)App.CurGame.LogicSceneMgr.FindLogicObj(LogicObjTypeDef.OBJ_TYPE_PLAYER_COUNT, delegate(LogicObj l)
             {
-                CharacterDataComp characterDataComp = l.GetComp(LogicObjComponentID.DATA_COMP) as CharacterDataComp;
+                CharacterDataComp characterDataComp = l.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
                 if (characterDataComp._isSelfCamp && characterDataComp._gridRect.IsPerfectMatch(rectOut))
                 {
                     characterDataComp.InitRect(_tempWarriorRect);
-					l._modelGo.transform.position = GetWarriorCenterPosition( _tempWarriorRect._lastColIndex, _tempWarriorRect._lastRowIndex, _tempWarriorRect._col_length, _tempWarriorRect._row_length);
+					l.GameObj.transform.position = GetWarriorCenterPosition( _tempWarriorRect._lastColIndex, _tempWarriorRect._lastRowIndex, _tempWarriorRect._col_length, _tempWarriorRect._row_length);
 
                     return true;//自己人，到新的位置去下单
                 }
@@ -414,7 +414,7 @@ namespace LittleEmpire2.GameLogic.Operation
             foreach (LogicObj logicObj in logicObjs)
             {
                 {
-                    CharacterDataComp characterDataComp = logicObj.GetComp(LogicObjComponentID.DATA_COMP) as CharacterDataComp;
+                    CharacterDataComp characterDataComp = logicObj.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
                     if (characterDataComp._isSelfCamp)
                     {
 
@@ -422,7 +422,7 @@ namespace LittleEmpire2.GameLogic.Operation
                         {
                             BattleMainFrame.BackOneWarrior(characterDataComp._characterIds);
                             characterDataComp.SetGridsActive(false);
-                            App.CurGame.LogicSceneMgr.DestroyLogicObj(logicObj._objId);
+                            App.CurGame.LogicSceneMgr.DestroyLogicObj(logicObj.ID);
                         }
 
                     }
@@ -520,9 +520,9 @@ namespace LittleEmpire2.GameLogic.Operation
 				} );
             }
 
-			logObj._pos = GetWarriorCenterPosition(firstCol, firstRow, warriorConf.width, warriorConf.height);
+			logObj.Pos = GetWarriorCenterPosition(firstCol, firstRow, warriorConf.width, warriorConf.height);
 			
-            CharacterDataComp characterDataComp = logObj.GetComp(LogicObjComponentID.DATA_COMP) as CharacterDataComp;
+            CharacterDataComp characterDataComp = logObj.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
             characterDataComp.SetCharacterInfo(DataSysCharacter._selectedWarrior, true, true);
             characterDataComp.InitRect(rect);
 
@@ -583,7 +583,7 @@ namespace LittleEmpire2.GameLogic.Operation
 					//reset position
 					gameObj.transform.position = GetWarriorCenterPosition(colIndex, rowIndex, warriorConf.width, warriorConf.height);
 				}
-				CharacterDataComp characterDataComp = logObj.GetComp(LogicObjComponentID.DATA_COMP) as CharacterDataComp;
+				CharacterDataComp characterDataComp = logObj.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
 				characterDataComp.SetCharacterInfo(selectCharacterIDs, true, true);
 				characterDataComp.InitRect(rect);
 			} );
@@ -1098,7 +1098,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			Vector2 worldPos = new Vector2(pos.x, pos.z);
 			App.CurGame.LogicSceneMgr.FindLogicObj(LogicObjTypeDef.OBJ_TYPE_PLAYER_COUNT, delegate(LogicObj l)
 	        {
-	            CharacterDataComp characterDataComp = l.GetComp( LogicObjComponentID.DATA_COMP) as CharacterDataComp;
+	            CharacterDataComp characterDataComp = l.GetComp( LogicObjCompID.Combat) as CharacterDataComp;
 				if(null != characterDataComp)
 				{
 		            if (!characterDataComp._isSelfCamp && characterDataComp.IsInMyPrepareRect(worldPos))

@@ -40,11 +40,11 @@ namespace LittleEmpire2.GameLogic.Operation
             {
                 if (selectObj != null)
                 {
-                    selectObj.StateMachine.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateUtil.STATE_SPAWN);
+                    selectObj.StateMgr.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateUtil.STATE_SPAWN);
                 }
                 if (lastSelectObj != null)
                 {
-                    lastSelectObj.StateMachine.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateUtil.STATE_SPAWN);
+                    lastSelectObj.StateMgr.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateUtil.STATE_SPAWN);
                 }
            
             }
@@ -78,8 +78,8 @@ namespace LittleEmpire2.GameLogic.Operation
                     offsetZ = 0.5f;
                 }
                 Vector3 finalPos = new Vector3((int)endPos.x - offsetX, endPos.y, (int)endPos.z - offsetZ);
-                selectObj.ActorObject.transform.position = finalPos;
-                LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingTransformingState transformingState = selectObj.StateMachine.CurState as LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingTransformingState;
+                selectObj.GameObj.transform.position = finalPos;
+                LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingTransformingState transformingState = selectObj.StateMgr.mCurState as LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingTransformingState;
                 if (App.CurGame.LogicSceneMgr.IsForbidenBuild(finalPos, selectObj))
                 {
                     transformingState.IsCanPlace = false;
@@ -114,10 +114,10 @@ namespace LittleEmpire2.GameLogic.Operation
             List<LittleEmpire2.GameLogic.LogicObjs.LogicObj> buildingList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LittleEmpire2.GameLogic.LogicObjs.LogicObjTypeDef.LogicObjTypeBuilding);
             foreach (LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj in buildingList)
             {
-                if(logicObj.StateMachine.CurState is LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingTransformingState)
+                if(logicObj.StateMgr.mCurState is LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingTransformingState)
                 {
-                    Vector3 position = logicObj.ActorObject.transform.position - new Vector3(moveOffset.x, 0, moveOffset.y);
-                    logicObj.ActorObject.transform.position = position;
+                    Vector3 position = logicObj.GameObj.transform.position - new Vector3(moveOffset.x, 0, moveOffset.y);
+                    logicObj.GameObj.transform.position = position;
                     dataSysBuildings.TransformBuilding(logicObj);
                 }  
             }
@@ -132,10 +132,10 @@ namespace LittleEmpire2.GameLogic.Operation
             List<LittleEmpire2.GameLogic.LogicObjs.LogicObj> buildingList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LittleEmpire2.GameLogic.LogicObjs.LogicObjTypeDef.LogicObjTypeBuilding);
             foreach (LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj in buildingList)
             {
-                if (!(logicObj.StateMachine.CurState is LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingToBagState))
+                if (!(logicObj.StateMgr.mCurState is LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingToBagState))
                 {
-                    Vector3 position = logicObj.ActorObject.transform.position - new Vector3(moveOffset.x, 0, moveOffset.y);
-                    logicObj.ActorObject.transform.position = position;
+                    Vector3 position = logicObj.GameObj.transform.position - new Vector3(moveOffset.x, 0, moveOffset.y);
+                    logicObj.GameObj.transform.position = position;
                     dataSysBuildings.TransformBuilding(logicObj);
                 }
             }
@@ -165,14 +165,14 @@ namespace LittleEmpire2.GameLogic.Operation
                 return;
             }
 
-            if ((lastSelectObj != null) && (!(lastSelectObj.StateMachine.CurState is LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingToBagState)))
+            if ((lastSelectObj != null) && (!(lastSelectObj.StateMgr.mCurState is LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingToBagState)))
             {
-                lastSelectObj.StateMachine.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateUtil.STATE_SPAWN);
+                lastSelectObj.StateMgr.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateUtil.STATE_SPAWN);
             }
            
             if (selectObj != null)
             {
-                selectObj.StateMachine.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateUtil.STATE_TRANSFORMING);
+                selectObj.StateMgr.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateUtil.STATE_TRANSFORMING);
             }
         }
 

@@ -84,7 +84,7 @@ namespace Assets.Scripts.GameLogic.Camera
 
                 SetCombo(combo);
 
-                AddTarget(logicObj.gbc);
+                AddTarget(logicObj.GameObj);
             }
 
             /// <summary>
@@ -108,7 +108,7 @@ namespace Assets.Scripts.GameLogic.Camera
                 if (layer != BattleObserveCamAI.blinkLayer)
                 {
                     BigSpellScale script = targetObj.AddComponent<BigSpellScale>();
-                    GameObject logicBody = logicObj.gbc;
+                    GameObject logicBody = logicObj.GameObj;
                     if (targetObj == logicBody)
                     {
                         script.duration = fadeDuration + SCALE_DELTA;
@@ -224,7 +224,7 @@ namespace Assets.Scripts.GameLogic.Camera
                 {
                     if (performed)
                     {
-                        Transform prevTrans = logicObj.gbc.transform;
+                        Transform prevTrans = logicObj.GameObj.transform;
 
                         // The camera drops from 2 units above the start point to 0.5 above it as
                         // transFactor goes from 0 to 1. Its aim rises from 0.5 to 0.6 above the

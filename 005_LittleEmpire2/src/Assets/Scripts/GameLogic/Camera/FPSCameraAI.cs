@@ -28,7 +28,7 @@ namespace Assets.Scripts.GameLogic.Camera
             param.cameraFov = aIParam.fov;
 
             List<LogicObj> objs = App.CurGame.LogicSceneMgr.GetLogicObjsByType(100);
-            fpsBody = objs[0].gbc.transform;
+            fpsBody = objs[0].GameObj.transform;
         }
 
         public override void LateUpdate()

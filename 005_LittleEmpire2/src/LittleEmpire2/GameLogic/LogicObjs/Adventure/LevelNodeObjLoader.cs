@@ -19,9 +19,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Adventure
             // Only accepts a LevelNodeObjLoaderParam; any other param type throws
             // InvalidCastException.
             LevelNodeObjLoaderParam param = (LevelNodeObjLoaderParam)loaderParam;
-            logicObj.resGameObj = param.ResObj;
+            logicObj.GameObj = param.ResObj;
             // Marked loaded at once because the object is handed over ready to use.
-            logicObj.loaded = true;
+            logicObj.Ready = true;
         }
 
     }

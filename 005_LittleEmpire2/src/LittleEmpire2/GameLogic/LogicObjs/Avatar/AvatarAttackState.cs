@@ -14,22 +14,22 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 		
 		public override void Enter()
 		{
-			LogicObjComp comp = logicObj.GetComp(CompsID.AVATARMODEL);
+			LogicObjComp comp = StateMgr.Target.GetComp(LogicObjCompID.Euler);
 			if(comp != null)
 				comp.enabled = true;
 			
-			comp = logicObj.GetComp(CompsID.AVATARPATH);
+			comp = StateMgr.Target.GetComp(LogicObjCompID.TrailRender);
 			if(comp != null)
 				comp.enabled = true;
 		}
 		
 		public override void Exit()
         {
-            LogicObjComp comp = logicObj.GetComp(CompsID.AVATARMODEL);
+            LogicObjComp comp = StateMgr.Target.GetComp(LogicObjCompID.Euler);
 			if(comp != null)
 				comp.enabled = false;
 			
-			comp = logicObj.GetComp(CompsID.AVATARPATH);
+			comp = StateMgr.Target.GetComp(LogicObjCompID.TrailRender);
 			if(comp != null)
 				comp.enabled = false;
 		}

@@ -13,11 +13,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 		public AvatarDataComp()
 		{}
 		
-		public override int compID
+		public override int CompID
 		{
 			get
 			{
-				return CompsID.AVATARDATA;
+				return LogicObjCompID.Trans;
 			}
 		}
 

@@ -37,18 +37,18 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 				return;
 			
 			// Starts one unit above the building position.
-			logicObj.resGameObj.transform.position = building.resGameObj.transform.position + new Vector3(0,1,0); 
+			StateMgr.Target.GameObj.transform.position = building.GameObj.transform.position + new Vector3(0,1,0); 
 
 		    // The lookups are cached across re-entries; the meshRenderer null check also guards
 		    // Update.
 		    if (meshRenderer == null)
 		    {
-				meshRenderer = logicObj.resGameObj.GetComponentInChildren<SkinnedMeshRenderer>();
-				materialModifier = logicObj.resGameObj.GetComponent<MaterialModifier>();
+				meshRenderer = StateMgr.Target.GameObj.GetComponentInChildren<SkinnedMeshRenderer>();
+				materialModifier = StateMgr.Target.GameObj.GetComponent<MaterialModifier>();
 		    }
 
-		    logicObj.resGameObj.animation.Play("walk");
-		    logicObj.resGameObj.animation.wrapMode = WrapMode.Loop;
+		    StateMgr.Target.GameObj.animation.Play("walk");
+		    StateMgr.Target.GameObj.animation.wrapMode = WrapMode.Loop;
 
 		    driveDuration = staryDelay;
 
@@ -65,7 +65,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 		
 		public override void Update()
 		{
-			if(null == logicObj.resGameObj || meshRenderer == null)
+			if(null == StateMgr.Target.GameObj || meshRenderer == null)
 				return;
 			
 			if(currentHA < 1f)
@@ -84,7 +84,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 			    }
 
 			    // The avatar moves along +z at speed units per second during the fade only.
-			    logicObj.resGameObj.transform.position += new Vector3(0, 0, Time.deltaTime*speed);
+			    StateMgr.Target.GameObj.transform.position += new Vector3(0, 0, Time.deltaTime*speed);
 
 				return;
 			}
@@ -92,7 +92,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 			driveDuration -= Time.deltaTime;
 			if(driveDuration <= 0)
 			{
-				logicObj.ChangeToState(StateIdle);
+				StateMgr.ChangeToState(StateIdle);
 			}
 		}
 	}

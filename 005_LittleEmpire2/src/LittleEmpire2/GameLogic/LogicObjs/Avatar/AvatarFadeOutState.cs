@@ -27,13 +27,13 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 		{
 			if(meshRenderer == null)
 			{
-				meshRenderer = logicObj.resGameObj.GetComponentInChildren<SkinnedMeshRenderer>();
-				modifier     = logicObj.resGameObj.GetComponent<MaterialModifier>();
+				meshRenderer = StateMgr.Target.GameObj.GetComponentInChildren<SkinnedMeshRenderer>();
+				modifier     = StateMgr.Target.GameObj.GetComponent<MaterialModifier>();
 			}
 
 		    // A new follower is made on each entry so no path is left from an earlier visit.
 		    pathFollower = new PathFollower();
-		    pathFollower.gameObject = logicObj.resGameObj;
+		    pathFollower.gameObject = StateMgr.Target.GameObj;
 		    pathFollower.speed = 2.5f;
 		    pathFollower.OnEnable();
             List<Vector3> wayPoints = new System.Collections.Generic.List<Vector3>();
@@ -47,7 +47,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 		
 		public override void Update()
 		{
-			if(null == logicObj.resGameObj)
+			if(null == StateMgr.Target.GameObj)
 				return;
 
 		    pathFollower.Update();
@@ -82,7 +82,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 			// removes the avatar.
 			if(pathFollower.pathEnd || currentHA <= 0.0f)
 			{
-				App.CurGame.LogicSceneMgr.DestroyLogicObj(logicObj.logicObjID);
+				App.CurGame.LogicSceneMgr.DestroyLogicObj(StateMgr.Target.ID);
 			}
 		}
 	}

@@ -29,27 +29,27 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 			// only once for each object.
 			if(null == aiComp)
 			{
-				logicObj.resGameObj.AddComponent<Seeker>();
+				StateMgr.Target.GameObj.AddComponent<Seeker>();
 				
-				aiComp = logicObj.resGameObj.AddComponent<AvatarAI>();
-				aiComp.You = logicObj.resGameObj;
+				aiComp = StateMgr.Target.GameObj.AddComponent<AvatarAI>();
+				aiComp.You = StateMgr.Target.GameObj;
 			}
 			aiComp.enabled = true;
 
 		    LogicObj building = App.CurGame.LogicSceneMgr.GetObjByServerId(destinationServerId);
 		    // The building must exist for its server id, because destination is used without a
 		    // null check.
-		    destination = building.resGameObj;
+		    destination = building.GameObj;
 			
-			logicObj.resGameObj.animation.Play("walk");
-			logicObj.resGameObj.animation.wrapMode = WrapMode.Loop;
+			StateMgr.Target.GameObj.animation.Play("walk");
+			StateMgr.Target.GameObj.animation.wrapMode = WrapMode.Loop;
 			
 			this.SearchPath();
 		}
 		
 		public override void Update()
 		{
-			if(null == logicObj.resGameObj)
+			if(null == StateMgr.Target.GameObj)
 				return;
 			
 			if(aiComp.enabled && aiComp.pathEnd && aiComp.pathCompleteEvent)
@@ -64,10 +64,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 				{
 					// Fade-out is given its target before the state change so that Enter starts
 					// with it.
-					AvatarFadeOutState state = logicObj.GetState(105) as AvatarFadeOutState;
+					AvatarFadeOutState state = StateMgr.Target.GetState(105) as AvatarFadeOutState;
 					if(state != null)
 					    state.destination = destinationPos;
-					logicObj.ChangeToState(105); 
+					StateMgr.ChangeToState(105); 
 					
 					App.CurGame.EventMgr.SendEvent (new GameEvent.ArriveHomeEvent ( destinationLOID, destinationServerId ) );
 				}
@@ -82,7 +82,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 		public void Resume()
 		{
 			aiComp.enabled = true;
-			logicObj.resGameObj.animation.Play("walk");
+			StateMgr.Target.GameObj.animation.Play("walk");
 			SearchPath();
 		}
 		

@@ -28,10 +28,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 		{
 			if(null == aiComp)
 			{
-				logicObj.resGameObj.AddComponent<Seeker>();
+				StateMgr.Target.GameObj.AddComponent<Seeker>();
 
-			    aiComp = logicObj.resGameObj.AddComponent<AvatarAI>();
-                aiComp.You = logicObj.resGameObj;
+			    aiComp = StateMgr.Target.GameObj.AddComponent<AvatarAI>();
+                aiComp.You = StateMgr.Target.GameObj;
 
 			    // A new avatar is placed at a random target on first entry, but only in the
 			    // building state.
@@ -42,7 +42,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 			    }
 			}
             // WANDERWARRIOR must be present, because its result is used without a null check.
-            wwarriorComp = logicObj.GetComp(CompsID.WANDERWARRIOR) as WanderWarriorComp;
+            wwarriorComp = StateMgr.Target.GetComp(LogicObjCompID.Follower) as WanderWarriorComp;
             wwarriorComp.PlayAnimation("walk");
 			aiComp.enabled = true;
 			startTimer = 0;
@@ -50,7 +50,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 
 		public override void Update()
 		{
-			if(null == logicObj.resGameObj)
+			if(null == StateMgr.Target.GameObj)
 				return;
 			// With leaveOut at 0 the timer never starts, and since 0 > 0 is false the avatar never
 			// leaves.
@@ -73,7 +73,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
                     wwarriorComp.PlayAnimation("walk");
 				    if (startTimer > leaveOut)
 				    {
-				        logicObj.ChangeToState(106); 
+				        StateMgr.ChangeToState(106); 
 				    }
 				    else
 				    {

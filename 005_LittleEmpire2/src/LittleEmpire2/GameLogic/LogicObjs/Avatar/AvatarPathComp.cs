@@ -19,11 +19,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
             pathFollower.speed = 0.8f;
         }
 
-        public override int compID
+        public override int CompID
         {
             get
             {
-                return CompsID.AVATARPATH;
+                return LogicObjCompID.TrailRender;
             }
         }
 
@@ -33,7 +33,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 
             // The resource object may be replaced after loading, so the follower is pointed at it
             // again on every enable.
-            pathFollower.gameObject = logicObj.resGameObj;
+            pathFollower.gameObject = Owner.GameObj;
             pathFollower.OnEnable();
         }
 

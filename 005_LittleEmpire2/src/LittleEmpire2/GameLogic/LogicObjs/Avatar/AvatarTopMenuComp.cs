@@ -14,17 +14,17 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 
 		}
 
-		public override int TypeIndex
+		public override int CompID
 		{
 			get { return 102; }
 		}
 
 		void Update()
 		{
-			Vector3 newpos = obj.go.transform.position;
+			Vector3 newpos = Owner.GameObj.transform.position;
 			// Raise the anchor by the mesh's world height so the menu sits above the model's top
 			// rather than at its feet.
-			MeshRenderer renderer = obj.go.GetComponentInChildren<MeshRenderer>();
+			MeshRenderer renderer = Owner.GameObj.GetComponentInChildren<MeshRenderer>();
 			if (null != renderer)
 			{
 				newpos.y += renderer.bounds.size.y;
@@ -56,7 +56,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 		{
 			base.OnEnableInternal();
 			
-			Vector3 node_position = obj.go.transform.position;
+			Vector3 node_position = Owner.GameObj.transform.position;
 			Vector3 screenpos = App.CurGame.LogicSceneMgr.GameCamera.camera.WorldToScreenPoint(node_position);
 			
 			Transform cameraT = menu.transform.FindChild("Camera");
@@ -74,7 +74,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 		protected override void OnDisableInternal ()
 		{
 			base.OnDisableInternal ();
-			if (obj == null)
+			if (Owner == null)
 				return;
 			if (menu != null)
 			{

@@ -12,8 +12,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 
         public override void Enter()
         {
-            mOwnerMgr.mOwner.gbc.animation.Play("work");
-            mOwnerMgr.mOwner.gbc.animation.wrapMode = WrapMode.Loop;
+            StateMgr.Target.GameObj.animation.Play("work");
+            StateMgr.Target.GameObj.animation.wrapMode = WrapMode.Loop;
         }
 
         /// <summary>
@@ -22,15 +22,15 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
         /// </summary>
         public override void Update()
         {
-            AvatarDataComp aComp = mOwnerMgr.mOwner.GetComp(101) as AvatarDataComp;
+            AvatarDataComp aComp = StateMgr.Target.GetComp(101) as AvatarDataComp;
             Vector3 buildingPosition = aComp.cmv.gbc.transform.position;
             SampleBuildingDataComp bComp = aComp.cmv.GetComp(1) as SampleBuildingDataComp;
             int w = bComp.sizeX;  // 建筑物宽度
             int h = bComp.sizeZ;  // 建筑物高度
             // w / 2 and h / 2 are integer divisions, so odd sizes round down: sizeX 3, sizeZ 5
             // puts the villager 2 left of and 3 ahead of the building.
-            mOwnerMgr.mOwner.gbc.transform.position = new Vector3(buildingPosition.x - w / 2 - 1, buildingPosition.y, buildingPosition.z + h / 2 + 1);
-            mOwnerMgr.mOwner.gbc.transform.rotation = Quaternion.Euler(0, 90, 0);  // 让人面对着建筑物
+            StateMgr.Target.GameObj.transform.position = new Vector3(buildingPosition.x - w / 2 - 1, buildingPosition.y, buildingPosition.z + h / 2 + 1);
+            StateMgr.Target.GameObj.transform.rotation = Quaternion.Euler(0, 90, 0);  // 让人面对着建筑物
         }
 
         public override void Exit()

@@ -18,11 +18,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
     /// </summary>
     public class ConnectionComp : LogicObjComp
     {
-        public override int CompId
+        public override int CompID
         {
             get
             {
-                return CompConst.BLDG_CONNECTION;
+                return LogicObjCompID.Motion;
             }
         }
 
@@ -138,10 +138,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
 			UnityEngine.Object res = App.Resource.LoadRes(mResName);
 			// Each side gets its own instance of the same resource, turned so that it faces its
 			// side of the host.
-			WallTop.Initiate(GameObject.Instantiate(res) as GameObject, mHost.gameObject, Quaternion.Euler(-90f, 90f, 0f));
-			WallBottom.Initiate(GameObject.Instantiate(res) as GameObject, mHost.gameObject, Quaternion.Euler(-90f, -90f, 0f));
-			WallLeft.Initiate(GameObject.Instantiate(res) as GameObject, mHost.gameObject, Quaternion.identity);
-			WallRight.Initiate(GameObject.Instantiate(res) as GameObject, mHost.gameObject, Quaternion.Euler(-90f, 180f, 0f));
+			WallTop.Initiate(GameObject.Instantiate(res) as GameObject, Owner.gameObject, Quaternion.Euler(-90f, 90f, 0f));
+			WallBottom.Initiate(GameObject.Instantiate(res) as GameObject, Owner.gameObject, Quaternion.Euler(-90f, -90f, 0f));
+			WallLeft.Initiate(GameObject.Instantiate(res) as GameObject, Owner.gameObject, Quaternion.identity);
+			WallRight.Initiate(GameObject.Instantiate(res) as GameObject, Owner.gameObject, Quaternion.Euler(-90f, 180f, 0f));
 		}
 
 		internal void FireOnTested()
@@ -162,24 +162,24 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
 			Testing = true;
 			// Compares with the position from the last full test; a building that has not moved
 			// keeps its links.
-			if (mHost.transform.position == LastPosition)
+			if (Owner.transform.position == LastPosition)
 				return;
-			LastPosition = mHost.transform.position;
+			LastPosition = Owner.transform.position;
 			// Old links are dropped first, so after a move only the neighbours found in this pass
 			// stay linked.
 			WallTop.RemoveConnection();
 			WallBottom.RemoveConnection();
 			WallLeft.RemoveConnection();
 			WallRight.RemoveConnection();
-			Vector3 pos = mHost.WorldPos;
+			Vector3 pos = Owner.Pos;
 			List<LogicObj> buildings = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjType.BUILDING);
 			foreach (LogicObj host in buildings)
 			{
 				// Skips the host itself and buildings without a connection component, since
 				// GetWallComp would give null for them.
-				if (host.gameObject == mHost.gameObject || host.GetComp(CompId) == null)
+				if (host.gameObject == Owner.gameObject || host.GetComp(CompId) == null)
 					continue;
-				Vector3 position = host.WorldPos;
+				Vector3 position = host.Pos;
 				// Positions must match exactly; with Offset 2 and pos.x 10, only a building at x 8
 				// and the same z counts as the -x neighbour.
 				if (position.x == pos.x - Offset && position.z == pos.z)

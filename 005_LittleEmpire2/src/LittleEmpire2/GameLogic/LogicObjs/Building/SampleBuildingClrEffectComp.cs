@@ -22,11 +22,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         
         Material mOriginalMat;
 
-        public override int CompId
+        public override int CompID
         {
             get
             {
-                return CompConst.BLDG_CLR_EFFECT;
+                return LogicObjCompID.Move;
             }
         }
 
@@ -45,7 +45,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         protected override void OnEnableInternal()
         {
             base.OnEnableInternal();
-            MeshRenderer renderer = mHost.gameObject.GetComponentInChildren<MeshRenderer>();
+            MeshRenderer renderer = Owner.gameObject.GetComponentInChildren<MeshRenderer>();
             mOriginalMat = renderer.sharedMaterial;
             // Reading renderer.material makes a copy owned by this renderer, so the pulse does not
             // change the shared material.
@@ -63,7 +63,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
                 // building as it was before the effect.
                 UnityEngine.Object.Destroy(mShaderMat);
                 mShaderMat = null;
-                MeshRenderer renderer = mHost.gameObject.GetComponentInChildren<MeshRenderer>();
+                MeshRenderer renderer = Owner.gameObject.GetComponentInChildren<MeshRenderer>();
                 renderer.material = mOriginalMat;
             }
         }

@@ -28,11 +28,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         long Key;
         DataSysSoldierUpgrade dataSysSoldierUpgrade;
 
-        public override int CompId
+        public override int CompID
         {
             get
             {
-                return CompConst.BLDG_COUNT_DOWN;
+                return LogicObjCompID.MessageBox;
             }
         }
 
@@ -87,7 +87,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         {
             base.OnEnableInternal();
 
-            data = mHost.GetComp(CompConst.BLDG_DATA) as SampleBuildingDataComp;
+            data = Owner.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
             Key = data.mBDUnit.key;
             try
             {
@@ -150,12 +150,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             // Built in OnResLoaded, so ui and the UI lookups below have to be in place before
             // Update or OnEnableInternal use them.
             ui = GameObject.Instantiate(App.Resource.LoadRes("CountDownUI")) as GameObject;
-            ui.transform.parent = mHost.gameObject.transform;
-            BoxCollider box = mHost.gameObject.GetComponent<BoxCollider>();
-            float scaleY = mHost.gameObject.transform.localScale.y;
+            ui.transform.parent = Owner.gameObject.transform;
+            BoxCollider box = Owner.gameObject.GetComponent<BoxCollider>();
+            float scaleY = Owner.gameObject.transform.localScale.y;
             // Sits one unit above the top of the host's box collider, with the height scaled by
             // the host's y scale.
-            ui.transform.position = mHost.gameObject.transform.position + new Vector3(0, box.size.y * scaleY + 1f);
+            ui.transform.position = Owner.gameObject.transform.position + new Vector3(0, box.size.y * scaleY + 1f);
             ui.transform.forward = (App.CurGame.LogicSceneMgr.GameCamera.camera.transform.forward);
             Transform timer = ui.transform.Find("TimeLabel");
             if (timer != null && timer.gameObject != null)

@@ -20,19 +20,19 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
 
         public override void Enter()
         {
-            SampleBuildingDataComp data = mParent.Host.GetComp(CompConst.BLDG_DATA) as SampleBuildingDataComp;
+            SampleBuildingDataComp data = StateMgr.Target.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
             // With no time left the countdown components stay off.
             if (data.mBDUnit.timeLeft <= 0)
                 return;
 
-            mParent.Host.EnableComp(CompConst.BLDG_COUNT_DOWN, true);
+            StateMgr.Target.EnableComp(LogicObjCompID.MessageBox, true);
             // Enabled together with the countdown but not disabled in Exit.
-            mParent.Host.EnableComp(12, true);
+            StateMgr.Target.EnableComp(12, true);
         }
 
         public override void Exit()
         {
-            mParent.Host.EnableComp(CompConst.BLDG_COUNT_DOWN, false);
+            StateMgr.Target.EnableComp(LogicObjCompID.MessageBox, false);
         }
     }
 }

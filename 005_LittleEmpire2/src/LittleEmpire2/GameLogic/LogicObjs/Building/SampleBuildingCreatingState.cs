@@ -70,11 +70,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
                 mButtonOk = bk.gameObject.GetComponent<UIButton>();
             }
 
-            data = mParent.Host.GetComp(CompConst.BLDG_DATA) as SampleBuildingDataComp;
+            data = StateMgr.Target.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
             data.ShowGround(SampleBuildingDataComp.GROUND_BUILD);
 
             BuildingMenuCreateFrame uif = App.CurGame.GUIFrameMgr.GetFrame(UIConst.BuildingMenuCreateFrame) as BuildingMenuCreateFrame;
-            uif.CurrentSampleBuildingState = mParent.Host;
+            uif.CurrentSampleBuildingState = StateMgr.Target;
             uif.ShowQuene = false;
             uif.UIGameObj = mProduceSoldier;
 
@@ -82,7 +82,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             mBaseTran = mProduceSoldier.transform.FindChild("Camera/Anchor/Panel/MenuPos");
             if (mBaseTran != null)
             {
-                Vector3 worldPos = mParent.Host.gameObject.transform.position;
+                Vector3 worldPos = StateMgr.Target.gameObject.transform.position;
                 ////将世界坐标转换为屏幕坐标
                 Vector3 tempPos = App.CurGame.LogicSceneMgr.GameCamera.camera.WorldToScreenPoint(worldPos);
                 // Maps the building's screen position onto the UI camera so the menu starts over
@@ -93,14 +93,14 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
 
             }
 
-            SampleBuildingSelectEffectComp selectEffectComp = mParent.Host.GetComp(CompConst.BLDG_SELECT_EFFECT) as SampleBuildingSelectEffectComp;
+            SampleBuildingSelectEffectComp selectEffectComp = StateMgr.Target.GetComp(LogicObjCompID.Projectile) as SampleBuildingSelectEffectComp;
             if (selectEffectComp != null)
                 selectEffectComp.enabled = true;
-            SampleBuildingClrEffectComp clreffect = mParent.Host.GetComp(CompConst.BLDG_CLR_EFFECT) as SampleBuildingClrEffectComp;
+            SampleBuildingClrEffectComp clreffect = StateMgr.Target.GetComp(LogicObjCompID.Move) as SampleBuildingClrEffectComp;
             if (clreffect != null)
                 clreffect.enabled = true;
 
-            BuildingAStar POWComp = mParent.Host.GetComp(CompConst.BLDG_ASTAR) as BuildingAStar;
+            BuildingAStar POWComp = StateMgr.Target.GetComp(LogicObjCompID.Vfx) as BuildingAStar;
             if (POWComp != null)
                 POWComp.RequestRefresh();
 
@@ -114,7 +114,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             GameCamera cam = App.CurGame.LogicSceneMgr.GameCamera;
             Ray cameraRay = new Ray(cam.MainCamera.transform.position, cam.MainCamera.transform.forward);
             Vector3 camPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(cameraRay);
-            Vector3 hosPos = mParent.Host.gameObject.transform.position;
+            Vector3 hosPos = StateMgr.Target.gameObject.transform.position;
             // Only the difference in x and z between the building and where the camera ray hits
             // the terrain is passed on as the move.
             Vector2 moveTo = new Vector2(-camPos.x + hosPos.x, -camPos.z + hosPos.z);
@@ -128,10 +128,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         public override void Exit()
         {
             data.HideGround();
-            SampleBuildingSelectEffectComp selectEffectComp = mParent.Host.GetComp(CompConst.BLDG_SELECT_EFFECT) as SampleBuildingSelectEffectComp;
+            SampleBuildingSelectEffectComp selectEffectComp = StateMgr.Target.GetComp(LogicObjCompID.Projectile) as SampleBuildingSelectEffectComp;
             if (selectEffectComp != null)
                 selectEffectComp.enabled = false;
-            SampleBuildingClrEffectComp clreffect = mParent.Host.GetComp(CompConst.BLDG_CLR_EFFECT) as SampleBuildingClrEffectComp;
+            SampleBuildingClrEffectComp clreffect = StateMgr.Target.GetComp(LogicObjCompID.Move) as SampleBuildingClrEffectComp;
             if (clreffect != null)
                 clreffect.enabled = false;
 
@@ -144,7 +144,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         /// </summary>
         public override void Update()
         {
-            Vector3 worldPos = mParent.Host.gameObject.transform.position;
+            Vector3 worldPos = StateMgr.Target.gameObject.transform.position;
             Vector3 tempPos = App.CurGame.LogicSceneMgr.GameCamera.camera.WorldToScreenPoint(worldPos);
 
             // Depth is zeroed before mapping to the UI camera, unlike in Enter.

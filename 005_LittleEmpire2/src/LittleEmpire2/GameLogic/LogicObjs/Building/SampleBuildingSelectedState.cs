@@ -90,23 +90,23 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         public override void Enter()
         {
             // The data component must be fetched before ShowCurrentMenu, which reads its status.
-            this.mDataComp = base.mFsm.mLogicObj.GetComp((int)EBuildingLogicConp.Data) as SampleBuildingDataComp;
+            this.mDataComp = StateMgr.Target.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
             BuildingMenuSelectFrame menuFrame = App.CurGame.GUIFrameMgr.GetFrame(FrameNames.BuildingMenuSelectFrame) as BuildingMenuSelectFrame;
             // The menu is told which building is selected before its contents are chosen, so its
             // buttons act on this object.
-            menuFrame.SelectedBuilding = base.mFsm.mLogicObj;
+            menuFrame.SelectedBuilding = StateMgr.Target;
             this.ShowCurrentMenu();
-            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Ground, true);
+            StateMgr.Target.EnableComp((int)LogicObjCompID.Render, true);
             if (this.mDataComp.ShowFlag)
             {
-                base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Flag, true);
+                StateMgr.Target.EnableComp((int)LogicObjCompID.Sync, true);
             }
 
-            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Effect, true);
+            StateMgr.Target.EnableComp((int)LogicObjCompID.Projectile, true);
             if (this.mDataComp.PlayFallEffect)
             {
                 // Half the building size puts the dust at the edges of the footprint.
-                SampleBuildingSelectedState.PlayDustEffect(base.mFsm.mLogicObj.mGameObject.transform, this.mDataComp.Size / 2);
+                SampleBuildingSelectedState.PlayDustEffect(StateMgr.Target.GameObj.transform, this.mDataComp.Size / 2);
                 App.Sound.Play(AudioResources.build_fall);
             }
 
@@ -123,10 +123,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             App.CurGame.GUIFrameMgr.DeActive(FrameNames.BuildingMenuSelectFrame, false);
             MainUIFrame mainFrame = App.CurGame.GUIFrameMgr.GetFrame(FrameNames.Main_UI_Frame) as MainUIFrame;
             mainFrame.NormalState();
-            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Ground, false);
-            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Flag, false);
-            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Effect, false);
-            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.UI_Root, false);
+            StateMgr.Target.EnableComp((int)LogicObjCompID.Render, false);
+            StateMgr.Target.EnableComp((int)LogicObjCompID.Sync, false);
+            StateMgr.Target.EnableComp((int)LogicObjCompID.Projectile, false);
+            StateMgr.Target.EnableComp((int)LogicObjCompID.HPBar, false);
         }
 
         private void ShowCurrentMenu()
@@ -180,9 +180,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             buildingState.StoreAllBuildingPos();
             buildingState.ShowAllBuildingsGrounds();
 
-            TranslateBuildingOperation operation = new TranslateBuildingOperation(base.mFsm.mLogicObj);
+            TranslateBuildingOperation operation = new TranslateBuildingOperation(StateMgr.Target);
             App.CurGame.LogicSceneMgr.SetOpMgr(operation);
-            base.mFsm.mLogicObj.mStateMgr.ChangeToState((int)ELogicObjState.TRANSLATE);
+            StateMgr.ChangeToState((int)ELogicObjState.TRANSLATE);
         }
     }
 }

@@ -23,7 +23,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         public override void Enter()
         {
             // 禁用逻辑对象，使建筑在包裹中不参与场景。
-            base.mFsm.mLogicObj.enabled = false;
+            StateMgr.Target.enabled = false;
         }
 
         /// <summary>
@@ -31,9 +31,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         /// </summary>
         public override void Exit()
         {
-            base.mFsm.mLogicObj.enabled = true;
+            StateMgr.Target.enabled = true;
             // 离开时重新放到场景里的空闲位置，而不是原来的位置。
-            base.mFsm.mLogicObj.mGameObject.transform.position = App.CurGame.LogicSceneMgr.FindFreeBuildingPos(base.mFsm.mLogicObj);
+            StateMgr.Target.GameObj.transform.position = App.CurGame.LogicSceneMgr.FindFreeBuildingPos(StateMgr.Target);
         }
     }
 }

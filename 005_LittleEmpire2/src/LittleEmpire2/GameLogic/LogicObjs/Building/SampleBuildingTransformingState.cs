@@ -51,13 +51,13 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         public override void Enter()
         {
             // 必须先取得数据组件，CanBuild 的 setter 才能使用它；在 Enter 之前赋值 CanBuild 会访问空引用。
-            this.mDataComp = base.mFsm.mLogicObj.GetComp((int)EBuildingLogicConp.Data) as SampleBuildingDataComp;
+            this.mDataComp = StateMgr.Target.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
 
             // 进入时默认显示为可建造。
             this.mDataComp.ShowGround(1);
 
-            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Ground, true);
-            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Effect, true);
+            StateMgr.Target.EnableComp((int)LogicObjCompID.Render, true);
+            StateMgr.Target.EnableComp((int)LogicObjCompID.Projectile, true);
         }
 
         /// <summary>
@@ -67,8 +67,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         {
             this.mDataComp.HideGround();
 
-            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Ground, false);
-            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Effect, false);
+            StateMgr.Target.EnableComp((int)LogicObjCompID.Render, false);
+            StateMgr.Target.EnableComp((int)LogicObjCompID.Projectile, false);
         }
     }
 }

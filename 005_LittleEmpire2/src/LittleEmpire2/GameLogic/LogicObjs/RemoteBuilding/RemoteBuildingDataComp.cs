@@ -10,7 +10,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.RemoteBuilding
     /// </summary>
     public class RemoteBuildingDataComp : LogicObjComp
     {
-        public override int CompType
+        public override int CompID
         {
             get { return 3; }
         }
@@ -117,9 +117,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs.RemoteBuilding
                 shadow = MonoBehaviour.Instantiate(shadowObj) as GameObject;
             }
 
-            shadow.transform.parent = logicObj.BaseModel.transform;
+            shadow.transform.parent = Owner.GameObj.transform;
             // Lowered by 0.05 so the shadow sits just under the model base.
-            shadow.transform.position = logicObj.BaseModel.transform.position + new Vector3(0, -0.05f, 0);
+            shadow.transform.position = Owner.GameObj.transform.position + new Vector3(0, -0.05f, 0);
         }
 
         void LoadEffect(GameObject ro)

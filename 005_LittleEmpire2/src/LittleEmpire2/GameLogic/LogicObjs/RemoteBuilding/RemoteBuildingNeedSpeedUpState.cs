@@ -25,10 +25,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs.RemoteBuilding
         {
             Logger.Log("remote building need speedup state");
 
-            Vector3 pos = FSM.LogicObj.BaseModel.transform.position;
+            Vector3 pos = StateMgr.Target.GameObj.transform.position;
             // The frame is told which object the prompt belongs to before the prompt is shown.
             HelpSpeedUpFrame frame = App.Multilanguage.UIMgr.GetFrame(28) as HelpSpeedUpFrame;
-            frame.LogicObj = FSM.LogicObj;
+            frame.LogicObj = StateMgr.Target;
             helpSpeedUpUI.transform.position = pos;
             // Turned to face the same way as the camera so it reads as a billboard.
             helpSpeedUpUI.transform.forward = App.CurGame.LogicSceneMgr.GameCamera.camera.transform.forward;

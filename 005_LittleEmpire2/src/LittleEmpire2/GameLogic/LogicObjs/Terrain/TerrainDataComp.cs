@@ -7,7 +7,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Terrain
     /// </summary>
     public class TerrainDataComp : LogicObjComp
     {
-        public override int CompType
+        public override int CompID
         {
             get { return 4; }
         }

@@ -19,16 +19,16 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Avatar
         {
             // Waits for Update instead of acting in the constructor, so the state manager and the
             // other components exist before the change.
-            logicObj.logicObjMgr.ChangeToState(StartState);
+            Owner.StateMgr.ChangeToState(StartState);
 
-            logicObj.RemoveComp(compID);
+            Owner.RemoveComp(compID);
         }
 
-        public override int compID
+        public override int CompID
         {
             get
             {
-                return LittleEmpire2.GameLogic.LogicObjs.Avatar.CompsID.AVATARSTARTSTATE;
+                return LittleEmpire2.GameLogic.LogicObjs.LogicObjCompID.ParabolaMove;
             }
         }
     }

@@ -27,7 +27,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
 		{
 		}
 		
-		public override int TypeIndex
+		public override int CompID
 		{
 			get { return 14; }
 		}
@@ -72,7 +72,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
 				{
 					// Type index 5 is cast to ConnectionComp; its test events mark the obstacle
 					// for resizing.
-					connectionComp = obj.GetComp(5) as ConnectionComp;
+					connectionComp = Owner.GetComp(5) as ConnectionComp;
 					if (connectionComp != null)
 					{
 						connectionComp.OnTested += new System.EventHandler(connectionComp_OnTested);
@@ -82,7 +82,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
 				Object astarCenterBlock = Resources.Load("BuildingBlock");
 				GameObject _baseHull_go = GameObject.Instantiate(astarCenterBlock) as GameObject;
 				_baseHull_go.name = "Building" + bcfg.gId;
-				_baseHull_go.transform.parent = obj.go.transform;
+				_baseHull_go.transform.parent = Owner.GameObj.transform;
 				_baseHull_go.transform.localPosition = Vector3.zero;
 				baseBC = _baseHull_go.GetComponent<BoxCollider>();
 

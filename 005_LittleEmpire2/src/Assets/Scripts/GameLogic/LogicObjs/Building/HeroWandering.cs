@@ -40,7 +40,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
 			// Expects a ForestTemple to exist while this is enabled; home is used with no null
 			// check.
 			LogicObj home = App.CurGame.LogicSceneMgr.GetFirstBuildingByType((int)GlobalType.ForestTemple);
-			mHomeInWorldId = home.WorldId;
+			mHomeInWorldId = home.ServerID;
 			mWanderCandidates.Clear();
 			DataSysWarrior warriorSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
 			Dictionary<long, PBViewHero> heros = warriorSys.GetHeroDic();

@@ -75,7 +75,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
             if (mspell != null)
             {
                 mHintEfx = (GameObject)GameObject.Instantiate(App.Resource.LoadRes("PreSpell"));
-                mHintEfx.transform.parent = owner.transform;
+                mHintEfx.transform.parent = Obj.transform;
                 mHintEfx.transform.localPosition = Vector3.zero;
                 // misActive is set to true first because DeactiveSpellHint does nothing unless it
                 // is true. This makes sure the new effect's particles start stopped.

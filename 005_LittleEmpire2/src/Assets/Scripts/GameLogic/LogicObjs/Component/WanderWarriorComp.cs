@@ -38,8 +38,8 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
 
             // The effect component is created first because the animation component's setup needs
             // it.
-            var effectComp = gameObjectState.AddCompImmediate<EffectComp>(203, true, null);
-            animationComp = gameObjectState.AddCompImmediate<AnimationComp>(204, true, (c) =>
+            var effectComp = Owner.AddCompImmediate<EffectComp>(203, true, null);
+            animationComp = Owner.AddCompImmediate<AnimationComp>(204, true, (c) =>
             {
                 c.Initiate(effectComp, 1.0f);
             });
@@ -83,7 +83,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
         {
             // Only the idle and follow-building states are paused. Any other state leaves mWander
             // false, and nothing is played.
-            LogicObjState state = gameObjectState.stateMachine.curState;
+            LogicObjState state = Owner.stateMachine.curState;
             // Pause whatever state of current.
             if (state is AvatarIdleState)
             {
@@ -158,7 +158,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
                         int skillID = skills[i];
                         if (VALRORIO.Configs.ConfigsManager.Instance.GetSpellConfig(skillID, 0).isAvative)
                         {
-                            animationComp.LaunchSkill(0, skillID, 0, gameObjectState.component.transform.forward * 10 + gameObjectState.component.transform.position);
+                            animationComp.LaunchSkill(0, skillID, 0, Owner.GameObj.transform.forward * 10 + Owner.GameObj.transform.position);
                             return true;
                         }
                     }
@@ -172,7 +172,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
         /// </summary>
         void ResumeState()
         {
-            LogicObjState state = gameObjectState.stateMachine.curState;
+            LogicObjState state = Owner.stateMachine.curState;
             if (state is AvatarIdleState)
             {
                 (state as AvatarIdleState).Resume();
