@@ -1074,7 +1074,7 @@ namespace LittleEmpire2.GameLogic.GameState
             if (freePos != Vector3.zero)
             {
                 SampleBuildingDataComp tmpComp = cbOp.CreatedObj.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
-                tmpComp.RawPos = freePos;
+                tmpComp.m_originalPos = freePos;
             }
             else
             {

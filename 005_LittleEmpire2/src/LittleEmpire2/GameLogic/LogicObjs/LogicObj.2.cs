@@ -215,7 +215,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             l.AddComp<SampleBuildingDataComp>(1, c =>
             {
                 c.Initiate(conf, confLvl);
-                c.Value = b;
+                c.ServerBuilding = b;
                 // The ground effect component is added from inside the data component's init
                 // callback, so it exists only once that callback has run.
                 l.AddCompDisable<SampleBuildingGroundEffectComp>(2, null);

@@ -686,7 +686,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 			{
 				SampleBuildingDataComp dataComp =
 					logicObj.GetComp(1) as SampleBuildingDataComp;
-				if (dataComp != null && dataComp.m_Data.type == type)
+				if (dataComp != null && dataComp.ServerBuilding.type == type)
 				{
 					return logicObj;
 				}
@@ -782,10 +782,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 if (App.CurGame.LogicSceneMgr.IsForbidenBuild(obj.GameObj.transform.position, obj))
                 {
                     SampleBuildingDataComp comp = obj.GetComp(1) as SampleBuildingDataComp;
-                    if (comp.m_OriPos != Vector3.zero)
+                    if (comp.m_originalPos != Vector3.zero)
                     {
                         // moving back to ori pos
-                        obj.GameObj.transform.position = comp.m_OriPos;
+                        obj.GameObj.transform.position = comp.m_originalPos;
 
                         // re-init the comp with ori
                         DataSysBuildings dsb = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
@@ -945,8 +945,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 			foreach (LogicObj obj in objList)
             {
                 SampleBuildingDataComp comp = obj.GetComp(1) as SampleBuildingDataComp;
-                int iWidth = comp.m_iWidth;
-                int iHeight = comp.m_iHeight;
+                int iWidth = comp.width;
+                int iHeight = comp.height;
 
                 float newWidth = iWidth / 2f + width / 2;
                 float newHeight = iHeight / 2f + height / 2;
@@ -1043,7 +1043,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         public Vector3 FindFreeBuildingPos(LogicObj obj)
         {
             SampleBuildingDataComp comp = obj.GetComp(1) as SampleBuildingDataComp;
-            int iWidth = comp.m_iWidth;
+            int iWidth = comp.width;
             Vector3 pos = Vector3.zero;
             
             if (iWidth % 2 == 0)
@@ -1094,8 +1094,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             int iCurCityLv = du.m_CurUser.cityLevel;
 
             SampleBuildingDataComp comp = logicObj.GetComp(1) as SampleBuildingDataComp;
-            float width = comp.m_iWidth * 0.5f;
-            float height = comp.m_iHeight * 0.5f;
+            float width = comp.width * 0.5f;
+            float height = comp.height * 0.5f;
             if (!InCityTerrain(pos, iCurCityLv, width, height))
             {
                 return true;
@@ -1109,8 +1109,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 {
                     SampleBuildingDataComp comp1 = obj.GetComp(1) as SampleBuildingDataComp;
 
-                    float newWidth = comp1.m_iWidth * 0.5f + width;
-                    float newHeight = comp1.m_iHeight * 0.5f + height;
+                    float newWidth = comp1.width * 0.5f + width;
+                    float newHeight = comp1.height * 0.5f + height;
                     Vector3 pos1 = obj.Pos;
 
                     if (Math.Abs(pos.x - pos1.x) < newWidth
@@ -1155,11 +1155,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             foreach (LogicObj o in objList)
             {
                 SampleBuildingDataComp comp = o.GetComp(1) as SampleBuildingDataComp;
-                if (comp.m_Data.timeLeft > 0)
+                if (comp.ServerBuilding.timeLeft > 0)
                 {
-                    if (comp.m_Data.timeLeft < timeLeft)
+                    if (comp.ServerBuilding.timeLeft < timeLeft)
                     {
-                        timeLeft = comp.m_Data.timeLeft;
+                        timeLeft = comp.ServerBuilding.timeLeft;
 
                         tobj = o;
                     }
@@ -1307,8 +1307,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             {
                 SampleBuildingDataComp comp =
                     obj.GetComp(1) as SampleBuildingDataComp;
-                if (comp.m_Data.type == 10000008 
-                    && comp.m_Data.status == 0)
+                if (comp.ServerBuilding.type == 10000008 
+                    && comp.ServerBuilding.status == 0)
                 {
                     front = obj;
                 }
@@ -1326,8 +1326,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             {
                 SampleBuildingDataComp comp =
                     obj.GetComp(1) as SampleBuildingDataComp;
-                if (comp.m_Data.type == 10000010
-                    && comp.m_Data.status == 0)
+                if (comp.ServerBuilding.type == 10000010
+                    && comp.ServerBuilding.status == 0)
                 {
                     front = obj;
                 }

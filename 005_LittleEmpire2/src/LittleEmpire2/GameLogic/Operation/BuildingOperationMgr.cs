@@ -217,7 +217,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     // dropped back on its own ground.
                     buildingDataComp.mIsCanBuild = true;
                     buildingDataComp.mIsOnSelfGround = false;
-                    buildingOperationSoundMgr.PlaySelectionSound((GlobalType)buildingDataComp.mPBBuilding.type);
+                    buildingOperationSoundMgr.PlaySelectionSound((GlobalType)buildingDataComp.ServerBuilding.type);
                     buildingObj.StateMgr.ChangeToState((int)BUILDING_STATE.SELECTED);
                 }
                 _CanDestroyObj = null;
@@ -253,7 +253,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
                 // If this building type has finished producing, selecting it sends a harvest
                 // message instead of entering SELECTED.
-                if (buildingDataComp.mPBBuilding.type == 10000002 && buildingDataComp.m_BuildingObj.m_ObjState.m_curState is SampleBuildingProduceCompleteState)
+                if (buildingDataComp.ServerBuilding.type == 10000002 && buildingDataComp.Owner.StateMgr.m_curState is SampleBuildingProduceCompleteState)
                 {
                     HarvestSelectMsg msg = new HarvestSelectMsg("HarvestSelectMsg");
                     msg.Building = _buildingObj;
@@ -261,7 +261,7 @@ namespace LittleEmpire2.GameLogic.Operation
                 }
                 else
                 {
-                    int buildingType = buildingDataComp.mPBBuilding.type;
+                    int buildingType = buildingDataComp.ServerBuilding.type;
                     PBBuildingConf conf = App.CurGame.ConfigManager.GetBuildingConf(buildingType);
                     DataSysUser player = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                     // Buildings that are level-gated show a toast and are not selected while the
@@ -275,7 +275,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     else
                     {
                         _buildingObj.StateMgr.ChangeToState((int)BUILDING_STATE.SELECTED);
-                        buildingOperationSoundMgr.PlaySelectionSound((GlobalType)buildingDataComp.mPBBuilding.type);
+                        buildingOperationSoundMgr.PlaySelectionSound((GlobalType)buildingDataComp.ServerBuilding.type);
                     }
                 }
                 _CanDestroyObj = null;

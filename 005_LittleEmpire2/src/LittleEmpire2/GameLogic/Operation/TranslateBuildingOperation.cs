@@ -57,8 +57,8 @@ namespace LittleEmpire2.GameLogic.Operation
             {
                 Vector3 endPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(this.endPos);
                 LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp dataComp = selectObj.GetComp(LittleEmpire2.GameLogic.LogicObjs.Comp.LogicObjCompUtil.COMP_BUILDING) as LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp;
-                int xWide = dataComp.XWide;
-                int zWide = dataComp.ZWide;
+                int xWide = dataComp.width;
+                int zWide = dataComp.height;
                 float offsetX = 0f;
                 float offsetZ = 0f;
                 if (xWide % 2 == 0)
@@ -91,7 +91,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     dataSysBuildings.TransformBuilding(selectObj);
                     if (firstTransform)
                     {
-                        dataComp.InitialPosition = finalPos;
+                        dataComp.m_originalPos = finalPos;
                         firstTransform = false;
                     }
                 }

@@ -32,7 +32,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 				StateMgr.Target.GameObj.AddComponent<Seeker>();
 				
 				aiComp = StateMgr.Target.GameObj.AddComponent<AvatarAI>();
-				aiComp.You = StateMgr.Target.GameObj;
+				aiComp.follower.gameObject = StateMgr.Target.GameObj;
 			}
 			aiComp.enabled = true;
 
@@ -52,7 +52,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 			if(null == StateMgr.Target.GameObj)
 				return;
 			
-			if(aiComp.enabled && aiComp.pathEnd && aiComp.pathCompleteEvent)
+			if(aiComp.enabled && aiComp.follower.pathEnd && aiComp.isReadyToSearchPath)
 			{
                 // A building that moved while the avatar walked leads to a new search instead of
                 // arriving at the old place.

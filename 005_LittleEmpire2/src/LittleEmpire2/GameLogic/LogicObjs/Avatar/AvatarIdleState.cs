@@ -31,14 +31,14 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 				StateMgr.Target.GameObj.AddComponent<Seeker>();
 
 			    aiComp = StateMgr.Target.GameObj.AddComponent<AvatarAI>();
-                aiComp.You = StateMgr.Target.GameObj;
+                aiComp.follower.gameObject = StateMgr.Target.GameObj;
 
 			    // A new avatar is placed at a random target on first entry, but only in the
 			    // building state.
 			    if (isTransfered)
 			    {
 			        BuildingState buildingState = App.CurGame.GameStateMgr.CurrentState as BuildingState;
-			        if (buildingState != null) aiComp.You.transform.position = buildingState.TerrainServer.GetRandomTarget();
+			        if (buildingState != null) aiComp.follower.gameObject.transform.position = buildingState.TerrainServer.GetRandomTarget();
 			    }
 			}
             // WANDERWARRIOR must be present, because its result is used without a null check.
@@ -57,7 +57,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 			if (leaveOut > 0)
 				startTimer += Time.deltaTime;
 
-			if(aiComp.enabled && aiComp.pathEnd && aiComp.pathCompleteEvent)
+			if(aiComp.enabled && aiComp.follower.pathEnd && aiComp.isReadyToSearchPath)
 			{
 				// The check for timer == 0 plays idle only once per stop; Resume sets timer to 0.1
 				// to skip it because it has already played idle.

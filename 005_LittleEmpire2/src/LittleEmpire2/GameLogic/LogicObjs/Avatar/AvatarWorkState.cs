@@ -25,8 +25,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
             AvatarDataComp aComp = StateMgr.Target.GetComp(101) as AvatarDataComp;
             Vector3 buildingPosition = aComp.cmv.gbc.transform.position;
             SampleBuildingDataComp bComp = aComp.cmv.GetComp(1) as SampleBuildingDataComp;
-            int w = bComp.sizeX;  // 建筑物宽度
-            int h = bComp.sizeZ;  // 建筑物高度
+            int w = bComp.width;  // 建筑物宽度
+            int h = bComp.height;  // 建筑物高度
             // w / 2 and h / 2 are integer divisions, so odd sizes round down: sizeX 3, sizeZ 5
             // puts the villager 2 left of and 3 ahead of the building.
             StateMgr.Target.GameObj.transform.position = new Vector3(buildingPosition.x - w / 2 - 1, buildingPosition.y, buildingPosition.z + h / 2 + 1);

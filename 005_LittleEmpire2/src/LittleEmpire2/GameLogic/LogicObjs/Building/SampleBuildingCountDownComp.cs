@@ -66,18 +66,18 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
                     case GlobalType.TrainingInstitute:   //培训所
                     case GlobalType.Knowledgetrees:        //知识树
 
-                        mIon.spriteName = App.CurGame.ConfigManager.GetWarriorConf(data.mBDUnit.productions[0].production, 0).icon;
-                        mTimer.text = SysUtil.SecToStr(data.mBDUnit.timeLeft);
+                        mIon.spriteName = App.CurGame.ConfigManager.GetWarriorConf(data.ServerBuilding.productions[0].production, 0).icon;
+                        mTimer.text = SysUtil.SecToStr(data.ServerBuilding.timeLeft);
                         break;
                 }
             }
             else       //基础建筑的倒计时
             {
-                 mTimer.text = SysUtil.SecToStr(data.mBDUnit.timeLeft);               
+                 mTimer.text = SysUtil.SecToStr(data.ServerBuilding.timeLeft);               
         
                 // The cast to float keeps the division from being integer; 30 of 120 seconds left
                 // gives a bar at 0.25 width, so the bar shrinks as time runs out.
-                float v2 = data.mBDUnit.timeLeft / (float)data.total;
+                float v2 = data.ServerBuilding.timeLeft / (float)data.total;
                 var s2 = mProgress.gameObject.transform;
                 s2.localScale = new Vector3(v2, 1, 1);
             }
@@ -88,11 +88,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             base.OnEnableInternal();
 
             data = Owner.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
-            Key = data.mBDUnit.key;
+            Key = data.ServerBuilding.key;
             try
             {
                  // Keeps the type from the previous enable if the conversion throws.
-                 buildType = (GlobalType)data.mBDUnit.type;
+                 buildType = (GlobalType)data.ServerBuilding.type;
             }
             catch (Exception)
             {
@@ -103,12 +103,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             {
                 dataSysSoldierRecruitment = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
                 DataSysWarrior warriorSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
-                int level = warriorSys.GetSoldierProductLevel(data.mBDUnit.productions[0].production);
+                int level = warriorSys.GetSoldierProductLevel(data.ServerBuilding.productions[0].production);
                 // A product level of -1 is treated as level 0 when looking up the production
                 // config.
                 if (level == -1)
                     level = 0;
-                PBBuildingProductionConf conf = App.CurGame.ConfigManager.GetBuildingProductionConf(data.mBDUnit.type, level, data.mBDUnit.productions[0].production);
+                PBBuildingProductionConf conf = App.CurGame.ConfigManager.GetBuildingProductionConf(data.ServerBuilding.type, level, data.ServerBuilding.productions[0].production);
                 // total feeds the progress bar in Update, so it must be set before the first
                 // frame.
                 data.total = conf.useTime;
@@ -118,7 +118,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             {
                 // Uses the time for the next level, since the building is upgrading from its
                 // current level.
-                PBBuildingUpgradeConf tempPBBuildingUpgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(data.mBDUnit.type, data.mBDUnit.level + 1);
+                PBBuildingUpgradeConf tempPBBuildingUpgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(data.ServerBuilding.type, data.ServerBuilding.level + 1);
                 data.total = tempPBBuildingUpgradeConf.useTime;
                 mIon.gameObject.SetActive(false);
             }

@@ -22,7 +22,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         {
             SampleBuildingDataComp data = StateMgr.Target.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
             // With no time left the countdown components stay off.
-            if (data.mBDUnit.timeLeft <= 0)
+            if (data.ServerBuilding.timeLeft <= 0)
                 return;
 
             StateMgr.Target.EnableComp(LogicObjCompID.MessageBox, true);

@@ -106,7 +106,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             if (this.mDataComp.PlayFallEffect)
             {
                 // Half the building size puts the dust at the edges of the footprint.
-                SampleBuildingSelectedState.PlayDustEffect(StateMgr.Target.GameObj.transform, this.mDataComp.Size / 2);
+                SampleBuildingSelectedState.PlayDustEffect(StateMgr.Target.GameObj.transform, this.mDataComp.width / 2);
                 App.Sound.Play(AudioResources.build_fall);
             }
 
@@ -151,7 +151,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             BuildingMenuSelectFrame menuFrame = App.CurGame.GUIFrameMgr.GetFrame(FrameNames.BuildingMenuSelectFrame) as BuildingMenuSelectFrame;
             
             // A status outside these four cases leaves the menu showing whatever it showed before.
-            switch (mDataComp.Data.status)
+            switch (mDataComp.ServerBuilding.status)
             {
                 case BuildingStatus.normal:
                     menuFrame.ShowNormalSelect();

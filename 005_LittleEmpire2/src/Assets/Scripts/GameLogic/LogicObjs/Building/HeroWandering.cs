@@ -88,7 +88,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
 			ArriveHomeEvent arriveEvt = evt as ArriveHomeEvent;
 			// Removing a hero type that is not in the set does nothing, so repeated arrivals are
 			// harmless.
-			mWanderers.Remove(arriveEvt.HomeHeroType);
+			mWanderers.Remove(arriveEvt.soldierTypeId);
 			// A return restarts the wait, which delays the next send.
 			WaitNext();
 		}

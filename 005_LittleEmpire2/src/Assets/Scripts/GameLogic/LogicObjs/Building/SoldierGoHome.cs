@@ -56,10 +56,10 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
         {
             // 无论成功与否，都会移除该用户的等待列表。失败时等待的事件被丢弃。
             SoldierGoEvent goEvent = (SoldierGoEvent)@event;
-            if (goEvent.IsSuccess)
+            if (goEvent.isSelect)
             {
                 List<HarvestSoldierEvent> events;
-                this.mWaitingEvents.TryGetValue(goEvent.UserId, out events);
+                this.mWaitingEvents.TryGetValue(goEvent.roomTypeId, out events);
                 if (events != null)
                 {
                     foreach (HarvestSoldierEvent e in events)
@@ -69,7 +69,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
                 }
             }
 
-            this.mWaitingEvents.Remove(goEvent.UserId);
+            this.mWaitingEvents.Remove(goEvent.roomTypeId);
         }
 
         /// <summary>
@@ -80,16 +80,16 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
         {
             HarvestSoldierEvent evt = (HarvestSoldierEvent)arg;
             // 用户正在生产时先缓存事件，等 SoldierGo 事件到达后再处理。
-            if (evt.IsProducing)
+            if (evt.buildingSoundPlayed)
             {
                 // userid正在生产
-                if (this.mWaitingEvents.ContainsKey(evt.UserId))
+                if (this.mWaitingEvents.ContainsKey(evt.buildingUID))
                 {
-                    this.mWaitingEvents[evt.UserId].Add(evt);
+                    this.mWaitingEvents[evt.buildingUID].Add(evt);
                 }
                 else
                 {
-                    this.mWaitingEvents[evt.UserId] = new List<HarvestSoldierEvent> { evt };
+                    this.mWaitingEvents[evt.buildingUID] = new List<HarvestSoldierEvent> { evt };
                 }
             }
             else
@@ -100,9 +100,9 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
 
         private void Batch(HarvestSoldierEvent harvestEvent)
         {
-            int soldierType = harvestEvent.SoldierType;
-            int count = harvestEvent.Count;
-            long userId = harvestEvent.UserId;
+            int soldierType = harvestEvent.buildingType;
+            int count = harvestEvent.soldierType;
+            long userId = harvestEvent.buildingUID;
             // 英雄和普通士兵从不同类型的建筑出发。
             int buildingType = DataSysUser.IsHero(soldierType) ? 10000014 : 10000001;
             this.StartCoroutine(this.DelayCoroutine(soldierType, count, userId, buildingType));
