@@ -178,6 +178,13 @@ namespace UnityEngine
             return to;
         }
 
+        // An instance made with the parameterless constructor, or with none run where there is no such constructor.
+        internal static object New(Type type)
+        {
+            return type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes) != null
+                ? Activator.CreateInstance(type, true) : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
+        }
+
         static bool Saved(FieldInfo f)
         {
             return (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && !f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute), false) && Saved(f.FieldType);
@@ -209,8 +216,7 @@ namespace UnityEngine
             }
             if (value == null || value is string || value.GetType().IsValueType) return value;
             Type type = value.GetType();
-            object made = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes) != null
-                ? Activator.CreateInstance(type, true) : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
+            object made = New(type);
             for (Type t = type; t != null; t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
                     if (Saved(f)) f.SetValue(made, CopyValue(f.GetValue(value), map, depth + 1));

@@ -8,13 +8,13 @@ namespace UnityEngine
     public class Object
     {
         static int lastId;
-        int id = ++lastId;
+        int id;
         internal bool destroyed;
 
         public virtual string name { get; set; }
         public HideFlags hideFlags { get; set; }
 
-        public int GetInstanceID() { return id; }
+        public int GetInstanceID() { return id != 0 ? id : (id = ++lastId); }
 
         public static bool operator ==(Object x, Object y)
         {
@@ -26,14 +26,14 @@ namespace UnityEngine
         public static implicit operator bool(Object exists) { return exists != null; }
 
         public override bool Equals(object other) { return other is Object o ? this == o : other == null && destroyed; }
-        public override int GetHashCode() { return id; }
+        public override int GetHashCode() { return GetInstanceID(); }
         public override string ToString() { return name + " (" + GetType().Name + ")"; }
 
         // A copy of an asset such as a material or texture; game objects and components copy their hierarchy.
         internal virtual Object Clone()
         {
             Object copy = (Object)MemberwiseClone();
-            copy.id = ++lastId;
+            copy.id = 0;
             return copy;
         }
 

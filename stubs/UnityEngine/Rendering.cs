@@ -25,7 +25,10 @@ namespace UnityEngine
 
         public float near { get { return nearClipPlane; } set { nearClipPlane = value; } }
         public float far { get { return farClipPlane; } set { farClipPlane = value; } }
-        public float aspect { get { return pixelWidth / pixelHeight; } set { } }
+        float m_Aspect;
+
+        // The screen's shape unless one was set.
+        public float aspect { get { return m_Aspect > 0f ? m_Aspect : pixelWidth / pixelHeight; } set { m_Aspect = value; } }
         public float pixelWidth { get { return Screen.width * rect.width; } }
         public float pixelHeight { get { return Screen.height * rect.height; } }
 

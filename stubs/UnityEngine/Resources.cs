@@ -39,7 +39,7 @@ namespace UnityEngine
             string name = Path.GetFileName(path);
             if (type.IsAssignableFrom(typeof(GameObject))) return new GameObject(name, false) { placeholder = true };
             if (type == typeof(TextAsset) || type.IsAbstract || !typeof(Object).IsAssignableFrom(type)) return null;
-            var asset = (Object)Activator.CreateInstance(type, true);
+            var asset = (Object)EngineLoop.New(type);
             asset.name = name;
             return asset;
         }
