@@ -26,9 +26,9 @@ namespace UnityEngine
         static void Frame()
         {
             Time.Advance(frameTime);
-            foreach (MonoBehaviour mb in Live())
-                if (!mb.started) { mb.started = true; Call(mb, "Start"); }
-            foreach (MonoBehaviour mb in Live()) if (mb.started) Call(mb, "Update");
+            foreach (MonoBehaviour mb in behaviours.ToList())
+                if (mb.enableCalled && !mb.started) { mb.started = true; Call(mb, "Start"); }
+            Send("Update");
             foreach (MonoBehaviour mb in behaviours.ToList())
             {
                 if (mb.destroyed) continue;
@@ -43,13 +43,22 @@ namespace UnityEngine
                 foreach (Coroutine co in mb.coroutines.ToList()) co.Step();
                 mb.coroutines.RemoveAll(co => co.done);
             }
-            foreach (MonoBehaviour mb in Live()) if (mb.started) Call(mb, "LateUpdate");
-            foreach (MonoBehaviour mb in Live()) if (mb.started) Call(mb, "OnGUI");
-            foreach (Object obj in doomed.ToList()) Object.DestroyImmediate(obj);
-            doomed.Clear();
+            Send("LateUpdate");
+            Send("OnGUI");
+            while (doomed.Count > 0)
+            {
+                List<Object> now = doomed.ToList();
+                doomed.Clear();
+                foreach (Object obj in now) Object.DestroyImmediate(obj);
+            }
         }
 
-        static List<MonoBehaviour> Live() { return behaviours.Where(mb => mb.enableCalled).ToList(); }
+        // To every started script that is on at the moment of its call.
+        static void Send(string message)
+        {
+            foreach (MonoBehaviour mb in behaviours.ToList())
+                if (mb.enableCalled && mb.started) Call(mb, message);
+        }
 
         internal static void QueueDestroy(Object obj) { if (obj != null) doomed.Add(obj); }
 
