@@ -78,8 +78,8 @@ namespace com.zenmera.highlord {
                                                 }
 
                                                 int num4 = source.ReadInt32();
-                                                // The wire numbers map to members as 1 → Main, 2 →
-                                                // Elite, 3 → Special. This mapping must stay
+                                                // The wire numbers map to members as 1 → GREEN, 2 →
+                                                // BLUE, 3 → PURPLE. This mapping must stay
                                                 // identical to the one in Write(PBInstanceType) and
                                                 // Read(PBInstanceType), or values will change
                                                 // meaning on a round trip. Any other number,
@@ -88,15 +88,15 @@ namespace com.zenmera.highlord {
                                                 switch (num4)
                                                 {
                                                     case 1: {
-                                                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.Main;
+                                                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.GREEN;
                                                             break;
                                                         }
                                                     case 2: {
-                                                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.Elite;
+                                                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.BLUE;
                                                             break;
                                                         }
                                                     case 3: {
-                                                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.Special;
+                                                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.PURPLE;
                                                             break;
                                                         }
                                                     default: {
@@ -658,15 +658,15 @@ namespace com.zenmera.highlord {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 switch (value)
                 {
-                    case global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.Main: {
+                    case global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.GREEN: {
                             global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                             break;
                         }
-                    case global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.Elite: {
+                    case global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.BLUE: {
                             global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                             break;
                         }
-                    case global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.Special: {
+                    case global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.PURPLE: {
                             global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                             break;
                         }
@@ -681,7 +681,7 @@ namespace com.zenmera.highlord {
             }
 
             /// <summary>
-            /// Reads a bare PBInstanceType using the same 1 → Main, 2 → Elite, 3 → Special mapping
+            /// Reads a bare PBInstanceType using the same 1 → GREEN, 2 → BLUE, 3 → PURPLE mapping
             /// as field 5 of PBInstanceConf. Numbers outside that set, including 0, are rejected
             /// rather than returned.
             /// </summary>
@@ -690,15 +690,15 @@ namespace com.zenmera.highlord {
                 int num = source.ReadInt32();
                 switch (num) {
                     case 1: {
-                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.Main;
+                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.GREEN;
                             break;
                         }
                     case 2: {
-                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.Elite;
+                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.BLUE;
                             break;
                         }
                     case 3: {
-                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.Special;
+                            pBInstanceType = global::com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.PURPLE;
                             break;
                         }
                     default: {

@@ -205,35 +205,35 @@ namespace com.zenmera.highlord
             // Reads the number without looking at the wire type; the caller has already consumed
             // the field header.
             int num = source.ReadInt32();
-            // Each number maps to one member, for example 3 to GreaterEqual and 5 to LessEqual.
+            // Each number maps to one member, for example 3 to smaller and 5 to smallerEqual.
             // Changing a member's number on either side breaks data that was already stored.
             switch (num)
             {
                 case 0:
-                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.Equal;
+                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.equal;
 
                 case 1:
-                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.NotEqual;
+                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.notEqual;
 
                 case 2:
-                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.Greater;
+                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.bigger;
 
                 case 3:
-                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.GreaterEqual;
+                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.smaller;
 
                 case 4:
-                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.Less;
+                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.biggerEqual;
 
                 case 5:
-                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.LessEqual;
+                    return com.zenmera.highlordserver.proto.config.ComparatorEnum.smallerEqual;
             }
             // Any number outside 0 to 5, including a negative one, raises an enum error naming the
             // type and the number that was read.
             source.ThrowEnumException(typeof(com.zenmera.highlordserver.proto.config.ComparatorEnum), num);
             // The compiler cannot tell that the call above always throws, so a return is needed
-            // here. Equal is never returned for unknown input as long as ThrowEnumException
+            // here. equal is never returned for unknown input as long as ThrowEnumException
             // throws.
-            return com.zenmera.highlordserver.proto.config.ComparatorEnum.Equal;
+            return com.zenmera.highlordserver.proto.config.ComparatorEnum.equal;
         }
 
         /// <summary>
