@@ -409,12 +409,12 @@ namespace VALRORIO
 			if (mIsPlayer) {
 				// Maps the shuffle index to a row offset from mX. With 4 tower sides and index 1,
 				// the player gets mX+2 and the enemy gets mX-3.
-				_Warrior.Y = mManager.blood - 1 - _ShuffleIndex + mX;
+				_Warrior.X = mManager.blood - 1 - _ShuffleIndex + mX;
 			} else {
-				_Warrior.Y = mX - (mManager.blood - _ShuffleIndex);
+				_Warrior.X = mX - (mManager.blood - _ShuffleIndex);
 			}
 
-			_Warrior.Y = _Pos;
+			_Warrior.Bottom = _Pos;
 		}
 
 		// 胜利
@@ -491,13 +491,12 @@ namespace VALRORIO
 									if(mIsPlayer)
 									{
 										// The player's entrants start just behind mX on one side
-										// and the enemy's start just past it on the other. For the
-										// enemy this is set through Y, as the code stands.
+										// and the enemy's start just past it on the other.
 										war.X = mX - 1;
 									}
 									else
 									{
-										war.Y = mX + 1;
+										war.X = mX + 1;
 									}
 
 									// 开始移动
@@ -1592,7 +1591,7 @@ namespace VALRORIO
 		private Warrior CreateWarrior(WarriorInfo _WarInfo, bool _Ghost)
 		{
 			Warrior warrior = ArmyHelper.CreateWarrior (_WarInfo, mInformation, mManager.AllocateWarriorId(), _Ghost);
-			warrior.army = this;
+			warrior.Army = this;
 
 			SetWarriorPosition (warrior, _WarInfo.x, _WarInfo.y);
 

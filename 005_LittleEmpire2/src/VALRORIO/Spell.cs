@@ -658,10 +658,10 @@ namespace VALRORIO
 			}
 		}
 
-		internal void OnInitiated ()
+		internal void OnInitiated (Data.ArmyInfo armyInfo)
 		{
 			energy = warrior.GetDynamicAbility (AbilityType.energy);
-			DeltaEnergy (warrior.army.Information.fillingEnergy100);
+			DeltaEnergy (armyInfo.fillingEnergy100);
 		}
 
 		internal Spell GetSpellByIndex (int i)

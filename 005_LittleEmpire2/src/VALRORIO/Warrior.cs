@@ -2109,7 +2109,7 @@ namespace VALRORIO
 			{
 				hp = maxHp;
 			}
-			spellBehavior.OnInitiated();
+			spellBehavior.OnInitiated(armyInfo);
 		}
 
 		/// <summary>

@@ -77,6 +77,7 @@ namespace VALRORIO.Data
 		{
 			if (info is HeroInfo)
 			{
+				info.heroId = m_Heroes.Count;
 				m_Heroes.Add((HeroInfo)info);
 			}
 			else if (info.Config.isWall)

@@ -14,7 +14,7 @@ namespace VALRORIO.Highlord {
         var dst = new VALRORIO.Data.Playback();
         // The three flat int lists are regrouped into nested int arrays; the mode int is cast back
         // to BattleMode, mirroring Encode.
-        dst.Decode(src.versionId, src.configVersionId, src.randomSeed, (BattleMode)src.mode, PlaybackElem.ToIntsInts(src.leftArmyData.ToArray()), PlaybackElem.ToIntsInts(src.rightArmyData.ToArray()), PlaybackElem.ToIntsInts(src.manipulationsData.ToArray()));
+        dst.Decode(src.versionId, src.randomSeed, src.configVersionId, (BattleMode)src.mode, PlaybackElem.ToIntsInts(src.leftArmyData.ToArray()), PlaybackElem.ToIntsInts(src.rightArmyData.ToArray()), PlaybackElem.ToIntsInts(src.manipulationsData.ToArray()));
         return dst;
       }
     }

@@ -1,0 +1,91 @@
+using VALRORIO;
+using VALRORIO.Data;
+using VALRORIO.Highlord;
+using Xunit;
+using static Tests.Battle.TinyBattle;
+
+namespace Tests.Battle
+{
+    /// <summary>The engine keeps its configuration in singletons, so these run one at a time.</summary>
+    [Collection("Battle")]
+    public class BattleTests
+    {
+        public BattleTests()
+        {
+            Configure();
+        }
+
+        [Fact]
+        public void StrongerArmyWinsAndTheDeadAreCounted()
+        {
+            var left = Army((Soldier, 0, 1), (Soldier, 0, 2), (Soldier, 1, 2), (HeroType, 2, 3));
+            var right = Army((Soldier, 0, 1), (Soldier, 8, 4));
+
+            BattleResult result = new BattleManager(0.62f, 6, 7, 2, 0, 0).FightToEnd(left, right, BattleMode.PVE);
+
+            Assert.True(result.isVictory);
+            Assert.Equal(2, result.enemyDeaths.Count);
+            Assert.Equal(4, result.selfDeaths.Count + result.selfSurvival.Count);
+        }
+
+        [Fact]
+        public void PlaybackEncodedAndDecodedReplaysTheTapsToTheSameEnd()
+        {
+            var battle = new BattleManager(0.62f, 6, 7, 2, 0, 0);
+            battle.PrepareFight(Army((Soldier, 0, 1), (HeroType, 0, 3), (HeroType, 1, 4)), Army((Soldier, 0, 1), (HeroType, 0, 3), (Soldier, 0, 5)), BattleMode.PVE);
+            battle.Fight();
+            Hero second = battle.GetLeftHero(1);
+            int casts = 0;
+            second.Ultimate.Trigged += () => casts++;
+            while (!battle.isFinished)
+            {
+                battle.Update(0.1f);
+                if (second.Ultimate.CastFailure > 0)
+                {
+                    second.PostTapSpell(Blast);
+                }
+            }
+
+            Playback playback = PlaybackUtils.Decode(PlaybackUtils.Encode(battle.GetPlayback()));
+            var replay = new BattleManager(0.62f, 6, 7, 2, 0, 0);
+            replay.PrepareReplay(playback, false);
+            int replayed = 0;
+            replay.GetLeftHero(1).Ultimate.Trigged += () => replayed++;
+            replay.Fight();
+            BattleResult result = replay.UpdateToEnd();
+
+            Assert.True(casts > 0);
+            Assert.Equal(casts, replayed);
+            Assert.Equal(battle.frameCount, replay.frameCount);
+            Assert.Equal(battle.battleResult.result, result.result);
+        }
+
+        [Fact]
+        public void MissedTimeGoalTurnsAWinIntoALoss()
+        {
+            var left = Army((Soldier, 0, 1), (Soldier, 0, 2), (HeroType, 2, 3));
+            left.battleConstrains = new BattleConstrains(new[] { new BattleConstrain(BattleConstrain.Type.Timeout, 5) });
+            var battle = new BattleManager(0.62f, 6, 7, 2, 0, 0);
+
+            BattleResult result = battle.FightToEnd(left, Army((Soldier, 0, 1)), BattleMode.PVE);
+
+            Assert.Equal(BattleResult.FightResultType.lose, result.result);
+            Assert.Equal(5f, battle.battleTime, 1);
+        }
+
+        [Fact]
+        public void PowerRankAddsSoldiersAndTheHerosLevelHpAndSpells()
+        {
+            var conf = new PowerRankConf { heroBase = 100, heroLevelScale = 10, heroHpScale = 0.1f, heroSpellScales = new[] { 1f, 2f } };
+            conf.AddSoldierConf(Soldier, new[] { 5f, 6f });
+            PowerRankManager.Instance.gem = conf;
+            var army = Army((Soldier, 0, 1), (Soldier, 1, 1));
+            var hero = (HeroInfo)WarriorInfo.Create(HeroType, 3, 0, 0, 2);
+            hero.Spells = new[] { Blast, 1 };
+            army.AddWarrior(hero);
+
+            // 5 + 5 for the soldiers; 100 + 10 * 3 + 0.1 * 300 hp + 2 * (1 + 1) for the spell in slot 1.
+            Assert.Equal(174f, PowerRankManager.Instance.Compute(army), 3);
+        }
+    }
+}
