@@ -388,7 +388,7 @@ namespace VALRORIO
 			get
 			{
 				bool facingLeft;
-				// With battle.ࠄ set the facing is mirrored.
+				// With battle.isShowTarget set the facing is mirrored.
 				if (battle.isShowTarget)
 				{
 					facingLeft = !isOwnSide;
@@ -933,7 +933,7 @@ namespace VALRORIO
 			{
 				effect.Remove(this, spellType, false);
 			}
-			// Cancels the pending revert of that spell's passive by zeroing its ࢲ field.
+			// Cancels the pending revert of that spell's passive by zeroing its wait.
 			for (int i = actions.Count, o = 0; o < i; o++)
 			{
 				WarAction action = actions.Get(o);
@@ -1101,7 +1101,7 @@ namespace VALRORIO
 		/// <summary>
 		/// Finished actions go back to the pool. Their slots are set to null during the loop and
 		/// compacted afterwards, so indices stay valid while iterating. The return value is
-		/// actions.ࠔ.
+		/// actions.Empty.
 		/// </summary>
 		internal bool UpdateActions()
 		{
@@ -1131,7 +1131,7 @@ namespace VALRORIO
 		}
 
 		/// <summary>
-		/// Runs one fixed 0.02 second step. While the battle is frozen (battle.ࠂ &gt; 0), only
+		/// Runs one fixed 0.02 second step. While the battle is frozen (battle.mFreezeCount &gt; 0), only
 		/// own-side spellers keep advancing. Everyone else gets a zero step and a zero animation
 		/// speed.
 		/// </summary>
@@ -1192,8 +1192,8 @@ namespace VALRORIO
 							{
 								// The attack animation speed follows the cooldown scale. A slowed
 								// unit (scale < 1) plays slower. A hasted unit plays faster only
-								// when its shortened interval cd/scale falls below the spell's ggz
-								// length, scaling by ggz/interval. Example: cd 1, scale 2 and ggz
+								// when its shortened interval cd/scale falls below the spell's BackTime
+								// length, scaling by BackTime/interval. Example: cd 1, scale 2 and BackTime
 								// 0.8 give interval 0.5 and a ratio of 1.6.
 								if (scale < 1)
 								{
@@ -1499,8 +1499,8 @@ namespace VALRORIO
 
 		protected void Attacking()
 		{
-			// The hit happens once, after the gha wind-up time. The warrior leaves the state after
-			// ggz. Releasing the freeze at the moment of the hit lets the battle resume.
+			// The hit happens once, after the FrontTime wind-up. The warrior leaves the state after
+			// BackTime. Releasing the freeze at the moment of the hit lets the battle resume.
 			if (!attackExecuted && stateTime > currentSpell.FrontTime)
 			{
 				if (isOwnSide && freezeRequested)
@@ -2011,7 +2011,7 @@ namespace VALRORIO
 
 		/// <summary>
 		/// Detaches this warrior from the neighbour graph. When the front list is empty
-		/// (frontWarriors.ࠔ), only the back warriors' links are cut. Otherwise every front and back
+		/// (frontWarriors.Empty), only the back warriors' links are cut. Otherwise every front and back
 		/// pair that overlaps on Y is linked directly: friends as front and back, enemies as mutual
 		/// fronts. This way the chain stays connected after the warrior is removed.
 		/// </summary>
@@ -2115,7 +2115,7 @@ namespace VALRORIO
 		/// <summary>
 		/// Flags are reference-counted: each add increments the count, and OnFlagOn fires only on a
 		/// 0 to 1 change. A spell still in its wind-up is cancelled when a newly set flag is one of
-		/// its cancel flags (currentSpell.ࢎ.ࡈ).
+		/// its cancel flags (currentSpell.spellConfig.banFlags).
 		/// </summary>
 		public void AddFlags(int[] newFlags)
 		{
@@ -2203,7 +2203,7 @@ namespace VALRORIO
 		}
 
 		/// <summary>
-		/// Only actions with evx &gt;= 0 are dropped, and they are not recycled to the pool. Other
+		/// Only actions with startWait &gt;= 0 are dropped, and they are not recycled to the pool. Other
 		/// actions keep running.
 		/// </summary>
 		private void RemovePendingActions()

@@ -119,7 +119,7 @@ namespace VALRORIO.Actions
                 {
                     this.Bounce(nextTarget);
                     // False keeps the action alive for the bounce. True finishes it once
-                    // bounceCount reaches ezs or no next target is found.
+                    // bounceCount reaches config.bounceCount or no next target is found.
                     return false;
                 }
             }
@@ -163,8 +163,8 @@ namespace VALRORIO.Actions
                  for (int i = 0, length = hitTargets_.Count; i < length; i++)
                  {
                      Warrior target = hitTargets_.Get(i);
-                     // Splash is gathered only when the hit reports success, the splash radius ezz
-                     // is positive and the target passes ࠃ.
+                     // Splash is gathered only when the hit reports success, the splash radius
+                     // is positive and the target IsCountable.
                      if (bullet.Execute(target, damageRate)&& config.splashRadius > 0 && target.IsCountable)
                      {
                          Warrior[] friends = target.GetRoundFriends(config.splashRadius);
