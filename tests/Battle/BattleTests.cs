@@ -1,6 +1,8 @@
+using System.Linq;
 using VALRORIO;
 using VALRORIO.Data;
 using VALRORIO.Highlord;
+using VALRORIO.Utils;
 using Xunit;
 using static Tests.Battle.TinyBattle;
 
@@ -74,9 +76,9 @@ namespace Tests.Battle
         }
 
         [Fact]
-        public void PowerRankAddsSoldiersAndTheHerosLevelHpAndSpells()
+        public void PowerRankAddsSoldiersAndTheHerosLevelStarsAndSpells()
         {
-            var conf = new PowerRankConf { heroBase = 100, heroLevelScale = 10, heroHpScale = 0.1f, heroSpellScales = new[] { 1f, 2f } };
+            var conf = new PowerRankConf { heroBase = 100, heroLevelScale = 10, heroHpScale = 10, heroSpellScales = new[] { 1f, 2f } };
             conf.AddSoldierConf(Soldier, new[] { 5f, 6f });
             PowerRankManager.Instance.gem = conf;
             var army = Army((Soldier, 0, 1), (Soldier, 1, 1));
@@ -84,8 +86,28 @@ namespace Tests.Battle
             hero.Spells = new[] { Blast, 1 };
             army.AddWarrior(hero);
 
-            // 5 + 5 for the soldiers; 100 + 10 * 3 + 0.1 * 300 hp + 2 * (1 + 1) for the spell in slot 1.
-            Assert.Equal(174f, PowerRankManager.Instance.Compute(army), 3);
+            // 5 + 5 for the soldiers; 100 + 10 * 3 for level 3, 10 * 2 for two stars, 2 * (1 + 1) for the spell in slot 1.
+            Assert.Equal(164f, PowerRankManager.Instance.Compute(army), 3);
+        }
+
+        [Fact]
+        public void LoadedConfGivesTheHerosStatsAndSpellsAndABattleToFight()
+        {
+            new ConfigsLoader().Load(LoadedConf.Create());
+            Warrior hero = ArmyHelper.CreateSingle((HeroInfo)WarriorInfo.Create(LoadedConf.Hero, 2, 0));
+            var left = new ArmyInfo(500, null, null);
+            left.AddWarrior(WarriorInfo.Create(LoadedConf.Soldier, 0, 0, 0, 1));
+            left.AddWarrior(WarriorInfo.Create(LoadedConf.Hero, 1, 0, 0, 3));
+            var right = new ArmyInfo(500, null, null);
+            right.AddWarrior(WarriorInfo.Create(LoadedConf.Soldier, 0, 0, 0, 1));
+
+            BattleResult result = new BattleManager(0.62f, 6, 7, 2, 0, 0).FightToEnd(left, right, BattleMode.PVP);
+
+            // Base plus twice the growth: 300 + 2 * 20 hp and 10 + 2 * 5 magic armor.
+            var abilities = hero.Abilities.ToDictionary(a => a.abilityType, a => a.value);
+            Assert.Equal((340f, 20f), (abilities[AbilityType.hp], abilities[AbilityType.magicArmor]));
+            Assert.Equal(new[] { LoadedConf.Strike, LoadedConf.Blast }, hero.Spells.Select(s => s.SpellType));
+            Assert.True(result.isVictory);
         }
     }
 }

@@ -23,6 +23,7 @@ namespace Tests.Battle
             WarriorConfig hero = warriors[HeroType][0];
             hero.autoSpellIDArray = new[] { Strike, 0, Blast, 0 };
             hero.maxEnergy = 100;
+            hero.upgrade = 2;
             hero.upgradeHPScale = 300;
             hero.upgradeAttackScale = 20;
             hero.atk = 20;

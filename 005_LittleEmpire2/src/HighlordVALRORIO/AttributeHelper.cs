@@ -35,7 +35,7 @@ namespace HighlordVALRORIO
             {
                 // Only the first config in each array decides whether that id counts as a team, so
                 // an empty array throws here.
-                if (kvp.Value[0].IsHasTeam)
+                if (kvp.Value[0].heroRelatedPart.Length > 0)
                 {
                     teamLst.Add(kvp.Key);
                 }
@@ -165,12 +165,12 @@ namespace HighlordVALRORIO
 		    // this.
 		    UserLevelLimit userLevelLimit = mUserLevelLimit[userLevel];
     		
-		    HeroInfo info = new HeroInfo(template.Proto.Id, userLevel, userLevelLimit.UpgradeLv);
+		    HeroInfo info = new HeroInfo(template.BaseType, userLevel, userLevelLimit.UpgradeLv);
 		
 		    info.Equips = this.CreateEquipsInfo(template.Equips, userLevelLimit.EquipLv);
 		    info.Artifacts = this.CreateArtifactInfo(template.Artifacts);
 		    info.Gems = this.CreateGemsInfo(template.Gems, userLevelLimit.GemLv);
-            ArmyInfo armyInfo = this.CreateMaxFriendArmy(template.Proto.Id, userLevelLimit.UpgradeLv);
+            ArmyInfo armyInfo = this.CreateMaxFriendArmy(template.BaseType, userLevelLimit.UpgradeLv);
 		
             VALRORIO.Hero hero = (VALRORIO.Hero)ArmyHelper.CreateWarrior(info, armyInfo, 0, false);
 		    

@@ -372,7 +372,7 @@ namespace VALRORIO
 			// Ghosts are spread around the master's centre. With center = X + Width/2 = 10, a
 			// LifeMax of 2 and a count of 3, the start is 10 - 2*3/2 = 7, clamped to 0. Each ghost
 			// then steps forward by its own Width.
-			int warriorHP = (int)ConfigsManager.Instance.GetWarriorConfig(_Category,_WarriorType).height;
+			int warriorHP = ConfigsManager.Instance.GetWarriorConfig(_Category,_WarriorType).height;
 			int power = _Warrior.info.y + _Warrior.info.Height / 2;
 			int X = power - warriorHP * _Count / 2;
 			if (X < 0)

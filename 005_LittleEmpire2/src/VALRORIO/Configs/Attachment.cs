@@ -32,7 +32,6 @@ namespace VALRORIO.Configs
         public int cooldown;
         public SpellConfig spell;
         public int quality;
-        public float abilityValue;
         public void Initiate(int id, Ability[] ab, SpellConfig spell)
         {
             base.Initiate(id, ab);

@@ -34,10 +34,11 @@ namespace VALRORIO.Configs
 		public Dictionary<int, int> itemReplace = new Dictionary<int, int>();
 		public Dictionary<int, int> soldersReplace = new Dictionary<int, int>();
 		public Dictionary<int, HeroArtifactConfig> reliceReplaceDic = new Dictionary<int, HeroArtifactConfig>();
-		public float width;
-		public float height;
+		public int width;
+		public int height;
 		public float hurtRate;
 		public float maxEnergy;
+		public float magicArmorGrow;
 		public int upgrade;
 		public bool hide;
 		public bool isBoss;
@@ -50,6 +51,8 @@ namespace VALRORIO.Configs
 		public bool shakeOnMove;
 		public bool canFireRocket;
 		public int[] heroRelatedPart = new int[0];
+		public int[] triggerSkillIds = new int[0];
+		public Dictionary<int, int> combineIndexMap = new Dictionary<int, int>();
 		public Dictionary<int, int> skillBarIndexMap = new Dictionary<int, int>();
 		#region attribute
 		public bool isHero
@@ -128,7 +131,7 @@ namespace VALRORIO.Configs
 					return (physicalArmor + magicArmor * lv);
 
 				case AbilityType.magicArmor:
-					return (health + magicArmor * lv);
+					return (health + magicArmorGrow * lv);
 			}
 			return 0;
 		}

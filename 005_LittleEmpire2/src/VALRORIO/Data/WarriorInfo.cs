@@ -99,12 +99,12 @@ namespace VALRORIO.Data
 
 		public int Width
 		{
-			get { return (int)Config.width; }
+			get { return Config.width; }
 		}
 
 		public int Height
 		{
-			get { return (int)Config.height; }
+			get { return Config.height; }
 		}
 
 		public VALRORIO.Configs.WarriorConfig WarriorConfig

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using VALRORIO.Configs;
 using VALRORIO;
 using HighlordVALRORIO;
-using AbilityList = System.Collections.Generic.List<VALRORIO.Configs.Ability>;
+using AbilityList = System.Collections.Generic.List<VALRORIO.Ability>;
 using PBArtifactConf = com.zenmera.highlordserver.proto.config.PBArtifactConf;
 using PBArtifactLevelConf = com.zenmera.highlordserver.proto.config.PBArtifactLevelConf;
 using PBAttrMappingConf = com.zenmera.highlordserver.proto.config.PBAttrMappingConf;
@@ -68,17 +68,17 @@ namespace VALRORIO.Highlord
         {
             var powerConf = new PowerRankConf();
 
-            powerConf.userLvF = conf.powerRankConf.userLvF;
+            powerConf.hestiaLevel = conf.powerRankConf.userLvF;
             powerConf.heroBase = conf.powerRankConf.heroBase;
-            powerConf.heroLvF = conf.powerRankConf.heroLvF;
-            powerConf.equipQualityF = conf.powerRankConf.equipQualityF;
-            powerConf.equipLvF = conf.powerRankConf.equipLvF;
-            powerConf.starGradeF = conf.powerRankConf.starGradeF;
-            powerConf.skillF = conf.powerRankConf.skillF.ToArray();
-            powerConf.gemF = conf.powerRankConf.gemF;
-            powerConf.artQualityF = conf.powerRankConf.artQualityF;
-            powerConf.artLvF = conf.powerRankConf.artLvF;
-            powerConf.compositeF = conf.powerRankConf.compositeF.ToArray();
+            powerConf.heroLevelScale = conf.powerRankConf.heroLvF;
+            powerConf.heroAttackScale = conf.powerRankConf.equipQualityF;
+            powerConf.heroApPhysicalScale = conf.powerRankConf.equipLvF;
+            powerConf.heroHpScale = conf.powerRankConf.starGradeF;
+            powerConf.heroSpellScales = conf.powerRankConf.skillF.ToArray();
+            powerConf.equipBase = conf.powerRankConf.gemF;
+            powerConf.artifactBase = conf.powerRankConf.artQualityF;
+            powerConf.artifactAbilityScale = conf.powerRankConf.artLvF;
+            powerConf.artifactAbilityTypeScale = conf.powerRankConf.compositeF.ToArray();
 
             foreach (var warriorConf in conf.warriorConf)
             {
@@ -537,8 +537,8 @@ namespace VALRORIO.Highlord
             {
                 skillConfig.executeType = (AttackType) Enum.Parse(typeof (AttackType), skillConfPB.attackTypeEnum.ToString(), true);
             }
-            skillConfig.cooldown = skillConfPB.cooldown;
-            skillConfig.triggerPossibility = skillConfPB.triggerPossibility;
+            skillConfig.cloldDown = skillConfPB.cooldown;
+            skillConfig.triggerChance = skillConfPB.triggerPossibility;
             skillConfig.triggerType = (SpellConfig.TriggerType) Enum.Parse(typeof (SpellConfig.TriggerType), skillConfPB.triggerTypeEnum.ToString(), true);
             skillConfig.ID = skillConfPB.spellType;
             skillConfig.energyCost = skillConfPB.energeCost;
@@ -564,7 +564,7 @@ namespace VALRORIO.Highlord
                 skillConfig.targetPriority2 = (SpellConfig.TargetPriority2) Enum.Parse(typeof (SpellConfig.TargetPriority2), skillConfPB.targetPriority2Enum.ToString(), true);
             }
             skillConfig.banFlags = skillConfPB.banFlags.ToArray();
-            skillConfig.weaponSpeed = skillConfPB.weaponSpeed;
+            skillConfig.moveSpeed = skillConfPB.weaponSpeed;
             // With per-round lists, attackTotalTimes and animationWeights need at least as many
             // entries as attackDoTimes. Without them, the single-time fields become one round with
             // weight 1.
@@ -574,10 +574,10 @@ namespace VALRORIO.Highlord
                 for (int i = 0; i < skillConfig.attackTimes.Length; i++)
                 {
                     var time = new SpellConfig.AttackTime();
-                    time.execute = skillConfPB.attackDoTimes[i];
-                    time.total = skillConfPB.attackTotalTimes[i];
+                    time.executeScale = skillConfPB.attackDoTimes[i];
+                    time.returnDelay = skillConfPB.attackTotalTimes[i];
                     time.dynamicScale = skillConfPB.animationWeights[i];
-                    time.round = i;
+                    time.type = i;
                     skillConfig.attackTimes[i] = time;
                 }
             }
@@ -585,15 +585,15 @@ namespace VALRORIO.Highlord
             {   
                 skillConfig.attackTimes = new SpellConfig.AttackTime[1];
                 skillConfig.attackTimes[0] = new SpellConfig.AttackTime();
-                skillConfig.attackTimes[0].execute = skillConfPB.attackDoTime;
-                skillConfig.attackTimes[0].total = skillConfPB.attackTotalTime;
-                skillConfig.attackTimes[0].round = 0;
+                skillConfig.attackTimes[0].executeScale = skillConfPB.attackDoTime;
+                skillConfig.attackTimes[0].returnDelay = skillConfPB.attackTotalTime;
+                skillConfig.attackTimes[0].type = 0;
                 skillConfig.attackTimes[0].dynamicScale = 1;
             }
 
             skillConfig.interruptPower = skillConfPB.interruptPower;
             skillConfig.steelArmorPower = skillConfPB.steelArmorPower;
-            skillConfig.attackDelay = skillConfPB.attackDelay;
+            skillConfig.attackTime = skillConfPB.attackDelay;
 
         }
 
@@ -610,26 +610,26 @@ namespace VALRORIO.Highlord
                 skillConfig.bounceType = (SpellConfig.BounceType) Enum.Parse(typeof (SpellConfig.BounceType), skillLevelConfPB.bounceTypeEnum.ToString(), true);
                 skillConfig.bounceRadius = skillLevelConfPB.bounceRadius;
             }
-            skillConfig.affectHeight = skillLevelConfPB.affectHeight;
-            skillConfig.affectWidth = skillLevelConfPB.affectWidth;
+            skillConfig.unWareTime = skillLevelConfPB.affectHeight;
+            skillConfig.waveRange = skillLevelConfPB.affectWidth;
             skillConfig.splashRadius = skillLevelConfPB.splashRadius;
-            skillConfig.weaponsCount = skillLevelConfPB.weaponsCount;
+            skillConfig.bounceNumber = skillLevelConfPB.weaponsCount;
             skillConfig.extraShoot = skillLevelConfPB.extraShoot;
             if (skillLevelConfPB.weaponRepeatTypeEnumSpecified)
             {   
                 skillConfig.weaponRepeatType =
                     (SpellConfig.WeaponRepeatType) Enum.Parse(typeof (SpellConfig.WeaponRepeatType), skillLevelConfPB.weaponRepeatTypeEnum.ToString(), true);
             }
-            skillConfig.weaponRepeatDelayTime = skillLevelConfPB.weaponRepeatDelayTime;
+            skillConfig.repeatInterval = skillLevelConfPB.weaponRepeatDelayTime;
             skillConfig.attackRate = skillLevelConfPB.attackRate;
             skillConfig.apRate = skillLevelConfPB.apRate;
             skillConfig.extraDamage = skillLevelConfPB.extraDamage;
             if (skillLevelConfPB.autoSpellTypeSpecified)
             {
-                skillConfig.autoSpellType = skillLevelConfPB.autoSpellType;
-                skillConfig.autoSpellLevel = skillLevelConfPB.autoSpellLevel;
-                skillConfig.autoSpellDuration = skillLevelConfPB.autoSpellDuration;
-                skillConfig.autoSpellDelay = skillLevelConfPB.autoSpellDelay;
+                skillConfig.branchSpellID = skillLevelConfPB.autoSpellType;
+                skillConfig.branchType = skillLevelConfPB.autoSpellLevel;
+                skillConfig.unTimeOutDelay = skillLevelConfPB.autoSpellDuration;
+                skillConfig.skillDelay = skillLevelConfPB.autoSpellDelay;
             }
         }
 
@@ -725,7 +725,7 @@ namespace VALRORIO.Highlord
                 var skillID = infoList[i + 1];
                 spellConfigs[index] = new SpellConfig.BranchSpellConfig();
                 spellConfigs[index].conditions = conditionsMap[conditionID];
-                spellConfigs[index].spellId = skillID;
+                spellConfigs[index].newSpellID = skillID;
             }
             return spellConfigs;
         }
@@ -798,10 +798,10 @@ namespace VALRORIO.Highlord
      
         void AddWarriorBaseConfig(PBWarriorConf warriorConfPB, WarriorConfig warriorConfig, AbilityList baseAbilityList)
         {
-            warriorConfig.heroId = warriorConfPB.gid;
+            warriorConfig.ID = warriorConfPB.gid;
             warriorConfig.height = warriorConfPB.height;
             warriorConfig.width = warriorConfPB.width;
-            warriorConfig.moveSpeed = warriorConfPB.moveSpeed;
+            warriorConfig.speed = warriorConfPB.moveSpeed;
 
             if (warriorConfPB.baseShootSpecified)
             {
@@ -839,27 +839,27 @@ namespace VALRORIO.Highlord
 
             // Layout: [skill0, skill0Lv, then the skills list]. Only the first two entries are an
             // id/level pair.
-            warriorConfig.passiveSkill = new int[2 + levelConfPB.skills.Count];
-            warriorConfig.passiveSkill[0] = levelConfPB.skill0;
-            warriorConfig.passiveSkill[1] = levelConfPB.skill0Lv;
+            warriorConfig.autoSpellIDArray = new int[2 + levelConfPB.skills.Count];
+            warriorConfig.autoSpellIDArray[0] = levelConfPB.skill0;
+            warriorConfig.autoSpellIDArray[1] = levelConfPB.skill0Lv;
             for (int i = 0; i < levelConfPB.skills.Count; i++)
             {
-                warriorConfig.passiveSkill[i + 2] = levelConfPB.skills[i];
+                warriorConfig.autoSpellIDArray[i + 2] = levelConfPB.skills[i];
             }
         }
 
         void AddHeroConfig(PBWarriorConf warriorConfPB, WarriorConfig warriorConfig, AbilityList baseAbilityList)
         {
             warriorConfig.upgrade = warriorConfPB.hero.upgrade;
-            warriorConfig.baseHp = warriorConfPB.hero.baseHp;
-            warriorConfig.hpGrow = warriorConfPB.hero.hpGrow;
-            warriorConfig.baseAttack = warriorConfPB.hero.baseAttack;
-            warriorConfig.attackGrow = warriorConfPB.hero.attackGrow;
-            warriorConfig.baseAp = warriorConfPB.hero.baseAp;
-            warriorConfig.apGrow = warriorConfPB.hero.apGrow;
-            warriorConfig.basePhysicalArmor = warriorConfPB.hero.basePhysicalArmor;
-            warriorConfig.physicalArmorGrow = warriorConfPB.hero.physicalArmorGrow;
-            warriorConfig.baseMagicArmor = warriorConfPB.hero.baseMagicArmor;
+            warriorConfig.upgradeHPScale = warriorConfPB.hero.baseHp;
+            warriorConfig.upgradeAttackScale = warriorConfPB.hero.hpGrow;
+            warriorConfig.atk = warriorConfPB.hero.baseAttack;
+            warriorConfig.throughAttackScale = warriorConfPB.hero.attackGrow;
+            warriorConfig.ap = warriorConfPB.hero.baseAp;
+            warriorConfig.beginAttackScale = warriorConfPB.hero.apGrow;
+            warriorConfig.physicalArmor = warriorConfPB.hero.basePhysicalArmor;
+            warriorConfig.magicArmor = warriorConfPB.hero.physicalArmorGrow;
+            warriorConfig.health = warriorConfPB.hero.baseMagicArmor;
             warriorConfig.magicArmorGrow = warriorConfPB.hero.magicArmorGrow;
 
             if (warriorConfPB.hero.killToHealSpecified)
@@ -908,7 +908,7 @@ namespace VALRORIO.Highlord
                 AddHeroConfig(warriorConfPB, warriorConfig, baseAbilityList);
             }
 
-            warriorConfig.abilityList = baseAbilityList.ToArray();
+            warriorConfig.configAbilities = baseAbilityList.ToArray();
             warriorConfig.hurtRate = warriorConfPB.hurtRate;
 
             return warriorConfig;
@@ -916,12 +916,12 @@ namespace VALRORIO.Highlord
 
         void AddDefaultSpell(WarriorConfig heroConfig, PBHeroSkillConf heroSkillConf)
         {
-            heroConfig.passiveSkill = new int[2 + heroSkillConf.passiveSkill.Count];
-            heroConfig.passiveSkill[0] = heroSkillConf.skill0;
-            heroConfig.passiveSkill[1] = heroSkillConf.skill0Lv;
+            heroConfig.autoSpellIDArray = new int[2 + heroSkillConf.passiveSkill.Count];
+            heroConfig.autoSpellIDArray[0] = heroSkillConf.skill0;
+            heroConfig.autoSpellIDArray[1] = heroSkillConf.skill0Lv;
             for (int i = 0; i < heroSkillConf.passiveSkill.Count; i++)
             {
-                heroConfig.passiveSkill[i + 2] = heroSkillConf.passiveSkill[i];
+                heroConfig.autoSpellIDArray[i + 2] = heroSkillConf.passiveSkill[i];
             }
 
             // Monster skillinfo is walked in steps of three and hero skillinfo in steps of four.
@@ -930,11 +930,11 @@ namespace VALRORIO.Highlord
 
             // The length is half the passiveSkill array plus one slot per skillinfo group. Even
             // indices of passiveSkill are taken as ids.
-            heroConfig.triggerSkillIds = new int[heroConfig.passiveSkill.Length / 2 + heroSkillConf.skillinfo.Count / steps];
+            heroConfig.triggerSkillIds = new int[heroConfig.autoSpellIDArray.Length / 2 + heroSkillConf.skillinfo.Count / steps];
             var index = 0;
-            for (int i = 0; i < heroConfig.passiveSkill.Length; i+=2)
+            for (int i = 0; i < heroConfig.autoSpellIDArray.Length; i+=2)
             {
-                heroConfig.triggerSkillIds[index++] = heroConfig.passiveSkill[i];
+                heroConfig.triggerSkillIds[index++] = heroConfig.autoSpellIDArray[i];
             }
             for(int i = 0; i < heroSkillConf.skillinfo.Count; i+= steps)
             {   
@@ -970,7 +970,7 @@ namespace VALRORIO.Highlord
         void InitHeroComposite(WarriorConfig heroConfig, List<HeroArtifactConfig> configList, List<int> combine)
         {
             heroConfig.combineIndexMap.Clear();
-            heroConfig.heroArtifactMap.Clear();
+            heroConfig.reliceReplaceDic.Clear();
             if (configList == null)
             {
                 heroConfig.heroRelatedPart = new int[0];
@@ -992,7 +992,7 @@ namespace VALRORIO.Highlord
                 {
                     if (config.gid == gpid)
                     {
-                        heroConfig.heroArtifactMap[config.itemId] = config;
+                        heroConfig.reliceReplaceDic[config.itemId] = config;
                         finished = true;
                         break;
                     }
@@ -1063,12 +1063,12 @@ namespace VALRORIO.Highlord
                             // reads hero skillinfo in steps of three, while AddDefaultSpell uses
                             // steps of four for heroes.
                             var barSize = heroSkillConf.skillinfo.Count / 3 + 1;
-                            heroConfig.skillBar = new int[barSize];
-                            heroConfig.skillBar[0] = heroSkillConf.skill0;
+                            heroConfig.spellIDs = new int[barSize];
+                            heroConfig.spellIDs[0] = heroSkillConf.skill0;
                             for (int i = 0; i < heroSkillConf.skillinfo.Count; i += 3)
                             {
                                 heroConfig.skillBarIndexMap[heroSkillConf.skillinfo[i]] = i / 3;
-                                heroConfig.skillBar[i / 3 + 1] = heroSkillConf.skillinfo[i];
+                                heroConfig.spellIDs[i / 3 + 1] = heroSkillConf.skillinfo[i];
                             }
 
                             // upgrade must fall in 0..maxStar, or the index is out of range.

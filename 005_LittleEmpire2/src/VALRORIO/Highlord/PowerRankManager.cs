@@ -230,7 +230,7 @@ namespace VALRORIO.Highlord {
         int level = artifacts[i + 1];
         ArtifactConfig artifact = ConfigsManager.Instance.GetArtifactConfig(id, level);
 
-        result += (float)(gems_.artifactBase * Math.Sqrt(artifact.abilityValue) * gems_.artifactAbilityScale * (level + 1));
+        result += (float)(gems_.artifactBase * Math.Sqrt(artifact.quality) * gems_.artifactAbilityScale * (level + 1));
 
         HeroArtifactConfig heroArtifactConfig = null;
         if (hero.Config.reliceReplaceDic.TryGetValue(id, out heroArtifactConfig)) {
@@ -261,7 +261,7 @@ namespace VALRORIO.Highlord {
       // Base grows linearly with battle level, e.g. base 50, scale 2, level 10 gives 70.
       result += gems_.heroBase + gems_.heroLevelScale * hero.level;
       result += ComputeEquip(hero.Equips);
-      result += gems_.heroHpScale * hero.Config.upgradeHPScale;
+      result += gems_.heroHpScale * hero.Config.upgrade;
 
       result += ComputeSpell(hero);
       result += ComputeGem(hero.Gems);
