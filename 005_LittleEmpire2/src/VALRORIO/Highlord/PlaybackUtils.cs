@@ -14,7 +14,7 @@ namespace VALRORIO.Highlord {
         var dst = new VALRORIO.Data.Playback();
         // The three flat int lists are regrouped into nested int arrays; the mode int is cast back
         // to BattleMode, mirroring Encode.
-        dst.Decode(src.versionId, src.configVersionId, src.randomSeed, (BattleMode)src.mode, PlaybackElem.ToIntsInts(src.leftArmyData.ToArray()), PlaybackElem.ToIntsInts(src.rightArmyData.ToArray()), PlaybackElem.ToIntsInts(src.manipulationsData.ToArray()));
+        dst.Decode(src.versionId, src.randomSeed, src.configVersionId, (BattleMode)src.mode, PlaybackElem.ToIntsInts(src.leftArmyData.ToArray()), PlaybackElem.ToIntsInts(src.rightArmyData.ToArray()), PlaybackElem.ToIntsInts(src.manipulationsData.ToArray()));
         return dst;
       }
     }
@@ -28,10 +28,10 @@ namespace VALRORIO.Highlord {
         return null;
       } else {
         VALRORIO.Data.PlaybackData dst = new VALRORIO.Data.PlaybackData();
-        dst.versionId = src.versionId;
-        dst.configVersionId = src.configVersionId;
-        dst.mode = (int)src.mode;
-        dst.randomSeed = src.randomSeed;
+        dst.versionId = src.Version;
+        dst.configVersionId = src.ShardKey;
+        dst.mode = (int)src.BattleMode;
+        dst.randomSeed = src.RandSeed;
 
         // Clearing first keeps a reused message from appending onto stale data.
         dst.leftArmyData.Clear();
