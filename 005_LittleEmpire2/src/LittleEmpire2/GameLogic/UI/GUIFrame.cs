@@ -1,0 +1,140 @@
+using UnityEngine;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Base of every screen. GUIFrameMgr registers it, queues its activation and gives it a depth;
+    /// the frame builds its prefab from GUIFrameBuilder's table and talks to the wrapper behaviour
+    /// on that prefab by message name.
+    /// </summary>
+    public class GUIFrame
+    {
+        public int frameID;
+        public GUIFrameMgr mMainMgr;
+        public GameObject rootObject;
+        public bool isActived;
+        public bool isTopMost;
+        public float viewLayerIndex;
+        public ENeedResBarType useResBarType = ENeedResBarType.eNotNeed;
+        public bool needAnimatable;
+        public bool isPlayingCloseAnimation;
+        public bool isRestoreActive;
+        // read by GUIShowAnim, the camera tween on the prefab
+        public bool aniPlayed;
+        public bool showImmediately;
+
+        // Settings the frames set in their constructors; nothing in this code base reads them.
+        public bool isPopup, keepAlive, NeedCache, needBlock, m_canOpenMultiTimes, IsTempClose;
+        public bool dmh, dmj, dmk, NeedToDimPrevFrame, NeedThreadUpdate, m_notUseOpenCloseAnim;
+        public bool bSupportReturnToCity, HideDisableUpInput, m_bHighlightMenu, m_NeedPushInNaviFrameStack;
+        public bool isHaveUISound, NeedFullScreenMat, needClearSkillState, NeedUnCoveredByOtherFrame;
+        public bool s_forceFactionTagExist, m_PlayFadeInOutAnimation, bCloseOtherFrameToRender, NeedUpdate;
+        public bool BackFrameNeedResBar, needResBar, showIndicator, mbAutoDestroy, m_notNeedMask;
+        public bool m_bBottomMenu, isHasMask, bSupportBackKey, Fadable, isShowPreFrame, ClickSound;
+        public bool m_bIsEscProcessor, dhoToggleActiveWhenActive, m_NeedToStore, mbRefreshOnScreenResize;
+        public bool IsUpdateWhenPaused, BlockProtect, IsMutex, m_bIsRefreshEnable;
+
+        public GUIFrame(int frameId)
+        {
+            frameID = frameId;
+        }
+
+        internal virtual void RegisterHandlers(GUIMsgMgr msgMgr)
+        {
+        }
+
+        internal virtual void UnRegisterHandlers(GUIMsgMgr msgMgr)
+        {
+        }
+
+        /// <summary>
+        /// Builds the prefab, hidden, the first time the frame is asked for. GUIFrameMgr.Active
+        /// calls it at once, so the root exists before the next Update shows the frame.
+        /// </summary>
+        public void TestLoad()
+        {
+            if (rootObject != null || mMainMgr == null)
+                return;
+            rootObject = mMainMgr.mBuilder.Build(frameID);
+            if (rootObject == null)
+                return;
+            rootObject.SetActive(false);
+            GUIShowAnim anim = rootObject.GetComponentInChildren<GUIShowAnim>();
+            if (anim != null)
+            {
+                anim.SetFrame(this);
+                needAnimatable = true;
+            }
+        }
+
+        public virtual void Active()
+        {
+            TestLoad();
+            if (rootObject != null)
+                rootObject.SetActive(true);
+            isActived = true;
+        }
+
+        public virtual void DeActive()
+        {
+            if (rootObject != null)
+                rootObject.SetActive(false);
+            isActived = false;
+            isPlayingCloseAnimation = false;
+        }
+
+        public virtual void Update()
+        {
+        }
+
+        public void Release()
+        {
+            if (rootObject != null)
+                Object.Destroy(rootObject);
+            rootObject = null;
+            isActived = false;
+        }
+
+        /// <summary>
+        /// The prefab's camera draws the frame; its depth orders the frames on screen.
+        /// </summary>
+        public void SetDepth(int depth)
+        {
+            viewLayerIndex = depth;
+            if (rootObject == null)
+                return;
+            UnityEngine.Camera camera = rootObject.GetComponentInChildren<UnityEngine.Camera>();
+            if (camera != null)
+                camera.depth = depth;
+        }
+
+        public void SetPosition(Vector3 position)
+        {
+            if (rootObject != null)
+                rootObject.transform.position = position;
+        }
+
+        /// <summary>
+        /// GUIShowAnim plays the close tween and, at its end, asks GUIFrameMgr to close the frame
+        /// again, which then queues it.
+        /// </summary>
+        public void PlayCloseAnimation()
+        {
+            isPlayingCloseAnimation = true;
+            GUIShowAnim anim = rootObject == null ? null : rootObject.GetComponentInChildren<GUIShowAnim>();
+            if (anim != null)
+                anim.PlayCloseAni();
+            else
+                mMainMgr.DeActive(frameID, true);
+        }
+
+        /// <summary>
+        /// Calls a method of the wrapper behaviour on the prefab by name.
+        /// </summary>
+        public void CallWapperFunction(string method, object arg = null)
+        {
+            if (rootObject != null)
+                rootObject.SendMessage(method, arg, SendMessageOptions.DontRequireReceiver);
+        }
+    }
+}
