@@ -325,7 +325,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             if (userData.UserInfo.mojo < mojoRequired)
             {
                 // 这里激活DlgCommon的目的是已经从开始战斗里激活了DlgCommNo getMojoFrame
-                App.CurGame.GUIFrameMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
+                App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
                 // 说完记得要让Timer try ShowInsufficientMojo（晚点显示是为了保证同时只有一个getMojoFrame）
                 Invoke("ShowInsufficientMojo", 0.3f);
                 // 如果是的话就说完然后返回了
@@ -358,7 +358,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             {
                 BagFrame.ExtraText = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConf.sp); 
                 HttpItemSender.SendPBItemUseMessage(tiliItem.id, 1);
-                App.CurGame.GUIFrameMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
+                App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
             }
             else
             {
@@ -385,7 +385,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             if (userData.UserInfo.mojo < singleMojoPrice)
             {
                 // 这里激活DlgCommon的目的是已经从开始战斗里激活了DlgCommNo getMojoFrame
-                App.CurGame.GUIFrameMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
+                App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
                 // 说完记得要让Timer try ShowInsufficientMojo（晚点显示是为了保证同时只有一个getMojoFrame）
                 Invoke("ShowInsufficientMojo", 0.3f);
                 // 如果是的话就说完然后返回了
@@ -405,7 +405,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             {
                 BagFrame.ExtraText = App.Multilanguage.GetMutiText("item_020012");
                 HttpItemSender.SendPBItemUseMessage(currItem.id, 1);
-                App.CurGame.GUIFrameMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
+                App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
             }
             else
             {
@@ -450,7 +450,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                 else if (userSys.UserInfo.mojo < singleMojoPrice)
                 {
                     // 这里激活DlgCommon的目的是已经从开始战斗里激活了DlgCommNo getMojoFrame
-                    App.CurGame.GUIFrameMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
+                    App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
                     // 说完记得要让Timer try ShowInsufficientMojo（晚点显示是为了保证同时只有一个getMojoFrame）
                     Invoke("ShowInsufficientMojo", 0.3f);
                     // 如果是的话就说完然后返回了
@@ -460,7 +460,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                     Logger.Log("Buying ResetItem w/ GID: " + resetItemGid);
                     // The level id is passed so the bought reset applies to this level.
                     HttpItemSender.SendBuyItemRequset(resetItemGid, 0, 1, mLevelConfig.levelId);
-                    App.CurGame.GUIFrameMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
+                    App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
                 }
             };
 
@@ -471,7 +471,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                 sInsufficientEventHandler2 = delegate
                 {
                     Logger.Log("Right button hit.");
-                    App.CurGame.GUIFrameMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
+                    App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
                 };
             }
             DialogFeature2EventHandler rightButtonHandler = sInsufficientEventHandler2;
@@ -489,14 +489,14 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
     void TestSweepResultPanel()
     {
-        App.CurGame.GUIFrameMgr.Active(GUIMgr.INDEX_ADVENTURESWEEPRESULT);
+        App.CurGame.GUIFrameMgr.Active(GUIFrameID.ADVENTURE_SWEEP_RESULT_FRAME);
     }
     
     public void OnSweepBtn()
     {
         // The click is routed through the GUI manager, which calls OnSweepBtnImpl by name on this
         // object. The Impl methods must keep that exact name and an int parameter.
-        App.CurGame.GUIFrameMgr.ExecuteUpwardsMsg(new GUISendUpwardsMsg(gameObject, "OnSweepBtnImpl"));
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUISendUpwardsMsg(gameObject, "OnSweepBtnImpl"));
     }
 
     void OnSweepBtnImpl(int b)
@@ -506,7 +506,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
     public void OnSweepOnceBtn()
     {
-        App.CurGame.GUIFrameMgr.ExecuteUpwardsMsg(new GUISendUpwardsMsg(gameObject, "OnSweepOnceBtnImpl"));
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUISendUpwardsMsg(gameObject, "OnSweepOnceBtnImpl"));
     }
 
     void OnSweepOnceBtnImpl(int b)
@@ -593,30 +593,30 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                                                    rewardList.reward.Select(
                                                        o => "(" + o.type + ", " + o.count + ", " + o.level + ")").ToArray()) + "]";
                                     }).ToArray()));
-                        AdventureSweepResultFrame asrFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIMgr.INDEX_ADVENTURESWEEPRESULT) as AdventureSweepResultFrame;
+                        AdventureSweepResultFrame asrFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ADVENTURE_SWEEP_RESULT_FRAME) as AdventureSweepResultFrame;
                         asrFrame.Response = returnMessage.response;
-                        App.CurGame.GUIFrameMgr.Active(GUIMgr.INDEX_ADVENTURESWEEPRESULT);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameID.ADVENTURE_SWEEP_RESULT_FRAME);
                         // Frames that list item sources or counts may be open under this panel.
                         // They are rebuilt so they show the rewards just gained.
-                        if (App.CurGame.GUIFrameMgr.IsActive(GUIMgr.INDEX_INLAY_COMPOSE))
+                        if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ARTIFACT_SYNTHESIS_FRAME))
                         {
-                            ArtifactSynthesisFrame.ARTIFACT_SYNTHESIS_FRAME.CacheStack();
-                            ArtifactSynthesisFrame.ARTIFACT_SYNTHESIS_FRAME.CallWapperFunction("InitUI");
+                            ArtifactSynthesisFrame.ins.CacheStack();
+                            ArtifactSynthesisFrame.ins.CallWapperFunction("InitUI");
                         }
                         
-                        if (App.CurGame.GUIFrameMgr.IsActive(GUIMgr.INDEX_INLAY_GEM))
+                        if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.GEM_ACQUIRE_STATCK_FRAME))
                         {
                             GemAcquireStatckFrame.Instance.CacheStack();
                             GemAcquireStatckFrame.Instance.CallWapperFunction("InitMainGem", GemAcquireStatckFrame.lastItemId);
                         }
                         
-                        if (App.CurGame.GUIFrameMgr.IsActive(GUIMgr.INDEX_HERO_INFO))
+                        if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.HERO_INFORMATION_FRAME))
                         {
                             HeroInformationFrame.m_hif.Refresh();
                         }
-                        if (App.CurGame.GUIFrameMgr.IsActive(GUIMgr.INDEX_ARTIFACTADVENTURELIST))
+                        if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME))
                         {
-                            ArtifactAdventureListFrame.ARTIFACT_ADVENTURE_LIST_FRAME.CallWapperFunction("RefreshUI");
+                            ArtifactAdventureListFrame.Instance.CallWapperFunction("RefreshUI");
                         }
                         
                         App.CurGame.EventMgr.SendEvent(new NorGameEvent("UpdateHeroToBattleIndicator"));
@@ -681,7 +681,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                     tweenPos.PlayReverse();
                     tweenPos.enabled = true;
                     
-                    if (App.CurGame.GUIFrameMgr.IsActive(GUIMgr.INDEX_INLAY_GEM))
+                    if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.GEM_ACQUIRE_STATCK_FRAME))
                     {
                         // Clears the building id before pushing the store frame so the gem frame
                         // can be restored after the battle.
@@ -708,7 +708,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
     {
         // Unlike the fight path, which sets -1, closing sets the building id to 0.
         BuildingState.LastBuildingId = 0;
-        App.CurGame.GUIFrameMgr.DeActive(GUIMgr.INDEX_ADVENTUREINFO,false);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME,false);
     }
 
     void TweenFinishCallBack()
@@ -721,6 +721,6 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         // callback.
         IsEnterBattle = true;
         HttpBattleSender.InstancePrepareRequest(mLevelConfig.levelId);
-        App.CurGame.GUIFrameMgr.DeActive(GUIMgr.INDEX_ADVENTUREINFO,true);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME,true);
     }
 }

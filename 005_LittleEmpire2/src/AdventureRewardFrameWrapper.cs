@@ -137,7 +137,7 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
     public void Withdraw(int index) {
         // The request travels upward through the message center so a parent receiver runs
         // WithdrawImpl; RequireReceiver makes a missing receiver an error.
-        App.CurGame.GUIFrameMgr.MsgCenter.SendMsg(new GUISendUpwardsMsg(gameObject, "WithdrawImpl", index, SendMessageOptions.RequireReceiver));
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUISendUpwardsMsg(gameObject, "WithdrawImpl", index, SendMessageOptions.RequireReceiver));
     }
 
     public void WithdrawImpl(int index) {

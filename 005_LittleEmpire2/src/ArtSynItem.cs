@@ -182,9 +182,9 @@ public class ArtSynItem : LotteryItem {
 				else
 				{
 					PBScrollConf conf = App.CurGame.ConfigManager.GetScrollConf(gid);
-					ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame) App.CurGame.GUIFrameMgr.GetFrame(ArtifactAdventureListFrame.kFrameID);
+					ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame) App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
 					frame.SetScrollConfig(conf);
-					App.CurGame.GUIFrameMgr.Active(ArtifactAdventureListFrame.kFrameID);
+					App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
 				}
 			}
 			else
@@ -197,9 +197,9 @@ public class ArtSynItem : LotteryItem {
 			if(((GlobalType)mArtifact.gid).IsScroll())
 			{
 				PBScrollConf conf = App.CurGame.ConfigManager.GetScrollConf(mArtifact.gid);
-				ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame) App.CurGame.GUIFrameMgr.GetFrame(ArtifactAdventureListFrame.kFrameID);
+				ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame) App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
                 frame.SetScrollConfig(conf);
-				App.CurGame.GUIFrameMgr.Active(ArtifactAdventureListFrame.kFrameID);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
 			}
 			else
 			{
@@ -219,9 +219,9 @@ public class ArtSynItem : LotteryItem {
 		// Artifacts with drop instances open the location list; the rest are selected directly.
 		if(conf.flopGuideInstance.Count > 0)
 		{
-			ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame) App.CurGame.GUIFrameMgr.GetFrame(ArtifactAdventureListFrame.kFrameID);
+			ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame) App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
             frame.SetArtifactConfig(conf);
-			App.CurGame.GUIFrameMgr.Active(ArtifactAdventureListFrame.kFrameID);
+			App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
 		}
 		else
 		{

@@ -509,7 +509,7 @@ public class ArtifactCombiner : MonoBehaviour {
         if (((GlobalType)m_ArtifactGid).IsScroll())
         {//是战法卷轴（暗器战纹等）
             ScrollShowInfoFrame.pb = temp;
-            App.CurGame.GUIFrameMgr.Active((int)App.FRAME_IDX.SCROLL_SHOW_INFO);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.SCROLL_SHOW_INFO_FRAME);
         }
         else
         {//不是战法卷轴，就是宝物
@@ -518,14 +518,14 @@ public class ArtifactCombiner : MonoBehaviour {
             {//卷轴
                 ScrollShowInfoFrame.
                     pb = temp; 
-                App.CurGame.GUIFrameMgr.Active((int)App.FRAME_IDX.SCROLL_SHOW_INFO);
+                App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.SCROLL_SHOW_INFO_FRAME);
             }
             else
             {
                 // The frame is activated before its fields are set; the values are written after
                 // Active returns.
-                App.CurGame.GUIFrameMgr.Active((int)App.FRAME_IDX.ARTIFACT_INFO);
-                ArtifactInfoFrame artifactInfoFrame = (ArtifactInfoFrame)App.CurGame.GUIFrameMgr.GetFrame((int)App.FRAME_IDX.ARTIFACT_INFO);
+                App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ARTIFACT_INFO_FRAME);
+                ArtifactInfoFrame artifactInfoFrame = (ArtifactInfoFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.ARTIFACT_INFO_FRAME);
                 artifactInfoFrame.Artifact = temp;
                 artifactInfoFrame.HeroId = 0;
                 artifactInfoFrame.IsEquipped = false;
@@ -538,9 +538,9 @@ public class ArtifactCombiner : MonoBehaviour {
     public void ShowInstanceGuide()
     {
         PBArtifactConf artConf = App.CurGame.ConfigManager.GetArtifactConf(m_ArtifactGid);
-        ArtifactAdventureListFrame questaRandFrame = (ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame((int)App.FRAME_IDX.ARTIFACT_ADVENTURE_LIST);
+        ArtifactAdventureListFrame questaRandFrame = (ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
         questaRandFrame.SetArtifactConfig(artConf);
-        App.CurGame.GUIFrameMgr.Active((int)App.FRAME_IDX.ARTIFACT_ADVENTURE_LIST);
+        App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
     }
 
 }

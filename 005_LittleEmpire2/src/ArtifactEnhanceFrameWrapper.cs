@@ -582,8 +582,8 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
             int count = user.Data.artifacts.Where(a => a.heroId == 0).Count() + user.Data.equips.Where(e => e.heroId == 0).Count();
             if (count > 0)
             {
-                App.CurGame.GUIFrameMgr.Active((int)GlobalType.FrameArtifactEnhanceSelection);
-                ArtifactEnhanceSelectionFrame selectionFrame = (ArtifactEnhanceSelectionFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GlobalType.FrameArtifactEnhanceSelection);
+                App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ARTIFACT_ENHANCE_SELECTION_FRAME);
+                ArtifactEnhanceSelectionFrame selectionFrame = (ArtifactEnhanceSelectionFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.ARTIFACT_ENHANCE_SELECTION_FRAME);
                 selectionFrame.OnSelected = OnItemSelect;
                 selectionFrame.SetSelectedIDs(selectedEntries);
                 selectionFrame.ClearBlockIDs();

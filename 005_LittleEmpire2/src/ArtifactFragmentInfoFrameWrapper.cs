@@ -42,12 +42,12 @@ public class ArtifactFragmentInfoFrameWrapper : MonoBehaviour {
 		    LootListFrame.Instance.HandleFragmentClick(_fragmentID);
 		}
         
-		App.CurGame.GUIFrameMgr.DeActive((int)GuiFrame.ArtifactFragmentInfoFrame);
+		App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.ARTIFACT_FRAGMENT_INFO_FRAME);
 	}
 
 	private void CloseUI()
 	{
-		App.CurGame.GUIFrameMgr.DeActive((int)GuiFrame.ArtifactFragmentInfoFrame);
+		App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.ARTIFACT_FRAGMENT_INFO_FRAME);
 	}
 	
 	/// <summary>

@@ -137,7 +137,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
 		    _hideGuide = true;
 
 			// _hideGuide was just set true, so this branch always hides the middle button.
-			if (!App.CurGame.GUIFrameMgr.IsActive((int)GuiFrame.ArtifactGenerateFrame) && !_hideGuide)
+			if (!App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.ARTIFACT_SYNTHESIS_FRAME) && !_hideGuide)
 			{
 				MiddleButton.gameObject.SetActive( true );
 			    MiddleButtonLabel.text = App.Multilanguage.GetMutiText("text_912");
@@ -275,9 +275,9 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
         // shown.
         if (_user.PlayerData.artifacts.Count > 1)
         {
-            var list = (ArtifactWearFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GuiFrame.ArtifactWearFrame);
+            var list = (ArtifactWearFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.ARTIFACT_WEAR_FRAME);
             list.heroId = _targetHeroID;
-            App.CurGame.GUIFrameMgr.Active((int)GuiFrame.ArtifactWearFrame);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ARTIFACT_WEAR_FRAME);
         }
         else
         {
@@ -303,7 +303,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
     {
         // The target is passed through a static field that the craft frame reads when activated.
         ArtifactSynthesisFrameWrapper.ArtifactID =  _artifact.gid;
-        App.CurGame.GUIFrameMgr.Active((int)GuiFrame.ArtifactGenerateFrame);
+        App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ARTIFACT_SYNTHESIS_FRAME);
     }
 	
 	public void OnEnhanceButton()
@@ -316,9 +316,9 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
 
 		// The enhance frame is activated before its artifact is assigned, then this info frame is
 		// closed.
-		App.CurGame.GUIFrameMgr.Active((int)GuiFrame.ArtifactEnhanceFrame);
-		((ArtifactEnhanceFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GuiFrame.ArtifactEnhanceFrame)).artifact = _artifact;
-        App.CurGame.GUIFrameMgr.DeActive((int)GuiFrame.ArtifactInfoFrame);
+		App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ARTIFACT_ENHANCE_FRAME);
+		((ArtifactEnhanceFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.ARTIFACT_ENHANCE_FRAME)).artifact = _artifact;
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.ARTIFACT_INFO_FRAME);
 	}
 	
 	private void OnUnloadButton()
@@ -329,7 +329,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
             // The request is sent and the frame closed at once; the view refreshes later through
             // ArtifactChange.
             Http_HeroManagemnet_Sender.SendPBUnEquipHeroMessage(6, _targetHeroID);
-            App.CurGame.GUIFrameMgr.DeActive((int) GuiFrame.ArtifactInfoFrame, false);
+            App.CurGame.GUIFrameMgr.DeActive((int) GUIFrameID.ARTIFACT_INFO_FRAME, false);
         }
         else
         {

@@ -119,7 +119,7 @@ public class ArtifactListEquipItem : MonoBehaviour
         NameLabel.color = _artifact.GetConfQualityColor();
         if (RightButtonLabel != null)
         {
-            var af = App.CurGame.GUIFrameMgr.GetFrame(EFrameID.ARTIFACT_FRAME) as LogicFrame.ArtifactFrame;
+            var af = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_FRAME) as LogicFrame.ArtifactFrame;
             if (af != null)
             {
                 // This is an assignment inside the condition: isEnhanceMode takes the frame's mode
@@ -229,7 +229,7 @@ public class ArtifactListEquipItem : MonoBehaviour
                             if (artifact.GetConfQuality() >= (int)PBEquipQuality.QUALITY_ELITE && m_testClickCount)
                             {
                                 // Pop-up PBEquipQuality.QUALITY_ELITE absorb confirmation dialog
-                                App.CurGame.GUIFrameMgr.Active(EFrameID.COMMON_DIALOG_FRAME);
+                                App.CurGame.GUIFrameMgr.Active(GUIFrameID.COMMON_DIALOG_FRAME);
                                 CommonDialogFrame.cBuilder.content = App.Multilanguage.GetMutiText("extra_artifact_confirm_high_quality_absorb");
                                 CommonDialogFrame.cBuilder.showCloseButton = true;
                                 // Handlers are added with += on a shared static builder, so a

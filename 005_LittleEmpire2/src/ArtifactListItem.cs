@@ -145,16 +145,16 @@ public class ArtifactListItem : MonoBehaviour
 
         if (RightButtonLabel != null)
         {
-            var af = App.CurGame.GUIFrameMgr.GetFrame(EFrameID.ARTIFACT_FRAME) as LogicFrame.ArtifactFrame;
+            var af = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_FRAME) as LogicFrame.ArtifactFrame;
             // when enhancing
-            if (af != null && App.CurGame.GUIFrameMgr.IsActive(EFrameID.ARTIFACT_FRAME))
+            if (af != null && App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ARTIFACT_FRAME))
             {
                 isEnhanceMode = af.isEnhanceMode;
             }
             else
             {
                 // when absorbing
-                var am = App.CurGame.GUIFrameMgr.GetFrame(EFrameID.ARTIFACT_MATERIAL_FRAME) as ArtifactMaterialFrame;
+                var am = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_MATERIAL_FRAME) as ArtifactMaterialFrame;
                 if (am != null)
                     isEnhanceMode = true;
             }
@@ -243,8 +243,8 @@ public class ArtifactListItem : MonoBehaviour
 
         HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEquipHeroMessage(artifact.id, (int)EquipType.ARTIFACT, wearOwnerID);
 
-        App.CurGame.GUIFrameMgr.DeActive(EFrameID.ARTIFACT_FRAME);
-        App.CurGame.GUIFrameMgr.DeActive(EFrameID.HERO_INFO_FRAME);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ARTIFACT_FRAME);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.HERO_INFORMATION_FRAME);
     }
 
     private void OnEnhanceBtn()
@@ -253,9 +253,9 @@ public class ArtifactListItem : MonoBehaviour
         // Already-maxed artifacts show a toast instead of opening the enhance frame.
         if (artifact != null && !artifact.IsHighestLevel())
         {
-            App.CurGame.GUIFrameMgr.Active(EFrameID.ARTIFACT_ENHANCE_FRAME);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_ENHANCE_FRAME);
             // The frame is activated before it is fetched and given its source artifact.
-            LogicFrame.ArtifactEnhanceFrame enhanceFrame = (LogicFrame.ArtifactEnhanceFrame)App.CurGame.GUIFrameMgr.GetFrame(EFrameID.ARTIFACT_ENHANCE_FRAME);
+            LogicFrame.ArtifactEnhanceFrame enhanceFrame = (LogicFrame.ArtifactEnhanceFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_ENHANCE_FRAME);
             enhanceFrame.pSourceArtifact = artifact;
         }
         else
@@ -288,7 +288,7 @@ public class ArtifactListItem : MonoBehaviour
                             if (artifact.GetConfQuality() >= (int)PBHeroArtifactQuality.QUALITY_ELITE && m_testClickCount)
                             {
                                 // Pop-up PBHeroArtifactQuality.QUALITY_ELITE absorb confirmation dialog
-                                App.CurGame.GUIFrameMgr.Active(EFrameID.COMMON_DIALOG_FRAME);
+                                App.CurGame.GUIFrameMgr.Active(GUIFrameID.COMMON_DIALOG_FRAME);
                                 CommonDialogFrame.cBuilder.content = App.Multilanguage.GetMutiText("text_328");
                                 CommonDialogFrame.cBuilder.showCloseButton = true;
                                 // A handler is added to a static builder with +=, so earlier
@@ -338,8 +338,8 @@ public class ArtifactListItem : MonoBehaviour
         switch(artifact.GetConfType())
         {
             case (int)PBHeroArtifactType.ARTIFACT:
-                App.CurGame.GUIFrameMgr.Active(EFrameID.ARTIFACT_INFO_FRAME);
-                LogicFrame.ArtifactInfoFrame artiInfoFrame = (LogicFrame.ArtifactInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(EFrameID.ARTIFACT_INFO_FRAME);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_INFO_FRAME);
+                LogicFrame.ArtifactInfoFrame artiInfoFrame = (LogicFrame.ArtifactInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_INFO_FRAME);
                 artiInfoFrame.artifact = artifact;
                 artiInfoFrame.isFromHero = false;
                 artiInfoFrame.isStillFlyIn = false;

@@ -116,7 +116,7 @@ public class BagFrameWrapper : MonoBehaviour {
     /// 关闭场景
     /// </summary>
     public void CloseUI() {
-        App.CurGame.GUIFrameMgr.DeActive((Int32)SceneType.Bag, false);
+        App.CurGame.GUIFrameMgr.DeActive((Int32)GUIFrameID.BAG_FRAME, false);
     }
 
     public void ResortBag() {

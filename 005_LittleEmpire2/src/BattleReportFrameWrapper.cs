@@ -233,7 +233,7 @@ public class BattleReportFrameWrapper : MonoBehaviour
                                       {
                                           var mailIds = new List<long>();
                                           mailIds.Add(m_ReportItem.mailId);
-                                          var battleReportFrame = (BattleReportFrame)App.CurGame.GUIFrameMgr.GetFrame((int)eFrameType.FRAME_UI_BATTLE_REPORT_FRAME);
+                                          var battleReportFrame = (BattleReportFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.BATTLE_REPORT_FRAME);
                                           // A favourited report, or any report while the frame's
                                           // removeFavorite flag is set, only loses its favourite
                                           // mark instead of being deleted.
@@ -247,7 +247,7 @@ public class BattleReportFrameWrapper : MonoBehaviour
                                                   {
                                                       Logger.Log("Mail #" + m_ReportItem.mailId + " unset favorite response callback invoked.");
                                                       MailController.Instance.TriggerChangeEvent();
-                                                      App.CurGame.GUIFrameMgr.DeActive((int)eFrameType.FRAME_UI_BATTLE_REPORT_FRAME, false);
+                                                      App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_REPORT_FRAME, false);
                                                   }
 
                                               });
@@ -260,7 +260,7 @@ public class BattleReportFrameWrapper : MonoBehaviour
                                                   {
                                                       Logger.Log("Mail #" + m_ReportItem.mailId + " removal response callback invoked.");
                                                       MailController.Instance.TriggerChangeEvent();
-                                                      App.CurGame.GUIFrameMgr.DeActive((int)eFrameType.FRAME_UI_BATTLE_REPORT_FRAME, false);
+                                                      App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_REPORT_FRAME, false);
                                                   }
 
                                               });
@@ -327,7 +327,7 @@ public class BattleReportFrameWrapper : MonoBehaviour
 		HeroToBattleFrame.sInstance.heroArtifactViews.AddRange(heroArtifacts);
 		HeroToBattleFrame.sInstance.isViewMode = true;
 
-		App.CurGame.GUIFrameMgr.Active((int)eFrameType.FRAME_UI_HERO_TO_BATTLE_FRAME);
+		App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.HERO_TO_BATTLE_FRAME);
 	}
 
     public void OnPlaybackBtn()
@@ -456,7 +456,7 @@ public class BattleReportFrameWrapper : MonoBehaviour
 
                     HttpItemSender.SendPBItemUseMessage(itemview.id, 1, 0);
                     // Only the use path closes the dialog here; the buy path leaves it open.
-                    App.CurGame.GUIFrameMgr.DeActive((int)eFrameType.FRAME_UI_COMMON_DLG, false);
+                    App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
                 });
 
             return;

@@ -1007,19 +1007,19 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         HeroToBattleFrame.Instance.allHeroArtifacts.Clear();
         HeroToBattleFrame.Instance.allHeroArtifacts.AddRange(pbViewHeroArtifacts);
         HeroToBattleFrame.Instance.OnlyViewHero = true;
-        App.CurGame.GUIFrameMgr.Active((int)FrameState.HeroToBattle);
+        App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.HERO_TO_BATTLE_FRAME);
     }
 
     public void OpenEquip()
     {
-        BuildingState.curFrameID = (int)FrameState.Bag;
+        BuildingState.UIFrameIDToOpenAfterBuildingFrame = (int)GUIFrameID.BAG_FRAME;
 
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
         //if click bag, clear crusade fragment
         if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
         {
-            App.CurGame.GUIFrameMgr.gobackStack.Clear();
-            App.CurGame.GUIFrameMgr.gobackStack.Add((int)FrameState.CrusadeMain);
+            App.CurGame.GUIFrameMgr.results.Clear();
+            App.CurGame.GUIFrameMgr.results.Add((int)GUIFrameID.CRUSADE_FRAME);
         }
     }
 
@@ -1033,17 +1033,17 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             return;
         }
 
-        ArtifactFrame artifactFrame = (ArtifactFrame)App.CurGame.GUIFrameMgr.GetFrame((int)FrameState.ArtifactGround);
+        ArtifactFrame artifactFrame = (ArtifactFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.ARTIFACT_FRAME);
         artifactFrame.BackToThisFrame = true;
         artifactFrame.IsComposeSelected = false;
-        BuildingState.curFrameID = (int)FrameState.ArtifactGround;
+        BuildingState.UIFrameIDToOpenAfterBuildingFrame = (int)GUIFrameID.ARTIFACT_FRAME;
 
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
         //if click artifact, clear crusade fragment
         if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
         {
-            App.CurGame.GUIFrameMgr.gobackStack.Clear();
-            App.CurGame.GUIFrameMgr.gobackStack.Add((int)FrameState.CrusadeMain);
+            App.CurGame.GUIFrameMgr.results.Clear();
+            App.CurGame.GUIFrameMgr.results.Add((int)GUIFrameID.CRUSADE_FRAME);
         }
     }
 
@@ -1055,7 +1055,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
     {
         if (BattleResultFrame.heroGids.Count > 0)
         {
-            BuildingState.curFrameID = (int)FrameState.HeroInformation;
+            BuildingState.UIFrameIDToOpenAfterBuildingFrame = (int)GUIFrameID.HERO_INFORMATION_FRAME;
             BuildingState.LastEnterFromHeroGuideType = 0;
 
             DataSysWarrior dsWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
@@ -1081,7 +1081,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             HeroToBattleFrame.Instance.OnlyViewHero = false;
             HeroToBattleFrame.AllArtifactTeam = null;
             HeroToBattleFrame.Instance.BackCameraType = -1;
-            BuildingState.curFrameID = (int)FrameState.HeroToBattle;
+            BuildingState.UIFrameIDToOpenAfterBuildingFrame = (int)GUIFrameID.HERO_TO_BATTLE_FRAME;
             BuildingState.LastEnterFromHeroGuideType = 0;
         }
 
@@ -1089,8 +1089,8 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         //if click hero, clear crusade fragment
         if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
         {
-            App.CurGame.GUIFrameMgr.gobackStack.Clear();
-            App.CurGame.GUIFrameMgr.gobackStack.Add((int)FrameState.CrusadeMain);
+            App.CurGame.GUIFrameMgr.results.Clear();
+            App.CurGame.GUIFrameMgr.results.Add((int)GUIFrameID.CRUSADE_FRAME);
         }
     }
 
@@ -1098,7 +1098,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
     {
         if (BattleResultFrame.heroGids.Count > 0)
         {
-            BuildingState.curFrameID = (int)FrameState.HeroInformation;
+            BuildingState.UIFrameIDToOpenAfterBuildingFrame = (int)GUIFrameID.HERO_INFORMATION_FRAME;
             BuildingState.LastEnterFromHeroGuideType = 1;
 
             DataSysWarrior dsWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
@@ -1122,7 +1122,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             HeroToBattleFrame.Instance.OnlyViewHero = false;
             HeroToBattleFrame.AllArtifactTeam = null;
             HeroToBattleFrame.Instance.BackCameraType = -1;
-            BuildingState.curFrameID = (int)FrameState.HeroToBattle;
+            BuildingState.UIFrameIDToOpenAfterBuildingFrame = (int)GUIFrameID.HERO_TO_BATTLE_FRAME;
             BuildingState.LastEnterFromHeroGuideType = 0;
         }
 
@@ -1130,8 +1130,8 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         //if click hero, clear crusade fragment
         if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
         {
-            App.CurGame.GUIFrameMgr.gobackStack.Clear();
-            App.CurGame.GUIFrameMgr.gobackStack.Add((int)FrameState.CrusadeMain);
+            App.CurGame.GUIFrameMgr.results.Clear();
+            App.CurGame.GUIFrameMgr.results.Add((int)GUIFrameID.CRUSADE_FRAME);
         }
     }
 
@@ -1184,7 +1184,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             }
 
             ((Battle3DState)App.CurGame.GameStateMgr.CurrentState).PrepareRestartBattle();
-            App.CurGame.GUIFrameMgr.DeActive((int)FrameState.BattleResult, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_RESULT_FRAME, false);
         }
         else if (Battle3DState.civ == Battle3DState.EBattleType.eInstance)
         {
@@ -1204,7 +1204,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             }
 
             ((Battle3DState)App.CurGame.GameStateMgr.CurrentState).PrepareRestartBattle();
-            App.CurGame.GUIFrameMgr.DeActive((int)FrameState.BattleResult, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_RESULT_FRAME, false);
         }
         else if (Battle3DState.civ == Battle3DState.EBattleType.eRaidInstance)
         {
@@ -1226,7 +1226,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             }else
             {
                 ((Battle3DState)App.CurGame.GameStateMgr.CurrentState).PrepareRestartBattle();
-                App.CurGame.GUIFrameMgr.DeActive((int)FrameState.BattleResult, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_RESULT_FRAME, false);
             }
         }
         else if (Battle3DState.civ == Battle3DState.EBattleType.eEliteInstance)
@@ -1248,13 +1248,13 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             else
             {
                 ((Battle3DState)App.CurGame.GameStateMgr.CurrentState).PrepareRestartBattle();
-                App.CurGame.GUIFrameMgr.DeActive((int)FrameState.BattleResult, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_RESULT_FRAME, false);
             }
         }
         else if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
         {
             ((Battle3DState)App.CurGame.GameStateMgr.CurrentState).PrepareRestartBattle();
-            App.CurGame.GUIFrameMgr.DeActive((int)FrameState.BattleResult, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_RESULT_FRAME, false);
         }
     }
 
@@ -1295,7 +1295,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             }
             else if (dsUser.UserInfo.mojo <= price)
             {
-                App.CurGame.GUIFrameMgr.DeActive((int)FrameState.CommonDialog2, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
                 // The dialog is closed first, and the low-mojo prompt opens 0.3s later so the two
                 // dialogs do not overlap.
                 Invoke("ShowInsufficientMojo", 0.3f);
@@ -1304,7 +1304,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             {
                 Logger.Log("Buying ResetItem w/ GID: " + itemGid);
                 HttpItemSender.SendBuyItemRequset(itemGid, 0, 1, level.levelId);
-                App.CurGame.GUIFrameMgr.DeActive((int)FrameState.CommonDialog2, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
             }
 
             return;
@@ -1312,7 +1312,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         DialogFeature2EventHandler fh2 = delegate()
         {
             Logger.Log("Right button hit.");
-            App.CurGame.GUIFrameMgr.DeActive((int)FrameState.CommonDialog2, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
 
             return;
         };
@@ -1355,7 +1355,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             Logger.Log("Left button hit.");
             if (dsUser.UserInfo.mojo <= price)
             {
-                App.CurGame.GUIFrameMgr.DeActive((int)FrameState.CommonDialog2, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
                 Invoke("ShowInsufficientMojo", 0.3f);
                 return;
             }
@@ -1384,7 +1384,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             {
                 BagFrame.additionalMessage = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConf.sp);
                 HttpItemSender.SendPBItemUseMessage(item.id, 1, 0);
-                App.CurGame.GUIFrameMgr.DeActive((int)FrameState.CommonDialog2, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
             }else
             {
                 UICommon.ShowToast(App.Multilanguage.GetMutiText("text_655"));
@@ -1433,6 +1433,6 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         }
 
         HttpItemSender.SendPBItemUseMessage(item.id, 1, 0);
-        App.CurGame.GUIFrameMgr.DeActive((int)FrameState.CommonDialog2, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
     }
 }

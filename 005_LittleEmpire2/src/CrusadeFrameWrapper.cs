@@ -49,7 +49,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
     {
         if (CrusadeFrame.rewards.Count > 0)
         {
-            CrusadeResultFrame frame = (CrusadeResultFrame)App.CurGame.GUIFrameMgr.GetFrame((int)FrameID.CrusadeResultFrame);
+            CrusadeResultFrame frame = (CrusadeResultFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.CRUSADE_RESULT_FRAME);
 
             frame.servRewards = new List<PBViewReward>();
             frame.servRewards.AddRange(CrusadeFrame.rewards);
@@ -57,7 +57,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
             frame.bonus = new List<int>();
             frame.bonus.AddRange(CrusadeFrame.buffs);
 
-            App.CurGame.GUIFrameMgr.Active((int)FrameID.CrusadeResultFrame);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.CRUSADE_RESULT_FRAME);
 
             // Clearing here means a later refresh finds no rewards and will not open the result
             // screen a second time.
@@ -304,7 +304,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
         }
 
 
-        App.CurGame.GUIFrameMgr.Active((int)FrameID.CastlePvpFrame);
+        App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.CASTLE_FRAME);
     }
 
     void OpenWarriorToBattle()
@@ -320,7 +320,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
         HeroToBattleFrame.ins.hasStore = false;
         HeroToBattleFrame.crusade = true;
         CrusadeFrame.RebuildCrusadeInvolvedHeroData();
-        App.CurGame.GUIFrameMgr.Active((int)FrameID.HeroToBattleFrame);
+        App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.HERO_TO_BATTLE_FRAME);
     }
 
     void OpenRewardListFrame()
@@ -340,14 +340,14 @@ public class CrusadeFrameWrapper : MonoBehaviour
             CrusadeRewardFrame.rewards.Add(i, crusade.historyRewards[i].rewards); 
         }
 
-        App.CurGame.GUIFrameMgr.Active((int)FrameID.CrusadeRewardFrame);
+        App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.CRUSADE_REWARD_FRAME);
     }
 
     void GoBackToCity()
     {
         CrusadeBoatController.instance.DoExit();
-        App.CurGame.GUIFrameMgr.DeActive((int)FrameID.CrusadeFrame, false);
-        App.CurGame.GUIFrameMgr.Active((int)FrameID.HomeFrame);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CRUSADE_FRAME, false);
+        App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.MAIN_UI_FRAME);
     }
 
 
@@ -410,24 +410,24 @@ public class CrusadeFrameWrapper : MonoBehaviour
     public void ReturnWarriorConfirm()
     {
         HttpCrusadeSender.SendPBCrusadeChangeStatusMessage(2);
-        App.CurGame.GUIFrameMgr.DeActive((int)FrameID.WhiteBoardFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CRUSADE_WARRIOR_RETURN_FRAME, false);
     }
 
     public void ResetConfirm()
     {
         HttpCrusadeSender.SendPBCrusadeChangeStatusMessage(1);
-        App.CurGame.GUIFrameMgr.DeActive((int)FrameID.WhiteBoardFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CRUSADE_WARRIOR_RETURN_FRAME, false);
     }
 
     public void StartConfirm()
     {
         HttpCrusadeSender.SendPBCrusadeChangeStatusMessage(0);
-        App.CurGame.GUIFrameMgr.DeActive((int)FrameID.WhiteBoardFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CRUSADE_WARRIOR_RETURN_FRAME, false);
     }
 
     public void CancelConfirm()
     {
-        App.CurGame.GUIFrameMgr.DeActive((int)FrameID.WhiteBoardFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CRUSADE_WARRIOR_RETURN_FRAME, false);
     }
 
     void ShowGameDetail()

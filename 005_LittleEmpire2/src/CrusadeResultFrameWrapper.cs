@@ -121,7 +121,7 @@ public class CrusadeResultFrameWrapper : MonoBehaviour
 
     public void SetTitle()
     {
-        ReceiveRewardFrame receiveReward = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame((int)FrameID.ReceiveRewardFrame);
+        ReceiveRewardFrame receiveReward = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.RECEIVE_REWARD_FRAME);
         DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
         PBViewCrusade crusade = userData.data.crusade;

@@ -33,6 +33,6 @@ public class CrusadeRewardFrameWrapper : MonoBehaviour
     
     void CloseUI()
     {
-        App.CurGame.GUIFrameMgr.DeActive((int)FrameID.CrusadeRewardFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CRUSADE_REWARD_FRAME, false);
     }
 }

@@ -181,7 +181,7 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
             // A balance exactly equal to the price is also treated as too little.
             if (userDataSys.User.mojo <= mojoPrice)
             {
-                App.CurGame.GUIFrameMgr.DeActive((int)LoadedFrameEnum.LOAD_STAMINA_STORE_FRAME, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
                 // The stamina store frame is closed first, and the mojo dialog opens after a short
                 // delay; Invoke looks the method up by name.
                 Invoke("ShowInsufficientMojo", 0.3f);
@@ -210,7 +210,7 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
                 BagFrame.toastString = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConf.sp);
                 HttpItemSender.SendPBItemUseMessage(itemView.id, 1, 0L);
 
-                App.CurGame.GUIFrameMgr.DeActive((int)LoadedFrameEnum.LOAD_STAMINA_STORE_FRAME, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
             }
             else
             {
@@ -244,6 +244,6 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
     public void OnTweenAnimationDone()
     {
         if (m_isClosing)
-            App.CurGame.GUIFrameMgr.DeActive((int)LoadedFrameEnum.LOAD_ELITE_ADVENTURE_LEVEL_INFO_FRAME, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.ELITE_ADVENTURE_LEVEL_INFO_FRAME, false);
     }
 }

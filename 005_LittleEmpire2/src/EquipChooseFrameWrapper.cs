@@ -140,14 +140,14 @@ public class EquipChooseFrameWrapper : MonoBehaviour{
 		EquipInformationFrame.m_EquipInfo = equip.cbx;
 		EquipInformationFrame.backFrame = EquipInformationFrame.FRAME_IN_EQUIP_CHOOSE_FRAME;
         HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEquipHeroMessage(equip.cbx.id,HeroToBattleFrame.s_CurrentAppearanceType,HeroToBattleFrame.s_CurrentWarrior.id);
-        if(App.CurGame.GUIFrameMgr.IsActive(FrameDefine.EQUIP_CHOOSE_FRAME))
+        if(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_CHOOSE_FRAME))
         {
-            App.CurGame.GUIFrameMgr.DeActive(FrameDefine.EQUIP_CHOOSE_FRAME,false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EQUIP_CHOOSE_FRAME,false);
         }
 	}
 	
 	public void CloseUI()
 	{
-        App.CurGame.GUIFrameMgr.DeActive(FrameDefine.EQUIP_CHOOSE_FRAME, false);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EQUIP_CHOOSE_FRAME, false);
 	}
 }

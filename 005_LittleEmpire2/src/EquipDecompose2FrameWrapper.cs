@@ -47,9 +47,9 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour {
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1083"));
             return;
         }
-        EquipSelectFrame equipSelectionFrame = (EquipSelectFrame)App.CurGame.GUIFrameMgr.GetFrame(FrameDefine.EQUIP_SELLECT_FRRAME);
+        EquipSelectFrame equipSelectionFrame = (EquipSelectFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_SELECT_FRAME);
         equipSelectionFrame.SelectEquipCallback = OnEquipSelect;
-        App.CurGame.GUIFrameMgr.Active(FrameDefine.EQUIP_SELLECT_FRRAME);
+        App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_SELECT_FRAME);
     }
 
     void OnEquipSelect(long equipId){
@@ -105,7 +105,7 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour {
                         // try again.
                         if (success)
                         {
-                            ReceiveRewardFrame rewardFrame = App.CurGame.GUIFrameMgr.GetFrame(FrameDefine.RECEIVE_REWARD_FRAME) as ReceiveRewardFrame;
+                            ReceiveRewardFrame rewardFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.RECEIVE_REWARD_FRAME) as ReceiveRewardFrame;
                             rewardFrame.rewards = rewards;
                             rewardFrame.rewardType = ItemGetType.EQUIP_DECOMPOSE;
                             DecomposeEffect.Play();
@@ -133,6 +133,6 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour {
     }
 
     void ShowRewardsUI(){
-        App.CurGame.GUIFrameMgr.Active(FrameDefine.RECEIVE_REWARD_FRAME);
+        App.CurGame.GUIFrameMgr.Active(GUIFrameID.RECEIVE_REWARD_FRAME);
     }
 }

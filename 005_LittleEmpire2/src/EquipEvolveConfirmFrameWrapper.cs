@@ -63,7 +63,7 @@ public class EquipEvolveConfirmFrameWrapper : MonoBehaviour
 
     void CloseUI()
     {
-        App.CurGame.GUIFrameMgr.DeActive(FrameDefine.EQUIP_EVOLVE_CONFIRM_FRAME, false);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EQUIP_EVOLVE_CONFIRM_FRAME, false);
     }
 
     void InitUI()

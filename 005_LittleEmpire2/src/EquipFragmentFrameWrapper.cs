@@ -79,7 +79,7 @@ public class EquipFragmentFrameWrapper : MonoBehaviour
 		EquipInformationFrame.ShowEquip = EquipGid;
         EquipInformationFrame.ShowEquipSource = ItemOperateFrom.EquipCompose;
         EquipInformationFrame.FirstEquip = true;
-        App.CurGame.GUIFrameMgr.Active((int)FrameType.EQUIP_INFORMATION_FRAME);
+        App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.EQUIP_INFORMATION_FRAME);
         // The list is rebuilt after the details frame opens so the spent fragments drop out of the
         // counts.
         ShowEquipFragmentFrame();
@@ -114,9 +114,9 @@ public class EquipFragmentFrameWrapper : MonoBehaviour
     private void DropListClick(PBViewGemFragment viewFragment)
     {
         PBGemFragmentConf gemFragmentConfig = App.CurGame.ConfigManager.GetGemFragmentConf(viewFragment.gid);
-        ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame((int)FrameType.ARTIFACT_ADVENTURE_LIST_FRAME);
+        ArtifactAdventureListFrame frame = (ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
         frame.SetGemFragmentConfig(gemFragmentConfig);
-        App.CurGame.GUIFrameMgr.Active((int)FrameType.ARTIFACT_ADVENTURE_LIST_FRAME);
+        App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
     }
 
     private void FragmentBarClick(PBViewGemFragment viewFragment)

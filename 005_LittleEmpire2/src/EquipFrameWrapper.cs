@@ -229,7 +229,7 @@ public class EquipFrameWrapper : MonoBehaviour
 	
 	public void CloseUI()
 	{
-        App.CurGame.GUIFrameMgr.DeActive((int)FrameType.EQUIP_COMPOSITE_FRAME);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.EQUIP_FRAME);
 		if(App.CurGame.NewbieGuideManager.Current != null
            && (App.CurGame.NewbieGuideManager.Current.Data.stepid == "Close"))
 			App.CurGame.NewbieGuideManager.NextStep();
@@ -239,6 +239,6 @@ public class EquipFrameWrapper : MonoBehaviour
 	{
 		EquipInformationFrame.ShowEquip = equip.gameItem.cbx;
         EquipInformationFrame.ShowEquipSource = ItemOperateFrom.EquipCompose;
-		App.CurGame.GUIFrameMgr.Active((int)FrameType.EQUIP_INFORMATION_FRAME);
+		App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.EQUIP_INFORMATION_FRAME);
 	}
 }

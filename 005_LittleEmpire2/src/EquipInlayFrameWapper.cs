@@ -444,9 +444,9 @@ public class EquipInlayFrameWapper : MonoBehaviour
         }
         // The chooser reads these statics when it opens, so they are set before Active is called.
         GemChooseFrame.currenEquip = EquipInlayFrame.currenEquip;
-        GemChooseFrame.fromPanel = (int)UIPanelType.EquipInlayFrame;
+        GemChooseFrame.fromPanel = (int)GUIFrameID.EQUIP_INLAY_FRAME;
         GemChooseFrame.posIndex = posIndex;
-        App.CurGame.GUIFrameMgr.Active((int)UIPanelType.GemChooseFrame);
+        App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.GEM_CHOOSE_FRAME);
     }
 
     public void ChooseEquip(EquipItem equipItem)
@@ -471,6 +471,6 @@ public class EquipInlayFrameWapper : MonoBehaviour
 
     public void CloseUI()
     {
-        App.CurGame.GUIFrameMgr.DeActive((int)UIPanelType.EquipInlayFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.EQUIP_INLAY_FRAME, false);
     }
 }

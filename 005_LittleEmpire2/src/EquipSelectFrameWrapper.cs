@@ -25,7 +25,7 @@ public class EquipSelectFrameWrapper : MonoBehaviour
             Logger.LogWarning("OnSelect delegate is null.");
         }
         // Closes even when no delegate was set, so the choice is then dropped.
-        App.CurGame.GUIFrameMgr.DeActive((int)UIPanelType.EquipSelectFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.EQUIP_SELECT_FRAME, false);
     }
 
     public void SetSelectDelegate(Action<long> cb)

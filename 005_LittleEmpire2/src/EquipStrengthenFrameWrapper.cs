@@ -190,6 +190,6 @@ public class EquipStrengthenFrameWrapper : MonoBehaviour
 
     public void CloseUI()
     {
-        App.CurGame.GUIFrameMgr.DeActive((int)UIPanelType.EquipStrengthenFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.EQUIP_STRENGTHEN_FRAME, false);
     }
 }

@@ -380,7 +380,7 @@ public class EquipUpgradeFrameWrapper : MonoBehaviour {
     public void CloseUI()
     {
         EquipItem.selectedID = 0;
-        App.CurGame.GUIFrameMgr.DeActive(UIIndex.EquipUpgradeFrame);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EQUIP_UPGRADE_FRAME);
     }
     public void LoadBuildingModel()
     {

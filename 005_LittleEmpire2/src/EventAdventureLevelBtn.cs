@@ -88,9 +88,9 @@ public class EventAdventureLevelBtn : MonoBehaviour
 
             // Config must be set on the frame before Active so the frame sees this level when it
             // opens.
-            var frame = (EventAdventureLevelInfoFrame)App.CurGame.GUIFrameMgr.GetFrame((int)FrameConst.EVENTADVENTURELEVELINFOFRAME_FRAME_ID);
+            var frame = (EventAdventureLevelInfoFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.EVENT_ADVENTURE_LEVEL_INFO_FRAME);
             frame.Config = _config;
-            App.CurGame.GUIFrameMgr.Active((int)FrameConst.EVENTADVENTURELEVELINFOFRAME_FRAME_ID);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.EVENT_ADVENTURE_LEVEL_INFO_FRAME);
         }
     }
 
@@ -143,7 +143,7 @@ public class EventAdventureLevelBtn : MonoBehaviour
             // s through Invoke, which calls ShowInsufficientMojo by name.
             if (dataSysUser.UserData.mojo < mojoCount)
             {
-                App.CurGame.GUIFrameMgr.DeActive((int)FrameConst.DIRECTSHOPSINGLEITEMFRAME_FRAME_ID, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SHOP_COUNT_FRAME, false);
                 Invoke("ShowInsufficientMojo", 0.3f);
             }
             else
@@ -170,7 +170,7 @@ public class EventAdventureLevelBtn : MonoBehaviour
             {
                 BagFrame.info = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConfig.sp);
                 HttpItemSender.SendPBItemUseMessage(pBViewItem.id, 1);
-                App.CurGame.GUIFrameMgr.DeActive((int)FrameConst.DIRECTSHOPSINGLEITEMFRAME_FRAME_ID, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SHOP_COUNT_FRAME, false);
             }
             else
                 UICommon.ShowToast(App.Multilanguage.GetMutiText("text_655"));

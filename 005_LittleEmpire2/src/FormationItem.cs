@@ -61,7 +61,7 @@ public class FormationItem : MonoBehaviour
             // The empty slot's formation id fills the default name, so the auto name numbers the
             // slot.
             FormationSetNameFrame.str = string.Format(App.Multilanguage.GetMutiText("formation_save_auto_name"), _formationId.ToString());
-            App.CurGame.GUIFrameMgr.Active((int)FrameConst.FORMATIONSETNAMEFRAME_FRAME_ID);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.FORMATION_SET_NAME_FRAME);
         }
         else if (_state == 0)
         {
@@ -71,14 +71,14 @@ public class FormationItem : MonoBehaviour
             var pBViewLayout = formation.LoadFormation(_formationId);
             FormationSetNameFrame.formationId = _formationId;
             FormationSetNameFrame.str = pBViewLayout.name;
-            App.CurGame.GUIFrameMgr.Active((int)FrameConst.FORMATIONSETNAMEFRAME_FRAME_ID);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.FORMATION_SET_NAME_FRAME);
         }
         else if (_state == 1)
         {
             // 3. 使用阵型
             (App.CurGame.GameStateMgr.CurrentState as Battle3DState).LoadFormation(_formationId);
             // The selection frame closes once the layout is applied.
-            App.CurGame.GUIFrameMgr.DeActive((int)FrameConst.FORMATIONSELECTIONFRAME_FRAME_ID, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.FORMATION_FRAME, false);
         }
     }
 }

@@ -23,7 +23,7 @@ public class GUIShowAnim : MonoBehaviour
         if (this.m_frame != null)
         {
             this.m_frame.aniPlayed = true;
-            App.CurGame.GUIFrameMgr.DeActive(this.m_frame.gui_name, false);
+            App.CurGame.GUIFrameMgr.DeActive(this.m_frame.frameID, false);
         }
     }
 

@@ -123,22 +123,22 @@ public class GemInlayItem : MonoBehaviour
                 LittleEmpire2.GameLogic.UI.GemAcquireStatckFrame.gemGid = GemGid;
                 LittleEmpire2.GameLogic.UI.GemAcquireStatckFrame.solt = SoltNum;
                 LittleEmpire2.GameLogic.UI.GemAcquireStatckFrame.state = State;
-                App.CurGame.GUIFrameMgr.Active((int)App.FRAME_IDX.GEM_CAN_SYN_OR_NO_FIT);
+                App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.GEM_ACQUIRE_STATCK_FRAME);
                 break;
             case EGemSoltCurState.eCanInlay:
                 LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.gemGid = GemGid;
                 LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.solt = SoltNum;
-                App.CurGame.GUIFrameMgr.Active((int)App.FRAME_IDX.GEM_CAN_INLAY);
+                App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.GEM_INLAY_CONFIRM_FRAME);
                 break;
             case EGemSoltCurState.eLevelNotEnough:
                 LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.gemGid = GemGid;
                 LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.solt = SoltNum;
-                App.CurGame.GUIFrameMgr.Active((int)App.FRAME_IDX.GEM_CAN_INLAY);
+                App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.GEM_INLAY_CONFIRM_FRAME);
                 break;
             case EGemSoltCurState.eAlreadyInlayed:
                 LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.gemGid = GemGid;
                 LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.solt = SoltNum;
-                App.CurGame.GUIFrameMgr.Active((int)App.FRAME_IDX.GEM_CAN_INLAY);
+                App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.GEM_INLAY_CONFIRM_FRAME);
                 break;
             case EGemSoltCurState.ePreviewInlayed:
             case EGemSoltCurState.ePreviewNotInlayed:

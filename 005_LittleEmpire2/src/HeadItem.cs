@@ -38,7 +38,7 @@ public class HeadItem : MonoBehaviour
     {
         // The local user icon is set before the request is sent, so the player panel refreshes
         // without waiting for the server.
-        App.CurGame.GUIFrameMgr.DeActive((int)FrameID.ChangeHeadIconFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CHANGE_HEAD_FRAME, false);
         LittleEmpire2.GameLogic.DataSystem.DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         user.Info.userInfo.icon = _Gid;//本地 注意内容
         LittleEmpire2.GameLogic.HttpMsgSender.HttpSocialSender.SendChangeHeadIconRequset();

@@ -207,7 +207,7 @@ public class HeroImprintItem : MonoBehaviour
                 GameLogic.UI.QuickParamMsg msg = new GameLogic.UI.QuickParamMsg(functionName);
                 msg.IntParam = ID;                
                 //broadcast msg
-                App.CurGame.GUIFrameMgr.MsgCenter.SendMsg(msg);
+                App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
             }
             else
             {
@@ -244,7 +244,7 @@ public class HeroImprintItem : MonoBehaviour
         // Sends how many fragments are selected, e.g. 5 owned and 2 left sends 3.
         f.IntParam2 = soulCount - leftCount;
         //broadcast msg
-        App.CurGame.GUIFrameMgr.MsgCenter.SendMsg(f);
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(f);
     }
 
     /// <summary>

@@ -69,7 +69,7 @@ public class HeroInheritItem : MonoBehaviour {
         GameLogic.UI.QuickParamMsg qpm = new GameLogic.UI.QuickParamMsg("SelectHeroInInherit");
         // Sends the unique hero id, not the config id.
         qpm.LongParam = ID;
-        App.CurGame.GUIFrameMgr.MsgCenter.SendMsg(qpm);
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(qpm);
         
     }
 

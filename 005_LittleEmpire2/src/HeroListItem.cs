@@ -415,7 +415,7 @@ public class HeroListItem : MonoBehaviour {
     void OnClick()
     {
         // Clicks are ignored while the CARD_HERO guide step is active.
-        if (App.CurGame.GUIFrameMgr.IsActive((int)GuideConst.GuideStepEnum.CARD_HERO))
+        if (App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.RECRUIT_HERO_FRAME))
         {
             return;
         }

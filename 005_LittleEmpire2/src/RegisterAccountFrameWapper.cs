@@ -60,6 +60,6 @@ public class RegisterAccountFrameWapper : UnityEngine.MonoBehaviour {
 		accountLoginMsg.Account = labelAccount.text;
 		accountLoginMsg.Password = inputPassword.text;
 		
-		LittleEmpire2.App.CurGame.GUIFrameMgr.MsgCenter.SendMsg (accountLoginMsg);
+		LittleEmpire2.App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg (accountLoginMsg);
 	}
 }

@@ -190,7 +190,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
     private void FinishScenario()
     {
         //关闭ScenarioFrame之前获得ScenarioFrame中的成员并关闭
-        ScenarioFrame frame = (ScenarioFrame)(App.CurGame.GUIFrameMgr.GetFrame((int)GuiFrameId.SCENARIO_FRAME));
+        ScenarioFrame frame = (ScenarioFrame)(App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.SCENARIO_FRAME));
         frame.OnCloseBtn(null);
     }
 

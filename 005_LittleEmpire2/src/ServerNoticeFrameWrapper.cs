@@ -34,7 +34,7 @@ public class ServerNoticeFrameWrapper : MonoBehaviour
 
     public void CloseUI()
     {
-        App.CurGame.GUIFrameMgr.DeActive(Const.ANTI_CLOSE_FUNCTION_106);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.SERVER_NOTICE_FRAME);
     }
 
 }

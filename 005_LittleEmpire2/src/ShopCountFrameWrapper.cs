@@ -152,7 +152,7 @@ public class ShopCountFrameWrapper : MonoBehaviour
         // Without a delegate, confirming does nothing and the frame stays open.
         if (ShopCountFrame.instance.ConfirmDelegate != null)
         {
-            App.CurGame.GUIFrameMgr.DeActive(Const.ANTI_CLOSE_FUNCTION_701);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.SHOP_COUNT_FRAME);
             // The frame is closed before the delegate runs. The cost is parsed back from the
             // label, so the label must hold a plain integer or int.Parse throws.
             ShopCountFrame.instance.ConfirmDelegate(GetCurrentBuyNumber(), int.Parse(LabelTotalCost.text));

@@ -123,7 +123,7 @@ public class SkillLevelUpFrameWrapper : MonoBehaviour
 
     public void CloseUI()
     {
-        App.CurGame.GUIFrameMgr.DeActive(Const.ANTI_CLOSE_FUNCTION_215);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.SKILL_LEVEL_UP_FRAME);
     }
     public void LevelUpSkill()
     {

@@ -115,6 +115,6 @@ public class SpeakerTestFrameWrapper : MonoBehaviour {
 	}
 
     public void OnClose() {
-        App.CurGame.GUIFrameMgr.DeActive((int)UIType.SpeakerTestFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SPEAKER_TEST_FRAME, false);
     }
 }

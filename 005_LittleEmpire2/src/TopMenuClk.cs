@@ -21,6 +21,6 @@ public class TopMenuClk : MonoBehaviour
     private void OnClick()
     {
         // Goes through the frame manager so the map is opened like any other UI frame.
-        App.CurGame.GUIFrameMgr.Active(UIFrame.eFrameID.CHAPPTER_MAP);
+        App.CurGame.GUIFrameMgr.Active(GUIFrameID.EVENT_ADVENTURE_FRAME);
     }
 }

@@ -41,23 +41,23 @@ public class VipRewardItem : MonoBehaviour
     /// </summary>
     void OnClick()
     {
-        if (App.CurGame.GUIFrameMgr.IsActive(UIFrame.eFrameID.VIP2))
+        if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.VIP_INFO_FRAME))
         {
             if (DataSysUser.IsSoul(gid))
             {
                 var pbSoulfragmentConf = App.CurGame.ConfigManager.GetSoulConf(gid);
                 // The cast assumes SOUL_SYNTHESIS is an ArtifactAdventureListFrame; the config is
                 // set before the frame is activated.
-                var artifact = (ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame(UIFrame.eFrameID.SOUL_SYNTHESIS);
+                var artifact = (ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
                 artifact.SetSoulConfig(pbSoulfragmentConf);
-                App.CurGame.GUIFrameMgr.Active(UIFrame.eFrameID.SOUL_SYNTHESIS);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
             }
             else if (DataSysUser.IsArtifact(gid))
             {
                 // The upgrade frame reads the chosen artifact from this static field, so it must
                 // be set before Active.
                 ArtifactSynthesisFrameWrapper.selectedArtifactGid = gid;
-                App.CurGame.GUIFrameMgr.Active(UIFrame.eFrameID.ARTIFACT_UPGRADE_ADVANCE);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_SYNTHESIS_FRAME);
             }
             else
             {

@@ -53,8 +53,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
             App.CurGame.EventMgr.SendEvent(new GameEvent.NorGameEvent("UpdateTimeDataFromServer"));
 
             //刷新主界面按钮检测
-            if (!App.CurGame.GUIFrameMgr.IsActive((int)EUIType.LotteryResearch) &&
-                !App.CurGame.GUIFrameMgr.IsActive((int)EUIType.RecuitWarrior))
+            if (!App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.BISTRO_LOTTERY_FRAME) &&
+                !App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.BISTRO_FRAME))
             {
                 DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                 // Shows the tavern indicator at promptLevel or above when the custom draw is off

@@ -107,11 +107,11 @@ namespace LittleEmpire2.GameLogic.GameState
                         chapterID = levelConfig.instanceId;
                         if (needactiveLevelButton)
                         {
-                            var advLevelInfoFrame = App.CurGame.GUIFrameMgr.GetFrame((int)FrameID.AdventureLevelInfoFrame) as AdventureLevelInfoFrame;
+                            var advLevelInfoFrame = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME) as AdventureLevelInfoFrame;
                             advLevelInfoFrame.LevelIndex = activeLevelButton;
                             advLevelInfoFrame.InstanceCfg = levelConfig;
 
-                            App.CurGame.GUIFrameMgr.Active((int)FrameID.AdventureLevelInfoFrame);
+                            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME);
                         }
                        
                     }
@@ -157,7 +157,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 operationMgr.ActiveChapterByID(chapterID);
             }
             AdventureLevelInfoFrameWrapper.NeedPrepareFormation = false;
-            App.CurGame.GUIFrameMgr.Active((int)FrameID.AdventuerFrame);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.MAIN_UI_FRAME);
 
             // Task indicator
             UpdateTaskIndicator(null);
@@ -238,7 +238,7 @@ namespace LittleEmpire2.GameLogic.GameState
             App.CurGame.EventMgr.UnRegisterHandler("UpdateHeroToBattleIndicator", UpdateHeroToBattleIndicator);
             // Handlers are removed before the frames close, so no indicator event reaches UI that
             // is being torn down.
-            App.CurGame.GUIFrameMgr.DeActive((int)FrameID.AdventuerFrame, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.MAIN_UI_FRAME, false);
             App.CurGame.GUIFrameMgr.CloseAllActiveFrm();
         }
     }

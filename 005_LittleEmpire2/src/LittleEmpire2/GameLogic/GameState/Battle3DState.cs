@@ -789,7 +789,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			App.CurGame.LogicSceneMgr.SetOpMgr(opMgr);
 			
 			BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
-			battleMainFrame.battleContainer.GetComponent<BattleMainFrameWapper>().ResetBattle();
+			battleMainFrame.rootObject.GetComponent<BattleMainFrameWapper>().ResetBattle();
 
 			LoadFormation(0);
 			App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(2, null);
@@ -1614,11 +1614,11 @@ namespace LittleEmpire2.GameLogic.GameState
 				if (w.isAllyArmy)
 				{
 					BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
-					if(battleInfoFrame.battleContainer == null )
+					if(battleInfoFrame.rootObject == null )
 					{
 						battleInfoFrame.CallWapperFunction("AddHero", w);
 					}else 
-					battleInfoFrame.battleContainer.GetComponent<BattleMainFrameWapper>().AddHero(w);
+					battleInfoFrame.rootObject.GetComponent<BattleMainFrameWapper>().AddHero(w);
 
 				}
 			}
@@ -1628,20 +1628,20 @@ namespace LittleEmpire2.GameLogic.GameState
 				if (w.isAllyArmy)
 				{
 					leftWall = w;
-					if(battleInfoFrame.battleContainer == null )
+					if(battleInfoFrame.rootObject == null )
 					{
 						battleInfoFrame.CallWapperFunction("InitLeftWall", w);
 					}else 
-						battleInfoFrame.battleContainer.GetComponent<BattleMainFrameWapper>().InitLeftWall(w);
+						battleInfoFrame.rootObject.GetComponent<BattleMainFrameWapper>().InitLeftWall(w);
 				}
 				else
 				{
 					rightWall = w;
-					if(battleInfoFrame.battleContainer == null )
+					if(battleInfoFrame.rootObject == null )
 					{
 						battleInfoFrame.CallWapperFunction("InitRightWall", w);
 					}else 
-						battleInfoFrame.battleContainer.GetComponent<BattleMainFrameWapper>().InitRightWall(w);
+						battleInfoFrame.rootObject.GetComponent<BattleMainFrameWapper>().InitRightWall(w);
 				}
 			}
 		}
@@ -2394,7 +2394,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			}
 			currentCachedWarriorCount++;
 
-			if (loadingFrame != null && loadingFrame.isActive)
+			if (loadingFrame != null && loadingFrame.isActived)
 			{
 				// Progress is the count of "CachedOneAsset" events so far over the expected total.
 				// For example, 4 distinct configs give an expected total of 12, so the sixth event

@@ -85,7 +85,7 @@ namespace LittleEmpire2.GameLogic.GameState
             }
 
             //Open Frame Backward.
-            if (CachedFriendHeroGid != -1 && UIFrameIDToOpenAfterBuildingFrame == (int)FrameIDs.HERO_INFO_FRAME)
+            if (CachedFriendHeroGid != -1 && UIFrameIDToOpenAfterBuildingFrame == (int)GUIFrameID.HERO_INFORMATION_FRAME)
             {
                 HeroInformationFrame.HeroGid = CachedFriendHeroGid;
             }
@@ -682,7 +682,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         void InitNameFrame()
         {
-            App.CurGame.GUIFrameMgr.Active((int)FrameIDs.USER_CREATE_NAME);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.CREATE_NAME_FRAME);
         }
 
         void ChooseHero(bool bEnter)
@@ -705,7 +705,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     if (!string.IsNullOrEmpty(pbEnlargeConf.sucessHintID))
                     {
                         ExpandTerrainWinFrame.Data.ExpandTerrainDesTxt = App.Multilanguage.GetMutiText(pbEnlargeConf.sucessHintID);
-                        App.CurGame.GUIFrameMgr.Active((int)FrameIDs.EXPAND_TERRAIN_FRAME);
+                        App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.EXPAND_TERRAIN_FRAME);
                         dataSysUser.LastCityLevel = dataSysUser.UserInformation.cityLevel;
                     }
                 }
@@ -776,7 +776,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             if (!App.GarbageSys.NeedShowCg)
             {
-                App.CurGame.GUIFrameMgr.Active((int)FrameIDs.MAIN_FRAME);
+                App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.MAIN_UI_FRAME);
                 MainUIFrame.Instance.NormalState();
             }
 
@@ -800,15 +800,15 @@ namespace LittleEmpire2.GameLogic.GameState
                     UIFrameIDToOpenAfterBuildingFrame != -1)
                 {
                     //Clear If Background Frame Is Specified.
-                    App.CurGame.GUIFrameMgr.StoreFrame.Clear();
-                    App.CurGame.GUIFrameMgr.StoreFrame.Add((int)FrameIDs.UIMAP_FRAME);
+                    App.CurGame.GUIFrameMgr.results.Clear();
+                    App.CurGame.GUIFrameMgr.results.Add((int)GUIFrameID.MAIN_UI_FRAME);
                 }
                 else
                 {
                     App.CurGame.GUIFrameMgr.PopStoreFrame();
                 }
 
-                if (App.CurGame.GUIFrameMgr.IsActive((int)FrameIDs.CRUSADE_FRAME))
+                if (App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.CRUSADE_FRAME))
                 {
                     // This assumes the current camera AI is a NormalCamAI, since it is a direct
                     // cast.
@@ -1043,7 +1043,7 @@ namespace LittleEmpire2.GameLogic.GameState
             // Building positions are sent to the server when leaving this state.
             Http_Building_Sender.SendBuildingTransformChangeRequest();
 
-            App.CurGame.GUIFrameMgr.DeActive((int)FrameIDs.MAIN_FRAME, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.MAIN_UI_FRAME, false);
 
             DestoryGui();
         }
@@ -1103,7 +1103,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             Bm = BuildingMode.create;
 
-            MainUIFrame mainUI = App.CurGame.GUIFrameMgr.GetFrame((int)FrameIDs.MAIN_FRAME) as MainUIFrame;
+            MainUIFrame mainUI = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.MAIN_UI_FRAME) as MainUIFrame;
             mainUI.CreateState();
         }
 
@@ -1123,12 +1123,12 @@ namespace LittleEmpire2.GameLogic.GameState
                 obj.FSM.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_MOVE_OR_SELECT);
             }
 
-            CityMainUIFrame ui = App.CurGame.GUIFrameMgr.GetFrame((int)FrameIDs.CITY_UI_FRAME) as CityMainUIFrame;
+            CityMainUIFrame ui = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.CITY_MAIN_UI_FRAME) as CityMainUIFrame;
             ui.TransformState();
 
-            App.CurGame.GUIFrameMgr.DeActive((int)FrameIDs.BUILDING_FRAME, false);
-            App.CurGame.GUIFrameMgr.DeActive((int)FrameIDs.MAIN_FRAME, false);
-            App.CurGame.GUIFrameMgr.Active((int)FrameIDs.CITY_UI_FRAME);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BUILDING_MENU_SELECT_FRAME, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.MAIN_UI_FRAME, false);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.CITY_MAIN_UI_FRAME);
         }
 
         public void ToNormalOperation()
@@ -1140,11 +1140,11 @@ namespace LittleEmpire2.GameLogic.GameState
 
             HideAllBuildingsGrounds();
 
-            MainUIFrame mainUI = App.CurGame.GUIFrameMgr.GetFrame((int)FrameIDs.MAIN_FRAME) as MainUIFrame;
+            MainUIFrame mainUI = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.MAIN_UI_FRAME) as MainUIFrame;
             mainUI.NormalState();
 
-            App.CurGame.GUIFrameMgr.Active((int)FrameIDs.MAIN_FRAME);
-            App.CurGame.GUIFrameMgr.DeActive((int)FrameIDs.CITY_UI_FRAME, false);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.MAIN_UI_FRAME);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CITY_MAIN_UI_FRAME, false);
         }
 
         public void OutOfBag()
@@ -1228,7 +1228,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     }
                 }
 
-                CityMainUIFrame ui = App.CurGame.GUIFrameMgr.GetFrame((int)FrameIDs.CITY_UI_FRAME) as CityMainUIFrame;
+                CityMainUIFrame ui = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.CITY_MAIN_UI_FRAME) as CityMainUIFrame;
                 ui.ToAllTransformState();
             }
         }
@@ -1263,7 +1263,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     }
                 }
 
-                CityMainUIFrame ui = App.CurGame.GUIFrameMgr.GetFrame((int)FrameIDs.CITY_UI_FRAME) as CityMainUIFrame;
+                CityMainUIFrame ui = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.CITY_MAIN_UI_FRAME) as CityMainUIFrame;
                 ui.ToSelectRowState();
             }
         }

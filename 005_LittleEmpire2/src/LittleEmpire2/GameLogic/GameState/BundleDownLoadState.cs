@@ -53,7 +53,7 @@ namespace LittleEmpire2.GameLogic.GameState
             GamePrepare();
             ////禁止屏幕操作
             App.CurGame.LogicSceneMgr.SetOpMgr(null);
-            App.CurGame.GUIFrameMgr.Active(UIFrameMgr.UI_FRAME_ID_BUNDLE_DOWNLOAD);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.BUNDLE_DOWNLOAD_FRAME);
 
             // initialize sdk
             ChannelDockingManager.GetInstance().InitChannelSDK();
@@ -96,10 +96,10 @@ namespace LittleEmpire2.GameLogic.GameState
 
             LoadChecksumAndStartDownloadedIfNecessary();
 
-            BundleDownloadFrame frame = App.CurGame.GUIFrameMgr.GetFrame(UIFrameMgr.UI_FRAME_ID_BUNDLE_DOWNLOAD) as BundleDownloadFrame;
+            BundleDownloadFrame frame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BUNDLE_DOWNLOAD_FRAME) as BundleDownloadFrame;
             if (frame != null)
             {
-                m_FrameWapper = frame.m_customeframe.GetComponent<BundleDownloadFrameWapper>();
+                m_FrameWapper = frame.rootObject.GetComponent<BundleDownloadFrameWapper>();
                 m_FrameWapper.StartDownloadBaseCheckSum();
             }
         }
@@ -130,7 +130,7 @@ namespace LittleEmpire2.GameLogic.GameState
         }
         public override void Exit()
         {
-            App.CurGame.GUIFrameMgr.DeActive(UIFrameMgr.UI_FRAME_ID_BUNDLE_DOWNLOAD, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.BUNDLE_DOWNLOAD_FRAME, false);
         }
         #endregion
 
@@ -193,12 +193,12 @@ namespace LittleEmpire2.GameLogic.GameState
             }
             else
             {
-                BundleDownloadFrame bundleDownloadFrame = App.CurGame.GUIFrameMgr.GetFrame( UIFrameMgr.UI_FRAME_ID_BUNDLE_DOWNLOAD ) as BundleDownloadFrame;
+                BundleDownloadFrame bundleDownloadFrame = App.CurGame.GUIFrameMgr.GetFrame( GUIFrameID.BUNDLE_DOWNLOAD_FRAME ) as BundleDownloadFrame;
 
                 bundleDownloadFrame.CallWapperFunction( "SetTotal" , m_RequiredNum );
 
                 Logger.Log("Start download new bundles, bunlde number: " + m_RequiredNum);
-                bundleDownloadFrame.m_customeframe.GetComponent<BundleDownloadFrameWapper>().SetTotalInfo(sb.ToString());
+                bundleDownloadFrame.rootObject.GetComponent<BundleDownloadFrameWapper>().SetTotalInfo(sb.ToString());
             }
         }
 

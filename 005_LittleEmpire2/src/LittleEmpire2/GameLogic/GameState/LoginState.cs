@@ -150,7 +150,7 @@ namespace LittleEmpire2.GameLogic.GameState
         /// </summary>
         public override void Exit()
         {
-            App.CurGame.GUIFrameMgr.DeActive(UIFrameMgr.UI_FRAME_ID_LOGIN, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.QUICK_LOGIN_FRAME, false);
 
             App.Sound.StopBkMusic();
             App.Sound.ClearLoopsAndStoped();
@@ -201,7 +201,7 @@ namespace LittleEmpire2.GameLogic.GameState
             localAccountData.SetLastLoginedAccountID(0);
             localAccountData.SetLastLoginServerID(0);
 
-            App.CurGame.GUIFrameMgr.DeActive(UIFrameMgr.UI_FRAME_ID_ALL_ACCOUNT, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.LOGINED_ACCOUNT_LIST_FRAME, false);
 
             QuickLoginFrame.s_FrameWapper.CallWapperFunction("ClearAllInfo", null);
         }
@@ -239,7 +239,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         private void OpenAccountLogin()
         {
-            App.CurGame.GUIFrameMgr.Active(UIFrameMgr.UI_FRAME_ID_LOGIN);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.QUICK_LOGIN_FRAME);
         }
         #endregion
         #region static_interface_for_UI
@@ -271,10 +271,10 @@ namespace LittleEmpire2.GameLogic.GameState
             ChannelTokenHelper.Clear();
             if (App.CurGame.GameStateMgr.CurrentState is LoginState)
             {
-                if (!App.CurGame.GUIFrameMgr.IsActive(UIFrameMgr.UI_FRAME_ID_LOGIN))
+                if (!App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.QUICK_LOGIN_FRAME))
                 {
                     QuickLoginFrame.s_isPopupReenterFrame = true;
-                    App.CurGame.GUIFrameMgr.Active(UIFrameMgr.UI_FRAME_ID_LOGIN);
+                    App.CurGame.GUIFrameMgr.Active(GUIFrameID.QUICK_LOGIN_FRAME);
                 }
                 else
                 {
@@ -305,7 +305,7 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             if (App.CurGame.GameStateMgr.CurrentState is LoginState)
             {
-                App.CurGame.GUIFrameMgr.Active(UIFrameMgr.UI_FRAME_ID_LOGIN);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.QUICK_LOGIN_FRAME);
             }
         }
 

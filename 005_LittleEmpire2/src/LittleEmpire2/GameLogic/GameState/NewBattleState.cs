@@ -29,7 +29,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             this.InitCam();
 
-            App.CurGame.GUIFrameMgr.Active(UIFrameMgr.UI_FRAME_ID_NewBattle);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.BATTLE_MAIN_FRAME);
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace LittleEmpire2.GameLogic.GameState
         public override void Exit()
         {
             // The frame is deactivated with false, matching the other states' Exit.
-            App.CurGame.GUIFrameMgr.DeActive(UIFrameMgr.UI_FRAME_ID_NewBattle, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.BATTLE_MAIN_FRAME, false);
 
         }
 

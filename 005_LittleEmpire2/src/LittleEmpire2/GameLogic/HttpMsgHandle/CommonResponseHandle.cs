@@ -267,7 +267,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         }
                     }
 
-                    if (App.CurGame.GUIFrameMgr.IsActive(UIType.Friend))
+                    if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.FRIENDS_FRAME))
                     {
                         FriendsFrame.Instance.Refresh();
                     }
@@ -374,7 +374,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         UICommon.ShowToast(App.Multilanguage.GetMutiText("text_979").Replace("{0}", string.Empty + olduser.vip.vipLevel));
 
                     mainUser.vip = olduser.vip;
-                    if (App.CurGame.GUIFrameMgr.IsActive(UIType.BuyDiamond))
+                    if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BUY_DIAMOND_FRAME))
                     {
                         BuyDiamondFrame.Instance.Refresh();
                     }
@@ -720,7 +720,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     }
 
                     // Refresh only when the arena tab, index 0, is the visible tab.
-                    if (App.CurGame.GUIFrameMgr.IsActive(UIType.BattleList) && BattleListFrame.Instance.CurrentIndex == 0)
+                    if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BATTLE_LIST_FRAME) && BattleListFrame.Instance.CurrentIndex == 0)
                     {
                         BattleListFrame.Instance.Refresh();
                     }

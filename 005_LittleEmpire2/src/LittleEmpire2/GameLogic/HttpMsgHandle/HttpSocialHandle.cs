@@ -29,7 +29,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(tempMsg.commonResponse);
 
-                if (App.CurGame.GUIFrameMgr.IsActive(FrameType.FriendsFrame))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.FRIENDS_FRAME))
                 {
                     FriendsFrame.Instance.Refresh();
                 }
@@ -60,13 +60,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 }
                 // If the find-friend frame is already open it is refreshed; otherwise it is
                 // opened, and that open shows the new list.
-                if (App.CurGame.GUIFrameMgr.IsActive(FrameType.FindFriendFrame))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.FIND_FRIEND_FRAME))
                 {
                     FindFriendFrame.Instance.Refresh();
                 }
                 else
                 {
-                    App.CurGame.GUIFrameMgr.Active(FrameType.FindFriendFrame);
+                    App.CurGame.GUIFrameMgr.Active(GUIFrameID.FIND_FRIEND_FRAME);
                 }
 
             }
@@ -85,13 +85,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 CommonResponseHandle.Handle(tempMsg.commonResponse);
                 // A successful invite refreshes or opens the same find-friend frame used for the
                 // around-player list.
-                if (App.CurGame.GUIFrameMgr.IsActive(FrameType.FindFriendFrame))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.FIND_FRIEND_FRAME))
                 {
                     FindFriendFrame.Instance.Refresh();
                 }
                 else
                 {
-                    App.CurGame.GUIFrameMgr.Active(FrameType.FindFriendFrame);
+                    App.CurGame.GUIFrameMgr.Active(GUIFrameID.FIND_FRIEND_FRAME);
                 }
             }
             else
@@ -238,11 +238,11 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     // Id, mode and name are set before Active, so the frame opens showing the
                     // found player.
-                    PlayerInteractionFrame frame = (App.CurGame.GUIFrameMgr.GetFrame(FrameType.PlayerInfoFrame) as PlayerInteractionFrame);
+                    PlayerInteractionFrame frame = (App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.PLAYER_INTERACTION_FRAME) as PlayerInteractionFrame);
                     frame.PlayerId = tempMsg.response.user.id;
                     frame.FrameMode = (int)PlayerInfoFrameType.FindPlayerInfoFrame;
                     frame.PlayerName = tempMsg.response.user.name;
-                    App.CurGame.GUIFrameMgr.Active(FrameType.PlayerInfoFrame);
+                    App.CurGame.GUIFrameMgr.Active(GUIFrameID.PLAYER_INTERACTION_FRAME);
                 }
             }
             else

@@ -90,7 +90,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				App.Sound.Play(AudioResources.sell);
                 // The cast yields null if the eMain frame is not a MainUIFrame, and the next line
                 // would then throw.
-                var _uiframe = App.CurGame.GUIFrameMgr.GetFrame((int)EUIFrameType.eMain) as MainUIFrame;
+                var _uiframe = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.MAIN_UI_FRAME) as MainUIFrame;
                 _uiframe.NormalState();
 				(App.CurGame.LogicSceneMgr.OperationMgr as BuildingOperationMgr).SelectBuilding(null);
             }
@@ -318,7 +318,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 CommonResponseHandle.Handle(msg.commonResponse);
                 // The task frame is activated only after the shared update, so it opens with the
                 // reward already applied.
-                App.CurGame.GUIFrameMgr.Active((int)EUIFrameType.eTask);
+                App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.TASK_LIST_FRAME);
             }
             else
             {

@@ -168,7 +168,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 HttpMsgHandle.CommonResponseHandle.Handle(tempMsg.commonResponse);
                 // The activity and fund frames are refreshed only if they are open. The same reply
                 // serves both, so each check is made independently.
-                if (App.CurGame.GUIFrameMgr.IsActive(FrameType.ActivityRewardFrame))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ACTIVITY_REWARD_FRAME))
                 {
                     ActivityRewardFrame.Instance.Refresh();
                     // The guide advances only when its current step targets this exact UI path.
@@ -176,7 +176,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                     if (App.CurGame.NewbieGuideManager.CurrentStep != null && App.CurGame.NewbieGuideManager.CurrentStep.Config.UIPath == "Panel/Grid/item0/get")
                         App.CurGame.NewbieGuideManager.NextStep();
                 }
-                if (App.CurGame.GUIFrameMgr.IsActive(FrameType.FundFrame))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.FUND_FRAME))
                 {
                     FundFrame.Instance.Refresh();
                 }
@@ -184,9 +184,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 // above is open.
                 if (tempMsg.response != null)
                 {
-                    ReceiveRewardFrame frame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(FrameType.ReceiveRewardFrame);
+                    ReceiveRewardFrame frame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.RECEIVE_REWARD_FRAME);
                     frame.Rewards = tempMsg.response.reward;
-                    App.CurGame.GUIFrameMgr.Active(FrameType.ReceiveRewardFrame);
+                    App.CurGame.GUIFrameMgr.Active(GUIFrameID.RECEIVE_REWARD_FRAME);
 
                 }
 
@@ -207,14 +207,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 // The reward popup is nested inside the VIP frame check. If the VIP frame is
                 // closed, the rewards are still applied by the common response, but no popup is
                 // shown.
-                if (App.CurGame.GUIFrameMgr.IsActive(FrameType.VipInfoFrame))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.VIP_INFO_FRAME))
                 {
                     VipInfoFrame.Instance.Refresh();
                     if (tempMsg.response != null)
                     {
-                        ReceiveRewardFrame frame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(FrameType.ReceiveRewardFrame);
+                        ReceiveRewardFrame frame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.RECEIVE_REWARD_FRAME);
                         frame.Rewards = tempMsg.response.reward;
-                        App.CurGame.GUIFrameMgr.Active(FrameType.ReceiveRewardFrame);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameID.RECEIVE_REWARD_FRAME);
                     }
                 }
             }
@@ -234,14 +234,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 HttpMsgHandle.CommonResponseHandle.Handle(tempMsg.commonResponse);
                 // The activation code frame is closed before the reward popup opens, so the popup
                 // is not left under it.
-                App.CurGame.GUIFrameMgr.DeActive(FrameType.ActivationCodeFrame, false);
+                App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.CHARGE_REWARD_FRAME, false);
                 if (tempMsg.response != null)
                 {
                     // The rewards are assigned to the frame before Active is called, so the frame
                     // has them when it opens.
-                    ReceiveRewardFrame frame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(FrameType.ReceiveRewardFrame);
+                    ReceiveRewardFrame frame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.RECEIVE_REWARD_FRAME);
                     frame.Rewards = tempMsg.response.reward;
-                    App.CurGame.GUIFrameMgr.Active(FrameType.ReceiveRewardFrame);
+                    App.CurGame.GUIFrameMgr.Active(GUIFrameID.RECEIVE_REWARD_FRAME);
                 }
             }
             else

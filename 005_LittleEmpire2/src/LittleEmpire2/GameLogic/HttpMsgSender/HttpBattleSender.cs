@@ -52,7 +52,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         public static void InstancePrepareRequest(int levelId){
 			// The synthesis frame caches its stack before the prepare request goes out, and only
 			// while that UI is active.
-			if(App.CurGame.GUIFrameMgr.IsActive(UIManager.UIType.ADVANDCE_SYNTHESIS))
+			if(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ARTIFACT_SYNTHESIS_FRAME))
 				ArtifactSynthesisFrame.Instance.CacheStack();
 			// Clear the previous playback and record the level before sending, so the later fight
 			// request reads this levelId from DataSysPlayBackData.InstId.

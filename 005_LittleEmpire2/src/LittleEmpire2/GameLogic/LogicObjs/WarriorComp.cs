@@ -779,7 +779,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                         BattleMainFrame frame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
                         if (frame != null)
                         {
-                            BattleMainFrameWapper wapper = frame.m_WrapperGo.GetComponent<BattleMainFrameWapper>();
+                            BattleMainFrameWapper wapper = frame.rootObject.GetComponent<BattleMainFrameWapper>();
                             wapper.ShowSkipButton();
                         }
 

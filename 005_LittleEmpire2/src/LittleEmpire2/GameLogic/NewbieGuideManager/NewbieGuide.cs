@@ -92,7 +92,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             var frame = App.CurGame.GUIFrameMgr.GetFrame(frameid);
             if (frame == null)
                 return;
-            GameObject obj = frame.gui_object;
+            GameObject obj = frame.rootObject;
             if (obj != null)
             {
                 BoxCollider[] cols = obj.GetAllComponentsInChildren<BoxCollider>();
@@ -124,7 +124,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             var frame = App.CurGame.GUIFrameMgr.GetFrame(frameid);
             if (frame == null)
                 return;
-            GameObject obj = frame.gui_object;
+            GameObject obj = frame.rootObject;
             if (obj != null)
             {
                 BoxCollider[] cols = obj.GetAllComponentsInChildren<BoxCollider>();
@@ -420,7 +420,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                 GUIFrame frame = App.CurGame.GUIFrameMgr.GetTopMostFrame();
                 if (frame != null)
                 {
-                    switch (frame.guiframe_id)
+                    switch (frame.frameID)
                     {
                         // Frames 43 and 499 hold the timer at zero so the guide is not skipped
                         // while they are on top.
@@ -519,7 +519,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                         GUIFrame frame = App.CurGame.GUIFrameMgr.GetNewbieTargetFrame(mArrowDesc.parent);
                         if (frame == null)
                             return null;
-                        GameObject obj = frame.gui_object;
+                        GameObject obj = frame.rootObject;
                         if (obj != null)
                         {
                             target = obj.transform.Find(mArrowDesc.instancename);

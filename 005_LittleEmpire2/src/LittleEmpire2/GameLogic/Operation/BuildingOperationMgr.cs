@@ -303,7 +303,7 @@ namespace LittleEmpire2.GameLogic.Operation
                 if (obj != null)
                 {
                     camAI.StartCrusade(false);
-                    App.CurGame.GUIFrameMgr.Active((int)LittleEmpire2.GameLogic.UI.UI_ID.UI_ONE_FINGER_SURROUND);
+                    App.CurGame.GUIFrameMgr.Active((int)LittleEmpire2.GameLogic.UI.GUIFrameID.CRUSADE_FRAME);
                     return true;
                 }
             }
@@ -328,7 +328,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     bHit = App.CurGame.LogicSceneMgr.HitObj(pos, terrians[0]);
                 }
                 if (bHit)
-                    App.CurGame.GUIFrameMgr.Active((int)UI_ID.UI_OP);
+                    App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.EXPAND_TERRAIN_FRAME);
             }
 
             return bHit;
@@ -521,7 +521,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     // would otherwise take this tap.
                     if (BuildingListFrame.GetInstance().IsActive)  //盖住的话，按钮点击无效
                     {
-                        App.CurGame.GUIFrameMgr.DeActive((int)UI_ID.UI_BUILDING_LIST, false);
+                        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BUILDING_LIST_FRAME, false);
                         MainUIFrame.GetInstance().NormalState();
                     }
 

@@ -208,7 +208,7 @@ namespace LittleEmpire2.GameLogic.Operation
 					// click-to-place branch below is skipped.
 					if (TestData_hero)
 					{
-						if (!App.CurGame.GUIFrameMgr.IsActive((int)LogicFrameIdDefine.FRAME_ID_WARRIOR_INFO))
+						if (!App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.ENEMY_WARRIOR_TIPS_FRAME))
 						{
 							TryShowEnemyInfo(clickInputAction._Pos);
 						}
@@ -247,7 +247,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
         private void StopWarriorSelectedByClick()
         {
-            BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame((int)LogicFrameIdDefine.FRAME_ID_ARMY) as BattleMainFrame;
+            BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;
             battleMainFrame.CallWapperFunction("StopAllAlphaTween", null);
         }
         
@@ -547,10 +547,10 @@ namespace LittleEmpire2.GameLogic.Operation
 			}
 			
 
-            BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame((int)LogicFrameIdDefine.FRAME_ID_ARMY) as BattleMainFrame;
-            if (null != battleMainFrame._sprPrepared)
+            BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;
+            if (null != battleMainFrame.rootObject)
             {
-                battleMainFrame._sprPrepared.GetComponent<BattleMainFrameWapper>().CalculateMyFightCap();
+                battleMainFrame.rootObject.GetComponent<BattleMainFrameWapper>().CalculateMyFightCap();
             }
         }
 		
@@ -1065,10 +1065,10 @@ namespace LittleEmpire2.GameLogic.Operation
                     if (_isExchanged)
                     {
                         BattleMainFrame.BackOneWarrior(DataSysCharacter._selectedWarrior);
-                        BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame((int)LogicFrameIdDefine.FRAME_ID_ARMY) as BattleMainFrame;
-                        if (null != battleMainFrame._sprPrepared)
+                        BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;
+                        if (null != battleMainFrame.rootObject)
                         {
-                            battleMainFrame._sprPrepared.GetComponent<BattleMainFrameWapper>().CalculateMyFightCap();
+                            battleMainFrame.rootObject.GetComponent<BattleMainFrameWapper>().CalculateMyFightCap();
                         }
                     }
                     if (null != _modalGo)
@@ -1115,13 +1115,13 @@ namespace LittleEmpire2.GameLogic.Operation
 		{
 			EnemyWarriorTipsFrame.Level = selectWarriorLevel;
 			EnemyWarriorTipsFrame.SelectedCharacter = selectWarriorIDs;
-			if (App.CurGame.GUIFrameMgr.IsActive((int)LogicFrameIdDefine.FRAME_ID_ENEMY_TIPS))
+			if (App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.ENEMY_WARRIOR_TIPS_FRAME))
 			{
 				EnemyWarriorTipsFrame._instance.ShowInfo();
 			}
 			else
 			{
-				App.CurGame.GUIFrameMgr.Active((int)LogicFrameIdDefine.FRAME_ID_ENEMY_TIPS);
+				App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ENEMY_WARRIOR_TIPS_FRAME);
 			}
 		}
 		
@@ -1215,10 +1215,10 @@ namespace LittleEmpire2.GameLogic.Operation
 			PutShortDistanceWarrior();
 			PutLongDistanceWarrior();
 			
-			BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame((int)LogicFrameIdDefine.FRAME_ID_ARMY) as BattleMainFrame;
-            if (null != battleMainFrame._sprPrepared)
+			BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;
+            if (null != battleMainFrame.rootObject)
             {
-                battleMainFrame._sprPrepared.GetComponent<BattleMainFrameWapper>().CalculateMyFightCap();
+                battleMainFrame.rootObject.GetComponent<BattleMainFrameWapper>().CalculateMyFightCap();
             }
 
 		}

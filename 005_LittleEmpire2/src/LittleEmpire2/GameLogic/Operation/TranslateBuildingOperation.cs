@@ -143,7 +143,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
         void ExecuteSelect()
         {
-            LittleEmpire2.GameLogic.UI.CityMainUIFrame uiFrame = App.CurGame.GUIFrameMgr.GetFrame(LittleEmpire2.GameLogic.UI.CityMainUIDef.CityMainUIFrameId) as LittleEmpire2.GameLogic.UI.CityMainUIFrame;
+            LittleEmpire2.GameLogic.UI.CityMainUIFrame uiFrame = App.CurGame.GUIFrameMgr.GetFrame(LittleEmpire2.GameLogic.UI.GUIFrameID.CITY_MAIN_UI_FRAME) as LittleEmpire2.GameLogic.UI.CityMainUIFrame;
             if (selectObj != null && CanConfirm)
             {
                 uiFrame.TransformState();

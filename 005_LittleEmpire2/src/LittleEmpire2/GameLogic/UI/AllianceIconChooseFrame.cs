@@ -41,7 +41,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleChooseMessage(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)(EGUIFrame.AllianceIconChoose), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.ALLIANCE_ICON_CHOOSE_FRAME), false);
 
         }
 

@@ -54,7 +54,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleAllianceApplyCloseMsg(GUIMsg msgMgr)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)(EGUIFrame.AllianceApplyInformation), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.ALLIANCE_APPLY_LIST_FRAME), false);
         }
 
     }

@@ -44,7 +44,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseMessage(GUIMsg msgMgr)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)(EGUIFrame.AllianceList), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.ALLIANCE_LIST_FRAME), false);
         }
 
         /// <summary>
@@ -53,8 +53,8 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleCreateMessage(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.Active((int)EGUIFrame.AllianceIconChoose);
-            App.CurGame.GUIFrameMgr.DeActive((int)(EGUIFrame.AllianceList), false);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ALLIANCE_ICON_CHOOSE_FRAME);
+            App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.ALLIANCE_LIST_FRAME), false);
         }
 
         private void HandleRefreshMessage(GUIMsg msgMgr)

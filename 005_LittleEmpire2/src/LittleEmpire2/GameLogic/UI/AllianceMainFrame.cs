@@ -70,14 +70,14 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseMessage(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)(EGUIFrame.AllianceMain), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.ALLIANCE_MAIN_FRAME), false);
         }
 
         private void HandleAllianceLevelUpMessage(GUIMsg msg)
         {
             // The dialog must be active before its content and callback are set, because the
             // fields are written on CommonDialogFrame.Instance.
-            App.CurGame.GUIFrameMgr.Active((int)GUIFrame.EGUIFrame.CommonDialogFrame);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.COMMON_DIALOG_FRAME);
 
             CommonDialogFrame.Instance.m_Content = "Are you sure to cost 9999999 $ ?";
             CommonDialogFrame.Instance.m_ViewMode = true;
@@ -96,12 +96,12 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleAllianceDonateMessage (GUIMsg msg )
         {
-            App.CurGame.GUIFrameMgr.Active((int)GUIFrame.EGUIFrame.AllianceDonateFrame);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ALLIANCE_DONATE_FRAME);
         }
 
         private void HandleAllianceQuitMessage (GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.Active((int)GUIFrame.EGUIFrame.CommonDialogFrame);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.COMMON_DIALOG_FRAME);
 
             CommonDialogFrame.Instance.m_Content = "Are you sure to Quit Alliance ?";
             CommonDialogFrame.Instance.m_ViewMode = true;
@@ -110,7 +110,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleAllianceScienceUpgradeMessage(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.Active((int)GUIFrame.EGUIFrame.CommonDialogFrame);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.COMMON_DIALOG_FRAME);
 
             CommonDialogFrame.Instance.m_Content = "Are you sure to cost 9999999 $ ?";
             // Unlike the level-up handler, this one leaves m_ViewMode at whatever value the dialog
@@ -132,7 +132,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             DataSysUser UserDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
            
-            App.CurGame.GUIFrameMgr.DeActive((int)(EGUIFrame.CommonDialogFrame), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.COMMON_DIALOG_FRAME), false);
         }
 
         private void AllianceQuitDialogConfirm(bool confirm)
@@ -141,7 +141,7 @@ namespace LittleEmpire2.GameLogic.UI
             // as having left.
             LeftAlliance = true ;
             DataSysUser UserDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            App.CurGame.GUIFrameMgr.DeActive((int)(EGUIFrame.CommonDialogFrame), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.COMMON_DIALOG_FRAME), false);
         }
     } 
 }

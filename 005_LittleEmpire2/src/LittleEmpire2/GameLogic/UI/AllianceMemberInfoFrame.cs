@@ -68,7 +68,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleAllianceMemberClose(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)(EGUIFrame.AllianceMemberInfo), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.ALLIANCE_MEMBER_INFO_FRAME), false);
         }
 
         private void HandleAllianceMemberApplyFriend(GUIMsg msg)

@@ -49,7 +49,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseArenaMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrame.EGUIFrame.ArenaFrame, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.ARENA_FRAME, false);
         }
 
         private void HandleTopListMsg(GUIMsg msg)
@@ -60,8 +60,8 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // The frame is fetched and cast, but the local is never used afterwards; GetFrame must
             // still accept this id.
-            BattleListFrame TitleListFrame = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrame.EGUIFrame.ArenaTitleListFrame) as BattleListFrame;
-            App.CurGame.GUIFrameMgr.Active((int)GUIFrame.EGUIFrame.ArenaTitleListFrame);
+            BattleListFrame TitleListFrame = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.BATTLE_LIST_FRAME) as BattleListFrame;
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.BATTLE_LIST_FRAME);
             // The rank request is sent after the list frame is active, so the frame is already
             // showing when the response arrives.
             HttpMsgSender.HttpPvpSender.SendGetPVPRegionRankRequset();
@@ -72,15 +72,15 @@ namespace LittleEmpire2.GameLogic.UI
 
             // The arena closes before stage selection opens, so the two screens are never active
             // together.
-            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrame.EGUIFrame.ArenaFrame, false);
-            App.CurGame.GUIFrameMgr.Active((int)GUIFrame.EGUIFrame.StageSelectFrame);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.ARENA_FRAME, false);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.CHALLENGE_FRAME);
 
         }
 
 
         private void HandleBuildingArmyMsg(GUIMsg msgMgr)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrame.EGUIFrame.ArenaFrame, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.ARENA_FRAME, false);
             // Closes the arena and enters battle in embattle mode to arrange the army.
             Battle3DState.EnterBattle(Battle3DState.EBattleType.eEmbattle, false, false);
 

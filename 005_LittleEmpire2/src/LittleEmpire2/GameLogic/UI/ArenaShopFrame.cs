@@ -35,7 +35,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseArenaShopMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrame.EGUIFrame.ArenaShopFrame, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.ARENA_SHOP_FRAME, false);
             // The bubble sound plays only when the shop is closed through this message.
             App.Sound.Play(AudioResources.bubble, false, false, 1);
         }

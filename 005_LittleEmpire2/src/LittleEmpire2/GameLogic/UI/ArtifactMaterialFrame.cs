@@ -30,7 +30,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void OnCloseBtn(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(this.mFrameID);
+            App.CurGame.GUIFrameMgr.DeActive(this.frameID);
           
         }
     }

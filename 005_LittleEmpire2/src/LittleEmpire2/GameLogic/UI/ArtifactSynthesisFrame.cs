@@ -54,7 +54,7 @@ namespace LittleEmpire2.GameLogic.UI
             ArtifactSynthesisFrameWrapper.CurValue = 0;
             // If the loot screen is open underneath, it reloads so it reflects any combining done
             // here.
-            if (App.CurGame.GUIFrameMgr.IsActive((int)EError.LootFrame))
+            if (App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.LOOT_FRAME))
             {
                 LootFrame.ins.CallWapperFunction("InitUI");
             }
@@ -65,9 +65,9 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void CacheStack() 
         {
-            if (null != mWrapper)
+            if (null != rootObject)
             {
-               this.mWrapper.GetComponent<ArtifactSynthesisFrameWrapper>().CacheGidStack();                                           
+               this.rootObject.GetComponent<ArtifactSynthesisFrameWrapper>().CacheGidStack();                                           
             }            
         }
 

@@ -33,7 +33,7 @@ namespace LittleEmpire2.GameLogic.UI
 
             NeedCache = true;
             // Requests the resource bars while the bag is shown.
-            needBars = ENeedResBarType.eNeed;
+            useResBarType = ENeedResBarType.eNeed;
         }
 
         internal override void RegisterHandlers(GUIMsgMgr msgCenter)
@@ -71,14 +71,14 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseBag(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)EError.BagFrame);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BAG_FRAME);
             // Passing null hides any open tooltip.
             UITooltip.ShowText(null);
         }
 
         private void HandleSellBagItem(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.Active((int)EError.PlaySellFrame);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ITEM_CONFIRM_FRAME);
             UITooltip.ShowText(null);
         }
 
@@ -167,7 +167,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleBagToShop(GUIMsg msg)
         {
             UITooltip.ShowText(null);
-            App.CurGame.GUIFrameMgr.Active((int)EError.ShopFrame);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.SHOP_FRAME);
         }
 
         /// <summary>
@@ -181,7 +181,7 @@ namespace LittleEmpire2.GameLogic.UI
                 HttpItemSender.SendPBItemUseMessage(item.id, 1, 0);
             }
 
-            App.CurGame.GUIFrameMgr.DeActive((int)EError.MaskFrame);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME);
         }
     }
 }

@@ -26,7 +26,7 @@ namespace LittleEmpire2.GameLogic.UI
 			// reach this screen.
 			instance = this;
 			m_bIsRefreshEnable = true;
-			m_eNeedResType = ENeedResBarType.eNeed;
+			useResBarType = ENeedResBarType.eNeed;
 		}
 
 		#endregion
@@ -114,7 +114,7 @@ namespace LittleEmpire2.GameLogic.UI
 				// The store frame is pushed before this frame is deactivated, so the screen stack
 				// can come back here after the battle.
 				App.CurGame.GUIFrameMgr.PushStoreFrame();
-				App.CurGame.GUIFrameMgr.DeActive((int)PreserveFrameID.PFID_BATTLELIST, true);
+				App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_LIST_FRAME, true);
 
 				PvpWithOtherMsg msg_ = msg as PvpWithOtherMsg;
 				DataSysBattleList.currentOpponentOpenId = msg_.pvpOpponent.openId;
@@ -167,7 +167,7 @@ namespace LittleEmpire2.GameLogic.UI
 			else
 			{
 				HttpItemSender.SendPBItemUseMessage(item.id, 1);
-				App.CurGame.GUIFrameMgr.DeActive((int)PreserveFrameID.PFID_ITEMINFO, false);
+				App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.ITEM_CONFIRM_FRAME, false);
 			}
 		}
 
@@ -211,7 +211,7 @@ namespace LittleEmpire2.GameLogic.UI
 		private void HandleCloseBattleListMsg(GUIMsg msg)
 		{
 			Logger.Log("HandleCloseBattleListMsg");
-			App.CurGame.GUIFrameMgr.DeActive((int)PreserveFrameID.PFID_BATTLELIST);
+			App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_LIST_FRAME);
 			base.GetAudio().Play(AudioResources.bubble, false, false, 1f);
 		}
 
@@ -258,7 +258,7 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				CallWapperFunction("ResetBattleItem");
 
-				Transform trans = uiPrefabObj.transform.FindChild("Panel/Contents/PvpBoard");
+				Transform trans = rootObject.transform.FindChild("Panel/Contents/PvpBoard");
 				int destIndex = 0;
 				// Only an index of exactly 8 moves the scroll target, to 8 - 2 = 6 rows down; any
 				// other index scrolls back to the top. Each row is 130 units tall, so index 8

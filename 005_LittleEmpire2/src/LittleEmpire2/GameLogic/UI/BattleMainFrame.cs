@@ -284,9 +284,9 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 			}
 
-			if (instance.frame != null) {
+			if (instance.rootObject != null) {
 				//只在battle主界面会有此ui
-				instance.frame.GetComponent<BattleMainFrameWapper> ().RefreshWarroirNum ();
+				instance.rootObject.GetComponent<BattleMainFrameWapper> ().RefreshWarroirNum ();
 			} else {
 				Logger.LogWarning("UseOneWarrior   instance.frame 是null！");
 			}
@@ -317,9 +317,9 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 			}
 
-			if (instance.frame != null) {
+			if (instance.rootObject != null) {
                 //只在battle主界面会有此ui
-				instance.frame.GetComponent<BattleMainFrameWapper> ().RefreshWarroirNum ();
+				instance.rootObject.GetComponent<BattleMainFrameWapper> ().RefreshWarroirNum ();
 			} else {
 				Logger.LogWarning("BackOneWarrior   instance.frame 是null！");
 			}
@@ -419,9 +419,9 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 			}
 
-			if (needTweenUI && instance.frame != null) {
+			if (needTweenUI && instance.rootObject != null) {
                 //只在battle主界面会有此ui
-                instance.frame.GetComponent<BattleMainFrameWapper> ().RefreshWarroirNum ();
+                instance.rootObject.GetComponent<BattleMainFrameWapper> ().RefreshWarroirNum ();
 			} else {
 				Logger.LogWarning("!!!!!!!!!!   instance.frame 是null！==================");
 			}

@@ -76,9 +76,9 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.Active();
             // The 3D battle frame is closed first so the result screen is not drawn over it.
-            if (App.CurGame.GUIFrameMgr.IsActive((int)UIIndex.GUI_BATTLE3D))
+            if (App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.BATTLE_MAIN_FRAME))
             {
-                App.CurGame.GUIFrameMgr.DeActive((int)UIIndex.GUI_BATTLE3D, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_MAIN_FRAME, false);
             }
 
             if (m_BattleSummary != null)
@@ -268,7 +268,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseMessage(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)GUIProtocol.UIIndex.GUI_BATTLE_RESULT, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_RESULT_FRAME, false);
             // Both branches quit the battle; the private branch also resets m_Private so the next
             // result starts non-private.
             if (m_Private)
@@ -296,7 +296,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 return;
             }
-            App.CurGame.GUIFrameMgr.DeActive((int)GUIProtocol.UIIndex.GUI_BATTLE_RESULT, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_RESULT_FRAME, false);
             // A private report with loaded playback data replays that data, or enters
             // battle-report mode when not already in battle.
             if (m_Private && DataSysPlayBackData.m_loadPlaybackData != null)

@@ -23,7 +23,7 @@ namespace LittleEmpire2.GameLogic.UI
             Instance = this;
             m_bHighlightMenu = true;
             m_bBottomMenu = false;
-            m_needResBarType = ENeedResBarType.eNotNeed;
+            useResBarType = ENeedResBarType.eNotNeed;
             s_forceFactionTagExist = false;
         }
 
@@ -78,7 +78,7 @@ namespace LittleEmpire2.GameLogic.UI
             base.Active();
             // The base town frame is hidden while the tavern is open; closing the tavern
             // reactivates it.
-            App.CurGame.GUIFrameMgr.DeActive((int)UIIndex.GUI_BASE, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.MAIN_UI_FRAME, false);
 
             // Cooldowns are resynced to server time before the countdown starts, so stale timers
             // are not shown.
@@ -128,7 +128,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void OnUserDataChange(DataSysUser data)
         {
             // Unlike UpdateResourceUIValue, this does not check m_WrapperRoot for null.
-            if(m_WrapperRoot.activeSelf)
+            if(rootObject.activeSelf)
             {
                 UpdateResourceUIValue();
             }
@@ -136,7 +136,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void UpdateResourceUIValue()
         {
-            if(null != m_WrapperRoot && m_WrapperRoot.activeSelf)
+            if(null != rootObject && rootObject.activeSelf)
             {
                 CallWapperFunction("UpdateResourceUIValue", null);
             }
@@ -218,7 +218,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             CallWapperFunction("StopCounting", null);
 
-            App.CurGame.GUIFrameMgr.DeActive((int)UIIndex.GUI_ACQUIREHEROPAY, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BISTRO_FRAME, false);
             
             if (App.CurGame.LogicSceneMgr.GameCamera.m_AI is NormalCamAI &&
                        (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).mainCam != null
@@ -238,7 +238,7 @@ namespace LittleEmpire2.GameLogic.UI
                 });
             }
 
-            App.CurGame.GUIFrameMgr.Active(((int)GUIProtocol.UIIndex.GUI_BASE));
+            App.CurGame.GUIFrameMgr.Active(((int)GUIFrameID.MAIN_UI_FRAME));
             IsFromBistroTab = false;
             DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(
                DataSysID.User);
@@ -261,13 +261,13 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandlePreviewRecruit(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.Active((int)GUIProtocol.UIIndex.GUI_PREVIEWRECRUIT);   
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.RECURIT_PREVIEW_FRAME);   
         }
 
         public void HandleUpdateTimeDataFromServer(LittleEmpire2.GameLogic.GameEvent.Event e)
         {
             // Server time syncs are ignored while the frame is closed; Active resyncs on open.
-            if (IsActive)
+            if (isActived)
             {
                 DataSysHeroRecruit.UpdateHeroRecruitCDTimesDependOnServerSyncTime();
                 CallWapperFunction("StartCounting", null);

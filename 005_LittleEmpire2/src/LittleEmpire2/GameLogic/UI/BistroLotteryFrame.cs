@@ -20,7 +20,7 @@ namespace LittleEmpire2.GameLogic.UI
             m_bHighlightMenu = true;
             m_bBottomMenu = false;
             // Unlike the tavern, this frame needs the resource bar.
-            m_needResBarType = ENeedResBarType.eNeed;
+            useResBarType = ENeedResBarType.eNeed;
             s_forceFactionTagExist = false;
         }
 

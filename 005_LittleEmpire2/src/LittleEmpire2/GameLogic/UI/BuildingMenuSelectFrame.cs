@@ -85,7 +85,7 @@ namespace LittleEmpire2.GameLogic.UI
 			// With no selection the name label keeps whatever text it had before.
 			if (this.SelectedBuilding != null)
 			{
-				Transform transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/NameLabel");
+				Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/NameLabel");
 				UILabel component = transform.gameObject.GetComponent<UILabel>();
 				SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
 				PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(sampleBuildingDataComp.ࢢ.type);
@@ -142,7 +142,7 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		private void SetFeatureIcon(string iconName)
 		{
-			Transform transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature/Icon");
+			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature/Icon");
 			if (transform != null)
 			{
 				transform.gameObject.GetComponent<UISprite>().ࣁ = iconName;
@@ -150,7 +150,7 @@ namespace LittleEmpire2.GameLogic.UI
 		}
 		private void SetFeature2Icon(string iconName)
 		{
-			Transform transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature2/Icon");
+			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature2/Icon");
 			if (transform != null)
 			{
 				transform.gameObject.GetComponent<UISprite>().ࣁ = iconName;
@@ -158,7 +158,7 @@ namespace LittleEmpire2.GameLogic.UI
 		}
 		private void SetFeature3Icon(string iconName)
 		{
-			Transform transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature3/Icon");
+			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature3/Icon");
 			if (transform != null)
 			{
 				transform.gameObject.GetComponent<UISprite>().ࣁ = iconName;
@@ -166,7 +166,7 @@ namespace LittleEmpire2.GameLogic.UI
 		}
 		private void SetFeature4Icon(string iconName)
 		{
-			Transform transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature4/Icon");
+			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature4/Icon");
 			if (transform != null)
 			{
 				transform.gameObject.GetComponent<UISprite>().ࣁ = iconName;
@@ -174,7 +174,7 @@ namespace LittleEmpire2.GameLogic.UI
 		}
 		private void SetFeatureText(string text)
 		{
-			Transform transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature/Label");
+			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature/Label");
 			if (transform != null)
 			{
 				transform.gameObject.GetComponent<UILabel>().ࡥ = text;
@@ -182,7 +182,7 @@ namespace LittleEmpire2.GameLogic.UI
 		}
 		private void SetFeature2Text(string text)
 		{
-			Transform transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature2/Label");
+			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature2/Label");
 			if (transform != null)
 			{
 				transform.gameObject.GetComponent<UILabel>().ࡥ = text;
@@ -190,7 +190,7 @@ namespace LittleEmpire2.GameLogic.UI
 		}
 		private void SetFeature3Text(string text)
 		{
-			Transform transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature3/Label");
+			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature3/Label");
 			if (transform != null)
 			{
 				transform.gameObject.GetComponent<UILabel>().ࡥ = text;
@@ -198,7 +198,7 @@ namespace LittleEmpire2.GameLogic.UI
 		}
 		private void SetFeature4Text(string text)
 		{
-			Transform transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature4/Label");
+			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature4/Label");
 			if (transform != null)
 			{
 				transform.gameObject.GetComponent<UILabel>().ࡥ = text;
@@ -210,23 +210,23 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		private void HideAll()
 		{
-			if (this.dmg != null)
+			if (this.rootObject != null)
 			{
-				Transform transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonSellBuilding");
+				Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonSellBuilding");
 				transform.gameObject.SetActive(false);
-				transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonSpeedup");
+				transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonSpeedup");
 				transform.gameObject.SetActive(false);
-				transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonTransform");
+				transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonTransform");
 				transform.gameObject.SetActive(false);
-				transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonUpgrade");
+				transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonUpgrade");
 				transform.gameObject.SetActive(false);
-				transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature");
+				transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature");
 				transform.gameObject.SetActive(false);
-				transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature2");
+				transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature2");
 				transform.gameObject.SetActive(false);
-				transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature3");
+				transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature3");
 				transform.gameObject.SetActive(false);
-				transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature4");
+				transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature4");
 				transform.gameObject.SetActive(false);
 			}
 		}
@@ -239,7 +239,7 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		private void ShowUpgrade(int index, int count)
 		{
-			Transform transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonUpgrade");
+			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonUpgrade");
 			Vector3 localPosition = transform.localPosition;
 			if (count % 2 == 0)
 			{
@@ -259,7 +259,7 @@ namespace LittleEmpire2.GameLogic.UI
 		}
 		private void ShowSell(int index, int count)
 		{
-			Transform transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonSellBuilding");
+			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonSellBuilding");
 			Vector3 localPosition = transform.localPosition;
 			if (count % 2 == 0)
 			{
@@ -275,7 +275,7 @@ namespace LittleEmpire2.GameLogic.UI
 		}
 		private void ShowTransform(int index, int count)
 		{
-			Transform transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonTransform");
+			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonTransform");
 			Vector3 localPosition = transform.localPosition;
 			if (count % 2 == 0)
 			{
@@ -291,7 +291,7 @@ namespace LittleEmpire2.GameLogic.UI
 		}
 		private void ShowSpeedUp(int index, int count)
 		{
-			Transform transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonSpeedup");
+			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonSpeedup");
 			Vector3 localPosition = transform.localPosition;
 			if (count % 2 == 0)
 			{
@@ -307,8 +307,8 @@ namespace LittleEmpire2.GameLogic.UI
 		}
 		private void ShowBuildingFeature(int index, int count, bool showIndicator = false)
 		{
-			Transform transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature");
-			Transform transform2 = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature/Indicator");
+			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature");
+			Transform transform2 = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature/Indicator");
 			UISprite component = transform2.GetComponent<UISprite>();
 			// Indicator visibility is set through the sprite's alpha rather than SetActive: 1
 			// shows it and 0 hides it.
@@ -328,8 +328,8 @@ namespace LittleEmpire2.GameLogic.UI
 		}
 		private void ShowBuildingFeature2(int index, int count, bool showIndicator = false)
 		{
-			Transform transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature2");
-			Transform transform2 = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature2/Indicator");
+			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature2");
+			Transform transform2 = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature2/Indicator");
 			UISprite component = transform2.GetComponent<UISprite>();
 			component.fqa = (showIndicator ? 1f : 0f);
 			Vector3 localPosition = transform.localPosition;
@@ -347,8 +347,8 @@ namespace LittleEmpire2.GameLogic.UI
 		}
 		private void ShowBuildingFeature3(int index, int count, bool showIndicator = false)
 		{
-			Transform transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature3");
-			Transform transform2 = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature3/Indicator");
+			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature3");
+			Transform transform2 = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature3/Indicator");
 			UISprite component = transform2.GetComponent<UISprite>();
 			component.fqa = (showIndicator ? 1f : 0f);
 			Vector3 localPosition = transform.localPosition;
@@ -366,8 +366,8 @@ namespace LittleEmpire2.GameLogic.UI
 		}
 		private void ShowBuildingFeature4(int index, int count, bool showIndicator = false)
 		{
-			Transform transform = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature4");
-			Transform transform2 = this.dmg.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature4/Indicator");
+			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature4");
+			Transform transform2 = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature4/Indicator");
 			UISprite component = transform2.GetComponent<UISprite>();
 			component.fqa = (showIndicator ? 1f : 0f);
 			Vector3 localPosition = transform.localPosition;

@@ -46,7 +46,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleOk(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)(UIFrames.eBuildingSellInfoFrame), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.BUILDING_SELL_INFO_FRAME), false);
 
             TargetBuilding._getStateMachine().ChangeToState((int)(LogicObjs.MainCityStates.eBuildingSelling));
 
@@ -57,7 +57,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCancel(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)(UIFrames.eBuildingSellInfoFrame), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.BUILDING_SELL_INFO_FRAME), false);
 
             App.Sound.Play(AudioResources.bubble, false, false, 1.0f);
         }

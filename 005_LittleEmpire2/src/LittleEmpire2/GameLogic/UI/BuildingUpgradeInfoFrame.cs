@@ -101,13 +101,13 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
 
-            App.CurGame.GUIFrameMgr.DeActive((int)(UIFrames.eBuildingUpgradeInfoFrame), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.BUILDING_UPGRADE_INFO_FRAME), false);
             HttpMsgSender.Http_Building_Sender.UpgradeBuildingRequest(TargetBuilding);
         }
 
         private void HandleBuildingUpgradeCloseMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)(UIFrames.eBuildingUpgradeInfoFrame), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.BUILDING_UPGRADE_INFO_FRAME), false);
 
             App.Sound.Play(AudioResources.bubble, false, false, 1.0f);
         }

@@ -18,7 +18,7 @@ namespace LittleEmpire2.GameLogic.UI
             Instance = this;
             m_notUseOpenCloseAnim = true;
 
-            STypeNeedResBarType = ENeedResBarType.eNeed;
+            useResBarType = ENeedResBarType.eNeed;
         }
 
         internal override void RegisterHandlers(GUIMsgMgr msgMgr)
@@ -43,18 +43,18 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleMonthCardMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.Active((int)UIFrames.eMonthCardFrame);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.MONTH_CARD_FRAME);
         }
 
         private void HandleVipInfoMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)UIFrames.eBuyDiamondFrame, false);
-            App.CurGame.GUIFrameMgr.Active((int)UIFrames.eShopFrame);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BUY_DIAMOND_FRAME, false);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.SHOP_FRAME);
         }
 
         private void HandleCloseBuyDiamondMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)UIFrames.eBuyDiamondFrame, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BUY_DIAMOND_FRAME, false);
             App.Sound.Play(AudioResources.bubble, false, false, 1.0f);
         }
         #endregion

@@ -61,23 +61,23 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleUserRegMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)(UIFrames.eCastleFrame), false);
-            App.CurGame.GUIFrameMgr.Active((int)(UIFrames.ePortraitFrame));
+            App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.CASTLE_FRAME), false);
+            App.CurGame.GUIFrameMgr.Active((int)(GUIFrameID.ACCOUNT_REGISTER_FRAME));
         }
 
         private void HandleChangeHeadMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.Active((int)(UIFrames.eChangeHeadFrame));
+            App.CurGame.GUIFrameMgr.Active((int)(GUIFrameID.CHANGE_HEAD_FRAME));
         }
 
         private void HandleChangePasswordMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.Active((int)(UIFrames.eChangePasswordFrame));
+            App.CurGame.GUIFrameMgr.Active((int)(GUIFrameID.ACCOUNT_CHANGE_PASSWORD_FRAME));
         }
 
         private void HandleChangeAccountMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)(UIFrames.eCastleFrame), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.CASTLE_FRAME), false);
 
 
             App.CurGame.GameStateMgr.PushWaitingState(GameStateID.LOGIN, new LoginStateParam());
@@ -208,7 +208,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseCastleMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)(UIFrames.eCastleFrame), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.CASTLE_FRAME), false);
             App.Sound.Play(AudioResources.bubble, false, false, 1.0f);
         }
         #endregion

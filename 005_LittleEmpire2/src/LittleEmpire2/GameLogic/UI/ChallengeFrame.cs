@@ -68,7 +68,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             Battle3DState.EnterBattle(Battle3DState.EBattleType.eArena, false, false);
 
-            App.CurGame.GUIFrameMgr.DeActive((int)(UIFrames.eChallengeFrame), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.CHALLENGE_FRAME), false);
         }
 
         private void HandleInvestigateEnemyMsg(GUIMsg msg)
@@ -83,13 +83,13 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleBackToArenaMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)(UIFrames.eChallengeFrame), false);
-            App.CurGame.GUIFrameMgr.Active((int)(UIFrames.eArenaFrame));
+            App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.CHALLENGE_FRAME), false);
+            App.CurGame.GUIFrameMgr.Active((int)(GUIFrameID.ARENA_FRAME));
         }
 
         private void HandleCloseChallengeMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)(UIFrames.eChallengeFrame), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.CHALLENGE_FRAME), false);
 
         }
         #endregion

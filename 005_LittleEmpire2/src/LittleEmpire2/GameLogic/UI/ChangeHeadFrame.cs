@@ -35,7 +35,7 @@ namespace LittleEmpire2.GameLogic.UI
         #region Handler
         private void HandleCloseChangeHeadMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)(UIFrames.eChangeHeadFrame), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.CHANGE_HEAD_FRAME), false);
             App.Sound.Play(AudioResources.bubble, false, false, 1.0f);
         }
         #endregion

@@ -37,12 +37,12 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void OnChargeCloseBtn(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)(UIFrames.eChargeRewardFrame), false);
+            App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.CHARGE_REWARD_FRAME), false);
         }
         #endregion
         private void HandleChargeRewardMsg(GUIMsg msg)
         {
-            UnityEngine.Transform inputTransform = m_widgetRoot.transform.Find("Input/Label");
+            UnityEngine.Transform inputTransform = rootObject.transform.Find("Input/Label");
             if (inputTransform == null)
             {
                 return;

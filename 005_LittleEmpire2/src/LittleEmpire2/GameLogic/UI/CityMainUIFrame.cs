@@ -238,99 +238,99 @@ namespace LittleEmpire2.GameLogic.UI
         public void TransformState()
         {
             
-                Transform rotateCamBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonRotateCam");
+                Transform rotateCamBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonRotateCam");
                 rotateCamBtnTrans.gameObject.SetActive(true);
 
-                Transform saveBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonSave");
+                Transform saveBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonSave");
                 saveBtnTrans.gameObject.SetActive(true);
 
-                Transform cancelBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/BottomLeft/ButtonCancel");
+                Transform cancelBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/BottomLeft/ButtonCancel");
                 cancelBtnTrans.gameObject.SetActive(true);
 
-                Transform boxBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/BottomLeft/ButtonBox");
+                Transform boxBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/BottomLeft/ButtonBox");
                 boxBtnTrans.gameObject.SetActive(true);
 
-                boxBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/Bottom/ButtonToBox");
+                boxBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/Bottom/ButtonToBox");
                 boxBtnTrans.gameObject.SetActive(false);
 
-                boxBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/Bottom/ButtonSelectRow");
+                boxBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/Bottom/ButtonSelectRow");
                 boxBtnTrans.gameObject.SetActive(false);
 
-                boxBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonAllToTransform");
+                boxBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonAllToTransform");
                 boxBtnTrans.gameObject.SetActive(true);
         }
 
         public void ToBoxState()
         {
 
-            Transform rotateCamBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonRotateCam");
+            Transform rotateCamBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonRotateCam");
             rotateCamBtnTrans.gameObject.SetActive(true);
 
-            Transform saveBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonSave");
+            Transform saveBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonSave");
             saveBtnTrans.gameObject.SetActive(true);
 
-            Transform cancelBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/BottomLeft/ButtonCancel");
+            Transform cancelBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/BottomLeft/ButtonCancel");
             cancelBtnTrans.gameObject.SetActive(true);
 
-            Transform boxBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/BottomLeft/ButtonBox");
+            Transform boxBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/BottomLeft/ButtonBox");
             boxBtnTrans.gameObject.SetActive(true);
 
-            boxBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/Bottom/ButtonToBox");
+            boxBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/Bottom/ButtonToBox");
             boxBtnTrans.gameObject.SetActive(true);
 
-            boxBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/Bottom/ButtonSelectRow");
+            boxBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/Bottom/ButtonSelectRow");
             boxBtnTrans.gameObject.SetActive(true);
 
-            boxBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonAllToTransform");
+            boxBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonAllToTransform");
             boxBtnTrans.gameObject.SetActive(true);
         }
 
 
         public void ToAllTransformState()
         {
-            Transform rotateCamBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonRotateCam");
+            Transform rotateCamBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonRotateCam");
             rotateCamBtnTrans.gameObject.SetActive(true);
 
-            Transform saveBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonSave");
+            Transform saveBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonSave");
             saveBtnTrans.gameObject.SetActive(true);
 
-            Transform cancelBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/BottomLeft/ButtonCancel");
+            Transform cancelBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/BottomLeft/ButtonCancel");
             cancelBtnTrans.gameObject.SetActive(true);
 
-            Transform boxBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/BottomLeft/ButtonBox");
+            Transform boxBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/BottomLeft/ButtonBox");
             boxBtnTrans.gameObject.SetActive(true);
 
-            boxBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/Bottom/ButtonToBox");
+            boxBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/Bottom/ButtonToBox");
             boxBtnTrans.gameObject.SetActive(false);
 
-            boxBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/Bottom/ButtonSelectRow");
+            boxBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/Bottom/ButtonSelectRow");
             boxBtnTrans.gameObject.SetActive(false);
 
-            boxBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonAllToTransform");
+            boxBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonAllToTransform");
             boxBtnTrans.gameObject.SetActive(true);
         }
 
         public void ToSelectRowState()
         {
-            Transform rotateCamBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonRotateCam");
+            Transform rotateCamBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonRotateCam");
             rotateCamBtnTrans.gameObject.SetActive(true);
 
-            Transform saveBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonSave");
+            Transform saveBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonSave");
             saveBtnTrans.gameObject.SetActive(true);
 
-            Transform cancelBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/BottomLeft/ButtonCancel");
+            Transform cancelBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/BottomLeft/ButtonCancel");
             cancelBtnTrans.gameObject.SetActive(true);
 
-            Transform boxBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/BottomLeft/ButtonBox");
+            Transform boxBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/BottomLeft/ButtonBox");
             boxBtnTrans.gameObject.SetActive(true);
 
-            boxBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/Bottom/ButtonToBox");
+            boxBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/Bottom/ButtonToBox");
             boxBtnTrans.gameObject.SetActive(false);
 
-            boxBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/Bottom/ButtonSelectRow");
+            boxBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/Bottom/ButtonSelectRow");
             boxBtnTrans.gameObject.SetActive(true);
 
-            boxBtnTrans = m_UIRoot.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonAllToTransform");
+            boxBtnTrans = rootObject.transform.Find("Camera/Anchor/Panel/BottomRight/ButtonAllToTransform");
             boxBtnTrans.gameObject.SetActive(false);
         }
 

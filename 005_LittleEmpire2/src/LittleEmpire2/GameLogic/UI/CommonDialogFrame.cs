@@ -71,7 +71,7 @@ namespace LittleEmpire2.GameLogic.UI
             // The dialog leaves the resource bar as it is.
             HideDisableUpInput = true;
             NeedFullScreenMat = false;
-            m_NeedResourceBarType = ENeedResBarType.eIgnore;
+            useResBarType = ENeedResBarType.eIgnore;
         }
 
         internal override void RegisterHandlers(GUIMsgMgr gUIMsgMgr)
@@ -100,14 +100,14 @@ namespace LittleEmpire2.GameLogic.UI
         {
             if (DialogConfirmEvent != null) DialogConfirmEvent(true);
            
-            App.CurGame.GUIFrameMgr.DeActive((int)EFrameIDs.eCommonDialog, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
         }
 
         private void HandleCommonDialogCancel(GUIMsg msg)
         {
             if (DialogConfirmEvent != null) DialogConfirmEvent(false);
 
-            App.CurGame.GUIFrameMgr.DeActive((int)EFrameIDs.eCommonDialog, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
         }
 
         private void HandleCommonDialogFeature1(GUIMsg msg)

@@ -66,7 +66,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void HandleCreateNameSuccess()
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)EFrameIDs.eCreateName,false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CREATE_NAME_FRAME,false);
         }
         #endregion
     }

@@ -49,9 +49,9 @@ namespace LittleEmpire2.GameLogic.UI
             // it is open.
             App.CurGame.GUIFrameMgr.DeActive(5, false);
 
-            if (App.CurGame.GUIFrameMgr.IsActive((int)EFrameIDs.eHangUp))
+            if (App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.CRUSADE_WARRIOR_RETURN_FRAME))
             {
-                App.CurGame.GUIFrameMgr.DeActive((int)EFrameIDs.eHangUp, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CRUSADE_WARRIOR_RETURN_FRAME, false);
             }
         }
 

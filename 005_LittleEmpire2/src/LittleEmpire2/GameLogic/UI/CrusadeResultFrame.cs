@@ -45,7 +45,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void OnReceiveRewardCloseBtn(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)EFrameIDs.CrusadeResult,false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CRUSADE_RESULT_FRAME,false);
             CrusadeFrame.m_Instance.CallWapperFunction("EnableOppsTween");
 
             DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
@@ -54,7 +54,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 ExpandTerrainWinFrame.m_Instance.titleStr = App.Multilanguage.GetMutiText("text_1001");
                 ExpandTerrainWinFrame.m_Instance.tipsStr = App.Multilanguage.GetMutiText("text_1002");
-                App.CurGame.GUIFrameMgr.Active((int)EFrameIDs.ExpandTerrainWin);
+                App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.EXPAND_TERRAIN_WIN_FRAME);
             }
         }
         

@@ -23,7 +23,7 @@ namespace LittleEmpire2.GameLogic.UI
             dmh = true;
             dmj = false;
             // This dialog ignores the resource bar setting instead of asking for it.
-            dmn = ENeedResBarType.eIgnore;
+            useResBarType = ENeedResBarType.eIgnore;
         }
 
         internal override void RegisterHandlers(GUIMsgMgr msgMgr)

@@ -59,9 +59,9 @@ namespace LittleEmpire2.GameLogic.UI
             PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(ࢊ.cad, 0);
 
             // Skips quietly when the config is unknown or the view object is not loaded yet.
-            if (warriorConf != null && null != ࢆ)
+            if (warriorConf != null && null != rootObject)
             {
-                ࢆ.GetComponent<EmenyWarriorTipsFrameWrapper>().SetInfo(
+                rootObject.GetComponent<EmenyWarriorTipsFrameWrapper>().SetInfo(
                     warriorConf.hero.baseHp + warriorConf.hero.hpGrow * ࡲ,
                     warriorConf.hero.baseAttack + warriorConf.hero.attackGrow * ࡲ,
                     warriorConf.hero.baseAp + warriorConf.hero.apGrow * ࡲ,

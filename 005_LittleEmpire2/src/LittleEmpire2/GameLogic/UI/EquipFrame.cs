@@ -19,7 +19,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             emx = this;
             dmh = true;
-            dmn = ENeedResBarType.eNeed;
+            useResBarType = ENeedResBarType.eNeed;
         }
 
         internal override void RegisterHandlers(GUIMsgMgr msgMgr)

@@ -37,20 +37,20 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.Active();
             // Tables are built directly on the wrapper, then the other tables are hidden.
-            ࢆ.GetComponent<EquipInlayFrameWapper>().InitAllTables();
+            rootObject.GetComponent<EquipInlayFrameWapper>().InitAllTables();
             CallWapperFunction("HideOtherTable");
         }
 
         public override void DeActive()
         {
             // If the view was never loaded, returns without calling base.DeActive.
-            if (null == ࢆ)
+            if (null == rootObject)
             {
                 return;
             }
             // All tables are enabled again before closing so other users of the wrapper do not
             // find them hidden.
-            ࢆ.GetComponent<EquipInlayFrameWapper>().EnableAllTable();
+            rootObject.GetComponent<EquipInlayFrameWapper>().EnableAllTable();
             base.DeActive();
 
         }

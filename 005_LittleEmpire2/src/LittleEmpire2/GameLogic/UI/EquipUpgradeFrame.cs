@@ -31,7 +31,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             Instance = this;
             m_canOpenMultiTimes = true;
-            m_NeedResBarType = ENeedResBarType.eNeed;
+            useResBarType = ENeedResBarType.eNeed;
         }
 
         internal override void RegisterHandlers(GUIMsgMgr handler)
@@ -58,7 +58,7 @@ namespace LittleEmpire2.GameLogic.UI
         public override void Active()
         {
             base.Active();
-            m_Root.GetComponent<EquipUpgradeFrameWrapper>().InitAllTables();
+            rootObject.GetComponent<EquipUpgradeFrameWrapper>().InitAllTables();
         }
 
         public override void DeActive()
@@ -70,18 +70,18 @@ namespace LittleEmpire2.GameLogic.UI
                 SendEquipEnhanceRequest();
             }
 
-            if (null == m_Root)
+            if (null == rootObject)
             {
                 return;
             }
 
-            m_Root.GetComponent<EquipUpgradeFrameWrapper>().EnableAllTable();
+            rootObject.GetComponent<EquipUpgradeFrameWrapper>().EnableAllTable();
             base.DeActive();
             m_LastCanEnhanceTime = 0;
             // Cleared so the next opening must supply a fresh equipment view.
             m_ViewPbEquip = null;
             // The storage screen is refreshed only if it is open, so that it shows the new levels.
-            if (App.CurGame.GUIFrameMgr.IsActive(EFrameIDs.EQUIPMENT_STORAGE))
+            if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_FRAME))
             {
                 //装备界面
                 EquipFrame.Instance.CallWapperFunction("RefreshTable",null);

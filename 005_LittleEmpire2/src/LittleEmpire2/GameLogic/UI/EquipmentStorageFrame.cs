@@ -43,7 +43,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleShowEquipmentInfomation(GUIMsg msg)
         {
             QuickParamMsg param = msg as QuickParamMsg;
-            App.CurGame.GUIFrameMgr.Active(EFrameIDs.EQUIPMENT_DETAIL);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_INFORMATION_FRAME);
             Logger.Log("ShowEquipmentInfomation - index: " + param.index);
         }
     }

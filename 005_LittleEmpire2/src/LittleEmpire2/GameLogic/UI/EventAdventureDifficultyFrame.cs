@@ -23,7 +23,7 @@ namespace LittleEmpire2.GameLogic.UI
             : base(depth)
         {
             m_canOpenMultiTimes = true;
-            m_NeedResBarType = ENeedResBarType.eNeed;
+            useResBarType = ENeedResBarType.eNeed;
         }
 
         internal override void RegisterHandlers(GUIMsgMgr handler)
@@ -40,7 +40,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void OnCloseBtn(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(m_NeedId);
+            App.CurGame.GUIFrameMgr.DeActive(frameID);
         }
 
         public override void Active()

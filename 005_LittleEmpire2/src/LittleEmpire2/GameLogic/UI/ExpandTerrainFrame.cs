@@ -52,7 +52,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public override void Update()
         {
-            if (!m_Root.activeSelf)
+            if (!rootObject.activeSelf)
             {
                 return;
             }
@@ -82,14 +82,14 @@ namespace LittleEmpire2.GameLogic.UI
                 // The store frame is pushed before the expand frame closes, and both happen before
                 // the prepare request is sent.
                 App.CurGame.GUIFrameMgr.PushStoreFrame();
-                App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.EXPAND, true);
+                App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EXPAND_TERRAIN_FRAME, true);
                 Http_Building_Sender.ExpandTerrainPrepareRequest();
             }
         }
 
         private void HandleCloseExpandTerrainMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.EXPAND);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EXPAND_TERRAIN_FRAME);
             App.Sound.Play(AudioResources.bubble);
         }
 

@@ -44,11 +44,11 @@ namespace LittleEmpire2.GameLogic.UI
             base.Active();
             // The node paths must match the prefab hierarchy, or FindChild returns null and the
             // next line throws.
-            UnityEngine.Transform lableBattle = m_Root.transform.FindChild("Camera/Anchor/Panel/DescLabel");
+            UnityEngine.Transform lableBattle = rootObject.transform.FindChild("Camera/Anchor/Panel/DescLabel");
             lableBattle.gameObject.GetComponent<UILabel>().text = m_SpeContent;
             if (!string.IsNullOrEmpty(m_BtnText))
             {
-                UnityEngine.Transform textLabel = m_Root.transform.FindChild("Camera/Anchor/Panel/itext_554");
+                UnityEngine.Transform textLabel = rootObject.transform.FindChild("Camera/Anchor/Panel/itext_554");
                 textLabel.gameObject.GetComponent<UILabel>().text = m_BtnText;
                 // The button text is written to an outer label and to a nested label of the same
                 // name, and both must stay in step.
@@ -59,7 +59,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleExpandTerrainCloseMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.EXPANDWIN);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EXPAND_TERRAIN_WIN_FRAME);
         }
     }
 }

@@ -43,7 +43,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleExtendFriendOkMsg(GUIMsg msg)
         {
             HttpSocialSender.SendExtendFriendRequset();
-            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.FRIEND_EXTEND);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EXTEND_FRIEND_FRAME);
         }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleExtendFriendCancelMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.FRIEND_EXTEND);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EXTEND_FRIEND_FRAME);
         }
     }
 }

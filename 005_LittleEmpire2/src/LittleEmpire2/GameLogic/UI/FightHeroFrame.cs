@@ -34,7 +34,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleCloseFightHeroMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.HERO_FIGHT);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.FIGHT_HERO_FRAME);
         }
     }
 }

@@ -39,7 +39,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseFindFriendMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.FRIEND_FIND);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.FIND_FRIEND_FRAME);
         }
 
         public override void Active()
@@ -68,7 +68,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleFindFriendMsg(GUIMsg msg)
         {
-            UnityEngine.Transform labelInput = m_Root.transform.Find("Anchor/Panel/InputName/i#text_1021");
+            UnityEngine.Transform labelInput = rootObject.transform.Find("Anchor/Panel/InputName/i#text_1021");
             UILabel labelInputControl = labelInput.gameObject.GetComponent<UILabel>() as UILabel;
             string name = labelInputControl.text;
             if (string.IsNullOrEmpty(name))

@@ -39,13 +39,13 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseFindUserMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.FIND_USER);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.FIND_USER_FRAME);
         }
 
         private void HandleFindAccountOkMsg(GUIMsg msg)
         {
             // The account text is read from the label at this prefab path.
-            UnityEngine.Transform labelInput = m_Root.transform.Find("Anchor/Panel/InputName/i#text_304");
+            UnityEngine.Transform labelInput = rootObject.transform.Find("Anchor/Panel/InputName/i#text_304");
             UILabel labelInputControl = labelInput.gameObject.GetComponent<UILabel>() as UILabel;
             string account = labelInputControl.text;
             // isValidAccount runs before the empty check. Both failures show the same toast.

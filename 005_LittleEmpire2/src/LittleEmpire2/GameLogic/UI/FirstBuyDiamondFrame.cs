@@ -43,7 +43,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleGetRewardMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.FIRSTBUY_DIAMOND);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.FIRST_BUY_DIAMOND_FRAME);
             DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             PBViewUserActivity activity = userData.GetActivity(1009);
             HttpShopSender.GetActivityRewardRequest(activity.activityId,0);
@@ -51,7 +51,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseFirstBuyDiamondMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.FIRSTBUY_DIAMOND);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.FIRST_BUY_DIAMOND_FRAME);
 
             // The close sound plays after the frame is deactivated.
             App.Sound.Play(AudioResources.bubble);

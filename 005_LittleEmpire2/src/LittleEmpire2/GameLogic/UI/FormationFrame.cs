@@ -38,7 +38,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleCloseMessage(GUIMsg msg)
         {
             // Closes by the fixed id FORMATION_UI.
-            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.FORMATION_UI);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.FORMATION_FRAME);
         }
 
         public override void Active()

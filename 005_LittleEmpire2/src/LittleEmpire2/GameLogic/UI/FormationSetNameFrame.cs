@@ -35,7 +35,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseMessage(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.FORMATION_SETNAME_UI);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.FORMATION_SET_NAME_FRAME);
         }
 
         public override void Active()
@@ -52,8 +52,8 @@ namespace LittleEmpire2.GameLogic.UI
         {
             DataSysFormantion formationObj = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Formation) as DataSysFormantion;
             formationObj.SaveFormationToDisk(m_CurSetIndex, null, name);
-            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.FORMATION_UI);
-            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.FORMATION_SETNAME_UI);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.FORMATION_FRAME);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.FORMATION_SET_NAME_FRAME);
         }
     }
 

@@ -67,7 +67,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleFriendToWarCloseMsg(GUIMsg handledMsg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)ResID.UI_FriendsToWar, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.FRIEND_TO_WAR_FRAME, false);
 
             App.Sound.Play(AudioResources.bubble, false, false, 1.0f);
         }
@@ -109,12 +109,12 @@ namespace LittleEmpire2.GameLogic.UI
             }
             HttpCrusadeSender.SendPBCrusadeChangeStatusMessage((int)CrusadeStatus.ATTACK, confirmedFriends, tempTroops);
 
-            App.CurGame.GUIFrameMgr.DeActive((int)ResID.UI_FriendsInfo, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.FRIEND_TO_WAR_FRAME, false);
         }
 
         public void CancelConfirm()
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)ResID.UI_FriendsInfo, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.FRIEND_TO_WAR_FRAME, false);
         }
 
         public override void Active()

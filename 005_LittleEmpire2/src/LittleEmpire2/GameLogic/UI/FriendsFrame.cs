@@ -105,7 +105,7 @@ namespace LittleEmpire2.GameLogic.UI
             base.Active();
             mTabIndex = 0;
             // The list component is looked up on each open, before Refresh uses it on tab 0.
-            mTableView = m_trsGUIRoot.GetComponentInChildren<InfiniteListPopulator>();
+            mTableView = rootObject.GetComponentInChildren<InfiniteListPopulator>();
             Refresh();
         }
 
@@ -181,14 +181,14 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleRequestMsg(GUIMsg handleMsg)
         {
-            App.CurGame.GUIFrameMgr.Active((int)ResID.UI_Request);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.REQUEST_LIST_FRAME);
         }
 
         private void HandleFriendInfoMsg(GUIMsg handleMsg)
         {
             FriendInfoMsg msg = handleMsg as FriendInfoMsg;
             PlayerInteractionFrame playerInteractionFrame =
-                    App.CurGame.GUIFrameMgr.GetFrame((int)ResID.UI_PlayerInteraction) as PlayerInteractionFrame;
+                    App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.PLAYER_INTERACTION_FRAME) as PlayerInteractionFrame;
 
             // The interaction frame tells the source apart by friendType: 0 is a friend, 1 is a
             // nearby player, 2 is an invited user. Each source reads its id and name from a
@@ -197,38 +197,38 @@ namespace LittleEmpire2.GameLogic.UI
             playerInteractionFrame.friendType = 0;
             playerInteractionFrame.friendName = msg.friend.user.name;
 
-            App.CurGame.GUIFrameMgr.Active((int)ResID.UI_PlayerInteraction);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.PLAYER_INTERACTION_FRAME);
         }
 
         private void HandleAroundPlayerInfoMsg(GUIMsg handleMsg)
         {
             AroundPlayerInfoMsg msg = handleMsg as AroundPlayerInfoMsg;
             PlayerInteractionFrame playerInteractionFrame =
-                    App.CurGame.GUIFrameMgr.GetFrame((int)ResID.UI_PlayerInteraction) as PlayerInteractionFrame;
+                    App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.PLAYER_INTERACTION_FRAME) as PlayerInteractionFrame;
 
             playerInteractionFrame.friendId = msg.friend.userProfile.id;
             playerInteractionFrame.friendType = 1;
             playerInteractionFrame.friendName = msg.friend.userProfile.name;
 
-            App.CurGame.GUIFrameMgr.Active((int)ResID.UI_PlayerInteraction);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.PLAYER_INTERACTION_FRAME);
         }
 
         private void HandleInviteUserInfoMsg(GUIMsg handleMsg)
         {
             InviteUserInfoMsg msg = handleMsg as InviteUserInfoMsg;
             PlayerInteractionFrame playerInteractionFrame =
-                    App.CurGame.GUIFrameMgr.GetFrame((int)ResID.UI_PlayerInteraction) as PlayerInteractionFrame;
+                    App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.PLAYER_INTERACTION_FRAME) as PlayerInteractionFrame;
 
             playerInteractionFrame.friendId = msg.inviteUser.user.id;
             playerInteractionFrame.friendType = 2;
             playerInteractionFrame.friendName = msg.inviteUser.user.name;
 
-            App.CurGame.GUIFrameMgr.Active((int)ResID.UI_PlayerInteraction);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.PLAYER_INTERACTION_FRAME);
         }
 
         private void HandleCloseFriendsMsg(GUIMsg handleMsg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)ResID.UI_Friends, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.FRIENDS_FRAME, false);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace LittleEmpire2.GameLogic.UI
             Instance = this;
             needBlock = true;
             // The resource bar is switched off by type even though needResBar is set to true.
-            needResBarType = ENeedResBarType.eNotNeed;
+            useResBarType = ENeedResBarType.eNotNeed;
             needResBar = true;
         }
 
@@ -51,7 +51,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseFundFrame(GUIMsg handledMsg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)ResID.UI_Fund, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.FUND_FRAME, false);
             App.Sound.Play(AudioResources.bubble, false, false, 1.0f);
         }
     }

@@ -10,179 +10,179 @@ namespace LittleEmpire2.GameLogic.UI
 {
     public class GUIFrameID
     {
-        public const int MAINUIFRAME = 1;
-        public const int MAPFRAME = 2;
+        public const int MESSAGE_BOX_FRAME = 1;
+        public const int LOADING_FRAME = 2;
         public const int EMPIREITEMBOX = 3;
         public const int BuildingItemBOX = 4;
-        public const int LEFTTIPBOX = 5;
-        public const int BOTTOMLEFTTIP = 6;
-        public const int WAITINGFRAME = 7;
-        public const int HEROESMANAGEFRAME = 8;
+        public const int MAIN_UI_FRAME = 5;
+        public const int BUILDING_MENU_CREATE_FRAME = 6;
+        public const int BUILDING_MENU_SELECT_FRAME = 7;
+        public const int HARVEST_MENU_FRAME = 8;
 
-        public const int EQUIPMENTFRAME = 10;
-        public const int EQUIPMENT_INFO_BOX = 11;
-        public const int BUILDINGINFOBOX = 12;
-        public const int BUILDINGUpgradeFRAME = 13;
-        public const int RESEARCHFRAME = 14;
-        public const int LEVEL_UP_BOX = 15;
-        public const int SHOPFRAME = 16;
-        public const int ITEMINFOBOX = 17;
-        public const int AFFIRMFRAME = 18;
-        public const int FORGEFACTORYFRAME = 19;
-        public const int FORGEFRAME = 20;
-        public const int FRAMEINFOBOX = 21;
-        public const int HERODETAILFRAME = 22;
-        public const int HERO_HELPERFRAME = 23;
-        public const int HERO_TIPFRAME = 24;
-        public const int ALLPLAYERSFRAME = 25;
-        public const int PLAYERITEMINFO = 26;
-        public const int SOLDIERFRAME = 27;
-        public const int SOLDIER_RECRUITMENT_INFO = 28;
-        public const int SOLDIER_RECRUITMENT_INTENSIFY = 29;
-        public const int SOLDIERUPGRADEFRAME = 30;
-        public const int SOLDIERUPGRADEINFO = 31;
-        public const int SOLDIERUPGRADEINTENSIFY = 32;
-        public const int SCIENCEUPINFO = 33;
-        public const int BUILDING_UP_INFO_FRAME = 34;
-        public const int EMPIRENAMEINPUTBOX = 35;
-        public const int SETTINGFRAME = 36;
-        public const int SETNAMEFRAME = 37;
-        public const int FRIENDSFRAME = 38;
-        public const int LOAD_SAVED_GAME_WIDGET = 39;
-        public const int GAMEHELPWIDGET = 40;
-        public const int STARTGAMEWIDGET = 41;
-        public const int ACHIEVEMENTLISTWIDGET = 42;
-        public const int ARRESTINFOWIDGET = 43;
-        public const int COMBAT_FRAME = 44;
-        public const int INDISTINCTWIDGET = 45;
-        public const int INDISTINCT_INFO_WIDGET = 46;
-        public const int PLAYEROUTCOMEFRAME = 47;
-        public const int ARREST_REFRESH_BOX = 48;
-        public const int FRIENDINFOBOX = 49;
-        public const int LINKHERO_FRAME = 50;
-        public const int LINKHERO_INFOBOX = 51;
-        public const int FRIENDAROUNDFRAME = 52;
-        public const int WIDGETFRAME = 53;
-        public const int WARNTIPFRAME = 54;
-        public const int FRIENDS_REQUEST_NEW_INFO = 55;
-        public const int VITORYFRAME = 56;
-        public const int MAINASSETBARIDBOX = 57;
-        public const int TASKTOASTFRAME = 58;
-        public const int TIPWINDOW = 59;
-        public const int OFFLINELOADSTATEFRAME = 60;
-        public const int BOOSTWIDEBOX = 61;
-        public const int FRAMELOADINFOBOX = 62;
-        public const int DOMAINWARINFOFRAME = 63;
-        public const int BATTLELISTFRAME = 64;
-        public const int ADVENTUREPREFRAME = 65;
-        public const int ADVENTURERESULTFRAME = 66;
-        public const int ADVENTURECHOICEOPTIONWIDGET = 67;
-        public const int MSG_FRAME = 68;
-        public const int INDISTINCTDETAILFRAME = 69;
-        public const int ARRESTFRAME = 70;
-        public const int WORLDMAPFRAME = 71;
-        public const int SILENCEBOXFRAME = 72;
-        public const int LOADVIEWFRAME = 73;
-        public const int INSIDEBUILDINGFRAME = 74;
-        public const int INSIDE_BUILDING_INFOFRAME = 75;
-        public const int TOPLISTFRAME = 76;
-        public const int TOPLISTINFOFRAME = 77;
-        public const int CONSUMELIGHTBOX = 78;
-        public const int HOMEINFOFRAME = 79;
-        public const int FRAMELOADFRAME = 80;
-        public const int INSIDEHARVESTFRAME = 81;
+        public const int BUILDING_LIST_FRAME = 10;
+        public const int SOLDIER_RECRUITMENT_FRAME = 11;
+        public const int SOLDIER_INFORMATION_FRAME = 12;
+        public const int SOLDIER_UPGRADE_FRAME = 13;
+        public const int SOLDIER_UPGRADE_INFORMATION_FRAME = 14;
+        public const int SCIENCE_UPGRADE_FRAME = 15;
+        public const int HERO_SCIENCE_UPGRADE_FRAME = 16;
+        public const int CITY_MAIN_UI_FRAME = 17;
+        public const int MAIL_UI_FRAME = 18;
+        public const int ARENA_FRAME = 19;
+        public const int BUILDING_UPGRADE_INFO_FRAME = 20;
+        public const int BUILDING_SELL_INFO_FRAME = 21;
+        public const int SYS_MAIL_CONTENT_FRAME = 22;
+        public const int PLAYER_MAIL_CONTENT_FRAME = 23;
+        public const int MAIL_COMPOSE_FRAME = 24;
+        public const int SOCIAL_DIALOG_FRAME = 25;
+        public const int FRIENDS_FRAME = 26;
+        public const int VISIT_USER_MAIN_FRAME = 27;
+        public const int HELP_SPEED_UP_FRAME = 28;
+        public const int PLAYER_INTERACTION_FRAME = 29;
+        public const int FIND_USER_FRAME = 30;
+        public const int EXTEND_FRIEND_FRAME = 31;
+        public const int FIGHT_HERO_FRAME = 32;
+        public const int BATTLE_LIST_FRAME = 33;
+        public const int CHALLENGE_FRAME = 34;
+        public const int TASK_LIST_FRAME = 35;
+        public const int SPEED_UP_BUILDING_FRAME = 36;
+        public const int CASTLE_FRAME = 37;
+        public const int SHOP_FRAME = 38;
+        public const int TASK_COMPLETE_FRAME = 39;
+        public const int EXPAND_TERRAIN_FRAME = 40;
+        public const int CHANGE_HEAD_FRAME = 41;
+        public const int COUNT_DOWN_UI = 42;
+        public const int NET_WAIT_UI_FRAME = 43;
+        public const int BUILDING_INFO_FRAME = 44;
+        public const int ARTIFACT_FRAME = 45;
+        public const int ARTIFACT_INFO_FRAME = 46;
+        public const int ARTIFACT_ENHANCE_FRAME = 47;
+        public const int ARTIFACT_ENHANCE_SELECTION_FRAME = 48;
+        public const int PLAYER_INFO_FRAME = 49;
+        public const int SETTING_FRAME = 50;
+        public const int HERO_ATTR_DETAIL_FRAME = 51;
+        public const int EXPAND_TERRAIN_WIN_FRAME = 52;
+        public const int ADVENTURE_LEVEL_INFO_FRAME = 53;
+        public const int BATTLE_REPORT_FRAME = 54;
+        public const int ADVENTURE_REWARD_FRAME = 55;
+        public const int RECEIVE_REWARD_FRAME = 56;
+        public const int ADVENTURE_SWEEP_RESULT_FRAME = 57;
+        public const int DECO_BUILDING_INFO_FRAME = 58;
+        public const int SCENARIO_FRAME = 59;
+        public const int EVENT_ADVENTURE_FRAME = 60;
+        public const int EVENT_ADVENTURE_LEVEL_INFO_FRAME = 61;
+        public const int ARTIFACT_WEAR_FRAME = 62;
+        public const int BUY_DIAMOND_FRAME = 63;
+        public const int VIP_INFO_FRAME = 64;
+        public const int FIRST_BUY_DIAMOND_FRAME = 65;
+        public const int ARTIFACT_ADVENTURE_LIST_FRAME = 66;
+        public const int ACTIVITY_REWARD_FRAME = 67;
+        public const int NEW_FEATURE_FRAME = 68;
+        public const int CHARGE_REWARD_FRAME = 69;
+        public const int MONTH_CARD_FRAME = 70;
+        public const int FUND_FRAME = 71;
+        public const int ELITE_ADVENTURE_LEVEL_INFO_FRAME = 72;
+        public const int FIND_FRIEND_FRAME = 73;
+        public const int REQUEST_LIST_FRAME = 74;
+        public const int ARTIFACT_MATERIAL_FRAME = 75;
+        public const int FRIEND_TO_WAR_FRAME = 76;
+        public const int EVENT_ADVENTURE_DIFFICULTY_FRAME = 77;
+        public const int ARTIFACT_MATERIAL_INFO_FRAME = 78;
+        public const int SPEAKER_TEST_FRAME = 79;
+        public const int GOLDFINGER_INFO_FRAME = 80;
+        public const int TIP_FRAME = 81;
 
-        public const int MINUIEX_START = 100;
-        public const int NPCRECRUITMENTFRAME = 101;
-        public const int PRODUCT_SPECIALTYFRAME = 102;
-        public const int PRODUCT_SPECIALTY_ITEMINFO = 103;
-        public const int FORGEINFOGETCUREQUIPEMNT = 104;
-        public const int SELLBACKINFOGETCUREQUIPMENT = 105;
-        public const int SPRIT_EQUIPMENTFRAME = 106;
+        public const int QUICK_LOGIN_FRAME = 100;
+        public const int ACCOUNT_LOGIN_FRAME = 101;
+        public const int ACCOUNT_CHANGE_PASSWORD_FRAME = 102;
+        public const int ACCOUNT_REGISTER_FRAME = 103;
+        public const int SERVER_SELECT_FRAME = 104;
+        public const int LOGINED_ACCOUNT_LIST_FRAME = 105;
+        public const int SERVER_NOTICE_FRAME = 106;
 
-        public const int MAINUIEX_END = 150;
-        public const int MAINCHATFRAME_2 = 151;
+        public const int BUNDLE_DOWNLOAD_FRAME = 150;
+        public const int VERSION_UPDATE_FRAME = 151;
 
-        public const int BATTLE_UI_START = 200;
+        public const int BISTRO_FRAME = 200;
 
-        public const int COMBAT_TIPRESULTFRAME = 201;
-        public const int RESOURCEBOX = 202;
-        public const int WIDGETRESOURCEBOX = 203;
-        public const int DRAGGABLE_GROUPBOX = 204;
+        public const int HERO_INFORMATION_FRAME = 201;
+        public const int HERO_LIST_FRAME = 202;
+        public const int HERO_INHERIT_FRAME = 203;
+        public const int HERO_EVOLVE_CONFORM_FRAME = 204;
         public const int ATTACKERBOX = 205;
-        public const int CHECKPOINTBOX = 206;
-        public const int CHECKPOINTFRAME = 207;
+        public const int EQUIP_INFORMATION_FRAME = 206;
+        public const int RECURIT_PREVIEW_FRAME = 207;
         public const int CHECKRESULTBOX = 208;
         public const int BASEFIGHTFRAME = 209;
-        public const int FIGHTOPTIONBOX = 210;
-        public const int BATTLEHEROFRAME = 211;
-        public const int COUNTDOWNBOX = 212;
-        public const int GUILDBATTLEFRAME = 213;
-        public const int COUNTDOWNFRAME = 214;
-        public const int FRIENDITEMINFO = 215;
-        public const int INFOWITHVERTICALTAB = 216;
-        public const int RESBOARD = 217;
-        public const int APPENDATTRIBUTEWIDGET = 218;
-        public const int HEROVIEWQUALITYWIDGET = 220;
-        public const int HEROSKINWIDGET = 221;
-        public const int TUTIORAL_FRAME = 222;
+        public const int RECRUIT_HERO_FRAME = 210;
+        public const int RECRUIT_SOUL_FRAME = 211;
+        public const int HERO_TO_BATTLE_FRAME = 212;
+        public const int HERO_CHOOSE_FRAME = 213;
+        public const int BISTRO_LOTTERY_FRAME = 214;
+        public const int SKILL_LEVEL_UP_FRAME = 215;
+        public const int EQUIP_UPGRADE_FRAME = 216;
+        public const int EQUIP_INLAY_FRAME = 217;
+        public const int HERO_SOUL_LIST_FRAME = 218;
+        public const int GEM_INLAY_CONFIRM_FRAME = 220;
+        public const int GEM_ACQUIRE_STATCK_FRAME = 221;
+        public const int EQUIP_EVOLVE_CONFIRM_FRAME = 222;
 
-        public const int PVP_START = 300;
-        public const int SERVERLISTFRAME = 301;
-        public const int PVPTIPFRAME = 302;
-        public const int BATTLETOASTFRAME = 303;
-        public const int PVPBATTLEFRAME = 304;
-        public const int BATTLEFRAME_V1LOSE = 305;
+        public const int BATTLE_MAIN_FRAME = 300;
+        public const int BATTLE_RESULT_FRAME = 301;
+        public const int ENEMY_WARRIOR_TIPS_FRAME = 302;
+        public const int FORMATION_FRAME = 303;
+        public const int FORMATION_SET_NAME_FRAME = 304;
+        public const int ELITE_INSTANCE_INFO_FRAME = 305;
 
-        public const int NEWBIE_START = 400;
-        public const int NEWBIEFRAME = 401;
-        public const int NEWBIEFRAMEEX = 402;
-        public const int NEWBIEHERESAY = 403;
-        public const int HERODESCRIBEFRAME = 404;
-        public const int LETTERTONEWBIEFRAME = 405;
-        public const int SOLDIER_UPGRADE_WORD = 406;
-        public const int NEWBIE_TIP_FRAME = 407;
-        public const int EMPIRE_SPREAD_TIPFRAME = 408;
-        public const int GUIDE_TEMPL_WIDGET = 409;
-        public const int ATTACK_CAMP = 410;
-        public const int THIEFRAME = 411;
-        public const int MONSTERDESCRIBEFRAME = 412;
-        public const int NEWBIESKIPFRAME = 413;
-        public const int NEWBIESREENDESCRIBE = 414;
-        public const int NEWBIE_END = 499;
+        public const int BAG_FRAME = 400;
+        public const int ITEM_CONFIRM_FRAME = 401;
+        public const int EQUIP_STRENGTHEN_FRAME = 402;
+        public const int EQUIP_DECOMPOSE_FRAME = 403;
+        public const int GEM_SYNTHESIS_FRAME = 404;
+        public const int GEM_INLAY_FRAME = 405;
+        public const int EQUIP_FRAME = 406;
+        public const int GEM_FRAME = 407;
+        public const int EQUIP_CHOOSE_FRAME = 408;
+        public const int GEM_CHOOSE_FRAME = 409;
+        public const int EQUIP_SELECT_FRAME = 410;
+        public const int EQUIP_DECOMPOSE2_FRAME = 411;
+        public const int GEM_DECOMPOSE_FRAME = 412;
+        public const int GEM_SELECT_FRAME = 413;
+        public const int GEM_MAN_FRAME = 414;
+        public const int COMMON_DIALOG_FRAME = 499;
 
-        public const int BEASTRAISEFRAME = 500;
-        public const int BEASTTAMEFRAME = 501;
-        public const int FRAGMENTINFO = 502;
-        public const int BEASTTRAINFRAME = 503;
-        public const int BEASTTRAITEMINFO = 504;
+        public const int ALLIANCE_MAIN_FRAME = 500;
+        public const int ALLIANCE_LIST_FRAME = 501;
+        public const int ALLIANCE_ICON_CHOOSE_FRAME = 502;
+        public const int ALLIANCE_INFORMATION_FRAME = 503;
+        public const int ALLIANCE_MEMBER_INFO_FRAME = 504;
 
-        public const int RNG_TEHUI_FRAME = 505;
-        public const int EFFECT_ALBUM = 506;
-        public const int WELFAREFRAME = 507;
-        public const int RUNEINFOWIDGET = 601;
-        public const int COMPOSE_RUNEFRAME = 602;
-        public const int RUNEPEDIA = 605;
-        public const int RUNEPREVIEW = 606;
-        public const int RUNECOMPOSERESULTFRAME = 607;
+        public const int ALLIANCE_CREATE_FRAME = 505;
+        public const int ALLIANCE_APPLY_LIST_FRAME = 506;
+        public const int ALLIANCE_DONATE_FRAME = 507;
+        public const int LOOT_FRAME = 601;
+        public const int ARTIFACT_FRAGMENT_INFO_FRAME = 602;
+        public const int LOOT_LIST_FRAME = 605;
+        public const int ARTIFACT_SYNTHESIS_FRAME = 606;
+        public const int SCROLL_SHOW_INFO_FRAME = 607;
 
-        public const int ATELIERFRAME = 701;
-        public const int SAINTBOXFRAME = 702;
-        public const int FRAME_710 = 710;
-        public const int FRAME_715 = 715;
-        public const int FRAME_720 = 720;
-        public const int FRAME_721 = 721;
-        public const int FRAME_731 = 731;
-        public const int FRAME_741 = 741;
-        public const int FRAME_751 = 751;
-        public const int FRAME_752 = 752;
-        public const int FRAME_753 = 753;
+        public const int SHOP_COUNT_FRAME = 701;
+        public const int USE_COUNT_FRAME = 702;
+        public const int PLAYER_UPGRADE_FRAME = 710;
+        public const int ITEM_INTERACTION_UI_FRAME = 715;
+        public const int HERO_ALTAR_FRAME = 720;
+        public const int HERO_ALTAR_CHOOSE_FRAME = 721;
+        public const int DESCRIPTION_DIALOG_FRAME = 731;
+        public const int EQUIP_FRAGMENT_FRAME = 741;
+        public const int MYSTERY_SHOP_FRAME = 751;
+        public const int ARENA_SHOP_FRAME = 752;
+        public const int CREATE_NAME_FRAME = 753;
 
-        public const int FRAME_801 = 801;
-        public const int FRAME_802 = 802;
-        public const int FRAME_803 = 803;
-        public const int FRAME_804 = 804;
-        public const int FRAME_805 = 805;
+        public const int CRUSADE_FRAME = 801;
+        public const int CRUSADE_REWARD_FRAME = 802;
+        public const int CRUSADE_CONFIRM_FRAME = 803;
+        public const int CRUSADE_RESULT_FRAME = 804;
+        public const int CRUSADE_WARRIOR_RETURN_FRAME = 805;
     }
 
     /// <summary>
@@ -373,7 +373,7 @@ namespace LittleEmpire2.GameLogic.UI
             // restoring will activate the same ids twice, which Active ignores.
             foreach (int frmID in mActiveFrmList)
             {
-                if (frmID != GUIFrameID.LEFTTIPBOX)
+                if (frmID != GUIFrameID.MAIN_UI_FRAME)
                 {
                     mStoreFrmList.Add(frmID);
                 }
@@ -406,12 +406,12 @@ namespace LittleEmpire2.GameLogic.UI
                     continue;
                 }
                 // These frames are never saved and restored.
-                if (frmID == GUIFrameID.LEFTTIPBOX
-                    || frmID == GUIFrameID.SOLDIERFRAME
-                    || frmID == GUIFrameID.FRAME_803
-                    || frmID == GUIFrameID.NEWBIE_END
-                    || frmID == GUIFrameID.SILENCEBOXFRAME
-                    || frmID == GUIFrameID.WIDGETFRAME)
+                if (frmID == GUIFrameID.MAIN_UI_FRAME
+                    || frmID == GUIFrameID.VISIT_USER_MAIN_FRAME
+                    || frmID == GUIFrameID.CRUSADE_CONFIRM_FRAME
+                    || frmID == GUIFrameID.COMMON_DIALOG_FRAME
+                    || frmID == GUIFrameID.ELITE_ADVENTURE_LEVEL_INFO_FRAME
+                    || frmID == GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME)
                     continue;
 
                 frms.Add(frmID);
@@ -579,16 +579,16 @@ namespace LittleEmpire2.GameLogic.UI
             this.ClearFrameNeedRestoreStack();
             // Resetting this field together with the frame closes is part of the contract of this
             // method.
-            BuildingState.curBuildingIOCID = 0;
+            BuildingState.UIFrameIDToOpenAfterBuildingFrame = 0;
         }
 
         private void CloseNonNiewbieFrame(int frmID)
         {
             switch (frmID)
             {
-                // These tip frames stay open when other frames are closed.
-                case GUIFrameID.LEFTTIPBOX:
-                case GUIFrameID.TIPWINDOW:
+                // The main screen and the scenario stay open when other frames are closed.
+                case GUIFrameID.MAIN_UI_FRAME:
+                case GUIFrameID.SCENARIO_FRAME:
                     break;
                 default:
                     this.DeActive(frmID);
@@ -746,7 +746,7 @@ namespace LittleEmpire2.GameLogic.UI
                     }
                 }
 
-                if (guiFrm.frameID == GUIFrameID.ATELIERFRAME) {
+                if (guiFrm.frameID == GUIFrameID.SHOP_COUNT_FRAME) {
                     guiFrm.SetDepth(100);
                 }
                 guiFrm.SetPosition(curPos);
@@ -758,13 +758,13 @@ namespace LittleEmpire2.GameLogic.UI
             // The bar camera is switched only while the main UI frame is active. Otherwise the
             // camera keeps its last state.
             if (needResBar) {
-                if (MainUIFrame.mainUiFrm != null && MainUIFrame.mainUiFrm.isActived) {
-                    MainUIFrame.mainUiFrm.SetResBarTop();
+                if (MainUIFrame.Instance != null && MainUIFrame.Instance.isActived) {
+                    MainUIFrame.Instance.SetResBarTop();
                     mainAssetBarCamera.enabled = true;
                 }
             } else {
-                if (MainUIFrame.mainUiFrm != null && MainUIFrame.mainUiFrm.isActived) {
-                    MainUIFrame.mainUiFrm.SetResBarNormal();
+                if (MainUIFrame.Instance != null && MainUIFrame.Instance.isActived) {
+                    MainUIFrame.Instance.SetResBarNormal();
                     mainAssetBarCamera.enabled = false;
                 }
             }

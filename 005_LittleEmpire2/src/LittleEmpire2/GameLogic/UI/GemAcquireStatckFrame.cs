@@ -42,7 +42,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // The event can fire while this frame is hidden, so the count is refreshed only when
             // the frame is active.
-            if (App.CurGame.GUIFrameMgr.IsActive((int)ResID.UI_GemAcquireStack))
+            if (App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.GEM_ACQUIRE_STATCK_FRAME))
             {
                 CallWapperFunction("RefreshMainGemCount");
             }
@@ -76,9 +76,9 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // The UI root exists only after the frame has been loaded, and before that caching is
             // skipped.
-            if (null != mUIRoot)
+            if (null != rootObject)
             {
-                mUIRoot.GetComponent<GemAcquireStatckWrapper>().CacheGidStack();
+                rootObject.GetComponent<GemAcquireStatckWrapper>().CacheGidStack();
             }
         }
     }

@@ -26,7 +26,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             Instance = this;
             needBlock = true;
-            needResBarType = ENeedResBarType.eNeed;
+            useResBarType = ENeedResBarType.eNeed;
         }
 
         internal override void RegisterHandlers(GUIMsgMgr guiMsgMgr)
@@ -43,7 +43,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void HandleUserGemCreate(Event handledEvent)
         {
-            if (App.CurGame.GUIFrameMgr.IsActive((int)ResID.UI_Synthesize))
+            if (App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.GEM_SYNTHESIS_FRAME))
             {
                 CallWapperFunction("CheckNewItem");
             }

@@ -48,7 +48,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseGemInlay(GUIMsg handledMsg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)ResID.UI_GemInlay, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.GEM_INLAY_FRAME, false);
         }
 
         private void HandleGemInlay(GUIMsg handledMsg)
@@ -56,13 +56,13 @@ namespace LittleEmpire2.GameLogic.UI
             QuickParamMsg msg = handledMsg as QuickParamMsg;
             // The message type carries the slot index that the confirm dialog then uses.
             mSlot = msg.mType;
-            App.CurGame.GUIFrameMgr.Active((int)ResID.UI_GemInlayConfirm);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.GEM_INLAY_CONFIRM_FRAME);
         }
 
         public void InlayGemWithSlot(int slotType)
         {
             mSlot = slotType;
-            App.CurGame.GUIFrameMgr.Active((int)ResID.UI_GemInlayConfirm);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.GEM_INLAY_CONFIRM_FRAME);
         }
 
         private void HandleUnloadGem(GUIMsg handledMsg)

@@ -34,7 +34,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // Closes by its own mResID, so it works for whatever resource id the frame was created
             // with.
-            App.CurGame.GUIFrameMgr.DeActive(mResID, false);
+            App.CurGame.GUIFrameMgr.DeActive(frameID, false);
         }
     }
 }

@@ -65,19 +65,19 @@ namespace LittleEmpire2.GameLogic.UI
             PBViewUserBuyRecord bugRecord = dateSys.GetBuyRecord(goldfinnerId);
             // The purchase cap comes from ShopFrame.Instance, so the shop frame must have been
             // constructed before this runs.
-            FrameObject.GetComponent<GoldfingerInfoFrameWapper>().SetGoldfingerInfo(name, desp, (int)mojo
+            rootObject.GetComponent<GoldfingerInfoFrameWapper>().SetGoldfingerInfo(name, desp, (int)mojo
                 , godFingerItemCfg.gold
                 , ShopFrame.Instance.GetMaxBuyNumber(goldfinnerId));
         }
 
         public void SetEffect()
         {
-            FrameObject.GetComponent<GoldfingerInfoFrameWapper>().SetEffect(gold, godTitleDuration);
+            rootObject.GetComponent<GoldfingerInfoFrameWapper>().SetEffect(gold, godTitleDuration);
         }
 
         private void HandleCloseGoldfingerMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(GUIManager.GOLDFINGER_INFO_FRAME_ID, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.GOLDFINGER_INFO_FRAME, false);
         }
 
         /// <summary>

@@ -58,7 +58,7 @@ namespace LittleEmpire2.GameLogic.UI
         }
         public void ShowFrame()
         {
-            App.CurGame.GUIFrameMgr.Active(GUIManager.HERO_ALTAR_CHOOSE_FRAME_ID);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.HERO_ALTAR_CHOOSE_FRAME);
         }
         /// <summary>
         /// Cancel puts the snapshot back into the altar frame and discards the edits made in this
@@ -67,14 +67,14 @@ namespace LittleEmpire2.GameLogic.UI
         public void CloseHeroAltarFrame(GUIMsg msg)
         {
             HeroAltarFrame.Instance.RefreshSacrificeChanged(false, deepCopyAlreadyDic, deepCopySelectDic);
-            App.CurGame.GUIFrameMgr.DeActive(GUIManager.HERO_ALTAR_CHOOSE_FRAME_ID, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.HERO_ALTAR_CHOOSE_FRAME, false);
             App.Sound.Play(LittleEmpire2.Base.Sound.AudioResources.bubble, false, false);
         }
         public void ConfirmHeroAltarFrame(GUIMsg msg)
         {
             // Confirm keeps the edited selection and only asks the altar wrapper to redraw.
             HeroAltarFrame.Instance.RefreshSacrificeChanged(true, null, null);
-            App.CurGame.GUIFrameMgr.DeActive(GUIManager.HERO_ALTAR_CHOOSE_FRAME_ID, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.HERO_ALTAR_CHOOSE_FRAME, false);
 
         }
         public void SetSelectedNumber()

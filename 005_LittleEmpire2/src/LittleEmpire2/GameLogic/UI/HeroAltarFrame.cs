@@ -239,10 +239,10 @@ namespace LittleEmpire2.GameLogic.UI
         public void HeroResetSuccess(List<PBViewReward> rewardList) 
         {
             CallWapperFunction("ClearResetHero");
-            ReceiveRewardFrame receiveFrame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIManager.RECEIVE_MEAL_FRAME_ID);
+            ReceiveRewardFrame receiveFrame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.RECEIVE_REWARD_FRAME);
             receiveFrame.recieveRewards = rewardList;
             receiveFrame.Type = 2;
-            App.CurGame.GUIFrameMgr.Active(GUIManager.RECEIVE_MEAL_FRAME_ID);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.RECEIVE_REWARD_FRAME);
         }
         private void OnResetDescription(GUIMsg msg)
         { 
@@ -289,7 +289,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             else 
             {
-                App.CurGame.GUIFrameMgr.Active(GUIManager.COMMON_DIALOG_FRAME_ID);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.COMMON_DIALOG_FRAME);
                 CommonDialogFrame.Instance.dialogText = App.Multilanguage.GetMutiText("text_433");
                 // The handler is added with +=, so it is added once for each time the warning is
                 // opened.
@@ -377,7 +377,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             if (wrapperIsRefreshed)
             {
-                HeroAltarFrameWrapper wappper = frameObject.GetComponent<HeroAltarFrameWrapper>();
+                HeroAltarFrameWrapper wappper = rootObject.GetComponent<HeroAltarFrameWrapper>();
                 wappper.ManualSelectedAltar();
             }
             else 
@@ -392,7 +392,7 @@ namespace LittleEmpire2.GameLogic.UI
         }
         private void CloseHeroAltar(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(GUIManager.HERO_ALTAR_FRAME_ID, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.HERO_ALTAR_FRAME, false);
             App.Sound.Play(LittleEmpire2.Base.Sound.AudioResources.bubble, false, false);
         }
     }

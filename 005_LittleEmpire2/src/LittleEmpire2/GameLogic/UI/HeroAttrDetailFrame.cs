@@ -64,7 +64,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseHeroDetailAttrMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(GUIManager.HERO_ATTR_DETAIL_FRAME_ID, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.HERO_ATTR_DETAIL_FRAME, false);
         }
     }
 }

@@ -104,7 +104,7 @@ namespace LittleEmpire2.GameLogic.UI
             m_heroID = 0;
             m_expCount = amount;
             openModel = HeroListFrameOpenModel.eHeroExp;
-            App.CurGame.GUIFrameMgr.Active(GameUIControl.GUI_CONTROL_HEROLIST);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.HERO_LIST_FRAME);
         }
 
         public int GetRetainCount()
@@ -172,9 +172,9 @@ namespace LittleEmpire2.GameLogic.UI
             QuickParamMsg quickMsg = msg as QuickParamMsg;
             Logger.Log("Click hero inherit - index: " + quickMsg.index);
             HeroInheritFrame.heroId = quickMsg.index;
-            App.CurGame.GUIFrameMgr.Active(GameUIControl.GUI_CONTROL_HERO_INHERIT);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.HERO_INHERIT_FRAME);
             // Opens the inheritance screen before closing this list.
-            App.CurGame.GUIFrameMgr.DeActive(GameUIControl.GUI_CONTROL_HEROLIST, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.HERO_LIST_FRAME, false);
         }
 
         private void HandleSelectHeroInList(GUIMsg msg)
@@ -186,7 +186,7 @@ namespace LittleEmpire2.GameLogic.UI
             HeroInformationFrame.selectedID = quickMsg.index;
             HeroInformationFrame.selectedHero = hero;
             HeroInformationFrame.selectedListType = 1;
-            App.CurGame.GUIFrameMgr.Active(GameUIControl.GUI_CONTROL_HEROINFO);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.HERO_INFORMATION_FRAME);
         }
 
         private void HandleHeroListEvolve(GUIMsg p_msg)
@@ -205,7 +205,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseHeroList(GUIMsg p_msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(GameUIControl.GUI_CONTROL_HEROLIST, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.HERO_LIST_FRAME, false);
             App.Sound.Play(AudioResources.bubble, false, false, 1.0f);
         }
     }

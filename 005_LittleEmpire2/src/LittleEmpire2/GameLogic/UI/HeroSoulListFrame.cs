@@ -55,7 +55,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseHeroList(GUIMsg p_msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(GameUIControl.GUI_CONTROL_SOUL_HEROLIST, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.HERO_SOUL_LIST_FRAME, false);
             App.Sound.Play(LittleEmpire2.Base.Sound.AudioResources.bubble, false, false, 1.0f);
         }
 

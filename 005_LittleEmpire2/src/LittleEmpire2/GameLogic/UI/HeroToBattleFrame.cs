@@ -42,7 +42,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             Inst = this;
             m_bIsEscProcessor = true;
-            m_eResBarType = ENeedResBarType.eNotNeed;
+            useResBarType = ENeedResBarType.eNotNeed;
         }
 
         internal override void RegisterHandlers(GUIMsgMgr msgMgr)
@@ -178,7 +178,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void OnHeroModelDragFinish()
         {
-            Transform tf = frame.transform.FindChild("HeroModelPanel");
+            Transform tf = rootObject.transform.FindChild("HeroModelPanel");
             // A drag that began on a hero model item only springs the panel back to x = 0 and does
             // not change the page.
             if (App.CurGame.GUIFrameMgr.lastDragPress != null && App.CurGame.GUIFrameMgr.lastDragPress.transform.parent.name == "HeroModelPanel/Grid/HeroModelItem(Clone)")
@@ -217,7 +217,7 @@ namespace LittleEmpire2.GameLogic.UI
                 SetCurHeroData();
             }
 
-            Transform tf1 = frame.transform.FindChild("HeroListPanel");
+            Transform tf1 = rootObject.transform.FindChild("HeroListPanel");
             // Past position 6 the hero list scrolls limitEx (98) per extra slot, so position 8
             // gives an x of -196; slots 0 to 6 keep the list at its origin.
             if (curHero.pos > 6)
@@ -522,7 +522,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void OnArtDataChange(DataSysUser sys)
         {
-            if (frame != null && frame.activeSelf && curHero != null)
+            if (rootObject != null && rootObject.activeSelf && curHero != null)
             {
                 CallWapperFunction("SetHeroEquip", curHero);
                 CallWapperFunction("SetHeroData", curHero);
@@ -539,14 +539,14 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void SetOnHeroModelDragFinish()
         {
-            Transform tf = frame.transform.FindChild("HeroModelPanel");
+            Transform tf = rootObject.transform.FindChild("HeroModelPanel");
             UIScrollView uiScrollView = tf.gameObject.GetComponent<UIScrollView>();
             uiScrollView.onDragFinished = OnHeroModelDragFinish;
         }
 
         private void SetOnHeroItemDragFinish()
         {
-            Transform tf = frame.transform.FindChild("HeroListPanel");
+            Transform tf = rootObject.transform.FindChild("HeroListPanel");
             UIScrollView uiScrollView = tf.gameObject.GetComponent<UIScrollView>();
             uiScrollView.onDragFinished = OnHeroItemDragFinish;
         }
@@ -847,7 +847,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void SetCurModel()
         {
-            Transform tf = frame.transform.FindChild("HeroModelPanel");
+            Transform tf = rootObject.transform.FindChild("HeroModelPanel");
             UIScrollView uiScrollView = tf.GetComponent<UIScrollView>();
             curIndex = GetCurHeroIndex();
             SpringPanel.Begin(tf.gameObject, new Vector3(-curIndex * limit, 0, 0f), 10f);

@@ -65,7 +65,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleCloseItemConfirm(GUIMsg guiMsg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(FrameID.SteelUtilizationFrame);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ITEM_CONFIRM_FRAME);
         }
 
         private void HandleItemConfirm(GUIMsg guiMsg)

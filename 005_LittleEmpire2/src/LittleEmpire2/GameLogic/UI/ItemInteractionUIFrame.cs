@@ -17,7 +17,7 @@ namespace LittleEmpire2.GameLogic.UI
             m_Instance = this;
             NeedToDimPrevFrame = true;
             BackFrameNeedResBar = false;
-            m_eNeedResBarType = ENeedResBarType.eIgnore;
+            useResBarType = ENeedResBarType.eIgnore;
         }
 
         #region member function
@@ -37,7 +37,7 @@ namespace LittleEmpire2.GameLogic.UI
             // The indicator flag is static, so it lives on after the frame closes and holds
             // whatever the last call set.
             m_Indicator = bShowIndicator;
-            App.CurGame.GUIFrameMgr.Active((int)FrameID.RewardInfoUIFrame);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ITEM_INTERACTION_UI_FRAME);
         }
 
         #endregion
@@ -67,7 +67,7 @@ namespace LittleEmpire2.GameLogic.UI
         #region private
         private void CloseItemInteractionMsg(GUIMsg guiMsg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(FrameID.RewardInfoUIFrame);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ITEM_INTERACTION_UI_FRAME);
             // Plays the close sound after the frame is deactivated, with the same settings as the
             // other close handlers.
             EmpireAudio.Play(AudioResources.bubble, false, false, 1.0f);

@@ -37,7 +37,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseMessage(GUIMsg guiMsg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(FrameID.LoginedAccountListFrame);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.LOGINED_ACCOUNT_LIST_FRAME);
             // Closing the list returns to the account login view rather than leaving no login
             // screen.
             LoginState.ShowAccountLoginView();
@@ -55,7 +55,7 @@ namespace LittleEmpire2.GameLogic.UI
             // The local account record is updated before the server list request, so later login
             // steps read the chosen account.
             Http_Login_Sender.SendGetServerListRequest(pBViewUserAccount.email, pBViewUserAccount.password);
-            App.CurGame.GUIFrameMgr.DeActive(FrameID.LoginedAccountListFrame);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.LOGINED_ACCOUNT_LIST_FRAME);
         }
 
         public override void Active()//程序调用

@@ -69,7 +69,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // Server time updates can come in while the frame is hidden; the screen script is
             // called only while it is active.
-            if(IsActive)
+            if(isActived)
             {
                 CallWapperFunction("UpdateWarAvoidItemTime",null);
             }

@@ -20,7 +20,7 @@ namespace LittleEmpire2.GameLogic.UI
             : base(frameId)
         {
             NeedToDimPrevFrame = true;
-            m_eNeedResBarType = ENeedResBarType.eNeed;
+            useResBarType = ENeedResBarType.eNeed;
             m_Instance = this;
         }
         public override void Active()
@@ -62,9 +62,9 @@ namespace LittleEmpire2.GameLogic.UI
         public void HandleLootListMsg(List<PBViewPVPOpponent> listOrderTargets)
         {
             m_listOrderTargets = listOrderTargets;
-            if (!App.CurGame.GUIFrameMgr.IsActive(FrameID.LootListFrame))
+            if (!App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.LOOT_LIST_FRAME))
             {
-                App.CurGame.GUIFrameMgr.Active((int)FrameID.LootListFrame);
+                App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.LOOT_LIST_FRAME);
             }
             else
             {
@@ -94,7 +94,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseLootListMsg(GUIMsg guiMsg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(FrameID.LootListFrame);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.LOOT_LIST_FRAME);
             EmpireAudio.Play(AudioResources.bubble, false, false, 1.0f);
         }
         private void HandleRefreshTargetMsg(GUIMsg guiMsg)

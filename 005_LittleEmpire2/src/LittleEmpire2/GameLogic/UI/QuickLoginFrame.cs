@@ -243,9 +243,9 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public string GetLoginedUserName()
         {
-            if (null != wrapperGameObject)
+            if (null != rootObject)
             {
-                return wrapperGameObject.GetComponent<QuickLoginFrameWapper>().GetUserName();
+                return rootObject.GetComponent<QuickLoginFrameWapper>().GetUserName();
             }
             else
             {

@@ -55,7 +55,7 @@ namespace LittleEmpire2.GameLogic.UI
                 // read them from here when it opens.
                 _curDescriptionRows = rows;
                 
-                App.CurGame.GUIFrameMgr.Active(GUIManager.FRAME_OBJ_ID.ID_FRAME_DESCRIPTION);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.DESCRIPTION_DIALOG_FRAME);
             }
         }
     }

@@ -88,8 +88,8 @@ namespace LittleEmpire2.GameLogic.UI
             LittleEmpire2.GameLogic.DataSystem.DataSysLocalAccount._loginState = DataSystem.UserLoginState.eLocalAccountSwitchServer;
             // Main menu is activated before this frame is deactivated, so there is always an
             // active frame between the two.
-            App.CurGame.GUIFrameMgr.Active(GUIManager.FRAME_OBJ_ID.ID_FRAME_MAIN_MENU);
-            App.CurGame.GUIFrameMgr.DeActive(GUIManager.FRAME_OBJ_ID.ID_FRAME_SERVER_SELECT);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.QUICK_LOGIN_FRAME);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.SERVER_SELECT_FRAME);
         }
 
         /// <summary>
@@ -98,8 +98,8 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         void HandleCloseSelectServer(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.Active(GUIManager.FRAME_OBJ_ID.ID_FRAME_MAIN_MENU);
-            App.CurGame.GUIFrameMgr.DeActive(GUIManager.FRAME_OBJ_ID.ID_FRAME_SERVER_SELECT);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.QUICK_LOGIN_FRAME);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.SERVER_SELECT_FRAME);
         }
 
         public override void Active()

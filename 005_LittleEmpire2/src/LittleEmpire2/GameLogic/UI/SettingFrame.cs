@@ -52,7 +52,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleCloseSettingMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(GUIManager.FRAME_OBJ_ID.ID_FRAME_SETTING);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.SETTING_FRAME);
             App.Sound.Play(AudioResources.bubble, false, false);
             // Settings are saved only when the frame closes; toggles before that exist only in
             // memory.

@@ -44,7 +44,7 @@ namespace LittleEmpire2.GameLogic.UI
             Instance = this;
             NeedThreadUpdate = true;
             NeedUpdate = false;
-            _needResBarType = ENeedResBarType.eIgnore;
+            useResBarType = ENeedResBarType.eIgnore;
         }
 
         internal override void RegisterHandlers(GUIMsgMgr handlerMgr)
@@ -72,7 +72,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void HandleCloseShopCountMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(GUIManager.FRAME_OBJ_ID.ID_FRAME_SHOP_COUNT);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.SHOP_COUNT_FRAME);
             App.Sound.Play(AudioResources.bubble, false, false);
         }
 
@@ -129,14 +129,14 @@ namespace LittleEmpire2.GameLogic.UI
             if (itemId == (int)GlobalType.GOLD)
             {
                 // 金币购买
-                App.CurGame.GUIFrameMgr.Active(GUIManager.FRAME_OBJ_ID.ID_FRAME_MERCHANT_TRANSACTION);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.GOLDFINGER_INFO_FRAME);
                 return;
             }
             // Item and value are set before activation because Active passes _buyItemId to the
             // wrapper.
             _buyItemId = itemId;
             _buy_value = buyCostCoin;
-            App.CurGame.GUIFrameMgr.Active(GUIManager.FRAME_OBJ_ID.ID_FRAME_SHOP_COUNT);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.SHOP_COUNT_FRAME);
         }
     }
 }

@@ -27,7 +27,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             Instance = this;
             NeedThreadUpdate = true;
-            _needResBarType = ENeedResBarType.eNeed;
+            useResBarType = ENeedResBarType.eNeed;
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleCloseShopMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(GUIManager.FRAME_OBJ_ID.ID_FRAME_SHOP);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.SHOP_FRAME);
             App.Sound.Play(AudioResources.bubble, false, false);
         }
 
@@ -299,7 +299,7 @@ namespace LittleEmpire2.GameLogic.UI
         public void Refresh(int shopCategory, int jumpType = 0)
         {
             _shopCategory = shopCategory;
-            _wrapper.GetComponent<ShopFrameWrapper>().RefreshCategory(shopCategory, jumpType);
+            rootObject.GetComponent<ShopFrameWrapper>().RefreshCategory(shopCategory, jumpType);
             _backShopCategory = 0;
         }
     }

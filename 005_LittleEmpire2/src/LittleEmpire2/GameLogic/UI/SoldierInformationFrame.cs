@@ -55,7 +55,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleCloseSoldierInformation(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(GUIManager.FRAME_OBJ_ID.ID_FRAME_SOLDIER_INFORMATION);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.SOLDIER_INFORMATION_FRAME);
             // The close sound plays after deactivation, matching the other frames' close handlers.
             App.Sound.Play(AudioResources.bubble, false, false);
         }

@@ -46,7 +46,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             Instance = this;
             NeedUnCoveredByOtherFrame = true;
-            NeedNeedResBar = ENeedResBarType.eNeed;
+            useResBarType = ENeedResBarType.eNeed;
         }
 
         internal override void RegisterHandlers(GUIMsgMgr mgr)
@@ -281,7 +281,7 @@ namespace LittleEmpire2.GameLogic.UI
                 DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                 dataSysUser.mUserDataComp.usedPopulation = m_oldPopulation;
                 dataSysUser.mUserDataComp.gold = m_oldGold;
-                App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SoldierRecruitmentFrame);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SOLDIER_RECRUITMENT_FRAME);
                 m_flagCloseGUI = true;
                 App.Sound.Play(AudioResources.bubble, false);
             }
@@ -296,7 +296,7 @@ namespace LittleEmpire2.GameLogic.UI
             if (!m_flagCloseGUI)
             {
                 HttpMsgSender.Http_Building_Sender.BuildingProduceRequest(LogicObj);
-                App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SoldierRecruitmentFrame);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SOLDIER_RECRUITMENT_FRAME);
                 App.Sound.Play(AudioResources.produce4, false);
                 m_flagCloseGUI = true;
             }
@@ -318,10 +318,10 @@ namespace LittleEmpire2.GameLogic.UI
                     break;
                 }
             }
-            App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SoldierRecruitmentFrame);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SOLDIER_RECRUITMENT_FRAME);
             // Deactivate then Activate re-runs Active, which reloads both lists for the newly
             // selected unit.
-            App.CurGame.GUIFrameMgr.Active((int)EAllGUIFrame.SoldierRecruitmentFrame);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.SOLDIER_RECRUITMENT_FRAME);
         }
 
         /// <summary>
@@ -338,8 +338,8 @@ namespace LittleEmpire2.GameLogic.UI
                     break;
                 }
             }
-            App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SoldierRecruitmentFrame);
-            App.CurGame.GUIFrameMgr.Active((int)EAllGUIFrame.SoldierRecruitmentFrame);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SOLDIER_RECRUITMENT_FRAME);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.SOLDIER_RECRUITMENT_FRAME);
         }
 
         /// <summary>
@@ -349,9 +349,9 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleSoldierItemInfoMsg(GUIMsg msg)
         {
             SoldierItemInfoMsg soldierItemInfoMsg = (SoldierItemInfoMsg)msg;
-            SoldierInformationFrame soldierInformationFrame = (SoldierInformationFrame)App.CurGame.GUIFrameMgr.GetFrame((int)EAllGUIFrame.SoldierInformationFrame);
+            SoldierInformationFrame soldierInformationFrame = (SoldierInformationFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.SOLDIER_INFORMATION_FRAME);
             soldierInformationFrame.m_soldierInfo = soldierItemInfoMsg.mUnitInfo;
-            App.CurGame.GUIFrameMgr.Active((int)EAllGUIFrame.SoldierInformationFrame);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.SOLDIER_INFORMATION_FRAME);
         }
     }
 }

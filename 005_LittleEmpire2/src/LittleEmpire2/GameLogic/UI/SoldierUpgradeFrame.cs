@@ -25,7 +25,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             Instance = this;
             NeedUnCoveredByOtherFrame = true;
-            NeedNeedResBar = ENeedResBarType.eNeed;
+            useResBarType = ENeedResBarType.eNeed;
         }
 
         internal override void RegisterHandlers(GUIMsgMgr mgr)
@@ -67,7 +67,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleSoldierUpgradeCloseMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SoldierUpgradeFrame);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SOLDIER_UPGRADE_FRAME);
             App.Sound.Play(AudioResources.bubble, false);
         }
 
@@ -79,9 +79,9 @@ namespace LittleEmpire2.GameLogic.UI
         {
             SoldierUpgradeItemInfoMsg soldierUpgradeItemInfoMsg = (SoldierUpgradeItemInfoMsg)msg;
 
-            SoldierUpgradeInformationFrame soldierUpgradeInformationFrame = (SoldierUpgradeInformationFrame)App.CurGame.GUIFrameMgr.GetFrame((int)EAllGUIFrame.SoldierUpgradeInformationFrame);
+            SoldierUpgradeInformationFrame soldierUpgradeInformationFrame = (SoldierUpgradeInformationFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.SOLDIER_UPGRADE_INFORMATION_FRAME);
             soldierUpgradeInformationFrame.m_soldierInfo = soldierUpgradeItemInfoMsg.mInfo;
-            App.CurGame.GUIFrameMgr.Active((int)EAllGUIFrame.SoldierUpgradeInformationFrame);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.SOLDIER_UPGRADE_INFORMATION_FRAME);
         }
     }
 }

@@ -46,7 +46,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseSoldierUpgradeInformationMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SoldierUpgradeInformationFrame);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SOLDIER_UPGRADE_INFORMATION_FRAME);
             App.Sound.Play(AudioResources.bubble, false);
         }
 
@@ -70,10 +70,10 @@ namespace LittleEmpire2.GameLogic.UI
 
             // The request uses the building held by SoldierUpgradeFrame, so that frame must have
             // been opened first.
-            SoldierUpgradeFrame soldierUpgradeFrame = (SoldierUpgradeFrame)App.CurGame.GUIFrameMgr.GetFrame((int)EAllGUIFrame.SoldierUpgradeFrame);
+            SoldierUpgradeFrame soldierUpgradeFrame = (SoldierUpgradeFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.SOLDIER_UPGRADE_FRAME);
             Http_Building_Sender.BuildingUpgradeSoldierRequest(soldierUpgradeFrame.LogicObj);
-            App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SoldierUpgradeInformationFrame);
-            App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SoldierUpgradeFrame);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SOLDIER_UPGRADE_INFORMATION_FRAME);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SOLDIER_UPGRADE_FRAME);
         }
     }
 }

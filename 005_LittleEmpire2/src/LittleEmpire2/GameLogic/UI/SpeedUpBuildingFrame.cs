@@ -41,7 +41,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // The frame closes first, so it also closes when nothing qualifies or the purchase is
             // refused.
-            App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SpeedUpBuildingFrame);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SPEED_UP_BUILDING_FRAME);
             LogicObj building = App.CurGame.LogicSceneMgr.GetMinLeftTimeBuilding();
             if (building == null)
             {
@@ -92,7 +92,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseSpeedUpBuildingMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SpeedUpBuildingFrame);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SPEED_UP_BUILDING_FRAME);
             App.Sound.Play(AudioResources.bubble, false);
         }
     }

@@ -51,14 +51,14 @@ namespace LittleEmpire2.GameLogic.UI
         //关闭按钮事件
         private void HandleTaskCompleteOkMsg(GUIMsg a)
         {
-            App.CurGame.GUIFrameMgr.DeActive(GUIFrameIndex.TASK_COMPLETE_FRAME, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.TASK_COMPLETE_FRAME, false);
             // The upgrade flag is cleared right after InitUI so the level-up popup is shown once.
             if (PlayerUpgradeFrame.Instance.GetShowUpgradeFlag())
             {
                 PlayerUpgradeFrame.Instance.InitUI();
                 PlayerUpgradeFrame.Instance.SetShowUpgradeFlag(false);
             }
-            if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameIndex.TASK_LIST_FRAME) && TaskListFrame.Instance.isDailyTaskOpen)
+            if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.TASK_LIST_FRAME) && TaskListFrame.Instance.isDailyTaskOpen)
                 TaskListFrame.Instance.Refresh(TaskListFrame.Instance.tabIndex);
         }
 

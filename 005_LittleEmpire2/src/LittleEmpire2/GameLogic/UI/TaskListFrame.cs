@@ -121,10 +121,10 @@ namespace LittleEmpire2.GameLogic.UI
                         }
                         else
                         {
-                            var instanceInfo = (AdventureLevelInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameIndex.ADVENTURE_LEVEL_INFO_FRAME);
+                            var instanceInfo = (AdventureLevelInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME);
                             instanceInfo.levelConfig = conf;
                             instanceInfo.questType = questType;
-                            App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.ADVENTURE_LEVEL_INFO_FRAME);
+                            App.CurGame.GUIFrameMgr.Active(GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME);
                         }
                     }
                     else
@@ -145,16 +145,16 @@ namespace LittleEmpire2.GameLogic.UI
                     case (int)UITaskLinkType.BARRACK://兵種頁面
                         break;
                     case (int)UITaskLinkType.PLAYER://玩家界面
-                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.PLAYER_INFO_FRAME);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameID.PLAYER_INFO_FRAME);
                         break;
                     case (int)UITaskLinkType.FRIEND://好友界面
-                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.FRIEND_FRAME);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameID.FRIENDS_FRAME);
                         break;
                     case (int)UITaskLinkType.ALLIANCE://公會界面
-                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.ALLIANCE_INFO_FRAME);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameID.ALLIANCE_INFORMATION_FRAME);
                         break;
                     case (int)UITaskLinkType.SHOP://商城界面
-                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.SHOP_FRAME);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameID.SHOP_FRAME);
                         break;
                     case 7:
                         App.CurGame.GUIFrameMgr.Active(400);
@@ -164,11 +164,11 @@ namespace LittleEmpire2.GameLogic.UI
                             LogicObj obj = App.CurGame.LogicSceneMgr.GetFreeBarracks();
                             if (obj != null)
                             {
-                                var soldierRecruitmentFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameIndex.SOLDIER_RECRUITMENT_FRAME) as SoldierRecruitmentFrame;
+                                var soldierRecruitmentFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.SOLDIER_RECRUITMENT_FRAME) as SoldierRecruitmentFrame;
                                 soldierRecruitmentFrame.recruitBuilding = obj;
                                 DataSysSoldierRecruitment data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
                                 data.curId = obj.LogicID;
-                                App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.SOLDIER_RECRUITMENT_FRAME);
+                                App.CurGame.GUIFrameMgr.Active(GUIFrameID.SOLDIER_RECRUITMENT_FRAME);
                             }
                             else
                             {
@@ -181,11 +181,11 @@ namespace LittleEmpire2.GameLogic.UI
                             LogicObj obj = App.CurGame.LogicSceneMgr.GetFreeElfTreeHouse();
                             if (obj != null)
                             {
-                                var soldierRecruitmentFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameIndex.SOLDIER_RECRUITMENT_FRAME) as SoldierRecruitmentFrame;
+                                var soldierRecruitmentFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.SOLDIER_RECRUITMENT_FRAME) as SoldierRecruitmentFrame;
                                 soldierRecruitmentFrame.recruitBuilding = obj;
                                 DataSysSoldierRecruitment data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
                                 data.curId = obj.LogicID;
-                                App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.SOLDIER_RECRUITMENT_FRAME);
+                                App.CurGame.GUIFrameMgr.Active(GUIFrameID.SOLDIER_RECRUITMENT_FRAME);
                             }
                             else
                             {
@@ -198,7 +198,7 @@ namespace LittleEmpire2.GameLogic.UI
                     case (int)UITaskLinkType.MULTI_WORLD://多人世界
                         break;                    
                     case (int)UITaskLinkType.GEM_EXACTION://寶石開採
-                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.DIAMOND_FRAME);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameID.GEM_FRAME);
                         break;
                     case (int)UITaskLinkType.SKILL://技能界面
                         break;
@@ -207,10 +207,10 @@ namespace LittleEmpire2.GameLogic.UI
                     case (int)UITaskLinkType.KNIGHT://騎士界面
                         break;
                     case (int)UITaskLinkType.ARENA://競技場界面                        
-                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.ARENA_FRAME);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARENA_FRAME);
                         break;
                     case (int)UITaskLinkType.ORE://礦脈界面
-                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.ORE_VEINS_FRAME);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameID.GOLDFINGER_INFO_FRAME);
                         break;
                     case (int)UITaskLinkType.MAIN_UI://主界面
                         // Queues the login state behind a loading screen, which reloads the main
@@ -229,13 +229,13 @@ namespace LittleEmpire2.GameLogic.UI
                         App.CurGame.GameStateMgr.SwitchTo(GameStateID.SWITCH, chapterParam);
                         break;
                     case (int)UITaskLinkType.TWO_CARD:
-                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.TWO_CARD_FRAME);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameID.BISTRO_FRAME);
                         break;
                     case (int)UITaskLinkType.ARTIFACT:
                          {
-                             ArtifactFrame fram = (ArtifactFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameIndex.ARTIFACT_FRAME);
+                             ArtifactFrame fram = (ArtifactFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_FRAME);
                              fram.isFromTaskLink = true;
-                             App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.ARTIFACT_FRAME);
+                             App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_FRAME);
                             break;
                          }
                     case (int)UITaskLinkType.UPGRADE:
@@ -248,25 +248,25 @@ namespace LittleEmpire2.GameLogic.UI
                         if(!normalCamAI.isCompeleteCrusade)
                         {
                             normalCamAI.StartCrusade(false);
-                            App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.CRUSADE_FRAME);
+                            App.CurGame.GUIFrameMgr.Active(GUIFrameID.CRUSADE_FRAME);
                         }
                         break;
                     case (int)UITaskLinkType.CRYSTAL_SHOP:
                         UIUtils.ShowBuyDiamondFrame();
                         break;     
                     case (int)UITaskLinkType.RESOURCEREINFORM:
-                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.ELF_RESOURCEREINFORM_FRAME);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameID.HARVEST_MENU_FRAME);
                         break;                     
                     case (int)UITaskLinkType.GRABADE://夺宝界面
                         // Cleared before activation so the frame opens without refreshing its
                         // stock.
                         MysteryShopFrame.Instance.isRefresh = false;
-                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.GRABADE_FRAME);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameID.LOOT_FRAME);
                         break;
                 }
             }
             if(flag)
-                App.CurGame.GUIFrameMgr.DeActive(GUIFrameIndex.TASK_LIST_FRAME, true);
+                App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.TASK_LIST_FRAME, true);
         }
 
         public override void Active()
@@ -275,7 +275,7 @@ namespace LittleEmpire2.GameLogic.UI
             CallWapperFunction("SetTitle");
 
             // Looked up on every activation, since Refresh needs it to fill the rows.
-            listPopulator = frameObject.GetComponentInChildren<InfiniteListPopulator>();
+            listPopulator = rootObject.GetComponentInChildren<InfiniteListPopulator>();
 
             Refresh(tabIndex);
         }
@@ -385,7 +385,7 @@ namespace LittleEmpire2.GameLogic.UI
         //关闭任务界面
         private void HandleTaskListCloseMsg(GUIMsg a)
         {
-            App.CurGame.GUIFrameMgr.DeActive(GUIFrameIndex.TASK_LIST_FRAME, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.TASK_LIST_FRAME, false);
             App.Sound.Play(AudioResources.bubble);
         }
 

@@ -38,7 +38,7 @@ namespace LittleEmpire2.GameLogic.UI
             Instance = this;
             isHaveUISound = true;
             isHasMask = false;
-            needResBarType = ENeedResBarType.eIgnore;
+            useResBarType = ENeedResBarType.eIgnore;
         }
 
         internal override void RegisterHandlers(GUIMsgMgr msgMgr)
@@ -60,7 +60,7 @@ namespace LittleEmpire2.GameLogic.UI
         }
         public void HandleCloseShopCountMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(GUIFrameIndex.USE_COUNT_FRAME, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.USE_COUNT_FRAME, false);
             App.Sound.Play(AudioResources.bubble);
         }
         /// <summary>
@@ -108,7 +108,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             this.itemId = itemId;
             maxNum = maxValue;
-            App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.USE_COUNT_FRAME);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.USE_COUNT_FRAME);
         }
     }
 }

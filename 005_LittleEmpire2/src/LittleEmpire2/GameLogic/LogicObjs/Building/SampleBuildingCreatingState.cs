@@ -73,10 +73,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             data = mParent.Host.GetComp(CompConst.BLDG_DATA) as SampleBuildingDataComp;
             data.ShowGround(SampleBuildingDataComp.GROUND_BUILD);
 
-            BuildingMenuCreateFrame uif = App.CurGame.GUIFrameMgr.GetFrame(UIConst.BuildingMenuCreateFrame) as BuildingMenuCreateFrame;
+            BuildingMenuCreateFrame uif = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BUILDING_MENU_CREATE_FRAME) as BuildingMenuCreateFrame;
             uif.CurrentSampleBuildingState = mParent.Host;
             uif.ShowQuene = false;
-            uif.UIGameObj = mProduceSoldier;
+            uif.rootObject = mProduceSoldier;
 
             mUICanorma = mProduceSoldier.transform.FindChild("Camera").camera;
             mBaseTran = mProduceSoldier.transform.FindChild("Camera/Anchor/Panel/MenuPos");

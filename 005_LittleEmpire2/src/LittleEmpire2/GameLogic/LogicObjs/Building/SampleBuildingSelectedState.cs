@@ -91,7 +91,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         {
             // The data component must be fetched before ShowCurrentMenu, which reads its status.
             this.mDataComp = base.mFsm.mLogicObj.GetComp((int)EBuildingLogicConp.Data) as SampleBuildingDataComp;
-            BuildingMenuSelectFrame menuFrame = App.CurGame.GUIFrameMgr.GetFrame(FrameNames.BuildingMenuSelectFrame) as BuildingMenuSelectFrame;
+            BuildingMenuSelectFrame menuFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BUILDING_MENU_SELECT_FRAME) as BuildingMenuSelectFrame;
             // The menu is told which building is selected before its contents are chosen, so its
             // buttons act on this object.
             menuFrame.SelectedBuilding = base.mFsm.mLogicObj;
@@ -120,8 +120,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         /// </summary>
         public override void Exit()
         {
-            App.CurGame.GUIFrameMgr.DeActive(FrameNames.BuildingMenuSelectFrame, false);
-            MainUIFrame mainFrame = App.CurGame.GUIFrameMgr.GetFrame(FrameNames.Main_UI_Frame) as MainUIFrame;
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.BUILDING_MENU_SELECT_FRAME, false);
+            MainUIFrame mainFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.MAIN_UI_FRAME) as MainUIFrame;
             mainFrame.NormalState();
             base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Ground, false);
             base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Flag, false);
@@ -133,22 +133,22 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         {
             // The frame is activated before it is fetched, so the GetFrame call below finds it
             // ready to fill.
-            App.CurGame.GUIFrameMgr.Active(FrameNames.BuildingMenuSelectFrame);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.BUILDING_MENU_SELECT_FRAME);
             
-            MainUIFrame mainFrame = App.CurGame.GUIFrameMgr.GetFrame(FrameNames.Main_UI_Frame) as MainUIFrame;
+            MainUIFrame mainFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.MAIN_UI_FRAME) as MainUIFrame;
             if (mainFrame != null)
             {
                 mainFrame.ContractState();
             }
 
             // This result is used without a null check, unlike the main frame above.
-            BuildingListFrame listFrame = App.CurGame.GUIFrameMgr.GetFrame(FrameNames.BuildingListFrame) as BuildingListFrame;
-            if (listFrame.IsActive == true)
+            BuildingListFrame listFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BUILDING_LIST_FRAME) as BuildingListFrame;
+            if (listFrame.isActived == true)
             {
-                App.CurGame.GUIFrameMgr.DeActive(FrameNames.BuildingListFrame, false);
+                App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.BUILDING_LIST_FRAME, false);
             }
 
-            BuildingMenuSelectFrame menuFrame = App.CurGame.GUIFrameMgr.GetFrame(FrameNames.BuildingMenuSelectFrame) as BuildingMenuSelectFrame;
+            BuildingMenuSelectFrame menuFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BUILDING_MENU_SELECT_FRAME) as BuildingMenuSelectFrame;
             
             // A status outside these four cases leaves the menu showing whatever it showed before.
             switch (mDataComp.Data.status)

@@ -114,7 +114,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             
             // Closes by its own m_FrameID instead of an enum value, so it works under any id it
             // was built with.
-            App.CurGame.GUIFrameMgr.DeActive(m_FrameID,false);
+            App.CurGame.GUIFrameMgr.DeActive(frameID,false);
         }
 
         public override void Active()

@@ -35,7 +35,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         }
         private void OnArtifactEnhanceCloseBtn(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(m_FrameID, false);
+            App.CurGame.GUIFrameMgr.DeActive(frameID, false);
 
         }
 

@@ -42,16 +42,16 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
         private void OnCloseBtn(GUIMsg msg) 
         {
-            App.CurGame.GUIFrameMgr.DeActive(this.ID);
+            App.CurGame.GUIFrameMgr.DeActive(this.frameID);
         }
 
         private void OnConfirmBtn(GUIMsg msg) 
         {
             // The active check stops a stale confirm message from firing the callback after the
             // frame has closed.
-            if (null != onConfirm && App.CurGame.GUIFrameMgr.IsActive(this.ID))
+            if (null != onConfirm && App.CurGame.GUIFrameMgr.IsActive(this.frameID))
             {
-                var container = this.mWrapper.GetComponent<EnhanceInputSelectionContainter>();
+                var container = this.rootObject.GetComponent<EnhanceInputSelectionContainter>();
                 DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                 DataSysItem sysItem = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
 
@@ -87,7 +87,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
                 if (hasHigherQualityItem) {
                     // The mask blocks other input while the dialog is open.
-                    App.CurGame.GUIFrameMgr.Active((int)EError.MaskFrame);
+                    App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.COMMON_DIALOG_FRAME);
                     CommonDialogFrame.m_params.msg = App.Multilanguage.GetMutiText("text_328");
                     CommonDialogFrame.m_params.isNeedCancel = true;                     
 
@@ -101,7 +101,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                     };                    
                 }else{
                     onConfirm(container.SelectItemList);                
-                    App.CurGame.GUIFrameMgr.DeActive(this.ID);                                      
+                    App.CurGame.GUIFrameMgr.DeActive(this.frameID);                                      
                 }
             }
         }
@@ -117,14 +117,14 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         /// </summary>
         public void SetSelectedIDs(List<EnhanceInputSelectionContainter.SelectedEntry> selectedItems) 
         {
-             var container = this.mWrapper.GetComponent<EnhanceInputSelectionContainter>();
+             var container = this.rootObject.GetComponent<EnhanceInputSelectionContainter>();
              container.SelectItemList.Clear();
              container.SelectItemList.AddRange(selectedItems);
         }                
 
         public void ClearBlockIDs() 
         {
-            var container = this.mWrapper.GetComponent<EnhanceInputSelectionContainter>();
+            var container = this.rootObject.GetComponent<EnhanceInputSelectionContainter>();
             container.BlockedIDs.Clear();
         }
 
@@ -133,7 +133,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         /// </summary>
         public void AddBlockID(long id) 
         {
-            var container = this.mWrapper.GetComponent<EnhanceInputSelectionContainter>();
+            var container = this.rootObject.GetComponent<EnhanceInputSelectionContainter>();
             container.BlockedIDs.Add(id);
         }
     }

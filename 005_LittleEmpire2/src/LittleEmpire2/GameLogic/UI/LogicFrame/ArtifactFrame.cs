@@ -41,7 +41,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         /// </summary>
         private void OnArtifactCloseBtn(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(ID);    
+            App.CurGame.GUIFrameMgr.DeActive(frameID);    
         }
     }
 }

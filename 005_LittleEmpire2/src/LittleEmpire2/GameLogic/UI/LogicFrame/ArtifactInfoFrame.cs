@@ -60,7 +60,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         }
         private void OnArtifactCloseBtn(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(ID);    
+            App.CurGame.GUIFrameMgr.DeActive(frameID);    
         }
     }
 }

@@ -22,10 +22,10 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         public static void ShowFrame(PBViewHeroArtifact viewItem, bool showQuantity)
         {
             // The cast fails to null if the registered frame is not this type.
-            ArtifactMaterialInfoFrame frame = App.CurGame.GUIFrameMgr.GetFrame((int)EError.ArtifactMaterialInfoFrame) as ArtifactMaterialInfoFrame;
+            ArtifactMaterialInfoFrame frame = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.ARTIFACT_MATERIAL_INFO_FRAME) as ArtifactMaterialInfoFrame;
             frame.targetArtifact = viewItem;
             frame.showQuantity = showQuantity;
-            App.CurGame.GUIFrameMgr.Active((int)EError.ArtifactMaterialInfoFrame);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ARTIFACT_MATERIAL_INFO_FRAME);
         }
 
         internal override void RegisterHandlers(GUIMsgMgr msgCenter)
@@ -40,7 +40,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         }
         private void OnCloseBtn(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(this.mFrameID);
+            App.CurGame.GUIFrameMgr.DeActive(this.frameID);
         }
 
         /// <summary>

@@ -29,7 +29,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         private void OnArtifactCloseBtn(GUIMsg msg)
         {
             Logger.Log("On artifact close btn in artifact wear UI.");
-            App.CurGame.GUIFrameMgr.DeActive(mFrameID);
+            App.CurGame.GUIFrameMgr.DeActive(frameID);
         }
 
         /// <summary>

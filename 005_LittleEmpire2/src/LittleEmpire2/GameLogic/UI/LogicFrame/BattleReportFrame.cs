@@ -34,7 +34,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         void OnBRCloseBtn(GUIMsg msg)
         {
             // The close button only deactivates this frame and leaves the battle state alone.
-            App.CurGame.GUIFrameMgr.DeActive(WrapperID, false);
+            App.CurGame.GUIFrameMgr.DeActive(frameID, false);
         }
 
         override public void Active()

@@ -38,7 +38,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         {
             // Closes by this frame's own id (dmf) rather than a fixed number, so it works whatever
             // id it was built with.
-            App.CurGame.GUIFrameMgr.DeActive(dmf);
+            App.CurGame.GUIFrameMgr.DeActive(frameID);
             App.Sound.Play(AudioResources.bubble);
         }
 

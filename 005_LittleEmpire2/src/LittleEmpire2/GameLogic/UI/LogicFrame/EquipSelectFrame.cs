@@ -31,7 +31,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
         private void OnCloseBtn(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(dmf);
+            App.CurGame.GUIFrameMgr.DeActive(frameID);
         }
 
         public override void Active()

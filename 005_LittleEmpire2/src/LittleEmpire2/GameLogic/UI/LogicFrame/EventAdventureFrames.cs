@@ -20,7 +20,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             : base(depth)
         {
             m_canOpenMultiTimes = true;
-            m_NeedResBarType = ENeedResBarType.eNeed;
+            useResBarType = ENeedResBarType.eNeed;
         }
 
         internal override void RegisterHandlers(GUIMsgMgr handler)
@@ -42,7 +42,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         private void OnCloseBtn(GUIMsg msg)
         {
             // Closes by this instance's id, so other open copies stay up.
-            App.CurGame.GUIFrameMgr.DeActive(m_NeedId);
+            App.CurGame.GUIFrameMgr.DeActive(frameID);
         }
 
         public override void Active()
@@ -64,7 +64,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             : base(depth)
         {
             m_canOpenMultiTimes = true;
-            m_NeedResBarType = ENeedResBarType.eNeed;
+            useResBarType = ENeedResBarType.eNeed;
         }
 
         internal override void RegisterHandlers(GUIMsgMgr handler)
@@ -84,7 +84,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         /// </summary>
         private void OnCloseBtn(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.EVENTADVENTURELEVELINFO);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EVENT_ADVENTURE_LEVEL_INFO_FRAME);
         }
 
         public override void Active()

@@ -33,7 +33,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         private void OnCloseBtn(GUIMsg handledMsg)
         {
             // Closes through its own resource id rather than a fixed ResID.
-            App.CurGame.GUIFrameMgr.DeActive(mResID, false);
+            App.CurGame.GUIFrameMgr.DeActive(frameID, false);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         private void OnCloseBtn(GUIMsg handledMsg)
         {
             // Uses mResID, so the close follows the id passed to the constructor.
-            App.CurGame.GUIFrameMgr.DeActive(mResID, false);
+            App.CurGame.GUIFrameMgr.DeActive(frameID, false);
         }
     }
 }

@@ -38,7 +38,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         #region private
         private void OnUICloseBtn(GUIMsg guiMsg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(FrameID.MailComposeFrame);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.MAIL_COMPOSE_FRAME);
         }
 
         private void OnUISendBtn(GUIMsg guiMsg)

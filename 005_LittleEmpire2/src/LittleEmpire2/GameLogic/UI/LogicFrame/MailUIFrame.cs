@@ -38,7 +38,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         public void OnCloseMailUIFrame(GUIMsg guiMsg)
         {
             Logger.Log("MailUIFrame: Close button clicked.");
-            App.CurGame.GUIFrameMgr.DeActive(FrameID.MailUIFrame);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.MAIL_UI_FRAME);
         }
         #endregion
         #endregion

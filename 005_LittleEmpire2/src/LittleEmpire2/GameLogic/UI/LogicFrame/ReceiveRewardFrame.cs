@@ -26,7 +26,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             bSupportReturnToCity = true;
             // Rendering keeps the other frames open under it, and the resource bar is ignored.
             bCloseOtherFrameToRender = false;
-            needResourceBarType = ENeedResBarType.eIgnore;
+            useResBarType = ENeedResBarType.eIgnore;
         }
 
         internal override void RegisterHandlers(GUIMsgMgr guiMsgMgr)
@@ -44,7 +44,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         void OnReceiveRewardCloseBtn(GUIMsg msg)
         {
             // Closes by activeInstanceID rather than a fixed frame id.
-            App.CurGame.GUIFrameMgr.DeActive(activeInstanceID, false);
+            App.CurGame.GUIFrameMgr.DeActive(frameID, false);
         }
 
         public override void DeActive()

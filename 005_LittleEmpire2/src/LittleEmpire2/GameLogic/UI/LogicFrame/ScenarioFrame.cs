@@ -63,7 +63,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             {
                 App.CurGame.GUIFrameMgr.Active(5);
             }
-            App.CurGame.GUIFrameMgr.DeActive(activeInstanceID, false);
+            App.CurGame.GUIFrameMgr.DeActive(frameID, false);
         }
 
         /// <summary>

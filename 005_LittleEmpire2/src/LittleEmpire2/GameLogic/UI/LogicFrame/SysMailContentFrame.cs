@@ -54,7 +54,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
         private void OnUICloseBtn(GUIMsg a)
         {
-            App.CurGame.GUIFrameMgr.DeActive(dataSysId, false);
+            App.CurGame.GUIFrameMgr.DeActive(frameID, false);
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                         }
                         // Runs even when the response is null, so the mailbox closes on a failed
                         // request too, but the change event fires only on success.
-                        App.CurGame.GUIFrameMgr.DeActive(GUIFrameIndex.MAILBOX_FRAME, false);
+                        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.MAIL_UI_FRAME, false);
                     });
                 }
                 else
@@ -106,7 +106,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                             Logger.Log("Mail #" + this.mailItem.mailId + " remove response callback invoked.");
                             MailController.Instance.TriggerChangeEvent();
                         }
-                        App.CurGame.GUIFrameMgr.DeActive(GUIFrameIndex.MAILBOX_FRAME, false);
+                        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.MAIL_UI_FRAME, false);
                     });
                 }
             }
@@ -114,7 +114,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             {
                 Logger.Log("Mail removal canceled.");
             }
-            App.CurGame.GUIFrameMgr.DeActive(GUIFrameIndex.COMMON_DIALOG_FRAME, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                 Logger.Log("Mail set/unset favorite canceled.");
             }
             // Closes the common dialog even though this path never opened it.
-            App.CurGame.GUIFrameMgr.DeActive(GUIFrameIndex.COMMON_DIALOG_FRAME, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
         }
 
         /// <summary>
@@ -167,14 +167,14 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                 {
                     if (a1 != null)
                     {
-                        App.CurGame.GUIFrameMgr.DeActive(GUIFrameIndex.MAILBOX_FRAME, false);
+                        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.MAIL_UI_FRAME, false);
                         MailController.Instance.TriggerChangeEvent();
                         // The cast assumes the frame registered under RECEIVE_REWARD_FRAME is a
                         // ReceiveRewardFrame; rewardList must be set before Active so the frame
                         // shows it.
-                        var frame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameIndex.RECEIVE_REWARD_FRAME);
+                        var frame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.RECEIVE_REWARD_FRAME);
                         frame.rewardList = mailItem.attachments.Select(q=>q.ToViewReward()).ToList();
-                        App.CurGame.GUIFrameMgr.Active(GUIFrameIndex.RECEIVE_REWARD_FRAME);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameID.RECEIVE_REWARD_FRAME);
                         App.Sound.Play(AudioResources.reward);
                     }
                 });

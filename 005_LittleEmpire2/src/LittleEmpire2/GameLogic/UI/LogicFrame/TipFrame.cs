@@ -31,7 +31,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
         public void OnClose(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(GUIFrameIndex.TIP_FRAME, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.TIP_FRAME, false);
         }
     }
 }

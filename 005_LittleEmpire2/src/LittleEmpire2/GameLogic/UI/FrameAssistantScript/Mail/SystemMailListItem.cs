@@ -98,17 +98,17 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
             if (IsSystemMail)
             {
                 Logger.Log("Initiating SysMailContentFrame.");
-                App.CurGame.GUIFrameMgr.Active(NGUIUCFrameID.SYSMAILCONTENTFRAME);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.SYS_MAIL_CONTENT_FRAME);
 
-                SysMailContentFrame locFrame = (SysMailContentFrame)App.CurGame.GUIFrameMgr.GetFrame(NGUIUCFrameID.SYSMAILCONTENTFRAME);
+                SysMailContentFrame locFrame = (SysMailContentFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.SYS_MAIL_CONTENT_FRAME);
                 locFrame.MailItem = mailItem;
             }
             else
             {
                 Logger.Log("Initiating PlayerMailContentFrame.");
-                App.CurGame.GUIFrameMgr.Active(NGUIUCFrameID.PLAYERMAILCONTENTFRAME);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.PLAYER_MAIL_CONTENT_FRAME);
 
-                PlayerMailContentFrame locFrame = (PlayerMailContentFrame)App.CurGame.GUIFrameMgr.GetFrame(NGUIUCFrameID.PLAYERMAILCONTENTFRAME);
+                PlayerMailContentFrame locFrame = (PlayerMailContentFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.PLAYER_MAIL_CONTENT_FRAME);
                 locFrame.MailContent = mailItem;
             }
         }
