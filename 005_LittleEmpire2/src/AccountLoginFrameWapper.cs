@@ -37,8 +37,8 @@ public class AccountLoginFrameWapper : MonoBehaviour {
 		}
 		
 		AccountLoginMsg msg = new AccountLoginMsg("AccountLogin");
-		msg.account = accounttempLabel.text;
-		msg.password = input.value;
+		msg.stype = accounttempLabel.text;
+		msg.sField = input.value;
 		App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
 	}
 }

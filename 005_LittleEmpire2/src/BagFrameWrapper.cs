@@ -122,7 +122,7 @@ public class BagFrameWrapper : MonoBehaviour {
     public void ResortBag() {
         QuickParamMsg _qmsg = new QuickParamMsg("SortBag");
         // The sort direction goes out as 1 for descending and 0 for ascending.
-        _qmsg.paramInt = _descending ? 1 : 0;
+        _qmsg.quickType = _descending ? 1 : 0;
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(_qmsg);
     }
 }

@@ -142,7 +142,7 @@ public class BattleHeroItem : MonoBehaviour
         // Selecting a hero is reported on every page, including the crusade page.
         if( Info.Hero != null) {
             BattleHeroItemMsg msg = new BattleHeroItemMsg("BattleHeroItemMsg");
-            msg.Hero = Info.Hero;
+            msg.heroItemInfo = Info.Hero;
              App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg( msg );
         }
         // Filling an empty slot and the locked-slot hint are only offered outside the crusade
@@ -150,7 +150,7 @@ public class BattleHeroItem : MonoBehaviour
         if(! HeroToBattleFrame.Instance.JustPageShow){
             if(Info.IsEmpty) {
                 ActiveHeroMsg msg = new ActiveHeroMsg("ActiveHeroMsg");
-                msg.SlotIndex = Info.SlotIndex;
+                msg.heroIndex = Info.SlotIndex;
                 App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg( msg );
             }
             if(Info.IsLocked) {

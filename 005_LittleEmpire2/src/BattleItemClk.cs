@@ -24,7 +24,7 @@ public class BattleItemClk : MonoBehaviour {
             return;
         }
         LittleEmpire2.GameLogic.UI.PvpWithOtherMsg msg = new LittleEmpire2.GameLogic.UI.PvpWithOtherMsg("PvpWithOtherMsg");
-        msg.TargetInfo = this.BattleItem.GetComponent<BattleItem>().Info;
+        msg.battleItem = this.BattleItem.GetComponent<BattleItem>().Info;
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg( msg );
 
     }

@@ -61,7 +61,7 @@ public class BoxItem : MonoBehaviour
     private void OnClick()
     {
         DeleteBoxItemMsg msg = new DeleteBoxItemMsg(typeof(DeleteBoxItemMsg).Name);
-		msg.m_DeleteLobj = LObj;
+		msg.logicObj = LObj;
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
     }
 }

@@ -221,7 +221,7 @@ public class BuildingItem : MonoBehaviour
 		{
 			// 建造界面显示建造按钮
 	    	LittleEmpire2.GameLogic.UI.CreateBuildingMsg msg = new LittleEmpire2.GameLogic.UI.CreateBuildingMsg(typeof(LittleEmpire2.GameLogic.UI.CreateBuildingMsg).Name);
-			msg.m_BuildItemInfo = m_BuildItemInfo;
+			msg.buildingItem = m_BuildItemInfo;
 	        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
 		}
     }

@@ -37,8 +37,8 @@ public class BuyShopItemClk : MonoBehaviour
 		    return;
 	    }
 	    BuyShopItemMsg msg = new BuyShopItemMsg(typeof(BuyShopItemMsg).Name);
-        msg.Id = this.ShopItem.GetComponent<ShopItem>().Info.config.itemGid;
-        msg.nStoreId = this.ShopItem.GetComponent<ShopItem>().Info.nStoreId;
+        msg.itemIndex = this.ShopItem.GetComponent<ShopItem>().Info.config.itemGid;
+        msg.heroIndex = this.ShopItem.GetComponent<ShopItem>().Info.nStoreId;
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
     }
 

@@ -137,7 +137,7 @@ public class CastleSoldier : MonoBehaviour
                     m_SoldierRecruitmentInfo.ProductTime = _production.useTime;
                 }
             }
-            m_PopMsg.m_SoldierItemInfo = m_SoldierRecruitmentInfo;
+            m_PopMsg.soldierInfo = m_SoldierRecruitmentInfo;
 
             App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(m_PopMsg);
         }

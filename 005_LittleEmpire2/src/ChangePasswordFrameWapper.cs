@@ -42,9 +42,9 @@ public class ChangePasswordFrameWapper : MonoBehaviour
 
         // Param1 is the account, Param2 the old password and Param3 the new one.
         IntStringParamsMsg EmpireRename = new IntStringParamsMsg("ChangePassword");
-        EmpireRename.StringParam1 = account.text;
-        EmpireRename.StringParam2 = oldPassword.text;
-        EmpireRename.StringParam3 = password.text;
+        EmpireRename.sParam1 = account.text;
+        EmpireRename.sParam2 = oldPassword.text;
+        EmpireRename.sParam3 = password.text;
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(EmpireRename);
     }
 }

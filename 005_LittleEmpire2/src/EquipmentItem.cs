@@ -22,7 +22,7 @@ public class EquipmentItem : MonoBehaviour
     private void OnClick()
     {
         QuickParamMsg msg = new QuickParamMsg("ShowEquipmentInfomation");
-        msg.I64 = ID;
+        msg.heroId = ID;
         LittleEmpire2.App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
     }
 

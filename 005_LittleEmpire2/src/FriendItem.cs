@@ -165,13 +165,13 @@ public class FriendItem : MonoBehaviour
         else if (UserType == 1)
         {
             var data = new AroundPlayerInfoMsg("AroundPlayerInfoMsg");
-            data.ap = AInfo;
+            data.friendInfo = AInfo;
             App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(data);
         }
         else if (UserType == 2)
         {
             var data = new InviteUserInfoMsg("InviteUserInfoMsg");
-            data.uInfo = IInfo;
+            data.friendInfo = IInfo;
             App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(data);
         }
     }

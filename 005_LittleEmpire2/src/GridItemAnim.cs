@@ -56,7 +56,7 @@ public class GridItemAnim : MonoBehaviour
                 if (!this.Frm.GetComponent<SoldierItem>().Info.isEmpty)
                 {
                     SoldierItemMsg msg = new SoldierItemMsg("SoldierItemMsg");
-                    msg.item = this.Frm.GetComponent<SoldierItem>().Info;
+                    msg.soldierInfo = this.Frm.GetComponent<SoldierItem>().Info;
                     App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
                 }
             }

@@ -27,7 +27,7 @@ public class HarvestBtnClk : MonoBehaviour {
 
 	    // The string given to the message matches its type name.
 	    HarvestMsg msg = new HarvestMsg("HarvestMsg");
-        msg.Building = Building;
+        msg.logicObj = Building;
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
     }
 }

@@ -265,7 +265,7 @@ public class HeroChooseItem : MonoBehaviour
         if (type == HeroToFight)
         {
             HeroToFightMsg msg = new HeroToFightMsg("HeroToFightMsg");
-            msg.Info = Info;
+            msg.heroItemInfo = Info;
             App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
         }
         else if (type == HeroAltar)

@@ -205,7 +205,7 @@ public class HeroImprintItem : MonoBehaviour
             if (canRecruit)
             {
                 GameLogic.UI.QuickParamMsg msg = new GameLogic.UI.QuickParamMsg(functionName);
-                msg.IntParam = ID;                
+                msg.quickType = ID;                
                 //broadcast msg
                 App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
             }
@@ -240,9 +240,9 @@ public class HeroImprintItem : MonoBehaviour
         ImprintNum.GetComponent<UILabel>().text = leftCount.ToString();
 
         GameLogic.UI.QuickParamMsg f = new GameLogic.UI.QuickParamMsg(functionName);
-        f.IntParam = ID;
+        f.quickType = ID;
         // Sends how many fragments are selected, e.g. 5 owned and 2 left sends 3.
-        f.IntParam2 = soulCount - leftCount;
+        f.value = soulCount - leftCount;
         //broadcast msg
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(f);
     }

@@ -68,7 +68,7 @@ public class HeroInheritItem : MonoBehaviour {
     void OnClick() {
         GameLogic.UI.QuickParamMsg qpm = new GameLogic.UI.QuickParamMsg("SelectHeroInInherit");
         // Sends the unique hero id, not the config id.
-        qpm.LongParam = ID;
+        qpm.heroId = ID;
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(qpm);
         
     }

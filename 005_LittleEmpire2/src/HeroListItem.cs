@@ -432,7 +432,7 @@ public class HeroListItem : MonoBehaviour {
             }
 
             QuickParamMsg msg = new QuickParamMsg(m_FunctionName);
-            msg._long = ID;
+            msg.heroId = ID;
             App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
         }
     }

@@ -30,7 +30,7 @@ public class HeroScienceUpgradeItem : MonoBehaviour {
     void OnClick()
     {
         ScienceUpgradeItemInfoMsg msg = new ScienceUpgradeItemInfoMsg("ScienceUpgradeItemInfoMsg");
-        msg.ScienceInfo = Info;
+        msg.scienceInfo = Info;
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
     }
 }

@@ -21,7 +21,7 @@ public class HeroToBattleBtn : MonoBehaviour {
         LittleEmpire2.GameLogic.UI.HeroToFightMsg msg = new LittleEmpire2.GameLogic.UI.HeroToFightMsg("HeroToFightMsg");
         HeroChooseItem chooseItem = Item.GetComponent<HeroChooseItem>();
         // The hero info is read at click time, so it reflects the item's current binding.
-        msg._heroInfo = chooseItem.Info;
+        msg.heroItemInfo = chooseItem.Info;
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
     }
 

@@ -57,7 +57,7 @@ public class RecruitmentItem : MonoBehaviour
     private void OnClick()
     {
         RecruitmentItemMsg locMsg = new RecruitmentItemMsg("RecruitmentItemMsg");
-        locMsg.ProduceInfo = Info;
+        locMsg.soldierInfo = Info;
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(locMsg);
     }
 }

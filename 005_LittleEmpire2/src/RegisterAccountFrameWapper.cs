@@ -57,8 +57,8 @@ public class RegisterAccountFrameWapper : UnityEngine.MonoBehaviour {
 		// Registration is sent as a message named "RegisterAccount" through the frame message
 		// centre, not called directly.
 		LittleEmpire2.GameLogic.UI.AccountLoginMsg accountLoginMsg = new LittleEmpire2.GameLogic.UI.AccountLoginMsg("RegisterAccount");
-		accountLoginMsg.Account = labelAccount.text;
-		accountLoginMsg.Password = inputPassword.text;
+		accountLoginMsg.stype = labelAccount.text;
+		accountLoginMsg.sField = inputPassword.text;
 		
 		LittleEmpire2.App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg (accountLoginMsg);
 	}

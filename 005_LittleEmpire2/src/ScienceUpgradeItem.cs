@@ -73,7 +73,7 @@ public class ScienceUpgradeItem : MonoBehaviour
             return;
         }
         ScienceUpgradeItemInfoMsg locMsg = new ScienceUpgradeItemInfoMsg("ScienceUpgradeItemInfoMsg");
-        locMsg.ScienceInfo = Info;
+        locMsg.scienceInfo = Info;
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(locMsg);
     }
 }

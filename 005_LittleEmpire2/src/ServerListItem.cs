@@ -55,7 +55,7 @@ public class ServerListItem : MonoBehaviour
     void OnClick()
     {
         QuickParamMsg msg = new QuickParamMsg("SelectServer");
-        msg._id = _data.zoneId;
+        msg.quickType = _data.zoneId;
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
     }
 }

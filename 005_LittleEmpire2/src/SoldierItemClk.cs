@@ -26,7 +26,7 @@ public class SoldierItemClk : MonoBehaviour {
     {
         SoldierItemInfoMsg msg = new SoldierItemInfoMsg("SoldierItemInfoMsg");
         SoldierItem item = SoldierItem.GetComponent<SoldierItem>();
-        msg.Info = item.Info;
+        msg.soldierInfo = item.Info;
         // The SoldierItem reference must hold a SoldierItem component; Info is sent as it stands,
         // even if not yet initialised.
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);

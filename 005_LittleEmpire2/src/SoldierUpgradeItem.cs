@@ -126,7 +126,7 @@ public class SoldierUpgradeItem : MonoBehaviour {
         else
         {
             SoldierUpgradeItemInfoMsg msg = new SoldierUpgradeItemInfoMsg("SoldierUpgradeItemInfoMsg");
-            msg.UpgradeInfo = Info;
+            msg.soldierInfo = Info;
             App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
         }
     }

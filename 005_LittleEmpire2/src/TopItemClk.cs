@@ -27,7 +27,7 @@ public class TopItemClk : MonoBehaviour
         ViewHerosMsg msg = new ViewHerosMsg("ViewHerosMsg");
         // TopItem must carry a TopItem component, otherwise GetComponent returns null and this
         // line throws.
-        msg.Info = TopItem.GetComponent<TopItem>().Info;
+        msg.topListItem = TopItem.GetComponent<TopItem>().Info;
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
     }
 }

@@ -256,7 +256,7 @@ namespace LittleEmpire2.GameLogic.Operation
                 if (buildingDataComp.mPBBuilding.type == 10000002 && buildingDataComp.m_BuildingObj.m_ObjState.m_curState is SampleBuildingProduceCompleteState)
                 {
                     HarvestSelectMsg msg = new HarvestSelectMsg("HarvestSelectMsg");
-                    msg.Building = _buildingObj;
+                    msg.logicObj = _buildingObj;
                     App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
                 }
                 else

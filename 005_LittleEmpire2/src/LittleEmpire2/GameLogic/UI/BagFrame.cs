@@ -88,7 +88,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleSortBag(GUIMsg msg)
         {
             QuickParamMsg mMsg = msg as QuickParamMsg;
-            HttpItemSender.SendBagResortRequset(mMsg.iParam);            
+            HttpItemSender.SendBagResortRequset(mMsg.quickType);            
         }
         
         /// <summary>

@@ -117,7 +117,7 @@ namespace LittleEmpire2.GameLogic.UI
 				App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_LIST_FRAME, true);
 
 				PvpWithOtherMsg msg_ = msg as PvpWithOtherMsg;
-				DataSysBattleList.currentOpponentOpenId = msg_.pvpOpponent.openId;
+				DataSysBattleList.currentOpponentOpenId = msg_.battleItem.openId;
 				// -1 is set before EnterBattle so that the arena battle starts without a
 				// carried-over battle id.
 				Battle3DState.currentPvpBattleID = -1;
@@ -174,7 +174,7 @@ namespace LittleEmpire2.GameLogic.UI
 		private void HandleViewHerosMsg(GUIMsg msg)
 		{
 			ViewHerosMsg msg_ = msg as ViewHerosMsg;
-			Http_HeroManagemnet_Sender.VisitArmyLayout(msg_.battleListUser._PBUser.id);
+			Http_HeroManagemnet_Sender.VisitArmyLayout(msg_.topListItem._PBUser.id);
 		}
 
 		private void HandlePvpMsg(GUIMsg msg)

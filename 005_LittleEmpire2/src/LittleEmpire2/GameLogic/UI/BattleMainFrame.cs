@@ -440,7 +440,7 @@ namespace LittleEmpire2.GameLogic.UI
 			msgMgr.RegisterHandler (SysUtil.StringToHash ("BattleSpeedUp"), HandleBattleSpeedUp);
 			msgMgr.RegisterHandler (SysUtil.StringToHash ("BattleQuit"), HandleBattleQuit);
 			msgMgr.RegisterHandler (SysUtil.StringToHash ("BattlePlayPlayBack"), HandleBattlePlayPlayBack);
-			msgMgr.RegisterHandler(SysUtil.StringToHash(GUIAutoSpellMsg.Tag), HandleAutoSkillManaged);
+			msgMgr.RegisterHandler(SysUtil.StringToHash(GUIAutoSpellMsg.Msg), HandleAutoSkillManaged);
 			msgMgr.RegisterHandler (SysUtil.StringToHash ("BattleConfirmButton"), HandleBattleConfirmButton);
 			msgMgr.RegisterHandler (SysUtil.StringToHash ("StartChallenge"), HandleChallenge);
 			msgMgr.RegisterHandler (SysUtil.StringToHash ("ViewMyFormation"), HandleMyOtherFormation);
@@ -458,7 +458,7 @@ namespace LittleEmpire2.GameLogic.UI
 			msgMgr.UnRegisterHandler (SysUtil.StringToHash ("BattleSpeedUp"), HandleBattleSpeedUp);
 			msgMgr.UnRegisterHandler (SysUtil.StringToHash ("BattleQuit"), HandleBattleQuit);
 			msgMgr.UnRegisterHandler (SysUtil.StringToHash ("BattlePlayPlayBack"), HandleBattlePlayPlayBack);
-			msgMgr.UnRegisterHandler(SysUtil.StringToHash(GUIAutoSpellMsg.Tag), HandleAutoSkillManaged);
+			msgMgr.UnRegisterHandler(SysUtil.StringToHash(GUIAutoSpellMsg.Msg), HandleAutoSkillManaged);
 			msgMgr.UnRegisterHandler (SysUtil.StringToHash ("BattleConfirmButton"), HandleBattleConfirmButton);
 			msgMgr.UnRegisterHandler (SysUtil.StringToHash ("StartChallenge"), HandleChallenge);
 			msgMgr.UnRegisterHandler (SysUtil.StringToHash ("ViewMyFormation"), HandleMyOtherFormation);
@@ -615,7 +615,7 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			GUIAutoSpellMsg autoSpellMsg = (GUIAutoSpellMsg)msg;
 			var state = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
-			state.AutoSpellLeftSide(autoSpellMsg.autoSpell);
+			state.AutoSpellLeftSide(autoSpellMsg.open);
 		}
 		#region 发起战斗
 		void HandleBattleConfirmButton(GUIMsg msg)

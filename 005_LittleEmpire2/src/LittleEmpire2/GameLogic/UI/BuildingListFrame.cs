@@ -153,7 +153,7 @@ namespace LittleEmpire2.GameLogic.UI
             DataSysBuildingCreate bcs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BuildingCreate) as DataSysBuildingCreate;
 
             CreateBuildingMsg msg = _msg as CreateBuildingMsg;
-            BuildingCreateInfo bci = msg.bci;
+            BuildingCreateInfo bci = msg.buildingItem;
             // The branch is taken when mbSufficient is true; the two known cost types lead to the
             // shop's top-up path and close frame 10, any other type only shows a toast.
             if (bci.mCost != null && bci.mbSufficient)
@@ -228,7 +228,7 @@ namespace LittleEmpire2.GameLogic.UI
             bs.ShowAllBuildingsGrounds();
 
             //to create building operation
-            bs.ToCreateBuildingOperation(msg.bci.mBuildingType);
+            bs.ToCreateBuildingOperation(msg.buildingItem.mBuildingType);
 
             //maybe switch view
             NormalCamAI ai = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;

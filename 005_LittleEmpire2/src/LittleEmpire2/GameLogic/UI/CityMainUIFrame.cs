@@ -161,9 +161,9 @@ namespace LittleEmpire2.GameLogic.UI
         {
             Logger.LogWarning("HandleDeleteBoxItemMsg");
             DeleteBoxItemMsg item = msg as DeleteBoxItemMsg;
-            this.CallWapperFunction("DeleteBoxItem",item.tid);
+            this.CallWapperFunction("DeleteBoxItem",item.logicObj);
             DataSysBuildings dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
-            dataSysBuildings.buildingsInBag.Remove(item.tid);
+            dataSysBuildings.buildingsInBag.Remove(item.logicObj);
             Refresh();
         }
 

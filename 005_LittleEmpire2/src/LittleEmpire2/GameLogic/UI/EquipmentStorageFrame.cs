@@ -44,7 +44,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             QuickParamMsg param = msg as QuickParamMsg;
             App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_INFORMATION_FRAME);
-            Logger.Log("ShowEquipmentInfomation - index: " + param.index);
+            Logger.Log("ShowEquipmentInfomation - index: " + param.heroId);
         }
     }
 }

@@ -79,13 +79,13 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleFriendSentPowerMsg(GUIMsg handleMsg)
         {
             FriendSentPowerMsg msg = handleMsg as FriendSentPowerMsg;
-            HttpSocialSender.SendFriendPowerRequset(msg.guestId);
+            HttpSocialSender.SendFriendPowerRequset(msg.requestId);
         }
 
         private void HandleFriendGetPowerMsg(GUIMsg handleMsg)
         {
             FriendGetPowerMsg msg = handleMsg as FriendGetPowerMsg;
-            HttpSocialSender.GetFriendPowerRequset(msg.getType, msg.guestId);
+            HttpSocialSender.GetFriendPowerRequset(msg.heroUid, msg.requestId);
         }
 
         private void HandleGetAllPowerMsg(GUIMsg handleMsg)
@@ -193,9 +193,9 @@ namespace LittleEmpire2.GameLogic.UI
             // The interaction frame tells the source apart by friendType: 0 is a friend, 1 is a
             // nearby player, 2 is an invited user. Each source reads its id and name from a
             // different field.
-            playerInteractionFrame.friendId = msg.friend.user.id;
+            playerInteractionFrame.friendId = msg.friendInfo.user.id;
             playerInteractionFrame.friendType = 0;
-            playerInteractionFrame.friendName = msg.friend.user.name;
+            playerInteractionFrame.friendName = msg.friendInfo.user.name;
 
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.PLAYER_INTERACTION_FRAME);
         }
@@ -206,9 +206,9 @@ namespace LittleEmpire2.GameLogic.UI
             PlayerInteractionFrame playerInteractionFrame =
                     App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.PLAYER_INTERACTION_FRAME) as PlayerInteractionFrame;
 
-            playerInteractionFrame.friendId = msg.friend.userProfile.id;
+            playerInteractionFrame.friendId = msg.friendInfo.userProfile.id;
             playerInteractionFrame.friendType = 1;
-            playerInteractionFrame.friendName = msg.friend.userProfile.name;
+            playerInteractionFrame.friendName = msg.friendInfo.userProfile.name;
 
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.PLAYER_INTERACTION_FRAME);
         }
@@ -219,9 +219,9 @@ namespace LittleEmpire2.GameLogic.UI
             PlayerInteractionFrame playerInteractionFrame =
                     App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.PLAYER_INTERACTION_FRAME) as PlayerInteractionFrame;
 
-            playerInteractionFrame.friendId = msg.inviteUser.user.id;
+            playerInteractionFrame.friendId = msg.friendInfo.user.id;
             playerInteractionFrame.friendType = 2;
-            playerInteractionFrame.friendName = msg.inviteUser.user.name;
+            playerInteractionFrame.friendName = msg.friendInfo.user.name;
 
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.PLAYER_INTERACTION_FRAME);
         }

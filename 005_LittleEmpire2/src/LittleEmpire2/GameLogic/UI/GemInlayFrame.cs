@@ -55,7 +55,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             QuickParamMsg msg = handledMsg as QuickParamMsg;
             // The message type carries the slot index that the confirm dialog then uses.
-            mSlot = msg.mType;
+            mSlot = msg.quickType;
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.GEM_INLAY_CONFIRM_FRAME);
         }
 
@@ -69,18 +69,18 @@ namespace LittleEmpire2.GameLogic.UI
         {
             QuickParamMsg msg = handledMsg as QuickParamMsg;
             // Reads mEquip before any check, so mEquip must not be null here.
-            Logger.Log(msg.mType + "  " + mEquip.slot2Gid);
+            Logger.Log(msg.quickType + "  " + mEquip.slot2Gid);
             // Slots 0 to 3 with a gem id of 0 are empty, so a toast is shown and no request is
             // sent. A type outside 0 to 3 skips this check and is sent as is.
-            if ((msg.mType == 0 && mEquip.slot0Gid == 0) || 
-                (msg.mType == 1 && mEquip.slot1Gid == 0) || 
-                (msg.mType == 2 && mEquip.slot2Gid == 0) ||
-                (msg.mType == 3 && mEquip.slot3Gid == 0))
+            if ((msg.quickType == 0 && mEquip.slot0Gid == 0) || 
+                (msg.quickType == 1 && mEquip.slot1Gid == 0) || 
+                (msg.quickType == 2 && mEquip.slot2Gid == 0) ||
+                (msg.quickType == 3 && mEquip.slot3Gid == 0))
             {
                 UICommon.ShowToast(App.Multilanguage.GetMutiText("text_318"));
                 return;
             }
-            HttpItemSender.SendGemUnInlayRequset(mEquip.id, msg.mType);
+            HttpItemSender.SendGemUnInlayRequset(mEquip.id, msg.quickType);
         }
     }
 }

@@ -50,10 +50,10 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 return;
             }
-            Http_Building_Sender.BuildingHarvestRequest(m._objData.objId);
+            Http_Building_Sender.BuildingHarvestRequest(m.logicObj.objId);
 
             // Harvest done quickly for pretendence
-            LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj = App.CurGame.LogicSceneMgr.GetObjByServerId(m._objData.objId);
+            LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj = App.CurGame.LogicSceneMgr.GetObjByServerId(m.logicObj.objId);
             // The component may be absent or of another type; then the local countdown is left as
             // it is.
             SampleBuildingDataComp dataComp = logicObj.GetComp(ProtoID.CO_ID_BUILDING_DATA) as SampleBuildingDataComp;
@@ -76,13 +76,13 @@ namespace LittleEmpire2.GameLogic.UI
             HarvestSelectMsg m = msg as HarvestSelectMsg;
 
             // Harvest done quickly for pretendence
-            LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj = App.CurGame.LogicSceneMgr.GetObjByServerId(m._objData.objId);
+            LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj = App.CurGame.LogicSceneMgr.GetObjByServerId(m.logicObj.objId);
             SampleBuildingDataComp dataComp = logicObj.GetComp(ProtoID.CO_ID_BUILDING_DATA) as SampleBuildingDataComp;
             if (dataComp != null)
             {
                 dataComp.buildingPbColl.timeLeft = 0;
             }
-            Http_Building_Sender.BuildingHarvestRequest(m._objData.objId);
+            Http_Building_Sender.BuildingHarvestRequest(m.logicObj.objId);
 
             UICommon.ShowNetWait();
         }

@@ -170,8 +170,8 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleHeroListInherit(GUIMsg msg)
         {
             QuickParamMsg quickMsg = msg as QuickParamMsg;
-            Logger.Log("Click hero inherit - index: " + quickMsg.index);
-            HeroInheritFrame.heroId = quickMsg.index;
+            Logger.Log("Click hero inherit - index: " + quickMsg.heroId);
+            HeroInheritFrame.heroId = quickMsg.heroId;
             App.CurGame.GUIFrameMgr.Active(GUIFrameID.HERO_INHERIT_FRAME);
             // Opens the inheritance screen before closing this list.
             App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.HERO_LIST_FRAME, false);
@@ -180,10 +180,10 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleSelectHeroInList(GUIMsg msg)
         {
             QuickParamMsg quickMsg = msg as QuickParamMsg;
-            Logger.Log("select hero in hero list - index: " + quickMsg.index);
+            Logger.Log("select hero in hero list - index: " + quickMsg.heroId);
             DataSysWarrior dataMgr = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
-            PBViewHero hero = dataMgr.GetHero(quickMsg.index);
-            HeroInformationFrame.selectedID = quickMsg.index;
+            PBViewHero hero = dataMgr.GetHero(quickMsg.heroId);
+            HeroInformationFrame.selectedID = quickMsg.heroId;
             HeroInformationFrame.selectedHero = hero;
             HeroInformationFrame.selectedListType = 1;
             App.CurGame.GUIFrameMgr.Active(GUIFrameID.HERO_INFORMATION_FRAME);
@@ -193,7 +193,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             QuickParamMsg msg = p_msg as QuickParamMsg;
             DataSysWarrior dataMgr = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
-            PBViewHero hero = dataMgr.GetHeroBySoulID(msg.soulId);
+            PBViewHero hero = dataMgr.GetHeroBySoulID(msg.quickType);
             PBWarriorConf warrior = hero != null ? App.CurGame.ConfigManager.GetWarriorConf(hero.gid, 0) : null;
             // warrior is read only when hero is non-null, matching the null guard above.
             if (hero != null && hero.level < warrior.hero.evolveLevel)

@@ -68,9 +68,9 @@ namespace LittleEmpire2.GameLogic.UI
             QuickParamMsg msg = p_msg as QuickParamMsg;
             // The soul configuration must exist for msg.soulId, otherwise reading recruitHeroId
             // throws before anything is sent.
-            PBSoulFragmentConf conf = App.CurGame.ConfigManager.GetSoulConf(msg.soulId);
+            PBSoulFragmentConf conf = App.CurGame.ConfigManager.GetSoulConf(msg.quickType);
             BistroLotteryFrame.addOnGid = conf.recruitHeroId;
-            Http_HeroManagemnet_Sender.SendPBConvertSoulToHeroMessage(msg.soulId);
+            Http_HeroManagemnet_Sender.SendPBConvertSoulToHeroMessage(msg.quickType);
         }
         #endregion
     }

@@ -168,7 +168,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             ActiveHeroMsg activeHeroMsg = msg as ActiveHeroMsg;
             HeroChooseFrame.HeroInfo=null;
-            HeroChooseFrame.HeroPosition = activeHeroMsg.heroPos;
+            HeroChooseFrame.HeroPosition = activeHeroMsg.heroIndex;
             App.CurGame.GUIFrameMgr.Active(213);
         }
 
@@ -832,12 +832,12 @@ namespace LittleEmpire2.GameLogic.UI
         {
             CallWapperFunction("ShowGroup", false);
             BattleHeroItemMsg battleHeroItemMsg = msg as BattleHeroItemMsg;
-            curHero = battleHeroItemMsg.curHero;
+            curHero = battleHeroItemMsg.heroItemInfo;
             curIndex = GetCurHeroIndex();
-            CallWapperFunction("SetHeroData", battleHeroItemMsg.curHero);
-            CallWapperFunction("ShowHeroModel", battleHeroItemMsg.curHero);
-            CallWapperFunction("SetHeroEquip", battleHeroItemMsg.curHero);
-            CallWapperFunction("SetHeroSelected", battleHeroItemMsg.curHero);
+            CallWapperFunction("SetHeroData", battleHeroItemMsg.heroItemInfo);
+            CallWapperFunction("ShowHeroModel", battleHeroItemMsg.heroItemInfo);
+            CallWapperFunction("SetHeroEquip", battleHeroItemMsg.heroItemInfo);
+            CallWapperFunction("SetHeroSelected", battleHeroItemMsg.heroItemInfo);
             SetCurModel();
         }
 
@@ -900,7 +900,7 @@ namespace LittleEmpire2.GameLogic.UI
 
             DragHeroToBattleMsg dragHeroToBattleMsg = msg as DragHeroToBattleMsg;
             
-            if (dragHeroToBattleMsg.isMoveRight)
+            if (dragHeroToBattleMsg.isDragIn)
             {
                 if (curIndex >= dragPageMax - 1)
                 {

@@ -64,7 +64,7 @@ namespace LittleEmpire2.GameLogic.UI
         void HandleDelRequestMsg(GUIMsg msg)
         {
             DelRequestMsg xMsg = msg as DelRequestMsg;
-            HttpSocialSender.SendRejectInviteRequset(new List<long>(){ xMsg.inviteID });
+            HttpSocialSender.SendRejectInviteRequset(new List<long>(){ xMsg.requestId });
         }
 
         public override void Active()

@@ -82,7 +82,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             DataSysLocalAccount localAccount = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
             QuickParamMsg tempMsg = msg as QuickParamMsg;
-            localAccount._curServerSelect = tempMsg.zoneId;
+            localAccount._curServerSelect = tempMsg.quickType;
             // Login state is marked as a server switch before the main menu opens, so the menu
             // treats the next login as a change of server.
             LittleEmpire2.GameLogic.DataSystem.DataSysLocalAccount._loginState = DataSystem.UserLoginState.eLocalAccountSwitchServer;

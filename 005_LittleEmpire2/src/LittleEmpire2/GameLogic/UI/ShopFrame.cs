@@ -250,10 +250,10 @@ namespace LittleEmpire2.GameLogic.UI
         {
             BuyShopItemMsg buyShopItemMsg = msg as BuyShopItemMsg;
 
-            int maxBuyNumer = GetMaxBuyNumber(buyShopItemMsg._buyItemId);
+            int maxBuyNumer = GetMaxBuyNumber(buyShopItemMsg.itemIndex);
             if (maxBuyNumer > 0)
             {
-                ShowCountFrame((int)ShopCountFrame.BUY_MOJO, buyShopItemMsg._buyItemId, buyShopItemMsg.number, maxBuyNumer);
+                ShowCountFrame((int)ShopCountFrame.BUY_MOJO, buyShopItemMsg.itemIndex, buyShopItemMsg.heroIndex, maxBuyNumer);
             }
             else
             {

@@ -156,7 +156,7 @@ namespace LittleEmpire2.GameLogic.UI
             SoldierItemMsg soldierItemMsg = (SoldierItemMsg)msg;
             MessageBoxFrame messageBoxFrame = (MessageBoxFrame)App.CurGame.GUIFrameMgr.GetFrame(1);
             // Gold is only compared against the cost here; it is not deducted in this method.
-            if (dataSysUser.mUserDataComp.gold < soldierItemMsg.mUnitData.mCost)
+            if (dataSysUser.mUserDataComp.gold < soldierItemMsg.soldierInfo.mCost)
             {
                 ShopFrame.Instance.DealInsufficientGold();
                 return;
@@ -164,7 +164,7 @@ namespace LittleEmpire2.GameLogic.UI
             // Population left = max population minus used population. The batch must fit entirely;
             // an exact fit is allowed.
             if(dataSysUser.GetMaxPopulation() - dataSysUser.mUserDataComp.usedPopulation < 
-                soldierItemMsg.mUnitData.mPopulationCost)
+                soldierItemMsg.soldierInfo.mPopulationCost)
             {
                 string message = App.Multilanguage.GetMutiText("text_186");
                 UICommon.ShowToast(message);
@@ -183,32 +183,32 @@ namespace LittleEmpire2.GameLogic.UI
             SoldierRecruitmentUnit soldierRecruitmentUnit = dataSysSoldierRecruitment.mUnits[dataSysSoldierRecruitment.mCurSoldierRecruitmentId];
             // Population is reserved locally right away; close restores the snapshot and cancel
             // subtracts it again.
-            dataSysUser.mUserDataComp.usedPopulation += soldierItemMsg.mUnitData.mPopulationCost;
+            dataSysUser.mUserDataComp.usedPopulation += soldierItemMsg.soldierInfo.mPopulationCost;
             bool flag = false;
             foreach (SoldierProduceInfo recruitment in soldierRecruitmentUnit.mRecruitmentList)
             {
                 // Entries are keyed by type and level. A match increments its batch count and adds
                 // the default soldier count.
-                if (soldierItemMsg.mUnitData.mType == recruitment.mType && soldierItemMsg.mUnitData.mLevel == recruitment.mLevel)
+                if (soldierItemMsg.soldierInfo.mType == recruitment.mType && soldierItemMsg.soldierInfo.mLevel == recruitment.mLevel)
                 {
                     flag = true;
                     recruitment.mRecruitmentCount++;
-                    recruitment.mSoldierCount += soldierItemMsg.mUnitData.mDefaultSoldierCount;
+                    recruitment.mSoldierCount += soldierItemMsg.soldierInfo.mDefaultSoldierCount;
                 }
             }
             if (!flag)
             {
                 SoldierProduceInfo soldierProduceInfo = new SoldierProduceInfo();
-                soldierProduceInfo.mType = soldierItemMsg.mUnitData.mType;
-                soldierProduceInfo.mLevel = soldierItemMsg.mUnitData.mLevel;
-                soldierProduceInfo.mSoldierCount = soldierItemMsg.mUnitData.mDefaultSoldierCount;
-                soldierProduceInfo.mAwakeningCount = soldierItemMsg.mUnitData.mDefaultSoldierCount;
-                soldierProduceInfo.mTotalSoldierCount = soldierItemMsg.mUnitData.mDefaultSoldierCount;
-                soldierProduceInfo.mUnitName = soldierItemMsg.mUnitData.mUnitName;
+                soldierProduceInfo.mType = soldierItemMsg.soldierInfo.mType;
+                soldierProduceInfo.mLevel = soldierItemMsg.soldierInfo.mLevel;
+                soldierProduceInfo.mSoldierCount = soldierItemMsg.soldierInfo.mDefaultSoldierCount;
+                soldierProduceInfo.mAwakeningCount = soldierItemMsg.soldierInfo.mDefaultSoldierCount;
+                soldierProduceInfo.mTotalSoldierCount = soldierItemMsg.soldierInfo.mDefaultSoldierCount;
+                soldierProduceInfo.mUnitName = soldierItemMsg.soldierInfo.mUnitName;
                 soldierProduceInfo.mRecruitmentCount = 1;
                 soldierProduceInfo.mBuildingId = LogicObj.ID;
-                soldierProduceInfo.mRecruitmentPopulationCost = soldierItemMsg.mUnitData.mPopulationCost;
-                soldierProduceInfo.mRecruitmentCost = soldierItemMsg.mUnitData.mCost;
+                soldierProduceInfo.mRecruitmentPopulationCost = soldierItemMsg.soldierInfo.mPopulationCost;
+                soldierProduceInfo.mRecruitmentCost = soldierItemMsg.soldierInfo.mCost;
                 soldierRecruitmentUnit.mRecruitmentList.Add(soldierProduceInfo);
             }
             RefreshRecruitment();
@@ -229,15 +229,15 @@ namespace LittleEmpire2.GameLogic.UI
             RecruitmentItemMsg recruitmentItemMsg = (RecruitmentItemMsg)msg;
             // Subtracts the population cost stored on the entry for a single batch, mirroring the
             // add in HandleSoldierItemMsg.
-            dataSysUser.mUserDataComp.usedPopulation -= recruitmentItemMsg.mUnitData.mRecruitmentPopulationCost;
+            dataSysUser.mUserDataComp.usedPopulation -= recruitmentItemMsg.soldierInfo.mRecruitmentPopulationCost;
             SoldierRecruitmentUnit soldierRecruitmentUnit = dataSysSoldierRecruitment.mUnits[dataSysSoldierRecruitment.mCurSoldierRecruitmentId];
             SoldierProduceInfo soldierProduceInfo = null;
             foreach (SoldierProduceInfo recruitment in soldierRecruitmentUnit.mRecruitmentList)
             {
-                if (recruitmentItemMsg.mUnitData.mType == recruitment.mType && recruitmentItemMsg.mUnitData.mLevel == recruitment.mLevel)
+                if (recruitmentItemMsg.soldierInfo.mType == recruitment.mType && recruitmentItemMsg.soldierInfo.mLevel == recruitment.mLevel)
                 {
                     recruitment.mRecruitmentCount--;
-                    recruitment.mSoldierCount -= recruitmentItemMsg.mUnitData.mTotalSoldierCount;
+                    recruitment.mSoldierCount -= recruitmentItemMsg.soldierInfo.mTotalSoldierCount;
                     // Only an entry that reaches zero batches is removed. It is removed after the
                     // loop because a List cannot change while a foreach runs over it.
                     if (recruitment.mRecruitmentCount == 0)
@@ -350,7 +350,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             SoldierItemInfoMsg soldierItemInfoMsg = (SoldierItemInfoMsg)msg;
             SoldierInformationFrame soldierInformationFrame = (SoldierInformationFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.SOLDIER_INFORMATION_FRAME);
-            soldierInformationFrame.m_soldierInfo = soldierItemInfoMsg.mUnitInfo;
+            soldierInformationFrame.m_soldierInfo = soldierItemInfoMsg.soldierInfo;
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.SOLDIER_INFORMATION_FRAME);
         }
     }

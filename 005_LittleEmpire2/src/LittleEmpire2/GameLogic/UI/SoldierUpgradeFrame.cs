@@ -80,7 +80,7 @@ namespace LittleEmpire2.GameLogic.UI
             SoldierUpgradeItemInfoMsg soldierUpgradeItemInfoMsg = (SoldierUpgradeItemInfoMsg)msg;
 
             SoldierUpgradeInformationFrame soldierUpgradeInformationFrame = (SoldierUpgradeInformationFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.SOLDIER_UPGRADE_INFORMATION_FRAME);
-            soldierUpgradeInformationFrame.m_soldierInfo = soldierUpgradeItemInfoMsg.mInfo;
+            soldierUpgradeInformationFrame.m_soldierInfo = soldierUpgradeItemInfoMsg.soldierInfo;
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.SOLDIER_UPGRADE_INFORMATION_FRAME);
         }
     }

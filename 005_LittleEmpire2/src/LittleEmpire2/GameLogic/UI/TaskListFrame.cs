@@ -399,7 +399,7 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
 
             TaskDetailMsg taskMsg = msg as TaskDetailMsg;
-            curTask = taskMsg.target;
+            curTask = taskMsg.taskInfo;
             if (curTask.taskType == 1 && curTask.achievementTask.status == 1)
             {
                 Http_Building_Sender.CompleteTaskRequest(curTask.achievementTask.taskId);
