@@ -69,7 +69,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// The method name is also used as the message name, but Execute skips the handler table
         /// and calls SendMessageUpwards directly.
         /// </summary>
-        public GUISendUpwardsMsg(GameObject target, string method, object param = null, [Optional, DefaultParameterValue(SendMessageOptions.DontRequireReceiver)]SendMessageOptions options) : base(method) {
+        public GUISendUpwardsMsg(GameObject target, string method, object param = null, SendMessageOptions options = SendMessageOptions.DontRequireReceiver) : base(method) {
             this.target = target;
             this.method = method;
             this.param = param;

@@ -127,7 +127,7 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		public static void ShowCommonDlg(string content, bool hasCancel = true, string titleText = "", string yesTextText = "", string noTextText = "", string checkBoxText = "", string feature1Text = "", string feature2Text = "", string cancelTextText = "", DialogEventHandler eventHandler = null, DialogFeature1EventHandler feature1EventHandler = null, DialogFeature2EventHandler feature2EventHandler = null)
 		{
-			CommonDialogFrame.Instance.SetCommonDialogInfo(content, hasCancel, titleText, yesTextText, noTextText, checkBoxText, feature1Text, feature2Text, cancelTextText, eventHandler, feature1EventHandler, feature2EventHandler);
+			CommonDialogFrame.m_Instance.SetCommonDialogInfo(content, hasCancel, titleText, yesTextText, noTextText, checkBoxText, feature1Text, feature2Text, cancelTextText, eventHandler, feature1EventHandler, feature2EventHandler);
 			App.CurGame.GUIFrameMgr.Active(499);
 		}
 
@@ -214,9 +214,9 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			if (isYes)
 			{
-                if (LittleEmpire2.GameLogic.DataSystem.DataSysNet.Instance.LastRequest != null)
+                if (LittleEmpire2.GameLogic.DataSystem.DataSysNet.instance.LastRequest != null)
 				{
-                    App.Http.Request(LittleEmpire2.GameLogic.DataSystem.DataSysNet.Instance.LastRequest);
+                    App.Http.Request(LittleEmpire2.GameLogic.DataSystem.DataSysNet.instance.LastRequest);
 				}
                 // Set even when there is no stored request to resend.
                 App.CurGame.GameStateMgr.retryAgin = true;
@@ -227,7 +227,7 @@ namespace LittleEmpire2.GameLogic.UI
 				{
 					// During bundle download the last request is resent on "no" as well, instead
 					// of returning to login.
-					App.Http.Request(LittleEmpire2.GameLogic.DataSystem.DataSysNet.Instance.LastRequest);
+					App.Http.Request(LittleEmpire2.GameLogic.DataSystem.DataSysNet.instance.LastRequest);
 					return;
 				}
 				if (!(App.CurGame.GameStateMgr.CurrentState is LittleEmpire2.GameLogic.GameState.LoginState))

@@ -1,0 +1,22 @@
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using UnityEngine;
+
+/// <summary>
+/// One reward of an activity in the activity list; its button claims it.
+/// </summary>
+public class ActivityRewardItem : MonoBehaviour
+{
+    public ActivityRewardInfo Info;
+    public UILabel DescLabel;
+
+    void InitiateByData(ActivityRewardInfo info)
+    {
+        Info = info;
+        DescLabel.text = info.Name;
+    }
+
+    public void GetReward()
+    {
+        HttpShopSender.GetActivityRewardRequest(Info.RewardID, Info.Count);
+    }
+}
