@@ -68,8 +68,8 @@ public class HeroInheritItem : MonoBehaviour {
     void OnClick() {
         GameLogic.UI.QuickParamMsg qpm = new GameLogic.UI.QuickParamMsg("SelectHeroInInherit");
         // Sends the unique hero id, not the config id.
-        qpm.LongParam = ID;
-        App.CurGame.GUIFrameMgr.MsgCenter.SendMsg(qpm);
+        qpm.heroId = ID;
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(qpm);
         
     }
 

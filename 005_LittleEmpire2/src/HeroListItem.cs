@@ -415,7 +415,7 @@ public class HeroListItem : MonoBehaviour {
     void OnClick()
     {
         // Clicks are ignored while the CARD_HERO guide step is active.
-        if (App.CurGame.GUIFrameMgr.IsActive((int)GuideConst.GuideStepEnum.CARD_HERO))
+        if (App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.RECRUIT_HERO_FRAME))
         {
             return;
         }
@@ -432,7 +432,7 @@ public class HeroListItem : MonoBehaviour {
             }
 
             QuickParamMsg msg = new QuickParamMsg(m_FunctionName);
-            msg._long = ID;
+            msg.heroId = ID;
             App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
         }
     }

@@ -55,7 +55,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseHeroList(GUIMsg p_msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(GameUIControl.GUI_CONTROL_SOUL_HEROLIST, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.HERO_SOUL_LIST_FRAME, false);
             App.Sound.Play(LittleEmpire2.Base.Sound.AudioResources.bubble, false, false, 1.0f);
         }
 
@@ -68,9 +68,9 @@ namespace LittleEmpire2.GameLogic.UI
             QuickParamMsg msg = p_msg as QuickParamMsg;
             // The soul configuration must exist for msg.soulId, otherwise reading recruitHeroId
             // throws before anything is sent.
-            PBSoulFragmentConf conf = App.CurGame.ConfigManager.GetSoulConf(msg.soulId);
+            PBSoulFragmentConf conf = App.CurGame.ConfigManager.GetSoulConf(msg.quickType);
             BistroLotteryFrame.addOnGid = conf.recruitHeroId;
-            Http_HeroManagemnet_Sender.SendPBConvertSoulToHeroMessage(msg.soulId);
+            Http_HeroManagemnet_Sender.SendPBConvertSoulToHeroMessage(msg.quickType);
         }
         #endregion
     }
