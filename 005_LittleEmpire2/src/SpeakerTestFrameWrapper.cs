@@ -1,3 +1,4 @@
+using LittleEmpire2;
 using UnityEngine;
 using System.Collections.Generic;
 using System.IO;
@@ -115,6 +116,6 @@ public class SpeakerTestFrameWrapper : MonoBehaviour {
 	}
 
     public void OnClose() {
-        App.UIManager.DeActive((int)UIType.SpeakerTestFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)UIType.SpeakerTestFrame, false);
     }
 }
