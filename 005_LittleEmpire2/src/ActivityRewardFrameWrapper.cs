@@ -186,7 +186,7 @@ public class ActivityRewardFrameWrapper : MonoBehaviour {
 		// A level rule is claimable once the user's level is at least LevelInt - 1, and claimed
 		// entries are stored as LevelInt - 1. For example, value1 "10" is claimable from level 9
 		// and counts as claimed when 9 is in the list.
-		if(userdatest.user.level+1>=LevelInt)
+		if(userdatest.MainUser.level+1>=LevelInt)
 		{
 			res =1;
 			if(activity!=null&&activity.data!=null&&activity.data.entry.Count>0&&activity.data.entry[0]!=null)

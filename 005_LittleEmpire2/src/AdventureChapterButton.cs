@@ -78,7 +78,7 @@ public class AdventureChapterButton : MonoBehaviour
     void OnUserDataChange(DataSysUser sys)
     {
         // User changes refresh only when the level differs from the one used in the last refresh.
-        if (CachedLevel != sys.BasicInfo.level && mConfig != null)
+        if (CachedLevel != sys.MainUser.level && mConfig != null)
         {
             RefreshUI();
         }             
@@ -172,7 +172,7 @@ public class AdventureChapterButton : MonoBehaviour
         NameLabel.text = App.CurGame.ConfigManager.InstanceConfig.GetInstanceName(mConfig.Id);       // 更新章节名字
         DataSysAdventure adventureData = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
         DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-        CachedLevel = userData.BasicInfo.level;
+        CachedLevel = userData.MainUser.level;
         int rank = adventureData.GetTotalLevelRank(mConfig.Id);
         int index = App.CurGame.ConfigManager.InstanceConfig.GetInstanceIndex(mConfig.Id);
         // A chapter is unlocked when its index is below CurrentUnlockChapterIndex; with an index

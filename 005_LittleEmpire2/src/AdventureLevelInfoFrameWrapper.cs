@@ -269,7 +269,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         // It also needs the VIP level or at least one sweep item.
         if (mCurrentDifficulty < mAdvSystem.GetLevelRank(mLevelConfig.levelId))
         {
-            validDifficulty = userSys.UserInfo.vip.vipLevel >= App.CurGame.ConfigManager.PbConf.globalConf.displaySweepVipLevel || GetSweepItemCount() > 0;
+            validDifficulty = userSys.MainUser.vip.vipLevel >= App.CurGame.ConfigManager.PbConf.globalConf.displaySweepVipLevel || GetSweepItemCount() > 0;
         }
         SweepButtonObj.SetActive(validDifficulty);
         SweepOnceButtonObj.SetActive(validDifficulty);
@@ -304,7 +304,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
     {
         DataSysItem itemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
         DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.UserInfo.vip.vipLevel);
+        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.MainUser.vip.vipLevel);
 
         DataSysShop shopSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
 
@@ -322,7 +322,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         {
             // 首先检查魔币够不够
             Logger.Log("Left button hit.");
-            if (userData.UserInfo.mojo < mojoRequired)
+            if (userData.MainUser.mojo < mojoRequired)
             {
                 // 这里激活DlgCommon的目的是已经从开始战斗里激活了DlgCommNo getMojoFrame
                 App.CurGame.GUIFrameMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
@@ -382,7 +382,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         {
             Logger.Log("Left button hit.");
             // 首先检查魔币够不够
-            if (userData.UserInfo.mojo < singleMojoPrice)
+            if (userData.MainUser.mojo < singleMojoPrice)
             {
                 // 这里激活DlgCommon的目的是已经从开始战斗里激活了DlgCommNo getMojoFrame
                 App.CurGame.GUIFrameMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
@@ -447,7 +447,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                 {
                     UICommon.ShowToast(App.Multilanguage.GetMutiText("text_520"));    
                 }
-                else if (userSys.UserInfo.mojo < singleMojoPrice)
+                else if (userSys.MainUser.mojo < singleMojoPrice)
                 {
                     // 这里激活DlgCommon的目的是已经从开始战斗里激活了DlgCommNo getMojoFrame
                     App.CurGame.GUIFrameMgr.DeActive(GUIMgr.INDEX_DLGCOMM, false);
@@ -517,7 +517,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
     public void Sweep(bool sweepOnce)
     {
         DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.UserInfo.vip.vipLevel);
+        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.MainUser.vip.vipLevel);
         DataSysAdventure adventureSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure) as DataSysAdventure;
 
         int sweepCountMax = adventureSys.GetLevelSweepCountLeft(mLevelConfig.levelId);
@@ -525,7 +525,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         // request falls through to the reset dialog below.
         int sweepCount = sweepOnce ? Mathf.Min(1, sweepCountMax) : sweepCountMax;
         int hasItem = GetSweepItemCount();
-        int playerLevel = userData.UserInfo.level;
+        int playerLevel = userData.MainUser.level;
 
         // The next three checks cover repeated sweeping without the VIP right, below and at or
         // above the open level, and with the VIP right but below the level. Each toast shows the
@@ -550,7 +550,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
         // Applies to single sweeps as well. A repeated sweep that reaches this check has already
         // passed the repeat level check.
-        if (userData.UserInfo.level < App.CurGame.ConfigManager.PbConf.globalConf.sweepOpenLevel)
+        if (userData.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.sweepOpenLevel)
         {
             UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_656"),App.CurGame.ConfigManager.PbConf.globalConf.sweepOpenLevel + 1));
             return;
@@ -563,7 +563,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         // count. Only the first failing condition gets its dialog or toast.
         if (mCurrentDifficulty >= validRank)
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_653"));
-        else if (userData.UserInfo.stamina < totalStanimaCost)
+        else if (userData.MainUser.stamina < totalStanimaCost)
             OnInsufficientStanima();
         else if (hasItem < sweepCount)
         {
@@ -669,7 +669,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             }
             else
             {
-                if (userSys.UserInfo.stamina < mLevelConfig.cost)
+                if (userSys.MainUser.stamina < mLevelConfig.cost)
                     OnInsufficientStanima();
                 else if (adventureSys.GetLevelCount(mLevelConfig.levelId) >= mLevelConfig.challengeCountLimit)
                     OnInsufficientChallengeCount(mCurrentDifficulty,true);

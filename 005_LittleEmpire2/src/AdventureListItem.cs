@@ -75,7 +75,7 @@ public class AdventureListItem : MonoBehaviour {
         // Set the data status
         var userDs = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         var adventureDs = (DataSysAdventure) App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
-        var levelLocked = userDs.MainPlayer.level < m_Config.RequiredLevel;
+        var levelLocked = userDs.MainUser.level < m_Config.RequiredLevel;
         // The instance lock is checked only when the player level passes, so at most one cause
         // applies.
         var instanceLocked = !levelLocked && adventureDs.IsLevelLocked(m_Config.Id);

@@ -113,7 +113,7 @@ public class AdventureUI : MonoBehaviour
 
         // The elite alert shows only in normal mode, with challenges left and the required level
         // reached.
-        EliteBattleIndicator.SetActive(normalMode && challengeCount > 0 && userData.ViewUser.level >= App.CurGame.ConfigManager.EventConfigData.globalConf.eliteInstanceOpenLevel);
+        EliteBattleIndicator.SetActive(normalMode && challengeCount > 0 && userData.MainUser.level >= App.CurGame.ConfigManager.EventConfigData.globalConf.eliteInstanceOpenLevel);
 
         EliteChallengeCountLabel.gameObject.SetActive(!normalMode);
         EliteChallengeCountLabel.text = App.Multilanguage.GetMutiText("text_552") + challengeCount;
@@ -132,9 +132,9 @@ public class AdventureUI : MonoBehaviour
         // on.
         IndicatorHeroToBattle.SetActive(false);
         var user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-        var levelConf = App.CurGame.ConfigManager.GetUserLevelConf(user.ViewUser.level);
+        var levelConf = App.CurGame.ConfigManager.GetUserLevelConf(user.MainUser.level);
         int activeCount = 0;
-        foreach (var hero in user.ViewUser.heroes)
+        foreach (var hero in user.MainUser.heroes)
         {
             if (hero.heroState == (int)ViewHeroStateType.HERO_STATE_ACTIVE)
             {
@@ -187,7 +187,7 @@ public class AdventureUI : MonoBehaviour
         var userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         // Below the opening level the toast names the level plus one, the first level at which the
         // switch is allowed.
-        if (userData.ViewUser.level < App.CurGame.ConfigManager.EventConfigData.globalConf.eliteInstanceOpenLevel)
+        if (userData.MainUser.level < App.CurGame.ConfigManager.EventConfigData.globalConf.eliteInstanceOpenLevel)
         {
             UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_1018"),
                     (App.CurGame.ConfigManager.EventConfigData.globalConf.eliteInstanceOpenLevel + 1)));

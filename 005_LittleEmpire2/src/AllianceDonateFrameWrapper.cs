@@ -56,11 +56,11 @@ public class AllianceDonateFrameWrapper : MonoBehaviour
         // Fills the amount with the player's full balance of the currency currently selected.
         if (resType == 98000002)
         {
-            Number.GetComponent<UILabel>().text = user.loginUserView.mojo.ToString();
+            Number.GetComponent<UILabel>().text = user.MainUser.mojo.ToString();
         }
         else if (resType == 98000001)
         {
-            Number.GetComponent<UILabel>().text = user.loginUserView.gold.ToString();
+            Number.GetComponent<UILabel>().text = user.MainUser.gold.ToString();
         }
     }
 

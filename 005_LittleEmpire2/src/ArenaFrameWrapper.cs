@@ -34,17 +34,17 @@ public class ArenaFrameWrapper : MonoBehaviour
     {
         DataSysUser userStaticInfo = (DataSysUser)(App.CurGame.DataSysMgr.GetDataSys(DataSysID.User));
         UILabel label = Name.GetComponent<UILabel>();
-        label.text = userStaticInfo.UserData.userInfo.name;
+        label.text = userStaticInfo.MainUser.userInfo.name;
         label = Level.GetComponent<UILabel>();
-        label.text = userStaticInfo.UserData.level.ToString();
+        label.text = userStaticInfo.MainUser.level.ToString();
         label = Attack.GetComponent<UILabel>();
         // Arena data is read without a null check, unlike the shop's Update, so it must be loaded
         // first.
-        label.text = userStaticInfo.UserData.arena.attackNum.ToString();
+        label.text = userStaticInfo.MainUser.arena.attackNum.ToString();
         label = Defense.GetComponent<UILabel>();
-        label.text = userStaticInfo.UserData.arena.defenceNum.ToString();
+        label.text = userStaticInfo.MainUser.arena.defenceNum.ToString();
         label = Rank.GetComponent<UILabel>();
-        label.text = userStaticInfo.UserData.arena.rank.ToString();
+        label.text = userStaticInfo.MainUser.arena.rank.ToString();
         label = RankNo.GetComponent<UILabel>();
         label = RankReward.GetComponent<UILabel>();
     }

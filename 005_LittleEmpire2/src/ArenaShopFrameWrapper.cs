@@ -32,9 +32,9 @@ public class ArenaShopFrameWrapper : MonoBehaviour
         // Polled every frame so the score label follows arena data, and is skipped while that data
         // is not loaded.
         DataSysUser userStaticInfo = (DataSysUser)(App.CurGame.DataSysMgr.GetDataSys(DataSysID.User));
-        if (userStaticInfo.UserData.arena != null)
+        if (userStaticInfo.MainUser.arena != null)
         {
-            Score.text = userStaticInfo.UserData.arena.score.ToString();
+            Score.text = userStaticInfo.MainUser.arena.score.ToString();
         }
     }
 
@@ -63,7 +63,7 @@ public class ArenaShopFrameWrapper : MonoBehaviour
     private void RefreshBuyBattleShopItem()
     {
         DataSysUser userStaticInfo = (DataSysUser)(App.CurGame.DataSysMgr.GetDataSys(DataSysID.User));
-        Score.text = userStaticInfo.UserData.arena.score.ToString();
+        Score.text = userStaticInfo.MainUser.arena.score.ToString();
 
         foreach (KeyValuePair<int, GameObject> pair in shopObjs)
         {
@@ -85,7 +85,7 @@ public class ArenaShopFrameWrapper : MonoBehaviour
         Dictionary<int, PBArenaShopConf> bShopDic = App.CurGame.ConfigManager.GetBattleShopDic();
 
         DataSysUser userStaticInfo = (DataSysUser)(App.CurGame.DataSysMgr.GetDataSys(DataSysID.User));
-        List<PBViewUserBuyRecord> records = userStaticInfo.UserData.buyRecord;
+        List<PBViewUserBuyRecord> records = userStaticInfo.MainUser.buyRecord;
         // ToDictionary throws if two buy records share a gid.
         Dictionary<int, PBViewUserBuyRecord> buyRecordDict = records.ToDictionary(a => a.gid);
         foreach (KeyValuePair<int, PBArenaShopConf> pair in bShopDic)

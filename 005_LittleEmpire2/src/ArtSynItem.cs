@@ -256,7 +256,7 @@ public class ArtSynItem : LotteryItem {
 		}
 		
 		DataSysUser user = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-		System.Collections.Generic.List<PBViewArtifactFragment> fragList = user.userInfo.heroArtFragments;
+		System.Collections.Generic.List<PBViewArtifactFragment> fragList = user.MainUser.heroArtFragments;
 		
 		foreach(int gid in artifactList)
 		{

@@ -86,7 +86,7 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
         DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         foreach (var gid in fragGidList)
         {
-            int index = dataSysUser.UserData.heroArtFragments.FindIndex(tmpData => tmpData.gid == gid);
+            int index = dataSysUser.MainUser.heroArtFragments.FindIndex(tmpData => tmpData.gid == gid);
             if (index != -1)
             {
                 return true;
@@ -104,7 +104,7 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
             DataSysUser GameUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // With 1 power or less, the dialog to buy or use the stamina item 50000004 is shown
             // instead of looting. Its two callbacks are BuyStamina and UserItem.
-            if (GameUser.UserData.power <= 1)
+            if (GameUser.MainUser.power <= 1)
             {
                 var itemconf = App.CurGame.ConfigManager.GetItemConf(50000004);
                 string str = App.Multilanguage.GetMutiText("text_516");
@@ -193,7 +193,7 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
             diffcultyList = m_PBArtifactConf.flopGuideDifficuty;
             // Artifacts and scrolls are counted as list entries with a matching gid, while
             // fragments, souls and gem shards use the stored count field.
-            count = dataSysUser.UserData.artifacts.FindAll(tmpData => tmpData.gid == m_PBArtifactConf.gid).Count;
+            count = dataSysUser.MainUser.artifacts.FindAll(tmpData => tmpData.gid == m_PBArtifactConf.gid).Count;
             CenterShowTextLable.gameObject.SetActive(false);
             ItemDescriptionLabel.text = App.Multilanguage.GetMutiText(m_PBArtifactConf.info);
             ArtifactOutLine.SetActive(true);
@@ -201,7 +201,7 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
         else if (null != m_PBArtifactFragmentConf)
         {
             type = (GlobalType)m_PBArtifactFragmentConf.gid;
-            var userdata = dataSysUser.UserData.heroArtFragments.Find(tmpData => tmpData.gid == m_PBArtifactFragmentConf.gid);
+            var userdata = dataSysUser.MainUser.heroArtFragments.Find(tmpData => tmpData.gid == m_PBArtifactFragmentConf.gid);
             if (userdata != null)
             {
                 count  = userdata.count;
@@ -246,7 +246,7 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
             count = 0;
             // FindLast is used here, unlike Find for artifact fragments, so if gids repeat the
             // last entry's count wins.
-            var userdata = dataSysUser.UserData.soulFragments.FindLast(a=> a.gid == m_PBSoulFragmentConf.gid);
+            var userdata = dataSysUser.MainUser.soulFragments.FindLast(a=> a.gid == m_PBSoulFragmentConf.gid);
             if (userdata != null)
             {
                 count = userdata.count;
@@ -271,7 +271,7 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
         else if (null != m_PBScrollConf)
         {
             type = (GlobalType)m_PBScrollConf.gid;
-            count = dataSysUser.UserData.scrolls.FindAll(tmpData => tmpData.gid == m_PBScrollConf.gid).Count;
+            count = dataSysUser.MainUser.scrolls.FindAll(tmpData => tmpData.gid == m_PBScrollConf.gid).Count;
             
             if (m_PBScrollConf.getType == 1)
             {
@@ -294,7 +294,7 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
             ArtifactOutLine.SetActive(false);
             
             type = (GlobalType)_pbGemFragConf.gid;
-            var gemFragData = dataSysUser.UserData.gemFragment.FindLast(tmpData => tmpData.gid == _pbGemFragConf.gid);
+            var gemFragData = dataSysUser.MainUser.gemFragment.FindLast(tmpData => tmpData.gid == _pbGemFragConf.gid);
             count = gemFragData != null ? gemFragData.count : 0;
             var gemConf = App.CurGame.ConfigManager.GetGemConf(_pbGemFragConf.gemGid);
             ItemDescriptionLabel.text = string.Format(App.Multilanguage.GetMutiText("text_1125"),

@@ -312,12 +312,12 @@ public class ArtifactCombiner : MonoBehaviour {
 		DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys (DataSysID.User) as DataSysUser;
 		// Items the player has not charted and whose showLevel is above the hero level may be
 		// shown locked, and then no pieces are built.
-		if (!userData.HeroData.chartArtGid.Contains (artifactConf.gid) && artifactConf.showLevel > userData.HeroData.level)
+		if (!userData.MainUser.chartArtGid.Contains (artifactConf.gid) && artifactConf.showLevel > userData.MainUser.level)
         {
 			PBArtifactSynthesisConf synConf = artifactConf.synConf.Find(
 				(PBArtifactSynthesisConf r) => { return DataSysUser.IsScorll(r.gid); });
 			if (synConf != null) {
-				int index = userData.HeroData.scrolls.FindIndex ((PBViewHeroArtifact scroll) => {
+				int index = userData.MainUser.scrolls.FindIndex ((PBViewHeroArtifact scroll) => {
 					return scroll.gid == synConf.gid;});
 				if (index == -1) {
 					PBScrollConf scrollConf = App.CurGame.ConfigManager.GetScrollConf(synConf.gid);
@@ -329,7 +329,7 @@ public class ArtifactCombiner : MonoBehaviour {
 						// The lambda does not use scrollSynConfTemp, so every loop pass runs the
 						// same search; haveFragment becomes true when any held fragment's
 						// synthesisArtifactGid equals the scroll gid.
-						if (userData.HeroData.heroArtFragments.Find (
+						if (userData.MainUser.heroArtFragments.Find (
 							(PBViewArtifactFragment heroFragment) => { return App.CurGame.ConfigManager.GetArtifactFragmentConf(heroFragment.gid).synthesisArtifactGid == synConf.gid;}) != null)
 						{
 							haveFragment = true;

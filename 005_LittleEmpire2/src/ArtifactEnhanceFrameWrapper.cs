@@ -372,7 +372,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
 
         DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         List<PBViewHeroArtifact> artifacts = new List<PBViewHeroArtifact>();
-        artifacts.AddRange(user.Data.artifacts);
+        artifacts.AddRange(user.MainUser.artifacts);
         // Candidates exclude the artifact being enhanced and anything worn by a hero. Artifacts
         // that are both above White quality and of a type above Active are also skipped.
         artifacts.RemoveAll(candidate => candidate.id == currentArtifact.id || candidate.heroId != 0 || (candidate.GetConfQuality() > (int)ArtifactQuality.White && candidate.GetConfType() > (int)ArtifactType.Active));
@@ -579,7 +579,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
             DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             // Counts all unworn artifacts and equips, including the current artifact if it is
             // unworn, to decide whether the picker can open.
-            int count = user.Data.artifacts.Where(a => a.heroId == 0).Count() + user.Data.equips.Where(e => e.heroId == 0).Count();
+            int count = user.MainUser.artifacts.Where(a => a.heroId == 0).Count() + user.MainUser.equips.Where(e => e.heroId == 0).Count();
             if (count > 0)
             {
                 App.CurGame.GUIFrameMgr.Active((int)GlobalType.FrameArtifactEnhanceSelection);

@@ -273,7 +273,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
 	{
         // Swapping needs at least one other owned artifact; with one or none only a toast is
         // shown.
-        if (_user.PlayerData.artifacts.Count > 1)
+        if (_user.MainUser.artifacts.Count > 1)
         {
             var list = (ArtifactWearFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GuiFrame.ArtifactWearFrame);
             list.heroId = _targetHeroID;

@@ -52,7 +52,7 @@ public class ArtifactMaterialInfoFrameWrapper : MonoBehaviour
             CountLabel.gameObject.SetActive(true);
             var user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             // Counts every owned artifact sharing this gid, so the total includes duplicates.
-            CountLabel.text = string.Format(App.Multilanguage.GetMutiText("text_191"), user.PlayerData.artifacts.Count(artifact => artifact.gid == _artifact.gid));
+            CountLabel.text = string.Format(App.Multilanguage.GetMutiText("text_191"), user.MainUser.artifacts.Count(artifact => artifact.gid == _artifact.gid));
         }
         else
         {

@@ -51,7 +51,7 @@ public class BattleHeroItem : MonoBehaviour
             // hide all three.
             if(HeroToBattleFrame.IsJustPageShow) {
                 LittleEmpire2.GameLogic.DataSystem.DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
-                var temv = user.protoBuf.crusade;
+                var temv = user.MainUser.crusade;
                 if( temv.deadHeros.Contains( info.Hero.gid ) ){
                     DeadMask.SetActive( true );
                     hpProgress.gameObject.SetActive(false );

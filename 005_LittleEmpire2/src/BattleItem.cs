@@ -49,8 +49,8 @@ public class BattleItem : MonoBehaviour
             DataSysUser user = App.CurGame.DataSysMgr.GetDataSys( DataSysID.User ) as DataSysUser;
             // Stored levels and ranks are zero-based, so one is added for display: rank 0 shows as
             // "1".
-            LevelLabel.text = "Lv" + (user.protoBuf.level+1);
-            NameLabel.text = user.protoBuf.userInfo.name;
+            LevelLabel.text = "Lv" + (user.MainUser.level+1);
+            NameLabel.text = user.MainUser.userInfo.name;
             NoLabel.text = (info.UserInfo.pvpRank.rank+1).ToString();
             CreditLabel.text = info.UserInfo.pvpRank.score.ToString();
             BattleBtn.SetActive(false);
@@ -58,7 +58,7 @@ public class BattleItem : MonoBehaviour
             Back.color = new Color(85.0f/255.0f,131.0f/255.0f,101.0f/255.0f);
             // Placeholder until the first Update writes the real cooldown.
             TimeLabel.text = "1:00";
-            var upess = user.protoBuf.layoutHeros;
+            var upess = user.MainUser.layoutHeros;
             int i = 0;
             // Hides all five slots before showing one per lineup hero; Frms is not hidden here and
             // keeps its last state.

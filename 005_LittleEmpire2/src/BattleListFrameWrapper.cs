@@ -54,10 +54,10 @@ public class BattleListFrameWrapper : MonoBehaviour {
         DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
         // Arena data can be null before it has loaded; the labels then keep their last values.
-        if (userData.GetHeroBox().arena != null) {
-            Score.text = userData.GetHeroBox().arena.score.ToString();
+        if (userData.MainUser.arena != null) {
+            Score.text = userData.MainUser.arena.score.ToString();
             // Rank is zero-based in the data, so 0 is shown as 1.
-            No.text = (userData.GetHeroBox().arena.rank + 1).ToString();
+            No.text = (userData.MainUser.arena.rank + 1).ToString();
         }
 
     }
@@ -120,7 +120,7 @@ public class BattleListFrameWrapper : MonoBehaviour {
 
         DataSysUser _dataUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
-        List<PBViewUserBuyRecord> _lst = _dataUser.GetHeroBox().buyRecord;
+        List<PBViewUserBuyRecord> _lst = _dataUser.MainUser.buyRecord;
         // ToDictionary throws if the buy records hold the same gid twice.
         Dictionary<Int32, PBViewUserBuyRecord> _dic = _lst.ToDictionary(_ => _.gid);
 

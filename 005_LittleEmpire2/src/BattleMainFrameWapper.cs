@@ -227,7 +227,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 		if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
 		{
 			DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-			var pbc = user.GetPB().crusade;
+			var pbc = user.MainUser.crusade;
 			foreach (var hero in pbc.friendHeros)
 			{
                 m_carryedFriendHeroDict.Add(hero.user.id, hero);
@@ -447,10 +447,10 @@ public class BattleMainFrameWapper : MonoBehaviour
 	public void RefreshUserInfo()
 	{
 		DataSysUser dataUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-		string userIcon = UIUtils.GetUserIcon(dataUser.GetPB().userInfo.icon);
+		string userIcon = UIUtils.GetUserIcon(dataUser.MainUser.userInfo.icon);
 		
 		// Stored levels are shown plus one, here and for every player opponent below.
-		SetLeftIconAndName(userIcon, dataUser.GetPB().userInfo.name, dataUser.GetPB().level + 1);
+		SetLeftIconAndName(userIcon, dataUser.MainUser.userInfo.name, dataUser.MainUser.level + 1);
 		
 		switch (Battle3DState.civ)
 		{
@@ -477,7 +477,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 				
 			case Battle3DState.EBattleType.eExpand:
 			{
-				PBEnlargeInstanceConf enlargeInstanceConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(dataUser.GetPB().cityLevel + 1, dataUser.GetPB().enlargeProgress);
+				PBEnlargeInstanceConf enlargeInstanceConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(dataUser.MainUser.cityLevel + 1, dataUser.MainUser.enlargeProgress);
 				PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(enlargeInstanceConf.uiMasterId);
 				SetRightIconAndName(warriorConf.icon, App.Multilanguage.GetMutiText(warriorConf.nameId), -1);
 				break;
@@ -540,7 +540,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 		DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 		// The left wall label starts as full HP over full HP. It is replaced by live values once
 		// InitLeftWall supplies a wall object.
-		SetLeftWallHp(user.GetPB().wallHp);
+		SetLeftWallHp(user.MainUser.wallHp);
 		switch (Battle3DState.civ)
 		{
 			case Battle3DState.EBattleType.eEmbattle:
@@ -598,7 +598,7 @@ public class BattleMainFrameWapper : MonoBehaviour
                 }
 				else if (Battle3DState.civ == Battle3DState.EBattleType.eExpand)
 				{
-					PBEnlargeInstanceConf enlargeInstanceConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(user.GetPB().cityLevel + 1, user.GetPB().enlargeProgress);
+					PBEnlargeInstanceConf enlargeInstanceConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(user.MainUser.cityLevel + 1, user.MainUser.enlargeProgress);
 					SetRightWallHp(enlargeInstanceConf.wallHp);
 				}
 				break;
@@ -661,8 +661,8 @@ public class BattleMainFrameWapper : MonoBehaviour
             if (Battle3DState.curDifficulty >= cp)
             {
                 DataSysUser dataUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-                PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(dataUser.GetPB().vip.vipLevel);
-                if (dataUser.GetPB().level < App.CurGame.ConfigManager.PbConf.globalConf.autoSkillLevel && !vipConf.autoSkill)
+                PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(dataUser.MainUser.vip.vipLevel);
+                if (dataUser.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.autoSkillLevel && !vipConf.autoSkill)
                 {
                     UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1017"));
                     return;
@@ -684,7 +684,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 		IsAutoSkilling = false;
 		DataSysUser dataUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 		// Skill tips are suppressed for players below level 10.
-		forbidTips = (dataUser.GetPB().level < 10);
+		forbidTips = (dataUser.MainUser.level < 10);
         ChangeSpeedUpText((int)ESpeed.eNormalSpeed);
 		FromationBoard.SetActive(false);
 		foreach (var hp in m_spellHeadWrappers)
@@ -709,7 +709,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 			case Battle3DState.EBattleType.eInstance:
 				// On an instance, auto skill appears only with at least one hero head and a player
 				// level at or above promptLevel.
-				AutoSkill.SetActive(m_visableHeros.Count > 0 && (!(dataUser.GetPB().level < App.CurGame.ConfigManager.PbConf.globalConf.promptLevel)));
+				AutoSkill.SetActive(m_visableHeros.Count > 0 && (!(dataUser.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.promptLevel)));
                 SkipBattleButton.SetActive(false);
                 AutoSkillLockIcon.SetActive(false);
                 AutoSkillActive.SetActive(false);

@@ -407,7 +407,7 @@ public class BattleReportFrameWrapper : MonoBehaviour
         DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         // Energy must be above 1 to fight; otherwise a dialog offers to buy or use item 50000004,
         // and no battle starts.
-        if (user.userData.power <= 1)
+        if (user.MainUser.power <= 1)
         {
             PBItemConf conf = App.CurGame.ConfigManager.GetItemConf(50000004);
             string msg = App.Multilanguage.GetMutiText("text_516");
@@ -427,7 +427,7 @@ public class BattleReportFrameWrapper : MonoBehaviour
                     // while the dialog was open. A balance equal to the price also counts as too
                     // little.
                     int price2 = _sysShop.CalSingleShopItemMojo(50000004);
-                    if (_sysUser.userData.mojo <= price2)
+                    if (_sysUser.MainUser.mojo <= price2)
                     {
                         ShopFrame.sInstance.DealInsufficientMojo();
                         return;

@@ -184,8 +184,8 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         RightWinOrLoseSprite.spriteName = !isWin ? "icon_win1" : "icon_lost";
         RightWinOrLoseLabel.text = App.Multilanguage.GetMutiText(!isWin ? "text_647" : "text_648");
 
-        LeftUserName.text = dsUser.UserInfo.userInfo.name;
-        LeftUserIcon.spriteName = UIUtils.GetUserIcon(dsUser.UserInfo.userInfo.icon);
+        LeftUserName.text = dsUser.MainUser.userInfo.name;
+        LeftUserIcon.spriteName = UIUtils.GetUserIcon(dsUser.MainUser.userInfo.icon);
         LeftUserIconBack.spriteName = "panel_changtaikuang";
         RightUserIconBack.spriteName = "panel_changtaikuang";
 
@@ -327,7 +327,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         // Below the rookie protection level, the no-loss hint is always shown with text_707. From
         // that level on it shows text_708, and only when the left side lost no warriors.
-        if (dsUser.UserInfo.level < App.CurGame.ConfigManager.PbConf.globalConf.rookieProtectEndLevel)
+        if (dsUser.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.rookieProtectEndLevel)
         {
             NoBattleLostHint.GetComponent<UILabel>().text = App.Multilanguage.GetMutiText("text_707");
             NoBattleLostHint.SetActive(true);
@@ -446,7 +446,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                 // levelRank is computed but never read below.
                 int levelRank = nextLevel != null ? dsAdventure.GetLevelRank(nextLevel.levelId) : 0;
                 DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-                bool canLevelUserUp = nextLevel != null && user.UserInfo.level < nextLevel.userLevel;
+                bool canLevelUserUp = nextLevel != null && user.MainUser.level < nextLevel.userLevel;
                 // Fight next is shown only when a next level exists, the user meets its level
                 // requirement, and the level is unlocked.
                 if (nextLevel != null
@@ -863,7 +863,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
 
                 // Experience counts as full when the hero has caught up with the user level and
                 // exactly fills the span. That sets the bar to 1 and shows the full label.
-                if (dsUser.UserInfo.userInfo.level == hero.level && hero.xp == expThisLevel)
+                if (dsUser.MainUser.userInfo.level == hero.level && hero.xp == expThisLevel)
                 {
                     isHeroExpFull = true;
                 }
@@ -898,14 +898,14 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                 {
                     // The expand battle's experience is looked up for the next city level first.
                     // If that config is missing, the current city level is used.
-                    PBEnlargeInstanceConf enlargeConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(dsUser.UserInfo.cityLevel + 1, dsUser.UserInfo.enlargeProgress);
+                    PBEnlargeInstanceConf enlargeConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(dsUser.MainUser.cityLevel + 1, dsUser.MainUser.enlargeProgress);
                     if (enlargeConf != null)
                     {
                         newHeroXp = enlargeConf.heroExp;
                     }
                     else
                     {
-                        enlargeConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(dsUser.UserInfo.cityLevel, dsUser.UserInfo.enlargeProgress);
+                        enlargeConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(dsUser.MainUser.cityLevel, dsUser.MainUser.enlargeProgress);
                         newHeroXp = enlargeConf.heroExp;
                     }
                     heroExpLabel.text = newHeroXp.ToString();
@@ -1028,7 +1028,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
     {
         DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         // Artifacts are blocked below grabOpenLevel, and a toast shows the required level instead.
-        if (dsUser.UserInfo.level < App.CurGame.ConfigManager.PbConf.globalConf.grabOpenLevel)
+        if (dsUser.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.grabOpenLevel)
         {
             UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_424"), App.CurGame.ConfigManager.PbConf.globalConf.grabOpenLevel));
             return;
@@ -1153,7 +1153,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                 return;
             }
 
-            if (dsUser.UserInfo.stamina < nextLevel.Sta)
+            if (dsUser.MainUser.stamina < nextLevel.Sta)
             {
                 OnInsufficientStanima();
                 return;
@@ -1170,7 +1170,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // Loot retries need more than 1 power. At 1 or below, a dialog offers to buy or use
             // item 50000004.
-            if (dsUser.UserInfo.power <= 1)
+            if (dsUser.MainUser.power <= 1)
             {
                 PBItemConf conf = App.CurGame.ConfigManager.GetItemConf(50000004);
                 string content = App.Multilanguage.GetMutiText("text_516");
@@ -1198,7 +1198,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                 return;
             }
 
-            if (dsUser.UserInfo.stamina < Battle3DState.instanceLevel.Sta)
+            if (dsUser.MainUser.stamina < Battle3DState.instanceLevel.Sta)
             {
                 OnInsufficientStanima();
                 return;
@@ -1220,7 +1220,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             {
                 UICommon.ShowToast(App.Multilanguage.GetMutiText("text_732"));
             }
-            else if (dsUser.UserInfo.stamina < levelConfig.stamina)
+            else if (dsUser.MainUser.stamina < levelConfig.stamina)
             {
                 OnInsufficientStanima();
                 return;
@@ -1241,7 +1241,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             {
                 UICommon.ShowToast(App.Multilanguage.GetMutiText("text_208"));
             }
-            else if (dsUser.UserInfo.stamina < Battle3DState.eliteLevelConfig.Sta)
+            else if (dsUser.MainUser.stamina < Battle3DState.eliteLevelConfig.Sta)
             {
                 OnInsufficientStanima();
                 return;
@@ -1294,7 +1294,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             {
                 UICommon.ShowToast(App.Multilanguage.GetMutiText("text_520"));
             }
-            else if (dsUser.UserInfo.mojo <= price)
+            else if (dsUser.MainUser.mojo <= price)
             {
                 App.CurGame.GUIFrameMgr.DeActive((int)FrameState.CommonDialog2, false);
                 // The dialog is closed first, and the low-mojo prompt opens 0.3s later so the two
@@ -1330,7 +1330,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
     {
         DataSysItem dsItem = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
         DataSysUser dsUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(dsUser.UserInfo.vip.vipLevel);
+        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(dsUser.MainUser.vip.vipLevel);
         DataSysShop dsShop = (DataSysShop)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop);
         int storeItemGid = App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid;
         int itemId = App.CurGame.ConfigManager.PbConf.globalConf.staminaItemId;
@@ -1354,7 +1354,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         fh1 = delegate()
         {
             Logger.Log("Left button hit.");
-            if (dsUser.UserInfo.mojo <= price)
+            if (dsUser.MainUser.mojo <= price)
             {
                 App.CurGame.GUIFrameMgr.DeActive((int)FrameState.CommonDialog2, false);
                 Invoke("ShowInsufficientMojo", 0.3f);
@@ -1405,7 +1405,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         DataSysShop dsShop = (DataSysShop)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop);
         int price = dsShop.CalSingleShopItemMojo(50000004);
 
-        if (dsUser.UserInfo.mojo <= price)
+        if (dsUser.MainUser.mojo <= price)
         {
             ShopFrame.ShopFrameLogic.DealInsufficientMojo();
             return;

@@ -40,13 +40,13 @@ public class BattleShopItem : MonoBehaviour
         DataSysUser user = App.CurGame.DataSysMgr.GetDataSys( DataSysID.User ) as DataSysUser;
         var shopInfo = App.CurGame.ConfigManager.GetBattleShopItem( mGid );
         // Score is checked before level, so a player short on both sees only the score message.
-        if( user.protoBuf.arena.score >= shopInfo.scoreCount ) {
+        if( user.MainUser.arena.score >= shopInfo.scoreCount ) {
             // Reads the required level back from the label, which InitBattleShopItem sets to
             // userLevel plus one.
             int nCheckLevel = int.Parse( LabelHeroLevel.text );
             // The stored level is zero-based, so one is added before comparing with the displayed
             // requirement.
-            if( user.protoBuf.level + 1 >= nCheckLevel ) {
+            if( user.MainUser.level + 1 >= nCheckLevel ) {
                 // The pending gid is stored on the list frame before the request is sent, so the
                 // response can be matched to this item.
                 BattleListFrame.Instance.arenaShopItemGid = mGid;
@@ -65,7 +65,7 @@ public class BattleShopItem : MonoBehaviour
     /// </summary>
     public void RefreshBuyItem() {
         DataSysUser user = App.CurGame.DataSysMgr.GetDataSys( DataSysID.User ) as DataSysUser;
-        System.Collections.Generic.List<PBViewUserBuyRecord> userBuyRecord = user.protoBuf.buyRecord;
+        System.Collections.Generic.List<PBViewUserBuyRecord> userBuyRecord = user.MainUser.buyRecord;
         for( int i = 0; i < userBuyRecord.Count; i++ ) {
             PBViewUserBuyRecord recordInfo = userBuyRecord[i];
             if( recordInfo.gid == mGid ) {
@@ -112,7 +112,7 @@ public class BattleShopItem : MonoBehaviour
         
         DataSysUser user = App.CurGame.DataSysMgr.GetDataSys( DataSysID.User ) as DataSysUser;
         // The level hint is shown while the player's level is at or below the required one.
-        if( user.protoBuf.level > shopConf.userLevel ) {
+        if( user.MainUser.level > shopConf.userLevel ) {
             LabelHL.gameObject.SetActive( false );
         } else {
             LabelHL.gameObject.SetActive( true );

@@ -66,8 +66,8 @@ public class BistroFrameWapper : MonoBehaviour
     {
         // Gold and premium currency come from the user data system registered under id 14.
         LittleEmpire2.GameLogic.DataSystem.DataSysUser dataUser = LittleEmpire2.App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
-        UserGoldLabel.text = dataUser.m_UserInfo.gold.ToString();
-        UserMojoLabel.text = dataUser.m_UserInfo.mojo.ToString();
+        UserGoldLabel.text = dataUser.MainUser.gold.ToString();
+        UserMojoLabel.text = dataUser.MainUser.mojo.ToString();
     }
 
     void SetUserMoney(int num)

@@ -446,8 +446,8 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
     void SetResourceBarData()
     {
         DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-        UserGoldLabel.text = dataSysUser.m_playerData.gold.ToString();
-        UserMojoLabel.text = dataSysUser.m_playerData.mojo.ToString();
+        UserGoldLabel.text = dataSysUser.MainUser.gold.ToString();
+        UserMojoLabel.text = dataSysUser.MainUser.mojo.ToString();
     }
 
     void InitUI()
@@ -691,8 +691,8 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
     public void UpdateResourceUIValue()
     {
         DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-        UserGoldLabel.text = dataSysUser.m_playerData.gold.ToString();
-        UserMojoLabel.text = dataSysUser.m_playerData.mojo.ToString();
+        UserGoldLabel.text = dataSysUser.MainUser.gold.ToString();
+        UserMojoLabel.text = dataSysUser.MainUser.mojo.ToString();
     }
 
     //if user recruit again

@@ -157,7 +157,7 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
             if (reward.type == 98000002)
             {
                 CostResIcon.spriteName = "icon_mojo";
-                if (userData.UserInfo.mojo < reward.count)
+                if (userData.MainUser.mojo < reward.count)
                 {
                     txtGold.color = new Color(255f / 255, 64f / 255, 0f / 255);
                 }
@@ -169,7 +169,7 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
             else if (reward.type == 98000001)
             {
                 CostResIcon.spriteName = "icon_gold";
-                if (userData.UserInfo.gold < reward.count)
+                if (userData.MainUser.gold < reward.count)
                 {
                     txtGold.color = new Color(255f / 255, 64f / 255, 0f / 255);
                 }
@@ -237,7 +237,7 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
         PBBuildingUpgradeConf buildingUpgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(data.BuildingID, data.Level + 1);
         // Below the required user level the tip replaces the upgrade button; the tip shows
         // userLevel+1.
-        if (UserDataSys.UserInfo.level < buildingUpgradeConf.userLevel)
+        if (UserDataSys.MainUser.level < buildingUpgradeConf.userLevel)
         {
             string txtLv = App.Multilanguage.GetMutiText("text_192");  //STR_UPGRADE_USER_LV_TIP
             txtLv = txtLv.Replace("{0}", (buildingUpgradeConf.userLevel + 1).ToString());

@@ -61,10 +61,10 @@ public class BuyDiamondFrameWrapper : MonoBehaviour
 
 
         LittleEmpire2.GameLogic.DataSystem.DataSysUser datasysUser = App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
-        CurVip.text = datasysUser.UserData.vip.vipLevel.ToString();
+        CurVip.text = datasysUser.MainUser.vip.vipLevel.ToString();
         // At level 14 there is no next VIP config to read, so the bar and its labels are hidden
         // and nothing further is computed.
-        if (datasysUser.UserData.vip.vipLevel == 14)
+        if (datasysUser.MainUser.vip.vipLevel == 14)
         {
             VipBar.SetActive(false);
             NeedHideVip1.SetActive(false);
@@ -74,20 +74,20 @@ public class BuyDiamondFrameWrapper : MonoBehaviour
         VipBar.SetActive(true);
         NeedHideVip1.SetActive(true);
         NeedHideVip2.SetActive(true);
-        NextVip.text = (datasysUser.UserData.vip.vipLevel + 1).ToString();
-        var NextVipNode = App.CurGame.ConfigManager.GetVipConf(datasysUser.UserData.vip.vipLevel + 1);
+        NextVip.text = (datasysUser.MainUser.vip.vipLevel + 1).ToString();
+        var NextVipNode = App.CurGame.ConfigManager.GetVipConf(datasysUser.MainUser.vip.vipLevel + 1);
         // Remaining diamonds for the next level, e.g. a next-level cost of 500 with 320 charged
         // shows 180.
-        int diamondToNextVip = NextVipNode.diamondCount - (int)datasysUser.UserData.vip.chargeCount;
+        int diamondToNextVip = NextVipNode.diamondCount - (int)datasysUser.MainUser.vip.chargeCount;
         DiamondToNextVip.text = App.Multilanguage.GetMutiText("text_579").Replace("{0}", diamondToNextVip.ToString());
 
-        var vipNode = App.CurGame.ConfigManager.GetVipConf(datasysUser.UserData.vip.vipLevel);
+        var vipNode = App.CurGame.ConfigManager.GetVipConf(datasysUser.MainUser.vip.vipLevel);
         int NeedDiamond = NextVipNode.diamondCount;
 
-        Progress.text = datasysUser.UserData.vip.chargeCount.ToString() + "/" + NeedDiamond.ToString();
+        Progress.text = datasysUser.MainUser.vip.chargeCount.ToString() + "/" + NeedDiamond.ToString();
         // Fraction of the next-level cost already charged, e.g. 320/500 scales the bar sprite to
         // 0.64 on x.
-        float value = (float)(datasysUser.UserData.vip.chargeCount) / (float)NeedDiamond;
+        float value = (float)(datasysUser.MainUser.vip.chargeCount) / (float)NeedDiamond;
         Vip.gameObject.transform.localScale = new Vector3(value, 1, 1);
 
         int vipGiftCount = GetVipGiftCount();
@@ -106,7 +106,7 @@ public class BuyDiamondFrameWrapper : MonoBehaviour
         LittleEmpire2.GameLogic.DataSystem.DataSysUser datasysUser = App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         // Gifts still unclaimed: one per VIP level minus the rewards already taken, e.g. level 5
         // with 3 claimed gives 2.
-        int count = datasysUser.UserData.vip.vipLevel - datasysUser.UserData.vip.buyRewardLevel.Count;
+        int count = datasysUser.MainUser.vip.vipLevel - datasysUser.MainUser.vip.buyRewardLevel.Count;
         return count;
     }
     /**
@@ -119,11 +119,11 @@ public class BuyDiamondFrameWrapper : MonoBehaviour
         LittleEmpire2.GameLogic.DataSystem.DataSysUser datasysUser = App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         // Sorting by gid fixes the display order; the subtraction comparer relies on gid values
         // being small enough not to overflow.
-        datasysUser.MojoConfs[0].prices.Sort(delegate(com.zenmera.highlordserver.proto.userconfigs.PBMojoPriceConf a, com.zenmera.highlordserver.proto.userconfigs.PBMojoPriceConf b)
+        datasysUser.StoreSubConfigs[0].prices.Sort(delegate(com.zenmera.highlordserver.proto.userconfigs.PBMojoPriceConf a, com.zenmera.highlordserver.proto.userconfigs.PBMojoPriceConf b)
         {
             return a.gid - b.gid;
         });
-        foreach (var price in datasysUser.MojoConfs[0].prices)
+        foreach (var price in datasysUser.StoreSubConfigs[0].prices)
         {
 
             AddItem(price);

@@ -51,9 +51,9 @@ public class BuyDiamondItem : MonoBehaviour
             DataSysUser m_DataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // For a month card, the remaining days or a purchase prompt override the currency
             // amount set above.
-            if (m_DataSysUser.user.monthCardDays > 0)
+            if (m_DataSysUser.MainUser.monthCardDays > 0)
             {
-                Diamond.text = App.Multilanguage.GetMutiText("text_918").Replace("{0}", m_DataSysUser.user.monthCardDays.ToString());
+                Diamond.text = App.Multilanguage.GetMutiText("text_918").Replace("{0}", m_DataSysUser.MainUser.monthCardDays.ToString());
             }
             else
             {
@@ -75,7 +75,7 @@ public class BuyDiamondItem : MonoBehaviour
             DataSysUser m_DataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // A month card can only be bought when five or fewer days remain and the today flag on
             // the user data is set; otherwise a notice is shown.
-            if (m_DataSysUser.user.monthCardDays > 5 || !m_DataSysUser.m_RmbMonthCardToday)
+            if (m_DataSysUser.MainUser.monthCardDays > 5 || !m_DataSysUser.m_RmbMonthCardToday)
             {
                 UICommon.ShowToast(App.Multilanguage.GetMutiText("text_919"));
             }

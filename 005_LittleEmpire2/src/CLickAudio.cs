@@ -20,7 +20,7 @@ public class ClickAudio : MonoBehaviour
 			// makes the next line throw.
 			DataSysUser userDataSys = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 			
-			if(userDataSys.IsEffectOn == true)
+			if(userDataSys._soundOpen == true)
 			{
 				NGUITools.PlaySound(audioClip);
 			}	

@@ -52,7 +52,7 @@ public class CastleSoldier : MonoBehaviour
             componet = NumLabel.GetComponent<UILabel>();
 
             DataSysUser m_DataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            PBViewCrusade m_Crusade = m_DataSysUser.user.crusade;
+            PBViewCrusade m_Crusade = m_DataSysUser.MainUser.crusade;
             // While mediator 801 is active and a crusade stage is running, the count comes from
             // the crusade roster instead of the barracks.
             if (App.CurGame.GUIFrameMgr.IsActive(801) && m_Crusade != null && m_Crusade.currentStage != 0)

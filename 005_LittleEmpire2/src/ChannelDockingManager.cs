@@ -49,7 +49,7 @@ public abstract class AbstractPurchaseManager
         DataSysUser dsu = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         if (dsu != null)
         {
-            var userId = "" + dsu.UserData.userInfo.id;
+            var userId = "" + dsu.MainUser.userInfo.id;
             // The amount is sent in hundredths of the price in CNY, so an rmbPrice of 6 gives 600.
             // The int cast drops any remaining fraction.
             TalkingDataAppCpaSender.OnPay(userId, Identifier, (int)(MojoInfo.rmbPrice * 100));

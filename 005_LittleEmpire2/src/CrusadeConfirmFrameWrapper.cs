@@ -31,7 +31,7 @@ public class CrusadeConfirmFrameWrapper : MonoBehaviour
     void InitUI()
     {
         DataSysUser datasysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-        PBViewCrusade crush = datasysUser.UserData.crusade;
+        PBViewCrusade crush = datasysUser.MainUser.crusade;
 
         // Shows progress as current over final stage, e.g. 3/10.
         curWaveNum.text = crush.currentStage.ToString() + "/" + crush.finalStage.ToString();
@@ -110,7 +110,7 @@ public class CrusadeConfirmFrameWrapper : MonoBehaviour
     void StartFight()
     {
         DataSysUser datasysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-        PBViewCrusade crush = datasysUser.UserData.crusade;
+        PBViewCrusade crush = datasysUser.MainUser.crusade;
         // The current stage is recorded before the opponent is confirmed, so the result screen
         // knows which stage the fight started from.
         CrusadeResultFrame.CrusdeStartZodiac = crush.currentStage;

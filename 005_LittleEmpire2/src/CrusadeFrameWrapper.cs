@@ -101,7 +101,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
         DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
 
-        PBViewCrusade crusade = userData.data.crusade;
+        PBViewCrusade crusade = userData.MainUser.crusade;
 
         // 没有开始crusade
         if (crusade == null)
@@ -119,7 +119,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
             int count = 0;
 
             // 遍历计算兵力
-            foreach (var soldierCount in userData.data.army.soldiers)
+            foreach (var soldierCount in userData.MainUser.army.soldiers)
             {
                 count += soldierCount.count;
             }
@@ -139,7 +139,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
             posTweenTopRight.enabled = true;
         }
 
-        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.data.vip.vipLevel);
+        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.MainUser.vip.vipLevel);
         // The VIP allowance plus one, minus the attempts used. For example, 2 allowed with 1
         // played shows 2.
         remainCrusadeNum.text = (vipConf.airshipBattleCount + 1 - crusade.playedCount).ToString();
@@ -167,7 +167,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
             int count = 0;
 
             // 遍历计算兵力
-            foreach (var soldierCount in userData.data.army.soldiers)
+            foreach (var soldierCount in userData.MainUser.army.soldiers)
             {
                 count += soldierCount.count;
             }
@@ -286,13 +286,13 @@ public class CrusadeFrameWrapper : MonoBehaviour
 
         // Refuses when there is no crusade data or the player level is below the opening level.
         // The toast shows the opening level plus one.
-        if (userData.data.crusade == null || userData.data.level < App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel)
+        if (userData.MainUser.crusade == null || userData.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel)
         {
             UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_974"), (App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel + 1).ToString()));
             return;
         }
 
-        PBViewCrusade crusade = userData.data.crusade;
+        PBViewCrusade crusade = userData.MainUser.crusade;
         // The null check repeats the guard above, so only currentStage decides the battle type
         // here.
         if (crusade == null || crusade.currentStage == 0)
@@ -312,7 +312,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
     {
         DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
-        if (userData.data.crusade == null || userData.data.level < App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel)
+        if (userData.MainUser.crusade == null || userData.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel)
         {
             UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_974"), (App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel + 1).ToString()));
             return;
@@ -332,7 +332,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
 
         DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
-        PBViewCrusade crusade = userData.data.crusade;
+        PBViewCrusade crusade = userData.MainUser.crusade;
 
         // Assumes crusade data is present, because no null check is made before historyRewards is
         // read.
@@ -356,15 +356,15 @@ public class CrusadeFrameWrapper : MonoBehaviour
     {
         DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
-        if (userData.data.crusade == null || userData.data.level < App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel)
+        if (userData.MainUser.crusade == null || userData.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel)
         {
             UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_974"), (App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel + 1).ToString()));
             return;
         }
 
-        PBViewCrusade crusade = userData.data.crusade;
+        PBViewCrusade crusade = userData.MainUser.crusade;
 
-        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.data.vip.vipLevel);
+        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.MainUser.vip.vipLevel);
 
         // The same attempt count as in RefreshUI. Zero or fewer remaining blocks the start before
         // any request is sent.
@@ -380,8 +380,8 @@ public class CrusadeFrameWrapper : MonoBehaviour
     void ResetCrusade()
     {
         DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-        PBViewCrusade crusade = userData.data.crusade;
-        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.data.vip.vipLevel);
+        PBViewCrusade crusade = userData.MainUser.crusade;
+        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.MainUser.vip.vipLevel);
 
         if (vipConf.airshipBattleCount + 1 - crusade.playedCount <= 0)
         {

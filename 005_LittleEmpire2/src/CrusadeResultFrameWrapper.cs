@@ -125,7 +125,7 @@ public class CrusadeResultFrameWrapper : MonoBehaviour
         ReceiveRewardFrame receiveReward = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame((int)FrameID.ReceiveRewardFrame);
         DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
-        PBViewCrusade crusade = userData.data.crusade;
+        PBViewCrusade crusade = userData.MainUser.crusade;
 
         // The button text depends on whether the final stage is finished.
         if(crusade.finalFinished)

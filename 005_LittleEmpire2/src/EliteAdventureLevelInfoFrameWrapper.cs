@@ -68,7 +68,7 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
 
         // Red when the player has less stamina than the stage costs. The fight button applies the
         // same test.
-        StaminaLabel.color = (userDataSys.User.stamina < m_eliteInstanceConfig.Stamina) ? Color.red : m_staminaLabelColor;
+        StaminaLabel.color = (userDataSys.MainUser.stamina < m_eliteInstanceConfig.Stamina) ? Color.red : m_staminaLabelColor;
         StaminaLabel.text = m_eliteInstanceConfig.Stamina.ToString();
 
         GoldLabel.text = m_eliteInstanceConfig.Gold.ToString();
@@ -131,7 +131,7 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
             return;
         }
 
-        if (userDataSys.User.stamina < m_eliteInstanceConfig.Stamina)
+        if (userDataSys.MainUser.stamina < m_eliteInstanceConfig.Stamina)
         {
             OnInsufficientStanima();
             return;
@@ -151,7 +151,7 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
     {
         var itemDataSys = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
         var userDataSys = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-        var vipConf = App.CurGame.ConfigManager.GetVipConf(userDataSys.User.vip.vipLevel);
+        var vipConf = App.CurGame.ConfigManager.GetVipConf(userDataSys.MainUser.vip.vipLevel);
 
         var shopDataSys = (DataSysShop)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop);
         var shopGid = App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid;
@@ -180,7 +180,7 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
             Logger.Log("Left button hit.");
 
             // A balance exactly equal to the price is also treated as too little.
-            if (userDataSys.User.mojo <= mojoPrice)
+            if (userDataSys.MainUser.mojo <= mojoPrice)
             {
                 App.CurGame.GUIFrameMgr.DeActive((int)LoadedFrameEnum.LOAD_STAMINA_STORE_FRAME, false);
                 // The stamina store frame is closed first, and the mojo dialog opens after a short

@@ -80,7 +80,7 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour {
 
     bool HasEnoughMojo(int mojo){
         DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-        return userData.PBUserDynamicAttrs.mojo >= mojo;
+        return userData.MainUser.mojo >= mojo;
     }
 
     public void OnInfo(){

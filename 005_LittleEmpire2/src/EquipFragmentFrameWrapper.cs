@@ -48,7 +48,7 @@ public class EquipFragmentFrameWrapper : MonoBehaviour
     private int GetSuccessFragGid()
     {
         DataSysUser dataItemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-        var fragments = dataItemSys.User.equipFragments;
+        var fragments = dataItemSys.MainUser.equipFragments;
         // Only entries taken by the last rebuild are checked, so a gid that is new in the live
         // list is never reported here.
         foreach(var p in fragNumberDic)
@@ -75,7 +75,7 @@ public class EquipFragmentFrameWrapper : MonoBehaviour
         DataSysUser dataItemSys = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         // FindLast picks the latest entry if several equips share the id; it yields null when none
         // matches, and that null still goes to the details frame.
-        var EquipGid = dataItemSys.User.equips.FindLast(a => a.id == equipId);
+        var EquipGid = dataItemSys.MainUser.equips.FindLast(a => a.id == equipId);
 		EquipInformationFrame.ShowEquip = EquipGid;
         EquipInformationFrame.ShowEquipSource = ItemOperateFrom.EquipCompose;
         EquipInformationFrame.FirstEquip = true;
@@ -89,7 +89,7 @@ public class EquipFragmentFrameWrapper : MonoBehaviour
     {
         Clear();
         DataSysUser dataItemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-		List<PBViewGemFragment> fragmentItems  = dataItemSys.User.gemFragment;
+		List<PBViewGemFragment> fragmentItems  = dataItemSys.MainUser.gemFragment;
         // The empty-state label shows only when the player has no fragments at all.
         NoEquipDesc.SetActive(0 == fragmentItems.Count);
         foreach(var item in fragmentItems)

@@ -117,7 +117,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
                     DataSysUser dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
                     // If the player already owns the exact gem, the slot can be inlaid directly.
                     // The synthesis checks run only when the gem is missing from the bag.
-                    int inlayGemIndex = dataSys._heroOriginData.gem.FindIndex((PBViewGem ec) =>
+                    int inlayGemIndex = dataSys.MainUser.gem.FindIndex((PBViewGem ec) =>
                     {
                         return ec.gid == gemId;
                     });
@@ -133,8 +133,8 @@ public class EquipInformationFrameWapper : MonoBehaviour
                             PBGemFragmentConf gemFragConf = App.CurGame.ConfigManager.GetGemFragmentConfByGemID(gemId);
                             if (gemFragConf != null)
                             {
-                                int fragIndex = dataSys._heroOriginData.gemFragment.FindIndex((PBViewGemFragment es) => { return es.gid == gemFragConf.gid; });
-                                if (fragIndex == -1 || dataSys._heroOriginData.gemFragment[fragIndex].count < gemFragConf.needCount)
+                                int fragIndex = dataSys.MainUser.gemFragment.FindIndex((PBViewGemFragment es) => { return es.gid == gemFragConf.gid; });
+                                if (fragIndex == -1 || dataSys.MainUser.gemFragment[fragIndex].count < gemFragConf.needCount)
                                 {
                                     inlay = false;
                                 }
@@ -151,7 +151,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
                             // clears inlay, and later materials cannot set it back.
                             for (int staticDataIndex = 0; staticDataIndex < gemConfigData.material.Count; ++staticDataIndex)
                             {
-                                int inlayIndex = dataSys._heroOriginData.gem.FindIndex((ey) =>
+                                int inlayIndex = dataSys.MainUser.gem.FindIndex((ey) =>
                                 {
                                     return ey.gid == gemConfigData.material[staticDataIndex].type;
                                 });
@@ -162,10 +162,10 @@ public class EquipInformationFrameWapper : MonoBehaviour
                                     PBGemFragmentConf gemFragConf = App.CurGame.ConfigManager.GetGemFragmentConfByGemID(gemConfigData.material[staticDataIndex].type);
                                     if (gemFragConf != null)
                                     {
-                                        int fragIndex = dataSys._heroOriginData.gemFragment.FindIndex((ey) => { return ey.gid == gemFragConf.gid; });
+                                        int fragIndex = dataSys.MainUser.gemFragment.FindIndex((ey) => { return ey.gid == gemFragConf.gid; });
                                         // Fragments are checked only for presence and needCount.
                                         // The material's required count is not applied to them.
-                                        if (fragIndex == -1 || dataSys._heroOriginData.gemFragment[fragIndex].count < gemFragConf.needCount)
+                                        if (fragIndex == -1 || dataSys.MainUser.gemFragment[fragIndex].count < gemFragConf.needCount)
                                         {
                                             inlay = false;
                                         }
@@ -175,7 +175,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
                                         inlay = false;
                                     }
                                 }
-                                else if (dataSys._heroOriginData.gem[inlayIndex].count < gemConfigData.material[staticDataIndex].count)
+                                else if (dataSys.MainUser.gem[inlayIndex].count < gemConfigData.material[staticDataIndex].count)
                                 {
                                     inlay = false;
                                 }

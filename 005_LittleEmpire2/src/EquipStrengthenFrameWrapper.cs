@@ -82,7 +82,7 @@ public class EquipStrengthenFrameWrapper : MonoBehaviour
 
         DataSysUser userDS = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         // The upper limit shown is the player's level plus one.
-        MaxLevel.text = string.Format(App.Multilanguage.GetMutiText("equip_strengthen_max_level"), userDS._user.level + 1);
+        MaxLevel.text = string.Format(App.Multilanguage.GetMutiText("equip_strengthen_max_level"), userDS.MainUser.level + 1);
 
         RefreshStar(conf.quality);
 
@@ -95,7 +95,7 @@ public class EquipStrengthenFrameWrapper : MonoBehaviour
         if (null != enhanceConf)
         {
             // Shown in orange-red when the player lacks the gold.
-            if (userDS._user.gold < enhanceConf.enhanceGold)
+            if (userDS.MainUser.gold < enhanceConf.enhanceGold)
                 Gold.color = new Color(255 / 255f, 64 / 255f, 0 / 255f);
             else
                 Gold.color = Color.white;

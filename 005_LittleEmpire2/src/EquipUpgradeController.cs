@@ -125,7 +125,7 @@ public class EquipUpgradeController : MonoBehaviour
         DataSysUser DataUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         RefreshIcon(conf.icon, LittleEmpire2.App.Multilanguage.GetMutiText(conf.nameId), conf.quality, conf.distinctionLevel);
         RefreshEquipAtt(this.currentEquip.gid, this.currentEquip.level);
-        RefreshGold(DataUser.CommonBattleData.gold, conf.type, conf.quality, currentEquip.level);
+        RefreshGold(DataUser.MainUser.gold, conf.type, conf.quality, currentEquip.level);
     }
 
     private void RefreshGold(int userGold, int type, int iqualty, int level)
@@ -162,7 +162,7 @@ public class EquipUpgradeController : MonoBehaviour
         DataSysUser DataUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         // The equipment is at max when its level reaches the player's level, so no next-level
         // preview is shown.
-        bool MaxLevel = DataUser.CommonBattleData.level <= currentEquip.level;
+        bool MaxLevel = DataUser.MainUser.level <= currentEquip.level;
         BeforeLevel.text = "Lv." + (level + 1).ToString();
         if (MaxLevel)
         {
@@ -287,12 +287,12 @@ public class EquipUpgradeController : MonoBehaviour
         PBEquipConf conf = App.CurGame.ConfigManager.GetEquipConf(this.currentEquip.gid);
         PBEquipEnhanceConf enhanceConf = App.CurGame.ConfigManager.GetEquipEnhanceConf(conf.type, this.currentEquip.level);
         // Gold is checked before the level cap, so a player short of both sees the gold prompt.
-        if (enhanceConf.enhanceGold > userData.CommonBattleData.gold)
+        if (enhanceConf.enhanceGold > userData.MainUser.gold)
         {
             ShopFrame.Instance.DealInsufficientGold();
             return;
         }
-        if (Equip.level >= userData.CommonBattleData.level)
+        if (Equip.level >= userData.MainUser.level)
         {
             UICommon.ShowToast(LittleEmpire2.App.Multilanguage.GetMutiText("text_966"));
             return;
@@ -301,7 +301,7 @@ public class EquipUpgradeController : MonoBehaviour
         Equip.level++;
         EquipUpgradeFrame.Equip = Equip;
         // Gold is lowered in local data only; frame 5 shows the new total only while active.
-        userData.CommonBattleData.gold -= enhanceConf.enhanceGold;
+        userData.MainUser.gold -= enhanceConf.enhanceGold;
         if (LittleEmpire2.App.CurGame.GUIFrameMgr.IsActive(5))
         {
             MainUIFrame.Instance.UpdateGold();

@@ -47,7 +47,7 @@ public class EventAdventureLevelBtn : MonoBehaviour
     {
         var userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         // A level equal to LevelLimit counts as unlocked.
-        return userData.UserData.level < _config.LevelLimit;
+        return userData.MainUser.level < _config.LevelLimit;
     }
 
     private void SetLocked(bool locked)
@@ -75,7 +75,7 @@ public class EventAdventureLevelBtn : MonoBehaviour
         // skipped in that case.
         if (dataEventAdventure.Pass >= dataEventAdventure.Total)
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_208"));
-        else if (_config.EventIns.Stamina > dataSysUser.UserData.stamina)
+        else if (_config.EventIns.Stamina > dataSysUser.MainUser.stamina)
         {
             // Stamina is compared only when runs remain; needing exactly the stamina the player
             // has is allowed.
@@ -102,7 +102,7 @@ public class EventAdventureLevelBtn : MonoBehaviour
     {
         var dataSysItem = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
         var dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-        var vipConfig = App.CurGame.ConfigManager.GetVipConf(dataSysUser.UserData.vip.vipLevel);
+        var vipConfig = App.CurGame.ConfigManager.GetVipConf(dataSysUser.MainUser.vip.vipLevel);
         var shopData = (DataSysShop)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop);
         int staminaItemShopGID = App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid;
         int staminaItemId = App.CurGame.ConfigManager.PbConf.globalConf.staminaItemId;
@@ -141,7 +141,7 @@ public class EventAdventureLevelBtn : MonoBehaviour
 
             // With too little mojo the shop frame is closed and the shortage prompt is delayed 0.3
             // s through Invoke, which calls ShowInsufficientMojo by name.
-            if (dataSysUser.UserData.mojo < mojoCount)
+            if (dataSysUser.MainUser.mojo < mojoCount)
             {
                 App.CurGame.GUIFrameMgr.DeActive((int)FrameConst.DIRECTSHOPSINGLEITEMFRAME_FRAME_ID, false);
                 Invoke("ShowInsufficientMojo", 0.3f);

@@ -70,7 +70,7 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
         
         // The label turns red when current stamina is below the stage cost; the text shows the
         // cost, not the player's stamina.
-        this.StaminaLabel.color = sysUser.playerInfo.stamina < this.mConfig.eventInstanceConfig.expend ? Color.red : this.mStaminaBaseColor;
+        this.StaminaLabel.color = sysUser.MainUser.stamina < this.mConfig.eventInstanceConfig.expend ? Color.red : this.mStaminaBaseColor;
         this.StaminaLabel.text = this.mConfig.eventInstanceConfig.expend.ToString();
         this.DescriptionLabel.text = App.Multilanguage.GetMutiText(this.mConfig.eventInstanceConfig.description);
         this.NoDropLabel.gameObject.SetActive(this.mConfig.rewardList.Count == 0);
@@ -107,7 +107,7 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
     {
         var sysitem = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
         var sysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(sysUser.playerInfo.vip.vipLevel);
+        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(sysUser.MainUser.vip.vipLevel);
         DataSysShop sysShop = (DataSysShop)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop);
 
         int staminaShopId = App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid;
@@ -133,7 +133,7 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
                     delegate()
                     {
                         Logger.Log("Left button hit.");
-                        if (sysUser.playerInfo.mojo < staminaItemPriceCurrent)
+                        if (sysUser.MainUser.mojo < staminaItemPriceCurrent)
                         {
                             // The dialog is closed first, and the insufficient-mojo screen follows
                             // after a short delay.
@@ -191,7 +191,7 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
         {
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_732"));
         }
-        else if (sysUser.playerInfo.stamina < this.mConfig.eventInstanceConfig.expend)
+        else if (sysUser.MainUser.stamina < this.mConfig.eventInstanceConfig.expend)
         {
             OnInsufficientStanima();
         }

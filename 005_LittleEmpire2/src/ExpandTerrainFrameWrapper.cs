@@ -123,7 +123,7 @@ public class ExpandTerrainFrameWrapper : MonoBehaviour
         {
             // Configs are looked up for the next city level, meaning the expansion the player is
             // working toward.
-            PBEnlargeInstanceConf conf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(sysUser.playerInfo.cityLevel + 1, i);
+            PBEnlargeInstanceConf conf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(sysUser.MainUser.cityLevel + 1, i);
 
             GameObject curMonsterItem = GetCurMonsterItem(i);
             MonsterItemInfo info = new MonsterItemInfo();
@@ -144,7 +144,7 @@ public class ExpandTerrainFrameWrapper : MonoBehaviour
             
             // Stages below the progress value count as finished, the stage equal to it is the
             // current open one, and those above it stay locked.
-            if (i < sysUser.playerInfo.enlargeProgress)
+            if (i < sysUser.MainUser.enlargeProgress)
             {
                 info.isFinished = true;
 
@@ -152,7 +152,7 @@ public class ExpandTerrainFrameWrapper : MonoBehaviour
                 info.isLocked = false;
                 info.minUserLv = conf.minUserLevel;
             }
-            else if (i == sysUser.playerInfo.enlargeProgress)
+            else if (i == sysUser.MainUser.enlargeProgress)
             {
                 info.isFinished = false;
 
@@ -174,7 +174,7 @@ public class ExpandTerrainFrameWrapper : MonoBehaviour
 
         // The description is taken from the current progress stage; a missing config makes this
         // line throw, unlike the guarded loop above.
-        PBEnlargeInstanceConf conf2 = App.CurGame.ConfigManager.GetEnlargeInstanceConf(sysUser.playerInfo.cityLevel + 1, sysUser.playerInfo.enlargeProgress);
+        PBEnlargeInstanceConf conf2 = App.CurGame.ConfigManager.GetEnlargeInstanceConf(sysUser.MainUser.cityLevel + 1, sysUser.MainUser.enlargeProgress);
         UILabel label = Desc.GetComponent<UILabel>();
         label.text = App.Multilanguage.GetMutiText(conf2.descriptionId);
     }

@@ -90,7 +90,7 @@ public class ExpandTerrainMonsterItem : MonoBehaviour
 
         DataSysUser sysuser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
-        if (sysuser.UserData.level < Info._needLevel)
+        if (sysuser.MainUser.level < Info._needLevel)
         {
             string content = App.Multilanguage.GetMutiText("text_915");
             // Adds 1 for the one-based level display, as in the other level prompts.

@@ -70,9 +70,9 @@ public class FirstBuyDiamondFrameWrapper : MonoBehaviour
 
         // Only the first price list is used, and only tiers with a nonzero first-time bonus get an
         // entry.
-        for (int i = 0; i < sysUser.mojoPriceList[0].prices.Length;i++ )
+        for (int i = 0; i < sysUser.StoreSubConfigs[0].prices.Length;i++ )
         {
-            PBMojoPriceConf conf = sysUser.mojoPriceList[0].prices[i];
+            PBMojoPriceConf conf = sysUser.StoreSubConfigs[0].prices[i];
 
             if(conf.firstTimeMojo != 0)
             {
@@ -128,7 +128,7 @@ public class FirstBuyDiamondFrameWrapper : MonoBehaviour
 
         DataSysUser sysUser2 = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         // The claim button is shown only after at least one charge has been made.
-        if(sysUser2.playerInfo.vip.chargeCount > 0)
+        if(sysUser2.MainUser.vip.chargeCount > 0)
         {
             GetRewardBtn.SetActive(true);
         }

@@ -49,7 +49,7 @@ public class FriendToWarItem : MonoBehaviour
         bool bResult = false;
         var user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         // Linear scan of the friend ids chosen in the last crusade.
-        foreach (long id in user.UserData.crusade.lastFriends)
+        foreach (long id in user.MainUser.crusade.lastFriends)
         {
             if (id == fi)
             {
@@ -79,9 +79,9 @@ public class FriendToWarItem : MonoBehaviour
 
         var user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         // With no previous crusade picks, the first three rows built are preselected.
-        if (user.UserData.crusade == null
-            || user.UserData.crusade.lastFriends == null
-            || user.UserData.crusade.lastFriends.Count == 0)
+        if (user.MainUser.crusade == null
+            || user.MainUser.crusade.lastFriends == null
+            || user.MainUser.crusade.lastFriends.Count == 0)
         {
             if (FriendToWarFrame.curFriendList.friends.Count < 3)
             {

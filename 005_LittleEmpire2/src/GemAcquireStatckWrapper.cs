@@ -98,13 +98,13 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 			return;
 		}
 		DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-		List<PBViewGem> gem = dataSysUser.ࡲ.gem;
+		List<PBViewGem> gem = dataSysUser.MainUser.gem;
 		// FindIndex returns -1 when the player owns none of the main gem. In that case no inlay
 		// request is sent, but the screen still closes.
 		int gemID = gem.FindIndex((PBViewGem viewGem) => viewGem.gid == GemAcquireStatckFrame.enu);
 		if (gemID != -1)
 		{
-			HttpItemSender.SendGemInlayRequset(EquipInformationFrame.ࡓ.id, dataSysUser.ࡲ.gem[gemID].id, GemAcquireStatckFrame.env);
+			HttpItemSender.SendGemInlayRequset(EquipInformationFrame.ࡓ.id, dataSysUser.MainUser.gem[gemID].id, GemAcquireStatckFrame.env);
 		}
 		App.CurGame.GUIFrameMgr.DeActive(221, false);
 	}
@@ -135,7 +135,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 		{
 			PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(currentGem);
 			DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-			if (gemConf.costGold > dataSysUser.ࡲ.gold)
+			if (gemConf.costGold > dataSysUser.MainUser.gold)
 			{
 				ShopFrame.ࡑ.DealInsufficientGold();
 			}
@@ -184,9 +184,9 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 	public void RefreshMainGemCount()
 	{
 		DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-		List<PBViewGem> gem = dataSysUser.ࡲ.gem;
+		List<PBViewGem> gem = dataSysUser.MainUser.gem;
 		int mainGemID = gem.FindIndex((PBViewGem a) => a.gid == GemAcquireStatckFrame.enu);
-		int num = ((mainGemID != -1) ? dataSysUser.ࡲ.gem[mainGemID].count : 0);
+		int num = ((mainGemID != -1) ? dataSysUser.MainUser.gem[mainGemID].count : 0);
 		gemItemFrame.countLabel.ࡥ = num.ToString();
 		// The buttons only switch to inlay here. A zero count leaves them as RefreshUI set them.
 		if (num > 0)
@@ -335,8 +335,8 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 		string description = mutiText2 + text + text2;
 		PBAttributeConf attributeConf = App.CurGame.ConfigManager.GetAttributeConf(gemConf.ability);
 		DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-		int num = dataSysUser.ࡲ.gem.FindIndex((PBViewGem a) => a.gid == gem);
-		int count = ((num != -1) ? dataSysUser.ࡲ.gem[num].count : 0);
+		int num = dataSysUser.MainUser.gem.FindIndex((PBViewGem a) => a.gid == gem);
+		int count = ((num != -1) ? dataSysUser.MainUser.gem[num].count : 0);
 		gemItemFrame.SetItemType(mutiText, description, attributeConf.icon, count);
 		// A cached chain from an earlier visit is rebuilt instead of starting again from the main
 		// gem.
@@ -491,16 +491,16 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 		// Ownership is checked against the fragment or gem list, depending on the gid type.
 		if (((GlobalType)gid2).IsGemFragment())
 		{
-			int gemID = dataSysUser.ࡲ.gemFragment.FindIndex((PBViewGemFragment w) => w.gid == gid2);
-			if (gemID == -1 || dataSysUser.ࡲ.gemFragment[gemID].count < count)
+			int gemID = dataSysUser.MainUser.gemFragment.FindIndex((PBViewGemFragment w) => w.gid == gid2);
+			if (gemID == -1 || dataSysUser.MainUser.gemFragment[gemID].count < count)
 			{
 				return false;
 			}
 		}
 		else
 		{
-			int gemID = dataSysUser.ࡲ.gem.FindIndex((PBViewGem x) => x.gid == gid2);
-			if (gemID == -1 || dataSysUser.ࡲ.gem[gemID].count < count)
+			int gemID = dataSysUser.MainUser.gem.FindIndex((PBViewGem x) => x.gid == gid2);
+			if (gemID == -1 || dataSysUser.MainUser.gem[gemID].count < count)
 			{
 				return false;
 			}

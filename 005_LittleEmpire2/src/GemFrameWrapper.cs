@@ -379,7 +379,7 @@ public class GemFrameWrapper : MonoBehaviour {
     public void CheckNewItem()
     {
         DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-        List<PBViewGem> gems = user.userData.gem;
+        List<PBViewGem> gems = user.MainUser.gem;
         // Cached once in a static; it reads GemFrame.NewGem on every call, so it always tests the
         // current new gem.
         if (predictBySameId == null)

@@ -38,7 +38,7 @@ public class GemInlayConfirmFrameWrapper : MonoBehaviour {
                                         "+" + 
                                         (DataSysUser.IsAbilityTypePercentageShow(gemInfo.ability) ? (gemInfo.abilityValue / 100f).ToString() + "%" : gemInfo.abilityValue.ToString());
         DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-        int index = user.userData.gem.FindIndex(delegate(PBViewGem target)
+        int index = user.MainUser.gem.FindIndex(delegate(PBViewGem target)
         {
             return (target.gid == gemInfo.gid);
         });
@@ -49,7 +49,7 @@ public class GemInlayConfirmFrameWrapper : MonoBehaviour {
         }
         else
         {
-            NumLabel.text = user.userData.gem[index].count.ToString();
+            NumLabel.text = user.MainUser.gem[index].count.ToString();
         }
 
         // Only the eCanInlay state offers the inlay button; every other state shows the level
@@ -84,13 +84,13 @@ public class GemInlayConfirmFrameWrapper : MonoBehaviour {
     void InlayGem()
     {
         DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-        int index = user.userData.gem.FindIndex(delegate(PBViewGem target) 
+        int index = user.MainUser.gem.FindIndex(delegate(PBViewGem target) 
         {
             return (target.gid == GemInlayConfirmFrame.NewGemConfId);
         });
         if (index != -1)
         {
-            HttpItemSender.SendGemInlayRequset(EquipInformationFrame.CurEquip.id, user.userData.gem[index].id, GemInlayConfirmFrame.CurGemslotPos);
+            HttpItemSender.SendGemInlayRequset(EquipInformationFrame.CurEquip.id, user.MainUser.gem[index].id, GemInlayConfirmFrame.CurGemslotPos);
         }
         App.CurGame.GUIFrameMgr.DeActive(220, false);
     }

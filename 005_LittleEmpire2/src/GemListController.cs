@@ -113,7 +113,7 @@ public class GemListController : MonoBehaviour
         var dsUser = App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
 
         // 选择
-        var gemsFiltered = dsUser.Info.gem.FindAll((com.zenmera.highlordserver.proto.view.PBViewGem a) => FilterGems[(int)Filter](a)).ToList();
+        var gemsFiltered = dsUser.MainUser.gem.FindAll((com.zenmera.highlordserver.proto.view.PBViewGem a) => FilterGems[(int)Filter](a)).ToList();
         var itemDatas = new System.Collections.ArrayList();
         // Steps by NumPerLine; the inner bound i + j < Count stops a short last row from reading
         // past the list.

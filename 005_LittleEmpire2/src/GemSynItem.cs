@@ -53,7 +53,7 @@ public class GemSynItem : MonoBehaviour
 			BackTex.spriteName = UIUtils.GetBackgroundNameByQuality(gemConfig.quality);
 			
 			// 得到自己宝石的个数
-			int please = dataSysUser.m_CurUserInfo.gem.FindIndex(delegate(PBViewGem a)
+			int please = dataSysUser.MainUser.gem.FindIndex(delegate(PBViewGem a)
 			                                                     {
 				return a.gid == gemID;
 			});
@@ -65,7 +65,7 @@ public class GemSynItem : MonoBehaviour
 			}
 			else
 			{
-				Num.text = dataSysUser.m_CurUserInfo.gem[please].count + "/" + needGemNumber.ToString();
+				Num.text = dataSysUser.MainUser.gem[please].count + "/" + needGemNumber.ToString();
 			}
 		}
 		else
@@ -78,7 +78,7 @@ public class GemSynItem : MonoBehaviour
 			BackGround.spriteName = UIUtils.GetSpriteNameByQuality(gemConfig.quality);
 			BackTex.spriteName = UIUtils.GetBackgroundNameByQuality(gemConfig.quality);
 			
-			int frag = dataSysUser.m_CurUserInfo.gemFragment.FindIndex(delegate(PBViewGemFragment a)
+			int frag = dataSysUser.MainUser.gemFragment.FindIndex(delegate(PBViewGemFragment a)
 			                                                           {
 				return a.gid == gemID;
 			});
@@ -89,7 +89,7 @@ public class GemSynItem : MonoBehaviour
 			}
 			else
 			{
-				Num.text = dataSysUser.m_CurUserInfo.gemFragment[frag].count + "/" + needGemNumber.ToString();
+				Num.text = dataSysUser.MainUser.gemFragment[frag].count + "/" + needGemNumber.ToString();
 			}
 		}
 	}
@@ -112,13 +112,13 @@ public class GemSynItem : MonoBehaviour
 		PBGemConf gemConfig = App.CurGame.ConfigManager.GetGemConf(_gemIDOrGemFragmentID);
 		
 		DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-		int frag = dataSysUser.m_CurUserInfo.gemFragment.FindIndex(delegate(PBViewGemFragment a)
+		int frag = dataSysUser.MainUser.gemFragment.FindIndex(delegate(PBViewGemFragment a)
 		                                                           {
 			return a.gid == fragConfig.gid;
 		});
 		
 		// True only when the matching fragment is owned with at least needCount, e.g. 10 of 10.
-		if (frag == -1 || dataSysUser.m_CurUserInfo.gemFragment[frag].count < fragConfig.needCount)
+		if (frag == -1 || dataSysUser.MainUser.gemFragment[frag].count < fragConfig.needCount)
 		{
 			return false;
 		}

@@ -136,7 +136,7 @@ public class GemSynthesisController : MonoBehaviour
         var user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
         // With synthesisNum 3 and costGold 50, any gold below 150 turns the label red.
-        if (synthesisNum * costGold > user.Info.gold)
+        if (synthesisNum * costGold > user.MainUser.gold)
         {
             GoldLabel.color = new Color(1.0f, 0.2509804f, 0, 1.0f);
         }

@@ -85,7 +85,7 @@ public class GemSynthesisFrameWrapper : MonoBehaviour
 	private void RefreshGoldColor()
 	{
 		DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-		if (GemSynthesisFrame.synthesisNum * this.goldCost > dataSysUser.UserData.gold)
+		if (GemSynthesisFrame.synthesisNum * this.goldCost > dataSysUser.MainUser.gold)
 		{
 			this.Gold.color = new Color(1f, 0.2509804f, 0f);
 		}

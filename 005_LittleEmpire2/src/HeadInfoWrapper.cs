@@ -19,9 +19,9 @@ public class HeadInfoWrapper : MonoBehaviour
 		DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 		UILabel component = this.Level.GetComponent<UILabel>();
 		// Stored level counts from zero, so 0 shows as 1.
-		component.text = (dataSysUser.UserData.level + 1).ToString();
+		component.text = (dataSysUser.MainUser.level + 1).ToString();
 		component = this.Name.GetComponent<UILabel>();
-		component.text = dataSysUser.UserData.userInfo.name;
+		component.text = dataSysUser.MainUser.userInfo.name;
 	}
 
 	public GameObject Level;

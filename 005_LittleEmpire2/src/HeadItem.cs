@@ -40,7 +40,7 @@ public class HeadItem : MonoBehaviour
         // without waiting for the server.
         App.CurGame.GUIFrameMgr.DeActive((int)FrameID.ChangeHeadIconFrame, false);
         LittleEmpire2.GameLogic.DataSystem.DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
-        user.Info.userInfo.icon = _Gid;//本地 注意内容
+        user.MainUser.userInfo.icon = _Gid;//本地 注意内容
         LittleEmpire2.GameLogic.HttpMsgSender.HttpSocialSender.SendChangeHeadIconRequset();
         PlayerInfoFrame.Instance.Refresh();
     }

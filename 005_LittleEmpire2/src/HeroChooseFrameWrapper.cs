@@ -42,7 +42,7 @@ public class HeroChooseFrameWrapper : MonoBehaviour {
 
     void SetHeroCount() {
         DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-        int nCount = dataSysUser.userDataModel.heroes.Count;
+        int nCount = dataSysUser.MainUser.heroes.Count;
         HeroCount.labelText = nCount.ToString();
     }
 

@@ -101,7 +101,7 @@ public class HeroChooseItem : MonoBehaviour
         if (HeroToBattleFrame.IsTeamInihero)
         {
             var user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            var crusade = user.Info.crusade;
+            var crusade = user.MainUser.crusade;
             if (crusade.deadHeros.Contains(info.gid))
             {
                 DeadMask.SetActive(true);

@@ -109,7 +109,7 @@ public class HeroSoulListWapper : MonoBehaviour
         DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         // Below user level 9 the loop runs only once with i equal to 0, so only the first row of
         // up to four souls is shown.
-        if (user.user.level < 9)//新手引导前
+        if (user.MainUser.level < 9)//新手引导前
         {
             for (int i = 0; i < 4; i += 4)
             {

@@ -328,7 +328,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         if (!HeroToBattleFrame.Instance.IsCheckOtherUser)
         {
             DataSysUser userSystem = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-            foreach (PBViewHero hero in userSystem.Proto.heroes)
+            foreach (PBViewHero hero in userSystem.MainUser.heroes)
             {
                 if (hero.heroState == 1) // 出战
                 {
@@ -747,7 +747,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             power += effVal;
         }
         DataSysUser u = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-        float userlevelval = PowerRankManager.Instance.ComputeUserLevel(u.Proto.level);
+        float userlevelval = PowerRankManager.Instance.ComputeUserLevel(u.MainUser.level);
         power += userlevelval;
         return (int)power;
     }
@@ -1182,7 +1182,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 
         DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         BattlePower.text = string.Empty;
-        float userlevelval = PowerRankManager.Instance.ComputeUserLevel(user.Proto.level);
+        float userlevelval = PowerRankManager.Instance.ComputeUserLevel(user.MainUser.level);
         BattlePowerAll.text = userlevelval.ToString();
     }
     /// <summary>
@@ -1740,7 +1740,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         bool isHas = false;
         DataSysUser u = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         
-        foreach (PBViewHeroArtifact art in u.Proto.artifacts)
+        foreach (PBViewHeroArtifact art in u.MainUser.artifacts)
         {
             // An artifact with heroId of 0 or less is not equipped by any hero, so it counts as
             // available.

@@ -64,15 +64,15 @@ public  class LootArtifactItem:LotteryItem
             PBArtifactConf artConf = App.CurGame.ConfigManager.GetArtifactConf(this.nID);
             DataSysUser userDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             MarkSprite.color = Color.white;
-            if (!userDataSys._UserInfo.chartArtGid.Contains((int)artConf.gid) &&
-                artConf.showLevel > userDataSys._UserInfo.level)
+            if (!userDataSys.MainUser.chartArtGid.Contains((int)artConf.gid) &&
+                artConf.showLevel > userDataSys.MainUser.level)
             {
 
                 // Only the first scroll-type entry in the synthesis list is checked.
                 var itemConf = artConf.synConf.Find(a => { return DataSysUser.IsScorll((uint)a.gid); });
                 if (itemConf != null)
                 {
-                    int index = userDataSys._UserInfo.scrolls.FindIndex(a => { return a.gid == itemConf.gid; });
+                    int index = userDataSys.MainUser.scrolls.FindIndex(a => { return a.gid == itemConf.gid; });
                     if (index == -1)
                     {
                         PBScrollConf scrollConf = App.CurGame.ConfigManager.GetScrollConf(itemConf.gid);
@@ -81,7 +81,7 @@ public  class LootArtifactItem:LotteryItem
                         // same result; it only runs when the map has entries.
                         foreach (PBScrollConf.PBScrollConfSynthesisConf synConf in scrollConf.synthesisMaterialMap)
                         {
-                            var fragmentData = userDataSys._UserInfo.heroArtFragments.Find(a =>
+                            var fragmentData = userDataSys.MainUser.heroArtFragments.Find(a =>
                             {
                                 return App.CurGame.ConfigManager.GetArtifactFragmentConf(a.gid).synthesisArtifactGid ==
                                        itemConf.gid;

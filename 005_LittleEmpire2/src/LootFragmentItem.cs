@@ -203,7 +203,7 @@ public  class LootFragmentItem:LotteryItem
             {
                 // With stamina of 1 or less the dialog offers to buy or use a stamina item, and no
                 // info panel opens.
-                if (userDs._UserInfo.power <= 1)
+                if (userDs.MainUser.power <= 1)
                 {
                     PBItemConf conf = App.CurGame.ConfigManager.GetItemConf(50000004);
                     var msg = App.Multilanguage.GetMutiText("text_516");

@@ -89,7 +89,7 @@ public class LootFrameWrapper : MonoBehaviour
     {
         DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
-        LabelCost.text = (App.CurGame.ConfigManager.PbConf.globalConf.grabCostPower).ToString() + " / " + dataSysUser.UserData.power;
+        LabelCost.text = (App.CurGame.ConfigManager.PbConf.globalConf.grabCostPower).ToString() + " / " + dataSysUser.MainUser.power;
     }
     /// <summary>
     /// UI初始化
@@ -101,7 +101,7 @@ public class LootFrameWrapper : MonoBehaviour
         DataSysUser data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
         
-        LabelCost.text = App.CurGame.ConfigManager.PbConf.globalConf.grabCostPower.ToString() + " / " + data.UserData.power;
+        LabelCost.text = App.CurGame.ConfigManager.PbConf.globalConf.grabCostPower.ToString() + " / " + data.MainUser.power;
         
         // Protect times are seconds from midnight; 7200 becomes "02:00". Minutes are dropped, so
         // 5400 also shows as "01:00".
@@ -121,7 +121,7 @@ public class LootFrameWrapper : MonoBehaviour
         }
 
         LabelGrabProtect.text = string.Format(App.Multilanguage.GetMutiText("text_633"), start, end);
-        currentPower.text = data.UserData.power.ToString();
+        currentPower.text = data.MainUser.power.ToString();
 
         // Every cache is rebuilt from scratch, so this method can run again after each combine.
         combinerItemDict.Clear();
@@ -129,7 +129,7 @@ public class LootFrameWrapper : MonoBehaviour
         artifactFragments.Clear();
         indexToArtifactDic.Clear();
 
-        List<int> artifactList = App.CurGame.ConfigManager.GetCanLootArtifactByLevel(PBArtifactConf.PBArtifactType.ARTIFACT_NORMAL , data.UserData.level);
+        List<int> artifactList = App.CurGame.ConfigManager.GetCanLootArtifactByLevel(PBArtifactConf.PBArtifactType.ARTIFACT_NORMAL , data.MainUser.level);
 
         List<int> scrollsList = new List<int>();
 
@@ -148,7 +148,7 @@ public class LootFrameWrapper : MonoBehaviour
             artifactFragments.Add(new KeyValuePair<int, List<PBViewArtifactFragment>>(item, new List<PBViewArtifactFragment>()));
         }
 
-        foreach (PBViewArtifactFragment fragment in data.UserData.heroArtFragments)
+        foreach (PBViewArtifactFragment fragment in data.MainUser.heroArtFragments)
         {
             // Fragments with a count of zero are skipped, so they never add a row.
             if (fragment.count ==0)
@@ -417,7 +417,7 @@ public class LootFrameWrapper : MonoBehaviour
         DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         foreach (int fragmentGid in neededFragmentList)
         {
-            int index = user.UserData.heroArtFragments.FindIndex((PBViewArtifactFragment frag) => { return frag.gid == fragmentGid; });
+            int index = user.MainUser.heroArtFragments.FindIndex((PBViewArtifactFragment frag) => { return frag.gid == fragmentGid; });
             if(index == -1)
             {
                 return false;
@@ -445,7 +445,7 @@ public class LootFrameWrapper : MonoBehaviour
         string content1;
         // The price shows in red when mojo is at or below the cost, so an exact balance also shows
         // red.
-        if (dataSysUser.UserData.mojo <=  buyCost)
+        if (dataSysUser.MainUser.mojo <=  buyCost)
             content1 = "[ff0000]" + buyCost;
         else
             content1 = "[ffffff]" + buyCost;
@@ -546,7 +546,7 @@ public class LootFrameWrapper : MonoBehaviour
             int sec = (int)deltaTime;
             // At least one second is taken each tick; a tick 2.7 seconds late removes 2 seconds.
             DataSysUser.warAvoidEndTime -= sec < 1 ? 1 : sec; // Ensure progress
-            WarAvoidTimer.text = SysUtil.ParseSecondsToTime(DataSysUser.warAvoidEndTime);
+            WarAvoidTimer.text = SysUtil.SecToStr(DataSysUser.warAvoidEndTime);
         }
     }
     

@@ -67,13 +67,13 @@ public class MysteryShopFrameWrapper : MonoBehaviour
         if(!MysteryShopFrame.IsGemShop)
         {
             DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            var itemList = userDs.userGameData.mysteryItem.mysteryShopItem;
+            var itemList = userDs.MainUser.mysteryItem.mysteryShopItem;
             shopItemId = itemList.IndexOf(id);
         }
         else
         {
             DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            var itemList = userDs.userGameData.gemShop.shopItem;
+            var itemList = userDs.MainUser.gemShop.shopItem;
             shopItemId = itemList.IndexOf(id);
         }
     }
@@ -105,9 +105,9 @@ public class MysteryShopFrameWrapper : MonoBehaviour
 
         Dictionary<int, PBMysteryShopConf> itemConfDic = itemConfs.ToDictionary(m => m.gid);
         DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-        LabelNumValue.text = userDs.userGameData.altar.sacrificePoint.ToString();
-        var itemList = userDs.userGameData.mysteryItem.mysteryShopItem;
-        var buyList = userDs.userGameData.mysteryItem.mysteryBuyItem;
+        LabelNumValue.text = userDs.MainUser.altar.sacrificePoint.ToString();
+        var itemList = userDs.MainUser.mysteryItem.mysteryShopItem;
+        var buyList = userDs.MainUser.mysteryItem.mysteryBuyItem;
 
         ArrayList bagItems = new ArrayList();
 
@@ -142,9 +142,9 @@ public class MysteryShopFrameWrapper : MonoBehaviour
 
         Dictionary<int, PBGemShopConf> itemConfDic = itemConfs.ToDictionary(m => m.gid);
         DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-        LabelNumValue.text = userDs.userGameData.gemShop.gemCoin.ToString();
-        var itemList = userDs.userGameData.gemShop.shopItem;
-        var buyList = userDs.userGameData.gemShop.buyItem;
+        LabelNumValue.text = userDs.MainUser.gemShop.gemCoin.ToString();
+        var itemList = userDs.MainUser.gemShop.shopItem;
+        var buyList = userDs.MainUser.gemShop.buyItem;
 
         ArrayList bagItems = new ArrayList();
 
@@ -192,7 +192,7 @@ public class MysteryShopFrameWrapper : MonoBehaviour
         {
             Title.text = LittleEmpire2.App.Multilanguage.GetMutiText("text_400");
             DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            int freeCount = userDs.userGameData.mysteryItem.refreshCount;
+            int freeCount = userDs.MainUser.mysteryItem.refreshCount;
             if (freeCount > 0)
             {
                  LabelRefreshCount.gameObject.SetActive(true);
@@ -212,7 +212,7 @@ public class MysteryShopFrameWrapper : MonoBehaviour
         {
             Title.text = LittleEmpire2.App.Multilanguage.GetMutiText("text_1031");
             DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            int freeCount = userDs.userGameData.gemShop.refreshCount;
+            int freeCount = userDs.MainUser.gemShop.refreshCount;
             if (freeCount > 0)
             {
                 LabelRefreshCount.gameObject.SetActive(true);

@@ -104,7 +104,7 @@ public class MysteryShopItem : MonoBehaviour
         {
             PBMysteryShopConf conf = GetMysteryItemConf(mMysteryId);
             DataSysUser locUserData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            if (locUserData.UserData.altar.sacrificePoint >= conf.altarCount)
+            if (locUserData.MainUser.altar.sacrificePoint >= conf.altarCount)
             {
                 MysteryShopFrame.Instance.mExChangeId = mMysteryId;
                 App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(
@@ -119,7 +119,7 @@ public class MysteryShopItem : MonoBehaviour
         {//gem
             PBGemShopConf conf = GetGemShopItemConf(mMysteryId);
             DataSysUser locUserData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            if (locUserData.UserData.gemShop.gemCoin >= conf.gemCoin)
+            if (locUserData.MainUser.gemShop.gemCoin >= conf.gemCoin)
             {
                 MysteryShopFrame.Instance.mGemShopId = mMysteryId;
                 App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(

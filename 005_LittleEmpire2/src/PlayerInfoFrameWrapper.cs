@@ -48,31 +48,31 @@ public class PlayerInfoFrameWrapper : MonoBehaviour {
         // Level 0 needs the whole XP threshold; higher levels need the gap between this level's
         // and the previous level's thresholds. For example, thresholds of 100 and 250 give 150 for
         // level 1.
-        if (userDs.userGameData.level == 0)
-            preXp = App.CurGame.ConfigManager.GetUserLevelConf(userDs.userGameData.level).xp;
+        if (userDs.MainUser.level == 0)
+            preXp = App.CurGame.ConfigManager.GetUserLevelConf(userDs.MainUser.level).xp;
         else
-            preXp = App.CurGame.ConfigManager.GetUserLevelConf(userDs.userGameData.level).xp -
-                App.CurGame.ConfigManager.GetUserLevelConf(userDs.userGameData.level - 1).xp;
-        float curXp = userDs.userGameData.xp;
+            preXp = App.CurGame.ConfigManager.GetUserLevelConf(userDs.MainUser.level).xp -
+                App.CurGame.ConfigManager.GetUserLevelConf(userDs.MainUser.level - 1).xp;
+        float curXp = userDs.MainUser.xp;
 
         // Levels are stored from zero but shown from one.
-        Lv.text = (userDs.userGameData.level + 1).ToString();
+        Lv.text = (userDs.MainUser.level + 1).ToString();
         Xp.text = curXp.ToString() + "/" + preXp.ToString();
 
         //分钟回复一次体力
         int userStaminaRecoverTime = App.CurGame.ConfigManager.PbConf.globalConf.staminaRecoverTime;
         //总体力
-        int tatalStamina = App.CurGame.ConfigManager.GetUserLevelConf(userDs.userGameData.level).stamina;     //stamina base on level;
+        int tatalStamina = App.CurGame.ConfigManager.GetUserLevelConf(userDs.MainUser.level).stamina;     //stamina base on level;
         //当前体力
-        int curriStamina = userDs.userGameData.stamina;   //current;
+        int curriStamina = userDs.MainUser.stamina;   //current;
 
         Power.text = curriStamina.ToString() + "/" + tatalStamina.ToString();
 
         // Writes the clamped value back into the shared user data, not just into the label.
-        if (userDs.userGameData.leftStaminaRecoverTime <= 0)
-            userDs.userGameData.leftStaminaRecoverTime = 0;
+        if (userDs.MainUser.leftStaminaRecoverTime <= 0)
+            userDs.MainUser.leftStaminaRecoverTime = 0;
 
-        NextPLeftTime.text = SysUtil.SecToStr(userDs.userGameData.leftStaminaRecoverTime);
+        NextPLeftTime.text = SysUtil.SecToStr(userDs.MainUser.leftStaminaRecoverTime);
 
         // The timer in progress already covers one point, so only the points after it cost a full
         // interval. For example, 7 of 10 with 30 seconds left and a 300 second interval gives 30 +
@@ -81,7 +81,7 @@ public class PlayerInfoFrameWrapper : MonoBehaviour {
         if (tmpVal < 0)
             tmpVal = 0;
 
-        AllPLeftTime.text = SysUtil.SecToStr(userDs.userGameData.leftStaminaRecoverTime + tmpVal * userStaminaRecoverTime);
+        AllPLeftTime.text = SysUtil.SecToStr(userDs.MainUser.leftStaminaRecoverTime + tmpVal * userStaminaRecoverTime);
         // At or above the cap both timers read 0, whatever the stored countdown says.
         if (curriStamina >= tatalStamina)
         {
@@ -93,24 +93,24 @@ public class PlayerInfoFrameWrapper : MonoBehaviour {
         //分钟回复一次体力
         int userpowerRecoverTime = App.CurGame.ConfigManager.PbConf.globalConf.powerRecoverTime;
         //总体力
-        int tatalpower = App.CurGame.ConfigManager.GetUserLevelConf(userDs.userGameData.level).energy;
+        int tatalpower = App.CurGame.ConfigManager.GetUserLevelConf(userDs.MainUser.level).energy;
         //当前体力
-        int curripower = userDs.userGameData.power;   //current;
+        int curripower = userDs.MainUser.power;   //current;
 
         // The label named Stamina shows power, and the Power label above shows stamina; keep this
         // crossing when moving fields.
         Stamina.text = curripower.ToString() + "/" + tatalpower.ToString();
 
-        if (userDs.userGameData.leftPowerRecoverTime <= 0)
-            userDs.userGameData.leftPowerRecoverTime = 0;
+        if (userDs.MainUser.leftPowerRecoverTime <= 0)
+            userDs.MainUser.leftPowerRecoverTime = 0;
 
-        NextStLeftTime.text = SysUtil.SecToStr(userDs.userGameData.leftPowerRecoverTime);
+        NextStLeftTime.text = SysUtil.SecToStr(userDs.MainUser.leftPowerRecoverTime);
 
         tmpVal = tatalpower - curripower - 1;
         if (tmpVal < 0)
             tmpVal = 0;
 
-        AllStLeftTime.text = SysUtil.SecToStr(userDs.userGameData.leftPowerRecoverTime + tmpVal * userpowerRecoverTime);
+        AllStLeftTime.text = SysUtil.SecToStr(userDs.MainUser.leftPowerRecoverTime + tmpVal * userpowerRecoverTime);
         if (curripower >= tatalpower)
         {
             NextStLeftTime.text = "0";
@@ -124,7 +124,7 @@ public class PlayerInfoFrameWrapper : MonoBehaviour {
 
         Dictionary<string, string> formParams = new Dictionary<string, string>();
         formParams.Add("fm", "json");
-        formParams.Add("uname", System.Uri.EscapeUriString(userDs.userGameData.userInfo.name));
+        formParams.Add("uname", System.Uri.EscapeUriString(userDs.MainUser.userInfo.name));
         formParams.Add("gid", "50000018");
         formParams.Add("count", "1");
 
@@ -168,7 +168,7 @@ public class PlayerInfoFrameWrapper : MonoBehaviour {
         Dictionary<string, string> formParams = new Dictionary<string, string>();
         formParams.Add("id", account.GetLastLoginedAccountID().ToString());
         formParams.Add("v", App.CurGame.ConfigManager.PbConf.version.ToString());
-        formParams.Add("na", System.Uri.EscapeUriString(userDs.userGameData.userInfo.name));
+        formParams.Add("na", System.Uri.EscapeUriString(userDs.MainUser.userInfo.name));
         formParams.Add("lan", "0");
         formParams.Add("m", SystemInfo.deviceModel);
         formParams.Add("server", account.GetLastLoginServerID().ToString());
@@ -190,20 +190,20 @@ public class PlayerInfoFrameWrapper : MonoBehaviour {
     {
         DataSysUser userDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
-        HeadIcon.spriteName = UIUtils.GetUserIcon(userDs.userGameData.userInfo.icon);
-        NickName.text = userDs.userGameData.userInfo.name;
+        HeadIcon.spriteName = UIUtils.GetUserIcon(userDs.MainUser.userInfo.icon);
+        NickName.text = userDs.MainUser.userInfo.name;
 
-        if(userDs.userGameData.userInfo.vip)
+        if(userDs.MainUser.userInfo.vip)
         {
             // VIP level is also stored from zero and shown from one.
-            Vip.text = "Vip   " + (userDs.userGameData.userInfo.vipLevel + 1).ToString();
+            Vip.text = "Vip   " + (userDs.MainUser.userInfo.vipLevel + 1).ToString();
         }
         else
         {
             Vip.text = string.Empty;
         }
 
-        Sign.text = userDs.userGameData.userInfo.sign;
+        Sign.text = userDs.MainUser.userInfo.sign;
 
         //显示
         if (userDs.isFreshRefreshPanel)

@@ -195,14 +195,14 @@ public class PlayerUpgradeFrameWrapper : UnityEngine.MonoBehaviour {
 		// unlockConfig is not read here.
 		if (oldConfig.rewardStamina > 0) {
 			infos.Add(LittleEmpire2.App.Multilanguage.GetMutiText("text_677"));
-			oldvs.Add(userDataSys.User.stamina - oldConfig.rewardStamina);
-			newvs.Add(userDataSys.User.stamina);
+			oldvs.Add(userDataSys.MainUser.stamina - oldConfig.rewardStamina);
+			newvs.Add(userDataSys.MainUser.stamina);
 		}
 
 		if (oldConfig.rewardPower > 0) {
 			infos.Add(LittleEmpire2.App.Multilanguage.GetMutiText("text_678"));
-			oldvs.Add(userDataSys.User.power - oldConfig.rewardPower);
-			newvs.Add(userDataSys.User.power);
+			oldvs.Add(userDataSys.MainUser.power - oldConfig.rewardPower);
+			newvs.Add(userDataSys.MainUser.power);
 		}
 
 		if ((newConfig.battleCount - oldConfig.battleCount) > 0) {
@@ -216,8 +216,8 @@ public class PlayerUpgradeFrameWrapper : UnityEngine.MonoBehaviour {
 		int delta = newConfig.wallHp - oldConfig.wallHp;
 		if (delta > 0) {
 			infos.Add(LittleEmpire2.App.Multilanguage.GetMutiText("text_684"));
-			oldvs.Add(userDataSys.User.wallHp - delta);
-			newvs.Add(userDataSys.User.wallHp);
+			oldvs.Add(userDataSys.MainUser.wallHp - delta);
+			newvs.Add(userDataSys.MainUser.wallHp);
 		}
 
 		for (int j = 0; j < infos.Count; j++) {

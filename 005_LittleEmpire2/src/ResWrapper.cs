@@ -23,12 +23,12 @@ public class ResWrapper : MonoBehaviour {
 	{
 		// Leaves the labels unchanged until user data is loaded.
 		var dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-		if(dataSysUser == null || dataSysUser.baseUserInfo == null)
+		if(dataSysUser == null || dataSysUser.MainUser == null)
 			return ;
 		
-		Gold.text = dataSysUser.baseUserInfo.gold.ToString();
+		Gold.text = dataSysUser.MainUser.gold.ToString();
 		// Shown as used/max, e.g. 12 used of 20 gives "12/20".
-		Population.text = dataSysUser.baseUserInfo.usedPopulation.ToString() + "/" + dataSysUser.GetMaxPopulation().ToString();
-		Mojo.text = dataSysUser.baseUserInfo.mojo.ToString();
+		Population.text = dataSysUser.MainUser.usedPopulation.ToString() + "/" + dataSysUser.GetMaxPopulation().ToString();
+		Mojo.text = dataSysUser.MainUser.mojo.ToString();
 	}
 }

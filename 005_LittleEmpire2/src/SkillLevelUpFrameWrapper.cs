@@ -113,7 +113,7 @@ public class SkillLevelUpFrameWrapper : MonoBehaviour
           
 
 
-            if (user.User.gold < coin)
+            if (user.MainUser.gold < coin)
             {
                 clickResult = 4;
             }

@@ -102,7 +102,7 @@ public class SoldierItem : MonoBehaviour {
             DataSysUser userdata = (App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser); ;
             // The cost turns orange-red when the player's gold is below the base price, and white
             // otherwise.
-            if( userdata.userInfo.gold < Info.BasePrice )
+            if( userdata.MainUser.gold < Info.BasePrice )
             {
                 label.color = new Color(1.0f, 64/255.0f, 0.0f);
             }

@@ -74,7 +74,7 @@ public class SoldierRecruitmentFrameWapper : MonoBehaviour
 		{
 			Desc.transform.gameObject.SetActive(true);
 			DataSysUser data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-			int pop = data.mUserCommon.usedPopulation;
+			int pop = data.MainUser.usedPopulation;
 			
 			if(pop >= data.GetMaxPopulation())
 			{

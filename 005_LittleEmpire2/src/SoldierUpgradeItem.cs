@@ -61,7 +61,7 @@ public class SoldierUpgradeItem : MonoBehaviour {
             label = GoldLabel.GetComponent<UILabel>();
             label.text = Info.mGain.ToString();
             DataSysUser user = (App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser);
-            if( user.userInfo.gold < Info.mGain )
+            if( user.MainUser.gold < Info.mGain )
             {
                 label.color = new Color(1.0f, 64/255.0f, 0.0f);
             }

@@ -158,7 +158,7 @@ public class WarriorItem : MonoBehaviour
 		this.BackTex.GetComponent<UISprite>().spriteName = UIUtils.GetSpriteBackgroundNameByHeroGrade(heroInfo.ggn.fap);
 		this.IconDecoration.spriteName = UIUtils.GetFrameDecorationByHeroGrade(heroInfo.ggn.fap);
 		DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-		PBViewCrusade crusade = dataSysUser.ࡲ.crusade;
+		PBViewCrusade crusade = dataSysUser.MainUser.crusade;
 		this.noRemainCount = false;
 		// Status 2, or status 1 with no remaining count, means the hero can't be used. Only the
 		// second case sets noRemainCount, which is what later triggers the toast.
@@ -319,7 +319,7 @@ public class WarriorItem : MonoBehaviour
 		if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
 		{
 			DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-			PBViewCrusade crusade = dataSysUser.ࡲ.crusade;
+			PBViewCrusade crusade = dataSysUser.MainUser.crusade;
 			// Rebuilt before GetInCrusadeHero below, which reads the data this call produces.
 			CrusadeFrame.RebuildCrusadeInvolvedHeroData();
 			if (crusade.deadHeros.Contains(this.warriorId))

@@ -23,6 +23,9 @@ namespace LittleEmpire2.GameLogic
         private GameStateMgr m_GameStateMgr;
         private LogicSceneMgr m_LogicSceneMgr;
         public bool IsReady;
+        // Read by the 90 s sync (DataSysNet), which waits while either is set.
+        public bool IsCampaignMode;
+        public bool bPurchasing;
         private GUIFrameMgr m_GUIFrameMgr = new GUIFrameMgr();
         private DataSysMgr m_DataSysMgr = new DataSysMgr();
         private EventMgr m_EventMgr = new EventMgr();

@@ -71,7 +71,7 @@ namespace LittleEmpire2.GameLogic
             if (hero == null)
                 return false;
             var skillPoint = hero.skillPoint;
-            var gold = dsu.userInfo.gold;
+            var gold = dsu.MainUser.gold;
             List<int> skillGids = new List<int>();
             List<int> skillLevels = new List<int>();
             skillGids.Add(hero.skill1Gid);

@@ -34,10 +34,10 @@ namespace LittleEmpire2.GameLogic.Adventure
             {
                 SwitchingStateParam param = new SwitchingStateParam();
                 // Goes through the switching state with a fan transition into the building scene.
-                param.SceneName = "zhucheng";
-                param.SwitchingStateType = (int)GameStateManager.StateType.EState_Building;
-                param.TargetStateParam = new BuildingStateParam();
-                param.Style = SwitchingStateParam.SwitchingStyle.Fan;
+                param.m_scene = "zhucheng";
+                param.m_state = GameStateID.BUILDING;
+                param.m_NextStateParams = new BuildingStateParam();
+                param.m_SwitchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
                 App.CurGame.GameStateMgr.SwitchTo(GameStateID.SWITCH, param);
                 App.Sound.Play(AudioResources.build_placing, false, false, 1f);
                 Logger.Log("On Adventure Chapter close button click.");

@@ -252,7 +252,7 @@ namespace LittleEmpire2.GameLogic.Adventure
 
             // A battle request is sent only while stamina is above zero; otherwise only a toast is
             // shown.
-            if (userData.strengthInformation.stamina > 0)
+            if (userData.MainUser.stamina > 0)
             {
                 HttpBattleSender.InstancePrepareRequest(LevelGID);
             }

@@ -58,7 +58,7 @@ namespace LittleEmpire2.GameLogic.Controller
         {
             DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             // Players below the configured prompt level ignore hint events entirely.
-            if (user._pbUser.level < App.CurGame.ConfigManager.PbConf.globalConf.promptLevel)
+            if (user.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.promptLevel)
             {
                 return;
             }
@@ -75,7 +75,7 @@ namespace LittleEmpire2.GameLogic.Controller
         public void OnIndicatorEventByType(Event _event)
         {
             DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-            if (user._pbUser.level < App.CurGame.ConfigManager.PbConf.globalConf.promptLevel)
+            if (user.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.promptLevel)
             {
                 return;
             }

@@ -222,12 +222,12 @@ namespace LittleEmpire2.GameLogic.DataSystem
             var ret = false;
             var foo = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             var record = 0;
-            if (foo.User.starChest != null)
+            if (foo.MainUser.starChest != null)
             {
                 // history is a flat list of pairs: instance id followed by a bitmask of withdrawn
                 // chests. Example: [5, 3] means chests 0 and 1 of instance 5 are withdrawn.
-                var ind = foo.User.starChest.history.IndexOf(instanceId);
-                record = (ind == -1) ? 0 : foo.User.starChest.history[ind + 1];
+                var ind = foo.MainUser.starChest.history.IndexOf(instanceId);
+                record = (ind == -1) ? 0 : foo.MainUser.starChest.history[ind + 1];
                 ret = (record & (1 << index)) != 0;
             }
             return ret;
@@ -247,7 +247,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             {
                 var instanceConfig = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(i);
                 if (instanceConfig.levelId > lastLevel
-                    || instanceConfig.Level > foo1.User.level)
+                    || instanceConfig.Level > foo1.MainUser.level)
                 {
                     ret = i;
                     break;
@@ -397,7 +397,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                     {
                         var nextIns = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(i + 1);
                         var foo = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-                        if (nextIns.Level <= foo.User.level)
+                        if (nextIns.Level <= foo.MainUser.level)
                         {
                             NewlyOpenedInstance = nextIns.allianceLevel;
                         }

@@ -18,14 +18,14 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			// The timer starts from the arena reward time left on the user record; system 14 must
 			// already hold user info when this runs.
-			this.battleListCDTime = (float)dataSysUser.userInfo.arena.rewardLeftTime;
+			this.battleListCDTime = (float)dataSysUser.MainUser.arena.rewardLeftTime;
 		}
 
 		/// <summary>
 		/// Counts down by the given seconds and clamps at zero, so the timer never goes negative
 		/// however late the tick comes.
 		/// </summary>
-		public void UpdataPerSec(int time)
+		public override void UpdataPerSec(int time)
 		{
 			this.battleListCDTime -= (float)time;
 			if (this.battleListCDTime < 0f)

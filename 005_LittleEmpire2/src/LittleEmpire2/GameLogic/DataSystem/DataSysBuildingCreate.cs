@@ -108,7 +108,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			foreach (PBBuildingConf pbbuildingConf in list)
 			{
 				// The cap on the building count depends on the current user level.
-				PBBuildingCountConf pbbuildingCountConf = App.CurGame.ConfigManager.GetBuildingCountConf(pbbuildingConf.gId, dataSysUser.userInfo.level);
+				PBBuildingCountConf pbbuildingCountConf = App.CurGame.ConfigManager.GetBuildingCountConf(pbbuildingConf.gId, dataSysUser.MainUser.level);
 				BuildingCreateInfo buildingCreateInfo = new BuildingCreateInfo();
 				buildingCreateInfo.gid = pbbuildingConf.gId;
 				buildingCreateInfo.category = pbbuildingConf.category;
@@ -127,7 +127,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 					buildingCreateInfo.reward = App.CurGame.ConfigManager.GetReward(buildingUpgradeConf);
 					buildingCreateInfo.totalTime = buildingUpgradeConf.useTime;
 					buildingCreateInfo.userLevel = buildingUpgradeConf.userLevel;
-					buildingCreateInfo.levelNotReady = (dataSysUser.userInfo.level < buildingUpgradeConf.userLevel);
+					buildingCreateInfo.levelNotReady = (dataSysUser.MainUser.level < buildingUpgradeConf.userLevel);
 					buildingCreateInfo.countNotReady = (buildingCreateInfo.curCount >= buildingCreateInfo.maxCount);
 					DataSysItem dataSysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
 					if (buildingCreateInfo.reward != null)
@@ -136,11 +136,11 @@ namespace LittleEmpire2.GameLogic.DataSystem
 						// 98000001 against gold, and any other type against the item count.
 						if (buildingCreateInfo.reward.type == 98000002)
 						{
-							buildingCreateInfo.rewardNotEnough = (dataSysUser.userInfo.mojo < buildingCreateInfo.reward.count);
+							buildingCreateInfo.rewardNotEnough = (dataSysUser.MainUser.mojo < buildingCreateInfo.reward.count);
 						}
 						else if (buildingCreateInfo.reward.type == 98000001)
 						{
-							buildingCreateInfo.rewardNotEnough = (dataSysUser.userInfo.gold < buildingCreateInfo.reward.count);
+							buildingCreateInfo.rewardNotEnough = (dataSysUser.MainUser.gold < buildingCreateInfo.reward.count);
 						}
 						else
 						{

@@ -126,7 +126,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			}
 		}
 
-		public void UpdataPerSec(int time)
+		public override void UpdataPerSec(int time)
 		{
 			// A null entry or a running timer at or below zero ends the whole loop with break, so
 			// buildings after it are not ticked this second.

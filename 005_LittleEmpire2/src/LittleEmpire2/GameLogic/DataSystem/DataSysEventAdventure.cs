@@ -116,7 +116,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
             //如果是困难事件，并且玩家等级不够，直接不显示
-            if (eventType != INSTANCE_TYPE_HARD || dataSysUser.pbUser.level >= App.CurGame.ConfigManager.PbConf.globalConf.raidInstanceLevel)
+            if (eventType != INSTANCE_TYPE_HARD || dataSysUser.MainUser.level >= App.CurGame.ConfigManager.PbConf.globalConf.raidInstanceLevel)
             {
                 // Each difficulty owns three consecutive ids: easy is 1 to 3, hard is 4 to 6, hell
                 // would be 7 to 9.

@@ -42,7 +42,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         {
             DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
-            string localAccountFormationPath = LittleEmpire2.Base.ResMgr.ResourceMgr.persistentDataPath + "record/" + user.pbUser.userInfo.id + "/";
+            string localAccountFormationPath = LittleEmpire2.Base.ResMgr.ResourceMgr.persistentDataPath + "record/" + user.MainUser.userInfo.id + "/";
 
             if (!Directory.Exists(localAccountFormationPath))
             {

@@ -59,7 +59,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                 // Shows the tavern indicator at promptLevel or above when the custom draw is off
                 // cooldown with daily draws left, or the elite draw is off cooldown.
-                bool promptLotteryActive = dataSysUser.pbUser.level >= App.CurGame.ConfigManager.PbConf.globalConf.promptLevel && (RemainNextGetRewardCustomTime <= 0 && ConsumeTimesCustom < App.CurGame.ConfigManager.GetTavernConf(0).maxDailyCount || RemainNextGetRewardElitTime <= 0);
+                bool promptLotteryActive = dataSysUser.MainUser.level >= App.CurGame.ConfigManager.PbConf.globalConf.promptLevel && (RemainNextGetRewardCustomTime <= 0 && ConsumeTimesCustom < App.CurGame.ConfigManager.GetTavernConf(0).maxDailyCount || RemainNextGetRewardElitTime <= 0);
                 App.CurGame.EventMgr.SendEvent(new GameEvent.ShowBuildingIndicatorByTypeEvent((int)CreateBuildingsType.WarriorBar, promptLotteryActive, 0));
             }
 

@@ -43,7 +43,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             m_DecorationList.Clear();
             m_gemList.Clear();
             DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            foreach (protobuf::view.PBViewEquip outEquip in dataSysUser.m_user.equips)
+            foreach (protobuf::view.PBViewEquip outEquip in dataSysUser.MainUser.equips)
             {
                 m_equipList.Add(new UIGameItem(outEquip));
 
@@ -68,11 +68,11 @@ namespace LittleEmpire2.GameLogic.DataSystem
                     }
                 }
             }
-            foreach(protobuf::view.PBViewGem outGem in dataSysUser.m_user.gem)
+            foreach(protobuf::view.PBViewGem outGem in dataSysUser.MainUser.gem)
             {
                 m_gemList.Add(new UIGameItem(outGem));
             }
-            foreach (protobuf::view.PBViewItem outItem in dataSysUser.m_user.items)
+            foreach (protobuf::view.PBViewItem outItem in dataSysUser.MainUser.items)
             {
                 if (outItem.active == 0)
                 {
@@ -89,7 +89,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             base.Update();
             m_updateTime += App.GameClock.DeltaTime;
             DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            foreach (protobuf::view.PBViewItem item in dataSysUser.m_user.items)
+            foreach (protobuf::view.PBViewItem item in dataSysUser.MainUser.items)
             {
                 if (item.leftTime >0)
                 {
@@ -168,7 +168,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         {
             int count = 0;
             DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            foreach (protobuf::view.PBViewItem item in dataSysUser.m_user.items)
+            foreach (protobuf::view.PBViewItem item in dataSysUser.MainUser.items)
             {
                 if (item.gid == 50000001)
                 {
@@ -186,7 +186,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         {
             int count = 0;
             DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            foreach (protobuf::view.PBViewItem item in dataSysUser.m_user.items)
+            foreach (protobuf::view.PBViewItem item in dataSysUser.MainUser.items)
             {
                 if (item.gid == gid)
                 {
@@ -198,7 +198,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public long GetItemId(int gid)
         {
             DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            foreach (protobuf::view.PBViewItem item in dataSysUser.m_user.items)
+            foreach (protobuf::view.PBViewItem item in dataSysUser.MainUser.items)
             {
                 if (item.gid == gid)
                 {
@@ -211,7 +211,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         {
             int count = 0;
             DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            foreach (protobuf::view.PBViewItem item in dataSysUser.m_user.items)
+            foreach (protobuf::view.PBViewItem item in dataSysUser.MainUser.items)
             {
                 if (item.gid == gid  && item.active == 0)
                 {
@@ -224,7 +224,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public protobuf::view.PBViewItem GetCurSkillFragment()
         {
             DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            foreach (protobuf::view.PBViewItem item in dataSysUser.m_user.items)
+            foreach (protobuf::view.PBViewItem item in dataSysUser.MainUser.items)
             {
                 if (item.gid == 50000002)
                 {
@@ -250,7 +250,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public protobuf::view.PBViewGem GetGem(long gemId)
         {
             DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            foreach (protobuf::view.PBViewGem gem in dataSysUser.m_user.gem)
+            foreach (protobuf::view.PBViewGem gem in dataSysUser.MainUser.gem)
             {
                 if (gem.id == gemId)
                 {

@@ -10,6 +10,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
     {
         private Dictionary<int, DataSys> _dataSysTable = new Dictionary<int, DataSys>();
         private List<int> _activeSysList = new List<int>();
+        private float _secondTimer;
 
         public DataSysMgr()
         {
@@ -40,9 +41,25 @@ namespace LittleEmpire2.GameLogic.DataSystem
             _dataSysTable.Clear();
         }
 
+        /// <summary>
+        /// Updates the active systems every frame, and once a second runs their per-second work.
+        /// </summary>
         public void Update()
         {
-
+            List<int> active = new List<int>(_activeSysList);
+            foreach (int id in active)
+            {
+                _dataSysTable[id].Update();
+            }
+            _secondTimer += App.GameClock.DeltaTime;
+            while (_secondTimer >= 1f)
+            {
+                _secondTimer -= 1f;
+                foreach (int id in active)
+                {
+                    _dataSysTable[id].UpdataPerSec(1);
+                }
+            }
         }
 
         /// <summary>

@@ -37,10 +37,10 @@ namespace LittleEmpire2.GameLogic.DataSystem
         /// <summary>
         /// 每秒轮询
         /// </summary>
-        public void UpdataPerSec(int aSysID)
+        public override void UpdataPerSec(int aSysID)
         {
             // Time is not accumulated in these states, so the count pauses rather than resets.
-            if (App.ClientLogicGlobal.IsCampaignMode)
+            if (App.CurGame.IsCampaignMode)
             {
                 return;
             }
@@ -59,7 +59,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             _intervalTime += aSysID;
             // While a purchase is in progress the counter keeps growing, so the sync fires on the
             // first tick after the purchase ends.
-            if (_intervalTime > SyncTimeInterval && !App.LocalUser.bPurchasing)
+            if (_intervalTime > SyncTimeInterval && !App.CurGame.bPurchasing)
             {
                 LittleEmpire2.GameLogic.HttpMsgSender.HttpGeneralSender.SendSyncRequest();
                 _intervalTime = 0f;

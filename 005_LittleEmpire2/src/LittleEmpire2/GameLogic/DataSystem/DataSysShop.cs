@@ -32,7 +32,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public com.zenmera.highlordserver.proto.view.PBViewUserBuyRecord GetBuyRecord(int itemGid)
         {
             DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys( DataSysID.User ) as DataSysUser;
-            List<com.zenmera.highlordserver.proto.view.PBViewUserBuyRecord> tempBuyRecord = dataSysUser.dbUser.buyRecord;
+            List<com.zenmera.highlordserver.proto.view.PBViewUserBuyRecord> tempBuyRecord = dataSysUser.MainUser.buyRecord;
             foreach (var r in tempBuyRecord)
             {
                 if (r.gid == itemGid)
@@ -188,7 +188,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         /// <summary>
         /// 每秒轮询
         /// </summary>
-        public void UpdataPerSec(int aSysID)
+        public override void UpdataPerSec(int aSysID)
         {
             if (!mysterShopNeedRequest)
             {

@@ -160,7 +160,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         /// after one item, so later batches wait, and removing from ProduceList inside the foreach
         /// is never followed by another iteration.
         /// </summary>
-        public void UpdataPerSec(int seconds)
+        public override void UpdataPerSec(int seconds)
         {
             foreach (SoldierRecruitmentUnit unit in Units.Values)
             {

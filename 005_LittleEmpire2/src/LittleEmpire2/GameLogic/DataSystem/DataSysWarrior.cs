@@ -42,7 +42,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 int heroExpByLv = this.GetHeroExpByLv(hero.level);
                 if ((hero.xp + exp) >= heroExpByLv)
                 {
-                    if (hero.level == user.userInfo.level)
+                    if (hero.level == user.MainUser.level)
                     {
                         hero.xp = heroExpByLv;
                         exp = 0;
@@ -223,7 +223,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         {
             bool flag = false;
             DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            foreach (PBViewHero hero in user.userInfo.heroes)
+            foreach (PBViewHero hero in user.MainUser.heroes)
             {
                 if ((hero.heroState == 1) && (hero.gid == heroGid))
                 {
@@ -239,7 +239,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // Full means the hero is at the user's level cap and holds exactly that level's
             // requirement, the value AddHeroExp clamps to.
-            return ((hero.level == user.userInfo.level) && (this.GetHeroExpByLv(hero.level) == hero.xp));
+            return ((hero.level == user.MainUser.level) && (this.GetHeroExpByLv(hero.level) == hero.xp));
         }
 
         public bool IsHeroFullExp(long heroId)
@@ -285,7 +285,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         {
             Dictionary<long, PBViewHero> dictionary = new Dictionary<long, PBViewHero>();
             DataSysUser user = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-            foreach (PBViewHero hero in user.userInfo.heroes)
+            foreach (PBViewHero hero in user.MainUser.heroes)
             {
                 dictionary.Add(hero.id, hero);
             }
@@ -324,8 +324,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
             DataSysUser user = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             // Sorts the user's shared hero list in place, so other readers see the new order. A
             // Dictionary does not promise to keep insertion order.
-            user.userInfo.heroes.Sort(this.DefaultComparator);
-            foreach (PBViewHero hero in user.userInfo.heroes)
+            user.MainUser.heroes.Sort(this.DefaultComparator);
+            foreach (PBViewHero hero in user.MainUser.heroes)
             {
                 dictionary.Add(hero.id, hero);
             }
@@ -345,7 +345,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         {
             Dictionary<int, PBViewSoulFragment> dictionary = new Dictionary<int, PBViewSoulFragment>();
             DataSysUser user = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-            foreach (PBViewSoulFragment fragment in user.userInfo.soulFragments)
+            foreach (PBViewSoulFragment fragment in user.MainUser.soulFragments)
             {
                 dictionary.Add(fragment.gid, fragment);
             }
@@ -487,12 +487,12 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public bool NeedShowRedMarkSoul()
         {
             DataSysUser user = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-            foreach (PBViewSoulFragment fragment in user.userInfo.soulFragments)
+            foreach (PBViewSoulFragment fragment in user.MainUser.soulFragments)
             {
                 PBSoulFragmentConf soulConf = App.CurGame.ConfigManager.GetSoulConf(fragment.gid);
                 if ((soulConf != null) && (fragment.count >= soulConf.recruitCost))
                 {
-                    if (user.userInfo.heroes.FindIndex(delegate (PBViewHero hero) {
+                    if (user.MainUser.heroes.FindIndex(delegate (PBViewHero hero) {
                         return hero.gid == soulConf.recruitHeroId;
                     }) == -1)
                     {

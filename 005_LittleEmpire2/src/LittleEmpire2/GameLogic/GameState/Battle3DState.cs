@@ -151,12 +151,12 @@ namespace LittleEmpire2.GameLogic.GameState
 			int colorIndex = GetCurrentSceneColorIndex();
 			string sceneName = GetCurrentSceneName();
 			SwitchingStateParam param = new SwitchingStateParam();
-			param.sceneName = sceneName;
-			param.gameStateID = 8;
-			param.stateParam = new Battle3DStateParam(colorIndex);
+			param.m_scene = sceneName;
+			param.m_state = GameStateID.BATTLE_3D;
+			param.m_NextStateParams = new Battle3DStateParam(colorIndex);
 			// The state switch goes through the switching state (12), which loads the scene and
 			// then enters state 8 with the colour index.
-			param.switchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
+			param.m_SwitchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
 			param.metaDataCgRelated = true;
 			App.CurGame.GameStateMgr.SwitchTo(GameStateID.SWITCH, param);
 
@@ -202,7 +202,7 @@ namespace LittleEmpire2.GameLogic.GameState
 					break;
 				case Battle3DState.EBattleType.eExpand:
 					DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-					PBEnlargeInstanceConf conf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(user.playerInfo.cityLevel + 1, user.playerInfo.enlargeProgress);
+					PBEnlargeInstanceConf conf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(user.MainUser.cityLevel + 1, user.MainUser.enlargeProgress);
 					sceneName = conf.scene;
 					break;
 				case Battle3DState.EBattleType.eInstance:
@@ -243,7 +243,7 @@ namespace LittleEmpire2.GameLogic.GameState
 					break;
 				case Battle3DState.EBattleType.eExpand:
 					DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-					PBEnlargeInstanceConf conf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(user.playerInfo.cityLevel + 1, user.playerInfo.enlargeProgress);
+					PBEnlargeInstanceConf conf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(user.MainUser.cityLevel + 1, user.MainUser.enlargeProgress);
 					// A missing config keeps colour 0 here. GetCurrentSceneName reads conf.scene
 					// without this check.
 					if (conf != null)
@@ -280,7 +280,7 @@ namespace LittleEmpire2.GameLogic.GameState
 		{
 			Logger.Log("Battle3D State Begin...");
 			DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-			PBUserLevelConf confUserLevel = App.CurGame.ConfigManager.GetUserLevelConf(user.playerInfo.level); //3.08 战斗区域套读配置
+			PBUserLevelConf confUserLevel = App.CurGame.ConfigManager.GetUserLevelConf(user.MainUser.level); //3.08 战斗区域套读配置
 			DataSysBattleGrid.battleTopRightY = confUserLevel.battleRightTopY;
 			DataSysBattleGrid.battleTopRightX = confUserLevel.battleRightTopX;
 			// The lower-left bounds are capped at 6 and 7, which match the grid sizes passed to
@@ -1167,28 +1167,28 @@ namespace LittleEmpire2.GameLogic.GameState
 			{
 				
 				SwitchingStateParam param = new SwitchingStateParam();
-				param.sceneName = "InstanceChapterSelectScene";
-				param.gameStateID = 11;
-				param.stateParam = new AdventureChapterStateParam(instanceLevelConfig.id, false, -1, AdventureChapterState.AdventureMode.Normal);
-				param.switchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
+				param.m_scene = "InstanceChapterSelectScene";
+				param.m_state = GameStateID.ADVENTURE_CHAPTER;
+				param.m_NextStateParams = new AdventureChapterStateParam(instanceLevelConfig.id, false, -1, AdventureChapterState.AdventureMode.Normal);
+				param.m_SwitchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
 				App.CurGame.GameStateMgr.SwitchTo(GameStateID.SWITCH, param);
 			}
 			else if (battleType == EBattleType.eEliteInstance)
 			{
 				SwitchingStateParam param = new SwitchingStateParam();
-				param.sceneName = "InstanceChapterSelectScene";
-				param.gameStateID = 11;
-				param.stateParam = new AdventureChapterStateParam(eliteInstanceConfig.chapterId, false, -1, AdventureChapterState.AdventureMode.Elite);
-				param.switchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
+				param.m_scene = "InstanceChapterSelectScene";
+				param.m_state = GameStateID.ADVENTURE_CHAPTER;
+				param.m_NextStateParams = new AdventureChapterStateParam(eliteInstanceConfig.chapterId, false, -1, AdventureChapterState.AdventureMode.Elite);
+				param.m_SwitchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
 				App.CurGame.GameStateMgr.SwitchTo(GameStateID.SWITCH, param);
 			}
 			else
 			{
 				SwitchingStateParam param = new SwitchingStateParam();
-				param.sceneName = "zhucheng";
-				param.gameStateID = 4;
-				param.stateParam = new BuildingStateParam();
-				param.switchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
+				param.m_scene = "zhucheng";
+				param.m_state = GameStateID.BUILDING;
+				param.m_NextStateParams = new BuildingStateParam();
+				param.m_SwitchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
 				App.CurGame.GameStateMgr.SwitchTo(GameStateID.SWITCH, param);
 			}
 		}
@@ -1971,7 +1971,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			DataSysWarrior ds = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
 			DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
-			ArmyInfo dataInfo = new ArmyInfo(user.playerInfo.wallHp, null, ds.GetAllOnFightHeroGid());
+			ArmyInfo dataInfo = new ArmyInfo(user.MainUser.wallHp, null, ds.GetAllOnFightHeroGid());
 			dataInfo.techs = GetMyTechSegments();
 
 			List<LogicObj> all = App.CurGame.LogicSceneMgr.GetLogicObjsByType(302);
@@ -2017,7 +2017,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
 			leftArmy = new ArmyInfo();
             leftArmy.Initiate(PlaybackElem.ToIntsInts(p.leftArmyData.ToArray()), p.versionId);
-			leftArmy.SetWallHp(user.playerInfo.wallHp);
+			leftArmy.SetWallHp(user.MainUser.wallHp);
 			leftArmy.offHeroGids = dsWarrior.GetAllOnFightHeroGid();
 			leftArmy.techs = GetMyTechSegments();
 
@@ -2072,7 +2072,7 @@ namespace LittleEmpire2.GameLogic.GameState
 					BattleMainFrame.crusadeFriendHeros_.ContainsKey(icomp.UsingCharacterIDs.characterId) &&
 					BattleMainFrame.inBattleHeros_[icomp.UsingCharacterIDs.characterId] == icomp.UsingCharacterIDs.spawnerGroupId)
 					{
-						PBViewCrusade crusadeInfo = user.playerInfo.crusade;
+						PBViewCrusade crusadeInfo = user.MainUser.crusade;
 						// The friend hero matching the character id is looked up by index. If no
 						// match is found, the index is -1 and the indexer below throws.
 						int selIndex = crusadeInfo.friendHeros.FindIndex(where => { return where.user.id == icomp.UsingCharacterIDs.characterId; });
@@ -2169,7 +2169,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				hero.ep = (int)crusadeHero.energyRate;
 			}
 
-			PBViewCrusade crusadeInfo = user.playerInfo.crusade;
+			PBViewCrusade crusadeInfo = user.MainUser.crusade;
 			
 			List<int> buffList = new List<int>();
 			// The bonus list is read two entries at a time, and only the even entries are used as
@@ -2292,7 +2292,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			if (battleType == EBattleType.eCrusade)
 			{
 				DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-				PBViewCrusade crusadeInfo = user.playerInfo.crusade;
+				PBViewCrusade crusadeInfo = user.MainUser.crusade;
 
 				foreach (var friendHero in crusadeInfo.friendHeros)
 				{

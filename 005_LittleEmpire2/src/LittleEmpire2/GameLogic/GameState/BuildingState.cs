@@ -283,12 +283,12 @@ namespace LittleEmpire2.GameLogic.GameState
                 if (reward.type == PROPERTY_GID_MOJO)
                 {
                     //宝石
-                    res = dataSysUser.UserInformation.mojo >= reward.count;
+                    res = dataSysUser.MainUser.mojo >= reward.count;
                 }
                 else if (reward.type == PROPERTY_GID_GOLD)
                 {
                     //金币
-                    res = dataSysUser.UserInformation.gold >= reward.count;
+                    res = dataSysUser.MainUser.gold >= reward.count;
                 }
                 else
                 {
@@ -297,7 +297,7 @@ namespace LittleEmpire2.GameLogic.GameState
             }
 
             //检测该建筑是否达到数量限制
-            com.zenmera.highlordserver.proto.config.PBBuildingCountConf bCountConf = App.CurGame.ConfigManager.GetBuildingCountConf(type, dataSysUser.UserInformation.level);
+            com.zenmera.highlordserver.proto.config.PBBuildingCountConf bCountConf = App.CurGame.ConfigManager.GetBuildingCountConf(type, dataSysUser.MainUser.level);
 
             // When the count for this type at the user's level reaches the limit, no more can be
             // placed.
@@ -306,7 +306,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 res = false;
             }
 
-            if (dataSysUser.UserInformation.level < bUpgradeConf.userLevel)
+            if (dataSysUser.MainUser.level < bUpgradeConf.userLevel)
             {
                 res = false;
             }
@@ -457,7 +457,7 @@ namespace LittleEmpire2.GameLogic.GameState
                         goldNumGo.transform.forward = App.CurGame.LogicSceneMgr.GameCamera.camera.transform.forward;
 
                         DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-                        goldNumGo.GetComponent<HarvestGoldNum>().GoldNum.TemplateTextContent = dataSysUser.ProductGold.ToString();
+                        goldNumGo.GetComponent<HarvestGoldNum>().GoldNum.TemplateTextContent = dataSysUser.AddGold.ToString();
 
                         App.Sound.Play(AudioResources.coins_collect, false, false, 1);
                     }
@@ -559,7 +559,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
-            int level = dataSysUser.UserInformation.cityLevel;
+            int level = dataSysUser.MainUser.cityLevel;
 
             // The camera has to exist before the GUI, because InitGUI may start a crusade on the
             // current camera AI.
@@ -612,14 +612,14 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             DataSysUser sysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
-            foreach(PBViewSoulFragment soul in sysUser.UserInformation.soulFragments)
+            foreach(PBViewSoulFragment soul in sysUser.MainUser.soulFragments)
             {
                 PBSoulFragmentConf pbSoulConf = App.CurGame.ConfigManager.GetSoulConf(soul.gid);
                 if (pbSoulConf != null && soul.count >= pbSoulConf.recruitCost)
                 {
                     // A red mark shows only when there are enough fragments to recruit a hero the
                     // user does not own yet.
-                    int index = sysUser.UserInformation.heroes.FindIndex(e => { return e.gid == pbSoulConf.recruitHeroId; });
+                    int index = sysUser.MainUser.heroes.FindIndex(e => { return e.gid == pbSoulConf.recruitHeroId; });
                     if (index == -1)
                     {
                         return true;
@@ -634,7 +634,7 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             DataSysUser sysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
-            foreach (PBViewEquipFragment equipFragment in sysUser.UserInformation.equipFragments)
+            foreach (PBViewEquipFragment equipFragment in sysUser.MainUser.equipFragments)
             {
                 PBEquipFragmentConf pbFragment = App.CurGame.ConfigManager.GetEquipFragmentConf(equipFragment.gid);
 
@@ -706,7 +706,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     {
                         ExpandTerrainWinFrame.Data.ExpandTerrainDesTxt = App.Multilanguage.GetMutiText(pbEnlargeConf.sucessHintID);
                         App.CurGame.GUIFrameMgr.Active((int)FrameIDs.EXPAND_TERRAIN_FRAME);
-                        dataSysUser.LastCityLevel = dataSysUser.UserInformation.cityLevel;
+                        dataSysUser.LastCityLevel = dataSysUser.MainUser.cityLevel;
                     }
                 }
 
@@ -717,8 +717,8 @@ namespace LittleEmpire2.GameLogic.GameState
         public void InitMonster()
         {
             DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            PBEnlargeInstanceConf enlargeConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(dataSysUser.UserInformation.cityLevel + 1,
-                                                                                                dataSysUser.UserInformation.enlargeProgress);
+            PBEnlargeInstanceConf enlargeConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(dataSysUser.MainUser.cityLevel + 1,
+                                                                                                dataSysUser.MainUser.enlargeProgress);
 
             if (enlargeConf == null)
             {

@@ -37,6 +37,11 @@ namespace LittleEmpire2.GameLogic.GameState
         }
 
         public SwitchingStyle m_SwitchingStyle;
+        // The scene loaded behind the transition, and the state entered with m_NextStateParams.
+        public string m_scene;
+        public int m_state;
+        // Set when the entered state closes the transition itself (SwitchingState.CloseSwitchingManually).
+        public bool metaDataCgRelated;
         public int m_NextCityID;
         public string m_BuildingGuid;
         public GameStateParam m_NextStateParams;

@@ -99,7 +99,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 							BattleItemInfo battleItemInfo = new BattleItemInfo();
 							battleItemInfo.OppInfo = current2;
 							// Marks the entry that belongs to the logged-in user.
-							if (battleItemInfo.OppInfo.userSimple.id == dataSysUser.User.userInfo.id)
+							if (battleItemInfo.OppInfo.userSimple.id == dataSysUser.MainUser.userInfo.id)
 							{
 								battleItemInfo.isSelf = true;
 							}

@@ -160,11 +160,11 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // Visiting always loads the named main city scene with a fan transition. The
                 // visited player's data comes from VisitedCity, which is set before the switch.
                 SwitchingStateParam swichStateparam = new SwitchingStateParam();
-                swichStateparam.SceneName = "zhucheng";
-                swichStateparam.SceneId = (int)GameScene.ChengHuang;
-                swichStateparam.StateParam = new BuildingStateParam();
-                swichStateparam.Style = SwitchingStateParam.SwitchingStyle.Fan;
-                App.CurGame.GameStateMgr.SwitchTo(GameStateID.VIEW_OTHERS, swichStateparam);
+                swichStateparam.m_scene = "zhucheng";
+                swichStateparam.m_state = GameStateID.VIEW_OTHERS;
+                swichStateparam.m_NextStateParams = new BuildingStateParam();
+                swichStateparam.m_SwitchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
+                App.CurGame.GameStateMgr.SwitchTo(GameStateID.SWITCH, swichStateparam);
             }
             else
             {

@@ -206,7 +206,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // The city level is read only after CommonResponseHandle.Handle, so ExpandTerrain
                 // gets whatever level the shared update left in DataSysUser.
                 var _dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-                int _cityLevel = _dataSysUser.user.cityLevel;
+                int _cityLevel = _dataSysUser.MainUser.cityLevel;
                 App.CurGame.LogicSceneMgr.ExpandTerrain(_cityLevel);
             }
             else

@@ -163,7 +163,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     // The sacrifice point is copied only inside the city check. The altar is
                     // assumed to be present whenever the city is.
                     DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-                    user.City.altar.sacrificePoint = message.commonResponse.city.altar.sacrificePoint;
+                    user.MainUser.altar.sacrificePoint = message.commonResponse.city.altar.sacrificePoint;
                 }
                 HeroAltarFrame.Instance.HeroSacrificeSuccess();
             }

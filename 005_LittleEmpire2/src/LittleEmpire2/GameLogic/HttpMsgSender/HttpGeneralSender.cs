@@ -12,7 +12,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         /// </summary>
         public static void SendSyncRequest()
         {
-            if (DataSysUser.AccessToken != null)
+            if (DataSysUser.Token != null)
             {
                 PBSyncMessage message = HttpMessageBuilder.Instance.BuildCommonMessage<PBSyncMessage>();
                 PBBaseMessage baseMessage = new PBBaseMessage();

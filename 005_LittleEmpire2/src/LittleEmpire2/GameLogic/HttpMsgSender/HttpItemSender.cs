@@ -275,7 +275,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             DataSysUser m_sysUser = App.CurGame.DataSysMgr.GetDataSys( DataSysID.User ) as DataSysUser;
             // Looks up the bag entry by its per-user id to get its gid; if no entry matches,
             // itemConf stays null and nothing is sent.
-            foreach ( PBViewItem item in m_sysUser.m_Package.items )
+            foreach ( PBViewItem item in m_sysUser.MainUser.items )
             {
                 if ( item.id == id )
                 {

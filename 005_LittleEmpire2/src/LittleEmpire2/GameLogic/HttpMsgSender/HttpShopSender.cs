@@ -51,7 +51,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             var msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBMysteryAutoRefreshMessage>();
             // Only the auto refresh sends the user ID in the body; the manual refresh relies on
             // the common header alone.
-            msg.request.uid = account.User.userInfo.id;
+            msg.request.uid = account.MainUser.userInfo.id;
             var pbbaseMessage = new PBBaseMessage
             {
                 action = PBBaseMessage.Action.MYSTERY_AUTO_REFRESH,

@@ -246,7 +246,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             // the value to send before this is called.
             DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             PBEnlargeFriendMessage body = HttpMessageBuilder.Instance.BuildCommonMessage<PBEnlargeFriendMessage>();
-            body.request.addFriendNum = dataSysUser.data.addFriend;
+            body.request.addFriendNum = dataSysUser.MainUser.addFriend;
 
             PBBaseMessage rolePropRequest = new PBBaseMessage();
             rolePropRequest.action = PBBaseMessage.Action.ACTION_ENLARGE_FRIEND;
@@ -264,7 +264,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             // first.
             DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             PBChangeIconMessage body = HttpMessageBuilder.Instance.BuildCommonMessage<PBChangeIconMessage>();
-            body.request.gid = dataSysUser.data.userInfo.icon;
+            body.request.gid = dataSysUser.MainUser.userInfo.icon;
 
             PBBaseMessage rolePropRequest = new PBBaseMessage();
             rolePropRequest.action = PBBaseMessage.Action.ACTION_CHANGE_ICON;
@@ -282,7 +282,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             // first.
             DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             PBChangeSignMessage body = HttpMessageBuilder.Instance.BuildCommonMessage<PBChangeSignMessage>();
-            body.request.sign = dataSysUser.data.userInfo.sign;
+            body.request.sign = dataSysUser.MainUser.userInfo.sign;
 
             PBBaseMessage rolePropRequest = new PBBaseMessage();
             rolePropRequest.action = PBBaseMessage.Action.ACTION_CHANGE_SIGN;

@@ -234,8 +234,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			PBEnlargeCityFightMessage fightMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBEnlargeCityFightMessage>();
 			// City level and enlarge progress are read from the locally cached user, so they must
 			// still match the server when this is sent.
-			fightMsg.request.cityLevel = dataUser.User.cityLevel;
-			fightMsg.request.enlargeProgress = dataUser.User.enlargeProgress;
+			fightMsg.request.cityLevel = dataUser.MainUser.cityLevel;
+			fightMsg.request.enlargeProgress = dataUser.MainUser.enlargeProgress;
 			fightMsg.request.playback = pb;
 			fightMsg.request.type = isSuccess ? PBEnlargeCityFightMessage.PBResultType.PB_SUCCESS : PBEnlargeCityFightMessage.PBResultType.PB_FAIL;
 			fightMsg.request.heroLayoutData.AddRange(DataSysPlayBackData.FightHeroList);

@@ -71,7 +71,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             DataSysLocalAccount account = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount)
                 as DataSysLocalAccount;
             PBCommonRequest common = new PBCommonRequest();
-            common.token = DataSysUser.AccessToken;
+            common.token = DataSysUser.Token;
             common.confVersion = App.CurGame.ConfigManager.PbConf.version.version;
 
             PBRecruitHeroMessage req = new PBRecruitHeroMessage();

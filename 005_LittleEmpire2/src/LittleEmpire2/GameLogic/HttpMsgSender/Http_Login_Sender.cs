@@ -184,7 +184,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             Http_Login_Handle.password = newpassword;
 
             PBCommonRequest common = new PBCommonRequest();
-            common.token = DataSysUser.token;
+            common.token = DataSysUser.Token;
 
             PBRegisterMessage m = new PBRegisterMessage();
             m.request = request;
@@ -301,7 +301,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             request.password = newpassword;
 
 			PBCommonRequest common = new PBCommonRequest();
-            common.token = DataSysUser.token;
+            common.token = DataSysUser.Token;
 
             PBChangePasswordMessage m = new PBChangePasswordMessage();
             m.request = request;

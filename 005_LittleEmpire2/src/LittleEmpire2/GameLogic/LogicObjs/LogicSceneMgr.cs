@@ -810,7 +810,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             }
 
             DataSysUser du = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            int iCurCityLv = du.m_CurUser.cityLevel;
+            int iCurCityLv = du.MainUser.cityLevel;
             
             GameObject goTerrainRoot = new GameObject("GroundsRoot");
 
@@ -928,7 +928,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         public bool IsForbidenCreateBuild(Vector3 pos, int type)
         {
             var du = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            int iCurCityLv = du.m_CurUser.cityLevel;
+            int iCurCityLv = du.MainUser.cityLevel;
 
             bool isForbiden = false;
 
@@ -1091,7 +1091,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         public bool IsForbidenBuild(Vector3 pos, LogicObj logicObj)
         {
             DataSysUser du = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            int iCurCityLv = du.m_CurUser.cityLevel;
+            int iCurCityLv = du.MainUser.cityLevel;
 
             SampleBuildingDataComp comp = logicObj.GetComp(1) as SampleBuildingDataComp;
             float width = comp.m_iWidth * 0.5f;

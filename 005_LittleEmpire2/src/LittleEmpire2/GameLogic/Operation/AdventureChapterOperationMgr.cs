@@ -153,7 +153,7 @@ namespace LittleEmpire2.GameLogic.Operation
 					if (sysAdventure.m_maxPassedChapterNum >= instance.m_nPreInsId - (sysAdventure.m_bPassedCurInstance ? 1 : 0))
 					{
 						var sysUser = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-						if (sysUser.m_UserInfo.level >= instance.m_nPreLevel)
+						if (sysUser.MainUser.level >= instance.m_nPreLevel)
 						{
 
 							var camAi = (AdventureChapterCameraAI) App.CurGame.LogicSceneMgr.GameCamera.m_AI;

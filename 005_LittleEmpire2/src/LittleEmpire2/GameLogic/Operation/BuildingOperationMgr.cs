@@ -267,7 +267,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     // Buildings that are level-gated show a toast and are not selected while the
                     // player is below buildingLimitLv. The method still returns true, so the tap
                     // is consumed.
-                    if (conf != null && player != null && conf.buildingLimitLvSpecified && player.userInfo.level < conf.buildingLimitLv)
+                    if (conf != null && player != null && conf.buildingLimitLvSpecified && player.MainUser.level < conf.buildingLimitLv)
                     {
                         UICommon.ShowToast(App.Multilanguage.GetMutiText(conf.buildingToast));
                         _buildingObj = null;

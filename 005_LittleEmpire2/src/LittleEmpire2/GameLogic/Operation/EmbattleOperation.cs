@@ -482,11 +482,11 @@ namespace LittleEmpire2.GameLogic.Operation
                 // 判断当前状态  设置提示文字
                 if (Battle3DState.battleType == Battle3DState.EBattleType.eEliteInstance)
                 {
-                    UICommon.ShowMessageBox(string.Format(App.Multilanguage.GetMutiText("hero_mebattle_max_hero_num_elite_instance"), App.CurGame.ConfigManager.GetUserLevelConf(dsUser.UserData.level).battleCount));
+                    UICommon.ShowMessageBox(string.Format(App.Multilanguage.GetMutiText("hero_mebattle_max_hero_num_elite_instance"), App.CurGame.ConfigManager.GetUserLevelConf(dsUser.MainUser.level).battleCount));
                 }
                 else
                 {
-                    UICommon.ShowMessageBox(string.Format(App.Multilanguage.GetMutiText("hero_mebattle_max_hero_num"), App.CurGame.ConfigManager.GetUserLevelConf(dsUser.UserData.level).battleCount));
+                    UICommon.ShowMessageBox(string.Format(App.Multilanguage.GetMutiText("hero_mebattle_max_hero_num"), App.CurGame.ConfigManager.GetUserLevelConf(dsUser.MainUser.level).battleCount));
                 }
                   if (null != _modalGo)
                   {
@@ -1138,7 +1138,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			// 获取最大上阵数量限制
 			DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			
-            _maxHeroInBattle = App.CurGame.ConfigManager.GetUserLevelConf(dsUser.UserData.level).battleCount;
+            _maxHeroInBattle = App.CurGame.ConfigManager.GetUserLevelConf(dsUser.MainUser.level).battleCount;
 
             // In elite instances, a HeroNum constraint overrides the level-based hero cap.
             if (Battle3DState.battleType == Battle3DState.EBattleType.eEliteInstance)
@@ -1367,7 +1367,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			List<HeroInfo> valrorioHeroes = new List<HeroInfo>();
 			
 			DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-			foreach (PBViewHero viewHero in dsUser.UserData.heroes)    
+			foreach (PBViewHero viewHero in dsUser.MainUser.heroes)    
 	        {
 	            if (viewHero.heroState == (int)GameProtoDefines.EHeroState.HeroInBattle)
 	            {

@@ -66,7 +66,7 @@ namespace LittleEmpire2.GameLogic.UI
 			var dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			int refreshMojo = App.CurGame.ConfigManager.PbConf.globalConf.arenaRefreshMojo;
 			// A refresh needs at least arenaRefreshMojo. Having exactly that amount is enough.
-			if (dataSysUser._UserData.mojo < refreshMojo)
+			if (dataSysUser.MainUser.mojo < refreshMojo)
 			{
 				ShopFrame.instance.DealInsufficientMojo();
 			}
@@ -91,7 +91,7 @@ namespace LittleEmpire2.GameLogic.UI
 			var dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			// A stamina of 1 or less blocks the battle. Instead, a dialog offers to buy the
 			// stamina item or use one from the inventory.
-			if (dataSysUser._UserData.power <= 1)
+			if (dataSysUser.MainUser.power <= 1)
 			{
 				PBItemConf itemConf = App.CurGame.ConfigManager.GetItemConf(50000004);
 				PBStoreConf storeConf = App.CurGame.ConfigManager.GetStoreItemConf(50000004);
@@ -134,7 +134,7 @@ namespace LittleEmpire2.GameLogic.UI
 			int mojoNum = dataSysShop.CalSingleShopItemMojo(50000004);
 			// This check uses <=, so a balance equal to the price also counts as too little mojo,
 			// unlike the arena refresh check.
-			if (dataSysUser._UserData.mojo <= mojoNum)
+			if (dataSysUser.MainUser.mojo <= mojoNum)
 			{
 				ShopFrame.instance.DealInsufficientMojo();
 			}
@@ -239,9 +239,9 @@ namespace LittleEmpire2.GameLogic.UI
 				var dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 				int selfGlobalRank = 0;
 				// If there is no arena record, the rank stays 0.
-				if (dataSysUser._UserData.arena != null)
+				if (dataSysUser.MainUser.arena != null)
 				{
-					selfGlobalRank = dataSysUser._UserData.arena.rank;
+					selfGlobalRank = dataSysUser.MainUser.arena.rank;
 				}
 
 				CallWapperFunction("SetSelfInfo");

@@ -107,7 +107,7 @@ namespace LittleEmpire2.GameLogic.UI
 		public static bool EnoughHerosInBattle ()
 		{
 			var playerData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys (DataSysID.User);
-			var m_levelConf = App.CurGame.ConfigManager.GetUserLevelConf (playerData.viewUser.level);
+			var m_levelConf = App.CurGame.ConfigManager.GetUserLevelConf (playerData.MainUser.level);
 			int heroTotalCount = m_levelConf.battleCount;
 
 			if(Battle3DState.civ==Battle3DState.EBattleType.eEliteInstance)
@@ -200,7 +200,7 @@ namespace LittleEmpire2.GameLogic.UI
 						}
 
 						DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-						PBViewCrusade pBViewCrusade = dataSysUser.viewUser.crusade;
+						PBViewCrusade pBViewCrusade = dataSysUser.MainUser.crusade;
 						var findIndex = pBViewCrusade.friendHeros.Find(x=>x.user.id == selectCharacter.userId);
 						if(findIndex == null || findIndex.status == 2 || (findIndex.status == 1 && findIndex.remainCount == 0))
 						{
@@ -212,14 +212,14 @@ namespace LittleEmpire2.GameLogic.UI
 					else
 					{
 						DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-						PBViewCrusade pBViewCrusade = dataSysUser.viewUser.crusade;
+						PBViewCrusade pBViewCrusade = dataSysUser.MainUser.crusade;
 						if(pBViewCrusade.deadHeros.Contains(selectCharacter.configId))
 						{
 							return false;
 						}
 
-						var index = dataSysUser.viewUser.heroes.FindIndex(a=>a.id == selectCharacter.userId);
-						if(index == -1 || dataSysUser.viewUser.heroes[index].heroState != 1)
+						var index = dataSysUser.MainUser.heroes.FindIndex(a=>a.id == selectCharacter.userId);
+						if(index == -1 || dataSysUser.MainUser.heroes[index].heroState != 1)
 						{
 							//城中已有英雄
 							return false;
@@ -352,7 +352,7 @@ namespace LittleEmpire2.GameLogic.UI
 					if(Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
 					{
 						DataSysUser localDataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys (DataSysID.User);
-						PBViewCrusade localPBViewCrusade = localDataSysUser.viewUser.crusade;
+						PBViewCrusade localPBViewCrusade = localDataSysUser.MainUser.crusade;
 						if(localPBViewCrusade.deadHeros.Contains(viewHero.gid))
 						{
 							continue;
@@ -370,7 +370,7 @@ namespace LittleEmpire2.GameLogic.UI
 			if(Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
 			{
 				DataSysUser localDataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys (DataSysID.User);
-				PBViewCrusade localPBViewCrusade = localDataSysUser.viewUser.crusade;
+				PBViewCrusade localPBViewCrusade = localDataSysUser.MainUser.crusade;
 				for (int i = 0; i < localPBViewCrusade.soldiers.Count; i+=2) 
 				{
 					warroirStockDic.Add (localPBViewCrusade.soldiers[i],localPBViewCrusade.soldiers[i+1]);
@@ -409,7 +409,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 				if(!haveSoldierOff)
 				{
-					foreach(var cou in dataSysUser.viewUser.army.soldiers)
+					foreach(var cou in dataSysUser.MainUser.army.soldiers)
 					{
 						if(cou.count > 0)
 						{
@@ -725,10 +725,10 @@ namespace LittleEmpire2.GameLogic.UI
 
             case Battle3DState.EBattleType.eExpand:
                  DataSysUser sysuser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-                 PBEnlargeInstanceConf ExpandConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(sysuser.viewUser.cityLevel + 1, sysuser.viewUser.enlargeProgress);
+                 PBEnlargeInstanceConf ExpandConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(sysuser.MainUser.cityLevel + 1, sysuser.MainUser.enlargeProgress);
                  if (ExpandConf == null)
                  {
-                     Logger.LogError("UserData.ViewUser.cityLevel+1 " + (sysuser.viewUser.cityLevel + 1) + "  UserData.ViewUser.enlargeProgress " + sysuser.viewUser.enlargeProgress);
+                     Logger.LogError("UserData.ViewUser.cityLevel+1 " + (sysuser.MainUser.cityLevel + 1) + "  UserData.ViewUser.enlargeProgress " + sysuser.MainUser.enlargeProgress);
                  }
                 sysFormantion.SaveFormationToDisk(0, null, string.Empty);
                 (App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartInstanceFight(DataSysPlayBackData.fightServerRetExpand, ExpandConf.wallHp);

@@ -59,17 +59,17 @@ namespace LittleEmpire2.GameLogic.UI
         override internal void RegisterHandlers(GUIMsgMgr msgMgr)
         {
             base.RegisterHandlers(msgMgr);
-            msgMgr.RegisterHandler("CloseBattleResultMsg".ToHash(), HandleCloseMessage);
-            msgMgr.RegisterHandler("BattleResultPlayPlayBack".ToHash(), HandlePlayPlayBackMessage);
-            msgMgr.RegisterHandler("StartNextInstance".ToHash(), HandleStartNextInstance);
+            msgMgr.RegisterHandler("CloseBattleResultMsg".StringToHash(), HandleCloseMessage);
+            msgMgr.RegisterHandler("BattleResultPlayPlayBack".StringToHash(), HandlePlayPlayBackMessage);
+            msgMgr.RegisterHandler("StartNextInstance".StringToHash(), HandleStartNextInstance);
         }
 
         override internal void UnRegisterHandlers(GUIMsgMgr msgMgr)
         {
             base.UnRegisterHandlers(msgMgr);
-            msgMgr.UnRegisterHandler("CloseBattleResultMsg".ToHash(), HandleCloseMessage);
-            msgMgr.UnRegisterHandler("BattleResultPlayPlayBack".ToHash(), HandlePlayPlayBackMessage);
-            msgMgr.UnRegisterHandler("StartNextInstance".ToHash(), HandleStartNextInstance);
+            msgMgr.UnRegisterHandler("CloseBattleResultMsg".StringToHash(), HandleCloseMessage);
+            msgMgr.UnRegisterHandler("BattleResultPlayPlayBack".StringToHash(), HandlePlayPlayBackMessage);
+            msgMgr.UnRegisterHandler("StartNextInstance".StringToHash(), HandleStartNextInstance);
         }
 
         public override void Active()
@@ -93,7 +93,7 @@ namespace LittleEmpire2.GameLogic.UI
                 // only once the player has reached the rookie protection end level.
                 if (Battle3DState.m_battleType == Battle3DState.EBattleType.eCrusade ||
                 (Battle3DState.m_battleType != Battle3DState.EBattleType.eArena &&
-                Battle3DState.m_battleType != Battle3DState.EBattleType.eLoot && user.account.level >= App.CurGame.ConfigManager.PbConf.globalConf.rookieProtectEndLevel))
+                Battle3DState.m_battleType != Battle3DState.EBattleType.eLoot && user.MainUser.level >= App.CurGame.ConfigManager.PbConf.globalConf.rookieProtectEndLevel))
                 {
                     // leftWarriorDead holds flat pairs of type and count, so the loop steps by
                     // two; an odd Count would index past the end.

@@ -50,12 +50,12 @@ namespace LittleEmpire2.GameLogic.UI
         override internal void RegisterHandlers(GUIMsgMgr msgMgr)
         {
             base.RegisterHandlers(msgMgr);
-            msgMgr.RegisterHandler("SamllRecruit".ToHash(), HandleSamllRecruit);
-            msgMgr.RegisterHandler("MiddleRecruit".ToHash(), HandleMiddleRecruit);
-            msgMgr.RegisterHandler("BigRecruit".ToHash(), HandleBigRecruit);
-            msgMgr.RegisterHandler("CloseHeroRecruit".ToHash(), HandleCloseHeroRecruit);
-            msgMgr.RegisterHandler("HeroRecharge".ToHash(), HandleHeroRecharge);
-            msgMgr.RegisterHandler("PreviewRecruit".ToHash(), HandlePreviewRecruit);
+            msgMgr.RegisterHandler("SamllRecruit".StringToHash(), HandleSamllRecruit);
+            msgMgr.RegisterHandler("MiddleRecruit".StringToHash(), HandleMiddleRecruit);
+            msgMgr.RegisterHandler("BigRecruit".StringToHash(), HandleBigRecruit);
+            msgMgr.RegisterHandler("CloseHeroRecruit".StringToHash(), HandleCloseHeroRecruit);
+            msgMgr.RegisterHandler("HeroRecharge".StringToHash(), HandleHeroRecharge);
+            msgMgr.RegisterHandler("PreviewRecruit".StringToHash(), HandlePreviewRecruit);
             // Registered on the game event manager as well as the GUI manager, so both must be
             // unregistered together.
             App.CurGame.EventMgr.RegisterHandler("UpdateTimeDataFromServer",HandleUpdateTimeDataFromServer);
@@ -64,12 +64,12 @@ namespace LittleEmpire2.GameLogic.UI
         override internal void UnRegisterHandlers(GUIMsgMgr msgMgr)
         {
             base.UnRegisterHandlers(msgMgr);
-            msgMgr.UnRegisterHandler("SamllRecruit".ToHash(), HandleSamllRecruit);
-            msgMgr.UnRegisterHandler("MiddleRecruit".ToHash(), HandleMiddleRecruit);
-            msgMgr.UnRegisterHandler("BigRecruit".ToHash(), HandleBigRecruit);
-            msgMgr.UnRegisterHandler("CloseHeroRecruit".ToHash(), HandleCloseHeroRecruit);
-            msgMgr.UnRegisterHandler("HeroRecharge".ToHash(), HandleHeroRecharge);
-            msgMgr.UnRegisterHandler("PreviewRecruit".ToHash(), HandlePreviewRecruit);
+            msgMgr.UnRegisterHandler("SamllRecruit".StringToHash(), HandleSamllRecruit);
+            msgMgr.UnRegisterHandler("MiddleRecruit".StringToHash(), HandleMiddleRecruit);
+            msgMgr.UnRegisterHandler("BigRecruit".StringToHash(), HandleBigRecruit);
+            msgMgr.UnRegisterHandler("CloseHeroRecruit".StringToHash(), HandleCloseHeroRecruit);
+            msgMgr.UnRegisterHandler("HeroRecharge".StringToHash(), HandleHeroRecharge);
+            msgMgr.UnRegisterHandler("PreviewRecruit".StringToHash(), HandlePreviewRecruit);
             App.CurGame.EventMgr.UnRegisterHandler("UpdateTimeDataFromServer", HandleUpdateTimeDataFromServer);
         }
 
@@ -244,7 +244,7 @@ namespace LittleEmpire2.GameLogic.UI
                DataSysID.User);
             // The tavern marker is highlighted from promptLevel on, when a recruit is likely
             // available, using the same crossed cooldown check as the recruit handlers.
-            bool highlight = userData.account.level >= App.CurGame.ConfigManager.PbConf.globalConf.promptLevel &&
+            bool highlight = userData.MainUser.level >= App.CurGame.ConfigManager.PbConf.globalConf.promptLevel &&
                 (DataSysHeroRecruit.TotalMiddleRecruitCDTime  <= 0 &&
                 DataSysHeroRecruit.SmallRecruitDailyCount < App.CurGame.ConfigManager.GetTavernConf(0).maxDailyCount ||
                 !(DataSysHeroRecruit.TotalSmallRecruitCDTime > 0));

@@ -34,15 +34,15 @@ namespace LittleEmpire2.GameLogic.UI
         override internal void RegisterHandlers(GUIMsgMgr msgMgr)
         {
             base.RegisterHandlers(msgMgr);
-            msgMgr.RegisterHandler("XMessage".ToHash(), HandleXMessage);
-            msgMgr.RegisterHandler("CloseUI".ToHash(), HandleCloseUI);
+            msgMgr.RegisterHandler("XMessage".StringToHash(), HandleXMessage);
+            msgMgr.RegisterHandler("CloseUI".StringToHash(), HandleCloseUI);
         }
 
         override internal void UnRegisterHandlers(GUIMsgMgr msgMgr)
         {
             base.UnRegisterHandlers(msgMgr);
-            msgMgr.UnRegisterHandler("XMessage".ToHash(), HandleXMessage);
-            msgMgr.UnRegisterHandler("CloseUI".ToHash(), HandleCloseUI);
+            msgMgr.UnRegisterHandler("XMessage".StringToHash(), HandleXMessage);
+            msgMgr.UnRegisterHandler("CloseUI".StringToHash(), HandleCloseUI);
         }
 
         private void HandleXMessage(GUIMsg msg)

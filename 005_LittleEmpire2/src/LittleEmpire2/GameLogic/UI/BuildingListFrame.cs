@@ -179,7 +179,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
 
             //check build number
-            var countConfig = App.CurGame.ConfigManager.GetBuildingCountConf(bci.mBuildingType, (int)userDS.mUserInfo.level);
+            var countConfig = App.CurGame.ConfigManager.GetBuildingCountConf(bci.mBuildingType, (int)userDS.MainUser.level);
             if (countConfig == null)
             {
                 UICommon.ShowToast("CountConf is null");
@@ -202,7 +202,7 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
 
-            if (userDS.mUserInfo.level < upgradeconfig.userLevel)
+            if (userDS.MainUser.level < upgradeconfig.userLevel)
             {
                 UICommon.ShowMessageBox("low user level!!!");
                 return;

@@ -109,7 +109,7 @@ namespace LittleEmpire2.GameLogic.UI
 		public bool NeedShowRedMarkEquipFragment()
 		{
 			DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-			foreach (var current in dataSysUser.ࡲ.equipFragments)
+			foreach (var current in dataSysUser.MainUser.equipFragments)
 			{
 				PBEquipFragmentConf equipFragmentConf = App.CurGame.ConfigManager.GetEquipFragmentConf(current.gid);
 				if (current.count >= equipFragmentConf.synthesisCount)
@@ -723,7 +723,7 @@ namespace LittleEmpire2.GameLogic.UI
 			this.SetUnSelected();
 			// Selling is blocked below the configured rookie-protection level. The building has
 			// already been deselected when the toast appears.
-			if (dataSysUser.ࡲ.level < rookieProtectEndLevel)
+			if (dataSysUser.MainUser.level < rookieProtectEndLevel)
 			{
 				string mutiText = App.Multilanguage.GetMutiText("text_953");
 				UICommon.ShowToast(mutiText);
@@ -833,7 +833,7 @@ namespace LittleEmpire2.GameLogic.UI
 			DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 			// With too little currency, no dialog opens and the shop's insufficient-currency flow
 			// runs instead.
-			if (dataSysUser.ࡲ.mojo < num3)
+			if (dataSysUser.MainUser.mojo < num3)
 			{
 				ShopFrame.ࡑ.DealInsufficientMojo();
 				return;
@@ -879,7 +879,7 @@ namespace LittleEmpire2.GameLogic.UI
 			PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(buildingType);
 			if (buildingConf != null)
 			{
-				if (menuIndex < buildingConf.menuLevelLimit.Count && menuIndex < buildingConf.menuLevelToast.Count && dataSysUser.ࡲ.level < buildingConf.menuLevelLimit[menuIndex])
+				if (menuIndex < buildingConf.menuLevelLimit.Count && menuIndex < buildingConf.menuLevelToast.Count && dataSysUser.MainUser.level < buildingConf.menuLevelLimit[menuIndex])
 				{
 					UICommon.ShowToast(App.Multilanguage.GetMutiText(buildingConf.menuLevelToast[menuIndex]));
 					result = false;
@@ -967,7 +967,7 @@ namespace LittleEmpire2.GameLogic.UI
 				int grabOpenLevel = App.CurGame.ConfigManager.PbConf.globalConf.grabOpenLevel;
 				// The open level is compared with the stored zero-based level but displayed plus
 				// one, matching the "Lv" label in Active.
-				if (dataSysUser.ࡲ.level >= grabOpenLevel)
+				if (dataSysUser.MainUser.level >= grabOpenLevel)
 				{
 					App.CurGame.GUIFrameMgr.Active(601);
 				}
@@ -1044,7 +1044,7 @@ namespace LittleEmpire2.GameLogic.UI
 				DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 				// The same plus-one display rule applies to this level gate and to the elite gate
 				// below.
-				if (dataSysUser.ࡲ.level >= App.CurGame.ConfigManager.PbConf.globalConf.raidInstanceLevel)
+				if (dataSysUser.MainUser.level >= App.CurGame.ConfigManager.PbConf.globalConf.raidInstanceLevel)
 				{
 					EventAdventureFrame eventAdventureFrame = (EventAdventureFrame)App.CurGame.GUIFrameMgr.GetFrame(60);
 					eventAdventureFrame.enh = 2;
@@ -1077,7 +1077,7 @@ namespace LittleEmpire2.GameLogic.UI
 			{
 				DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 				int grabOpenLevel = App.CurGame.ConfigManager.PbConf.globalConf.grabOpenLevel;
-				if (dataSysUser.ࡲ.level >= grabOpenLevel)
+				if (dataSysUser.MainUser.level >= grabOpenLevel)
 				{
 					// The preset id is applied only when this object is non-null; otherwise the
 					// frame opens without it.
@@ -1106,7 +1106,7 @@ namespace LittleEmpire2.GameLogic.UI
 			else if (sampleBuildingDataComp.ࢢ.type == 10000018)
 			{
 				DataSysUser dataSysUser2 = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-				if (dataSysUser2.ࡲ.level < App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceOpenLevel)
+				if (dataSysUser2.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceOpenLevel)
 				{
 					UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_1018"), App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceOpenLevel + 1));
 				}
@@ -1115,10 +1115,10 @@ namespace LittleEmpire2.GameLogic.UI
 					// Instead of opening a frame, this switches the whole game state to the
 					// chapter-select scene in elite mode, with a fan transition.
 					SwitchingStateParam switchingStateParam = new SwitchingStateParam();
-					switchingStateParam.ࢂ = "InstanceChapterSelectScene";
-					switchingStateParam.ࢊ = 11;
-					switchingStateParam.ࡐ = new AdventureChapterStateParam(0, false, -1, AdventureChapterState.AdventureMode.Elite);
-					switchingStateParam.ࢭ = SwitchingStateParam.SwitchingStyle.Fan;
+					switchingStateParam.m_scene = "InstanceChapterSelectScene";
+					switchingStateParam.m_state = GameStateID.ADVENTURE_CHAPTER;
+					switchingStateParam.m_NextStateParams = new AdventureChapterStateParam(0, false, -1, AdventureChapterState.AdventureMode.Elite);
+					switchingStateParam.m_SwitchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
 					App.CurGame.GameStateMgr.SwitchTo(GameStateID.SWITCH, switchingStateParam);
 				}
 			}

@@ -68,7 +68,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 if (fee.type == Loot.GOLD)
                 {
-                    if (dataSysUser2.m_userData.mojo < fee.count)
+                    if (dataSysUser2.MainUser.mojo < fee.count)
                     {
                         ShopFrame.Instance.DealInsufficientMojo();//mojo
                         return;
@@ -76,7 +76,7 @@ namespace LittleEmpire2.GameLogic.UI
                 }
                 else if (fee.type == Loot.MONEY)
                 {
-                    if (dataSysUser2.m_userData.gold < fee.count)
+                    if (dataSysUser2.MainUser.gold < fee.count)
                     {
                         ShopFrame.Instance.DealInsufficientGold();//golde
                         return;
@@ -93,7 +93,7 @@ namespace LittleEmpire2.GameLogic.UI
                 }
             }
 
-            if (dataSysUser.m_userData.level < nextLevelData.userLevel)
+            if (dataSysUser.MainUser.level < nextLevelData.userLevel)
             {
                 string hind = App.Multilanguage.GetMutiText("text_192");
                 hind = hind.Replace("{0}", (nextLevelData.userLevel + 1).ToString());

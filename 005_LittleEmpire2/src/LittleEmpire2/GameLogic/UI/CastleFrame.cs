@@ -131,12 +131,12 @@ namespace LittleEmpire2.GameLogic.UI
             else if (iType == (int)(Testing.ECastleWindowType.eSoldier))
             {
                 List<PBViewArmySoldierCount> listArmySoldierCount = new List<PBViewArmySoldierCount>();
-                listArmySoldierCount.AddRange(dataSysUser.m_userData.army.soldiers);
+                listArmySoldierCount.AddRange(dataSysUser.MainUser.army.soldiers);
 
                 listArmySoldierCount.Sort(new System.Comparison<PBViewArmySoldierCount>(SoldierComparator));
 
                 int MaxSoldierCount = 10;
-                int count = dataSysUser.m_userData.army.soldiers.Count;
+                int count = dataSysUser.MainUser.army.soldiers.Count;
                 foreach (PBViewArmySoldierCount iter in listArmySoldierCount)
                 {
                     if (iter.count != 0)
@@ -155,14 +155,14 @@ namespace LittleEmpire2.GameLogic.UI
             }
             else if (iType == (int)(Testing.ECastleWindowType.eScience))
             {
-                foreach (PBViewTechLevel iter in dataSysUser.m_userData.tech.techLevel)
+                foreach (PBViewTechLevel iter in dataSysUser.MainUser.tech.techLevel)
                 {
                     this.CallWapperFunction("AddScienceObjs", iter.type);
                 }
             }
             else if (iType == (int)(Testing.ECastleWindowType.eItem))
             {
-                foreach (PBViewItem iter in dataSysUser.m_userData.items)
+                foreach (PBViewItem iter in dataSysUser.MainUser.items)
                 {
                     if (iter.leftTime > 0)
                     {
@@ -173,7 +173,7 @@ namespace LittleEmpire2.GameLogic.UI
             else if (iType == (int)Testing.ECastleWindowType.eCrusadeSoldier)
             {
                 DataSysUser dataUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-                PBViewCrusade crusade = dataUser.m_userData.crusade;
+                PBViewCrusade crusade = dataUser.MainUser.crusade;
 
                 List<PBViewArmySoldierCount> defenses = new List<PBViewArmySoldierCount>();
                 for (int j = 0; j < crusade.soldiers.Count; j = j + 2)

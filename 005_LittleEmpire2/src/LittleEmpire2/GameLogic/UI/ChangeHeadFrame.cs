@@ -62,7 +62,7 @@ namespace LittleEmpire2.GameLogic.UI
             this.CallWapperFunction("SetHeroHeadPos", nIndex / 5);
 
             DataSystem.DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSystem.DataSysID.User) as DataSystem.DataSysUser;
-            foreach (com.zenmera.highlordserver.proto.view.PBViewHero iter in dataSysUser.m_userData.heroes)
+            foreach (com.zenmera.highlordserver.proto.view.PBViewHero iter in dataSysUser.MainUser.heroes)
             {
                 com.zenmera.highlordserver.proto.config.PBWarriorConf hero = App.CurGame.ConfigManager.GetHeroConf(iter.gid, iter.star);
                 this.CallWapperFunction("AddHeroHeadItem", hero);

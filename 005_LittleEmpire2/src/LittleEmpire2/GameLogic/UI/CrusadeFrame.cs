@@ -79,7 +79,7 @@ namespace LittleEmpire2.GameLogic.UI
             inCrusadeHeroData.Clear();
 
             DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            PBViewCrusade crusadeData = userData.mUserData.crusade;
+            PBViewCrusade crusadeData = userData.MainUser.crusade;
             for (int i = 0; i < crusadeData.fightedHeros.Count; i += 3)
             {
                 PBViewCrusade.PBHero info = new PBViewCrusade.PBHero();

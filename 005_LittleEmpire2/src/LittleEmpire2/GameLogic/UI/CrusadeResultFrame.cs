@@ -49,7 +49,7 @@ namespace LittleEmpire2.GameLogic.UI
             CrusadeFrame.m_Instance.CallWapperFunction("EnableOppsTween");
 
             DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            PBViewCrusade crusadeData = userData.mUserData.crusade;
+            PBViewCrusade crusadeData = userData.MainUser.crusade;
             if (crusadeData.finalFinished)
             {
                 ExpandTerrainWinFrame.m_Instance.titleStr = App.Multilanguage.GetMutiText("text_1001");

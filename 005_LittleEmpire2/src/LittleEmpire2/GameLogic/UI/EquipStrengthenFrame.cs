@@ -62,16 +62,16 @@ namespace LittleEmpire2.GameLogic.UI
             var lvUpConfig = App.CurGame.ConfigManager.GetEquipEnhanceConf(equipConfig.type, m_ViewPbEquip.level);
             // Cost comes from the enhance entry for the equipment type at its current level, the
             // level about to be left.
-            if (lvUpConfig.enhanceGold > userData.m_PbUser.gold)
+            if (lvUpConfig.enhanceGold > userData.MainUser.gold)
             {
                 ShopFrame.Instance.DealInsufficientGold();
-            }else if (m_ViewPbEquip.level >= userData.m_PbUser.level)
+            }else if (m_ViewPbEquip.level >= userData.MainUser.level)
             {
                 UICommon.ShowToast(App.Multilanguage.GetMutiText("text_209"));
             }
             else
             {
-                Logger.Log(" viewEquip.level " + m_ViewPbEquip.level + "   userdata.ViewUser.level" + userData.m_PbUser.level);
+                Logger.Log(" viewEquip.level " + m_ViewPbEquip.level + "   userdata.ViewUser.level" + userData.MainUser.level);
                 // The target level is the current level plus one, and the count argument is zero.
                 HttpItemSender.SendEquipEnhanceRequset(m_ViewPbEquip.id, m_ViewPbEquip.level + 1, 0);
             }                 
@@ -86,17 +86,17 @@ namespace LittleEmpire2.GameLogic.UI
             DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             var equipConfig = App.CurGame.ConfigManager.GetEquipConf(m_ViewPbEquip.gid);
             var lvUpConfig = App.CurGame.ConfigManager.GetEquipEnhanceConf(equipConfig.type, m_ViewPbEquip.level);
-            if (lvUpConfig.enhanceGold > userData.m_PbUser.gold)
+            if (lvUpConfig.enhanceGold > userData.MainUser.gold)
             {
                 ShopFrame.Instance.DealInsufficientGold();
             }
-            else if (m_ViewPbEquip.level >= userData.m_PbUser.level)
+            else if (m_ViewPbEquip.level >= userData.MainUser.level)
             {
                 UICommon.ShowToast(App.Multilanguage.GetMutiText("text_209"));
             }
             else
             {
-                Logger.Log(" viewEquip.level " + m_ViewPbEquip.level + "   userdata.ViewUser.level" + userData.m_PbUser.level);
+                Logger.Log(" viewEquip.level " + m_ViewPbEquip.level + "   userdata.ViewUser.level" + userData.MainUser.level);
                 HttpItemSender.SendEquipEnhanceRequset(m_ViewPbEquip.id, -1, 0);
             }  
         }

@@ -65,11 +65,11 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleExpandTerrainBattleMsg(GUIMsg msg)
         {
             DataSysUser user_data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            PBEnlargeInstanceConf confObj = App.CurGame.ConfigManager.GetEnlargeInstanceConf(user_data.m_PbUser.cityLevel + 1, user_data.m_PbUser.enlargeProgress);
+            PBEnlargeInstanceConf confObj = App.CurGame.ConfigManager.GetEnlargeInstanceConf(user_data.MainUser.cityLevel + 1, user_data.MainUser.enlargeProgress);
             if (confObj == null)
             {
                 UICommon.ShowMessageBox("PBEnlargeInstanceConf is null");
-            }else if (user_data.m_PbUser.level < confObj.minUserLevel)
+            }else if (user_data.MainUser.level < confObj.minUserLevel)
             {
                 string text = App.Multilanguage.GetMutiText("text_430");
                 // The toast shows minUserLevel + 1, for example 16 when the config says 15, while

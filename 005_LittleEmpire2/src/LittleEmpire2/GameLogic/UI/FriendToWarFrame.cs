@@ -78,13 +78,13 @@ namespace LittleEmpire2.GameLogic.UI
             // Blocks the battle when there is no crusade data or the player is below the open
             // level. The toast shows crusadeOpenLevel + 1, so with an open level of 10 it reads
             // 11.
-            if (sysUser.Player.crusade == null || sysUser.Player.level < App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel)
+            if (sysUser.MainUser.crusade == null || sysUser.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel)
             {
                 UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_974"), (App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel + 1).ToString()));
                 return;
             }
-            PBViewCrusade crusadeInfo = sysUser.Player.crusade;
-            PBVipConf vipLeveConf = App.CurGame.ConfigManager.GetVipConf(sysUser.Player.vip.vipLevel);
+            PBViewCrusade crusadeInfo = sysUser.MainUser.crusade;
+            PBVipConf vipLeveConf = App.CurGame.ConfigManager.GetVipConf(sysUser.MainUser.vip.vipLevel);
             //Check the playedCount
             if ((vipLeveConf.airshipBattleCount + 1 - crusadeInfo.playedCount) <= 0)
             {

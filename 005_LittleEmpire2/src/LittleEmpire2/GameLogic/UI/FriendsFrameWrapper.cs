@@ -134,7 +134,7 @@ namespace LittleEmpire2.GameLogic.UI
         void UpdateFriendNum()
         {
             DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            LeftTimes.text = user.UserData.giftReceiveNum.ToString();
+            LeftTimes.text = user.MainUser.giftReceiveNum.ToString();
 
             DataSysFriends dsf = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
             // The collect-all button is hidden when no gifts are waiting, so it never fires with

@@ -125,7 +125,7 @@ namespace LittleEmpire2.GameLogic.UI
             DataSysUser datasys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // The check is offset by one, so a rule at level 25 unlocks at user level 24, and
             // entries record claims as level - 1 (24).
-            if (datasys.UserData.level + 1 >= level)
+            if (datasys.MainUser.level + 1 >= level)
             {
                 newLevel = 1;
                 // Only the first data entry holds the claimed levels; a missing entry leaves the
@@ -150,9 +150,9 @@ namespace LittleEmpire2.GameLogic.UI
         {
             DataSysUser datasys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // 检查vip等级
-            if (datasys.UserData.vip.vipLevel >= 3)
+            if (datasys.MainUser.vip.vipLevel >= 3)
             {
-                if (datasys.UserData.mojo > 999)
+                if (datasys.MainUser.mojo > 999)
                 {
                     HttpItemSender.SendBuyItemRequset(50000046, 0, 1, 0);
                 }

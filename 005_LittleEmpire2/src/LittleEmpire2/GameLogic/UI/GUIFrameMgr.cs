@@ -418,7 +418,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             info.actives = frms;
             DataSysUser userDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            info.userId = userDataSys.user.userInfo.id;
+            info.userId = userDataSys.MainUser.userInfo.id;
             mFrmsNeedRestoreStack.Push(info);
         }
 
@@ -438,7 +438,7 @@ namespace LittleEmpire2.GameLogic.UI
             // The stack is checked first. Without that, the pop loop below would empty the stack
             // and throw when no snapshot belongs to this user.
             foreach (var info in mFrmsNeedRestoreStack) {
-                if (info.userId == userDataSys.user.userInfo.id) {
+                if (info.userId == userDataSys.MainUser.userInfo.id) {
                     hasUser = true;
                 }
             }
@@ -448,7 +448,7 @@ namespace LittleEmpire2.GameLogic.UI
             FrmsInfo restoreInfo = null;
             while (true) {
                 restoreInfo = mFrmsNeedRestoreStack.Pop();
-                if (restoreInfo == null || restoreInfo.userId == userDataSys.user.userInfo.id) {
+                if (restoreInfo == null || restoreInfo.userId == userDataSys.MainUser.userInfo.id) {
                     break;
                 }
             }

@@ -45,7 +45,7 @@ namespace LittleEmpire2.GameLogic.UI
                 // the change shows at once.
                 _logicObj.mvcObject.ChangeToState(MvcObject.RACE_CURE_SPEED_UP);
                 DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-                HttpSocialSender.SendHelpSpeedUpRequset(userData.UserInfo.userInfo.id, _logicObj.ID);
+                HttpSocialSender.SendHelpSpeedUpRequset(userData.MainUser.userInfo.id, _logicObj.ID);
             }
         }
     }

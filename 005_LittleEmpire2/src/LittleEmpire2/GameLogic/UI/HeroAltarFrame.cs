@@ -336,7 +336,7 @@ namespace LittleEmpire2.GameLogic.UI
                 DataSysUser useData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                 // The mojo check is also done here on the client, so a player without enough mojo
                 // gets a message and no request is sent.
-                if (useData.UserInfo.mojo < cost)
+                if (useData.MainUser.mojo < cost)
                 {
                     UICommon.ShowMessageBox(App.Multilanguage.GetMutiText("text_431"));
                     return;

@@ -292,7 +292,7 @@ namespace LittleEmpire2.GameLogic.UI
             DataSysUser playerSys = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
             //新手引导阶段，不开放神器
-            if (playerSys.pbUser.level < App.CurGame.ConfigManager.PbConf.globalConf.grabOpenLevel && !this.IsGroup)
+            if (playerSys.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.grabOpenLevel && !this.IsGroup)
             {
                 UICommon.ShowToast(String.Format(App.Multilanguage.GetMutiText("text_915"), (App.CurGame.ConfigManager.PbConf.globalConf.grabOpenLevel + 1).ToString()));
                 return;
@@ -338,7 +338,7 @@ namespace LittleEmpire2.GameLogic.UI
                 {
                     return;
                 }
-                if (playerSys.pbUser.artifacts.Count > 0)
+                if (playerSys.MainUser.artifacts.Count > 0)
                 {
                     ArtifactWearFrame frame = (ArtifactWearFrame)App.CurGame.GUIFrameMgr.GetFrame(62);
                     frame.heroIdKey = curHero.id;
@@ -605,7 +605,7 @@ namespace LittleEmpire2.GameLogic.UI
             if (!this.IsGroup)
             {
                 DataSysUser playerSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-                foreach (PBViewHero hero in playerSys.pbUser.heroes)
+                foreach (PBViewHero hero in playerSys.MainUser.heroes)
                 {
                     if (hero.pos == pos && hero.heroState == (int)HeroState.HERO_STATE_ON_HOME) //上阵英雄
                     {
@@ -663,7 +663,7 @@ namespace LittleEmpire2.GameLogic.UI
             if (!this.IsGroup)
             {
                 DataSysUser pSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-                pageMax = App.CurGame.ConfigManager.GetUserLevelConf(pSys.pbUser.level).activeCount;
+                pageMax = App.CurGame.ConfigManager.GetUserLevelConf(pSys.MainUser.level).activeCount;
                 int tempMax = 10;
                 // Every slot below pageMax gets an item, either a hero or an empty slot. Only
                 // slots with a hero go into curHeroList, so a list index can differ from a slot

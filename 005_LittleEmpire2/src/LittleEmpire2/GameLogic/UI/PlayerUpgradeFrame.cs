@@ -65,7 +65,7 @@ namespace LittleEmpire2.GameLogic.UI
         public void InitUI()
         {
             DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            InitUI(dataSysUser.UserInfo.level);
+            InitUI(dataSysUser.MainUser.level);
         }
 
         /// <summary>

@@ -65,7 +65,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             int buyNum = 0;
             DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            PBVipConf vipConfig = App.CurGame.ConfigManager.GetVipConf(user._user.vip.vipLevel);
+            PBVipConf vipConfig = App.CurGame.ConfigManager.GetVipConf(user.MainUser.vip.vipLevel);
             if (vipConfig == null)
             {
                 return buyNum;
@@ -170,7 +170,7 @@ namespace LittleEmpire2.GameLogic.UI
         public bool HasEnoughMojo(int needMojo, string getMojoCallback = null)
         {
             DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            if (user._user.mojo >= needMojo)
+            if (user.MainUser.mojo >= needMojo)
             {
                 return true;
             }
@@ -182,7 +182,7 @@ namespace LittleEmpire2.GameLogic.UI
         public bool HasEnoughGold(int needGold, string getGoldCallback)
         {
             DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            if (user._user.gold >= needGold)
+            if (user.MainUser.gold >= needGold)
             {
                 return true;
             }

@@ -81,8 +81,8 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.Active();
             DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-            m_oldPopulation = dataSysUser.mUserDataComp.usedPopulation;
-            m_oldGold = dataSysUser.mUserDataComp.gold;
+            m_oldPopulation = dataSysUser.MainUser.usedPopulation;
+            m_oldGold = dataSysUser.MainUser.gold;
             RefreshSoldier();
             // Clears recruitment rows before RefreshRecruitment, which only appends and never
             // clears.
@@ -156,14 +156,14 @@ namespace LittleEmpire2.GameLogic.UI
             SoldierItemMsg soldierItemMsg = (SoldierItemMsg)msg;
             MessageBoxFrame messageBoxFrame = (MessageBoxFrame)App.CurGame.GUIFrameMgr.GetFrame(1);
             // Gold is only compared against the cost here; it is not deducted in this method.
-            if (dataSysUser.mUserDataComp.gold < soldierItemMsg.mUnitData.mCost)
+            if (dataSysUser.MainUser.gold < soldierItemMsg.mUnitData.mCost)
             {
                 ShopFrame.Instance.DealInsufficientGold();
                 return;
             }
             // Population left = max population minus used population. The batch must fit entirely;
             // an exact fit is allowed.
-            if(dataSysUser.GetMaxPopulation() - dataSysUser.mUserDataComp.usedPopulation < 
+            if(dataSysUser.GetMaxPopulation() - dataSysUser.MainUser.usedPopulation < 
                 soldierItemMsg.mUnitData.mPopulationCost)
             {
                 string message = App.Multilanguage.GetMutiText("text_186");
@@ -183,7 +183,7 @@ namespace LittleEmpire2.GameLogic.UI
             SoldierRecruitmentUnit soldierRecruitmentUnit = dataSysSoldierRecruitment.mUnits[dataSysSoldierRecruitment.mCurSoldierRecruitmentId];
             // Population is reserved locally right away; close restores the snapshot and cancel
             // subtracts it again.
-            dataSysUser.mUserDataComp.usedPopulation += soldierItemMsg.mUnitData.mPopulationCost;
+            dataSysUser.MainUser.usedPopulation += soldierItemMsg.mUnitData.mPopulationCost;
             bool flag = false;
             foreach (SoldierProduceInfo recruitment in soldierRecruitmentUnit.mRecruitmentList)
             {
@@ -229,7 +229,7 @@ namespace LittleEmpire2.GameLogic.UI
             RecruitmentItemMsg recruitmentItemMsg = (RecruitmentItemMsg)msg;
             // Subtracts the population cost stored on the entry for a single batch, mirroring the
             // add in HandleSoldierItemMsg.
-            dataSysUser.mUserDataComp.usedPopulation -= recruitmentItemMsg.mUnitData.mRecruitmentPopulationCost;
+            dataSysUser.MainUser.usedPopulation -= recruitmentItemMsg.mUnitData.mRecruitmentPopulationCost;
             SoldierRecruitmentUnit soldierRecruitmentUnit = dataSysSoldierRecruitment.mUnits[dataSysSoldierRecruitment.mCurSoldierRecruitmentId];
             SoldierProduceInfo soldierProduceInfo = null;
             foreach (SoldierProduceInfo recruitment in soldierRecruitmentUnit.mRecruitmentList)
@@ -279,8 +279,8 @@ namespace LittleEmpire2.GameLogic.UI
                     }
                 }
                 DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-                dataSysUser.mUserDataComp.usedPopulation = m_oldPopulation;
-                dataSysUser.mUserDataComp.gold = m_oldGold;
+                dataSysUser.MainUser.usedPopulation = m_oldPopulation;
+                dataSysUser.MainUser.gold = m_oldGold;
                 App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SoldierRecruitmentFrame);
                 m_flagCloseGUI = true;
                 App.Sound.Play(AudioResources.bubble, false);

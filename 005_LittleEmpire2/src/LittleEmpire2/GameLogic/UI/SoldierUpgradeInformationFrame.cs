@@ -62,7 +62,7 @@ namespace LittleEmpire2.GameLogic.UI
             DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
             // Gold exactly equal to the cost is enough. Gold is not deducted on the client here.
-            if (dataSysUser.mUserDataComp.gold < m_soldierInfo.mGoldCost)
+            if (dataSysUser.MainUser.gold < m_soldierInfo.mGoldCost)
             {
                 ShopFrame.Instance.DealInsufficientGold();
                 return;

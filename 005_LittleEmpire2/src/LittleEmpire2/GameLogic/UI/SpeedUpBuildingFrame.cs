@@ -81,7 +81,7 @@ namespace LittleEmpire2.GameLogic.UI
             DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             // Compared as a float, so a fractional cost requires the next whole unit of mojo. Mojo
             // is not deducted here.
-            if (dataSysUser.mUserDataComp.mojo < useBattleCoinCount)
+            if (dataSysUser.MainUser.mojo < useBattleCoinCount)
             {
                 ShopFrame.Instance.DealInsufficientMojo();
                 return;

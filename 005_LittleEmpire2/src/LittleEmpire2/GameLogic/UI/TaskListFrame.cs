@@ -105,7 +105,7 @@ namespace LittleEmpire2.GameLogic.UI
                     DataSysAdventure adventure = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure) as DataSysAdventure;
                     // The level opens only if the player meets its unlock level and the adventure
                     // data shows it unlocked; otherwise a toast shows and the list stays open.
-                    if (user.userInfo.level >= conf.unlockPlayerlLevel && !adventure.IsLevelLocked(type))
+                    if (user.MainUser.level >= conf.unlockPlayerlLevel && !adventure.IsLevelLocked(type))
                     {
                         // From the building view the game switches to the adventure chapter scene
                         // focused on this level; elsewhere it opens the level info frame directly.
@@ -113,10 +113,10 @@ namespace LittleEmpire2.GameLogic.UI
                         {
                             App.Sound.Play(AudioResources.build_placing);
                             SwitchingStateParam param = new SwitchingStateParam();
-                            param.m_scene = NewScorllViewType.ADVENTURE_CHAPTER_SCENE;
-                            param.m_state = GuiStateType.ADVENTURE_CHAPTER_STATE;
-                            param.stateParam = new AdventureChapterStateParam(type, true, questType, AdventureChapterState.AdventureMode.Normal);
-                            param.switchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
+                            param.m_scene = "InstanceChapterSelectScene";
+                            param.m_state = GameStateID.ADVENTURE_CHAPTER;
+                            param.m_NextStateParams = new AdventureChapterStateParam(type, true, questType, AdventureChapterState.AdventureMode.Normal);
+                            param.m_SwitchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
                             App.CurGame.GameStateMgr.SwitchTo(GameStateID.SWITCH, param);
                         }
                         else
@@ -222,10 +222,10 @@ namespace LittleEmpire2.GameLogic.UI
                     case (int)UITaskLinkType.ADVENTURE_FRAME:
                         App.Sound.Play(AudioResources.build_placing);
                         var chapterParam = new SwitchingStateParam();
-                        chapterParam.m_scene = NewScorllViewType.ADVENTURE_CHAPTER_SCENE;
-                        chapterParam.m_state = GuiStateType.ADVENTURE_CHAPTER_STATE;
-                        chapterParam.stateParam = new AdventureChapterStateParam(0, false, -1, AdventureChapterState.AdventureMode.Normal);
-                        chapterParam.switchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
+                        chapterParam.m_scene = "InstanceChapterSelectScene";
+                        chapterParam.m_state = GameStateID.ADVENTURE_CHAPTER;
+                        chapterParam.m_NextStateParams = new AdventureChapterStateParam(0, false, -1, AdventureChapterState.AdventureMode.Normal);
+                        chapterParam.m_SwitchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
                         App.CurGame.GameStateMgr.SwitchTo(GameStateID.SWITCH, chapterParam);
                         break;
                     case (int)UITaskLinkType.TWO_CARD:

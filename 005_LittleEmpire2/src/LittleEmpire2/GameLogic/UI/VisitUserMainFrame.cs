@@ -50,10 +50,10 @@ namespace LittleEmpire2.GameLogic.UI
         {
             App.CurGame.GUIFrameMgr.DeActive(0x1b, false);
             SwitchingStateParam stateParam = new SwitchingStateParam();
-            stateParam.stateName = "zhucheng";
-            stateParam.stateType = 4;
-            stateParam.stateData = new BuildingStateParam();
-            stateParam.SwitchingType = SwitchingStateParam.SwitchingStyle.Fan;
+            stateParam.m_scene = "zhucheng";
+            stateParam.m_state = GameStateID.BUILDING;
+            stateParam.m_NextStateParams = new BuildingStateParam();
+            stateParam.m_SwitchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
             App.CurGame.GameStateMgr.SwitchTo(GameState.GameStateID.SWITCH, stateParam);
         }
 

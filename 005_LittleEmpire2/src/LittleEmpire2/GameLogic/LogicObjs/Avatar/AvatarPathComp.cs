@@ -55,7 +55,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
             DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // Level is read once at load time, so later city upgrades do not widen the wander area
             // of this avatar.
-            cityLevel = user.data.cityLevel;
+            cityLevel = user.MainUser.cityLevel;
 
             // The cityLevel + 1 offset is also used for the targets in Update, so both calls must
             // keep the same offset.

@@ -29,9 +29,9 @@ namespace LittleEmpire2.GameLogic.UI.GUIWapper
             // Data system 14 is cast to DataSysUser; the cast throws if it holds another type.
             DataSystem.DataSysUser user = (DataSystem.DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSystem.DataSysID.User);
 
-            bool musicStatus = user.MusicStatus;
-            bool soundStatus = user.SoundStatus;
-            bool sendStatus = user.SendStatus;
+            bool musicStatus = user._musicOpen;
+            bool soundStatus = user._soundOpen;
+            bool sendStatus = user._isSendData;
 
             // In each pair, exactly one sprite shows icon_ok and the other is blanked with an
             // empty name.
@@ -66,9 +66,9 @@ namespace LittleEmpire2.GameLogic.UI.GUIWapper
                 SendClose.spriteName = "icon_ok";
             }
             // The email is shown only after registration is finished; otherwise its row is hidden.
-            if (user.User.userInfo.reg_finished)
+            if (user.MainUser.userInfo.reg_finished)
             {
-                Mail.text = user.User.userInfo.email;
+                Mail.text = user.MainUser.userInfo.email;
             }
             else {
                 Mail.transform.parent.gameObject.SetActive(false);

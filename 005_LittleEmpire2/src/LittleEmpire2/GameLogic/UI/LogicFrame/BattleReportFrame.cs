@@ -22,12 +22,12 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         override internal void RegisterHandlers(GUIMsgMgr msgMgr)
         {
             base.RegisterHandlers(msgMgr);
-            msgMgr.RegisterHandler("OnBRCloseBtn".ToHash(), OnBRCloseBtn);
+            msgMgr.RegisterHandler("OnBRCloseBtn".StringToHash(), OnBRCloseBtn);
         }
 
         override internal void UnRegisterHandlers(GUIMsgMgr msgMgr)
         {
-            msgMgr.UnRegisterHandler("OnBRCloseBtn".ToHash(), OnBRCloseBtn);
+            msgMgr.UnRegisterHandler("OnBRCloseBtn".StringToHash(), OnBRCloseBtn);
             base.UnRegisterHandlers(msgMgr);
         }
 

@@ -474,7 +474,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                 else
                 {
                     var gemConf = App.CurGame.ConfigManager.GetGemConf(gemGid);
-                    var index = user.ࡲ.gem.FindIndex(gem => gem.gid == gemGid);
+                    var index = user.MainUser.gem.FindIndex(gem => gem.gid == gemGid);
                     if (index != -1 && gemConf.equipLevel <= equip.level)
                     {
                         available++;

@@ -50,7 +50,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
 			}
 			mWanderers.Clear();
 			DataSysUser userSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-			int castleLevel = userSys.view.cityLevel;
+			int castleLevel = userSys.MainUser.cityLevel;
 			// Integer division: city level 5 allows 5 / 2 + 1 = 3 wanderers, and level 0 allows 1.
 			mMaxWanderCount = (castleLevel / 2) + 1;
 			// The first send waits 4 to 10 seconds, shorter than the 10 to 30 seconds between
