@@ -26,9 +26,9 @@ namespace UnityEngine
         static void Frame()
         {
             Time.Advance(frameTime);
-            foreach (MonoBehaviour mb in Live())
-                if (!mb.started) { mb.started = true; Call(mb, "Start"); }
-            foreach (MonoBehaviour mb in Live()) if (mb.started) Call(mb, "Update");
+            foreach (MonoBehaviour mb in behaviours.ToList())
+                if (mb.enableCalled && !mb.started) { mb.started = true; Call(mb, "Start"); }
+            Send("Update");
             foreach (MonoBehaviour mb in behaviours.ToList())
             {
                 if (mb.destroyed) continue;
@@ -43,13 +43,22 @@ namespace UnityEngine
                 foreach (Coroutine co in mb.coroutines.ToList()) co.Step();
                 mb.coroutines.RemoveAll(co => co.done);
             }
-            foreach (MonoBehaviour mb in Live()) if (mb.started) Call(mb, "LateUpdate");
-            foreach (MonoBehaviour mb in Live()) if (mb.started) Call(mb, "OnGUI");
-            foreach (Object obj in doomed.ToList()) Object.DestroyImmediate(obj);
-            doomed.Clear();
+            Send("LateUpdate");
+            Send("OnGUI");
+            while (doomed.Count > 0)
+            {
+                List<Object> now = doomed.ToList();
+                doomed.Clear();
+                foreach (Object obj in now) Object.DestroyImmediate(obj);
+            }
         }
 
-        static List<MonoBehaviour> Live() { return behaviours.Where(mb => mb.enableCalled).ToList(); }
+        // To every started script that is on at the moment of its call.
+        static void Send(string message)
+        {
+            foreach (MonoBehaviour mb in behaviours.ToList())
+                if (mb.enableCalled && mb.started) Call(mb, message);
+        }
 
         internal static void QueueDestroy(Object obj) { if (obj != null) doomed.Add(obj); }
 
@@ -178,9 +187,16 @@ namespace UnityEngine
             return to;
         }
 
+        // An instance made with the parameterless constructor, or with none run where there is no such constructor.
+        internal static object New(Type type)
+        {
+            return type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes) != null
+                ? Activator.CreateInstance(type, true) : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
+        }
+
         static bool Saved(FieldInfo f)
         {
-            return (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && !f.IsInitOnly && !f.IsNotSerialized && Saved(f.FieldType);
+            return (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && !f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute), false) && Saved(f.FieldType);
         }
 
         static bool Saved(Type t)
@@ -188,7 +204,7 @@ namespace UnityEngine
             if (t.IsArray) return Saved(t.GetElementType());
             if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return Saved(t.GetGenericArguments()[0]);
             return t.IsValueType || t == typeof(string) || typeof(Object).IsAssignableFrom(t)
-                || (t.IsClass && t.IsSerializable && !typeof(Delegate).IsAssignableFrom(t) && !typeof(IEnumerable).IsAssignableFrom(t));
+                || (t.IsClass && t.IsDefined(typeof(SerializableAttribute), false) && !typeof(Delegate).IsAssignableFrom(t) && !typeof(IEnumerable).IsAssignableFrom(t));
         }
 
         static object CopyValue(object value, Dictionary<Object, Object> map, int depth)
@@ -208,10 +224,11 @@ namespace UnityEngine
                 return copy;
             }
             if (value == null || value is string || value.GetType().IsValueType) return value;
-            object made = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(value.GetType());
-            for (Type t = value.GetType(); t != null; t = t.BaseType)
+            Type type = value.GetType();
+            object made = New(type);
+            for (Type t = type; t != null; t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-                    f.SetValue(made, Saved(f) ? CopyValue(f.GetValue(value), map, depth + 1) : f.GetValue(value));
+                    if (Saved(f)) f.SetValue(made, CopyValue(f.GetValue(value), map, depth + 1));
             return made;
         }
     }
