@@ -105,13 +105,13 @@ namespace LittleEmpire2.GameLogic.Camera
             // the origin records again on every activation.
             if (TheCorrectCameraPos == Vector3.zero)
             {
-                TheCorrectCameraPos = gameCamera.CurrentCamera.transform.position;
-                TheCorrectCameraRot = gameCamera.CurrentCamera.transform.rotation;
+                TheCorrectCameraPos = gameCamera.camera.transform.position;
+                TheCorrectCameraRot = gameCamera.camera.transform.rotation;
             }
             else
             {
-                gameCamera.CurrentCamera.transform.position = TheCorrectCameraPos;
-                gameCamera.CurrentCamera.transform.rotation = TheCorrectCameraRot;
+                gameCamera.camera.transform.position = TheCorrectCameraPos;
+                gameCamera.camera.transform.rotation = TheCorrectCameraRot;
             }
 
             State = CameraState.Rolling;
@@ -141,10 +141,10 @@ namespace LittleEmpire2.GameLogic.Camera
             if (cameraZooming)
             {
                 State = CameraState.ZoomingIn;
-                ClouldFocusPos = gameCamera.CurrentCamera.transform.position;
+                ClouldFocusPos = gameCamera.camera.transform.position;
                 // Starts the camera ZOOM_SPEED * ROLL_SPEED units (2000) behind its focus point,
                 // and ZoomingIn flies it back in.
-                gameCamera.CurrentCamera.transform.position = ClouldFocusPos + gameCamera.CurrentCamera.transform.forward * -ZOOM_SPEED * ROLL_SPEED;
+                gameCamera.camera.transform.position = ClouldFocusPos + gameCamera.camera.transform.forward * -ZOOM_SPEED * ROLL_SPEED;
             }
             else if (notRecordCamStation)
             {
@@ -169,7 +169,7 @@ namespace LittleEmpire2.GameLogic.Camera
             // the absolute island angle. Going from island 1 (31) to island 2 (60) rotates by 29.
             var deltaA = clauds[targetStation] - camStation;
             camStation = clauds[targetStation];
-            gameCamera.CurrentCamera.transform.RotateAround(Vector3.zero, Vector3.right, deltaA);
+            gameCamera.camera.transform.RotateAround(Vector3.zero, Vector3.right, deltaA);
         }
 
         /// <summary>
@@ -196,21 +196,21 @@ namespace LittleEmpire2.GameLogic.Camera
             if (State == CameraState.ZoomingIn)
             {
                 // 推进镜头到最初位置
-                gameCamera.CurrentCamera.transform.position += gameCamera.CurrentCamera.transform.forward * ZOOM_SPEED * App.GameClock.DeltaTime;
+                gameCamera.camera.transform.position += gameCamera.camera.transform.forward * ZOOM_SPEED * App.GameClock.DeltaTime;
 
-                Vector3 nowPos = gameCamera.CurrentCamera.transform.position;
+                Vector3 nowPos = gameCamera.camera.transform.position;
 
                 // point at
                 if (nowPos.sqrMagnitude <= ClouldFocusPos.sqrMagnitude)
                 {
                     State = CameraState.Rolling;
-                    gameCamera.CurrentCamera.transform.position = ClouldFocusPos;
+                    gameCamera.camera.transform.position = ClouldFocusPos;
                 }
             }
             else if (State == CameraState.ZoomingOut)
             {
                 // 远离镜头
-                gameCamera.CurrentCamera.transform.position -= gameCamera.CurrentCamera.transform.forward * ZOOM_SPEED * App.GameClock.DeltaTime;
+                gameCamera.camera.transform.position -= gameCamera.camera.transform.forward * ZOOM_SPEED * App.GameClock.DeltaTime;
             }
             else if (State == CameraState.Rolling)
             {
@@ -247,7 +247,7 @@ namespace LittleEmpire2.GameLogic.Camera
                     }
                 }
 
-                gameCamera.CurrentCamera.transform.RotateAround(Vector3.zero, Vector3.right, deltaA);
+                gameCamera.camera.transform.RotateAround(Vector3.zero, Vector3.right, deltaA);
             }
             else if (State == CameraState.EnteringChapter)
             {
@@ -265,9 +265,9 @@ namespace LittleEmpire2.GameLogic.Camera
             // rather than App.GameClock.DeltaTime. At 0.25 s the rate is 0.5.
             var rate = Mathf.Min((Time.time - rollStartTime) / TIME_TO_ENTER_OR_EXIT_CHAPTER, 1f);
 
-            gameCamera.CurrentCamera.transform.position = Vector3.Lerp(initPos, clausFocusPos, rate);
-            gameCamera.CurrentCamera.transform.rotation = Quaternion.Lerp(initRot, clausFocusRot, rate);
-            gameCamera.CurrentCamera.fieldOfView = Mathf.Lerp(beginExitFov, clausFocusFov, rate);
+            gameCamera.camera.transform.position = Vector3.Lerp(initPos, clausFocusPos, rate);
+            gameCamera.camera.transform.rotation = Quaternion.Lerp(initRot, clausFocusRot, rate);
+            gameCamera.camera.fieldOfView = Mathf.Lerp(beginExitFov, clausFocusFov, rate);
 
             if (rate >= 1f)
             {
@@ -287,9 +287,9 @@ namespace LittleEmpire2.GameLogic.Camera
 
             // Runs the enter interpolation in reverse, back to the pose and fov saved in
             // PushToChapter.
-            gameCamera.CurrentCamera.transform.position = Vector3.Lerp(clausFocusPos, initPos, rate);
-            gameCamera.CurrentCamera.transform.rotation = Quaternion.Lerp(clausFocusRot, initRot, rate);
-            gameCamera.CurrentCamera.fieldOfView = Mathf.Lerp(clausFocusFov, beginExitFov, rate);
+            gameCamera.camera.transform.position = Vector3.Lerp(clausFocusPos, initPos, rate);
+            gameCamera.camera.transform.rotation = Quaternion.Lerp(clausFocusRot, initRot, rate);
+            gameCamera.camera.fieldOfView = Mathf.Lerp(clausFocusFov, beginExitFov, rate);
 
             if (rate >= 1f)
             {
@@ -354,9 +354,9 @@ namespace LittleEmpire2.GameLogic.Camera
                 dleta2 = clauds[clauds.Count - 1] - (camStation - dleta2);
                 camStation = clauds[clauds.Count - 1];
             }
-            if (gameCamera.CurrentCamera != null)
+            if (gameCamera.camera != null)
             {
-                gameCamera.CurrentCamera.transform.RotateAround(Vector3.zero, Vector3.right, dleta2);
+                gameCamera.camera.transform.RotateAround(Vector3.zero, Vector3.right, dleta2);
             }
         }
 
@@ -381,13 +381,13 @@ namespace LittleEmpire2.GameLogic.Camera
 
                 if (!dirIn)
                 {
-                    initPos = gameCamera.CurrentCamera.transform.position;
-                    initRot = gameCamera.CurrentCamera.transform.rotation;
-                    beginExitFov = gameCamera.CurrentCamera.fieldOfView;
+                    initPos = gameCamera.camera.transform.position;
+                    initRot = gameCamera.camera.transform.rotation;
+                    beginExitFov = gameCamera.camera.fieldOfView;
 
-                    gameCamera.CurrentCamera.transform.position = clausFocusPos;
-                    gameCamera.CurrentCamera.transform.rotation = clausFocusRot;
-                    gameCamera.CurrentCamera.fieldOfView = clausFocusFov;
+                    gameCamera.camera.transform.position = clausFocusPos;
+                    gameCamera.camera.transform.rotation = clausFocusRot;
+                    gameCamera.camera.fieldOfView = clausFocusFov;
 
                     State = CameraState.InChapter;
 
@@ -397,9 +397,9 @@ namespace LittleEmpire2.GameLogic.Camera
                 }
                 else
                 {
-                    initPos = gameCamera.CurrentCamera.transform.position;
-                    initRot = gameCamera.CurrentCamera.transform.rotation;
-                    beginExitFov = gameCamera.CurrentCamera.fieldOfView;
+                    initPos = gameCamera.camera.transform.position;
+                    initRot = gameCamera.camera.transform.rotation;
+                    beginExitFov = gameCamera.camera.fieldOfView;
 
                     rollStartTime = Time.time;
                     State = CameraState.EnteringChapter;

@@ -95,7 +95,7 @@ namespace LittleEmpire2.GameLogic.Camera
         /// </summary>
         public static void AddToFreezingLayer(LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj, GameObject obj)
         {
-            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.camera as BattleObserveCamAI;
+            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.m_AI as BattleObserveCamAI;
             if (observeCamera != null)
             {
                 observeCamera.AttachCombo(logicObj, obj);
@@ -104,7 +104,7 @@ namespace LittleEmpire2.GameLogic.Camera
 
         public static void AddToFreezingLayer(LittleEmpire2.GameLogic.LogicObjs.LogicObj spellData, float seconds)
         {
-            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.camera as BattleObserveCamAI;
+            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.m_AI as BattleObserveCamAI;
             if (observeCamera != null)
             {
                 observeCamera.TweenSpell(spellData, seconds);
@@ -113,7 +113,7 @@ namespace LittleEmpire2.GameLogic.Camera
 
         public static void ResetAllFreezingLayerObject()
         {
-            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.camera as BattleObserveCamAI;
+            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.m_AI as BattleObserveCamAI;
             if (observeCamera != null)
             {
                 observeCamera.StopTweenSpell();
@@ -122,7 +122,7 @@ namespace LittleEmpire2.GameLogic.Camera
 
         public static void OnFreezingStart()
         {
-            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.camera as BattleObserveCamAI;
+            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.m_AI as BattleObserveCamAI;
             if (observeCamera != null)
             {
                 observeCamera.NotifyFreezing(true);
@@ -131,7 +131,7 @@ namespace LittleEmpire2.GameLogic.Camera
 
         public static void OnFreezingEnd()
         {
-            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.camera as BattleObserveCamAI;
+            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.m_AI as BattleObserveCamAI;
             if (observeCamera != null)
             {
                 observeCamera.NotifyFreezing(false);
@@ -163,7 +163,7 @@ namespace LittleEmpire2.GameLogic.Camera
 
         public override void Active(CameraAIParam param)
         {
-            m_cameraTs = gameCamera.CurrentCamera.transform;
+            m_cameraTs = gameCamera.camera.transform;
             gameCamera.NeedBreath = false;
             // The cast result is used without a null check, so a param of any other type throws
             // here.
@@ -189,7 +189,7 @@ namespace LittleEmpire2.GameLogic.Camera
             callback = null;
 
             // A new CameraAnimationMix is added on every activation. DeActive destroys it.
-            m_breatheAnim = gameCamera.CurrentCamera.gameObject.AddComponent<CameraAnimationMix>();
+            m_breatheAnim = gameCamera.camera.gameObject.AddComponent<CameraAnimationMix>();
             m_breatheAnim.Initiate(new string[] { "Battle/battle0", "Battle/battle1" });
         }
 
@@ -215,8 +215,8 @@ namespace LittleEmpire2.GameLogic.Camera
             }
             if (m_fzComSpell == null)
             {
-                m_fzComSpell = gameCamera.CurrentCamera.gameObject.AddComponent<ComboSpells>();
-                m_fzComSpell.Initiate(gameCamera.CurrentCamera.gameObject, m_fzSpellEffect);
+                m_fzComSpell = gameCamera.camera.gameObject.AddComponent<ComboSpells>();
+                m_fzComSpell.Initiate(gameCamera.camera.gameObject, m_fzSpellEffect);
             }
             m_fzComSpell.enabled = true;
             m_fzComSpell.Combo(spellData, lastTime);

@@ -35,6 +35,21 @@ namespace LittleEmpire2.GameLogic.Camera
 			return;
 		}
 
+		/// <summary>
+		/// The sight that BattleObserveCamAI takes from its NormalCamAIParam and keeps the camera
+		/// on, and the settings NormalCamAI hands over on activation.
+		/// </summary>
+		public Vector3 m_RefSightPos;
+		public Quaternion m_RefRotation = Quaternion.identity;
+		public float m_RefSightDistance;
+		public float RefScale;
+		public float RefScale2;
+		public bool NeedBreath;
+		public bool RefreshPosition;
+		public float CamRotate;
+		public bool InputBlock;
+		public float ViewSenMul = 1f;
+
 		public UnityEngine.Camera camera
 		{
 			get
@@ -334,7 +349,7 @@ namespace LittleEmpire2.GameLogic.Camera
             {
                 return;
             }
-            mCameraAIs.Add(ai.ID, ai);
+            mCameraAIs.Add(ai.CamId, ai);
         }
 
         /// <summary>

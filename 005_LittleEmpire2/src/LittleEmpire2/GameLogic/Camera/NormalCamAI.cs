@@ -135,6 +135,27 @@ namespace LittleEmpire2.GameLogic.Camera
 		public static readonly int m_slectionLayerMask = LayerMask.NameToLayer("Selection");
 		public static readonly int m_collisionLayerMask = LayerMask.NameToLayer("Collision");
 
+		/// <summary>
+		/// -1 asks the building state to change the view before it focuses a building.
+		/// </summary>
+		public int Mode;
+
+		public bool CanOperationByRecord = true;
+
+		public bool IsDraging
+		{
+			get { return m_bTouchMove; }
+		}
+
+		/// <summary>
+		/// True while a scripted move runs (auto move, move away or in, view change), during which
+		/// the player's input is ignored.
+		/// </summary>
+		public bool IsSpecialCamState()
+		{
+			return m_autoMove || m_autoMoveDown || m_autoMoveUp || m_bRotateCamera;
+		}
+
 		public SurroundState SurroudState
 		{
 			get
@@ -200,13 +221,13 @@ namespace LittleEmpire2.GameLogic.Camera
 		/// </summary>
 		public override void Active(CameraAIParam param)
 		{
-			m_gameCam.RefreshPosition = false;
+			gameCamera.RefreshPosition = false;
 			NormalCamAIParam nparam = param as NormalCamAIParam;
-			m_gameCam.CamRotate = nparam.CamRotate;
-			m_gameCam.MoveTouchFollowPos = m_visualCenterOrg = nparam.CameraOriPos;
-			m_gameCam.CamRot = nparam.CamRot;
-			m_gameCam.InputBlock = nparam.CamInputBlock;
-			m_gameCam.ViewSenMul = nparam.ViewSenMul;
+			gameCamera.CamRotate = nparam.CamRotate;
+			gameCamera.position = m_visualCenterOrg = nparam.refSightPos;
+			gameCamera.rotation = nparam.refRotation;
+			gameCamera.InputBlock = nparam.CamInputBlock;
+			gameCamera.ViewSenMul = nparam.ViewSenMul;
 			VisualCenter = nparam.VisualCenter;
 			ZoomSpeed = nparam.ZoomSpeed;
 			CamRotate = nparam.CamRotate;
@@ -220,13 +241,13 @@ namespace LittleEmpire2.GameLogic.Camera
 
 			// Removes the Selection layer from the main camera, so only the selection camera draws
 			// it and no object is drawn twice.
-			m_gameCam.MainCamera.cullingMask &= ~(1 << m_slectionLayerMask);
+			gameCamera.camera.cullingMask &= ~(1 << m_slectionLayerMask);
 
 			if (m_autoMoveUp)
 			{
 				// With auto move up, the follow position starts 100 units back along forward.
 				// AutoMoveUpdate(false) then brings it back to the original position.
-				m_gameCam.MoveTouchFollowPos = nparam.CameraOriPos + m_gameCam.MainCamera.transform.forward * m_lowZoomSpeed * m_moveTouchFollowInvert;
+				gameCamera.position = nparam.refSightPos + gameCamera.camera.transform.forward * m_lowZoomSpeed * m_moveTouchFollowInvert;
 			}
 
 			CalculateTanLookDownAngle();
@@ -235,7 +256,7 @@ namespace LittleEmpire2.GameLogic.Camera
 			// cameras.
 			if ( m_objSelectionCam == null )
 			{
-				m_objSelectionCam = CreateCamera("SelectionCamera", (m_gameCam.MainCamera.depth + 1), (1 << m_slectionLayerMask));
+				m_objSelectionCam = CreateCamera("SelectionCamera", (gameCamera.camera.depth + 1), (1 << m_slectionLayerMask));
 			}
 
 			// Make sure to call at the end
@@ -250,19 +271,19 @@ namespace LittleEmpire2.GameLogic.Camera
 		{
 			GameObject cameraObj = new GameObject(name);
 			UnityEngine.Camera camera = cameraObj.AddComponent<UnityEngine.Camera>();
-			camera.CopyFrom(m_gameCam.MainCamera);
+			camera.CopyFrom(gameCamera.camera);
 			camera.depth = depth;
 			camera.clearFlags = CameraClearFlags.Depth;
 			camera.cullingMask = cullingMask;
-			camera.transform.parent = m_gameCam.MainCamera.gameObject.transform;
+			camera.transform.parent = gameCamera.camera.gameObject.transform;
 			return cameraObj;
 		}
 
 		#region PublicInterface
 		private void CalculateTanLookDownAngle()
 		{
-			Vector3 camPos = m_gameCam.MainCamera.transform.position;
-			Ray ray = new Ray(camPos, m_gameCam.MainCamera.transform.forward);
+			Vector3 camPos = gameCamera.camera.transform.position;
+			Ray ray = new Ray(camPos, gameCamera.camera.transform.forward);
 			Vector3 insect = App.CurGame.LogicSceneMgr.GetTerrainInsect(ray);
 			// The value is the horizontal distance to the look point divided by the camera height.
 			// A camera at height 0 gets 0 to avoid dividing by zero.
@@ -275,7 +296,7 @@ namespace LittleEmpire2.GameLogic.Camera
 
 		private Vector3 GetCameraLookAt()
 		{
-			Ray ray = new Ray(m_gameCam.MoveTouchFollowPos, m_gameCam.MainCamera.transform.forward);
+			Ray ray = new Ray(gameCamera.position, gameCamera.camera.transform.forward);
 			return App.CurGame.LogicSceneMgr.GetTerrainInsect(ray);
 		}
 
@@ -338,7 +359,7 @@ namespace LittleEmpire2.GameLogic.Camera
 				}
 				m_rotateCameraCounter += speed;
 
-				m_gameCam.MainCamera.transform.RotateAround(m_fixedPos, m_gameCam.MainCamera.transform.right, m_rotateDir * speed);
+				gameCamera.camera.transform.RotateAround(m_fixedPos, gameCamera.camera.transform.right, m_rotateDir * speed);
 
 				ConstrainLookAt();
 
@@ -364,7 +385,7 @@ namespace LittleEmpire2.GameLogic.Camera
 			if (Input.touchCount > 1 && m_bTouchMove)
 			{
 				m_bTouchMove = false;
-				m_finalPos = m_gameCam.MoveTouchFollowPos;
+				m_finalPos = gameCamera.position;
 			}
 			else if (m_bTouchMove)
 			{
@@ -372,7 +393,7 @@ namespace LittleEmpire2.GameLogic.Camera
 				{
 					return;
 				}
-				Vector3 delta = m_finalPos - m_gameCam.MoveTouchFollowPos;
+				Vector3 delta = m_finalPos - gameCamera.position;
 				float distance = delta.magnitude;
 				// Speed is proportional to the remaining distance, so the pan eases out. The floor
 				// of 0.5 still lets it reach the target.
@@ -383,11 +404,11 @@ namespace LittleEmpire2.GameLogic.Camera
 				if (nextStep == distance)
 				{
 					m_bTouchMove = false;
-					m_gameCam.MoveTouchFollowPos = m_finalPos;
+					gameCamera.position = m_finalPos;
 				}
 				else
 				{
-					m_gameCam.MoveTouchFollowPos += delta.normalized * nextStep;
+					gameCamera.position += delta.normalized * nextStep;
 				}
 			}
 			//control game camera normally, move it up/down
@@ -420,36 +441,36 @@ namespace LittleEmpire2.GameLogic.Camera
 
 				if (dy != 0 || dz != 0)
 				{
-					m_finalPos = m_gameCam.MoveTouchFollowPos = m_gameCam.MoveTouchFollowPos + App.GameClock.DeltaTime * new Vector3(dy, 0, dz);
+					m_finalPos = gameCamera.position = gameCamera.position + App.GameClock.DeltaTime * new Vector3(dy, 0, dz);
 				}
 
 				// Only runs with no touches. Below height 14.14 the camera backs off along
 				// forward, and above 100 it moves forward. Speed grows with the overshoot, and a
 				// step is capped so it never passes the limit.
-				if (m_gameCam.MoveTouchFollowPos.y < m_lookAtMinCamY)
+				if (gameCamera.position.y < m_lookAtMinCamY)
 				{
 					// 镜头拉得太近时的处理
 					if (m_autoMoveDetectFlag)
 					{
-						float downLimit = m_lookAtMinCamY - m_gameCam.MoveTouchFollowPos.y;
+						float downLimit = m_lookAtMinCamY - gameCamera.position.y;
 						float deltaPos = downLimit * m_lookdownAngleSin;
 						float deltaSpeed = Mathf.Max(m_minMoveDis, downLimit * m_lookAtSpeed);
 
 						float downDistance = Mathf.Min(App.GameClock.DeltaTime * deltaSpeed, deltaPos);
-						m_gameCam.MoveTouchFollowPos = m_finalPos = m_gameCam.MoveTouchFollowPos - m_gameCam.MainCamera.transform.forward * downDistance;
+						gameCamera.position = m_finalPos = gameCamera.position - gameCamera.camera.transform.forward * downDistance;
 					}
 				}
-				else if ( m_gameCam.MoveTouchFollowPos.y > m_lookAtMaxY)
+				else if ( gameCamera.position.y > m_lookAtMaxY)
 				{
 
 					if ( m_autoMoveDetectFlag)
 					{
-						float upLimit = m_gameCam.MoveTouchFollowPos.y - m_lookAtMaxY;
+						float upLimit = gameCamera.position.y - m_lookAtMaxY;
 						float deltaPos = upLimit * m_lookdownAngleSin;
 						float deltaSpeed = Mathf.Max(m_minMoveDis, upLimit * 15);
 
 						float upDistance = Mathf.Min(App.GameClock.DeltaTime * deltaSpeed, deltaPos);
-						m_gameCam.MoveTouchFollowPos = m_finalPos = m_gameCam.MoveTouchFollowPos + m_gameCam.MainCamera.transform.forward * upDistance;
+						gameCamera.position = m_finalPos = gameCamera.position + gameCamera.camera.transform.forward * upDistance;
 					}
 				}
 
@@ -480,12 +501,12 @@ namespace LittleEmpire2.GameLogic.Camera
 
 				m_rotateScaleStartSpeed += finalAngle;
 
-				Ray ray = new Ray(m_gameCam.MainCamera.transform.position, m_gameCam.MainCamera.transform.forward);
+				Ray ray = new Ray(gameCamera.camera.transform.position, gameCamera.camera.transform.forward);
 				m_fixedPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(ray);
 
 				// Rotates about the terrain point under screen centre, so the view stays on the
 				// same spot.
-				m_gameCam.MainCamera.transform.RotateAround(m_fixedPos, Vector3.up, finalAngle);	
+				gameCamera.camera.transform.RotateAround(m_fixedPos, Vector3.up, finalAngle);	
 
 
 				if (rotateAngle == 0f)
@@ -509,13 +530,13 @@ namespace LittleEmpire2.GameLogic.Camera
 				}
 				m_lookScaleStartSpeed += rotateZoom;
 
-				Vector3 deltaZoomCamOri = m_gameCam.MainCamera.transform.forward * rotateZoom * m_lookAtSpeedInvert4 * m_gameCam.MoveTouchFollowPos.y;
+				Vector3 deltaZoomCamOri = gameCamera.camera.transform.forward * rotateZoom * m_lookAtSpeedInvert4 * gameCamera.position.y;
 
-				Vector3 zoomDir = m_lookdownAngleSin * m_gameCam.MainCamera.transform.forward;
+				Vector3 zoomDir = m_lookdownAngleSin * gameCamera.camera.transform.forward;
 
-				Vector3 deltaZoomCamMin = (m_gameCam.MoveTouchFollowPos.y - m_lookAtMinCamY) * zoomDir;
+				Vector3 deltaZoomCamMin = (gameCamera.position.y - m_lookAtMinCamY) * zoomDir;
 
-				Vector3 deltaZoomCamMax = (m_gameCam.MoveTouchFollowPos.y - m_lookAtMaxY) * zoomDir;
+				Vector3 deltaZoomCamMax = (gameCamera.position.y - m_lookAtMaxY) * zoomDir;
 
 				// Near the min or max height the step shrinks toward zero, damping zoom past the
 				// limits. The height correction above then pulls the camera back.
@@ -529,46 +550,46 @@ namespace LittleEmpire2.GameLogic.Camera
 					//in highest bound
 					deltaZoomCamOri *= (Mathf.Max(0, 1 - (deltaZoomCamOri.y - deltaZoomCamMax.y) * m_lookAtSpeedInvert3));
 				}
-				m_gameCam.MoveTouchFollowPos += deltaZoomCamOri;
+				gameCamera.position += deltaZoomCamOri;
 
 			}
 		}
 
 		private void AutoMoveUpdate(bool down)
 		{
-			Transform camTrans = m_gameCam.MainCamera.transform;
+			Transform camTrans = gameCamera.camera.transform;
 
 			Vector3 pos = camTrans.position;
 
 			// m_lowZoomSpeed is negative, so "down" moves the camera backward along forward.
-			camTrans.position = pos + m_gameCam.MainCamera.transform.forward * m_lowZoomSpeed * App.GameClock.DeltaTime * (down ? 1 : -1);
+			camTrans.position = pos + gameCamera.camera.transform.forward * m_lowZoomSpeed * App.GameClock.DeltaTime * (down ? 1 : -1);
 
 			if (m_autoMoveUp)
 			{
 				// This checks MoveTouchFollowPos, but the loop moves the transform. Ending depends
 				// on the game camera copying one to the other.
-				if (m_gameCam.MoveTouchFollowPos.y <= m_visualCenterOrg.y)
+				if (gameCamera.position.y <= m_visualCenterOrg.y)
 				{
 					m_autoMoveUp = false;
-					m_gameCam.MainCamera.transform.position = m_visualCenterOrg;
+					gameCamera.camera.transform.position = m_visualCenterOrg;
 				}
 			}
 		}
 
 		private void AutoMoveCamUpdate()
 		{
-			Vector3 delta = (m_moveEndPos - m_gameCam.MainCamera.transform.position);
+			Vector3 delta = (m_moveEndPos - gameCamera.camera.transform.position);
 
 			// Moves 5% of the remaining distance each frame and snaps once within 0.2. This
 			// depends on frame rate, not time.
-			m_gameCam.MainCamera.transform.position += delta * 0.05f;
+			gameCamera.camera.transform.position += delta * 0.05f;
 
 			if (m_autoMove)
 			{
-				if ((m_moveEndPos - m_gameCam.MainCamera.transform.position).magnitude <= 0.2f)
+				if ((m_moveEndPos - gameCamera.camera.transform.position).magnitude <= 0.2f)
 				{
 					m_autoMove = false;
-					m_gameCam.MainCamera.transform.position = m_moveEndPos;
+					gameCamera.camera.transform.position = m_moveEndPos;
 				}
 			}
 		}
@@ -577,7 +598,7 @@ namespace LittleEmpire2.GameLogic.Camera
 		{
 			m_autoMove = true;
 			m_autoMoveDir = dir;
-			m_moveEndPos = m_gameCam.MainCamera.transform.position + new Vector3(m_autoMoveDir.x, 0, m_autoMoveDir.y);
+			m_moveEndPos = gameCamera.camera.transform.position + new Vector3(m_autoMoveDir.x, 0, m_autoMoveDir.y);
 		}
 
 		public void MoveAway()
@@ -595,7 +616,7 @@ namespace LittleEmpire2.GameLogic.Camera
 			// Ignored while another camera motion is running.
 			if (m_bRotateCamera || m_bTouchMove || m_bRotateCMove) return;
 
-			Ray ray = new Ray(m_gameCam.MainCamera.transform.position, m_gameCam.MainCamera.transform.forward);
+			Ray ray = new Ray(gameCamera.camera.transform.position, gameCamera.camera.transform.forward);
 			m_fixedPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(ray);
 			m_bRotateCamera = true;
 		}
@@ -646,8 +667,8 @@ namespace LittleEmpire2.GameLogic.Camera
 				invertX = Mathf.Pow(invertX, 2f);
 				invertY = Mathf.Pow(invertY, 2f);
 
-				m_finalPos = m_gameCam.MoveTouchFollowPos + new Vector3(dir.x * invertX, 0, dir.y * invertY) * m_ViewSensitivity;
-				float distance = (m_finalPos - m_gameCam.MoveTouchFollowPos).magnitude;
+				m_finalPos = gameCamera.position + new Vector3(dir.x * invertX, 0, dir.y * invertY) * m_ViewSensitivity;
+				float distance = (m_finalPos - gameCamera.position).magnitude;
 				m_lookTouchFollowSpeed = Mathf.Max(distance * 15, m_minMoveDis);
 				m_bTouchMove = true;
 			}
@@ -656,11 +677,11 @@ namespace LittleEmpire2.GameLogic.Camera
 		private void ConstrainLookAt()
 		{
 			Vector3 lookAt = GetCameraLookAt();
-			float distance = Vector3.Distance(m_gameCam.MoveTouchFollowPos, lookAt);
+			float distance = Vector3.Distance(gameCamera.position, lookAt);
 			lookAt.x = MathUtil.ConstrainValue(m_lookAtPosRect.xMin, lookAt.x, m_lookAtPosRect.xMax);
 			lookAt.z = MathUtil.ConstrainValue(m_lookAtPosRect.yMin, lookAt.z, m_lookAtPosRect.yMax);
 			// Keeps the same distance to the look point and only clamps it into the rect.
-			m_gameCam.MainCamera.transform.position = lookAt - m_gameCam.MainCamera.transform.forward * distance;
+			gameCamera.camera.transform.position = lookAt - gameCamera.camera.transform.forward * distance;
 		}
 
 		public void PrepareLookScale()
@@ -706,7 +727,7 @@ namespace LittleEmpire2.GameLogic.Camera
 				float deltaDegree = Time.deltaTime * m_surroundSpeed;
 
 				// rotate around
-				m_gameCam.MainCamera.transform.RotateAround(m_surroundCenter, Vector3.up, deltaDegree);
+				gameCamera.camera.transform.RotateAround(m_surroundCenter, Vector3.up, deltaDegree);
 
 				// One full 360° orbit at 60°/s, which takes about 6 seconds, then the camera lerps
 				// back.
@@ -720,8 +741,8 @@ namespace LittleEmpire2.GameLogic.Camera
 				if (LerpCameraUpdate(false))
 				{
 					m_surroundState = SurroundState.NotSurrounding;
-					m_gameCam.MoveTouchFollowPos = m_oriLerpPos;
-					m_gameCam.CamRot = m_oriLerpRot;
+					gameCamera.position = m_oriLerpPos;
+					gameCamera.rotation = m_oriLerpRot;
 
 					if (m_lerpStopFunc != null)
 					{
@@ -747,20 +768,20 @@ namespace LittleEmpire2.GameLogic.Camera
 			m_inCrusade = forIntroCutScene;
 
 			// cache original camera configurations so we can play lerp-out
-			m_oriLerpPos = m_gameCam.MoveTouchFollowPos;
-			m_oriLerpRot = m_gameCam.CamRot;
+			m_oriLerpPos = gameCamera.position;
+			m_oriLerpRot = gameCamera.rotation;
 
 			// get the new camera lerp position
-			m_surroundLerpPos = (m_gameCam.MoveTouchFollowPos - center).normalized * 15f + center + new Vector3(0f, 2f, 0f);
+			m_surroundLerpPos = (gameCamera.position - center).normalized * 15f + center + new Vector3(0f, 2f, 0f);
 
 			// get the new camera lerp quaternion
-			m_surroundLerpRot = Quaternion.LookRotation((center - m_gameCam.MoveTouchFollowPos).normalized);
+			m_surroundLerpRot = Quaternion.LookRotation((center - gameCamera.position).normalized);
 
 			// calculate the new surround center
 			m_surroundCenter = new Vector3(center.x, m_surroundLerpPos.y, center.z);
 
 			// lerp and static frame check
-			if (m_surroundLerpPos != m_gameCam.MoveTouchFollowPos)
+			if (m_surroundLerpPos != gameCamera.position)
 			{
 				// playback
 				DoSurroundingLerpIn();
@@ -782,7 +803,7 @@ namespace LittleEmpire2.GameLogic.Camera
 		{
 			m_surroundStartTime = Time.time;
 			// Duration is 0.04 seconds per unit of distance. For example 50 units gives 2 seconds.
-			m_surroundDuration = Vector3.Distance(m_surroundLerpPos, m_gameCam.MoveTouchFollowPos) * m_lerpInvert;
+			m_surroundDuration = Vector3.Distance(m_surroundLerpPos, gameCamera.position) * m_lerpInvert;
 			m_surroundState = SurroundState.LerpIn;
 		}
 
@@ -806,19 +827,19 @@ namespace LittleEmpire2.GameLogic.Camera
 			if (easing)
 			{
 				t = m_interpolateFunc(t);
-				m_gameCam.MoveTouchFollowPos = Vector3.Lerp(m_oriLerpPos, m_surroundLerpPos, t);
+				gameCamera.position = Vector3.Lerp(m_oriLerpPos, m_surroundLerpPos, t);
 				if (m_oriLerpRot != m_surroundLerpRot)
 				{
-					m_gameCam.CamRot = Quaternion.Lerp(m_oriLerpRot, m_surroundLerpRot, t);
+					gameCamera.rotation = Quaternion.Lerp(m_oriLerpRot, m_surroundLerpRot, t);
 				}
 			}
 			else
 			{
 				t = m_interpolateFuncReverse(t);
-				m_gameCam.MoveTouchFollowPos = Vector3.Lerp(m_surroundLerpPos, m_oriLerpPos, t);
+				gameCamera.position = Vector3.Lerp(m_surroundLerpPos, m_oriLerpPos, t);
 				if (m_oriLerpRot != m_surroundLerpRot)
 				{
-					m_gameCam.CamRot = Quaternion.Lerp(m_surroundLerpRot, m_oriLerpRot, t);
+					gameCamera.rotation = Quaternion.Lerp(m_surroundLerpRot, m_oriLerpRot, t);
 				}
 			}
 			return t >= 1f;
@@ -829,8 +850,8 @@ namespace LittleEmpire2.GameLogic.Camera
 			// Zero or negative durations are rejected and the current state stays as it is.
 			if (duration > 0)
 			{
-				m_lerpPos[0] = m_gameCam.MoveTouchFollowPos;
-				m_lerpRot[0] = m_gameCam.CamRot;
+				m_lerpPos[0] = gameCamera.position;
+				m_lerpRot[0] = gameCamera.rotation;
 				m_lerpPos[1] = targetPos;
 				m_lerpRot[1] = targetRot;
                 m_lerpDuration = duration;
@@ -865,8 +886,8 @@ namespace LittleEmpire2.GameLogic.Camera
 		private void CustomLerpUpdate()
 		{
 			float t = Mathf.Clamp01((Time.time - m_lerpStartTime) / m_lerpDuration);
-			m_gameCam.MoveTouchFollowPos = Vector3.Lerp(m_lerpPos[0], m_lerpPos[1], t);
-			m_gameCam.CamRot = Quaternion.Lerp(m_lerpRot[0], m_lerpRot[1], t);
+			gameCamera.position = Vector3.Lerp(m_lerpPos[0], m_lerpPos[1], t);
+			gameCamera.rotation = Quaternion.Lerp(m_lerpRot[0], m_lerpRot[1], t);
 			if (t >= 1f)
 			{
 				m_surroundState = SurroundState.NotSurrounding;
@@ -881,15 +902,15 @@ namespace LittleEmpire2.GameLogic.Camera
 		private void CustomRotateUpdate()
 		{
 			float deltaDegree = Time.deltaTime * m_rotateSpeed;
-			m_gameCam.MainCamera.transform.RotateAround(m_rotateCenter, Vector3.up, deltaDegree);
+			gameCamera.camera.transform.RotateAround(m_rotateCenter, Vector3.up, deltaDegree);
 		}
 
 		// Intro cutscene
 		public void StartCrusade(bool quickly = false)
 		{
 			// cache original state
-			m_lastCrusadeCamLerpPos = m_gameCam.MoveTouchFollowPos;
-			m_lastCrusadeCamLerpRot = m_gameCam.CamRot;
+			m_lastCrusadeCamLerpPos = gameCamera.position;
+			m_lastCrusadeCamLerpRot = gameCamera.rotation;
 			m_crusadeCamLerpStartTime = Time.time;
 
 			// get crusade control points
@@ -908,7 +929,7 @@ namespace LittleEmpire2.GameLogic.Camera
 				m_surroundState = SurroundState.CrusadeSurround;
 
 				// Includes inactive children. Only the first boat found is used.
-				CrusadeBoatController[] boats = m_gameCam.MainCamera.transform.GetComponentsInChildren<CrusadeBoatController>(true);
+				CrusadeBoatController[] boats = gameCamera.camera.transform.GetComponentsInChildren<CrusadeBoatController>(true);
 				CrusadeBoatController boat = boats.Length > 0 ? boats[0] : null;
 				if (boat != null)
 				{
@@ -941,7 +962,7 @@ namespace LittleEmpire2.GameLogic.Camera
 		private void CrusadeSurroundUpdate()
 		{
 			// The intro orbit turns at -3°/s around the anchor, with no end of its own.
-			m_gameCam.MainCamera.transform.RotateAround(m_crusadeRotateCenter, Vector3.up, Time.deltaTime * m_surroundAnchorSpeed);
+			gameCamera.camera.transform.RotateAround(m_crusadeRotateCenter, Vector3.up, Time.deltaTime * m_surroundAnchorSpeed);
 		}
 		#endregion
 	}

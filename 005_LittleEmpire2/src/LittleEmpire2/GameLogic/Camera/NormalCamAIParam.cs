@@ -23,5 +23,25 @@ namespace LittleEmpire2.GameLogic.Camera
         public float sightVerticalRatio = 30f;
 
         public bool isBattle = true;
+
+        /// <summary>
+        /// Settings of NormalCamAI and FPSCameraAI; refSightPos and refRotation are the camera's
+        /// start position and rotation.
+        /// </summary>
+        public float nearClip;
+        public float farClip;
+        public float CamRotate;
+        public bool CamInputBlock;
+        public float ViewSenMul = 1f;
+        public float VisualCenter;
+        public float ZoomSpeed;
+        public float ViewSensitivity = 1f;
+        public float CameraSpeed = 0.04f;
+        public float SlightViewSensitivity = 0.1f;
+        public float TouchFollowSpeed;
+        public bool CamAutoMove;
+        public bool Crusade;
+        public float updateInterval;
+        public float fov = 60f;
     }
 }

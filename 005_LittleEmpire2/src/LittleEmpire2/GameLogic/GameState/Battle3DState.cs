@@ -704,7 +704,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			sceneCamera.cullingMask ^= 1 << (LayerMask.NameToLayer("GUI") & 31);
 			sceneCamera.cullingMask ^= 1 << (LayerMask.NameToLayer("SceneSwitching") & 31);
 			sceneCamera.cullingMask ^= 1 << (LayerMask.NameToLayer("Newbieguide") & 31);
-			sceneCamera.cullingMask ^= (1 << (BattleObserveCamAI.layerId & ((1 << 5) - 1)));
+			sceneCamera.cullingMask ^= (1 << (BattleObserveCamAI.LAYER_FREEZING & ((1 << 5) - 1)));
 
 			sceneCamera.nearClipPlane = 0.3f;
 			sceneCamera.farClipPlane = 15000;
@@ -759,11 +759,11 @@ namespace LittleEmpire2.GameLogic.GameState
 					CameraMoveTo(EBattleCameraMoveType.eNormal, false);
 
 					NormalCamAIParam ncap = new NormalCamAIParam();
-					ncap.n3targetPos = cameraObject.transform.position;
-					ncap.qrotation = cameraObject.transform.rotation;
-					ncap.fnear = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
-					ncap.ffar = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
-					ncap.deltaSpeed = 0.1f;
+					ncap.refSightPos = cameraObject.transform.position;
+					ncap.refRotation = cameraObject.transform.rotation;
+					ncap.nearClip = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
+					ncap.farClip = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
+					ncap.CameraSpeed = 0.1f;
 					App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(3, ncap);
 					break;
 			}
@@ -1030,11 +1030,11 @@ namespace LittleEmpire2.GameLogic.GameState
 			{
 				case EBattleCameraMoveType.eNormal:
 					NormalCamAIParam ncap = new NormalCamAIParam();
-					ncap.n3targetPos = cameraObject.transform.position;
-					ncap.qrotation = cameraObject.transform.rotation;
-					ncap.fnear = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
-					ncap.ffar = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
-					ncap.deltaSpeed = 0.1f;
+					ncap.refSightPos = cameraObject.transform.position;
+					ncap.refRotation = cameraObject.transform.rotation;
+					ncap.nearClip = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
+					ncap.farClip = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
+					ncap.CameraSpeed = 0.1f;
 					App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(3, ncap);
 					break;
 				case EBattleCameraMoveType.eViewMyArmy:

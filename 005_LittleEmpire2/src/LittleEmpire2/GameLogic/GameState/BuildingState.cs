@@ -960,12 +960,12 @@ namespace LittleEmpire2.GameLogic.GameState
             App.CurGame.LogicSceneMgr.GameCamera.camera = MainCameraGo.GetComponent<UnityEngine.Camera>();
 
             NormalCamAIParam inData = new NormalCamAIParam();
-            inData.InitPositionOffset = MainCameraGo.transform.localPosition;
-            inData.InitRotation = MainCameraGo.transform.localRotation;
-            inData.InitNear = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
-            inData.InitFar = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
-            inData.InitZoom = 30.0f;
-            inData.StepFactor = CAMERA_STEP_FACTOR;
+            inData.refSightPos = MainCameraGo.transform.localPosition;
+            inData.refRotation = MainCameraGo.transform.localRotation;
+            inData.nearClip = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
+            inData.farClip = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
+            inData.ZoomSpeed = 30.0f;
+            inData.CameraSpeed = CAMERA_STEP_FACTOR;
             inData.Crusade = false;
 
             App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI((int)LogicCameraSys.ObjCameraModeMain, inData);

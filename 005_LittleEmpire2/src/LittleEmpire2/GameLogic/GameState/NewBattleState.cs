@@ -42,10 +42,10 @@ namespace LittleEmpire2.GameLogic.GameState
             GameObject gameObject = GameObject.Find("Main Camera");
             App.CurGame.LogicSceneMgr.GameCamera.camera = gameObject.GetComponent<UnityEngine.Camera>();
             NormalCamAIParam cam = new NormalCamAIParam();
-            cam.m_targetLocalPos = gameObject.transform.localPosition;
-            cam.m_targetLocalRot = gameObject.transform.localRotation;
-            cam.m_nearClipPlane = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
-            cam.m_farClipPlane = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
+            cam.refSightPos = gameObject.transform.localPosition;
+            cam.refRotation = gameObject.transform.localRotation;
+            cam.nearClip = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
+            cam.farClip = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
             App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI((int)CConstant.BattleCameraID.NormalCameraID, cam);
             App.CurGame.LogicSceneMgr.GameCamera.UpdateCameraAI((int)CConstant.BattleCameraID.NormalCameraID, cam);
         }

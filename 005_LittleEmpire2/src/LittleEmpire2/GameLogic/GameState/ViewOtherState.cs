@@ -83,8 +83,8 @@ namespace LittleEmpire2.GameLogic.GameState
 			uICamera.eventReceiverMask = 1 << num;
 			App.CurGame.LogicSceneMgr.GameCamera.camera = gameObject.GetComponent<UnityEngine.Camera>();
 			NormalCamAIParam normalCamAIParam = new NormalCamAIParam();
-			normalCamAIParam.localPos = gameObject.transform.localPosition;
-			normalCamAIParam.localRot = gameObject.transform.localRotation;
+			normalCamAIParam.refSightPos = gameObject.transform.localPosition;
+			normalCamAIParam.refRotation = gameObject.transform.localRotation;
 			normalCamAIParam.nearClip = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
 			normalCamAIParam.farClip = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
 			App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(1, normalCamAIParam);

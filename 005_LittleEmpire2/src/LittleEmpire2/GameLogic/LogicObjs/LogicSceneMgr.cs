@@ -1373,8 +1373,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             LogicObj tavernObj =
                 App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000006);
 
-            var aiCam = App.CurGame.LogicSceneMgr.GameCamera.m_curCamAI as NormalCamAI;
-            aiCam.m_bInLerping = false;
+            var aiCam = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
+            aiCam.m_bRotateCamera = false;
 
             aiCam.CustomRotateAround(tavernObj.GameObj.transform.position, 30);
 
@@ -1397,7 +1397,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             Vector3 setPos = new Vector3(tavernObj.GameObj.transform.position.x - 2, tavernObj.GameObj.transform.position.y + 6, tavernObj.GameObj.transform.position.z + 8);
             Quaternion targetRotation = Quaternion.Euler(new Vector3(30, 180, 0));
 
-            var aiCam = App.CurGame.LogicSceneMgr.GameCamera.m_curCamAI as NormalCamAI;
+            var aiCam = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
             aiCam.CustomLerpTo(setPos, targetRotation, 0.3f, () => {Logger.Log("Camera done custom lerping."); });
             
             m_pendingLerpSurround = false;
@@ -1409,7 +1409,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public void CancelSurroundHeroTavern()
         {
-            var aiCam = App.CurGame.LogicSceneMgr.GameCamera.m_curCamAI as NormalCamAI;
+            var aiCam = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
             aiCam.StopLerp(false);
 			m_pendingLerpSurround = false;
             if (m_effecObj != null)

@@ -244,7 +244,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                                 Vector2 posA = GetScreenPos(this.mCamera, targetTransform);
                                 // The grid cell is a scene object, so it is projected with the
                                 // game camera, not mCamera.
-                                Vector2 posB = GetScreenPos(App.CurGame.LogicSceneMgr.GameCamera.m_camera, battleGridData.mGridObj.transform);
+                                Vector2 posB = GetScreenPos(App.CurGame.LogicSceneMgr.GameCamera.camera, battleGridData.mGridObj.transform);
                                 mRect.x = posA.x + sub * (posB.x - posA.x);
                                 mRect.y = posA.y + sub * (posB.y - posA.y);
                                 // Scales against a 640 pixel tall layout; on a 1080 pixel screen
@@ -329,7 +329,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             if (target == null)
                 return;
             GameCamera gameCamera = App.CurGame.LogicSceneMgr.GameCamera;
-            Ray ray = new Ray(gameCamera.m_camera.transform.position, gameCamera.m_camera.transform.forward);
+            Ray ray = new Ray(gameCamera.camera.transform.position, gameCamera.camera.transform.forward);
             Vector3 zeroPoint = App.CurGame.LogicSceneMgr.GetTerrainInsect(ray);
             Vector3 pos = target.position;
             Vector2 move = new Vector2(-zeroPoint.x + pos.x, -zeroPoint.z + pos.z);
@@ -453,7 +453,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                         mCamera = t.camera;
                     break;
                 case 2://2.新手使用场景相机激活新手引导  目前使用场景相机激活新手引导
-                    mCamera = App.CurGame.LogicSceneMgr.GameCamera.m_camera;
+                    mCamera = App.CurGame.LogicSceneMgr.GameCamera.camera;
                     break;
                 case 3://3 //拖拽开始 士兵拖入守卫点  结束
                     Transform t3 = targetTransform.root.FindChild("Camera");

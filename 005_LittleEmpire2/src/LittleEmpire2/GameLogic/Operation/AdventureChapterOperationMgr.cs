@@ -25,14 +25,14 @@ namespace LittleEmpire2.GameLogic.Operation
 
 		public AdventureChapterOperationMgr()
 		{
-			m_inputActionListener = new InputActionListener
+			mInputActionListener = new InputActionListener
 			{
-				isMustExist = true,
-				actionCallBackOnLogicHandle = CaptureInputAction,
-				prior = InputActionPrior.INPUT_OP
+				isEnabled = true,
+				LeftInputAction = CaptureInputAction,
+				value = InputActionPrior.INPUT_OP
 			};
 
-			App.Input.RegisterListener(m_inputActionListener);
+			App.Input.RegisterListener(mInputActionListener);
 			m_isInMoveing = false;
 		}
 
@@ -41,7 +41,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			// Clears the global drag flag in case this manager is released in the middle of a
 			// drag.
 			InputMgr.bFireDragEvent = false;
-			App.Input.UnRegisterListener(m_inputActionListener);
+			App.Input.UnRegisterListener(mInputActionListener);
 		}
 
 		public void AutoMoveForward(Action act)
@@ -66,14 +66,14 @@ namespace LittleEmpire2.GameLogic.Operation
 			//执行模型场景操作: 选中一个模型按钮
 			var cameraAI = (AdventureChapterCameraAI) App.CurGame.LogicSceneMgr.GameCamera.m_AI;
 
-			switch (ia.actionType)
+			switch (ia.ActionID)
 			{
-				case InputActionType.ONEPOINT_CLICK:
+				case InputActionID.ONE_POINT_CLICK:
 					if (!cameraAI.m_isInAnimation && !m_willIgnoreInput)
 					{
 						IA_OnePointClick click = (IA_OnePointClick) ia;
 
-						Ray ray = cameraAI.m_camera.cameraToUse.ScreenPointToRay(new Vector3(click.pos.x, click.pos.y));
+						Ray ray = cameraAI.m_camera.cameraToUse.ScreenPointToRay(new Vector3(click.Position.x, click.Position.y));
 						RaycastHit hitInfo;
 
 						if (Physics.Raycast(ray, out hitInfo))
@@ -84,7 +84,7 @@ namespace LittleEmpire2.GameLogic.Operation
 					}
 					break;
 
-				case InputActionType.ONEPOINT_DRAG:
+				case InputActionID.ONE_POINT_DRAG:
 					// Raised even when input is ignored, so the input manager keeps firing drag
 					// events for the whole gesture.
 					InputMgr.bFireDragEvent = true;
@@ -97,16 +97,16 @@ namespace LittleEmpire2.GameLogic.Operation
 						if (m_isInMoveing == false)
 						{
 							m_isInMoveing = true;
-							m_dragStartPos = oneDrag.m_vCurPos;
+							m_dragStartPos = oneDrag.Position;
 						}
 						else
 						{
-                            cameraAI.MoveDelta(oneDrag.m_vDragDir.y);
+                            cameraAI.MoveDelta(oneDrag.Delta.y);
 						}
                     }
 					break;
 
-				case InputActionType.ONEPOINT_DRAG_EXIT:
+				case InputActionID.ONE_POINT_DRAG_EXIT:
 					InputMgr.bFireDragEvent = false;
 
 					if (!cameraAI.m_isInAnimation && !m_willIgnoreInput)
@@ -115,7 +115,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
 						// A swipe only counts past 0.1 in y: upward moves back, downward moves
 						// forward, and anything smaller snaps nothing.
-						float vDelta = oneExit.m_vExitPos.y - m_dragStartPos.y;
+						float vDelta = oneExit.Position.y - m_dragStartPos.y;
 						if (vDelta > 0.1f)
 						{
 							cameraAI.MoveBack();

@@ -14,25 +14,25 @@ namespace LittleEmpire2.GameLogic.Operation
 
 		public AdventureLevelMapOperationMgr()
 		{
-			m_inputActionListener = new InputActionListener
+			mInputActionListener = new InputActionListener
 			{
-				isMustExist = true,
-				actionCallBackOnLogicHandle = CaptureInputAction,
-				prior = InputActionPrior.INPUT_OP
+				isEnabled = true,
+				LeftInputAction = CaptureInputAction,
+				value = InputActionPrior.INPUT_OP
 			};
 
-			App.Input.RegisterListener(m_inputActionListener);
+			App.Input.RegisterListener(mInputActionListener);
 		}
 
 		public override void Release()
 		{
-			App.Input.UnRegisterListener(m_inputActionListener);
+			App.Input.UnRegisterListener(mInputActionListener);
 		}
 
 		protected override void CaptureInputAction(InputAction ia)
 		{
 			Logger.Log("Capture Input Action.");
-			if (ia.actionType == InputActionType.ONEPOINT_PRESS)
+			if (ia.ActionID == InputActionID.ONE_POINT_PRESS)
 			{
 				// Devices select on press and the editors on click, so each platform handles one
 				// tap only once.
@@ -40,17 +40,17 @@ namespace LittleEmpire2.GameLogic.Operation
 				{
 					IA_OnePointPress click = ia as IA_OnePointPress;
 					// 500 is the pick distance passed to SelectObj.
-					m_logicObj = App.CurGame.LogicSceneMgr.SelectObj(click.m_vClickPos, 500);
+					m_logicObj = App.CurGame.LogicSceneMgr.SelectObj(click.Position, 500);
 					ExecuteSelection();
 				}
 			}
 			
-			if (ia.actionType == InputActionType.ONEPOINT_CLICK)
+			if (ia.ActionID == InputActionID.ONE_POINT_CLICK)
 			{
 				if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.OSXEditor)
 				{
 					IA_OnePointClick click = ia as IA_OnePointClick;
-					m_logicObj = App.CurGame.LogicSceneMgr.SelectObj(click.pos, 500);
+					m_logicObj = App.CurGame.LogicSceneMgr.SelectObj(click.Position, 500);
 					ExecuteSelection();
 				}
 			}

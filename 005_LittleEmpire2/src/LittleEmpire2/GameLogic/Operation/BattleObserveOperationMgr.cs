@@ -17,19 +17,19 @@ namespace LittleEmpire2.GameLogic.Operation
 
 		public BattleObserveOperationMgr()
 		{
-			m_inputActionListener = new InputActionListener
+			mInputActionListener = new InputActionListener
 			{
-				isMustExist = true,
-				actionCallBackOnLogicHandle = CaptureInputAction,
-				prior = InputActionPrior.INPUT_OP
+				isEnabled = true,
+				LeftInputAction = CaptureInputAction,
+				value = InputActionPrior.INPUT_OP
 			};
 
-			App.Input.RegisterListener(m_inputActionListener);
+			App.Input.RegisterListener(mInputActionListener);
 		}
 
 		public override void Release()
 		{
-			App.Input.UnRegisterListener(m_inputActionListener);
+			App.Input.UnRegisterListener(mInputActionListener);
 		}
 
 		protected override void CaptureInputAction(InputAction ia)
@@ -38,12 +38,12 @@ namespace LittleEmpire2.GameLogic.Operation
 			if (camAi == null)
 				return;
 
-			switch (ia.actionType)
+			switch (ia.ActionID)
 			{
-				case InputActionType.ONEPOINT_DRAG:
+				case InputActionID.ONE_POINT_DRAG:
 					{
 						IA_OnePointDrag oneDrag = ia as IA_OnePointDrag;
-						Vector2 vStartPos = (Vector2)oneDrag.m_vCurPos;
+						Vector2 vStartPos = (Vector2)oneDrag.Position;
 						// The first drag event only records a position; panning starts from the
 						// second, so the first delta is never measured from a stale point.
 						if (m_canTriggleDrag)
@@ -55,38 +55,38 @@ namespace LittleEmpire2.GameLogic.Operation
 						m_lastDragPos = vStartPos;
 						break;
 					}
-				case InputActionType.ONEPOINT_PRESS:
+				case InputActionID.ONE_POINT_PRESS:
 					// Resetting both angles to zero makes the next two-finger drag record a fresh
 					// baseline instead of rotating.
 					m_Angle = m_LastAngle = 0;
 					camAi.PrepareLookScale();
 					break;
-				case InputActionType.ONEPOINT_CLICK:
+				case InputActionID.ONE_POINT_CLICK:
 					m_Angle = m_LastAngle = 0;
 					camAi.PrepareLookScale();
 					break;
-				case InputActionType.ONEPOINT_DRAG_EXIT:
+				case InputActionID.ONE_POINT_DRAG_EXIT:
 					m_canTriggleDrag = false;
 					break;
 				//双指缩放
-				case InputActionType.TWOPOINT_PRESS:
+				case InputActionID.TWO_POINT_CLICK:
 					m_Angle = m_LastAngle = 0;
 					camAi.PrepareLookScale();
 					break;
-				case InputActionType.TWOPOINT_DRAG:
+				case InputActionID.TWO_POINT_DRAG:
 					IA_TwoPointDrag twoDrag = ia as IA_TwoPointDrag;
-					float distance = Vector2.Distance(twoDrag.m_vEndTwoPos1,twoDrag.m_vEndTwoPos2);
+					float distance = Vector2.Distance(twoDrag.Position1,twoDrag.Position2);
 					camAi.CamLookScale(distance);
 
 					// Both angles at zero means no baseline yet, so this event only stores one.
 					if (m_Angle == 0 && m_LastAngle == 0)
 					{
-						Vector2 vDir1 = twoDrag.m_vEndTwoPos2 - twoDrag.m_vEndTwoPos1;
+						Vector2 vDir1 = twoDrag.Position2 - twoDrag.Position1;
 						m_Angle = Mathf.Atan2(vDir1.y, vDir1.x);
 					}
 					else
 					{
-						Vector2 vDir2 = twoDrag.m_vEndTwoPos2 - twoDrag.m_vEndTwoPos1;
+						Vector2 vDir2 = twoDrag.Position2 - twoDrag.Position1;
 						float angle = Mathf.Atan2(vDir2.y, vDir2.x);
 						RotateCamera(camAi, angle);
 					}

@@ -71,11 +71,11 @@ namespace LittleEmpire2.GameLogic.Operation
             LittleEmpire2.GameLogic.GameState.BuildingState state = App.CurGame.GameStateMgr.CurrentState() as LittleEmpire2.GameLogic.GameState.BuildingState;
             this.buildingOperationSoundMgr = state.opSoundMgr;
 
-            _whell = new InputActionListener();
-            _whell.IsActive = true;
-            _whell.m_OnInputListener += CaptureInputAction;
-            _whell.m_Priority = InputActionPrior.INPUT_OP;
-            App.Input.RegisterListener(_whell);
+            mInputActionListener = new InputActionListener();
+            mInputActionListener.isEnabled = true;
+            mInputActionListener.LeftInputAction += CaptureInputAction;
+            mInputActionListener.value = InputActionPrior.INPUT_OP;
+            App.Input.RegisterListener(mInputActionListener);
         }
 
         internal LogicObj SelectingBuilding
@@ -92,7 +92,7 @@ namespace LittleEmpire2.GameLogic.Operation
         /// </summary>
         public override void Release()
         {
-            App.Input.UnRegisterListener(_whell);
+            App.Input.UnRegisterListener(mInputActionListener);
 
             if (App.CurGame.GameStateMgr.CurrentState() is BuildingState)      //若当前为建造状态，则切换至普通状态
             {
@@ -452,18 +452,18 @@ namespace LittleEmpire2.GameLogic.Operation
             if (camAI.IsSpecialCamState())
                 return;
 
-            if (camAI.GetState() != NormalCamAI.SurroundState.Normal && camAI.GetState() != NormalCamAI.SurroundState.Pause)
+            if (camAI.SurroudState != NormalCamAI.SurroundState.NotSurrounding && camAI.SurroudState != NormalCamAI.SurroundState.Pause)
                 return;
 
             if (!camAI.CanOperationByRecord)
                 return;
 
-            if (camAI.GetState() == NormalCamAI.SurroundState.Pause && action.m_ActionType != ActionType.ONE_FINGER_END)
+            if (camAI.SurroudState == NormalCamAI.SurroundState.Pause && action.ActionID != InputActionID.ONE_POINT_CLICK)
                 return;
 
-            switch (action.m_ActionType)
+            switch (action.ActionID)
             {
-                case ActionType.ONE_FINGER_DRAG:
+                case InputActionID.ONE_POINT_DRAG:
                     InputMgr.LogicState = true;
                     OldAngle = Angle = 0;
                     camAI.PrepareLookScale();
@@ -471,12 +471,12 @@ namespace LittleEmpire2.GameLogic.Operation
                     // The first sample of a drag fills both positions, so the first pan is zero.
                     if (_OldPosition == UnityEngine.Vector2.zero)
                     {
-                        _OldPosition = _prePosition = drag.m_curr;
+                        _OldPosition = _prePosition = drag.Position;
                     }
                     else
                     {
                         _OldPosition = _prePosition;
-                        _prePosition = drag.m_curr;
+                        _prePosition = drag.Position;
 
                     }
 
@@ -492,7 +492,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     }
                     break;
 
-                case ActionType.ONE_FINGER_PRESS:
+                case InputActionID.ONE_POINT_PRESS:
                     OldAngle = Angle = 0;
                     _OldPosition = _prePosition = UnityEngine.Vector2.zero;
                     camAI.PrepareLookScale();
@@ -500,18 +500,18 @@ namespace LittleEmpire2.GameLogic.Operation
 
                     // Pressing on the selected building takes priority over any building that
                     // overlaps it at that point.
-                    if (App.CurGame.LogicSceneMgr.IsSelectBuilding(press.m_curr, _buildingObj))
+                    if (App.CurGame.LogicSceneMgr.IsSelectBuilding(press.Position, _buildingObj))
                     {
                         _CanDestroyObj = _buildingObj;
                     }
                     else
                     {
-                        _CanDestroyObj = App.CurGame.LogicSceneMgr.SelectBuilding(press.m_curr);
+                        _CanDestroyObj = App.CurGame.LogicSceneMgr.SelectBuilding(press.Position);
                     }
 
                     break;
 
-                case ActionType.ONE_FINGER_END:
+                case InputActionID.ONE_POINT_CLICK:
                     InputMgr.LogicState = false;
                     OldAngle = Angle = 0;
                     _OldPosition = _prePosition = UnityEngine.Vector2.zero;
@@ -526,7 +526,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     }
 
                     IA_OnePointClick click = action as IA_OnePointClick;
-                    UnityEngine.Vector2 pos = click.m_down;
+                    UnityEngine.Vector2 pos = click.Position;
 
                     // Tap priority is harvest button, indicator, wandering unit, building, terrain
                     // and then arena. The first one that matches consumes the tap.
@@ -542,7 +542,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     }
 
                     break;
-                case ActionType.ONE_FINGER_UP:
+                case InputActionID.ONE_POINT_DRAG_EXIT:
                     InputMgr.LogicState = false;
                     OldAngle = Angle = 0;
                     _OldPosition = _prePosition = UnityEngine.Vector2.zero;
@@ -578,26 +578,26 @@ namespace LittleEmpire2.GameLogic.Operation
 
                     break;
 
-                case ActionType.DRAG_SCROLL:
+                case InputActionID.NONE:
                     _OldPosition = _prePosition = UnityEngine.Vector2.zero;
                     break;
 
-                case ActionType.TWO_FINGER_DRAG:
+                case InputActionID.TWO_POINT_DRAG:
                     _OldPosition = _prePosition = UnityEngine.Vector2.zero;
                     IA_TwoPointDrag twodrag = action as IA_TwoPointDrag;
-                    float Distant = UnityEngine.Vector2.Distance(twodrag.down, twodrag.curr);
+                    float Distant = UnityEngine.Vector2.Distance(twodrag.StartPosition1, twodrag.Position2);
                     camAI.CamLookScale(Distant);
 
                     // The first two-finger sample only records the angle. Later samples rotate by
                     // the change in angle.
                     if (OldAngle == 0 && Angle == 0)
                     {
-                        UnityEngine.Vector2 FVlz = twodrag.curr - twodrag.down;
+                        UnityEngine.Vector2 FVlz = twodrag.Position2 - twodrag.StartPosition1;
                         OldAngle = UnityEngine.Mathf.Atan2(FVlz.y, FVlz.x);
                     }
                     else
                     {
-                        UnityEngine.Vector2 FVlz = twodrag.curr - twodrag.down;
+                        UnityEngine.Vector2 FVlz = twodrag.Position2 - twodrag.StartPosition1;
                         Angle = OldAngle;
                         OldAngle = UnityEngine.Mathf.Atan2(FVlz.y, FVlz.x);
                         // Converts radians to degrees, then wraps the result into -180..180. It is
@@ -624,7 +624,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     }
                     break;
 
-                case ActionType.TWO_FINGER_END:
+                case InputActionID.TWO_POINT_DRAG_EXIT:
                     camAI.PrepareLookScale();
                     _OldPosition = _prePosition = UnityEngine.Vector2.zero;
 					OldAngle = Angle = 0;

@@ -28,11 +28,11 @@ namespace LittleEmpire2.GameLogic.Operation
 
         public CreateBuildingOperation()
         {
-            _whell = new InputActionListener();
-            _whell.IsActive = true;
-            _whell.m_OnInputListener += CaptureInputAction;
-            _whell.m_Priority = InputActionPrior.INPUT_OP;
-            App.Input.RegisterListener(_whell);
+            mInputActionListener = new InputActionListener();
+            mInputActionListener.isEnabled = true;
+            mInputActionListener.LeftInputAction += CaptureInputAction;
+            mInputActionListener.value = InputActionPrior.INPUT_OP;
+            App.Input.RegisterListener(mInputActionListener);
             // Release destroys the ground that is built here, so each construction must be paired
             // with a Release.
             App.CurGame.LogicSceneMgr.BuildGround();
@@ -40,7 +40,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
         public override void Release()
         {
-            App.Input.UnRegisterListener(_whell);
+            App.Input.UnRegisterListener(mInputActionListener);
             if (App.CurGame.GameStateMgr.CurrentState() is BuildingState)      //若当前为建造状态，则切换至普通状态
             {
                 if (m_cacheDestroyObj != null)
@@ -144,20 +144,20 @@ namespace LittleEmpire2.GameLogic.Operation
 
         protected override void CaptureInputAction(InputAction action)
         {
-            switch (action.m_ActionType)
+            switch (action.ActionID)
             {
-                case ActionType.ONE_FINGER_DRAG:
+                case InputActionID.ONE_POINT_DRAG:
                     IA_OnePointDrag drag = action as IA_OnePointDrag;
                     // A zero previous position marks the first sample of a drag, and both
                     // positions are filled so the first step is zero.
                     if (_prePositionForBuilding == UnityEngine.Vector2.zero)
                     {
-                        _OldPositionForBuilding = _prePositionForBuilding = drag.m_curr;
+                        _OldPositionForBuilding = _prePositionForBuilding = drag.Position;
                     }
                     else
                     {
                         _prePositionForBuilding = _OldPositionForBuilding;
-                        _OldPositionForBuilding = drag.m_curr;
+                        _OldPositionForBuilding = drag.Position;
 
                     }
                     // Whether the drag started on the building being created is fixed once per
@@ -165,7 +165,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     if (_firstOP)
                     {
                         _firstOP = false;
-                        _bCanDestroy = App.CurGame.LogicSceneMgr.IsSelectBuilding(drag.m_curr, m_cacheDestroyObj);
+                        _bCanDestroy = App.CurGame.LogicSceneMgr.IsSelectBuilding(drag.Position, m_cacheDestroyObj);
                     }
 
                     if (m_creatingBuilding != null && _bCanDestroy)
@@ -178,17 +178,17 @@ namespace LittleEmpire2.GameLogic.Operation
                     }
                     break;
 
-                case ActionType.ONE_FINGER_PRESS:
+                case InputActionID.ONE_POINT_PRESS:
                     IA_OnePointPress press = action as IA_OnePointPress;
 
                     // This result is always overwritten by the check below, so only the building
                     // being created can become m_creatingBuilding.
-                    m_creatingBuilding = App.CurGame.LogicSceneMgr.SelectBuilding(press.m_curr);
-                    _prePositionForBuilding = _OldPositionForBuilding = press.m_curr;
+                    m_creatingBuilding = App.CurGame.LogicSceneMgr.SelectBuilding(press.Position);
+                    _prePositionForBuilding = _OldPositionForBuilding = press.Position;
 
 
                     //创建和删除此建筑相同
-                    if (App.CurGame.LogicSceneMgr.IsSelectBuilding(press.m_curr, m_cacheDestroyObj))
+                    if (App.CurGame.LogicSceneMgr.IsSelectBuilding(press.Position, m_cacheDestroyObj))
                     {
                         m_creatingBuilding = m_cacheDestroyObj;
                     }
@@ -199,7 +199,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
                     break;
 
-                case ActionType.ONE_FINGER_UP:
+                case InputActionID.ONE_POINT_DRAG_EXIT:
                     NormalCamAI camAIForUP = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
                     camAIForUP.PrepareLookScale();
                     _prePositionForBuilding = _OldPositionForBuilding = UnityEngine.Vector2.zero;
@@ -208,19 +208,19 @@ namespace LittleEmpire2.GameLogic.Operation
                     _firstMove = true;
                     break;
 
-                case ActionType.ONE_FINGER_END:
+                case InputActionID.ONE_POINT_CLICK:
                     NormalCamAI camAIforEND = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
                     camAIforEND.PrepareLookScale();
                     old = cur = _prePositionForBuilding = _OldPositionForBuilding = UnityEngine.Vector2.zero;
                     break;
 
-                case ActionType.DRAG_SCROLL:
+                case InputActionID.NONE:
                     break;
 
-                case ActionType.TWO_FINGER_DRAG:
+                case InputActionID.TWO_POINT_DRAG:
                     NormalCamAI camAI1 = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
                     IA_TwoPointDrag twodrag1 = action as IA_TwoPointDrag;
-                    float Distant = UnityEngine.Vector2.Distance(twodrag1.down, twodrag1.curr);
+                    float Distant = UnityEngine.Vector2.Distance(twodrag1.StartPosition1, twodrag1.Position2);
                     camAI1.CamLookScale(Distant);
 
                     // Rotation uses the signed angle between successive finger vectors. The sign
@@ -228,12 +228,12 @@ namespace LittleEmpire2.GameLogic.Operation
                     // counter-clockwise on screen and rotates by +angle.
                     if (cur == UnityEngine.Vector2.zero)
                     {
-                        cur = twodrag1.curr - twodrag1.down;
+                        cur = twodrag1.Position2 - twodrag1.StartPosition1;
                     }
                     else
                     {
                         old = cur;
-                        cur = twodrag1.curr - twodrag1.down;
+                        cur = twodrag1.Position2 - twodrag1.StartPosition1;
 
                         float angle = UnityEngine.Vector2.Angle(old, cur);
                         UnityEngine.Vector3 cross = UnityEngine.Vector3.Cross(new UnityEngine.Vector3(old.x, old.y, 0), new UnityEngine.Vector3(cur.x, cur.y, 0));
@@ -249,7 +249,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     }
                     break;
 
-                case ActionType.TWO_FINGER_END:
+                case InputActionID.TWO_POINT_DRAG_EXIT:
                     NormalCamAI camAI2 = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
                     camAI2.PrepareLookScale();
                     old = cur = _prePositionForBuilding = _OldPositionForBuilding = UnityEngine.Vector2.zero;

@@ -56,11 +56,11 @@ namespace LittleEmpire2.GameLogic.Operation
 		
         public	EmbattleOperation()
         {
-            _listener =new InputActionListener();
-            _listener.Enable = true;
-            _listener.InputActionCallback = CaptureInputAction;
-            _listener.ActionPrior = InputActionPrior.INPUT_OP;
-            App.Input.RegisterListener(_listener);
+            mInputActionListener =new InputActionListener();
+            mInputActionListener.isEnabled = true;
+            mInputActionListener.LeftInputAction = CaptureInputAction;
+            mInputActionListener.value = InputActionPrior.INPUT_OP;
+            App.Input.RegisterListener(mInputActionListener);
             InitBattleGridGameObjectReference();
         }
 
@@ -73,14 +73,14 @@ namespace LittleEmpire2.GameLogic.Operation
 
         public override void Release()
         {
-            App.Input.UnRegisterListener(_listener);
+            App.Input.UnRegisterListener(mInputActionListener);
         }
 
         protected override void CaptureInputAction(InputAction action)
         {
-            switch (action.Type)
+            switch (action.ActionID)
             {
-                case InputAction.InputActionType.ONE_POINT_DRAG:                                       //拖拽
+                case InputActionID.ONE_POINT_DRAG:                                       //拖拽
 		
                     IA_OnePointDrag inputAction = action as IA_OnePointDrag;
                     
@@ -88,14 +88,14 @@ namespace LittleEmpire2.GameLogic.Operation
                     // ONE_POINT_DRAG_EXIT. Units are not picked up mid-gesture.
                     if (_rectContainOtherWarrior)//如果这个点第一时间就选中了对象，那么关闭镜头拖拽
                     {
-                        DragScene(inputAction._Pos);
+                        DragScene(inputAction.Position);
                         return;
                     }
 
                     //只有空的时候才做这件事情
                     if (DataSysCharacter._selectedWarrior.HaveNoData() )//1，选中
                     {
-                        LogicObj logicObj = GetActorByScreenPosition(inputAction._Pos);
+                        LogicObj logicObj = GetActorByScreenPosition(inputAction.Position);
 						
                         if (null != logicObj)//如果拖拽第一时间选中对象
                         {
@@ -111,7 +111,7 @@ namespace LittleEmpire2.GameLogic.Operation
                             // only as _selectedWarrior plus the ghost model, and _isExchanged
                             // marks it as coming from the board rather than the panel.
                             App.CurGame.LogicSceneMgr.DestroyLogicObj(logicObj.ID);
-                            UpdateCurrentInputAction(inputAction._Pos, 3);
+                            UpdateCurrentInputAction(inputAction.Position, 3);
 
                             _isExchanged = true;          //3，改变状态
 
@@ -121,7 +121,7 @@ namespace LittleEmpire2.GameLogic.Operation
                         else
                         {
                             _rectContainOtherWarrior = true;
-                            DragScene(inputAction._Pos);                          //1.3和拖拽同样处理
+                            DragScene(inputAction.Position);                          //1.3和拖拽同样处理
 
                             //2选中啥都没有
                         }
@@ -131,7 +131,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
 
                         _dataSysBattleGrid.ClearGridMark();
-                        UpdateCurrentInputAction(inputAction._Pos, 3);
+                        UpdateCurrentInputAction(inputAction.Position, 3);
 
                         InputMgr.EnableDragCamera = true;    //4操作中禁止对单位组进行拖拽
                         //--------------------------------打断技能回复出生效果
@@ -139,7 +139,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     }
                     break;
 
-                case InputAction.InputActionType.ONE_POINT_PRESS_ONCE:                  //长按
+                case InputActionID.ONE_POINT_PRESS:                  //长按
                   IA_OnePointPress oneTouchListenner = action as IA_OnePointPress;
 					
 					if( _rectContainOtherWarrior )
@@ -147,7 +147,7 @@ namespace LittleEmpire2.GameLogic.Operation
 					
                     if (DataSysCharacter._selectedWarrior.HaveNoData())//1，选中
                     {
-                        LogicObj logicObj = GetActorByScreenPosition(oneTouchListenner.WorldX);
+                        LogicObj logicObj = GetActorByScreenPosition(oneTouchListenner.Position);
                         
                         if (null != logicObj)
                         {
@@ -159,7 +159,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
                             App.CurGame.LogicSceneMgr.DestroyLogicObj(logicObj.ID);
                             _dataSysBattleGrid.ClearGridMark();
-                            UpdateCurrentInputAction(oneTouchListenner.WorldX, 3);
+                            UpdateCurrentInputAction(oneTouchListenner.Position, 3);
 
                             _isExchanged = true;                                        // 3，改变状态
 
@@ -170,7 +170,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     else                                                            //等待从where匹配中来
                     {
                         _dataSysBattleGrid.ClearGridMark();
-                        UpdateCurrentInputAction(oneTouchListenner.WorldX, 3);
+                        UpdateCurrentInputAction(oneTouchListenner.Position, 3);
 
                         InputMgr.EnableDragCamera = true;     //3操作中禁止对单位组进行拖拽
                         //--------------------------------打断技能回复出生状态
@@ -178,7 +178,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     }
                     break;
 
-                case InputAction.InputActionType.ONE_POINT_DRAG_EXIT:                                      //触摸拖拽结束
+                case InputActionID.ONE_POINT_DRAG_EXIT:                                      //触摸拖拽结束
 
 					// The lock is cleared before the null check, so the next gesture can choose
 					// again even if nothing was held.
@@ -188,7 +188,7 @@ namespace LittleEmpire2.GameLogic.Operation
 					if (DataSysCharacter._selectedWarrior.HaveNoData())
 						break;
 					IA_OnePointDragExit endInputAction = action as IA_OnePointDragExit;
-					UpdateCurrentInputAction(endInputAction._EndPos, 4);
+					UpdateCurrentInputAction(endInputAction.Position, 4);
 					// Cell highlights are reset after the drop has been applied, so the final
 					// state reflects the new occupancy.
 					RefreshBattleGrids();
@@ -199,7 +199,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     InputMgr.EnableDragCamera = false;
                     ClearModelRes();
                     break;
-                case InputAction.InputActionType.ONE_POINT_CLICK:                                       //点击
+                case InputActionID.ONE_POINT_CLICK:                                       //点击
 					
 					IA_OnePointClick clickInputAction = action as IA_OnePointClick;
 					
@@ -210,7 +210,7 @@ namespace LittleEmpire2.GameLogic.Operation
 					{
 						if (!App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.ENEMY_WARRIOR_TIPS_FRAME))
 						{
-							TryShowEnemyInfo(clickInputAction._Pos);
+							TryShowEnemyInfo(clickInputAction.Position);
 						}
 					}
 					else
@@ -223,7 +223,7 @@ namespace LittleEmpire2.GameLogic.Operation
 	                    else
 	                    {
 	                        PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(DataSysCharacter._selectedWarrior.ID, 0);
-	                        UpdateDataByWorldPosition(GetWarriorWorldPos(clickInputAction._Pos, Vector2.zero), conf, 4);
+	                        UpdateDataByWorldPosition(GetWarriorWorldPos(clickInputAction.Position, Vector2.zero), conf, 4);
 
 	                        //这个判断是为了让滑动返回的时候不会误设为false
 	                        if (_isExchanged)

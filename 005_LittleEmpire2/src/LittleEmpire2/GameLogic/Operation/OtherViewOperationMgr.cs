@@ -15,9 +15,9 @@ namespace LittleEmpire2.GameLogic.Operation
         public OtherViewOperationMgr():base()
         {
             mInputActionListener = new InputActionListener();
-            mInputActionListener.IsActive = true;
-            mInputActionListener.CallBackFun = CaptureInputAction;
-            mInputActionListener.Prior = InputActionPrior.INPUT_OP;
+            mInputActionListener.isEnabled = true;
+            mInputActionListener.LeftInputAction = CaptureInputAction;
+            mInputActionListener.value = InputActionPrior.INPUT_OP;
             App.Input.RegisterListener(mInputActionListener);
         }
 
@@ -37,57 +37,57 @@ namespace LittleEmpire2.GameLogic.Operation
         protected override void CaptureInputAction(InputAction inputAction)
         {
             LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI;
-            switch (inputAction.Type)
+            switch (inputAction.ActionID)
             {
-                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_DRAG:
+                case InputActionID.ONE_POINT_DRAG:
                     InputMgr.IA_IsDrag = true;
                     beginAngle = endAngle = 0;
                     tmpCamAI.PrepareLookScale();
                     IA_OnePointDrag onePointDrag = inputAction as IA_OnePointDrag;
                     if (beginPos == Vector2.zero)
                     {
-                        beginPos = endPos = onePointDrag.Pos;
+                        beginPos = endPos = onePointDrag.Position;
                     }
                     else
                     {
                         beginPos = endPos;
-                        endPos = onePointDrag.Pos;
+                        endPos = onePointDrag.Position;
                     }
                     ExecuteMoveCam();
                     break;
-                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_PRESS:
+                case InputActionID.ONE_POINT_PRESS:
                     break;
-                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_CLICK:
+                case InputActionID.ONE_POINT_CLICK:
                     InputMgr.IA_IsDrag = false;
                     beginAngle = endAngle = 0;
                     beginPos = endPos = Vector2.zero;
                     tmpCamAI.PrepareLookScale();
                     IA_OnePointClick inputOnPointClick = inputAction as IA_OnePointClick;
-                    Vector2 touchPos = inputOnPointClick.ScreenPos;
+                    Vector2 touchPos = inputOnPointClick.Position;
                     break;
-                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_MOVE:
+                case InputActionID.ONE_POINT_DRAG_EXIT:
                     mMoveOffset = endPos - beginPos;
                     beginPos = endPos = Vector2.zero;
                     tmpCamAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
                     tmpCamAI.PrepareLookScale();
                     mBeginPos = mEndPos = Vector2.zero;
                     break;
-                case InputAction.INPUT_ACTION_TYPE_TWO_POINT_CLICK:
+                case InputActionID.TWO_POINT_CLICK:
                     beginPos = endPos = Vector2.zero;
                     break;
-                case InputAction.INPUT_ACTION_TYPE_TWO_POINT_DRAG:
+                case InputActionID.TWO_POINT_DRAG:
                     beginPos = endPos = Vector2.zero;
                     IA_TwoPointDrag twoPointDrag = inputAction as IA_TwoPointDrag;
-                    float scale = Vector2.Distance(twoPointDrag.Point1PressPos, twoPointDrag.Point2Pos);
+                    float scale = Vector2.Distance(twoPointDrag.StartPosition1, twoPointDrag.Position2);
                     tmpCamAI.CamLookScale(scale);
                     if (beginAngle == 0 && endAngle == 0)
                     {
-                        Vector2 dir = twoPointDrag.Point2Pos - twoPointDrag.Point1PressPos;
+                        Vector2 dir = twoPointDrag.Position2 - twoPointDrag.StartPosition1;
                         beginAngle = Mathf.Atan2(dir.y, dir.x);
                     }
                     else
                     {
-                        Vector2 dir = twoPointDrag.Point2Pos - twoPointDrag.Point1PressPos;
+                        Vector2 dir = twoPointDrag.Position2 - twoPointDrag.StartPosition1;
                         endAngle = beginAngle;
                         beginAngle = Mathf.Atan2(dir.y, dir.x); ;
                         float angle = (beginAngle - endAngle) * Mathf.Rad2Deg;
@@ -104,7 +104,7 @@ namespace LittleEmpire2.GameLogic.Operation
                         tmpCamAI.RotateCam(angle);
                     }
                     break;
-                case InputAction.INPUT_ACTION_TYPE_TWO_POINT_UPSEED:
+                case InputActionID.TWO_POINT_DRAG_EXIT:
                     tmpCamAI.PrepareLookScale();//保存当前摄像机追踪值，下次缩放从此值起始变化
                     beginPos = endPos = Vector2.zero;
                     beginAngle = endAngle = 0;

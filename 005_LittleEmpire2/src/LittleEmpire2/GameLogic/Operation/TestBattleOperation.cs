@@ -14,9 +14,9 @@ namespace LittleEmpire2.GameLogic.Operation
             : base()
         {
             mInputActionListener = new InputActionListener();
-            mInputActionListener.IsActive = true;
-            mInputActionListener.CallBackFun = CaptureInputAction;
-            mInputActionListener.Prior = InputActionPrior.INPUT_OP;
+            mInputActionListener.isEnabled = true;
+            mInputActionListener.LeftInputAction = CaptureInputAction;
+            mInputActionListener.value = InputActionPrior.INPUT_OP;
             App.Input.RegisterListener(mInputActionListener);
         }
 
@@ -44,45 +44,45 @@ namespace LittleEmpire2.GameLogic.Operation
 
         protected override void CaptureInputAction(InputAction inputAction)
         {
-            switch (inputAction.Type)
+            switch (inputAction.ActionID)
             {
-                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_DRAG:
+                case InputActionID.ONE_POINT_DRAG:
                     IA_OnePointDrag onePointDrag = inputAction as IA_OnePointDrag;
                     if (beginPos == Vector2.zero)
                     {
-                        beginPos = endPos = onePointDrag.Pos;
+                        beginPos = endPos = onePointDrag.Position;
                     }
                     else
                     {
                         beginPos = endPos;
-                        endPos = onePointDrag.Pos;
+                        endPos = onePointDrag.Position;
                     }
                     ExecuteMoveCam();
                     break;
-                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_PRESS:
+                case InputActionID.ONE_POINT_PRESS:
                     IA_OnePointPress mIA_OnePointPress = inputAction as IA_OnePointPress;
                     if (this.isCreateUnit)
                     {
-                        CreateAvatar(mIA_OnePointPress.PressPos);
+                        CreateAvatar(mIA_OnePointPress.Position);
                     }
                     break;
-                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_MOVE:
+                case InputActionID.ONE_POINT_DRAG_EXIT:
                     beginPos = endPos = Vector2.zero;
                     break;
-                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_CLICK:
+                case InputActionID.ONE_POINT_CLICK:
                     IA_OnePointClick mIA_OnePointClick = inputAction as IA_OnePointClick;
                     if (this.isCreateUnit)
                     {
-                        CreateAvatar(mIA_OnePointClick.ScreenPos);
+                        CreateAvatar(mIA_OnePointClick.Position);
                     }
                     break;
-                case InputAction.INPUT_ACTION_TYPE_TWO_POINT_DRAG:
+                case InputActionID.TWO_POINT_DRAG:
                     LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
                     IA_TwoPointDrag twoPointDrag = inputAction as IA_TwoPointDrag;
-                    float scale = Vector2.Distance(twoPointDrag.Point1PressPos, twoPointDrag.Point2Pos);
+                    float scale = Vector2.Distance(twoPointDrag.StartPosition1, twoPointDrag.Position2);
                     tmpCamAI.CamLookScale(scale);
                     break;
-                case InputAction.INPUT_ACTION_TYPE_TWO_POINT_UPSEED:
+                case InputActionID.TWO_POINT_DRAG_EXIT:
                     LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAIUp = App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
                     tmpCamAIUp.PrepareLookScale();//保存当前摄像机追踪值，下次缩放从此值起始变化
                     beginPos = endPos = Vector2.zero;

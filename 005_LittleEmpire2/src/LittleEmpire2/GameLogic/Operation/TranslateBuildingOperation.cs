@@ -21,9 +21,9 @@ namespace LittleEmpire2.GameLogic.Operation
         {
             selectObj = logicObj;
             mInputActionListener = new InputActionListener();
-            mInputActionListener.IsActive = true;
-            mInputActionListener.CallBackFun = CaptureInputAction;
-            mInputActionListener.Prior = InputActionPrior.INPUT_OP;
+            mInputActionListener.isEnabled = true;
+            mInputActionListener.LeftInputAction = CaptureInputAction;
+            mInputActionListener.value = InputActionPrior.INPUT_OP;
             App.Input.RegisterListener(mInputActionListener);
             TransformMode = 0;
             App.CurGame.LogicSceneMgr.BuildGround();
@@ -204,19 +204,19 @@ namespace LittleEmpire2.GameLogic.Operation
 
         protected override void CaptureInputAction(InputAction inputAction)
         {
-            switch (inputAction.Type)
+            switch (inputAction.ActionID)
             {
-                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_DRAG:
+                case InputActionID.ONE_POINT_DRAG:
                     IA_OnePointDrag onePointDrag = inputAction as IA_OnePointDrag;
 
                     if (beginPos == Vector2.zero)
                     {
-                        beginPos = endPos = onePointDrag.Pos;
+                        beginPos = endPos = onePointDrag.Position;
                     }
                     else
                     {
                         beginPos = endPos;
-                        endPos = onePointDrag.Pos;
+                        endPos = onePointDrag.Position;
                     }
                     if (selectObj != null)
                     {
@@ -238,11 +238,11 @@ namespace LittleEmpire2.GameLogic.Operation
                         ExecuteMoveCam();
                     }
                     break;
-                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_PRESS:
+                case InputActionID.ONE_POINT_PRESS:
                     IA_OnePointPress onePointPress = inputAction as IA_OnePointPress;
                     lastSelectObj = selectObj;
-                    beginPos = endPos = onePointPress.PressPos;
-                    selectObj = App.CurGame.LogicSceneMgr.SelectBuilding(onePointPress.PressPos);
+                    beginPos = endPos = onePointPress.Position;
+                    selectObj = App.CurGame.LogicSceneMgr.SelectBuilding(onePointPress.Position);
                     if (TransformMode == 0)
                     {
                         ExecuteSelect();
@@ -256,32 +256,32 @@ namespace LittleEmpire2.GameLogic.Operation
                         ExecuteAllSelect();
                     }
                     break;
-                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_MOVE:
+                case InputActionID.ONE_POINT_DRAG_EXIT:
                     LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
                     tmpCamAI.PrepareLookScale();
                     beginPos = endPos = Vector2.zero;
                     beginAnglePos = endAnglePos = Vector2.zero;
                     firstTransform = true;
                     break;
-                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_CLICK:
+                case InputActionID.ONE_POINT_CLICK:
                     LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAIX = App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
                     tmpCamAIX.PrepareLookScale();
                     beginPos = endPos = Vector2.zero;
                     beginAnglePos = endAnglePos = Vector2.zero;
                      break;
-                case InputAction.INPUT_ACTION_TYPE_TWO_POINT_DRAG:
+                case InputActionID.TWO_POINT_DRAG:
                     LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAI1 = App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
                     IA_TwoPointDrag twoPointDrag = inputAction as IA_TwoPointDrag;
-                    float scale = Vector2.Distance(twoPointDrag.Point1PressPos, twoPointDrag.Point2Pos);
+                    float scale = Vector2.Distance(twoPointDrag.StartPosition1, twoPointDrag.Position2);
                     tmpCamAI1.CamLookScale(scale);
                     if (beginAnglePos == Vector2.zero)
                     {
-                        beginAnglePos = twoPointDrag.Point2Pos - twoPointDrag.Point1PressPos;
+                        beginAnglePos = twoPointDrag.Position2 - twoPointDrag.StartPosition1;
                     }
                     else
                     {
                         endAnglePos = beginAnglePos;
-                        beginAnglePos = twoPointDrag.Point2Pos - twoPointDrag.Point1PressPos;
+                        beginAnglePos = twoPointDrag.Position2 - twoPointDrag.StartPosition1;
                         float angle = Vector2.Angle(endAnglePos, beginAnglePos);
                         Vector3 xk = Vector3.Cross(new Vector3(endAnglePos.x, endAnglePos.y, 0), new Vector3(beginAnglePos.x, beginAnglePos.y, 0));
                         if (xk.z > 0)
@@ -294,7 +294,7 @@ namespace LittleEmpire2.GameLogic.Operation
                         }
                     }
                     break;
-                case InputAction.INPUT_ACTION_TYPE_TWO_POINT_UPSEED:
+                case InputActionID.TWO_POINT_DRAG_EXIT:
                     LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAIXX = App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
                     tmpCamAIXX.PrepareLookScale();
                     beginPos = endPos = Vector2.zero;

@@ -105,7 +105,7 @@ namespace Assets.Scripts.GameLogic.Camera
 
                 // Scaling is added only on the flash layer. The caster's scale lasts fadeDuration
                 // plus 0.2 s, and other objects copy the caster's settings if it has one.
-                if (layer != BattleObserveCamAI.blinkLayer)
+                if (layer != BattleObserveCamAI.LAYER_FREEZING)
                 {
                     BigSpellScale script = targetObj.AddComponent<BigSpellScale>();
                     GameObject logicBody = logicObj.GameObj;
@@ -194,7 +194,7 @@ namespace Assets.Scripts.GameLogic.Camera
             {
                 performed = combo; // 设置技能释放状态
 
-                SetLayer(combo ? BattleObserveCamAI.blinkLayer : BattleObserveCamAI.flashLayer);
+                SetLayer(combo ? BattleObserveCamAI.LAYER_FREEZING : BattleObserveCamAI.LAYER_DEFAULT);
             }
 
             public void Freeze()
@@ -256,7 +256,7 @@ namespace Assets.Scripts.GameLogic.Camera
                     GameObject obj = objs.Get(j);
                     if(obj != null)
                     {
-                        obj.SetLayerRecursively(BattleObserveCamAI.flashLayer);
+                        obj.SetLayerRecursively(BattleObserveCamAI.LAYER_DEFAULT);
                     }
                 }
 
@@ -281,7 +281,7 @@ namespace Assets.Scripts.GameLogic.Camera
 
             public void Clear()
             {
-                SetLayer(BattleObserveCamAI.blinkLayer);
+                SetLayer(BattleObserveCamAI.LAYER_FREEZING);
             }
 
             public void SetLayer(int l)
@@ -292,7 +292,7 @@ namespace Assets.Scripts.GameLogic.Camera
                 {
                     layer = l;
 
-                    bool blank = l == BattleObserveCamAI.blinkLayer;
+                    bool blank = l == BattleObserveCamAI.LAYER_FREEZING;
 
                     int i = objs.Count;
                     for (int j = 0; j < i; ++j)

@@ -112,7 +112,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         private void MoveCamToCreatingBuilding()
         {
             GameCamera cam = App.CurGame.LogicSceneMgr.GameCamera;
-            Ray cameraRay = new Ray(cam.MainCamera.transform.position, cam.MainCamera.transform.forward);
+            Ray cameraRay = new Ray(cam.camera.transform.position, cam.camera.transform.forward);
             Vector3 camPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(cameraRay);
             Vector3 hosPos = StateMgr.Target.gameObject.transform.position;
             // Only the difference in x and z between the building and where the camera ray hits
