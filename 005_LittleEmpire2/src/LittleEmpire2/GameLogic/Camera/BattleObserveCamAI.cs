@@ -146,7 +146,7 @@ namespace LittleEmpire2.GameLogic.Camera
         {
             LittleEmpire2.GameLogic.GameState.Battle3DState.cinematics = freeze;
             App.CurGame.EffectMgr.FreezingAll(freeze);
-            var effectObjs = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjType.EFFECT);
+            var effectObjs = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LittleEmpire2.GameLogic.LogicObjs.LogicObjTypeID.EFFECT);
             foreach (var obj in effectObjs)
             {
                 var effectComp = obj.GetComp(LogicObjCompID.Buff) as LittleEmpire2.GameLogic.LogicObjs.EffectComp;

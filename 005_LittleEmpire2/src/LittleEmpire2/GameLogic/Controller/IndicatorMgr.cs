@@ -85,7 +85,7 @@ namespace LittleEmpire2.GameLogic.Controller
                 DataSysBuildings dataSysBuildings = (DataSysBuildings)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings);
                 // Find returns the first building of that type; other buildings of the same type
                 // get no flag.
-                var data = dataSysBuildings._pbViewBuilding.Find(d => d.type == buildingIndicatorEvent.Type);
+                var data = dataSysBuildings.Buildings.Find(d => d.type == buildingIndicatorEvent.Type);
                 if (data != null)
                 {
                     // The event only names a type, so it is resolved to that building's key before
@@ -114,7 +114,7 @@ namespace LittleEmpire2.GameLogic.Controller
             bool result = false;
             DataSysBuildings dataSysBuildings = (DataSysBuildings)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings);
             // Returns false when the player owns no building of that type.
-            var pbView = dataSysBuildings._pbViewBuilding.Find(data => data.type == (int)type);
+            var pbView = dataSysBuildings.Buildings.Find(data => data.type == (int)type);
             if (pbView != null)
             {
                 result = GetBuildingFlag(pbView.key);
@@ -144,7 +144,7 @@ namespace LittleEmpire2.GameLogic.Controller
             GlobalType buildingType = type;
             bool result = false;
             DataSysBuildings dataSysBuildings = (DataSysBuildings)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings);
-            var pbView = dataSysBuildings._pbViewBuilding.Find(data => data.type == (int)buildingType);
+            var pbView = dataSysBuildings.Buildings.Find(data => data.type == (int)buildingType);
             if (pbView != null)
             {
                 result = GetBuildingButtonFlag(pbView.key, buttonType);

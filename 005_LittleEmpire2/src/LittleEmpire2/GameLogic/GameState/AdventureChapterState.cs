@@ -149,8 +149,8 @@ namespace LittleEmpire2.GameLogic.GameState
             var camParam = new AdventureChapterCameraParam(needNormalCam, activeChapterAtStart, CurrentIslandIndex);
             // The camera AI is activated before ActiveChapterByID runs, so the chapter opens with
             // the camera already positioned.
-            App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(CameraAIType.AdventureChapterCameraAI, camParam);
-            App.CurGame.LogicSceneMgr.GameCamera.UpdateCameraAI(CameraAIType.AdventureChapterCameraAI, camParam);
+            App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(CamAID.CHAPTER, camParam);
+            App.CurGame.LogicSceneMgr.GameCamera.UpdateCameraAI(CamAID.CHAPTER, camParam);
 
             if (activeChapterAtStart)
             {

@@ -1163,7 +1163,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			}
 
 			//回到副本
-			if (battleType == EBattleType.eInstance && BuildingState.constrct_mode == 0)
+			if (battleType == EBattleType.eInstance && BuildingState.UIFrameIDToOpenAfterBuildingFrame == 0)
 			{
 				
 				SwitchingStateParam param = new SwitchingStateParam();
@@ -1941,7 +1941,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			TechSegment techSegment = null;
 			TechInfo myTech = new TechInfo();
 			DataSysBuildings building = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
-			foreach (PBViewBuilding v1 in building.buildings)
+			foreach (PBViewBuilding v1 in building.Buildings)
 			{
 				PBBuildingConf v2 = App.CurGame.ConfigManager.GetBuildingConf(v1.type);
 				// The building level is used as an index into its deco configs. Levels beyond the

@@ -38,10 +38,10 @@ namespace LittleEmpire2.GameLogic.GameState
         private const int BUILDINGTYPE_FARM_FIRST = 10100001;
         private const int BUILDINGTYPE_FARM_LAST = 10100014;
 
-        private const int BUILDING_STATUS_IDLE = 0;
-        private const int BUILDING_STATUS_CONSTRUCTING = 1;
-        private const int BUILDING_STATUS_PRODUCING = 2;
-        private const int BUILDING_STATUS_UPGRADING = 4;
+        public const int BUILDING_STATUS_IDLE = 0;
+        public const int BUILDING_STATUS_CONSTRUCTING = 1;
+        public const int BUILDING_STATUS_PRODUCING = 2;
+        public const int BUILDING_STATUS_UPGRADING = 4;
 
         private const int PROPERTY_GID_GOLD = 98000001;
         private const int PROPERTY_GID_MOJO = 98000002;
@@ -128,7 +128,7 @@ namespace LittleEmpire2.GameLogic.GameState
             {
                 pbBuilding = building;
 
-                sysBuildings.m_buildingList.Add(building);
+                sysBuildings.Buildings.Add(building);
 
                 // Without an active create operation, the building is only recorded and no scene
                 // object is linked to it.
@@ -139,7 +139,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
                 // This assumes the current operation is a CreateBuildingOperation. Any other type
                 // makes the cast null.
-                logicObj = (App.CurGame.LogicSceneMgr.OperationMgr as CreateBuildingOperation).ObjToCreate;
+                logicObj = (App.CurGame.LogicSceneMgr.OperationMgr as CreateBuildingOperation).m_cacheDestroyObj;
                 if (logicObj == null)
                 {
                     continue;
@@ -150,12 +150,12 @@ namespace LittleEmpire2.GameLogic.GameState
                 logicObj.ServerID = building.key;
                 DataSysSoldierRecruitment dataSysSr = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
                 // BarrackId is set to the new building for every type, not just barracks.
-                dataSysSr.BarrackId = logicObj.ServerID;
+                dataSysSr.SelectedBuildingId = logicObj.ServerID;
 
                 SampleBuildingDataComp dataComp = logicObj.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
                 dataComp.ServerBuilding = building;
 
-                logicObj.StateMgr.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_CONSTRUCTING);
+                logicObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_COUNTDOWN);
                 if (building.type == BUILDINGTYPE_BARRACK || building.type == BUILDINGTYPE_ARCHER_TOWER)
                 {
                     dataSysSr.AddUnitSoldierInfo(logicObj.ServerID);
@@ -188,8 +188,8 @@ namespace LittleEmpire2.GameLogic.GameState
             else
             {
                 // The guide only advances when its current step points at the create OK button.
-                if (App.CurGame.NewbieGuideManager.CurrentStep != null &&
-                    App.CurGame.NewbieGuideManager.CurrentStep.DesPos.cameraPath == CREATE_OK_BUTTON_PATH)
+                if (App.CurGame.NewbieGuideManager.CurrentGuide != null &&
+                    App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == CREATE_OK_BUTTON_PATH)
                 {
                     App.CurGame.NewbieGuideManager.NextStep();
                 }
@@ -379,7 +379,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             dataComp.ServerBuilding = building;
 
-            logicObj.StateMgr.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_PRODUCING);
+            logicObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_PRODUCE);
 
             if (building.type == BUILDINGTYPE_BARRACK || building.type == BUILDINGTYPE_ARCHER_TOWER)
             {
@@ -387,7 +387,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 SoldierRecruitmentUnit srUnit = dataSysSr.GetUnit(building.key);
                 // This assumes a recruitment unit already exists for every barrack or archer
                 // tower.
-                srUnit.WorkingFlag = true;
+                srUnit.IsProducing = true;
             }
         }
 
@@ -398,7 +398,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             dataComp.ServerBuilding = building;
 
-            logicObj.StateMgr.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_CONSTRUCTING);
+            logicObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_COUNTDOWN);
         }
 
         private void HarvestResponse(PBViewBuilding building)
@@ -466,7 +466,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             // Whatever the previous status was, an idle update always ends with the building in
             // the complete state.
-            logicObj.StateMgr.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_COMPLETE);
+            logicObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_NORMAL);
         }
 
         private void HarvestProduceResponse(PBViewBuilding building)
@@ -475,10 +475,10 @@ namespace LittleEmpire2.GameLogic.GameState
             {
                 DataSysSoldierRecruitment dataSysSr = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
                 SoldierRecruitmentUnit srUnit = dataSysSr.GetUnit(building.key);
-                srUnit.WorkingFlag = false;
+                srUnit.IsProducing = false;
                 // The unit is cleared, then deleted and added again, so it starts with an empty
                 // queue.
-                srUnit.ProduceInfoList.Clear();
+                srUnit.ProduceList.Clear();
 
                 dataSysSr.DeleteUnit(building.key);
                 dataSysSr.AddUnitSoldierInfo(building.key);
@@ -506,7 +506,7 @@ namespace LittleEmpire2.GameLogic.GameState
             if (bOpMgr != null)
             {
                 //升级的建筑处于选择状态，需要强制取消选中，否则会出现升级过程中无法删除状态
-                if (bOpMgr.CurrentBm == logicObj)
+                if (bOpMgr._buildingObj == logicObj)
                 {
                     bOpMgr.SelectBuilding(null);
                 }
@@ -780,7 +780,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 MainUIFrame.Instance.NormalState();
             }
 
-            if (App.CurGame.NewbieGuideManager.FirstInitiated)
+            if (App.CurGame.NewbieGuideManager.IsGuiding)
             {
                 App.CurGame.GUIFrameMgr.ClearFrameNeedRestoreStack();
                 UIFrameIDToOpenAfterBuildingFrame = 0;
@@ -829,7 +829,7 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             DataSysBuildings sysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
 
-            foreach (PBViewBuilding building in sysBuildings.m_buildingList)
+            foreach (PBViewBuilding building in sysBuildings.Buildings)
             {
                 CreateBuilding(building);
             }
@@ -872,8 +872,8 @@ namespace LittleEmpire2.GameLogic.GameState
                     // The unit is rebuilt from the server's production list, so the flag and list
                     // are reset before refilling. WorkingFlag only becomes true again when at
                     // least one entry was added.
-                    srUnit.WorkingFlag = false;
-                    srUnit.ProduceInfoList.Clear();
+                    srUnit.IsProducing = false;
+                    srUnit.ProduceList.Clear();
 
                     foreach (PBViewBuilding.PBViewBuildingProduction pBuildingProd in building.productions)
                     {
@@ -884,30 +884,30 @@ namespace LittleEmpire2.GameLogic.GameState
 
                         PBBuildingProductionConf productionConf = App.CurGame.ConfigManager.GetBuildingProductionConf(building.type, level, pBuildingProd.production);
 
-                        produceInfo.ProductionCount = pBuildingProd.productionCount;
+                        produceInfo.TotalCount = pBuildingProd.productionCount;
                         // The whole batch time is useTime times count, while MakeTimeLeft and
                         // MakeTimeOffline hold the time for a single unit.
-                        produceInfo.MakeTimeTotal = productionConf.useTime * produceInfo.ProductionCount;
-                        produceInfo.MakeTimeLeft = productionConf.useTime;
-                        produceInfo.MakeTimeOffline = productionConf.useTime;
-                        totalTime += produceInfo.MakeTimeTotal;
-                        produceInfo.SoldierType = pBuildingProd.production;
-                        produceInfo.BuildingId = building.key;
-                        produceInfo.UnitLevel = level;
+                        produceInfo.TotalTime = productionConf.useTime * produceInfo.TotalCount;
+                        produceInfo.CurrentTime = productionConf.useTime;
+                        produceInfo.UnitTime = productionConf.useTime;
+                        totalTime += produceInfo.TotalTime;
+                        produceInfo.WarriorId = pBuildingProd.production;
+                        produceInfo.BuildingServerId = building.key;
+                        produceInfo.WarriorLevel = level;
 
-                        PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(produceInfo.SoldierType, 0);
-                        produceInfo.SoldierPopulation = warriorConf.population;
-                        srUnit.ProduceInfoList.Add(produceInfo);
+                        PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(produceInfo.WarriorId, 0);
+                        produceInfo.WarriorType = warriorConf.population;
+                        srUnit.ProduceList.Add(produceInfo);
                     }
 
-                    if (srUnit.ProduceInfoList.Count > 0)
+                    if (srUnit.ProduceList.Count > 0)
                     {
                         // Only the head of the queue is part-way through. Elapsed = total queued
                         // time minus the server's timeLeft, and that is subtracted from one unit's
                         // time. Example: useTime 10, counts 3 and 2 make a total of 50. With
                         // timeLeft 45, elapsed is 5, so the head has 10 - (50 - 45) = 5 left.
-                        srUnit.ProduceInfoList[0].MakeTimeLeft = srUnit.ProduceInfoList[0].MakeTimeOffline - (totalTime - building.timeLeft);
-                        srUnit.WorkingFlag = true;
+                        srUnit.ProduceList[0].CurrentTime = srUnit.ProduceList[0].UnitTime - (totalTime - building.timeLeft);
+                        srUnit.IsProducing = true;
                     }
                 }
             }
@@ -968,9 +968,9 @@ namespace LittleEmpire2.GameLogic.GameState
             inData.CameraSpeed = CAMERA_STEP_FACTOR;
             inData.Crusade = false;
 
-            App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI((int)LogicCameraSys.ObjCameraModeMain, inData);
+            App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI((int)CamAID.PATH, inData);
             // The AI is activated and then updated with the same parameters before Mode is set.
-            App.CurGame.LogicSceneMgr.GameCamera.UpdateCameraAI((int)LogicCameraSys.ObjCameraModeMain, inData);
+            App.CurGame.LogicSceneMgr.GameCamera.UpdateCameraAI((int)CamAID.PATH, inData);
 
             NormalCamAI normalCamAi = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
             normalCamAi.Mode = 1;
@@ -1065,15 +1065,15 @@ namespace LittleEmpire2.GameLogic.GameState
 
             // The placeholder starts at the origin with level 0 and no server data, until the
             // server confirms it.
-            cbOp.CreatedObj = cbOp.ObjToCreate = LogicObjFactory.CreateSampleBuilding(SysUtil.GenId(),
+            cbOp.m_creatingBuilding = cbOp.m_cacheDestroyObj = LogicObjFactory.CreateSampleBuilding(SysUtil.GenId(),
                                                                                             Vector3.zero, 
                                                                                             type, 0, null, false);
-            Vector3 freePos = App.CurGame.LogicSceneMgr.FindFreeBuildingPos(cbOp.CreatedObj);
+            Vector3 freePos = App.CurGame.LogicSceneMgr.FindFreeBuildingPos(cbOp.m_creatingBuilding);
             // Vector3.zero is treated as "no free spot found", so the spot under the camera's view
             // is used instead.
             if (freePos != Vector3.zero)
             {
-                SampleBuildingDataComp tmpComp = cbOp.CreatedObj.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
+                SampleBuildingDataComp tmpComp = cbOp.m_creatingBuilding.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
                 tmpComp.m_originalPos = freePos;
             }
             else
@@ -1086,19 +1086,19 @@ namespace LittleEmpire2.GameLogic.GameState
                 freePos = new Vector3((int)freePos.x, freePos.y, (int)freePos.z);
             }
 
-            cbOp.CreatedObj.Pos = freePos;
+            cbOp.m_creatingBuilding.Pos = freePos;
 
-            SampleBuildingCreatingState createState = cbOp.ObjToCreate.FSM.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_CREATING) as SampleBuildingCreatingState;
-            // A blocked position can still be moved, but HasCreated is only set when the spot is
+            SampleBuildingCreatingState createState = cbOp.m_cacheDestroyObj.FSM.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_CREATING) as SampleBuildingCreatingState;
+            // A blocked position can still be moved, but MoveCamTCreatingBuilding is only set when the spot is
             // free.
-            if (App.CurGame.LogicSceneMgr.IsForbidenBuild(freePos, cbOp.CreatedObj))
+            if (App.CurGame.LogicSceneMgr.IsForbidenBuild(freePos, cbOp.m_creatingBuilding))
             {
-                createState.IsPlaceable = false;
+                createState.Enable = false;
             }
             else
             {
-                createState.IsPlaceable = true;
-                createState.HasCreated = true;
+                createState.Enable = true;
+                createState.MoveCamTCreatingBuilding = true;
             }
 
             Bm = BuildingMode.create;
@@ -1120,7 +1120,7 @@ namespace LittleEmpire2.GameLogic.GameState
             {
                 TranslateBuildingOperation tbOp = new TranslateBuildingOperation(obj);
                 App.CurGame.LogicSceneMgr.SetOpMgr(tbOp);
-                obj.StateMgr.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_MOVE_OR_SELECT);
+                obj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_TRANSFORMING);
             }
 
             CityMainUIFrame ui = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.CITY_MAIN_UI_FRAME) as CityMainUIFrame;
@@ -1150,12 +1150,12 @@ namespace LittleEmpire2.GameLogic.GameState
         public void OutOfBag()
         {
             DataSysBuildings sysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
-            if (sysBuildings.InBagBuildings.Count > 0)
+            if (sysBuildings.buildingSelectedListInBox.Count > 0)
             {
                 // Only the first building in the bag is taken out on each call.
-                LogicObj obj = sysBuildings.InBagBuildings[0];
-                obj.StateMgr.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_COMPLETE);
-                sysBuildings.InBagBuildings.Remove(obj);
+                LogicObj obj = sysBuildings.buildingSelectedListInBox[0];
+                obj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_NORMAL);
+                sysBuildings.buildingSelectedListInBox.Remove(obj);
             }
             else
             {
@@ -1171,43 +1171,43 @@ namespace LittleEmpire2.GameLogic.GameState
         public void StoreAllBuildingPos()
         {
             DataSysBuildings sysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
-            sysBuildings.AllBuildingPosition.Clear();
+            sysBuildings.buildingDicList.Clear();
 
-            List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
+            List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjTypeID.RES);
             foreach (LogicObj obj in loList)
             {
                 // Entries are keyed by logic id. A duplicate id would make Add throw.
-                sysBuildings.AllBuildingPosition.Add(obj.ID, obj.GameObj.transform.position);
+                sysBuildings.buildingDicList.Add(obj.ID, obj.GameObj.transform.position);
             }
         }
 
         public void RestoreAllBuildingPos()
         {
             DataSysBuildings sysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
-            foreach (long id in sysBuildings.AllBuildingPosition.Keys)
+            foreach (long id in sysBuildings.buildingDicList.Keys)
             {
                 LogicObj lo = App.CurGame.LogicSceneMgr.GetObj(id);
                 if (lo != null)
                 {
-                    lo.GameObj.transform.position = sysBuildings.AllBuildingPosition[id];
+                    lo.GameObj.transform.position = sysBuildings.buildingDicList[id];
                 }
             }
-            sysBuildings.AllBuildingPosition.Clear();
+            sysBuildings.buildingDicList.Clear();
         }
 
         public void ShowAllBuildingsGrounds()
         {
-            List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
+            List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjTypeID.RES);
             foreach (LogicObj obj in loList)
             {
                 SampleBuildingDataComp dataComp = obj.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
-                dataComp.ShowGround((int)GroundType.GROUND_TYPE_GOODREGION);
+                dataComp.ShowGround((int)SampleBuildingDataComp.GROUND_BUILD);
             }
         }
 
         public void HideAllBuildingsGrounds()
         {
-            List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
+            List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjTypeID.RES);
             foreach (LogicObj obj in loList)
             {
                 SampleBuildingDataComp dataComp = obj.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
@@ -1219,12 +1219,12 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             if (App.CurGame.LogicSceneMgr.OperationMgr is TranslateBuildingOperation)
             {
-                List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
+                List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjTypeID.RES);
                 foreach (LogicObj obj in loList)
                 {
                     if (!(obj.StateMgr.mCurState is SampleBuildingToBagState))
                     {
-                        obj.StateMgr.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_MOVE_OR_SELECT);
+                        obj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_TRANSFORMING);
                     }
                 }
 
@@ -1237,10 +1237,10 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             if (App.CurGame.LogicSceneMgr.OperationMgr is TranslateBuildingOperation)
             {
-                LogicObj op_select_lo = (App.CurGame.LogicSceneMgr.OperationMgr as TranslateBuildingOperation).SelectedObject;
+                LogicObj op_select_lo = (App.CurGame.LogicSceneMgr.OperationMgr as TranslateBuildingOperation).selectObj;
                 SampleBuildingDataComp op_select_dataComp = op_select_lo.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
 
-                List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
+                List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjTypeID.RES);
                 foreach (LogicObj obj in loList)
                 {
                     if (!(obj.StateMgr.mCurState is SampleBuildingToBagState))
@@ -1258,7 +1258,7 @@ namespace LittleEmpire2.GameLogic.GameState
                         // Of those in line, only buildings of the same type are selected.
                         if (op_select_dataComp.ServerBuilding.type == dataComp.ServerBuilding.type)
                         {
-                            obj.StateMgr.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_MOVE_OR_SELECT);
+                            obj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_TRANSFORMING);
                         }
                     }
                 }
@@ -1270,9 +1270,9 @@ namespace LittleEmpire2.GameLogic.GameState
 
         private void SaveLocalBuildingData()
         {
-            List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjs.LogicObjs.LogObjType.LOGIC_BUILDING);
+            List<LogicObj> loList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjTypeID.RES);
             DataSysBuildings sysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
-            sysBuildings.m_buildingList.Clear();
+            sysBuildings.Buildings.Clear();
             foreach (LogicObj obj in loList)
             {
                 SampleBuildingDataComp dataComp = obj.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
@@ -1280,7 +1280,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 // centerY.
                 dataComp.ServerBuilding.centerX = obj.GameObj.transform.position.x;
                 dataComp.ServerBuilding.centerY = obj.GameObj.transform.position.z;
-                sysBuildings.m_buildingList.Add(dataComp.ServerBuilding);
+                sysBuildings.Buildings.Add(dataComp.ServerBuilding);
             }
         }
     };

@@ -46,8 +46,8 @@ namespace LittleEmpire2.GameLogic.GameState
             cam.refRotation = gameObject.transform.localRotation;
             cam.nearClip = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
             cam.farClip = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
-            App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI((int)CConstant.BattleCameraID.NormalCameraID, cam);
-            App.CurGame.LogicSceneMgr.GameCamera.UpdateCameraAI((int)CConstant.BattleCameraID.NormalCameraID, cam);
+            App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI((int)CamAID.PATH, cam);
+            App.CurGame.LogicSceneMgr.GameCamera.UpdateCameraAI((int)CamAID.PATH, cam);
         }
 
         public override void Update()

@@ -59,15 +59,15 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             LevelNodeObjLoader loader = new LevelNodeObjLoader(SysUtil.GenId(), LogicObjTypeID.DATA);
             loader.Load(new LevelNodeObjLoaderParam(node));
-            return loader.Object;
+            return loader.logicObj;
         }
 
         public static LogicObj CreateSampleAvatar(long id, string path)
         {
             AvatarLoader loader = new AvatarLoader(id, LogicObjTypeID.UI);
-            LogicObj c = loader.Object;
+            LogicObj c = loader.logicObj;
             c.AddComp<AvatarDataComp>(101, null);
-            c.AddComp<AvatarStartStateComp>(104, a => { a.InitID = LogicObjStateID.AVATAR_IDLE; });
+            c.AddComp<AvatarStartStateComp>(104, a => { a.StartState = LogicObjStateID.AVATAR_IDLE; });
             c.AddComp<Assets.Scripts.GameLogic.LogicObjs.Component.WanderWarriorComp>(105, null);
             LogicObjState idle = new AvatarIdleState(LogicObjStateID.AVATAR_IDLE, c.StateMgr);
             c.StateMgr.AddState(idle);
@@ -84,10 +84,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
 
             MonsterLoader loader = new MonsterLoader(id, LogicObjTypeID.AVATAR);
-            LogicObj c = loader.Object;
+            LogicObj c = loader.logicObj;
 
             c.AddComp<AvatarDataComp>(101, null);
-            c.AddComp<AvatarStartStateComp>(104, a => { a.InitID = LogicObjStateID.MONSTER_ATTACK; });
+            c.AddComp<AvatarStartStateComp>(104, a => { a.StartState = LogicObjStateID.MONSTER_ATTACK; });
             c.AddCompDisable<AvatarPathComp>(103, null);
 
             LogicObjState attack = new AvatarAttackState(LogicObjStateID.MONSTER_ATTACK, c.StateMgr);
@@ -109,10 +109,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             }
 
             MonsterLoader loader = new MonsterLoader(id, LogicObjTypeID.UI);
-            LogicObj o = loader.Object;
+            LogicObj o = loader.logicObj;
 
             o.AddComp<AvatarDataComp>(101, null);
-            o.AddComp<AvatarStartStateComp>(104, c => { c.InitID = LogicObjStateID.HARVESTER_ATTACK; });
+            o.AddComp<AvatarStartStateComp>(104, c => { c.StartState = LogicObjStateID.HARVESTER_ATTACK; });
 
             // Fade-in starts from the head building with a 2.5 second duration; the start state is
             // HARVESTER_ATTACK, so this registered state list is what the start component must
@@ -142,10 +142,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             }
 
             MonsterLoader loader = new MonsterLoader(id, LogicObjTypeID.UI);
-            LogicObj o = loader.Object;
+            LogicObj o = loader.logicObj;
 
             o.AddComp<AvatarDataComp>(101, null);
-            o.AddComp<AvatarStartStateComp>(104, c => { c.InitID = LogicObjStateID.HARVESTER_ATTACK; });
+            o.AddComp<AvatarStartStateComp>(104, c => { c.StartState = LogicObjStateID.HARVESTER_ATTACK; });
 
             o.StateMgr.AddState(new AvatarFadeInState(o.StateMgr, headBuilding, 0, 2.5f));
 
@@ -163,7 +163,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         public static LogicObj CreateArena(GameObject node)
         {
             LogicObjLoader loader = new TerrainLoader(SysUtil.GenId(), LogicObjTypeID.CONF);
-            LogicObj l = loader.Object;
+            LogicObj l = loader.logicObj;
             loader.Load(new TerrainLoaderParam(node));
             // Only buildings and the arena are added to LogicObjMgr here; avatars and warriors
             // returned by other methods are left for the caller to register.
@@ -204,7 +204,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             String texName = LogicObjFactory.GetBuildingTexName(confId, confLvl);
 
             BuildingLoader loader = new BuildingLoader(id, LogicObjTypeID.RES, confId);
-            LogicObj l = loader.Object;
+            LogicObj l = loader.logicObj;
             l.Pos = pos;
             // Only the key is copied into the name; with no view data the object keeps its default
             // name.
@@ -231,7 +231,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             if (confId != ROAD_ORIGINAL_ID && confId != ROAD_ORIGINAL_LINK_ID)
             {
                 BuildingState bs = App.CurGame.GameStateMgr.CurrentState as BuildingState;
-                bs.AStar.WaitBuilding(true);
+                bs.Pm.WaitBuilding(true);
                 l.AddComp<BuildingAStar>(14, c =>
                 {
                     c.Initiate(conf);
@@ -279,7 +279,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             // "tower_lm".
             String lightMapRes = texName + "_lm";
             BuildingLoaderParam param = new BuildingLoaderParam(meshName, texName, lightMapRes, false);
-            param.StandNow = stand;
+            param.bLunchGirl = stand;
             loader.Load(param);
             
             App.CurGame.LogicSceneMgr.AddLogicObj(l);
@@ -296,14 +296,14 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             String texName = LogicObjFactory.GetBuildingTexName(confId, confLvl);
 
             BuildingLoader loader = new BuildingLoader(id, LogicObjTypeID.GAME_EVENT, confId);
-            LogicObj l = loader.Object;
+            LogicObj l = loader.logicObj;
             l.Pos = pos;
 
             l.AddComp<RemoteBuildingDataComp>(3, c =>
             {
-                c.ConfigId = confId;
-                c.ConfigLvl = confLvl;
-                c.RemoteBuilding = b;
+                c.BuildingId = confId;
+                c.UpgradeId = confLvl;
+                c.ViewBuild = b;
             });
             
             LogicObjState normalState = new RemoteBuildingNormalState(LogicObjStateID.REMOTE_BUILDING_NORMAL, l.StateMgr);
@@ -329,11 +329,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             bool move2fixed = v;
             LogicObjFakeLoader loader = new LogicObjFakeLoader(tempId, LogicObjTypeID.DUMMY);
-            LogicObj raw = loader.Object;
+            LogicObj raw = loader.logicObj;
             raw.AddComp<CharacterDataComp>(200, null);
             raw.AddComp<MoveComp>(202, a=>a.Initiate(move2fixed));
             loader.Load(new SingleObjectFakeLoaderParam(node));
-            CharacterLoader.InitShadow(loader.Object.GameObject, shadowX, shadowY);
+            CharacterLoader.InitShadow(loader.logicObj.GameObject, shadowX, shadowY);
             return raw;
         }
 
@@ -346,7 +346,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             // Model-loaded dummy warrior that can later be promoted with
             // CreateWarroirByTempWarroir.
             CharacterLoader characterLoader = new CharacterLoader(tempId, LogicObjTypeID.DUMMY, true);
-            LogicObj raw = characterLoader.Object;
+            LogicObj raw = characterLoader.logicObj;
             raw.AddComp<CharacterDataComp>(200, null);
             raw.AddComp<MoveComp>(202, a => a.Initiate(move2fixed));
 
@@ -366,7 +366,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             raw.Type = LogicObjTypeID.WARROIR;
             CharacterDataComp warroirComp = raw.GetComp(200) as CharacterDataComp;
-            warroirComp.Value = v;
+            warroirComp.Warrior = v;
             AddWarriorComps(v, raw);
             return raw;
         }
@@ -391,9 +391,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             }
             CharacterLoader warriorloader = new CharacterLoader(warroirId, LogicObjTypeID.WARROIR, false);
 
-            LogicObj l = warriorloader.Object;
+            LogicObj l = warriorloader.logicObj;
             l.AddComp<CharacterDataComp>(200,
-                    a => { a.Value = v; });
+                    a => { a.Warrior = v; });
             l.AddComp<MoveComp>(202, a =>
             {
                 a.Initiate(v);
@@ -451,7 +451,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 return null;
             }
             LogicObjFakeLoader loader = new LogicObjFakeLoader(tempId, LogicObjTypeID.WARROIR);
-            LogicObj raw = loader.Object;
+            LogicObj raw = loader.logicObj;
             raw.AddComp<EffectComp>(203, null);
             raw.AddComp<WarriorComp>(205, a => { a.Initiate(warrior); });
 
@@ -473,24 +473,24 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             }
 
             MonsterLoader loader = new MonsterLoader(bornId, LogicObjTypeID.UI);
-            LogicObj o = loader.Object;
+            LogicObj o = loader.logicObj;
 
             o.AddComp<AvatarDataComp>(101, null);
-            o.AddComp<AvatarStartStateComp>(104, c => { c.InitID = LogicObjStateID.HARVESTER_ATTACK; });
+            o.AddComp<AvatarStartStateComp>(104, c => { c.StartState = LogicObjStateID.HARVESTER_ATTACK; });
             o.AddComp<Assets.Scripts.GameLogic.LogicObjs.Component.WanderWarriorComp>(
-                105, a => { a.WarriorId = heroId; });
+                105, a => { a.mRoleID = heroId; });
 
             AvatarFadeInState fadein = new AvatarFadeInState(o.StateMgr, buildingId, 0f, 2.5f);
             // Chains fade-in into idle, unlike the harvest soldier, so the hero wanders around
             // instead of following the building straight away.
-            fadein.NextStateId = LogicObjStateID.AVATAR_IDLE;
+            fadein.StateIdle = LogicObjStateID.AVATAR_IDLE;
             o.StateMgr.AddState(fadein);
 
             AvatarIdleState idleState = new AvatarIdleState(LogicObjStateID.AVATAR_IDLE, o.StateMgr);
-            idleState.CheckSoundPlay = false;
+            idleState.isTransfered = false;
             // Randomises idle animation changes to between 30 and 120 per hero so that several
             // heroes do not switch animations in sync.
-            idleState.AnimChangeRandomTime = UnityEngine.Random.Range(30, 120);
+            idleState.leaveOut = UnityEngine.Random.Range(30, 120);
             o.StateMgr.AddState(idleState);
 
             o.StateMgr.AddState(new AvatarFollowBuildingState(o.StateMgr, heroId, buildingId));

@@ -670,7 +670,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             // find all buildings
             int count = 0;
             DataSysBuildings dsb = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
-            foreach (var b in dsb.m_Buildings)
+            foreach (var b in dsb.Buildings)
             {
                 if (b.type == type)
                 {
@@ -704,7 +704,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             DataSysBuildings dsb = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
             int maxPop = 0;
-            foreach (var b in dsb.m_Buildings)
+            foreach (var b in dsb.Buildings)
             {
                 if (b != null)
                 {
@@ -769,12 +769,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             
             if (App.CurGame.LogicSceneMgr.OperationMgr is BuildingOperationMgr)
             {
-                obj = (App.CurGame.LogicSceneMgr.OperationMgr as BuildingOperationMgr).m_SelectedObj;
+                obj = (App.CurGame.LogicSceneMgr.OperationMgr as BuildingOperationMgr)._buildingObj;
             }
             
             if (App.CurGame.LogicSceneMgr.OperationMgr is CreateBuildingOperation)
             {
-                obj = (App.CurGame.LogicSceneMgr.OperationMgr as CreateBuildingOperation).m_bInstance;
+                obj = (App.CurGame.LogicSceneMgr.OperationMgr as CreateBuildingOperation).m_cacheDestroyObj;
             }
 
             if (obj != null && obj.GameObj != null)
@@ -1289,7 +1289,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             SampleBuildingTransformingState state = obj.StateMgr.mCurState as SampleBuildingTransformingState;
             if (state != null)
             {
-                return !state.IsValid;
+                return !state.CanBuild;
             }
 
             return false;
@@ -1459,7 +1459,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             Ability[] result = CloneAbility(abilities);
 
             DataSysBuildings dsb = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
-            foreach (var b in dsb.m_Buildings)
+            foreach (var b in dsb.Buildings)
             {
                 if (((GlobalType)b.type).IsDecoBuilding() == false)
                 {
@@ -1498,7 +1498,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             int result = 0;
             DataSysBuildings dsb = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
-            foreach (var b in dsb.m_Buildings)
+            foreach (var b in dsb.Buildings)
             {
                 if (((GlobalType)b.type).IsDecoBuilding() == false)
                 {

@@ -20,7 +20,7 @@ namespace LittleEmpire2.GameLogic.Operation
     /// </summary>
     class BuildingOperationMgr : OperationMgr
     {
-        LogicObj _buildingObj;//正在操作的建筑对象
+        internal LogicObj _buildingObj;//正在操作的建筑对象
         /// <summary>
         /// Set on each press to the building under the finger. A drag moves the building only while
         /// this equals _buildingObj, so pressing off the selected building pans the camera.
@@ -68,8 +68,8 @@ namespace LittleEmpire2.GameLogic.Operation
         /// </summary>
         public BuildingOperationMgr()
         {
-            LittleEmpire2.GameLogic.GameState.BuildingState state = App.CurGame.GameStateMgr.CurrentState() as LittleEmpire2.GameLogic.GameState.BuildingState;
-            this.buildingOperationSoundMgr = state.opSoundMgr;
+            LittleEmpire2.GameLogic.GameState.BuildingState state = App.CurGame.GameStateMgr.CurrentState as LittleEmpire2.GameLogic.GameState.BuildingState;
+            this.buildingOperationSoundMgr = state.buildingOperationSoundMgr;
 
             mInputActionListener = new InputActionListener();
             mInputActionListener.isEnabled = true;
@@ -94,11 +94,11 @@ namespace LittleEmpire2.GameLogic.Operation
         {
             App.Input.UnRegisterListener(mInputActionListener);
 
-            if (App.CurGame.GameStateMgr.CurrentState() is BuildingState)      //若当前为建造状态，则切换至普通状态
+            if (App.CurGame.GameStateMgr.CurrentState is BuildingState)      //若当前为建造状态，则切换至普通状态
             {
                 if (_buildingObj != null)
                 {
-                    _buildingObj.StateMgr.ChangeToState((int)BUILDING_STATE.NORMAL);
+                    _buildingObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_NORMAL);
                 }
             }
         }
@@ -207,7 +207,7 @@ namespace LittleEmpire2.GameLogic.Operation
                 if (buildingObj.StateMgr.mCurState is SampleBuildingSelectedState)
                 {
                     //玩家主动取消选择建筑，放置建筑
-                    buildingObj.StateMgr.ChangeToState((int)BUILDING_STATE.NORMAL);
+                    buildingObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_NORMAL);
                     _buildingObj = null;
                 }
                 else//不是建筑被选中状态，切换到建筑被选中状态，显示建造界面
@@ -218,14 +218,14 @@ namespace LittleEmpire2.GameLogic.Operation
                     buildingDataComp.mIsCanBuild = true;
                     buildingDataComp.mIsOnSelfGround = false;
                     buildingOperationSoundMgr.PlaySelectionSound((GlobalType)buildingDataComp.ServerBuilding.type);
-                    buildingObj.StateMgr.ChangeToState((int)BUILDING_STATE.SELECTED);
+                    buildingObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_SELECTED);
                 }
                 _CanDestroyObj = null;
                 return true;
             }
             else if (buildingObj != null)//选择了另一个建筑,原建筑处于非选择状态
             {
-                buildingObj.StateMgr.ChangeToState((int)BUILDING_STATE.NORMAL);
+                buildingObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_NORMAL);
 
                 //原建筑出界的话,归位并重新计算建筑对应的terrain数据
                 if (App.CurGame.LogicSceneMgr.IsForbidenBuild(buildingObj.GameObj.transform.position, buildingObj))
@@ -253,7 +253,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
                 // If this building type has finished producing, selecting it sends a harvest
                 // message instead of entering SELECTED.
-                if (buildingDataComp.ServerBuilding.type == 10000002 && buildingDataComp.Owner.StateMgr.m_curState is SampleBuildingProduceCompleteState)
+                if (buildingDataComp.ServerBuilding.type == 10000002 && buildingDataComp.Owner.StateMgr.mCurState is SampleBuildingProduceCompleteState)
                 {
                     HarvestSelectMsg msg = new HarvestSelectMsg("HarvestSelectMsg");
                     msg.logicObj = _buildingObj;
@@ -274,7 +274,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     }
                     else
                     {
-                        _buildingObj.StateMgr.ChangeToState((int)BUILDING_STATE.SELECTED);
+                        _buildingObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_SELECTED);
                         buildingOperationSoundMgr.PlaySelectionSound((GlobalType)buildingDataComp.ServerBuilding.type);
                     }
                 }
@@ -299,7 +299,7 @@ namespace LittleEmpire2.GameLogic.Operation
             NormalCamAI camAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
             if (!camAI.IsSpecialCamState())
             {
-                LogicObj obj = App.CurGame.LogicSceneMgr.SelectObj(pos, (int)LogicDefinition.BUILDING_ARENA);
+                LogicObj obj = App.CurGame.LogicSceneMgr.SelectObj(pos, (int)LogicObjTypeID.CONF);
                 if (obj != null)
                 {
                     camAI.StartCrusade(false);
@@ -322,7 +322,7 @@ namespace LittleEmpire2.GameLogic.Operation
             NormalCamAI camAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
             if (!camAI.IsSpecialCamState())
             {
-                List<LogicObj> terrians = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicDefinition.MAP_TERRIANS);
+                List<LogicObj> terrians = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjTypeID.INDEX);
                 if (terrians.Count > 0)
                 {
                     bHit = App.CurGame.LogicSceneMgr.HitObj(pos, terrians[0]);
@@ -345,7 +345,7 @@ namespace LittleEmpire2.GameLogic.Operation
             {
                 if (!m_DrawGround)
                 {
-                    (App.CurGame.GameStateMgr.CurrentState() as BuildingState).ShowAllBuildingsGrounds();
+                    (App.CurGame.GameStateMgr.CurrentState as BuildingState).ShowAllBuildingsGrounds();
                     App.CurGame.LogicSceneMgr.BuildGround();
                     m_DrawGround = true;
                 }
@@ -391,21 +391,21 @@ namespace LittleEmpire2.GameLogic.Operation
 
                 // Entering TRANSFORMING on every cell change lets the state show the mIsCanBuild
                 // result for that cell.
-                SampleBuildingTransformingState state = _buildingObj.StateMgr.ChangeToState((int)BUILDING_STATE.TRANSFORMING) as SampleBuildingTransformingState;
+                SampleBuildingTransformingState state = _buildingObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_TRANSFORMING) as SampleBuildingTransformingState;
 
                 if (App.CurGame.LogicSceneMgr.IsForbidenBuild(realMapPosition, _buildingObj))
                 {
-                    state.mIsCanBuild = false;
+                    state.CanBuild = false;
 
                     if (Time.time - moveSoundTimer >= MOVE_SOUND_PERIOD)
                     {
-                        SoundManager.GetInstance().Play(AudioResources.bad_move, false, true);
+                        App.Sound.Play(AudioResources.bad_move, false, true);
                         moveSoundTimer = Time.time;
                     }
                 }
                 else
                 {
-                    state.mIsCanBuild = true;
+                    state.CanBuild = true;
 
                         DataSysBuildings sys = (DataSysBuildings)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings);
                         // Building data is updated only for legal cells, so blocked positions are
@@ -414,7 +414,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
                         if (Time.time - moveSoundTimer >= MOVE_SOUND_PERIOD)
                         {
-                            SoundManager.GetInstance().Play(AudioResources.good_move, false, true);
+                            App.Sound.Play(AudioResources.good_move, false, true);
                             moveSoundTimer = Time.time;
                         }
 
@@ -552,7 +552,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     {
                         if (m_DrawGround)
                         {
-                            (App.CurGame.GameStateMgr.CurrentState() as BuildingState).HideAllBuildingsGrounds();
+                            (App.CurGame.GameStateMgr.CurrentState as BuildingState).HideAllBuildingsGrounds();
                             App.CurGame.LogicSceneMgr.DestroyGround();
                             m_DrawGround = false;
                         }
@@ -561,18 +561,18 @@ namespace LittleEmpire2.GameLogic.Operation
                         // with mIsOnSelfGround recording whether the drag began on it.
                         if (App.CurGame.LogicSceneMgr.IsForbidenBuild(_buildingObj.GameObj.transform.position, _buildingObj))
                         {
-                            SampleBuildingTransformingState state = _buildingObj.StateMgr.ChangeToState((int)BUILDING_STATE.TRANSFORMING) as SampleBuildingTransformingState;
+                            SampleBuildingTransformingState state = _buildingObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_TRANSFORMING) as SampleBuildingTransformingState;
 
-                            state.mIsCanBuild = false;
+                            state.CanBuild = false;
 
-                            SoundManager.GetInstance().Play(AudioResources.bad_move, false, true);
+                            App.Sound.Play(AudioResources.bad_move, false, true);
                         }
                         else
                         {
                             SampleBuildingDataComp buildingDataComp = _buildingObj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
                             buildingDataComp.mIsCanBuild = false;
                             buildingDataComp.mIsOnSelfGround = _CanDestroyObj == _buildingObj;
-                            _buildingObj.StateMgr.ChangeToState((int)BUILDING_STATE.SELECTED);
+                            _buildingObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_SELECTED);
                         }
                     }
 
@@ -671,7 +671,7 @@ namespace LittleEmpire2.GameLogic.Operation
                 sound = AudioResources.adorning;
             }
 
-            SoundManager.GetInstance().Play(sound, false, false);
+            App.Sound.Play(sound, false, false);
         }
 
         /// <summary>
@@ -685,7 +685,7 @@ namespace LittleEmpire2.GameLogic.Operation
             }
             if (m_HasPlayMoveSoundCorrect == false)
             {
-                SoundManager.GetInstance().Play(AudioResources.good_move, false, true);
+                App.Sound.Play(AudioResources.good_move, false, true);
                 m_HasPlayMoveSoundCorrect = true;
             }
 
@@ -703,7 +703,7 @@ namespace LittleEmpire2.GameLogic.Operation
             }
             if (m_HasPlayMoveSoundError == false)
             {
-                SoundManager.GetInstance().Play(AudioResources.bad_move, false, true);
+                App.Sound.Play(AudioResources.bad_move, false, true);
                 m_HasPlayMoveSoundError = true;
             }
 

@@ -41,11 +41,11 @@ namespace LittleEmpire2.GameLogic.Operation
         public override void Release()
         {
             App.Input.UnRegisterListener(mInputActionListener);
-            if (App.CurGame.GameStateMgr.CurrentState() is BuildingState)      //若当前为建造状态，则切换至普通状态
+            if (App.CurGame.GameStateMgr.CurrentState is BuildingState)      //若当前为建造状态，则切换至普通状态
             {
                 if (m_cacheDestroyObj != null)
                 {
-                    m_cacheDestroyObj.StateMgr.ChangeToState((int)BUILDING_STATE.NORMAL);
+                    m_cacheDestroyObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_NORMAL);
                 }
             }
             App.CurGame.LogicSceneMgr.DestroyGround();
@@ -95,15 +95,15 @@ namespace LittleEmpire2.GameLogic.Operation
 
                 m_creatingBuilding.Pos = realMapPosition;
 
-                var state = m_cacheDestroyObj.StateMgr.ChangeToState((int)BUILDING_STATE.CREATING);
+                var state = m_cacheDestroyObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_CREATING);
 
                 if (App.CurGame.LogicSceneMgr.IsForbidenBuild(realMapPosition, m_creatingBuilding))
                 {
-                    (state as SampleBuildingCreatingState).mIsCanBuild = false;
+                    (state as SampleBuildingCreatingState).Enable = false;
                 }
                 else
                 {
-                    (state as SampleBuildingCreatingState).mIsCanBuild = true;
+                    (state as SampleBuildingCreatingState).Enable = true;
                     // Records the first legal cell of each drag. _firstMove is reset on
                     // ONE_FINGER_UP.
                     if(_firstMove)

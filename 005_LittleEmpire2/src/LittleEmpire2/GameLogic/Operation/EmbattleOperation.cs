@@ -365,7 +365,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
             // This returns true only when an own unit occupies exactly the same rect. That unit is
             // moved to the source rect of the held unit, and the two swap.
-            return (UnityEngine.Object)App.CurGame.LogicSceneMgr.FindLogicObj(LogicObjTypeDef.OBJ_TYPE_PLAYER_COUNT, delegate(LogicObj l)
+            return (UnityEngine.Object)App.CurGame.LogicSceneMgr.FindLogicObj(LogicObjTypeID.DUMMY, delegate(LogicObj l)
             {
                 CharacterDataComp characterDataComp = l.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
                 if (characterDataComp._isSelfCamp && characterDataComp._gridRect.IsPerfectMatch(rectOut))
@@ -409,7 +409,7 @@ namespace LittleEmpire2.GameLogic.Operation
         /// <param name="overlapRect"></param>
         private void RemoveAllWarriorOverLappedThisRectArea(GridRect overlapRect)
         {
-            List<LogicObj> logicObjs = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeDef.OBJ_TYPE_PLAYER_COUNT);
+            List<LogicObj> logicObjs = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.DUMMY);
 
             foreach (LogicObj logicObj in logicObjs)
             {
@@ -1096,7 +1096,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
 			Vector3 pos = GetWarriorWorldPos(inputPos, Vector2.zero);
 			Vector2 worldPos = new Vector2(pos.x, pos.z);
-			App.CurGame.LogicSceneMgr.FindLogicObj(LogicObjTypeDef.OBJ_TYPE_PLAYER_COUNT, delegate(LogicObj l)
+			App.CurGame.LogicSceneMgr.FindLogicObj(LogicObjTypeID.DUMMY, delegate(LogicObj l)
 	        {
 	            CharacterDataComp characterDataComp = l.GetComp( LogicObjCompID.Combat) as CharacterDataComp;
 				if(null != characterDataComp)

@@ -7,7 +7,7 @@ namespace LittleEmpire2.GameLogic.Operation
 {
     class TranslateBuildingOperation:OperationMgr
     {
-        private LittleEmpire2.GameLogic.LogicObjs.LogicObj selectObj;
+        internal LittleEmpire2.GameLogic.LogicObjs.LogicObj selectObj;
         public bool CanConfirm = false;
         public int TransformMode = 0;//0 是单个移动，1是横排移动，2是全部移动
         private LittleEmpire2.GameLogic.LogicObjs.LogicObj lastSelectObj;
@@ -40,11 +40,11 @@ namespace LittleEmpire2.GameLogic.Operation
             {
                 if (selectObj != null)
                 {
-                    selectObj.StateMgr.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateUtil.STATE_SPAWN);
+                    selectObj.StateMgr.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateID.SAMPLE_BUILDING_NORMAL);
                 }
                 if (lastSelectObj != null)
                 {
-                    lastSelectObj.StateMgr.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateUtil.STATE_SPAWN);
+                    lastSelectObj.StateMgr.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateID.SAMPLE_BUILDING_NORMAL);
                 }
            
             }
@@ -82,11 +82,11 @@ namespace LittleEmpire2.GameLogic.Operation
                 LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingTransformingState transformingState = selectObj.StateMgr.mCurState as LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingTransformingState;
                 if (App.CurGame.LogicSceneMgr.IsForbidenBuild(finalPos, selectObj))
                 {
-                    transformingState.IsCanPlace = false;
+                    transformingState.CanBuild = false;
                 }
                 else
                 {
-                    transformingState.IsCanPlace = true;
+                    transformingState.CanBuild = true;
                     LittleEmpire2.GameLogic.DataSystem.DataSysBuildings dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.Buildings) as LittleEmpire2.GameLogic.DataSystem.DataSysBuildings;
                     dataSysBuildings.TransformBuilding(selectObj);
                     if (firstTransform)
@@ -111,7 +111,7 @@ namespace LittleEmpire2.GameLogic.Operation
             Vector3 endPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(this.endPos);
             Vector2 moveOffset = new Vector2((int)(beginPos.x - endPos.x), (int)(beginPos.z - endPos.z));
             LittleEmpire2.GameLogic.DataSystem.DataSysBuildings dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.Buildings) as LittleEmpire2.GameLogic.DataSystem.DataSysBuildings;
-            List<LittleEmpire2.GameLogic.LogicObjs.LogicObj> buildingList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LittleEmpire2.GameLogic.LogicObjs.LogicObjTypeDef.LogicObjTypeBuilding);
+            List<LittleEmpire2.GameLogic.LogicObjs.LogicObj> buildingList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LittleEmpire2.GameLogic.LogicObjs.LogicObjTypeID.RES);
             foreach (LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj in buildingList)
             {
                 if(logicObj.StateMgr.mCurState is LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingTransformingState)
@@ -129,7 +129,7 @@ namespace LittleEmpire2.GameLogic.Operation
             Vector3 endPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(this.endPos);
             Vector2 moveOffset = new Vector2((int)(beginPos.x - endPos.x), (int)(beginPos.z - endPos.z));
             LittleEmpire2.GameLogic.DataSystem.DataSysBuildings dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.Buildings) as LittleEmpire2.GameLogic.DataSystem.DataSysBuildings;
-            List<LittleEmpire2.GameLogic.LogicObjs.LogicObj> buildingList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LittleEmpire2.GameLogic.LogicObjs.LogicObjTypeDef.LogicObjTypeBuilding);
+            List<LittleEmpire2.GameLogic.LogicObjs.LogicObj> buildingList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LittleEmpire2.GameLogic.LogicObjs.LogicObjTypeID.RES);
             foreach (LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj in buildingList)
             {
                 if (!(logicObj.StateMgr.mCurState is LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingToBagState))
@@ -167,12 +167,12 @@ namespace LittleEmpire2.GameLogic.Operation
 
             if ((lastSelectObj != null) && (!(lastSelectObj.StateMgr.mCurState is LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingToBagState)))
             {
-                lastSelectObj.StateMgr.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateUtil.STATE_SPAWN);
+                lastSelectObj.StateMgr.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateID.SAMPLE_BUILDING_NORMAL);
             }
            
             if (selectObj != null)
             {
-                selectObj.StateMgr.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateUtil.STATE_TRANSFORMING);
+                selectObj.StateMgr.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateID.SAMPLE_BUILDING_TRANSFORMING);
             }
         }
 

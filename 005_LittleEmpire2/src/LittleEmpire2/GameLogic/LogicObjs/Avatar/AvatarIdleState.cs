@@ -38,7 +38,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 			    if (isTransfered)
 			    {
 			        BuildingState buildingState = App.CurGame.GameStateMgr.CurrentState as BuildingState;
-			        if (buildingState != null) aiComp.follower.gameObject.transform.position = buildingState.TerrainServer.GetRandomTarget();
+			        if (buildingState != null) aiComp.follower.gameObject.transform.position = buildingState.Pm.GetRandomTarget();
 			    }
 			}
             // WANDERWARRIOR must be present, because its result is used without a null check.
@@ -78,7 +78,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 				    else
 				    {
                         BuildingState buildingState = App.CurGame.GameStateMgr.CurrentState as BuildingState;
-                        if (buildingState != null) aiComp.SearchPath(buildingState.TerrainServer.GetRandomTarget());
+                        if (buildingState != null) aiComp.SearchPath(buildingState.Pm.GetRandomTarget());
 				        timer = 0;
 				    }
 				}

@@ -172,7 +172,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
 			WallLeft.RemoveConnection();
 			WallRight.RemoveConnection();
 			Vector3 pos = Owner.Pos;
-			List<LogicObj> buildings = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjType.BUILDING);
+			List<LogicObj> buildings = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.RES);
 			foreach (LogicObj host in buildings)
 			{
 				// Skips the host itself and buildings without a connection component, since

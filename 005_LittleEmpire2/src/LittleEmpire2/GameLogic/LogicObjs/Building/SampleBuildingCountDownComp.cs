@@ -49,16 +49,16 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
                     case GlobalType.ElfTreeHouse:        //精灵树屋
                         // Throws if Key has no entry in mUnits; with an empty build list nothing
                         // is changed this frame.
-                        if (dataSysSoldierRecruitment.mUnits[Key].PBViewSoldierBuildUnitList.Count <= 0)
+                        if (dataSysSoldierRecruitment.Units[Key].ProduceList.Count <= 0)
                             return;
-                        SoldierRecruitmentUnit sodierrecruitmentUnit = dataSysSoldierRecruitment.mUnits[Key];
+                        SoldierRecruitmentUnit sodierrecruitmentUnit = dataSysSoldierRecruitment.Units[Key];
 
-                        mTimer.text = SysUtil.SecToStr((int)sodierrecruitmentUnit.PBViewSoldierBuildUnitList[0].beginTime);
+                        mTimer.text = SysUtil.SecToStr((int)sodierrecruitmentUnit.ProduceList[0].beginTime);
 
-                        mIon.spriteName = App.CurGame.ConfigManager.GetWarriorConf(sodierrecruitmentUnit.PBViewSoldierBuildUnitList[0].soldierType, 0).icon;
+                        mIon.spriteName = App.CurGame.ConfigManager.GetWarriorConf(sodierrecruitmentUnit.ProduceList[0].soldierType, 0).icon;
                         // Counts on beginTime and onceTime as numbers of the same unit, giving the
                         // bar width as a share of one unit's build time.
-                        float v1 = sodierrecruitmentUnit.PBViewSoldierBuildUnitList[0].beginTime / sodierrecruitmentUnit.PBViewSoldierBuildUnitList[0].onceTime;
+                        float v1 = sodierrecruitmentUnit.ProduceList[0].beginTime / sodierrecruitmentUnit.ProduceList[0].onceTime;
                         var s = mProgress.gameObject.transform;
                         s.localScale = new Vector3(v1, 1, 1);
                         break;

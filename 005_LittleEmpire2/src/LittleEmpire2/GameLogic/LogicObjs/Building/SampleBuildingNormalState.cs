@@ -1,3 +1,5 @@
+using LittleEmpire2.GameLogic.GameState;
+
 namespace LittleEmpire2.GameLogic.LogicObjs.Building
 {
     /// <summary>
@@ -17,14 +19,13 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             if (data == null || data.ServerBuilding == null || data.ServerBuilding.timeLeft <= 0)
                 return;
 
-            // The server's status: 1 constructing, 2 producing, 4 upgrading.
             switch (data.ServerBuilding.status)
             {
-                case 1:
-                case 4:
+                case BuildingState.BUILDING_STATUS_CONSTRUCTING:
+                case BuildingState.BUILDING_STATUS_UPGRADING:
                     StateMgr.ChangeToState(LogicObjStateID.SAMPLE_BUILDING_COUNTDOWN);
                     break;
-                case 2:
+                case BuildingState.BUILDING_STATUS_PRODUCING:
                     StateMgr.ChangeToState(LogicObjStateID.SAMPLE_BUILDING_PRODUCE);
                     break;
             }

@@ -51,37 +51,37 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         {
             // Target names carry the "(Clone)" suffix that Unity gives instantiated objects, so
             // they must match the scene object name exactly.
-            if (App.CurGame.NewbieGuideManager.CurStep != null && App.CurGame.NewbieGuideManager.CurStep.Config.TargetName == "b_006_tavern_1(Clone)")
+            if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "b_006_tavern_1(Clone)")
             {
                 App.CurGame.NewbieGuideManager.NextStep();
             }
 
-            if (App.CurGame.NewbieGuideManager.CurStep != null && App.CurGame.NewbieGuideManager.CurStep.Config.TargetName == "b_005_smithy_1(Clone)")
+            if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "b_005_smithy_1(Clone)")
             {
                 App.CurGame.NewbieGuideManager.NextStep();
             }
 
-            if (App.CurGame.NewbieGuideManager.CurStep != null && App.CurGame.NewbieGuideManager.CurStep.Config.TargetName == "b_018_campingground_1(Clone)")
+            if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "b_018_campingground_1(Clone)")
             {
                 App.CurGame.NewbieGuideManager.NextStep();
             }
 
-            if (App.CurGame.NewbieGuideManager.CurStep != null && App.CurGame.NewbieGuideManager.CurStep.Config.TargetName == "b_017_treasurebox_1(Clone)")
+            if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "b_017_treasurebox_1(Clone)")
             {
                 App.CurGame.NewbieGuideManager.NextStep();
             }
 
-            if (App.CurGame.NewbieGuideManager.CurStep != null && App.CurGame.NewbieGuideManager.CurStep.Config.TargetName == "b_019_warbase_1(Clone)")
+            if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "b_019_warbase_1(Clone)")
             {
                 App.CurGame.NewbieGuideManager.NextStep();
             }
 
-            if (App.CurGame.NewbieGuideManager.CurStep != null && App.CurGame.NewbieGuideManager.CurStep.Config.TargetName == "b_020_herobar_1(Clone)")
+            if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "b_020_herobar_1(Clone)")
             {
                 App.CurGame.NewbieGuideManager.NextStep();
             }
 
-            if (App.CurGame.NewbieGuideManager.CurStep != null && App.CurGame.NewbieGuideManager.CurStep.Config.TargetName == "b_010_elfhouse_1(Clone)")
+            if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "b_010_elfhouse_1(Clone)")
             {
                 App.CurGame.NewbieGuideManager.NextStep();
             }
@@ -153,16 +153,16 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             // A status outside these four cases leaves the menu showing whatever it showed before.
             switch (mDataComp.ServerBuilding.status)
             {
-                case BuildingStatus.normal:
+                case BuildingState.BUILDING_STATUS_IDLE:
                     menuFrame.ShowNormalSelect();
                     break;
-                case BuildingStatus.construct:
+                case BuildingState.BUILDING_STATUS_CONSTRUCTING:
                     menuFrame.ShowConstructSelect();
                     break;
-                case BuildingStatus.produce:
+                case BuildingState.BUILDING_STATUS_PRODUCING:
                     menuFrame.ShowProduceSelect();
                     break;
-                case BuildingStatus.upgrade:
+                case BuildingState.BUILDING_STATUS_UPGRADING:
                     menuFrame.ShowUpgradeSelect();
                     break;
             }  
@@ -175,14 +175,14 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         /// </summary>
         public void ToTranslateOperation()
         {
-            BuildingState buildingState = App.CurGame.GameStateMgr.CurState as BuildingState;
-            buildingState.Mode = BuildingState.BuildingMode.translate;
+            BuildingState buildingState = App.CurGame.GameStateMgr.CurrentState as BuildingState;
+            buildingState.Bm = BuildingState.BuildingMode.translate;
             buildingState.StoreAllBuildingPos();
             buildingState.ShowAllBuildingsGrounds();
 
             TranslateBuildingOperation operation = new TranslateBuildingOperation(StateMgr.Target);
             App.CurGame.LogicSceneMgr.SetOpMgr(operation);
-            StateMgr.ChangeToState((int)ELogicObjState.TRANSLATE);
+            StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_TRANSFORMING);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Avatar
             // other components exist before the change.
             Owner.StateMgr.ChangeToState(StartState);
 
-            Owner.RemoveComp(compID);
+            Owner.RemoveComp(CompID);
         }
 
         public override int CompID

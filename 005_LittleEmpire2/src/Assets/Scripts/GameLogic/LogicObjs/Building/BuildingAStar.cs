@@ -54,8 +54,8 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
 				BuildingState bldState = App.CurGame.GameStateMgr.CurrentState as BuildingState;
 				if (bldState != null)
 				{
-					bldState.pathF.UpdateGraphs(oldBounds);
-					bldState.pathF.UpdateGraphs(baseBC.bounds);
+					bldState.Pm.UpdateGraphs(oldBounds);
+					bldState.Pm.UpdateGraphs(baseBC.bounds);
 				}
 				
 				oldBounds = baseBC.bounds;
@@ -98,7 +98,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
 				if (bldState != null)
 				{
 					// Lowers the count of buildings that must appear before the first graph scan.
-					bldState.pathF.WaitBuilding(false);
+					bldState.Pm.WaitBuilding(false);
 				}
 			}
 		}
@@ -114,7 +114,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
 				BuildingState bldState = App.CurGame.GameStateMgr.CurrentState as BuildingState;
 				if (bldState != null)
 				{
-					bldState.pathF.UpdateGraphs(baseBC.bounds);
+					bldState.Pm.UpdateGraphs(baseBC.bounds);
 				}
 				baseBC = null;
 			}
