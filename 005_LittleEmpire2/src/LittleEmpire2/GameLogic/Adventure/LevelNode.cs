@@ -115,7 +115,7 @@ namespace LittleEmpire2.GameLogic.Adventure
             }
         }
 
-        public List<INode> NextNodes
+        public List<INode> Neighbours
         {
             get
             {

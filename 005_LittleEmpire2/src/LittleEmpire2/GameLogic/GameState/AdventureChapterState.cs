@@ -176,12 +176,12 @@ namespace LittleEmpire2.GameLogic.GameState
 
             ChapterContainer.Singleton.SwitchMode(mode);
 
-            // ChapterModelButtons.Singleton can be null while the chapter UI is not loaded yet;
+            // ChapterModelButtons.Instance can be null while the chapter UI is not loaded yet;
             // then only the mode and container are switched.
-            if (ChapterModelButtons.Singleton != null)
+            if (ChapterModelButtons.Instance != null)
             {
                 Logger.LogGreen("Switching mode: about to refresh button UI");
-                ChapterModelButtons.Singleton.RefreshChapterButtonUI();
+                ChapterModelButtons.Instance.RefreshChapterButtonUI();
 
                 AdventureUI.Singleton.RefreshModeUI();
 

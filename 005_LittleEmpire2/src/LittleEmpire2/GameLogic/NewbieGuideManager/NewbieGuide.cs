@@ -6,6 +6,7 @@ using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using UnityEngine;
+using LittleEmpire2.UnityEx;
 
 #endregion
 
@@ -87,7 +88,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
         private void EnableFrameColliders(int frameid, bool enable)
         {
             // Every collider and button helper here does nothing when newbie tips are off.
-            if (!App.GameManager.GameData.enableNewbieTips)
+            if (!App.CurGame.NewbieGuideManager.IsGuiding)
                 return;
             var frame = App.CurGame.GUIFrameMgr.GetFrame(frameid);
             if (frame == null)
@@ -119,7 +120,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
         /// </summary>
         private void DisableFrameColliders(int frameid, Transform target)
         {
-            if (!App.GameManager.GameData.enableNewbieTips)
+            if (!App.CurGame.NewbieGuideManager.IsGuiding)
                 return;
             var frame = App.CurGame.GUIFrameMgr.GetFrame(frameid);
             if (frame == null)
@@ -158,7 +159,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
         /// </summary>
         private void DisableInstanceScene(Transform target)
         {
-            if (!App.GameManager.GameData.enableNewbieTips)
+            if (!App.CurGame.NewbieGuideManager.IsGuiding)
                 return;
             GameObject uiRoot = GameObject.Find("UI Root");
             if (uiRoot != null)
@@ -179,7 +180,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
         /// </summary>
         private void EnableInstanceScene()
         {
-            if (!App.GameManager.GameData.enableNewbieTips)
+            if (!App.CurGame.NewbieGuideManager.IsGuiding)
                 return;
             GameObject uiRoot = GameObject.Find("UI Root");
             if (uiRoot != null)
@@ -231,11 +232,11 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                         if (this.mArrowTex != null)
                         {
                             //drag时调整指示符
-                            if (App.GameManager.GameData.m_currentIndex == 1)
+                            if (App.CurGame.NewbieGuideManager.CurrentGuideId == 1)
                             {
                                 DataSysBattleGrid battleGrid = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleGrid) as DataSysBattleGrid;
                                 BattleGridData battleGridData = battleGrid.GetGridData(1, 2);
-                                if (battleGridData.mGridObj == null)
+                                if (battleGridData.groundGridObj == null)
                                     return;
                                 // Eases the hand from the slot to the grid cell: sin(mTimer /
                                 // m_delayMax * π/2) goes from 0 to 1, so at mTimer 1.5 of 3.0 it
@@ -244,7 +245,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                                 Vector2 posA = GetScreenPos(this.mCamera, targetTransform);
                                 // The grid cell is a scene object, so it is projected with the
                                 // game camera, not mCamera.
-                                Vector2 posB = GetScreenPos(App.CurGame.LogicSceneMgr.GameCamera.camera, battleGridData.mGridObj.transform);
+                                Vector2 posB = GetScreenPos(App.CurGame.LogicSceneMgr.GameCamera.camera, battleGridData.groundGridObj.transform);
                                 mRect.x = posA.x + sub * (posB.x - posA.x);
                                 mRect.y = posA.y + sub * (posB.y - posA.y);
                                 // Scales against a 640 pixel tall layout; on a 1080 pixel screen
@@ -339,12 +340,12 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
         public void Update()
         {
             // No guiding during battle, and the missing target timer starts over.
-            if (LittleEmpire2.GameLogic.GameState.Battle3DState.isBattle) //战斗过程中不引导
+            if (LittleEmpire2.GameLogic.GameState.Battle3DState.isFighting) //战斗过程中不引导
             {
                 this.mWaitTime = 0;
                 return;
             }
-            if (uiID != App.CurGame.GameStateMgr.CurrentState.stateID)
+            if (uiID != App.CurGame.GameStateMgr.CurrentState.m_nID)
             {
                 return;
             }
@@ -352,8 +353,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             if (mMissionid != 0)
             {
                 ScenarioFrame sf = (ScenarioFrame)App.CurGame.GUIFrameMgr.GetFrame(59);
-                sf.mScenario = App.CurGame.ConfigManager.ScenarioConfig.QueryConfig(mMissionid);
-                if (sf.mScenario != null)
+                sf.scenarioConfig = App.CurGame.ConfigManager.ScenarioConfig.QueryConfig(mMissionid);
+                if (sf.scenarioConfig != null)
                 {
                     // Other frames are closed before frame 59 opens, and frame 5 is hidden.
                     App.CurGame.GUIFrameMgr.CloseNonNiewbieFrames();
@@ -433,7 +434,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                 this.mWaitTime += UnityEngine.Time.deltaTime;
                 if (this.mWaitTime > 3.0f)
                 {
-                    Logger.LogRed("Jump tutorial id:" + App.GameManager.GameData.m_currentIndex);
+                    Logger.LogRed("Jump tutorial id:" + App.CurGame.NewbieGuideManager.CurrentGuideId);
                     App.CurGame.NewbieGuideManager.FinishWholeGuides();
                 }
 
@@ -485,7 +486,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                     mIsRevTime = false;
 
                     //里程碑
-                    if (App.GameManager.GameData.m_gameConsts.cur_battle == BattleType.Milepost)
+                    if (LittleEmpire2.GameLogic.GameState.Battle3DState.isInTutorial)
                     {
                         mTimer = 0;
                         mIsRevTime = true;
@@ -549,7 +550,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             mCamera = null;
             LittleEmpire2.GameLogic.GameEvent.AutoRunEvent.HandlerDelegate handler = new LittleEmpire2.GameLogic.GameEvent.AutoRunEvent.HandlerDelegate(EnableColliders);
             LittleEmpire2.GameLogic.GameEvent.AutoRunEvent ev = new LittleEmpire2.GameLogic.GameEvent.AutoRunEvent(handler);
-            ev.mDelayRunTime = 0.3f;
+            ev.Duration = 0.3f;
             App.CurGame.EventMgr.SendEvent(ev);
         }
         private void EnableColliders()

@@ -1,0 +1,72 @@
+using UnityEngine;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.Operation;
+
+namespace LittleEmpire2.GameLogic.Adventure
+{
+    /// <summary>
+    /// The chapter models of the adventure scene (object "ChapterButtonModels"): where the camera
+    /// stands for each chapter, which chapters are open, and the chapter buttons' clicks.
+    /// </summary>
+    public class ChapterModelButtons : MonoBehaviour
+    {
+        public static ChapterModelButtons Instance;
+
+        public Transform[] CameraAnchors;
+
+        /// <summary>
+        /// The camera's field of view at each chapter.
+        /// </summary>
+        public float[] ChapterModels;
+
+        public GameObject LevelButtonObj;
+
+        /// <summary>
+        /// Chapters below this index are open: normal chapters in normal mode, elite ones in elite
+        /// mode.
+        /// </summary>
+        public int CurrentUnlockChapterIndex
+        {
+            get
+            {
+                DataSysAdventure adventure = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
+                AdventureChapterState state = App.CurGame.GameStateMgr.CurrentState as AdventureChapterState;
+                if (state != null && state.Mode != AdventureChapterState.AdventureMode.Normal)
+                    return adventure.GetFirstLockedEliteInstanceIndex();
+                return adventure.GetFirstLockedInstanceIndex();
+            }
+        }
+
+        void Awake()
+        {
+            Instance = this;
+        }
+
+        void OnDestroy()
+        {
+            if (Instance == this)
+                Instance = null;
+        }
+
+        public void RefreshChapterButtonUI()
+        {
+            foreach (AdventureChapterButton button in FindObjectsOfType<AdventureChapterButton>())
+            {
+                button.RefreshUI();
+            }
+        }
+
+        /// <summary>
+        /// An open chapter's button takes the camera to that chapter and shows its levels.
+        /// </summary>
+        public void OnChapterButtonClick(GameObject buttonObj)
+        {
+            AdventureChapterButton button = buttonObj.GetComponent<AdventureChapterButton>();
+            AdventureChapterOperationMgr op = App.CurGame.LogicSceneMgr.OperationMgr as AdventureChapterOperationMgr;
+            if (button == null || !button.Unlocked || op == null)
+                return;
+            op.ActivateChapter(App.CurGame.ConfigManager.InstanceConfig.GetInstanceIndex(button.ChapterId));
+        }
+    }
+}
