@@ -17,16 +17,16 @@ namespace LittleEmpire2.GameLogic.Adventure
                 gameObject.SetActive(false);
                 chapterContainer.ChapterButtonSet.SetActive(true);
                 var adventureDs = (DataSysAdventure)(App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure));
-                if (adventureDs.NewOpenInstance != null) {
+                if (adventureDs.NewlyOpenedInstance != null) {
                     AdventureChapterButton newUnlockBtn = null;
                     var ButtonSetsBtns = chapterContainer.ChapterButtonSet.transform.GetComponentsInChildren<AdventureChapterButton>();
                     foreach (var btn in ButtonSetsBtns) {
                         newUnlockBtn = btn;
-                        if (newUnlockBtn.Chapter == adventureDs.NewOpenInstance.Value) {
+                        if (newUnlockBtn.ChapterId == adventureDs.NewlyOpenedInstance.Value) {
                             // Sub-index above 0 means the unlock plays in place. Otherwise the
                             // camera first moves forward, and the unlock runs in the move's
                             // callback.
-                            if (App.CurGame.ConfigManager.InstanceConfig.GetIslandSubIndexByID(adventureDs.NewOpenInstance.Value) > 0) {
+                            if (App.CurGame.ConfigManager.InstanceConfig.GetIslandSubIndexByID(adventureDs.NewlyOpenedInstance.Value) > 0) {
                                 newUnlockBtn.PlayUnlockAnimation();
                             } else {
                                 var opMgr =  (AdventureChapterOperationMgr)App.CurGame.LogicSceneMgr.OperationMgr;

@@ -69,7 +69,7 @@ namespace LittleEmpire2.GameLogic.Adventure
                 {
                     // Restores the last cached selection; otherwise the first root node is used.
                     // First() throws if no root node exists.
-                    if (AdventureCachedStatus.instance.IsLevelIDSelected(node.LevelGID))
+                    if (AdventureCachedStatus.CachedStatus.IsLevelIDSelected(node.LevelGID))
                     {
                         lastLevelNode = node;
                         break;
@@ -119,7 +119,7 @@ namespace LittleEmpire2.GameLogic.Adventure
                                                      nodeQueue.Peek().transform.position.y,
                                                      transform.position.z);
                     this.SelectedNode = nodeQueue.Dequeue();
-                    AdventureCachedStatus.instance.SetSelectedLevelID(ChapterContainer.instance.CurrentChapterGID, this.SelectedNode.LevelGID);
+                    AdventureCachedStatus.CachedStatus.SetSelectedLevelID(ChapterContainer.Instance.CurrentChapterGID, this.SelectedNode.LevelGID);
 
                     if (nodeQueue.Count > 0)
                     {

@@ -80,6 +80,15 @@ namespace LittleEmpire2.GameLogic.Camera
         }
 
         /// <summary>
+        /// True while the camera rolls, zooms, or enters or leaves a chapter; player input waits
+        /// for it to end.
+        /// </summary>
+        public bool m_isInAnimation
+        {
+            get { return State != CameraState.Idle && State != CameraState.InChapter; }
+        }
+
+        /// <summary>
         /// 是否在关卡中
         /// </summary>
         public bool IsInChapter
@@ -228,13 +237,13 @@ namespace LittleEmpire2.GameLogic.Camera
                     // Records the reached station under the NORMAL slot when the state is not an
                     // AdventureChapterState.
                     AdventureChapterState state = App.CurGame.GameStateMgr.CurrentState as AdventureChapterState;
-                    if (state == null || state.CurrentChapterLevel == AdventureChapterState.ChapterLevel.NORMAL)
+                    if (state == null || state.Mode == AdventureChapterState.AdventureMode.Normal)
                     {
-                        AdventureChapterState.NORMAL_CHOOSED_STATION = station = targetStation;
+                        AdventureChapterState.LastIslandIndex0 = station = targetStation;
                     }
                     else
                     {
-                        AdventureChapterState.HARD_CHOOSED_STATION = station = targetStation;
+                        AdventureChapterState.LastIslandIndex1 = station = targetStation;
                     }
 
                     State = CameraState.Idle;

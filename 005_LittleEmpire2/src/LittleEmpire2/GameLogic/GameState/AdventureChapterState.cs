@@ -92,24 +92,24 @@ namespace LittleEmpire2.GameLogic.GameState
             // saved-island lookup.
             if (param2 != null)
             {
-                SwitchMode(param2.mode);
-                var levelID = param2.levelID;
-                var activeLevelButton = param2.activeLevelButton;
-                var needactiveLevelButton = param2.neadActiveSelectButton;
+                SwitchMode(param2.m_mode);
+                var levelID = param2.m_nChapterId;
+                var activeLevelButton = param2.m_nLastPasssedId;
+                var needactiveLevelButton = param2.m_ClearTempReward;
                 if (levelID > 0)
                 {
                     var levelConfig = App.CurGame.ConfigManager.InstanceConfig.GetInstanceLevelConfig(levelID);
                     if (levelConfig != null)
                     {
-                        Logger.Log(string.Format("Active Instance: " + levelConfig.instanceId));
+                        Logger.Log(string.Format("Active Instance: " + levelConfig.InstanceId));
                         needNormalCam = false;
                         activeChapterAtStart = true;
-                        chapterID = levelConfig.instanceId;
+                        chapterID = levelConfig.InstanceId;
                         if (needactiveLevelButton)
                         {
                             var advLevelInfoFrame = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME) as AdventureLevelInfoFrame;
-                            advLevelInfoFrame.LevelIndex = activeLevelButton;
-                            advLevelInfoFrame.InstanceCfg = levelConfig;
+                            advLevelInfoFrame.DefaultDifficulty = activeLevelButton;
+                            advLevelInfoFrame.LevelConfig = levelConfig;
 
                             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME);
                         }
@@ -156,7 +156,7 @@ namespace LittleEmpire2.GameLogic.GameState
             {
                 operationMgr.ActiveChapterByID(chapterID);
             }
-            AdventureLevelInfoFrameWrapper.NeedPrepareFormation = false;
+            AdventureLevelInfoFrameWrapper.IsEnterBattle = false;
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.MAIN_UI_FRAME);
 
             // Task indicator
@@ -174,7 +174,7 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             Mode = mode;
 
-            ChapterContainer.Singleton.SwitchMode(mode);
+            ChapterContainer.Instance.SwitchMode(mode);
 
             // ChapterModelButtons.Instance can be null while the chapter UI is not loaded yet;
             // then only the mode and container are switched.
@@ -183,7 +183,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 Logger.LogGreen("Switching mode: about to refresh button UI");
                 ChapterModelButtons.Instance.RefreshChapterButtonUI();
 
-                AdventureUI.Singleton.RefreshModeUI();
+                UnityEngine.Object.FindObjectOfType<AdventureUI>().RefreshModeUI();
 
                 var camAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as AdventureChapterCameraAI;
                 if (camAI != null)

@@ -73,7 +73,7 @@ namespace LittleEmpire2.GameLogic.Operation
 					{
 						IA_OnePointClick click = (IA_OnePointClick) ia;
 
-						Ray ray = cameraAI.m_camera.cameraToUse.ScreenPointToRay(new Vector3(click.Position.x, click.Position.y));
+						Ray ray = cameraAI.GameCamera.camera.ScreenPointToRay(new Vector3(click.Position.x, click.Position.y));
 						RaycastHit hitInfo;
 
 						if (Physics.Raycast(ray, out hitInfo))
@@ -139,7 +139,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
 		public void ActivateChapter(int id, bool hasCameraAnimation = true)
 		{
-			var chapterContainer = ChapterContainer.instance;
+			var chapterContainer = ChapterContainer.Instance;
 
 			InstanceConfig instance = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(id);
 
@@ -163,10 +163,10 @@ namespace LittleEmpire2.GameLogic.Operation
 							camAi.PushToChapter(buttons.CameraAnchors[id].position, buttons.CameraAnchors[id].rotation, buttons.ChapterModels[id], hasCameraAnimation,
 								() =>
 								{
-									AdventureLevelCanvas.instance.gameObject.SetActive(true);
-									AdventureLevelCanvas.instance.SetChapter(instance.m_nInstanceID);
+									AdventureLevelCanvas.Instance.gameObject.SetActive(true);
+									AdventureLevelCanvas.Instance.SetChapter(instance.instanceId);
 
-									chapterContainer.ChestInfoBoard.GetComponent<AdventureChestInfoBoard>().SetInstanceID(instance.m_nInstanceID);
+									chapterContainer.ChestInfoBoard.GetComponent<AdventureChestInfoBoard>().SetInstanceID(instance.instanceId);
 									chapterContainer.ChestInfoBoard.SetActive(true);
 									chapterContainer.LevelMaskObj.SetActive(true);
 									chapterContainer.LevelMaskObj.GetComponent<UISprite>().alpha = 0f;
