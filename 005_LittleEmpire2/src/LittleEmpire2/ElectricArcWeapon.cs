@@ -84,15 +84,15 @@ namespace LittleEmpire2
                             {
                                 switch (skillConf.hitBone)
                                 {
-                                    case PBHitBone.HitTorso :
-                                        Transform torso = effectComp.GetBoneTransformByType(EffectBoneType.Chest);
+                                    case EffectComp.EffectPointType.Attack :
+                                        Transform torso = effectComp.GetBoneTransformByType(EffectComp.EffectPointType.Attack);
                                         if (null != torso)
                                         {
                                             endY = torso.position.y + warriorConf.chestPositionY;
                                         }
                                         break;
-                                    case PBHitBone.HitHead :
-                                        Transform head = effectComp.GetBoneTransformByType(EffectBoneType.Head);
+                                    case EffectComp.EffectPointType.Head :
+                                        Transform head = effectComp.GetBoneTransformByType(EffectComp.EffectPointType.Head);
                                         if (null != head)
                                         {
                                             endY = head.position.y + warriorConf.headPositionY;

@@ -81,17 +81,17 @@ namespace LittleEmpire2
                                 EffectComp effectComp = obj.GetComp(203) as EffectComp;
                                 if (null != effectComp)
                                 {
-                                    if (skillConf.hitBone == PBHitBone.HitTorso)
+                                    if (skillConf.hitBone == EffectComp.EffectPointType.Attack)
                                     {
-                                        Transform torso = effectComp.GetBoneTransformByType(EffectBoneType.Chest);
+                                        Transform torso = effectComp.GetBoneTransformByType(EffectComp.EffectPointType.Attack);
                                         if (null != torso)
                                         {
                                             currentEndY = torso.position.y + warriorConf.chestPositionY;
                                         }
                                     }
-                                    else if(skillConf.hitBone == PBHitBone.HitHead)
+                                    else if(skillConf.hitBone == EffectComp.EffectPointType.Head)
                                     {
-                                        Transform head =  effectComp.GetBoneTransformByType(EffectBoneType.Head);
+                                        Transform head =  effectComp.GetBoneTransformByType(EffectComp.EffectPointType.Head);
                                         if (null != head)
                                         {
                                             currentEndY = head.position.y + warriorConf.headPositionY;

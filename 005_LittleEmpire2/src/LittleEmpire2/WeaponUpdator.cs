@@ -32,7 +32,7 @@ namespace LittleEmpire2
 
         public static Vector3 GetWeaponStartPosition(VALRORIO.Actions.WeaponAction action, PBSkillConf skillConf)
         {
-            if (skillConf.pathType == PBPathType.Straight || skillConf.pathType == PBPathType.GravityPath || skillConf.pathType == PBPathType.OpenRoundPath)
+            if (skillConf.pathType == (int)WeaponComp.WeaponFlyPathType.straight || skillConf.pathType == (int)WeaponComp.WeaponFlyPathType.gravity || skillConf.pathType == (int)WeaponComp.WeaponFlyPathType.linking)
             {
                 float startX = action.fromWarrior.posX;
                 float startY;
@@ -97,7 +97,7 @@ namespace LittleEmpire2
                 }
                 return new Vector3(startX, startY, startZ);
             }
-            else if(skillConf.pathType == PBPathType.SkyFall)
+            else if(skillConf.pathType == (int)WeaponComp.WeaponFlyPathType.skyFall)
             {
                 return new Vector3(action.groundPositionX, SkyFallWeapon.Height, action.groundPositionZ);
             }

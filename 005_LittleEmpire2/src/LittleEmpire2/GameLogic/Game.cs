@@ -26,6 +26,7 @@ namespace LittleEmpire2.GameLogic
         // Read by the 90 s sync (DataSysNet), which waits while either is set.
         public bool IsCampaignMode;
         public bool bPurchasing;
+        public bool NeedShowCg;
         private GUIFrameMgr m_GUIFrameMgr = new GUIFrameMgr();
         private DataSysMgr m_DataSysMgr = new DataSysMgr();
         private EventMgr m_EventMgr = new EventMgr();

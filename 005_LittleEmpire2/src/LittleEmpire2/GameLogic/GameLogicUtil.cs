@@ -343,9 +343,9 @@ namespace LittleEmpire2.GameLogic
                 artifactIds.Add(artifact.level);
             }
 
-            heroInfo.EquipItemIDs = equipItemIds.ToArray();
-            heroInfo.ArtifaceIDs = artifactIds.ToArray();
-            heroInfo.EnchantIDs = enchantIds.ToArray();
+            heroInfo.Equips = equipItemIds.ToArray();
+            heroInfo.Artifacts = artifactIds.ToArray();
+            heroInfo.Gems = enchantIds.ToArray();
 
             return heroInfo;
         }

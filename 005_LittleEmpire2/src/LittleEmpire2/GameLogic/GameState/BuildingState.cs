@@ -87,12 +87,12 @@ namespace LittleEmpire2.GameLogic.GameState
             //Open Frame Backward.
             if (CachedFriendHeroGid != -1 && UIFrameIDToOpenAfterBuildingFrame == (int)GUIFrameID.HERO_INFORMATION_FRAME)
             {
-                HeroInformationFrame.HeroGid = CachedFriendHeroGid;
+                HeroInformationFrame.HeroId = CachedFriendHeroGid;
             }
 
             App.CurGame.GUIFrameMgr.Active(UIFrameIDToOpenAfterBuildingFrame);
 
-            if (Battle3DState.PrepareBattleType == Battle3DState.EBattleType.eCrusade)
+            if (Battle3DState.battleType == Battle3DState.EBattleType.eCrusade)
             {
                 NormalCamAI normalCamAi = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
                 if (normalCamAi != null)
@@ -457,7 +457,7 @@ namespace LittleEmpire2.GameLogic.GameState
                         goldNumGo.transform.forward = App.CurGame.LogicSceneMgr.GameCamera.camera.transform.forward;
 
                         DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-                        goldNumGo.GetComponent<HarvestGoldNum>().GoldNum.TemplateTextContent = dataSysUser.AddGold.ToString();
+                        goldNumGo.GetComponent<HarvestGoldNum>().GoldNum.text = dataSysUser.AddGold.ToString();
 
                         App.Sound.Play(AudioResources.coins_collect, false, false, 1);
                     }
@@ -580,7 +580,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             ShowTerrainExpand();
 
-            if (App.GarbageSys.NeedShowCg)
+            if (App.CurGame.NeedShowCg)
             {
                 CgGo = UnityEngine.Object.Instantiate(Resources.Load("CityCG")) as GameObject;
                 GameObject tmpGo = GameObject.Find("CGCamera");
@@ -652,7 +652,7 @@ namespace LittleEmpire2.GameLogic.GameState
         void UserSoulUpdate(GameEvent.Event e)
         {
             // This gets re-evaluated on soul create, update and delete alike.
-            App.CurGame.EventMgr.SendEvent(new ShowBuildingIndicatorByTypeEvent(10000014, NeedShowRedMarkSoul(), (int)Resource.ENUM.BuildingRedMarkPriorityType.BUILDING_RED_MARK_PRIORITY_TYPE_3));
+            App.CurGame.EventMgr.SendEvent(new ShowBuildingIndicatorByTypeEvent(10000014, NeedShowRedMarkSoul(), 3));
         }
 
         public void OnFirstInitiated()
@@ -704,7 +704,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 {
                     if (!string.IsNullOrEmpty(pbEnlargeConf.sucessHintID))
                     {
-                        ExpandTerrainWinFrame.Data.ExpandTerrainDesTxt = App.Multilanguage.GetMutiText(pbEnlargeConf.sucessHintID);
+                        ExpandTerrainWinFrame.Instance.m_SpeContent = App.Multilanguage.GetMutiText(pbEnlargeConf.sucessHintID);
                         App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.EXPAND_TERRAIN_FRAME);
                         dataSysUser.LastCityLevel = dataSysUser.MainUser.cityLevel;
                     }
@@ -774,7 +774,7 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             GUIFrameFact.BuildBuildingUI();
 
-            if (!App.GarbageSys.NeedShowCg)
+            if (!App.CurGame.NeedShowCg)
             {
                 App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.MAIN_UI_FRAME);
                 MainUIFrame.Instance.NormalState();
@@ -995,7 +995,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             MainCameraGo.SetActive(true);
 
-            App.GarbageSys.NeedShowCg = false;
+            App.CurGame.NeedShowCg = false;
 
             if (CgGo != null)
             {

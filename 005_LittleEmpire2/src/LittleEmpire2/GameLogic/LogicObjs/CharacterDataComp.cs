@@ -36,7 +36,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 m_warrior = value;
                 if (m_warrior != null)
                 {
-                    CullingComp.nCharacterID = m_warrior.OIDWarrior;
+                    Owner.ServerID = m_warrior.Id;
                 }
             }
         }
@@ -45,8 +45,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public void SetCharacterInfo(SelectCharacterIDs i_index, bool i_bISMyCharacter, bool i_bAllParamInited)
         {
-            this.index.UserID = i_index.UserID;
-            this.index.CharacterID = i_index.CharacterID;
+            this.index.uId = i_index.uId;
+            this.index.gId = i_index.gId;
             this.IsMyCharacter = i_bISMyCharacter;
             this.bAllParamInited = i_bAllParamInited;
         }
@@ -75,9 +75,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public bool ContainsRect(GridRect rect)
         {
-            for (int y = rect.top; y > rect.top - rect.height; --y)
+            for (int y = rect.y; y > rect.y - rect.height; --y)
             {
-                for (int x = rect.left; x < rect.left + rect.width; ++x)
+                for (int x = rect.x; x < rect.x + rect.width; ++x)
                 {
                     if (Contains(y, x))
                     {
@@ -91,7 +91,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         private bool Contains(int y, int x)
         {
-            if (y <= rect.top && y >= (rect.top - rect.height) + 1 && x >= rect.left && x <= (rect.left + rect.width) - 1)
+            if (y <= rect.y && y >= (rect.y - rect.height) + 1 && x >= rect.x && x <= (rect.x + rect.width) - 1)
             {
                 return true;
             }
@@ -106,21 +106,21 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public void SetGridsActive(bool active)
         {
-            DataSystemMgr dsm = App.CurGame.DataSysMgr;
+            DataSysMgr dsm = App.CurGame.DataSysMgr;
             DataSysBattleGrid battleGridSys = dsm.GetDataSys(DataSysID.BattleGrid) as DataSysBattleGrid;
 
             LogicObj parent = active ? this.Owner : null;
-            for (int y = rect.top; y > rect.top - rect.height; --y)
+            for (int y = rect.y; y > rect.y - rect.height; --y)
             {
-                for (int x = rect.left; x < rect.left + rect.width; ++x)
+                for (int x = rect.x; x < rect.x + rect.width; ++x)
                 {
                     BattleGridData gridData = battleGridSys.GetGridData(y, x);
                     // Each cell gets its own copy of the IDs, so changing index later does not
                     // change cells that were already written.
-                    gridData.index = new SelectCharacterIDs(this.index);
-                    gridData.gridActive = active;
+                    gridData.selIds = new SelectCharacterIDs(this.index);
+                    gridData.Active = active;
                     gridData.gridIsMine = IsMyCharacter;
-                    gridData.battleCharacter = parent;
+                    gridData.occupiedObj = parent;
                 }
             }
         }

@@ -333,7 +333,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             raw.AddComp<CharacterDataComp>(200, null);
             raw.AddComp<MoveComp>(202, a=>a.Initiate(move2fixed));
             loader.Load(new SingleObjectFakeLoaderParam(node));
-            CharacterLoader.InitShadow(loader.logicObj.GameObject, shadowX, shadowY);
+            CharacterLoader.InitShadow(loader.logicObj.GameObj, shadowX, shadowY);
             return raw;
         }
 
@@ -512,7 +512,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             if (action.Config.skillId != 0)
             {
                 PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(action.Config.skillId);
-                if (skillConf.pathType == SkillPathType.TRAIL)
+                if (skillConf.pathType == (int)WeaponComp.WeaponFlyPathType.linking)
                 {
                     LogicObj warriorEffect = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(action.Source);
                     EffectComp effect1 = warriorEffect.GetComp(203) as EffectComp;
@@ -523,11 +523,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                         return;
                     }
 
-                    Transform one = effect1.GetBoneTransformByType(TransformType.BODY);
+                    Transform one = effect1.GetBoneTransformByType(EffectComp.EffectPointType.Attack);
 
                     LogicObj targetEffect = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(action.Target);
                     EffectComp effect2 = targetEffect.GetComp(203) as EffectComp;
-                    Transform two = effect2.GetBoneTransformByType(TransformType.BODY);
+                    Transform two = effect2.GetBoneTransformByType(EffectComp.EffectPointType.Attack);
 
                     GameObject obj = GameObject.Instantiate(Resources.Load(skillConf.flyEffect)) as GameObject;
                     LineRenderer lr = obj.GetComponent<LineRenderer>();

@@ -36,6 +36,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         private GameCamera m_gameCamera;
 
+        /// <summary>
+        /// The camera that draws the HighLight layer over the city; BuildingState makes it.
+        /// </summary>
+        public UnityEngine.Camera HighlightCamera;
+
         private OperationMgr m_operationMgr;
 
         private bool m_hideSceneLogicObjs;

@@ -173,7 +173,7 @@ namespace LittleEmpire2.GameLogic.Operation
         private bool ClickMonster(UnityEngine.Vector2 m_down)
         {
             //若在组队界面，不允许触发
-            if (LittleEmpire2.App.CurGame.GUIFrameMgr.IsActive) return false;
+            if (LittleEmpire2.App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.FORMATION_FRAME)) return false;
             LogicObj obj = App.CurGame.LogicSceneMgr.SelectMonster(m_down);
             if (obj != null)
             {
@@ -315,7 +315,7 @@ namespace LittleEmpire2.GameLogic.Operation
         /// </summary>
         bool SelectTerrain(UnityEngine.Vector2 pos)
         {
-            if (CommonDialogFrame.GetInstance().IsActive || UICommon.IsNetWaitting())
+            if (CommonDialogFrame.m_Instance.isActived || UICommon.IsNetWaitting())
                 return false;
 
             bool bHit = false;
@@ -439,12 +439,12 @@ namespace LittleEmpire2.GameLogic.Operation
         /// </summary>
         protected override void CaptureInputAction(InputAction action)
         {
-            if (CreateNameFrame.GetInstance().IsActive)
+            if (CreateNameFrame.m_Instance.isActived)
             {
                 return;
             }
 
-            if (CommonDialogFrame.GetInstance().IsActive || UICommon.IsNetWaitting())
+            if (CommonDialogFrame.m_Instance.isActived || UICommon.IsNetWaitting())
                 return;
 
             NormalCamAI camAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
@@ -519,10 +519,10 @@ namespace LittleEmpire2.GameLogic.Operation
 
                     // An open building list is closed first, because it covers the buttons that
                     // would otherwise take this tap.
-                    if (BuildingListFrame.GetInstance().IsActive)  //盖住的话，按钮点击无效
+                    if (App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.BUILDING_LIST_FRAME))  //盖住的话，按钮点击无效
                     {
                         App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BUILDING_LIST_FRAME, false);
-                        MainUIFrame.GetInstance().NormalState();
+                        MainUIFrame.Instance.NormalState();
                     }
 
                     IA_OnePointClick click = action as IA_OnePointClick;

@@ -56,7 +56,7 @@ namespace LittleEmpire2.GameLogic.Operation
             if (selectObj != null)
             {
                 Vector3 endPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(this.endPos);
-                LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp dataComp = selectObj.GetComp(LittleEmpire2.GameLogic.LogicObjs.Comp.LogicObjCompUtil.COMP_BUILDING) as LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp;
+                LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp dataComp = selectObj.GetComp(LittleEmpire2.GameLogic.LogicObjs.LogicObjCompID.Navi) as LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp;
                 int xWide = dataComp.width;
                 int zWide = dataComp.height;
                 float offsetX = 0f;

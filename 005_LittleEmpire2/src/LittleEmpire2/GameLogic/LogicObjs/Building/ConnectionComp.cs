@@ -67,22 +67,22 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
 
 		public bool IsTopConnected()
 		{
-			return WallTop.Connected != null;
+			return WallTop.node != null;
 		}
 
 		public bool IsBottomConnected()
 		{
-			return WallBottom.Connected != null;
+			return WallBottom.node != null;
 		}
 
 		public bool IsLeftConnected()
 		{
-			return WallLeft.Connected != null;
+			return WallLeft.node != null;
 		}
 
 		public bool IsRightConnected()
 		{
-			return WallRight.Connected != null;
+			return WallRight.node != null;
 		}
 
 		/// <summary>
@@ -152,7 +152,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
 
 		private ConnectionComp GetWallComp(LogicObj host)
 		{
-			return host.GetComp(CompId) as ConnectionComp;
+			return host.GetComp(CompID) as ConnectionComp;
 		}
 
 		private void CollisionTest()
@@ -177,7 +177,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
 			{
 				// Skips the host itself and buildings without a connection component, since
 				// GetWallComp would give null for them.
-				if (host.gameObject == Owner.gameObject || host.GetComp(CompId) == null)
+				if (host.gameObject == Owner.gameObject || host.GetComp(CompID) == null)
 					continue;
 				Vector3 position = host.Pos;
 				// Positions must match exactly; with Offset 2 and pos.x 10, only a building at x 8
