@@ -85,7 +85,7 @@ namespace LittleEmpire2.GameLogic.Adventure
             LevelSelector selector = GameObject.FindObjectOfType<LevelSelector>();
             if (selector != null)
             {
-                selector.m_EntryBtn.OnEntryBtnClick(null);
+                selector.SelectedNode.OnEntryBtnClick(null);
             }
             else
             {

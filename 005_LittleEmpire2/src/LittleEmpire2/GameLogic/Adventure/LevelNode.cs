@@ -235,7 +235,7 @@ namespace LittleEmpire2.GameLogic.Adventure
                 // Frame 53 is cast to AdventureLevelInfoFrame. Its level config is set before
                 // Active(53) so the panel opens with this level.
                 var t = (AdventureLevelInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(53);
-                t.LevelConfig = App.CurGame.ConfigManager.ServerConfigManager.GetInstanceLevelConfig(this.LevelGID);
+                t.LevelConfig = App.CurGame.ConfigManager.InstanceConfig.GetInstanceLevelConfig(this.LevelGID);
                 App.CurGame.GUIFrameMgr.Active(53);
             }
             else

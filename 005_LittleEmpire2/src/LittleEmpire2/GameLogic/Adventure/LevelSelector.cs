@@ -119,7 +119,7 @@ namespace LittleEmpire2.GameLogic.Adventure
                                                      nodeQueue.Peek().transform.position.y,
                                                      transform.position.z);
                     this.SelectedNode = nodeQueue.Dequeue();
-                    AdventureCachedStatus.CachedStatus.SetSelectedLevelID(ChapterContainer.Instance.CurrentChapterGID, this.SelectedNode.LevelGID);
+                    AdventureCachedStatus.CachedStatus.SetSelectedLevelID(ChapterContainer.Instance.CurrentChapter, this.SelectedNode.LevelGID);
 
                     if (nodeQueue.Count > 0)
                     {

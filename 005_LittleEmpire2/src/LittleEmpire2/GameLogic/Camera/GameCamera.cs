@@ -49,6 +49,9 @@ namespace LittleEmpire2.GameLogic.Camera
 		public float CamRotate;
 		public bool InputBlock;
 		public float ViewSenMul = 1f;
+		public bool isTouchMoveCamera = true;
+		public float updateInterval;
+		public float minDistance;
 
 		public UnityEngine.Camera camera
 		{

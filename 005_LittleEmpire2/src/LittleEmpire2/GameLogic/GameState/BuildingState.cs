@@ -1088,7 +1088,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             cbOp.m_creatingBuilding.Pos = freePos;
 
-            SampleBuildingCreatingState createState = cbOp.m_cacheDestroyObj.FSM.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_CREATING) as SampleBuildingCreatingState;
+            SampleBuildingCreatingState createState = cbOp.m_cacheDestroyObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_CREATING) as SampleBuildingCreatingState;
             // A blocked position can still be moved, but MoveCamTCreatingBuilding is only set when the spot is
             // free.
             if (App.CurGame.LogicSceneMgr.IsForbidenBuild(freePos, cbOp.m_creatingBuilding))

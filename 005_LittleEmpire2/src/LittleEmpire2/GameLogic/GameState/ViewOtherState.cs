@@ -25,7 +25,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			App.CurGame.LogicSceneMgr.SetOpMgr(operationMgr);
 			DataSysFriends dataSysFriends = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
 			InitCam();
-			InitTerrain(dataSysFriends.playerAvatarInfo.cityLevel);
+			InitTerrain(dataSysFriends.pbInviteUser.cityLevel);
 			InitBuilding();
 			App.CurGame.GUIFrameMgr.Active(27);
 		}
@@ -46,7 +46,7 @@ namespace LittleEmpire2.GameLogic.GameState
 		private void InitBuilding()
 		{
 			DataSysFriends dataSysFriends = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
-			foreach (com.zenmera.highlordserver.proto.view.PBViewBuilding current in dataSysFriends.playerAvatarInfo.buildings)
+			foreach (com.zenmera.highlordserver.proto.view.PBViewBuilding current in dataSysFriends.pbInviteUser.buildings)
 			{
 				// The returned object is dropped here, so any tracking of created buildings has to
 				// happen inside the factory.

@@ -11,7 +11,6 @@ using com.zenmera.highlordserver.proto.config;
 using VALRORIO;
 using VALRORIO.Utils;
 
-using LittleEmpire2.Core;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.LogicObjs.Building;
 using LittleEmpire2.GameLogic.LogicObjs.Avatar;
@@ -1447,7 +1446,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
             for (int i = 0; i < abilities.Length; i++)
             {
-                cloned[i] = new Ability(abilities[i].type, abilities[i].value);
+                cloned[i] = new Ability(abilities[i].abilityType, abilities[i].value);
             }
 
             return cloned;
@@ -1484,7 +1483,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
                 for (int i = 0; i < buildingConf.abilities.Count; i++)
                 {
-                    int index = result.FindIndex(x => (int)x.type == (int)buildingConf.abilities[i]);
+                    int index = System.Array.FindIndex(result, x => (int)x.abilityType == (int)buildingConf.abilities[i]);
                     if (index != -1)
                     {
                         result[index].value += buildingConf.abilityValues[i];

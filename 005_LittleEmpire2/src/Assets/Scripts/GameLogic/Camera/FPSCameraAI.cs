@@ -21,11 +21,11 @@ namespace Assets.Scripts.GameLogic.Camera
         /// </summary>
         public override void Active(CameraAIParam camParam)
         {
-            param.isTouchMoveCamera = false;
+            gameCamera.isTouchMoveCamera = false;
             NormalCamAIParam aIParam = camParam as NormalCamAIParam;
-            param.updateInterval = aIParam.updateInterval;
-            param.minDistance = 0.01f;
-            param.cameraFov = aIParam.fov;
+            gameCamera.updateInterval = aIParam.updateInterval;
+            gameCamera.minDistance = 0.01f;
+            gameCamera.fieldOfView = aIParam.fov;
 
             List<LogicObj> objs = App.CurGame.LogicSceneMgr.GetLogicObjsByType(100);
             fpsBody = objs[0].GameObj.transform;
@@ -34,8 +34,8 @@ namespace Assets.Scripts.GameLogic.Camera
         public override void LateUpdate()
         {
             // Places the camera 1.6 units up and 1.8 behind the body, facing the same way.
-            param.camera.transform.position = fpsBody.position + new Vector3(0f, 1.6f, 0f) + fpsBody.forward * -1.8f;
-            param.camera.transform.forward = fpsBody.forward;
+            gameCamera.camera.transform.position = fpsBody.position + new Vector3(0f, 1.6f, 0f) + fpsBody.forward * -1.8f;
+            gameCamera.camera.transform.forward = fpsBody.forward;
         }
     }
 }

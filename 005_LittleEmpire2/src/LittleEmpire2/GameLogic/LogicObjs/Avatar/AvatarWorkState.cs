@@ -23,8 +23,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
         public override void Update()
         {
             AvatarDataComp aComp = StateMgr.Target.GetComp(101) as AvatarDataComp;
-            Vector3 buildingPosition = aComp.cmv.gbc.transform.position;
-            SampleBuildingDataComp bComp = aComp.cmv.GetComp(1) as SampleBuildingDataComp;
+            Vector3 buildingPosition = aComp.avatarData.GameObj.transform.position;
+            SampleBuildingDataComp bComp = aComp.avatarData.GetComp(1) as SampleBuildingDataComp;
             int w = bComp.width;  // 建筑物宽度
             int h = bComp.height;  // 建筑物高度
             // w / 2 and h / 2 are integer divisions, so odd sizes round down: sizeX 3, sizeZ 5
