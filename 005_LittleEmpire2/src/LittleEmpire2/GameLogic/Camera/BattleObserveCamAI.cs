@@ -149,7 +149,7 @@ namespace LittleEmpire2.GameLogic.Camera
             var effectObjs = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LittleEmpire2.GameLogic.LogicObjs.LogicObjTypeID.EFFECT);
             foreach (var obj in effectObjs)
             {
-                var effectComp = obj.GetComp(LogicObjCompID.Buff) as LittleEmpire2.GameLogic.LogicObjs.EffectComp;
+                var effectComp = obj.GetComp(LittleEmpire2.GameLogic.LogicObjs.LogicObjCompID.Buff) as LittleEmpire2.GameLogic.LogicObjs.EffectComp;
                 if (null != effectComp)
                 {
                     effectComp.FreezingInvoke(freeze); // 冻结或解冻 effect.cs 组件上挂载的特效

@@ -163,7 +163,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             _weaponAction.OnFinish -= OnFinished;
             _weaponAction.OnRestart -= OnRestart;
             _weaponAction = null;
-            WeaponsPool.GetInstance().Recycle(this);
+            WeaponsPool.Instance.Recycle(this);
         }
 
         /// <summary>

@@ -109,7 +109,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
 			starObject.transform.parent = stars.transform;
 			// Artifact stars start at zero scale and are revealed by the tweens below.
 			starObject.transform.localScale = isArtifact ? Vector3.zero : Vector3.one;
-			starObject.transform.localPosition = isArtifact ? new Vector3 (position.x * 2, 0, 0) : new Vector3 (position.x * GameItem.Star_Hold_X, position.y, position.z);
+			starObject.transform.localPosition = isArtifact ? new Vector3 (position.x * 2, 0, 0) : new Vector3 (position.x * GameItem.sXScaleOfStar, position.y, position.z);
 
 			if (isArtifact)
 			{

@@ -53,12 +53,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
                             return;
                         SoldierRecruitmentUnit sodierrecruitmentUnit = dataSysSoldierRecruitment.Units[Key];
 
-                        mTimer.text = SysUtil.SecToStr((int)sodierrecruitmentUnit.ProduceList[0].beginTime);
+                        mTimer.text = SysUtil.SecToStr((int)sodierrecruitmentUnit.ProduceList[0].CurrentTime);
 
-                        mIon.spriteName = App.CurGame.ConfigManager.GetWarriorConf(sodierrecruitmentUnit.ProduceList[0].soldierType, 0).icon;
+                        mIon.spriteName = App.CurGame.ConfigManager.GetWarriorConf(sodierrecruitmentUnit.ProduceList[0].WarriorId, 0).icon;
                         // Counts on beginTime and onceTime as numbers of the same unit, giving the
                         // bar width as a share of one unit's build time.
-                        float v1 = sodierrecruitmentUnit.ProduceList[0].beginTime / sodierrecruitmentUnit.ProduceList[0].onceTime;
+                        float v1 = sodierrecruitmentUnit.ProduceList[0].CurrentTime / sodierrecruitmentUnit.ProduceList[0].UnitTime;
                         var s = mProgress.gameObject.transform;
                         s.localScale = new Vector3(v1, 1, 1);
                         break;

@@ -74,8 +74,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             data.ShowGround(SampleBuildingDataComp.GROUND_BUILD);
 
             BuildingMenuCreateFrame uif = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BUILDING_MENU_CREATE_FRAME) as BuildingMenuCreateFrame;
-            uif.CurrentSampleBuildingState = StateMgr.Target;
-            uif.ShowQuene = false;
+            uif.createBuilding = StateMgr.Target;
+            uif.doSth = false;
             uif.rootObject = mProduceSoldier;
 
             mUICanorma = mProduceSoldier.transform.FindChild("Camera").camera;

@@ -27,8 +27,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs.RemoteBuilding
 
             Vector3 pos = StateMgr.Target.GameObj.transform.position;
             // The frame is told which object the prompt belongs to before the prompt is shown.
-            HelpSpeedUpFrame frame = App.Multilanguage.UIMgr.GetFrame(28) as HelpSpeedUpFrame;
-            frame.LogicObj = StateMgr.Target;
+            HelpSpeedUpFrame frame = App.CurGame.GUIFrameMgr.GetFrame(28) as HelpSpeedUpFrame;
+            frame._logicObj = StateMgr.Target;
             helpSpeedUpUI.transform.position = pos;
             // Turned to face the same way as the camera so it reads as a billboard.
             helpSpeedUpUI.transform.forward = App.CurGame.LogicSceneMgr.GameCamera.camera.transform.forward;
