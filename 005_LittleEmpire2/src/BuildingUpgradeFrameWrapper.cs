@@ -124,7 +124,7 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
     }
 
     /// <summary>
-    /// data.Level is the current level; entry Level+1 describes the next one. The title shows
+    /// data.level is the current level; entry level+1 describes the next one. The title shows
     /// Level+2, e.g. Level 3 gives "4".
     /// </summary>
     public void BuildingUpgradeFrameInit(BuildingUpgradeInfoData data)
@@ -134,10 +134,10 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
 
         this.buildingUpgradeInfoData = data;
         string txt = App.Multilanguage.GetMutiText("text_290");    //LANGUAGE I 级
-        txt = txt.Replace("{0}", (data.Level + 2).ToString());
+        txt = txt.Replace("{0}", (data.level + 2).ToString());
         Title.text = txt;
 
-        PBBuildingUpgradeConf upgradeConf1 = App.CurGame.ConfigManager.GetBuildingUpgradeConf(data.BuildingID, data.Level + 1);
+        PBBuildingUpgradeConf upgradeConf1 = App.CurGame.ConfigManager.GetBuildingUpgradeConf(data.BuildingID, data.level + 1);
         PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(data.BuildingID);
         Name.text = App.Multilanguage.GetMutiText(buildingConf.nameId);
 
@@ -205,7 +205,7 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
         if (IsNewIcon())
         {
             NewIcon.SetActive(true);
-            upgradeConf1 = App.CurGame.ConfigManager.GetBuildingUpgradeConf(data.BuildingID, data.Level + 1);
+            upgradeConf1 = App.CurGame.ConfigManager.GetBuildingUpgradeConf(data.BuildingID, data.level + 1);
         }
         else
         {
@@ -234,7 +234,7 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
         }
 
         DataSysUser UserDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-        PBBuildingUpgradeConf buildingUpgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(data.BuildingID, data.Level + 1);
+        PBBuildingUpgradeConf buildingUpgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(data.BuildingID, data.level + 1);
         // Below the required user level the tip replaces the upgrade button; the tip shows
         // userLevel+1.
         if (UserDataSys.UserInfo.level < buildingUpgradeConf.userLevel)
@@ -280,9 +280,9 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
     bool IsNewIcon()
     {
         bool IsNew = false;
-        PBBuildingUpgradeConf upgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(buildingUpgradeInfoData.BuildingID, buildingUpgradeInfoData.Level);
+        PBBuildingUpgradeConf upgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(buildingUpgradeInfoData.BuildingID, buildingUpgradeInfoData.level);
         String OldIcon = upgradeConf.icon;
-        upgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(buildingUpgradeInfoData.BuildingID, buildingUpgradeInfoData.Level + 1);
+        upgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(buildingUpgradeInfoData.BuildingID, buildingUpgradeInfoData.level + 1);
         String NewIcon = upgradeConf.icon;
         IsNew = String.Equals(OldIcon, NewIcon);
 
@@ -296,8 +296,8 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
         GoldmineGroup.SetActive(false);
         HouseGroup.SetActive(false);
 
-        PBBuildingUpgradeConf upgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(buildingUpgradeInfoData.BuildingID, buildingUpgradeInfoData.Level);
-        PBBuildingUpgradeConf upgradeConf1 = App.CurGame.ConfigManager.GetBuildingUpgradeConf(buildingUpgradeInfoData.BuildingID, buildingUpgradeInfoData.Level + 1);
+        PBBuildingUpgradeConf upgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(buildingUpgradeInfoData.BuildingID, buildingUpgradeInfoData.level);
+        PBBuildingUpgradeConf upgradeConf1 = App.CurGame.ConfigManager.GetBuildingUpgradeConf(buildingUpgradeInfoData.BuildingID, buildingUpgradeInfoData.level + 1);
         SoldierSpace.text = upgradeConf.produceSoldierCount.ToString();
         SoldierSpace2.text = upgradeConf1.produceSoldierCount.ToString();
         // GetNewSoldier returns -1 when no production unlocks at the next level.
@@ -348,7 +348,7 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
         DataSysWarrior warriorInfo = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
         foreach (PBBuildingProductionConf upgradeConf in confData.productionConf)
         {
-            if (upgradeConf.buildingLevel == buildingUpgradeInfoData.Level + 1)
+            if (upgradeConf.buildingLevel == buildingUpgradeInfoData.level + 1)
             {
                 SoldierId = upgradeConf.productionId;
                 break;
@@ -383,7 +383,7 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
         ProductionConfs.Sort(Barracks_Comparison);
         foreach (PBBuildingProductionConf upgradeConf in confData.productionConf)
         {
-            if (upgradeConf.buildingLevel == buildingUpgradeInfoData.Level + 1)
+            if (upgradeConf.buildingLevel == buildingUpgradeInfoData.level + 1)
             {
                 UpgardeInfo infoUpgrade = new UpgardeInfo();
                 infoUpgrade.ProductionID = upgradeConf.productionId;
@@ -423,22 +423,22 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
 
             PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(buildingUpgradeInfoData.BuildingID);
             // poplationConf is indexed by level and must hold an entry for Level+1.
-            PopulationCurValue.text = buildingConf.poplationConf[buildingUpgradeInfoData.Level].popCount.ToString();
-            PopulationNextValue.text = buildingConf.poplationConf[buildingUpgradeInfoData.Level + 1].popCount.ToString();
+            PopulationCurValue.text = buildingConf.poplationConf[buildingUpgradeInfoData.level].popCount.ToString();
+            PopulationNextValue.text = buildingConf.poplationConf[buildingUpgradeInfoData.level + 1].popCount.ToString();
         }
         else if (((GlobalType)buildingUpgradeInfoData.BuildingID).IsDecoBuilding())
         {
             PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(buildingUpgradeInfoData.BuildingID);
             GoldIcon.spriteName = "";
-            string abilityID = buildingConf.decoDisplayConf[buildingUpgradeInfoData.Level].abilities[0];
+            string abilityID = buildingConf.decoDisplayConf[buildingUpgradeInfoData.level].abilities[0];
             GoldTitle.text = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(abilityID).nameId);
 
             // The current value comes from decoBattleConfs while the next comes from
             // decoDisplayConf.
-            float curValue = buildingConf.decoBattleConfs[buildingUpgradeInfoData.Level].abilityValues[0];
+            float curValue = buildingConf.decoBattleConfs[buildingUpgradeInfoData.level].abilityValues[0];
             PopulationCurValue.text = ("+" + curValue);
 
-            float nextValue = buildingConf.decoDisplayConf[buildingUpgradeInfoData.Level + 1].abilityValues[0];
+            float nextValue = buildingConf.decoDisplayConf[buildingUpgradeInfoData.level + 1].abilityValues[0];
             PopulationNextValue.text = ("+" + nextValue);
         }
     }
@@ -460,11 +460,11 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
             PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(buildingUpgradeInfoData.BuildingID);
             // Per-hour output is shown with a localized unit suffix; both arrays need a Level+1
             // entry.
-            GoldCurValue.text = buildingConf.goldenMineConf[buildingUpgradeInfoData.Level].productionPerHour + "/" + App.Multilanguage.GetMutiText("text_265");
-            GoldNextValue.text = buildingConf.goldenMineConf[buildingUpgradeInfoData.Level + 1].productionPerHour + "/" + App.Multilanguage.GetMutiText("text_265");
+            GoldCurValue.text = buildingConf.goldenMineConf[buildingUpgradeInfoData.level].productionPerHour + "/" + App.Multilanguage.GetMutiText("text_265");
+            GoldNextValue.text = buildingConf.goldenMineConf[buildingUpgradeInfoData.level + 1].productionPerHour + "/" + App.Multilanguage.GetMutiText("text_265");
 
-            GoldCur.text = buildingConf.goldenMineConf[buildingUpgradeInfoData.Level].storage.ToString();
-            GoldNext.text = buildingConf.goldenMineConf[buildingUpgradeInfoData.Level + 1].storage.ToString();
+            GoldCur.text = buildingConf.goldenMineConf[buildingUpgradeInfoData.level].storage.ToString();
+            GoldNext.text = buildingConf.goldenMineConf[buildingUpgradeInfoData.level + 1].storage.ToString();
         }
     }
     #endregion

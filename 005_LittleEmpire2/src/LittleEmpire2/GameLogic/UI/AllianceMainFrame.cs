@@ -76,14 +76,14 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleAllianceLevelUpMessage(GUIMsg msg)
         {
             // The dialog must be active before its content and callback are set, because the
-            // fields are written on CommonDialogFrame.Instance.
+            // fields are written on CommonDialogFrame.m_Instance.
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.COMMON_DIALOG_FRAME);
 
-            CommonDialogFrame.Instance.m_Content = "Are you sure to cost 9999999 $ ?";
-            CommonDialogFrame.Instance.m_ViewMode = true;
+            CommonDialogFrame.m_Instance.m_ConfirmDialogStr = "Are you sure to cost 9999999 $ ?";
+            CommonDialogFrame.m_Instance.cancelBtnShowed = true;
             // Handlers are added with += and never removed here, so each press adds one more
             // subscriber to the shared dialog event.
-            CommonDialogFrame.Instance.OnDialogConfirm += ScienceUpgradeDialogConfirm;
+            CommonDialogFrame.m_Instance.OnDialogConfirm += ScienceUpgradeDialogConfirm;
         }
 
         private void HandleAllianceOpenApplyListMessage(GUIMsg msg)
@@ -103,19 +103,19 @@ namespace LittleEmpire2.GameLogic.UI
         {
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.COMMON_DIALOG_FRAME);
 
-            CommonDialogFrame.Instance.m_Content = "Are you sure to Quit Alliance ?";
-            CommonDialogFrame.Instance.m_ViewMode = true;
-            CommonDialogFrame.Instance.OnDialogConfirm += AllianceQuitDialogConfirm;
+            CommonDialogFrame.m_Instance.m_ConfirmDialogStr = "Are you sure to Quit Alliance ?";
+            CommonDialogFrame.m_Instance.cancelBtnShowed = true;
+            CommonDialogFrame.m_Instance.OnDialogConfirm += AllianceQuitDialogConfirm;
         }
 
         private void HandleAllianceScienceUpgradeMessage(GUIMsg msg)
         {
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.COMMON_DIALOG_FRAME);
 
-            CommonDialogFrame.Instance.m_Content = "Are you sure to cost 9999999 $ ?";
+            CommonDialogFrame.m_Instance.m_ConfirmDialogStr = "Are you sure to cost 9999999 $ ?";
             // Unlike the level-up handler, this one leaves m_ViewMode at whatever value the dialog
             // already holds.
-            CommonDialogFrame.Instance.OnDialogConfirm += ScienceUpgradeDialogConfirm;
+            CommonDialogFrame.m_Instance.OnDialogConfirm += ScienceUpgradeDialogConfirm;
 
         }
 

@@ -741,9 +741,9 @@ namespace LittleEmpire2.GameLogic.UI
 			text = text.Replace("{1}", text2);
 			// A handler is added each time this runs. The shown code never removes it, so whether
 			// it piles up depends on the dialog frame.
-			CommonDialogFrame.emb.OnDialogConfirm += new DialogEventHandler(this.Sell);
-			CommonDialogFrame.emb.emc = text;
-			CommonDialogFrame.emb.ࡊ = true;
+			CommonDialogFrame.m_Instance.OnDialogConfirm += new DialogEventHandler(this.Sell);
+			CommonDialogFrame.m_Instance.m_ConfirmDialogStr = text;
+			CommonDialogFrame.m_Instance.cancelBtnShowed = true;
 			App.CurGame.GUIFrameMgr.Active(499);
 		}
 		/// <summary>
@@ -785,10 +785,10 @@ namespace LittleEmpire2.GameLogic.UI
 			PBBuildingUpgradeConf buildingUpgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(sampleBuildingDataComp.ࢢ.type, sampleBuildingDataComp.ࢢ.level + 1);
 			BuildingUpgradeInfoFrame buildingUpgradeInfoFrame = (BuildingUpgradeInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(20);
 			BuildingUpgradeInfoData upgradeInfo = new BuildingUpgradeInfoData();
-			upgradeInfo.elw = sampleBuildingDataComp.ࢢ.type;
-			upgradeInfo.ࡢ = sampleBuildingDataComp.ࢢ.level;
-			buildingUpgradeInfoFrame.ࣅ = this.SelectedBuilding;
-			buildingUpgradeInfoFrame.ࢨ = upgradeInfo;
+			upgradeInfo.BuildingID = sampleBuildingDataComp.ࢢ.type;
+			upgradeInfo.level = sampleBuildingDataComp.ࢢ.level;
+			buildingUpgradeInfoFrame.TargetBuilding = this.SelectedBuilding;
+			buildingUpgradeInfoFrame.mData = upgradeInfo;
 			App.CurGame.GUIFrameMgr.Active(20);
 		}
 		private void HandleSpeedupMsg(GUIMsg msg)
@@ -840,9 +840,9 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			string mutiText = App.Multilanguage.GetMutiText("text_613");
 			mutiText = mutiText.Replace("{0}", num3.ToString());
-			CommonDialogFrame.emb.OnDialogConfirm += new DialogEventHandler(this.SpeedUp);
-			CommonDialogFrame.emb.ࡊ = true;
-			CommonDialogFrame.emb.emc = mutiText;
+			CommonDialogFrame.m_Instance.OnDialogConfirm += new DialogEventHandler(this.SpeedUp);
+			CommonDialogFrame.m_Instance.cancelBtnShowed = true;
+			CommonDialogFrame.m_Instance.m_ConfirmDialogStr = mutiText;
 			App.CurGame.GUIFrameMgr.Active(499);
 		}
 		/// <summary>
@@ -1036,7 +1036,7 @@ namespace LittleEmpire2.GameLogic.UI
 			else if (sampleBuildingDataComp.ࢢ.type == 10000017)
 			{
 				ArtifactFrame artifactFrame = (ArtifactFrame)App.CurGame.GUIFrameMgr.GetFrame(45);
-				artifactFrame.ࠓ = true;
+				artifactFrame.isCloseToTown = true;
 				App.CurGame.GUIFrameMgr.Active(45);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000018)

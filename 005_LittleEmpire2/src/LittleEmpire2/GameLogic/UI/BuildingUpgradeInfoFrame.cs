@@ -10,6 +10,7 @@ namespace LittleEmpire2.GameLogic.UI
 {
     public class BuildingUpgradeInfoData
     {
+        public int BuildingID;
         public int level;
         public int populationIncrease;
     }

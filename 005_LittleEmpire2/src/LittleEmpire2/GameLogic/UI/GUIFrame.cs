@@ -32,7 +32,7 @@ namespace LittleEmpire2.GameLogic.UI
         public bool BackFrameNeedResBar, needResBar, showIndicator, mbAutoDestroy, m_notNeedMask;
         public bool m_bBottomMenu, isHasMask, bSupportBackKey, Fadable, isShowPreFrame, ClickSound;
         public bool m_bIsEscProcessor, dhoToggleActiveWhenActive, m_NeedToStore, mbRefreshOnScreenResize;
-        public bool IsUpdateWhenPaused, BlockProtect, IsMutex, m_bIsRefreshEnable;
+        public bool IsUpdateWhenPaused, BlockProtect, IsMutex, m_bIsRefreshEnable, frm_show_state, frm_show_mask, frm_is_modal;
 
         public GUIFrame(int frameId)
         {

@@ -290,11 +290,11 @@ namespace LittleEmpire2.GameLogic.UI
             else 
             {
                 App.CurGame.GUIFrameMgr.Active(GUIFrameID.COMMON_DIALOG_FRAME);
-                CommonDialogFrame.Instance.dialogText = App.Multilanguage.GetMutiText("text_433");
+                CommonDialogFrame.m_Instance.m_ConfirmDialogStr = App.Multilanguage.GetMutiText("text_433");
                 // The handler is added with +=, so it is added once for each time the warning is
                 // opened.
-                CommonDialogFrame.Instance.OnDialogConfirm += new DialogEventHandler(SendSacrificeMsg);
-                CommonDialogFrame.Instance.CancelActive = true;
+                CommonDialogFrame.m_Instance.OnDialogConfirm += new DialogEventHandler(SendSacrificeMsg);
+                CommonDialogFrame.m_Instance.cancelBtnShowed = true;
             }
         }
         private void SendSacrificeMsg(bool ok) 

@@ -316,18 +316,18 @@ namespace LittleEmpire2.GameLogic.UI
             if (viewArt != null)
             {
                 ArtifactInfoFrame frame = (ArtifactInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(46);
-                frame.PbArtifactItem = viewArt;
-                frame.heroIdKey = curHero.id;
-                frame.isFromHeroFrame = true;
+                frame.artifact = viewArt;
+                frame.targetHeroID = curHero.id;
+                frame.isRich = true;
                 if (this.IsGroup)
                 {
-                    frame.isMark = true;
-                    frame.isHalo = true;
+                    frame.isPreview = true;
+                    frame.hideComposeGuide = true;
                 }
                 else
                 {
-                    frame.isMark = false;
-                    frame.isHalo = false;
+                    frame.isPreview = false;
+                    frame.hideComposeGuide = false;
                 }
                 App.CurGame.GUIFrameMgr.Active(46);
             }
@@ -341,7 +341,7 @@ namespace LittleEmpire2.GameLogic.UI
                 if (playerSys.pbUser.artifacts.Count > 0)
                 {
                     ArtifactWearFrame frame = (ArtifactWearFrame)App.CurGame.GUIFrameMgr.GetFrame(62);
-                    frame.heroIdKey = curHero.id;
+                    frame.targetHeroID = curHero.id;
                     App.CurGame.GUIFrameMgr.Active(62);
                 }
                 else

@@ -122,8 +122,8 @@ namespace LittleEmpire2.GameLogic.UI
                         else
                         {
                             var instanceInfo = (AdventureLevelInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME);
-                            instanceInfo.levelConfig = conf;
-                            instanceInfo.questType = questType;
+                            instanceInfo.LevelConfig = conf;
+                            instanceInfo.DefaultDifficulty = questType;
                             App.CurGame.GUIFrameMgr.Active(GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME);
                         }
                     }
@@ -234,7 +234,7 @@ namespace LittleEmpire2.GameLogic.UI
                     case (int)UITaskLinkType.ARTIFACT:
                          {
                              ArtifactFrame fram = (ArtifactFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_FRAME);
-                             fram.isFromTaskLink = true;
+                             fram.isCloseToTown = true;
                              App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_FRAME);
                             break;
                          }

@@ -88,12 +88,12 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                 if (hasHigherQualityItem) {
                     // The mask blocks other input while the dialog is open.
                     App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.COMMON_DIALOG_FRAME);
-                    CommonDialogFrame.m_params.msg = App.Multilanguage.GetMutiText("text_328");
-                    CommonDialogFrame.m_params.isNeedCancel = true;                     
+                    CommonDialogFrame.m_Instance.m_ConfirmDialogStr = App.Multilanguage.GetMutiText("text_328");
+                    CommonDialogFrame.m_Instance.cancelBtnShowed = true;                     
 
                     // The handler is added with +=, so the list and the frame close only when the
                     // player confirms; on cancel the selection stays open.
-                    CommonDialogFrame.m_params.OnDialogConfirm += delegate( bool bConfirm) {
+                    CommonDialogFrame.m_Instance.OnDialogConfirm += delegate( bool bConfirm) {
                         if (bConfirm) {                            
                             onConfirm(container.SelectItemList);                
                             App.CurGame.GUIFrameMgr.DeActive(this.ID);                                      

@@ -88,17 +88,17 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         public void OnUIRemoveBtn(GUIMsg msg)
         {
             App.CurGame.GUIFrameMgr.Active(499);
-            CommonDialogFrame.eventData.content = App.Multilanguage.GetMutiText("text_621");
-            CommonDialogFrame.eventData.bShowOption = true;
-            CommonDialogFrame.eventData.OnDialogConfirm += OnConfirmRemoval;
+            CommonDialogFrame.m_Instance.m_ConfirmDialogStr = App.Multilanguage.GetMutiText("text_621");
+            CommonDialogFrame.m_Instance.cancelBtnShowed = true;
+            CommonDialogFrame.m_Instance.OnDialogConfirm += OnConfirmRemoval;
         }
 
         public void OnUIBlockBtn(GUIMsg msg)
         {
             App.CurGame.GUIFrameMgr.Active(499);
-            CommonDialogFrame.eventData.content = App.Multilanguage.GetMutiText("text_509");
-            CommonDialogFrame.eventData.bShowOption = true;
-            CommonDialogFrame.eventData.OnDialogConfirm += OnConfirmBlock;
+            CommonDialogFrame.m_Instance.m_ConfirmDialogStr = App.Multilanguage.GetMutiText("text_509");
+            CommonDialogFrame.m_Instance.cancelBtnShowed = true;
+            CommonDialogFrame.m_Instance.OnDialogConfirm += OnConfirmBlock;
         }
 
         /// <summary>
@@ -162,9 +162,9 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                         if (pbBaseMsg != null)
                         {
                             App.CurGame.GUIFrameMgr.Active(499);
-                            CommonDialogFrame.eventData.content = (this.mailItem.senderName + " has been blocked.");
-                            CommonDialogFrame.eventData.bShowOption = true;
-                            CommonDialogFrame.eventData.OnDialogConfirm += delegate(bool a) { App.CurGame.GUIFrameMgr.DeActive(499, false); };
+                            CommonDialogFrame.m_Instance.m_ConfirmDialogStr = (this.mailItem.senderName + " has been blocked.");
+                            CommonDialogFrame.m_Instance.cancelBtnShowed = true;
+                            CommonDialogFrame.m_Instance.OnDialogConfirm += delegate(bool a) { App.CurGame.GUIFrameMgr.DeActive(499, false); };
                         }
                     });
             }

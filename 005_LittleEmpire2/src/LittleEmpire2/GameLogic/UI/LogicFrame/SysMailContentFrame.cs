@@ -64,10 +64,10 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         private void OnUIRemoveBtn(GUIMsg a)
         {
             App.CurGame.GUIFrameMgr.Active(499);
-            CommonDialogFrame.Instance.content = App.Multilanguage.GetMutiText("text_621");
-            CommonDialogFrame.Instance.titleString = App.Multilanguage.GetMutiText("text_13");
-            CommonDialogFrame.Instance.hasCancel = true;
-            CommonDialogFrame.Instance.OnDialogConfirm += OnConfirmRemoval;
+            CommonDialogFrame.m_Instance.m_ConfirmDialogStr = App.Multilanguage.GetMutiText("text_621");
+            CommonDialogFrame.m_Instance.label3Str = App.Multilanguage.GetMutiText("text_13");
+            CommonDialogFrame.m_Instance.cancelBtnShowed = true;
+            CommonDialogFrame.m_Instance.OnDialogConfirm += OnConfirmRemoval;
         }
 
         /// <summary>

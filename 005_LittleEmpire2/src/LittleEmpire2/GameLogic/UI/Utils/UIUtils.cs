@@ -638,9 +638,9 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                         // path, which sets static fields first.
                         App.CurGame.GUIFrameMgr.Active(46);
                         var frame = App.CurGame.GUIFrameMgr.GetFrame(46) as ArtifactInfoFrame;
-                        frame.ࣁ = artifact;
-                        frame.eka = false;
-                        frame.ࣇ = true;
+                        frame.artifact = artifact;
+                        frame.isRich = false;
+                        frame.isPreview = true;
                         break;
 
                     case 2:
