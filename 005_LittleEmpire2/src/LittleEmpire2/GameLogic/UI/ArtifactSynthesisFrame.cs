@@ -56,7 +56,7 @@ namespace LittleEmpire2.GameLogic.UI
             // here.
             if (App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.LOOT_FRAME))
             {
-                LootFrame.ins.CallWapperFunction("InitUI");
+                LootFrame.m_Instance.CallWapperFunction("InitUI");
             }
         }
 

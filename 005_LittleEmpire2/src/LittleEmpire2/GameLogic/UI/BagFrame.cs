@@ -104,7 +104,7 @@ namespace LittleEmpire2.GameLogic.UI
             // This item type goes to the hero list instead of being used from the bag.
             if (itemConf.type == (int)EItemType.eItemType_DrakKnight)
             {				
-				HeroListFrame.ins.ShowExpForHeros(itemConf.gid);
+				HeroListFrame.instance.ShowExpForHeros(itemConf.gid);
 
 				return;
             }

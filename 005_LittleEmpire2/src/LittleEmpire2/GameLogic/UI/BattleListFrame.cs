@@ -68,7 +68,7 @@ namespace LittleEmpire2.GameLogic.UI
 			// A refresh needs at least arenaRefreshMojo. Having exactly that amount is enough.
 			if (dataSysUser.MainUser.mojo < refreshMojo)
 			{
-				ShopFrame.instance.DealInsufficientMojo();
+				ShopFrame.Instance.DealInsufficientMojo();
 			}
 			else
 			{
@@ -83,7 +83,7 @@ namespace LittleEmpire2.GameLogic.UI
 			// turned into line breaks.
 			desc = desc.Replace(" ", string.Empty);
 			string title = App.Multilanguage.GetMutiText("text_863");
-			DescriptionDialogFrame.instance.ShowDescriptionDialog(desc, title);
+			DescriptionDialogFrame.emp.ShowDescriptionDialog(desc, title);
 		}
 
 		private void HandlePvpWithOtherMsg(GUIMsg msg)
@@ -136,13 +136,13 @@ namespace LittleEmpire2.GameLogic.UI
 			// unlike the arena refresh check.
 			if (dataSysUser.MainUser.mojo <= mojoNum)
 			{
-				ShopFrame.instance.DealInsufficientMojo();
+				ShopFrame.Instance.DealInsufficientMojo();
 			}
 			else
 			{
 				// The shop's daily purchase limit for this item is checked before the buy request
 				// is sent.
-				if (ShopFrame.instance.GetMaxBuyNumber(50000004) <= 0)
+				if (ShopFrame.Instance.GetMaxBuyNumber(50000004) <= 0)
 				{
 					UICommon.ShowToast("can not buy more today!!!");
 				}

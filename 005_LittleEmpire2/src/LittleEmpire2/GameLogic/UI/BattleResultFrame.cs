@@ -127,7 +127,7 @@ namespace LittleEmpire2.GameLogic.UI
 
                 // The crusade reward list is rebuilt from scratch, so it matches only the latest
                 // result.
-                CrusadeFrame.m_rewardList.Clear();
+                CrusadeFrame.rewardInFinalSettle.Clear();
 
                 for(int i = 0; i < m_LeftWarriors.Count; i += 3)
                 {
@@ -202,7 +202,7 @@ namespace LittleEmpire2.GameLogic.UI
                         reward.type = resultItem.m_nRewardType;
                         reward.count = resultItem.m_nRewardCount;
                         reward.level = resultItem.m_lBurningWidth;
-                        CrusadeFrame.m_rewardList.Add(reward);
+                        CrusadeFrame.rewardInFinalSettle.Add(reward);
                     }
                 }
 

@@ -160,13 +160,13 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 if (bci.mCost.type == 98000001)
                 {
-                    ShopFrame.instance.DealInsufficientGold();
+                    ShopFrame.Instance.DealInsufficientGold();
                     App.CurGame.GUIFrameMgr.DeActive(10);
                     MainUIFrame.instance.NormalState();
                 }
                 else if (bci.mCost.type == 98000002)
                 {
-                    ShopFrame.instance.DealInsufficientMojo();
+                    ShopFrame.Instance.DealInsufficientMojo();
                     App.CurGame.GUIFrameMgr.DeActive(10);
                     MainUIFrame.instance.NormalState();
                 }

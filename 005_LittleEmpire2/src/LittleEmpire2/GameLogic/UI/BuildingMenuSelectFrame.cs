@@ -94,11 +94,11 @@ namespace LittleEmpire2.GameLogic.UI
 				// shown plus one; stored level 0 displays as "Lv1".
 				if (type == 10000002 || type == 10000003 || type == 10000004 || type == 10000011 || type == 10000013 || type == 10000008 || type == 10000010 || type == 10100003 || type == 10100004 || type == 10100013 || type == 10100016 || type == 10100009)
 				{
-					component.ࡥ = App.Multilanguage.GetMutiText(buildingConf.nameId) + "   Lv" + (sampleBuildingDataComp.ࢢ.level + 1).ToString();
+					component.text = App.Multilanguage.GetMutiText(buildingConf.nameId) + "   Lv" + (sampleBuildingDataComp.ࢢ.level + 1).ToString();
 				}
 				else
 				{
-					component.ࡥ = App.Multilanguage.GetMutiText(buildingConf.nameId);
+					component.text = App.Multilanguage.GetMutiText(buildingConf.nameId);
 				}
 			}
 		}
@@ -145,7 +145,7 @@ namespace LittleEmpire2.GameLogic.UI
 			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature/Icon");
 			if (transform != null)
 			{
-				transform.gameObject.GetComponent<UISprite>().ࣁ = iconName;
+				transform.gameObject.GetComponent<UISprite>().spriteName = iconName;
 			}
 		}
 		private void SetFeature2Icon(string iconName)
@@ -153,7 +153,7 @@ namespace LittleEmpire2.GameLogic.UI
 			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature2/Icon");
 			if (transform != null)
 			{
-				transform.gameObject.GetComponent<UISprite>().ࣁ = iconName;
+				transform.gameObject.GetComponent<UISprite>().spriteName = iconName;
 			}
 		}
 		private void SetFeature3Icon(string iconName)
@@ -161,7 +161,7 @@ namespace LittleEmpire2.GameLogic.UI
 			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature3/Icon");
 			if (transform != null)
 			{
-				transform.gameObject.GetComponent<UISprite>().ࣁ = iconName;
+				transform.gameObject.GetComponent<UISprite>().spriteName = iconName;
 			}
 		}
 		private void SetFeature4Icon(string iconName)
@@ -169,7 +169,7 @@ namespace LittleEmpire2.GameLogic.UI
 			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature4/Icon");
 			if (transform != null)
 			{
-				transform.gameObject.GetComponent<UISprite>().ࣁ = iconName;
+				transform.gameObject.GetComponent<UISprite>().spriteName = iconName;
 			}
 		}
 		private void SetFeatureText(string text)
@@ -177,7 +177,7 @@ namespace LittleEmpire2.GameLogic.UI
 			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature/Label");
 			if (transform != null)
 			{
-				transform.gameObject.GetComponent<UILabel>().ࡥ = text;
+				transform.gameObject.GetComponent<UILabel>().text = text;
 			}
 		}
 		private void SetFeature2Text(string text)
@@ -185,7 +185,7 @@ namespace LittleEmpire2.GameLogic.UI
 			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature2/Label");
 			if (transform != null)
 			{
-				transform.gameObject.GetComponent<UILabel>().ࡥ = text;
+				transform.gameObject.GetComponent<UILabel>().text = text;
 			}
 		}
 		private void SetFeature3Text(string text)
@@ -193,7 +193,7 @@ namespace LittleEmpire2.GameLogic.UI
 			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature3/Label");
 			if (transform != null)
 			{
-				transform.gameObject.GetComponent<UILabel>().ࡥ = text;
+				transform.gameObject.GetComponent<UILabel>().text = text;
 			}
 		}
 		private void SetFeature4Text(string text)
@@ -201,7 +201,7 @@ namespace LittleEmpire2.GameLogic.UI
 			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature4/Label");
 			if (transform != null)
 			{
-				transform.gameObject.GetComponent<UILabel>().ࡥ = text;
+				transform.gameObject.GetComponent<UILabel>().text = text;
 			}
 		}
 		/// <summary>
@@ -312,7 +312,7 @@ namespace LittleEmpire2.GameLogic.UI
 			UISprite component = transform2.GetComponent<UISprite>();
 			// Indicator visibility is set through the sprite's alpha rather than SetActive: 1
 			// shows it and 0 hides it.
-			component.fqa = (showIndicator ? 1f : 0f);
+			component.alpha = (showIndicator ? 1f : 0f);
 			Vector3 localPosition = transform.localPosition;
 			if (count % 2 == 0)
 			{
@@ -331,7 +331,7 @@ namespace LittleEmpire2.GameLogic.UI
 			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature2");
 			Transform transform2 = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature2/Indicator");
 			UISprite component = transform2.GetComponent<UISprite>();
-			component.fqa = (showIndicator ? 1f : 0f);
+			component.alpha = (showIndicator ? 1f : 0f);
 			Vector3 localPosition = transform.localPosition;
 			if (count % 2 == 0)
 			{
@@ -350,7 +350,7 @@ namespace LittleEmpire2.GameLogic.UI
 			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature3");
 			Transform transform2 = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature3/Indicator");
 			UISprite component = transform2.GetComponent<UISprite>();
-			component.fqa = (showIndicator ? 1f : 0f);
+			component.alpha = (showIndicator ? 1f : 0f);
 			Vector3 localPosition = transform.localPosition;
 			if (count % 2 == 0)
 			{
@@ -369,7 +369,7 @@ namespace LittleEmpire2.GameLogic.UI
 			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature4");
 			Transform transform2 = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature4/Indicator");
 			UISprite component = transform2.GetComponent<UISprite>();
-			component.fqa = (showIndicator ? 1f : 0f);
+			component.alpha = (showIndicator ? 1f : 0f);
 			Vector3 localPosition = transform.localPosition;
 			if (count % 2 == 0)
 			{
@@ -835,7 +835,7 @@ namespace LittleEmpire2.GameLogic.UI
 			// runs instead.
 			if (dataSysUser.MainUser.mojo < num3)
 			{
-				ShopFrame.ࡑ.DealInsufficientMojo();
+				ShopFrame.Instance.DealInsufficientMojo();
 				return;
 			}
 			string mutiText = App.Multilanguage.GetMutiText("text_613");
@@ -954,7 +954,7 @@ namespace LittleEmpire2.GameLogic.UI
 			else if (sampleBuildingDataComp.ࢢ.type == 10000018)
 			{
 				EventAdventureFrame eventAdventureFrame = (EventAdventureFrame)App.CurGame.GUIFrameMgr.GetFrame(60);
-				eventAdventureFrame.enh = 1;
+				eventAdventureFrame.m_Type = 1;
 				App.CurGame.GUIFrameMgr.Active(60);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000019)
@@ -1018,7 +1018,7 @@ namespace LittleEmpire2.GameLogic.UI
 			else if (sampleBuildingDataComp.ࢢ.type == 10000008 || sampleBuildingDataComp.ࢢ.type == 10000010)
 			{
 				SoldierRecruitmentFrame soldierRecruitmentFrame = (SoldierRecruitmentFrame)App.CurGame.GUIFrameMgr.GetFrame(11);
-				soldierRecruitmentFrame.ࢣ = this.SelectedBuilding;
+				soldierRecruitmentFrame.LogicObj = this.SelectedBuilding;
 				DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
 				dataSysSoldierRecruitment.ceo = this.SelectedBuilding.ࡠ;
 				App.CurGame.GUIFrameMgr.Active(11);
@@ -1026,7 +1026,7 @@ namespace LittleEmpire2.GameLogic.UI
 			else if (sampleBuildingDataComp.ࢢ.type == 10000011 || sampleBuildingDataComp.ࢢ.type == 10000013)
 			{
 				SoldierUpgradeFrame soldierUpgradeFrame = (SoldierUpgradeFrame)App.CurGame.GUIFrameMgr.GetFrame(13);
-				soldierUpgradeFrame.erq = this.SelectedBuilding;
+				soldierUpgradeFrame.LogicObj = this.SelectedBuilding;
 				App.CurGame.GUIFrameMgr.Active(13);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000019)
@@ -1047,7 +1047,7 @@ namespace LittleEmpire2.GameLogic.UI
 				if (dataSysUser.MainUser.level >= App.CurGame.ConfigManager.PbConf.globalConf.raidInstanceLevel)
 				{
 					EventAdventureFrame eventAdventureFrame = (EventAdventureFrame)App.CurGame.GUIFrameMgr.GetFrame(60);
-					eventAdventureFrame.enh = 2;
+					eventAdventureFrame.m_Type = 2;
 					App.CurGame.GUIFrameMgr.Active(60);
 				}
 				else

@@ -52,8 +52,8 @@ namespace LittleEmpire2.GameLogic.UI
             PBViewCrusade crusadeData = userData.MainUser.crusade;
             if (crusadeData.finalFinished)
             {
-                ExpandTerrainWinFrame.m_Instance.titleStr = App.Multilanguage.GetMutiText("text_1001");
-                ExpandTerrainWinFrame.m_Instance.tipsStr = App.Multilanguage.GetMutiText("text_1002");
+                ExpandTerrainWinFrame.Instance.m_BtnText = App.Multilanguage.GetMutiText("text_1001");
+                ExpandTerrainWinFrame.Instance.m_SpeContent = App.Multilanguage.GetMutiText("text_1002");
                 App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.EXPAND_TERRAIN_WIN_FRAME);
             }
         }

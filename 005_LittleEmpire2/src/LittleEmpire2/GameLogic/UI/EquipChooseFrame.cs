@@ -53,31 +53,31 @@ namespace LittleEmpire2.GameLogic.UI
             DataSysItem itemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
             // The bag list is rebuilt first so the tables reflect the current items.
             itemSys.ReBuildBagList();
-            Logger.Log("HeroToBattleFrame.ChangeEquipIndex" + HeroToBattleFrame.ࢲ);
+            Logger.Log("HeroToBattleFrame.ChangeEquipIndex" + HeroToBattleFrame.chooseType);
             // The ifs are independent; a slot value matching none of them leaves the tables
             // uninitialised.
-            if (HeroToBattleFrame.ࢲ == (int)EEquipType.EET_WEAPON)//equip weapon
+            if (HeroToBattleFrame.chooseType == (int)EEquipType.EET_WEAPON)//equip weapon
             {
                 CallWapperFunction("InitAllTables", itemSys.GetWeaponList());
             }
-            if (HeroToBattleFrame.ࢲ == (int)EEquipType.EET_CLOTH)//equip armor
+            if (HeroToBattleFrame.chooseType == (int)EEquipType.EET_CLOTH)//equip armor
             {
                 CallWapperFunction("InitAllTables", itemSys.GetArmorList());
             }
-            if (HeroToBattleFrame.ࢲ == (int)EEquipType.EET_HELMENT)//equip helmet
+            if (HeroToBattleFrame.chooseType == (int)EEquipType.EET_HELMENT)//equip helmet
             {
                 CallWapperFunction("InitAllTables", itemSys.GetHelmetList());
             }
             // Left and right decoration slots share the same decoration list.
-            if (HeroToBattleFrame.ࢲ == (int)EEquipType.EET_DECORATELEFT)//equip decoration
+            if (HeroToBattleFrame.chooseType == (int)EEquipType.EET_DECORATELEFT)//equip decoration
             {
                 CallWapperFunction("InitAllTables", itemSys.GetDecorationList());
             }
-            if (HeroToBattleFrame.ࢲ == (int)EEquipType.EET_DECORATERIGHT)//equip decoration
+            if (HeroToBattleFrame.chooseType == (int)EEquipType.EET_DECORATERIGHT)//equip decoration
             {
                 CallWapperFunction("InitAllTables", itemSys.GetDecorationList());
             }
-            if (HeroToBattleFrame.ࢲ == (int)EEquipType.EET_SPECIALEQUIP)//equip speical 
+            if (HeroToBattleFrame.chooseType == (int)EEquipType.EET_SPECIALEQUIP)//equip speical 
             {
                 CallWapperFunction("InitAllTables", itemSys.GetEquipList());
             }

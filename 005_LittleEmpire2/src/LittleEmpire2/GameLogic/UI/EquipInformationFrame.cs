@@ -126,27 +126,27 @@ namespace LittleEmpire2.GameLogic.UI
         private bool HaveEquip(int equipSlot)
         {
             DataSysItem itemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
-            if (equipSlot == 1 && null != itemSys.GetEquip(HeroToBattleFrame.eph.weaponId))
+            if (equipSlot == 1 && null != itemSys.GetEquip(HeroToBattleFrame.curHero.weaponId))
             {
                 return true;
             }
-            if (equipSlot == 2 && null != itemSys.GetEquip(HeroToBattleFrame.eph.clothId))
+            if (equipSlot == 2 && null != itemSys.GetEquip(HeroToBattleFrame.curHero.clothId))
             {
                 return true;
             }
-            if (equipSlot == 3 && null != itemSys.GetEquip(HeroToBattleFrame.eph.armetId))
+            if (equipSlot == 3 && null != itemSys.GetEquip(HeroToBattleFrame.curHero.armetId))
             {
                 return true;
             }
-            if (equipSlot == 4 && null != itemSys.GetEquip(HeroToBattleFrame.eph.decorationLeftId))
+            if (equipSlot == 4 && null != itemSys.GetEquip(HeroToBattleFrame.curHero.decorationLeftId))
             {
                 return true;
             }
-            if (equipSlot == 5 && null != itemSys.GetEquip(HeroToBattleFrame.eph.decorationRightId))
+            if (equipSlot == 5 && null != itemSys.GetEquip(HeroToBattleFrame.curHero.decorationRightId))
             {
                 return true;
             }
-            if (equipSlot == 6 && null != itemSys.GetEquip(HeroToBattleFrame.eph.artifactId))
+            if (equipSlot == 6 && null != itemSys.GetEquip(HeroToBattleFrame.curHero.artifactId))
             {
                 return true;
             }
@@ -174,11 +174,11 @@ namespace LittleEmpire2.GameLogic.UI
             }
             else if (ࡤ == 4)
             {
-                usableCount = this.GetCanUseEquipNum(ࡓ.id, itemSys.GetDecorationList(), HeroToBattleFrame.eph.decorationRightId);
+                usableCount = this.GetCanUseEquipNum(ࡓ.id, itemSys.GetDecorationList(), HeroToBattleFrame.curHero.decorationRightId);
             }
             else if (ࡤ == 5)
             {
-                usableCount = this.GetCanUseEquipNum(ࡓ.id, itemSys.GetDecorationList(), HeroToBattleFrame.eph.decorationLeftId);
+                usableCount = this.GetCanUseEquipNum(ࡓ.id, itemSys.GetDecorationList(), HeroToBattleFrame.curHero.decorationLeftId);
             }
             else if (ࡤ == 6)
             {
@@ -212,8 +212,8 @@ namespace LittleEmpire2.GameLogic.UI
             int net = 0;
             foreach (UIGameItem item in equipList)
             {
-                Logger.Log("item.ViewEquip.id: " + item.cbx.id);
-                if (equipId == item.cbx.id || excludeId == item.cbx.id)
+                Logger.Log("item.ViewEquip.id: " + item.PBEquip.id);
+                if (equipId == item.PBEquip.id || excludeId == item.PBEquip.id)
                 {
                     continue;
                 }
@@ -225,12 +225,12 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleEquipInfo_TakeOff(GUIMsg msg)
         {
             // Removal is only sent when the chosen slot really holds equipment.
-            if (!HaveEquip(HeroToBattleFrame.ࢲ))
+            if (!HaveEquip(HeroToBattleFrame.chooseType))
             {
                 UICommon.ShowMessageBox(App.Multilanguage.GetMutiText("equip_wear_no_equip_to_unload"));
                 return;
             }
-            Http_HeroManagemnet_Sender.SendPBUnEquipHeroMessage((int)(HeroToBattleFrame.ࢲ), (HeroToBattleFrame.eph.id));
+            Http_HeroManagemnet_Sender.SendPBUnEquipHeroMessage((int)(HeroToBattleFrame.chooseType), (HeroToBattleFrame.curHero.id));
             App.CurGame.GUIFrameMgr.DeActive(206);
             // The choose screen is closed too if it is open, so it does not show a stale list.
             if (App.CurGame.GUIFrameMgr.IsActive(408))
@@ -242,15 +242,15 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleEquipInfo_Strength(GUIMsg msg)
         {
             // The upgrade screen gets both the whole equipment and its id before it opens.
-            EquipUpgradeFrame.ene = ࡓ;
-            EquipUpgradeFrame.ࡥ.enc = ࡓ.id;
+            EquipUpgradeFrame.m_ViewPbEquip = ࡓ;
+            EquipUpgradeFrame.Instance.equipID = ࡓ.id;
             App.CurGame.GUIFrameMgr.Active(216);
             App.CurGame.GUIFrameMgr.DeActive(206);
         }
 
         private void HandleEquipInfo_GemInlay(GUIMsg msg)
         {
-            GemInlayFrame.ࠐ = ࡓ;
+            GemInlayFrame.mEquip = ࡓ;
             App.CurGame.GUIFrameMgr.Active(405);
             App.CurGame.GUIFrameMgr.DeActive(206);
 

@@ -20,6 +20,11 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public long m_LastCanEnhanceTime = 0;
         public static PBViewEquip m_ViewPbEquip;
+        /// <summary>
+        /// The equipment the information screen sent here; the wrapper selects it once, then
+        /// clears it.
+        /// </summary>
+        public long equipID;
         public PBViewEquip m_ChangeViewPbEquip;
         public bool m_IsNeedEnhance = false;
         /// <summary>
@@ -84,7 +89,7 @@ namespace LittleEmpire2.GameLogic.UI
             if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_FRAME))
             {
                 //装备界面
-                EquipFrame.Instance.CallWapperFunction("RefreshTable",null);
+                EquipFrame.emx.CallWapperFunction("RefreshTable",null);
             }
         }
 

@@ -14,6 +14,10 @@ namespace LittleEmpire2.GameLogic.UI
         /// Static, so the selected index survives closing and reopening the frame.
         /// </summary>
         public static int m_CurIndex = 0;
+        /// <summary>
+        /// 0 when the battle screen opens the list to save the army's formation, 1 to load one.
+        /// </summary>
+        public static int m_saveOrLoad;
 
         public FormationFrame(int depth)
             : base(depth)

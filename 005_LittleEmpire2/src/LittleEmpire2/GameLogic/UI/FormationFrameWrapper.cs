@@ -62,7 +62,7 @@ namespace LittleEmpire2.GameLogic.UI
                     Item.transform.localScale = Vector3.one;
 
                     FormationItem fi = Item.GetComponent<FormationItem>();
-                    fi.Refresh(FormationFrame.iFromWhere, i, view.name);
+                    fi.Refresh(FormationFrame.m_saveOrLoad, i, view.name);
                 }
                 else
                 {
@@ -71,9 +71,9 @@ namespace LittleEmpire2.GameLogic.UI
                 newFormationCount++;
             }
 
-            // Only when iFromWhere is 0 is an extra "new formation" item added; it is passed -1 as
+            // Only when m_saveOrLoad is 0 is an extra "new formation" item added; it is passed -1 as
             // its source and the next free slot number, e.g. 3 saved formations give slot 4.
-            if (FormationFrame.iFromWhere == 0)
+            if (FormationFrame.m_saveOrLoad == 0)
             {
                 if (newFormationCount < 8)
                 {

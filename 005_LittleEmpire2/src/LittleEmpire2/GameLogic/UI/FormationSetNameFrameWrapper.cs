@@ -124,7 +124,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void InitUI()
         {
-            this.InputName.value = FormationSetNameFrame.oldname;
+            this.InputName.value = FormationSetNameFrame.m_FormationName;
         }
 
         void OnTextChange() {
@@ -154,7 +154,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             else
             {
-                FormationSetNameFrame.aur.FormationSetName(name);
+                FormationSetNameFrame.Instance.FormationSetName(name);
             }
         }
     }

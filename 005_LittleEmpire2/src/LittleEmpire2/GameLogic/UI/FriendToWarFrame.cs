@@ -62,7 +62,7 @@ namespace LittleEmpire2.GameLogic.UI
             desc = desc.Replace(" ", string.Empty);
 
             string title = App.Multilanguage.GetMutiText("text_1088");
-            DescriptionDialogFrame.Instance.ShowDescriptionDialog(desc, title);
+            DescriptionDialogFrame.emp.ShowDescriptionDialog(desc, title);
         }
 
         void HandleFriendToWarCloseMsg(GUIMsg handledMsg)

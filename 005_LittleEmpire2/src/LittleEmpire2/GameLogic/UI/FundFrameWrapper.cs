@@ -158,7 +158,7 @@ namespace LittleEmpire2.GameLogic.UI
                 }
                 else
                 {
-                    ShopFrame.theInstance.DealInsufficientMojo();
+                    ShopFrame.Instance.DealInsufficientMojo();
                 }
             }
             else

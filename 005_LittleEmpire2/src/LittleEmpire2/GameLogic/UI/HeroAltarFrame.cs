@@ -240,19 +240,19 @@ namespace LittleEmpire2.GameLogic.UI
         {
             CallWapperFunction("ClearResetHero");
             ReceiveRewardFrame receiveFrame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.RECEIVE_REWARD_FRAME);
-            receiveFrame.recieveRewards = rewardList;
-            receiveFrame.Type = 2;
+            receiveFrame.rewardViews = rewardList;
+            receiveFrame.type = 2;
             App.CurGame.GUIFrameMgr.Active(GUIFrameID.RECEIVE_REWARD_FRAME);
         }
         private void OnResetDescription(GUIMsg msg)
         { 
             string  tips = App.Multilanguage.GetMutiText("text_714").Replace("\\n", "\n");
-            DescriptionDialogFrame.Instance.ShowDescriptionDialog(tips,string.Empty);
+            DescriptionDialogFrame.emp.ShowDescriptionDialog(tips,string.Empty);
         }
         private void OnAltarDescription(GUIMsg msg)
         {
             string tips = App.Multilanguage.GetMutiText("text_717").Replace("\\n", "\n");
-            DescriptionDialogFrame.Instance.ShowDescriptionDialog(tips, string.Empty);
+            DescriptionDialogFrame.emp.ShowDescriptionDialog(tips, string.Empty);
         }
         /// <summary>
         /// If any selected hero or soul has quality 4 or higher, the request waits for the player

@@ -69,7 +69,7 @@ namespace LittleEmpire2.GameLogic.UI
             // The soul configuration must exist for msg.soulId, otherwise reading recruitHeroId
             // throws before anything is sent.
             PBSoulFragmentConf conf = App.CurGame.ConfigManager.GetSoulConf(msg.quickType);
-            BistroLotteryFrame.addOnGid = conf.recruitHeroId;
+            BistroLotteryFrame.SelectedType = conf.recruitHeroId;
             Http_HeroManagemnet_Sender.SendPBConvertSoulToHeroMessage(msg.quickType);
         }
         #endregion

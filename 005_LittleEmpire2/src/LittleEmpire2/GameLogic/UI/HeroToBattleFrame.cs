@@ -417,15 +417,15 @@ namespace LittleEmpire2.GameLogic.UI
             }
             if (viewEquip != null)
             {
-                EquipInformationFrame.curPbEquip = viewEquip;
-                EquipInformationFrame.equipType = HeroToBattleFrame.chooseType;
-                EquipInformationFrame.type = EquipInformationFrame.EQUIP_INFO;
+                EquipInformationFrame.ࡓ = viewEquip;
+                EquipInformationFrame.ࡤ = HeroToBattleFrame.chooseType;
+                EquipInformationFrame.ࡏ = EquipInformationFrame.ࠚ;
                 App.CurGame.GUIFrameMgr.Active(206);
                 // The type is set to the hero-to-battle variant after Active(206), so whatever
                 // Active read was EQUIP_INFO.
                 if (this.IsGroup)
                 {
-                    EquipInformationFrame.type = EquipInformationFrame.HERO_TO_BATTLE_EQUIP_INFO;
+                    EquipInformationFrame.ࡏ = EquipInformationFrame.ࠂ;
                 }
             }
             else
@@ -461,7 +461,7 @@ namespace LittleEmpire2.GameLogic.UI
                 }
                 if (canUserEquipCount > 0)
                 {
-                    EquipChooseFrame.groupId = 0;
+                    EquipChooseFrame.ࠃ = 0;
                     App.CurGame.GUIFrameMgr.Active(408);
                 }
                 else
@@ -481,7 +481,7 @@ namespace LittleEmpire2.GameLogic.UI
             int count = 0;
             foreach (UIGameItem item in itemSysList)
             {
-                if (curEquipPos == item.cbx.id || lastPos == item.cbx.id)
+                if (curEquipPos == item.PBEquip.id || lastPos == item.PBEquip.id)
                 {
                     continue;
                 }

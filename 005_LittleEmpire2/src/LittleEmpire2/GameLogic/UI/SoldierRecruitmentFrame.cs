@@ -350,7 +350,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             SoldierItemInfoMsg soldierItemInfoMsg = (SoldierItemInfoMsg)msg;
             SoldierInformationFrame soldierInformationFrame = (SoldierInformationFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.SOLDIER_INFORMATION_FRAME);
-            soldierInformationFrame.m_soldierInfo = soldierItemInfoMsg.soldierInfo;
+            soldierInformationFrame._info = soldierItemInfoMsg.soldierInfo;
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.SOLDIER_INFORMATION_FRAME);
         }
     }

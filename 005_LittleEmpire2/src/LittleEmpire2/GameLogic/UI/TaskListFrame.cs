@@ -165,7 +165,7 @@ namespace LittleEmpire2.GameLogic.UI
                             if (obj != null)
                             {
                                 var soldierRecruitmentFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.SOLDIER_RECRUITMENT_FRAME) as SoldierRecruitmentFrame;
-                                soldierRecruitmentFrame.recruitBuilding = obj;
+                                soldierRecruitmentFrame.LogicObj = obj;
                                 DataSysSoldierRecruitment data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
                                 data.curId = obj.LogicID;
                                 App.CurGame.GUIFrameMgr.Active(GUIFrameID.SOLDIER_RECRUITMENT_FRAME);
@@ -182,7 +182,7 @@ namespace LittleEmpire2.GameLogic.UI
                             if (obj != null)
                             {
                                 var soldierRecruitmentFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.SOLDIER_RECRUITMENT_FRAME) as SoldierRecruitmentFrame;
-                                soldierRecruitmentFrame.recruitBuilding = obj;
+                                soldierRecruitmentFrame.LogicObj = obj;
                                 DataSysSoldierRecruitment data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
                                 data.curId = obj.LogicID;
                                 App.CurGame.GUIFrameMgr.Active(GUIFrameID.SOLDIER_RECRUITMENT_FRAME);

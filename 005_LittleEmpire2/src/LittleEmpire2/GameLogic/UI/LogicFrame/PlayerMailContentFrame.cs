@@ -225,7 +225,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             App.CurGame.GUIFrameMgr.Active(24);
             MailComposeFrame mailComposeFrame = (MailComposeFrame)App.CurGame.GUIFrameMgr.GetFrame(24);
             Logger.Log("Setting Mail Item: " + mailItem.senderName);
-            mailComposeFrame.mailItem = mailItem;
+            mailComposeFrame.m_OriginMail = mailItem;
         }
     }
 }

@@ -173,7 +173,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                         // ReceiveRewardFrame; rewardList must be set before Active so the frame
                         // shows it.
                         var frame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.RECEIVE_REWARD_FRAME);
-                        frame.rewardList = mailItem.attachments.Select(q=>q.ToViewReward()).ToList();
+                        frame.rewardViews = mailItem.attachments.Select(q=>q.ToViewReward()).ToList();
                         App.CurGame.GUIFrameMgr.Active(GUIFrameID.RECEIVE_REWARD_FRAME);
                         App.Sound.Play(AudioResources.reward);
                     }

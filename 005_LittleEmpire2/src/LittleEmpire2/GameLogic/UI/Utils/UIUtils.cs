@@ -620,7 +620,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             // receives them.
             if (DataSysUser.IsSoul(itemGid))
             {
-                ItemInteractionUIFrame.ࢌ.ShowItemInteractionUIFrame(itemGid, level, readOnly);
+                ItemInteractionUIFrame.m_Instance.ShowItemInteractionUIFrame(itemGid, level, readOnly);
             }
             else if (((GlobalType)itemGid).IsHero())
             {
@@ -648,7 +648,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                         break;
 
                     case 1:
-                        ItemInteractionUIFrame.ࢌ.ShowItemInteractionUIFrame(itemGid, 0, readOnly);
+                        ItemInteractionUIFrame.m_Instance.ShowItemInteractionUIFrame(itemGid, 0, readOnly);
                         break;
                 }
             }
@@ -660,7 +660,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                 // frame for the target artifact is shown at level 0.
                 if (target.IsScroll())
                 {
-                    ItemInteractionUIFrame.ࢌ.ShowItemInteractionUIFrame(itemGid, level, readOnly);
+                    ItemInteractionUIFrame.m_Instance.ShowItemInteractionUIFrame(itemGid, level, readOnly);
                 }
                 else
                 {
@@ -679,7 +679,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             else if (((GlobalType)itemGid).IsGem() || ((GlobalType)itemGid).IsGemFragment() || ((GlobalType)itemGid).IsItem()
                      || ((GlobalType)itemGid).IsArtifactFragment() || ((GlobalType)itemGid).IsCursadeBuff() || ((GlobalType)itemGid).IsScroll())
             {
-                ItemInteractionUIFrame.ࢌ.ShowItemInteractionUIFrame(itemGid, level, readOnly);
+                ItemInteractionUIFrame.m_Instance.ShowItemInteractionUIFrame(itemGid, level, readOnly);
             }
             else
             {
@@ -715,8 +715,8 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                 soulMark.SetActive(false);
             }
 
-            frame.ࡑ = commonAtlas;
-            background.ࡑ = commonAtlas;
+            frame.atlas = commonAtlas;
+            background.atlas = commonAtlas;
             var name = string.Empty;
             var desc = string.Empty;
             // The branch order sets which check claims a gid first. Reordering it can change which
@@ -724,10 +724,10 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             if (DataSysUser.IsEquip(reward.type))
             {
                 var equipConf = App.CurGame.ConfigManager.GetEquipConf(reward.type);
-                frame.ࣁ = GetSpriteNameByQuality(equipConf.quality);
-                background.ࣁ = GetBackgroundNameByQuality(equipConf.quality);
-                icon.ࣁ = equipConf.icon;
-                icon.ࡑ = equipAtlas;
+                frame.spriteName = GetSpriteNameByQuality(equipConf.quality);
+                background.spriteName = GetBackgroundNameByQuality(equipConf.quality);
+                icon.spriteName = equipConf.icon;
+                icon.atlas = equipAtlas;
                 name = App.Multilanguage.GetMutiText(equipConf.nameId);
                 desc = App.Multilanguage.GetMutiText(equipConf.information);
             }
@@ -735,10 +735,10 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             {
                 var equipFragmentConf = App.CurGame.ConfigManager.GetEquipFragmentConf(reward.type);
                 var fragmentEquipConf = App.CurGame.ConfigManager.GetEquipConf(equipFragmentConf.equipGid);
-                frame.ࣁ = GetSpriteNameByQuality(fragmentEquipConf.quality);
-                background.ࣁ = GetBackgroundNameByQuality(fragmentEquipConf.quality);
-                icon.ࣁ = fragmentEquipConf.icon;
-                icon.ࡑ = equipAtlas;
+                frame.spriteName = GetSpriteNameByQuality(fragmentEquipConf.quality);
+                background.spriteName = GetBackgroundNameByQuality(fragmentEquipConf.quality);
+                icon.spriteName = fragmentEquipConf.icon;
+                icon.atlas = equipAtlas;
                 name = App.Multilanguage.GetMutiText(equipFragmentConf.nameId);
                 desc = App.Multilanguage.GetMutiText(equipFragmentConf.info);
                 if (fragmentMark != null)
@@ -749,10 +749,10 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             else if (DataSysUser.IsGem(reward.type))
             {
                 var gemConf = App.CurGame.ConfigManager.GetGemConf(reward.type);
-                frame.ࣁ = GetSpriteNameByQuality(gemConf.quality);
-                background.ࣁ = GetBackgroundNameByQuality(gemConf.quality);
-                icon.ࣁ = gemConf.icon;
-                icon.ࡑ = equipAtlas;
+                frame.spriteName = GetSpriteNameByQuality(gemConf.quality);
+                background.spriteName = GetBackgroundNameByQuality(gemConf.quality);
+                icon.spriteName = gemConf.icon;
+                icon.atlas = equipAtlas;
                 name = App.Multilanguage.GetMutiText(gemConf.nameId);
                 desc = App.Multilanguage.GetMutiText(gemConf.description);
             }
@@ -760,10 +760,10 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             {
                 var gemFragmentConf = App.CurGame.ConfigManager.GetGemFragmentConf(reward.type);
                 var fragmentGemConf = App.CurGame.ConfigManager.GetGemConf(gemFragmentConf.gemGid);
-                frame.ࣁ = GetSpriteNameByQuality(fragmentGemConf.quality);
-                background.ࣁ = GetBackgroundNameByQuality(fragmentGemConf.quality);
-                icon.ࣁ = fragmentGemConf.icon;
-                icon.ࡑ = equipAtlas;
+                frame.spriteName = GetSpriteNameByQuality(fragmentGemConf.quality);
+                background.spriteName = GetBackgroundNameByQuality(fragmentGemConf.quality);
+                icon.spriteName = fragmentGemConf.icon;
+                icon.atlas = equipAtlas;
                 name = App.Multilanguage.GetMutiText(fragmentGemConf.nameId);
                 desc = App.Multilanguage.GetMutiText(fragmentGemConf.description);
                 if (fragmentMark != null)
@@ -774,10 +774,10 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             else if (DataSysUser.IsItem(reward.type))
             {
                 var itemConf = App.CurGame.ConfigManager.GetItemConf(reward.type);
-                frame.ࣁ = GetSpriteNameByQuality(itemConf.quality);
-                background.ࣁ = GetBackgroundNameByQuality(itemConf.quality);
-                icon.ࣁ = itemConf.icon;
-                icon.ࡑ = commonAtlas;
+                frame.spriteName = GetSpriteNameByQuality(itemConf.quality);
+                background.spriteName = GetBackgroundNameByQuality(itemConf.quality);
+                icon.spriteName = itemConf.icon;
+                icon.atlas = commonAtlas;
                 name = App.Multilanguage.GetMutiText(itemConf.nameId);
                 desc = App.Multilanguage.GetMutiText(itemConf.descId);
             }
@@ -785,10 +785,10 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             {
                 var soulConf = App.CurGame.ConfigManager.GetSoulConf(reward.type);
                 var soulHeroConf = App.CurGame.ConfigManager.GetHeroConf(soulConf.recruitHeroId, 0);
-                frame.ࣁ = GetSpriteNameByQuality(soulHeroConf.hero.quality);
-                background.ࣁ = GetBackgroundNameByQuality(soulHeroConf.hero.quality);
-                icon.ࣁ = soulHeroConf.icon;
-                icon.ࡑ = heroAtlas;
+                frame.spriteName = GetSpriteNameByQuality(soulHeroConf.hero.quality);
+                background.spriteName = GetBackgroundNameByQuality(soulHeroConf.hero.quality);
+                icon.spriteName = soulHeroConf.icon;
+                icon.atlas = heroAtlas;
                 name = App.Multilanguage.GetMutiText(soulConf.nameId);
                 desc = App.Multilanguage.GetMutiText(soulConf.desc);
                 if (soulMark != null)
@@ -799,10 +799,10 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             else if (((GlobalType)reward.type).IsHero())
             {
                 var heroConf = App.CurGame.ConfigManager.GetHeroConf(reward.type, 0);
-                frame.ࣁ = GetSpriteNameByQuality(heroConf.hero.quality);
-                background.ࣁ = GetBackgroundNameByQuality(heroConf.hero.quality);
-                icon.ࣁ = heroConf.icon;
-                icon.ࡑ = heroAtlas;
+                frame.spriteName = GetSpriteNameByQuality(heroConf.hero.quality);
+                background.spriteName = GetBackgroundNameByQuality(heroConf.hero.quality);
+                icon.spriteName = heroConf.icon;
+                icon.atlas = heroAtlas;
                 name = App.Multilanguage.GetMutiText(heroConf.nameId);
                 desc = App.Multilanguage.GetMutiText(heroConf.hero.descId);
             }
@@ -811,19 +811,19 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                 var warriorConf = App.CurGame.ConfigManager.GetWarriorConf(reward.type, 0);
                 // Soldiers have no quality in their conf, so green (quality 2) is forced, and they
                 // get no description.
-                frame.ࣁ = GetSpriteNameByQuality(2);
-                background.ࣁ = GetBackgroundNameByQuality(2);
-                icon.ࣁ = warriorConf.icon;
-                icon.ࡑ = heroAtlas;
+                frame.spriteName = GetSpriteNameByQuality(2);
+                background.spriteName = GetBackgroundNameByQuality(2);
+                icon.spriteName = warriorConf.icon;
+                icon.atlas = heroAtlas;
                 name = App.Multilanguage.GetMutiText(warriorConf.nameId);
             }
             else if (DataSysUser.IsArtifact(reward.type))
             {
                 var artifactConf = App.CurGame.ConfigManager.GetArtifactConf(reward.type);
-                frame.ࣁ = GetSpriteNameByQuality(artifactConf.quality);
-                background.ࣁ = GetBackgroundNameByQuality(artifactConf.quality);
-                icon.ࣁ = artifactConf.icon;
-                icon.ࡑ = artifactAtlas;
+                frame.spriteName = GetSpriteNameByQuality(artifactConf.quality);
+                background.spriteName = GetBackgroundNameByQuality(artifactConf.quality);
+                icon.spriteName = artifactConf.icon;
+                icon.atlas = artifactAtlas;
                 name = App.Multilanguage.GetMutiText(artifactConf.nameId);
                 desc = App.Multilanguage.GetMutiText(artifactConf.info);
                 if (artifactMark != null)
@@ -834,10 +834,10 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             else if (((GlobalType)reward.type).IsScroll())
             {
                 var scrollConf = App.CurGame.ConfigManager.GetScrollConf(reward.type);
-                frame.ࣁ = GetSpriteNameByQuality(scrollConf.quality);
-                background.ࣁ = GetBackgroundNameByQuality(scrollConf.quality);
-                icon.ࣁ = scrollConf.icon;
-                icon.ࡑ = artifactAtlas;
+                frame.spriteName = GetSpriteNameByQuality(scrollConf.quality);
+                background.spriteName = GetBackgroundNameByQuality(scrollConf.quality);
+                icon.spriteName = scrollConf.icon;
+                icon.atlas = artifactAtlas;
                 name = App.Multilanguage.GetMutiText(scrollConf.nameId);
                 desc = App.Multilanguage.GetMutiText(scrollConf.info);
             }
@@ -862,10 +862,10 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                     }
                 }
 
-                frame.ࣁ = GetSpriteNameByQuality(quality);
-                background.ࣁ = GetBackgroundNameByQuality(quality);
-                icon.ࣁ = artifactFragmentConf.icon;
-                icon.ࡑ = artifactAtlas;
+                frame.spriteName = GetSpriteNameByQuality(quality);
+                background.spriteName = GetBackgroundNameByQuality(quality);
+                icon.spriteName = artifactFragmentConf.icon;
+                icon.atlas = artifactAtlas;
                 name = App.Multilanguage.GetMutiText(artifactFragmentConf.nameId);
                 // Fragment icons use one cell of the shared grid, chosen by cutId. The atlas is
                 // set first, because this call changes the sprite's UV offsets.
@@ -879,27 +879,27 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             else if (((GlobalType)reward.type).IsCursadeBuff())
             {
                 var bonusConf = App.CurGame.ConfigManager.GetCrusadeBonusConf(reward.type);
-                frame.ࣁ = GetSpriteNameByQuality(bonusConf.quality);
-                background.ࣁ = GetBackgroundNameByQuality(bonusConf.quality);
-                icon.ࣁ = bonusConf.icon;
-                icon.ࡑ = crusadeAtlas;
+                frame.spriteName = GetSpriteNameByQuality(bonusConf.quality);
+                background.spriteName = GetBackgroundNameByQuality(bonusConf.quality);
+                icon.spriteName = bonusConf.icon;
+                icon.atlas = crusadeAtlas;
                 name = App.Multilanguage.GetMutiText(bonusConf.nameId);
                 desc = App.Multilanguage.GetMutiText(bonusConf.descriptionId);
             }
             else if (reward.type == 98000002 || reward.type == 98000003)
             {
-                frame.ࣁ = GetSpriteNameByQuality(4);
-                background.ࣁ = GetBackgroundNameByQuality(4);
-                icon.ࣁ = "icon_mojo";
-                icon.ࡑ = commonAtlas;
+                frame.spriteName = GetSpriteNameByQuality(4);
+                background.spriteName = GetBackgroundNameByQuality(4);
+                icon.spriteName = "icon_mojo";
+                icon.atlas = commonAtlas;
                 name = App.Multilanguage.GetMutiText("text_685");
             }
             else if (reward.type == 98000001)
             {
-                frame.ࣁ = GetSpriteNameByQuality(2);
-                background.ࣁ = GetBackgroundNameByQuality(2);
-                icon.ࣁ = "icon_gold";
-                icon.ࡑ = commonAtlas;
+                frame.spriteName = GetSpriteNameByQuality(2);
+                background.spriteName = GetBackgroundNameByQuality(2);
+                icon.spriteName = "icon_gold";
+                icon.atlas = commonAtlas;
                 name = App.Multilanguage.GetMutiText("text_475");
             }
             else
@@ -911,12 +911,12 @@ namespace LittleEmpire2.GameLogic.UI.Utils
 
             if (nameLabel != null)
             {
-                nameLabel.ࡥ = name;
+                nameLabel.text = name;
             }
 
             if (descLabel != null)
             {
-                descLabel.ࡥ = desc;
+                descLabel.text = desc;
             }
 
             if (countLabel != null)
@@ -924,11 +924,11 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                 // A count of 1 or less shows nothing, so single rewards have no number on them.
                 if (reward.count > 1)
                 {
-                    countLabel.ࡥ = reward.count.ToString();
+                    countLabel.text = reward.count.ToString();
                 }
                 else
                 {
-                    countLabel.ࡥ = string.Empty;
+                    countLabel.text = string.Empty;
                 }
             }
         }

@@ -101,7 +101,7 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
                 App.CurGame.GUIFrameMgr.Active(GUIFrameID.SYS_MAIL_CONTENT_FRAME);
 
                 SysMailContentFrame locFrame = (SysMailContentFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.SYS_MAIL_CONTENT_FRAME);
-                locFrame.MailItem = mailItem;
+                locFrame.mailItem = mailItem;
             }
             else
             {
@@ -109,7 +109,7 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
                 App.CurGame.GUIFrameMgr.Active(GUIFrameID.PLAYER_MAIL_CONTENT_FRAME);
 
                 PlayerMailContentFrame locFrame = (PlayerMailContentFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.PLAYER_MAIL_CONTENT_FRAME);
-                locFrame.MailContent = mailItem;
+                locFrame.mailItem = mailItem;
             }
         }
     }
