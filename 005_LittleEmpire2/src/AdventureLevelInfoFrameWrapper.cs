@@ -612,7 +612,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                         
                         if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.HERO_INFORMATION_FRAME))
                         {
-                            HeroInformationFrame.m_hif.Refresh();
+                            HeroInformationFrame.Instance.Refresh();
                         }
                         if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME))
                         {

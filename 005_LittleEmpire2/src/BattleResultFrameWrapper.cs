@@ -1073,9 +1073,9 @@ public class BattleResultFrameWrapper : MonoBehaviour {
 
             PBViewHero hero = dsWarrior.GetHero(heroId);
 
-            HeroInformationFrame.CurHeroId = heroId;
-            HeroInformationFrame.CurHero = hero;
-            HeroInformationFrame.EnterFromHeroFrameType = 1;
+            HeroInformationFrame.HeroId = heroId;
+            HeroInformationFrame.Hero = hero;
+            HeroInformationFrame.type = 1;
         }
         else//pvp and crusade battle
         {
@@ -1114,9 +1114,9 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             }
             PBViewHero hero = dsWarrior.GetHero(heroId);
 
-            HeroInformationFrame.CurHeroId = heroId;
-            HeroInformationFrame.CurHero = hero;
-            HeroInformationFrame.EnterFromHeroFrameType = 1;
+            HeroInformationFrame.HeroId = heroId;
+            HeroInformationFrame.Hero = hero;
+            HeroInformationFrame.type = 1;
         }
         else//pvp and crusade battle
         {

@@ -94,7 +94,7 @@ public class ComponentItem : MonoBehaviour
         {
             // Active state depends on the hero currently open in HeroInformationFrame. An inactive
             // bonus grays its background and description.
-            bool m_Active = m_DataSysWarrior.IsActiveCompositeId(HeroInformationFrame.m_HeroId, Gid);
+            bool m_Active = m_DataSysWarrior.IsActiveCompositeId(HeroInformationFrame.Hero, Gid);
 
             if (m_Active == false)
             {
@@ -125,7 +125,7 @@ public class ComponentItem : MonoBehaviour
         PBHeroTeamConf heroComposite = (PBHeroTeamConf)App.CurGame.ConfigManager.GetHeroTeamConf(Gid);
         if (heroComposite != null)
         {
-            bool m_Active =  m_DataSysWarrior.IsActiveTeamId(HeroInformationFrame.m_HeroId, Gid);
+            bool m_Active =  m_DataSysWarrior.IsActiveTeamId(HeroInformationFrame.Hero, Gid);
 
             if (m_Active == false)
             {

@@ -79,7 +79,7 @@ public class HeroEvolveConformWapper : MonoBehaviour
     private void InitHeroInfoUI()
     {
         DataSysWarrior dataSys = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior); 
-        m_curHero = dataSys.GetHero(HeroEvolveConformFrame.HeroGid);
+        m_curHero = dataSys.GetHero(HeroEvolveConformFrame.HeroId);
 
         // Any model left from an earlier hero is removed before new loads start, so a late
         // callback does not pair new assets with an old instance.

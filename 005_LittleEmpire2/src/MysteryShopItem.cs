@@ -9,7 +9,7 @@ using com.zenmera.highlordserver.proto.view;
 
 /// <summary>
 /// One entry in the mystery shop or gem shop; which one is read from
-/// MysteryShopFrame.Instance.mIsGemShop at each call, not stored per item.
+/// MysteryShopFrame.IsGemShop at each call, not stored per item.
 /// </summary>
 public class MysteryShopItem : MonoBehaviour
 {
@@ -51,7 +51,7 @@ public class MysteryShopItem : MonoBehaviour
     /// </summary>
     public void OnFrameIconClick(GameObject btn)
     {
-        if (!MysteryShopFrame.Instance.mIsGemShop)
+        if (!MysteryShopFrame.IsGemShop)
         {
             PBMysteryShopConf conf = GetMysteryItemConf(mMysteryId);
             UIUtils.OnIconClickShowTips(conf.itemGid, conf.itemLevel);
@@ -100,7 +100,7 @@ public class MysteryShopItem : MonoBehaviour
     /// </summary>
     public void OnExchangeButtonClick()
     {
-        if (!MysteryShopFrame.Instance.mIsGemShop)
+        if (!MysteryShopFrame.IsGemShop)
         {
             PBMysteryShopConf conf = GetMysteryItemConf(mMysteryId);
             DataSysUser locUserData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
@@ -148,7 +148,7 @@ public class MysteryShopItem : MonoBehaviour
     void InitiateByData(object values)
     {
         object[] objs = values as object[];
-        if (!MysteryShopFrame.Instance.mIsGemShop)
+        if (!MysteryShopFrame.IsGemShop)
         {
             InitItem(objs[0] as PBMysteryShopConf, (bool)objs[1]);
         }
@@ -206,7 +206,7 @@ public class MysteryShopItem : MonoBehaviour
             FragIcon.SetActive(false);
         }
 
-        if (!MysteryShopFrame.Instance.mIsGemShop)
+        if (!MysteryShopFrame.IsGemShop)
         {
             CostIcon.spriteName = "icon_mysteriousshop";
         }

@@ -87,7 +87,7 @@ namespace LittleEmpire2.GameLogic.GameState
             //Open Frame Backward.
             if (CachedFriendHeroGid != -1 && UIFrameIDToOpenAfterBuildingFrame == (int)GUIFrameID.HERO_INFORMATION_FRAME)
             {
-                HeroInformationFrame.HeroGid = CachedFriendHeroGid;
+                HeroInformationFrame.HeroId = CachedFriendHeroGid;
             }
 
             App.CurGame.GUIFrameMgr.Active(UIFrameIDToOpenAfterBuildingFrame);

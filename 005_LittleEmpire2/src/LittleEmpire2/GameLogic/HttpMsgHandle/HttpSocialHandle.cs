@@ -239,9 +239,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     // Id, mode and name are set before Active, so the frame opens showing the
                     // found player.
                     PlayerInteractionFrame frame = (App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.PLAYER_INTERACTION_FRAME) as PlayerInteractionFrame);
-                    frame.PlayerId = tempMsg.response.user.id;
-                    frame.FrameMode = (int)PlayerInfoFrameType.FindPlayerInfoFrame;
-                    frame.PlayerName = tempMsg.response.user.name;
+                    frame.friendId = tempMsg.response.user.id;
+                    frame.friendType = (int)MailPlayerInteractionType.MailPlayerInteractionApplyFriend;
+                    frame.friendName = tempMsg.response.user.name;
                     App.CurGame.GUIFrameMgr.Active(GUIFrameID.PLAYER_INTERACTION_FRAME);
                 }
             }

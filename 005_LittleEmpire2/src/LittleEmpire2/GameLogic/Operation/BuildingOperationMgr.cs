@@ -522,7 +522,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     if (BuildingListFrame.GetInstance().IsActive)  //盖住的话，按钮点击无效
                     {
                         App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BUILDING_LIST_FRAME, false);
-                        MainUIFrame.GetInstance().NormalState();
+                        MainUIFrame.Instance.NormalState();
                     }
 
                     IA_OnePointClick click = action as IA_OnePointClick;

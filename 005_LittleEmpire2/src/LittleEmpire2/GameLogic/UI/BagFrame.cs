@@ -65,8 +65,8 @@ namespace LittleEmpire2.GameLogic.UI
             itemdata.ReBuildBagList();
             base.Active();
             CallWapperFunction("RefreshBag", itemdata.GetItemList());
-            // Chat refresh is switched off while the bag is open.
-            MainUIFrame.needRefreshChats = false;
+            // Opening the bag clears the bag button's indicator.
+            MainUIFrame.NeedShowBagIndicator = false;
         }
 
         private void HandleCloseBag(GUIMsg msg)

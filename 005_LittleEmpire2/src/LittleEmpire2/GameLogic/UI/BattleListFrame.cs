@@ -212,7 +212,7 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			Logger.Log("HandleCloseBattleListMsg");
 			App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_LIST_FRAME);
-			base.GetAudio().Play(AudioResources.bubble, false, false, 1f);
+			App.Sound.Play(AudioResources.bubble, false, false, 1f);
 		}
 
 		public override void Active()

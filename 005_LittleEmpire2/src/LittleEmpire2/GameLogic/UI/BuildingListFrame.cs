@@ -89,7 +89,7 @@ namespace LittleEmpire2.GameLogic.UI
             DataSysBuildingCreate bcs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BuildingCreate) as DataSysBuildingCreate;
             bcs.mbCreatingBuilding = false;
 
-            MainUIFrame.instance.UpdateMainUIValue();
+            MainUIFrame.Instance.UpdateMainUIValue();
         }
 
         /// <summary>
@@ -162,13 +162,13 @@ namespace LittleEmpire2.GameLogic.UI
                 {
                     ShopFrame.Instance.DealInsufficientGold();
                     App.CurGame.GUIFrameMgr.DeActive(10);
-                    MainUIFrame.instance.NormalState();
+                    MainUIFrame.Instance.NormalState();
                 }
                 else if (bci.mCost.type == 98000002)
                 {
                     ShopFrame.Instance.DealInsufficientMojo();
                     App.CurGame.GUIFrameMgr.DeActive(10);
-                    MainUIFrame.instance.NormalState();
+                    MainUIFrame.Instance.NormalState();
                 }
                 else
                 {

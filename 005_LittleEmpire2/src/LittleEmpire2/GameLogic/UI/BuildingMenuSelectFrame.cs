@@ -1008,8 +1008,8 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000014)
 			{
-				MysteryShopFrame.ࡠ.epx = false;
-				MysteryShopFrame.ࡠ.ShowMysteryShopFrame();
+				MysteryShopFrame.IsGemShop = false;
+				MysteryShopFrame.Instance.ShowMysteryShopFrame();
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000015)
 			{
@@ -1100,7 +1100,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000015)
 			{
-				MysteryShopFrame.ࡠ.epx = true;
+				MysteryShopFrame.IsGemShop = true;
 				App.CurGame.GUIFrameMgr.Active(751);
 			}
 			else if (sampleBuildingDataComp.ࢢ.type == 10000018)

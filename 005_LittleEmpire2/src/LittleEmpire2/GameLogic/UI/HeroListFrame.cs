@@ -183,9 +183,9 @@ namespace LittleEmpire2.GameLogic.UI
             Logger.Log("select hero in hero list - index: " + quickMsg.heroId);
             DataSysWarrior dataMgr = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
             PBViewHero hero = dataMgr.GetHero(quickMsg.heroId);
-            HeroInformationFrame.selectedID = quickMsg.heroId;
-            HeroInformationFrame.selectedHero = hero;
-            HeroInformationFrame.selectedListType = 1;
+            HeroInformationFrame.HeroId = quickMsg.heroId;
+            HeroInformationFrame.Hero = hero;
+            HeroInformationFrame.type = 1;
             App.CurGame.GUIFrameMgr.Active(GUIFrameID.HERO_INFORMATION_FRAME);
         }
 

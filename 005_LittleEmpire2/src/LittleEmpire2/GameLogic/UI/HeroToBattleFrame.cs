@@ -861,7 +861,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             if (curHero != null)
             {
-                HeroInformationFrame.curPBHero = curHero;
+                HeroInformationFrame.Hero = curHero;
                 HeroInformationFrame.type = 2;
                 App.CurGame.GUIFrameMgr.Active(201);
             }

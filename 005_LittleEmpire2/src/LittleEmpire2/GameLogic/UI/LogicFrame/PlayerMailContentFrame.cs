@@ -110,8 +110,8 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             App.CurGame.GUIFrameMgr.Active(29);
             //set sender info
             PlayerInteractionFrame frame = (PlayerInteractionFrame)App.CurGame.GUIFrameMgr.GetFrame(29);
-            frame.senderID = mailItem.senderId;
-            frame.senderName = mailItem.senderName;
+            frame.friendId = mailItem.senderId;
+            frame.friendName = mailItem.senderName;
             frame.level = 0;
         }
 
