@@ -79,7 +79,7 @@ namespace LittleEmpire2.GameLogic.UI
         void UpdateFriendToWarNum()
         {
             // The cap of 3 selected friends is shown here only; this method does not enforce it.
-            SelNum.text = FriendToWarFrame.Instance.SelectedFriendsList.Count.ToString() + "/3";
+            SelNum.text = FriendToWarFrame.Instance.confirmedFriends.Count.ToString() + "/3";
         }
 
         void InvalidatePanel()

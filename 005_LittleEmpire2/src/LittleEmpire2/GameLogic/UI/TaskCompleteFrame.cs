@@ -58,7 +58,7 @@ namespace LittleEmpire2.GameLogic.UI
                 PlayerUpgradeFrame.Instance.InitUI();
                 PlayerUpgradeFrame.Instance.SetShowUpgradeFlag(false);
             }
-            if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.TASK_LIST_FRAME) && TaskListFrame.Instance.isDailyTaskOpen)
+            if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.TASK_LIST_FRAME) && TaskListFrame.Instance.tabIndex == (int)TaskTabType.Daily)
                 TaskListFrame.Instance.Refresh(TaskListFrame.Instance.tabIndex);
         }
 

@@ -66,14 +66,14 @@ namespace LittleEmpire2.GameLogic.UI
             // The cast yields null if the data system is not a DataSysFriends, and the next lines
             // would then throw.
             DataSysFriends dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSystem.DataSysID.Friends) as DataSysFriends;
-            HeroToBattleFrame.message.heroes.Clear();
-            HeroToBattleFrame.message.heroes.AddRange(dataSys.visitUserInfo.heroes);
-            HeroToBattleFrame.message.equips.Clear();
-            HeroToBattleFrame.message.equips.AddRange(dataSys.visitUserInfo.equips);
-            HeroToBattleFrame.message.artifacts.Clear();
-            HeroToBattleFrame.message.artifacts.AddRange(dataSys.visitUserInfo.artifacts);
+            HeroToBattleFrame.Inst.heroList.Clear();
+            HeroToBattleFrame.Inst.heroList.AddRange(dataSys.visitUserInfo.heroes);
+            HeroToBattleFrame.Inst.equipList.Clear();
+            HeroToBattleFrame.Inst.equipList.AddRange(dataSys.visitUserInfo.equips);
+            HeroToBattleFrame.Inst.artList.Clear();
+            HeroToBattleFrame.Inst.artList.AddRange(dataSys.visitUserInfo.artifacts);
             // The visit flag must be set before Active so the hero frame opens in visiting mode.
-            HeroToBattleFrame.message.isVisit = true;
+            HeroToBattleFrame.Inst.IsGroup = true;
             App.CurGame.GUIFrameMgr.Active(0xd4);
         }
 

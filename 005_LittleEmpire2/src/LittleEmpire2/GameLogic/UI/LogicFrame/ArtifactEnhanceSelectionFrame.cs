@@ -96,7 +96,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                     CommonDialogFrame.m_Instance.OnDialogConfirm += delegate( bool bConfirm) {
                         if (bConfirm) {                            
                             onConfirm(container.SelectItemList);                
-                            App.CurGame.GUIFrameMgr.DeActive(this.ID);                                      
+                            App.CurGame.GUIFrameMgr.DeActive(this.frameID);                                      
                         }                            
                     };                    
                 }else{

@@ -667,9 +667,9 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                     var targetArtifact = CreateArtifactByGid((int)target, 0);
                     App.CurGame.GUIFrameMgr.Active(46);
                     var infoFrame = App.CurGame.GUIFrameMgr.GetFrame(46) as ArtifactInfoFrame;
-                    infoFrame.ࣁ = targetArtifact;
-                    infoFrame.eka = false;
-                    infoFrame.ࣇ = true;
+                    infoFrame.artifact = targetArtifact;
+                    infoFrame.isRich = false;
+                    infoFrame.isPreview = true;
                 }
             }
             else if (DataSysUser.IsEquip(itemGid) || ((GlobalType)itemGid).IsEquipFragment())
