@@ -26,23 +26,23 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
                 summeryMessage.leftWin = Item.Win;
                 summeryMessage.rightWarriorDead.AddRange(Item.EnemyDeadReportStr.StringToIntList());
 
-                BattleResultFrame.summeryMessage = summeryMessage;
-                BattleResultFrame.RewardList.Clear();
-                // Rewards go in flat triples of type, level and count, defense first and then
-                // attack; two rewards give six ints.
+                BattleResultFrame.m_BattleSummary = summeryMessage;
+                BattleResultFrame.m_LeftWarriors.Clear();
+                // Rewards go in flat triples of type, count and level, as the result frame reads
+                // them, defense first and then attack; two rewards give six ints.
                 foreach (var reward in Item.DefenseAttachmentItems)
                 {
-                    BattleResultFrame.RewardList.Add(reward.Type);
-                    BattleResultFrame.RewardList.Add(reward.Level);
-                    BattleResultFrame.RewardList.Add(reward.Count);
+                    BattleResultFrame.m_LeftWarriors.Add(reward.Type);
+                    BattleResultFrame.m_LeftWarriors.Add(reward.Count);
+                    BattleResultFrame.m_LeftWarriors.Add(reward.Level);
                 }
 
 
                 foreach (var reward in Item.AttackAttachmentItems)
                 {
-                    BattleResultFrame.RewardList.Add(reward.Type);
-                    BattleResultFrame.RewardList.Add(reward.Level);
-                    BattleResultFrame.RewardList.Add(reward.Count);
+                    BattleResultFrame.m_LeftWarriors.Add(reward.Type);
+                    BattleResultFrame.m_LeftWarriors.Add(reward.Count);
+                    BattleResultFrame.m_LeftWarriors.Add(reward.Level);
                 }
 
                 var playBackData = new VALRORIO.Data.PlaybackData();
