@@ -1,3 +1,4 @@
+using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;

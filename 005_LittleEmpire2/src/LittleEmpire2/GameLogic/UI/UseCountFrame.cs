@@ -1,3 +1,4 @@
+using com.zenmera.highlordserver.proto.config;
 using UnityEngine;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.LogicObjs;

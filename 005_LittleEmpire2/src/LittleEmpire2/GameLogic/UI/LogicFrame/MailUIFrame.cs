@@ -1,3 +1,4 @@
+using LittleEmpire2.Base.Util;
 using UnityEngine;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.Controller;
