@@ -2,7 +2,6 @@ using UnityEngine;
 using com.zenmera.highlordserver.proto.rpc;
 using LittleEmpire2;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.Core;
 using com.zenmera.highlordserver.proto.view;
 
 public class AdventureSweepRound : MonoBehaviour
@@ -62,13 +61,13 @@ public class AdventureSweepRound : MonoBehaviour
             var rewardData = _data.reward[i];
             // If the rewards hold no gold or experience entry, those labels keep their earlier
             // text.
-            if (rewardData.type == (int)GlobalType.TypeGold)
+            if (rewardData.type == (int)GlobalType.Gold)
             {
                 GoldLabel.text = rewardData.count.ToString();
                 continue;
             }
             
-            if (_data.reward[i].type == (int)GlobalType.TypeUserExp)
+            if (_data.reward[i].type == (int)GlobalType.PlayerXP)
             {
                 EXLabel.text = rewardData.count.ToString();
                 continue;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2;
-using LittleEmpire2.Core;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.Conf.Extension;
 using LittleEmpire2.GameLogic.DataSystem;

@@ -4,7 +4,6 @@ using UnityEngine;
 using com.zenmera.highlordserver.proto.view;
 using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2;
-using LittleEmpire2.Core;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.Conf.Extension;
 using LittleEmpire2.GameLogic.DataSystem;

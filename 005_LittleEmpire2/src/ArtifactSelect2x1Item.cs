@@ -1,7 +1,6 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.UnityEx;
-using LittleEmpire2.Core;
 
 /// <summary>
 /// Presenter script to update the data binding of 2 artifact list items in a single row.

@@ -216,19 +216,19 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
         sprite.spriteName = upgradeConf1.icon;
 
         // Building types not matched here leave the groups as they were.
-        if (data.BuildingID == (int)DataManager.BuildingName.BARRACKS || data.BuildingID == (int)DataManager.BuildingName.BARRACKS2)
+        if (data.BuildingID == (int)GlobalType.Barracks || data.BuildingID == (int)GlobalType.ElfTreeHouse)
         {
             InitBarracksGroup();
         }
-        else if (data.BuildingID == (int)DataManager.BuildingName.TRAININGINSTITUT || data.BuildingID == (int)DataManager.BuildingName.TRAININGINSTITUT2)
+        else if (data.BuildingID == (int)GlobalType.TrainingInstitute || data.BuildingID == (int)GlobalType.Knowledgetrees)
         {
             InitTrainingInstituteGroup();
         }
-        else if (data.BuildingID == (int)DataManager.BuildingName.GOLDMINE)
+        else if (data.BuildingID == (int)GlobalType.Goldmine)
         {
             InitGoldmineGroup();
         }
-        else if (data.BuildingID == (int)DataManager.BuildingName.TAVERN || data.BuildingID == (int)DataManager.BuildingName.HOUSE || ((GlobalType)data.BuildingID).IsDecoBuilding())
+        else if (data.BuildingID == (int)GlobalType.HeroTavern || data.BuildingID == (int)GlobalType.BuildingHouse || ((GlobalType)data.BuildingID).IsDecoBuilding())
         {
             InitHouseGroup();
         }
@@ -408,7 +408,7 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
         GoldmineGroup.SetActive(false);
         HouseGroup.SetActive(true);
 
-        if (buildingUpgradeInfoData.BuildingID == (int)DataManager.BuildingName.TAVERN)     //酒馆
+        if (buildingUpgradeInfoData.BuildingID == (int)GlobalType.HeroTavern)     //酒馆
         {
             GoldIcon.spriteName = "icon_gold";
             GoldTitle.text = App.Multilanguage.GetMutiText("text_605");
@@ -416,7 +416,7 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
             GoldCurValue.text = "no config";
             GoldNextValue.text = "no config + 1";
         }
-        else if (buildingUpgradeInfoData.BuildingID == (int)DataManager.BuildingName.HOUSE)     //居民点
+        else if (buildingUpgradeInfoData.BuildingID == (int)GlobalType.BuildingHouse)     //居民点
         {
             GoldIcon.spriteName = "icon_population";
             GoldTitle.text = App.Multilanguage.GetMutiText("text_604");
@@ -451,7 +451,7 @@ public class BuildingUpgradeFrameWrapper : MonoBehaviour
         GoldmineGroup.SetActive(true);
         HouseGroup.SetActive(false);
 
-        if (buildingUpgradeInfoData.BuildingID == (int)DataManager.BuildingName.GOLDMINE)
+        if (buildingUpgradeInfoData.BuildingID == (int)GlobalType.Goldmine)
         {
             GoldIcon.spriteName = "icon_gold";
             GoldTitle.text = App.Multilanguage.GetMutiText("text_600");

@@ -251,7 +251,7 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
         {
             RefreshDecoUI();
         }
-        else if (dataComp.Building.type == (int)GlobalType.BuildingAltar)//神坛建筑
+        else if (dataComp.Building.type == (int)GlobalType.Goldmine)//神坛建筑
         {
             // Status 0 is compared as a plain number here, while the barracks and smithy branches
             // compare against BuildingStatus values.
@@ -267,7 +267,7 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
                 RefreshResidenceUI();
             }
         }
-        else if (dataComp.Building.type == (int)GlobalType.BuildingArmySpawn_Standard || dataComp.Building.type == (int)GlobalType.BuildingArmySpawn_Shaman)//士兵训练营
+        else if (dataComp.Building.type == (int)GlobalType.Barracks || dataComp.Building.type == (int)GlobalType.ElfTreeHouse)//士兵训练营
         {
             if (dataComp.Building.status == (int)BuildingDataComp.BuildingStatus.IDLE)
             {
@@ -278,7 +278,7 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
                 RefreshSoldierUI();
             }
         }
-        else if (dataComp.Building.type == (int)GlobalType.BuildingArmicSmithy_Standard || dataComp.Building.type == (int)GlobalType.BuildingArmicSmithy_Shaman)//锻冶铺
+        else if (dataComp.Building.type == (int)GlobalType.TrainingInstitute || dataComp.Building.type == (int)GlobalType.Knowledgetrees)//锻冶铺
         {
             if (dataComp.Building.status == (int)BuildingDataComp.BuildingStatus.IDLE)
             {

@@ -6,7 +6,6 @@ using System.Text;
 using com.zenmera.highlordserver.proto.view;
 using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2;
-using LittleEmpire2.Core;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.DataSystem;

@@ -2,7 +2,6 @@ using UnityEngine;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.UnityEx;
 using com.zenmera.highlordserver.proto.config;
-using LittleEmpire2.Core;
 
 /// <summary>
 /// Presenter script to update the data binding of 2 equip list items in a single row.

@@ -249,7 +249,7 @@ public class VipRewardItem : MonoBehaviour
             isBackGroundShow = true;
             rarity = 4;
         }
-        else if (gid == (int)GlobalType.MAGIC || gid == (int)GlobalType.WECHAT_MAGIC)
+        else if (gid == (int)GlobalType.Mojo || gid == (int)GlobalType.BindMojo)
         {
             Icon.atlas = HighlordAtlas;
             Icon.spriteName = "icon_mojo";

@@ -1,6 +1,5 @@
 using LittleEmpire2.GameLogic;
 using UnityEngine;
-using LittleEmpire2.Core;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.ResMgr;

@@ -11,7 +11,6 @@ using com.zenmera.highlordserver.proto.config;
 using VALRORIO;
 using VALRORIO.Utils;
 
-using LittleEmpire2.Core;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.LogicObjs.Building;
 using LittleEmpire2.GameLogic.LogicObjs.Avatar;

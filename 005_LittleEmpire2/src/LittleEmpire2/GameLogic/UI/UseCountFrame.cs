@@ -80,7 +80,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void ShowBuyGoldTips()
         {
-            PBItemConf goldConf = App.CurGame.ConfigManager.GetItemConf((int)GlobalType.GLOBAL_GOLD);
+            PBItemConf goldConf = App.CurGame.ConfigManager.GetItemConf((int)GlobalType.GOLD);
             // Gold cost is the per-unit gold price times the chosen count, for example 50 × 3 =
             // 150.
             int totalCost = goldConf.gold * currentNum;
@@ -93,7 +93,7 @@ namespace LittleEmpire2.GameLogic.UI
             DataSysShop dataSysShop = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
             PBStoreConf conf = dataSysShop.GetShopItemById(itemId);
             // Buying gold shows the cost toast instead of the item-count toast.
-            if (conf.itemGid == (int)GlobalType.GLOBAL_GOLD)
+            if (conf.itemGid == (int)GlobalType.GOLD)
             {
                 ShowBuyGoldTips();
                 return;
