@@ -315,7 +315,7 @@ public class ArtifactCombiner : MonoBehaviour {
 		if (!userData.MainUser.chartArtGid.Contains (artifactConf.gid) && artifactConf.showLevel > userData.MainUser.level)
         {
 			PBArtifactSynthesisConf synConf = artifactConf.synConf.Find(
-				(PBArtifactSynthesisConf r) => { return DataSysUser.IsScorll(r.gid); });
+				(PBArtifactSynthesisConf r) => { return ((GlobalType)r.gid).IsScroll(); });
 			if (synConf != null) {
 				int index = userData.MainUser.scrolls.FindIndex ((PBViewHeroArtifact scroll) => {
 					return scroll.gid == synConf.gid;});

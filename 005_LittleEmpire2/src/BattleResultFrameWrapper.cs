@@ -388,7 +388,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                     for (int i = 0; i < BattleResultFrame.battleResult.Count; i += 3)
                     {
                         int itemId = BattleResultFrame.battleResult[i];
-                        if (DataSysUser.IsArtifactFragment(itemId))
+                        if (((GlobalType)itemId).IsArtifactFragment())
                         {
                             hasShard = true;
                             break;

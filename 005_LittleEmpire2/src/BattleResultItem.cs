@@ -52,14 +52,14 @@ public class BattleResultItem : MonoBehaviour
         int quality = 1;
         string strName = string.Empty;
         if( null != SoulIcon ) {
-            SoulIcon.gameObject.SetActive( DataSysUser.IsSoul( info.gid ) );
+            SoulIcon.gameObject.SetActive( ((GlobalType)info.gid).IsHeroSoul() );
         }
         if( null != EquipIcon ) {
             // The corner marker covers equipment, gem and artifact fragments alike.
-            EquipIcon.gameObject.SetActive( DataSysUser.IsEquipFragment( info.gid ) || ((GlobalType)info.gid).IsGemFragment() || DataSysUser.IsArtifactFragment( info.gid ) );
+            EquipIcon.gameObject.SetActive( DataSysUser.IsEquipFragment( info.gid ) || ((GlobalType)info.gid).IsGemFragment() || ((GlobalType)info.gid).IsArtifactFragment() );
         }
         if( null != ArtfactOutLine ) {
-            ArtfactOutLine.gameObject.SetActive( DataSysUser.IsArtifact( info.gid ) || DataSysUser.IsArtifactFragment( info.gid ) );
+            ArtfactOutLine.gameObject.SetActive( ((GlobalType)info.gid).IsArtifact() || ((GlobalType)info.gid).IsArtifactFragment() );
         }
 
         if( DataSysUser.IsWarrior( info.gid ) ) {
@@ -80,7 +80,7 @@ public class BattleResultItem : MonoBehaviour
                 strName = App.Multilanguage.GetMutiText( itemcof.nameId );
                 quality = itemcof.quality;
             }
-        } else if( DataSysUser.IsGem( info.gid ) ) {
+        } else if( ((GlobalType)info.gid).IsGem() ) {
             PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf( info.gid );
             if( gemConf != null ) {
                 Icon.atlas = IconAtlas;
@@ -88,7 +88,7 @@ public class BattleResultItem : MonoBehaviour
                 strName = App.Multilanguage.GetMutiText( gemConf.nameId );
                 quality = gemConf.quality;
             }
-        } else if( DataSysUser.IsGemFrag( info.gid ) ) {
+        } else if( ((GlobalType)info.gid).IsGemFragment() ) {
             PBGemFragmentConf gemFragConf = App.CurGame.ConfigManager.GetGemFragmentConf( info.gid );
             // Both lookups run before the null check, so a missing fragment config fails on its
             // gemGid.
@@ -99,7 +99,7 @@ public class BattleResultItem : MonoBehaviour
                 strName = App.Multilanguage.GetMutiText( gemFragConf.nameId );
                 quality = gemConf.quality;
             }
-        } else if( DataSysUser.IsEquip( info.gid ) ) {
+        } else if( ((GlobalType)info.gid).IsEquip() ) {
             PBEquipConf equipConf = App.CurGame.ConfigManager.GetEquipConf( info.gid );
             if( equipConf != null ) {
                 Icon.atlas = IconAtlas;
@@ -107,7 +107,7 @@ public class BattleResultItem : MonoBehaviour
                 quality = equipConf.quality;
                 strName = App.Multilanguage.GetMutiText( equipConf.nameId ) + ( equipConf.distinctionLevel > 0 ? ( "+" + equipConf.distinctionLevel ) : string.Empty );
             }
-        } else if( DataSysUser.IsSoul( info.gid ) ) {
+        } else if( ((GlobalType)info.gid).IsHeroSoul() ) {
             PBSoulFragmentConf soulConf = App.CurGame.ConfigManager.GetSoulConf( info.gid );
             if( soulConf != null ) {
                 Icon.atlas = HeadAtlas;
@@ -115,7 +115,7 @@ public class BattleResultItem : MonoBehaviour
                 quality = soulConf.quality;
                 strName = App.Multilanguage.GetMutiText( soulConf.nameId );
             }
-        } else if( DataSysUser.IsArtifact( info.gid ) ) {
+        } else if( ((GlobalType)info.gid).IsArtifact() ) {
             PBArtifactConf soulConf = App.CurGame.ConfigManager.GetArtifactConf( info.gid );
             if( soulConf != null ) {
                 Icon.atlas = ArtifactAtlas;
@@ -123,7 +123,7 @@ public class BattleResultItem : MonoBehaviour
                 quality = soulConf.quality;
                 strName = App.Multilanguage.GetMutiText( soulConf.nameId );
             }
-        } else if( DataSysUser.IsScorll( info.gid ) ) {
+        } else if( ((GlobalType)info.gid).IsScroll() ) {
             PBScrollConf scrollConf = App.CurGame.ConfigManager.GetScrollConf( info.gid );
             if( scrollConf != null ) {
                 Icon.atlas = ArtifactAtlas;
@@ -132,12 +132,12 @@ public class BattleResultItem : MonoBehaviour
                 strName = App.Multilanguage.GetMutiText( scrollConf.nameId );
             }
 
-        } else if( DataSysUser.IsArtifactFragment( info.gid ) ) {
+        } else if( ((GlobalType)info.gid).IsArtifactFragment() ) {
             PBArtifactFragmentConf articFrag = App.CurGame.ConfigManager.GetArtifactFragmentConf( info.gid );
             // A fragment takes the quality of what it combines into, which is either a scroll or
             // an artifact.
             int i_quality = 0;
-            if( DataSysUser.IsScorll( articFrag.synthesisArtifactGid ) ) {
+            if( ((GlobalType)articFrag.synthesisArtifactGid).IsScroll() ) {
                 PBScrollConf scrollConf = App.CurGame.ConfigManager.GetScrollConf( articFrag.synthesisArtifactGid );
                 i_quality = scrollConf.quality;
             } else {

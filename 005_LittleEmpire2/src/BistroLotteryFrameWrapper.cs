@@ -232,10 +232,10 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         Radical.DestroyChildren(HeroStarParent.transform);
         int type = userReward.type;
         ContinueLabel.text = App.Multilanguage.GetMutiText("hero_lottery_continue");
-        soulDes.gameObject.SetActive(DataSysUser.IsSoul(type));
+        soulDes.gameObject.SetActive(((GlobalType)type).IsHeroSoul());
         ArtifactBoarder.SetActive(false);
         ChangeToSoul.gameObject.SetActive(false);
-        if (DataSysUser.IsEquip(type))
+        if (((GlobalType)type).IsEquip())
         {
             PBEquipConf pbEquipConf = App.CurGame.ConfigManager.GetEquipConf(type);
             RewardName.text = App.Multilanguage.GetMutiText(pbEquipConf.nameId);
@@ -270,7 +270,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
                 RewardName.color = GetQualityColor(pbEquipConf.quality);
             }
         } 
-		else if (DataSysUser.IsArtifact(type))
+		else if (((GlobalType)type).IsArtifact())
 		{
 			PBArtifactConf pbArtifectConf = App.CurGame.ConfigManager.GetArtifactConf(type);
 			RewardName.text = App.Multilanguage.GetMutiText(pbArtifectConf.nameId);
@@ -285,7 +285,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
 				RewardName.color = GetQualityColor(pbArtifectConf.quality);
 			}
 		}
-		else if (DataSysUser.IsScorll(type))
+		else if (((GlobalType)type).IsScroll())
 		{
 			PBScrollConf ScrollConf = App.CurGame.ConfigManager.GetScrollConf(type);
 			RewardName.text = App.Multilanguage.GetMutiText(ScrollConf.nameId);
@@ -300,19 +300,19 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
 				RewardName.color = GetQualityColor(ScrollConf.quality);
 			}
 		}
-		else if (DataSysUser.IsArtifactFragment(type))
+		else if (((GlobalType)type).IsArtifactFragment())
 		{
 			PBArtifactFragmentConf ArtifactFragmentConf = App.CurGame.ConfigManager.GetArtifactFragmentConf(type);
 			int quality = 0;
 			// A fragment builds either an artifact or a scroll; its quality is taken from that
 			// target. If the target is neither, quality stays 0, which gives a white name and no
 			// stars.
-			if (DataSysUser.IsArtifact(ArtifactFragmentConf.synthesisArtifactGid))
+			if (((GlobalType)ArtifactFragmentConf.synthesisArtifactGid).IsArtifact())
 			{
 				PBArtifactConf pbArtifectConf = App.CurGame.ConfigManager.GetArtifactConf(ArtifactFragmentConf.synthesisArtifactGid);
 				quality = pbArtifectConf.quality;
 			}
-			else if (DataSysUser.IsScorll(ArtifactFragmentConf.synthesisArtifactGid))
+			else if (((GlobalType)ArtifactFragmentConf.synthesisArtifactGid).IsScroll())
 			{
 				PBScrollConf ScrollConf = App.CurGame.ConfigManager.GetScrollConf(ArtifactFragmentConf.synthesisArtifactGid);
 				quality = ScrollConf.quality;
@@ -333,7 +333,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
 			}
 
 		}
-		else if (DataSysUser.IsGem(type))
+		else if (((GlobalType)type).IsGem())
 		{
 			PBGemConf pbGemConf = App.CurGame.ConfigManager.GetGemConf(type);
 			RewardName.text = App.Multilanguage.GetMutiText(pbGemConf.nameId);
@@ -376,7 +376,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
 				RewardName.color = GetQualityColor(pbItemConf.quality);
 			}
 		}
-        else if (DataSysUser.IsHero(type))
+        else if (((GlobalType)type).IsHero())
         {
             PBWarriorConf heroConf = App.CurGame.ConfigManager.GetHeroConf(type);
 
@@ -406,7 +406,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
 			// StartIconShow set from the star level.
 			RewardName.color = UIUtils.GetTextColorByHeroGrade(dsu.GetHeroStarByGid(type));
         }
-        else if (DataSysUser.IsSoul(type))
+        else if (((GlobalType)type).IsHeroSoul())
         {
             PBSoulFragmentConf pbSoulConf = App.CurGame.ConfigManager.GetSoulConf(type);
             DataSysWarrior dataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as  DataSysWarrior;
@@ -1006,18 +1006,18 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         PBViewUserReward pBViewUserReward = BistroLotteryFrame.ItemList[preGridIndex];
         int nType = pBViewUserReward.type;
         PBWarriorConf heroConf = null;
-        if (DataSysUser.IsHero(nType))
+        if (((GlobalType)nType).IsHero())
         {
             heroConf = App.CurGame.ConfigManager.GetHeroConf(nType);
         }
-        else if (DataSysUser.IsSoul(nType))
+        else if (((GlobalType)nType).IsHeroSoul())
         {
             PBSoulFragmentConf pBSoulFragmentConf = App.CurGame.ConfigManager.GetSoulConf(nType);
             heroConf = App.CurGame.ConfigManager.GetHeroConf(pBSoulFragmentConf.recruitHeroId);
         }
         // Heroes always get the full reveal here, without the quality or hero-count check used for
         // single draws. Souls get it only under the quality 4 and fromHero rule.
-        if (DataSysUser.IsHero(nType) || (heroConf != null && heroConf.hero.quality >= 4 && pBViewUserReward.fromHero))
+        if (((GlobalType)nType).IsHero() || (heroConf != null && heroConf.hero.quality >= 4 && pBViewUserReward.fromHero))
         {
             Invoke("ShowTenRecruitHero", TenRecruitIconShowDelay);
         }
@@ -1070,7 +1070,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
     {
         DestroyModel();
         int nType = BistroLotteryFrame.ItemList[preGridIndex].type;
-        if (DataSysUser.IsHero(nType))
+        if (((GlobalType)nType).IsHero())
         {
             heroConf = App.CurGame.ConfigManager.GetHeroConf(nType);
         }

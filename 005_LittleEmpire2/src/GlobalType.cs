@@ -27,4 +27,9 @@ public enum GlobalType
     BindMojo = 98000003,
     Stamina = 98000004,
     PlayerXP = 98000005,
+    // The reputation arena fights and rank rewards give (shown with icon_rank9).
+    ArenaScore = 98000009,
+    FATIGUE = 98000010,
+    // No code names this number; it is the next player resource after ResourceType's last.
+    GemDust = 98000011,
 }

@@ -143,13 +143,13 @@ public virtual void RefreshNum(int num)
     {
         if (null != SoulIcon)
         {
-            SoulIcon.gameObject.SetActive(DataSysUser.IsSoul(item.type));
+            SoulIcon.gameObject.SetActive(((GlobalType)item.type).IsHeroSoul());
         }
         if (null != EquipFragmentIcon)
         {
             EquipFragmentIcon.gameObject.SetActive(DataSysUser.IsEquipFragment(item.type)
                                                     || ((GlobalType)item.type).IsGemFragment()
-               || DataSysUser.IsArtifactFragment(item.type));
+               || ((GlobalType)item.type).IsArtifactFragment());
         }
 
 
@@ -161,7 +161,7 @@ public virtual void RefreshNum(int num)
         // Reset before branching so that a previous equipment's level cannot give a non-equipment
         // item the equipment decoration.
         equipDistinctionLevel = -1;
-        if (DataSysUser.IsEquip(item.type))
+        if (((GlobalType)item.type).IsEquip())
         {
             var equipConf = App.CurGame.ConfigManager.GetEquipConf(item.type);
             // If the config is missing, the method returns early and leaves the whole slot showing
@@ -174,7 +174,7 @@ public virtual void RefreshNum(int num)
             Icon.atlas = IconAtlas;
             _rewardName = App.Multilanguage.GetMutiText(equipConf.nameId) + (equipConf.distinctionLevel > 0 ? "+" + equipConf.distinctionLevel.ToString() : string.Empty);
         }
-        else if (DataSysUser.IsGem(item.type))
+        else if (((GlobalType)item.type).IsGem())
         {
             var gemConf = App.CurGame.ConfigManager.GetGemConf(item.type);
             if (gemConf == null) return;
@@ -195,7 +195,7 @@ public virtual void RefreshNum(int num)
             needDisplayStar = false;
             Icon.atlas = IconAtlas;
         }
-        else if (DataSysUser.IsHero(item.type))
+        else if (((GlobalType)item.type).IsHero())
         {
             // Heroes use the hero-grade sprite and colour set, keyed by starLv rather than by
             // viewQuality.
@@ -215,7 +215,7 @@ public virtual void RefreshNum(int num)
             _rewardName = UIUtils.GetHeroNameWithGrade(App.Multilanguage.GetMutiText(heroConf.nameId), starLv);
             Icon.atlas = HeadAtlas;
         }
-        else if (DataSysUser.IsSoul(item.type))
+        else if (((GlobalType)item.type).IsHeroSoul())
         {
             var soulConf= App.CurGame.ConfigManager.GetSoulConf(item.type);
             var heroConf= App.CurGame.ConfigManager.GetHeroConf(soulConf.recruitHeroId, 0);
@@ -229,7 +229,7 @@ public virtual void RefreshNum(int num)
             needDisplayStar = false;
             Icon.atlas = HeadAtlas;
         }
-        else if(DataSysUser.IsArtifact(item.type))
+        else if(((GlobalType)item.type).IsArtifact())
         {
             var artifactConf = App.CurGame.ConfigManager.GetArtifactConf(item.type);
             icon = artifactConf.icon;
@@ -255,12 +255,12 @@ public virtual void RefreshNum(int num)
 				ArtifactBoarder.SetActive(true);
 			}
         }
-        else if(DataSysUser.IsArtifactFragment(item.type))
+        else if(((GlobalType)item.type).IsArtifactFragment())
         {
             var fragmentConf = App.CurGame.ConfigManager.GetArtifactFragmentConf(item.type);
             // A fragment config type of 4 means the fragment builds a scroll, so the quality is
             // read from the scroll config. In RefreshItem the same choice is made with
-            // DataSysUser.IsScorll on the target gid.
+            // IsScroll on the target gid.
             if (fragmentConf.type == 4)
             {
                 var scrollConf = App.CurGame.ConfigManager.GetScrollConf(fragmentConf.synthesisArtifactGid);
@@ -309,11 +309,11 @@ public virtual void RefreshNum(int num)
         // Every field must be set before RefreshIcon, because it reads only the cached fields, not
         // the item.
         itemCount = item.count;
-		isHero = DataSysUser.IsHero(item.type);
+		isHero = ((GlobalType)item.type).IsHero();
 		RefreshIcon ();
         // Runs after RefreshIcon, because RefreshIcon overwrites Icon.spriteName and would undo
         // the cut.
-        if (DataSysUser.IsArtifactFragment(item.type) && this._currentCutId > 0)
+        if (((GlobalType)item.type).IsArtifactFragment() && this._currentCutId > 0)
         {
             UIUtils.ChangeArtifactIconByIndex(ref this.Icon, this._currentCutId);
         }
@@ -328,17 +328,17 @@ public virtual void RefreshNum(int num)
     {
         if (null != SoulIcon)
         {
-            SoulIcon.gameObject.SetActive(DataSysUser.IsSoul(item.type));
+            SoulIcon.gameObject.SetActive(((GlobalType)item.type).IsHeroSoul());
         }
         if (null != EquipFragmentIcon)
         {
             EquipFragmentIcon.gameObject.SetActive(DataSysUser.IsEquipFragment(item.type)
                                                     || ((GlobalType)item.type).IsGemFragment()
-                                                    || DataSysUser.IsArtifactFragment(item.type));
+                                                    || ((GlobalType)item.type).IsArtifactFragment());
         }
 	
         equipDistinctionLevel = -1;
-        if (DataSysUser.IsEquip(item.type))
+        if (((GlobalType)item.type).IsEquip())
         {
             var equipConf = App.CurGame.ConfigManager.GetEquipConf(item.type);
             if (equipConf == null) return;
@@ -349,7 +349,7 @@ public virtual void RefreshNum(int num)
             needDisplayStar = false;
             Icon.atlas = IconAtlas;
         }
-        else if (DataSysUser.IsGem(item.type))
+        else if (((GlobalType)item.type).IsGem())
         {
             var gemConf = App.CurGame.ConfigManager.GetGemConf(item.type);
             if (gemConf == null) return;
@@ -370,7 +370,7 @@ public virtual void RefreshNum(int num)
             needDisplayStar = false;
             Icon.atlas = IconAtlas;
         }
-        else if (DataSysUser.IsHero(item.type))
+        else if (((GlobalType)item.type).IsHero())
         {
             var heroConf= App.CurGame.ConfigManager.GetHeroConf(item.type, 0);
             icon = heroConf.icon;
@@ -389,7 +389,7 @@ public virtual void RefreshNum(int num)
             _rewardName = UIUtils.GetHeroNameWithGrade(App.Multilanguage.GetMutiText(heroConf.nameId), starLv);
             Icon.atlas = HeadAtlas;
         }
-        else if (DataSysUser.IsSoul(item.type))
+        else if (((GlobalType)item.type).IsHeroSoul())
         {
             var soulConf= App.CurGame.ConfigManager.GetSoulConf(item.type);
             var heroConf= App.CurGame.ConfigManager.GetHeroConf(soulConf.recruitHeroId, 0);
@@ -401,7 +401,7 @@ public virtual void RefreshNum(int num)
             needDisplayStar = false;
             Icon.atlas = HeadAtlas;
         }
-        else if(DataSysUser.IsArtifact(item.type))
+        else if(((GlobalType)item.type).IsArtifact())
         {
             var artifactConf = App.CurGame.ConfigManager.GetArtifactConf(item.type);
             icon = artifactConf.icon;
@@ -427,10 +427,10 @@ public virtual void RefreshNum(int num)
 				ArtifactBoarder.SetActive(true);
 			}
         }
-        else if(DataSysUser.IsArtifactFragment(item.type))
+        else if(((GlobalType)item.type).IsArtifactFragment())
         {
             var fragmentConf = App.CurGame.ConfigManager.GetArtifactFragmentConf(item.type);
-            if (DataSysUser.IsScorll(fragmentConf.synthesisArtifactGid))
+            if (((GlobalType)fragmentConf.synthesisArtifactGid).IsScroll())
             {
                 var scrollConf = App.CurGame.ConfigManager.GetScrollConf(fragmentConf.synthesisArtifactGid);
                 viewQuality = scrollConf.quality;
@@ -476,9 +476,9 @@ public virtual void RefreshNum(int num)
         }
 
         itemCount = item.count;
-        isHero = DataSysUser.IsHero(item.type);
+        isHero = ((GlobalType)item.type).IsHero();
         RefreshIcon();
-        if (DataSysUser.IsArtifactFragment(item.type) && this._currentCutId > 0)
+        if (((GlobalType)item.type).IsArtifactFragment() && this._currentCutId > 0)
         {
             UIUtils.ChangeArtifactIconByIndex(ref this.Icon, this._currentCutId);
         }

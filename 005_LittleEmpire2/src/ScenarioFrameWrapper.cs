@@ -375,7 +375,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
             if (render != null)
             {
                 //匹配场景以防脸部材质bug
-                var curr = App.CurGame.GameStateMgr.CurrentGameState;
+                var curr = App.CurGame.GameStateMgr.CurrentState;
                 // The shader is only swapped in the battle and building states; in any other state
                 // the instantiated material is left untouched.
                 if (curr is LittleEmpire2.GameLogic.GameState.Battle3DState)

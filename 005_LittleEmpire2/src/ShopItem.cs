@@ -72,7 +72,7 @@ public class ShopItem : MonoBehaviour
             FrmIcon.spriteName = UIUtils.GetSpriteNameByQuality(conf.quality);
 
         }
-        else if (DataSysUser.IsGem(Info.GoodsData.itemGid))
+        else if (((GlobalType)Info.GoodsData.itemGid).IsGem())
         {
             PBGemConf conf = App.CurGame.ConfigManager.GetGemConf(Info.GoodsData.itemGid);
             locTexture.spriteName = conf.icon;
@@ -83,7 +83,7 @@ public class ShopItem : MonoBehaviour
             BackIcon.spriteName = UIUtils.GetBackgroundNameByQuality(conf.quality);
             FrmIcon.spriteName = UIUtils.GetSpriteNameByQuality(conf.quality);
         }
-        else if (DataSysUser.IsEquip(Info.GoodsData.itemGid))
+        else if (((GlobalType)Info.GoodsData.itemGid).IsEquip())
         {
             // Only the equip branch checks for a missing config; the other branches dereference it
             // directly.

@@ -43,7 +43,7 @@ public class VipRewardItem : MonoBehaviour
     {
         if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.VIP_INFO_FRAME))
         {
-            if (DataSysUser.IsSoul(gid))
+            if (((GlobalType)gid).IsHeroSoul())
             {
                 var pbSoulfragmentConf = App.CurGame.ConfigManager.GetSoulConf(gid);
                 // The cast assumes SOUL_SYNTHESIS is an ArtifactAdventureListFrame; the config is
@@ -52,7 +52,7 @@ public class VipRewardItem : MonoBehaviour
                 artifact.SetSoulConfig(pbSoulfragmentConf);
                 App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
             }
-            else if (DataSysUser.IsArtifact(gid))
+            else if (((GlobalType)gid).IsArtifact())
             {
                 // The upgrade frame reads the chosen artifact from this static field, so it must
                 // be set before Active.
@@ -116,7 +116,7 @@ public class VipRewardItem : MonoBehaviour
 
         }
 
-        else if (DataSysUser.IsGem(gid))
+        else if (((GlobalType)gid).IsGem())
         {
             var info = App.CurGame.ConfigManager.GetGemConf(gid);
             if (info != null)
@@ -128,7 +128,7 @@ public class VipRewardItem : MonoBehaviour
             }
 
         }
-        else if (DataSysUser.IsGemFrag(gid))
+        else if (((GlobalType)gid).IsGemFragment())
         {
             var info = App.CurGame.ConfigManager.GetGemFragmentConf(gid);
             // The icon and rarity come from the gem that the fragment builds, not from the
@@ -144,7 +144,7 @@ public class VipRewardItem : MonoBehaviour
             // The fragment marker is shown even when no fragment config is found.
             Fragment.SetActive(true);
         }
-        else if (DataSysUser.IsEquip(gid))
+        else if (((GlobalType)gid).IsEquip())
         {
             var info = App.CurGame.ConfigManager.GetEquipConf(gid);
             if (info != null)
@@ -156,7 +156,7 @@ public class VipRewardItem : MonoBehaviour
             }
 
         }
-        else if (DataSysUser.IsSoul(gid))
+        else if (((GlobalType)gid).IsHeroSoul())
         {
             var info = App.CurGame.ConfigManager.GetSoulConf(gid);
             if (info != null)
@@ -169,7 +169,7 @@ public class VipRewardItem : MonoBehaviour
             }
 
         }
-        else if (DataSysUser.IsArtifact(gid))
+        else if (((GlobalType)gid).IsArtifact())
         {
             var info = App.CurGame.ConfigManager.GetArtifactConf(gid);
             if (info != null)
@@ -182,7 +182,7 @@ public class VipRewardItem : MonoBehaviour
             }
 
         }
-        else if (DataSysUser.IsScorll(gid))
+        else if (((GlobalType)gid).IsScroll())
         {
             var info = App.CurGame.ConfigManager.GetScrollConf(gid);
             if (info != null)
@@ -193,13 +193,13 @@ public class VipRewardItem : MonoBehaviour
                 itemName = App.Multilanguage.GetMutiText(info.nameId);
             }
         }
-        else if (DataSysUser.IsArtifactFragment(gid))
+        else if (((GlobalType)gid).IsArtifactFragment())
         {
             var info = App.CurGame.ConfigManager.GetArtifactFragmentConf(gid);
             int quality = 0;
             // A fragment's rarity follows whatever it builds, which is either a scroll or an
             // artifact.
-            if (DataSysUser.IsScorll(info.synthesisArtifactGid))
+            if (((GlobalType)info.synthesisArtifactGid).IsScroll())
             {
                 var scoreConfig = App.CurGame.ConfigManager.GetScrollConf(info.synthesisArtifactGid);
                 quality = scoreConfig.quality;
@@ -256,7 +256,7 @@ public class VipRewardItem : MonoBehaviour
             isBackGroundShow = true;
             rarity = 4;
         }
-        else if (gid == (int)GlobalType.RANK9)
+        else if (gid == (int)GlobalType.ArenaScore)
         {
             Icon.atlas = HighlordAtlas;
             Icon.spriteName = "icon_rank9";

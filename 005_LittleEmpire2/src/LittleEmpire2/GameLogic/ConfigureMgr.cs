@@ -586,7 +586,7 @@ namespace LittleEmpire2.GameLogic
         {
             // Heroes live in the (gid, upgrade) table, so star is used as the upgrade step.
             // Non-heroes ignore star and have one entry per gid.
-            if (DataSysUser.IsHero(gid))
+            if (((GlobalType)gid).IsHero())
                 return GetHeroConf(gid, star);
 
             if (this._warriorStarConfigDic.ContainsKey(gid))

@@ -69,7 +69,7 @@ namespace LittleEmpire2.Base.Algorithms
                 var initialNode = val[i];
 
                 // Foreach Influences
-                foreach (var node in initialNode.Value.ࢲ)
+                foreach (var node in initialNode.Value.Neighbours)
                 {
                     // Check has contains.
                     // 检查是否已经有此节点了，有则跳过发现

@@ -53,9 +53,9 @@ namespace LittleEmpire2.Base.InfiniteList
             {
                 return;
             }
-            // Visibility is rechecked only on frames where the populator's mScrollView.ࢡ.y is
+            // Visibility is rechecked only on frames where the populator's mScrollView.currentMomentum.y is
             // nonzero.
-            if (Mathf.Abs(itemPopulator.mScrollView.ࢡ.y) > 0)
+            if (Mathf.Abs(itemPopulator.mScrollView.currentMomentum.y) > 0)
             {
                 UpdateVisibility();
             }

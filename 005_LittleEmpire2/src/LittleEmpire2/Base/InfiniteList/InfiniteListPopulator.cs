@@ -108,7 +108,7 @@ namespace LittleEmpire2.Base.InfiniteList
             if (null != _grid)
             {
                 // Without a UIGrid child, _itemSize keeps its previous value (94 at first).
-                _itemSize = _grid.alu;
+                _itemSize = _grid.cellHeight;
             }
 
             SetParentPanelDirty();
@@ -255,7 +255,7 @@ namespace LittleEmpire2.Base.InfiniteList
             var item = t.GetComponent<InfiniteItemBehavior>();
             item.indexOfItem = dataIndex;
             item.itemPopulator = this;
-            item.mScrollView = mScrollView.foi;
+            item.mScrollView = mScrollView.panel;
             t.name = "item" + dataIndex;
             t.transform.localPosition = Vector3.zero;
             t.transform.localScale = Vector3.one;
@@ -466,7 +466,7 @@ namespace LittleEmpire2.Base.InfiniteList
             _itemIndexMap.Clear();
 
             // calculate how many items we need!!! It is obvious that the screen must display whole number of item even if we could have a partial view for an item.
-            _activeKeyOffsetRatio = mScrollView.foi.ࠌ.w / _itemSize;
+            _activeKeyOffsetRatio = mScrollView.panel.clipRange.w / _itemSize;
 
             _poolSize = (int)_activeKeyOffsetRatio + EXTRA_ROWS; // make sure we have 4 extra rows above and below.
 

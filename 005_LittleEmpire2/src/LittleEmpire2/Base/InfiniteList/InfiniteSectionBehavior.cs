@@ -39,7 +39,7 @@ namespace LittleEmpire2.Base.InfiniteList
 		
 		private void Update()
 		{
-			if (Mathf.Abs(listPopulator.mScrollView.ࢡ.y) > 0)
+			if (Mathf.Abs(listPopulator.mScrollView.currentMomentum.y) > 0)
 			{
 				CheckVisibilty();
 			}

@@ -6,7 +6,7 @@ using UnityEngine;
 namespace LittleEmpire2.Base.ResMgr
 {
 	/// <summary>
-	/// Loads assets from bundles, either directly or through one request queue per ࢰ value. Names
+	/// Loads assets from bundles, either directly or through one request queue per index value. Names
 	/// compare case-insensitively, so names that differ only in case share an entry.
 	/// </summary>
 	public class BundleMgr2
@@ -32,7 +32,7 @@ namespace LittleEmpire2.Base.ResMgr
 			}
 
 			/// <summary>
-			/// Walks back from the tail and inserts after the first listener whose ࢹ is at least
+			/// Walks back from the tail and inserts after the first listener whose startIndex is at least
 			/// the new one's, so equal values keep arrival order. The head is not an anchor while
 			/// its request runs. With no anchor, the listener goes last.
 			/// </summary>
@@ -43,7 +43,7 @@ namespace LittleEmpire2.Base.ResMgr
 				{
 					if (!((this.request != null) && (linkedListNode == this.listeners.First)))
 					{
-						if (linkedListNode.Value.ࢹ >= bundleListener.ࢹ)
+						if (linkedListNode.Value.startIndex >= bundleListener.startIndex)
 						{
 							this.listeners.AddAfter(linkedListNode, bundleListener);
 							return;
@@ -68,16 +68,16 @@ namespace LittleEmpire2.Base.ResMgr
 					// The head stays in the list. The loop below finds its asset, invokes it and
 					// removes it.
 					BundleListener value = this.listeners.First.Value;
-					this.host.loadedAssets.Add(value.bdt, this.request.asset);
+					this.host.loadedAssets.Add(value.file, this.request.asset);
 					this.request = null;
 				}
 				while (this.request == null && this.listeners.Count > 0)
 				{
 					BundleListener value = this.listeners.First.Value;
-					string assetName = value.bdt;
+					string assetName = value.file;
 					if (!this.host.loadedAssets.ContainsKey(assetName))
 					{
-						string bundleName = value.ࢆ;
+						string bundleName = value.WWWFileUrl;
 						if (!this.host.loadedBundles.ContainsKey(bundleName))
 						{
 							// pendingBundles lets each bundle be requested once across all queues
@@ -102,7 +102,7 @@ namespace LittleEmpire2.Base.ResMgr
 					}
 					else
 					{
-						value.bds.Invoke(assetName, this.host.loadedAssets[assetName]);
+						value.onBundleLoaded.Invoke(assetName, this.host.loadedAssets[assetName]);
 						this.listeners.RemoveFirst();
 					}
 				}
@@ -167,7 +167,7 @@ namespace LittleEmpire2.Base.ResMgr
 		/// <summary>
 		/// An asset already loaded is delivered at once. When bdu is false, the asset is loaded
 		/// synchronously or the listener waits for its bundle. Otherwise the listener is queued by
-		/// ࢰ.
+		/// index.
 		/// </summary>
 		internal void GetBundle(string filePath, BundleListener bundleListener)
 		{
@@ -181,13 +181,13 @@ namespace LittleEmpire2.Base.ResMgr
                 Logger.LogWarning("listener is null: ");
 				return;
 			}
-			string assetName = bundleListener.bdt;
+			string assetName = bundleListener.file;
 			if (this.loadedAssets.ContainsKey(assetName))
 			{
-				bundleListener.bds.Invoke(assetName, this.loadedAssets[assetName]);
+				bundleListener.onBundleLoaded.Invoke(assetName, this.loadedAssets[assetName]);
 				return;
 			}
-			bundleListener.ࢆ = filePath;
+			bundleListener.WWWFileUrl = filePath;
 			if (!bundleListener.bdu)
 			{
 				if (!this.loadedBundles.ContainsKey(filePath))
@@ -214,15 +214,15 @@ namespace LittleEmpire2.Base.ResMgr
 					AssetBundle assetBundle = this.loadedBundles[filePath];
 					UnityEngine.Object @object = assetBundle.Load(assetName);
 					this.loadedAssets.Add(assetName, @object);
-					bundleListener.bds.Invoke(assetName, @object);
+					bundleListener.onBundleLoaded.Invoke(assetName, @object);
 				}
 				return;
 			}
 			RequestQueue requestQueue;
-			this.requestQueues.TryGetValue(bundleListener.ࢰ, out requestQueue);
+			this.requestQueues.TryGetValue(bundleListener.index, out requestQueue);
 			if (requestQueue == null)
 			{
-				requestQueue = new RequestQueue(this, bundleListener.ࢰ);
+				requestQueue = new RequestQueue(this, bundleListener.index);
 				this.requestQueues.Add(requestQueue.priority, requestQueue);
 			}
 			requestQueue.Add(bundleListener);
@@ -281,7 +281,7 @@ namespace LittleEmpire2.Base.ResMgr
 					while (linkedListEnumerator.MoveNext())
 					{
 						BundleListener current = linkedListEnumerator.Current;
-						string assetName = current.bdt;
+						string assetName = current.file;
 						UnityEngine.Object @object;
 						// Reuses an asset a queue already loaded, because Add throws on a
 						// duplicate key.
@@ -291,7 +291,7 @@ namespace LittleEmpire2.Base.ResMgr
 							@object = assetBundle.Load(assetName);
 							this.loadedAssets.Add(assetName, @object);
 						}
-						current.bds.Invoke(assetName, @object);
+						current.onBundleLoaded.Invoke(assetName, @object);
 					}
 					this.waitingListeners.Remove(fileName);
 				}

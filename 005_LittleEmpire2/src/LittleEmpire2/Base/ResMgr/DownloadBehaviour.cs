@@ -137,7 +137,7 @@ namespace LittleEmpire2.Base.ResMgr
                 m_Progress = 1f;
                 if (m_Listener != null)
                 {
-                    m_Listener.onWWWFileLoaded(wwwFile);
+                    m_Listener.onFileLoaded(wwwFile);
                     // The listener is cleared so it fires at most once.
                     m_Listener = null;
                 }
@@ -386,7 +386,7 @@ namespace LittleEmpire2.Base.ResMgr
 
         public void AddTask(ChecksumData cd, WWWListener listener, bool useCache, bool noCache)
         {
-            uint batch = cd.batch;
+            uint batch = cd.priority;
             DownloadQueue task;
 
             // A batch number that already exists reuses its queue. A new one goes before the first
@@ -414,7 +414,7 @@ namespace LittleEmpire2.Base.ResMgr
                     tasksList.AddLast(task);
                 }
             }
-            task.AddTask(listener, cd.WWWFile, useCache, noCache);
+            task.AddTask(listener, cd.name, useCache, noCache);
             ++totalTaskCount;
             // Turns Update back on after it disabled itself.
             enabled = true;
@@ -519,6 +519,8 @@ namespace LittleEmpire2.Base.ResMgr
         }
 
         public bool isSaveBundle = true;
+        // Set for an asset loaded asynchronously through the request queue of its index.
+        public bool bdu;
 
         public void Require(WWWListener.OnWWWFileLoaded onLoaded)
         {

@@ -78,7 +78,7 @@ namespace LittleEmpire2.Base.ResMgr
         /// <summary>
         /// Hands the asset of the bundle to the listener, at once when it is loaded already.
         /// </summary>
-        public void GetAsset(string assetName, string bundleName, ResListener listener, bool async, WWWDownloaderPriority priority, int order)
+        public void GetAsset(string assetName, string bundleName, ResListener listener, bool async = false, WWWDownloaderPriority priority = WWWDownloaderPriority.eDefault, int order = 0)
         {
             BundleListener bundleListener = new BundleListener();
             bundleListener.file = assetName;

@@ -49,7 +49,7 @@ namespace LittleEmpire2.GameLogic.Conf
             else
             {
                 instanceConfig = new InstanceConfig();
-                instanceConfig.InstanceId = conf.instanceId;
+                instanceConfig.instanceId = conf.instanceId;
                 m_instances[conf.instanceId] = instanceConfig;
             }
             // A repeated level id replaces the earlier entry in m_levels.
@@ -64,7 +64,7 @@ namespace LittleEmpire2.GameLogic.Conf
         {
             if (m_instances.ContainsKey(instanceId))
             {
-                var levelCfgs = m_instances[instanceId].levelConfigs;
+                var levelCfgs = m_instances[instanceId].levelDict;
                 // Sums XingShu over every level of the instance; an instance with no levels yields
                 // 0.
                 return levelCfgs.Select(x => x.Value.XingShu).Aggregate(0, (i, j) => i + j);
@@ -73,7 +73,7 @@ namespace LittleEmpire2.GameLogic.Conf
         }
         public int GetInstanceLevelCount(int instanceId)
         {
-            return m_instances.ContainsKey(instanceId) ? m_instances[instanceId].levelConfigs.Count : 0;
+            return m_instances.ContainsKey(instanceId) ? m_instances[instanceId].levelDict.Count : 0;
         }
 
         public InstanceLevelConfig GetNextLevelConfig(InstanceLevelConfig cfg)

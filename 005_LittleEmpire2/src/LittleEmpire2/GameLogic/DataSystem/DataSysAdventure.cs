@@ -66,7 +66,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 // so a real id of 0 can never be stored here.
                 if (lastLevelId == 0)
                 {
-                    lastLevelId = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(0).levelId;
+                    lastLevelId = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(0).firstLevelId;
                 }
 
                 return lastLevelId;
@@ -83,7 +83,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             {
                 if (lastEliteLevelId == 0)
                 {
-                    lastEliteLevelId = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(0).levelId;
+                    lastEliteLevelId = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(0).firstLevelId;
                 }
 
                 return lastEliteLevelId;
@@ -166,7 +166,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             // allows.
             return Mathf.Min(
                 App.CurGame.ConfigManager.PbConf.globalConf.sweepDefaultCount,
-                App.CurGame.ConfigManager.InstanceConfig.GetInstanceLevelConfig(levelId).startCount - GetLevelCount(levelId));
+                App.CurGame.ConfigManager.InstanceConfig.GetInstanceLevelConfig(levelId).PlayCount - GetLevelCount(levelId));
         }
 
         public int GetLevelResetCount(int levelId)
@@ -246,7 +246,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             for (int i = 1; i < App.CurGame.ConfigManager.InstanceConfig.GetInstanceCount(); ++i)
             {
                 var instanceConfig = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(i);
-                if (instanceConfig.levelId > lastLevel
+                if (instanceConfig.firstLevelId > lastLevel
                     || instanceConfig.Level > foo1.MainUser.level)
                 {
                     ret = i;
@@ -321,7 +321,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 return 0;
             }
             // Aggregate without a seed throws on an instance with no levels.
-            return instance.levelConf.Values.Select(item => GetLevelRank(item.levelId)).Aggregate((a, b) => a + b);
+            return instance.levelDict.Values.Select(item => GetLevelRank(item.Id)).Aggregate((a, b) => a + b);
         }
 
         private void DumpIntList(List<int> intList, string title)

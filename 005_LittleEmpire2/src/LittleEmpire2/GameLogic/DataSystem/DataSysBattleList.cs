@@ -51,26 +51,26 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			pbviewHero.id = DataSysBattleList.s_HeroID_cnt++;
 			pbviewHero.gid = info.baseInfo.gid;
 			pbviewHero.star = info.baseInfo.star;
-			pbviewHero.level = info.HeroLevel;
+			pbviewHero.level = info.level;
 			pbviewHero.heroState = 1;
 			pbviewHero.pos = pos;
 			pbviewHero.decorationLeftId = 0L;
-			// equipGids is flat pairs of gid then level, e.g. {501, 3, 702, 1} gives two equips;
+			// Equips is flat pairs of gid then level, e.g. {501, 3, 702, 1} gives two equips;
 			// an odd length would read past the end.
-			for (int i = 0; i < info.equipGids.Length; i += 2)
+			for (int i = 0; i < info.Equips.Length; i += 2)
 			{
 				PBViewEquip pbviewEquip = new PBViewEquip();
 				pbviewEquip.id = DataSysBattleList.s_EquipID_cnt++;
-				pbviewEquip.gid = info.equipGids[i];
-				pbviewEquip.level = info.equipGids[i + 1];
+				pbviewEquip.gid = info.Equips[i];
+				pbviewEquip.level = info.Equips[i + 1];
 				pbviewEquip.heroId = pbviewHero.id;
 				int num = 0;
-				// equipGems is flat triples starting with the equip gid and then the gem gid.
+				// Gems is flat triples starting with the equip gid and then the gem gid.
 				// Matching gems fill slots 0 to 3 in the order found, and any fifth or later match
 				// is dropped. Two equips with the same gid would both get the same gems.
-				for (int j = 0; j < info.equipGems.Length; j += 3)
+				for (int j = 0; j < info.Gems.Length; j += 3)
 				{
-					if (info.equipGems[j] == pbviewEquip.gid)
+					if (info.Gems[j] == pbviewEquip.gid)
 					{
 						if (num != 0)
 						{
@@ -80,22 +80,22 @@ namespace LittleEmpire2.GameLogic.DataSystem
 								{
 									if (num == 3)
 									{
-										pbviewEquip.slot3Gid = info.equipGems[j + 1];
+										pbviewEquip.slot3Gid = info.Gems[j + 1];
 									}
 								}
 								else
 								{
-									pbviewEquip.slot2Gid = info.equipGems[j + 1];
+									pbviewEquip.slot2Gid = info.Gems[j + 1];
 								}
 							}
 							else
 							{
-								pbviewEquip.slot1Gid = info.equipGems[j + 1];
+								pbviewEquip.slot1Gid = info.Gems[j + 1];
 							}
 						}
 						else
 						{
-							pbviewEquip.slot0Gid = info.equipGems[j + 1];
+							pbviewEquip.slot0Gid = info.Gems[j + 1];
 						}
 						num++;
 					}
@@ -131,14 +131,14 @@ namespace LittleEmpire2.GameLogic.DataSystem
 					}
 				}
 			}
-			// artifactGid holds pairs of gid then level. The hero keeps only the id of the last
+			// Artifacts holds pairs of gid then level. The hero keeps only the id of the last
 			// artifact, while every artifact is still added to listArt.
-			for (int k = 0; k < info.artifactGid.Length; k += 2)
+			for (int k = 0; k < info.Artifacts.Length; k += 2)
 			{
 				PBViewHeroArtifact pbviewHeroArtifact = new PBViewHeroArtifact();
 				pbviewHeroArtifact.id = DataSysBattleList.s_ArtID_cnt++;
-				pbviewHeroArtifact.gid = info.artifactGid[k];
-				pbviewHeroArtifact.level = info.artifactGid[k + 1];
+				pbviewHeroArtifact.gid = info.Artifacts[k];
+				pbviewHeroArtifact.level = info.Artifacts[k + 1];
 				pbviewHeroArtifact.heroId = pbviewHero.id;
 				listArt.Add(pbviewHeroArtifact);
 				pbviewHero.artifactId = pbviewHeroArtifact.id;
@@ -294,7 +294,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			}
 			// Equips are read in the order weapon, armet, left decoration, right decoration,
 			// cloth. This order is not the type order used when the arrays were first built, so a
-			// round trip reorders equipGids.
+			// round trip reorders Equips.
 			if (ht.weaponId != 0L)
 			{
 				// GetEquip here is DataSysItem's lookup, not the static one below, so these ids
@@ -516,10 +516,10 @@ namespace LittleEmpire2.GameLogic.DataSystem
 				list2.Add(artifactByID.gid);
 				list2.Add(artifactByID.level);
 			}
-			heroInfo.skillData = list4.ToArray();
-			heroInfo.equipGids = list.ToArray();
-			heroInfo.artifactGid = list2.ToArray();
-			heroInfo.equipGems = list3.ToArray();
+			heroInfo.Spells = list4.ToArray();
+			heroInfo.Equips = list.ToArray();
+			heroInfo.Artifacts = list2.ToArray();
+			heroInfo.Gems = list3.ToArray();
 			return heroInfo;
 		}
 

@@ -91,7 +91,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
 		public bool IsHeroData()
 		{
-			return DataSysUser.IsHero(this.gId);
+			return ((GlobalType)this.gId).IsHero();
 		}
 
 		public int gId;

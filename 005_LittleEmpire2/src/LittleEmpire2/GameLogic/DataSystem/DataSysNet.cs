@@ -45,11 +45,11 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 return;
             }
 
-            if (App.CurGame.GameStateMgr.CurrentGameState is LittleEmpire2.GameLogic.GameState.LoginState)
+            if (App.CurGame.GameStateMgr.CurrentState is LittleEmpire2.GameLogic.GameState.LoginState)
             {
                 return;
             }
-            if (App.CurGame.GameStateMgr.CurrentGameState is LittleEmpire2.GameLogic.GameState.Battle3DState)
+            if (App.CurGame.GameStateMgr.CurrentState is LittleEmpire2.GameLogic.GameState.Battle3DState)
             {
                 return;
             }

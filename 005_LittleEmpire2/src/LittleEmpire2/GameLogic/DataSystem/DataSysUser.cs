@@ -334,24 +334,9 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
         #region gid kinds
 
-        public static bool IsSoul(int gid)
-        {
-            return ((GlobalType)gid).IsHeroSoul();
-        }
-
-        public static bool IsScorll(int gid)
-        {
-            return ((GlobalType)gid).IsScroll();
-        }
-
         public static bool IsWarrior(int gid)
         {
             return ((GlobalType)gid).IsHero() || ((GlobalType)gid).IsSoldier();
-        }
-
-        public static bool IsGemFrag(int gid)
-        {
-            return ((GlobalType)gid).IsGemFragment();
         }
 
         /// <summary>

@@ -44,7 +44,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
         public static string ms_cachedString;
 
-        public static UserLoginState ms_UserLoginState = UserLoginState.INIT;
+        public static UserLoginState ms_UserLoginState = UserLoginState.eNull;
 
         //config
         private int m_gameConfigVersionID = -1;
@@ -351,25 +351,25 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 return false;
             }
 
-            List<LittleEmpire2.GameLogic.Storage.Data.Account.v0.LocalAccountInfoItem.LocalAccItem> datas = LittleEmpire2.GameLogic.Storage.Data.Account.v0.LocalAccountInfoItem.Instance.m_items;
+            List<LittleEmpire2.GameLogic.Storage.Data.Account.v0.LocalAccountInfoItem.LocalAccItem> datas = LittleEmpire2.GameLogic.Storage.Data.Account.v0.LocalAccountInfoItem.Instance.UserAccounts;
             foreach (LittleEmpire2.GameLogic.Storage.Data.Account.v0.LocalAccountInfoItem.LocalAccItem accData in datas)
             {
                 protobuf::view.PBViewUserAccount account = new protobuf::view.PBViewUserAccount();
-                account.id = accData.m_account;
-                account.email = accData.m_mail;
-                account.password = accData.m_pswd;
-                account.reg_finished = accData.m_finishedRegister;
-                account.lastServerId = accData.m_lastServerId;
-                account.lastServerName = accData.m_lastServerName;
-                account.lastUserName = accData.m_lastUserName;
-                account.deviceId = accData.m_machineCode;
-                account.channelName = accData.m_channelName;
-                account.channelUserId = accData.m_channelUserId;
-                account.deviceModel = accData.m_deviceModel;
+                account.id = accData.Id;
+                account.email = accData.Email;
+                account.password = accData.Password;
+                account.reg_finished = accData.RegFinished;
+                account.lastServerId = accData.LastServerId;
+                account.lastServerName = accData.LastServerName;
+                account.lastUserName = accData.LastUserName;
+                account.deviceId = accData.DeviceId;
+                account.channelName = accData.ChannelName;
+                account.channelUserId = accData.ChannelUserId;
+                account.deviceModel = accData.DeviceModel;
 
-                if (m_localAcctountInfoList.ContainsKey(accData.m_account))
+                if (m_localAcctountInfoList.ContainsKey(accData.Id))
                 {
-                    m_localAcctountInfoList[accData.m_account] = account;
+                    m_localAcctountInfoList[accData.Id] = account;
                 }
                 else
                 {

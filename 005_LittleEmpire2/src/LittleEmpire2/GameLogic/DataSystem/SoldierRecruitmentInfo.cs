@@ -25,6 +25,18 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public int techPoint;      //每招募一个技能兵，获得积分
         public int soldierBonusExp;//招募单个士兵的奖励经验
 
+        // One soldier type a building recruits, as DataSysSoldierRecruitment fills it.
+        public int ProductionId;
+        public int ProductionLevel;
+        public int CostGold;
+        public int UseTime;
+        public int SoldierCount;
+        public int Population;
+        public string Name;
+        public int ShowId;
+        public bool IsLocked;
+        public int UnlockBuildingLevel;
+
         public SoldierRecruitmentInfo()
         { 
             

@@ -14,7 +14,7 @@ namespace LittleEmpire2.GameLogic.GameEvent
 
         Queue<Event> mEventQueue = new Queue<Event>();
         /// <summary>
-        /// Events with a positive Delay wait here until their countdown reaches zero, then move to
+        /// Events with a positive Duration wait here until their countdown reaches zero, then move to
         /// the main queue.
         /// </summary>
         VALRORIO.Utils.CompactArray<Event> mDelayedEvents = new VALRORIO.Utils.CompactArray<Event>();
@@ -22,10 +22,10 @@ namespace LittleEmpire2.GameLogic.GameEvent
 
         public EventMgr()
         {
-            RegisterHandler(AutoRunEvent.ID, delegate(Event e)
+            RegisterHandler(AutoRunEvent.Name, delegate(Event e)
             {
                 var autoRunEvent = e as AutoRunEvent;
-                autoRunEvent.func();
+                autoRunEvent.Handler();
             });
         }
 
@@ -64,18 +64,18 @@ namespace LittleEmpire2.GameLogic.GameEvent
 
         public bool IsEventExist(Event e)
         {
-            return mHandlerDictionary.ContainsKey(e.EventID);
+            return mHandlerDictionary.ContainsKey(e.Name);
         }
 
         public void SendEvent(Event e)
         {
             // The handler check happens at send time, so an event sent before any handler
             // registers is lost rather than held.
-            if(e == null || !mHandlerDictionary.ContainsKey(e.EventID))
+            if(e == null || !mHandlerDictionary.ContainsKey(e.Name))
                 return;
 
-            // Delay is in seconds and is counted down with Time.deltaTime in Update.
-            if(e.Delay > 0)
+            // Duration is in seconds and is counted down with Time.deltaTime in Update.
+            if(e.Duration > 0)
                 mDelayedEvents.Add(e);
             else
                 mEventQueue.Enqueue(e);
@@ -83,10 +83,10 @@ namespace LittleEmpire2.GameLogic.GameEvent
 
         public void HandleEvent(Event e)
         {
-            if(e == null || !mHandlerDictionary.ContainsKey(e.EventID))
+            if(e == null || !mHandlerDictionary.ContainsKey(e.Name))
                 return;
 
-            mHandlerDictionary[e.EventID](e);
+            mHandlerDictionary[e.Name](e);
         }
 
         public void Update()
@@ -108,10 +108,10 @@ namespace LittleEmpire2.GameLogic.GameEvent
                 for(int i = 0; i < count; ++i)
                 {
                     Event e = mDelayedEvents.Get(i);
-                    // Delay is counted down in place on the event object, so resending the same
+                    // Duration is counted down in place on the event object, so resending the same
                     // instance starts from its remaining delay.
-                    e.Delay -= UnityEngine.Time.deltaTime;
-                    if(e.Delay <= 0.0f)
+                    e.Duration -= UnityEngine.Time.deltaTime;
+                    if(e.Duration <= 0.0f)
                     {
                         // A delayed event that expires is queued here but handled on the next
                         // Update, one frame after its delay runs out.

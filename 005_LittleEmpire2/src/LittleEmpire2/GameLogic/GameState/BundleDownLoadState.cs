@@ -281,7 +281,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             // Sets s_IsStart after an auto-run delay of 2.
             AutoRunEvent ae = new AutoRunEvent(m_AutoRunHandler);
-            ae.m_AutoRunDelay = 2;
+            ae.Duration = 2;
             App.CurGame.EventMgr.SendEvent( ae );
         }
 

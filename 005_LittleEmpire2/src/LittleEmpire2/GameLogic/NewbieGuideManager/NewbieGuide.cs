@@ -549,7 +549,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             mCamera = null;
             LittleEmpire2.GameLogic.GameEvent.AutoRunEvent.HandlerDelegate handler = new LittleEmpire2.GameLogic.GameEvent.AutoRunEvent.HandlerDelegate(EnableColliders);
             LittleEmpire2.GameLogic.GameEvent.AutoRunEvent ev = new LittleEmpire2.GameLogic.GameEvent.AutoRunEvent(handler);
-            ev.mDelayRunTime = 0.3f;
+            ev.Duration = 0.3f;
             App.CurGame.EventMgr.SendEvent(ev);
         }
         private void EnableColliders()

@@ -145,22 +145,22 @@ namespace LittleEmpire2.GameLogic.UI
                     {
                         rewardExpResult.Add(resultItem);
                     }
-                    else if (DataSysUser.IsSoul(resultItem.m_nRewardType))
+                    else if (((GlobalType)resultItem.m_nRewardType).IsHeroSoul())
                     {
                         resultItem.m_nQualityOrEnchantLevel = App.CurGame.ConfigManager.GetSoulConf(resultItem.m_nRewardType).quality;
                         rewardSoulResult.Add(resultItem);
                     }
-                    else if (DataSysUser.IsArtifact(resultItem.m_nRewardType))
+                    else if (((GlobalType)resultItem.m_nRewardType).IsArtifact())
                     {
                         resultItem.m_nQualityOrEnchantLevel = App.CurGame.ConfigManager.GetArtifactConf(resultItem.m_nRewardType).quality;
                         rewardArtifactResult.Add(resultItem);
                     }
-                    else if (DataSysUser.IsArtifactFragment(resultItem.m_nRewardType))
+                    else if (((GlobalType)resultItem.m_nRewardType).IsArtifactFragment())
                     {
                         // A fragment takes the quality of what it builds, which may be a scroll or
                         // an artifact, so the lookup differs by target.
                         int artifactType = App.CurGame.ConfigManager.GetArtifactFragmentConf(resultItem.m_nRewardType).synthesisArtifactGid;
-                        if (DataSysUser.IsScorll(artifactType))
+                        if (((GlobalType)artifactType).IsScroll())
                         {
                             resultItem.m_nQualityOrEnchantLevel = App.CurGame.ConfigManager.GetScrollConf(artifactType).quality;
                         }
@@ -170,12 +170,12 @@ namespace LittleEmpire2.GameLogic.UI
                         }
                         rewardArtifactFragmentResult.Add(resultItem);
                     }
-                    else if (DataSysUser.IsEquip(resultItem.m_nRewardType))
+                    else if (((GlobalType)resultItem.m_nRewardType).IsEquip())
                     {
                         resultItem.m_nQualityOrEnchantLevel = App.CurGame.ConfigManager.GetEquipConf(resultItem.m_nRewardType).quality;
                         rewardEquipResult.Add(resultItem);
                     }
-                    else if (DataSysUser.IsGem(resultItem.m_nRewardType))
+                    else if (((GlobalType)resultItem.m_nRewardType).IsGem())
                     {
                         // For gems the third triple value is used directly as the sort key.
                         resultItem.m_nQualityOrEnchantLevel = resultItem.m_lBurningWidth;

@@ -53,27 +53,27 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
         /// </summary>
         public static int GetPriority(this PBViewReward reward)
         {
-            if (DataSysUser.IsEquip(reward.type))
+            if (((GlobalType)reward.type).IsEquip())
             {
                 return 2;
             }
-            if (DataSysUser.IsGem(reward.type))
+            if (((GlobalType)reward.type).IsGem())
             {
                 return 1;
             }
-            if (DataSysUser.IsHero(reward.type))
+            if (((GlobalType)reward.type).IsHero())
             {
                 return 6;
             }
-            if (DataSysUser.IsSoul(reward.type))
+            if (((GlobalType)reward.type).IsHeroSoul())
             {
                 return 5;
             }
-            if (DataSysUser.IsArtifact(reward.type))
+            if (((GlobalType)reward.type).IsArtifact())
             {
                 return 4;
             }
-            if (DataSysUser.IsArtifactFragment(reward.type))
+            if (((GlobalType)reward.type).IsArtifactFragment())
             {
                 return 3;
             }
@@ -87,36 +87,36 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
         /// </summary>
         public static int GetQuality(this PBViewReward reward)
         {
-            if (DataSysUser.IsEquip(reward.type))
+            if (((GlobalType)reward.type).IsEquip())
             {
                 PBEquipConf conf = App.CurGame.ConfigManager.GetEquipConf(reward.type);
                 return conf.quality;
             }
-            if (DataSysUser.IsGem(reward.type))
+            if (((GlobalType)reward.type).IsGem())
             {
                 PBGemConf conf2 = App.CurGame.ConfigManager.GetGemConf(reward.type);
                 return conf2.quality;
             }
-            if (DataSysUser.IsHero(reward.type))
+            if (((GlobalType)reward.type).IsHero())
             {
                 PBWarriorConf conf3 = App.CurGame.ConfigManager.GetHeroConf(reward.type, 0);
                 return conf3.hero.quality;
             }
-            if (DataSysUser.IsSoul(reward.type))
+            if (((GlobalType)reward.type).IsHeroSoul())
             {
                 PBSoulFragmentConf conf4 = App.CurGame.ConfigManager.GetSoulConf(reward.type);
                 PBWarriorConf conf5 = App.CurGame.ConfigManager.GetHeroConf(conf4.recruitHeroId, 0);
                 return conf5.hero.quality;
             }
-            if (DataSysUser.IsArtifact(reward.type))
+            if (((GlobalType)reward.type).IsArtifact())
             {
                 PBArtifactConf conf6 = App.CurGame.ConfigManager.GetArtifactConf(reward.type);
                 return conf6.quality;
             }
-            if (DataSysUser.IsArtifactFragment(reward.type))
+            if (((GlobalType)reward.type).IsArtifactFragment())
             {
                 PBArtifactFragmentConf conf7 = App.CurGame.ConfigManager.GetArtifactFragmentConf(reward.type);
-                if (DataSysUser.IsScorll(conf7.synthesisArtifactGid))
+                if (((GlobalType)conf7.synthesisArtifactGid).IsScroll())
                 {
                     PBScrollConf conf8 = App.CurGame.ConfigManager.GetScrollConf(conf7.synthesisArtifactGid);
                     return conf8.quality;

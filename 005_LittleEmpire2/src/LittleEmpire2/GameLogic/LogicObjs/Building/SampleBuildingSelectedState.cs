@@ -175,7 +175,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         /// </summary>
         public void ToTranslateOperation()
         {
-            BuildingState buildingState = App.CurGame.GameStateMgr.CurState as BuildingState;
+            BuildingState buildingState = App.CurGame.GameStateMgr.CurrentState as BuildingState;
             buildingState.Mode = BuildingState.BuildingMode.translate;
             buildingState.StoreAllBuildingPos();
             buildingState.ShowAllBuildingsGrounds();

@@ -618,7 +618,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             // Order matters here. Souls are checked first, and artifact fragments are handled
             // before the generic item branch, which also names IsArtifactFragment and so never
             // receives them.
-            if (DataSysUser.IsSoul(itemGid))
+            if (((GlobalType)itemGid).IsHeroSoul())
             {
                 ItemInteractionUIFrame.ࢌ.ShowItemInteractionUIFrame(itemGid, level, readOnly);
             }
@@ -672,7 +672,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                     infoFrame.ࣇ = true;
                 }
             }
-            else if (DataSysUser.IsEquip(itemGid) || ((GlobalType)itemGid).IsEquipFragment())
+            else if (((GlobalType)itemGid).IsEquip() || ((GlobalType)itemGid).IsEquipFragment())
             {
                 ShowEquipTipsDialog(itemGid);
             }
@@ -721,7 +721,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             var desc = string.Empty;
             // The branch order sets which check claims a gid first. Reordering it can change which
             // conf is read for that gid.
-            if (DataSysUser.IsEquip(reward.type))
+            if (((GlobalType)reward.type).IsEquip())
             {
                 var equipConf = App.CurGame.ConfigManager.GetEquipConf(reward.type);
                 frame.ࣁ = GetSpriteNameByQuality(equipConf.quality);
@@ -746,7 +746,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                     fragmentMark.SetActive(true);
                 }
             }
-            else if (DataSysUser.IsGem(reward.type))
+            else if (((GlobalType)reward.type).IsGem())
             {
                 var gemConf = App.CurGame.ConfigManager.GetGemConf(reward.type);
                 frame.ࣁ = GetSpriteNameByQuality(gemConf.quality);
@@ -756,7 +756,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                 name = App.Multilanguage.GetMutiText(gemConf.nameId);
                 desc = App.Multilanguage.GetMutiText(gemConf.description);
             }
-            else if (DataSysUser.IsGemFrag(reward.type))
+            else if (((GlobalType)reward.type).IsGemFragment())
             {
                 var gemFragmentConf = App.CurGame.ConfigManager.GetGemFragmentConf(reward.type);
                 var fragmentGemConf = App.CurGame.ConfigManager.GetGemConf(gemFragmentConf.gemGid);
@@ -781,7 +781,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                 name = App.Multilanguage.GetMutiText(itemConf.nameId);
                 desc = App.Multilanguage.GetMutiText(itemConf.descId);
             }
-            else if (DataSysUser.IsSoul(reward.type))
+            else if (((GlobalType)reward.type).IsHeroSoul())
             {
                 var soulConf = App.CurGame.ConfigManager.GetSoulConf(reward.type);
                 var soulHeroConf = App.CurGame.ConfigManager.GetHeroConf(soulConf.recruitHeroId, 0);
@@ -817,7 +817,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                 icon.ࡑ = heroAtlas;
                 name = App.Multilanguage.GetMutiText(warriorConf.nameId);
             }
-            else if (DataSysUser.IsArtifact(reward.type))
+            else if (((GlobalType)reward.type).IsArtifact())
             {
                 var artifactConf = App.CurGame.ConfigManager.GetArtifactConf(reward.type);
                 frame.ࣁ = GetSpriteNameByQuality(artifactConf.quality);
@@ -841,13 +841,13 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                 name = App.Multilanguage.GetMutiText(scrollConf.nameId);
                 desc = App.Multilanguage.GetMutiText(scrollConf.info);
             }
-            else if (DataSysUser.IsArtifactFragment(reward.type))
+            else if (((GlobalType)reward.type).IsArtifactFragment())
             {
                 var artifactFragmentConf = App.CurGame.ConfigManager.GetArtifactFragmentConf(reward.type);
                 var quality = 0;
                 // Only fragments that form an artifact show the fragment mark. Scroll fragments
                 // show only the artifact mark.
-                if (DataSysUser.IsScorll(artifactFragmentConf.synthesisArtifactGid))
+                if (((GlobalType)artifactFragmentConf.synthesisArtifactGid).IsScroll())
                 {
                     var targetScrollConf = App.CurGame.ConfigManager.GetScrollConf(artifactFragmentConf.synthesisArtifactGid);
                     quality = targetScrollConf.quality;

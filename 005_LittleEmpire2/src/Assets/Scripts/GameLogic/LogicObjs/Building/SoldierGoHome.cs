@@ -104,7 +104,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
             int count = harvestEvent.Count;
             long userId = harvestEvent.UserId;
             // 英雄和普通士兵从不同类型的建筑出发。
-            int buildingType = DataSysUser.IsHero(soldierType) ? 10000014 : 10000001;
+            int buildingType = ((GlobalType)soldierType).IsHero() ? 10000014 : 10000001;
             this.StartCoroutine(this.DelayCoroutine(soldierType, count, userId, buildingType));
         }
 

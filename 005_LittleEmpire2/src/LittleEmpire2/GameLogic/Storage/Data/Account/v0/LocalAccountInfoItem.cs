@@ -25,7 +25,7 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Account.v0
                 if (_instance == null)
                 {
                     _instance = new LocalAccountInfoItem();
-                    string filePath = StorageConfig.Instance.AccountsFilePath;
+                    string filePath = StorageConfig.Instance.CurrentUserRecordPath;
                     if (!System.IO.File.Exists(filePath))
                         _instance = new LocalAccountInfoItem();
                     else if (!_instance.FromJson(filePath))
@@ -33,7 +33,7 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Account.v0
                     if (_instance == null)
                     {
                         _instance = new LocalAccountInfoItem();
-                        Logger.Log("new local account info at path:" + StorageConfig.Instance.AccountsFilePath);
+                        Logger.Log("new local account info at path:" + StorageConfig.Instance.CurrentUserRecordPath);
                     }
                 }
 
@@ -87,7 +87,7 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Account.v0
                 userItem.DeviceModel = uInfo.deviceModel;
                 UserAccountList.Add(userItem);
             }
-            Assets.Scripts.Base.Util.JSONUtils.Save(UserAccountList, StorageConfig.Instance.AccountsFilePath);
+            Assets.Scripts.Base.Util.JSONUtils.Save(UserAccountList, StorageConfig.Instance.CurrentUserRecordPath);
         }
 
         [StructLayout(LayoutKind.Sequential)]

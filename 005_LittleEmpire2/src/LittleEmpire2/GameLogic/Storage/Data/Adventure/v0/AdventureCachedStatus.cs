@@ -30,7 +30,7 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Adventure.v0
                 // reads reuse this one instance.
                 if (AdventureCachedStatus.instance_ == null)
                 {
-                    string filepath = StorageConfig.Instance.AdventureSelectedLevelFilePath;
+                    string filepath = StorageConfig.Instance.AdventureStatusCachePath;
                     AdventureCachedStatus.instance_ = File.Exists(filepath)
                         ? VersionedLoader.LoadVersionedObjectFromPath<AdventureCachedStatus>(filepath)
                         : new AdventureCachedStatus();
@@ -77,7 +77,7 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Adventure.v0
             // Every change writes the whole map to disk at once, so a caller setting many
             // adventures pays one file write per call.
             this.AdventureIDMapToLevelID[adventureID] = levelID;
-            VersionedLoader.StoreVersionedObjectToPath(this, StorageConfig.Instance.AdventureSelectedLevelFilePath);
+            VersionedLoader.StoreVersionedObjectToPath(this, StorageConfig.Instance.AdventureStatusCachePath);
         }
 
         /// <summary>
