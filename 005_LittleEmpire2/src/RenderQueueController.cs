@@ -11,8 +11,8 @@ public class RenderQueueController : MonoBehaviour
     {
         foreach (Renderer r in GetComponentsInChildren<Renderer>())
         {
-            foreach (Material m in r.materials)
-                m.renderQueue = RenderQueue;
+            if (r.material != null)
+                r.material.renderQueue = RenderQueue;
         }
     }
 }

@@ -214,9 +214,9 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			if (isYes)
 			{
-                if (LittleEmpire2.GameLogic.DataSystem.DataSysNet.instance.LastRequest != null)
+                if (LittleEmpire2.GameLogic.DataSystem.DataSysNet.instance.httpMsg != null)
 				{
-                    App.Http.Request(LittleEmpire2.GameLogic.DataSystem.DataSysNet.instance.LastRequest);
+                    App.Http.Request(LittleEmpire2.GameLogic.DataSystem.DataSysNet.instance.httpMsg);
 				}
                 // Set even when there is no stored request to resend.
                 App.CurGame.GameStateMgr.retryAgin = true;
@@ -227,7 +227,7 @@ namespace LittleEmpire2.GameLogic.UI
 				{
 					// During bundle download the last request is resent on "no" as well, instead
 					// of returning to login.
-					App.Http.Request(LittleEmpire2.GameLogic.DataSystem.DataSysNet.instance.LastRequest);
+					App.Http.Request(LittleEmpire2.GameLogic.DataSystem.DataSysNet.instance.httpMsg);
 					return;
 				}
 				if (!(App.CurGame.GameStateMgr.CurrentState is LittleEmpire2.GameLogic.GameState.LoginState))
