@@ -64,10 +64,10 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         private void OnUIRemoveBtn(GUIMsg a)
         {
             App.CurGame.GUIFrameMgr.Active(499);
-            CommonDialogFrame.Instance.content = App.Multilanguage.GetMutiText("text_621");
-            CommonDialogFrame.Instance.titleString = App.Multilanguage.GetMutiText("text_13");
-            CommonDialogFrame.Instance.hasCancel = true;
-            CommonDialogFrame.Instance.OnDialogConfirm += OnConfirmRemoval;
+            CommonDialogFrame.m_Instance.m_ConfirmDialogStr = App.Multilanguage.GetMutiText("text_621");
+            CommonDialogFrame.m_Instance.label3Str = App.Multilanguage.GetMutiText("text_13");
+            CommonDialogFrame.m_Instance.cancelBtnShowed = true;
+            CommonDialogFrame.m_Instance.OnDialogConfirm += OnConfirmRemoval;
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                         // ReceiveRewardFrame; rewardList must be set before Active so the frame
                         // shows it.
                         var frame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.RECEIVE_REWARD_FRAME);
-                        frame.rewardList = mailItem.attachments.Select(q=>q.ToViewReward()).ToList();
+                        frame.rewardViews = mailItem.attachments.Select(q=>q.ToViewReward()).ToList();
                         App.CurGame.GUIFrameMgr.Active(GUIFrameID.RECEIVE_REWARD_FRAME);
                         App.Sound.Play(AudioResources.reward);
                     }
