@@ -5,8 +5,20 @@ using UnityEngine;
 
 namespace LittleEmpire2.Base.ResMgr
 {
+	/// <summary>
+	/// Bundles up to High are required before the game goes on.
+	/// </summary>
+	public enum BundlePriority
+	{
+		High
+	}
+
 	public class BundleChecksumMgr
 	{
+		// The basic and priority checksum lists the check-version reply hands on.
+		public static string s_basicText;
+		public static string s_priorityText;
+
 		public BundleChecksumMgr()
 		{
 		}

@@ -384,7 +384,7 @@ namespace LittleEmpire2.Base.ResMgr
             totalTaskCount = 0;
         }
 
-        public void AddTask(ChecksumData cd, WWWListener listener, bool useCache, bool noCache)
+        public void AddTask(ChecksumData cd, WWWListener listener, bool useCache = true, bool noCache = false)
         {
             uint batch = cd.priority;
             DownloadQueue task;

@@ -17,6 +17,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
 	public class DataSysFact
 	{
 		public static bool isEquipGemAllQuenched;
+		// Set once the player is logged in.
+		public static bool s_isLogin;
 
 		public static void Build(DataSysMgr mgr)
 		{

@@ -56,7 +56,7 @@ namespace LittleEmpire2.GameLogic.GameState
             App.CurGame.GUIFrameMgr.Active(GUIFrameID.BUNDLE_DOWNLOAD_FRAME);
 
             // initialize sdk
-            ChannelDockingManager.GetInstance().InitChannelSDK();
+            ChannelDockingManager.Instance.InitChannelSDK();
 
             Http_Login_Sender.SendPBCheckVersionMessage();
         }
@@ -123,9 +123,8 @@ namespace LittleEmpire2.GameLogic.GameState
             }
             else if (m_FrameWapper != null)
             {
-                // Shows the count of distinct required bundle names against the downloader's
-                // m_TaskCount.
-                m_FrameWapper.SetNowNum(m_DownloadedBundleNames.Count, GetDownloadBehaviour().m_TaskCount);
+                // Shows the count of distinct required bundle names against the required total.
+                m_FrameWapper.SetNowNum(m_DownloadedBundleNames.Count, m_RequiredNum);
             }
         }
         public override void Exit()
@@ -172,7 +171,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 // Priorities up to High are required: they are listed on the frame and they drive
                 // the finish check. Other bundles are queued with both extra flags false and are
                 // only added as local bundles.
-                if (v.m_difPriority <= (uint)BundlePriority.High)
+                if (v.priority <= (uint)BundlePriority.High)
                 {
                     sb.Append(v);
                     sb.Append("          ");
@@ -224,7 +223,7 @@ namespace LittleEmpire2.GameLogic.GameState
             }
             if (m_FrameWapper != null)
             {
-                m_FrameWapper.SetNowNum(m_DownloadedBundleNames.Count, GetDownloadBehaviour().m_TaskCount);
+                m_FrameWapper.SetNowNum(m_DownloadedBundleNames.Count, m_RequiredNum);
                 if (m_IsFinish)
                 {
                     m_FrameWapper.BundleDownloadFinish();

@@ -108,7 +108,7 @@ namespace LittleEmpire2.GameLogic.GameState
             }
             else
             {
-                GameApp.GetInstance().gameObject.StartExtendedCoroutine(InitiateChannelLogin());
+                GameApp.GetInstance().StartCoroutine(InitiateChannelLogin());
             }
            
         }
@@ -124,7 +124,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         private void InitiateLogin()
         {
-            ChannelDockingManager.GetInstance().ChannelLogin();
+            ChannelDockingManager.Instance.ChannelLogin();
 
             // The login frame opens only after returning from the game with s_IsLaunchGame false.
             // Otherwise the channel login is left to drive the flow.
@@ -188,16 +188,12 @@ namespace LittleEmpire2.GameLogic.GameState
             DataSysLocalAccount localAccountData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
             localAccountData.DeleteLocalRecordData();
 
-            localAccountData.m_Accounts.Clear();
-            localAccountData.m_LastSucceedInfos.Clear();
-            localAccountData.m_LastAccountName = string.Empty;
-            localAccountData.m_LastPassword = string.Empty;
-            localAccountData.m_LastServerName = string.Empty;
-            localAccountData.m_LastServerId = 0;
-            localAccountData.m_LastActiveUniqueId = 0;
-            localAccountData.m_LastActiveAccountId = 0;
-            localAccountData.m_LastActiveHash = string.Empty;
-            localAccountData.m_LastActiveServerId = 0;
+            localAccountData.m_localAcctountInfoList.Clear();
+            localAccountData.m_currentAccountServerInfoList.Clear();
+            localAccountData.ClearCachedAccountData();
+            localAccountData.m_curSelectedServerId = 0;
+            localAccountData.m_curLastLoginAccountId = 0;
+            localAccountData.m_curLastLoginAccount = null;
             localAccountData.SetLastLoginedAccountID(0);
             localAccountData.SetLastLoginServerID(0);
 
@@ -257,7 +253,7 @@ namespace LittleEmpire2.GameLogic.GameState
         /// </summary>
         public static void Channel_LoginIn(string channelToken)
         {
-            ChannelTokenHelper.m_Token = channelToken;
+            ChannelTokenHelper.token = channelToken;
             Http_Login_Sender.SendGetServerListRequest(string.Empty, string.Empty);
         }
 
@@ -296,7 +292,7 @@ namespace LittleEmpire2.GameLogic.GameState
         /// </summary>
         public static void Channel_ShowChannelCenterView()
         {
-            ChannelDockingManager.GetInstance().ShowChannelCenterView();
+            ChannelDockingManager.Instance.ShowChannelCenterView();
         }
         /// <summary>
         /// 登录过程中离开平台，若仍处于登录状态则重新显示登录界面
@@ -311,7 +307,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public static string GetCurrentChannel()
         {
-            return ChannelDockingManager.GetInstance().GetCurrentChannel();
+            return ChannelDockingManager.Instance.GetCurrentChannel();
         }
         #endregion
     }

@@ -12,6 +12,11 @@ namespace LittleEmpire2.GameLogic.UserName
         public string displayName;
 
         public string path;
+        // One entry of a name list (UserNameMgr): its id and its texts.
+        public string StringId;
+        public string SimplifiedCN;
+        public string TraditionalCN;
+        public string EN;
 
         public Language()
         {

@@ -32,7 +32,7 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
         /// <summary>
         /// Bit 0 of the inherited status flags marks the mail as read; other bits are ignored here.
         /// </summary>
-        public bool IsRead { get { return (status & 1L) != 0;}}
+        public bool IsRead { get { return (Flag & 1L) != 0;}}
 
         #endregion
 
@@ -166,10 +166,10 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
 
                 // The TitleKey lookup only changes the result for ArenaRankReward; every other
                 // type falls back to the stored Title.
-                if (!string.IsNullOrEmpty(this.TitleKey))
+                if (!string.IsNullOrEmpty(this.TitleID))
                 {
-                    var text = App.Multilanguage.GetMutiText(this.TitleKey);
-                    switch (this.Type)
+                    var text = App.Multilanguage.GetMutiText(this.TitleID);
+                    switch (this.MailType)
                     {
                         case MailType.ArenaRankReward:
                             text = App.Multilanguage.GetMutiText("text_690");
@@ -188,10 +188,10 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
 
                 // As in TitleString, only ArenaRankReward gets localized text, formatted with the
                 // first two parameters; other types return the stored Content.
-                if (!string.IsNullOrEmpty(this.ContentKey))
+                if (!string.IsNullOrEmpty(this.ContentID))
                 {
-                    var text = App.Multilanguage.GetMutiText(this.ContentKey);
-                    switch(this.Type)
+                    var text = App.Multilanguage.GetMutiText(this.ContentID);
+                    switch(this.MailType)
                     {
                         case MailType.ArenaRankReward:
                             text = App.Multilanguage.GetMutiText("text_691");
@@ -215,7 +215,7 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
 
         public override string ToString()
         {
-            return string.Format("[MailItem] id: {0}, sender: {1}, title: {2}", Id, Sender, Title);
+            return string.Format("[MailItem] id: {0}, sender: {1}, title: {2}", ID, Sender, Title);
         }
     }
 }

@@ -282,9 +282,9 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
                 // The format arguments depend on the type: attack and defence reports take the
                 // opponent name and the rank change as {0} and {1}, while grab reports take the
                 // opponent name and the item name.
-                if (Type == MailType.AttackReport || Type == MailType.DefenceReport)
-                    return string.Format(App.Multilanguage.GetMutiText(this.ContentKey), OppoUserName_, RankChange);
-                else if (Type == MailType.GrabWinReport || Type == MailType.GrabLostReport)
+                if (MailType == MailType.AttackReport || MailType == MailType.DefenceReport)
+                    return string.Format(App.Multilanguage.GetMutiText(this.ContentID), OppoUserName_, RankChange);
+                else if (MailType == MailType.GrabWinReport || MailType == MailType.GrabLostReport)
                 {
                     Logger.Log("GrabFragement: " + GrabItemID);
                     var nameID = "<Unknown>";
@@ -307,7 +307,7 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
                             Logger.LogWarning("Unfound grab item ID: " + GrabItemID);
                     }
                         
-                    return string.Format(App.Multilanguage.GetMutiText(this.ContentKey), OppoUserName_, nameID);
+                    return string.Format(App.Multilanguage.GetMutiText(this.ContentID), OppoUserName_, nameID);
                 }
                 else
                     return string.Empty;
@@ -323,7 +323,7 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
 
         public override string ToString()
         {
-            return string.Format("[ReportItem] id: {0}, user name: {1}, win: {2}", Id, OppoUserName_, IsWin_ ? "yes" : "no");
+            return string.Format("[ReportItem] id: {0}, user name: {1}, win: {2}", ID, OppoUserName_, IsWin_ ? "yes" : "no");
         }
 
         public List<ReportReward> rewards_
