@@ -53,14 +53,14 @@ namespace LittleEmpire2.GameLogic.DataSystem
             App.CurGame.EventMgr.SendEvent(new GameEvent.NorGameEvent("UpdateTimeDataFromServer"));
 
             //刷新主界面按钮检测
-            if (!App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.BISTRO_LOTTERY_FRAME) &&
-                !App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.BISTRO_FRAME))
+            if (!App.CurGame.GUIFrameMgr.IsActive((int)UI.GUIFrameID.BISTRO_LOTTERY_FRAME) &&
+                !App.CurGame.GUIFrameMgr.IsActive((int)UI.GUIFrameID.BISTRO_FRAME))
             {
                 DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                 // Shows the tavern indicator at promptLevel or above when the custom draw is off
                 // cooldown with daily draws left, or the elite draw is off cooldown.
                 bool promptLotteryActive = dataSysUser.MainUser.level >= App.CurGame.ConfigManager.PbConf.globalConf.promptLevel && (RemainNextGetRewardCustomTime <= 0 && ConsumeTimesCustom < App.CurGame.ConfigManager.GetTavernConf(0).maxDailyCount || RemainNextGetRewardElitTime <= 0);
-                App.CurGame.EventMgr.SendEvent(new GameEvent.ShowBuildingIndicatorByTypeEvent((int)CreateBuildingsType.WarriorBar, promptLotteryActive, 0));
+                App.CurGame.EventMgr.SendEvent(new GameEvent.ShowBuildingIndicatorByTypeEvent((int)GlobalType.HeroTavern, promptLotteryActive, 0));
             }
 
         }

@@ -122,10 +122,10 @@ namespace LittleEmpire2.GameLogic.DataSystem
         /// </summary>
         public bool IsReportRevengable(ReportItem report)
         {
-            var revengeType = report.mailType == MailType.GrabWinReport || report.mailType == MailType.GrabLostReport
+            var revengeType = report.MailType == MailType.GrabWinReport || report.MailType == MailType.GrabLostReport
                 ? RevengeBattleType.Grab
                 : RevengeBattleType.Arena;
-            return _data.Contains(new UserMailPair(report.enemyUserId, report.mailId, revengeType));
+            return _data.Contains(new UserMailPair(report.OppoUserID_, report.ID, revengeType));
         }
     }
 }

@@ -142,7 +142,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         {
             this.storeInfoList.Clear();
 
-            foreach (var storeConfigInfo in App.CurGame.ConfigManager.storeConf.storeItems)
+            foreach (var storeConfigInfo in App.CurGame.ConfigManager.PbConf.storeItems)
             {
                 ShopItemInfo itemInfo = new ShopItemInfo();
                 itemInfo.storeInfo = storeConfigInfo;

@@ -48,9 +48,9 @@ namespace LittleEmpire2.GameLogic.GameState
 
             GUIFrameFact.BuildBundleGUI();
 
-            DataSysFact.Build(App.CurGame.DataSysMgr.m_DataMgr);
+            DataSysFact.Build(App.CurGame.DataSysMgr);
 
-            HttpMsgFact.Build( App.Http );
+            HttpMsgFact.Build( App.Http.MsgMgr );
         }
 
         private void RegisterGuiAssets()
