@@ -195,7 +195,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 if (mysterCounterInterval <= -1f)
                 {
                     mysterShopNeedRequest = true;
-                    if (App.CurGame.DataSysMgr.IsActive(751))
+                    if (App.CurGame.GUIFrameMgr.IsActive(UI.GUIFrameID.MYSTERY_SHOP_FRAME))
                     {
                         LittleEmpire2.GameLogic.HttpMsgSender.HttpShopSender.MysterShopAutoRefreshRequest();
                     }
