@@ -1,3 +1,4 @@
+using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;
@@ -10,6 +11,7 @@ namespace LittleEmpire2.GameLogic.UI
 {
     public class BuildingUpgradeInfoData
     {
+        public int BuildingID;
         public int level;
         public int populationIncrease;
     }

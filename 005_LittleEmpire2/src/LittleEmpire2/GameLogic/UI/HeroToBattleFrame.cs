@@ -316,18 +316,18 @@ namespace LittleEmpire2.GameLogic.UI
             if (viewArt != null)
             {
                 ArtifactInfoFrame frame = (ArtifactInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(46);
-                frame.PbArtifactItem = viewArt;
-                frame.heroIdKey = curHero.id;
-                frame.isFromHeroFrame = true;
+                frame.artifact = viewArt;
+                frame.targetHeroID = curHero.id;
+                frame.isRich = true;
                 if (this.IsGroup)
                 {
-                    frame.isMark = true;
-                    frame.isHalo = true;
+                    frame.isPreview = true;
+                    frame.hideComposeGuide = true;
                 }
                 else
                 {
-                    frame.isMark = false;
-                    frame.isHalo = false;
+                    frame.isPreview = false;
+                    frame.hideComposeGuide = false;
                 }
                 App.CurGame.GUIFrameMgr.Active(46);
             }
@@ -341,7 +341,7 @@ namespace LittleEmpire2.GameLogic.UI
                 if (playerSys.MainUser.artifacts.Count > 0)
                 {
                     ArtifactWearFrame frame = (ArtifactWearFrame)App.CurGame.GUIFrameMgr.GetFrame(62);
-                    frame.heroIdKey = curHero.id;
+                    frame.targetHeroID = curHero.id;
                     App.CurGame.GUIFrameMgr.Active(62);
                 }
                 else
@@ -417,15 +417,15 @@ namespace LittleEmpire2.GameLogic.UI
             }
             if (viewEquip != null)
             {
-                EquipInformationFrame.curPbEquip = viewEquip;
-                EquipInformationFrame.equipType = HeroToBattleFrame.chooseType;
-                EquipInformationFrame.type = EquipInformationFrame.EQUIP_INFO;
+                EquipInformationFrame.ࡓ = viewEquip;
+                EquipInformationFrame.ࡤ = HeroToBattleFrame.chooseType;
+                EquipInformationFrame.ࡏ = EquipInformationFrame.ࠚ;
                 App.CurGame.GUIFrameMgr.Active(206);
                 // The type is set to the hero-to-battle variant after Active(206), so whatever
                 // Active read was EQUIP_INFO.
                 if (this.IsGroup)
                 {
-                    EquipInformationFrame.type = EquipInformationFrame.HERO_TO_BATTLE_EQUIP_INFO;
+                    EquipInformationFrame.ࡏ = EquipInformationFrame.ࠂ;
                 }
             }
             else
@@ -461,7 +461,7 @@ namespace LittleEmpire2.GameLogic.UI
                 }
                 if (canUserEquipCount > 0)
                 {
-                    EquipChooseFrame.groupId = 0;
+                    EquipChooseFrame.ࠃ = 0;
                     App.CurGame.GUIFrameMgr.Active(408);
                 }
                 else
@@ -481,7 +481,7 @@ namespace LittleEmpire2.GameLogic.UI
             int count = 0;
             foreach (UIGameItem item in itemSysList)
             {
-                if (curEquipPos == item.cbx.id || lastPos == item.cbx.id)
+                if (curEquipPos == item.PBEquip.id || lastPos == item.PBEquip.id)
                 {
                     continue;
                 }
@@ -861,7 +861,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             if (curHero != null)
             {
-                HeroInformationFrame.curPBHero = curHero;
+                HeroInformationFrame.Hero = curHero;
                 HeroInformationFrame.type = 2;
                 App.CurGame.GUIFrameMgr.Active(201);
             }

@@ -122,8 +122,8 @@ namespace LittleEmpire2.GameLogic.UI
                         else
                         {
                             var instanceInfo = (AdventureLevelInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME);
-                            instanceInfo.levelConfig = conf;
-                            instanceInfo.questType = questType;
+                            instanceInfo.LevelConfig = conf;
+                            instanceInfo.DefaultDifficulty = questType;
                             App.CurGame.GUIFrameMgr.Active(GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME);
                         }
                     }
@@ -165,7 +165,7 @@ namespace LittleEmpire2.GameLogic.UI
                             if (obj != null)
                             {
                                 var soldierRecruitmentFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.SOLDIER_RECRUITMENT_FRAME) as SoldierRecruitmentFrame;
-                                soldierRecruitmentFrame.recruitBuilding = obj;
+                                soldierRecruitmentFrame.LogicObj = obj;
                                 DataSysSoldierRecruitment data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
                                 data.curId = obj.LogicID;
                                 App.CurGame.GUIFrameMgr.Active(GUIFrameID.SOLDIER_RECRUITMENT_FRAME);
@@ -182,7 +182,7 @@ namespace LittleEmpire2.GameLogic.UI
                             if (obj != null)
                             {
                                 var soldierRecruitmentFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.SOLDIER_RECRUITMENT_FRAME) as SoldierRecruitmentFrame;
-                                soldierRecruitmentFrame.recruitBuilding = obj;
+                                soldierRecruitmentFrame.LogicObj = obj;
                                 DataSysSoldierRecruitment data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
                                 data.curId = obj.LogicID;
                                 App.CurGame.GUIFrameMgr.Active(GUIFrameID.SOLDIER_RECRUITMENT_FRAME);
@@ -234,7 +234,7 @@ namespace LittleEmpire2.GameLogic.UI
                     case (int)UITaskLinkType.ARTIFACT:
                          {
                              ArtifactFrame fram = (ArtifactFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_FRAME);
-                             fram.isFromTaskLink = true;
+                             fram.isCloseToTown = true;
                              App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_FRAME);
                             break;
                          }
