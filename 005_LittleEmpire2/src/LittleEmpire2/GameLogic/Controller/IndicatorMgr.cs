@@ -65,8 +65,8 @@ namespace LittleEmpire2.GameLogic.Controller
             ShowBuildingIndicatorEvent buildingIndicatorEvent = _event as ShowBuildingIndicatorEvent;
             if (buildingIndicatorEvent != null)
             {
-                m_indicatorDic[new KeyPair(buildingIndicatorEvent.Key, buildingIndicatorEvent.ButtonType)] =
-                    buildingIndicatorEvent.first;
+                m_indicatorDic[new KeyPair(buildingIndicatorEvent.m_BuildingUID, buildingIndicatorEvent.m_targetCamp)] =
+                    buildingIndicatorEvent.m_ShowIndicator;
                 if (null != Change)
                     Change(this);
             }
@@ -85,19 +85,19 @@ namespace LittleEmpire2.GameLogic.Controller
                 DataSysBuildings dataSysBuildings = (DataSysBuildings)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings);
                 // Find returns the first building of that type; other buildings of the same type
                 // get no flag.
-                var data = dataSysBuildings._pbViewBuilding.Find(d => d.type == buildingIndicatorEvent.Type);
+                var data = dataSysBuildings.Buildings.Find(d => d.type == buildingIndicatorEvent.m_BuildingType);
                 if (data != null)
                 {
                     // The event only names a type, so it is resolved to that building's key before
                     // storing.
-                    m_indicatorDic[new KeyPair(data.key, buildingIndicatorEvent.ButtonType)] =
-                        buildingIndicatorEvent.first;
+                    m_indicatorDic[new KeyPair(data.key, buildingIndicatorEvent.m_Camp)] =
+                        buildingIndicatorEvent.m_ShowIndicator;
                     if (null != Change)
                         Change(this);
                 }
                 else
                 {
-                    Logger.Log("Failed to find building data of building type: " + buildingIndicatorEvent.Type);
+                    Logger.Log("Failed to find building data of building type: " + buildingIndicatorEvent.m_BuildingType);
                 }
             }
         }
@@ -114,7 +114,7 @@ namespace LittleEmpire2.GameLogic.Controller
             bool result = false;
             DataSysBuildings dataSysBuildings = (DataSysBuildings)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings);
             // Returns false when the player owns no building of that type.
-            var pbView = dataSysBuildings._pbViewBuilding.Find(data => data.type == (int)type);
+            var pbView = dataSysBuildings.Buildings.Find(data => data.type == (int)type);
             if (pbView != null)
             {
                 result = GetBuildingFlag(pbView.key);
@@ -144,7 +144,7 @@ namespace LittleEmpire2.GameLogic.Controller
             GlobalType buildingType = type;
             bool result = false;
             DataSysBuildings dataSysBuildings = (DataSysBuildings)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings);
-            var pbView = dataSysBuildings._pbViewBuilding.Find(data => data.type == (int)buildingType);
+            var pbView = dataSysBuildings.Buildings.Find(data => data.type == (int)buildingType);
             if (pbView != null)
             {
                 result = GetBuildingButtonFlag(pbView.key, buttonType);
