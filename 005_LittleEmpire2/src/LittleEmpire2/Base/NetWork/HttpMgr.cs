@@ -108,7 +108,7 @@ namespace LittleEmpire2.Base.NetWork
 
 		public void Start()
 		{
-			mServerURL = "http://game-api.example:82/api/";
+			mServerURL = UnityEngine.PlayerPrefs.GetString("GameServerURL", "http://game-api.example:82/api/");
 			if (UnityEngine.Application.internetReachability == UnityEngine.NetworkReachability.NotReachable)
 			{
 				UICommon.ShowMessageBox("There is no avaliable network!");
@@ -232,9 +232,7 @@ namespace LittleEmpire2.Base.NetWork
 			Http_Building_Sender.SendBuildingTransformChangeRequest();
 
 			// set should be showed when receive if it is not the background msg
-			if (msg.Content.action != PBBaseMessage.Action.RESOURCE_TICK
-				&& (((int)msg.Content.action) != 210)
-				&& msg.Content.action != PBBaseMessage.Action.GET_TIME )
+			if (((int)msg.Content.action) != 210)
 			{
 				netDataSys.LastMsg = msg;
 			}
@@ -252,12 +250,8 @@ namespace LittleEmpire2.Base.NetWork
 				netDataSys.ResetIntervalTime();
 				// Because && binds tighter than ||, IsImportance shows the wait indicator even for
 				// the background actions listed here.
-				if (msg.Content.action != PBBaseMessage.Action.RESOURCE_TICK
-					&& msg.Content.action != PBBaseMessage.Action.UNLOCK_FRIEND_SOLT
-					&& msg.Content.action != PBBaseMessage.Action.LOCK_FRIEND_SOLT
-					&& msg.Content.action != PBBaseMessage.Action.REMOVE_FRIEND
-					&& (int)msg.Content.action != 401
-					&& ((int)msg.Content.action) != 210 && msg.Content.action != PBBaseMessage.Action.GET_TIME
+				if ((int)msg.Content.action != 401
+					&& ((int)msg.Content.action) != 210
 					|| msg.IsImportance)
 				{
 					UICommon.ShowNetWait();
@@ -427,7 +421,7 @@ namespace LittleEmpire2.Base.NetWork
 				return;
 			}
 			var netDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Net) as LittleEmpire2.GameLogic.DataSystem.DataSysNet;
-			if (netDataSys.LastMsg != null && netDataSys.LastMsg.Content.action != PBBaseMessage.Action.RESOURCE_TICK)
+			if (netDataSys.LastMsg != null)
 			{
 				string text = App.Multilanguage.GetMutiText("text_299");
 				UICommon.ShowWWWError(text);

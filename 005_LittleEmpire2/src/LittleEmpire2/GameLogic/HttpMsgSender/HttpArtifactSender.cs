@@ -26,7 +26,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender {
             }
             pBArtifactEnhanceMessage.request.enhanceId = targetId;
             PBBaseMessage pBBaseMessage = new PBBaseMessage();
-            pBBaseMessage.action = PBBaseMessage.Action.ARTIFACT_ENHANCE;
+            pBBaseMessage.action = PBBaseMessage.Action.ArtifactEnhance;
             pBBaseMessage.artifactEnhance = pBArtifactEnhanceMessage;
             // The action code must match the payload field that is set, here ARTIFACT_ENHANCE with
             // artifactEnhance, or the reply cannot be routed to the right handler.

@@ -24,7 +24,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			layoutArmyMsg.request.layout = layout;
 
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_LAYOUT_ARMY;
+			baseMsg.action = PBBaseMessage.Action.LayoutArmy;
 			baseMsg.layoutArmy = layoutArmyMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 			Logger.Log("SendLayoutArmyMessageRequset");
@@ -43,7 +43,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			}
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_ARENA_PVP_FIGHT;
+			baseMsg.action = PBBaseMessage.Action.ArenaPVPFight;
 			baseMsg.arenaPVPFight = msg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg));
 			Logger.Log("SendArenaPVPFightMessageRequset, oppid:" + oppId + "    mailID:" + mailID);
@@ -63,7 +63,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             instancePrepareMsg.request.levelId = levelId;
 
             PBBaseMessage baseMsg = new PBBaseMessage();
-            baseMsg.action = PBBaseMessage.Action.ACTION_INSTANCE_PREPARE;
+            baseMsg.action = PBBaseMessage.Action.InstancePrepare;
             baseMsg.instancePrepare = instancePrepareMsg;
             HttpMgr.Instance.Request( new HttpMsg(baseMsg));
         }
@@ -85,7 +85,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			fightMsg.request.battleId = (int)UnityEngine.Time.time;
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_INSTANCE_FIGHT;			
+			baseMsg.action = PBBaseMessage.Action.InstanceFight;			
 			baseMsg.instanceFight = fightMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 			Logger.Log("DataSysPlayBackData.fightHeros: " + DataSysPlayBackData.FightHeroList.Count);
@@ -102,7 +102,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             prepareMsg.request.type = type;
             prepareMsg.request.difficulty = difficulty;
             PBBaseMessage baseMsg = new PBBaseMessage();
-            baseMsg.action = PBBaseMessage.Action.ACTION_RAID_INSTANCE_PREPARE;
+            baseMsg.action = PBBaseMessage.Action.RaidInstancePrepare;
             baseMsg.raidInstancePrepare = prepareMsg;
             HttpMgr.Instance.Request(new HttpMsg(baseMsg));
         }
@@ -119,7 +119,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             fightMsg.request.difficulty = Battle3DState.RaidCopyDifficulty;
 
             PBBaseMessage baseMsg = new PBBaseMessage();
-            baseMsg.action = PBBaseMessage.Action.ACTION_RAID_INSTANCE_FIGHT;
+            baseMsg.action = PBBaseMessage.Action.RaidInstanceFight;
             baseMsg.raidInstanceFight = fightMsg;
             HttpMgr.Instance.Request(new HttpMsg(baseMsg));
         }
@@ -132,7 +132,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			message.request.version = version;
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_ELITE_INSTANCE_PREPARE;			
+			baseMsg.action = PBBaseMessage.Action.EliteInstancePrepare;			
 			baseMsg.eliteInstancePrepare = message;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg));
 		}
@@ -148,7 +148,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             message.request.battleId = (int)UnityEngine.Time.time;
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_ELITE_INSTANCE_FIGHT;			
+			baseMsg.action = PBBaseMessage.Action.EliteInstanceFight;			
 			baseMsg.eliteInstanceFight = message;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg));
 		}

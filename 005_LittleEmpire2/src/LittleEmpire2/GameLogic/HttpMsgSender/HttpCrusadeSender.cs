@@ -31,7 +31,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             }
             
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_CRUSADE_CHANGE_STATUS;
+            baseMessage.action = PBBaseMessage.Action.CrusadeChangeStatus;
             baseMessage.crusadeChangeStatus = message;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
             Logger.Log("SendPBCrusadeChangeStatusMessage");
@@ -43,7 +43,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             message.request.id = id;
             
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_CRUSADE_CHOOSE_OPPONENT;
+            baseMessage.action = PBBaseMessage.Action.CrusadeChooseOpponent;
             baseMessage.crusadeChooseOpponent = message;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
             Logger.Log("SendPBCrusadeChooseOpponentMessage");
@@ -67,7 +67,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 
             
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_CRUSADE_FIGHT;
+            baseMessage.action = PBBaseMessage.Action.CrusadeFight;
             baseMessage.crusadeFight = message;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
             Logger.Log("SendPBCrusadeFightMessage");
@@ -81,7 +81,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBCrusadeFriendMessage message = HttpMessageBuilder.Instance.BuildCommonMessage<PBCrusadeFriendMessage>();
             
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_CRUSADE_FRIENDS;
+            baseMessage.action = PBBaseMessage.Action.CrusadeFriend;
             baseMessage.crusadeFriend = message;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
             Logger.Log("SendPBCrusadeFriendMessage");

@@ -16,7 +16,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBSendClientErrorMessage message = HttpMessageBuilder.Instance.BuildCommonMessage<PBSendClientErrorMessage>();
             message.request.error = errorContent;
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_SEND_CLIENT_ERROR;
+            baseMessage.action = PBBaseMessage.Action.SendClientError;
             baseMessage.sendClientError = message;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
         }

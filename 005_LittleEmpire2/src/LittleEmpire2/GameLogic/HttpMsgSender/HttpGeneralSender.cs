@@ -16,7 +16,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             {
                 PBSyncMessage message = HttpMessageBuilder.Instance.BuildCommonMessage<PBSyncMessage>();
                 PBBaseMessage baseMessage = new PBBaseMessage();
-                baseMessage.action = PBBaseMessage.Action.ACTION_SYNC;
+                baseMessage.action = PBBaseMessage.Action.Sync;
                 baseMessage.sync = message;
                 HttpMgr.Instance.Request(new HttpMsg(baseMessage));
             }

@@ -28,7 +28,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             starChestOpenMessage.request.instanceId = instanceID;
             starChestOpenMessage.request.level = level;
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_GET_STAR_CHEST;
+            baseMessage.action = PBBaseMessage.Action.StarChestOpen;
             baseMessage.starChestOpen = starChestOpenMessage;
 
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
@@ -45,7 +45,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
                 BuildCommonMessage<PBInstanceResetMessage>();
             resetMessage.request.levelId = levelID;
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_INSTANCE_CHALLENGE_RESET;
+            baseMessage.action = PBBaseMessage.Action.InstanceReset;
             baseMessage.instanceReset = resetMessage;
 
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
@@ -70,7 +70,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             sweepMessage.request.difficulty = difficulty;
 
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_INSTANCE_SWEEP;
+            baseMessage.action = PBBaseMessage.Action.InstanceSweep;
             baseMessage.instanceSweep = sweepMessage;
 
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));

@@ -29,7 +29,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.category = categoryType == 1 ? PBResortBagMessage.Category.EQUIP : PBResortBagMessage.Category.ITEM;
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.RESORT_BAG;
+            pbMessage.action = PBBaseMessage.Action.ResortBag;
             pbMessage.resortBag = msg;
             // This is the only request in the class built with the extra false argument to
             // HttpMsg; the others use its default.
@@ -49,7 +49,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.SELL_ITEM;
+            pbMessage.action = PBBaseMessage.Action.ItemSell;
             pbMessage.itemSell = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
             Logger.Log("SendSellBagItemRequset id:" + itemId + " gid:" + gid + " num:" + num);
@@ -65,7 +65,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.gid = gid;
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.SYNTHESIS_EQUIP;
+            pbMessage.action = PBBaseMessage.Action.SynthesisEquip;
             pbMessage.synthesisEquip = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
             Logger.Log("SendEquipFragmentSynthesisRequset: \t\t\tgid = " + gid);
@@ -82,7 +82,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.count = count;
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.EQUIP_ENHANCE;
+            pbMessage.action = PBBaseMessage.Action.EquipEnhance;
             pbMessage.equipEnhance = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
             Logger.Log("SendEquipEnhanceRequset id: " + key + "\tlevel: " + level + "\tcount: " + count);
@@ -101,7 +101,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.id = equipID;
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.DECOMPOSE;
+            pbMessage.action = PBBaseMessage.Action.EquipDecompose;
             pbMessage.equipDecompose = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
 
@@ -117,7 +117,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.key = id;
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.EQUIP_UPGRADE;
+            pbMessage.action = PBBaseMessage.Action.EquipUpgrade;
             pbMessage.equipUpgrade = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
 
@@ -133,7 +133,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.gid = gid;
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.GEM_SYNTHESIS;
+            pbMessage.action = PBBaseMessage.Action.GemSynthesis;
             pbMessage.gemSynthesis = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
             Logger.Log("SendGemSynthesisRequset gid:" + gid);
@@ -149,7 +149,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.gid = gid;
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.GEM_FRAGMENT_SYNTHESIS;
+            pbMessage.action = PBBaseMessage.Action.GemFragmentSynthesis;
             pbMessage.gemFragmentSynthesis = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
             Logger.Log("SendGemFragmentSynthesisRequset gid:" + gid);
@@ -169,7 +169,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.slot.Add(slot);
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.GEM_INLAYING;
+            pbMessage.action = PBBaseMessage.Action.GemInlay;
             pbMessage.gemInlay = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
             Logger.Log("SendGemInlayRequset equipID:" + equipID);
@@ -186,7 +186,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.slot.Add(slot);
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.GEM_UNINLAYING;
+            pbMessage.action = PBBaseMessage.Action.GemUnInlay;
             pbMessage.gemUnInlay = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
             Logger.Log("SendGemUnloadRequset :" + equipID + "  slot:" + slot);
@@ -209,7 +209,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.gemCount.AddRange(gidCounts);
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.GEM_DECOMPOSE;
+            pbMessage.action = PBBaseMessage.Action.GemDecompose;
             pbMessage.gemDecompose = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
 
@@ -243,7 +243,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             }
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.BUY_ITEM;
+            pbMessage.action = PBBaseMessage.Action.ItemBuy;
             pbMessage.itemBuy = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
             Logger.Log("SendBuyItemRequset");
@@ -259,7 +259,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.count = 1;
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.USE_GOLDEN_INGER;
+            pbMessage.action = PBBaseMessage.Action.UseGoldenFinger;
             pbMessage.useGoldenFinger = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
             Logger.Log("GoldFingerRequset");
@@ -354,7 +354,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.targetId = targetId;
             
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.USE_ITEM;
+            pbMessage.action = PBBaseMessage.Action.ItemUse;
             pbMessage.itemUse = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
             Logger.Log("SendPBItemUseMessage\t\tId = " + id + "\tCount = " + count + "\ttargetId = " + targetId);

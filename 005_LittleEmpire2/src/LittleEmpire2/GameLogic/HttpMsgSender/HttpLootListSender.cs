@@ -16,7 +16,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             m.request.fragment = fragmentId;
 
             PBBaseMessage m1 = new PBBaseMessage();
-            m1.action = PBBaseMessage.Action.Action_ArenaGrabFindOpps;
+            m1.action = PBBaseMessage.Action.ArenaGrabFindOpps;
             m1.arenaGrabFindOpps = m;
 
             HttpMgr.Instance.Request(new HttpMsg(m1, false, false));
@@ -33,7 +33,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
                 m.request.mailId = mailID;
 
             PBBaseMessage m1 = new PBBaseMessage();
-            m1.action = PBBaseMessage.Action.Action_ArenaGrabFight;
+            m1.action = PBBaseMessage.Action.ArenaGrabFight;
             m1.arenaGrabFight = m;
 
             HttpMgr.Instance.Request(new HttpMsg(m1, false, false));
@@ -47,7 +47,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             m.request.gid = armorID;
 
             PBBaseMessage m1 = new PBBaseMessage();
-            m1.action = PBBaseMessage.Action.Action_SynthesisArtifact;
+            m1.action = PBBaseMessage.Action.SynthesisArtifact;
             m1.synthesisArtifact = m;
             HttpMgr.Instance.Request(new HttpMsg(m1, false, false));
             Logger.Log("SendPBSynthesisArtifactRequest : " + armorID);

@@ -92,7 +92,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.content = content;
             var pbbaseMessage = new PBBaseMessage
             {
-                action = PBBaseMessage.Action.SEND_MAIL,
+                action = PBBaseMessage.Action.SendMail,
                 sendMail = msg,
             };
 
@@ -107,7 +107,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         {
             return new PBBaseMessage
             {
-                action = PBBaseMessage.Action.MAIL_OPERATION,
+                action = PBBaseMessage.Action.MailOperation,
                 mailOperation = msg,
             };
         }

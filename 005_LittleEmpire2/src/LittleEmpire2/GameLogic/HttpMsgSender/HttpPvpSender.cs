@@ -26,7 +26,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             var msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBGetPVPTopRankMessage>();
             var pbbaseMessage = new PBBaseMessage
             {
-                action = PBBaseMessage.Action.GET_PVP_TOP_RANK,
+                action = PBBaseMessage.Action.GetPVPTopRank,
                 getPVPTopRank = msg,
             };
 
@@ -44,7 +44,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.oppId = enemyID;
             var pbbaseMessage = new PBBaseMessage
             {
-                action = PBBaseMessage.Action.ARENA_PVP_FIGHT,
+                action = PBBaseMessage.Action.ArenaPVPFight,
                 arenaPVPFight = msg,
             };
 
@@ -66,7 +66,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             var msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBFindPVPOpponentMessage>();
             var pbbaseMessage = new PBBaseMessage
             {
-                action = PBBaseMessage.Action.FIND_PVP_OPPONENT,
+                action = PBBaseMessage.Action.FindPVPOpponent,
                 findPVPOpponent = msg,
             };
 

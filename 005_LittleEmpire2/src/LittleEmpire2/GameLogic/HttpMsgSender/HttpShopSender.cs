@@ -21,7 +21,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.gid = id;
             var pbbaseMessage = new PBBaseMessage
             {
-                action = PBBaseMessage.Action.MYSTERY_EXCHANGE,
+                action = PBBaseMessage.Action.MysteryExchange,
                 mysteryExchange = msg,
             };
 
@@ -35,7 +35,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.gid = id;
             var pbbaseMessage = new PBBaseMessage
             {
-                action = PBBaseMessage.Action.GEM_SHOP_EXCHANGE,
+                action = PBBaseMessage.Action.GemShopExchange,
                 gemShopExchange = msg,
             };
 
@@ -54,7 +54,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.uid = account.User.userInfo.id;
             var pbbaseMessage = new PBBaseMessage
             {
-                action = PBBaseMessage.Action.MYSTERY_AUTO_REFRESH,
+                action = PBBaseMessage.Action.MysteryAutoRefresh,
                 mysteryAutoRefresh = msg,
             };
 
@@ -67,7 +67,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             var msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBMysteryRefreshMessage>();
             var pbbaseMessage = new PBBaseMessage
             {
-                action = PBBaseMessage.Action.MYSTERY_REFRESH,
+                action = PBBaseMessage.Action.MysteryRefresh,
                 mysteryRefresh = msg,
             };
 
@@ -80,7 +80,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             var msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBGemShopRefreshMessage>();
             var pbbaseMessage = new PBBaseMessage
             {
-                action = PBBaseMessage.Action.GEM_SHOP_REFRESH,
+                action = PBBaseMessage.Action.GemShopRefresh,
                 gemShopRefresh = msg,
             };
 
@@ -106,7 +106,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.channel = channel;
             var pbbaseMessage = new PBBaseMessage
             {
-                action = PBBaseMessage.Action.CREATE_PAYMENT_ORDER,
+                action = PBBaseMessage.Action.CreatePaymentOrder,
                 createPaymentOrder = msg,
             };
             HttpMgr.Instance.Request(new HttpMsg(pbbaseMessage, false, false));
@@ -121,7 +121,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.receipt = receiptStr;
             var pbbaseMessage = new PBBaseMessage
             {
-                action = PBBaseMessage.Action.PAY_3PARTY_RECEIPT,
+                action = PBBaseMessage.Action.Pay3PartyReceipt,
                 pay3PartyReceipt = msg,
             };
             HttpMgr.Instance.Request(new HttpMsg(pbbaseMessage, false, false));
@@ -135,7 +135,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.gid = id;
             var pbbaseMessage = new PBBaseMessage
             {
-                action = PBBaseMessage.Action.ARENA_SHOP_EXCHANGE,
+                action = PBBaseMessage.Action.ArenaShopExchange,
                 arenaShopExchange = msg,
             };
 
@@ -151,7 +151,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.valueInt = value;
             var pbbaseMessage = new PBBaseMessage
             {
-                action = PBBaseMessage.Action.GET_ACTIVITY_REWARD,
+                action = PBBaseMessage.Action.GetActivityReward,
                 getActivityReward = msg,
             };
 
@@ -166,7 +166,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.vipLevel = chargeNumber;
             var pbbaseMessage = new PBBaseMessage
             {
-                action = PBBaseMessage.Action.BUY_VIP_REWARD,
+                action = PBBaseMessage.Action.BuyVipReward,
                 buyVipReward = msg,
             };
 
@@ -184,7 +184,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.actCode = actCode;
             var pbbaseMessage = new PBBaseMessage
             {
-                action = PBBaseMessage.Action.GET_ACTIVATION_CODE_REWARD,
+                action = PBBaseMessage.Action.GetActivationCodeReward,
                 getActivationCodeReward = msg,
             };
 

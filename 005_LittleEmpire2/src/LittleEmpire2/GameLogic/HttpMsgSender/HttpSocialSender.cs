@@ -25,7 +25,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBBaseMessage rolePropRequest = new PBBaseMessage();
             // The action value chooses which body field the server reads, so action and body
             // assignment must change together.
-            rolePropRequest.action = PBBaseMessage.Action.ACTION_GET_FRIND_GIFT;
+            rolePropRequest.action = PBBaseMessage.Action.GetFriendGift;
             rolePropRequest.getFriendGift = body;
 
             HttpMgr.Instance.Request(new HttpMsg(rolePropRequest));
@@ -39,7 +39,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBGetRandomUserMessage body = HttpMessageBuilder.Instance.BuildCommonMessage<PBGetRandomUserMessage>();
 
             PBBaseMessage rolePropRequest = new PBBaseMessage();
-            rolePropRequest.action = PBBaseMessage.Action.ACTION_GET_RANDOM_USER;
+            rolePropRequest.action = PBBaseMessage.Action.GetRandomUser;
             rolePropRequest.getRandomUser = body;
 
             HttpMgr.Instance.Request(new HttpMsg(rolePropRequest));
@@ -54,7 +54,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             body.request.friendId = friendId;
 
             PBBaseMessage rolePropRequest = new PBBaseMessage();
-            rolePropRequest.action = PBBaseMessage.Action.ACTION_ADD_BLACK;
+            rolePropRequest.action = PBBaseMessage.Action.FriendAddBlack;
             rolePropRequest.friendAddBlack = body;
 
             HttpMgr.Instance.Request(new HttpMsg(rolePropRequest, onAction));
@@ -69,7 +69,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             body.request.friendId = friendId;
 
             PBBaseMessage rolePropRequest = new PBBaseMessage();
-            rolePropRequest.action = PBBaseMessage.Action.ACTION_REM_BLACK;
+            rolePropRequest.action = PBBaseMessage.Action.FriendRemBlack;
             rolePropRequest.friendRemBlack = body;
 
             HttpMgr.Instance.Request(new HttpMsg(rolePropRequest));
@@ -85,7 +85,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             body.request.friendId = _friendId;
 
             PBBaseMessage rolePropRequest = new PBBaseMessage();
-            rolePropRequest.action = PBBaseMessage.Action.ACTION_INVITE_FRIEND;
+            rolePropRequest.action = PBBaseMessage.Action.InviteFriend;
             rolePropRequest.inviteFriend = body;
 
             HttpMgr.Instance.Request(new HttpMsg(rolePropRequest));
@@ -100,7 +100,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             body.request.friendId = friendId;
 
             PBBaseMessage rolePropRequest = new PBBaseMessage();
-            rolePropRequest.action = PBBaseMessage.Action.ACTION_DELETE_FRIEND;
+            rolePropRequest.action = PBBaseMessage.Action.DeleteFriend;
             rolePropRequest.deleteFriend = body;
 
             HttpMgr.Instance.Request(new HttpMsg(rolePropRequest));
@@ -115,7 +115,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             body.request.userId = userId;
 
             PBBaseMessage rolePropRequest = new PBBaseMessage();
-            rolePropRequest.action = PBBaseMessage.Action.ACTION_VISIT_USER;
+            rolePropRequest.action = PBBaseMessage.Action.VisitUser;
             rolePropRequest.visitUser = body;
 
             HttpMgr.Instance.Request(new HttpMsg(rolePropRequest));
@@ -130,7 +130,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             body.request.inviter = inviter;
 
             PBBaseMessage rolePropRequest = new PBBaseMessage();
-            rolePropRequest.action = PBBaseMessage.Action.ACTION_AGREE_INVITE;
+            rolePropRequest.action = PBBaseMessage.Action.AgreeInvite;
             rolePropRequest.agreeInvite = body;
 
             HttpMgr.Instance.Request(new HttpMsg(rolePropRequest));
@@ -147,7 +147,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             body.request.operation = 1; // 送礼
            
             PBBaseMessage rolePropRequest = new PBBaseMessage();
-            rolePropRequest.action = PBBaseMessage.Action.ACTION_FRIEND_GIFT;
+            rolePropRequest.action = PBBaseMessage.Action.FriendOptGift;
             rolePropRequest.friendOptGift = body;
 
             HttpMgr.Instance.Request(new HttpMsg(rolePropRequest));
@@ -164,7 +164,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             body.request.operation = 2;
             body.request.giftId.Add(giftId);
             PBBaseMessage rolePropRequest = new PBBaseMessage();
-            rolePropRequest.action = PBBaseMessage.Action.ACTION_FRIEND_GIFT;
+            rolePropRequest.action = PBBaseMessage.Action.FriendOptGift;
             rolePropRequest.friendOptGift = body;
 
             HttpMgr.Instance.Request(new HttpMsg(rolePropRequest));
@@ -185,7 +185,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             // loaded; an empty cache sends an empty id list.
             body.request.giftId.AddRange(dataSysFriends.GetGiftIds());
             PBBaseMessage rolePropRequest = new PBBaseMessage();
-            rolePropRequest.action = PBBaseMessage.Action.ACTION_FRIEND_GIFT;
+            rolePropRequest.action = PBBaseMessage.Action.FriendOptGift;
             rolePropRequest.friendOptGift = body;
 
             HttpMgr.Instance.Request(new HttpMsg(rolePropRequest));
@@ -200,7 +200,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             body.request.inviter.AddRange(inviter);
 
             PBBaseMessage rolePropRequest = new PBBaseMessage();
-            rolePropRequest.action = PBBaseMessage.Action.ACTION_REJECT_INVITE;
+            rolePropRequest.action = PBBaseMessage.Action.RejectInvite;
             rolePropRequest.rejectInvite = body;
 
             HttpMgr.Instance.Request(new HttpMsg(rolePropRequest));
@@ -216,7 +216,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             body.request.buildingId = buildingId;
 
             PBBaseMessage rolePropRequest = new PBBaseMessage();
-            rolePropRequest.action = PBBaseMessage.Action.ACTION_HELP_BUILDING_SPEED;
+            rolePropRequest.action = PBBaseMessage.Action.HelpBuildingSpeed;
             rolePropRequest.helpBuildingSpeed = body;
 
             HttpMgr.Instance.Request(new HttpMsg(rolePropRequest));
@@ -231,7 +231,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             body.request.name = userName;
 
             PBBaseMessage rolePropRequest = new PBBaseMessage();
-            rolePropRequest.action = PBBaseMessage.Action.ACTION_FIND_USER;
+            rolePropRequest.action = PBBaseMessage.Action.FindUser;
             rolePropRequest.findUser = body;
 
             HttpMgr.Instance.Request(new HttpMsg(rolePropRequest));
@@ -249,7 +249,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             body.request.addFriendNum = dataSysUser.data.addFriend;
 
             PBBaseMessage rolePropRequest = new PBBaseMessage();
-            rolePropRequest.action = PBBaseMessage.Action.ACTION_ENLARGE_FRIEND;
+            rolePropRequest.action = PBBaseMessage.Action.EnlargeFriend;
             rolePropRequest.enlargeFriend = body;
 
             HttpMgr.Instance.Request(new HttpMsg(rolePropRequest));
@@ -267,7 +267,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             body.request.gid = dataSysUser.data.userInfo.icon;
 
             PBBaseMessage rolePropRequest = new PBBaseMessage();
-            rolePropRequest.action = PBBaseMessage.Action.ACTION_CHANGE_ICON;
+            rolePropRequest.action = PBBaseMessage.Action.ChangeIcon;
             rolePropRequest.changeIcon = body;
 
             HttpMgr.Instance.Request(new HttpMsg(rolePropRequest));
@@ -285,7 +285,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             body.request.sign = dataSysUser.data.userInfo.sign;
 
             PBBaseMessage rolePropRequest = new PBBaseMessage();
-            rolePropRequest.action = PBBaseMessage.Action.ACTION_CHANGE_SIGN;
+            rolePropRequest.action = PBBaseMessage.Action.ChangeSign;
             rolePropRequest.changeSign = body;
 
             HttpMgr.Instance.Request(new HttpMsg(rolePropRequest));

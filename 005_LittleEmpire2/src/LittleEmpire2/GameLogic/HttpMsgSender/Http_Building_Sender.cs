@@ -33,7 +33,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             createBuildingMsg.request.centY = logicObj.GameObj.transform.position.z;
 			createBuildingMsg.request.type = comp.BuildingType;
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_CREATE_BUILDING;
+			baseMsg.action = PBBaseMessage.Action.CreateBuilding;
 			baseMsg.createBuilding = createBuildingMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 		}
@@ -43,7 +43,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBHarvestConstructBuildingMessage harvestMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBHarvestConstructBuildingMessage>();
             harvestMsg.request.key = key;
             PBBaseMessage baseMsg = new PBBaseMessage();
-            baseMsg.action = PBBaseMessage.Action.ACTION_CONSTRUCT_BUILDING_HARVEST;
+            baseMsg.action = PBBaseMessage.Action.BuildingHarvestConstruct;
             baseMsg.buildingHarvestConstruct = harvestMsg;
             HttpMgr.Instance.Request(new HttpMsg(baseMsg));
         }
@@ -54,7 +54,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBHarvestUpgradeBuildingMessage harvestMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBHarvestUpgradeBuildingMessage>();
             harvestMsg.request.key = key;
             PBBaseMessage baseMsg = new PBBaseMessage();
-            baseMsg.action = PBBaseMessage.Action.ACTION_UPGRADEE_BUILDING_HARVEST;
+            baseMsg.action = PBBaseMessage.Action.BuildingHarvestUpgrade;
             baseMsg.buildingHarvestUpgrade = harvestMsg;
             HttpMgr.Instance.Request(new HttpMsg(baseMsg));
         }
@@ -65,7 +65,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBHarvestBuildingMessage harvestMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBHarvestBuildingMessage>();
             harvestMsg.request.key = key;
             PBBaseMessage baseMsg = new PBBaseMessage();
-            baseMsg.action = PBBaseMessage.Action.ACTION_BUILDING_HARVEST;
+            baseMsg.action = PBBaseMessage.Action.BuildingHarvest;
             baseMsg.buildingHarvest = harvestMsg;
             HttpMgr.Instance.Request(new HttpMsg(baseMsg));
         }
@@ -87,7 +87,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			produceBuildingMsg.request.buildings.Add(pbProduceBuilding);
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_BUILDING_PRODUCE;
+			baseMsg.action = PBBaseMessage.Action.BuildingProduce;
 			baseMsg.BuildingProduce = produceBuildingMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 		}
@@ -109,7 +109,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			produceBuildingMsg.request.buildings.Add(pbProduceBuilding);
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_BUILDING_PRODUCE;
+			baseMsg.action = PBBaseMessage.Action.BuildingProduce;
 			baseMsg.BuildingProduce = produceBuildingMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 		}
@@ -130,7 +130,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			produceBuildingMsg.request.buildings.Add(pbProduceBuilding);
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_BUILDING_PRODUCE;
+			baseMsg.action = PBBaseMessage.Action.BuildingProduce;
 			baseMsg.BuildingProduce = produceBuildingMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 		}
@@ -144,7 +144,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			upgradeBuildingMsg.request.key = logicObj.ServerItemId;
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_BUILDING_UPGRADE;
+			baseMsg.action = PBBaseMessage.Action.BuildingUpgrade;
 			baseMsg.buildingUpgrade = upgradeBuildingMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );			
 		}
@@ -155,7 +155,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			speedBuildingMsg.request.key = logicObj.ServerItemId;
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_SPEED_BUILDING;			
+			baseMsg.action = PBBaseMessage.Action.SpeedUpBuilding;			
 			baseMsg.speedUpBuilding = speedBuildingMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 		}
@@ -169,7 +169,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			sellBuildingMsg.request.key = logicObj.ServerItemId;
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_SELL_BUILDING;			
+			baseMsg.action = PBBaseMessage.Action.BuildingSell;			
 			baseMsg.buildingSell = sellBuildingMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 		}
@@ -200,7 +200,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			buildingDataSys.BuildingsPosition.Clear();
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_BUILDING_MOVE;
+			baseMsg.action = PBBaseMessage.Action.MoveBuilding;
 			baseMsg.moveBuilding = moveBuildingMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 		}
@@ -210,7 +210,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			PBEnlargeCityMessage cityMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBEnlargeCityMessage>();
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_ENLARGE_CITY;
+			baseMsg.action = PBBaseMessage.Action.EnlargeCity;
 			baseMsg.enlargeCity = cityMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 		}
@@ -223,7 +223,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			PBEnlargeCityPrepareMessage prepareMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBEnlargeCityPrepareMessage>();
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_ENLARGE_CITY_PREPARE;
+			baseMsg.action = PBBaseMessage.Action.EnlargeCityPrepare;
 			baseMsg.enlargeCityPrepare = prepareMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 		}
@@ -241,7 +241,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			fightMsg.request.heroLayoutData.AddRange(DataSysPlayBackData.FightHeroList);
             
             PBBaseMessage baseMsg = new PBBaseMessage();
-            baseMsg.action = PBBaseMessage.Action.ACTION_ENLARGE_CITY_FIGHT;
+            baseMsg.action = PBBaseMessage.Action.EnlargeCityFight;
             baseMsg.enlargeCityFight = fightMsg;
             HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 
@@ -256,7 +256,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.taskId = taskId;
             // Object initializer sets action and payload together, same effect as the separate
             // assignments in the other senders.
-            PBBaseMessage baseMsg = new PBBaseMessage { action = PBBaseMessage.Action.ACTION_GET_TASK_REWARD, getTaskReward = msg };
+            PBBaseMessage baseMsg = new PBBaseMessage { action = PBBaseMessage.Action.GetTaskReward, getTaskReward = msg };
             HttpMgr.Instance.Request(new HttpMsg(baseMsg));
         }
 
@@ -265,7 +265,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBGetDailyTaskRewardMessage msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBGetDailyTaskRewardMessage>();
             // Daily task rewards are claimed by group id, sent in the taskGId field.
             msg.request.taskGId = groupId;
-            PBBaseMessage baseMsg = new PBBaseMessage { action = PBBaseMessage.Action.ACTION_GET_DAILY_TASK_REWARD, getDailyTaskReward = msg };
+            PBBaseMessage baseMsg = new PBBaseMessage { action = PBBaseMessage.Action.GetDailyTaskReward, getDailyTaskReward = msg };
             HttpMgr.Instance.Request(new HttpMsg(baseMsg));
         }
 	}	

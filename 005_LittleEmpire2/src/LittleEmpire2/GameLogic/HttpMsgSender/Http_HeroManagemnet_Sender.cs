@@ -23,7 +23,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.userId = userId;
 			
 			PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_VISIT_ARMY_LAYOUT;
+            baseMessage.action = PBBaseMessage.Action.VisitArmyLayout;
             baseMessage.visitArmyLayout = msg;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
         }
@@ -78,7 +78,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             req.request = request;
             req.commonRequest = common;
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_RECRUIT_HOST;
+            baseMessage.action = PBBaseMessage.Action.RecruitHero;
             baseMessage.recruitHero = req;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
 			// The lock is set only after a request is actually sent; the early returns for missing
@@ -95,7 +95,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.source = inheritID;
 			
 			PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_PROMOTE_HOST;
+            baseMessage.action = PBBaseMessage.Action.PromoteHero;
             baseMessage.promoteHero = msg;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
             Logger.Log("SendHeroInheritRequest -- heroID:" + heroID + "  inheritID:" + inheritID);
@@ -107,7 +107,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.hero = heroId;
 			
 			PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_RESET_HOST;
+            baseMessage.action = PBBaseMessage.Action.HeroReset;
             baseMessage.heroReset = msg;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
             Logger.Log("SendHeroResetRequest, and heroId: " + heroId.ToString());
@@ -130,7 +130,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.soulFragments.AddRange(temp);
 			
 			PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_SACRIFICE_HOST;
+            baseMessage.action = PBBaseMessage.Action.SacrificeHero;
             baseMessage.sacrificeHero = msg;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
         }
@@ -143,7 +143,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.nextStar = destStars;
             
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_EVOLVE_HERO;
+            baseMessage.action = PBBaseMessage.Action.EvolveHero;
             baseMessage.evolveHero = msg;
             
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
@@ -163,7 +163,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.pos = pos;
 
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_CAN_FIGHTING_HERO;
+            baseMessage.action = PBBaseMessage.Action.HeroCanFight;
             baseMessage.heroCanFight = msg;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
             Logger.Log("SendPBHeroCanFightMessage -- heroID:" + heroID);
@@ -175,7 +175,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.soulGid = soulID;
             
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_CONVERT_SOUL;
+            baseMessage.action = PBBaseMessage.Action.ConvertSoulToHero;
             baseMessage.convertSoulToHero = msg;
             
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
@@ -189,7 +189,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.heroId = heroId;
             
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_EQUIP_HERO;
+            baseMessage.action = PBBaseMessage.Action.EquipHero;
             baseMessage.equipHero = msg;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
             Logger.Log("SendPBEquipHeroMessage -- :" + equipId + "  "+ equipPos + " " + heroId);
@@ -204,7 +204,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.heroId = heroId;
             
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_UNEQUIP_HERO;
+            baseMessage.action = PBBaseMessage.Action.UnEquipHero;
             baseMessage.unEquipHero = msg;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
             Logger.Log("SendPBUnEquipHeroMessage -- :" + equipPos + " " + heroId);
@@ -216,7 +216,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.heroId = heroId;
             
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_ENHANCE_HERO_SKILL;
+            baseMessage.action = PBBaseMessage.Action.EnhanceHeroSkill;
             baseMessage.enhanceHeroSkill = msg;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
             Logger.Log("SendPBEnhanceHeroSkillMessage -- :" + pos + " " + heroId);

@@ -56,7 +56,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
                 NetWaitUIFrame.Instance.IsShowNetWaitUI = true;
 
             PBBaseMessage m = new PBBaseMessage();
-            m.action = PBBaseMessage.Action.Action_Login;
+            m.action = PBBaseMessage.Action.Login;
             m.login = login;
 
             HttpMgr.Instance.Request(new HttpMsg(m, false, false));
@@ -116,7 +116,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
                 NetWaitUIFrame.Instance.IsShowNetWaitUI = true;
 
             PBBaseMessage m = new PBBaseMessage();
-            m.action = PBBaseMessage.Action.Action_Login;
+            m.action = PBBaseMessage.Action.Login;
             m.login = login;
             HttpMgr.Instance.Request(new HttpMsg(m, false, false));
 
@@ -164,7 +164,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
                 NetWaitUIFrame.Instance.IsShowNetWaitUI = true;
 
             PBBaseMessage m = new PBBaseMessage();
-            m.action = PBBaseMessage.Action.Action_Login;
+            m.action = PBBaseMessage.Action.Login;
             m.login = login;
             HttpMgr.Instance.Request(new HttpMsg(m, false, false));
             MailController.Instance.LoadDataFromStorage(StorageConfig.Instance.GetUserMailFilePath(userAccount.id, userAccount.lastServerId));
@@ -191,7 +191,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             m.commonRequest = common;
 
             PBBaseMessage msg = new PBBaseMessage();
-            msg.action = PBBaseMessage.Action.Action_Register;
+            msg.action = PBBaseMessage.Action.Register;
             msg.register = m;
 
             HttpMgr.Instance.Request(new HttpMsg(msg, false, false));
@@ -219,7 +219,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             m1.commonRequest = common;
 
             PBBaseMessage m = new PBBaseMessage();
-            m.action = PBBaseMessage.Action.Action_GetServerList;
+            m.action = PBBaseMessage.Action.GetServerList;
             m.getServerList = m1;
 
             HttpMgr.Instance.Request(new HttpMsg(m, false, false));
@@ -229,7 +229,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         public static void SendNewUserGetServerListRequest()
         {
             DataSysLocalAccount localAccount = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
-            string defaultSSOURL = "http://sso.login.example:82/api/".Replace("http://", string.Empty);
+            string defaultSSOURL = PlayerPrefs.GetString("SSOServerURL", "http://sso.login.example:82/api/").Replace("http://", string.Empty);
             App.Http.ChangeServerURL(defaultSSOURL);
             PBGetServerListMessage.PBRequest request = new PBGetServerListMessage.PBRequest();
             PBGetServerListMessage m1 = new PBGetServerListMessage();
@@ -249,7 +249,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             m1.request = request;
             m1.commonRequest = common;
             PBBaseMessage m = new PBBaseMessage();
-            m.action = PBBaseMessage.Action.Action_GetServerList;
+            m.action = PBBaseMessage.Action.GetServerList;
             m.getServerList = m1;
 
             HttpMgr.Instance.Request(new HttpMsg(m, false, false));
@@ -264,7 +264,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         public static void SendCreateNewUserGetServerListRequest(string email, string password)
         {
             DataSysLocalAccount localAccount = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
-            string defaultSSOURL = "http://sso.login.example:82/api/".Replace("http://", string.Empty);
+            string defaultSSOURL = PlayerPrefs.GetString("SSOServerURL", "http://sso.login.example:82/api/").Replace("http://", string.Empty);
             App.Http.ChangeServerURL(defaultSSOURL);
             PBGetServerListMessage.PBRequest request = new PBGetServerListMessage.PBRequest();
             PBGetServerListMessage m1 = new PBGetServerListMessage();
@@ -283,7 +283,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             m1.request = request;
             m1.commonRequest = common;
             PBBaseMessage m = new PBBaseMessage();
-            m.action = PBBaseMessage.Action.Action_GetServerList;
+            m.action = PBBaseMessage.Action.GetServerList;
             m.getServerList = m1;
 
             HttpMgr.Instance.Request(new HttpMsg(m, false, false));
@@ -308,7 +308,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			m.commonRequest = common;
 
             PBBaseMessage m1 = new PBBaseMessage();
-            m1.action = PBBaseMessage.Action.Action_ChangePassword;
+            m1.action = PBBaseMessage.Action.ChangePassword;
             m1.changePassword = m;
 
             HttpMgr.Instance.Request(new HttpMsg(m1, false, false));
@@ -323,7 +323,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             m.request.name = name;
 
             PBBaseMessage m1 = new PBBaseMessage();
-            m1.action = PBBaseMessage.Action.Action_SetName;
+            m1.action = PBBaseMessage.Action.SetName;
             m1.setName = m;
 
             HttpMgr.Instance.Request(new HttpMsg(m1, false, false));
@@ -335,7 +335,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBSelectHeroMessage m = HttpMessageBuilder.Instance.BuildCommonMessage<PBSelectHeroMessage>();
 			m.request.gid = 0;
             PBBaseMessage m1 = new PBBaseMessage();
-            m1.action = PBBaseMessage.Action.Action_SelectHero;
+            m1.action = PBBaseMessage.Action.SelectHero;
             m1.selectHero = m;
 
             HttpMgr.Instance.Request(new HttpMsg(m1, false, false));
@@ -367,7 +367,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             }
 
             PBBaseMessage msg = new PBBaseMessage();
-            msg.action = PBBaseMessage.Action.Action_CheckVersion;
+            msg.action = PBBaseMessage.Action.CheckVersion;
             msg.checkVersion = checkVersionMessage;
 
             HttpMgr.Instance.Request(new HttpMsg(msg, false, false));
@@ -381,7 +381,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             m.request.email = email;
 
             PBBaseMessage msg = new PBBaseMessage();
-            msg.action = PBBaseMessage.Action.Action_RecoverAccount;
+            msg.action = PBBaseMessage.Action.RecoverAccount;
             msg.recoverAccount = m;
             HttpMgr.Instance.Request(new HttpMsg(msg, false, false));
             Logger.Log("SendPBRecoverAccountMessage");
@@ -393,7 +393,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             m.request.device = device;
 
             PBBaseMessage msg = new PBBaseMessage();
-            msg.action = PBBaseMessage.Action.Action_RegisterIOSNote;
+            msg.action = PBBaseMessage.Action.RegisterIOSNote;
             msg.registerIOSNote = m;
             HttpMgr.Instance.Request(new HttpMsg(msg, false, false));
             Logger.Log("SendRegisterIOSNoteMessage");

@@ -24,11 +24,11 @@ namespace LittleEmpire2.GameLogic.NetWork
         {
             // Each lambda adapts a static handler method to HttpMsgMgr.MsgHandler. Any handler
             // signature change has to keep it compatible with that delegate.
-            RegisterHandler(PBBaseMessage.Action.MSG_LOGIN, m => Http_Login_Handle.HandleLoginResponse(m), msgMgr);
+            RegisterHandler(PBBaseMessage.Action.Login, m => Http_Login_Handle.HandleLoginResponse(m), msgMgr);
             // Version-check replies use a code in the 500s, far from the 1 to 33 range the other
             // login lines use. The login handler class serves both ranges.
             RegisterHandler((PBBaseMessage.Action)504, m => Http_Login_Handle.HandlePBCheckVersionMessage(m), msgMgr);
-            RegisterHandler(PBBaseMessage.Action.MSG_COMPLETE_REGISTER, m => Http_Login_Handle.HandleCompleteRegisterResponse(m), msgMgr);
+            RegisterHandler(PBBaseMessage.Action.Register, m => Http_Login_Handle.HandleCompleteRegisterResponse(m), msgMgr);
             // The sync reply goes to HttpGeneralHandler rather than to a feature handler. It is
             // the only general-purpose entry in the table.
             RegisterHandler((PBBaseMessage.Action)21, m => HttpGeneralHandler.HandleSyncRequest(m), msgMgr);
@@ -74,7 +74,7 @@ namespace LittleEmpire2.GameLogic.NetWork
             RegisterHandler((PBBaseMessage.Action)108, m => Http_HeroManagemnet_Handle.HandlePBEnhanceHeroSkillMessage(m), msgMgr);
 
             RegisterHandler((PBBaseMessage.Action)201, m => HttpItemHandle.HandleBagResortResponse(m), msgMgr);
-            RegisterHandler((PBBaseMessage.Action)202, m => HttpItemHandle.HandleSellBagItemResponse(m), msgMgr);
+            RegisterHandler((PBBaseMessage.Action)205, m => HttpItemHandle.HandleSellBagItemResponse(m), msgMgr);
             RegisterHandler((PBBaseMessage.Action)204, m => HttpItemHandle.HandleBuyItemResponse(m), msgMgr);
             RegisterHandler((PBBaseMessage.Action)206, m => HttpItemHandle.HandlePBItemUseMessage(m), msgMgr);
             RegisterHandler((PBBaseMessage.Action)214, m => HttpItemHandle.HandleGoldFingerResponse(m), msgMgr);
@@ -98,22 +98,22 @@ namespace LittleEmpire2.GameLogic.NetWork
             RegisterHandler((PBBaseMessage.Action)162, m => HttpItemHandle.HandleGemFragmentSynthesisResponse(m), msgMgr);
             RegisterHandler((PBBaseMessage.Action)161, m => HttpItemHandle.HandleGemDecomposeResponse(m), msgMgr);
 
-            RegisterHandler(PBBaseMessage.Action.MSG_GET_AROUND_PLAYER_LIST, m => HttpSocialHandle.HandleGetAroundPlayerListResponse(m), msgMgr);
-            RegisterHandler(PBBaseMessage.Action.MSG_SEND_FRIEND_INVITE, m => HttpSocialHandle.HandleAddFriendResponse(m), msgMgr);
+            RegisterHandler(PBBaseMessage.Action.GetRandomUser, m => HttpSocialHandle.HandleGetAroundPlayerListResponse(m), msgMgr);
+            RegisterHandler(PBBaseMessage.Action.InviteFriend, m => HttpSocialHandle.HandleAddFriendResponse(m), msgMgr);
 
-            RegisterHandler(PBBaseMessage.Action.MSG_DELETE_FRIEND, m => HttpSocialHandle.HandleDeleteFriendResponse(m), msgMgr);
-            RegisterHandler(PBBaseMessage.Action.MSG_ADD_BACKLIST, m => HttpSocialHandle.HandleAddBlackListResponse(m), msgMgr);
-            RegisterHandler(PBBaseMessage.Action.MSG_REMOVE_BACKLIST, m => HttpSocialHandle.HandleRemoveFromBlackListResponse(m), msgMgr);
-            RegisterHandler(PBBaseMessage.Action.MSG_GET_FRIEND_GIFT_LIST, m => HttpSocialHandle.HandleGetFriendGiftListResponse(m), msgMgr);
-            RegisterHandler(PBBaseMessage.Action.MSG_VISIT_USER, m => HttpSocialHandle.HandleVisitUserResponse(m), msgMgr);
-            RegisterHandler(PBBaseMessage.Action.MSG_AGREE_FRIEND_INVITE, m => HttpSocialHandle.HandleAgreeInviteResponse(m), msgMgr);
-            RegisterHandler(PBBaseMessage.Action.MSG_REJECT_FRIEND_INVITE, m => HttpSocialHandle.HandleRejectInviteResponse(m), msgMgr);
-            RegisterHandler(PBBaseMessage.Action.MSG_OPT_FRIEND_GIFT, m => HttpSocialHandle.HandleOptFriendGiftResponse(m), msgMgr);
+            RegisterHandler(PBBaseMessage.Action.DeleteFriend, m => HttpSocialHandle.HandleDeleteFriendResponse(m), msgMgr);
+            RegisterHandler(PBBaseMessage.Action.FriendAddBlack, m => HttpSocialHandle.HandleAddBlackListResponse(m), msgMgr);
+            RegisterHandler(PBBaseMessage.Action.FriendRemBlack, m => HttpSocialHandle.HandleRemoveFromBlackListResponse(m), msgMgr);
+            RegisterHandler(PBBaseMessage.Action.GetFriendGift, m => HttpSocialHandle.HandleGetFriendGiftListResponse(m), msgMgr);
+            RegisterHandler(PBBaseMessage.Action.VisitUser, m => HttpSocialHandle.HandleVisitUserResponse(m), msgMgr);
+            RegisterHandler(PBBaseMessage.Action.AgreeInvite, m => HttpSocialHandle.HandleAgreeInviteResponse(m), msgMgr);
+            RegisterHandler(PBBaseMessage.Action.RejectInvite, m => HttpSocialHandle.HandleRejectInviteResponse(m), msgMgr);
+            RegisterHandler(PBBaseMessage.Action.FriendOptGift, m => HttpSocialHandle.HandleOptFriendGiftResponse(m), msgMgr);
             // The help-speed-up reply (61) is a building-range code handled by the social handler.
             // Expand terrain (62) goes back to the building handler.
             RegisterHandler((PBBaseMessage.Action)61, m => HttpSocialHandle.HandleHelpSpeedUpResponse(m), msgMgr);
-            RegisterHandler(PBBaseMessage.Action.MSG_FIND_USER, m => HttpSocialHandle.HandleFindUserResponse(m), msgMgr);
-            RegisterHandler(PBBaseMessage.Action.MSG_EXTEND_FRIEND, m => HttpSocialHandle.HandleExtendFriendResponse(m), msgMgr);
+            RegisterHandler(PBBaseMessage.Action.FindUser, m => HttpSocialHandle.HandleFindUserResponse(m), msgMgr);
+            RegisterHandler(PBBaseMessage.Action.EnlargeFriend, m => HttpSocialHandle.HandleExtendFriendResponse(m), msgMgr);
             RegisterHandler((PBBaseMessage.Action)62, m => Http_Building_Handler.HandleExpandTerrainResponse(m), msgMgr);
 
             RegisterHandler((PBBaseMessage.Action)302, m => HttpPvpHandle.HandleGetPVPRegionRankResponse(m), msgMgr);
