@@ -312,12 +312,12 @@ public class ArtifactCombiner : MonoBehaviour {
 		DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys (DataSysID.User) as DataSysUser;
 		// Items the player has not charted and whose showLevel is above the hero level may be
 		// shown locked, and then no pieces are built.
-		if (!userData.HeroData.chartArtGid.Contains (artifactConf.gid) && artifactConf.showLevel > userData.HeroData.level)
+		if (!userData.MainUser.chartArtGid.Contains (artifactConf.gid) && artifactConf.showLevel > userData.MainUser.level)
         {
 			PBArtifactSynthesisConf synConf = artifactConf.synConf.Find(
 				(PBArtifactSynthesisConf r) => { return DataSysUser.IsScorll(r.gid); });
 			if (synConf != null) {
-				int index = userData.HeroData.scrolls.FindIndex ((PBViewHeroArtifact scroll) => {
+				int index = userData.MainUser.scrolls.FindIndex ((PBViewHeroArtifact scroll) => {
 					return scroll.gid == synConf.gid;});
 				if (index == -1) {
 					PBScrollConf scrollConf = App.CurGame.ConfigManager.GetScrollConf(synConf.gid);
@@ -329,7 +329,7 @@ public class ArtifactCombiner : MonoBehaviour {
 						// The lambda does not use scrollSynConfTemp, so every loop pass runs the
 						// same search; haveFragment becomes true when any held fragment's
 						// synthesisArtifactGid equals the scroll gid.
-						if (userData.HeroData.heroArtFragments.Find (
+						if (userData.MainUser.heroArtFragments.Find (
 							(PBViewArtifactFragment heroFragment) => { return App.CurGame.ConfigManager.GetArtifactFragmentConf(heroFragment.gid).synthesisArtifactGid == synConf.gid;}) != null)
 						{
 							haveFragment = true;
@@ -509,7 +509,7 @@ public class ArtifactCombiner : MonoBehaviour {
         if (((GlobalType)m_ArtifactGid).IsScroll())
         {//是战法卷轴（暗器战纹等）
             ScrollShowInfoFrame.pb = temp;
-            App.CurGame.GUIFrameMgr.Active((int)App.FRAME_IDX.SCROLL_SHOW_INFO);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.SCROLL_SHOW_INFO_FRAME);
         }
         else
         {//不是战法卷轴，就是宝物
@@ -518,14 +518,14 @@ public class ArtifactCombiner : MonoBehaviour {
             {//卷轴
                 ScrollShowInfoFrame.
                     pb = temp; 
-                App.CurGame.GUIFrameMgr.Active((int)App.FRAME_IDX.SCROLL_SHOW_INFO);
+                App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.SCROLL_SHOW_INFO_FRAME);
             }
             else
             {
                 // The frame is activated before its fields are set; the values are written after
                 // Active returns.
-                App.CurGame.GUIFrameMgr.Active((int)App.FRAME_IDX.ARTIFACT_INFO);
-                ArtifactInfoFrame artifactInfoFrame = (ArtifactInfoFrame)App.CurGame.GUIFrameMgr.GetFrame((int)App.FRAME_IDX.ARTIFACT_INFO);
+                App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ARTIFACT_INFO_FRAME);
+                ArtifactInfoFrame artifactInfoFrame = (ArtifactInfoFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.ARTIFACT_INFO_FRAME);
                 artifactInfoFrame.Artifact = temp;
                 artifactInfoFrame.HeroId = 0;
                 artifactInfoFrame.IsEquipped = false;
@@ -538,9 +538,9 @@ public class ArtifactCombiner : MonoBehaviour {
     public void ShowInstanceGuide()
     {
         PBArtifactConf artConf = App.CurGame.ConfigManager.GetArtifactConf(m_ArtifactGid);
-        ArtifactAdventureListFrame questaRandFrame = (ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame((int)App.FRAME_IDX.ARTIFACT_ADVENTURE_LIST);
+        ArtifactAdventureListFrame questaRandFrame = (ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
         questaRandFrame.SetArtifactConfig(artConf);
-        App.CurGame.GUIFrameMgr.Active((int)App.FRAME_IDX.ARTIFACT_ADVENTURE_LIST);
+        App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
     }
 
 }

@@ -184,8 +184,8 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         RightWinOrLoseSprite.spriteName = !isWin ? "icon_win1" : "icon_lost";
         RightWinOrLoseLabel.text = App.Multilanguage.GetMutiText(!isWin ? "text_647" : "text_648");
 
-        LeftUserName.text = dsUser.UserInfo.userInfo.name;
-        LeftUserIcon.spriteName = UIUtils.GetUserIcon(dsUser.UserInfo.userInfo.icon);
+        LeftUserName.text = dsUser.MainUser.userInfo.name;
+        LeftUserIcon.spriteName = UIUtils.GetUserIcon(dsUser.MainUser.userInfo.icon);
         LeftUserIconBack.spriteName = "panel_changtaikuang";
         RightUserIconBack.spriteName = "panel_changtaikuang";
 
@@ -327,7 +327,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         // Below the rookie protection level, the no-loss hint is always shown with text_707. From
         // that level on it shows text_708, and only when the left side lost no warriors.
-        if (dsUser.UserInfo.level < App.CurGame.ConfigManager.PbConf.globalConf.rookieProtectEndLevel)
+        if (dsUser.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.rookieProtectEndLevel)
         {
             NoBattleLostHint.GetComponent<UILabel>().text = App.Multilanguage.GetMutiText("text_707");
             NoBattleLostHint.SetActive(true);
@@ -446,7 +446,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                 // levelRank is computed but never read below.
                 int levelRank = nextLevel != null ? dsAdventure.GetLevelRank(nextLevel.levelId) : 0;
                 DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-                bool canLevelUserUp = nextLevel != null && user.UserInfo.level < nextLevel.userLevel;
+                bool canLevelUserUp = nextLevel != null && user.MainUser.level < nextLevel.userLevel;
                 // Fight next is shown only when a next level exists, the user meets its level
                 // requirement, and the level is unlocked.
                 if (nextLevel != null
@@ -863,7 +863,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
 
                 // Experience counts as full when the hero has caught up with the user level and
                 // exactly fills the span. That sets the bar to 1 and shows the full label.
-                if (dsUser.UserInfo.userInfo.level == hero.level && hero.xp == expThisLevel)
+                if (dsUser.MainUser.userInfo.level == hero.level && hero.xp == expThisLevel)
                 {
                     isHeroExpFull = true;
                 }
@@ -898,14 +898,14 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                 {
                     // The expand battle's experience is looked up for the next city level first.
                     // If that config is missing, the current city level is used.
-                    PBEnlargeInstanceConf enlargeConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(dsUser.UserInfo.cityLevel + 1, dsUser.UserInfo.enlargeProgress);
+                    PBEnlargeInstanceConf enlargeConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(dsUser.MainUser.cityLevel + 1, dsUser.MainUser.enlargeProgress);
                     if (enlargeConf != null)
                     {
                         newHeroXp = enlargeConf.heroExp;
                     }
                     else
                     {
-                        enlargeConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(dsUser.UserInfo.cityLevel, dsUser.UserInfo.enlargeProgress);
+                        enlargeConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(dsUser.MainUser.cityLevel, dsUser.MainUser.enlargeProgress);
                         newHeroXp = enlargeConf.heroExp;
                     }
                     heroExpLabel.text = newHeroXp.ToString();
@@ -1008,19 +1008,19 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         HeroToBattleFrame.Instance.allHeroArtifacts.Clear();
         HeroToBattleFrame.Instance.allHeroArtifacts.AddRange(pbViewHeroArtifacts);
         HeroToBattleFrame.Instance.OnlyViewHero = true;
-        App.CurGame.GUIFrameMgr.Active((int)FrameState.HeroToBattle);
+        App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.HERO_TO_BATTLE_FRAME);
     }
 
     public void OpenEquip()
     {
-        BuildingState.curFrameID = (int)FrameState.Bag;
+        BuildingState.UIFrameIDToOpenAfterBuildingFrame = (int)GUIFrameID.BAG_FRAME;
 
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
         //if click bag, clear crusade fragment
         if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
         {
-            App.CurGame.GUIFrameMgr.gobackStack.Clear();
-            App.CurGame.GUIFrameMgr.gobackStack.Add((int)FrameState.CrusadeMain);
+            App.CurGame.GUIFrameMgr.results.Clear();
+            App.CurGame.GUIFrameMgr.results.Add((int)GUIFrameID.CRUSADE_FRAME);
         }
     }
 
@@ -1028,23 +1028,23 @@ public class BattleResultFrameWrapper : MonoBehaviour {
     {
         DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         // Artifacts are blocked below grabOpenLevel, and a toast shows the required level instead.
-        if (dsUser.UserInfo.level < App.CurGame.ConfigManager.PbConf.globalConf.grabOpenLevel)
+        if (dsUser.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.grabOpenLevel)
         {
             UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_424"), App.CurGame.ConfigManager.PbConf.globalConf.grabOpenLevel));
             return;
         }
 
-        ArtifactFrame artifactFrame = (ArtifactFrame)App.CurGame.GUIFrameMgr.GetFrame((int)FrameState.ArtifactGround);
+        ArtifactFrame artifactFrame = (ArtifactFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.ARTIFACT_FRAME);
         artifactFrame.BackToThisFrame = true;
         artifactFrame.IsComposeSelected = false;
-        BuildingState.curFrameID = (int)FrameState.ArtifactGround;
+        BuildingState.UIFrameIDToOpenAfterBuildingFrame = (int)GUIFrameID.ARTIFACT_FRAME;
 
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
         //if click artifact, clear crusade fragment
         if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
         {
-            App.CurGame.GUIFrameMgr.gobackStack.Clear();
-            App.CurGame.GUIFrameMgr.gobackStack.Add((int)FrameState.CrusadeMain);
+            App.CurGame.GUIFrameMgr.results.Clear();
+            App.CurGame.GUIFrameMgr.results.Add((int)GUIFrameID.CRUSADE_FRAME);
         }
     }
 
@@ -1056,7 +1056,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
     {
         if (BattleResultFrame.heroGids.Count > 0)
         {
-            BuildingState.curFrameID = (int)FrameState.HeroInformation;
+            BuildingState.UIFrameIDToOpenAfterBuildingFrame = (int)GUIFrameID.HERO_INFORMATION_FRAME;
             BuildingState.LastEnterFromHeroGuideType = 0;
 
             DataSysWarrior dsWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
@@ -1082,7 +1082,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             HeroToBattleFrame.Instance.OnlyViewHero = false;
             HeroToBattleFrame.AllArtifactTeam = null;
             HeroToBattleFrame.Instance.BackCameraType = -1;
-            BuildingState.curFrameID = (int)FrameState.HeroToBattle;
+            BuildingState.UIFrameIDToOpenAfterBuildingFrame = (int)GUIFrameID.HERO_TO_BATTLE_FRAME;
             BuildingState.LastEnterFromHeroGuideType = 0;
         }
 
@@ -1090,8 +1090,8 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         //if click hero, clear crusade fragment
         if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
         {
-            App.CurGame.GUIFrameMgr.gobackStack.Clear();
-            App.CurGame.GUIFrameMgr.gobackStack.Add((int)FrameState.CrusadeMain);
+            App.CurGame.GUIFrameMgr.results.Clear();
+            App.CurGame.GUIFrameMgr.results.Add((int)GUIFrameID.CRUSADE_FRAME);
         }
     }
 
@@ -1099,7 +1099,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
     {
         if (BattleResultFrame.heroGids.Count > 0)
         {
-            BuildingState.curFrameID = (int)FrameState.HeroInformation;
+            BuildingState.UIFrameIDToOpenAfterBuildingFrame = (int)GUIFrameID.HERO_INFORMATION_FRAME;
             BuildingState.LastEnterFromHeroGuideType = 1;
 
             DataSysWarrior dsWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
@@ -1123,7 +1123,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             HeroToBattleFrame.Instance.OnlyViewHero = false;
             HeroToBattleFrame.AllArtifactTeam = null;
             HeroToBattleFrame.Instance.BackCameraType = -1;
-            BuildingState.curFrameID = (int)FrameState.HeroToBattle;
+            BuildingState.UIFrameIDToOpenAfterBuildingFrame = (int)GUIFrameID.HERO_TO_BATTLE_FRAME;
             BuildingState.LastEnterFromHeroGuideType = 0;
         }
 
@@ -1131,8 +1131,8 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         //if click hero, clear crusade fragment
         if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
         {
-            App.CurGame.GUIFrameMgr.gobackStack.Clear();
-            App.CurGame.GUIFrameMgr.gobackStack.Add((int)FrameState.CrusadeMain);
+            App.CurGame.GUIFrameMgr.results.Clear();
+            App.CurGame.GUIFrameMgr.results.Add((int)GUIFrameID.CRUSADE_FRAME);
         }
     }
 
@@ -1153,7 +1153,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                 return;
             }
 
-            if (dsUser.UserInfo.stamina < nextLevel.Sta)
+            if (dsUser.MainUser.stamina < nextLevel.Sta)
             {
                 OnInsufficientStanima();
                 return;
@@ -1170,7 +1170,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // Loot retries need more than 1 power. At 1 or below, a dialog offers to buy or use
             // item 50000004.
-            if (dsUser.UserInfo.power <= 1)
+            if (dsUser.MainUser.power <= 1)
             {
                 PBItemConf conf = App.CurGame.ConfigManager.GetItemConf(50000004);
                 string content = App.Multilanguage.GetMutiText("text_516");
@@ -1185,7 +1185,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             }
 
             ((Battle3DState)App.CurGame.GameStateMgr.CurrentState).PrepareRestartBattle();
-            App.CurGame.GUIFrameMgr.DeActive((int)FrameState.BattleResult, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_RESULT_FRAME, false);
         }
         else if (Battle3DState.civ == Battle3DState.EBattleType.eInstance)
         {
@@ -1198,14 +1198,14 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                 return;
             }
 
-            if (dsUser.UserInfo.stamina < Battle3DState.instanceLevel.Sta)
+            if (dsUser.MainUser.stamina < Battle3DState.instanceLevel.Sta)
             {
                 OnInsufficientStanima();
                 return;
             }
 
             ((Battle3DState)App.CurGame.GameStateMgr.CurrentState).PrepareRestartBattle();
-            App.CurGame.GUIFrameMgr.DeActive((int)FrameState.BattleResult, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_RESULT_FRAME, false);
         }
         else if (Battle3DState.civ == Battle3DState.EBattleType.eRaidInstance)
         {
@@ -1220,14 +1220,14 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             {
                 UICommon.ShowToast(App.Multilanguage.GetMutiText("text_732"));
             }
-            else if (dsUser.UserInfo.stamina < levelConfig.stamina)
+            else if (dsUser.MainUser.stamina < levelConfig.stamina)
             {
                 OnInsufficientStanima();
                 return;
             }else
             {
                 ((Battle3DState)App.CurGame.GameStateMgr.CurrentState).PrepareRestartBattle();
-                App.CurGame.GUIFrameMgr.DeActive((int)FrameState.BattleResult, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_RESULT_FRAME, false);
             }
         }
         else if (Battle3DState.civ == Battle3DState.EBattleType.eEliteInstance)
@@ -1241,7 +1241,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             {
                 UICommon.ShowToast(App.Multilanguage.GetMutiText("text_208"));
             }
-            else if (dsUser.UserInfo.stamina < Battle3DState.eliteLevelConfig.Sta)
+            else if (dsUser.MainUser.stamina < Battle3DState.eliteLevelConfig.Sta)
             {
                 OnInsufficientStanima();
                 return;
@@ -1249,13 +1249,13 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             else
             {
                 ((Battle3DState)App.CurGame.GameStateMgr.CurrentState).PrepareRestartBattle();
-                App.CurGame.GUIFrameMgr.DeActive((int)FrameState.BattleResult, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_RESULT_FRAME, false);
             }
         }
         else if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
         {
             ((Battle3DState)App.CurGame.GameStateMgr.CurrentState).PrepareRestartBattle();
-            App.CurGame.GUIFrameMgr.DeActive((int)FrameState.BattleResult, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_RESULT_FRAME, false);
         }
     }
 
@@ -1294,9 +1294,9 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             {
                 UICommon.ShowToast(App.Multilanguage.GetMutiText("text_520"));
             }
-            else if (dsUser.UserInfo.mojo <= price)
+            else if (dsUser.MainUser.mojo <= price)
             {
-                App.CurGame.GUIFrameMgr.DeActive((int)FrameState.CommonDialog2, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
                 // The dialog is closed first, and the low-mojo prompt opens 0.3s later so the two
                 // dialogs do not overlap.
                 Invoke("ShowInsufficientMojo", 0.3f);
@@ -1305,7 +1305,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             {
                 Logger.Log("Buying ResetItem w/ GID: " + itemGid);
                 HttpItemSender.SendBuyItemRequset(itemGid, 0, 1, level.levelId);
-                App.CurGame.GUIFrameMgr.DeActive((int)FrameState.CommonDialog2, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
             }
 
             return;
@@ -1313,7 +1313,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         DialogFeature2EventHandler fh2 = delegate()
         {
             Logger.Log("Right button hit.");
-            App.CurGame.GUIFrameMgr.DeActive((int)FrameState.CommonDialog2, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
 
             return;
         };
@@ -1330,7 +1330,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
     {
         DataSysItem dsItem = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
         DataSysUser dsUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(dsUser.UserInfo.vip.vipLevel);
+        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(dsUser.MainUser.vip.vipLevel);
         DataSysShop dsShop = (DataSysShop)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop);
         int storeItemGid = App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid;
         int itemId = App.CurGame.ConfigManager.PbConf.globalConf.staminaItemId;
@@ -1354,9 +1354,9 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         fh1 = delegate()
         {
             Logger.Log("Left button hit.");
-            if (dsUser.UserInfo.mojo <= price)
+            if (dsUser.MainUser.mojo <= price)
             {
-                App.CurGame.GUIFrameMgr.DeActive((int)FrameState.CommonDialog2, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
                 Invoke("ShowInsufficientMojo", 0.3f);
                 return;
             }
@@ -1385,7 +1385,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             {
                 BagFrame.additionalMessage = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConf.sp);
                 HttpItemSender.SendPBItemUseMessage(item.id, 1, 0);
-                App.CurGame.GUIFrameMgr.DeActive((int)FrameState.CommonDialog2, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
             }else
             {
                 UICommon.ShowToast(App.Multilanguage.GetMutiText("text_655"));
@@ -1405,7 +1405,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         DataSysShop dsShop = (DataSysShop)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop);
         int price = dsShop.CalSingleShopItemMojo(50000004);
 
-        if (dsUser.UserInfo.mojo <= price)
+        if (dsUser.MainUser.mojo <= price)
         {
             ShopFrame.ShopFrameLogic.DealInsufficientMojo();
             return;
@@ -1434,6 +1434,6 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         }
 
         HttpItemSender.SendPBItemUseMessage(item.id, 1, 0);
-        App.CurGame.GUIFrameMgr.DeActive((int)FrameState.CommonDialog2, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
     }
 }

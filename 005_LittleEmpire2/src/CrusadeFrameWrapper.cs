@@ -50,7 +50,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
     {
         if (CrusadeFrame.rewards.Count > 0)
         {
-            CrusadeResultFrame frame = (CrusadeResultFrame)App.CurGame.GUIFrameMgr.GetFrame((int)FrameID.CrusadeResultFrame);
+            CrusadeResultFrame frame = (CrusadeResultFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.CRUSADE_RESULT_FRAME);
 
             frame.servRewards = new List<PBViewReward>();
             frame.servRewards.AddRange(CrusadeFrame.rewards);
@@ -58,7 +58,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
             frame.bonus = new List<int>();
             frame.bonus.AddRange(CrusadeFrame.buffs);
 
-            App.CurGame.GUIFrameMgr.Active((int)FrameID.CrusadeResultFrame);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.CRUSADE_RESULT_FRAME);
 
             // Clearing here means a later refresh finds no rewards and will not open the result
             // screen a second time.
@@ -101,7 +101,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
         DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
 
-        PBViewCrusade crusade = userData.data.crusade;
+        PBViewCrusade crusade = userData.MainUser.crusade;
 
         // 没有开始crusade
         if (crusade == null)
@@ -119,7 +119,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
             int count = 0;
 
             // 遍历计算兵力
-            foreach (var soldierCount in userData.data.army.soldiers)
+            foreach (var soldierCount in userData.MainUser.army.soldiers)
             {
                 count += soldierCount.count;
             }
@@ -139,7 +139,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
             posTweenTopRight.enabled = true;
         }
 
-        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.data.vip.vipLevel);
+        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.MainUser.vip.vipLevel);
         // The VIP allowance plus one, minus the attempts used. For example, 2 allowed with 1
         // played shows 2.
         remainCrusadeNum.text = (vipConf.airshipBattleCount + 1 - crusade.playedCount).ToString();
@@ -167,7 +167,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
             int count = 0;
 
             // 遍历计算兵力
-            foreach (var soldierCount in userData.data.army.soldiers)
+            foreach (var soldierCount in userData.MainUser.army.soldiers)
             {
                 count += soldierCount.count;
             }
@@ -286,13 +286,13 @@ public class CrusadeFrameWrapper : MonoBehaviour
 
         // Refuses when there is no crusade data or the player level is below the opening level.
         // The toast shows the opening level plus one.
-        if (userData.data.crusade == null || userData.data.level < App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel)
+        if (userData.MainUser.crusade == null || userData.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel)
         {
             UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_974"), (App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel + 1).ToString()));
             return;
         }
 
-        PBViewCrusade crusade = userData.data.crusade;
+        PBViewCrusade crusade = userData.MainUser.crusade;
         // The null check repeats the guard above, so only currentStage decides the battle type
         // here.
         if (crusade == null || crusade.currentStage == 0)
@@ -305,14 +305,14 @@ public class CrusadeFrameWrapper : MonoBehaviour
         }
 
 
-        App.CurGame.GUIFrameMgr.Active((int)FrameID.CastlePvpFrame);
+        App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.CASTLE_FRAME);
     }
 
     void OpenWarriorToBattle()
     {
         DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
-        if (userData.data.crusade == null || userData.data.level < App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel)
+        if (userData.MainUser.crusade == null || userData.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel)
         {
             UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_974"), (App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel + 1).ToString()));
             return;
@@ -321,7 +321,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
         HeroToBattleFrame.ins.hasStore = false;
         HeroToBattleFrame.crusade = true;
         CrusadeFrame.RebuildCrusadeInvolvedHeroData();
-        App.CurGame.GUIFrameMgr.Active((int)FrameID.HeroToBattleFrame);
+        App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.HERO_TO_BATTLE_FRAME);
     }
 
     void OpenRewardListFrame()
@@ -332,7 +332,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
 
         DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
-        PBViewCrusade crusade = userData.data.crusade;
+        PBViewCrusade crusade = userData.MainUser.crusade;
 
         // Assumes crusade data is present, because no null check is made before historyRewards is
         // read.
@@ -341,14 +341,14 @@ public class CrusadeFrameWrapper : MonoBehaviour
             CrusadeRewardFrame.rewards.Add(i, crusade.historyRewards[i].rewards); 
         }
 
-        App.CurGame.GUIFrameMgr.Active((int)FrameID.CrusadeRewardFrame);
+        App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.CRUSADE_REWARD_FRAME);
     }
 
     void GoBackToCity()
     {
         CrusadeBoatController.instance.DoExit();
-        App.CurGame.GUIFrameMgr.DeActive((int)FrameID.CrusadeFrame, false);
-        App.CurGame.GUIFrameMgr.Active((int)FrameID.HomeFrame);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CRUSADE_FRAME, false);
+        App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.MAIN_UI_FRAME);
     }
 
 
@@ -356,15 +356,15 @@ public class CrusadeFrameWrapper : MonoBehaviour
     {
         DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
-        if (userData.data.crusade == null || userData.data.level < App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel)
+        if (userData.MainUser.crusade == null || userData.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel)
         {
             UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_974"), (App.CurGame.ConfigManager.PbConf.globalConf.crusadeOpenLevel + 1).ToString()));
             return;
         }
 
-        PBViewCrusade crusade = userData.data.crusade;
+        PBViewCrusade crusade = userData.MainUser.crusade;
 
-        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.data.vip.vipLevel);
+        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.MainUser.vip.vipLevel);
 
         // The same attempt count as in RefreshUI. Zero or fewer remaining blocks the start before
         // any request is sent.
@@ -380,8 +380,8 @@ public class CrusadeFrameWrapper : MonoBehaviour
     void ResetCrusade()
     {
         DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-        PBViewCrusade crusade = userData.data.crusade;
-        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.data.vip.vipLevel);
+        PBViewCrusade crusade = userData.MainUser.crusade;
+        PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.MainUser.vip.vipLevel);
 
         if (vipConf.airshipBattleCount + 1 - crusade.playedCount <= 0)
         {
@@ -411,24 +411,24 @@ public class CrusadeFrameWrapper : MonoBehaviour
     public void ReturnWarriorConfirm()
     {
         HttpCrusadeSender.SendPBCrusadeChangeStatusMessage(2);
-        App.CurGame.GUIFrameMgr.DeActive((int)FrameID.WhiteBoardFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CRUSADE_WARRIOR_RETURN_FRAME, false);
     }
 
     public void ResetConfirm()
     {
         HttpCrusadeSender.SendPBCrusadeChangeStatusMessage(1);
-        App.CurGame.GUIFrameMgr.DeActive((int)FrameID.WhiteBoardFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CRUSADE_WARRIOR_RETURN_FRAME, false);
     }
 
     public void StartConfirm()
     {
         HttpCrusadeSender.SendPBCrusadeChangeStatusMessage(0);
-        App.CurGame.GUIFrameMgr.DeActive((int)FrameID.WhiteBoardFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CRUSADE_WARRIOR_RETURN_FRAME, false);
     }
 
     public void CancelConfirm()
     {
-        App.CurGame.GUIFrameMgr.DeActive((int)FrameID.WhiteBoardFrame, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CRUSADE_WARRIOR_RETURN_FRAME, false);
     }
 
     void ShowGameDetail()

@@ -47,7 +47,7 @@ public class EventAdventureLevelBtn : MonoBehaviour
     {
         var userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         // A level equal to LevelLimit counts as unlocked.
-        return userData.UserData.level < _config.LevelLimit;
+        return userData.MainUser.level < _config.LevelLimit;
     }
 
     private void SetLocked(bool locked)
@@ -75,7 +75,7 @@ public class EventAdventureLevelBtn : MonoBehaviour
         // skipped in that case.
         if (dataEventAdventure.Pass >= dataEventAdventure.Total)
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_208"));
-        else if (_config.EventIns.Stamina > dataSysUser.UserData.stamina)
+        else if (_config.EventIns.Stamina > dataSysUser.MainUser.stamina)
         {
             // Stamina is compared only when runs remain; needing exactly the stamina the player
             // has is allowed.
@@ -88,9 +88,9 @@ public class EventAdventureLevelBtn : MonoBehaviour
 
             // Config must be set on the frame before Active so the frame sees this level when it
             // opens.
-            var frame = (EventAdventureLevelInfoFrame)App.CurGame.GUIFrameMgr.GetFrame((int)FrameConst.EVENTADVENTURELEVELINFOFRAME_FRAME_ID);
+            var frame = (EventAdventureLevelInfoFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.EVENT_ADVENTURE_LEVEL_INFO_FRAME);
             frame.Config = _config;
-            App.CurGame.GUIFrameMgr.Active((int)FrameConst.EVENTADVENTURELEVELINFOFRAME_FRAME_ID);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.EVENT_ADVENTURE_LEVEL_INFO_FRAME);
         }
     }
 
@@ -102,7 +102,7 @@ public class EventAdventureLevelBtn : MonoBehaviour
     {
         var dataSysItem = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
         var dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-        var vipConfig = App.CurGame.ConfigManager.GetVipConf(dataSysUser.UserData.vip.vipLevel);
+        var vipConfig = App.CurGame.ConfigManager.GetVipConf(dataSysUser.MainUser.vip.vipLevel);
         var shopData = (DataSysShop)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop);
         int staminaItemShopGID = App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid;
         int staminaItemId = App.CurGame.ConfigManager.PbConf.globalConf.staminaItemId;
@@ -141,9 +141,9 @@ public class EventAdventureLevelBtn : MonoBehaviour
 
             // With too little mojo the shop frame is closed and the shortage prompt is delayed 0.3
             // s through Invoke, which calls ShowInsufficientMojo by name.
-            if (dataSysUser.UserData.mojo < mojoCount)
+            if (dataSysUser.MainUser.mojo < mojoCount)
             {
-                App.CurGame.GUIFrameMgr.DeActive((int)FrameConst.DIRECTSHOPSINGLEITEMFRAME_FRAME_ID, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SHOP_COUNT_FRAME, false);
                 Invoke("ShowInsufficientMojo", 0.3f);
             }
             else
@@ -170,7 +170,7 @@ public class EventAdventureLevelBtn : MonoBehaviour
             {
                 BagFrame.info = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConfig.sp);
                 HttpItemSender.SendPBItemUseMessage(pBViewItem.id, 1);
-                App.CurGame.GUIFrameMgr.DeActive((int)FrameConst.DIRECTSHOPSINGLEITEMFRAME_FRAME_ID, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SHOP_COUNT_FRAME, false);
             }
             else
                 UICommon.ShowToast(App.Multilanguage.GetMutiText("text_655"));

@@ -101,7 +101,7 @@ public class HeroChooseItem : MonoBehaviour
         if (HeroToBattleFrame.IsTeamInihero)
         {
             var user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            var crusade = user.Info.crusade;
+            var crusade = user.MainUser.crusade;
             if (crusade.deadHeros.Contains(info.gid))
             {
                 DeadMask.SetActive(true);
@@ -265,7 +265,7 @@ public class HeroChooseItem : MonoBehaviour
         if (type == HeroToFight)
         {
             HeroToFightMsg msg = new HeroToFightMsg("HeroToFightMsg");
-            msg.Info = Info;
+            msg.heroItemInfo = Info;
             App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
         }
         else if (type == HeroAltar)

@@ -31,6 +31,7 @@ namespace VALRORIO.Configs
         /// </summary>
         public int cooldown;
         public SpellConfig spell;
+        public int quality;
         public void Initiate(int id, Ability[] ab, SpellConfig spell)
         {
             base.Initiate(id, ab);

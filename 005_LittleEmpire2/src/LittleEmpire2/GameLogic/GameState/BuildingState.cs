@@ -85,7 +85,7 @@ namespace LittleEmpire2.GameLogic.GameState
             }
 
             //Open Frame Backward.
-            if (CachedFriendHeroGid != -1 && UIFrameIDToOpenAfterBuildingFrame == (int)FrameIDs.HERO_INFO_FRAME)
+            if (CachedFriendHeroGid != -1 && UIFrameIDToOpenAfterBuildingFrame == (int)GUIFrameID.HERO_INFORMATION_FRAME)
             {
                 HeroInformationFrame.HeroGid = CachedFriendHeroGid;
             }
@@ -283,12 +283,12 @@ namespace LittleEmpire2.GameLogic.GameState
                 if (reward.type == PROPERTY_GID_MOJO)
                 {
                     //宝石
-                    res = dataSysUser.UserInformation.mojo >= reward.count;
+                    res = dataSysUser.MainUser.mojo >= reward.count;
                 }
                 else if (reward.type == PROPERTY_GID_GOLD)
                 {
                     //金币
-                    res = dataSysUser.UserInformation.gold >= reward.count;
+                    res = dataSysUser.MainUser.gold >= reward.count;
                 }
                 else
                 {
@@ -297,7 +297,7 @@ namespace LittleEmpire2.GameLogic.GameState
             }
 
             //检测该建筑是否达到数量限制
-            com.zenmera.highlordserver.proto.config.PBBuildingCountConf bCountConf = App.CurGame.ConfigManager.GetBuildingCountConf(type, dataSysUser.UserInformation.level);
+            com.zenmera.highlordserver.proto.config.PBBuildingCountConf bCountConf = App.CurGame.ConfigManager.GetBuildingCountConf(type, dataSysUser.MainUser.level);
 
             // When the count for this type at the user's level reaches the limit, no more can be
             // placed.
@@ -306,7 +306,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 res = false;
             }
 
-            if (dataSysUser.UserInformation.level < bUpgradeConf.userLevel)
+            if (dataSysUser.MainUser.level < bUpgradeConf.userLevel)
             {
                 res = false;
             }
@@ -457,7 +457,7 @@ namespace LittleEmpire2.GameLogic.GameState
                         goldNumGo.transform.forward = App.CurGame.LogicSceneMgr.GameCamera.camera.transform.forward;
 
                         DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-                        goldNumGo.GetComponent<HarvestGoldNum>().GoldNum.TemplateTextContent = dataSysUser.ProductGold.ToString();
+                        goldNumGo.GetComponent<HarvestGoldNum>().GoldNum.TemplateTextContent = dataSysUser.AddGold.ToString();
 
                         App.Sound.Play(AudioResources.coins_collect, false, false, 1);
                     }
@@ -559,7 +559,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
-            int level = dataSysUser.UserInformation.cityLevel;
+            int level = dataSysUser.MainUser.cityLevel;
 
             // The camera has to exist before the GUI, because InitGUI may start a crusade on the
             // current camera AI.
@@ -612,14 +612,14 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             DataSysUser sysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
-            foreach(PBViewSoulFragment soul in sysUser.UserInformation.soulFragments)
+            foreach(PBViewSoulFragment soul in sysUser.MainUser.soulFragments)
             {
                 PBSoulFragmentConf pbSoulConf = App.CurGame.ConfigManager.GetSoulConf(soul.gid);
                 if (pbSoulConf != null && soul.count >= pbSoulConf.recruitCost)
                 {
                     // A red mark shows only when there are enough fragments to recruit a hero the
                     // user does not own yet.
-                    int index = sysUser.UserInformation.heroes.FindIndex(e => { return e.gid == pbSoulConf.recruitHeroId; });
+                    int index = sysUser.MainUser.heroes.FindIndex(e => { return e.gid == pbSoulConf.recruitHeroId; });
                     if (index == -1)
                     {
                         return true;
@@ -634,7 +634,7 @@ namespace LittleEmpire2.GameLogic.GameState
         {
             DataSysUser sysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
-            foreach (PBViewEquipFragment equipFragment in sysUser.UserInformation.equipFragments)
+            foreach (PBViewEquipFragment equipFragment in sysUser.MainUser.equipFragments)
             {
                 PBEquipFragmentConf pbFragment = App.CurGame.ConfigManager.GetEquipFragmentConf(equipFragment.gid);
 
@@ -682,7 +682,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         void InitNameFrame()
         {
-            App.CurGame.GUIFrameMgr.Active((int)FrameIDs.USER_CREATE_NAME);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.CREATE_NAME_FRAME);
         }
 
         void ChooseHero(bool bEnter)
@@ -705,8 +705,8 @@ namespace LittleEmpire2.GameLogic.GameState
                     if (!string.IsNullOrEmpty(pbEnlargeConf.sucessHintID))
                     {
                         ExpandTerrainWinFrame.Data.ExpandTerrainDesTxt = App.Multilanguage.GetMutiText(pbEnlargeConf.sucessHintID);
-                        App.CurGame.GUIFrameMgr.Active((int)FrameIDs.EXPAND_TERRAIN_FRAME);
-                        dataSysUser.LastCityLevel = dataSysUser.UserInformation.cityLevel;
+                        App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.EXPAND_TERRAIN_FRAME);
+                        dataSysUser.LastCityLevel = dataSysUser.MainUser.cityLevel;
                     }
                 }
 
@@ -717,8 +717,8 @@ namespace LittleEmpire2.GameLogic.GameState
         public void InitMonster()
         {
             DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            PBEnlargeInstanceConf enlargeConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(dataSysUser.UserInformation.cityLevel + 1,
-                                                                                                dataSysUser.UserInformation.enlargeProgress);
+            PBEnlargeInstanceConf enlargeConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(dataSysUser.MainUser.cityLevel + 1,
+                                                                                                dataSysUser.MainUser.enlargeProgress);
 
             if (enlargeConf == null)
             {
@@ -776,7 +776,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             if (!App.GarbageSys.NeedShowCg)
             {
-                App.CurGame.GUIFrameMgr.Active((int)FrameIDs.MAIN_FRAME);
+                App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.MAIN_UI_FRAME);
                 MainUIFrame.Instance.NormalState();
             }
 
@@ -800,15 +800,15 @@ namespace LittleEmpire2.GameLogic.GameState
                     UIFrameIDToOpenAfterBuildingFrame != -1)
                 {
                     //Clear If Background Frame Is Specified.
-                    App.CurGame.GUIFrameMgr.StoreFrame.Clear();
-                    App.CurGame.GUIFrameMgr.StoreFrame.Add((int)FrameIDs.UIMAP_FRAME);
+                    App.CurGame.GUIFrameMgr.results.Clear();
+                    App.CurGame.GUIFrameMgr.results.Add((int)GUIFrameID.MAIN_UI_FRAME);
                 }
                 else
                 {
                     App.CurGame.GUIFrameMgr.PopStoreFrame();
                 }
 
-                if (App.CurGame.GUIFrameMgr.IsActive((int)FrameIDs.CRUSADE_FRAME))
+                if (App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.CRUSADE_FRAME))
                 {
                     // This assumes the current camera AI is a NormalCamAI, since it is a direct
                     // cast.
@@ -1043,7 +1043,7 @@ namespace LittleEmpire2.GameLogic.GameState
             // Building positions are sent to the server when leaving this state.
             Http_Building_Sender.SendBuildingTransformChangeRequest();
 
-            App.CurGame.GUIFrameMgr.DeActive((int)FrameIDs.MAIN_FRAME, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.MAIN_UI_FRAME, false);
 
             DestoryGui();
         }
@@ -1103,7 +1103,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             Bm = BuildingMode.create;
 
-            MainUIFrame mainUI = App.CurGame.GUIFrameMgr.GetFrame((int)FrameIDs.MAIN_FRAME) as MainUIFrame;
+            MainUIFrame mainUI = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.MAIN_UI_FRAME) as MainUIFrame;
             mainUI.CreateState();
         }
 
@@ -1123,12 +1123,12 @@ namespace LittleEmpire2.GameLogic.GameState
                 obj.FSM.ChangeToState((int)BuildingStateCollection.SAMPLE_BUILDING_MOVE_OR_SELECT);
             }
 
-            CityMainUIFrame ui = App.CurGame.GUIFrameMgr.GetFrame((int)FrameIDs.CITY_UI_FRAME) as CityMainUIFrame;
+            CityMainUIFrame ui = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.CITY_MAIN_UI_FRAME) as CityMainUIFrame;
             ui.TransformState();
 
-            App.CurGame.GUIFrameMgr.DeActive((int)FrameIDs.BUILDING_FRAME, false);
-            App.CurGame.GUIFrameMgr.DeActive((int)FrameIDs.MAIN_FRAME, false);
-            App.CurGame.GUIFrameMgr.Active((int)FrameIDs.CITY_UI_FRAME);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BUILDING_MENU_SELECT_FRAME, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.MAIN_UI_FRAME, false);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.CITY_MAIN_UI_FRAME);
         }
 
         public void ToNormalOperation()
@@ -1140,11 +1140,11 @@ namespace LittleEmpire2.GameLogic.GameState
 
             HideAllBuildingsGrounds();
 
-            MainUIFrame mainUI = App.CurGame.GUIFrameMgr.GetFrame((int)FrameIDs.MAIN_FRAME) as MainUIFrame;
+            MainUIFrame mainUI = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.MAIN_UI_FRAME) as MainUIFrame;
             mainUI.NormalState();
 
-            App.CurGame.GUIFrameMgr.Active((int)FrameIDs.MAIN_FRAME);
-            App.CurGame.GUIFrameMgr.DeActive((int)FrameIDs.CITY_UI_FRAME, false);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.MAIN_UI_FRAME);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CITY_MAIN_UI_FRAME, false);
         }
 
         public void OutOfBag()
@@ -1228,7 +1228,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     }
                 }
 
-                CityMainUIFrame ui = App.CurGame.GUIFrameMgr.GetFrame((int)FrameIDs.CITY_UI_FRAME) as CityMainUIFrame;
+                CityMainUIFrame ui = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.CITY_MAIN_UI_FRAME) as CityMainUIFrame;
                 ui.ToAllTransformState();
             }
         }
@@ -1263,7 +1263,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     }
                 }
 
-                CityMainUIFrame ui = App.CurGame.GUIFrameMgr.GetFrame((int)FrameIDs.CITY_UI_FRAME) as CityMainUIFrame;
+                CityMainUIFrame ui = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.CITY_MAIN_UI_FRAME) as CityMainUIFrame;
                 ui.ToSelectRowState();
             }
         }

@@ -208,7 +208,7 @@ namespace LittleEmpire2.GameLogic.Operation
 					// click-to-place branch below is skipped.
 					if (TestData_hero)
 					{
-						if (!App.CurGame.GUIFrameMgr.IsActive((int)LogicFrameIdDefine.FRAME_ID_WARRIOR_INFO))
+						if (!App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.ENEMY_WARRIOR_TIPS_FRAME))
 						{
 							TryShowEnemyInfo(clickInputAction._Pos);
 						}
@@ -247,7 +247,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
         private void StopWarriorSelectedByClick()
         {
-            BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame((int)LogicFrameIdDefine.FRAME_ID_ARMY) as BattleMainFrame;
+            BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;
             battleMainFrame.CallWapperFunction("StopAllAlphaTween", null);
         }
         
@@ -482,11 +482,11 @@ namespace LittleEmpire2.GameLogic.Operation
                 // 判断当前状态  设置提示文字
                 if (Battle3DState.battleType == Battle3DState.EBattleType.eEliteInstance)
                 {
-                    UICommon.ShowMessageBox(string.Format(App.Multilanguage.GetMutiText("hero_mebattle_max_hero_num_elite_instance"), App.CurGame.ConfigManager.GetUserLevelConf(dsUser.UserData.level).battleCount));
+                    UICommon.ShowMessageBox(string.Format(App.Multilanguage.GetMutiText("hero_mebattle_max_hero_num_elite_instance"), App.CurGame.ConfigManager.GetUserLevelConf(dsUser.MainUser.level).battleCount));
                 }
                 else
                 {
-                    UICommon.ShowMessageBox(string.Format(App.Multilanguage.GetMutiText("hero_mebattle_max_hero_num"), App.CurGame.ConfigManager.GetUserLevelConf(dsUser.UserData.level).battleCount));
+                    UICommon.ShowMessageBox(string.Format(App.Multilanguage.GetMutiText("hero_mebattle_max_hero_num"), App.CurGame.ConfigManager.GetUserLevelConf(dsUser.MainUser.level).battleCount));
                 }
                   if (null != _modalGo)
                   {
@@ -547,10 +547,10 @@ namespace LittleEmpire2.GameLogic.Operation
 			}
 			
 
-            BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame((int)LogicFrameIdDefine.FRAME_ID_ARMY) as BattleMainFrame;
-            if (null != battleMainFrame._sprPrepared)
+            BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;
+            if (null != battleMainFrame.rootObject)
             {
-                battleMainFrame._sprPrepared.GetComponent<BattleMainFrameWapper>().CalculateMyFightCap();
+                battleMainFrame.rootObject.GetComponent<BattleMainFrameWapper>().CalculateMyFightCap();
             }
         }
 		
@@ -1065,10 +1065,10 @@ namespace LittleEmpire2.GameLogic.Operation
                     if (_isExchanged)
                     {
                         BattleMainFrame.BackOneWarrior(DataSysCharacter._selectedWarrior);
-                        BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame((int)LogicFrameIdDefine.FRAME_ID_ARMY) as BattleMainFrame;
-                        if (null != battleMainFrame._sprPrepared)
+                        BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;
+                        if (null != battleMainFrame.rootObject)
                         {
-                            battleMainFrame._sprPrepared.GetComponent<BattleMainFrameWapper>().CalculateMyFightCap();
+                            battleMainFrame.rootObject.GetComponent<BattleMainFrameWapper>().CalculateMyFightCap();
                         }
                     }
                     if (null != _modalGo)
@@ -1115,13 +1115,13 @@ namespace LittleEmpire2.GameLogic.Operation
 		{
 			EnemyWarriorTipsFrame.Level = selectWarriorLevel;
 			EnemyWarriorTipsFrame.SelectedCharacter = selectWarriorIDs;
-			if (App.CurGame.GUIFrameMgr.IsActive((int)LogicFrameIdDefine.FRAME_ID_ENEMY_TIPS))
+			if (App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.ENEMY_WARRIOR_TIPS_FRAME))
 			{
 				EnemyWarriorTipsFrame._instance.ShowInfo();
 			}
 			else
 			{
-				App.CurGame.GUIFrameMgr.Active((int)LogicFrameIdDefine.FRAME_ID_ENEMY_TIPS);
+				App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ENEMY_WARRIOR_TIPS_FRAME);
 			}
 		}
 		
@@ -1138,7 +1138,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			// 获取最大上阵数量限制
 			DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			
-            _maxHeroInBattle = App.CurGame.ConfigManager.GetUserLevelConf(dsUser.UserData.level).battleCount;
+            _maxHeroInBattle = App.CurGame.ConfigManager.GetUserLevelConf(dsUser.MainUser.level).battleCount;
 
             // In elite instances, a HeroNum constraint overrides the level-based hero cap.
             if (Battle3DState.battleType == Battle3DState.EBattleType.eEliteInstance)
@@ -1215,10 +1215,10 @@ namespace LittleEmpire2.GameLogic.Operation
 			PutShortDistanceWarrior();
 			PutLongDistanceWarrior();
 			
-			BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame((int)LogicFrameIdDefine.FRAME_ID_ARMY) as BattleMainFrame;
-            if (null != battleMainFrame._sprPrepared)
+			BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;
+            if (null != battleMainFrame.rootObject)
             {
-                battleMainFrame._sprPrepared.GetComponent<BattleMainFrameWapper>().CalculateMyFightCap();
+                battleMainFrame.rootObject.GetComponent<BattleMainFrameWapper>().CalculateMyFightCap();
             }
 
 		}
@@ -1367,7 +1367,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			List<HeroInfo> valrorioHeroes = new List<HeroInfo>();
 			
 			DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-			foreach (PBViewHero viewHero in dsUser.UserData.heroes)    
+			foreach (PBViewHero viewHero in dsUser.MainUser.heroes)    
 	        {
 	            if (viewHero.heroState == (int)GameProtoDefines.EHeroState.HeroInBattle)
 	            {

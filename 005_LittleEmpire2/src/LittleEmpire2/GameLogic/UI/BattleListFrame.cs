@@ -26,7 +26,7 @@ namespace LittleEmpire2.GameLogic.UI
 			// reach this screen.
 			instance = this;
 			m_bIsRefreshEnable = true;
-			m_eNeedResType = ENeedResBarType.eNeed;
+			useResBarType = ENeedResBarType.eNeed;
 		}
 
 		#endregion
@@ -66,7 +66,7 @@ namespace LittleEmpire2.GameLogic.UI
 			var dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			int refreshMojo = App.CurGame.ConfigManager.PbConf.globalConf.arenaRefreshMojo;
 			// A refresh needs at least arenaRefreshMojo. Having exactly that amount is enough.
-			if (dataSysUser._UserData.mojo < refreshMojo)
+			if (dataSysUser.MainUser.mojo < refreshMojo)
 			{
 				ShopFrame.instance.DealInsufficientMojo();
 			}
@@ -91,7 +91,7 @@ namespace LittleEmpire2.GameLogic.UI
 			var dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			// A stamina of 1 or less blocks the battle. Instead, a dialog offers to buy the
 			// stamina item or use one from the inventory.
-			if (dataSysUser._UserData.power <= 1)
+			if (dataSysUser.MainUser.power <= 1)
 			{
 				PBItemConf itemConf = App.CurGame.ConfigManager.GetItemConf(50000004);
 				PBStoreConf storeConf = App.CurGame.ConfigManager.GetStoreItemConf(50000004);
@@ -114,10 +114,10 @@ namespace LittleEmpire2.GameLogic.UI
 				// The store frame is pushed before this frame is deactivated, so the screen stack
 				// can come back here after the battle.
 				App.CurGame.GUIFrameMgr.PushStoreFrame();
-				App.CurGame.GUIFrameMgr.DeActive((int)PreserveFrameID.PFID_BATTLELIST, true);
+				App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_LIST_FRAME, true);
 
 				PvpWithOtherMsg msg_ = msg as PvpWithOtherMsg;
-				DataSysBattleList.currentOpponentOpenId = msg_.pvpOpponent.openId;
+				DataSysBattleList.currentOpponentOpenId = msg_.battleItem.openId;
 				// -1 is set before EnterBattle so that the arena battle starts without a
 				// carried-over battle id.
 				Battle3DState.currentPvpBattleID = -1;
@@ -134,7 +134,7 @@ namespace LittleEmpire2.GameLogic.UI
 			int mojoNum = dataSysShop.CalSingleShopItemMojo(50000004);
 			// This check uses <=, so a balance equal to the price also counts as too little mojo,
 			// unlike the arena refresh check.
-			if (dataSysUser._UserData.mojo <= mojoNum)
+			if (dataSysUser.MainUser.mojo <= mojoNum)
 			{
 				ShopFrame.instance.DealInsufficientMojo();
 			}
@@ -167,14 +167,14 @@ namespace LittleEmpire2.GameLogic.UI
 			else
 			{
 				HttpItemSender.SendPBItemUseMessage(item.id, 1);
-				App.CurGame.GUIFrameMgr.DeActive((int)PreserveFrameID.PFID_ITEMINFO, false);
+				App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.ITEM_CONFIRM_FRAME, false);
 			}
 		}
 
 		private void HandleViewHerosMsg(GUIMsg msg)
 		{
 			ViewHerosMsg msg_ = msg as ViewHerosMsg;
-			Http_HeroManagemnet_Sender.VisitArmyLayout(msg_.battleListUser._PBUser.id);
+			Http_HeroManagemnet_Sender.VisitArmyLayout(msg_.topListItem._PBUser.id);
 		}
 
 		private void HandlePvpMsg(GUIMsg msg)
@@ -211,7 +211,7 @@ namespace LittleEmpire2.GameLogic.UI
 		private void HandleCloseBattleListMsg(GUIMsg msg)
 		{
 			Logger.Log("HandleCloseBattleListMsg");
-			App.CurGame.GUIFrameMgr.DeActive((int)PreserveFrameID.PFID_BATTLELIST);
+			App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_LIST_FRAME);
 			base.GetAudio().Play(AudioResources.bubble, false, false, 1f);
 		}
 
@@ -239,9 +239,9 @@ namespace LittleEmpire2.GameLogic.UI
 				var dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 				int selfGlobalRank = 0;
 				// If there is no arena record, the rank stays 0.
-				if (dataSysUser._UserData.arena != null)
+				if (dataSysUser.MainUser.arena != null)
 				{
-					selfGlobalRank = dataSysUser._UserData.arena.rank;
+					selfGlobalRank = dataSysUser.MainUser.arena.rank;
 				}
 
 				CallWapperFunction("SetSelfInfo");
@@ -258,7 +258,7 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				CallWapperFunction("ResetBattleItem");
 
-				Transform trans = uiPrefabObj.transform.FindChild("Panel/Contents/PvpBoard");
+				Transform trans = rootObject.transform.FindChild("Panel/Contents/PvpBoard");
 				int destIndex = 0;
 				// Only an index of exactly 8 moves the scroll target, to 8 - 2 = 6 rows down; any
 				// other index scrolls back to the top. Each row is 130 units tall, so index 8

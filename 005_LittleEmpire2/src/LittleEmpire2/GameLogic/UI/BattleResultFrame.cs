@@ -59,26 +59,26 @@ namespace LittleEmpire2.GameLogic.UI
         override internal void RegisterHandlers(GUIMsgMgr msgMgr)
         {
             base.RegisterHandlers(msgMgr);
-            msgMgr.RegisterHandler("CloseBattleResultMsg".ToHash(), HandleCloseMessage);
-            msgMgr.RegisterHandler("BattleResultPlayPlayBack".ToHash(), HandlePlayPlayBackMessage);
-            msgMgr.RegisterHandler("StartNextInstance".ToHash(), HandleStartNextInstance);
+            msgMgr.RegisterHandler("CloseBattleResultMsg".StringToHash(), HandleCloseMessage);
+            msgMgr.RegisterHandler("BattleResultPlayPlayBack".StringToHash(), HandlePlayPlayBackMessage);
+            msgMgr.RegisterHandler("StartNextInstance".StringToHash(), HandleStartNextInstance);
         }
 
         override internal void UnRegisterHandlers(GUIMsgMgr msgMgr)
         {
             base.UnRegisterHandlers(msgMgr);
-            msgMgr.UnRegisterHandler("CloseBattleResultMsg".ToHash(), HandleCloseMessage);
-            msgMgr.UnRegisterHandler("BattleResultPlayPlayBack".ToHash(), HandlePlayPlayBackMessage);
-            msgMgr.UnRegisterHandler("StartNextInstance".ToHash(), HandleStartNextInstance);
+            msgMgr.UnRegisterHandler("CloseBattleResultMsg".StringToHash(), HandleCloseMessage);
+            msgMgr.UnRegisterHandler("BattleResultPlayPlayBack".StringToHash(), HandlePlayPlayBackMessage);
+            msgMgr.UnRegisterHandler("StartNextInstance".StringToHash(), HandleStartNextInstance);
         }
 
         public override void Active()
         {
             base.Active();
             // The 3D battle frame is closed first so the result screen is not drawn over it.
-            if (App.CurGame.GUIFrameMgr.IsActive((int)UIIndex.GUI_BATTLE3D))
+            if (App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.BATTLE_MAIN_FRAME))
             {
-                App.CurGame.GUIFrameMgr.DeActive((int)UIIndex.GUI_BATTLE3D, false);
+                App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_MAIN_FRAME, false);
             }
 
             if (m_BattleSummary != null)
@@ -93,7 +93,7 @@ namespace LittleEmpire2.GameLogic.UI
                 // only once the player has reached the rookie protection end level.
                 if (Battle3DState.m_battleType == Battle3DState.EBattleType.eCrusade ||
                 (Battle3DState.m_battleType != Battle3DState.EBattleType.eArena &&
-                Battle3DState.m_battleType != Battle3DState.EBattleType.eLoot && user.account.level >= App.CurGame.ConfigManager.PbConf.globalConf.rookieProtectEndLevel))
+                Battle3DState.m_battleType != Battle3DState.EBattleType.eLoot && user.MainUser.level >= App.CurGame.ConfigManager.PbConf.globalConf.rookieProtectEndLevel))
                 {
                     // leftWarriorDead holds flat pairs of type and count, so the loop steps by
                     // two; an odd Count would index past the end.
@@ -268,7 +268,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseMessage(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)GUIProtocol.UIIndex.GUI_BATTLE_RESULT, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_RESULT_FRAME, false);
             // Both branches quit the battle; the private branch also resets m_Private so the next
             // result starts non-private.
             if (m_Private)
@@ -296,7 +296,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 return;
             }
-            App.CurGame.GUIFrameMgr.DeActive((int)GUIProtocol.UIIndex.GUI_BATTLE_RESULT, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_RESULT_FRAME, false);
             // A private report with loaded playback data replays that data, or enters
             // battle-report mode when not already in battle.
             if (m_Private && DataSysPlayBackData.m_loadPlaybackData != null)

@@ -23,7 +23,7 @@ namespace LittleEmpire2.GameLogic.UI
             Instance = this;
             m_bHighlightMenu = true;
             m_bBottomMenu = false;
-            m_needResBarType = ENeedResBarType.eNotNeed;
+            useResBarType = ENeedResBarType.eNotNeed;
             s_forceFactionTagExist = false;
         }
 
@@ -50,12 +50,12 @@ namespace LittleEmpire2.GameLogic.UI
         override internal void RegisterHandlers(GUIMsgMgr msgMgr)
         {
             base.RegisterHandlers(msgMgr);
-            msgMgr.RegisterHandler("SamllRecruit".ToHash(), HandleSamllRecruit);
-            msgMgr.RegisterHandler("MiddleRecruit".ToHash(), HandleMiddleRecruit);
-            msgMgr.RegisterHandler("BigRecruit".ToHash(), HandleBigRecruit);
-            msgMgr.RegisterHandler("CloseHeroRecruit".ToHash(), HandleCloseHeroRecruit);
-            msgMgr.RegisterHandler("HeroRecharge".ToHash(), HandleHeroRecharge);
-            msgMgr.RegisterHandler("PreviewRecruit".ToHash(), HandlePreviewRecruit);
+            msgMgr.RegisterHandler("SamllRecruit".StringToHash(), HandleSamllRecruit);
+            msgMgr.RegisterHandler("MiddleRecruit".StringToHash(), HandleMiddleRecruit);
+            msgMgr.RegisterHandler("BigRecruit".StringToHash(), HandleBigRecruit);
+            msgMgr.RegisterHandler("CloseHeroRecruit".StringToHash(), HandleCloseHeroRecruit);
+            msgMgr.RegisterHandler("HeroRecharge".StringToHash(), HandleHeroRecharge);
+            msgMgr.RegisterHandler("PreviewRecruit".StringToHash(), HandlePreviewRecruit);
             // Registered on the game event manager as well as the GUI manager, so both must be
             // unregistered together.
             App.CurGame.EventMgr.RegisterHandler("UpdateTimeDataFromServer",HandleUpdateTimeDataFromServer);
@@ -64,12 +64,12 @@ namespace LittleEmpire2.GameLogic.UI
         override internal void UnRegisterHandlers(GUIMsgMgr msgMgr)
         {
             base.UnRegisterHandlers(msgMgr);
-            msgMgr.UnRegisterHandler("SamllRecruit".ToHash(), HandleSamllRecruit);
-            msgMgr.UnRegisterHandler("MiddleRecruit".ToHash(), HandleMiddleRecruit);
-            msgMgr.UnRegisterHandler("BigRecruit".ToHash(), HandleBigRecruit);
-            msgMgr.UnRegisterHandler("CloseHeroRecruit".ToHash(), HandleCloseHeroRecruit);
-            msgMgr.UnRegisterHandler("HeroRecharge".ToHash(), HandleHeroRecharge);
-            msgMgr.UnRegisterHandler("PreviewRecruit".ToHash(), HandlePreviewRecruit);
+            msgMgr.UnRegisterHandler("SamllRecruit".StringToHash(), HandleSamllRecruit);
+            msgMgr.UnRegisterHandler("MiddleRecruit".StringToHash(), HandleMiddleRecruit);
+            msgMgr.UnRegisterHandler("BigRecruit".StringToHash(), HandleBigRecruit);
+            msgMgr.UnRegisterHandler("CloseHeroRecruit".StringToHash(), HandleCloseHeroRecruit);
+            msgMgr.UnRegisterHandler("HeroRecharge".StringToHash(), HandleHeroRecharge);
+            msgMgr.UnRegisterHandler("PreviewRecruit".StringToHash(), HandlePreviewRecruit);
             App.CurGame.EventMgr.UnRegisterHandler("UpdateTimeDataFromServer", HandleUpdateTimeDataFromServer);
         }
 
@@ -78,7 +78,7 @@ namespace LittleEmpire2.GameLogic.UI
             base.Active();
             // The base town frame is hidden while the tavern is open; closing the tavern
             // reactivates it.
-            App.CurGame.GUIFrameMgr.DeActive((int)UIIndex.GUI_BASE, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.MAIN_UI_FRAME, false);
 
             // Cooldowns are resynced to server time before the countdown starts, so stale timers
             // are not shown.
@@ -128,7 +128,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void OnUserDataChange(DataSysUser data)
         {
             // Unlike UpdateResourceUIValue, this does not check m_WrapperRoot for null.
-            if(m_WrapperRoot.activeSelf)
+            if(rootObject.activeSelf)
             {
                 UpdateResourceUIValue();
             }
@@ -136,7 +136,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void UpdateResourceUIValue()
         {
-            if(null != m_WrapperRoot && m_WrapperRoot.activeSelf)
+            if(null != rootObject && rootObject.activeSelf)
             {
                 CallWapperFunction("UpdateResourceUIValue", null);
             }
@@ -218,7 +218,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             CallWapperFunction("StopCounting", null);
 
-            App.CurGame.GUIFrameMgr.DeActive((int)UIIndex.GUI_ACQUIREHEROPAY, false);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BISTRO_FRAME, false);
             
             if (App.CurGame.LogicSceneMgr.GameCamera.m_AI is NormalCamAI &&
                        (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).mainCam != null
@@ -238,13 +238,13 @@ namespace LittleEmpire2.GameLogic.UI
                 });
             }
 
-            App.CurGame.GUIFrameMgr.Active(((int)GUIProtocol.UIIndex.GUI_BASE));
+            App.CurGame.GUIFrameMgr.Active(((int)GUIFrameID.MAIN_UI_FRAME));
             IsFromBistroTab = false;
             DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(
                DataSysID.User);
             // The tavern marker is highlighted from promptLevel on, when a recruit is likely
             // available, using the same crossed cooldown check as the recruit handlers.
-            bool highlight = userData.account.level >= App.CurGame.ConfigManager.PbConf.globalConf.promptLevel &&
+            bool highlight = userData.MainUser.level >= App.CurGame.ConfigManager.PbConf.globalConf.promptLevel &&
                 (DataSysHeroRecruit.TotalMiddleRecruitCDTime  <= 0 &&
                 DataSysHeroRecruit.SmallRecruitDailyCount < App.CurGame.ConfigManager.GetTavernConf(0).maxDailyCount ||
                 !(DataSysHeroRecruit.TotalSmallRecruitCDTime > 0));
@@ -261,13 +261,13 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandlePreviewRecruit(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.Active((int)GUIProtocol.UIIndex.GUI_PREVIEWRECRUIT);   
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.RECURIT_PREVIEW_FRAME);   
         }
 
         public void HandleUpdateTimeDataFromServer(LittleEmpire2.GameLogic.GameEvent.Event e)
         {
             // Server time syncs are ignored while the frame is closed; Active resyncs on open.
-            if (IsActive)
+            if (isActived)
             {
                 DataSysHeroRecruit.UpdateHeroRecruitCDTimesDependOnServerSyncTime();
                 CallWapperFunction("StartCounting", null);

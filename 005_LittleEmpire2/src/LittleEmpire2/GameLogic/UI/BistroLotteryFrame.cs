@@ -20,7 +20,7 @@ namespace LittleEmpire2.GameLogic.UI
             m_bHighlightMenu = true;
             m_bBottomMenu = false;
             // Unlike the tavern, this frame needs the resource bar.
-            m_needResBarType = ENeedResBarType.eNeed;
+            useResBarType = ENeedResBarType.eNeed;
             s_forceFactionTagExist = false;
         }
 
@@ -34,15 +34,15 @@ namespace LittleEmpire2.GameLogic.UI
         override internal void RegisterHandlers(GUIMsgMgr msgMgr)
         {
             base.RegisterHandlers(msgMgr);
-            msgMgr.RegisterHandler("XMessage".ToHash(), HandleXMessage);
-            msgMgr.RegisterHandler("CloseUI".ToHash(), HandleCloseUI);
+            msgMgr.RegisterHandler("XMessage".StringToHash(), HandleXMessage);
+            msgMgr.RegisterHandler("CloseUI".StringToHash(), HandleCloseUI);
         }
 
         override internal void UnRegisterHandlers(GUIMsgMgr msgMgr)
         {
             base.UnRegisterHandlers(msgMgr);
-            msgMgr.UnRegisterHandler("XMessage".ToHash(), HandleXMessage);
-            msgMgr.UnRegisterHandler("CloseUI".ToHash(), HandleCloseUI);
+            msgMgr.UnRegisterHandler("XMessage".StringToHash(), HandleXMessage);
+            msgMgr.UnRegisterHandler("CloseUI".StringToHash(), HandleCloseUI);
         }
 
         private void HandleXMessage(GUIMsg msg)

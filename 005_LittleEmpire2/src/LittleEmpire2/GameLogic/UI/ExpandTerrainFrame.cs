@@ -52,7 +52,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public override void Update()
         {
-            if (!m_Root.activeSelf)
+            if (!rootObject.activeSelf)
             {
                 return;
             }
@@ -65,11 +65,11 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleExpandTerrainBattleMsg(GUIMsg msg)
         {
             DataSysUser user_data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            PBEnlargeInstanceConf confObj = App.CurGame.ConfigManager.GetEnlargeInstanceConf(user_data.m_PbUser.cityLevel + 1, user_data.m_PbUser.enlargeProgress);
+            PBEnlargeInstanceConf confObj = App.CurGame.ConfigManager.GetEnlargeInstanceConf(user_data.MainUser.cityLevel + 1, user_data.MainUser.enlargeProgress);
             if (confObj == null)
             {
                 UICommon.ShowMessageBox("PBEnlargeInstanceConf is null");
-            }else if (user_data.m_PbUser.level < confObj.minUserLevel)
+            }else if (user_data.MainUser.level < confObj.minUserLevel)
             {
                 string text = App.Multilanguage.GetMutiText("text_430");
                 // The toast shows minUserLevel + 1, for example 16 when the config says 15, while
@@ -82,14 +82,14 @@ namespace LittleEmpire2.GameLogic.UI
                 // The store frame is pushed before the expand frame closes, and both happen before
                 // the prepare request is sent.
                 App.CurGame.GUIFrameMgr.PushStoreFrame();
-                App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.EXPAND, true);
+                App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EXPAND_TERRAIN_FRAME, true);
                 Http_Building_Sender.ExpandTerrainPrepareRequest();
             }
         }
 
         private void HandleCloseExpandTerrainMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(EFrameIDs.EXPAND);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EXPAND_TERRAIN_FRAME);
             App.Sound.Play(AudioResources.bubble);
         }
 

@@ -27,7 +27,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             Instance = this;
             NeedThreadUpdate = true;
-            _needResBarType = ENeedResBarType.eNeed;
+            useResBarType = ENeedResBarType.eNeed;
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             int buyNum = 0;
             DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            PBVipConf vipConfig = App.CurGame.ConfigManager.GetVipConf(user._user.vip.vipLevel);
+            PBVipConf vipConfig = App.CurGame.ConfigManager.GetVipConf(user.MainUser.vip.vipLevel);
             if (vipConfig == null)
             {
                 return buyNum;
@@ -170,7 +170,7 @@ namespace LittleEmpire2.GameLogic.UI
         public bool HasEnoughMojo(int needMojo, string getMojoCallback = null)
         {
             DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            if (user._user.mojo >= needMojo)
+            if (user.MainUser.mojo >= needMojo)
             {
                 return true;
             }
@@ -182,7 +182,7 @@ namespace LittleEmpire2.GameLogic.UI
         public bool HasEnoughGold(int needGold, string getGoldCallback)
         {
             DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-            if (user._user.gold >= needGold)
+            if (user.MainUser.gold >= needGold)
             {
                 return true;
             }
@@ -250,10 +250,10 @@ namespace LittleEmpire2.GameLogic.UI
         {
             BuyShopItemMsg buyShopItemMsg = msg as BuyShopItemMsg;
 
-            int maxBuyNumer = GetMaxBuyNumber(buyShopItemMsg._buyItemId);
+            int maxBuyNumer = GetMaxBuyNumber(buyShopItemMsg.itemIndex);
             if (maxBuyNumer > 0)
             {
-                ShowCountFrame((int)ShopCountFrame.BUY_MOJO, buyShopItemMsg._buyItemId, buyShopItemMsg.number, maxBuyNumer);
+                ShowCountFrame((int)ShopCountFrame.BUY_MOJO, buyShopItemMsg.itemIndex, buyShopItemMsg.heroIndex, maxBuyNumer);
             }
             else
             {
@@ -289,7 +289,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleCloseShopMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(GUIManager.FRAME_OBJ_ID.ID_FRAME_SHOP);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.SHOP_FRAME);
             App.Sound.Play(AudioResources.bubble, false, false);
         }
 
@@ -299,7 +299,7 @@ namespace LittleEmpire2.GameLogic.UI
         public void Refresh(int shopCategory, int jumpType = 0)
         {
             _shopCategory = shopCategory;
-            _wrapper.GetComponent<ShopFrameWrapper>().RefreshCategory(shopCategory, jumpType);
+            rootObject.GetComponent<ShopFrameWrapper>().RefreshCategory(shopCategory, jumpType);
             _backShopCategory = 0;
         }
     }

@@ -46,7 +46,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseSoldierUpgradeInformationMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SoldierUpgradeInformationFrame);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SOLDIER_UPGRADE_INFORMATION_FRAME);
             App.Sound.Play(AudioResources.bubble, false);
         }
 
@@ -62,7 +62,7 @@ namespace LittleEmpire2.GameLogic.UI
             DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
             // Gold exactly equal to the cost is enough. Gold is not deducted on the client here.
-            if (dataSysUser.mUserDataComp.gold < m_soldierInfo.mGoldCost)
+            if (dataSysUser.MainUser.gold < m_soldierInfo.mGoldCost)
             {
                 ShopFrame.Instance.DealInsufficientGold();
                 return;
@@ -70,10 +70,10 @@ namespace LittleEmpire2.GameLogic.UI
 
             // The request uses the building held by SoldierUpgradeFrame, so that frame must have
             // been opened first.
-            SoldierUpgradeFrame soldierUpgradeFrame = (SoldierUpgradeFrame)App.CurGame.GUIFrameMgr.GetFrame((int)EAllGUIFrame.SoldierUpgradeFrame);
+            SoldierUpgradeFrame soldierUpgradeFrame = (SoldierUpgradeFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.SOLDIER_UPGRADE_FRAME);
             Http_Building_Sender.BuildingUpgradeSoldierRequest(soldierUpgradeFrame.LogicObj);
-            App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SoldierUpgradeInformationFrame);
-            App.CurGame.GUIFrameMgr.DeActive((int)EAllGUIFrame.SoldierUpgradeFrame);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SOLDIER_UPGRADE_INFORMATION_FRAME);
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SOLDIER_UPGRADE_FRAME);
         }
     }
 }

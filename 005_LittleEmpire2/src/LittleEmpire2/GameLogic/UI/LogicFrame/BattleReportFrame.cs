@@ -22,19 +22,19 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         override internal void RegisterHandlers(GUIMsgMgr msgMgr)
         {
             base.RegisterHandlers(msgMgr);
-            msgMgr.RegisterHandler("OnBRCloseBtn".ToHash(), OnBRCloseBtn);
+            msgMgr.RegisterHandler("OnBRCloseBtn".StringToHash(), OnBRCloseBtn);
         }
 
         override internal void UnRegisterHandlers(GUIMsgMgr msgMgr)
         {
-            msgMgr.UnRegisterHandler("OnBRCloseBtn".ToHash(), OnBRCloseBtn);
+            msgMgr.UnRegisterHandler("OnBRCloseBtn".StringToHash(), OnBRCloseBtn);
             base.UnRegisterHandlers(msgMgr);
         }
 
         void OnBRCloseBtn(GUIMsg msg)
         {
             // The close button only deactivates this frame and leaves the battle state alone.
-            App.CurGame.GUIFrameMgr.DeActive(WrapperID, false);
+            App.CurGame.GUIFrameMgr.DeActive(frameID, false);
         }
 
         override public void Active()
