@@ -184,6 +184,7 @@ public class ChannelTokenHelper
     public static string token;
     public static string user;
     public static string userID;
+    public static string ssoToken;
 
     /// <summary>
     /// Resets to empty strings, not null.

@@ -81,7 +81,7 @@ namespace LittleEmpire2.Base.NetWork
 		public void ResetWWW()
 		{
 			mWWW = null;
-			AdventureLevelInfoFrameWrapper.SkipBattle = false;
+			AdventureLevelInfoFrameWrapper.IsEnterBattle = false;
 			MsgMgr.ClearMsgQ();
 		}
 
@@ -234,7 +234,7 @@ namespace LittleEmpire2.Base.NetWork
 			// set should be showed when receive if it is not the background msg
 			if (((int)msg.Content.action) != 210)
 			{
-				netDataSys.LastMsg = msg;
+				netDataSys.httpMsg = msg;
 			}
 			// Change-record messages skip the interval reset and the wait indicator, and DoRequest
 			// sends them before any normal message.
@@ -351,7 +351,7 @@ namespace LittleEmpire2.Base.NetWork
 			#endregion
 
 			DataSysNet netDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Net) as DataSysNet;
-			netDataSys.LastMsg = null;
+			netDataSys.httpMsg = null;
 
 			// Clearing mWWW last lets the next Update send the following batch.
 			mWWW = null;
@@ -413,7 +413,7 @@ namespace LittleEmpire2.Base.NetWork
 		{
 			NeedShowNetWait = false;
 			UICommon.HideNetWait();
-			AdventureLevelInfoFrameWrapper.SkipBattle = false;
+			AdventureLevelInfoFrameWrapper.IsEnterBattle = false;
 			// With no request pending, only the UI state is reset; no error is shown and no
 			// callback fires.
 			if (mWWW == null)
@@ -421,7 +421,7 @@ namespace LittleEmpire2.Base.NetWork
 				return;
 			}
 			var netDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Net) as LittleEmpire2.GameLogic.DataSystem.DataSysNet;
-			if (netDataSys.LastMsg != null)
+			if (netDataSys.httpMsg != null)
 			{
 				string text = App.Multilanguage.GetMutiText("text_299");
 				UICommon.ShowWWWError(text);

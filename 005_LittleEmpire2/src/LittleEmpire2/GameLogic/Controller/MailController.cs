@@ -4,6 +4,7 @@ using System.IO;
 using Assets.Scripts.Base.Util;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
+using com.zenmera.highlordserver.proto.view;
 
 namespace LittleEmpire2.GameLogic.Controller
 {
@@ -97,6 +98,15 @@ namespace LittleEmpire2.GameLogic.Controller
                 m_IndicatorChecked = false;
                 HttpMailSender.SendMailDownloadRequest(missing);
             }
+        }
+
+        /// <summary>
+        /// Keeps the mails a download brought.
+        /// </summary>
+        public void AddMails(List<PBViewMailTransferContent> mails)
+        {
+            m_Mails.AddOrUpdateItems(mails.ConvertAll(MailFactory.CreateMail));
+            TriggerChangeEvent();
         }
 
         public bool ShouldShowIndicator()

@@ -51,12 +51,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // The list of around players is rebuilt from scratch on each reply. Dictionary.Add
                 // throws if the server sends the same user id twice.
                 DataSysFriends dataSysFriends = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
-                dataSysFriends.AroundPlayers.Clear();
+                dataSysFriends.aroundPlayerInfos.Clear();
                 foreach (PBViewUserSimple view in tempMsg.response.users)
                 {
                     AroundPlayerInfo info = new AroundPlayerInfo();
-                    info.User = view;
-                    dataSysFriends.AroundPlayers.Add(info.User.id, info);
+                    info.PBViewUserSimple = view;
+                    dataSysFriends.aroundPlayerInfos.Add(info.PBViewUserSimple.id, info);
                 }
                 // If the find-friend frame is already open it is refreshed; otherwise it is
                 // opened, and that open shows the new list.
@@ -156,9 +156,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     Debug.LogError("response.response.city is null");
                 }
-                dataSysFriends.VisitedCity = tempMsg.response.city;
+                dataSysFriends.pbInviteUser = tempMsg.response.city;
                 // Visiting always loads the named main city scene with a fan transition. The
-                // visited player's data comes from VisitedCity, which is set before the switch.
+                // visited player's data comes from pbInviteUser, which is set before the switch.
                 SwitchingStateParam swichStateparam = new SwitchingStateParam();
                 swichStateparam.m_scene = "zhucheng";
                 swichStateparam.m_state = GameStateID.VIEW_OTHERS;
@@ -239,9 +239,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     // Id, mode and name are set before Active, so the frame opens showing the
                     // found player.
                     PlayerInteractionFrame frame = (App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.PLAYER_INTERACTION_FRAME) as PlayerInteractionFrame);
-                    frame.PlayerId = tempMsg.response.user.id;
-                    frame.FrameMode = (int)PlayerInfoFrameType.FindPlayerInfoFrame;
-                    frame.PlayerName = tempMsg.response.user.name;
+                    frame.friendId = tempMsg.response.user.id;
+                    frame.friendType = (int)MailPlayerInteractionType.MailPlayerInteractionApplyFriend;
+                    frame.friendName = tempMsg.response.user.name;
                     App.CurGame.GUIFrameMgr.Active(GUIFrameID.PLAYER_INTERACTION_FRAME);
                 }
             }

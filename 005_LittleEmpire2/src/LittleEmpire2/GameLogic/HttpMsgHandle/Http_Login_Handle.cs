@@ -59,7 +59,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             }
             BundleChecksumMgr.s_basicText = response.basechecksum;
             BundleChecksumMgr.s_priorityText = response.pchecksum;
-            ResourceMgr.SetRemotePath(response.bundleUrl, response.backupBundleUrl);
+            ResourceMgr.RemoteUrl = response.bundleUrl;
+            ResourceMgr.BackupRemoteUrl = response.backupBundleUrl;
             (App.CurGame.GameStateMgr.CurrentState as BundleDownLoadState).StartDownload();
         }
 
@@ -82,7 +83,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             localAccount.AddOrRefreshLocalAccount(response.account, localAccount.Password);
             localAccount.SetLastLoginedAccountID(response.account.id);
             localAccount.SetLastLoginServerID(response.lastServerIdInt);
-            localAccount.serverID = response.lastServerIdInt;
+            localAccount.m_curSelectedServerId = response.lastServerIdInt;
             if (IsCreatingNewUser)
             {
                 IsCreatingNewUser = false;

@@ -116,7 +116,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
 
                 // The order id must be stored on the purchase manager before Purchase is called,
                 // because the purchase reads it from there.
-                ChannelDockingManager.Instance.GetPurchaseManager().OrderId = tempMsg.response.orderId;
+                ChannelDockingManager.Instance.GetPurchaseManager().Identifier = tempMsg.response.orderId;
 
                 ChannelDockingManager.Instance.GetPurchaseManager().Purchase();
             }
@@ -173,7 +173,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                     ActivityRewardFrame.Instance.Refresh();
                     // The guide advances only when its current step targets this exact UI path.
                     // Changing the path string in the prefab or the config breaks that match.
-                    if (App.CurGame.NewbieGuideManager.CurrentStep != null && App.CurGame.NewbieGuideManager.CurrentStep.Config.UIPath == "Panel/Grid/item0/get")
+                    if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Panel/Grid/item0/get")
                         App.CurGame.NewbieGuideManager.NextStep();
                 }
                 if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.FUND_FRAME))
@@ -185,7 +185,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 if (tempMsg.response != null)
                 {
                     ReceiveRewardFrame frame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.RECEIVE_REWARD_FRAME);
-                    frame.Rewards = tempMsg.response.reward;
+                    frame.rewardViews = tempMsg.response.reward;
                     App.CurGame.GUIFrameMgr.Active(GUIFrameID.RECEIVE_REWARD_FRAME);
 
                 }
@@ -209,11 +209,11 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 // shown.
                 if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.VIP_INFO_FRAME))
                 {
-                    VipInfoFrame.Instance.Refresh();
+                    VipInfoFrame.message.Refresh();
                     if (tempMsg.response != null)
                     {
                         ReceiveRewardFrame frame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.RECEIVE_REWARD_FRAME);
-                        frame.Rewards = tempMsg.response.reward;
+                        frame.rewardViews = tempMsg.response.reward;
                         App.CurGame.GUIFrameMgr.Active(GUIFrameID.RECEIVE_REWARD_FRAME);
                     }
                 }
@@ -240,7 +240,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                     // The rewards are assigned to the frame before Active is called, so the frame
                     // has them when it opens.
                     ReceiveRewardFrame frame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.RECEIVE_REWARD_FRAME);
-                    frame.Rewards = tempMsg.response.reward;
+                    frame.rewardViews = tempMsg.response.reward;
                     App.CurGame.GUIFrameMgr.Active(GUIFrameID.RECEIVE_REWARD_FRAME);
                 }
             }

@@ -12,7 +12,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         /// </summary>
         public static void SendExceptionMessage(string errorContent, System.Action handler)
         {
-			HttpErrorReportHandler.RestartHandler = handler;
+			HttpErrorReportHandler.OnException = handler;
             PBSendClientErrorMessage message = HttpMessageBuilder.Instance.BuildCommonMessage<PBSendClientErrorMessage>();
             message.request.error = errorContent;
             PBBaseMessage baseMessage = new PBBaseMessage();

@@ -19,7 +19,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         {
             // The callback is set before the request is issued, so it is in place when the
             // response arrives.
-            HttpInstanceMsgHandler.ChestOpenHandler = handler;
+            HttpInstanceMsgHandler.OnChestOpen = handler;
 
             Logger.Log("Sending StarChestOpenRequest, instance ID: " + instanceID + ", level: " + level);
 
@@ -37,7 +37,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         public static void SendInstanceChallengeResetRequest(int levelID, 
                                                              HttpInstanceMsgHandler.InstanceChallengeResetHandler handler)
         {
-            HttpInstanceMsgHandler.ChallengeResetHandler = handler;
+            HttpInstanceMsgHandler.OnChallengeReset = handler;
 
             Logger.Log("Sending instance challenge reset request, level ID: " + levelID);
 
@@ -58,7 +58,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         public static void SendSweepRequest(int levelID, int difficulty, int count,
                                             HttpInstanceMsgHandler.InstanceSweepHandler handler)
         {
-            HttpInstanceMsgHandler.SweepHandler = handler;
+            HttpInstanceMsgHandler.OnSweep = handler;
 
             Logger.Log("Sending instance sweep request, level ID: " + levelID + ", difficulty: " 
                        + difficulty + ", count: " + count);

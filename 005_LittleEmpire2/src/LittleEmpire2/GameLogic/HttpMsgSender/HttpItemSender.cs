@@ -26,7 +26,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         {
             var msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBResortBagMessage>();
             // Any category other than 1 sorts the ITEM category, so only 1 selects EQUIP.
-            msg.request.category = categoryType == 1 ? PBResortBagMessage.Category.EQUIP : PBResortBagMessage.Category.ITEM;
+            msg.request.category = categoryType == 1 ? PBResortBagMessage.Category.Equipment : PBResortBagMessage.Category.None;
 
             PBBaseMessage pbMessage = new PBBaseMessage();
             pbMessage.action = PBBaseMessage.Action.ResortBag;

@@ -20,7 +20,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             // AddRange copies the IDs into the request, so changing the caller's list after this
             // call does not change what is sent; an empty list still sends a request with no IDs.
             msg.request.ids.AddRange(mailIDs);
-            msg.request.type = PBMailOperationMessage.Operation.Query;
+            msg.request.type = PBMailOperationMessage.Operation.download;
 
             DumpMailIDList("Send Download Request w/ IDs: ", mailIDs);
 
@@ -37,7 +37,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         {
             var msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBMailOperationMessage>();
             msg.request.ids.AddRange(mailIDs);
-            msg.request.type = PBMailOperationMessage.Operation.Delete;
+            msg.request.type = PBMailOperationMessage.Operation.delete;
 
             DumpMailIDList("Send Delete Request w/ IDs: ", mailIDs);
 
@@ -50,7 +50,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             var msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBMailOperationMessage>();
             msg.request.ids.AddRange(mailIDs);
             // One method covers both directions: true sends Favorite, false sends UnFavorite.
-            msg.request.type = isSet ? PBMailOperationMessage.Operation.Favorite : PBMailOperationMessage.Operation.UnFavorite;
+            msg.request.type = isSet ? PBMailOperationMessage.Operation.addFavorite : PBMailOperationMessage.Operation.removeFavorite;
 
             DumpMailIDList("Send Set-Favorite(" + isSet + ") Request w/ IDs: ", mailIDs);
 
@@ -66,7 +66,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         {
             var msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBMailOperationMessage>();
             msg.request.ids.AddRange(mailIDs);
-            msg.request.type = PBMailOperationMessage.Operation.MarkAsRead;
+            msg.request.type = PBMailOperationMessage.Operation.markRead;
 
             HttpMgr.Instance.Request(new HttpMsg(WrapMailOperationRequest(msg), false, false));
         }
@@ -76,7 +76,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             var msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBMailOperationMessage>();
             // The request is always built with exactly one ID.
             msg.request.ids.Add(mailID);
-            msg.request.type = PBMailOperationMessage.Operation.Get_Property;
+            msg.request.type = PBMailOperationMessage.Operation.getProperty;
 
             Logger.Log("Send Get-Property Request w/ ID: " + mailID);
 

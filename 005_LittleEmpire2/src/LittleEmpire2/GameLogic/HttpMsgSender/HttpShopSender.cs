@@ -94,7 +94,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         /// </summary>
         public static void BuyDiamondItem(PBMojoPriceConf conf)
         {
-            ChannelDockingManager.Instance.GetPurchaseManager().currentOrder = conf;
+            ChannelDockingManager.Instance.GetPurchaseManager().MojoInfo = conf;
             MysteryShopGetOrderId(conf.gid, ChannelDockingManager.Instance.GetCurrentChannel());
         }
 

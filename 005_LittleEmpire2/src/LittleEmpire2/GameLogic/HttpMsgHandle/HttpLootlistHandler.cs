@@ -1,10 +1,9 @@
 using com.zenmera.highlordserver.proto.rpc;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.HttpMsgHandle;
 using LittleEmpire2.GameLogic.UI;
 
-namespace LittleEmpire2.GameLogic.HttpMsgHandler
+namespace LittleEmpire2.GameLogic.HttpMsgHandle
 {
     /// <summary>
     /// Replies of the loot (fragment grab) list, the loot fight and the artifact synthesis.
