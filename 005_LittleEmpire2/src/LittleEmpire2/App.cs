@@ -34,6 +34,9 @@ namespace LittleEmpire2
 
         MultilanguageMgr multilanguageMgr = new MultilanguageMgr();
 
+        // Set from the player's data: the server has no name for the player yet.
+        public bool NeedSetName;
+
         public static App Instance
         {
             get { return App.instance; }

@@ -23,6 +23,9 @@ namespace LittleEmpire2.GameLogic.DataSystem
         //每面的刷新状态
         public float mysterTimeInterval = -100f;
         public float mysterCounterInterval = -100f;  //商店显示的倒计时
+        // The gem shop refresh time as the server last sent it.
+        public int LeftTimeToGemRefresh;
+        public bool NeedUpdateGemSale;
 
         public DataSysShop(int aSysID)
             : base(aSysID)

@@ -17,6 +17,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public PBViewUserTask Task;
         public PBViewUserDailyTask DailyTask;
         public int State = -1;
+        // 1 for a main task (Task), 2 for a daily task (DailyTask).
+        public int taskType;
     }
 
     public class DataSysTaskList : DataSys

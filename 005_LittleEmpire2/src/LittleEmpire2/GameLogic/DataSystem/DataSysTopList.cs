@@ -11,6 +11,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public int index;
         public bool hasBattled;
         public PBViewPVPOpponent pvpOpponent;
+        // Set on the player's own entry in the opponent list.
+        public bool isSelf;
     }
 
     public class TopListItemInfo

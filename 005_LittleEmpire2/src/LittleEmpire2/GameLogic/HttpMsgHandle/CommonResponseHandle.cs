@@ -51,7 +51,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     {
                         olduser.level = newUser.level;
                         fduDiser.IsSetLevel = true;
-                        PlayerUpgradeFrame.LastLevel = olduser.level;
+                        PlayerUpgradeFrame.s_localMaxUpgradeFlagLevel = olduser.level;
                     }
                     else if (newUser.level > olduser.level)
                     {
@@ -206,7 +206,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     var datasyb = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleList) as DataSysBattleList;
                     // Kept in the battle data so the countdown can run without reading the arena
                     // object again.
-                    datasyb.RemainRewardExpireTime = olduser.arena.rewardLeftTime;
+                    datasyb.battleListCDTime = olduser.arena.rewardLeftTime;
                 }
 
                 if (olduser.army != null)
@@ -239,14 +239,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (olduser.inviteUsers != null && olduser.inviteUsers.Count != 0)
                 {
                     var dfriend = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
-                    dfriend.m_inviteUserInfos.Clear();
+                    dfriend.inviteUserInfos.Clear();
                     foreach (var user in olduser.inviteUsers)
                     {
                         InviteUserInfo invite = new InviteUserInfo();
-                        invite.car = user;
-                        if (!dfriend.m_inviteUserInfos.ContainsKey(invite.car.id))
+                        invite.PBViewUserSimple = user;
+                        if (!dfriend.inviteUserInfos.ContainsKey(invite.PBViewUserSimple.id))
                         {
-                            dfriend.m_inviteUserInfos.Add(invite.car.id, invite);
+                            dfriend.inviteUserInfos.Add(invite.PBViewUserSimple.id, invite);
                         }
                     }
                 }
@@ -256,14 +256,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (olduser.friends != null && olduser.friends.Count != 0)
                 {
                     var datasysfriends = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
-                    datasysfriends.m_friendInfos.Clear();
+                    datasysfriends.friendInfos.Clear();
                     foreach (var user in olduser.friends)
                     {
                         FriendInfo friend = new FriendInfo();
-                        friend.friend = user;
-                        if (!datasysfriends.m_friendInfos.ContainsKey(friend.friend.id))
+                        friend.PBViewUserSimple = user;
+                        if (!datasysfriends.friendInfos.ContainsKey(friend.PBViewUserSimple.id))
                         {
-                            datasysfriends.m_friendInfos.Add(friend.friend.id, friend);
+                            datasysfriends.friendInfos.Add(friend.PBViewUserSimple.id, friend);
                         }
                     }
 
@@ -292,19 +292,19 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (olduser.gifts != null && olduser.gifts.Count != 0)
                 {
                     var datasysfriends = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
-                    datasysfriends.m_gifts.Clear();
+                    datasysfriends.powerFriendInfos.Clear();
                     foreach (var user in olduser.gifts)
                     {
                         PowerFriendInfo friend = new PowerFriendInfo();
-                        friend.gifts = user;
-                        if (!datasysfriends.m_gifts.ContainsKey(friend.gifts.friendId))
+                        friend.PBViewFriendGift = user;
+                        if (!datasysfriends.powerFriendInfos.ContainsKey(friend.PBViewFriendGift.friendId))
                         {
-                            datasysfriends.m_gifts.Add(friend.gifts.friendId, friend);
+                            datasysfriends.powerFriendInfos.Add(friend.PBViewFriendGift.friendId, friend);
                         }
                     }
                 }
 
-                if (olduser.userGuide != null && newbie && olduser.userGuide.status == PBViewUserGuide.PBGuideStatus.GuideStatus_NotActive)
+                if (olduser.userGuide != null && newbie && olduser.userGuide.status == PBViewUserGuide.PBGuideStatus.PBGuideStatusDoing)
                 {
                     App.CurGame.NewbieGuideManager.ActiveGuides(olduser.userGuide.guideGid);
                 }
@@ -315,16 +315,16 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (olduser.tasks != null && olduser.tasks.Count > 0)
                 {
                     var datasystask = App.CurGame.DataSysMgr.GetDataSys(DataSysID.TaskList) as DataSysTaskList;
-                    datasystask.MainTaskDic.Clear();
+                    datasystask.Tasks.Clear();
                     foreach (var task in olduser.tasks)
                     {
                         TaskInfo taskInfo = new TaskInfo();
-                        taskInfo.pbMainTask = task;
+                        taskInfo.Task = task;
                         taskInfo.taskType = 1;
 
-                        if (!datasystask.MainTaskDic.ContainsKey(task.taskGid))
+                        if (!datasystask.Tasks.ContainsKey(task.taskGid))
                         {
-                            datasystask.MainTaskDic.Add(task.taskGid, taskInfo);
+                            datasystask.Tasks.Add(task.taskGid, taskInfo);
                         }
                     }
                     MainUIFrame.Instance.UpdateMainUIValue();
@@ -334,16 +334,16 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (olduser.dailytasks != null && olduser.dailytasks.Count > 0)
                 {
                     var datasystask = App.CurGame.DataSysMgr.GetDataSys(DataSysID.TaskList) as DataSysTaskList;
-                    datasystask.m_dailyTasksDic.Clear();
+                    datasystask.DailyTasks.Clear();
                     foreach (var task in olduser.dailytasks)
                     {
                         TaskInfo taskInfo = new TaskInfo();
-                        taskInfo.pbDailyTask = task;
+                        taskInfo.DailyTask = task;
                         taskInfo.taskType = 2;
 
-                        if (!datasystask.m_dailyTasksDic.ContainsKey(task.taskGid))
+                        if (!datasystask.DailyTasks.ContainsKey(task.taskGid))
                         {
-                            datasystask.m_dailyTasksDic.Add(task.taskGid, taskInfo);
+                            datasystask.DailyTasks.Add(task.taskGid, taskInfo);
                         }
                     }
                     MainUIFrame.Instance.UpdateMainUIValue();
@@ -395,8 +395,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     mainUser.buildings.Clear();
                     mainUser.buildings.AddRange(olduser.buildings);
                     var dataSysBuilding = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
-                    dataSysBuilding.BuildingMoveSource.Clear();
-                    dataSysBuilding.BuildingMoveSource.AddRange(mainUser.buildings);
+                    dataSysBuilding.Buildings.Clear();
+                    dataSysBuilding.Buildings.AddRange(mainUser.buildings);
                 }
 
                 if (olduser.hasHeroesSpecified && olduser.hasHeroes)
@@ -465,8 +465,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     if (mainUser.mysteryItem.leftMysteryRefreshTimeSpecified)
                     {
                         var dataSysShop = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
-                        dataSysShop.LeftTimeToMysteryRefresh = mainUser.mysteryItem.leftMysteryRefreshTime;
-                        dataSysShop.NeedUpdateMyserySale = false;
+                        dataSysShop.mysterCounterInterval = mainUser.mysteryItem.leftMysteryRefreshTime;
+                        dataSysShop.mysterShopNeedRequest = false;
                     }
                 }
 
@@ -692,26 +692,26 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (olduser.arenaOpps != null && olduser.arenaOpps.Count > 0)
                 {
                     var datasysbattle = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleList) as DataSysBattleList;
-                    datasysbattle.battleInfoDic.Clear();
+                    datasysbattle.battleUsers.Clear();
                     var dataself = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
                     foreach (var opp in olduser.arenaOpps)
                     {
                         BattleItemInfo oppinfo = new BattleItemInfo();
-                        oppinfo.arenaOpp = opp;
+                        oppinfo.pvpOpponent = opp;
                         // The player's own entry can be in the opponent list. It is flagged by
                         // comparing it with the local user id.
-                        if (oppinfo.arenaOpp.userSimple.id == dataself.MainUser.userInfo.id)
+                        if (oppinfo.pvpOpponent.userSimple.id == dataself.MainUser.userInfo.id)
                         {
-                            oppinfo.isYouself = true;
+                            oppinfo.isSelf = true;
                         }
                         else
                         {
-                            oppinfo.isYouself = false;
+                            oppinfo.isSelf = false;
                         }
 
-                        if (!datasysbattle.battleInfoDic.ContainsKey(oppinfo.arenaOpp.userSimple.id))
+                        if (!datasysbattle.battleUsers.ContainsKey(oppinfo.pvpOpponent.userSimple.id))
                         {
-                            datasysbattle.battleInfoDic.Add(oppinfo.arenaOpp.userSimple.id, oppinfo);
+                            datasysbattle.battleUsers.Add(oppinfo.pvpOpponent.userSimple.id, oppinfo);
                         }
                         else
                         {
@@ -720,9 +720,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     }
 
                     // Refresh only when the arena tab, index 0, is the visible tab.
-                    if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BATTLE_LIST_FRAME) && BattleListFrame.Instance.CurrentIndex == 0)
+                    if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BATTLE_LIST_FRAME) && BattleListFrame.instance.m_eBattleListShowState == 0)
                     {
-                        BattleListFrame.Instance.Refresh();
+                        BattleListFrame.instance.Refresh();
                     }
                 }
             }

@@ -53,13 +53,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 					BattleResultFrame.s_summary.leftWarriorDead.AddRange(pBArenaPVPFightMessage.response.summary.leftWarriorDead);
 					BattleResultFrame.s_summary.rightWarriorDead.Clear();
 					BattleResultFrame.s_summary.rightWarriorDead.AddRange(pBArenaPVPFightMessage.response.summary.rightWarriorDead);
-					BattleListFrame.s_instance.selfWin = pBArenaPVPFightMessage.response.summary.leftWin;
+					BattleListFrame.instance.selfWin = pBArenaPVPFightMessage.response.summary.leftWin;
 				}
 				else
 				{
 					Logger.LogError("No Summary");
 				}
-				BattleListFrame.s_instance.isBattle = true;
+				BattleListFrame.instance.isBattle = true;
 				// The list is flat, three entries per reward in the order type, count, level. Two
 				// rewards give six entries.
 				BattleResultFrame.s_rewardDisplays.Clear();
@@ -75,7 +75,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 						// If it appears more than once, the last count wins.
 						if ((long)current.type == 98000009L)
 						{
-							BattleListFrame.s_instance.gettedReputation = current.count;
+							BattleListFrame.instance.gettedReputation = current.count;
 						}
 					}
 				}
@@ -83,7 +83,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				// throws on the next line.
 				Battle3DState battle3DState = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
 				battle3DState.CachePlayBackAsset(pBArenaPVPFightMessage.response.playback);
-				BattleListFrame.s_instance.targetName = pBArenaPVPFightMessage.response.oppName;
+				BattleListFrame.instance.targetName = pBArenaPVPFightMessage.response.oppName;
 				// A missing or empty opponent list leaves the previous list as it was; a non-empty
 				// one replaces it completely.
 				if (pBArenaPVPFightMessage.response.opps != null && pBArenaPVPFightMessage.response.opps.Count > 0)
@@ -163,9 +163,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 			{
 				CommonResponseHandle.Handle(instancePrepare.commonResponse);
 				DataSysPlayBackData.s_instancePlayback = instancePrepare.response.playback;
-				if (AdventureLevelCanvas.s_instance != null)
+				if (AdventureLevelCanvas.Instance != null)
 				{
-					AdventureLevelCanvas.s_instance.gameObject.SetActive(false);
+					AdventureLevelCanvas.Instance.gameObject.SetActive(false);
 				}
 				ScenarioConfig t = null;
 				ScenarioConfig t2 = null;

@@ -84,7 +84,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(body.commonResponse);
 
-                UI.EquipFragmentFrame.Instance.EquipFragmentSynthesisSuccess(body.response.id);
+                UI.EquipFragmentFrame.emw.EquipFragmentSynthesisSuccess(body.response.id);
             }
             else
             {
@@ -137,7 +137,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 if (App.CurGame.GUIFrameMgr.IsActive(212))
                 {
-                    HeroToBattleFrame.Instance.Refresh();
+                    HeroToBattleFrame.Inst.Refresh();
                 }
             }
             else
@@ -185,16 +185,16 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 CommonResponseHandle.Handle(body.commonResponse);
 
                 EquipInformationFrame.Equip = body.response.newEquip;
-                EquipInformationFrame.Instance.CallWapperFunction("InitUI", EquipInformationFrame.Equip);
+                EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.Equip);
 
                 App.CurGame.GUIFrameMgr.Active(222);
 
                 if (App.CurGame.GUIFrameMgr.IsActive(406))
-                    EquipFrame.Instance.CallWapperFunction("RefreshTable", null);
+                    EquipFrame.emx.CallWapperFunction("RefreshTable", null);
 
                 if (App.CurGame.GUIFrameMgr.IsActive(212))
                 {
-                    HeroToBattleFrame.Instance.Refresh();
+                    HeroToBattleFrame.Inst.Refresh();
                 }
 
                 // The event is sent on every success so the battle indicator matches the changed
@@ -227,7 +227,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 GemAcquireStatckFrame.Instance.CallWapperFunction("OnSynthesisSuccess", null);
                 if (App.CurGame.GUIFrameMgr.IsActive(206))
                 {
-                    EquipInformationFrame.Instance.CallWapperFunction("InitUI", EquipInformationFrame.Equip);
+                    EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.Equip);
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(221))
@@ -257,7 +257,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // along with the message.
                 if (App.CurGame.GUIFrameMgr.IsActive(741))
                 {
-                    EquipFragmentFrame.Instance.Refresh();
+                    EquipFragmentFrame.emw.Refresh();
                     UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1049"));
                 }
 
@@ -268,7 +268,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 if (App.CurGame.GUIFrameMgr.IsActive(206))
                 {
-                    EquipInformationFrame.Instance.CallWapperFunction("InitUI", EquipInformationFrame.Equip);
+                    EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.Equip);
                 }
             }
             else
@@ -312,7 +312,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 if (App.CurGame.GUIFrameMgr.IsActive(212))
                 {
-                    HeroToBattleFrame.Instance.Refresh();
+                    HeroToBattleFrame.Inst.Refresh();
                 }
 
                 // The guide advances only when a guide is running and its current step completes
@@ -376,7 +376,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 if (App.CurGame.GUIFrameMgr.IsActive(212))
                 {
-                    HeroToBattleFrame.Instance.Refresh();
+                    HeroToBattleFrame.Inst.Refresh();
                 }
 
                 App.CurGame.EventMgr.SendEvent(new GameEvent.NorGameEvent("UpdateHeroToBattleIndicator"));
@@ -462,7 +462,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
         /// <summary>
         /// Handles the reply to buying an item. The screens and messages updated depend on which
-        /// frames are open and on HttpItemSender.BuyItemGid, the gid of the last purchase.
+        /// frames are open and on HttpItemSender.cml, the gid of the last purchase.
         /// </summary>
         public static void HandleBuyItemResponse(PBBaseMessage msg)
         {
@@ -485,7 +485,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // item. It shows the gold tip, updates the open dialogs, and returns before the
                 // general branches run.
                 if (ShopCountFrame.Instance.curInfoType == ShopCountFrame.FreshenTipType && 
-                    HttpItemSender.BuyItemGid != App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
+                    HttpItemSender.cml != App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                 {
                     ShopCountFrame.Instance.ShowBuyGoldTips();
                     if (App.CurGame.GUIFrameMgr.IsActive(214))
@@ -498,16 +498,16 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         DataSysItem bagData1 = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                         // The dialog count comes from unused items of the gid just bought, read
                         // after CommonResponseHandle has applied the reply.
-                        CommonDialogFrame.Instance.CallWapperFunction("SetValue2", bagData1.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
+                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData1.GetUnUsedItemCount(HttpItemSender.cml).ToString());
 
-                        if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
+                        if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
                         {
                             DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
                                 DataSysID.Shop) as DataSysShop;
                             // The cost is worked out again only when the purchase was the stamina
                             // item, so the dialog shows its price after this buy.
                             int curMojo1 = shopMgr.CalSingleShopItemMojo(App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid);
-                            CommonDialogFrame.Instance.CallWapperFunction("SetValue1", curMojo1.ToString());
+                            CommonDialogFrame.m_Instance.CallWapperFunction("SetValue1", curMojo1.ToString());
                         }
                     }
 
@@ -525,26 +525,26 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (App.CurGame.GUIFrameMgr.IsActive(601))
                 {
                     DataSysItem bagData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
-                    CommonDialogFrame.Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
+                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.cml).ToString());
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(54))
                 {
                     DataSysItem bagData2 = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
-                    CommonDialogFrame.Instance.CallWapperFunction("SetValue2", bagData2.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
+                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData2.GetUnUsedItemCount(HttpItemSender.cml).ToString());
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(301))
                 {
                     DataSysItem bagData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
-                    CommonDialogFrame.Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
+                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.cml).ToString());
 
-                    if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
+                    if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
                     {
                         DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
                             DataSysID.Shop) as DataSysShop;
                         int curMojo = shopMgr.CalSingleShopItemMojo(App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid);
-                        CommonDialogFrame.Instance.CallWapperFunction("SetValue1", curMojo.ToString());
+                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue1", curMojo.ToString());
                     }
                 }
 
@@ -556,9 +556,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     // whatever gid was bought.
                     int curMojo = shopMgr.CalSingleShopItemMojo(50000004);
                     DataSysItem bagData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
-                    CommonDialogFrame.Instance.CallWapperFunction("SetValue2", 
+                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", 
                         bagData.GetUnUsedItemCount(50000004).ToString());
-                    CommonDialogFrame.Instance.CallWapperFunction("SetValue1", curMojo.ToString());
+                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue1", curMojo.ToString());
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(77))
@@ -568,15 +568,15 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     if (App.CurGame.GUIFrameMgr.IsActive(499))
                     {
                         DataSysItem bagData = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
-                        CommonDialogFrame.Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
+                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.cml).ToString());
                     }
 
-                    if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
+                    if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
                     {
                         DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
                             DataSysID.Shop) as DataSysShop;
                         int curMojo1 = shopMgr.CalSingleShopItemMojo(App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid);
-                        CommonDialogFrame.Instance.CallWapperFunction("SetValue1", curMojo1.ToString());
+                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue1", curMojo1.ToString());
                     }
                 }
 
@@ -588,7 +588,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         // When buying the instance reset item, this shows text_971 instead of the
                         // generic text_820 toast. Either way, the dialog count below is still
                         // updated.
-                        if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
+                        if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                         {
                             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_971"));
 
@@ -596,19 +596,19 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         else
                         {
 
-                            if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
+                            if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
                             {
                                 DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
                                     DataSysID.Shop) as DataSysShop;
                                 int curMojo1 = shopMgr.CalSingleShopItemMojo(App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid);
-                                CommonDialogFrame.Instance.CallWapperFunction("SetValue1", curMojo1.ToString());
+                                CommonDialogFrame.m_Instance.CallWapperFunction("SetValue1", curMojo1.ToString());
                             }
 
                             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_820"));
                         }
-                        CommonDialogFrame.Instance.CallWapperFunction("SetValue2", bagData1.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
+                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData1.GetUnUsedItemCount(HttpItemSender.cml).ToString());
                     }
-                    else if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
+                    else if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                     {
                         UICommon.ShowToast(App.Multilanguage.GetMutiText("text_971"));
                     }
@@ -617,7 +617,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         UICommon.ShowToast(App.Multilanguage.GetMutiText("text_820"));
                     }
                 }
-                else if (App.CurGame.GUIFrameMgr.IsActive(301) && HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
+                else if (App.CurGame.GUIFrameMgr.IsActive(301) && HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                 {
                     UICommon.ShowToast(App.Multilanguage.GetMutiText("text_971"));
                 }
@@ -648,10 +648,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (App.CurGame.GUIFrameMgr.IsActive(400) 
                     || App.CurGame.GUIFrameMgr.IsActive(53))
                 {
-                    // BagFrame.tipStr is set before the use request is sent. A non-empty value
+                    // BagFrame.maskText is set before the use request is sent. A non-empty value
                     // means the user expects feedback. When the reply carries generated rewards,
                     // the reward frame takes the place of the tip.
-                    if (!(string.IsNullOrEmpty(BagFrame.tipStr)))
+                    if (!(string.IsNullOrEmpty(BagFrame.maskText)))
                     { // there is tip
                         if (body.response.generateRewards.Count > 0)
                         { //show reward frame
@@ -663,14 +663,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         }
                         else
                         {
-                            UICommon.ShowToast(BagFrame.tipStr);
+                            UICommon.ShowToast(BagFrame.maskText);
                         }
                     }
 
                     // The tip is cleared after use so it is not shown again on a later reply. This
                     // happens only in this branch. The else branch below shows the tip but leaves
                     // it set.
-                    BagFrame.tipStr = string.Empty;
+                    BagFrame.maskText = string.Empty;
 
                     DataSysItem reBuildDataSys = App.CurGame.DataSysMgr.GetDataSys(
                         DataSysID.Item) as DataSysItem;
@@ -684,9 +684,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         frame.CallWapperFunction("UpdateBag", reBuildDataSys.GetItemList());
                     }
                 }
-                else if (!(string.IsNullOrEmpty(BagFrame.tipStr)))
+                else if (!(string.IsNullOrEmpty(BagFrame.maskText)))
                 {
-                    UICommon.ShowToast(BagFrame.tipStr);
+                    UICommon.ShowToast(BagFrame.maskText);
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(33))
@@ -700,7 +700,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (App.CurGame.GUIFrameMgr.IsActive(601))
                 {
                     // For update stamina count
-                    LootFrame.Instance.CallWapperFunction("RefreshStamina", null);
+                    LootFrame.m_Instance.CallWapperFunction("RefreshStamina", null);
                 }
             }
             else

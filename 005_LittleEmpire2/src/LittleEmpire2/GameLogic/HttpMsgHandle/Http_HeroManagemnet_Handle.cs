@@ -24,16 +24,16 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     // The lists are replaced rather than appended, so the screen shows only the
                     // army that was just visited.
-                    HeroToBattleFrame.Instance.Heroes.Clear();
-                    HeroToBattleFrame.Instance.Heroes.AddRange(message.response.heros);
-                    HeroToBattleFrame.Instance.Equips.Clear();
-                    HeroToBattleFrame.Instance.Equips.AddRange(message.response.equips);
-                    HeroToBattleFrame.Instance.Artifacts.Clear();
-                    HeroToBattleFrame.Instance.Artifacts.AddRange(message.response.artifacts);
-                    HeroToBattleFrame.Instance.UserLevel = message.response.user.level;
+                    HeroToBattleFrame.Inst.Heroes.Clear();
+                    HeroToBattleFrame.Inst.Heroes.AddRange(message.response.heros);
+                    HeroToBattleFrame.Inst.Equips.Clear();
+                    HeroToBattleFrame.Inst.Equips.AddRange(message.response.equips);
+                    HeroToBattleFrame.Inst.Artifacts.Clear();
+                    HeroToBattleFrame.Inst.Artifacts.AddRange(message.response.artifacts);
+                    HeroToBattleFrame.Inst.UserLevel = message.response.user.level;
                     // This marks the hero screen as showing someone else's army and not the
                     // player's own.
-                    HeroToBattleFrame.Instance.IsVisit = true;
+                    HeroToBattleFrame.Inst.IsVisit = true;
                     App.CurGame.GUIFrameMgr.Active(0xd4);
                 }
                 return;
@@ -189,11 +189,11 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 HeroInformationFrame.Instance.Refresh();
                 if (App.CurGame.GUIFrameMgr.IsActive(0xca))
                 {
-                    HeroListFrame.Instance.CallWapperFunction("RefreshCurrentList", null);
+                    HeroListFrame.instance.CallWapperFunction("RefreshCurrentList", null);
                 }
                 if (App.CurGame.GUIFrameMgr.IsActive(0xd4))
                 {
-                    HeroToBattleFrame.Instance.Refresh();
+                    HeroToBattleFrame.Inst.Refresh();
                 }
                 // The tutorial advances only after the information screen has been refreshed with
                 // the evolved hero.
@@ -215,7 +215,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (message.commonResponse.success)
             {
                 CommonResponseHandle.Handle(message.commonResponse);
-                HeroToBattleFrame.Instance.Refresh();
+                HeroToBattleFrame.Inst.Refresh();
                 if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Panel/Grid/ChooseHeroItem(Clone)"))
                 {
                     App.CurGame.NewbieGuideManager.NextStep();
@@ -235,7 +235,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (message.commonResponse.success)
             {
                 CommonResponseHandle.Handle(message.commonResponse);
-                HeroSoulListFrame.Instance.CallWapperFunction("RefreshCurrentList", null);
+                HeroSoulListFrame.instance.CallWapperFunction("RefreshCurrentList", null);
                 // The hero is found by the gid chosen in the lottery frame, so that static value
                 // must still be set when the reply arrives.
                 PBViewHero heroWithSameGid = (App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior).GetHeroWithSameGid(BistroLotteryFrame.SelectedHeroGid);
@@ -261,7 +261,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (message.commonResponse.success)
             {
                 CommonResponseHandle.Handle(message.commonResponse);
-                HeroToBattleFrame.Instance.Refresh();
+                HeroToBattleFrame.Inst.Refresh();
                 // Two separate checks run in order. If the first one advances to a step aimed at
                 // the second path, both steps advance in the same reply.
                 if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Panel/Grid/item0/EquipChooseItem"))
@@ -292,7 +292,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (message.commonResponse.success)
             {
                 CommonResponseHandle.Handle(message.commonResponse);
-                HeroToBattleFrame.Instance.Refresh();
+                HeroToBattleFrame.Inst.Refresh();
                 App.CurGame.EventMgr.SendEvent(new NorGameEvent("UpdateHeroToBattleIndicator"));
             }
             else

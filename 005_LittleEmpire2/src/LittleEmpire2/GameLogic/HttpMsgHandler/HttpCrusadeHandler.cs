@@ -23,7 +23,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 CommonResponseHandle.Handle(message.commonResponse);
                 if (App.CurGame.GUIFrameMgr.IsActive(801))
                 {
-                    CrusadeFrame.Instance.CallWapperFunction("RefreshUI", null);
+                    CrusadeFrame.m_Instance.CallWapperFunction("RefreshUI", null);
                 }
                 if (App.CurGame.GUIFrameMgr.IsActive(76))
                 {
@@ -34,12 +34,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 // pile up.
                 if (((message.response.returnSoldiers.Count > 0) || (message.response.soldSoldiers.Count > 0)))
                 {
-                    CrusadeWarriorReturnFrame.Instance.ReturnSoldiers.Clear();
-                    CrusadeWarriorReturnFrame.Instance.ReturnSoldiers.AddRange(message.response.returnSoldiers);
-                    CrusadeWarriorReturnFrame.Instance.SoldSoldiers.Clear();
-                    CrusadeWarriorReturnFrame.Instance.SoldSoldiers.AddRange(message.response.soldSoldiers);
-                    CrusadeWarriorReturnFrame.Instance.SoldRewards.Clear();
-                    CrusadeWarriorReturnFrame.Instance.SoldRewards.AddRange(message.response.soldRewards);
+                    CrusadeWarriorReturnFrame.eml.ReturnSoldiers.Clear();
+                    CrusadeWarriorReturnFrame.eml.ReturnSoldiers.AddRange(message.response.returnSoldiers);
+                    CrusadeWarriorReturnFrame.eml.SoldSoldiers.Clear();
+                    CrusadeWarriorReturnFrame.eml.SoldSoldiers.AddRange(message.response.soldSoldiers);
+                    CrusadeWarriorReturnFrame.eml.SoldRewards.Clear();
+                    CrusadeWarriorReturnFrame.eml.SoldRewards.AddRange(message.response.soldRewards);
                     App.CurGame.GUIFrameMgr.Active(805);
                 }
             }
@@ -65,7 +65,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 // finishes. Starting it sooner would cut the tween short.
                 if (null != CrusadeBoatController.Instance)
                 {
-                    CrusadeFrame.Instance.CallWapperFunction("PreCloseTween", null);
+                    CrusadeFrame.m_Instance.CallWapperFunction("PreCloseTween", null);
                     CrusadeBoatController.Instance.DoExit(false, delegate {
                         Battle3DState.EnterBattle(Battle3DState.EBattleType.eCrusade, false, false);
                     });

@@ -53,7 +53,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			// The synthesis frame caches its stack before the prepare request goes out, and only
 			// while that UI is active.
 			if(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ARTIFACT_SYNTHESIS_FRAME))
-				ArtifactSynthesisFrame.Instance.CacheStack();
+				ArtifactSynthesisFrame.ins.CacheStack();
 			// Clear the previous playback and record the level before sending, so the later fight
 			// request reads this levelId from DataSysPlayBackData.InstId.
 			DataSysPlayBackData.PlayBackData = null;
@@ -75,7 +75,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			// parameter, so a prepare must precede this call.
 			fightMsg.request.levelId = DataSysPlayBackData.InstId;
 			fightMsg.request.playback = pb;
-			fightMsg.request.type = isSuccess ? PBResultType.PB_SUCCESS : PBResultType.PB_FAIL;
+			fightMsg.request.type = isSuccess ? PBResultType.win : PBResultType.lose;
 			// FightHeroList is copied into the request at send time; later changes to the list do
 			// not alter this message.
 			fightMsg.request.heroLayoutData.AddRange(DataSysPlayBackData.FightHeroList);
@@ -112,7 +112,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBRaidInstanceFightMessage fightMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBRaidInstanceFightMessage>();
             fightMsg.request.type = Battle3DState.RaidCopyType;
             fightMsg.request.playback = pb;
-            fightMsg.request.resultType = isSuccess ? PBRaidInstanceFightMessage.PBResultType.PB_SUCCESS : PBRaidInstanceFightMessage.PBResultType.PB_FAIL;
+            fightMsg.request.resultType = isSuccess ? PBRaidInstanceFightMessage.PBResultType.RESULT_TYPE_AUTO : PBRaidInstanceFightMessage.PBResultType.RESULT_TYPE_MANUAL;
             fightMsg.request.heroLayoutData.AddRange(DataSysPlayBackData.FightHeroList);
             // Difficulty is read from Battle3DState.RaidCopyDifficulty; the prepare call above
             // sends its difficulty but does not store it there.
@@ -139,7 +139,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		
 		public static void EliteInstanceFightRequest(PlaybackData pb, bool isSuccess, int levelId){
 			PBEliteInstanceFightMessage message = HttpMessageBuilder.Instance.BuildCommonMessage<PBEliteInstanceFightMessage>();
-			message.request.type = isSuccess ? PBEliteInstanceFightMessage.PBResultType.PB_SUCCESS : PBEliteInstanceFightMessage.PBResultType.PB_FAIL;
+			message.request.type = isSuccess ? PBEliteInstanceFightMessage.PBResultType.win : PBEliteInstanceFightMessage.PBResultType.lose;
 			// Unlike the story fight, the elite fight takes levelId as an argument instead of
 			// reading a stored value.
 			message.request.levelId = levelId;

@@ -50,14 +50,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         }
 
         /// <summary>
-        /// isWin picks RESULT_VICTORY, otherwise RESULT_CONTINUE, so a loss is reported as a
-        /// continuing crusade. guids must be non-null.
+        /// isWin picks WIN, otherwise LOSE. guids must be non-null.
         /// </summary>
         public static void SendPBCrusadeFightMessage(int id, PlaybackData playBackData, bool isWin, List<long> guids)
         {
             PBCrusadeFightMessage message = HttpMessageBuilder.Instance.BuildCommonMessage<PBCrusadeFightMessage>();
             message.request.id = id;
-            message.request.type = isWin?PBCrusadeFightMessage.PBResultType.RESULT_VICTORY:PBCrusadeFightMessage.PBResultType.RESULT_CONTINUE;
+            message.request.type = isWin?PBCrusadeFightMessage.PBResultType.WIN:PBCrusadeFightMessage.PBResultType.LOSE;
             message.request.playback = playBackData;
             message.request.heroLayoutData.AddRange(guids);
             // Friend ids and friend heroes come from DataSysPlayBackData, not from the caller, so

@@ -95,7 +95,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         {
             // The rewards callback is kept in a shared static field on HttpItemHandle, so only the
             // most recent decompose request's callback is reachable when a reply arrives.
-            HttpItemHandle.mRewardsCallback = callback;
+            HttpItemHandle.EquipDecomposeResponseDelegate = callback;
 
             var msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBEquipDecomposeMessage>();
             msg.request.id = equipID;
@@ -200,7 +200,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             // The callback is stored in a static slot before sending, so a second decompose
             // request issued before the first reply replaces the first caller's callback; a null
             // argument clears any earlier one.
-            HttpItemHandle.mSingleRewardsCallback = callback;
+            HttpItemHandle.GemDecomposeDelegate = callback;
 
             var msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBGemDecomposeMessage>();
             // gid and gemCount are sent as parallel lists; entry i of gidCounts is the count for
@@ -290,23 +290,23 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
                 return;
             }
 
-            // The item type picks which success text is stored in BagFrame.m_message before
+            // The item type picks which success text is stored in BagFrame.maskText before
             // sending; types 1 to 4 fill the text with the matching amount from the config.
             if ( itemConf.type == 1)
             {
-                BagFrame.m_message = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConf.sp);
+                BagFrame.maskText = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConf.sp);
             }
             else if ( itemConf.type == 2 )
             {
-                BagFrame.m_message = string.Format(App.Multilanguage.GetMutiText("text_528"), itemConf.power);
+                BagFrame.maskText = string.Format(App.Multilanguage.GetMutiText("text_528"), itemConf.power);
             }
             else if (itemConf.type == 3)
             {
-                BagFrame.m_message = string.Format(App.Multilanguage.GetMutiText("text_529"), itemConf.gold);
+                BagFrame.maskText = string.Format(App.Multilanguage.GetMutiText("text_529"), itemConf.gold);
             }
             else if (itemConf.type == 4)
             {
-                BagFrame.m_message = string.Format(App.Multilanguage.GetMutiText("text_530"), itemConf.mojo);
+                BagFrame.maskText = string.Format(App.Multilanguage.GetMutiText("text_530"), itemConf.mojo);
             }
             else if (itemConf.type == 5)
             {
@@ -319,7 +319,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
                     UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_531"), App.Multilanguage.GetMutiText(boxItemConf.nameId)));
                     return;
                 }
-                BagFrame.m_message = App.Multilanguage.GetMutiText("use_item_get_new_item");
+                BagFrame.maskText = App.Multilanguage.GetMutiText("use_item_get_new_item");
             }
             else if (itemConf.type == 6)
             {
@@ -334,15 +334,15 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
                     return;
                 }
 
-                BagFrame.m_message = App.Multilanguage.GetMutiText("use_item_get_new_item");
+                BagFrame.maskText = App.Multilanguage.GetMutiText("use_item_get_new_item");
             }
             else if (itemConf.type == 8)
             {
-                BagFrame.m_message = App.Multilanguage.GetMutiText("text_674");
+                BagFrame.maskText = App.Multilanguage.GetMutiText("text_674");
             }
             else
             {
-                BagFrame.m_message = App.Multilanguage.GetMutiText("item_use_success");
+                BagFrame.maskText = App.Multilanguage.GetMutiText("item_use_success");
             }
 
 

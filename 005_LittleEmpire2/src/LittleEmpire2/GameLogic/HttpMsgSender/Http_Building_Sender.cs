@@ -237,7 +237,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			fightMsg.request.cityLevel = dataUser.MainUser.cityLevel;
 			fightMsg.request.enlargeProgress = dataUser.MainUser.enlargeProgress;
 			fightMsg.request.playback = pb;
-			fightMsg.request.type = isSuccess ? PBEnlargeCityFightMessage.PBResultType.PB_SUCCESS : PBEnlargeCityFightMessage.PBResultType.PB_FAIL;
+			fightMsg.request.type = isSuccess ? PBEnlargeCityFightMessage.PBResultType.win : PBEnlargeCityFightMessage.PBResultType.lose;
 			fightMsg.request.heroLayoutData.AddRange(DataSysPlayBackData.FightHeroList);
             
             PBBaseMessage baseMsg = new PBBaseMessage();
