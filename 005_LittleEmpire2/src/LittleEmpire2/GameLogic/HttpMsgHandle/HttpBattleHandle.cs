@@ -48,11 +48,11 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				// last battle.
 				if (pBArenaPVPFightMessage.response.summary != null)
 				{
-					BattleResultFrame.s_summary.leftWin = pBArenaPVPFightMessage.response.summary.leftWin;
-					BattleResultFrame.s_summary.leftWarriorDead.Clear();
-					BattleResultFrame.s_summary.leftWarriorDead.AddRange(pBArenaPVPFightMessage.response.summary.leftWarriorDead);
-					BattleResultFrame.s_summary.rightWarriorDead.Clear();
-					BattleResultFrame.s_summary.rightWarriorDead.AddRange(pBArenaPVPFightMessage.response.summary.rightWarriorDead);
+					BattleResultFrame.m_BattleSummary.leftWin = pBArenaPVPFightMessage.response.summary.leftWin;
+					BattleResultFrame.m_BattleSummary.leftWarriorDead.Clear();
+					BattleResultFrame.m_BattleSummary.leftWarriorDead.AddRange(pBArenaPVPFightMessage.response.summary.leftWarriorDead);
+					BattleResultFrame.m_BattleSummary.rightWarriorDead.Clear();
+					BattleResultFrame.m_BattleSummary.rightWarriorDead.AddRange(pBArenaPVPFightMessage.response.summary.rightWarriorDead);
 					BattleListFrame.instance.selfWin = pBArenaPVPFightMessage.response.summary.leftWin;
 				}
 				else
@@ -62,15 +62,15 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				BattleListFrame.instance.isBattle = true;
 				// The list is flat, three entries per reward in the order type, count, level. Two
 				// rewards give six entries.
-				BattleResultFrame.s_rewardDisplays.Clear();
+				BattleResultFrame.m_LeftWarriors.Clear();
 				using (List<com.zenmera.highlordserver.proto.view.PBViewReward>.Enumerator enumerator = pBArenaPVPFightMessage.response.reward.GetEnumerator())
 				{
 					while (enumerator.MoveNext())
 					{
 						com.zenmera.highlordserver.proto.view.PBViewReward current = enumerator.Current;
-						BattleResultFrame.s_rewardDisplays.Add(current.type);
-						BattleResultFrame.s_rewardDisplays.Add(current.count);
-						BattleResultFrame.s_rewardDisplays.Add(current.level);
+						BattleResultFrame.m_LeftWarriors.Add(current.type);
+						BattleResultFrame.m_LeftWarriors.Add(current.count);
+						BattleResultFrame.m_LeftWarriors.Add(current.level);
 						// A reward of this type also records its count as the reputation gained.
 						// If it appears more than once, the last count wins.
 						if ((long)current.type == 98000009L)
@@ -89,7 +89,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				if (pBArenaPVPFightMessage.response.opps != null && pBArenaPVPFightMessage.response.opps.Count > 0)
 				{
 					DataSysBattleList dataSysBattleList = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleList) as DataSysBattleList;
-					dataSysBattleList.DataDic.Clear();
+					dataSysBattleList.battleUsers.Clear();
 					DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 					using (List<com.zenmera.highlordserver.proto.view.PBViewPVPOpponent>.Enumerator enumerator2 = pBArenaPVPFightMessage.response.opps.GetEnumerator())
 					{
@@ -97,9 +97,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 						{
 							com.zenmera.highlordserver.proto.view.PBViewPVPOpponent current2 = enumerator2.Current;
 							BattleItemInfo battleItemInfo = new BattleItemInfo();
-							battleItemInfo.OppInfo = current2;
+							battleItemInfo.pvpOpponent = current2;
 							// Marks the entry that belongs to the logged-in user.
-							if (battleItemInfo.OppInfo.userSimple.id == dataSysUser.MainUser.userInfo.id)
+							if (battleItemInfo.pvpOpponent.userSimple.id == dataSysUser.MainUser.userInfo.id)
 							{
 								battleItemInfo.isSelf = true;
 							}
@@ -109,9 +109,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 							}
 							// Opponents with a user id that is already in the list are skipped
 							// with a warning, so the first occurrence is kept.
-							if (!dataSysBattleList.DataDic.ContainsKey(battleItemInfo.OppInfo.userSimple.id))
+							if (!dataSysBattleList.battleUsers.ContainsKey(battleItemInfo.pvpOpponent.userSimple.id))
 							{
-								dataSysBattleList.DataDic.Add(battleItemInfo.OppInfo.userSimple.id, battleItemInfo);
+								dataSysBattleList.battleUsers.Add(battleItemInfo.pvpOpponent.userSimple.id, battleItemInfo);
 							}
 							else
 							{
@@ -205,34 +205,34 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 			{
 				CommonResponseHandle.Handle(instanceFight.commonResponse);
 				BattleResultFrame.s_score = instanceFight.response.score;
-				BattleResultFrame.s_star = instanceFight.response.star;
+				BattleResultFrame.starCount = instanceFight.response.star;
 				if (instanceFight.response.summary != null)
 				{
-					BattleResultFrame.s_summary.leftWin = instanceFight.response.summary.leftWin;
-					BattleResultFrame.s_summary.leftWarriorDead.Clear();
-					BattleResultFrame.s_summary.leftWarriorDead.AddRange(instanceFight.response.summary.leftWarriorDead);
-					BattleResultFrame.s_summary.rightWarriorDead.Clear();
-					BattleResultFrame.s_summary.rightWarriorDead.AddRange(instanceFight.response.summary.rightWarriorDead);
+					BattleResultFrame.m_BattleSummary.leftWin = instanceFight.response.summary.leftWin;
+					BattleResultFrame.m_BattleSummary.leftWarriorDead.Clear();
+					BattleResultFrame.m_BattleSummary.leftWarriorDead.AddRange(instanceFight.response.summary.leftWarriorDead);
+					BattleResultFrame.m_BattleSummary.rightWarriorDead.Clear();
+					BattleResultFrame.m_BattleSummary.rightWarriorDead.AddRange(instanceFight.response.summary.rightWarriorDead);
 				}
 				else
 				{
 					Logger.LogError("No Summary");
 				}
-				BattleResultFrame.s_rewardDisplays.Clear();
+				BattleResultFrame.m_LeftWarriors.Clear();
 				using (List<com.zenmera.highlordserver.proto.view.PBViewReward>.Enumerator enumerator = instanceFight.response.reward.GetEnumerator())
 				{
 					while (enumerator.MoveNext())
 					{
 						com.zenmera.highlordserver.proto.view.PBViewReward current = enumerator.Current;
-						BattleResultFrame.s_rewardDisplays.Add(current.type);
-						BattleResultFrame.s_rewardDisplays.Add(current.count);
-						BattleResultFrame.s_rewardDisplays.Add(current.level);
+						BattleResultFrame.m_LeftWarriors.Add(current.type);
+						BattleResultFrame.m_LeftWarriors.Add(current.count);
+						BattleResultFrame.m_LeftWarriors.Add(current.level);
 					}
 				}
-				BattleResultFrame.s_heroLevelUp.Clear();
-				BattleResultFrame.s_heroLevelUp.AddRange(instanceFight.response.heroLevelUp);
+				BattleResultFrame.m_battleWidth.Clear();
+				BattleResultFrame.m_battleWidth.AddRange(instanceFight.response.heroLevelUp);
 				// This is set last so that everything it signals is already in place.
-				Battle3DState.s_battleFinished = true;
+				Battle3DState.isShowResult = true;
 			}
 			else
 			{
@@ -270,31 +270,31 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				CommonResponseHandle.Handle(raidInstanceFight.commonResponse);
 				if (raidInstanceFight.response.summary != null)
 				{
-					BattleResultFrame.s_summary.leftWin = raidInstanceFight.response.summary.leftWin;
-					BattleResultFrame.s_summary.leftWarriorDead.Clear();
-					BattleResultFrame.s_summary.leftWarriorDead.AddRange(raidInstanceFight.response.summary.leftWarriorDead);
-					BattleResultFrame.s_summary.rightWarriorDead.Clear();
-					BattleResultFrame.s_summary.rightWarriorDead.AddRange(raidInstanceFight.response.summary.rightWarriorDead);
+					BattleResultFrame.m_BattleSummary.leftWin = raidInstanceFight.response.summary.leftWin;
+					BattleResultFrame.m_BattleSummary.leftWarriorDead.Clear();
+					BattleResultFrame.m_BattleSummary.leftWarriorDead.AddRange(raidInstanceFight.response.summary.leftWarriorDead);
+					BattleResultFrame.m_BattleSummary.rightWarriorDead.Clear();
+					BattleResultFrame.m_BattleSummary.rightWarriorDead.AddRange(raidInstanceFight.response.summary.rightWarriorDead);
 				}
 				else
 				{
 					Logger.LogError("No Summary");
 				}
-				BattleResultFrame.s_rewardDisplays.Clear();
+				BattleResultFrame.m_LeftWarriors.Clear();
 				using (List<com.zenmera.highlordserver.proto.view.PBViewReward>.Enumerator enumerator = raidInstanceFight.response.reward.GetEnumerator())
 				{
 					while (enumerator.MoveNext())
 					{
 						com.zenmera.highlordserver.proto.view.PBViewReward current = enumerator.Current;
-						BattleResultFrame.s_rewardDisplays.Add(current.type);
-						BattleResultFrame.s_rewardDisplays.Add(current.count);
-						BattleResultFrame.s_rewardDisplays.Add(current.level);
+						BattleResultFrame.m_LeftWarriors.Add(current.type);
+						BattleResultFrame.m_LeftWarriors.Add(current.count);
+						BattleResultFrame.m_LeftWarriors.Add(current.level);
 					}
 				}
-				BattleResultFrame.s_heroLevelUp.Clear();
-				BattleResultFrame.s_heroLevelUp.AddRange(raidInstanceFight.response.heroLevelUp);
+				BattleResultFrame.m_battleWidth.Clear();
+				BattleResultFrame.m_battleWidth.AddRange(raidInstanceFight.response.heroLevelUp);
 				// This is set only after all the result data has been stored.
-				Battle3DState.s_battleFinished = true;
+				Battle3DState.isShowResult = true;
 			}
 			else
 			{
@@ -333,30 +333,30 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				CommonResponseHandle.Handle(eliteInstanceFight.commonResponse);
 				if (eliteInstanceFight.response.summary != null)
 				{
-					BattleResultFrame.s_summary.leftWin = eliteInstanceFight.response.summary.leftWin;
-					BattleResultFrame.s_summary.leftWarriorDead.Clear();
-					BattleResultFrame.s_summary.leftWarriorDead.AddRange(eliteInstanceFight.response.summary.leftWarriorDead);
-					BattleResultFrame.s_summary.rightWarriorDead.Clear();
-					BattleResultFrame.s_summary.rightWarriorDead.AddRange(eliteInstanceFight.response.summary.rightWarriorDead);
+					BattleResultFrame.m_BattleSummary.leftWin = eliteInstanceFight.response.summary.leftWin;
+					BattleResultFrame.m_BattleSummary.leftWarriorDead.Clear();
+					BattleResultFrame.m_BattleSummary.leftWarriorDead.AddRange(eliteInstanceFight.response.summary.leftWarriorDead);
+					BattleResultFrame.m_BattleSummary.rightWarriorDead.Clear();
+					BattleResultFrame.m_BattleSummary.rightWarriorDead.AddRange(eliteInstanceFight.response.summary.rightWarriorDead);
 				}
 				else
 				{
 					Logger.LogError("No Summary");
 				}
-				BattleResultFrame.s_rewardDisplays.Clear();
+				BattleResultFrame.m_LeftWarriors.Clear();
 				using (List<com.zenmera.highlordserver.proto.view.PBViewReward>.Enumerator enumerator = eliteInstanceFight.response.reward.GetEnumerator())
 				{
 					while (enumerator.MoveNext())
 					{
 						com.zenmera.highlordserver.proto.view.PBViewReward current = enumerator.Current;
-						BattleResultFrame.s_rewardDisplays.Add(current.type);
-						BattleResultFrame.s_rewardDisplays.Add(current.count);
-						BattleResultFrame.s_rewardDisplays.Add(current.level);
+						BattleResultFrame.m_LeftWarriors.Add(current.type);
+						BattleResultFrame.m_LeftWarriors.Add(current.count);
+						BattleResultFrame.m_LeftWarriors.Add(current.level);
 					}
 				}
-				BattleResultFrame.s_heroLevelUp.Clear();
-				BattleResultFrame.s_heroLevelUp.AddRange(eliteInstanceFight.response.heroLevelUp);
-				Battle3DState.s_battleFinished = true;
+				BattleResultFrame.m_battleWidth.Clear();
+				BattleResultFrame.m_battleWidth.AddRange(eliteInstanceFight.response.heroLevelUp);
+				Battle3DState.isShowResult = true;
 			}
 			else
 			{

@@ -183,7 +183,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 var _dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
                 // After a successful move the buildings collection in DataSysBuildings is emptied,
                 // after the shared update has already run.
-                _dataSysBuildings.buildings.Clear();
+                _dataSysBuildings.Buildings.Clear();
             }
             else
             {
@@ -251,12 +251,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				// replaced below.
 				if (null != msg.response.summary)
                 {
-					BattleResultFrame.battleResult.leftWin = msg.response.summary.leftWin;
-					BattleResultFrame.battleResult.leftWarriorDead.Clear();
-					BattleResultFrame.battleResult.leftWarriorDead.AddRange(msg.response.summary.leftWarriorDead);
+					BattleResultFrame.m_BattleSummary.leftWin = msg.response.summary.leftWin;
+					BattleResultFrame.m_BattleSummary.leftWarriorDead.Clear();
+					BattleResultFrame.m_BattleSummary.leftWarriorDead.AddRange(msg.response.summary.leftWarriorDead);
 
-					BattleResultFrame.battleResult.rightWarriorDead.Clear();
-					BattleResultFrame.battleResult.rightWarriorDead.AddRange(msg.response.summary.rightWarriorDead);
+					BattleResultFrame.m_BattleSummary.rightWarriorDead.Clear();
+					BattleResultFrame.m_BattleSummary.rightWarriorDead.AddRange(msg.response.summary.rightWarriorDead);
                 }
                 else
                 {
@@ -265,18 +265,18 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // The reward list is flat, three ints per reward in the order type, count, level.
                 // Two rewards give six entries: t1, c1, l1, t2, c2, l2. Readers must step by
                 // three.
-                BattleResultFrame.rewardItemList.Clear();
+                BattleResultFrame.m_LeftWarriors.Clear();
 				foreach (var _currentItem in msg.response.reward)
                 {
-                    BattleResultFrame.rewardItemList.Add(_currentItem.type);
-                    BattleResultFrame.rewardItemList.Add(_currentItem.count);
-                    BattleResultFrame.rewardItemList.Add(_currentItem.level);
+                    BattleResultFrame.m_LeftWarriors.Add(_currentItem.type);
+                    BattleResultFrame.m_LeftWarriors.Add(_currentItem.count);
+                    BattleResultFrame.m_LeftWarriors.Add(_currentItem.level);
                 }
-                BattleResultFrame.levelUpHeroes.Clear();
-				BattleResultFrame.levelUpHeroes.AddRange(msg.response.heroLevelUp);
+                BattleResultFrame.m_battleWidth.Clear();
+				BattleResultFrame.m_battleWidth.AddRange(msg.response.heroLevelUp);
 				// This flag is set last, after all result data is filled in, so the result screen
 				// shown after the scene is built reads complete data.
-				Battle3DState.bResultAfterCreateScene = true;
+				Battle3DState.isShowResult = true;
             }
             else
             {

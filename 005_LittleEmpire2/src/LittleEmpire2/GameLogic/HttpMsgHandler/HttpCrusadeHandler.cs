@@ -92,24 +92,24 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 // rewards and bonuses below are still reset.
                 if (message.response.summary != null)
                 {
-                    BattleResultFrame.Summary.leftWin = message.response.summary.leftWin;
-                    BattleResultFrame.Summary.leftWarriorDead.Clear();
-                    BattleResultFrame.Summary.leftWarriorDead.AddRange(message.response.summary.leftWarriorDead);
-                    BattleResultFrame.Summary.rightWarriorDead.Clear();
-                    BattleResultFrame.Summary.rightWarriorDead.AddRange(message.response.summary.rightWarriorDead);
+                    BattleResultFrame.m_BattleSummary.leftWin = message.response.summary.leftWin;
+                    BattleResultFrame.m_BattleSummary.leftWarriorDead.Clear();
+                    BattleResultFrame.m_BattleSummary.leftWarriorDead.AddRange(message.response.summary.leftWarriorDead);
+                    BattleResultFrame.m_BattleSummary.rightWarriorDead.Clear();
+                    BattleResultFrame.m_BattleSummary.rightWarriorDead.AddRange(message.response.summary.rightWarriorDead);
                 }
                 // Rewards are flattened into groups of three: type, count, level. Two rewards give
                 // six entries, and readers must step through them three at a time.
-                BattleResultFrame.Rewards.Clear();
+                BattleResultFrame.m_LeftWarriors.Clear();
                 foreach (PBViewReward reward in message.response.reward)
                 {
-                    BattleResultFrame.Rewards.Add(reward.type);
-                    BattleResultFrame.Rewards.Add(reward.count);
-                    BattleResultFrame.Rewards.Add(reward.level);
+                    BattleResultFrame.m_LeftWarriors.Add(reward.type);
+                    BattleResultFrame.m_LeftWarriors.Add(reward.count);
+                    BattleResultFrame.m_LeftWarriors.Add(reward.level);
                 }
                 BattleResultFrame.AdditionalRewards.Clear();
                 // This flag lets the battle state know a result has arrived and can be shown.
-                Battle3DState.HasFightResult = true;
+                Battle3DState.isShowResult = true;
                 CrusadeFrame.Bonuses.Clear();
                 CrusadeFrame.Bonuses.Add(message.response.bonus);
                 // Only the first revived hero is kept. Zero means none was revived.
@@ -135,10 +135,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 // The dictionary is keyed by friend user id. Two heroes from the same friend would
                 // make Add throw, so the reply is expected to hold one hero per friend.
                 DataSysFriends dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
-                dataSys.CrusadeFriendHeroes.Clear();
+                dataSys.friendHeroInfos.Clear();
                 foreach (PBCrusadeFriendMessage.FriendHero heroe in message.response.heros)
                 {
-                    dataSys.CrusadeFriendHeroes.Add(heroe.user.id, heroe);
+                    dataSys.friendHeroInfos.Add(heroe.user.id, heroe);
                 }
                 App.CurGame.GUIFrameMgr.Active(0x4c);
             }

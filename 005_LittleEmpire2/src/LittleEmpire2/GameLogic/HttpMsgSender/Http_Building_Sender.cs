@@ -177,7 +177,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		public static void SendBuildingTransformChangeRequest ()
 		{
 			LittleEmpire2.GameLogic.DataSystem.DataSysBuildings buildingDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as LittleEmpire2.GameLogic.DataSystem.DataSysBuildings;
-			System.Collections.Generic.List<LittleEmpire2.GameLogic.DataSystem.BuildingInfo> posDatas = buildingDataSys.BuildingsPosition;
+			System.Collections.Generic.List<LittleEmpire2.GameLogic.DataSystem.BuildingInfo> posDatas = buildingDataSys.buildingNetDataList;
 			// Nothing pending means no request is sent at all.
 			if (posDatas.Count == 0)
 				return;
@@ -186,18 +186,18 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			foreach (LittleEmpire2.GameLogic.DataSystem.BuildingInfo data in posDatas) {
 				// Buildings whose object no longer exists are skipped, so the message can end up
 				// with fewer entries than were pending, or none.
-				if (null != App.CurGame.LogicSceneMgr.GetObjByServerId(data.ObjId)) {
+				if (null != App.CurGame.LogicSceneMgr.GetObjByServerId(data.id)) {
 					PBMoveBuildingMessage.PBMoveMessage moveMsg = new PBMoveBuildingMessage.PBMoveMessage();
-					moveMsg.key = data.ObjId;
-                    moveMsg.centerX = data.PlanePosition.x;
+					moveMsg.key = data.id;
+                    moveMsg.centerX = data.renewPos.x;
                     // As with creation, world Z is sent as centerY.
-                    moveMsg.centerY = data.PlanePosition.z;
+                    moveMsg.centerY = data.renewPos.z;
 					moveBuildingMsg.request.buildings.Add(moveMsg);
 				}
 			}
 			// Pending moves are cleared as soon as the request is queued, whatever the server
 			// answers; a failed request does not requeue them.
-			buildingDataSys.BuildingsPosition.Clear();
+			buildingDataSys.buildingNetDataList.Clear();
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
 			baseMsg.action = PBBaseMessage.Action.MoveBuilding;
