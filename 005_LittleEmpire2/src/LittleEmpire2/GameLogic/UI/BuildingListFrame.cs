@@ -89,7 +89,7 @@ namespace LittleEmpire2.GameLogic.UI
             DataSysBuildingCreate bcs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BuildingCreate) as DataSysBuildingCreate;
             bcs.mbCreatingBuilding = false;
 
-            MainUIFrame.instance.UpdateMainUIValue();
+            MainUIFrame.Instance.UpdateMainUIValue();
         }
 
         /// <summary>
@@ -160,15 +160,15 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 if (bci.mCost.type == 98000001)
                 {
-                    ShopFrame.instance.DealInsufficientGold();
+                    ShopFrame.Instance.DealInsufficientGold();
                     App.CurGame.GUIFrameMgr.DeActive(10);
-                    MainUIFrame.instance.NormalState();
+                    MainUIFrame.Instance.NormalState();
                 }
                 else if (bci.mCost.type == 98000002)
                 {
-                    ShopFrame.instance.DealInsufficientMojo();
+                    ShopFrame.Instance.DealInsufficientMojo();
                     App.CurGame.GUIFrameMgr.DeActive(10);
-                    MainUIFrame.instance.NormalState();
+                    MainUIFrame.Instance.NormalState();
                 }
                 else
                 {
