@@ -118,7 +118,7 @@ public class FriendToWarItem : MonoBehaviour
 
         HeroIcon.spriteName = heroConf.icon;
 
-        float power = PowerRankManager.Ins.ComputeHero(_heroInfo, null);
+        float power = PowerRankManager.Instance.ComputeHero(_heroInfo, null);
         PowerRank.text = ((int)power).ToString();
 
         // Dictionary.Add throws if the same user id is added twice, so each friend may be built

@@ -56,7 +56,7 @@ public class GemListItem : MonoBehaviour
                 int selNum = (m_Data.SelectNum + 1) % (m_Data.Gem.count + 1);
                 // The local count and label change only when the select frame accepts the new
                 // value; otherwise a toast is shown and the count stays.
-                if (GemSelectFrameWrapper.Singleton.TryUpdateItem((GlobalType)m_Data.Gem.gid, selNum))
+                if (GemSelectFrameWrapper.instance.TryUpdateItem((GlobalType)m_Data.Gem.gid, selNum))
                 {
                     m_Data.SelectNum = selNum;
                     SelectLabel.text = m_Data.SelectNum.ToString();

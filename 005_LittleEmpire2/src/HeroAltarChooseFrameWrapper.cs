@@ -36,7 +36,7 @@ public class HeroAltarChooseFrameWrapper : MonoBehaviour
 
 	private void InitHeroList()
 	{
-		List<PBViewHero> altarHeroList = HeroAltarFrame.instance.GetAltarHeroList();
+		List<PBViewHero> altarHeroList = HeroAltarFrame.Instance.GetAltarHeroList();
 		altarHeroList.Sort(new Comparison<PBViewHero>(this.DefaultHeroComparison));
 		for (int i = 0; i < altarHeroList.Count; i++)
 		{
@@ -94,7 +94,7 @@ public class HeroAltarChooseFrameWrapper : MonoBehaviour
 
 	private void InitSoulList()
 	{
-		List<PBViewSoulFragment> altarSoulList = HeroAltarFrame.instance.GetAltarSoulList();
+		List<PBViewSoulFragment> altarSoulList = HeroAltarFrame.Instance.GetAltarSoulList();
 		altarSoulList.Sort(new Comparison<PBViewSoulFragment>(this.DefaultSoulComparison));
 		for (int i = 0; i < altarSoulList.Count; i++)
 		{
@@ -118,7 +118,7 @@ public class HeroAltarChooseFrameWrapper : MonoBehaviour
 
 	private void SetSelected()
 	{
-		Dictionary<int, IExtensible> altarSelectedIdolDic = HeroAltarFrame.instance.altarSelectedIdolDic;
+		Dictionary<int, IExtensible> altarSelectedIdolDic = HeroAltarFrame.Instance.altarSelectedIdolDic;
 		foreach (KeyValuePair<IExtensible, GameObject> keyValuePair in this.itemDicPbGo)
 		{
 			IExtensible key = keyValuePair.Key;
@@ -131,7 +131,7 @@ public class HeroAltarChooseFrameWrapper : MonoBehaviour
 
 	private void SetSelectedNumber()
 	{
-		int count = HeroAltarFrame.instance.altarSelectedIdolDic.Count;
+		int count = HeroAltarFrame.Instance.altarSelectedIdolDic.Count;
 		this.LabelChooseNumber.text = count + "/" + HeroAltarFrame.altarMaxIdolCount;
 	}
 

@@ -85,7 +85,7 @@ public class HeroGroupItem : MonoBehaviour
                 Desc1.text = App.Multilanguage.GetMutiText(artifactConfig.discriptionId);
                 // While the battle-lineup frame is open, activity is judged by that frame's check
                 // rather than by the stored warrior data.
-                if (!GameLogic.UI.HeroToBattleFrame.Instance.IsOpen)
+                if (!GameLogic.UI.HeroToBattleFrame.Inst.IsOpen)
                 {
                     if (dataWarrior.IsActiveCompositeId(hero, id))
                     {
@@ -95,7 +95,7 @@ public class HeroGroupItem : MonoBehaviour
                 }
                 else
                 {
-                    if (GameLogic.UI.HeroToBattleFrame.Instance.IsActiveCompositeId(hero, id))
+                    if (GameLogic.UI.HeroToBattleFrame.Inst.IsActiveCompositeId(hero, id))
                     {
                         Name1.color = colorActive;
                         Desc1.color = colorActive;
@@ -108,7 +108,7 @@ public class HeroGroupItem : MonoBehaviour
                 Desc2.gameObject.SetActive(true);
                 Name2.text = App.Multilanguage.GetMutiText(artifactConfig.nameId);
                 Desc2.text = App.Multilanguage.GetMutiText(artifactConfig.discriptionId);
-                if (!GameLogic.UI.HeroToBattleFrame.Instance.IsOpen)
+                if (!GameLogic.UI.HeroToBattleFrame.Inst.IsOpen)
                 {
                     if (dataWarrior.IsActiveCompositeId(hero, id))
                     {
@@ -118,7 +118,7 @@ public class HeroGroupItem : MonoBehaviour
                 }
                 else
                 {
-                    if (GameLogic.UI.HeroToBattleFrame.Instance.IsActiveCompositeId(hero, id))
+                    if (GameLogic.UI.HeroToBattleFrame.Inst.IsActiveCompositeId(hero, id))
                     {
                         Name2.color = colorActive;
                         Desc2.color = colorActive;
@@ -131,7 +131,7 @@ public class HeroGroupItem : MonoBehaviour
                 Desc3.gameObject.SetActive(true);
                 Name3.text = App.Multilanguage.GetMutiText(artifactConfig.nameId);
                 Desc3.text = App.Multilanguage.GetMutiText(artifactConfig.discriptionId);
-                if (!GameLogic.UI.HeroToBattleFrame.Instance.IsOpen)
+                if (!GameLogic.UI.HeroToBattleFrame.Inst.IsOpen)
                 {
                     if (dataWarrior.IsActiveCompositeId(hero, id))
                     {
@@ -141,7 +141,7 @@ public class HeroGroupItem : MonoBehaviour
                 }
                 else
                 {
-                    if (GameLogic.UI.HeroToBattleFrame.Instance.IsActiveCompositeId(hero, id))
+                    if (GameLogic.UI.HeroToBattleFrame.Inst.IsActiveCompositeId(hero, id))
                     {
                         Name3.color = colorActive;
                         Desc3.color = colorActive;
@@ -154,7 +154,7 @@ public class HeroGroupItem : MonoBehaviour
                 Desc4.gameObject.SetActive(true);
                 Name4.text = App.Multilanguage.GetMutiText(artifactConfig.nameId);
                 Desc4.text = App.Multilanguage.GetMutiText(artifactConfig.discriptionId);
-                if (!GameLogic.UI.HeroToBattleFrame.Instance.IsOpen)
+                if (!GameLogic.UI.HeroToBattleFrame.Inst.IsOpen)
                 {
                     if (dataWarrior.IsActiveCompositeId(hero, id))
                     {
@@ -164,7 +164,7 @@ public class HeroGroupItem : MonoBehaviour
                 }
                 else
                 {
-                    if (GameLogic.UI.HeroToBattleFrame.Instance.IsActiveCompositeId(hero, id))
+                    if (GameLogic.UI.HeroToBattleFrame.Inst.IsActiveCompositeId(hero, id))
                     {
                         Name4.color = colorActive;
                         Desc4.color = colorActive;
@@ -183,7 +183,7 @@ public class HeroGroupItem : MonoBehaviour
                 Desc1.gameObject.SetActive(true);
                 Name1.text = App.Multilanguage.GetMutiText(teamConfig.nameId);
                 Desc1.text = App.Multilanguage.GetMutiText(teamConfig.discriptionId);
-                if (!GameLogic.UI.HeroToBattleFrame.Instance.IsOpen)
+                if (!GameLogic.UI.HeroToBattleFrame.Inst.IsOpen)
                 {
                     if (dataWarrior.IsActiveTeamId(hero, id))
                     {
@@ -193,7 +193,7 @@ public class HeroGroupItem : MonoBehaviour
                 }
                 else
                 {
-                    if (GameLogic.UI.HeroToBattleFrame.Instance.IsActiveTeamId(hero, id))
+                    if (GameLogic.UI.HeroToBattleFrame.Inst.IsActiveTeamId(hero, id))
                     {
                         Name1.color = colorActive;
                         Desc1.color = colorActive;
@@ -206,7 +206,7 @@ public class HeroGroupItem : MonoBehaviour
                 Desc2.gameObject.SetActive(true);
                 Name2.text = App.Multilanguage.GetMutiText(teamConfig.nameId);
                 Desc2.text = App.Multilanguage.GetMutiText(teamConfig.discriptionId);
-                if (!GameLogic.UI.HeroToBattleFrame.Instance.IsOpen)
+                if (!GameLogic.UI.HeroToBattleFrame.Inst.IsOpen)
                 {
                     if (dataWarrior.IsActiveTeamId(hero, id))
                     {
@@ -216,7 +216,7 @@ public class HeroGroupItem : MonoBehaviour
                 }
                 else
                 {
-                    if (GameLogic.UI.HeroToBattleFrame.Instance.IsActiveTeamId(hero, id))
+                    if (GameLogic.UI.HeroToBattleFrame.Inst.IsActiveTeamId(hero, id))
                     {
                         Name2.color = colorActive;
                         Desc2.color = colorActive;
@@ -229,7 +229,7 @@ public class HeroGroupItem : MonoBehaviour
                 Desc3.gameObject.SetActive(true);
                 Name3.text = App.Multilanguage.GetMutiText(teamConfig.nameId);
                 Desc3.text = App.Multilanguage.GetMutiText(teamConfig.discriptionId);
-                if (!GameLogic.UI.HeroToBattleFrame.Instance.IsOpen)
+                if (!GameLogic.UI.HeroToBattleFrame.Inst.IsOpen)
                 {
                     if (dataWarrior.IsActiveTeamId(hero, id))
                     {
@@ -239,7 +239,7 @@ public class HeroGroupItem : MonoBehaviour
                 }
                 else
                 {
-                    if (GameLogic.UI.HeroToBattleFrame.Instance.IsActiveTeamId(hero, id))
+                    if (GameLogic.UI.HeroToBattleFrame.Inst.IsActiveTeamId(hero, id))
                     {
                         Name3.color = colorActive;
                         Desc3.color = colorActive;
@@ -252,7 +252,7 @@ public class HeroGroupItem : MonoBehaviour
                 Desc4.gameObject.SetActive(true);
                 Name4.text = App.Multilanguage.GetMutiText(teamConfig.nameId);
                 Desc4.text = App.Multilanguage.GetMutiText(teamConfig.discriptionId);
-                if (!GameLogic.UI.HeroToBattleFrame.Instance.IsOpen)
+                if (!GameLogic.UI.HeroToBattleFrame.Inst.IsOpen)
                 {
                     if (dataWarrior.IsActiveTeamId(hero, id))
                     {
@@ -262,7 +262,7 @@ public class HeroGroupItem : MonoBehaviour
                 }
                 else
                 {
-                    if (GameLogic.UI.HeroToBattleFrame.Instance.IsActiveTeamId(hero, id))
+                    if (GameLogic.UI.HeroToBattleFrame.Inst.IsActiveTeamId(hero, id))
                     {
                         Name4.color = colorActive;
                         Desc4.color = colorActive;

@@ -162,7 +162,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
     {
         if (isShow)
         {
-            HeroToBattleFrame.Instance.IsShowGroupInfo = true;
+            HeroToBattleFrame.Inst.IsShowGroupInfo = true;
             HeroAttr.transform.localScale = Vector3.zero;
             HeroDesc.transform.localScale = Vector3.zero;
             HeroModel.transform.localScale = Vector3.zero;
@@ -176,7 +176,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         }
         else
         {
-            HeroToBattleFrame.Instance.IsShowGroupInfo = false;
+            HeroToBattleFrame.Inst.IsShowGroupInfo = false;
             HeroAttr.transform.localScale = Vector3.one;
             HeroDesc.transform.localScale = Vector3.one;
             HeroModel.transform.localScale = Vector3.one;
@@ -325,7 +325,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
     {
         
         List<HeroInfo> valrorioList = new List<HeroInfo>();
-        if (!HeroToBattleFrame.Instance.IsCheckOtherUser)
+        if (!HeroToBattleFrame.Inst.IsCheckOtherUser)
         {
             DataSysUser userSystem = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             foreach (PBViewHero hero in userSystem.MainUser.heroes)
@@ -338,7 +338,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         }
         else
         {
-            foreach (PBViewHero hero in HeroToBattleFrame.Instance.m_heroList)
+            foreach (PBViewHero hero in HeroToBattleFrame.Inst.m_heroList)
             {
                 if (hero.heroState == 1) // 出战
                 {
@@ -391,7 +391,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             // Own heroes resolve equipment through the item data system, and another player's
             // heroes resolve it through the equip list that was loaded into HeroToBattleFrame. The
             // same split appears in every slot below.
-            if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
             {
                 n = ds.GetEquip(hero.weaponId);
             }
@@ -442,7 +442,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         }
         if (hero.armetId != 0)
         {
-            if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
             {
                 n = ds.GetEquip(hero.armetId);
             }
@@ -492,7 +492,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         }
         if (hero.decorationLeftId != 0)
         {
-            if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
             {
                 n = ds.GetEquip(hero.decorationLeftId);
             }
@@ -541,7 +541,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         }
         if (hero.decorationRightId != 0)
         {
-            if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
             {
                 n = ds.GetEquip(hero.decorationRightId);
             }
@@ -591,7 +591,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         }
         if (hero.clothId != 0)
         {
-            if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
             {
                 n = ds.GetEquip(hero.clothId);
             }
@@ -641,7 +641,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         if (hero.artifactId != 0)
         {
             PBViewHeroArtifact n1 = null;
-            if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
             {
                 DataSysUser userSystem = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                 n1 = userSystem.GetArtifactByID(hero.artifactId);
@@ -696,7 +696,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         VALRORIO.Ability[] abs = null;
         // Only the local user's stats get the decoration bonus from heroQualityManager. Another
         // player's stats are shown without it.
-        if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+        if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
         {
             abs = App.CurGame.LogicSceneMgr.GetAddDecorateAbility(heroInfo.abilitys);
         }
@@ -766,7 +766,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             heroInfo = ArmyHelper.CreateSingle(valrorioHero);
         }
         VALRORIO.Ability[] abs = null;
-        if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+        if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
         {
             abs = App.CurGame.LogicSceneMgr.GetAddDecorateAbility(heroInfo.abilitys);
         }
@@ -819,7 +819,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             heroInfo = ArmyHelper.CreateSingle(valrorioHero);
         }
         VALRORIO.Ability[] abs = null;
-        if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+        if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
         {
             abs = App.CurGame.LogicSceneMgr.GetAddDecorateAbility(heroInfo.abilitys);
         }
@@ -874,7 +874,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             if (costCountry == 0)
             {
                 HeroCom1.text = App.Multilanguage.GetMutiText(heroArtConf.nameId);
-                if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+                if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
                 {
                     if (ds.IsActiveCompositeId(heroproto, id))
                     {
@@ -883,7 +883,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
                 }
                 else
                 {
-                    if (HeroToBattleFrame.Instance.IsActiveCompositeId(heroproto, id))
+                    if (HeroToBattleFrame.Inst.IsActiveCompositeId(heroproto, id))
                     {
                         HeroCom1.color = activeCompositeColor;
                     }
@@ -892,7 +892,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             else if (costCountry == 1)
             {
                 HeroCom2.text = App.Multilanguage.GetMutiText(heroArtConf.nameId);
-                if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+                if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
                 {
                     if (ds.IsActiveCompositeId(heroproto, id))
                     {
@@ -901,7 +901,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
                 }
                 else
                 {
-                    if (HeroToBattleFrame.Instance.IsActiveCompositeId(heroproto, id))
+                    if (HeroToBattleFrame.Inst.IsActiveCompositeId(heroproto, id))
                     {
                         HeroCom2.color = activeCompositeColor;
                     }
@@ -910,7 +910,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             else if (costCountry == 2)
             {
                 HeroCom3.text = App.Multilanguage.GetMutiText(heroArtConf.nameId);
-                if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+                if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
                 {
                     if (ds.IsActiveCompositeId(heroproto, id))
                     {
@@ -919,7 +919,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
                 }
                 else
                 {
-                    if (HeroToBattleFrame.Instance.IsActiveCompositeId(heroproto, id))
+                    if (HeroToBattleFrame.Inst.IsActiveCompositeId(heroproto, id))
                     {
                         HeroCom3.color = activeCompositeColor;
                     }
@@ -928,7 +928,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             else if (costCountry == 3)
             {
                 HeroCom4.text = App.Multilanguage.GetMutiText(heroArtConf.nameId);
-                if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+                if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
                 {
                     if (ds.IsActiveCompositeId(heroproto, id))
                     {
@@ -937,7 +937,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
                 }
                 else
                 {
-                    if (HeroToBattleFrame.Instance.IsActiveCompositeId(heroproto, id))
+                    if (HeroToBattleFrame.Inst.IsActiveCompositeId(heroproto, id))
                     {
                         HeroCom4.color = activeCompositeColor;
                     }
@@ -953,7 +953,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             if (costCountry == 0)
             {
                 HeroCom1.text = App.Multilanguage.GetMutiText(heroteam.nameId);
-                if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+                if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
                 {
                     if (ds.IsActiveTeamId(heroproto, teamId))
                     {
@@ -962,7 +962,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
                 }
                 else
                 {
-                    if (HeroToBattleFrame.Instance.IsActiveTeamId(heroproto, teamId))
+                    if (HeroToBattleFrame.Inst.IsActiveTeamId(heroproto, teamId))
                     {
                         HeroCom1.color = activeCompositeColor;
                     }
@@ -971,7 +971,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             else if (costCountry == 1)
             {
                 HeroCom2.text = App.Multilanguage.GetMutiText(heroteam.nameId);
-                if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+                if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
                 {
                     if (ds.IsActiveTeamId(heroproto, teamId))
                     {
@@ -980,7 +980,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
                 }
                 else
                 {
-                    if (HeroToBattleFrame.Instance.IsActiveTeamId(heroproto, teamId))
+                    if (HeroToBattleFrame.Inst.IsActiveTeamId(heroproto, teamId))
                     {
                         HeroCom2.color = activeCompositeColor;
                     }
@@ -989,7 +989,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             else if (costCountry == 2)
             {
                 HeroCom3.text = App.Multilanguage.GetMutiText(heroteam.nameId);
-                if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+                if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
                 {
                     if (ds.IsActiveTeamId(heroproto, teamId))
                     {
@@ -998,7 +998,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
                 }
                 else
                 {
-                    if (HeroToBattleFrame.Instance.IsActiveTeamId(heroproto, teamId))
+                    if (HeroToBattleFrame.Inst.IsActiveTeamId(heroproto, teamId))
                     {
                         HeroCom3.color = activeCompositeColor;
                     }
@@ -1007,7 +1007,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             else if (costCountry == 3)
             {
                 HeroCom4.text = App.Multilanguage.GetMutiText(heroteam.nameId);
-                if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+                if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
                 {
                     if (ds.IsActiveTeamId(heroproto, teamId))
                     {
@@ -1016,7 +1016,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
                 }
                 else
                 {
-                    if (HeroToBattleFrame.Instance.IsActiveTeamId(heroproto, teamId))
+                    if (HeroToBattleFrame.Inst.IsActiveTeamId(heroproto, teamId))
                     {
                         HeroCom4.color = activeCompositeColor;
                     }
@@ -1055,7 +1055,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
     }
     void ShowHeroModel(PBViewHero hero)
     {
-        if (HeroToBattleFrame.Instance.IsCheckOtherUser)   // 如果是查看别人，隐藏换英雄按钮
+        if (HeroToBattleFrame.Inst.IsCheckOtherUser)   // 如果是查看别人，隐藏换英雄按钮
         {
             ChangeHeroBtn.SetActive(false);
         }
@@ -1084,7 +1084,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         // Returns null when no hero in the loaded list has this id. GetEquip and GetArt below
         // follow the same pattern.
         PBViewHero result = null;
-        foreach (PBViewHero hero in HeroToBattleFrame.Instance.m_heroList)
+        foreach (PBViewHero hero in HeroToBattleFrame.Inst.m_heroList)
         {
             if (hero.id == id)
             {
@@ -1098,7 +1098,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
     public static PBViewEquip GetEquip(long id)
     {
         PBViewEquip result = null;
-        foreach (PBViewEquip pbequip in HeroToBattleFrame.Instance.m_equipList)
+        foreach (PBViewEquip pbequip in HeroToBattleFrame.Inst.m_equipList)
         {
             if (pbequip.id == id)
             {
@@ -1112,7 +1112,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
     public static PBViewHeroArtifact GetArt(long id)
     {
         PBViewHeroArtifact result = null;
-        foreach (PBViewHeroArtifact pbart in HeroToBattleFrame.Instance.m_artList)
+        foreach (PBViewHeroArtifact pbart in HeroToBattleFrame.Inst.m_artList)
         {
             if (pbart.id == id)
             {
@@ -1215,7 +1215,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         PBViewEquip pbeq;
         if (hero.weaponId != 0)
         {
-            if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
             {
                 pbeq = ds.GetEquip(hero.weaponId);
                 // Equip state 1 shows the gem marker and state 2 shows the upgrade indicator. Any
@@ -1283,7 +1283,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             WeaponLv.text = string.Empty;
             WeaponQua.spriteName = string.Empty;
 
-            if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
             {
                 if (HasEquip((int)ClothType.weapon))
                 {
@@ -1293,7 +1293,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         }
         if (hero.clothId != 0)
         {
-            if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
             {
                 pbeq = ds.GetEquip(hero.clothId);
                 int val = UIUtils.GetEquipState(pbeq);
@@ -1349,7 +1349,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             ClothsLv.text = string.Empty;
             ClothsQua.spriteName = string.Empty;
 
-            if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
             {
                 if (HasEquip((int)ClothType.cloth))
                 {
@@ -1360,7 +1360,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 
         if (hero.decorationLeftId != 0)
         {
-            if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
             {
                 pbeq = ds.GetEquip(hero.decorationLeftId);
                 int val = UIUtils.GetEquipState(pbeq);
@@ -1416,7 +1416,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             DecorationLeftLv.text = string.Empty;
             DecorationLeftQua.spriteName = string.Empty;
 
-            if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
             {
                 if (HasEquip((int)ClothType.decorationL))
                 {
@@ -1427,7 +1427,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 
         if (hero.decorationRightId != 0)
         {
-            if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
             {
                 pbeq = ds.GetEquip(hero.decorationRightId);
                 int val = UIUtils.GetEquipState(pbeq);
@@ -1483,7 +1483,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             DecorationRightLv.text = string.Empty;
             DecorationRightQua.spriteName = string.Empty;
 
-            if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
             {
                 if (HasEquip((int)ClothType.decorationR))
                 {
@@ -1494,7 +1494,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 
         if (hero.armetId != 0)
         {
-            if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
             {
                 pbeq = ds.GetEquip(hero.armetId);
                 int val = UIUtils.GetEquipState(pbeq);
@@ -1550,7 +1550,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             ArmetLv.text = string.Empty;
             ArmetQua.spriteName = string.Empty;
 
-            if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
             {
                 if (HasEquip((int)ClothType.headwear))
                 {
@@ -1561,7 +1561,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         if (hero.artifactId != 0)
         {
             PBViewHeroArtifact a = null;
-            if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
             {
                 DataSysUser userSystem = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                 a = userSystem.GetArtifactByID(hero.artifactId);
@@ -1614,7 +1614,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             ArtifactQualityBack.spriteName = string.Empty;
             ArtifactLv.text = string.Empty;
 
-            if (HeroToBattleFrame.Instance.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
             {
                 if (HasArt())
                 {

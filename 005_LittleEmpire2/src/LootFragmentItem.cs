@@ -223,8 +223,8 @@ public  class LootFragmentItem:LotteryItem
                 }
                 else
                 {
-                    ArtifactFragmentInfoFrame.Instance.artFragment = null;
-                    ArtifactFragmentInfoFrame.Instance.itemGid = m_bitGid;
+                    ArtifactFragmentInfoFrame.ins.artFragment = null;
+                    ArtifactFragmentInfoFrame.ins.itemGid = m_bitGid;
                     App.CurGame.GUIFrameMgr.Active(602);
                 }
                 
@@ -239,19 +239,19 @@ public  class LootFragmentItem:LotteryItem
                 if (App.CurGame.NewbieGuideManager.GetCurrentSteps().StepData.ModelItemFilter ==
                     "middle/ArtifactCombineItem/NewguideFragmentPiece2")
                 {
-                    ArtifactFragmentInfoFrame.Instance.artFragment = null;
-                    ArtifactFragmentInfoFrame.Instance.itemGid = 32100013;
+                    ArtifactFragmentInfoFrame.ins.artFragment = null;
+                    ArtifactFragmentInfoFrame.ins.itemGid = 32100013;
                 }
                 else
                 {
-                    ArtifactFragmentInfoFrame.Instance.artFragment = artfrg;
-                    ArtifactFragmentInfoFrame.Instance.itemGid = 0;
+                    ArtifactFragmentInfoFrame.ins.artFragment = artfrg;
+                    ArtifactFragmentInfoFrame.ins.itemGid = 0;
                 }
             }
             else
             {
-                ArtifactFragmentInfoFrame.Instance.artFragment = artfrg;
-                ArtifactFragmentInfoFrame.Instance.itemGid = 0;
+                ArtifactFragmentInfoFrame.ins.artFragment = artfrg;
+                ArtifactFragmentInfoFrame.ins.itemGid = 0;
             }
 
 
@@ -274,8 +274,8 @@ public  class LootFragmentItem:LotteryItem
     {
         if (confirm)
         {
-            ArtifactFragmentInfoFrame.Instance.artFragment = null;
-            ArtifactFragmentInfoFrame.Instance.itemGid = m_bitGid;
+            ArtifactFragmentInfoFrame.ins.artFragment = null;
+            ArtifactFragmentInfoFrame.ins.itemGid = m_bitGid;
             App.CurGame.GUIFrameMgr.Active(602);
             if (App.CurGame.NewbieGuideManager.GetCurrentSteps() != null)
             {

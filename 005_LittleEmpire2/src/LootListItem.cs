@@ -205,7 +205,7 @@ public class LootListItem : MonoBehaviour {
         }
 
         if (App.CurGame.GUIFrameMgr.IsActive(606)) {
-            ArtifactSynthesisFrame.Instance.CacheStack();
+            ArtifactSynthesisFrame.ins.CacheStack();
         }
 
         // Frame 605 is marked as a temporary close before it is deactivated and the frame stack is

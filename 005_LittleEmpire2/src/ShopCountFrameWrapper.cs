@@ -53,12 +53,12 @@ public class ShopCountFrameWrapper : MonoBehaviour
     /// </summary>
     void SetCurrentBuyNumber(int num)
     {
-        ShopCountFrame.instance.currentBuyNumber = num;
+        ShopCountFrame.Instance._number = num;
         LabelNum.text = num.ToString();
         // When a delegate is set, it owns the total cost display.
-        if (ShopCountFrame.instance.setDelegate != null)
+        if (ShopCountFrame.Instance._changeBuyNumberCallback != null)
         {
-            ShopCountFrame.instance.setDelegate(num);
+            ShopCountFrame.Instance._changeBuyNumberCallback(num);
         }
         else
         {
@@ -74,11 +74,11 @@ public class ShopCountFrameWrapper : MonoBehaviour
     }
     int GetCurrentBuyNumber()
     {
-        return ShopCountFrame.instance.currentBuyNumber;
+        return ShopCountFrame.Instance._number;
     }
     int GetMaxBuyNumber()
     {
-        return ShopCountFrame.instance.maxBuyNumber;
+        return ShopCountFrame.Instance._buy_value;
     }
     int GetCanBuyNumber()
     {
@@ -96,7 +96,7 @@ public class ShopCountFrameWrapper : MonoBehaviour
         // At the maximum a toast is shown, except in FuncList mode, where nothing happens.
         if (canBuyNumber == 0)
         {
-            if (ShopCountFrame.instance.shopCountFrameType != ShopCountFrame.ShopCountFrameTypeEnum.FuncList)
+            if (ShopCountFrame.Instance._state != ShopCountFrame.INFO_ONLY)
             {
                 UICommon.ShowToast(App.Multilanguage.GetMutiText("text_692"));
             }
@@ -110,7 +110,7 @@ public class ShopCountFrameWrapper : MonoBehaviour
     void OnAddMulti(GameObject go)
     {
         int canBuyNumber = GetCanBuyNumber();
-        if (canBuyNumber == 0 && ShopCountFrame.instance.shopCountFrameType != ShopCountFrame.ShopCountFrameTypeEnum.FuncList)
+        if (canBuyNumber == 0 && ShopCountFrame.Instance._state != ShopCountFrame.INFO_ONLY)
         {
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_692"));
         }
@@ -150,12 +150,12 @@ public class ShopCountFrameWrapper : MonoBehaviour
     void OnConfirmBuy(GameObject go)
     {
         // Without a delegate, confirming does nothing and the frame stays open.
-        if (ShopCountFrame.instance.ConfirmDelegate != null)
+        if (ShopCountFrame.Instance._confirmBuyShopItemCallback != null)
         {
             App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.SHOP_COUNT_FRAME);
             // The frame is closed before the delegate runs. The cost is parsed back from the
             // label, so the label must hold a plain integer or int.Parse throws.
-            ShopCountFrame.instance.ConfirmDelegate(GetCurrentBuyNumber(), int.Parse(LabelTotalCost.text));
+            ShopCountFrame.Instance._confirmBuyShopItemCallback(GetCurrentBuyNumber(), int.Parse(LabelTotalCost.text));
         }
     }
 
@@ -177,19 +177,19 @@ public class ShopCountFrameWrapper : MonoBehaviour
         PBStoreConf pbStoreConf = sysDSShop.GetShopItemById(shopItemId);
         PBViewUserBuyRecord pBViewUserBuyRecord = sysDSShop.GetBuyRecord(shopItemId);
 
-        if (ShopCountFrame.instance.shopCountFrameType == ShopCountFrame.ShopCountFrameTypeEnum.Nomarl)
+        if (ShopCountFrame.Instance._state == ShopCountFrame.BUY_MONEY)
         {
             LabelTitleBar.text = App.Multilanguage.GetMutiText("text_735");
             this.ResetGoldTips();
         }
-        else if (ShopCountFrame.instance.shopCountFrameType == ShopCountFrame.ShopCountFrameTypeEnum.Shop)
+        else if (ShopCountFrame.Instance._state == ShopCountFrame.BUY_MOJO)
         {
             LabelTitleBar.text = App.Multilanguage.GetMutiText("text_572");
             if (shopItemId == 50000007)
             {
                 this.ResetGoldTips();
             }
-            else if (this.GetMaxBuyNumber() == App.CurGame.ConfigManager.GlobalConf.shopMaxBuyCount)
+            else if (this.GetMaxBuyNumber() == App.CurGame.ConfigManager.PbConf.globalConf.shopMaxBuyCount)
             {
                 LabelBuyLimitInfo.text = App.Multilanguage.GetMutiText("text_740");
             }
@@ -198,7 +198,7 @@ public class ShopCountFrameWrapper : MonoBehaviour
                 LabelBuyLimitInfo.text = string.Format(App.Multilanguage.GetMutiText("text_573"), this.GetMaxBuyNumber());
             }
         }
-        else if (ShopCountFrame.instance.shopCountFrameType == ShopCountFrame.ShopCountFrameTypeEnum.FuncList)
+        else if (ShopCountFrame.Instance._state == ShopCountFrame.INFO_ONLY)
         {
             LabelTitleBar.text = App.Multilanguage.GetMutiText("text_153");
             // FuncList mode shows no limit text.
@@ -227,7 +227,7 @@ public class ShopCountFrameWrapper : MonoBehaviour
         PBStoreConf pbStoreConf = sysDSShop.GetShopItemById(shopItemId);
         PBViewReward viewReward = new PBViewReward();
         viewReward.count = 1;
-        if (ShopCountFrame.instance.shopCountFrameType == ShopCountFrame.ShopCountFrameTypeEnum.Shop || ShopCountFrame.instance.shopCountFrameType == ShopCountFrame.ShopCountFrameTypeEnum.Nomarl)
+        if (ShopCountFrame.Instance._state == ShopCountFrame.BUY_MOJO || ShopCountFrame.Instance._state == ShopCountFrame.BUY_MONEY)
         {
             // The extra-price note appears only when addPrice is above 0.
             LabelAddPriceDescription.text = (pbStoreConf.addPrice > 0) ? App.Multilanguage.GetMutiText("text_574") : "";
@@ -236,11 +236,11 @@ public class ShopCountFrameWrapper : MonoBehaviour
             viewReward.type = pbStoreConf.itemGid;
             SpriteMojoOrGold.spriteName = "icon_mojo";
         }
-        else if (ShopCountFrame.instance.shopCountFrameType == ShopCountFrame.ShopCountFrameTypeEnum.FuncList)
+        else if (ShopCountFrame.Instance._state == ShopCountFrame.INFO_ONLY)
         {
             LabelAddPriceDescription.text = "";
             // In FuncList mode the icon level is gold plus 1.
-            viewReward.level = ShopCountFrame.instance.gold + 1;
+            viewReward.level = ShopCountFrame.Instance._buy_value + 1;
             viewReward.type = shopItemId;
             SpriteMojoOrGold.spriteName = "icon_gold";
         }

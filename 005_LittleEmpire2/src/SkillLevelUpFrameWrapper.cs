@@ -146,7 +146,7 @@ public class SkillLevelUpFrameWrapper : MonoBehaviour
         }
         else if (clickResult == 4)
         {
-            ShopFrame.instance.DealInsufficientGold();
+            ShopFrame.Instance.DealInsufficientGold();
         }
     }
 }
