@@ -65,8 +65,8 @@ namespace LittleEmpire2.GameLogic.UI
             itemdata.ReBuildBagList();
             base.Active();
             CallWapperFunction("RefreshBag", itemdata.GetItemList());
-            // Chat refresh is switched off while the bag is open.
-            MainUIFrame.needRefreshChats = false;
+            // Opening the bag clears the bag button's indicator.
+            MainUIFrame.NeedShowBagIndicator = false;
         }
 
         private void HandleCloseBag(GUIMsg msg)
@@ -104,7 +104,7 @@ namespace LittleEmpire2.GameLogic.UI
             // This item type goes to the hero list instead of being used from the bag.
             if (itemConf.type == (int)EItemType.eItemType_DrakKnight)
             {				
-				HeroListFrame.ins.ShowExpForHeros(itemConf.gid);
+				HeroListFrame.instance.ShowExpForHeros(itemConf.gid);
 
 				return;
             }

@@ -110,8 +110,8 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             App.CurGame.GUIFrameMgr.Active(29);
             //set sender info
             PlayerInteractionFrame frame = (PlayerInteractionFrame)App.CurGame.GUIFrameMgr.GetFrame(29);
-            frame.senderID = mailItem.senderId;
-            frame.senderName = mailItem.senderName;
+            frame.friendId = mailItem.senderId;
+            frame.friendName = mailItem.senderName;
             frame.level = 0;
         }
 
@@ -225,7 +225,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             App.CurGame.GUIFrameMgr.Active(24);
             MailComposeFrame mailComposeFrame = (MailComposeFrame)App.CurGame.GUIFrameMgr.GetFrame(24);
             Logger.Log("Setting Mail Item: " + mailItem.senderName);
-            mailComposeFrame.mailItem = mailItem;
+            mailComposeFrame.m_OriginMail = mailItem;
         }
     }
 }
