@@ -92,29 +92,29 @@ public class GameItem : MonoBehaviour
 
 		if (null != this.Icon)
 		{
-			Icon.spriteName = gameItem.gameItemIconName;
+			Icon.spriteName = gameItem.itemIcon;
 		}
 		if (null != this.IconBackGound)
 		{
-			IconBackGound.spriteName = UIUtils.GetSpriteNameByQuality(gameItem.gameItemQuality);
+			IconBackGound.spriteName = UIUtils.GetSpriteNameByQuality(gameItem.itemQuality);
 		}
 
 		if (null != this.IconBackGoundTex)
 		{
-			IconBackGoundTex.spriteName = UIUtils.GetBackgroundNameByQuality(gameItem.gameItemQuality);
+			IconBackGoundTex.spriteName = UIUtils.GetBackgroundNameByQuality(gameItem.itemQuality);
 		}
 
 		if (null != IconDecoration)
 		{
 			// Looks up the equipment config through gameNewItem, so an item with a decoration
 			// widget must be equipment.
-			IconDecoration.spriteName = UIUtils.GetFrameDecorationForEquip(gameItem.gameItemQuality, App.CurGame.ConfigManager.GetEquipConf(gameItem.gameNewItem.gid).distinctionLevel);
+			IconDecoration.spriteName = UIUtils.GetFrameDecorationForEquip(gameItem.itemQuality, App.CurGame.ConfigManager.GetEquipConf(gameItem.PBEquip.gid).distinctionLevel);
 		}
 
 		// 设置道具的个数
 		if (null != this.ItemNumber)
 		{
-			ItemNumber.text = gameItem.gameItemNumber.ToString();
+			ItemNumber.text = gameItem.itemCount.ToString();
 		}
 
 		if (null != Name)
@@ -122,7 +122,7 @@ public class GameItem : MonoBehaviour
 			Color fontColor = Color.white;
 			// Quality colours the name: 1 white, 2 green, 3 blue, 4 and 5 purple; other values
 			// stay white.
-			switch (gameItem.gameItemQuality)
+			switch (gameItem.itemQuality)
 			{
 				case 1:
 					fontColor = new Color(1, 1, 1);
@@ -139,12 +139,12 @@ public class GameItem : MonoBehaviour
 					break;
 			}
 
-			Name.text = newGameItem.gameItemName;
+			Name.text = newGameItem.itemName;
 			Name.color = fontColor;
 
-			if (null != newGameItem.gameNewItem)
+			if (null != newGameItem.PBEquip)
 			{
-				int distinction = App.CurGame.ConfigManager.GetEquipConf(newGameItem.gameNewItem.gid).distinctionLevel;
+				int distinction = App.CurGame.ConfigManager.GetEquipConf(newGameItem.PBEquip.gid).distinctionLevel;
 				// A distinction level of 2 appends "+2"; level 0 appends nothing.
 				Name.text = Name.text + (distinction > 0 ? "+" + distinction.ToString() : string.Empty);
 			}

@@ -187,7 +187,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 		List<PBViewGem> gem = dataSysUser.MainUser.gem;
 		int mainGemID = gem.FindIndex((PBViewGem a) => a.gid == GemAcquireStatckFrame.enu);
 		int num = ((mainGemID != -1) ? dataSysUser.MainUser.gem[mainGemID].count : 0);
-		gemItemFrame.countLabel.ࡥ = num.ToString();
+		gemItemFrame.countLabel.text = num.ToString();
 		// The buttons only switch to inlay here. A zero count leaves them as RefreshUI set them.
 		if (num > 0)
 		{
@@ -375,7 +375,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 			list2 = gemFragmentConf.flopGuideDifficuty;
 		}
 		DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-		focusGameLabel.ࡥ = globalType.GetName(0);
+		focusGameLabel.text = globalType.GetName(0);
 		focusGameLabel.transform.position = new Vector3(gidStackObjs[gidStack.Peek()].transform.position.x, focusGameLabel.transform.position.y, focusGameLabel.transform.position.z);
 		GameObjectExtension.RemoveAllChildren(Grid.gameObject);
 		PBGemFragmentConf gemFragmentConfByGemID = App.CurGame.ConfigManager.GetGemFragmentConfByGemID(gid);
@@ -406,7 +406,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 				{
 					list5 = new List<int>();
 					list6 = new List<int>();
-					CenterShowTextLable.ࡥ = GetIndicatorTextByType(num);
+					CenterShowTextLable.text = GetIndicatorTextByType(num);
 				}
 				for (int i = 0; i < list5.Count; i++)
 				{
@@ -418,7 +418,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 					gameObject.SetActive(true);
 					gameObject.GetComponent<AdventureListItem>().SetData(instanceLevelConfig, difficulty, i % 2);
 				}
-				Grid.ࢶ = true;
+				Grid.repositionNow = true;
 				scrollResetCountdown = 2;
 				list4.Add(InstancePanel.gameObject);
 				flag = true;
@@ -437,7 +437,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 				PBGemConf gemConf2 = App.CurGame.ConfigManager.GetGemConf(gid);
 				GoldCost.gameObject.SetActive(true);
 				NomarSynText.SetActive(false);
-				GoldCost.ࡥ = gemConf2.costGold.ToString();
+				GoldCost.text = gemConf2.costGold.ToString();
 				// Material slots are centred on zero, 100 apart. For example, three materials sit
 				// at -100, 0 and 100.
 				float num3 = (0f - num2) * (float)(list3.Count - 1) * 0.5f;

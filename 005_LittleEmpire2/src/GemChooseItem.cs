@@ -24,7 +24,7 @@ public class GemChooseItem : GameItem
 
 		// Base fields are filled before the gem config check, so they stay even when no config is
 		// found.
-		PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(newUIGameItem.gameItemGid);
+		PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(newUIGameItem.itemGid);
 
 		if (null == gemConf)
 		{

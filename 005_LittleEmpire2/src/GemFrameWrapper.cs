@@ -127,11 +127,11 @@ public class GemFrameWrapper : MonoBehaviour {
     /// </summary>
     private int DefaultComparator(UIGameItem one, UIGameItem two)
     {
-        if (one.viewGem.gid == two.viewGem.gid && one.viewGem.count == two.viewGem.count)
+        if (one.PBGem.gid == two.PBGem.gid && one.PBGem.count == two.PBGem.count)
         {
             return 0;
         }
-        return one.viewGem.count < two.viewGem.count || one.viewGem.count == two.viewGem.count && one.viewGem.gid < two.viewGem.gid ? 1 : -1;
+        return one.PBGem.count < two.PBGem.count || one.PBGem.count == two.PBGem.count && one.PBGem.gid < two.PBGem.gid ? 1 : -1;
     }
 
     /// <summary>
@@ -151,7 +151,7 @@ public class GemFrameWrapper : MonoBehaviour {
         foreach (UIGameItem gemItem in allGemList)
         {
             all.Add(gemItem);
-            PBGemConf conf = App.CurGame.ConfigManager.GetGemConf(gemItem.ItemId);
+            PBGemConf conf = App.CurGame.ConfigManager.GetGemConf(gemItem.itemGid);
             if (conf.type == 1)
             {
                 attack.Add(gemItem);
@@ -254,16 +254,16 @@ public class GemFrameWrapper : MonoBehaviour {
     /// </summary>
     public void ChooseGem(GemItem item)
     {
-        curSeleteId = item.gameItem.viewGem.id;
+        curSeleteId = item.gameItem.PBGem.id;
         RefreshSelected();
         DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-        PBGemConf conf = App.CurGame.ConfigManager.GetGemConf(item.gameItem.viewGem.gid);
+        PBGemConf conf = App.CurGame.ConfigManager.GetGemConf(item.gameItem.PBGem.gid);
         selectItem = item.gameObject;
         if (NoticeLabel.activeSelf)
         {
             ShowSynthesisUI();
         }
-        synthesisController.SetGem(item.gameItem.viewGem);
+        synthesisController.SetGem(item.gameItem.PBGem);
     }
 
     /// <summary>
@@ -362,9 +362,9 @@ public class GemFrameWrapper : MonoBehaviour {
             PBViewGem newGem = null;
             foreach (UIGameItem gem in allGemList)
             {
-                if (gem.viewGem.id == curGem.id)
+                if (gem.PBGem.id == curGem.id)
                 {
-                    newGem = gem.viewGem;
+                    newGem = gem.PBGem;
                 }
             }
             synthesisController.SetGem(newGem);

@@ -42,7 +42,7 @@ public class GemItem : GameItem
 	{
 		base.RefreshItem(newUIGameItem);
 
-		PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(newUIGameItem.gameItemGid);
+		PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(newUIGameItem.itemGid);
 
 		if (null == gemConf)
 		{
@@ -71,17 +71,17 @@ public class GemItem : GameItem
 	public void SelectGem(long GId)
 	{
 		if (gameItem == null ||
-			null == gameItem.gameNewGem)
+			null == gameItem.PBGem)
 		{
 			return;
 		}
 		// Selection is shown by the LookInfo button appearing on the matching gem.
-		this.SetSelected(gameItem.gameNewGem.id == GId);
+		this.SetSelected(gameItem.PBGem.id == GId);
 	}
 
 	public void UpdateGem(long GId){
 		if (gameItem == null ||
-			null == gameItem.gameNewGem)
+			null == gameItem.PBGem)
 		{
 			return;
 		}
@@ -89,11 +89,11 @@ public class GemItem : GameItem
 		// A gem no longer in the inventory shows a count of 0.
 		PBViewGem gem = dataSysItem.GetGem (GId);
 		if (gem == null) {
-			lastUIGameItem.gameNewGem.count = 0;
-				lastUIGameItem.gameItemNumber = 0;
+			lastUIGameItem.PBGem.count = 0;
+				lastUIGameItem.itemCount = 0;
 		} else {
-				lastUIGameItem.gameNewGem.count = gem.count;
-				lastUIGameItem.gameItemNumber = gem.count;
+				lastUIGameItem.PBGem.count = gem.count;
+				lastUIGameItem.itemCount = gem.count;
 		}
 		// Only the base refresh runs, so the ability text and selection are left alone.
 		base.RefreshItem (lastUIGameItem);
@@ -102,7 +102,7 @@ public class GemItem : GameItem
 	public void ClickButton()
 	{
 		// Stored statically so refreshed gem cells can restore the highlight.
-		LastChooseGemItemID = gameItem.gameNewGem.id;
+		LastChooseGemItemID = gameItem.PBGem.id;
 		App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUISendUpwardsMsg(this.gameObject, "ChooseGem", this, SendMessageOptions.RequireReceiver));
 	}
 }

@@ -164,11 +164,11 @@ public class HeroAltarFrameWrapper : MonoBehaviour {
 
         if (ie is PBViewSoulFragment) {
             item.IconSoulFlag.gameObject.SetActive(true);
-            item.NumText.labelText = soulNum.ToString();
+            item.NumText.text = soulNum.ToString();
         }
         else if (ie is PBViewHero) {
             // A hero slot shows no number, clearing any count left by a fragment.
-            item.NumText.labelText = string.Empty;
+            item.NumText.text = string.Empty;
         }
     }
 
@@ -191,10 +191,10 @@ public class HeroAltarFrameWrapper : MonoBehaviour {
     void SetResetCost(PBViewHero viewHero) {
         if (viewHero == null) {
             // With no hero chosen the cost shows 0 instead of asking HeroAltarFrame for a cost.
-            LabelResetCost.labelText = "0";
+            LabelResetCost.text = "0";
         }
         else {
-            LabelResetCost.labelText = HeroAltarFrame.Instance.GetResetCost().ToString();
+            LabelResetCost.text = HeroAltarFrame.Instance.GetResetCost().ToString();
         }
     }
 
@@ -212,7 +212,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour {
             PBViewReward reward = new PBViewReward();
             reward.type = hero.gid;
             item.RefreshRewardItem(reward);
-            item.NumText.labelText = string.Empty;
+            item.NumText.text = string.Empty;
             SetPlusIconVisible(GOHeroReset, false);
             SetFrameIconVisible(GOHeroReset, true);
             SetResetCost(hero);

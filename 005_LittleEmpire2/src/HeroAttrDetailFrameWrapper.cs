@@ -56,7 +56,7 @@ public class HeroAttrDetailFrameWrapper : MonoBehaviour {
     float GetValue(VALRORIO.AbilityType type, VALRORIO.Ability[] attrList) {
         float value = 0;
         for (int i = 0; i < attrList.Length; i++) {
-            if (type == attrList[i].type) {
+            if (type == attrList[i].abilityType) {
                 value = attrList[i].value;
             }
         }
@@ -64,7 +64,7 @@ public class HeroAttrDetailFrameWrapper : MonoBehaviour {
     }
 
     void SetHeroDesc(string desc) {
-        HeroDesc.labelText = desc;
+        HeroDesc.text = desc;
         SetHeroGift(HeroAttrDetailFrame.Instance.gid, HeroAttrDetailFrame.Instance.star);
     }
 
@@ -76,7 +76,7 @@ public class HeroAttrDetailFrameWrapper : MonoBehaviour {
             warriorConf = App.CurGame.ConfigManager.GetHeroConf(gid, i);
             if (warriorConf != null) {
 
-                Gifts[i - 1].labelText = App.Multilanguage.GetMutiText(warriorConf.hero.intensifyId);
+                Gifts[i - 1].text = App.Multilanguage.GetMutiText(warriorConf.hero.intensifyId);
 
                 if (star >= i) {
                     Gifts[i - 1].color = Color.yellow;
@@ -88,7 +88,7 @@ public class HeroAttrDetailFrameWrapper : MonoBehaviour {
             else {
                 // A missing config for a star leaves that talent blank, and its color is left
                 // unchanged.
-                Gifts[i - 1].labelText = string.Empty;
+                Gifts[i - 1].text = string.Empty;
             }
         }
     }
@@ -96,46 +96,46 @@ public class HeroAttrDetailFrameWrapper : MonoBehaviour {
 
     void SetAttrDetailValue(VALRORIO.Ability[] attrList) {
         // The float values are truncated toward zero by the int cast, so 12.9 shows as 12.
-        V1.labelText = ((int)GetValue(VALRORIO.AbilityType.attack, attrList)).ToString();
-        V2.labelText = ((int)GetValue(VALRORIO.AbilityType.ap, attrList)).ToString();
-        V3.labelText = ((int)GetValue(VALRORIO.AbilityType.realPhysical, attrList)).ToString();
-        V4.labelText = ((int)GetValue(VALRORIO.AbilityType.realMagic, attrList)).ToString();
-        V5.labelText = ((int)GetValue(VALRORIO.AbilityType.physicalArmor, attrList)).ToString();
-        V6.labelText = ((int)GetValue(VALRORIO.AbilityType.magicArmor, attrList)).ToString();
-        V7.labelText = ((int)(GetValue(VALRORIO.AbilityType.damageFree, attrList))).ToString();
-        V8.labelText = ((int)GetValue(VALRORIO.AbilityType.hp, attrList)).ToString();
-        V9.labelText = ((int)GetValue(VALRORIO.AbilityType.autoHp, attrList)).ToString();
-        V10.labelText = ((int)GetValue(VALRORIO.AbilityType.killToHeal, attrList)).ToString();
-        V11.labelText = ((int)GetValue(VALRORIO.AbilityType.energy, attrList)).ToString();
-        V12.labelText = ((int)GetValue(VALRORIO.AbilityType.energyRestorePerSec, attrList)).ToString();
-        V13.labelText = ((int)(GetValue(VALRORIO.AbilityType.energyRestorePerKill, attrList))).ToString();
-        V14.labelText = ((int)GetValue(VALRORIO.AbilityType.energyReduce, attrList)).ToString();
-        V15.labelText = ((int)GetValue(VALRORIO.AbilityType.shoot, attrList)).ToString();
-        V16.labelText = ((int)GetValue(VALRORIO.AbilityType.miss, attrList)).ToString();
-        V17.labelText = ((int)GetValue(VALRORIO.AbilityType.critical, attrList)).ToString();
-        V18.labelText = ((int)GetValue(VALRORIO.AbilityType.tenacity, attrList)).ToString();
+        V1.text = ((int)GetValue(VALRORIO.AbilityType.attack, attrList)).ToString();
+        V2.text = ((int)GetValue(VALRORIO.AbilityType.ap, attrList)).ToString();
+        V3.text = ((int)GetValue(VALRORIO.AbilityType.realPhysical, attrList)).ToString();
+        V4.text = ((int)GetValue(VALRORIO.AbilityType.realMagic, attrList)).ToString();
+        V5.text = ((int)GetValue(VALRORIO.AbilityType.physicalArmor, attrList)).ToString();
+        V6.text = ((int)GetValue(VALRORIO.AbilityType.magicArmor, attrList)).ToString();
+        V7.text = ((int)(GetValue(VALRORIO.AbilityType.damageFree, attrList))).ToString();
+        V8.text = ((int)GetValue(VALRORIO.AbilityType.hp, attrList)).ToString();
+        V9.text = ((int)GetValue(VALRORIO.AbilityType.autoHp, attrList)).ToString();
+        V10.text = ((int)GetValue(VALRORIO.AbilityType.killToHeal, attrList)).ToString();
+        V11.text = ((int)GetValue(VALRORIO.AbilityType.energy, attrList)).ToString();
+        V12.text = ((int)GetValue(VALRORIO.AbilityType.energyRestorePerSec, attrList)).ToString();
+        V13.text = ((int)(GetValue(VALRORIO.AbilityType.energyRestorePerKill, attrList))).ToString();
+        V14.text = ((int)GetValue(VALRORIO.AbilityType.energyReduce, attrList)).ToString();
+        V15.text = ((int)GetValue(VALRORIO.AbilityType.shoot, attrList)).ToString();
+        V16.text = ((int)GetValue(VALRORIO.AbilityType.miss, attrList)).ToString();
+        V17.text = ((int)GetValue(VALRORIO.AbilityType.critical, attrList)).ToString();
+        V18.text = ((int)GetValue(VALRORIO.AbilityType.tenacity, attrList)).ToString();
         // violenceScale is a ratio shown as a percent; 1.5 shows as "150.0%".
-        V19.labelText = ((GetValue(VALRORIO.AbilityType.violenceScale, attrList) * 100f).ToString("F1")) + "%";
+        V19.text = ((GetValue(VALRORIO.AbilityType.violenceScale, attrList) * 100f).ToString("F1")) + "%";
     }
 
     void SetAttackRange(float percent) {
-        V20.labelText = percent.ToString();
+        V20.text = percent.ToString();
     }
 
     void SetShoot(float percent) {
         // The input is a ratio; 0.253 shows as "(25.3%)".
-        V15Per.labelText = "(" + (percent * 100f).ToString("F1") + "%)";
+        V15Per.text = "(" + (percent * 100f).ToString("F1") + "%)";
     }
 
     void SetMiss(float percent) {
-        V16Per.labelText = "(" + (percent * 100f).ToString("F1") + "%)";
+        V16Per.text = "(" + (percent * 100f).ToString("F1") + "%)";
     }
 
     void SetCritical(float percent) {
-        V17Per.labelText = "(" + (percent * 100f).ToString("F1") + "%)";
+        V17Per.text = "(" + (percent * 100f).ToString("F1") + "%)";
     }
 
     void SetTenacity(float percent) {
-        V18Per.labelText = "(" + (percent * 100f).ToString("F1") + "%)";
+        V18Per.text = "(" + (percent * 100f).ToString("F1") + "%)";
     }
 }

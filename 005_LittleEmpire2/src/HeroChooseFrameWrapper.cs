@@ -33,17 +33,17 @@ public class HeroChooseFrameWrapper : MonoBehaviour {
 
     void SetTitle() {
         if (HeroChooseFrame.Instance.heroChooseType == HeroChooseFrame.ResetType) {
-            LabelFrameTitle.labelText = App.Multilanguage.GetMutiText("text_712");
+            LabelFrameTitle.text = App.Multilanguage.GetMutiText("text_712");
         }
         else {
-            LabelFrameTitle.labelText = App.Multilanguage.GetMutiText("text_392");
+            LabelFrameTitle.text = App.Multilanguage.GetMutiText("text_392");
         }
     }
 
     void SetHeroCount() {
         DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         int nCount = dataSysUser.MainUser.heroes.Count;
-        HeroCount.labelText = nCount.ToString();
+        HeroCount.text = nCount.ToString();
     }
 
     /// <summary>

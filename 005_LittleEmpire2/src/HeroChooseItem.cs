@@ -186,7 +186,7 @@ public class HeroChooseItem : MonoBehaviour
             {
                 // Altar and soul modes move the star grid to fit the smaller tile.
                 itemRef.StarGridBaseX = -30.0f;
-                itemRef.StarGrid.alt = 15.0f;
+                itemRef.StarGrid.cellWidth = 15.0f;
                 itemRef.SetStarCount(heroConf.hero.quality + 1, false);
             }
 

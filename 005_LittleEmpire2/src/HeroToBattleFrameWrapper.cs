@@ -162,7 +162,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
     {
         if (isShow)
         {
-            HeroToBattleFrame.Inst.IsShowGroupInfo = true;
+            HeroToBattleFrame.Inst.isGroupShown = true;
             HeroAttr.transform.localScale = Vector3.zero;
             HeroDesc.transform.localScale = Vector3.zero;
             HeroModel.transform.localScale = Vector3.zero;
@@ -176,7 +176,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         }
         else
         {
-            HeroToBattleFrame.Inst.IsShowGroupInfo = false;
+            HeroToBattleFrame.Inst.isGroupShown = false;
             HeroAttr.transform.localScale = Vector3.one;
             HeroDesc.transform.localScale = Vector3.one;
             HeroModel.transform.localScale = Vector3.one;
@@ -325,7 +325,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
     {
         
         List<HeroInfo> valrorioList = new List<HeroInfo>();
-        if (!HeroToBattleFrame.Inst.IsCheckOtherUser)
+        if (!HeroToBattleFrame.Inst.IsGroup)
         {
             DataSysUser userSystem = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             foreach (PBViewHero hero in userSystem.MainUser.heroes)
@@ -338,7 +338,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         }
         else
         {
-            foreach (PBViewHero hero in HeroToBattleFrame.Inst.m_heroList)
+            foreach (PBViewHero hero in HeroToBattleFrame.Inst.heroList)
             {
                 if (hero.heroState == 1) // 出战
                 {
@@ -391,7 +391,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             // Own heroes resolve equipment through the item data system, and another player's
             // heroes resolve it through the equip list that was loaded into HeroToBattleFrame. The
             // same split appears in every slot below.
-            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsGroup == false)
             {
                 n = ds.GetEquip(hero.weaponId);
             }
@@ -442,7 +442,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         }
         if (hero.armetId != 0)
         {
-            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsGroup == false)
             {
                 n = ds.GetEquip(hero.armetId);
             }
@@ -492,7 +492,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         }
         if (hero.decorationLeftId != 0)
         {
-            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsGroup == false)
             {
                 n = ds.GetEquip(hero.decorationLeftId);
             }
@@ -541,7 +541,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         }
         if (hero.decorationRightId != 0)
         {
-            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsGroup == false)
             {
                 n = ds.GetEquip(hero.decorationRightId);
             }
@@ -591,7 +591,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         }
         if (hero.clothId != 0)
         {
-            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsGroup == false)
             {
                 n = ds.GetEquip(hero.clothId);
             }
@@ -641,7 +641,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         if (hero.artifactId != 0)
         {
             PBViewHeroArtifact n1 = null;
-            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsGroup == false)
             {
                 DataSysUser userSystem = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                 n1 = userSystem.GetArtifactByID(hero.artifactId);
@@ -658,9 +658,9 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
                 artList.Add(n1.level);
             }
         }
-        info.euipList = euipList.ToArray();
-        info.artList = artList.ToArray();
-        info.gemList = gemList.ToArray();
+        info.Equips = euipList.ToArray();
+        info.Artifacts = artList.ToArray();
+        info.Gems = gemList.ToArray();
         return info;
     }
 
@@ -674,7 +674,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 
         for (int i = 0; i < abilitys.Length; i++)
         {
-            if (type == abilitys[i].type)
+            if (type == abilitys[i].abilityType)
             {
                 value = abilitys[i].value;
             }
@@ -696,24 +696,24 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         VALRORIO.Ability[] abs = null;
         // Only the local user's stats get the decoration bonus from heroQualityManager. Another
         // player's stats are shown without it.
-        if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+        if (HeroToBattleFrame.Inst.IsGroup == false)
         {
-            abs = App.CurGame.LogicSceneMgr.GetAddDecorateAbility(heroInfo.abilitys);
+            abs = App.CurGame.LogicSceneMgr.GetAddDecorateAbility(heroInfo.Abilities);
         }
         else
         {
-            abs = heroInfo.abilitys;
+            abs = heroInfo.Abilities;
         }
 
         HeroAttrDetailFrame.Instance.QualityId = heroproto.star;
         HeroAttrDetailFrame.Instance.HeroId = heroproto.gid;
-        HeroAttrDetailFrame.Instance.abilitys = abs;
+        HeroAttrDetailFrame.Instance.guizeAttrList = abs;
         HeroAttrDetailFrame.Instance.attackRange = conf.attackRange;
-        HeroAttrDetailFrame.Instance.attack = heroInfo.attack;
-        HeroAttrDetailFrame.Instance.hp = heroInfo.hp;
-        HeroAttrDetailFrame.Instance.camp = heroInfo.camp;
-        HeroAttrDetailFrame.Instance.power = heroInfo.power;
-        HeroAttrDetailFrame.Instance.Desc = App.Multilanguage.GetMutiText(conf.hero.descId);
+        HeroAttrDetailFrame.Instance.shoot = heroInfo.ShootRate;
+        HeroAttrDetailFrame.Instance.miss = heroInfo.MissRate;
+        HeroAttrDetailFrame.Instance.critical = heroInfo.CriticalRate;
+        HeroAttrDetailFrame.Instance.tenacity = heroInfo.TenacityRate;
+        HeroAttrDetailFrame.Instance.heroDesc = App.Multilanguage.GetMutiText(conf.hero.descId);
         App.CurGame.GUIFrameMgr.Active(51);
     }
 
@@ -726,7 +726,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         List<int> lst = new List<int>();
         foreach (Warrior war in armys)
         {
-            if (war.pos != skip)
+            if (war.Id != skip)
             {
                 lst.Add(war.id);
             }
@@ -743,7 +743,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         float power = 0;
         foreach (Warrior war in armys)
         {
-            float effVal = PowerRankManager.Instance.ComputeHero(war.info, GetFriends(war.pos));
+            float effVal = PowerRankManager.Instance.ComputeHero((HeroInfo)war.info, GetFriends(war.Id));
             power += effVal;
         }
         DataSysUser u = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
@@ -766,13 +766,13 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             heroInfo = ArmyHelper.CreateSingle(valrorioHero);
         }
         VALRORIO.Ability[] abs = null;
-        if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+        if (HeroToBattleFrame.Inst.IsGroup == false)
         {
-            abs = App.CurGame.LogicSceneMgr.GetAddDecorateAbility(heroInfo.abilitys);
+            abs = App.CurGame.LogicSceneMgr.GetAddDecorateAbility(heroInfo.Abilities);
         }
         else
         {
-            abs = heroInfo.abilitys;
+            abs = heroInfo.Abilities;
         }
 
         return GetValue(VALRORIO.AbilityType.hp, abs);
@@ -819,19 +819,19 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             heroInfo = ArmyHelper.CreateSingle(valrorioHero);
         }
         VALRORIO.Ability[] abs = null;
-        if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+        if (HeroToBattleFrame.Inst.IsGroup == false)
         {
-            abs = App.CurGame.LogicSceneMgr.GetAddDecorateAbility(heroInfo.abilitys);
+            abs = App.CurGame.LogicSceneMgr.GetAddDecorateAbility(heroInfo.Abilities);
         }
         else
         {
-            abs = heroInfo.abilitys;
+            abs = heroInfo.Abilities;
         }
 
         BattlePowerAll.text = GetBattlePowerAll().ToString();
         // Passes the hero's gid as the skip value, while GetFriends compares against pos. The
         // decoration power rank is added on top of the per-hero value.
-        float effVal = PowerRankManager.Instance.ComputeHero(heroInfo.info, GetFriends(heroproto.gid)) + App.CurGame.LogicSceneMgr.GetDecoPowerRank();
+        float effVal = PowerRankManager.Instance.ComputeHero((HeroInfo)heroInfo.info, GetFriends(heroproto.gid)) + App.CurGame.LogicSceneMgr.GetDecoPowerRank();
         BattlePower.text = ((int)effVal).ToString();
 
         Hp.text = GetValue(AbilityType.hp, abs).ToString();
@@ -874,7 +874,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             if (costCountry == 0)
             {
                 HeroCom1.text = App.Multilanguage.GetMutiText(heroArtConf.nameId);
-                if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+                if (HeroToBattleFrame.Inst.IsGroup == false)
                 {
                     if (ds.IsActiveCompositeId(heroproto, id))
                     {
@@ -892,7 +892,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             else if (costCountry == 1)
             {
                 HeroCom2.text = App.Multilanguage.GetMutiText(heroArtConf.nameId);
-                if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+                if (HeroToBattleFrame.Inst.IsGroup == false)
                 {
                     if (ds.IsActiveCompositeId(heroproto, id))
                     {
@@ -910,7 +910,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             else if (costCountry == 2)
             {
                 HeroCom3.text = App.Multilanguage.GetMutiText(heroArtConf.nameId);
-                if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+                if (HeroToBattleFrame.Inst.IsGroup == false)
                 {
                     if (ds.IsActiveCompositeId(heroproto, id))
                     {
@@ -928,7 +928,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             else if (costCountry == 3)
             {
                 HeroCom4.text = App.Multilanguage.GetMutiText(heroArtConf.nameId);
-                if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+                if (HeroToBattleFrame.Inst.IsGroup == false)
                 {
                     if (ds.IsActiveCompositeId(heroproto, id))
                     {
@@ -953,7 +953,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             if (costCountry == 0)
             {
                 HeroCom1.text = App.Multilanguage.GetMutiText(heroteam.nameId);
-                if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+                if (HeroToBattleFrame.Inst.IsGroup == false)
                 {
                     if (ds.IsActiveTeamId(heroproto, teamId))
                     {
@@ -971,7 +971,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             else if (costCountry == 1)
             {
                 HeroCom2.text = App.Multilanguage.GetMutiText(heroteam.nameId);
-                if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+                if (HeroToBattleFrame.Inst.IsGroup == false)
                 {
                     if (ds.IsActiveTeamId(heroproto, teamId))
                     {
@@ -989,7 +989,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             else if (costCountry == 2)
             {
                 HeroCom3.text = App.Multilanguage.GetMutiText(heroteam.nameId);
-                if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+                if (HeroToBattleFrame.Inst.IsGroup == false)
                 {
                     if (ds.IsActiveTeamId(heroproto, teamId))
                     {
@@ -1007,7 +1007,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             else if (costCountry == 3)
             {
                 HeroCom4.text = App.Multilanguage.GetMutiText(heroteam.nameId);
-                if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+                if (HeroToBattleFrame.Inst.IsGroup == false)
                 {
                     if (ds.IsActiveTeamId(heroproto, teamId))
                     {
@@ -1055,7 +1055,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
     }
     void ShowHeroModel(PBViewHero hero)
     {
-        if (HeroToBattleFrame.Inst.IsCheckOtherUser)   // 如果是查看别人，隐藏换英雄按钮
+        if (HeroToBattleFrame.Inst.IsGroup)   // 如果是查看别人，隐藏换英雄按钮
         {
             ChangeHeroBtn.SetActive(false);
         }
@@ -1084,7 +1084,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         // Returns null when no hero in the loaded list has this id. GetEquip and GetArt below
         // follow the same pattern.
         PBViewHero result = null;
-        foreach (PBViewHero hero in HeroToBattleFrame.Inst.m_heroList)
+        foreach (PBViewHero hero in HeroToBattleFrame.Inst.heroList)
         {
             if (hero.id == id)
             {
@@ -1098,7 +1098,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
     public static PBViewEquip GetEquip(long id)
     {
         PBViewEquip result = null;
-        foreach (PBViewEquip pbequip in HeroToBattleFrame.Inst.m_equipList)
+        foreach (PBViewEquip pbequip in HeroToBattleFrame.Inst.equipList)
         {
             if (pbequip.id == id)
             {
@@ -1112,7 +1112,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
     public static PBViewHeroArtifact GetArt(long id)
     {
         PBViewHeroArtifact result = null;
-        foreach (PBViewHeroArtifact pbart in HeroToBattleFrame.Inst.m_artList)
+        foreach (PBViewHeroArtifact pbart in HeroToBattleFrame.Inst.artList)
         {
             if (pbart.id == id)
             {
@@ -1215,7 +1215,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         PBViewEquip pbeq;
         if (hero.weaponId != 0)
         {
-            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsGroup == false)
             {
                 pbeq = ds.GetEquip(hero.weaponId);
                 // Equip state 1 shows the gem marker and state 2 shows the upgrade indicator. Any
@@ -1283,7 +1283,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             WeaponLv.text = string.Empty;
             WeaponQua.spriteName = string.Empty;
 
-            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsGroup == false)
             {
                 if (HasEquip((int)ClothType.weapon))
                 {
@@ -1293,7 +1293,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         }
         if (hero.clothId != 0)
         {
-            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsGroup == false)
             {
                 pbeq = ds.GetEquip(hero.clothId);
                 int val = UIUtils.GetEquipState(pbeq);
@@ -1349,7 +1349,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             ClothsLv.text = string.Empty;
             ClothsQua.spriteName = string.Empty;
 
-            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsGroup == false)
             {
                 if (HasEquip((int)ClothType.cloth))
                 {
@@ -1360,7 +1360,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 
         if (hero.decorationLeftId != 0)
         {
-            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsGroup == false)
             {
                 pbeq = ds.GetEquip(hero.decorationLeftId);
                 int val = UIUtils.GetEquipState(pbeq);
@@ -1416,7 +1416,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             DecorationLeftLv.text = string.Empty;
             DecorationLeftQua.spriteName = string.Empty;
 
-            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsGroup == false)
             {
                 if (HasEquip((int)ClothType.decorationL))
                 {
@@ -1427,7 +1427,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 
         if (hero.decorationRightId != 0)
         {
-            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsGroup == false)
             {
                 pbeq = ds.GetEquip(hero.decorationRightId);
                 int val = UIUtils.GetEquipState(pbeq);
@@ -1483,7 +1483,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             DecorationRightLv.text = string.Empty;
             DecorationRightQua.spriteName = string.Empty;
 
-            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsGroup == false)
             {
                 if (HasEquip((int)ClothType.decorationR))
                 {
@@ -1494,7 +1494,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 
         if (hero.armetId != 0)
         {
-            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsGroup == false)
             {
                 pbeq = ds.GetEquip(hero.armetId);
                 int val = UIUtils.GetEquipState(pbeq);
@@ -1550,7 +1550,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             ArmetLv.text = string.Empty;
             ArmetQua.spriteName = string.Empty;
 
-            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsGroup == false)
             {
                 if (HasEquip((int)ClothType.headwear))
                 {
@@ -1561,7 +1561,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         if (hero.artifactId != 0)
         {
             PBViewHeroArtifact a = null;
-            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsGroup == false)
             {
                 DataSysUser userSystem = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                 a = userSystem.GetArtifactByID(hero.artifactId);
@@ -1614,7 +1614,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             ArtifactQualityBack.spriteName = string.Empty;
             ArtifactLv.text = string.Empty;
 
-            if (HeroToBattleFrame.Inst.IsCheckOtherUser == false)
+            if (HeroToBattleFrame.Inst.IsGroup == false)
             {
                 if (HasArt())
                 {
@@ -1761,7 +1761,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         d.ReBuildBagList();
         foreach (UIGameItem v in ds)
         {
-            if (v.cbx.heroId <= 0)
+            if (v.PBEquip.heroId <= 0)
             {
                 isHas = true;
                 break;

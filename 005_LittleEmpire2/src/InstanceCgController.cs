@@ -159,7 +159,7 @@ public class InstanceCgController : MonoBehaviour
     {
         if (mask != null)
         {
-            mask.curAlpha = val;
+            mask.alpha = val;
         }
     }
 

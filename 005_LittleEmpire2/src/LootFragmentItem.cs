@@ -74,7 +74,7 @@ public  class LootFragmentItem:LotteryItem
             m_MoveToCenterGo.transform.parent = this.transform.parent;
             m_MoveToCenterGo.transform.localScale = Vector3.one;
             // The copy hides its count so only the original tile shows the remaining number.
-            m_MoveToCenterGo.GetComponent<LootFragmentItem>().NumText.StrText = string.Empty;
+            m_MoveToCenterGo.GetComponent<LootFragmentItem>().NumText.text = string.Empty;
             m_MoveToCenterGo.GetComponent<BoxCollider>().enabled = false; // prevent onclick
             Deleter delcomp = m_MoveToCenterGo.AddComponent<Deleter>();
             // Deleter removes the copy after the move time as a backup in case the tween

@@ -51,13 +51,13 @@ public class ReceiveRewardFrameWrapper : UnityEngine.MonoBehaviour {
         Grid.repositionNow = true;
         // Zero-based index of the last row. For example, 7 rewards in 5 columns gives row 1. With
         // no rewards and integer division this still comes out as 0.
-        int curRowNum = ( m_Rewards.Count - 1 ) / Grid.columns;
+        int curRowNum = ( m_Rewards.Count - 1 ) / Grid.maxPerLine;
 		
 		PanelContent.transform.localPosition = new UnityEngine.Vector3(PanelContent.transform.localPosition.x, curRowNum * Grid.cellHeight * 0.5f, PanelContent.transform.localPosition.z);
 		BgSprite.height = 200 + (int)(Grid.cellHeight * curRowNum);
         BgSprite.MarkAsChanged();
 
-        if (this.m_Rewards.Count >= Grid.columns)
+        if (this.m_Rewards.Count >= Grid.maxPerLine)
         {
             this.ItemGroupTrans.transform.localPosition = new UnityEngine.Vector3(this.itemGroupTransX, this.ItemGroupTrans.transform.localPosition.y, this.ItemGroupTrans.transform.localPosition.z);
         }
@@ -65,7 +65,7 @@ public class ReceiveRewardFrameWrapper : UnityEngine.MonoBehaviour {
         {
             // A short single row is centred by shifting half a cell width for each empty column.
             // For example, 3 rewards in 5 columns shift it by one full cell.
-            this.ItemGroupTrans.transform.localPosition = new UnityEngine.Vector3(this.itemGroupTransX + (Grid.columns - this.m_Rewards.Count) * Grid.cellWidth * 0.5f,
+            this.ItemGroupTrans.transform.localPosition = new UnityEngine.Vector3(this.itemGroupTransX + (Grid.maxPerLine - this.m_Rewards.Count) * Grid.cellWidth * 0.5f,
                 this.ItemGroupTrans.transform.localPosition.y, this.ItemGroupTrans.transform.localPosition.z);
         }
 	}

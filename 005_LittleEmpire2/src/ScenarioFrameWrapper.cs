@@ -125,14 +125,14 @@ public class ScenarioFrameWrapper : MonoBehaviour
         _selectedHeroName = string.Empty;
 
         currTalker = null;
-        BlackNPCLineLabel.Text = string.Empty;
+        BlackNPCLineLabel.text = string.Empty;
         foreach (var npcLabel in NPCLabelEffects)
         {
             npcLabel.Reset();
         }
         foreach (var titleLabel in NPCTitleLabels)
         {
-            titleLabel.Text = string.Empty;
+            titleLabel.text = string.Empty;
         }
         foreach (var subtitleGroup in NPCSubtitleGroups)
         {
@@ -498,11 +498,11 @@ public class ScenarioFrameWrapper : MonoBehaviour
             // Subtitle slot 1 is used for WOLF speakers and slot 0 for everyone else, matching the
             // right and left anchors.
             int tanlerIndex = currLine.TalkerType == PBScenarioConf.PBInterlocutorType.WOLF ? 1 : 0;
-            NPCTitleLabels[tanlerIndex].Text = string.Empty;        
+            NPCTitleLabels[tanlerIndex].text = string.Empty;        
 
             SetAnchorIndex(tanlerIndex);
             NPCLabelEffects[currIndex].Reset();
-            BlackNPCLineLabel.Text = string.Empty;
+            BlackNPCLineLabel.text = string.Empty;
 
             // Incase line1 and line3 use same npc, pass charId to decide IsSameTalkerAsLastLine
             yield return StartCoroutine(SwitchInHero(currIndex, currLine.AnchorIndex, lastCharacterId != -1 && lastCharacterId == currLine.CharacterId));
@@ -511,13 +511,13 @@ public class ScenarioFrameWrapper : MonoBehaviour
             lastCharacterId = currLine.CharacterId;
             if (currLine.TalkerType == PBScenarioConf.PBInterlocutorType.PLAYER)
             {
-                NPCTitleLabels[currIndex].Text = _selectedHeroName + ":";
+                NPCTitleLabels[currIndex].text = _selectedHeroName + ":";
             }
             else
             {
                 //配置表Scenario_0001中的NPC存在pic_neirong为空的情况
                 //导致下面中文检测出错程序崩溃，所以没找到时设为空串，去掉下面+=":"
-                NPCTitleLabels[currIndex].Text = string.IsNullOrEmpty(currLine.TalkerName)
+                NPCTitleLabels[currIndex].text = string.IsNullOrEmpty(currLine.TalkerName)
                     ? string.Empty
                     : App.Multilanguage.GetMutiText(currLine.TalkerName) + ":";
             }
@@ -553,7 +553,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
                 Logger.Log("Line done callback.");
                 _isWholeTextShowDown = true;
             });
-            BlackNPCLineLabel.Text = text;
+            BlackNPCLineLabel.text = text;
 
             // The typewriter callback sets the flag; polling every 0.1 s lets the line finish
             // before the touch prompt appears.
@@ -576,8 +576,8 @@ public class ScenarioFrameWrapper : MonoBehaviour
 
         // Reset speaker
         NPCLabelEffects[currIndex].Reset();
-        NPCTitleLabels[currIndex].Text = string.Empty;
-        BlackNPCLineLabel.Text = string.Empty;
+        NPCTitleLabels[currIndex].text = string.Empty;
+        BlackNPCLineLabel.text = string.Empty;
 
         // Setting this first makes the fade-out completion close the frame instead of restarting
         // the scenario.

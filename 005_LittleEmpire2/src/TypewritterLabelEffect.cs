@@ -79,14 +79,14 @@ public class TypewritterLabelEffect : MonoBehaviour {
     void Update() {
         float curCharDelay = CharDelay;
         if (m_curIndex < m_targetTxt.Length) {
-            if (m_lastAddCharTime <= RealTime.realtime) {
+            if (m_lastAddCharTime <= RealTime.time) {
                 char curChar = m_targetTxt[m_curIndex];
                 if (",.\n!?。，！？…".Contains(curChar.ToString())) {
                     curCharDelay *= 8.0f;
                 }
                 // The delay is applied after a punctuation character is shown, so the pause comes
                 // after it. Real time is used so that pausing timeScale does not stop typing.
-                m_lastAddCharTime = RealTime.realtime + curCharDelay;
+                m_lastAddCharTime = RealTime.time + curCharDelay;
                 m_tarLabel.text = m_targetTxt.Substring(0, ++m_curIndex);
             }
             return;
