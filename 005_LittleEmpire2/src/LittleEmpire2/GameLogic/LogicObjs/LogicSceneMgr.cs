@@ -233,9 +233,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             {
                 foreach (LogicObj a in monsters)
                 {
-                    if (a != null && a.gbc != null)
+                    if (a != null && a.GameObj != null)
                     {
-                        BoxCollider collider = a.gbc.GetComponent<BoxCollider>();
+                        BoxCollider collider = a.GameObj.GetComponent<BoxCollider>();
 
                         RaycastHit h;
                         if (collider != null && collider.Raycast(ray, out h, 10000f))
@@ -264,9 +264,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 float distance = 0;
                 foreach (LogicObj a in monsters)
                 {
-                    if (a != null && a.gbc != null)
+                    if (a != null && a.GameObj != null)
                     {
-                        BoxCollider collider = a.gbc.GetComponent<BoxCollider>();
+                        BoxCollider collider = a.GameObj.GetComponent<BoxCollider>();
 
                         RaycastHit h;
                         if (collider != null && collider.Raycast(ray, out h, 10000f))
@@ -286,12 +286,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public bool IsSelectBuilding(Vector2 pos, LogicObj logicobj)
         {
-            if (logicobj == null || logicobj.gbc == null)
+            if (logicobj == null || logicobj.GameObj == null)
             {
                 return false;
             }
             Ray ray = App.CurGame.LogicSceneMgr.GameCamera.ScreenPointToRay(pos);
-            BoxCollider collider = logicobj.gbc.GetComponent<BoxCollider>();
+            BoxCollider collider = logicobj.GameObj.GetComponent<BoxCollider>();
             RaycastHit h;
             if (collider != null && collider.Raycast(ray, out h, 10000f))
             {
@@ -321,9 +321,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 {
                     foreach (LogicObj a in monsters)
                     {
-                        if (a != null && a.gbc != null)
+                        if (a != null && a.GameObj != null)
                         {
-                            if (h.collider.gameObject == a.gbc)
+                            if (h.collider.gameObject == a.GameObj)
                             {
                                 logicObj = a;
 
@@ -344,12 +344,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             Ray ray = App.CurGame.LogicSceneMgr.GameCamera.ScreenPointToRay(pos);
 
-            if (null == logicobj.gbc)
+            if (null == logicobj.GameObj)
             {
                 return false;
             }
 
-            BoxCollider collider = logicobj.gbc.GetComponent<BoxCollider>();
+            BoxCollider collider = logicobj.GameObj.GetComponent<BoxCollider>();
 
             float distance = 1000f;
             RaycastHit h;
@@ -409,12 +409,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                  return;
              }
 
-             if (m_logicObjs.ContainsKey(ins.InstanceID))
+             if (m_logicObjs.ContainsKey(ins.ID))
              {
                  return;
              }
 
-             m_logicObjs.Add(ins.InstanceID, ins);
+             m_logicObjs.Add(ins.ID, ins);
          }
 
          /// <summary>
@@ -447,7 +447,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                      {
                          LogicObj inss = m_delayCreateList.Get(i);
 
-                         if (inss.InstanceID == instanceID)
+                         if (inss.ID == instanceID)
                          {
                              return inss;
                          }
@@ -468,7 +468,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 		 {
 			 foreach (LogicObj logicObj in m_logicObjs.Values)
 			 {
-				 if (logicObj.m_serverID == serverID)
+				 if (logicObj.ServerID == serverID)
 				 {
 					 return logicObj;
 				 }
@@ -482,7 +482,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                  {
                      LogicObj inss = m_delayCreateList.Get(i);
 
-					 if (inss.m_serverID == serverID)
+					 if (inss.ServerID == serverID)
                      {
                          return inss;
                      }
@@ -540,7 +540,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
             foreach (LogicObj inst in logicObjs)
             {
-                DestroyLogicObj(inst.InstanceID);
+                DestroyLogicObj(inst.ID);
             }
         }
 
@@ -564,9 +564,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
             foreach (LogicObj inst in m_logicObjs.Values)
             {
-                if (inst.m_iCType == iType)
+                if (inst.Type == iType)
                 {
-                    if (!m_delayDestroyList.Contains(inst.InstanceID))
+                    if (!m_delayDestroyList.Contains(inst.ID))
                     {
                         objList.Add(inst);
                     }
@@ -584,7 +584,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             foreach (LogicObj obj in m_logicObjs.Values)
             {
-                if (obj.m_iCType == type && finder(obj))
+                if (obj.Type == type && finder(obj))
                 {
                     return obj;
                 }
@@ -604,9 +604,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             {
                 foreach (LogicObj inst in m_logicObjs.Values)
                 {
-                    if (inst.m_iCType == type)
+                    if (inst.Type == type)
                     {
-                        if (!m_delayDestroyList.Contains(inst.InstanceID))
+                        if (!m_delayDestroyList.Contains(inst.ID))
                         {
                             objList.Add(inst);
                         }
@@ -669,7 +669,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             // find all buildings
             int count = 0;
             DataSysBuildings dsb = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
-            foreach (var b in dsb.m_Buildings)
+            foreach (var b in dsb.Buildings)
             {
                 if (b.type == type)
                 {
@@ -685,7 +685,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 			{
 				SampleBuildingDataComp dataComp =
 					logicObj.GetComp(1) as SampleBuildingDataComp;
-				if (dataComp != null && dataComp.m_Data.type == type)
+				if (dataComp != null && dataComp.ServerBuilding.type == type)
 				{
 					return logicObj;
 				}
@@ -703,7 +703,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             DataSysBuildings dsb = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
             int maxPop = 0;
-            foreach (var b in dsb.m_Buildings)
+            foreach (var b in dsb.Buildings)
             {
                 if (b != null)
                 {
@@ -768,30 +768,30 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             
             if (App.CurGame.LogicSceneMgr.OperationMgr is BuildingOperationMgr)
             {
-                obj = (App.CurGame.LogicSceneMgr.OperationMgr as BuildingOperationMgr).m_SelectedObj;
+                obj = (App.CurGame.LogicSceneMgr.OperationMgr as BuildingOperationMgr)._buildingObj;
             }
             
             if (App.CurGame.LogicSceneMgr.OperationMgr is CreateBuildingOperation)
             {
-                obj = (App.CurGame.LogicSceneMgr.OperationMgr as CreateBuildingOperation).m_bInstance;
+                obj = (App.CurGame.LogicSceneMgr.OperationMgr as CreateBuildingOperation).m_cacheDestroyObj;
             }
 
-            if (obj != null && obj.gbc != null)
+            if (obj != null && obj.GameObj != null)
             {
-                if (App.CurGame.LogicSceneMgr.IsForbidenBuild(obj.gbc.transform.position, obj))
+                if (App.CurGame.LogicSceneMgr.IsForbidenBuild(obj.GameObj.transform.position, obj))
                 {
                     SampleBuildingDataComp comp = obj.GetComp(1) as SampleBuildingDataComp;
-                    if (comp.m_OriPos != Vector3.zero)
+                    if (comp.m_originalPos != Vector3.zero)
                     {
                         // moving back to ori pos
-                        obj.gbc.transform.position = comp.m_OriPos;
+                        obj.GameObj.transform.position = comp.m_originalPos;
 
                         // re-init the comp with ori
                         DataSysBuildings dsb = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
                         dsb.TransformBuilding(obj);
                     }
 
-                    obj.m_gbb.ChangeToState(1);
+                    obj.StateMgr.ChangeToState(1);
                 }
             }
         }
@@ -944,13 +944,13 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 			foreach (LogicObj obj in objList)
             {
                 SampleBuildingDataComp comp = obj.GetComp(1) as SampleBuildingDataComp;
-                int iWidth = comp.m_iWidth;
-                int iHeight = comp.m_iHeight;
+                int iWidth = comp.width;
+                int iHeight = comp.height;
 
                 float newWidth = iWidth / 2f + width / 2;
                 float newHeight = iHeight / 2f + height / 2;
     
-                Vector3 posD = pos - obj.m_vPos;
+                Vector3 posD = pos - obj.Pos;
 
                 if (posD.x < newWidth && posD.x > -newWidth
                     && posD.z < newHeight && posD.z > -newHeight)
@@ -1042,7 +1042,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         public Vector3 FindFreeBuildingPos(LogicObj obj)
         {
             SampleBuildingDataComp comp = obj.GetComp(1) as SampleBuildingDataComp;
-            int iWidth = comp.m_iWidth;
+            int iWidth = comp.width;
             Vector3 pos = Vector3.zero;
             
             if (iWidth % 2 == 0)
@@ -1093,8 +1093,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             int iCurCityLv = du.MainUser.cityLevel;
 
             SampleBuildingDataComp comp = logicObj.GetComp(1) as SampleBuildingDataComp;
-            float width = comp.m_iWidth * 0.5f;
-            float height = comp.m_iHeight * 0.5f;
+            float width = comp.width * 0.5f;
+            float height = comp.height * 0.5f;
             if (!InCityTerrain(pos, iCurCityLv, width, height))
             {
                 return true;
@@ -1108,9 +1108,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 {
                     SampleBuildingDataComp comp1 = obj.GetComp(1) as SampleBuildingDataComp;
 
-                    float newWidth = comp1.m_iWidth * 0.5f + width;
-                    float newHeight = comp1.m_iHeight * 0.5f + height;
-                    Vector3 pos1 = obj.m_vPos;
+                    float newWidth = comp1.width * 0.5f + width;
+                    float newHeight = comp1.height * 0.5f + height;
+                    Vector3 pos1 = obj.Pos;
 
                     if (Math.Abs(pos.x - pos1.x) < newWidth
                         && Math.Abs(pos.z - pos1.z) < newHeight)
@@ -1133,7 +1133,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             LogicObj obj = null;
             foreach (LogicObj o in objList)
             {
-                if (o.m_gbb.m_CurStateInst is AvatarIdleState)
+                if (o.StateMgr.mCurState is AvatarIdleState)
                 {
                     obj = o;
                 }
@@ -1154,11 +1154,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             foreach (LogicObj o in objList)
             {
                 SampleBuildingDataComp comp = o.GetComp(1) as SampleBuildingDataComp;
-                if (comp.m_Data.timeLeft > 0)
+                if (comp.ServerBuilding.timeLeft > 0)
                 {
-                    if (comp.m_Data.timeLeft < timeLeft)
+                    if (comp.ServerBuilding.timeLeft < timeLeft)
                     {
-                        timeLeft = comp.m_Data.timeLeft;
+                        timeLeft = comp.ServerBuilding.timeLeft;
 
                         tobj = o;
                     }
@@ -1285,10 +1285,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         private bool IsInvalidTransforming(LogicObj obj)
         {
-            SampleBuildingTransformingState state = obj.m_gbb.m_CurStateInst as SampleBuildingTransformingState;
+            SampleBuildingTransformingState state = obj.StateMgr.mCurState as SampleBuildingTransformingState;
             if (state != null)
             {
-                return !state.IsValid;
+                return !state.CanBuild;
             }
 
             return false;
@@ -1306,8 +1306,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             {
                 SampleBuildingDataComp comp =
                     obj.GetComp(1) as SampleBuildingDataComp;
-                if (comp.m_Data.type == 10000008 
-                    && comp.m_Data.status == 0)
+                if (comp.ServerBuilding.type == 10000008 
+                    && comp.ServerBuilding.status == 0)
                 {
                     front = obj;
                 }
@@ -1325,8 +1325,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             {
                 SampleBuildingDataComp comp =
                     obj.GetComp(1) as SampleBuildingDataComp;
-                if (comp.m_Data.type == 10000010
-                    && comp.m_Data.status == 0)
+                if (comp.ServerBuilding.type == 10000010
+                    && comp.ServerBuilding.status == 0)
                 {
                     front = obj;
                 }
@@ -1351,7 +1351,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 				if (prefabObj != null)
 				{
 					m_effecObj = UnityEngine.Object.Instantiate(prefabObj) as GameObject;
-					m_effecObj.transform.position = new Vector3(tavernObj.gbc.transform.position.x, tavernObj.gbc.transform.position.y + 1, tavernObj.gbc.transform.position.z);
+					m_effecObj.transform.position = new Vector3(tavernObj.GameObj.transform.position.x, tavernObj.GameObj.transform.position.y + 1, tavernObj.GameObj.transform.position.z);
 
 					Deleter deleter = m_effecObj.AddComponent<Deleter>();
 					deleter.DelayTime = 6;
@@ -1372,10 +1372,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             LogicObj tavernObj =
                 App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000006);
 
-            var aiCam = App.CurGame.LogicSceneMgr.GameCamera.m_curCamAI as NormalCamAI;
-            aiCam.m_bInLerping = false;
+            var aiCam = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
+            aiCam.m_bRotateCamera = false;
 
-            aiCam.CustomRotateAround(tavernObj.gbc.transform.position, 30);
+            aiCam.CustomRotateAround(tavernObj.GameObj.transform.position, 30);
 
             // Six seconds matches the Deleter delay on the summon effect in SurroundHeroTavern, so
             // the camera settles as the effect ends.
@@ -1393,10 +1393,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             LogicObj tavernObj =
                 App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000006);
 
-            Vector3 setPos = new Vector3(tavernObj.gbc.transform.position.x - 2, tavernObj.gbc.transform.position.y + 6, tavernObj.gbc.transform.position.z + 8);
+            Vector3 setPos = new Vector3(tavernObj.GameObj.transform.position.x - 2, tavernObj.GameObj.transform.position.y + 6, tavernObj.GameObj.transform.position.z + 8);
             Quaternion targetRotation = Quaternion.Euler(new Vector3(30, 180, 0));
 
-            var aiCam = App.CurGame.LogicSceneMgr.GameCamera.m_curCamAI as NormalCamAI;
+            var aiCam = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
             aiCam.CustomLerpTo(setPos, targetRotation, 0.3f, () => {Logger.Log("Camera done custom lerping."); });
             
             m_pendingLerpSurround = false;
@@ -1408,7 +1408,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public void CancelSurroundHeroTavern()
         {
-            var aiCam = App.CurGame.LogicSceneMgr.GameCamera.m_curCamAI as NormalCamAI;
+            var aiCam = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
             aiCam.StopLerp(false);
 			m_pendingLerpSurround = false;
             if (m_effecObj != null)
@@ -1425,8 +1425,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             long warriorId = w.m_instanceId;
             foreach (LogicObj monster in m_logicObjs.Values)
             {
-                if (monster.m_iCType == 300 &&
-                    warriorId == monster.m_serverID)
+                if (monster.Type == 300 &&
+                    warriorId == monster.ServerID)
                 {
                     return monster;
                 }
@@ -1458,7 +1458,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             Ability[] result = CloneAbility(abilities);
 
             DataSysBuildings dsb = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
-            foreach (var b in dsb.m_Buildings)
+            foreach (var b in dsb.Buildings)
             {
                 if (((GlobalType)b.type).IsDecoBuilding() == false)
                 {
@@ -1497,7 +1497,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             int result = 0;
             DataSysBuildings dsb = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
-            foreach (var b in dsb.m_Buildings)
+            foreach (var b in dsb.Buildings)
             {
                 if (((GlobalType)b.type).IsDecoBuilding() == false)
                 {
