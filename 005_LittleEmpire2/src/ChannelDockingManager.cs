@@ -209,6 +209,12 @@ public class DefaultPurchaseManager : AbstractPurchaseManager
 
 public class TalkingDataAppCpaSender
 {
+    // Custom events; the level milestones are 1 to 4 and 6.
+    public enum EnumCustEvent
+    {
+        enum_About_To_Partition = 5
+    }
+
     public static void SendCustEvent(int cusEventid)
     {
         ElnolinPlatform.onTalkingDataCustomEvent(cusEventid);

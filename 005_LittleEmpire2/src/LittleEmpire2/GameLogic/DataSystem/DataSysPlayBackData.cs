@@ -38,6 +38,11 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public static int expandNewStatueReward = 0;    //本次战场套，开启了几个新的战场(奖励雕像个数)
         public static List<long> eliteRaidForceIDQueue = new List<long>();   //本次精英副本扫荡怪物组Id
         public static List<int> eliteRaidResult = new List<int>();
+        public static int instanceIdInUsing;    // the instance level the last prepare asked for
+        public static List<long> involvedHeroAttributeChangeRecords_ = new List<long>();   // the fight's heroes, four values each
+        public static List<int> s_arenaPlayBackHoldIds = new List<int>();
+        public static List<long> FriendIds = new List<long>();     // the crusade fight's friends and their heroes
+        public static List<int> FriendHeros = new List<int>();
 
         #endregion  playback data
 

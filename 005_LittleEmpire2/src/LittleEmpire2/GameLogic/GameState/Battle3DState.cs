@@ -76,6 +76,11 @@ namespace LittleEmpire2.GameLogic.GameState
 
 		public static long battleInstanceSpecicalEffect = -1;
 
+		// The raid instance and the instance prepare reply's special-battle flag, kept for the fight.
+		public static int RaidCopyType;
+
+		public static bool s_specialBattle;
+
 		private GameObject floorBoom;
 
 		private GameObject gameBoard;

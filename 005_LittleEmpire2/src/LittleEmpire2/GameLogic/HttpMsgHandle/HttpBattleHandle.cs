@@ -39,7 +39,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 			if (pBArenaPVPFightMessage.commonResponse.success)
 			{
 				CommonResponseHandle.Handle(pBArenaPVPFightMessage.commonResponse);
-				DataSysPlayBackData.s_arenaPlaybackAssetName = pBArenaPVPFightMessage.response.playback;
+				DataSysPlayBackData.arenaFightData = pBArenaPVPFightMessage.response.playback;
 				// The hero ids are cleared before the add so ids from the previous fight do not
 				// carry over.
 				DataSysPlayBackData.s_arenaPlayBackHoldIds.Clear();
@@ -157,12 +157,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 		{
 			// This is reset before the success check, so it is cleared even when the request
 			// fails.
-			AdventureLevelInfoFrameWrapper.s_bStageInfo = false;
+			AdventureLevelInfoFrameWrapper.IsEnterBattle = false;
 			PBInstancePrepareMessage instancePrepare = message.instancePrepare;
 			if (instancePrepare.commonResponse.success)
 			{
 				CommonResponseHandle.Handle(instancePrepare.commonResponse);
-				DataSysPlayBackData.s_instancePlayback = instancePrepare.response.playback;
+				DataSysPlayBackData.instanceFightData = instancePrepare.response.playback;
 				if (AdventureLevelCanvas.Instance != null)
 				{
 					AdventureLevelCanvas.Instance.gameObject.SetActive(false);
@@ -173,14 +173,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				// The scenario configs are only looked up for a level with rank 0. Whether the two
 				// scenario flags passed to EnterBattle are true depends on whether the config
 				// exists for slot 1 and slot 2.
-				if (data.GetLevelRank(DataSysPlayBackData.s_instanceId) == 0)
+				if (data.GetLevelRank(DataSysPlayBackData.instanceIdInUsing) == 0)
 				{
-					t = App.CurGame.ConfigManager.ScenarioConfig.QueryConfig(DataSysPlayBackData.s_instanceId, 1);
-					t2 = App.CurGame.ConfigManager.ScenarioConfig.QueryConfig(DataSysPlayBackData.s_instanceId, 2);
+					t = App.CurGame.ConfigManager.ScenarioConfig.QueryConfig(DataSysPlayBackData.instanceIdInUsing, 1);
+					t2 = App.CurGame.ConfigManager.ScenarioConfig.QueryConfig(DataSysPlayBackData.instanceIdInUsing, 2);
 				}
 				// If the tutorial is waiting on the fight button, it is advanced now that the
 				// fight has been accepted.
-				if (App.CurGame.NewbieGuideManager.m_currentStep != null && App.CurGame.NewbieGuideManager.m_currentStep.info.widget == "TweenRoot/FightButton")
+				if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "TweenRoot/FightButton")
 				{
 					App.CurGame.NewbieGuideManager.NextStep();
 				}
@@ -249,7 +249,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 			if (raidInstancePrepare.commonResponse.success)
 			{
 				CommonResponseHandle.Handle(raidInstancePrepare.commonResponse);
-				DataSysPlayBackData.s_raidInstancePlayback = raidInstancePrepare.response.playback;
+				DataSysPlayBackData.raidFightData = raidInstancePrepare.response.playback;
 				App.CurGame.GUIFrameMgr.PushStoreFrame();
 				Battle3DState.EnterBattle(Battle3DState.EBattleType.eRaidInstance, false, false);
 			}
@@ -312,7 +312,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 			{
 				CommonResponseHandle.Handle(eliteInstancePrepare.commonResponse);
 				App.CurGame.GUIFrameMgr.DeActive(72, false);
-				DataSysPlayBackData.s_eliteInstancePlayback = eliteInstancePrepare.response.playback;
+				DataSysPlayBackData.eliteFightData = eliteInstancePrepare.response.playback;
 				App.CurGame.GUIFrameMgr.PushStoreFrame();
 				Battle3DState.EnterBattle(Battle3DState.EBattleType.eEliteInstance, false, false);
 			}

@@ -111,22 +111,22 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     // The bag is rebuilt just above, so this lookup by id picks up the enhanced
                     // values the server sent. The screens below are then refreshed with that fresh
                     // object.
-                    EquipUpgradeFrame.Equip = sysItem.GetEquip(EquipUpgradeFrame.Equip.id);
+                    EquipUpgradeFrame.m_ViewPbEquip = sysItem.GetEquip(EquipUpgradeFrame.m_ViewPbEquip.id);
                     LittleEmpire2.GameLogic.UI.EquipUpgradeFrame frame = App.CurGame.GUIFrameMgr.GetFrame(216) as LittleEmpire2.GameLogic.UI.EquipUpgradeFrame;
                     // The frame's own enhanceMessage is passed back so it can match this reply to
                     // the request it sent.
-                    frame.CallWapperFunction("OnUpgradeFromServer", EquipUpgradeFrame.Instance.enhanceMessage);
+                    frame.CallWapperFunction("OnUpgradeFromServer", EquipUpgradeFrame.Instance.m_ChangeViewPbEquip);
 
                     if (App.CurGame.GUIFrameMgr.IsActive(408))
                     {
                         EquipChooseFrame frame1 = App.CurGame.GUIFrameMgr.GetFrame(408) as EquipChooseFrame;
-                        frame1.CallWapperFunction("UpdateItem", EquipUpgradeFrame.Equip);
+                        frame1.CallWapperFunction("UpdateItem", EquipUpgradeFrame.m_ViewPbEquip);
                     }
 
                     if (App.CurGame.GUIFrameMgr.IsActive(406))
                     {
                         EquipFrame frame2 = App.CurGame.GUIFrameMgr.GetFrame(406) as EquipFrame;
-                        frame2.CallWapperFunction("UpdateItem", EquipUpgradeFrame.Equip);
+                        frame2.CallWapperFunction("UpdateItem", EquipUpgradeFrame.m_ViewPbEquip);
                     }
                 }
 
@@ -184,8 +184,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(body.commonResponse);
 
-                EquipInformationFrame.Equip = body.response.newEquip;
-                EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.Equip);
+                EquipInformationFrame.ࡓ = body.response.newEquip;
+                EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
 
                 App.CurGame.GUIFrameMgr.Active(222);
 
@@ -227,7 +227,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 GemAcquireStatckFrame.Instance.CallWapperFunction("OnSynthesisSuccess", null);
                 if (App.CurGame.GUIFrameMgr.IsActive(206))
                 {
-                    EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.Equip);
+                    EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(221))
@@ -268,7 +268,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 if (App.CurGame.GUIFrameMgr.IsActive(206))
                 {
-                    EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.Equip);
+                    EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
                 }
             }
             else
@@ -292,22 +292,22 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 // The equipment is looked up again by id so the information screen shows the gem
                 // now set in it, not the copy it held before.
-                EquipInformationFrame.Equip = sysItem.GetEquip(EquipInformationFrame.Equip.id);
+                EquipInformationFrame.ࡓ = sysItem.GetEquip(EquipInformationFrame.ࡓ.id);
                 EquipInformationFrame frame = App.CurGame.GUIFrameMgr.GetFrame(206) as LittleEmpire2.GameLogic.UI.EquipInformationFrame;
-                frame.CallWapperFunction("InitUI", EquipInformationFrame.Equip);
+                frame.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
 
                 sysItem.ReBuildBagList();
 
                 if (App.CurGame.GUIFrameMgr.IsActive(408))
                 {
                     EquipChooseFrame frame1 = App.CurGame.GUIFrameMgr.GetFrame(408) as EquipChooseFrame;
-                    frame1.CallWapperFunction("UpdateItem", GemInlayFrame.gem);
+                    frame1.CallWapperFunction("UpdateItem", GemInlayFrame.mEquip);
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(406))
                 {
                     EquipFrame frame2 = App.CurGame.GUIFrameMgr.GetFrame(406) as EquipFrame;
-                    frame2.CallWapperFunction("UpdateItem", EquipInformationFrame.Equip);
+                    frame2.CallWapperFunction("UpdateItem", EquipInformationFrame.ࡓ);
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(212))
@@ -317,7 +317,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 // The guide advances only when a guide is running and its current step completes
                 // on "Inlay". Otherwise the guide is left as it is.
-                if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.CurrentGuideStep.completeEvent == "Inlay")
+                if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.message == "Inlay")
                     App.CurGame.NewbieGuideManager.NextStep();
 
                 App.CurGame.EventMgr.SendEvent(new GameEvent.NorGameEvent("UpdateHeroToBattleIndicator"));
@@ -346,23 +346,23 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 // The equipment the chooser holds is replaced with the current one from item data,
                 // since the gem has just been taken out.
-                GemChooseFrame.Equip = sysItem.GetEquip(GemChooseFrame.Equip.id);
+                GemChooseFrame.mEquip = sysItem.GetEquip(GemChooseFrame.mEquip.id);
                 // ConfigId records which screen opened the gem chooser. Only that screen is
                 // refreshed here. Any other value skips this step.
-                switch (GemChooseFrame.ConfigId)
+                switch (GemChooseFrame.CategoryType)
                 {
                     case 217:
-                        EquipInlayFrame.DataEquip = sysItem.GetEquip(EquipInlayFrame.DataEquip.id);
+                        EquipInlayFrame.emz = sysItem.GetEquip(EquipInlayFrame.emz.id);
                         EquipInlayFrame frame = App.CurGame.GUIFrameMgr.GetFrame(217) as EquipInlayFrame;
-                        frame.CallWapperFunction("OnUnInlaySuccess", GemChooseFrame.Equip);
+                        frame.CallWapperFunction("OnUnInlaySuccess", GemChooseFrame.mEquip);
                         break;
 
                     case 206:
-                        EquipInformationFrame.Equip = sysItem.GetEquip(EquipInformationFrame.Equip.id);
+                        EquipInformationFrame.ࡓ = sysItem.GetEquip(EquipInformationFrame.ࡓ.id);
                         EquipInformationFrame frame1 = App.CurGame.GUIFrameMgr.GetFrame(206) as EquipInformationFrame;
                         // The information screen is given the chooser's equipment, which was
                         // refreshed by id just above.
-                        frame1.CallWapperFunction("InitUI", GemChooseFrame.Equip);
+                        frame1.CallWapperFunction("InitUI", GemChooseFrame.mEquip);
                         break;
                 }
                 // The bag is rebuilt after the per-screen refresh, so the screens above read
@@ -371,7 +371,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (App.CurGame.GUIFrameMgr.IsActive(406))
                 {
                     EquipFrame frame2 = App.CurGame.GUIFrameMgr.GetFrame(406) as EquipFrame;
-                    frame2.CallWapperFunction("UpdateItem", GemInlayFrame.gem);
+                    frame2.CallWapperFunction("UpdateItem", GemInlayFrame.mEquip);
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(212))
@@ -439,8 +439,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     GoldfingerInfoFrame.Instance.Refresh();
                     // The first entry of golds is read without a check, so the reply must hold at
                     // least one entry. An empty list throws here.
-                    GoldfingerInfoFrame.Instance.deltaGold = body.response.golds[0].gold;
-                    GoldfingerInfoFrame.Instance.timesLeft = body.response.golds[0].multiple;
+                    GoldfingerInfoFrame.Instance.gold = body.response.golds[0].gold;
+                    GoldfingerInfoFrame.Instance.godTitleDuration = body.response.golds[0].multiple;
                     // The gold amount and multiple are set before the effect runs, so it shows
                     // this reply's values.
                     GoldfingerInfoFrame.Instance.SetEffect();
@@ -450,7 +450,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     // The shop tab is refreshed with a fixed item gid here, not with the last
                     // bought gid used in the item-buy handler.
-                    ShopFrame.Instance.Refresh(ShopFrame.Instance.curShopTab, 50000007);
+                    ShopFrame.Instance.Refresh(ShopFrame.Instance._shopCategory, 50000007);
                 }
             }
             else
@@ -476,7 +476,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     // While the shop is open, the shop refresh and its result tip are the whole
                     // reaction. The early return skips every dialog and toast below.
-                    ShopFrame.Instance.Refresh(ShopFrame.Instance.curShopTab, ShopFrame.Instance.curShopItemGid);
+                    ShopFrame.Instance.Refresh(ShopFrame.Instance._shopCategory, HttpItemSender.cml);
                     ShopCountFrame.Instance.ShowBuyResultTips();
                     return;
                 }
@@ -484,7 +484,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // This covers the freshen-tip case for any item other than the instance reset
                 // item. It shows the gold tip, updates the open dialogs, and returns before the
                 // general branches run.
-                if (ShopCountFrame.Instance.curInfoType == ShopCountFrame.FreshenTipType && 
+                if (ShopCountFrame.Instance._state == ShopCountFrame.BUY_MONEY && 
                     HttpItemSender.cml != App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                 {
                     ShopCountFrame.Instance.ShowBuyGoldTips();
@@ -658,7 +658,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                             ReceiveRewardFrame rewardFrame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(56);
                             // The reward list is handed to the frame before it is activated, so it
                             // is in place when the frame opens.
-                            rewardFrame.rewards = body.response.generateRewards;
+                            rewardFrame.rewardViews = body.response.generateRewards;
                             App.CurGame.GUIFrameMgr.Active(56);
                         }
                         else

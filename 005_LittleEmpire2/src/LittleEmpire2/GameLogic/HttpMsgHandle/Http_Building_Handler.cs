@@ -225,7 +225,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 CommonResponseHandle.Handle(msg.commonResponse);
 				// The playback must be stored before EnterBattle, so the expansion battle replays
 				// this reply's result.
-				DataSysPlayBackData.playBackResult = msg.response.playback;
+				DataSysPlayBackData.expandBattleResultData = msg.response.playback;
 				Battle3DState.EnterBattle(Battle3DState.EBattleType.eExpand);
             }
             else

@@ -24,16 +24,16 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     // The lists are replaced rather than appended, so the screen shows only the
                     // army that was just visited.
-                    HeroToBattleFrame.Inst.Heroes.Clear();
-                    HeroToBattleFrame.Inst.Heroes.AddRange(message.response.heros);
-                    HeroToBattleFrame.Inst.Equips.Clear();
-                    HeroToBattleFrame.Inst.Equips.AddRange(message.response.equips);
-                    HeroToBattleFrame.Inst.Artifacts.Clear();
-                    HeroToBattleFrame.Inst.Artifacts.AddRange(message.response.artifacts);
-                    HeroToBattleFrame.Inst.UserLevel = message.response.user.level;
+                    HeroToBattleFrame.Inst.heroList.Clear();
+                    HeroToBattleFrame.Inst.heroList.AddRange(message.response.heros);
+                    HeroToBattleFrame.Inst.equipList.Clear();
+                    HeroToBattleFrame.Inst.equipList.AddRange(message.response.equips);
+                    HeroToBattleFrame.Inst.artList.Clear();
+                    HeroToBattleFrame.Inst.artList.AddRange(message.response.artifacts);
+                    HeroToBattleFrame.Inst.groupLevel = message.response.user.level;
                     // This marks the hero screen as showing someone else's army and not the
                     // player's own.
-                    HeroToBattleFrame.Inst.IsVisit = true;
+                    HeroToBattleFrame.Inst.IsGroup = true;
                     App.CurGame.GUIFrameMgr.Active(0xd4);
                 }
                 return;
@@ -46,7 +46,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
         {
             // The flag is cleared before the success check, so a failed recruit also lets the
             // player try again.
-            Http_HeroManagemnet_Sender.IsRecruiting = false;
+            Http_HeroManagemnet_Sender._lockInteraction = false;
             PBRecruitHeroMessage message = msg.recruitHero;
             if (message.commonResponse.success)
             {
@@ -73,8 +73,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 }
                 // The lottery rewards are replaced before the frame is opened or re-initialised,
                 // because both read this list.
-                BistroLotteryFrame.Rewards.Clear();
-                BistroLotteryFrame.Rewards.AddRange(message.response.rewards);
+                BistroLotteryFrame.RewardList.Clear();
+                BistroLotteryFrame.RewardList.AddRange(message.response.rewards);
                 if (App.CurGame.GUIFrameMgr.IsActive(200))
                 {
                     App.CurGame.GUIFrameMgr.DeActive(200, false);
@@ -94,7 +94,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // true.
                 if (message.response.isFirstElitSpecified && message.response.isFirstElit)
                 {
-                    TalkingDataAppCpaSender.SendCustEvent(TalkingDataAppCpaSender.EnumCustEvent.enum_About_To_Partition);
+                    TalkingDataAppCpaSender.SendCustEvent((int)TalkingDataAppCpaSender.EnumCustEvent.enum_About_To_Partition);
                 }
                 return;
             }
@@ -238,7 +238,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 HeroSoulListFrame.instance.CallWapperFunction("RefreshCurrentList", null);
                 // The hero is found by the gid chosen in the lottery frame, so that static value
                 // must still be set when the reply arrives.
-                PBViewHero heroWithSameGid = (App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior).GetHeroWithSameGid(BistroLotteryFrame.SelectedHeroGid);
+                PBViewHero heroWithSameGid = (App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior).GetHeroWithSameGid(BistroLotteryFrame.SelectedType);
                 HeroInformationFrame.Hero = heroWithSameGid;
                 // Page 0 is set before Active, so the information screen opens on its first page.
                 HeroInformationFrame.PageIndex = 0;

@@ -34,12 +34,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 // pile up.
                 if (((message.response.returnSoldiers.Count > 0) || (message.response.soldSoldiers.Count > 0)))
                 {
-                    CrusadeWarriorReturnFrame.eml.ReturnSoldiers.Clear();
-                    CrusadeWarriorReturnFrame.eml.ReturnSoldiers.AddRange(message.response.returnSoldiers);
-                    CrusadeWarriorReturnFrame.eml.SoldSoldiers.Clear();
-                    CrusadeWarriorReturnFrame.eml.SoldSoldiers.AddRange(message.response.soldSoldiers);
-                    CrusadeWarriorReturnFrame.eml.SoldRewards.Clear();
-                    CrusadeWarriorReturnFrame.eml.SoldRewards.AddRange(message.response.soldRewards);
+                    CrusadeWarriorReturnFrame.eml.ࢄ.Clear();
+                    CrusadeWarriorReturnFrame.eml.ࢄ.AddRange(message.response.returnSoldiers);
+                    CrusadeWarriorReturnFrame.eml.ࢾ.Clear();
+                    CrusadeWarriorReturnFrame.eml.ࢾ.AddRange(message.response.soldSoldiers);
+                    CrusadeWarriorReturnFrame.eml.emm.Clear();
+                    CrusadeWarriorReturnFrame.eml.emm.AddRange(message.response.soldRewards);
                     App.CurGame.GUIFrameMgr.Active(805);
                 }
             }
@@ -57,7 +57,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 CommonResponseHandle.Handle(message.commonResponse);
                 // The playback must be stored before EnterBattle runs, because the battle is built
                 // from the stored playback.
-                DataSysPlayBackData.Playback = message.response.playback;
+                DataSysPlayBackData.crusadeFightData = message.response.playback;
                 App.CurGame.GUIFrameMgr.DeActive(5, false);
                 App.CurGame.GUIFrameMgr.DeActive(0x323, false);
                 App.CurGame.GUIFrameMgr.PushStoreFrame();

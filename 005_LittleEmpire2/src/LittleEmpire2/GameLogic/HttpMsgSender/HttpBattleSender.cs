@@ -55,10 +55,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			if(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ARTIFACT_SYNTHESIS_FRAME))
 				ArtifactSynthesisFrame.ins.CacheStack();
 			// Clear the previous playback and record the level before sending, so the later fight
-			// request reads this levelId from DataSysPlayBackData.InstId.
-			DataSysPlayBackData.PlayBackData = null;
+			// request reads this levelId from DataSysPlayBackData.instanceIdInUsing.
+			DataSysPlayBackData.instanceFightData = null;
             
-			DataSysPlayBackData.InstId = levelId;
+			DataSysPlayBackData.instanceIdInUsing = levelId;
             PBInstancePrepareMessage instancePrepareMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBInstancePrepareMessage>();
             instancePrepareMsg.request.levelId = levelId;
 
@@ -73,13 +73,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			PBInstanceFightMessage fightMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBInstanceFightMessage>();
 			// levelId comes from the InstId stored by InstancePrepareRequest, not from a
 			// parameter, so a prepare must precede this call.
-			fightMsg.request.levelId = DataSysPlayBackData.InstId;
+			fightMsg.request.levelId = DataSysPlayBackData.instanceIdInUsing;
 			fightMsg.request.playback = pb;
 			fightMsg.request.type = isSuccess ? PBResultType.win : PBResultType.lose;
 			// FightHeroList is copied into the request at send time; later changes to the list do
 			// not alter this message.
-			fightMsg.request.heroLayoutData.AddRange(DataSysPlayBackData.FightHeroList);
-            fightMsg.request.difficulty = Battle3DState.Difficulty;
+			fightMsg.request.heroLayoutData.AddRange(DataSysPlayBackData.involvedHeroAttributeChangeRecords_);
+            fightMsg.request.difficulty = Battle3DState.difficulty;
 			// battleId is whole seconds since startup, truncated: 125.9s gives 125, so two fights
 			// sent within the same second share an id.
 			fightMsg.request.battleId = (int)UnityEngine.Time.time;
@@ -88,14 +88,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			baseMsg.action = PBBaseMessage.Action.InstanceFight;			
 			baseMsg.instanceFight = fightMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
-			Logger.Log("DataSysPlayBackData.fightHeros: " + DataSysPlayBackData.FightHeroList.Count);
+			Logger.Log("DataSysPlayBackData.fightHeros: " + DataSysPlayBackData.involvedHeroAttributeChangeRecords_.Count);
 		}
 
         public static void RaidInstancePrepareRequest(int type, int difficulty)
         {
 			// RaidCopyType is stored here because RaidInstanceFightRequest reads its type from
 			// Battle3DState rather than taking it as an argument.
-			DataSysPlayBackData.RaidPlayBackData = null;
+			DataSysPlayBackData.raidFightData = null;
             Battle3DState.RaidCopyType = type;
 
             PBRaidInstancePrepareMessage prepareMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBRaidInstancePrepareMessage>();
@@ -113,10 +113,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             fightMsg.request.type = Battle3DState.RaidCopyType;
             fightMsg.request.playback = pb;
             fightMsg.request.resultType = isSuccess ? PBRaidInstanceFightMessage.PBResultType.RESULT_TYPE_AUTO : PBRaidInstanceFightMessage.PBResultType.RESULT_TYPE_MANUAL;
-            fightMsg.request.heroLayoutData.AddRange(DataSysPlayBackData.FightHeroList);
-            // Difficulty is read from Battle3DState.RaidCopyDifficulty; the prepare call above
+            fightMsg.request.heroLayoutData.AddRange(DataSysPlayBackData.involvedHeroAttributeChangeRecords_);
+            // Difficulty is read from Battle3DState.difficulty; the prepare call above
             // sends its difficulty but does not store it there.
-            fightMsg.request.difficulty = Battle3DState.RaidCopyDifficulty;
+            fightMsg.request.difficulty = Battle3DState.difficulty;
 
             PBBaseMessage baseMsg = new PBBaseMessage();
             baseMsg.action = PBBaseMessage.Action.RaidInstanceFight;
@@ -126,7 +126,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 
 		public static void EliteInstancePrepareRequest(int levelId, int version){
 			// 清空存储的上一次战斗的录像数据
-			DataSysPlayBackData.EliteInstancePlayBackData = null;
+			DataSysPlayBackData.eliteFightData = null;
 			PBEliteInstancePrepareMessage message = HttpMessageBuilder.Instance.BuildCommonMessage<PBEliteInstancePrepareMessage>();
 			message.request.levelId = levelId;
 			message.request.version = version;
@@ -144,7 +144,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			// reading a stored value.
 			message.request.levelId = levelId;
 			message.request.playback = pb;
-			message.request.heroLayoutData.AddRange(DataSysPlayBackData.FightHeroList);		
+			message.request.heroLayoutData.AddRange(DataSysPlayBackData.involvedHeroAttributeChangeRecords_);		
             message.request.battleId = (int)UnityEngine.Time.time;
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();

@@ -24,14 +24,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		public static void CreateBuildingRequest ( LogicObj logicObj )
 		{
             // The as cast yields null if the object lacks a SampleBuildingDataComp, and
-            // comp.BuildingType below then throws.
-            LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp comp = logicObj.GetComp(CompType.SAMPLE_BUILDING_DC) as LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp;
+            // comp.Conf below then throws.
+            LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp comp = logicObj.GetComp(LogicObjCompID.Navi) as LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp;
 			PBCreateBuildingMessage createBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBCreateBuildingMessage>();
 			// The ground plane is world X/Z; world Z is sent as centY, and the height Y is
 			// dropped.
 			createBuildingMsg.request.centX = logicObj.GameObj.transform.position.x;
             createBuildingMsg.request.centY = logicObj.GameObj.transform.position.z;
-			createBuildingMsg.request.type = comp.BuildingType;
+			createBuildingMsg.request.type = comp.Conf.gId;
 			PBBaseMessage baseMsg = new PBBaseMessage();
 			baseMsg.action = PBBaseMessage.Action.CreateBuilding;
 			baseMsg.createBuilding = createBuildingMsg;
@@ -74,14 +74,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			PBProduceBuildingMessage produceBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBProduceBuildingMessage>();
 			LittleEmpire2.GameLogic.DataSystem.DataSysSoldierRecruitment dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as LittleEmpire2.GameLogic.DataSystem.DataSysSoldierRecruitment;
 			PBProduceBuildingMessage.PBProduceBuilding pbProduceBuilding = new PBProduceBuildingMessage.PBProduceBuilding();
-			pbProduceBuilding.key = logic.ServerItemId;
-            // Throws KeyNotFoundException if this barrack has no entry in BarrackSoldierInfo; an
-            // entry with no produce infos sends the building with an empty production list.
-            foreach (var item in dataSys.BarrackSoldierInfo[logic.ServerItemId].SoldierProduceInfos)
+			pbProduceBuilding.key = logic.m_serverID;
+            // Throws KeyNotFoundException if this barrack has no entry in Units; an entry with no
+            // produce infos sends the building with an empty production list.
+            foreach (var item in dataSys.Units[logic.m_serverID].ProduceList)
             {
                 PBProduceBuildingMessage.PBBuildingProduction pb = new PBProduceBuildingMessage.PBBuildingProduction();
-                pb.production = item.SoldierId;
-                pb.productionCount = item.SoldierCount;
+                pb.production = item.WarriorId;
+                pb.productionCount = item.TotalCount;
                 pbProduceBuilding.productions.Add(pb);
             }
 			produceBuildingMsg.request.buildings.Add(pbProduceBuilding);
@@ -98,7 +98,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			PBProduceBuildingMessage produceBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBProduceBuildingMessage>();
 			LittleEmpire2.GameLogic.DataSystem.DataSysSoldierUpgrade dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierUpgrade) as LittleEmpire2.GameLogic.DataSystem.DataSysSoldierUpgrade;
 			PBProduceBuildingMessage.PBProduceBuilding pbProduceBuilding = new PBProduceBuildingMessage.PBProduceBuilding();
-			pbProduceBuilding.key = logic.ServerItemId;
+			pbProduceBuilding.key = logic.m_serverID;
 			PBProduceBuildingMessage.PBBuildingProduction pbProduction = new PBProduceBuildingMessage.PBBuildingProduction();
 			// Uses the soldier currently held by the upgrade data system, not anything read from
 			// the passed building.
@@ -119,11 +119,11 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			PBProduceBuildingMessage produceBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBProduceBuildingMessage>();
 			LittleEmpire2.GameLogic.DataSystem.DataSysScienceUpgrade dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.ScienceUpgrade) as LittleEmpire2.GameLogic.DataSystem.DataSysScienceUpgrade;
 			PBProduceBuildingMessage.PBProduceBuilding pbProduceBuilding = new PBProduceBuildingMessage.PBProduceBuilding();
-			pbProduceBuilding.key = logic.ServerItemId;
+			pbProduceBuilding.key = logic.m_serverID;
 			PBProduceBuildingMessage.PBBuildingProduction pbProduction = new PBProduceBuildingMessage.PBBuildingProduction();
 			// Uses the tech currently held by the science data system; only the building key comes
 			// from the passed object.
-			pbProduction.production = dataSys.LaboratoryTechInfo.Id;
+			pbProduction.production = dataSys.defaultScienceInfo.techID;
             pbProduction.productionCount = 1;
 
 			pbProduceBuilding.productions.Add(pbProduction);
@@ -141,7 +141,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		public static void    UpgradeBuildingRequest ( LogicObj logicObj)
 		{
 			PBBuildingUpgradeMessage upgradeBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBBuildingUpgradeMessage>();
-			upgradeBuildingMsg.request.key = logicObj.ServerItemId;
+			upgradeBuildingMsg.request.key = logicObj.m_serverID;
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
 			baseMsg.action = PBBaseMessage.Action.BuildingUpgrade;
@@ -152,7 +152,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		public static void    SpeedUpBuildingRequest ( LogicObj logicObj)
 		{
 			PBSpeedUpBuildingMessage speedBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBSpeedUpBuildingMessage>();
-			speedBuildingMsg.request.key = logicObj.ServerItemId;
+			speedBuildingMsg.request.key = logicObj.m_serverID;
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
 			baseMsg.action = PBBaseMessage.Action.SpeedUpBuilding;			
@@ -166,7 +166,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		public static void    SellBuildingRequest ( LogicObj logicObj)
 		{
 			PBSellBuildingMessage sellBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBSellBuildingMessage>();
-			sellBuildingMsg.request.key = logicObj.ServerItemId;
+			sellBuildingMsg.request.key = logicObj.m_serverID;
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
 			baseMsg.action = PBBaseMessage.Action.BuildingSell;			
@@ -218,7 +218,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		public static void ExpandTerrainPrepareRequest ()
 		{
 			// Drop the previous city playback before the new prepare response arrives.
-			DataSysPlayBackData.CityPlayBackData = null;
+			DataSysPlayBackData.expandBattleResultData = null;
 			
 			PBEnlargeCityPrepareMessage prepareMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBEnlargeCityPrepareMessage>();
 			
@@ -238,7 +238,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			fightMsg.request.enlargeProgress = dataUser.MainUser.enlargeProgress;
 			fightMsg.request.playback = pb;
 			fightMsg.request.type = isSuccess ? PBEnlargeCityFightMessage.PBResultType.win : PBEnlargeCityFightMessage.PBResultType.lose;
-			fightMsg.request.heroLayoutData.AddRange(DataSysPlayBackData.FightHeroList);
+			fightMsg.request.heroLayoutData.AddRange(DataSysPlayBackData.involvedHeroAttributeChangeRecords_);
             
             PBBaseMessage baseMsg = new PBBaseMessage();
             baseMsg.action = PBBaseMessage.Action.EnlargeCityFight;
@@ -247,7 +247,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 
 			// IsWin is set to the negation of isSuccess, after the request is queued.
 			LittleEmpire2.GameLogic.UI.ExpandTerrainFrame.Instance.IsWin = !isSuccess;
-			Logger.Log("DataSysPlayBackData.fightHeros: " + DataSysPlayBackData.FightHeroList.Count);
+			Logger.Log("DataSysPlayBackData.fightHeros: " + DataSysPlayBackData.involvedHeroAttributeChangeRecords_.Count);
 		}
 
         public static void CompleteTaskRequest(long taskId)

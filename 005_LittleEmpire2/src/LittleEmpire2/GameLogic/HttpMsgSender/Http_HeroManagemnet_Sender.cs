@@ -35,17 +35,17 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
                 return;
             }
             //检查玩家是否有足够的元宝
-            if (BistroFrame.Mojo)
+            if (BistroFrame.IsRechargeHero)
             {
                 int cost = 0;
-                PBTavernConf conf = App.CurGame.ConfigManager.GetTavernConf(BistroFrame.RecruitType);
+                PBTavernConf conf = App.CurGame.ConfigManager.GetTavernConf(BistroFrame.LastSelectedType);
                 // The ten-recruit flag picks tenCost over the single cost from the tavern config
                 // for the current recruit type.
-                cost = BistroFrame.IsTenRecruiteType ? conf.tenCost.count : conf.cost.count;
+                cost = BistroFrame.IsBigRecruit ? conf.tenCost.count : conf.cost.count;
                 // Recruit type 0 is paid in gold; every other type is paid in mojo.
-                if (BistroFrame.RecruitType == 0)
+                if (BistroFrame.LastSelectedType == 0)
                 {
-                    if (!ShopFrame.Instance.HasEnoughGold(cost))
+                    if (!ShopFrame.Instance.HasEnoughGold(cost, null))
                     {
                         ShopFrame.Instance.DealInsufficientGold();
                         return;
@@ -63,16 +63,16 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             // Unlike the other senders, this request and its common header are built by hand: only
             // the token and config version are set.
             PBRecruitHeroMessage.PBRequest request = new PBRecruitHeroMessage.PBRequest();
-            request.type = BistroFrame.RecruitType;
-            request.mojo = BistroFrame.Mojo;
-            request.isTenRecruite = BistroFrame.IsTenRecruiteType;
+            request.type = BistroFrame.LastSelectedType;
+            request.mojo = BistroFrame.IsRechargeHero;
+            request.isTenRecruite = BistroFrame.IsBigRecruit;
 
             // account is fetched here but never read afterward.
             DataSysLocalAccount account = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount)
                 as DataSysLocalAccount;
             PBCommonRequest common = new PBCommonRequest();
             common.token = DataSysUser.Token;
-            common.confVersion = App.CurGame.ConfigManager.PbConf.version.version;
+            common.confVersion = App.CurGame.ConfigManager.PbConf.version;
 
             PBRecruitHeroMessage req = new PBRecruitHeroMessage();
             req.request = request;
@@ -84,7 +84,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			// The lock is set only after a request is actually sent; the early returns for missing
 			// currency leave it clear.
 			_lockInteraction = true;
-            Logger.Log("SendHeroRecruitRequest -- type:" + BistroFrame.RecruitType + "  moju:" + BistroFrame.Mojo);
+            Logger.Log("SendHeroRecruitRequest -- type:" + BistroFrame.LastSelectedType + "  moju:" + BistroFrame.IsRechargeHero);
         }
         //升级英雄
         public static void SendHeroPromoteRequest(long heroID, long inheritID)

@@ -333,5 +333,10 @@ namespace LittleEmpire2.GameLogic.UI
 		public string m_strLoseUserName = string.Empty;
 		public bool m_bLose = true;
 		public int m_battleListOldLocalRank = -1;
+		// The last arena fight: its result, the reputation it gave and the opponent's name.
+		public bool selfWin;
+		public bool isBattle;
+		public int gettedReputation;
+		public string targetName;
 	}
 }

@@ -46,6 +46,13 @@ namespace LittleEmpire2.GameLogic.UI
 
         public static BattleResultFrame Instance = null;
 
+        // The instance fight reply's score and stars, and the crusade's extra rewards.
+        public static int s_score;
+
+        public static int starCount;
+
+        public static List<int> AdditionalRewards = new List<int>();
+
         public static bool m_Sharable = false;
 
         public static bool m_Private = false;

@@ -22,6 +22,9 @@ namespace LittleEmpire2.GameLogic.UI
 
         public static List<int> neighborHeros = new List<int>();
 
+        // The bonus of the last crusade fight.
+        public static List<int> Bonuses = new List<int>();
+
         public CrusadeFrame(int pFrameId) : base(pFrameId)
 	    {
             m_Instance = this;

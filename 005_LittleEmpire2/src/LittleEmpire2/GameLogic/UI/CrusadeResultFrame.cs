@@ -15,6 +15,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         public static int crusadeState = 0;
         public static int attackResult = 0;
+        // The hero the last crusade fight revived, 0 for none.
+        public static int RevivedHeroId = 0;
 
         public List<PBViewReward> rewardInFinalSettle;
         public List<int> buffInFinalSettle;

@@ -17,6 +17,8 @@ namespace LittleEmpire2.GameLogic.UI
         public static ExpandTerrainFrame Instance;
         public String m_Content = string.Empty;
         public bool m_IsForClick = false;
+        // Set when the expansion fight is reported: true when it was lost.
+        public bool IsWin;
 
         public ExpandTerrainFrame(int depth)
             : base(depth)

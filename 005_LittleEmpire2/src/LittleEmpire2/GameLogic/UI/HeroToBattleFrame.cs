@@ -20,7 +20,7 @@ namespace LittleEmpire2.GameLogic.UI
         private int add;
         private int dragPageMax;
         public bool IsGroup=false;
-        private int groupLevel;
+        public int groupLevel;
 
         public int curPos = -1;
         private int limit= 500;
