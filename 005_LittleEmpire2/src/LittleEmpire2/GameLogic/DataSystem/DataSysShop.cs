@@ -145,7 +145,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         {
             this.storeInfoList.Clear();
 
-            foreach (var storeConfigInfo in App.CurGame.ConfigManager.storeConf.storeItems)
+            foreach (var storeConfigInfo in App.CurGame.ConfigManager.PbConf.storeItems)
             {
                 ShopItemInfo itemInfo = new ShopItemInfo();
                 itemInfo.storeInfo = storeConfigInfo;
@@ -198,7 +198,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 if (mysterCounterInterval <= -1f)
                 {
                     mysterShopNeedRequest = true;
-                    if (App.CurGame.DataSysMgr.IsActive(751))
+                    if (App.CurGame.GUIFrameMgr.IsActive(UI.GUIFrameID.MYSTERY_SHOP_FRAME))
                     {
                         LittleEmpire2.GameLogic.HttpMsgSender.HttpShopSender.MysterShopAutoRefreshRequest();
                     }
