@@ -23,7 +23,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 CommonResponseHandle.Handle(message.commonResponse);
                 if (App.CurGame.GUIFrameMgr.IsActive(801))
                 {
-                    CrusadeFrame.Instance.CallWapperFunction("RefreshUI", null);
+                    CrusadeFrame.m_Instance.CallWapperFunction("RefreshUI", null);
                 }
                 if (App.CurGame.GUIFrameMgr.IsActive(76))
                 {
@@ -34,12 +34,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 // pile up.
                 if (((message.response.returnSoldiers.Count > 0) || (message.response.soldSoldiers.Count > 0)))
                 {
-                    CrusadeWarriorReturnFrame.Instance.ReturnSoldiers.Clear();
-                    CrusadeWarriorReturnFrame.Instance.ReturnSoldiers.AddRange(message.response.returnSoldiers);
-                    CrusadeWarriorReturnFrame.Instance.SoldSoldiers.Clear();
-                    CrusadeWarriorReturnFrame.Instance.SoldSoldiers.AddRange(message.response.soldSoldiers);
-                    CrusadeWarriorReturnFrame.Instance.SoldRewards.Clear();
-                    CrusadeWarriorReturnFrame.Instance.SoldRewards.AddRange(message.response.soldRewards);
+                    CrusadeWarriorReturnFrame.eml.ࢄ.Clear();
+                    CrusadeWarriorReturnFrame.eml.ࢄ.AddRange(message.response.returnSoldiers);
+                    CrusadeWarriorReturnFrame.eml.ࢾ.Clear();
+                    CrusadeWarriorReturnFrame.eml.ࢾ.AddRange(message.response.soldSoldiers);
+                    CrusadeWarriorReturnFrame.eml.emm.Clear();
+                    CrusadeWarriorReturnFrame.eml.emm.AddRange(message.response.soldRewards);
                     App.CurGame.GUIFrameMgr.Active(805);
                 }
             }
@@ -57,7 +57,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 CommonResponseHandle.Handle(message.commonResponse);
                 // The playback must be stored before EnterBattle runs, because the battle is built
                 // from the stored playback.
-                DataSysPlayBackData.Playback = message.response.playback;
+                DataSysPlayBackData.crusadeFightData = message.response.playback;
                 App.CurGame.GUIFrameMgr.DeActive(5, false);
                 App.CurGame.GUIFrameMgr.DeActive(0x323, false);
                 App.CurGame.GUIFrameMgr.PushStoreFrame();
@@ -65,7 +65,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 // finishes. Starting it sooner would cut the tween short.
                 if (null != CrusadeBoatController.Instance)
                 {
-                    CrusadeFrame.Instance.CallWapperFunction("PreCloseTween", null);
+                    CrusadeFrame.m_Instance.CallWapperFunction("PreCloseTween", null);
                     CrusadeBoatController.Instance.DoExit(false, delegate {
                         Battle3DState.EnterBattle(Battle3DState.EBattleType.eCrusade, false, false);
                     });
@@ -92,24 +92,24 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 // rewards and bonuses below are still reset.
                 if (message.response.summary != null)
                 {
-                    BattleResultFrame.Summary.leftWin = message.response.summary.leftWin;
-                    BattleResultFrame.Summary.leftWarriorDead.Clear();
-                    BattleResultFrame.Summary.leftWarriorDead.AddRange(message.response.summary.leftWarriorDead);
-                    BattleResultFrame.Summary.rightWarriorDead.Clear();
-                    BattleResultFrame.Summary.rightWarriorDead.AddRange(message.response.summary.rightWarriorDead);
+                    BattleResultFrame.m_BattleSummary.leftWin = message.response.summary.leftWin;
+                    BattleResultFrame.m_BattleSummary.leftWarriorDead.Clear();
+                    BattleResultFrame.m_BattleSummary.leftWarriorDead.AddRange(message.response.summary.leftWarriorDead);
+                    BattleResultFrame.m_BattleSummary.rightWarriorDead.Clear();
+                    BattleResultFrame.m_BattleSummary.rightWarriorDead.AddRange(message.response.summary.rightWarriorDead);
                 }
                 // Rewards are flattened into groups of three: type, count, level. Two rewards give
                 // six entries, and readers must step through them three at a time.
-                BattleResultFrame.Rewards.Clear();
+                BattleResultFrame.m_LeftWarriors.Clear();
                 foreach (PBViewReward reward in message.response.reward)
                 {
-                    BattleResultFrame.Rewards.Add(reward.type);
-                    BattleResultFrame.Rewards.Add(reward.count);
-                    BattleResultFrame.Rewards.Add(reward.level);
+                    BattleResultFrame.m_LeftWarriors.Add(reward.type);
+                    BattleResultFrame.m_LeftWarriors.Add(reward.count);
+                    BattleResultFrame.m_LeftWarriors.Add(reward.level);
                 }
                 BattleResultFrame.AdditionalRewards.Clear();
                 // This flag lets the battle state know a result has arrived and can be shown.
-                Battle3DState.HasFightResult = true;
+                Battle3DState.isShowResult = true;
                 CrusadeFrame.Bonuses.Clear();
                 CrusadeFrame.Bonuses.Add(message.response.bonus);
                 // Only the first revived hero is kept. Zero means none was revived.
@@ -135,10 +135,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 // The dictionary is keyed by friend user id. Two heroes from the same friend would
                 // make Add throw, so the reply is expected to hold one hero per friend.
                 DataSysFriends dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
-                dataSys.CrusadeFriendHeroes.Clear();
+                dataSys.friendHeroInfos.Clear();
                 foreach (PBCrusadeFriendMessage.FriendHero heroe in message.response.heros)
                 {
-                    dataSys.CrusadeFriendHeroes.Add(heroe.user.id, heroe);
+                    dataSys.friendHeroInfos.Add(heroe.user.id, heroe);
                 }
                 App.CurGame.GUIFrameMgr.Active(0x4c);
             }

@@ -31,7 +31,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             }
             
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_CRUSADE_CHANGE_STATUS;
+            baseMessage.action = PBBaseMessage.Action.CrusadeChangeStatus;
             baseMessage.crusadeChangeStatus = message;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
             Logger.Log("SendPBCrusadeChangeStatusMessage");
@@ -43,21 +43,20 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             message.request.id = id;
             
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_CRUSADE_CHOOSE_OPPONENT;
+            baseMessage.action = PBBaseMessage.Action.CrusadeChooseOpponent;
             baseMessage.crusadeChooseOpponent = message;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
             Logger.Log("SendPBCrusadeChooseOpponentMessage");
         }
 
         /// <summary>
-        /// isWin picks RESULT_VICTORY, otherwise RESULT_CONTINUE, so a loss is reported as a
-        /// continuing crusade. guids must be non-null.
+        /// isWin picks WIN, otherwise LOSE. guids must be non-null.
         /// </summary>
         public static void SendPBCrusadeFightMessage(int id, PlaybackData playBackData, bool isWin, List<long> guids)
         {
             PBCrusadeFightMessage message = HttpMessageBuilder.Instance.BuildCommonMessage<PBCrusadeFightMessage>();
             message.request.id = id;
-            message.request.type = isWin?PBCrusadeFightMessage.PBResultType.RESULT_VICTORY:PBCrusadeFightMessage.PBResultType.RESULT_CONTINUE;
+            message.request.type = isWin?PBCrusadeFightMessage.PBResultType.WIN:PBCrusadeFightMessage.PBResultType.LOSE;
             message.request.playback = playBackData;
             message.request.heroLayoutData.AddRange(guids);
             // Friend ids and friend heroes come from DataSysPlayBackData, not from the caller, so
@@ -67,7 +66,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 
             
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_CRUSADE_FIGHT;
+            baseMessage.action = PBBaseMessage.Action.CrusadeFight;
             baseMessage.crusadeFight = message;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
             Logger.Log("SendPBCrusadeFightMessage");
@@ -81,7 +80,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBCrusadeFriendMessage message = HttpMessageBuilder.Instance.BuildCommonMessage<PBCrusadeFriendMessage>();
             
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_CRUSADE_FRIENDS;
+            baseMessage.action = PBBaseMessage.Action.CrusadeFriend;
             baseMessage.crusadeFriend = message;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
             Logger.Log("SendPBCrusadeFriendMessage");

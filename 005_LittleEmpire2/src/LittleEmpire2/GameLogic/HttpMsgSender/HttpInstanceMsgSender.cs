@@ -19,7 +19,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         {
             // The callback is set before the request is issued, so it is in place when the
             // response arrives.
-            HttpInstanceMsgHandler.ChestOpenHandler = handler;
+            HttpInstanceMsgHandler.OnChestOpen = handler;
 
             Logger.Log("Sending StarChestOpenRequest, instance ID: " + instanceID + ", level: " + level);
 
@@ -28,7 +28,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             starChestOpenMessage.request.instanceId = instanceID;
             starChestOpenMessage.request.level = level;
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_GET_STAR_CHEST;
+            baseMessage.action = PBBaseMessage.Action.StarChestOpen;
             baseMessage.starChestOpen = starChestOpenMessage;
 
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
@@ -37,7 +37,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         public static void SendInstanceChallengeResetRequest(int levelID, 
                                                              HttpInstanceMsgHandler.InstanceChallengeResetHandler handler)
         {
-            HttpInstanceMsgHandler.ChallengeResetHandler = handler;
+            HttpInstanceMsgHandler.OnChallengeReset = handler;
 
             Logger.Log("Sending instance challenge reset request, level ID: " + levelID);
 
@@ -45,7 +45,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
                 BuildCommonMessage<PBInstanceResetMessage>();
             resetMessage.request.levelId = levelID;
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_INSTANCE_CHALLENGE_RESET;
+            baseMessage.action = PBBaseMessage.Action.InstanceReset;
             baseMessage.instanceReset = resetMessage;
 
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
@@ -58,7 +58,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         public static void SendSweepRequest(int levelID, int difficulty, int count,
                                             HttpInstanceMsgHandler.InstanceSweepHandler handler)
         {
-            HttpInstanceMsgHandler.SweepHandler = handler;
+            HttpInstanceMsgHandler.OnSweep = handler;
 
             Logger.Log("Sending instance sweep request, level ID: " + levelID + ", difficulty: " 
                        + difficulty + ", count: " + count);
@@ -70,7 +70,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             sweepMessage.request.difficulty = difficulty;
 
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_INSTANCE_SWEEP;
+            baseMessage.action = PBBaseMessage.Action.InstanceSweep;
             baseMessage.instanceSweep = sweepMessage;
 
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
