@@ -222,11 +222,6 @@ namespace LittleEmpire2.Base.ResMgr
 
 		public static string versionTag;
 
-		// The server's checksum lists, as the check-version reply gives them.
-		public static string s_basicText;
-
-		public static string s_priorityText;
-
 		private static HashSet<string> priorityBundles;
 
 		private static HashSet<string> localBundles;
