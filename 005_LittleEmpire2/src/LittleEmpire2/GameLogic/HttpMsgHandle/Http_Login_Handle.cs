@@ -1,5 +1,4 @@
 using System.IO;
-using com.zenmera.highlord;
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.rpc;
 using LittleEmpire2.Base.ResMgr;
@@ -112,7 +111,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             byte[] confBytes = message.commonResponse.conf;
             if (confBytes != null)
             {
-                PBConf conf = new ConfigSerializer().Deserialize(new MemoryStream(confBytes), null, typeof(PBConf)) as PBConf;
+                PBConf conf = CommonResponseHandle.serializer.Deserialize(new MemoryStream(confBytes), null, typeof(PBConf)) as PBConf;
                 DataSysLocalAccount localAccount = LocalAccount;
                 localAccount.SaveConfigureToDisk(conf);
                 localAccount.SetConfVersionID(conf.version);
