@@ -19,14 +19,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
         private static bool Succeeded(PBCommonResponse commonResponse)
         {
-            if (commonResponse.success)
+            if (!Http_Login_Handle.Succeeded(commonResponse))
             {
-                CommonResponseHandle.Handle(commonResponse);
-                return true;
+                return false;
             }
-            Logger.Log("error code:" + commonResponse.error);
-            UICommon.ShowNetErrorCode(commonResponse.error, null);
-            return false;
+            CommonResponseHandle.Handle(commonResponse);
+            return true;
         }
 
         public static void HandleLootListResponse(PBBaseMessage msg)

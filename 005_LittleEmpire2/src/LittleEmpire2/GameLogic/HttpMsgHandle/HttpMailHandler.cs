@@ -1,6 +1,5 @@
 using com.zenmera.highlordserver.proto.rpc;
 using LittleEmpire2.GameLogic.Controller;
-using LittleEmpire2.GameLogic.UI;
 
 namespace LittleEmpire2.GameLogic.HttpMsgHandle
 {
@@ -18,15 +17,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
         public static void HandleMailOperationResponse(PBBaseMessage msg)
         {
             PBMailOperationMessage message = msg.mailOperation;
-            if (message.commonResponse.success)
+            if (Http_Login_Handle.Succeeded(message.commonResponse))
             {
                 CommonResponseHandle.Handle(message.commonResponse);
                 MailController.Instance.AddMails(message.response.mail);
-            }
-            else
-            {
-                Logger.Log("error code:" + message.commonResponse.error);
-                UICommon.ShowNetErrorCode(message.commonResponse.error, null);
             }
             if (OnMessageRecv != null)
             {
@@ -41,14 +35,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
         public static void HandleMailSendResponse(PBBaseMessage msg)
         {
             PBSendMailMessage message = msg.sendMail;
-            if (message.commonResponse.success)
+            if (Http_Login_Handle.Succeeded(message.commonResponse))
             {
                 CommonResponseHandle.Handle(message.commonResponse);
-            }
-            else
-            {
-                Logger.Log("error code:" + message.commonResponse.error);
-                UICommon.ShowNetErrorCode(message.commonResponse.error, null);
             }
         }
     }

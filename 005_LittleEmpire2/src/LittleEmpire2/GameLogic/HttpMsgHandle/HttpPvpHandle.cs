@@ -22,10 +22,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
         public static void HandleGetPVPTopRankResponse(PBBaseMessage msg)
         {
             PBGetPVPTopRankMessage message = msg.getPVPTopRank;
-            if (!message.commonResponse.success)
+            if (!Http_Login_Handle.Succeeded(message.commonResponse))
             {
-                Logger.Log("error code:" + message.commonResponse.error);
-                UICommon.ShowNetErrorCode(message.commonResponse.error, null);
                 return;
             }
             CommonResponseHandle.Handle(message.commonResponse);
@@ -41,10 +39,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
         public static void HandleFindPVPOpponentResponse(PBBaseMessage msg)
         {
             PBFindPVPOpponentMessage message = msg.findPVPOpponent;
-            if (!message.commonResponse.success)
+            if (!Http_Login_Handle.Succeeded(message.commonResponse))
             {
-                Logger.Log("error code:" + message.commonResponse.error);
-                UICommon.ShowNetErrorCode(message.commonResponse.error, null);
                 return;
             }
             CommonResponseHandle.Handle(message.commonResponse);

@@ -26,16 +26,17 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
         }
 
         /// <summary>
-        /// Shows the error code of a failed reply; true when the reply succeeded.
+        /// Shows the error code of a failed reply; true when the reply succeeded. The handlers
+        /// written with this one use it too.
         /// </summary>
-        private static bool Succeeded(PBCommonResponse commonResponse)
+        internal static bool Succeeded(PBCommonResponse commonResponse)
         {
             if (commonResponse.success)
             {
                 return true;
             }
             Logger.Log("error code:" + commonResponse.error);
-            UICommon.ShowNetErrorCode(commonResponse.error, commonResponse);
+            UICommon.ShowNetErrorCode(commonResponse.error, null);
             return false;
         }
 
