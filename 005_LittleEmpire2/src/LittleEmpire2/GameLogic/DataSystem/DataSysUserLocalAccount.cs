@@ -42,9 +42,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
         public protobuf::view.PBViewUserAccount m_curLastLoginAccount = null;
 
-        // The account typed or picked for the next server-list request, and the changes a
+        // The password typed or picked for the next server-list request, and the changes a
         // request waits on until its reply.
-        public string UserName;
         public string Password;
         public string oldChangedEmail;
         public string oldChangedPassword;

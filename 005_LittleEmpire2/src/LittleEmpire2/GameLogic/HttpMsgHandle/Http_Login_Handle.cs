@@ -79,7 +79,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             DataSysLocalAccount localAccount = LocalAccount;
             ChannelTokenHelper.ssoToken = response.ssoToken;
             localAccount.InitServerList(response.servers);
-            localAccount.UpdataLocalAccountsByUserServerList(response.userServers, response.account, localAccount.UserName, localAccount.Password);
+            localAccount.UpdataLocalAccountsByUserServerList(response.userServers, response.account, localAccount.m_curAccountLastUserNameString, localAccount.Password);
             localAccount.AddOrRefreshLocalAccount(response.account, localAccount.Password);
             localAccount.SetLastLoginedAccountID(response.account.id);
             localAccount.SetLastLoginServerID(response.lastServerIdInt);
@@ -87,7 +87,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (IsCreatingNewUser)
             {
                 IsCreatingNewUser = false;
-                localAccount.RefreshEmailAfterRegFinished(localAccount.UserName, localAccount.Password);
+                localAccount.RefreshEmailAfterRegFinished(localAccount.m_curAccountLastUserNameString, localAccount.Password);
             }
             localAccount.SaveLocalRecordData();
             if (App.CurGame.GameStateMgr.CurrentState is LoginState)
