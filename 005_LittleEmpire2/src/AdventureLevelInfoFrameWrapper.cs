@@ -138,7 +138,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
     private void RefreshSweepLabels()
     {
         if (mAdvSystem != null)
-            SweepLabel.text = string.Format(App.Multilanguage.GetMutiText("text_454"), mAdvSystem.GetLevelSweepCountLeft(mLevelConfig.levelId));
+            SweepLabel.text = string.Format(App.Multilanguage.GetMutiText("text_454"), mAdvSystem.GetLevelSweepCountLeft(mLevelConfig.Id));
     }
 
     /// <summary>
@@ -175,7 +175,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             for (mCurrentDifficulty = mLevelConfig.difficultyCount - 1; mCurrentDifficulty > 0; mCurrentDifficulty--)
             {
                 if (!anyDifficultiesSeledted &&
-                    mCurrentDifficulty <= mAdvSystem.GetLevelRank(mLevelConfig.levelId) &&
+                    mCurrentDifficulty <= mAdvSystem.GetLevelRank(mLevelConfig.Id) &&
                     (1 << mCurrentDifficulty & mDefaultDifficult) != 0)
                 {
                     // startsActive doubles as the selection state: OnSelectionChange later reads
@@ -200,7 +200,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         EXLabel.text = mLevelConfig.heroExp.ToString();
         ChapterTitleLabel.text = App.CurGame.ConfigManager.InstanceConfig.GetInstanceName(mLevelConfig.instanceId);
         // Shows attempts left over the limit. Example: limit 5 and 2 used gives "3/5".
-        ChallengeCountLabel.text = (mLevelConfig.challengeCountLimit - mAdvSystem.GetLevelCount(mLevelConfig.levelId)) + "/" + mLevelConfig.challengeCountLimit;
+        ChallengeCountLabel.text = (mLevelConfig.challengeCountLimit - mAdvSystem.GetLevelCount(mLevelConfig.Id)) + "/" + mLevelConfig.challengeCountLimit;
         StaminaLabel.text = mLevelConfig.cost.ToString();
         SweepItemLabel.text = GetSweepItemCount().ToString();
         
@@ -216,7 +216,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         RefreshSweepButtons();
 
         //update stars
-        int rank = mAdvSystem.GetLevelRank(mLevelConfig.levelId);
+        int rank = mAdvSystem.GetLevelRank(mLevelConfig.Id);
         // Rank counts cleared difficulties, so a star is lit for each index below it. Example:
         // rank 2 lights stars 0 and 1 and greys star 2.
         for (int i = 0; i < Mathf.Min(mLevelConfig.difficultyCount, StarSprites.Length); i++)
@@ -267,7 +267,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         bool validDifficulty = false;
         // Sweeping is only offered for difficulties below the rank, that is, already cleared ones.
         // It also needs the VIP level or at least one sweep item.
-        if (mCurrentDifficulty < mAdvSystem.GetLevelRank(mLevelConfig.levelId))
+        if (mCurrentDifficulty < mAdvSystem.GetLevelRank(mLevelConfig.Id))
         {
             validDifficulty = userSys.MainUser.vip.vipLevel >= App.CurGame.ConfigManager.PbConf.globalConf.displaySweepVipLevel || GetSweepItemCount() > 0;
         }
@@ -421,7 +421,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
     void OnInsufficientChallengeCount(int difficulty, bool autoChallengeAfterReset = true)
     {
-        int currResetCount = mAdvSystem.GetLevelResetCount(mLevelConfig.levelId);
+        int currResetCount = mAdvSystem.GetLevelResetCount(mLevelConfig.Id);
         if(currResetCount >= mLevelConfig.resetCountLimit)
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_519"));
         else
@@ -459,7 +459,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                 {
                     Logger.Log("Buying ResetItem w/ GID: " + resetItemGid);
                     // The level id is passed so the bought reset applies to this level.
-                    HttpItemSender.SendBuyItemRequset(resetItemGid, 0, 1, mLevelConfig.levelId);
+                    HttpItemSender.SendBuyItemRequset(resetItemGid, 0, 1, mLevelConfig.Id);
                     App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
                 }
             };
@@ -478,7 +478,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
             DialogEventHandler yesHandler = delegate {  };
             // The message is formatted with the challenge limit and the reset count already used.
-            UICommon.ShowCommonDlg(string.Format(App.Multilanguage.GetMutiText("text_466"), mLevelConfig.challengeCountLimit,mAdvSystem.GetLevelResetCount(mLevelConfig.levelId)),
+            UICommon.ShowCommonDlg(string.Format(App.Multilanguage.GetMutiText("text_466"), mLevelConfig.challengeCountLimit,mAdvSystem.GetLevelResetCount(mLevelConfig.Id)),
                 false, "icon_mojo", string.Empty,
                 singleMojoPrice.ToString(), string.Empty, App.Multilanguage.GetMutiText("text_452"),
                 App.Multilanguage.GetMutiText("text_98"), string.Empty,
@@ -520,7 +520,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.MainUser.vip.vipLevel);
         DataSysAdventure adventureSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure) as DataSysAdventure;
 
-        int sweepCountMax = adventureSys.GetLevelSweepCountLeft(mLevelConfig.levelId);
+        int sweepCountMax = adventureSys.GetLevelSweepCountLeft(mLevelConfig.Id);
         // A single sweep is capped by the remaining count. With 0 left, sweepCount is 0 and the
         // request falls through to the reset dialog below.
         int sweepCount = sweepOnce ? Mathf.Min(1, sweepCountMax) : sweepCountMax;
@@ -555,7 +555,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_656"),App.CurGame.ConfigManager.PbConf.globalConf.sweepOpenLevel + 1));
             return;
         }
-        int validRank = adventureSys.GetLevelRank(mLevelConfig.levelId);
+        int validRank = adventureSys.GetLevelRank(mLevelConfig.Id);
         // Example: 3 sweeps of a level costing 6 stamina need 18.
         int totalStanimaCost = sweepCount * mLevelConfig.cost;
 
@@ -578,7 +578,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             OnInsufficientChallengeCount(-1,false);
         else
         {
-            HttpInstanceMsgSender.SendSweepRequest(mLevelConfig.levelId, mCurrentDifficulty, sweepCount,
+            HttpInstanceMsgSender.SendSweepRequest(mLevelConfig.Id, mCurrentDifficulty, sweepCount,
                 delegate(PBInstanceSweepMessage returnMessage)
                 {
                     // A null reply means the sweep failed; no reward frame is opened and no other
@@ -656,7 +656,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             DataSysUser userSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             DataSysAdventure adventureSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure) as DataSysAdventure;
 
-            int validRank = adventureSys.GetLevelRank(mLevelConfig.levelId);
+            int validRank = adventureSys.GetLevelRank(mLevelConfig.Id);
             // Unlike sweeping, a battle is allowed at difficulty equal to the rank, which is the
             // next uncleared one. Only higher difficulties are refused, with a separate message
             // for difficulty 1.
@@ -671,7 +671,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             {
                 if (userSys.MainUser.stamina < mLevelConfig.cost)
                     OnInsufficientStanima();
-                else if (adventureSys.GetLevelCount(mLevelConfig.levelId) >= mLevelConfig.challengeCountLimit)
+                else if (adventureSys.GetLevelCount(mLevelConfig.Id) >= mLevelConfig.challengeCountLimit)
                     OnInsufficientChallengeCount(mCurrentDifficulty,true);
                 else
                 {
@@ -715,12 +715,12 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
     {
         // The static battle state must be set before the prepare request, because the battle reads
         // the rank and level from it.
-        Battle3DState.CurrentRank = mCurrentDifficulty;
-        Battle3DState.CurrentAdvInfo = mLevelConfig;
+        Battle3DState.difficulty = mCurrentDifficulty;
+        Battle3DState.instanceLevelConfig = mLevelConfig;
         // Set here rather than on the tap, so repeated taps during the tween each queue another
         // callback.
         IsEnterBattle = true;
-        HttpBattleSender.InstancePrepareRequest(mLevelConfig.levelId);
+        HttpBattleSender.InstancePrepareRequest(mLevelConfig.Id);
         App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME,true);
     }
 }

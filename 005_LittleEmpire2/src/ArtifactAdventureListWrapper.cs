@@ -119,7 +119,7 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
             }
             else
             {
-                LootListFrame.instance.HandleFragmentClick(m_PBArtifactFragmentConf.gid);
+                LootListFrame.m_Instance.HandleFragmentClick(m_PBArtifactFragmentConf.gid);
             }
         }
         else
@@ -138,12 +138,12 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
         PBStoreConf ItemConf = App.CurGame.ConfigManager.GetStoreItemConf(50000004, 0);
         DataSysShop sys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
         int cost = sys.CalSingleShopItemMojo(50000004);
-        if (!ShopFrame.instance.HasEnoughMojo(cost, null))
+        if (!ShopFrame.Instance.HasEnoughMojo(cost, null))
         {
-            ShopFrame.instance.DealInsufficientMojo();
+            ShopFrame.Instance.DealInsufficientMojo();
             return;
         }
-        if (ShopFrame.instance.GetMaxBuyNumber(50000004) <= 0)
+        if (ShopFrame.Instance.GetMaxBuyNumber(50000004) <= 0)
         {
             UICommon.ShowToast("can not buy more today!!!");
             return;

@@ -37,9 +37,9 @@ public class ArtifactFragmentInfoFrameWrapper : MonoBehaviour {
 	private void CommonDialogSure()
 	{
         
-		if (ArtifactFragmentInfoFrame.Instance.Fragmentpb==null)
+		if (ArtifactFragmentInfoFrame.ins.Fragmentpb==null)
 		{
-		    LootListFrame.Instance.HandleFragmentClick(_fragmentID);
+		    LootListFrame.m_Instance.HandleFragmentClick(_fragmentID);
 		}
         
 		App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.ARTIFACT_FRAGMENT_INFO_FRAME);
@@ -56,16 +56,16 @@ public class ArtifactFragmentInfoFrameWrapper : MonoBehaviour {
 	/// </summary>
 	public void RefreshUI()
 	{
-		if(ArtifactFragmentInfoFrame.Instance.Fragmentpb != null)
+		if(ArtifactFragmentInfoFrame.ins.Fragmentpb != null)
 		{
-			_fragmentID = ArtifactFragmentInfoFrame.Instance.Fragmentpb.gid;
-			Num.text = ArtifactFragmentInfoFrame.Instance.Fragmentpb.count.ToString();
+			_fragmentID = ArtifactFragmentInfoFrame.ins.Fragmentpb.gid;
+			Num.text = ArtifactFragmentInfoFrame.ins.Fragmentpb.count.ToString();
 			ConfirmButton.SetActive( false );
 			NumDescObject.SetActive( true );
 		}
 		else
 		{
-			_fragmentID = ArtifactFragmentInfoFrame.Instance.FragmentType;
+			_fragmentID = ArtifactFragmentInfoFrame.ins.FragmentType;
 			Num.text = string.Empty;
 			ConfirmButton.SetActive( true );
 			NumDescObject.SetActive( false );

@@ -347,7 +347,7 @@ public class ArtifactListItem : MonoBehaviour
                 LogicFrame.ArtifactMaterialInfoFrame.ShowFrame(artifact, true);
                 break;
             case (int)PBHeroArtifactType.ITEM:
-                ItemInteractionUIFrame.Instance.ShowItemInteractionUIFrame(artifact.gid, 0, true);
+                ItemInteractionUIFrame.m_Instance.ShowItemInteractionUIFrame(artifact.gid, 0, true);
                 break;
         }
     }

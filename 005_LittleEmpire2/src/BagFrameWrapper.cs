@@ -23,20 +23,20 @@ public class BagFrameWrapper : MonoBehaviour {
     /// </summary>
     private Int32 DefaultComparator(UIGameItem _first, UIGameItem _second) {
 
-        if ((_first.thisItemInfo.GetCanUseIndex() == _second.thisItemInfo.GetCanUseIndex())
-            && (_first.thisItemInfo.gid == _second.thisItemInfo.gid)
-            && _first.thisItemInfo.GetShowIndex() == _second.thisItemInfo.GetShowIndex())
+        if ((_first.PBItem.GetCanUseIndex() == _second.PBItem.GetCanUseIndex())
+            && (_first.PBItem.gid == _second.PBItem.gid)
+            && _first.PBItem.GetShowIndex() == _second.PBItem.GetShowIndex())
 
         {
             // Returns 0 only when all three keys match, which keeps the comparison consistent for
             // List.Sort.
             return 0;
-        }else if((_first.thisItemInfo.GetCanUseIndex() < _second.thisItemInfo.GetCanUseIndex())
-            || (_first.thisItemInfo.GetCanUseIndex() == _second.thisItemInfo.GetCanUseIndex()
-            && _first.thisItemInfo.gid < _second.thisItemInfo.gid)
-            || (_first.thisItemInfo.GetCanUseIndex() == _second.thisItemInfo.GetCanUseIndex()
-            && _first.thisItemInfo.gid == _second.thisItemInfo.gid
-            && _first.thisItemInfo.GetShowIndex() < _second.thisItemInfo.GetShowIndex()))
+        }else if((_first.PBItem.GetCanUseIndex() < _second.PBItem.GetCanUseIndex())
+            || (_first.PBItem.GetCanUseIndex() == _second.PBItem.GetCanUseIndex()
+            && _first.PBItem.gid < _second.PBItem.gid)
+            || (_first.PBItem.GetCanUseIndex() == _second.PBItem.GetCanUseIndex()
+            && _first.PBItem.gid == _second.PBItem.gid
+            && _first.PBItem.GetShowIndex() < _second.PBItem.GetShowIndex()))
         {
             return 1;
         }
@@ -110,7 +110,7 @@ public class BagFrameWrapper : MonoBehaviour {
         Radical.DestroyChildren(Grid.transform);
     }
     public void UseItem(UIGameItem _gameItem) {
-        BagFrame.BagUseItem(_gameItem.thisItemInfo);
+        BagFrame.BagUseItem(_gameItem.PBItem);
     }
     /// <summary>
     /// 关闭场景

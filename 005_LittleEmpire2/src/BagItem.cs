@@ -17,7 +17,7 @@ public class BagItem : GameItem {
     public override void RefreshItem(UIGameItem gItem)
 	{
 		base.RefreshItem(gItem);
-		PBItemConf conf = App.CurGame.ConfigManager.GetItemConf(gItem.gid);
+		PBItemConf conf = App.CurGame.ConfigManager.GetItemConf(gItem.itemGid);
 		label.text = App.Multilanguage.GetMutiText(conf.descId);
 		useButton.SetActive(conf.canUse);
 	}
@@ -30,6 +30,6 @@ public class BagItem : GameItem {
 	
 	public void ShowDesc()
 	{
-		UIUtils.OnIconClickShowTips(gameItem.gid, 0, true);
+		UIUtils.OnIconClickShowTips(gameItem.itemGid, 0, true);
 	}
 }

@@ -147,7 +147,7 @@ public class BattleHeroItem : MonoBehaviour
         }
         // Filling an empty slot and the locked-slot hint are only offered outside the crusade
         // page.
-        if(! HeroToBattleFrame.Instance.JustPageShow){
+        if(! HeroToBattleFrame.Inst.JustPageShow){
             if(Info.IsEmpty) {
                 ActiveHeroMsg msg = new ActiveHeroMsg("ActiveHeroMsg");
                 msg.heroIndex = Info.SlotIndex;

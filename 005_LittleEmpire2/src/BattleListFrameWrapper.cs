@@ -190,7 +190,7 @@ public class BattleListFrameWrapper : MonoBehaviour {
         {
             Score.text = _data.userInfo.pvpRank.score.ToString();
             No.text = (_data.userInfo.pvpRank.rank + 1).ToString();
-            BattleListFrame.Instance.selfUserId = _data.userId;
+            BattleListFrame.instance.selfUserId = _data.userId;
         }
     }
 

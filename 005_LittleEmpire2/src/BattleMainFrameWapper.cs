@@ -224,7 +224,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 			}
 		}
 		
-		if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
+		if (Battle3DState.battleType == Battle3DState.EBattleType.eCrusade)
 		{
 			DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			var pbc = user.MainUser.crusade;
@@ -247,20 +247,20 @@ public class BattleMainFrameWapper : MonoBehaviour
 		
 		RefreshPage(0);
 		
-		if (Battle3DState.civ != Battle3DState.EBattleType.eBattleReport)
+		if (Battle3DState.battleType != Battle3DState.EBattleType.eBattleReport)
 		{
-			if (Battle3DState.civ == Battle3DState.EBattleType.eInstance)
+			if (Battle3DState.battleType == Battle3DState.EBattleType.eInstance)
 			{
 				DataSysAdventure dsa = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
-				int cp = dsa.GetLevelRank(Battle3DState.instanceConf.mapId);
+				int cp = dsa.GetLevelRank(Battle3DState.instanceLevelConfig.mapId);
 				// On an instance, the delayed camera move to the player's army is skipped when the
 				// difficulty is below the map's rank or firstRank is 0. The same condition opens
 				// the main panel in PrepareBattle.
-				if (Battle3DState.curDifficulty < cp || Battle3DState.instanceConf.firstRank == 0)
+				if (Battle3DState.difficulty < cp || Battle3DState.instanceLevelConfig.firstRank == 0)
 					return;
 				Invoke("ViewMyArmy", 1f);
 			}
-			else if (Battle3DState.civ == Battle3DState.EBattleType.eExpand)
+			else if (Battle3DState.battleType == Battle3DState.EBattleType.eExpand)
 			{
 				Invoke("ViewMyArmy", 1f);
 			}
@@ -293,7 +293,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 		int startIdx = m_warriorPage*m_carryedWarroirPageSize;
 		int index = 0;
 		int i = m_carryedFriendHeroList.Count;
-		if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
+		if (Battle3DState.battleType == Battle3DState.EBattleType.eCrusade)
 		{
 			// Crusade friend heroes are placed only on page 0. They take the first slots, and
 			// index carries that offset into the loops below.
@@ -452,19 +452,19 @@ public class BattleMainFrameWapper : MonoBehaviour
 		// Stored levels are shown plus one, here and for every player opponent below.
 		SetLeftIconAndName(userIcon, dataUser.MainUser.userInfo.name, dataUser.MainUser.level + 1);
 		
-		switch (Battle3DState.civ)
+		switch (Battle3DState.battleType)
 		{
 			case Battle3DState.EBattleType.eArena:
 			{
-				string rightIcon = UIUtils.GetUserIcon(DataSysBattleList.battleReportDS.userSimple.icon);
-				SetRightIconAndName(rightIcon, DataSysBattleList.battleReportDS.userSimple.name, DataSysBattleList.battleReportDS.userSimple.level + 1);
+				string rightIcon = UIUtils.GetUserIcon(DataSysBattleList.PVP_DefMap.userSimple.icon);
+				SetRightIconAndName(rightIcon, DataSysBattleList.PVP_DefMap.userSimple.name, DataSysBattleList.PVP_DefMap.userSimple.level + 1);
 				break;
 			}
 				
 			case Battle3DState.EBattleType.eLoot:
 			{
-				string rightIcon = UIUtils.GetUserIcon(DataSysPlayBackData.battleReport.userSimple.icon);
-				SetRightIconAndName(rightIcon, DataSysPlayBackData.battleReport.userSimple.name, DataSysPlayBackData.battleReport.userSimple.level + 1);
+				string rightIcon = UIUtils.GetUserIcon(DataSysPlayBackData.enemyData.userSimple.icon);
+				SetRightIconAndName(rightIcon, DataSysPlayBackData.enemyData.userSimple.name, DataSysPlayBackData.enemyData.userSimple.level + 1);
 				break;
 			}
 				
@@ -485,22 +485,22 @@ public class BattleMainFrameWapper : MonoBehaviour
 				
 			case Battle3DState.EBattleType.eInstance:
 			{
-				SetRightIconAndName(Battle3DState.instanceConf.instanceImg, App.Multilanguage.GetMutiText(Battle3DState.instanceConf.instanceName), -1);
+				SetRightIconAndName(Battle3DState.instanceLevelConfig.instanceImg, App.Multilanguage.GetMutiText(Battle3DState.instanceLevelConfig.instanceName), -1);
 				break;
 			}
 			case Battle3DState.EBattleType.eRaidInstance:
 			{
-				SetRightIconAndName(Battle3DState.raidInstanceConf.buildingConf.buildingRes, App.Multilanguage.GetMutiText(Battle3DState.raidInstanceConf.buildingConf.buildingName), -1);
+				SetRightIconAndName(Battle3DState.eventInstanceLevelConfig.buildingConf.buildingRes, App.Multilanguage.GetMutiText(Battle3DState.eventInstanceLevelConfig.buildingConf.buildingName), -1);
 				break;
 			}
             case Battle3DState.EBattleType.eEliteInstance:
             {
-                SetRightIconAndName(Battle3DState.eliteInstanceConf.eliteInstanceRes, App.Multilanguage.GetMutiText(Battle3DState.eliteInstanceConf.eliteInstanceName), -1);
+                SetRightIconAndName(Battle3DState.eliteInstanceConfig.eliteInstanceRes, App.Multilanguage.GetMutiText(Battle3DState.eliteInstanceConfig.eliteInstanceName), -1);
                 break;
             }
             case Battle3DState.EBattleType.eCrusade:
             {
-                SetRightIconAndName(UIUtils.GetUserIcon(CrusadeConfirmFrame.m_opponent.icon), CrusadeConfirmFrame.m_opponent.nickname, CrusadeConfirmFrame.m_opponent.level + 1);
+                SetRightIconAndName(UIUtils.GetUserIcon(CrusadeConfirmFrame.selectedOpponent.icon), CrusadeConfirmFrame.selectedOpponent.nickname, CrusadeConfirmFrame.selectedOpponent.level + 1);
                 break;
             }
 			default:
@@ -516,7 +516,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 		RefreshUserInfo();
 		// Battle reports only refresh names and icons. The formation and deploy UI is left
 		// untouched.
-		if (Battle3DState.civ == Battle3DState.EBattleType.eBattleReport)
+		if (Battle3DState.battleType == Battle3DState.EBattleType.eBattleReport)
 		{
 			return;	
 		}
@@ -541,7 +541,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 		// The left wall label starts as full HP over full HP. It is replaced by live values once
 		// InitLeftWall supplies a wall object.
 		SetLeftWallHp(user.MainUser.wallHp);
-		switch (Battle3DState.civ)
+		switch (Battle3DState.battleType)
 		{
 			case Battle3DState.EBattleType.eEmbattle:
 			{
@@ -577,26 +577,26 @@ public class BattleMainFrameWapper : MonoBehaviour
 				MainPlane.SetActive(true);
                 Challenge.SetActive(true);
 				viewOther.SetActive(true);
-				if (Battle3DState.civ == Battle3DState.EBattleType.eInstance)
+				if (Battle3DState.battleType == Battle3DState.EBattleType.eInstance)
 				{
 					PBInstanceConf instanceConf = App.CurGame.ConfigManager.GetInstancePBConf(DataSysPlayBackData.instanceId);
 					SetRightWallHp(instanceConf.wallHp);
 					DataSysAdventure dsa = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
-					int cp = dsa.GetLevelRank(Battle3DState.instanceConf.mapId);
-					if (Battle3DState.curDifficulty < cp || Battle3DState.instanceConf.firstRank == 0)
+					int cp = dsa.GetLevelRank(Battle3DState.instanceLevelConfig.mapId);
+					if (Battle3DState.difficulty < cp || Battle3DState.instanceLevelConfig.firstRank == 0)
 					{
 						OpenMainPanel();
 					}
 				}
-				else if (Battle3DState.civ == Battle3DState.EBattleType.eRaidInstance)
+				else if (Battle3DState.battleType == Battle3DState.EBattleType.eRaidInstance)
 				{
-                    SetRightWallHp(Battle3DState.raidInstanceConf.wallFacHp);
+                    SetRightWallHp(Battle3DState.eventInstanceLevelConfig.wallFacHp);
 				}
-                else if (Battle3DState.civ == Battle3DState.EBattleType.eEliteInstance)
+                else if (Battle3DState.battleType == Battle3DState.EBattleType.eEliteInstance)
                 {
-                    SetRightWallHp(Battle3DState.eliteInstanceConf.wallHp);
+                    SetRightWallHp(Battle3DState.eliteInstanceConfig.wallHp);
                 }
-				else if (Battle3DState.civ == Battle3DState.EBattleType.eExpand)
+				else if (Battle3DState.battleType == Battle3DState.EBattleType.eExpand)
 				{
 					PBEnlargeInstanceConf enlargeInstanceConf = App.CurGame.ConfigManager.GetEnlargeInstanceConf(user.MainUser.cityLevel + 1, user.MainUser.enlargeProgress);
 					SetRightWallHp(enlargeInstanceConf.wallHp);
@@ -646,19 +646,19 @@ public class BattleMainFrameWapper : MonoBehaviour
     public void OnClickAutoSkill()
     {
         // Auto skill is refused on arena and loot, where StartBattle shows it with the lock icon.
-        if (Battle3DState.civ == Battle3DState.EBattleType.eArena || Battle3DState.civ == Battle3DState.EBattleType.eLoot)
+        if (Battle3DState.battleType == Battle3DState.EBattleType.eArena || Battle3DState.battleType == Battle3DState.EBattleType.eLoot)
         {
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_913"));
             return;
         }
 
-        if (Battle3DState.civ == Battle3DState.EBattleType.eInstance)
+        if (Battle3DState.battleType == Battle3DState.EBattleType.eInstance)
         {
             DataSysAdventure dsa = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
-            int cp = dsa.GetLevelRank(Battle3DState.instanceConf.mapId);
+            int cp = dsa.GetLevelRank(Battle3DState.instanceLevelConfig.mapId);
             // On an instance at or above the map's rank, auto skill needs either the configured
             // player level or a VIP level that allows it.
-            if (Battle3DState.curDifficulty >= cp)
+            if (Battle3DState.difficulty >= cp)
             {
                 DataSysUser dataUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
                 PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(dataUser.MainUser.vip.vipLevel);
@@ -704,7 +704,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 		
         EnemyHeadInfoObject.SetActive(true);
         UserHeadInfoObject.SetActive(true);
-		switch (Battle3DState.civ)
+		switch (Battle3DState.battleType)
 		{
 			case Battle3DState.EBattleType.eInstance:
 				// On an instance, auto skill appears only with at least one hero head and a player

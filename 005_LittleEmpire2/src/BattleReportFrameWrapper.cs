@@ -97,47 +97,47 @@ public class BattleReportFrameWrapper : MonoBehaviour
 	{
 		// For GrabLostReport and DefenceReport each side's army data stays on its own side, while
 		// every other report type swaps the left and right hero lists and rank changes.
-		if (m_ReportItem.type == MailType.GrabLostReport
-||		    m_ReportItem.type == MailType.DefenceReport)
+		if (m_ReportItem.MailType == MailType.GrabLostReport
+||		    m_ReportItem.MailType == MailType.DefenceReport)
 		{
-			RefreshHeroList(m_ReportItem.rightExtraArmyData, HeroesOnRight);
-			RefreshHeroList(m_ReportItem.leftExtraArmyData, HeroesOnLeft);
-			PowerRankLeft.text = ((int)m_ReportItem.leftPowerRankChange).ToString();
-			PowerRankRight.text = ((int)m_ReportItem.rightPowerRankChange).ToString();
+			RefreshHeroList(m_ReportItem.RightArmyDatas, HeroesOnRight);
+			RefreshHeroList(m_ReportItem.LeftArmyDatas, HeroesOnLeft);
+			PowerRankLeft.text = ((int)m_ReportItem.SelfPowerRank_).ToString();
+			PowerRankRight.text = ((int)m_ReportItem.OppoPowerRank_).ToString();
 		}
 		else
 		{
-			RefreshHeroList(m_ReportItem.rightExtraArmyData, HeroesOnLeft);
-			RefreshHeroList(m_ReportItem.leftExtraArmyData, HeroesOnRight);
-			PowerRankLeft.text = ((int)m_ReportItem.rightPowerRankChange).ToString();
-			PowerRankRight.text = ((int)m_ReportItem.leftPowerRankChange).ToString();
+			RefreshHeroList(m_ReportItem.RightArmyDatas, HeroesOnLeft);
+			RefreshHeroList(m_ReportItem.LeftArmyDatas, HeroesOnRight);
+			PowerRankLeft.text = ((int)m_ReportItem.OppoPowerRank_).ToString();
+			PowerRankRight.text = ((int)m_ReportItem.SelfPowerRank_).ToString();
 		}
 
 		// The score pair is hidden for both grab report types and shown for all others.
-		ScorePairObj.SetActive(m_ReportItem.type != MailType.GrabWinReport
-		                       && m_ReportItem.type != MailType.GrabLostReport);
+		ScorePairObj.SetActive(m_ReportItem.MailType != MailType.GrabWinReport
+		                       && m_ReportItem.MailType != MailType.GrabLostReport);
 
-		NameLeft.text = m_ReportItem.leftName;
-        NameRight.text = m_ReportItem.rightName;
+		NameLeft.text = m_ReportItem.SelfUserName_;
+        NameRight.text = m_ReportItem.OppoUserName_;
 
-		AvatarIconLeft.spriteName = GetAvatarSpriteName(m_ReportItem.leftIcon);
-		AvatarIconRight.spriteName = GetAvatarSpriteName(m_ReportItem.rightIcon);
+		AvatarIconLeft.spriteName = GetAvatarSpriteName(m_ReportItem.SelfIconID_);
+		AvatarIconRight.spriteName = GetAvatarSpriteName(m_ReportItem.OppoIconID_);
 
 		// Levels are stored zero-based and shown one-based, so a stored 0 is shown as level 1.
 		LevelLeft.text = App.Multilanguage.GetMutiText("extra_level")
-			+ (m_ReportItem.leftLevel + 1);
+			+ (m_ReportItem.SelfUserLevel_ + 1);
 		LevelRight.text = App.Multilanguage.GetMutiText("extra_level")
-			+ (m_ReportItem.rightLevel + 1);
+			+ (m_ReportItem.OppoUserLevel_ + 1);
 
 		XPLabel.text = TryGetRewardCount(GlobalType.PlayerXP).ToString();
         GoldLabel.text = TryGetRewardCount(GlobalType.Gold).ToString();
-        ScoreLabel.text = m_ReportItem.leftScoreChange + "(+" + TryGetRewardCount(GlobalType.ArenaScore) + ")";
+        ScoreLabel.text = m_ReportItem.ArenaScore_ + "(+" + TryGetRewardCount(GlobalType.ArenaScore) + ")";
 
-		MessageLabel.text = m_ReportItem.message;
+		MessageLabel.text = m_ReportItem.DisplayText;
 
 		// On a loss the two result icons trade parents, so each side shows the other icon; the
 		// local transform reset snaps each icon onto its new anchor.
-		if (m_ReportItem.win)
+		if (m_ReportItem.IsWin_)
 		{
 			ResultIconLeft.transform.parent = ResultLeftTrans;
 			ResultIconLeft.transform.ResetLocalTRS();
@@ -152,11 +152,11 @@ public class BattleReportFrameWrapper : MonoBehaviour
 			ResultIconRight.transform.ResetLocalTRS();
 		}
 
-        FavoriteIcon.alpha = m_ReportItem.favorite? 0.5f: 1f;
-        FavoriteIcon.GetComponent<UIButton>().isEnabled = !m_ReportItem.favorite;
+        FavoriteIcon.alpha = m_ReportItem.HasSaved? 0.5f: 1f;
+        FavoriteIcon.GetComponent<UIButton>().isEnabled = !m_ReportItem.HasSaved;
         // Both defaultColor and hover get the dimmed alpha, so the button keeps its faded look
         // while the pointer is over it.
-        FavoriteIcon.GetComponent<UIButton>().defaultColor = FavoriteIcon.GetComponent<UIButton>().hover = new Color(1, 1, 1, m_ReportItem.favorite ? 0.5f : 1);
+        FavoriteIcon.GetComponent<UIButton>().defaultColor = FavoriteIcon.GetComponent<UIButton>().hover = new Color(1, 1, 1, m_ReportItem.HasSaved ? 0.5f : 1);
 
         RefreshRevegeBtn();
     }
@@ -179,7 +179,7 @@ public class BattleReportFrameWrapper : MonoBehaviour
         int result = 0;
         // Find returns null when no reward of this type exists, so reading count then throws; the
         // report's rewards must hold XP, Gold and ArenaScore entries.
-        result = m_ReportItem.rewards.Find(r => r.type == (int)localType).count;
+        result = m_ReportItem.rewards_.Find(r => r.type == (int)localType).count;
         return result;
     }
 
@@ -190,7 +190,7 @@ public class BattleReportFrameWrapper : MonoBehaviour
 		var armyInfo = new ArmyInfo();
 		// The hero list is decoded with the report's versionId, so the army data must match that
 		// version.
-		armyInfo.Initiate(PlaybackElem.ToIntsInts(destData.ToArray()), m_ReportItem.versionId);
+		armyInfo.Initiate(PlaybackElem.ToIntsInts(destData.ToArray()), m_ReportItem.VersionId);
 		for (int i = 0; i < armyInfo.GetHeroCount(); i++)
 		{
 			var hero = armyInfo.GetHero(i);
@@ -232,12 +232,12 @@ public class BattleReportFrameWrapper : MonoBehaviour
                                       if (yesOrNo)
                                       {
                                           var mailIds = new List<long>();
-                                          mailIds.Add(m_ReportItem.mailId);
+                                          mailIds.Add(m_ReportItem.ID);
                                           var battleReportFrame = (BattleReportFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.BATTLE_REPORT_FRAME);
                                           // A favourited report, or any report while the frame's
                                           // removeFavorite flag is set, only loses its favourite
                                           // mark instead of being deleted.
-                                          if (m_ReportItem.favorite || battleReportFrame.removeFavorite)
+                                          if (m_ReportItem.HasSaved || battleReportFrame.removeFavorite)
                                           {
                                               HttpMailSender.SendSetFavoriteRequest(mailIds, false, delegate(PBBaseMessage msg)
                                               {
@@ -245,7 +245,7 @@ public class BattleReportFrameWrapper : MonoBehaviour
                                                   // stays open.
                                                   if (msg != null)
                                                   {
-                                                      Logger.Log("Mail #" + m_ReportItem.mailId + " unset favorite response callback invoked.");
+                                                      Logger.Log("Mail #" + m_ReportItem.ID + " unset favorite response callback invoked.");
                                                       MailController.Instance.TriggerChangeEvent();
                                                       App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_REPORT_FRAME, false);
                                                   }
@@ -258,7 +258,7 @@ public class BattleReportFrameWrapper : MonoBehaviour
                                               {
                                                   if (msg != null)
                                                   {
-                                                      Logger.Log("Mail #" + m_ReportItem.mailId + " removal response callback invoked.");
+                                                      Logger.Log("Mail #" + m_ReportItem.ID + " removal response callback invoked.");
                                                       MailController.Instance.TriggerChangeEvent();
                                                       App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_REPORT_FRAME, false);
                                                   }
@@ -275,16 +275,16 @@ public class BattleReportFrameWrapper : MonoBehaviour
     {
         // A favourited report is never sent a second request; the button is also disabled in
         // RefreshUI.
-        if (m_ReportItem.favorite)
+        if (m_ReportItem.HasSaved)
         {
             return;
         }
 
-        HttpMailSender.SendSetFavoriteRequest(new List<long> { m_ReportItem.mailId }, true, delegate(PBBaseMessage msg)
+        HttpMailSender.SendSetFavoriteRequest(new List<long> { m_ReportItem.ID }, true, delegate(PBBaseMessage msg)
             {
                 if (msg != null)
                 {
-                    Logger.Log("Mail #" + m_ReportItem.mailId + " set favorite response callback invoked.");
+                    Logger.Log("Mail #" + m_ReportItem.ID + " set favorite response callback invoked.");
                     UICommon.ShowToast(App.Multilanguage.GetMutiText("text_870"));
                     MailController.Instance.TriggerChangeEvent();
                     RefreshUI();
@@ -305,27 +305,27 @@ public class BattleReportFrameWrapper : MonoBehaviour
 		List<int> rightArmyData;
 		// Only GrabLostReport reads the right-hand army data; DefenceReport and all other types
 		// read the left data.
-		if (m_ReportItem.type == MailType.GrabLostReport)
+		if (m_ReportItem.MailType == MailType.GrabLostReport)
 		{
-			rightArmyData = m_ReportItem.rightExtraArmyData;
+			rightArmyData = m_ReportItem.RightArmyDatas;
 		}
 		else
 		{
-			rightArmyData = m_ReportItem.leftExtraArmyData;
+			rightArmyData = m_ReportItem.LeftArmyDatas;
 		}
 
-		DataSysBattleList.GetViewHeroListByArmyData(rightArmyData, m_ReportItem.versionId, m_ReportItem.userId,
+		DataSysBattleList.GetViewHeroListByArmyData(rightArmyData, m_ReportItem.VersionId, m_ReportItem.HeroNotInBattleDatas,
 													out heroInfos, out equips, out heroArtifacts);
 
 		// HeroToBattleFrame gets the right-hand level whichever army data was chosen above.
-		HeroToBattleFrame.sInstance.userLevel = m_ReportItem.rightLevel;
-		HeroToBattleFrame.sInstance.heroViews.Clear();
-		HeroToBattleFrame.sInstance.heroViews.AddRange(heroInfos);
-		HeroToBattleFrame.sInstance.equipViews.Clear();
-		HeroToBattleFrame.sInstance.equipViews.AddRange(equips);
-		HeroToBattleFrame.sInstance.heroArtifactViews.Clear();
-		HeroToBattleFrame.sInstance.heroArtifactViews.AddRange(heroArtifacts);
-		HeroToBattleFrame.sInstance.isViewMode = true;
+		HeroToBattleFrame.Inst.userLevel = m_ReportItem.OppoUserLevel_;
+		HeroToBattleFrame.Inst.heroViews.Clear();
+		HeroToBattleFrame.Inst.heroViews.AddRange(heroInfos);
+		HeroToBattleFrame.Inst.equipViews.Clear();
+		HeroToBattleFrame.Inst.equipViews.AddRange(equips);
+		HeroToBattleFrame.Inst.heroArtifactViews.Clear();
+		HeroToBattleFrame.Inst.heroArtifactViews.AddRange(heroArtifacts);
+		HeroToBattleFrame.Inst.isViewMode = true;
 
 		App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.HERO_TO_BATTLE_FRAME);
 	}
@@ -335,36 +335,36 @@ public class BattleReportFrameWrapper : MonoBehaviour
         var msgSum = new PBBattleSummaryMessage();
         // In both defence-side report types we are on the right of the replay, so the stored win
         // is flipped to give the left side's result.
-        if (m_ReportItem.type == MailType.DefenceReport
-            || m_ReportItem.type == MailType.GrabLostReport)
+        if (m_ReportItem.MailType == MailType.DefenceReport
+            || m_ReportItem.MailType == MailType.GrabLostReport)
         {
-            msgSum.leftWin = !m_ReportItem.win;
-            BattleResultFrame.weAreDefendTheBattle = true;
+            msgSum.leftWin = !m_ReportItem.IsWin_;
+            BattleResultFrame.m_Sharable = true;
         }
         else
         {
-            msgSum.leftWin = m_ReportItem.win;
-            BattleResultFrame.weAreDefendTheBattle = false;
+            msgSum.leftWin = m_ReportItem.IsWin_;
+            BattleResultFrame.m_Sharable = false;
         }
-        msgSum.leftWarriorDead.AddRange(SysUtil.StringToIntList(m_ReportItem.leftDeadWarriors));
-        msgSum.rightWarriorDead.AddRange(SysUtil.StringToIntList(m_ReportItem.rightDeadWarriors));
-        BattleResultFrame.summaryMsg = msgSum;
+        msgSum.leftWarriorDead.AddRange(SysUtil.StringToIntList(m_ReportItem.LeftWarriorDeadData));
+        msgSum.rightWarriorDead.AddRange(SysUtil.StringToIntList(m_ReportItem.RightWarriorDeadData));
+        BattleResultFrame.m_BattleSummary = msgSum;
 
         // Rewards are flattened into triples of type, count and cachedId, base rewards before
         // extra rewards.
-        BattleResultFrame.resultItems.Clear();
-        foreach (var reward in m_ReportItem.rewards)
+        BattleResultFrame.m_LeftWarriors.Clear();
+        foreach (var reward in m_ReportItem.rewards_)
         {
-            BattleResultFrame.resultItems.Add(reward.type);
-            BattleResultFrame.resultItems.Add(reward.count);
-            BattleResultFrame.resultItems.Add(reward.cachedId);
+            BattleResultFrame.m_LeftWarriors.Add(reward.type);
+            BattleResultFrame.m_LeftWarriors.Add(reward.count);
+            BattleResultFrame.m_LeftWarriors.Add(reward.level);
         }
 
-        foreach (var reward in m_ReportItem.extraRewards)
+        foreach (var reward in m_ReportItem.BattleRewards)
         {
-            BattleResultFrame.resultItems.Add(reward.type);
-            BattleResultFrame.resultItems.Add(reward.count);
-            BattleResultFrame.resultItems.Add(reward.cachedId);
+            BattleResultFrame.m_LeftWarriors.Add(reward.type);
+            BattleResultFrame.m_LeftWarriors.Add(reward.count);
+            BattleResultFrame.m_LeftWarriors.Add(reward.cachedId);
         }
 
         // The grabbed equipment and hero XP lists are cleared so a replay shows no results left
@@ -373,25 +373,25 @@ public class BattleReportFrameWrapper : MonoBehaviour
         BattleResultFrame.resultHeroXPs.Clear();
 
         PlaybackData data = new PlaybackData();
-        data.configVersionId = m_ReportItem.configVersionId;
-        data.leftArmyData.AddRange(SysUtil.StringToIntList(m_ReportItem.leftArmyData));
-        data.manipulationsData.AddRange(SysUtil.StringToIntList(m_ReportItem.logicManipulations));
-        data.mode = m_ReportItem.mode;
-        data.randomSeed = m_ReportItem.randomSeed;
-        data.rightArmyData.AddRange(SysUtil.StringToIntList(m_ReportItem.rightArmyData));
-        data.versionId = m_ReportItem.versionId;
+        data.configVersionId = m_ReportItem.ConfigVersionId;
+        data.leftArmyData.AddRange(SysUtil.StringToIntList(m_ReportItem.LeftArmyData));
+        data.manipulationsData.AddRange(SysUtil.StringToIntList(m_ReportItem.ManipulationsData));
+        data.mode = m_ReportItem.Mode;
+        data.randomSeed = m_ReportItem.RandomSeed;
+        data.rightArmyData.AddRange(SysUtil.StringToIntList(m_ReportItem.RightArmyData));
+        data.versionId = m_ReportItem.VersionId;
 
         // Playback data and battle frame fields are static and must all be set before the play
         // message is sent.
-        DataSysPlayBackData.playBackData = data;
-        BattleResultFrame.bFromPlayBack = true;
+        DataSysPlayBackData.battleReportFightData = data;
+        BattleResultFrame.m_Private = true;
 
-        BattleMainFrame.leftName = m_ReportItem.leftName;
-        BattleMainFrame.leftIcon = m_ReportItem.leftIcon;
-        BattleMainFrame.leftUserLevel = m_ReportItem.leftLevel;
-        BattleMainFrame.rightName = m_ReportItem.rightName;
-        BattleMainFrame.rightIcon = m_ReportItem.rightIcon;
-        BattleMainFrame.rightUserLevel = m_ReportItem.rightLevel;
+        BattleMainFrame.leftName = m_ReportItem.SelfUserName_;
+        BattleMainFrame.leftIcon = m_ReportItem.SelfIconID_;
+        BattleMainFrame.leftUserLevel = m_ReportItem.SelfUserLevel_;
+        BattleMainFrame.rightName = m_ReportItem.OppoUserName_;
+        BattleMainFrame.rightIcon = m_ReportItem.OppoIconID_;
+        BattleMainFrame.rightUserLevel = m_ReportItem.OppoUserLevel_;
 
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUIMsg("BattleResultPlayPlayBack"));
         App.CurGame.GUIFrameMgr.PushStoreFrame();
@@ -429,11 +429,11 @@ public class BattleReportFrameWrapper : MonoBehaviour
                     int price2 = _sysShop.CalSingleShopItemMojo(50000004);
                     if (_sysUser.MainUser.mojo <= price2)
                     {
-                        ShopFrame.sInstance.DealInsufficientMojo();
+                        ShopFrame.Instance.DealInsufficientMojo();
                         return;
                     }
 
-                    if (0 >= ShopFrame.sInstance.GetMaxBuyNumber(50000004))
+                    if (0 >= ShopFrame.Instance.GetMaxBuyNumber(50000004))
                     {
                         UICommon.ShowToast("can not buy more today!!!");
                         return;
@@ -464,25 +464,25 @@ public class BattleReportFrameWrapper : MonoBehaviour
 
         PBViewPVPOpponent viewInfo = new PBViewPVPOpponent();
         PBViewUserSimple simpleInfo = new PBViewUserSimple();
-        simpleInfo.id = m_ReportItem.rightUserId;
-        simpleInfo.level = m_ReportItem.rightLevel;
-        simpleInfo.icon = m_ReportItem.rightIcon;
-        simpleInfo.name = m_ReportItem.rightName;
+        simpleInfo.id = m_ReportItem.OppoUserID_;
+        simpleInfo.level = m_ReportItem.OppoUserLevel_;
+        simpleInfo.icon = m_ReportItem.OppoIconID_;
+        simpleInfo.name = m_ReportItem.OppoUserName_;
         viewInfo.userSimple = simpleInfo;
         // The mail id is stored in the battle type field before entering the battle.
-        Battle3DState.eBattleType = m_ReportItem.mailId;
+        Battle3DState.battleInstanceSpecicalEffect = m_ReportItem.ID;
         // Only DefenceReport and GrabLostReport start a battle; other types do nothing once the
         // energy check passes.
-        if (m_ReportItem.type == MailType.DefenceReport)
+        if (m_ReportItem.MailType == MailType.DefenceReport)
         {
-            DataSysBattleList.beatArenaOpponent = viewInfo;
+            DataSysBattleList.PVP_DefMap = viewInfo;
             Battle3DState.EnterBattle(Battle3DState.EBattleType.eArena, false, false);
         }
-        else if (m_ReportItem.type == MailType.GrabLostReport)
+        else if (m_ReportItem.MailType == MailType.GrabLostReport)
         {
-            DataSysPlayBackData.normalLootOpponent = viewInfo;
+            DataSysPlayBackData.enemyData = viewInfo;
             // A loot revenge costs the energy amount stored in the report.
-            DataSysPlayBackData.energyCost = m_ReportItem.nomalLootCost;
+            DataSysPlayBackData.enemyIndex = m_ReportItem.GrabItemID_;
             Battle3DState.EnterBattle(Battle3DState.EBattleType.eLoot, false, false);
         }
     }

@@ -220,21 +220,21 @@ public class BattleResultFrameWrapper : MonoBehaviour {
 
         // Opponent name and icon come from a different data source per battle type. Any other type
         // leaves the right name and icon and both power labels unchanged.
-        switch (Battle3DState.civ)
+        switch (Battle3DState.battleType)
         {
             case Battle3DState.EBattleType.eArena:
-                PBViewPVPOpponent opponent = DataSysBattleList.PVPOpponent;
-                InitiateUI(opponent.userSimple.name, opponent.userSimple.icon, DataSysPlayBackData.GetResultPlayback(Battle3DState.civ));
+                PBViewPVPOpponent opponent = DataSysBattleList.PVP_DefMap;
+                InitiateUI(opponent.userSimple.name, opponent.userSimple.icon, DataSysPlayBackData.GetResultPlayback(Battle3DState.battleType));
                 break;
 
             case Battle3DState.EBattleType.eLoot:
-                PBViewPVPOpponent opponentLoot = DataSysPlayBackData.LootOpponent;
-                InitiateUI(opponentLoot.userSimple.name, opponentLoot.userSimple.icon, DataSysPlayBackData.GetResultPlayback(Battle3DState.civ));
+                PBViewPVPOpponent opponentLoot = DataSysPlayBackData.enemyData;
+                InitiateUI(opponentLoot.userSimple.name, opponentLoot.userSimple.icon, DataSysPlayBackData.GetResultPlayback(Battle3DState.battleType));
                 break;
 
             case Battle3DState.EBattleType.eCrusade:
-                PBViewCrusade.PBOpponent crusadeOpponent = CrusadeConfirmFrame.Opponent;
-                InitiateUI(crusadeOpponent.nickname, crusadeOpponent.icon, DataSysPlayBackData.GetResultPlayback(Battle3DState.civ));
+                PBViewCrusade.PBOpponent crusadeOpponent = CrusadeConfirmFrame.selectedOpponent;
+                InitiateUI(crusadeOpponent.nickname, crusadeOpponent.icon, DataSysPlayBackData.GetResultPlayback(Battle3DState.battleType));
                 break;
 
             default:
@@ -334,12 +334,12 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         }
         else
         {
-            NoBattleLostHint.SetActive(BattleResultFrame.resultData.leftWarriorDead.Count == 0);
+            NoBattleLostHint.SetActive(BattleResultFrame.m_BattleSummary.leftWarriorDead.Count == 0);
             NoBattleLostHint.GetComponent<UILabel>().text = App.Multilanguage.GetMutiText("text_708");
         }
 
         // An empty battleResult means no reward lines, so the no-reward hint is shown.
-        NoBattleRewardHint.SetActive(BattleResultFrame.battleResult.Count == 0);
+        NoBattleRewardHint.SetActive(BattleResultFrame.m_LeftWarriors.Count == 0);
 
         if (isWin)
         {
@@ -353,7 +353,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             App.Sound.Play(AudioResources.lose, false, false, 1);
         }
 
-        switch (Battle3DState.civ)
+        switch (Battle3DState.battleType)
         {
             case Battle3DState.EBattleType.eArena:
                 ShowPVP(isWin);
@@ -385,9 +385,9 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                     bool hasShard = false;
                     // battleResult is read in triples, and the item id is the first value of each
                     // triple. For example, [id, a, b, id2, c, d] is checked at indexes 0 and 3.
-                    for (int i = 0; i < BattleResultFrame.battleResult.Count; i += 3)
+                    for (int i = 0; i < BattleResultFrame.m_LeftWarriors.Count; i += 3)
                     {
-                        int itemId = BattleResultFrame.battleResult[i];
+                        int itemId = BattleResultFrame.m_LeftWarriors[i];
                         if (DataSysUser.IsArtifactFragment(itemId))
                         {
                             hasShard = true;
@@ -440,18 +440,18 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                 InvokingQueue.Enqueue("ShowRewardObjects");
 
                 DataSysAdventure dsAdventure = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
-                InstanceLevelConfig nextLevel = App.CurGame.ConfigManager.InstanceConfig.GetNextLevelConfig(Battle3DState.instanceLevel);
+                InstanceLevelConfig nextLevel = App.CurGame.ConfigManager.InstanceConfig.GetNextLevelConfig(Battle3DState.instanceLevelConfig);
                 // Fight again is always offered for instances, even after a loss.
                 FightAgainButton.SetActive(true);
                 // levelRank is computed but never read below.
-                int levelRank = nextLevel != null ? dsAdventure.GetLevelRank(nextLevel.levelId) : 0;
+                int levelRank = nextLevel != null ? dsAdventure.GetLevelRank(nextLevel.Id) : 0;
                 DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-                bool canLevelUserUp = nextLevel != null && user.MainUser.level < nextLevel.userLevel;
+                bool canLevelUserUp = nextLevel != null && user.MainUser.level < nextLevel.FbLimit;
                 // Fight next is shown only when a next level exists, the user meets its level
                 // requirement, and the level is unlocked.
                 if (nextLevel != null
                         && (!canLevelUserUp)
-                        && !dsAdventure.IsLevelLocked(nextLevel.levelId)) //isLocked
+                        && !dsAdventure.IsLevelLocked(nextLevel.Id)) //isLocked
                 {
                     FightNextButton.SetActive(true);
                     FightNextButton.transform.localPosition = fightNextInitPosition + Vector3.right * offsetButtonDistance;
@@ -574,7 +574,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         {
             // A loss in a battle report does not show the fail panel. The lose text still scales
             // in.
-            if (Battle3DState.civ != Battle3DState.EBattleType.eBattleReport)
+            if (Battle3DState.battleType != Battle3DState.EBattleType.eBattleReport)
             {
                 FailObject.SetActive(true);
             }
@@ -634,7 +634,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
     {
         StarRoot.SetActive(true);
 
-        int newGetStars = Battle3DState.instanceLevel.Rank;
+        int newGetStars = Battle3DState.instanceLevelConfig.Rank;
         int index = 0;
         switch (newGetStars)
         {
@@ -671,7 +671,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
     /// </summary>
     private void InitStars()
     {
-        int newGetStars = Battle3DState.instanceLevel.Rank;
+        int newGetStars = Battle3DState.instanceLevelConfig.Rank;
         int index = 0;
         if (newGetStars == 2)
         {
@@ -803,9 +803,9 @@ public class BattleResultFrameWrapper : MonoBehaviour {
 
         // At most five heroes are shown. Ids for which GetHero returns null leave their slot
         // hidden.
-        for (int i = 0; i < BattleResultFrame.heroGids.Count && i < 5; ++i)
+        for (int i = 0; i < BattleResultFrame.m_ShareInstances.Count && i < 5; ++i)
         {
-            PBViewHero hero = dsWarrior.GetHero(BattleResultFrame.heroGids[i]);
+            PBViewHero hero = dsWarrior.GetHero(BattleResultFrame.m_ShareInstances[i]);
             PBWarriorConf warriorConf = hero != null ? App.CurGame.ConfigManager.GetWarriorConf(hero.gid) : null;
 
             if (hero != null)
@@ -814,7 +814,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                 HeroPic[i].GetComponent<UISprite>().spriteName = warriorConf.icon;
 
                 //if level up, play effect
-                if (BattleResultFrame.levelUpIndex.Contains(hero.id))
+                if (BattleResultFrame.m_battleWidth.Contains(hero.id))
                 {
                     HeroLevelSprite[i].transform.localPosition = Vector3.down * 48;
                     TweenPosition tg = HeroLevelSprite[i].AddComponent<TweenPosition>();
@@ -879,22 +879,22 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                     HeroExpFullLabel[i].SetActive(true);
                     HeroExpTitle[i].SetActive(false);
                 }
-                else if (Battle3DState.civ == Battle3DState.EBattleType.eInstance)
+                else if (Battle3DState.battleType == Battle3DState.EBattleType.eInstance)
                 {
-                    newHeroXp = Battle3DState.instanceLevel.XPs[Battle3DState.difficulty];
+                    newHeroXp = Battle3DState.instanceLevelConfig.XPs[Battle3DState.difficulty];
                     heroExpLabel.text = newHeroXp.ToString();
                 }
-                else if (Battle3DState.civ == Battle3DState.EBattleType.eRaidInstance)
+                else if (Battle3DState.battleType == Battle3DState.EBattleType.eRaidInstance)
                 {
-                    newHeroXp = Battle3DState.eventLevelConfig.heroExp;
+                    newHeroXp = Battle3DState.eventInstanceLevelConfig.heroExp;
                     heroExpLabel.text = newHeroXp.ToString();
                 }
-                else if (Battle3DState.civ == Battle3DState.EBattleType.eEliteInstance)
+                else if (Battle3DState.battleType == Battle3DState.EBattleType.eEliteInstance)
                 {
-                    newHeroXp = Battle3DState.eliteLevelConfig.heroExp;
+                    newHeroXp = Battle3DState.eliteInstanceConfig.heroExp;
                     heroExpLabel.text = newHeroXp.ToString();
                 }
-                else if (Battle3DState.civ == Battle3DState.EBattleType.eExpand)
+                else if (Battle3DState.battleType == Battle3DState.EBattleType.eExpand)
                 {
                     // The expand battle's experience is looked up for the next city level first.
                     // If that config is missing, the current city level is used.
@@ -910,17 +910,17 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                     }
                     heroExpLabel.text = newHeroXp.ToString();
                 }
-                else if (Battle3DState.civ == Battle3DState.EBattleType.eArena)
+                else if (Battle3DState.battleType == Battle3DState.EBattleType.eArena)
                 {
                     newHeroXp = App.CurGame.ConfigManager.PbConf.globalConf.arenaPVPHeroXp;
                     heroExpLabel.text = newHeroXp.ToString();
                 }
-                else if (Battle3DState.civ == Battle3DState.EBattleType.eLoot)
+                else if (Battle3DState.battleType == Battle3DState.EBattleType.eLoot)
                 {
                     newHeroXp = App.CurGame.ConfigManager.PbConf.globalConf.arenaPVPHeroXp;
                     heroExpLabel.text = newHeroXp.ToString();
                 }
-                else if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
+                else if (Battle3DState.battleType == Battle3DState.EBattleType.eCrusade)
                 {
                     newHeroXp = 0;
                     heroExpLabel.text = string.Empty;
@@ -960,7 +960,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             }
         }
 
-        BattleResultFrame.levelUpIndex.Clear();
+        BattleResultFrame.m_battleWidth.Clear();
     }
 
     private void PlayExpSound()
@@ -976,38 +976,38 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         List<PBViewEquip> pbViewEquips = new List<PBViewEquip>();
         List<PBViewHeroArtifact> pbViewHeroArtifacts = new List<PBViewHeroArtifact>();
 
-        PlaybackData replay = DataSysPlayBackData.GetResultPlayback(Battle3DState.civ);
-        switch (Battle3DState.civ)
+        PlaybackData replay = DataSysPlayBackData.GetResultPlayback(Battle3DState.battleType);
+        switch (Battle3DState.battleType)
         {
             case Battle3DState.EBattleType.eArena:
                 DataSysBattleList.GetViewHeroListByArmyData(replay.rightArmyData, replay.versionId, DataSysPlayBackData.PVPBackDatas, out pbViewHeroes, out pbViewEquips, out pbViewHeroArtifacts);
-                HeroToBattleFrame.Instance.BattleLevel = DataSysBattleList.PVPOpponent.userSimple.level;
+                HeroToBattleFrame.Inst.BattleLevel = DataSysBattleList.PVP_DefMap.userSimple.level;
                 break;
 
             case Battle3DState.EBattleType.eLoot:
                 DataSysBattleList.GetViewHeroListByArmyData(replay.rightArmyData, replay.versionId, DataSysPlayBackData.LootBackDatas, out pbViewHeroes, out pbViewEquips, out pbViewHeroArtifacts);
-                HeroToBattleFrame.Instance.BattleLevel = DataSysPlayBackData.LootOpponent.userSimple.level;
+                HeroToBattleFrame.Inst.BattleLevel = DataSysPlayBackData.enemyData.userSimple.level;
                 break;
 
             case Battle3DState.EBattleType.eCrusade:
                 DataSysBattleList.GetViewHeroListByArmyData(replay.rightArmyData, replay.versionId, new List<int>(), out pbViewHeroes, out pbViewEquips, out pbViewHeroArtifacts);
-                HeroToBattleFrame.Instance.BattleLevel = CrusadeConfirmFrame.Opponent.level;
+                HeroToBattleFrame.Inst.BattleLevel = CrusadeConfirmFrame.selectedOpponent.level;
                 break;
 
             default:
-                HeroToBattleFrame.Instance.BattleLevel = 60;
+                HeroToBattleFrame.Inst.BattleLevel = 60;
                 return;
         }
 
         // The shared lists are replaced, not appended to, so an earlier viewing leaves no heroes
         // behind.
-        HeroToBattleFrame.Instance.allEnemies.Clear();
-        HeroToBattleFrame.Instance.allEnemies.AddRange(pbViewHeroes);
-        HeroToBattleFrame.Instance.allEquips.Clear();
-        HeroToBattleFrame.Instance.allEquips.AddRange(pbViewEquips);
-        HeroToBattleFrame.Instance.allHeroArtifacts.Clear();
-        HeroToBattleFrame.Instance.allHeroArtifacts.AddRange(pbViewHeroArtifacts);
-        HeroToBattleFrame.Instance.OnlyViewHero = true;
+        HeroToBattleFrame.Inst.allEnemies.Clear();
+        HeroToBattleFrame.Inst.allEnemies.AddRange(pbViewHeroes);
+        HeroToBattleFrame.Inst.allEquips.Clear();
+        HeroToBattleFrame.Inst.allEquips.AddRange(pbViewEquips);
+        HeroToBattleFrame.Inst.allHeroArtifacts.Clear();
+        HeroToBattleFrame.Inst.allHeroArtifacts.AddRange(pbViewHeroArtifacts);
+        HeroToBattleFrame.Inst.OnlyViewHero = true;
         App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.HERO_TO_BATTLE_FRAME);
     }
 
@@ -1017,7 +1017,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
 
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
         //if click bag, clear crusade fragment
-        if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
+        if (Battle3DState.battleType == Battle3DState.EBattleType.eCrusade)
         {
             App.CurGame.GUIFrameMgr.results.Clear();
             App.CurGame.GUIFrameMgr.results.Add((int)GUIFrameID.CRUSADE_FRAME);
@@ -1041,7 +1041,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
 
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
         //if click artifact, clear crusade fragment
-        if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
+        if (Battle3DState.battleType == Battle3DState.EBattleType.eCrusade)
         {
             App.CurGame.GUIFrameMgr.results.Clear();
             App.CurGame.GUIFrameMgr.results.Add((int)GUIFrameID.CRUSADE_FRAME);
@@ -1054,15 +1054,15 @@ public class BattleResultFrameWrapper : MonoBehaviour {
     /// </summary>
     public void OpenHeroEvolve()
     {
-        if (BattleResultFrame.heroGids.Count > 0)
+        if (BattleResultFrame.m_ShareInstances.Count > 0)
         {
             BuildingState.UIFrameIDToOpenAfterBuildingFrame = (int)GUIFrameID.HERO_INFORMATION_FRAME;
             BuildingState.LastEnterFromHeroGuideType = 0;
 
             DataSysWarrior dsWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
-            long heroId = BattleResultFrame.heroGids[0];
+            long heroId = BattleResultFrame.m_ShareInstances[0];
             // heroGids[0] is the fallback when no hero qualifies.
-            foreach (long gid in BattleResultFrame.heroGids)
+            foreach (long gid in BattleResultFrame.m_ShareInstances)
             {
                 if (GameLogicUtil.IsHeroCanEvolve(gid))
                 {
@@ -1079,16 +1079,16 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         }
         else//pvp and crusade battle
         {
-            HeroToBattleFrame.Instance.OnlyViewHero = false;
+            HeroToBattleFrame.Inst.OnlyViewHero = false;
             HeroToBattleFrame.AllArtifactTeam = null;
-            HeroToBattleFrame.Instance.BackCameraType = -1;
+            HeroToBattleFrame.Inst.BackCameraType = -1;
             BuildingState.UIFrameIDToOpenAfterBuildingFrame = (int)GUIFrameID.HERO_TO_BATTLE_FRAME;
             BuildingState.LastEnterFromHeroGuideType = 0;
         }
 
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
         //if click hero, clear crusade fragment
-        if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
+        if (Battle3DState.battleType == Battle3DState.EBattleType.eCrusade)
         {
             App.CurGame.GUIFrameMgr.results.Clear();
             App.CurGame.GUIFrameMgr.results.Add((int)GUIFrameID.CRUSADE_FRAME);
@@ -1097,14 +1097,14 @@ public class BattleResultFrameWrapper : MonoBehaviour {
 
     public void OpenHeroSkill()
     {
-        if (BattleResultFrame.heroGids.Count > 0)
+        if (BattleResultFrame.m_ShareInstances.Count > 0)
         {
             BuildingState.UIFrameIDToOpenAfterBuildingFrame = (int)GUIFrameID.HERO_INFORMATION_FRAME;
             BuildingState.LastEnterFromHeroGuideType = 1;
 
             DataSysWarrior dsWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
-            long heroId = BattleResultFrame.heroGids[0];
-            foreach (long gid in BattleResultFrame.heroGids)
+            long heroId = BattleResultFrame.m_ShareInstances[0];
+            foreach (long gid in BattleResultFrame.m_ShareInstances)
             {
                 if (GameLogicUtil.IsHeroHaveSkillCanLevelUp(gid))
                 {
@@ -1120,16 +1120,16 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         }
         else//pvp and crusade battle
         {
-            HeroToBattleFrame.Instance.OnlyViewHero = false;
+            HeroToBattleFrame.Inst.OnlyViewHero = false;
             HeroToBattleFrame.AllArtifactTeam = null;
-            HeroToBattleFrame.Instance.BackCameraType = -1;
+            HeroToBattleFrame.Inst.BackCameraType = -1;
             BuildingState.UIFrameIDToOpenAfterBuildingFrame = (int)GUIFrameID.HERO_TO_BATTLE_FRAME;
             BuildingState.LastEnterFromHeroGuideType = 0;
         }
 
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUIMsg("CloseBattleResultMsg"));
         //if click hero, clear crusade fragment
-        if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
+        if (Battle3DState.battleType == Battle3DState.EBattleType.eCrusade)
         {
             App.CurGame.GUIFrameMgr.results.Clear();
             App.CurGame.GUIFrameMgr.results.Add((int)GUIFrameID.CRUSADE_FRAME);
@@ -1138,22 +1138,22 @@ public class BattleResultFrameWrapper : MonoBehaviour {
 
     public void FightNextLevel()
     {
-        if (Battle3DState.civ == Battle3DState.EBattleType.eInstance)
+        if (Battle3DState.battleType == Battle3DState.EBattleType.eInstance)
         {
             DataSysUser dsUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             DataSysAdventure dsAdventure = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
-            InstanceLevelConfig nextLevel = App.CurGame.ConfigManager.InstanceConfig.GetNextLevelConfig(Battle3DState.instanceLevel);
+            InstanceLevelConfig nextLevel = App.CurGame.ConfigManager.InstanceConfig.GetNextLevelConfig(Battle3DState.instanceLevelConfig);
             // These are the same count and stamina checks as fight again, applied to the next
             // level. nextLevel is not null-checked here, which relies on the button being shown
             // only when a next level exists.
-            int count = dsAdventure.GetLevelCount(nextLevel.levelId);
-            if (count >= nextLevel.Count)
+            int count = dsAdventure.GetLevelCount(nextLevel.Id);
+            if (count >= nextLevel.PlayCount)
             {
                 OnInsufficientChallengeCount(Battle3DState.difficulty, nextLevel);
                 return;
             }
 
-            if (dsUser.MainUser.stamina < nextLevel.Sta)
+            if (dsUser.MainUser.stamina < nextLevel.ActionPoint)
             {
                 OnInsufficientStanima();
                 return;
@@ -1165,7 +1165,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
 
     public void FightAgain()
     {
-        if (Battle3DState.civ == Battle3DState.EBattleType.eLoot)
+        if (Battle3DState.battleType == Battle3DState.EBattleType.eLoot)
         {
             DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             // Loot retries need more than 1 power. At 1 or below, a dialog offers to buy or use
@@ -1187,18 +1187,18 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             ((Battle3DState)App.CurGame.GameStateMgr.CurrentState).PrepareRestartBattle();
             App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_RESULT_FRAME, false);
         }
-        else if (Battle3DState.civ == Battle3DState.EBattleType.eInstance)
+        else if (Battle3DState.battleType == Battle3DState.EBattleType.eInstance)
         {
             DataSysUser dsUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             DataSysAdventure dsAdventure = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
-            int count = dsAdventure.GetLevelCount(Battle3DState.instanceLevel.levelId);
-            if (count >= Battle3DState.instanceLevel.Count)
+            int count = dsAdventure.GetLevelCount(Battle3DState.instanceLevelConfig.levelId);
+            if (count >= Battle3DState.instanceLevelConfig.Count)
             {
-                OnInsufficientChallengeCount(Battle3DState.difficulty, Battle3DState.instanceLevel);
+                OnInsufficientChallengeCount(Battle3DState.difficulty, Battle3DState.instanceLevelConfig);
                 return;
             }
 
-            if (dsUser.MainUser.stamina < Battle3DState.instanceLevel.Sta)
+            if (dsUser.MainUser.stamina < Battle3DState.instanceLevelConfig.Sta)
             {
                 OnInsufficientStanima();
                 return;
@@ -1207,7 +1207,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             ((Battle3DState)App.CurGame.GameStateMgr.CurrentState).PrepareRestartBattle();
             App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_RESULT_FRAME, false);
         }
-        else if (Battle3DState.civ == Battle3DState.EBattleType.eRaidInstance)
+        else if (Battle3DState.battleType == Battle3DState.EBattleType.eRaidInstance)
         {
             DataSysUser dsUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             DataSysEventAdventure eventAdvanture = (DataSysEventAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.EventAdventure);
@@ -1216,11 +1216,11 @@ public class BattleResultFrameWrapper : MonoBehaviour {
 
             // Once the event's count reaches its reset count, only a toast is shown and no retry
             // happens.
-            if (eventData.count >= eventData.resetCount)
+            if (eventData.count >= eventData.max)
             {
                 UICommon.ShowToast(App.Multilanguage.GetMutiText("text_732"));
             }
-            else if (dsUser.MainUser.stamina < levelConfig.stamina)
+            else if (dsUser.MainUser.stamina < levelConfig.staminaCost)
             {
                 OnInsufficientStanima();
                 return;
@@ -1230,7 +1230,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                 App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_RESULT_FRAME, false);
             }
         }
-        else if (Battle3DState.civ == Battle3DState.EBattleType.eEliteInstance)
+        else if (Battle3DState.battleType == Battle3DState.EBattleType.eEliteInstance)
         {
             DataSysUser dsUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             DataSysAdventure dsAdventure = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
@@ -1241,7 +1241,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             {
                 UICommon.ShowToast(App.Multilanguage.GetMutiText("text_208"));
             }
-            else if (dsUser.MainUser.stamina < Battle3DState.eliteLevelConfig.Sta)
+            else if (dsUser.MainUser.stamina < Battle3DState.eliteInstanceConfig.Sta)
             {
                 OnInsufficientStanima();
                 return;
@@ -1252,7 +1252,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                 App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_RESULT_FRAME, false);
             }
         }
-        else if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
+        else if (Battle3DState.battleType == Battle3DState.EBattleType.eCrusade)
         {
             ((Battle3DState)App.CurGame.GameStateMgr.CurrentState).PrepareRestartBattle();
             App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_RESULT_FRAME, false);
@@ -1267,9 +1267,9 @@ public class BattleResultFrameWrapper : MonoBehaviour {
     private void OnInsufficientChallengeCount(int difficuty, InstanceLevelConfig level, bool showResetCount = true)
     {
         DataSysAdventure dsAdventure = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
-        int levelResetCount = dsAdventure.GetLevelResetCount(level.levelId);
+        int levelResetCount = dsAdventure.GetLevelResetCount(level.Id);
 
-        if (levelResetCount >= level.ResetCount)
+        if (levelResetCount >= level.SceneCoolDown)
         {
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_519"));
             return;
@@ -1282,7 +1282,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         int price = dsShop.CalSingleShopItemMojo(itemGid, levelResetCount);
 
         string content = string.Format(App.Multilanguage.GetMutiText("text_466"),
-                                        level.ResetCount, dsAdventure.GetLevelResetCount(level.levelId));
+                                        level.SceneCoolDown, dsAdventure.GetLevelResetCount(level.Id));
         DialogFeature1EventHandler fh1 = delegate()
         {
             Logger.Log("Left button hit.");
@@ -1304,7 +1304,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             else
             {
                 Logger.Log("Buying ResetItem w/ GID: " + itemGid);
-                HttpItemSender.SendBuyItemRequset(itemGid, 0, 1, level.levelId);
+                HttpItemSender.SendBuyItemRequset(itemGid, 0, 1, level.Id);
                 App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
             }
 
@@ -1383,7 +1383,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             var item = dsUser.GetItem(itemId);
             if (item != null)
             {
-                BagFrame.additionalMessage = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConf.sp);
+                BagFrame.maskText = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConf.sp);
                 HttpItemSender.SendPBItemUseMessage(item.id, 1, 0);
                 App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
             }else
@@ -1407,11 +1407,11 @@ public class BattleResultFrameWrapper : MonoBehaviour {
 
         if (dsUser.MainUser.mojo <= price)
         {
-            ShopFrame.ShopFrameLogic.DealInsufficientMojo();
+            ShopFrame.Instance.DealInsufficientMojo();
             return;
         }
 
-        if (ShopFrame.ShopFrameLogic.GetMaxBuyNumber(50000004) <= 0)
+        if (ShopFrame.Instance.GetMaxBuyNumber(50000004) <= 0)
         {
             UICommon.ShowToast("can not buy more today!!!");
             return;

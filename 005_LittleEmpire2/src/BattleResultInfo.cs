@@ -20,6 +20,8 @@ public class BattleResultInfo
     public int leftCount = 0;   // 兵的剩余数目。
     public int diedCount = 0;   // 兵的死亡数目。
     public int injuredCount = 0; // 兵的受伤数目。
+    public int level;   // 奖励的等级。
+    public int quality; // 排序用的品质或强化等级。
 
     /// <summary>
     /// This sets the same zeros the field initialisers already give.

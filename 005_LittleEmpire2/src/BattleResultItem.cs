@@ -37,7 +37,7 @@ public class BattleResultItem : MonoBehaviour
 
     void OnClick()
     {
-        UIUtils.OnIconClickShowTips( Info.gid, Info.level, false );
+        UIUtils.OnIconClickShowTips( Info.id, Info.level, false );
     }
 
     /// <summary>
@@ -52,18 +52,18 @@ public class BattleResultItem : MonoBehaviour
         int quality = 1;
         string strName = string.Empty;
         if( null != SoulIcon ) {
-            SoulIcon.gameObject.SetActive( DataSysUser.IsSoul( info.gid ) );
+            SoulIcon.gameObject.SetActive( DataSysUser.IsSoul( info.id ) );
         }
         if( null != EquipIcon ) {
             // The corner marker covers equipment, gem and artifact fragments alike.
-            EquipIcon.gameObject.SetActive( DataSysUser.IsEquipFragment( info.gid ) || ((GlobalType)info.gid).IsGemFragment() || DataSysUser.IsArtifactFragment( info.gid ) );
+            EquipIcon.gameObject.SetActive( DataSysUser.IsEquipFragment( info.id ) || ((GlobalType)info.id).IsGemFragment() || DataSysUser.IsArtifactFragment( info.id ) );
         }
         if( null != ArtfactOutLine ) {
-            ArtfactOutLine.gameObject.SetActive( DataSysUser.IsArtifact( info.gid ) || DataSysUser.IsArtifactFragment( info.gid ) );
+            ArtfactOutLine.gameObject.SetActive( DataSysUser.IsArtifact( info.id ) || DataSysUser.IsArtifactFragment( info.id ) );
         }
 
-        if( DataSysUser.IsWarrior( info.gid ) ) {
-            PBWarriorConf heroConf = App.CurGame.ConfigManager.GetWarriorConf( info.gid, 0 );
+        if( DataSysUser.IsWarrior( info.id ) ) {
+            PBWarriorConf heroConf = App.CurGame.ConfigManager.GetWarriorConf( info.id, 0 );
             if( heroConf != null ) {
                 Icon.spriteName = heroConf.icon;
                 if( heroConf.hero != null ) {
@@ -72,24 +72,24 @@ public class BattleResultItem : MonoBehaviour
                     strName = App.Multilanguage.GetMutiText( heroConf.nameId );
                 }
             }
-        } else if( DataSysUser.IsItem( info.gid ) ) {
-            PBItemConf itemcof = App.CurGame.ConfigManager.GetItemConf( info.gid );
+        } else if( DataSysUser.IsItem( info.id ) ) {
+            PBItemConf itemcof = App.CurGame.ConfigManager.GetItemConf( info.id );
             if( itemcof != null ) {
                 Icon.atlas = HighlordAtlas;
                 Icon.spriteName = itemcof.icon;
                 strName = App.Multilanguage.GetMutiText( itemcof.nameId );
                 quality = itemcof.quality;
             }
-        } else if( DataSysUser.IsGem( info.gid ) ) {
-            PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf( info.gid );
+        } else if( DataSysUser.IsGem( info.id ) ) {
+            PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf( info.id );
             if( gemConf != null ) {
                 Icon.atlas = IconAtlas;
                 Icon.spriteName = gemConf.icon;
                 strName = App.Multilanguage.GetMutiText( gemConf.nameId );
                 quality = gemConf.quality;
             }
-        } else if( DataSysUser.IsGemFrag( info.gid ) ) {
-            PBGemFragmentConf gemFragConf = App.CurGame.ConfigManager.GetGemFragmentConf( info.gid );
+        } else if( DataSysUser.IsGemFrag( info.id ) ) {
+            PBGemFragmentConf gemFragConf = App.CurGame.ConfigManager.GetGemFragmentConf( info.id );
             // Both lookups run before the null check, so a missing fragment config fails on its
             // gemGid.
             PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf( gemFragConf.gemGid );
@@ -99,32 +99,32 @@ public class BattleResultItem : MonoBehaviour
                 strName = App.Multilanguage.GetMutiText( gemFragConf.nameId );
                 quality = gemConf.quality;
             }
-        } else if( DataSysUser.IsEquip( info.gid ) ) {
-            PBEquipConf equipConf = App.CurGame.ConfigManager.GetEquipConf( info.gid );
+        } else if( DataSysUser.IsEquip( info.id ) ) {
+            PBEquipConf equipConf = App.CurGame.ConfigManager.GetEquipConf( info.id );
             if( equipConf != null ) {
                 Icon.atlas = IconAtlas;
                 Icon.spriteName = equipConf.icon;
                 quality = equipConf.quality;
                 strName = App.Multilanguage.GetMutiText( equipConf.nameId ) + ( equipConf.distinctionLevel > 0 ? ( "+" + equipConf.distinctionLevel ) : string.Empty );
             }
-        } else if( DataSysUser.IsSoul( info.gid ) ) {
-            PBSoulFragmentConf soulConf = App.CurGame.ConfigManager.GetSoulConf( info.gid );
+        } else if( DataSysUser.IsSoul( info.id ) ) {
+            PBSoulFragmentConf soulConf = App.CurGame.ConfigManager.GetSoulConf( info.id );
             if( soulConf != null ) {
                 Icon.atlas = HeadAtlas;
                 Icon.spriteName = soulConf.icon;
                 quality = soulConf.quality;
                 strName = App.Multilanguage.GetMutiText( soulConf.nameId );
             }
-        } else if( DataSysUser.IsArtifact( info.gid ) ) {
-            PBArtifactConf soulConf = App.CurGame.ConfigManager.GetArtifactConf( info.gid );
+        } else if( DataSysUser.IsArtifact( info.id ) ) {
+            PBArtifactConf soulConf = App.CurGame.ConfigManager.GetArtifactConf( info.id );
             if( soulConf != null ) {
                 Icon.atlas = ArtifactAtlas;
                 Icon.spriteName = soulConf.icon;
                 quality = soulConf.quality;
                 strName = App.Multilanguage.GetMutiText( soulConf.nameId );
             }
-        } else if( DataSysUser.IsScorll( info.gid ) ) {
-            PBScrollConf scrollConf = App.CurGame.ConfigManager.GetScrollConf( info.gid );
+        } else if( DataSysUser.IsScorll( info.id ) ) {
+            PBScrollConf scrollConf = App.CurGame.ConfigManager.GetScrollConf( info.id );
             if( scrollConf != null ) {
                 Icon.atlas = ArtifactAtlas;
                 Icon.spriteName = scrollConf.icon;
@@ -132,8 +132,8 @@ public class BattleResultItem : MonoBehaviour
                 strName = App.Multilanguage.GetMutiText( scrollConf.nameId );
             }
 
-        } else if( DataSysUser.IsArtifactFragment( info.gid ) ) {
-            PBArtifactFragmentConf articFrag = App.CurGame.ConfigManager.GetArtifactFragmentConf( info.gid );
+        } else if( DataSysUser.IsArtifactFragment( info.id ) ) {
+            PBArtifactFragmentConf articFrag = App.CurGame.ConfigManager.GetArtifactFragmentConf( info.id );
             // A fragment takes the quality of what it combines into, which is either a scroll or
             // an artifact.
             int i_quality = 0;
@@ -152,26 +152,26 @@ public class BattleResultItem : MonoBehaviour
                 // The fragment icon is adjusted by its cut index after the base sprite is set.
                 UIUtils.ChangeArtifactIconByIndex( ref Icon, articFrag.cutId );
             }
-        } else if( ((GlobalType)info.gid).IsEquipFragment() ) {
-            PBEquipFragmentConf equipFrag = App.CurGame.ConfigManager.GetEquipFragmentConf( info.gid );
+        } else if( ((GlobalType)info.id).IsEquipFragment() ) {
+            PBEquipFragmentConf equipFrag = App.CurGame.ConfigManager.GetEquipFragmentConf( info.id );
             PBEquipConf equipConf = App.CurGame.ConfigManager.GetEquipConf( equipFrag.equipGid );
             Icon.atlas = IconAtlas;
             Icon.spriteName = equipConf.icon;
             strName = App.Multilanguage.GetMutiText( equipFrag.nameId );
             quality = equipConf.quality;
-        } else if(info.gid==98000001) {
+        } else if(info.id==98000001) {
             Icon.atlas = HighlordAtlas;
             Icon.spriteName = "icon_gold";
             isNeedDisplayBackGround = false;
-        } else if( info.gid == 98000005 ) {
+        } else if( info.id == 98000005 ) {
             Icon.atlas = HighlordAtlas;
             Icon.spriteName = "icon_fatigue";
             isNeedDisplayBackGround = false;
-        } else if( info.gid == 98000002 ) {
+        } else if( info.id == 98000002 ) {
             Icon.atlas = HighlordAtlas;
             Icon.spriteName = "icon_mojo";
             isNeedDisplayBackGround = false;
-        } else if( info.gid == 98000009 ) {
+        } else if( info.id == 98000009 ) {
             Icon.atlas = HighlordAtlas;
             Icon.spriteName = "icon_rank9";
             isNeedDisplayBackGround = false;
@@ -199,8 +199,8 @@ public class BattleResultItem : MonoBehaviour
         
         // The count suffix appears only for more than one, e.g. "Gold" plus count 3 gives
         // "Goldx3".
-        if( info.count > 1 ) {
-            NumberLabel.text = strName + "x" + info.count;
+        if( info.leftCount > 1 ) {
+            NumberLabel.text = strName + "x" + info.leftCount;
         } else {
             NumberLabel.text = strName;
         }

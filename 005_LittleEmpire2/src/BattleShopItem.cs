@@ -49,7 +49,7 @@ public class BattleShopItem : MonoBehaviour
             if( user.MainUser.level + 1 >= nCheckLevel ) {
                 // The pending gid is stored on the list frame before the request is sent, so the
                 // response can be matched to this item.
-                BattleListFrame.Instance.arenaShopItemGid = mGid;
+                BattleListFrame.instance.arenaShopItemGid = mGid;
                 App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUISendUpwardsMsg( gameObject, "ArenaShopExchangeReq", mGid, SendMessageOptions.RequireReceiver ));
             } else {
                 UICommon.ShowMessageBox( string.Format( App.Multilanguage.GetMutiText( "text_192" ), nCheckLevel ) );

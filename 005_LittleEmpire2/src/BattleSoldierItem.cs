@@ -49,9 +49,9 @@ public class BattleSoldierItem : MonoBehaviour
 
         UILabel numLabel = Num.GetComponent<UILabel>();
         
-        if (BattleMainFrame.choosedUnitCount.ContainsKey(warriorId))
+        if (BattleMainFrame.warroirStockDic.ContainsKey(warriorId))
         {
-            numLabel.text = BattleMainFrame.choosedUnitCount[warriorId].ToString();
+            numLabel.text = BattleMainFrame.warroirStockDic[warriorId].ToString();
         }
         else
         {
@@ -87,16 +87,16 @@ public class BattleSoldierItem : MonoBehaviour
         // which blanks it.
         if (m_IsHero)
         {
-            if (BattleMainFrame.choosedHeroCount.ContainsKey(heroId))
+            if (BattleMainFrame.myHeroGidStockDic.ContainsKey(heroId))
             {
-                numLabel.text = BattleMainFrame.choosedHeroCount[heroId].ToString();
+                numLabel.text = BattleMainFrame.myHeroGidStockDic[heroId].ToString();
             }                
         }
         else
         {
-            if (BattleMainFrame.choosedUnitCount.ContainsKey(warriorId))
+            if (BattleMainFrame.warroirStockDic.ContainsKey(warriorId))
             {
-                numLabel.text = BattleMainFrame.choosedUnitCount[warriorId].ToString();
+                numLabel.text = BattleMainFrame.warroirStockDic[warriorId].ToString();
             }
         }
     }

@@ -31,7 +31,7 @@ public class BuyShopItemClk : MonoBehaviour
 	    int itemId = this.ShopItem.GetComponent<ShopItem>().Info.config.itemGid;
 	    int num = this.ShopItem.GetComponent<ShopItem>().Info.config.dailyQuantity;
 	    // A remaining buy limit of zero or less shows a message box and sends no request.
-	    if(ShopFrame.instance.GetMaxBuyNumber(itemId) <=0)
+	    if(ShopFrame.Instance.GetMaxBuyNumber(itemId) <=0)
 	    {
 	        LittleEmpire2.GameLogic.UI.UICommon.ShowMessageBox(LittleEmpire2.App.Multilanguage.GetMutiText("text_577"));
 		    return;

@@ -35,7 +35,7 @@ public class CrusadeConfirmFrameWrapper : MonoBehaviour
 
         // Shows progress as current over final stage, e.g. 3/10.
         curWaveNum.text = crush.currentStage.ToString() + "/" + crush.finalStage.ToString();
-        PBCrusadeBonus buff = App.CurGame.ConfigManager.GetCrusadeBonusConf(CrusadeConfirmFrame.CrusadeMatchOpponent.bonus);
+        PBCrusadeBonus buff = App.CurGame.ConfigManager.GetCrusadeBonusConf(CrusadeConfirmFrame.selectedOpponent.bonus);
         // When there is no bonus config, the buff icon is hidden and the remaining-time label is
         // left as it was.
         if (buff == null)
@@ -52,15 +52,15 @@ public class CrusadeConfirmFrameWrapper : MonoBehaviour
             buffLiftTime.gameObject.SetActive(buff.lastTime > 0);
             buffLiftTime.text = buff.lastTime.ToString();
         }
-        string userIcon = UIUtils.GetUserIcon(CrusadeConfirmFrame.CrusadeMatchOpponent.icon);
+        string userIcon = UIUtils.GetUserIcon(CrusadeConfirmFrame.selectedOpponent.icon);
         playerIcon.spriteName = userIcon;
         // The level is shown one higher than the stored value, e.g. a stored 0 is shown as Lv.1.
-        playerLevel.text = "Lv." + (CrusadeConfirmFrame.CrusadeMatchOpponent.level + 1).ToString();
-        playerName.text = CrusadeConfirmFrame.CrusadeMatchOpponent.nickname;
+        playerLevel.text = "Lv." + (CrusadeConfirmFrame.selectedOpponent.level + 1).ToString();
+        playerName.text = CrusadeConfirmFrame.selectedOpponent.nickname;
 
-        for(int i = 0; i < CrusadeConfirmFrame.CrusadeMatchOpponent.heros.Count; i ++)
+        for(int i = 0; i < CrusadeConfirmFrame.selectedOpponent.heros.Count; i ++)
         {
-            PBViewCrusade.PBHero pbHero = CrusadeConfirmFrame.CrusadeMatchOpponent.heros[i];
+            PBViewCrusade.PBHero pbHero = CrusadeConfirmFrame.selectedOpponent.heros[i];
             AddOneHero(pbHero.gid, pbHero.level, pbHero.hpRate, pbHero.energyRate, pbHero.dead, pbHero.upgrade);
         }
         // Repositioning after all heroes are added lays them out in one pass.

@@ -318,7 +318,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
             return;
         }
 
-        HeroToBattleFrame.ins.hasStore = false;
+        HeroToBattleFrame.Inst.hasStore = false;
         HeroToBattleFrame.crusade = true;
         CrusadeFrame.RebuildCrusadeInvolvedHeroData();
         App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.HERO_TO_BATTLE_FRAME);
@@ -434,6 +434,6 @@ public class CrusadeFrameWrapper : MonoBehaviour
     void ShowGameDetail()
     {
         string content = App.Multilanguage.GetMutiText("text_842").Replace("\\n", "\n");
-        DescriptionDialogFrame.ins.ShowDescriptionDialog(content, string.Empty);
+        DescriptionDialogFrame.emp.ShowDescriptionDialog(content, string.Empty);
     }
 }

@@ -68,7 +68,7 @@ public class CrusadePlayerItem : MonoBehaviour {
     void StartFightConfirm() {
         // The opponent is handed over through a static field before frame 803 opens, so it must be
         // set first.
-        CrusadeConfirmFrame.opponentData = pbOpponentData;
+        CrusadeConfirmFrame.selectedOpponent = pbOpponentData;
         App.CurGame.GUIFrameMgr.Active(803);
     }
 }

@@ -20,7 +20,7 @@ public class DelayCameraShakePlayer : FreezableBehaviour
         {
             // Delay counts in battle time, so faster battle speed shortens the wait and freezing
             // pauses it.
-            elapseTime += Time.deltaTime * Battle3DState.battleSpeedScale;
+            elapseTime += Time.deltaTime * Battle3DState.battleSpeed_;
 
             if (elapseTime > delayTime)
             {

@@ -20,7 +20,7 @@ public class DelayEffectPlayer : FreezableBehaviour
 		if(bPlayEffect)
         {
             // Delay follows battle speed and stops while frozen.
-            elapseTime += Time.deltaTime * Battle3DState.battleSpeedScale;
+            elapseTime += Time.deltaTime * Battle3DState.battleSpeed_;
             if(elapseTime > m_intervalTime)
             {
                 elapseTime = 0;

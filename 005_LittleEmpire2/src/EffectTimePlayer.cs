@@ -18,7 +18,7 @@ public class EffectTimePlayer : MonoBehaviour
         if (bFreezing)
             return;
 		
-		elapseTime += Time.deltaTime * Battle3DState.battleSpeedScale;
+		elapseTime += Time.deltaTime * Battle3DState.battleSpeed_;
 
         if (elapseTime > m_intervalTime)
         {

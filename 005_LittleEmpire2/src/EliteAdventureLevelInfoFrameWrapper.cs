@@ -139,7 +139,7 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
 
         // Stored before the request so the battle state can read this stage's config once the
         // prepare response comes back.
-        Battle3DState.eliteInstanceConf = m_eliteInstanceConfig; // Backup elite instance config
+        Battle3DState.eliteInstanceConfig = m_eliteInstanceConfig; // Backup elite instance config
         HttpBattleSender.EliteInstancePrepareRequest(m_eliteInstanceConfig.Id, ELITE_ADVENTURE_ORDER_STAMINA_ID);
     }
 

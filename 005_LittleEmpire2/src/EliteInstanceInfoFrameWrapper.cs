@@ -59,11 +59,11 @@ public class EliteInstanceInfoFrameWrapper : MonoBehaviour
     {
         if (Battle3DState.battleType == Battle3DState.EBattleType.eEliteInstance)
         {
-            m_constrainData = Battle3DState.eliteInstanceBattleCt;
+            m_constrainData = Battle3DState.eliteBattleConstrains;
         }
         else
         {
-            m_constrainData = Battle3DState.expeditionBattleCt;
+            m_constrainData = Battle3DState.battleConstrains;
         }
 
         // The collider is disabled while the panels are built.

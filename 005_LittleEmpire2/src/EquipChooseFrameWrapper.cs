@@ -55,23 +55,23 @@ public class EquipChooseFrameWrapper : MonoBehaviour{
 		// int.MaxValue; ties then order by type and then by level with the opposite flag.
 		items.Sort(new CompareChain<UIGameItem>(true)
 			.Add(delegate(UIGameItem equip){
-				return (equip.cbx.heroId == 0)?int.MaxValue:warriorSys.GetHeroPosInBattle(equip.cbx.heroId);
+				return (equip.PBEquip.heroId == 0)?int.MaxValue:warriorSys.GetHeroPosInBattle(equip.PBEquip.heroId);
 			},true)
 			.Add(GAME_ITEM_INT_TYPE_GETTER,false)
-			.Add(delegate(UIGameItem ab){return ab.cbx.level;},false));
+			.Add(delegate(UIGameItem ab){return ab.PBEquip.level;},false));
         List<UIGameItem> itemGameObjectList = new List<UIGameItem>();
 		foreach(UIGameItem item in items){
             // Hides the piece currently being replaced, so it is not offered as its own
             // substitute.
-            if(EquipChooseFrame.s_ToChooseHeroEquip == item.cbx.id){
+            if(EquipChooseFrame.s_ToChooseHeroEquip == item.PBEquip.id){
                 continue;
             }
 			// For appearance types 4 and 5 both decoration slots are checked, so a decoration worn
 			// in the other slot is not offered either.
 			if(HeroToBattleFrame.s_CurrentAppearanceType == 4 || HeroToBattleFrame.s_CurrentAppearanceType == 5)
 			{
-				if(HeroToBattleFrame.s_CurrentWarrior.decorationLeftId == item.cbx.id
-				|| HeroToBattleFrame.s_CurrentWarrior.decorationRightId == item.cbx.id)
+				if(HeroToBattleFrame.s_CurrentWarrior.decorationLeftId == item.PBEquip.id
+				|| HeroToBattleFrame.s_CurrentWarrior.decorationRightId == item.PBEquip.id)
 				{
 					continue;
 				}
@@ -103,13 +103,13 @@ public class EquipChooseFrameWrapper : MonoBehaviour{
     /// puts larger values first.
     /// </summary>
     int DefaultComparator(UIGameItem left,UIGameItem right){
-        if (left.type == right.type && left.cbx.level == right.cbx.level && left.cbx.heroId == right.cbx.heroId)
+        if (left.type == right.type && left.PBEquip.level == right.PBEquip.level && left.PBEquip.heroId == right.PBEquip.heroId)
         {
             return 0;
         }
 
-        if (left.cbx.heroId < right.cbx.heroId || (left.cbx.heroId == right.cbx.heroId && left.type < right.type)
-            || (left.cbx.heroId == right.cbx.heroId && left.type == right.type && left.cbx.level < right.cbx.level))
+        if (left.PBEquip.heroId < right.PBEquip.heroId || (left.PBEquip.heroId == right.PBEquip.heroId && left.type < right.type)
+            || (left.PBEquip.heroId == right.PBEquip.heroId && left.type == right.type && left.PBEquip.level < right.PBEquip.level))
         {
             return 1;
         }
@@ -137,9 +137,9 @@ public class EquipChooseFrameWrapper : MonoBehaviour{
 	
 	public void ChooseEquip(UIGameItem equip)
 	{
-		EquipInformationFrame.m_EquipInfo = equip.cbx;
+		EquipInformationFrame.m_EquipInfo = equip.PBEquip;
 		EquipInformationFrame.backFrame = EquipInformationFrame.FRAME_IN_EQUIP_CHOOSE_FRAME;
-        HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEquipHeroMessage(equip.cbx.id,HeroToBattleFrame.s_CurrentAppearanceType,HeroToBattleFrame.s_CurrentWarrior.id);
+        HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEquipHeroMessage(equip.PBEquip.id,HeroToBattleFrame.s_CurrentAppearanceType,HeroToBattleFrame.s_CurrentWarrior.id);
         if(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_CHOOSE_FRAME))
         {
             App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EQUIP_CHOOSE_FRAME,false);

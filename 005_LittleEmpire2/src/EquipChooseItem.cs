@@ -78,15 +78,15 @@ public class EquipChooseItem : GameItem
 		base.RefreshItem(newUIGameItem);
 		
 		// 当前登记
-		Level.text = "Lv." + (newUIGameItem.gameNewItem.level + 1).ToString();
+		Level.text = "Lv." + (newUIGameItem.PBEquip.level + 1).ToString();
 
-		RefreshEquipAtt(newUIGameItem.gameItemGid, newUIGameItem.gameNewItem.level);
+		RefreshEquipAtt(newUIGameItem.itemGid, newUIGameItem.PBEquip.level);
 
 		// 设置穿戴者类型
-		heroType.text = GameItem.GetWearerString(newUIGameItem.gameNewItem.heroId);
+		heroType.text = GameItem.GetWearerString(newUIGameItem.PBEquip.heroId);
 
 		// 如果不和热任何英雄则不显示 “已穿戴”
-		wearedButton.SetActive(newUIGameItem.gameNewItem.heroId != 0);
+		wearedButton.SetActive(newUIGameItem.PBEquip.heroId != 0);
 	}
 
 	/// <summary>

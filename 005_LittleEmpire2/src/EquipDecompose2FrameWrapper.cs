@@ -41,7 +41,7 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour {
         List<UIGameItem> tableViewData = new List<UIGameItem>();
 		itemDataSys.ReBuildBagList();
         // Only items with heroId 0 are offered; equipped items cannot be decomposed here.
-        tableViewData.AddRange(itemDataSys.GetEquipList().FindAll(x => x.cbx.heroId == 0));
+        tableViewData.AddRange(itemDataSys.GetEquipList().FindAll(x => x.PBEquip.heroId == 0));
         if(tableViewData.Count == 0){
             //没有更多可拆解装备
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1083"));
@@ -84,7 +84,7 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour {
     }
 
     public void OnInfo(){
-        DescriptionDialogFrame.instance.ShowDescriptionDialog(App.Multilanguage.GetMutiText("text_1023"),string.Empty);
+        DescriptionDialogFrame.emp.ShowDescriptionDialog(App.Multilanguage.GetMutiText("text_1023"),string.Empty);
     }
 
     public void OnDecompose(){

@@ -150,7 +150,7 @@ public class EquipFrameWrapper : MonoBehaviour
 		    List<UIGameItem> secondList = new List<UIGameItem>();
 			foreach(UIGameItem gameItem in itemList)
 			{
-				if(gameItem.EquipId == 30000021)
+				if(gameItem.itemGid == 30000021)
 				{
 					sortList.Add(gameItem);
 					continue;
@@ -158,22 +158,22 @@ public class EquipFrameWrapper : MonoBehaviour
 				secondList.Add(gameItem);
 			}
 			secondList.Sort(new CompareChain<UIGameItem>(true)
-				.Add(t => t.cbx.heroId == 0L 
+				.Add(t => t.PBEquip.heroId == 0L 
 				? int.MaxValue 
-				: warriorSys.GetHeroPosInBattle(t.cbx.heroId), true)
-				.Add(t => t.QualityRank, false)
-				.Add(t => t.cbx.level, false));
+				: warriorSys.GetHeroPosInBattle(t.PBEquip.heroId), true)
+				.Add(t => t.itemQuality, false)
+				.Add(t => t.PBEquip.level, false));
 			sortList.AddRange(secondList);
 		}
 		else
 		{
 			sortList.AddRange(itemList);
 			sortList.Sort(new CompareChain<UIGameItem>(true)
-				.Add(t => t.cbx.heroId == 0L 
+				.Add(t => t.PBEquip.heroId == 0L 
 					? int.MaxValue
-					: warriorSys.GetHeroPosInBattle(t.cbx.heroId), true)
-				.Add(t => t.QualityRank, false)
-				.Add(t => t.cbx.level, false));
+					: warriorSys.GetHeroPosInBattle(t.PBEquip.heroId), true)
+				.Add(t => t.itemQuality, false)
+				.Add(t => t.PBEquip.level, false));
 		}
 		
 		ArrayList finalList = new ArrayList();
@@ -200,13 +200,13 @@ public class EquipFrameWrapper : MonoBehaviour
 	int DefaultComparator(UIGameItem left, UIGameItem right)
     {
         int direction;
-		if(left.QualityRank == right.QualityRank &&
-            left.cbx.level == right.cbx.level &&
-            left.cbx.heroId == right.cbx.heroId)
+		if(left.itemQuality == right.itemQuality &&
+            left.PBEquip.level == right.PBEquip.level &&
+            left.PBEquip.heroId == right.PBEquip.heroId)
 		    direction = 0;
-		else if(left.cbx.heroId < right.cbx.heroId
-            || (left.cbx.heroId == right.cbx.heroId && left.QualityRank < right.QualityRank)
-            || (left.cbx.heroId == right.cbx.heroId && left.QualityRank == right.QualityRank && left.cbx.level < right.cbx.level))
+		else if(left.PBEquip.heroId < right.PBEquip.heroId
+            || (left.PBEquip.heroId == right.PBEquip.heroId && left.itemQuality < right.itemQuality)
+            || (left.PBEquip.heroId == right.PBEquip.heroId && left.itemQuality == right.itemQuality && left.PBEquip.level < right.PBEquip.level))
 		    direction = 1;
 		else
 		    direction = -1;
@@ -237,7 +237,7 @@ public class EquipFrameWrapper : MonoBehaviour
 	
 	public void ChooseEquip(EquipItem equip)
 	{
-		EquipInformationFrame.ShowEquip = equip.gameItem.cbx;
+		EquipInformationFrame.ShowEquip = equip.gameItem.PBEquip;
         EquipInformationFrame.ShowEquipSource = ItemOperateFrom.EquipCompose;
 		App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.EQUIP_INFORMATION_FRAME);
 	}

@@ -718,7 +718,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
             // equipment.
             foreach (UIGameItem gem in gemList)
             {
-                if (gemIds.Contains(gem.viewItem.gid))
+                if (gemIds.Contains(gem.PBGem.gid))
                 {
                     continue;
                 }

@@ -82,7 +82,7 @@ public class EquipInlayFrameWapper : MonoBehaviour
         eqs.AddRange(DecorationGrid.GetAllComponentsInChildren<EquipItem>());
         foreach (var item in eqs)
         {
-            if (item.gameItem != null && item.gameItem.equip.id == equip.id)
+            if (item.gameItem != null && item.gameItem.PBEquip.id == equip.id)
                 item.UpdateItem(new UIGameItem(equip, 0));
         }
     }
@@ -220,9 +220,9 @@ public class EquipInlayFrameWapper : MonoBehaviour
         var hs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
         itemsList.Sort(
             new CompareChain<UIGameItem>(true)
-            .Add<int>(t => { return t.equip.heroId == 0 ? int.MaxValue : hs.GetHeroPosInBattle(t.equip.heroId); }, true)
-            .Add<int>(t => { return t.ItemQuality; }, false)
-            .Add<int>(t => { return t.equip.level; }, false)
+            .Add<int>(t => { return t.PBEquip.heroId == 0 ? int.MaxValue : hs.GetHeroPosInBattle(t.PBEquip.heroId); }, true)
+            .Add<int>(t => { return t.itemQuality; }, false)
+            .Add<int>(t => { return t.PBEquip.level; }, false)
             );
 
         var arrayList = new System.Collections.ArrayList();
@@ -238,9 +238,9 @@ public class EquipInlayFrameWapper : MonoBehaviour
 
     int DefaultComparator(UIGameItem a, UIGameItem b)
     {
-        if (a.ItemQuality == b.ItemQuality && a.equip.level == b.equip.level && a.equip.heroId == b.equip.heroId)
+        if (a.itemQuality == b.itemQuality && a.PBEquip.level == b.PBEquip.level && a.PBEquip.heroId == b.PBEquip.heroId)
             return 0;
-        else if (a.equip.heroId < b.equip.heroId || (a.equip.heroId == b.equip.heroId && a.ItemQuality < b.ItemQuality) || (a.equip.heroId == b.equip.heroId && a.ItemQuality == b.ItemQuality && a.equip.level < b.equip.level))
+        else if (a.PBEquip.heroId < b.PBEquip.heroId || (a.PBEquip.heroId == b.PBEquip.heroId && a.itemQuality < b.itemQuality) || (a.PBEquip.heroId == b.PBEquip.heroId && a.itemQuality == b.itemQuality && a.PBEquip.level < b.PBEquip.level))
             return 1;
         else
             return -1;
@@ -422,7 +422,7 @@ public class EquipInlayFrameWapper : MonoBehaviour
             bool hasCanUse = false;
             foreach (var item in equipList)
             {
-                if (list.Contains(item.gem.gid))
+                if (list.Contains(item.PBGem.gid))
                     continue;
                 else
                 {
@@ -452,10 +452,10 @@ public class EquipInlayFrameWapper : MonoBehaviour
     public void ChooseEquip(EquipItem equipItem)
     {
         // Set before RefreshSelected so the highlight broadcast carries the new id.
-        selectedEquipId = equipItem.gameItem.equip.id;
+        selectedEquipId = equipItem.gameItem.PBEquip.id;
         RefreshSelected();
-        EquipInlayFrame.currenEquip = equipItem.gameItem.equip;
-        InitUI(equipItem.gameItem.equip);
+        EquipInlayFrame.currenEquip = equipItem.gameItem.PBEquip;
+        InitUI(equipItem.gameItem.PBEquip);
     }
     public void RefreshSelected()
     {

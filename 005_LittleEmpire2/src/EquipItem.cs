@@ -71,12 +71,12 @@ public class EquipItem : GameItem
 		base.RefreshItem(newUIGameItem);
 
 		// 当前等级
-		Level.text = "Lv." + (newUIGameItem.gameNewItem.level + 1).ToString();
+		Level.text = "Lv." + (newUIGameItem.PBEquip.level + 1).ToString();
 
-        RefreshEquipAtt(newUIGameItem.gameItemGid, newUIGameItem.gameNewItem.level);
+        RefreshEquipAtt(newUIGameItem.itemGid, newUIGameItem.PBEquip.level);
 
 		// 设置穿戴者类型
-		heroType.text = GameItem.GetWearerString(newUIGameItem.gameNewItem.heroId);
+		heroType.text = GameItem.GetWearerString(newUIGameItem.PBEquip.heroId);
 
 		// 用来刷新装备的选定的状态
 		SelectEquip(LastChooseEquipItemID);
@@ -249,13 +249,13 @@ public class EquipItem : GameItem
 	public void SelectEquip(long lastGid)
 	{
 		if (gameItem == null ||
-		    null == gameItem.gameNewItem)
+		    null == gameItem.PBEquip)
 		{
 			return;
 		}
 		// Selection is shown by the wearedButton object, so it marks the chosen item, not the
 		// wearer.
-		this.SetSelected(gameItem.gameNewItem.id == lastGid);
+		this.SetSelected(gameItem.PBEquip.id == lastGid);
 	}
 
 	/// <summary>
@@ -273,7 +273,7 @@ public class EquipItem : GameItem
 	public void OnEquipItemClick() {
 		// Stored statically so every EquipItem, including ones refreshed later, can compare
 		// against it.
-		LastChooseEquipItemID = gameItem.gameNewItem.id;
+		LastChooseEquipItemID = gameItem.PBEquip.id;
 		SendMessageUpwards("ChooseEquip", this, SendMessageOptions.RequireReceiver);
 		// 如果现在指引是在选中“替换”的话，当玩家选中一个装备的时候，进入替换guide
 		if (App.CurGame.NewbieGuideManager.curGuideObj != null && App.CurGame.NewbieGuideManager.curGuideObj.guideObject.name == "Contents/All/Grid/item0/EquipItem") {

@@ -46,13 +46,13 @@ public class EquipListController : MonoBehaviour
         // Only unequipped items, with a heroId of 0, whose config type matches EquipType are
         // listed.
         uncommpounds.AddRange(itemData.GetEquipList().FindAll(
-                    (item) => { return item.Data.heroId == 0 && App.CurGame.ConfigManager.GetEquipConf(item.Data.gid).type == (int)EquipType; }
+                    (item) => { return item.PBEquip.heroId == 0 && App.CurGame.ConfigManager.GetEquipConf(item.PBEquip.gid).type == (int)EquipType; }
                     ));
 
 
         // Sorted by quality, then by level, both with the false direction flag passed to
         // CompareChain.
-        uncommpounds.Sort(new LittleEmpire2.Base.Util.CompareChain<UIGameItem>(false).Add(item => item.Quality, false).Add(item => item.Data.level, false));
+        uncommpounds.Sort(new LittleEmpire2.Base.Util.CompareChain<UIGameItem>(false).Add(item => item.itemQuality, false).Add(item => item.PBEquip.level, false));
 
         ArrayList data = new ArrayList();
         // For example, 5 items give rows of 2, 2 and 1.

@@ -317,12 +317,12 @@ public class EquipUpgradeFrameWrapper : MonoBehaviour {
     /// </summary>
     private int DefaultComparator(UIGameItem a, UIGameItem b)
     {
-        if (a.exp == b.exp && a.data.level == b.data.level && a.data.heroId == b.data.heroId)
+        if (a.exp == b.exp && a.PBEquip.level == b.PBEquip.level && a.PBEquip.heroId == b.PBEquip.heroId)
         {
             return 0;
         }
         // Ordering here: higher heroId first, then higher exp, then higher level.
-        return (a.data.heroId < b.data.heroId || a.data.heroId == b.data.heroId && a.exp < b.exp || a.data.heroId == b.data.heroId && a.exp == b.exp && a.data.level < b.data.level) ? 1 : -1;
+        return (a.PBEquip.heroId < b.PBEquip.heroId || a.PBEquip.heroId == b.PBEquip.heroId && a.exp < b.exp || a.PBEquip.heroId == b.PBEquip.heroId && a.exp == b.exp && a.PBEquip.level < b.PBEquip.level) ? 1 : -1;
     }
 
     private void BuildTable(List<UIGameItem> list, InfiniteListPopulator listTable)
@@ -331,9 +331,9 @@ public class EquipUpgradeFrameWrapper : MonoBehaviour {
         // Sort keys in order: position in battle ascending, with unequipped items (heroId 0) keyed
         // as int.MaxValue so they come last; then exp; then level.
         list.Sort(new CompareChain<UIGameItem>(true)
-		.Add(data => data.data.heroId == 0 ? int.MaxValue : warriorDataSys.GetHeroPosInBattle(data.data.heroId), true) //true表示上阵的置于队首；注意：置于队首可能有上限的，目前的上限时最大英雄数量加最大手和身躯的数量
+		.Add(data => data.PBEquip.heroId == 0 ? int.MaxValue : warriorDataSys.GetHeroPosInBattle(data.PBEquip.heroId), true) //true表示上阵的置于队首；注意：置于队首可能有上限的，目前的上限时最大英雄数量加最大手和身躯的数量
 		.Add(exp => exp.exp, false) //true表示经验多的置于队首	//false表示经验少的置于队首
-		.Add(level => level.data.level, false));
+		.Add(level => level.PBEquip.level, false));
 
         ArrayList itemList = new ArrayList();
 		UIGameItem selectedItem = null;
@@ -343,7 +343,7 @@ public class EquipUpgradeFrameWrapper : MonoBehaviour {
             itemList.Add(list[i]);
 			// A pending equipID from EquipUpgradeFrame preselects that item and scrolls to it. It
 			// is used once and then cleared to 0.
-			if (EquipUpgradeFrame.Instance.equipID != 0 && list[i].data.id == EquipUpgradeFrame.Instance.equipID)
+			if (EquipUpgradeFrame.Instance.equipID != 0 && list[i].PBEquip.id == EquipUpgradeFrame.Instance.equipID)
 			{
 				selectedItem = list[i];
 				selectedIndex = i;
@@ -412,7 +412,7 @@ public class EquipUpgradeFrameWrapper : MonoBehaviour {
 
 	public void ChooseEquip(UIGameItem itemData)
 	{
-		upgradeController.SetEquip(itemData.data);
+		upgradeController.SetEquip(itemData.PBEquip);
 		
 		if (NoticeLabel.activeSelf)
 		{

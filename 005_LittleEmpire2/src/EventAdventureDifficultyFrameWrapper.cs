@@ -64,6 +64,6 @@ public class EventAdventureDifficultyFrameWrapper : MonoBehaviour
     {
         EventInstanceConfig eConfig = App.CurGame.ConfigManager.RaidInstanceConfig.GetConfig(_type, _belongType);
 
-        DescriptionDialogFrame.Instance.ShowDescriptionDialog(App.Multilanguage.GetMutiText(eConfig.descId), string.Empty);
+        DescriptionDialogFrame.emp.ShowDescriptionDialog(App.Multilanguage.GetMutiText(eConfig.descId), string.Empty);
     }
 }

@@ -242,7 +242,7 @@ public class EventAdventureFrameWrapper : MonoBehaviour
         {
             // Configured texts hold a literal backslash-n, which is turned into a real line break
             // here.
-            DescriptionDialogFrame.Instance.ShowDescriptionDialog(App.Multilanguage.GetMutiText(config.closeDesc).Replace(@"\n", "\n"), string.Empty);
+            DescriptionDialogFrame.emp.ShowDescriptionDialog(App.Multilanguage.GetMutiText(config.closeDesc).Replace(@"\n", "\n"), string.Empty);
         }
     }
 }

@@ -96,7 +96,7 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
 
     public void OnInfoBtn()
     {
-        DescriptionDialogFrame.Instance.ShowDescriptionDialog(App.Multilanguage.GetMutiText(this.mConfig.eventInstanceConfig.closeDesc).Replace(@"\n", "\n"), string.Empty);
+        DescriptionDialogFrame.emp.ShowDescriptionDialog(App.Multilanguage.GetMutiText(this.mConfig.eventInstanceConfig.closeDesc).Replace(@"\n", "\n"), string.Empty);
     }
 
     /// <summary>
@@ -220,7 +220,7 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
         // them.
         Battle3DState.s_MapID = this.mConfig.eventInstanceConfig.instanceId;
         Battle3DState.s_SectionID = this.mConfig.eventInstanceConfig.mapId;
-        Battle3DState.s_LevelInfo = this.mConfig;
+        Battle3DState.eventInstanceLevelConfig = this.mConfig;
         Battle3DState.s_IsBraveAdventure = this.mConfig.isBraveAdventure;
         HttpBattleSender.RaidInstancePrepareRequest(this.mConfig.eventInstanceConfig.instanceId, this.mConfig.isBraveAdventure);
     }
