@@ -36,7 +36,7 @@ public class AdventureChapterButton : MonoBehaviour
     private bool mIsUnlocked = false;                   // 解锁状态标记
     private DataSysUser mUserData;                      // 用户数据，比如等级
     private DataSysAdventure mAdventureData;            // 冒险数据
-    public int ChapterId { get { return mConfig == null ? 0 : mConfig.Id; } }  // 章节对应配置ID
+    public int ChapterId { get { return mConfig == null ? 0 : mConfig.instanceId; } }  // 章节对应配置ID
     private int CachedLevel = -1;                       // 已缓存的账号等级数据
     private static float mLastClickTime;                // 上一次点击时间，用于防止快速点击
 
@@ -169,12 +169,12 @@ public class AdventureChapterButton : MonoBehaviour
         AdventureChapterState state = (App.CurGame.GameStateMgr.CurrentState as AdventureChapterState); // 当前模式判断
         // Counts as normal mode when the current state is not an adventure chapter state.
         bool isNormalMode = state == null || state.Mode == AdventureChapterState.AdventureMode.Normal;   // 是否处于Normal模式
-        NameLabel.text = App.CurGame.ConfigManager.InstanceConfig.GetInstanceName(mConfig.Id);       // 更新章节名字
+        NameLabel.text = App.CurGame.ConfigManager.InstanceConfig.GetInstanceName(mConfig.instanceId);       // 更新章节名字
         DataSysAdventure adventureData = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
         DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         CachedLevel = userData.MainUser.level;
-        int rank = adventureData.GetTotalLevelRank(mConfig.Id);
-        int index = App.CurGame.ConfigManager.InstanceConfig.GetInstanceIndex(mConfig.Id);
+        int rank = adventureData.GetTotalLevelRank(mConfig.instanceId);
+        int index = App.CurGame.ConfigManager.InstanceConfig.GetInstanceIndex(mConfig.instanceId);
         // A chapter is unlocked when its index is below CurrentUnlockChapterIndex; with an index
         // of 3, chapters 0 to 2 are open.
         Unlocked = ChapterModelButtons.Instance.CurrentUnlockChapterIndex > index;
@@ -182,7 +182,7 @@ public class AdventureChapterButton : MonoBehaviour
         // - 1, and only in normal mode.
         IndicatorObj.SetActive(isNormalMode && Unlocked && index == ChapterModelButtons.Instance.CurrentUnlockChapterIndex - 1);
         // 更新星级明细
-        StarLabel.text = rank.ToString() + '/' + App.CurGame.ConfigManager.InstanceConfig.GetInstanceTotalStarCount(mConfig.Id);
+        StarLabel.text = rank.ToString() + '/' + App.CurGame.ConfigManager.InstanceConfig.GetInstanceTotalStarCount(mConfig.instanceId);
         // 非Normal模式下未解锁的章节重置为锁定状态
         if (!isNormalMode && !mIsUnlocked)
         {
@@ -203,11 +203,11 @@ public class AdventureChapterButton : MonoBehaviour
         if (!isNormalMode && mIsUnlocked)
         {
             // Shows the elite avatar only for unlocked chapters that have an elite config.
-            EliteInstanceConfig config = App.CurGame.ConfigManager.RaidInstanceConfig.GetConfig(mConfig.Id);
+            EliteInstanceConfig config = App.CurGame.ConfigManager.RaidInstanceConfig.GetConfig(mConfig.instanceId);
             if (config != null)
             {
                 EliteGroupObj.SetActive(true);
-                EliteAvatar.spriteName = config.Avatar;
+                EliteAvatar.spriteName = config.monsterIcon;
             }
             else
             {
@@ -219,7 +219,7 @@ public class AdventureChapterButton : MonoBehaviour
             EliteGroupObj.SetActive(false);
         }
         // The chest hint and star ranking show only in normal mode.
-        ChestIndicator.SetActive(isNormalMode && adventureData.HasAvailableChestReward(mConfig.Id));
+        ChestIndicator.SetActive(isNormalMode && adventureData.HasAvailableChestReward(mConfig.instanceId));
         RankingGroupObj.SetActive(isNormalMode);
     }
 

@@ -89,9 +89,9 @@ public class AdventureLevelButton : MonoBehaviour {
     void RefreshUI() {
         var adventureDs = (DataSysAdventure)(App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure));
         var config = App.CurGame.ConfigManager.InstanceConfig.GetInstanceLevelConfig(m_Level);
-        LevelLabel.text = App.Multilanguage.GetMutiText(config.NameKey);
+        LevelLabel.text = App.Multilanguage.GetMutiText(config.Name);
         // Every instance type the config can hold must be present in BG_MAP, or the lookup throws.
-        FrameSprite.spriteName = BG_MAP[config.InstanceType];
+        FrameSprite.spriteName = BG_MAP[config.Type];
         bool isLocked = adventureDs.IsLevelLocked(m_Level);
 
         StarGroupObj.SetActive(!isLocked);
@@ -100,7 +100,7 @@ public class AdventureLevelButton : MonoBehaviour {
         LevelLabel.gameObject.SetActive(!isLocked);
         QuestionObj.SetActive(isLocked);
 
-        AvatarSprite.spriteName = config.IconName;
+        AvatarSprite.spriteName = config.MonsterIcon;
 
 		if (!m_PlayingUnlockAnimation)
 		{
@@ -110,13 +110,13 @@ public class AdventureLevelButton : MonoBehaviour {
         int rank = adventureDs.GetLevelRank(m_Level);
         // Right-shifts the star group so fewer stars stay centred: 2 stars shift it by 14, 1 star
         // by 28.
-        float groupX = (3-config.StarCount) * STAR_INTERVAL_X_F;
+        float groupX = (3-config.XingShu) * STAR_INTERVAL_X_F;
         StarGroupObj.transform.localPosition = new Vector3(groupX, StarGroupObj.transform.localPosition.y, 0);
-        for (int i = 0; i < Mathf.Min(config.StarCount, Stars.Length); i++) {
+        for (int i = 0; i < Mathf.Min(config.XingShu, Stars.Length); i++) {
             Stars[i].gameObject.SetActive(true);
             Stars[i].spriteName = i < rank ? "icon_pve_level" : "icon_pve_level_gray";
         }
-        for (int i = config.StarCount; i < Stars.Length; i++) {
+        for (int i = config.XingShu; i < Stars.Length; i++) {
             Stars[i].gameObject.SetActive(false);
         }
 

@@ -69,7 +69,7 @@ public class AdventureLevelCanvas : MonoBehaviour {
 
         var conf = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfig(m_Chapter);
         var configList = new System.Collections.Generic.List<LittleEmpire2.GameLogic.Conf.InstanceLevelConfig>();
-        configList.AddRange(conf.LevelConfigs.Values);
+        configList.AddRange(conf.levelDict.Values);
         // Buttons are created in level index order; the unlock chaining below depends on that
         // order.
         configList.Sort((a, b) => {

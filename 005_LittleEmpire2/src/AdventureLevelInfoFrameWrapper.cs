@@ -172,7 +172,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             // (index <= rank) and set as a bit in mDefaultDifficult. Example: 3 difficulties, rank
             // 1 and mask 0b110 skips 2 (2 > 1) and selects 1. Difficulty 0 is never tested here;
             // it is the fallback at the end.
-            for (mCurrentDifficulty = mLevelConfig.difficultyCount - 1; mCurrentDifficulty > 0; mCurrentDifficulty--)
+            for (mCurrentDifficulty = mLevelConfig.XingShu - 1; mCurrentDifficulty > 0; mCurrentDifficulty--)
             {
                 if (!anyDifficultiesSeledted &&
                     mCurrentDifficulty <= mAdvSystem.GetLevelRank(mLevelConfig.Id) &&
@@ -195,21 +195,21 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             mFirstTime = false;
         }
 
-        LevelLabel.text = App.Multilanguage.GetMutiText(mLevelConfig.nameId);
-        DescriptionLabel.text = App.Multilanguage.GetMutiText(mLevelConfig.descId);
-        EXLabel.text = mLevelConfig.heroExp.ToString();
-        ChapterTitleLabel.text = App.CurGame.ConfigManager.InstanceConfig.GetInstanceName(mLevelConfig.instanceId);
+        LevelLabel.text = App.Multilanguage.GetMutiText(mLevelConfig.Name);
+        DescriptionLabel.text = App.Multilanguage.GetMutiText(mLevelConfig.Desc);
+        EXLabel.text = mLevelConfig.HeroExp[mCurrentDifficulty].ToString();
+        ChapterTitleLabel.text = App.CurGame.ConfigManager.InstanceConfig.GetInstanceName(mLevelConfig.InstanceId);
         // Shows attempts left over the limit. Example: limit 5 and 2 used gives "3/5".
-        ChallengeCountLabel.text = (mLevelConfig.challengeCountLimit - mAdvSystem.GetLevelCount(mLevelConfig.Id)) + "/" + mLevelConfig.challengeCountLimit;
-        StaminaLabel.text = mLevelConfig.cost.ToString();
+        ChallengeCountLabel.text = (mLevelConfig.PlayCount - mAdvSystem.GetLevelCount(mLevelConfig.Id)) + "/" + mLevelConfig.PlayCount;
+        StaminaLabel.text = mLevelConfig.ActionPoint.ToString();
         SweepItemLabel.text = GetSweepItemCount().ToString();
         
         //Show token for available ranks only.
-        for (int i = 0; i < Mathf.Min(mLevelConfig.difficultyCount, DifficultyToggles.Length); i++)
+        for (int i = 0; i < Mathf.Min(mLevelConfig.XingShu, DifficultyToggles.Length); i++)
             DifficultyToggles[i].gameObject.SetActive(true);
         // Toggles beyond the level's difficulty count are hidden. The loop above only shows as
         // many as there are toggles.
-        for (int i = mLevelConfig.difficultyCount; i < DifficultyToggles.Length; i++)
+        for (int i = mLevelConfig.XingShu; i < DifficultyToggles.Length; i++)
             DifficultyToggles[i].gameObject.SetActive(false);
 
         RefreshSweepLabels();
@@ -219,25 +219,25 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         int rank = mAdvSystem.GetLevelRank(mLevelConfig.Id);
         // Rank counts cleared difficulties, so a star is lit for each index below it. Example:
         // rank 2 lights stars 0 and 1 and greys star 2.
-        for (int i = 0; i < Mathf.Min(mLevelConfig.difficultyCount, StarSprites.Length); i++)
+        for (int i = 0; i < Mathf.Min(mLevelConfig.XingShu, StarSprites.Length); i++)
         {
             StarSprites[i].gameObject.SetActive(true);
             StarSprites[i].spriteName = i < rank ? "icon_pve_level" : "icon_pve_level_gray";
         }
-        for (int i = mLevelConfig.difficultyCount; i < StarSprites.Length; i++)
+        for (int i = mLevelConfig.XingShu; i < StarSprites.Length; i++)
             StarSprites[i].gameObject.SetActive(false);
 
-        NoDropLabel.gameObject.SetActive(mLevelConfig.rewards.Count == 0);
+        NoDropLabel.gameObject.SetActive(mLevelConfig.Rewards.Count == 0);
         // Only as many rewards as there are frames are drawn. The icon, indicator and background
         // arrays must be at least as long as RewardFrames.
-        for (int i = 0; i < Mathf.Min(RewardFrames.Length, mLevelConfig.rewards.Count); i++)
+        for (int i = 0; i < Mathf.Min(RewardFrames.Length, mLevelConfig.Rewards.Count); i++)
         {
             RewardFrames[i].SetActive(true);
-            RewardIcons[i].SetIconType((GlobalType) mLevelConfig.rewards[i].type,0);
+            RewardIcons[i].SetIconType((GlobalType) mLevelConfig.Rewards[i].type,0);
 
-            GlobalType globalType = (GlobalType) mLevelConfig.rewards[i].type;
+            GlobalType globalType = (GlobalType) mLevelConfig.Rewards[i].type;
             RewardFrames[i].GetComponent<ItemFrame>().SetItemType(globalType);
-            RewardFrames[i].GetComponent<ItemFrame>().SetItemLevel(mLevelConfig.rewards[i].level);
+            RewardFrames[i].GetComponent<ItemFrame>().SetItemLevel(mLevelConfig.Rewards[i].level);
             RewardBackgroundIcons[i].SetItemType(globalType);
 
             //特殊角标-英雄魂魄
@@ -257,7 +257,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             EquipFragmentIndicatorObj[i].SetActive(globalType.IsEquipFragment() || globalType.IsArtifactFragment() || globalType.IsGemFragment());
         }
         // Hides the unused frames. When rewards outnumber frames this loop does nothing.
-        for (int i = mLevelConfig.rewards.Count; i < RewardFrames.Length; i++)
+        for (int i = mLevelConfig.Rewards.Count; i < RewardFrames.Length; i++)
             RewardFrames[i].SetActive(false);
     }
 
@@ -279,7 +279,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
     {
         // moneyReward is indexed by difficulty, so it needs an entry for every selectable
         // difficulty.
-        Goldlabel.text = mLevelConfig.moneyReward[mCurrentDifficulty].ToString();
+        Goldlabel.text = mLevelConfig.Golds[mCurrentDifficulty].ToString();
         DropProbabilityLabel.text = App.Multilanguage.GetMutiText(DROP_PROB_TEXTS[mCurrentDifficulty]);
         RefreshSweepButtons();
     }
@@ -422,7 +422,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
     void OnInsufficientChallengeCount(int difficulty, bool autoChallengeAfterReset = true)
     {
         int currResetCount = mAdvSystem.GetLevelResetCount(mLevelConfig.Id);
-        if(currResetCount >= mLevelConfig.resetCountLimit)
+        if(currResetCount >= mLevelConfig.SceneCoolDown)
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_519"));
         else
         {
@@ -478,7 +478,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
             DialogEventHandler yesHandler = delegate {  };
             // The message is formatted with the challenge limit and the reset count already used.
-            UICommon.ShowCommonDlg(string.Format(App.Multilanguage.GetMutiText("text_466"), mLevelConfig.challengeCountLimit,mAdvSystem.GetLevelResetCount(mLevelConfig.Id)),
+            UICommon.ShowCommonDlg(string.Format(App.Multilanguage.GetMutiText("text_466"), mLevelConfig.PlayCount,mAdvSystem.GetLevelResetCount(mLevelConfig.Id)),
                 false, "icon_mojo", string.Empty,
                 singleMojoPrice.ToString(), string.Empty, App.Multilanguage.GetMutiText("text_452"),
                 App.Multilanguage.GetMutiText("text_98"), string.Empty,
@@ -557,7 +557,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         }
         int validRank = adventureSys.GetLevelRank(mLevelConfig.Id);
         // Example: 3 sweeps of a level costing 6 stamina need 18.
-        int totalStanimaCost = sweepCount * mLevelConfig.cost;
+        int totalStanimaCost = sweepCount * mLevelConfig.ActionPoint;
 
         // Order matters: rank is checked before stamina, then items, then cooldown, then remaining
         // count. Only the first failing condition gets its dialog or toast.
@@ -669,9 +669,9 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             }
             else
             {
-                if (userSys.MainUser.stamina < mLevelConfig.cost)
+                if (userSys.MainUser.stamina < mLevelConfig.ActionPoint)
                     OnInsufficientStanima();
-                else if (adventureSys.GetLevelCount(mLevelConfig.Id) >= mLevelConfig.challengeCountLimit)
+                else if (adventureSys.GetLevelCount(mLevelConfig.Id) >= mLevelConfig.PlayCount)
                     OnInsufficientChallengeCount(mCurrentDifficulty,true);
                 else
                 {

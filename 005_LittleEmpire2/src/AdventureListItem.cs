@@ -65,7 +65,7 @@ public class AdventureListItem : MonoBehaviour {
         int instanceIndex = App.CurGame.ConfigManager.InstanceConfig.GetInstanceIndex(m_Config.InstanceId);
         TitleLabel.text = string.Format(App.Multilanguage.GetMutiText("text_972"), (instanceIndex+1)) + " " + App.CurGame.ConfigManager.InstanceConfig.GetInstanceName(m_Config.InstanceId);
         // Shown one higher than the stored required level.
-        OpenLevelLabel.text = (m_Config.RequiredLevel+1).ToString();
+        OpenLevelLabel.text = (m_Config.FbLimit+1).ToString();
         DifficultLabel.text = string.Format(App.Multilanguage.GetMutiText("text_973"), m_Config.LevelIndex);
 
         // m_Index must be 0 or 1, since exactly one of the two backgrounds is shown.
@@ -75,7 +75,7 @@ public class AdventureListItem : MonoBehaviour {
         // Set the data status
         var userDs = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         var adventureDs = (DataSysAdventure) App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
-        var levelLocked = userDs.MainUser.level < m_Config.RequiredLevel;
+        var levelLocked = userDs.MainUser.level < m_Config.FbLimit;
         // The instance lock is checked only when the player level passes, so at most one cause
         // applies.
         var instanceLocked = !levelLocked && adventureDs.IsLevelLocked(m_Config.Id);
@@ -84,12 +84,12 @@ public class AdventureListItem : MonoBehaviour {
         LockGroupObj.SetActive(false);
         UnopenLabelObj.SetActive(instanceLocked || levelLocked);
 
-        BossIcon.spriteName = m_Config.IconName;
+        BossIcon.spriteName = m_Config.MonsterIcon;
         // Any type other than green or blue falls back to purple.
-        BossFrame.spriteName = m_Config.InstanceType == com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.GREEN ? "panel_green" : 
-            (m_Config.InstanceType == com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.BLUE ? "panel_blue" : "panel_purple");
-        BossBg.spriteName = m_Config.InstanceType == com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.GREEN ? "icon_lvdi" : 
-            (m_Config.InstanceType == com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.BLUE ? "icon_landi" : "icon_zidi");
+        BossFrame.spriteName = m_Config.Type == com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.GREEN ? "panel_green" : 
+            (m_Config.Type == com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.BLUE ? "panel_blue" : "panel_purple");
+        BossBg.spriteName = m_Config.Type == com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.GREEN ? "icon_lvdi" : 
+            (m_Config.Type == com.zenmera.highlordserver.proto.config.PBInstanceConf.PBInstanceType.BLUE ? "icon_landi" : "icon_zidi");
     }
 
     public void SetData(InstanceLevelConfig config, int inst, int index) {

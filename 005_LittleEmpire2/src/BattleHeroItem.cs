@@ -49,7 +49,7 @@ public class BattleHeroItem : MonoBehaviour
             Quility.spriteName = UIUtils.GetFrameDecorationByHeroGrade(info.Hero.star);
             // Health, energy and the dead mask are only shown on the crusade page; other pages
             // hide all three.
-            if(HeroToBattleFrame.IsJustPageShow) {
+            if(HeroToBattleFrame.IsActive) {
                 LittleEmpire2.GameLogic.DataSystem.DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
                 var temv = user.MainUser.crusade;
                 if( temv.deadHeros.Contains( info.Hero.gid ) ){
@@ -147,7 +147,7 @@ public class BattleHeroItem : MonoBehaviour
         }
         // Filling an empty slot and the locked-slot hint are only offered outside the crusade
         // page.
-        if(! HeroToBattleFrame.Inst.JustPageShow){
+        if(! HeroToBattleFrame.IsActive){
             if(Info.IsEmpty) {
                 ActiveHeroMsg msg = new ActiveHeroMsg("ActiveHeroMsg");
                 msg.heroIndex = Info.SlotIndex;

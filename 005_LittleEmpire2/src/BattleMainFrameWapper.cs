@@ -252,11 +252,11 @@ public class BattleMainFrameWapper : MonoBehaviour
 			if (Battle3DState.battleType == Battle3DState.EBattleType.eInstance)
 			{
 				DataSysAdventure dsa = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
-				int cp = dsa.GetLevelRank(Battle3DState.instanceLevelConfig.mapId);
+				int cp = dsa.GetLevelRank(Battle3DState.instanceLevelConfig.Id);
 				// On an instance, the delayed camera move to the player's army is skipped when the
 				// difficulty is below the map's rank or firstRank is 0. The same condition opens
 				// the main panel in PrepareBattle.
-				if (Battle3DState.difficulty < cp || Battle3DState.instanceLevelConfig.firstRank == 0)
+				if (Battle3DState.difficulty < cp || Battle3DState.instanceLevelConfig.EnterStage == 0)
 					return;
 				Invoke("ViewMyArmy", 1f);
 			}
@@ -485,17 +485,17 @@ public class BattleMainFrameWapper : MonoBehaviour
 				
 			case Battle3DState.EBattleType.eInstance:
 			{
-				SetRightIconAndName(Battle3DState.instanceLevelConfig.instanceImg, App.Multilanguage.GetMutiText(Battle3DState.instanceLevelConfig.instanceName), -1);
+				SetRightIconAndName(Battle3DState.instanceLevelConfig.MonsterIcon, App.Multilanguage.GetMutiText(Battle3DState.instanceLevelConfig.MonsterName), -1);
 				break;
 			}
 			case Battle3DState.EBattleType.eRaidInstance:
 			{
-				SetRightIconAndName(Battle3DState.eventInstanceLevelConfig.buildingConf.buildingRes, App.Multilanguage.GetMutiText(Battle3DState.eventInstanceLevelConfig.buildingConf.buildingName), -1);
+				SetRightIconAndName(Battle3DState.eventInstanceLevelConfig.monsterIcon, App.Multilanguage.GetMutiText(Battle3DState.eventInstanceLevelConfig.monsterName), -1);
 				break;
 			}
             case Battle3DState.EBattleType.eEliteInstance:
             {
-                SetRightIconAndName(Battle3DState.eliteInstanceConfig.eliteInstanceRes, App.Multilanguage.GetMutiText(Battle3DState.eliteInstanceConfig.eliteInstanceName), -1);
+                SetRightIconAndName(Battle3DState.eliteInstanceConfig.monsterIcon, App.Multilanguage.GetMutiText(Battle3DState.eliteInstanceConfig.monsterName), -1);
                 break;
             }
             case Battle3DState.EBattleType.eCrusade:
@@ -582,15 +582,15 @@ public class BattleMainFrameWapper : MonoBehaviour
 					PBInstanceConf instanceConf = App.CurGame.ConfigManager.GetInstancePBConf(DataSysPlayBackData.instanceId);
 					SetRightWallHp(instanceConf.wallHp);
 					DataSysAdventure dsa = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
-					int cp = dsa.GetLevelRank(Battle3DState.instanceLevelConfig.mapId);
-					if (Battle3DState.difficulty < cp || Battle3DState.instanceLevelConfig.firstRank == 0)
+					int cp = dsa.GetLevelRank(Battle3DState.instanceLevelConfig.Id);
+					if (Battle3DState.difficulty < cp || Battle3DState.instanceLevelConfig.EnterStage == 0)
 					{
 						OpenMainPanel();
 					}
 				}
 				else if (Battle3DState.battleType == Battle3DState.EBattleType.eRaidInstance)
 				{
-                    SetRightWallHp(Battle3DState.eventInstanceLevelConfig.wallFacHp);
+                    SetRightWallHp(Battle3DState.eventInstanceLevelConfig.wallHp);
 				}
                 else if (Battle3DState.battleType == Battle3DState.EBattleType.eEliteInstance)
                 {
@@ -655,7 +655,7 @@ public class BattleMainFrameWapper : MonoBehaviour
         if (Battle3DState.battleType == Battle3DState.EBattleType.eInstance)
         {
             DataSysAdventure dsa = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
-            int cp = dsa.GetLevelRank(Battle3DState.instanceLevelConfig.mapId);
+            int cp = dsa.GetLevelRank(Battle3DState.instanceLevelConfig.Id);
             // On an instance at or above the map's rank, auto skill needs either the configured
             // player level or a VIP level that allows it.
             if (Battle3DState.difficulty >= cp)

@@ -319,13 +319,13 @@ public class BattleReportFrameWrapper : MonoBehaviour
 
 		// HeroToBattleFrame gets the right-hand level whichever army data was chosen above.
 		HeroToBattleFrame.Inst.userLevel = m_ReportItem.OppoUserLevel_;
-		HeroToBattleFrame.Inst.heroViews.Clear();
-		HeroToBattleFrame.Inst.heroViews.AddRange(heroInfos);
-		HeroToBattleFrame.Inst.equipViews.Clear();
-		HeroToBattleFrame.Inst.equipViews.AddRange(equips);
-		HeroToBattleFrame.Inst.heroArtifactViews.Clear();
-		HeroToBattleFrame.Inst.heroArtifactViews.AddRange(heroArtifacts);
-		HeroToBattleFrame.Inst.isViewMode = true;
+		HeroToBattleFrame.Inst.heroList.Clear();
+		HeroToBattleFrame.Inst.heroList.AddRange(heroInfos);
+		HeroToBattleFrame.Inst.equipList.Clear();
+		HeroToBattleFrame.Inst.equipList.AddRange(equips);
+		HeroToBattleFrame.Inst.artList.Clear();
+		HeroToBattleFrame.Inst.artList.AddRange(heroArtifacts);
+		HeroToBattleFrame.Inst.IsGroup = true;
 
 		App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.HERO_TO_BATTLE_FRAME);
 	}

@@ -634,7 +634,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
     {
         StarRoot.SetActive(true);
 
-        int newGetStars = Battle3DState.instanceLevelConfig.Rank;
+        int newGetStars = Battle3DState.levelRank;
         int index = 0;
         switch (newGetStars)
         {
@@ -671,7 +671,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
     /// </summary>
     private void InitStars()
     {
-        int newGetStars = Battle3DState.instanceLevelConfig.Rank;
+        int newGetStars = Battle3DState.levelRank;
         int index = 0;
         if (newGetStars == 2)
         {
@@ -881,7 +881,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                 }
                 else if (Battle3DState.battleType == Battle3DState.EBattleType.eInstance)
                 {
-                    newHeroXp = Battle3DState.instanceLevelConfig.XPs[Battle3DState.difficulty];
+                    newHeroXp = Battle3DState.instanceLevelConfig.HeroExp[Battle3DState.difficulty];
                     heroExpLabel.text = newHeroXp.ToString();
                 }
                 else if (Battle3DState.battleType == Battle3DState.EBattleType.eRaidInstance)
@@ -1001,13 +1001,13 @@ public class BattleResultFrameWrapper : MonoBehaviour {
 
         // The shared lists are replaced, not appended to, so an earlier viewing leaves no heroes
         // behind.
-        HeroToBattleFrame.Inst.allEnemies.Clear();
-        HeroToBattleFrame.Inst.allEnemies.AddRange(pbViewHeroes);
-        HeroToBattleFrame.Inst.allEquips.Clear();
-        HeroToBattleFrame.Inst.allEquips.AddRange(pbViewEquips);
-        HeroToBattleFrame.Inst.allHeroArtifacts.Clear();
-        HeroToBattleFrame.Inst.allHeroArtifacts.AddRange(pbViewHeroArtifacts);
-        HeroToBattleFrame.Inst.OnlyViewHero = true;
+        HeroToBattleFrame.Inst.heroList.Clear();
+        HeroToBattleFrame.Inst.heroList.AddRange(pbViewHeroes);
+        HeroToBattleFrame.Inst.equipList.Clear();
+        HeroToBattleFrame.Inst.equipList.AddRange(pbViewEquips);
+        HeroToBattleFrame.Inst.artList.Clear();
+        HeroToBattleFrame.Inst.artList.AddRange(pbViewHeroArtifacts);
+        HeroToBattleFrame.Inst.IsGroup = true;
         App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.HERO_TO_BATTLE_FRAME);
     }
 
@@ -1079,7 +1079,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         }
         else//pvp and crusade battle
         {
-            HeroToBattleFrame.Inst.OnlyViewHero = false;
+            HeroToBattleFrame.Inst.IsGroup = false;
             HeroToBattleFrame.AllArtifactTeam = null;
             HeroToBattleFrame.Inst.BackCameraType = -1;
             BuildingState.UIFrameIDToOpenAfterBuildingFrame = (int)GUIFrameID.HERO_TO_BATTLE_FRAME;
@@ -1120,7 +1120,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         }
         else//pvp and crusade battle
         {
-            HeroToBattleFrame.Inst.OnlyViewHero = false;
+            HeroToBattleFrame.Inst.IsGroup = false;
             HeroToBattleFrame.AllArtifactTeam = null;
             HeroToBattleFrame.Inst.BackCameraType = -1;
             BuildingState.UIFrameIDToOpenAfterBuildingFrame = (int)GUIFrameID.HERO_TO_BATTLE_FRAME;
@@ -1191,14 +1191,14 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         {
             DataSysUser dsUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             DataSysAdventure dsAdventure = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
-            int count = dsAdventure.GetLevelCount(Battle3DState.instanceLevelConfig.levelId);
-            if (count >= Battle3DState.instanceLevelConfig.Count)
+            int count = dsAdventure.GetLevelCount(Battle3DState.instanceLevelConfig.Id);
+            if (count >= Battle3DState.instanceLevelConfig.PlayCount)
             {
                 OnInsufficientChallengeCount(Battle3DState.difficulty, Battle3DState.instanceLevelConfig);
                 return;
             }
 
-            if (dsUser.MainUser.stamina < Battle3DState.instanceLevelConfig.Sta)
+            if (dsUser.MainUser.stamina < Battle3DState.instanceLevelConfig.ActionPoint)
             {
                 OnInsufficientStanima();
                 return;
@@ -1211,8 +1211,8 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         {
             DataSysUser dsUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             DataSysEventAdventure eventAdvanture = (DataSysEventAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.EventAdventure);
-            DataSysEventAdventure.Data eventData = eventAdvanture.GetData(Battle3DState.eventId);
-            EventInstanceConfig levelConfig = App.CurGame.ConfigManager.RaidInstanceConfig.GetConfig(Battle3DState.eventId, Battle3DState.eventLayer);
+            DataSysEventAdventure.Data eventData = eventAdvanture.GetData(Battle3DState.chapterIndex);
+            EventInstanceConfig levelConfig = App.CurGame.ConfigManager.RaidInstanceConfig.GetConfig(Battle3DState.chapterIndex, Battle3DState.levelIndex);
 
             // Once the event's count reaches its reset count, only a toast is shown and no retry
             // happens.
@@ -1241,7 +1241,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
             {
                 UICommon.ShowToast(App.Multilanguage.GetMutiText("text_208"));
             }
-            else if (dsUser.MainUser.stamina < Battle3DState.eliteInstanceConfig.Sta)
+            else if (dsUser.MainUser.stamina < Battle3DState.eliteInstanceConfig.staminaCost)
             {
                 OnInsufficientStanima();
                 return;

@@ -35,19 +35,19 @@ public class BuildingItem : MonoBehaviour
 	public void InitBuildItemInfo(LittleEmpire2.GameLogic.DataSystem.BuildingCreateInfo buildItemInfo)
     {
 		// These type ids rename the row so that the new-player guide can find it by object name.
-		if(buildItemInfo.m_TypeGid==10000017 || buildItemInfo.m_TypeGid==10000019 || buildItemInfo.m_TypeGid==10000015
-		   || buildItemInfo.m_TypeGid==10000018 || buildItemInfo.m_TypeGid==10000010){
+		if(buildItemInfo.gid==10000017 || buildItemInfo.gid==10000019 || buildItemInfo.gid==10000015
+		   || buildItemInfo.gid==10000018 || buildItemInfo.gid==10000010){
 			this.gameObject.name="NewGuideBuilding";
 		}
 
         m_BuildItemInfo = buildItemInfo;
         
         UILabel componet = nameLabel.GetComponent<UILabel>();
-        componet.text = m_BuildItemInfo.m_Name;
+        componet.text = m_BuildItemInfo.name;
 
         // 文字描述
         componet = DescLabel.GetComponent<UILabel>();
-        componet.text = m_BuildItemInfo.m_Description;
+        componet.text = m_BuildItemInfo.desc;
 
 		UISprite m_Texture = textureUI.GetComponent<UISprite>();
 
@@ -65,15 +65,15 @@ public class BuildingItem : MonoBehaviour
 		}
 
 		// 强制锁住(玩家等级不足)
-		if(m_BuildItemInfo.m_IsForceLock)
+		if(m_BuildItemInfo.levelNotReady)
         {
 			m_Texture.atlas=GrayAtlas;
-            m_Texture.spriteName = m_BuildItemInfo.m_TextureName;
+            m_Texture.spriteName = m_BuildItemInfo.iconName;
 
             LockLabel.SetActive(true);
             String levelUnlockInfo = App.Multilanguage.GetMutiText("text_192");
             // nUnlockLevel is zero-based, so a stored 4 is shown as level 5.
-            levelUnlockInfo = levelUnlockInfo.Replace("{0}", (m_BuildItemInfo.nUnlockLevel+1).ToString());
+            levelUnlockInfo = levelUnlockInfo.Replace("{0}", (m_BuildItemInfo.userLevel+1).ToString());
             LockLabel.GetComponent<UILabel>().text = levelUnlockInfo;
 
             CountLabel.SetActive(false);
@@ -85,13 +85,13 @@ public class BuildingItem : MonoBehaviour
             Count.SetActive(false);
         }
 		// 营造场上限
-		else if(m_BuildItemInfo.PlayerMaxCountFlag || m_BuildItemInfo.BuildingMaxLevelFlag)
+		else if(m_BuildItemInfo.countNotReady || m_BuildItemInfo.rewardNotEnough)
 		{
-			if(m_BuildItemInfo.PlayerMaxCountFlag)
+			if(m_BuildItemInfo.countNotReady)
 				m_Texture.atlas=GrayAtlas;
-			else if(m_BuildItemInfo.BuildingMaxLevelFlag)
+			else if(m_BuildItemInfo.rewardNotEnough)
 				m_Texture.atlas=NormalAtlas;
-			m_Texture.spriteName = m_BuildItemInfo.m_TextureName;
+			m_Texture.spriteName = m_BuildItemInfo.iconName;
             
 			LockLabel.SetActive(false);
 
@@ -99,31 +99,31 @@ public class BuildingItem : MonoBehaviour
 
 			// A zero-count cost hides nothing here; the label and icon just keep their earlier
 			// values.
-			if(m_BuildItemInfo.m_dbConsume != null && m_BuildItemInfo.m_dbConsume.count != 0)
+			if(m_BuildItemInfo.reward != null && m_BuildItemInfo.reward.count != 0)
 			{
 				componet = GoldLabel.GetComponent<UILabel>();
-				componet.text = m_BuildItemInfo.m_dbConsume.count.ToString();
-				if(m_BuildItemInfo.BuildingMaxLevelFlag)
+				componet.text = m_BuildItemInfo.reward.count.ToString();
+				if(m_BuildItemInfo.rewardNotEnough)
 					componet.color=new UnityEngine.Color(1.0f,64.0f/255.0f,0,1.0f);
 				else
 					componet.color=UnityEngine.Color.white;
 
 				// The two fixed currency ids get common sprites; any other cost type is looked up
 				// as an item icon.
-				if(m_BuildItemInfo.m_dbConsume.type == 98000001)
+				if(m_BuildItemInfo.reward.type == 98000001)
 				{
 					 m_GoldIcon.spriteName = "icon_gold";
                      m_GoldIcon.atlas = CommonAtlas;
 					
 				}
-				else if(m_BuildItemInfo.m_dbConsume.type == 98000002)
+				else if(m_BuildItemInfo.reward.type == 98000002)
 				{
 					 m_GoldIcon.spriteName = "icon_mojo";
                      m_GoldIcon.atlas = CommonAtlas;
                 }
 				else
 				{
-					PBItemConf _itemConfig = (PBItemConf)App.CurGame.ConfigManager.GetItemConf(m_BuildItemInfo.m_dbConsume.type);
+					PBItemConf _itemConfig = (PBItemConf)App.CurGame.ConfigManager.GetItemConf(m_BuildItemInfo.reward.type);
 					m_GoldIcon.spriteName =_itemConfig.icon;
                     m_GoldIcon.atlas = CommonAtlas;
 				}
@@ -132,18 +132,18 @@ public class BuildingItem : MonoBehaviour
 
 			// 时间
             componet = TimeLabel.GetComponent<UILabel>();
-            componet.text = LittleEmpire2.Base.Util.SysUtil.SecToStr(m_BuildItemInfo.nTime);
+            componet.text = LittleEmpire2.Base.Util.SysUtil.SecToStr(m_BuildItemInfo.totalTime);
 
 			// A zero build time shows the literal "none" in place of the formatted time.
-			if(m_BuildItemInfo.nTime == 0)
+			if(m_BuildItemInfo.totalTime == 0)
 			{
 				componet.text = "none";
 			}
 		
 			// 实际数量
 			componet = CountLabel.GetComponent<UILabel>();
-			componet.text = m_BuildItemInfo.nCurNum + "/" + m_BuildItemInfo.nMaxNum;
-			if(m_BuildItemInfo.PlayerMaxCountFlag)
+			componet.text = m_BuildItemInfo.curCount + "/" + m_BuildItemInfo.maxCount;
+			if(m_BuildItemInfo.countNotReady)
 				componet.color=new UnityEngine.Color(255.0f/255.0f,64.0f/255.0f,0,1.0f);
 			else
                 componet.color = UnityEngine.Color.white;
@@ -151,30 +151,30 @@ public class BuildingItem : MonoBehaviour
         else
         {
             m_Texture.atlas = NormalAtlas;
-            m_Texture.spriteName = m_BuildItemInfo.m_TextureName;
+            m_Texture.spriteName = m_BuildItemInfo.iconName;
 
             LockLabel.SetActive(false);
             
             UISprite m_GoldIcon = GoldIcon.GetComponent<UISprite>();
 
-            if (m_BuildItemInfo.m_dbConsume!=null)
+            if (m_BuildItemInfo.reward!=null)
             {
                 componet = GoldLabel.GetComponent<UILabel>();
-                componet.text = m_BuildItemInfo.m_dbConsume.count.ToString();
+                componet.text = m_BuildItemInfo.reward.count.ToString();
 
-                if (m_BuildItemInfo.m_dbConsume.type == 98000001)
+                if (m_BuildItemInfo.reward.type == 98000001)
                 {
                     m_GoldIcon.spriteName = "icon_gold";
                     m_GoldIcon.atlas = CommonAtlas;
                 }
-                else if (m_BuildItemInfo.m_dbConsume.type == 98000002)
+                else if (m_BuildItemInfo.reward.type == 98000002)
                 {
                     m_GoldIcon.spriteName = "icon_mojo";
                     m_GoldIcon.atlas = CommonAtlas;
                 }
                 else
                 {
-                    PBItemConf _itemConfig = (PBItemConf)App.CurGame.ConfigManager.GetItemConf(m_BuildItemInfo.m_dbConsume.type);
+                    PBItemConf _itemConfig = (PBItemConf)App.CurGame.ConfigManager.GetItemConf(m_BuildItemInfo.reward.type);
                     m_GoldIcon.spriteName = _itemConfig.icon;
                     m_GoldIcon.atlas = CommonAtlas;
                 }
@@ -183,16 +183,16 @@ public class BuildingItem : MonoBehaviour
 
             // 时间
             componet = TimeLabel.GetComponent<UILabel>();
-            componet.text = LittleEmpire2.Base.Util.SysUtil.SecToStr(m_BuildItemInfo.nTime);
+            componet.text = LittleEmpire2.Base.Util.SysUtil.SecToStr(m_BuildItemInfo.totalTime);
 
-            if (m_BuildItemInfo.nTime == 0)
+            if (m_BuildItemInfo.totalTime == 0)
             {
                 componet.text = "none";
             }
 
             // 实际数量
             componet = CountLabel.GetComponent<UILabel>();
-            componet.text = m_BuildItemInfo.nCurNum + "/" + m_BuildItemInfo.nMaxNum;
+            componet.text = m_BuildItemInfo.curCount + "/" + m_BuildItemInfo.maxCount;
         }
     }
     
@@ -203,15 +203,15 @@ public class BuildingItem : MonoBehaviour
     private void OnClick()
     {
 		// 强制锁住
-		if(m_BuildItemInfo.m_IsForceLock)
+		if(m_BuildItemInfo.levelNotReady)
 		{
 			String levelUnlockInfo = App.Multilanguage.GetMutiText("text_192");
-            levelUnlockInfo = levelUnlockInfo.Replace("{0}", (m_BuildItemInfo.nUnlockLevel+1).ToString());
+            levelUnlockInfo = levelUnlockInfo.Replace("{0}", (m_BuildItemInfo.userLevel+1).ToString());
 
             LittleEmpire2.GameLogic.UI.UICommon.ShowToast(levelUnlockInfo);
 		}
 		// 建筑数达到极限
-		else if(m_BuildItemInfo.PlayerMaxCountFlag)
+		else if(m_BuildItemInfo.countNotReady)
 		{
 			String ToastInfo = App.Multilanguage.GetMutiText("text_523");
 			

@@ -318,8 +318,8 @@ public class CrusadeFrameWrapper : MonoBehaviour
             return;
         }
 
-        HeroToBattleFrame.Inst.hasStore = false;
-        HeroToBattleFrame.crusade = true;
+        HeroToBattleFrame.Inst.isGroupShown = false;
+        HeroToBattleFrame.IsActive = true;
         CrusadeFrame.RebuildCrusadeInvolvedHeroData();
         App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.HERO_TO_BATTLE_FRAME);
     }

@@ -61,20 +61,20 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
     // Private methods
     private void RefreshUI()
     {
-        TitleLabel.text = App.Multilanguage.GetMutiText(m_eliteInstanceConfig.Name);
+        TitleLabel.text = App.Multilanguage.GetMutiText(m_eliteInstanceConfig.nameId);
 
         var userDataSys = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         var adevntureDataSys = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
 
         // Red when the player has less stamina than the stage costs. The fight button applies the
         // same test.
-        StaminaLabel.color = (userDataSys.MainUser.stamina < m_eliteInstanceConfig.Stamina) ? Color.red : m_staminaLabelColor;
-        StaminaLabel.text = m_eliteInstanceConfig.Stamina.ToString();
+        StaminaLabel.color = (userDataSys.MainUser.stamina < m_eliteInstanceConfig.staminaCost) ? Color.red : m_staminaLabelColor;
+        StaminaLabel.text = m_eliteInstanceConfig.staminaCost.ToString();
 
-        GoldLabel.text = m_eliteInstanceConfig.Gold.ToString();
-        ExpLabel.text = m_eliteInstanceConfig.Exp.ToString();
+        GoldLabel.text = m_eliteInstanceConfig.gold.ToString();
+        ExpLabel.text = m_eliteInstanceConfig.heroExp.ToString();
 
-        DescriptionLabel.text = App.Multilanguage.GetMutiText(m_eliteInstanceConfig.Description);
+        DescriptionLabel.text = App.Multilanguage.GetMutiText(m_eliteInstanceConfig.descriptionId);
 
         // 挑战次数
         int levelCount = adevntureDataSys.GetLevelCount(ELITE_ADVENTURE_ORDER_STAMINA_ID);
@@ -86,16 +86,16 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
         // Fills only as many slots as both the frames and the rewards allow. RewardIcons,
         // RewardBackgroundIcons, ArtifactIndicators and SoulIndicatorObjs must be at least as long
         // as RewardFrames.
-        for (int index = 0; index < Math.Min(RewardFrames.Length, m_eliteInstanceConfig.RewardArray.Count); ++index)
+        for (int index = 0; index < Math.Min(RewardFrames.Length, m_eliteInstanceConfig.reward.Count); ++index)
         {
             RewardFrames[index].SetActive(true);
-            RewardIcons[index].SetIconType((GlobalType)m_eliteInstanceConfig.RewardArray[index].type, 0);
-            RewardFrames[index].GetComponent<ItemFrame>().SetItemType((GlobalType)m_eliteInstanceConfig.RewardArray[index].type);
-            RewardBackgroundIcons[index].SetItemType((GlobalType)m_eliteInstanceConfig.RewardArray[index].type);
+            RewardIcons[index].SetIconType((GlobalType)m_eliteInstanceConfig.reward[index].type, 0);
+            RewardFrames[index].GetComponent<ItemFrame>().SetItemType((GlobalType)m_eliteInstanceConfig.reward[index].type);
+            RewardBackgroundIcons[index].SetItemType((GlobalType)m_eliteInstanceConfig.reward[index].type);
 
-            if (GlobalTypeExtension.IsArtifact((GlobalType)m_eliteInstanceConfig.RewardArray[index].type))
+            if (GlobalTypeExtension.IsArtifact((GlobalType)m_eliteInstanceConfig.reward[index].type))
             {
-                var artifactConf = App.CurGame.ConfigManager.GetArtifactConf(m_eliteInstanceConfig.RewardArray[index].type);
+                var artifactConf = App.CurGame.ConfigManager.GetArtifactConf(m_eliteInstanceConfig.reward[index].type);
                 // Artifacts of conf type 2 hide the indicator; so does any other artifact reward.
                 // It stays shown only when no artifact config is found.
                 ArtifactIndicators[index].gameObject.SetActive(!(artifactConf != null && artifactConf.type == 2));
@@ -104,19 +104,19 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
                 ArtifactIndicators[index].gameObject.SetActive(false);
 
             if (SoulIndicatorObjs[index] != null)
-                SoulIndicatorObjs[index].SetActive(GlobalTypeExtension.IsHeroSoul((GlobalType)m_eliteInstanceConfig.RewardArray[index].type));
+                SoulIndicatorObjs[index].SetActive(GlobalTypeExtension.IsHeroSoul((GlobalType)m_eliteInstanceConfig.reward[index].type));
         }
 
         // Hides leftover frames from a stage with more rewards. If there are more rewards than
         // frames, this loop does not run.
-        for (int index = m_eliteInstanceConfig.RewardArray.Count; index < RewardFrames.Length; ++index)
+        for (int index = m_eliteInstanceConfig.reward.Count; index < RewardFrames.Length; ++index)
             RewardFrames[index].SetActive(false);
     }
 
     // UGUI Call Back
     public void OnFightBtn()
     {
-        Logger.LogCyan("Fight button trigger for elite instance w/ ID: " + m_eliteInstanceConfig.Id);
+        Logger.LogCyan("Fight button trigger for elite instance w/ ID: " + m_eliteInstanceConfig.instanceId);
 
         var userDataSys = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         var adevntureDataSys = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
@@ -131,7 +131,7 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
             return;
         }
 
-        if (userDataSys.MainUser.stamina < m_eliteInstanceConfig.Stamina)
+        if (userDataSys.MainUser.stamina < m_eliteInstanceConfig.staminaCost)
         {
             OnInsufficientStanima();
             return;
@@ -140,7 +140,7 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
         // Stored before the request so the battle state can read this stage's config once the
         // prepare response comes back.
         Battle3DState.eliteInstanceConfig = m_eliteInstanceConfig; // Backup elite instance config
-        HttpBattleSender.EliteInstancePrepareRequest(m_eliteInstanceConfig.Id, ELITE_ADVENTURE_ORDER_STAMINA_ID);
+        HttpBattleSender.EliteInstancePrepareRequest(m_eliteInstanceConfig.instanceId, ELITE_ADVENTURE_ORDER_STAMINA_ID);
     }
 
     /// <summary>

@@ -68,10 +68,10 @@ public class EquipChooseFrameWrapper : MonoBehaviour{
             }
 			// For appearance types 4 and 5 both decoration slots are checked, so a decoration worn
 			// in the other slot is not offered either.
-			if(HeroToBattleFrame.s_CurrentAppearanceType == 4 || HeroToBattleFrame.s_CurrentAppearanceType == 5)
+			if(HeroToBattleFrame.chooseType == 4 || HeroToBattleFrame.chooseType == 5)
 			{
-				if(HeroToBattleFrame.s_CurrentWarrior.decorationLeftId == item.PBEquip.id
-				|| HeroToBattleFrame.s_CurrentWarrior.decorationRightId == item.PBEquip.id)
+				if(HeroToBattleFrame.curHero.decorationLeftId == item.PBEquip.id
+				|| HeroToBattleFrame.curHero.decorationRightId == item.PBEquip.id)
 				{
 					continue;
 				}
@@ -137,9 +137,9 @@ public class EquipChooseFrameWrapper : MonoBehaviour{
 	
 	public void ChooseEquip(UIGameItem equip)
 	{
-		EquipInformationFrame.m_EquipInfo = equip.PBEquip;
-		EquipInformationFrame.backFrame = EquipInformationFrame.FRAME_IN_EQUIP_CHOOSE_FRAME;
-        HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEquipHeroMessage(equip.PBEquip.id,HeroToBattleFrame.s_CurrentAppearanceType,HeroToBattleFrame.s_CurrentWarrior.id);
+		EquipInformationFrame.ࡓ = equip.PBEquip;
+		EquipInformationFrame.ࠑ = GUIFrameID.EQUIP_CHOOSE_FRAME;
+        HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEquipHeroMessage(equip.PBEquip.id,HeroToBattleFrame.chooseType,HeroToBattleFrame.curHero.id);
         if(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_CHOOSE_FRAME))
         {
             App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EQUIP_CHOOSE_FRAME,false);

@@ -237,8 +237,8 @@ public class EquipFrameWrapper : MonoBehaviour
 	
 	public void ChooseEquip(EquipItem equip)
 	{
-		EquipInformationFrame.ShowEquip = equip.gameItem.PBEquip;
-        EquipInformationFrame.ShowEquipSource = ItemOperateFrom.EquipCompose;
+		EquipInformationFrame.ࡓ = equip.gameItem.PBEquip;
+        EquipInformationFrame.ࡏ = EquipInformationFrame.ࢵ;
 		App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.EQUIP_INFORMATION_FRAME);
 	}
 }

@@ -41,11 +41,11 @@ public class EventAdventureDifficultyFrameWrapper : MonoBehaviour
         // Shown as remaining over total; for example, 5 allowed with 2 used reads "3/5".
         ChallengeCountLabel.text = (d.challengeCount - d.challengeCountUsed).ToString() +
             "/" + d.challengeCount;
-        StaminaCostLabel.text = eConfig.cost.ToString();
+        StaminaCostLabel.text = eConfig.staminaCost.ToString();
 
         for (int i = 0; i < MaxLevelCount; ++i)
         {
-            EventInstanceLevelConfig dConfig = eConfig.levels.Find(delegate(EventInstanceLevelConfig a) { return a.level == i; });
+            EventInstanceLevelConfig dConfig = eConfig.levelConfig.Find(delegate(EventInstanceLevelConfig a) { return a.difficulty == i; });
 
             if (dConfig != null)
             {
@@ -64,6 +64,6 @@ public class EventAdventureDifficultyFrameWrapper : MonoBehaviour
     {
         EventInstanceConfig eConfig = App.CurGame.ConfigManager.RaidInstanceConfig.GetConfig(_type, _belongType);
 
-        DescriptionDialogFrame.emp.ShowDescriptionDialog(App.Multilanguage.GetMutiText(eConfig.descId), string.Empty);
+        DescriptionDialogFrame.emp.ShowDescriptionDialog(App.Multilanguage.GetMutiText(eConfig.descriptionId), string.Empty);
     }
 }

@@ -104,8 +104,8 @@ public class EventAdventureFrameWrapper : MonoBehaviour
                 // Difficulties start at 1, so index runs 0 to 2 and addresses the three label,
                 // mark, edge and anchor slots.
                 int index = difficulty - 1;
-                this.NameLabels[index].text = App.Multilanguage.GetMutiText(config.name);
-                this.OpenTimeLabels[index].text = App.Multilanguage.GetMutiText(config.openTime);
+                this.NameLabels[index].text = App.Multilanguage.GetMutiText(config.nameId);
+                this.OpenTimeLabels[index].text = App.Multilanguage.GetMutiText(config.openTimeId);
 
                 var sysEventAdv = (DataSysEventAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.EventAdventure);
                 bool isTypeAvailable = sysEventAdv.IsTypeAvailable(type);
@@ -122,7 +122,7 @@ public class EventAdventureFrameWrapper : MonoBehaviour
                 float heroDirection = 0;
                 // The hero config is tried first and the warrior config is the fallback, so a GID
                 // present in both uses the hero entry.
-                var heroConf = App.CurGame.ConfigManager.GetHeroConf(config.heroGid, 0);
+                var heroConf = App.CurGame.ConfigManager.GetHeroConf(config.heroId, 0);
                 if (heroConf != null)
                 {
                     modelName = heroConf.model;
@@ -132,7 +132,7 @@ public class EventAdventureFrameWrapper : MonoBehaviour
                 }
                 else
                 {
-                    var warriorConf = App.CurGame.ConfigManager.GetWarriorConf(config.heroGid, 0);
+                    var warriorConf = App.CurGame.ConfigManager.GetWarriorConf(config.heroId, 0);
                     if (warriorConf != null)
                     {
                         modelName = warriorConf.model;
@@ -150,7 +150,7 @@ public class EventAdventureFrameWrapper : MonoBehaviour
                 }
                 else
                 {
-                    Logger.LogWarning("Failed to load model config of NPC GID: " + config.heroGid);
+                    Logger.LogWarning("Failed to load model config of NPC GID: " + config.heroId);
                 }
             }
             else
@@ -242,7 +242,7 @@ public class EventAdventureFrameWrapper : MonoBehaviour
         {
             // Configured texts hold a literal backslash-n, which is turned into a real line break
             // here.
-            DescriptionDialogFrame.emp.ShowDescriptionDialog(App.Multilanguage.GetMutiText(config.closeDesc).Replace(@"\n", "\n"), string.Empty);
+            DescriptionDialogFrame.emp.ShowDescriptionDialog(App.Multilanguage.GetMutiText(config.textId).Replace(@"\n", "\n"), string.Empty);
         }
     }
 }

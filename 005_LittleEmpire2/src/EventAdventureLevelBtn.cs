@@ -36,8 +36,8 @@ public class EventAdventureLevelBtn : MonoBehaviour
         _config = config;
         // Only the locked icon set is used here; the unlocked set is not read anywhere in this
         // class.
-        TitleLabel.text = App.Multilanguage.GetMutiText(_stringIds[config.Difficulty]);
-        IconSprite.spriteName = _icons_lock[config.Difficulty];
+        TitleLabel.text = App.Multilanguage.GetMutiText(_stringIds[config.difficulty]);
+        IconSprite.spriteName = _icons_lock[config.difficulty];
         // Lock state is computed once when the config is set; OnClick checks the level again, so a
         // level-up after SetConfig is still honoured on click.
         SetLocked(IsLockedByLevel());
@@ -47,7 +47,7 @@ public class EventAdventureLevelBtn : MonoBehaviour
     {
         var userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         // A level equal to LevelLimit counts as unlocked.
-        return userData.MainUser.level < _config.LevelLimit;
+        return userData.MainUser.level < _config.minUserLevel;
     }
 
     private void SetLocked(bool locked)
@@ -63,19 +63,19 @@ public class EventAdventureLevelBtn : MonoBehaviour
         {
             // The toast shows LevelLimit + 1, matching the one-based level shown elsewhere (LV.
             // level + 1); for example LevelLimit 9 reads as level 10.
-            UICommon.ShowToast(String.Format(App.Multilanguage.GetMutiText("text_915"), _config.LevelLimit + 1));
+            UICommon.ShowToast(String.Format(App.Multilanguage.GetMutiText("text_915"), _config.minUserLevel + 1));
             return;
         }
 
         var dataSysEventAdventure = (DataSysEventAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.EventAdventure);
-        var dataEventAdventure = dataSysEventAdventure.GetData(_config.EventIns.InsID);
+        var dataEventAdventure = dataSysEventAdventure.GetData(_config.parent.type);
         var dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
         // Once every run is used, only a toast is shown and no frame opens; the stamina check is
         // skipped in that case.
         if (dataEventAdventure.Pass >= dataEventAdventure.Total)
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_208"));
-        else if (_config.EventIns.Stamina > dataSysUser.MainUser.stamina)
+        else if (_config.parent.staminaCost > dataSysUser.MainUser.stamina)
         {
             // Stamina is compared only when runs remain; needing exactly the stamina the player
             // has is allowed.
@@ -84,7 +84,7 @@ public class EventAdventureLevelBtn : MonoBehaviour
         }
         else
         {
-            Logger.LogCyan("On Event Adventure #" + _config.Id + " Difficult #" + _config.Difficulty + " Button Click.");
+            Logger.LogCyan("On Event Adventure #" + _config.gid + " Difficult #" + _config.difficulty + " Button Click.");
 
             // Config must be set on the frame before Active so the frame sees this level when it
             // opens.

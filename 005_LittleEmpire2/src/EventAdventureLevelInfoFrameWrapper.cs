@@ -58,9 +58,9 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
     {
         var sysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         var sysEventAdv = (DataSysEventAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.EventAdventure);
-        DataSysEventAdventure.Data data = sysEventAdv.GetData(this.mConfig.eventInstanceConfig.instanceId);
+        DataSysEventAdventure.Data data = sysEventAdv.GetData(this.mConfig.parent.type);
 
-        this.TitleLabel.text = App.Multilanguage.GetMutiText(this.mConfig.eventInstanceConfig.name);
+        this.TitleLabel.text = App.Multilanguage.GetMutiText(this.mConfig.parent.nameId);
         
         // The label turns red once the attempts used reach the limit.
         this.ChallengeCountLabel.color = data.challengeCount >= data.eventTimes ? Color.red : this.mCharallengeCountLabelBaseColor;
@@ -70,25 +70,25 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
         
         // The label turns red when current stamina is below the stage cost; the text shows the
         // cost, not the player's stamina.
-        this.StaminaLabel.color = sysUser.MainUser.stamina < this.mConfig.eventInstanceConfig.expend ? Color.red : this.mStaminaBaseColor;
-        this.StaminaLabel.text = this.mConfig.eventInstanceConfig.expend.ToString();
-        this.DescriptionLabel.text = App.Multilanguage.GetMutiText(this.mConfig.eventInstanceConfig.description);
-        this.NoDropLabel.gameObject.SetActive(this.mConfig.rewardList.Count == 0);
+        this.StaminaLabel.color = sysUser.MainUser.stamina < this.mConfig.parent.staminaCost ? Color.red : this.mStaminaBaseColor;
+        this.StaminaLabel.text = this.mConfig.parent.staminaCost.ToString();
+        this.DescriptionLabel.text = App.Multilanguage.GetMutiText(this.mConfig.parent.descriptionId);
+        this.NoDropLabel.gameObject.SetActive(this.mConfig.reward.Count == 0);
         // Only as many rewards as there are frames are shown; any extra rewards in the config are
         // not displayed.
-        for (int i = 0; i < Mathf.Min(this.RewardFrames.Length, this.mConfig.rewardList.Count); i++)
+        for (int i = 0; i < Mathf.Min(this.RewardFrames.Length, this.mConfig.reward.Count); i++)
         {
             this.RewardFrames[i].SetActive(true);
-            this.RewardIcons[i].SetIconType((GlobalType)this.mConfig.rewardList[i].type, 0);
-            this.RewardFrames[i].GetComponent<ItemFrame>().SetItemType((GlobalType)this.mConfig.rewardList[i].type);
-            this.RewardBackgroundIcons[i].SetItemType((GlobalType)this.mConfig.rewardList[i].type);
+            this.RewardIcons[i].SetIconType((GlobalType)this.mConfig.reward[i].type, 0);
+            this.RewardFrames[i].GetComponent<ItemFrame>().SetItemType((GlobalType)this.mConfig.reward[i].type);
+            this.RewardBackgroundIcons[i].SetItemType((GlobalType)this.mConfig.reward[i].type);
 
-            this.ArtifactIndicators[i].gameObject.SetActive(((GlobalType)this.mConfig.rewardList[i].type).IsArtifact() || ((GlobalType)this.mConfig.rewardList[i].type).IsArtifactFragment());
+            this.ArtifactIndicators[i].gameObject.SetActive(((GlobalType)this.mConfig.reward[i].type).IsArtifact() || ((GlobalType)this.mConfig.reward[i].type).IsArtifactFragment());
         }
 
         // This hides the frames left unused, and it does nothing when the reward count is equal to
         // or greater than the frame count.
-        for (int i = this.mConfig.rewardList.Count; i < this.RewardFrames.Length; i++)
+        for (int i = this.mConfig.reward.Count; i < this.RewardFrames.Length; i++)
         {
             this.RewardFrames[i].SetActive(false);
         }
@@ -96,7 +96,7 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
 
     public void OnInfoBtn()
     {
-        DescriptionDialogFrame.emp.ShowDescriptionDialog(App.Multilanguage.GetMutiText(this.mConfig.eventInstanceConfig.closeDesc).Replace(@"\n", "\n"), string.Empty);
+        DescriptionDialogFrame.emp.ShowDescriptionDialog(App.Multilanguage.GetMutiText(this.mConfig.parent.textId).Replace(@"\n", "\n"), string.Empty);
     }
 
     /// <summary>
@@ -183,7 +183,7 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
     {
         var sysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         var sysEventAdv = (DataSysEventAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.EventAdventure);
-        DataSysEventAdventure.Data data = sysEventAdv.GetData(this.mConfig.eventInstanceConfig.instanceId);
+        DataSysEventAdventure.Data data = sysEventAdv.GetData(this.mConfig.parent.type);
 
         // The attempt limit is checked before stamina, so an exhausted stage never offers the
         // stamina purchase.
@@ -191,7 +191,7 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
         {
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_732"));
         }
-        else if (sysUser.MainUser.stamina < this.mConfig.eventInstanceConfig.expend)
+        else if (sysUser.MainUser.stamina < this.mConfig.parent.staminaCost)
         {
             OnInsufficientStanima();
         }
@@ -218,11 +218,11 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
     {
         // These static values must be set before the prepare request, since the battle state reads
         // them.
-        Battle3DState.s_MapID = this.mConfig.eventInstanceConfig.instanceId;
-        Battle3DState.s_SectionID = this.mConfig.eventInstanceConfig.mapId;
+        Battle3DState.chapterIndex = this.mConfig.parent.type;
+        Battle3DState.levelIndex = this.mConfig.parent.belong;
         Battle3DState.eventInstanceLevelConfig = this.mConfig;
-        Battle3DState.s_IsBraveAdventure = this.mConfig.isBraveAdventure;
-        HttpBattleSender.RaidInstancePrepareRequest(this.mConfig.eventInstanceConfig.instanceId, this.mConfig.isBraveAdventure);
+        Battle3DState.difficulty = this.mConfig.difficulty;
+        HttpBattleSender.RaidInstancePrepareRequest(this.mConfig.parent.type, this.mConfig.difficulty);
     }
 
     /// <summary>
