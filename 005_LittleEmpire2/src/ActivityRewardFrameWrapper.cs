@@ -170,11 +170,11 @@ public class ActivityRewardFrameWrapper : MonoBehaviour {
 		
 		string str = GetRewardDesc(Rule);
 		ActivityRewardInfo  ccc = new ActivityRewardInfo();
-		ccc.rewards = Rule.packageMessage.rewards;
-		ccc.hasgot = hasgot;
-		ccc.str = str;
-		ccc.activityId= activityId;
-		ccc.SignCount = SignCount;
+		ccc.Rewards = Rule.packageMessage.rewards;
+		ccc.Type = hasgot;
+		ccc.Name = str;
+		ccc.RewardID= activityId;
+		ccc.Count = SignCount;
 		ArrayListss.Add(ccc);
 	}
 	
@@ -220,11 +220,11 @@ public class ActivityRewardFrameWrapper : MonoBehaviour {
 		}
 		string str = GetRewardDesc(Rule);
 		ActivityRewardInfo  ccc = new ActivityRewardInfo();
-		ccc.rewards = Rule.packageMessage.rewards;
-		ccc.hasgot = hasgot;
-		ccc.str = str;
-		ccc.activityId= activityId;
-		ccc.SignCount = LevelInt;
+		ccc.Rewards = Rule.packageMessage.rewards;
+		ccc.Type = hasgot;
+		ccc.Name = str;
+		ccc.RewardID= activityId;
+		ccc.Count = LevelInt;
 		ArrayListss.Add(ccc);
 	}
 	//1002 连续登陆领奖励设置
@@ -274,11 +274,11 @@ public class ActivityRewardFrameWrapper : MonoBehaviour {
 			
 		string str = GetRewardDesc(Rule);
 		ActivityRewardInfo  ccc = new ActivityRewardInfo();
-		ccc.rewards = Rule.packageMessage.rewards;
-		ccc.hasgot = hasgot;
-		ccc.str = str;
-		ccc.activityId= Activityid;
-		ccc.SignCount = count;
+		ccc.Rewards = Rule.packageMessage.rewards;
+		ccc.Type = hasgot;
+		ccc.Name = str;
+		ccc.RewardID= Activityid;
+		ccc.Count = count;
 		ArrayListss.Add(ccc);
 	}
 

@@ -30,7 +30,7 @@ public class AdventureSweepRound : MonoBehaviour
             // Gold and experience go to labels, not the grid, so two rewards are dropped and the
             // count is rounded up: (count - 2 + numPerRow - 1) / numPerRow. With 7 rewards and 5
             // per row, (7 + 2) / 5 = 1 row; a single cellHeight of 80 gives 180.
-            var row = (_data.reward.Count + Grid.numPerRow - 3) / Grid.numPerRow;
+            var row = (_data.reward.Count + Grid.maxPerLine - 3) / Grid.maxPerLine;
             return row * Grid.cellHeight + MIN_UPPER_SPACE;
         }
     }

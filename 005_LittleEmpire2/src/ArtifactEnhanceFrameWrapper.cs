@@ -131,8 +131,8 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
                 totalXP += artifact.GetAbsorbTotalXP();
 
                 view.gameObject.SetActive(true);
-                view.IconSprite.Atlas = ArtifactAtlas;
-                view.IconSprite.SpriteName = artifact.GetConfIconName();
+                view.IconSprite.atlas = ArtifactAtlas;
+                view.IconSprite.spriteName = artifact.GetConfIconName();
                 view.SetLevel(artifact.level);
                 if (view.ArtifactFrameObj != null)
                 {
@@ -148,12 +148,12 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
                 if (equip != null)
                 {
                     view.gameObject.SetActive(true);
-                    view.IconSprite.Atlas = EquipAtlas;
+                    view.IconSprite.atlas = EquipAtlas;
 
                     var equipConf = App.CurGame.ConfigManager.GetEquipConf(equip.gid);
                     totalXP += (int)equipConf.absorbFactor;
 
-                    view.IconSprite.SpriteName = equipConf.icon;
+                    view.IconSprite.spriteName = equipConf.icon;
                     if (view.ArtifactFrameObj != null)
                     {
                         view.ArtifactFrameObj.SetActive(false);
@@ -219,8 +219,8 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
                         int increase = (int)(targetConf.extra - currentConf.extra);
 
                         var conf = App.CurGame.ConfigManager.GetAttributeConf(currentConf.attrType);
-                        EffectLabels[i].Text = App.Multilanguage.GetMutiText(conf.nameId) + ": " + currentConf.extra + (increase != 0 ? "[00ED00] +" + increase + "[-]" : string.Empty);
-                        IconSprites[i].SpriteName = conf.icon;
+                        EffectLabels[i].text = App.Multilanguage.GetMutiText(conf.nameId) + ": " + currentConf.extra + (increase != 0 ? "[00ED00] +" + increase + "[-]" : string.Empty);
+                        IconSprites[i].spriteName = conf.icon;
                     }
 
                     Logger.Log("Level 0 upgrade XP: " + levelOneConf.levelUpXp + "Target level: " + nextConf.level + ", passive: "
@@ -237,7 +237,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
                 {
                     PBArtifactAttrConf attr = confAttr[i];
                     PBAttributeConf conf = App.CurGame.ConfigManager.GetAttributeConf(attr.attrType);
-                    EffectLabels[i].Text = App.Multilanguage.GetMutiText(conf.nameId) + ": " + (int)attr.extra;
+                    EffectLabels[i].text = App.Multilanguage.GetMutiText(conf.nameId) + ": " + (int)attr.extra;
                 }
 
                 // Below the threshold, the bar fraction is section-relative: current XP plus the
@@ -246,10 +246,10 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
                 EXProgressBar.SetProgress((float)(currentArtifact.xp + totalXP) / currentArtifact.GetConfLevelUpSectionXP(), false);
             }
 
-            XPLabel.Text = App.Multilanguage.GetMutiText("text_335") + ": " + totalXP;
+            XPLabel.text = App.Multilanguage.GetMutiText("text_335") + ": " + totalXP;
         }
 
-        CashbackLabel.Text = App.Multilanguage.GetMutiText("text_339") + ": " + totalCashback;
+        CashbackLabel.text = App.Multilanguage.GetMutiText("text_339") + ": " + totalCashback;
     }
 
     public void SetData(PBViewHeroArtifact artifact)
@@ -257,28 +257,28 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
         currentArtifact = artifact;
         if (artifact != null)
         {
-            IconView.IconSprite.SpriteName = artifact.GetConfIconName();
+            IconView.IconSprite.spriteName = artifact.GetConfIconName();
             IconView.SetLevel(artifact.level);
             IconView.SetQuality(artifact.GetConfQuality());
 
-            TitleLabel.Text = App.Multilanguage.GetMutiText(artifact.GetConfNameID());
-            TitleLabel.TextColor = artifact.GetConfQualityColor();
+            TitleLabel.text = App.Multilanguage.GetMutiText(artifact.GetConfNameID());
+            TitleLabel.color = artifact.GetConfQualityColor();
 
             // Stored levels are zero-based, so one is added for display.
-            LevelLabel.Text = App.Multilanguage.GetMutiText("extra_level") + (artifact.level + 1) + "/" + App.Multilanguage.GetMutiText("extra_level") + artifact.GetMaxLevel();
+            LevelLabel.text = App.Multilanguage.GetMutiText("extra_level") + (artifact.level + 1) + "/" + App.Multilanguage.GetMutiText("extra_level") + artifact.GetMaxLevel();
 
             if (artifact.heroId != 0)
             {
                 WearerLabel.gameObject.SetActive(true);
-                WearerLabel.Text = ArtifactListItem.GetWearerString(artifact.heroId);
+                WearerLabel.text = ArtifactListItem.GetWearerString(artifact.heroId);
             }
             else
             {
                 WearerLabel.gameObject.SetActive(false);
             }
 
-            PassiveSkillLabel.Text = artifact.GetConfPassiveSkillTitleString() + "\n" + artifact.GetConfPassiveSkillInfoString();
-            InfoLabel.Text = App.Multilanguage.GetMutiText(artifact.GetConfInfo());
+            PassiveSkillLabel.text = artifact.GetConfPassiveSkillTitleString() + "\n" + artifact.GetConfPassiveSkillInfoString();
+            InfoLabel.text = App.Multilanguage.GetMutiText(artifact.GetConfInfo());
 
             var confAttr = artifact.GetConfArtifactAttr();
             for (int i = 0; i < Mathf.Min(EffectLabels.Length, confAttr.Count); i++)
@@ -286,15 +286,15 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
                 var attr = confAttr[i];
                 var conf = App.CurGame.ConfigManager.GetAttributeConf(attr.attrType);
                 EffectLabels[i].gameObject.SetActive(true);
-                EffectLabels[i].Text =  App.Multilanguage.GetMutiText(conf.nameId) + ": " + (int)attr.extra;
-                IconSprites[i].SpriteName = conf.icon;
+                EffectLabels[i].text =  App.Multilanguage.GetMutiText(conf.nameId) + ": " + (int)attr.extra;
+                IconSprites[i].spriteName = conf.icon;
             }
             // Labels beyond the attribute count are hidden and emptied so that stats from a
             // previously shown artifact do not remain.
             for (int i = confAttr.Count; i < EffectLabels.Length; i++)
             {
                 EffectLabels[i].gameObject.SetActive(false);
-                EffectLabels[i].Text = string.Empty;
+                EffectLabels[i].text = string.Empty;
             }
 
             // SetData resets the selection, because consumables chosen for another artifact or an

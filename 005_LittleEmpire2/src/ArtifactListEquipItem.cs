@@ -76,12 +76,12 @@ public class ArtifactListEquipItem : MonoBehaviour
             // in the same frame.
             if (m_bDirty)
             {
-                m_pToggle._value = false;
+                m_pToggle.value = false;
                 m_bDirty = false;
             }
             else if (m_bTempVal)
             {
-                m_pToggle._value = true;
+                m_pToggle.value = true;
                 m_bTempVal = false;
             }
         }
@@ -111,7 +111,7 @@ public class ArtifactListEquipItem : MonoBehaviour
     {
         artifact = _artifact;
         PBEquipConf artifactConf = (PBEquipConf)App.CurGame.ConfigManager.GetEquipConf(_artifact.gid);
-        IconView.IconSprite.texName = artifactConf.icon;
+        IconView.IconSprite.spriteName = artifactConf.icon;
         IconView.SetLevel(_artifact.level);
         IconView.SetQuality(_artifact.GetConfQuality());
         NameLabel.text = App.Multilanguage.GetMutiText(artifactConf.nameId);
@@ -214,7 +214,7 @@ public class ArtifactListEquipItem : MonoBehaviour
             {
                 if (SelectionContainer != null)
                 {
-                    if (UIToggle.selection._value)
+                    if (UIToggle.current._value)
                     {
                         if (SelectionContainer.IsFull())
                         {

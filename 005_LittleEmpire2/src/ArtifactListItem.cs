@@ -76,12 +76,12 @@ public class ArtifactListItem : MonoBehaviour
             // DelaySetCheck(false) always ends unchecked.
             if (m_bDirty)
             {
-                m_pToggle._value = false;
+                m_pToggle.value = false;
                 m_bDirty = false;
             }
             else if (m_bTempVal)
             {
-                m_pToggle._value = true;
+                m_pToggle.value = true;
                 m_bTempVal = false;
             }
         }
@@ -129,7 +129,7 @@ public class ArtifactListItem : MonoBehaviour
     {
         artifact = _artifact;
 
-        IconView.IconSprite.texName = artifact.GetConfIconName();
+        IconView.IconSprite.spriteName = artifact.GetConfIconName();
         IconView.SetLevel(artifact.level);
         IconView.SetQuality(artifact.GetConfQuality());
 
@@ -273,7 +273,7 @@ public class ArtifactListItem : MonoBehaviour
             {
                 if (SelectionContainer != null)
                 {
-                    if (UIToggle.selection._value)
+                    if (UIToggle.current._value)
                     {
                         if (SelectionContainer.IsFull())
                         {

@@ -65,7 +65,7 @@ public class BagFrameWrapper : MonoBehaviour {
         }
 
         // The grid lays out the new children on its next update, not here.
-        Grid.GetComponent<UIGrid>().needReposition = true;
+        Grid.GetComponent<UIGrid>().repositionNow = true;
         NoItemIndicator.SetActive(te_Items.Count == 0);
 
         // scrollView need scroll
@@ -101,7 +101,7 @@ public class BagFrameWrapper : MonoBehaviour {
             tm.SendMessage("RefreshItem", UIitem);
         }
 
-        Grid.GetComponent<UIGrid>().needReposition = true;
+        Grid.GetComponent<UIGrid>().repositionNow = true;
         NoItemIndicator.SetActive(tr_list.Count == 0);
     }
 

@@ -36,7 +36,7 @@ public class BattleItem : MonoBehaviour
     /// </summary>
     void Update()
     {
-        if( Info != null && Info.IsSelfBattle ) {
+        if( Info != null && Info.hasBattled ) {
             DataSysBattleList user = App.CurGame.DataSysMgr.GetDataSys( DataSysID.BattleList ) as DataSysBattleList;
             TimeLabel.text = SysUtil.SecToStr( user.nowCoolTime );
         }
@@ -45,14 +45,14 @@ public class BattleItem : MonoBehaviour
     void InitBattleItemInfo(BattleItemInfo info)
     {
         Info = info;
-        if( info.IsSelfBattle ) {
+        if( info.hasBattled ) {
             DataSysUser user = App.CurGame.DataSysMgr.GetDataSys( DataSysID.User ) as DataSysUser;
             // Stored levels and ranks are zero-based, so one is added for display: rank 0 shows as
             // "1".
             LevelLabel.text = "Lv" + (user.MainUser.level+1);
             NameLabel.text = user.MainUser.userInfo.name;
-            NoLabel.text = (info.UserInfo.pvpRank.rank+1).ToString();
-            CreditLabel.text = info.UserInfo.pvpRank.score.ToString();
+            NoLabel.text = (info.pvpOpponent.pvpRank.rank+1).ToString();
+            CreditLabel.text = info.pvpOpponent.pvpRank.score.ToString();
             BattleBtn.SetActive(false);
             TimeBtn.SetActive(true);
             Back.color = new Color(85.0f/255.0f,131.0f/255.0f,101.0f/255.0f);
@@ -83,13 +83,13 @@ public class BattleItem : MonoBehaviour
             }
 
         }else{
-            LevelLabel.text = "Lv" + (info.UserInfo.userSimple.level + 1);
-            NameLabel.text = info.UserInfo.userSimple.name;
-            NoLabel.text = (info.UserInfo.pvpRank.rank+1).ToString();
-            CreditLabel.text = info.UserInfo.pvpRank.score.ToString();
+            LevelLabel.text = "Lv" + (info.pvpOpponent.userSimple.level + 1);
+            NameLabel.text = info.pvpOpponent.userSimple.name;
+            NoLabel.text = (info.pvpOpponent.pvpRank.rank+1).ToString();
+            CreditLabel.text = info.pvpOpponent.pvpRank.score.ToString();
             BattleBtn.SetActive(true);
             TimeBtn.SetActive(false);
-            var upess = info.UserInfo.heros.heros;
+            var upess = info.pvpOpponent.heros.heros;
             int i = 0;
             for( i = 0; i < 5; i++ ) {
                 ItemBks[i].gameObject.SetActive(false);

@@ -20,7 +20,7 @@ public class BattleItemClk : MonoBehaviour {
 	}
     void OnClick()
     {
-        if(this.BattleItem.GetComponent<BattleItem>().Info.IsSelfBattle) {
+        if(this.BattleItem.GetComponent<BattleItem>().Info.hasBattled) {
             return;
         }
         LittleEmpire2.GameLogic.UI.PvpWithOtherMsg msg = new LittleEmpire2.GameLogic.UI.PvpWithOtherMsg("PvpWithOtherMsg");

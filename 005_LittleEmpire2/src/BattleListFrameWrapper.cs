@@ -144,7 +144,7 @@ public class BattleListFrameWrapper : MonoBehaviour {
             BattleShopItem _battleShopItem = _go.GetComponent<BattleShopItem>() as BattleShopItem;
             _battleShopItem.InitBattleShopItem(_conf, _record);
         }
-        GridBattleShop.needReposition = true;
+        GridBattleShop.repositionNow = true;
         UIScrollView _scrollView = GridBattleShop.transform.parent.gameObject.GetComponent<UIScrollView>();
         _scrollView.ResetPosition();
     
@@ -165,7 +165,7 @@ public class BattleListFrameWrapper : MonoBehaviour {
 
     void ResetTopItem() {
         UIGrid _grid = TopGrid.GetComponent<UIGrid>();
-        _grid.needReposition = true;
+        _grid.repositionNow = true;
         UIScrollView _scrollView = TopGrid.transform.parent.gameObject.GetComponent<UIScrollView>();
 
         _scrollView.ResetPosition();
@@ -186,17 +186,17 @@ public class BattleListFrameWrapper : MonoBehaviour {
 
         // The player's own row also updates the score and rank labels and stores the user id on
         // the frame.
-        if (_data.isSelf)
+        if (_data.hasBattled)
         {
-            Score.text = _data.userInfo.pvpRank.score.ToString();
-            No.text = (_data.userInfo.pvpRank.rank + 1).ToString();
-            BattleListFrame.instance.selfUserId = _data.userId;
+            Score.text = _data.pvpOpponent.pvpRank.score.ToString();
+            No.text = (_data.pvpOpponent.pvpRank.rank + 1).ToString();
+            BattleListFrame.instance.selfUserId = _data.pvpOpponent.userSimple.id;
         }
     }
 
     void ResetBattleItem() {
         UIGrid _grid = Grid.GetComponent<UIGrid>();
-        _grid.needReposition = true;
+        _grid.repositionNow = true;
         UIScrollView _scrollView = Grid.transform.parent.gameObject.GetComponent<UIScrollView>();
 
         _scrollView.ResetPosition();

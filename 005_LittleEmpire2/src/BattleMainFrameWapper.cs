@@ -183,7 +183,7 @@ public class BattleMainFrameWapper : MonoBehaviour
     private int GetTapToLaunchSkill(Warrior warrior)
     {
         List<Spell> slist = new List<Spell>();
-        slist.AddRange(warrior.GetSpells());
+        slist.AddRange(warrior.Spells);
         for (int i = 0; i < slist.Count; ++i)
         {
         	if ((int)slist[i].GetConfig().GetLaunchType() == 0)
@@ -350,24 +350,24 @@ public class BattleMainFrameWapper : MonoBehaviour
 		
 		// The bar and label are redrawn only when the percentage changes, not every frame. The HP
 		// shown is clamped at 0 because damage can push it below zero.
-		if (m_leftWall != null && m_leftWallHpPercent != m_leftWall.get_HPLeftPercent())
+		if (m_leftWall != null && m_leftWallHpPercent != m_leftWall.HpPercent)
 		{
-			m_leftWallHpPercent = m_leftWall.get_HPLeftPercent();
+			m_leftWallHpPercent = m_leftWall.HpPercent;
 			LeftWall.SetProgress(m_leftWallHpPercent, 0);
-			int hp = (int)m_leftWall.get_HP();
+			int hp = (int)m_leftWall.Hp;
 			if (hp < 0)
 				hp = 0;
-			leftWallNum.text = hp + "/" + m_leftWall.get_HP_MAX();
+			leftWallNum.text = hp + "/" + m_leftWall.MaxHp;
 		}
 		
-		if (m_rightWall != null && m_rightWallHpPercent != m_rightWall.get_HPLeftPercent())
+		if (m_rightWall != null && m_rightWallHpPercent != m_rightWall.HpPercent)
 		{
-			m_rightWallHpPercent = m_rightWall.get_HPLeftPercent();
+			m_rightWallHpPercent = m_rightWall.HpPercent;
 			RightWall.SetProgress(m_rightWallHpPercent, 0);
-			int hp = (int)m_rightWall.get_HP();
+			int hp = (int)m_rightWall.Hp;
 			if (hp < 0)
 				hp = 0;
-			rightWallNum.text = hp + "/" + m_rightWall.get_HP_MAX();
+			rightWallNum.text = hp + "/" + m_rightWall.MaxHp;
 		}
 	}
 	
@@ -396,7 +396,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 			if (m_leftWall != null)
 			{
 				LeftWall.SetProgress(0, 0);
-				leftWallNum.text = 0+"/"+m_leftWall.get_HP_MAX();
+				leftWallNum.text = 0+"/"+m_leftWall.MaxHp;
 			}
 		}
 		else
@@ -404,7 +404,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 			if (m_rightWall != null)
 			{
 				RightWall.SetProgress(0, 0);
-				rightWallNum.text = 0+"/"+m_rightWall.get_HP_MAX();
+				rightWallNum.text = 0+"/"+m_rightWall.MaxHp;
 			}
 		}
         ConfirmButton.SetActive(false);
@@ -827,7 +827,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 
         foreach (Warrior warrior in m_visableHeros)
         {
-            if (hero.GetGlobalID() == warrior.GetGlobalID())
+            if (hero.Id == warrior.Id)
                 return;
         }
         m_visableHeros.Add(hero);
@@ -847,11 +847,11 @@ public class BattleMainFrameWapper : MonoBehaviour
             // sorts with key -1.
             m_Heros.Sort(new CompareChain<Warrior>(false).Add<int>(delegate(Warrior w)
             {
-                if (carriedWarroirs.GetHeroWithSameGid(w.GetTemplateID()) == null)
+                if (carriedWarroirs.GetHeroWithSameGid(w.TypeId) == null)
                 {
                     return -1;
                 }
-                return carriedWarroirs.GetHeroWithSameGid(w.GetTemplateID()).pos;
+                return carriedWarroirs.GetHeroWithSameGid(w.TypeId).pos;
             }, false));
 
             for (int i = 0; i < m_Heros.Count; ++i)
@@ -933,12 +933,12 @@ public class BattleMainFrameWapper : MonoBehaviour
         // index must be below m_visableHeros.Count. Only the list being non-empty is checked.
         Hero hero = (Hero)m_visableHeros[index];
         // The spell is not cast while its timer is under 1.0.
-        if (hero.GetSpells()[m_spellSkillList[index]].GetTimer() < 1.0f)
+        if (hero.Spells[m_spellSkillList[index]].GetTimer() < 1.0f)
         {
             return;
         }
-        hero.PostTapSpell(hero.GetSpells()[m_spellSkillList[index]].GetSpellType());        	
-		Logger.Log("AutoSpellSkill : " + hero.GetSpells()[m_spellSkillList[index]].GetSpellType());
+        hero.PostTapSpell(hero.Spells[m_spellSkillList[index]].GetSpellType());        	
+		Logger.Log("AutoSpellSkill : " + hero.Spells[m_spellSkillList[index]].GetSpellType());
 	}
 	
 	public void StopAllAlphaTween()
@@ -950,7 +950,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 			{
                 // Alpha is restored to 1 before the tween is disabled, so the slot is not left
                 // partly faded.
-                tweenA.AlphaFrom = 1f;
+                tweenA.from = 1f;
 				tweenA.enabled = false;
 			}
 		}

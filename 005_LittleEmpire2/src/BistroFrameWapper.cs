@@ -48,17 +48,17 @@ public class BistroFrameWapper : MonoBehaviour
             LogicObj obj = LittleEmpire2.App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000006);
             // Only the first indicator found, including inactive ones, is hidden and later
             // restored.
-            IndicatorButton[] parentInd = obj.gbc.transform.GetComponentsInChildren<IndicatorButton>(true);
+            IndicatorButton[] parentInd = obj.GameObj.transform.GetComponentsInChildren<IndicatorButton>(true);
             if (parentInd != null && parentInd[0] != null)
             {
                 heroTavernBuilding = parentInd[0].gameObject;
                 heroTavernBuilding.SetActive(false);
             }
             tavernAdvanceEffectInstance = Instantiate(heroTavernAdvanceEffect) as GameObject;
-            tavernAdvanceEffectInstance.transform.position = new Vector3(obj.gbc.transform.position.x, obj.gbc.transform.position.y, obj.gbc.transform.position.z);
+            tavernAdvanceEffectInstance.transform.position = new Vector3(obj.GameObj.transform.position.x, obj.GameObj.transform.position.y, obj.GameObj.transform.position.z);
             // The effect is parented to the building so it moves with it and is placed at the
             // building's position.
-            tavernAdvanceEffectInstance.transform.parent = obj.gbc.transform;
+            tavernAdvanceEffectInstance.transform.parent = obj.GameObj.transform;
         }
     }
 
@@ -83,7 +83,7 @@ public class BistroFrameWapper : MonoBehaviour
 
     private void RefreshUI()
     {
-        FirstLottery.SetActive(LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.RecruitNum == 0 && true);
+        FirstLottery.SetActive(LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.LotteryCustomCount == 0 && true);
 
         com.zenmera.highlordserver.proto.config.PBTavernConf tavernConf = LittleEmpire2.App.CurGame.ConfigManager.GetTavernConf(0);
         mojoSmall.text = tavernConf.cost.count.ToString();
@@ -96,7 +96,7 @@ public class BistroFrameWapper : MonoBehaviour
 
         // RecruitNum counts recruits so far; e.g. 13 gives (12 % 10) = 2, so 10 - 2 = 8 left. With
         // 0 the C# remainder is -1, giving 11.
-        int leftTimes = (LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.RecruitNum - 1) % 10;
+        int leftTimes = (LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.LotteryCustomCount - 1) % 10;
         leftTimes = 10 - leftTimes;
         LeftNumberToGetHero.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_296"), leftTimes);
         LeftNumberToGetHero2.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_296"), leftTimes);
@@ -108,7 +108,7 @@ public class BistroFrameWapper : MonoBehaviour
         UpdateResourceUIValue();
         com.zenmera.highlordserver.proto.config.PBTavernConf tavernConf = LittleEmpire2.App.CurGame.ConfigManager.GetTavernConf(0);
         // Small recruit stops its timer once today's count reaches the daily maximum.
-        if (LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.TodaySmallTimes >= tavernConf.maxDailyCount)
+        if (LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.ConsumeTimesCustom >= tavernConf.maxDailyCount)
         {
             StopCDSamllRecruit();
             smallInfo.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_293"));
@@ -124,7 +124,7 @@ public class BistroFrameWapper : MonoBehaviour
         tavernConf = LittleEmpire2.App.CurGame.ConfigManager.GetTavernConf(1);
         // Middle recruit uses a strict greater-than, so at exactly the maximum its timer still
         // runs.
-        if (LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.TodayMiddleTime > tavernConf.maxDailyCount)
+        if (LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.ConsumeTimesElit > tavernConf.maxDailyCount)
         {
             StopCDMiddleRecruit();
             middleInfo.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_293"));
@@ -170,18 +170,18 @@ public class BistroFrameWapper : MonoBehaviour
     {
         // At zero the timer stops; the label then shows either the daily-limit text or remaining
         // free uses against the daily maximum.
-        if (LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.CDSmallRecurit <= 0)
+        if (LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.RemainNextGetRewardCustomTime <= 0)
         {
             CancelInvoke("MinusOneSecond_SmallRecruit");
             com.zenmera.highlordserver.proto.config.PBTavernConf tavernConf = LittleEmpire2.App.CurGame.ConfigManager.GetTavernConf(0);
-            if (LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.TodaySmallTimes >= tavernConf.maxDailyCount)
+            if (LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.ConsumeTimesCustom >= tavernConf.maxDailyCount)
             {
                 StopCDSamllRecruit();
                 smallInfo.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_293"));
             }
             else
             {
-                int leftTimesSmall = tavernConf.maxDailyCount - LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.TodaySmallTimes;
+                int leftTimesSmall = tavernConf.maxDailyCount - LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.ConsumeTimesCustom;
                 // Remaining uses are clamped at 0 so the label never shows a negative count.
                 smallInfo.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_294")) + (leftTimesSmall > 0 ? leftTimesSmall : 0).ToString() + "/" + tavernConf.maxDailyCount.ToString();
                 mojoSmall.text = LittleEmpire2.App.Multilanguage.GetMutiText("Recruit_free");
@@ -191,14 +191,14 @@ public class BistroFrameWapper : MonoBehaviour
         {
             // Each tick lowers the shared cooldown value itself, so the count keeps going down
             // only while this screen has the timer running.
-            LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.CDSmallRecurit -= 1;
-            smallInfo.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_1007"), ParseTime(LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.CDSmallRecurit));
+            LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.RemainNextGetRewardCustomTime -= 1;
+            smallInfo.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_1007"), ParseTime(LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.RemainNextGetRewardCustomTime));
         }
     }
 
     private void MinusOneSecond_MiddleRecruit()
     {
-        if (LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.CDMiddleRecruit <= 0)
+        if (LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.RemainNextGetRewardElitTime <= 0)
         {
             CancelInvoke("MinusOneSecond_MiddleRecruit");
             middleInfo.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_295"), 1);
@@ -206,8 +206,8 @@ public class BistroFrameWapper : MonoBehaviour
         }
         else
         {
-            LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.CDMiddleRecruit -= 1;
-            middleInfo.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_1007"), ParseTime(LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.CDMiddleRecruit));
+            LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.RemainNextGetRewardElitTime -= 1;
+            middleInfo.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_1007"), ParseTime(LittleEmpire2.GameLogic.DataSystem.DataSysHeroRecruit.RemainNextGetRewardElitTime));
         }
     }
 

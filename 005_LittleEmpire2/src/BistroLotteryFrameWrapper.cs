@@ -113,7 +113,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
     {
         if (mainCamera == null)
             mainCamera = GameObject.Find("Main Camera").GetComponent<Camera>();
-        Vector3 pos = mainCamera.WorldToScreenPoint(profileBuilding.viewObject.transform.position);
+        Vector3 pos = mainCamera.WorldToScreenPoint(profileBuilding.GameObj.transform.position);
         Vector3 screenPos = uiCamera.ScreenToWorldPoint(pos);
         screenPos.z = 0f;
         leftPanel.transform.position = screenPos;
@@ -139,7 +139,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
             App.CurGame.GUIFrameMgr.Active(200);
             if (profileBuilding != null)
             {
-                LittleEmpire2.UnityEx.GameObjectExtension.SetLayerRecursively(profileBuilding.viewObject, LayerMask.NameToLayer("Default"));
+                LittleEmpire2.UnityEx.GameObjectExtension.SetLayerRecursively(profileBuilding.GameObj, LayerMask.NameToLayer("Default"));
             }
             // The building camera is parented to the main camera by SetBuildingCamera; it is
             // detached first so destroying it cannot touch the main camera's hierarchy.
@@ -209,7 +209,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
             // Shows how many mojo draws remain in the current cycle of 10. For example,
             // m_iDailyHeroDraw = 1 gives (0 % 10) = 0, so 10 is shown; 13 gives 12 % 10 = 2, so 8
             // is shown. A count of 0 gives -1 % 10 = -1 in C#, so 11 would be shown.
-            int recruitTime = (DataSysHeroRecruit.m_iDailyHeroDraw - 1) % 10;
+            int recruitTime = (DataSysHeroRecruit.LotteryCustomCount - 1) % 10;
 			recruitTime = 10 - recruitTime;
 			GetHeroLeftTime.text = string.Format(App.Multilanguage.GetMutiText("text_296"), recruitTime);
         }
@@ -456,7 +456,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         // layer is switched to HeroInfo so the building camera renders it, and CloseUI switches it
         // back to Default.
         profileBuilding = App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000006);
-        LittleEmpire2.UnityEx.GameObjectExtension.SetLayerRecursively(profileBuilding.viewObject, LayerMask.NameToLayer("HeroInfo"));
+        LittleEmpire2.UnityEx.GameObjectExtension.SetLayerRecursively(profileBuilding.GameObj, LayerMask.NameToLayer("HeroInfo"));
         UpdateLeftUIPosition();
         UpdateResourceUIValue();
         SetBuildingCamera();
@@ -491,8 +491,8 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         if (heroTavernAdvanceEffect != null && tavernAdvanceEffect == null)
         {
             tavernAdvanceEffect = Instantiate(heroTavernAdvanceEffect) as GameObject;
-            tavernAdvanceEffect.transform.position = new Vector3(profileBuilding.viewObject.transform.position.x, profileBuilding.viewObject.transform.position.y, profileBuilding.viewObject.transform.position.z);
-			tavernAdvanceEffect.transform.parent = profileBuilding.viewObject.transform;
+            tavernAdvanceEffect.transform.position = new Vector3(profileBuilding.GameObj.transform.position.x, profileBuilding.GameObj.transform.position.y, profileBuilding.GameObj.transform.position.z);
+			tavernAdvanceEffect.transform.parent = profileBuilding.GameObj.transform;
             LittleEmpire2.UnityEx.GameObjectExtension.SetLayerRecursively(tavernAdvanceEffect, LayerMask.NameToLayer("HeroInfo"));
         }
     }
@@ -608,7 +608,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         if (currentHeroGid != 0)
         {
 			LogicObj tavern = App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000014);
-            LogicObjFactory.CreateBornHero(SysUtil.GenId(), currentHeroGid, tavern.position, profileBuilding.position);
+            LogicObjFactory.CreateBornHero(SysUtil.GenId(), currentHeroGid, tavern.Pos, profileBuilding.Pos);
             currentHeroGid = 0;
         }
     }
@@ -702,11 +702,11 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         if (BistroFrame.s_ebistroType == 0)
         {
             // The right side of || false never changes the result.
-            BistroFrame.s_ebIsRedrawAvailable = (DataSysHeroRecruit.m_iFreeDraw > 0 || DataSysHeroRecruit.m_iDailyFreeDraw >= pbTavernConf.maxDailyCount || false);
+            BistroFrame.s_ebIsRedrawAvailable = (DataSysHeroRecruit.RemainNextGetRewardCustomTime > 0 || DataSysHeroRecruit.ConsumeTimesCustom >= pbTavernConf.maxDailyCount || false);
         }
         else
         {
-            BistroFrame.s_ebIsRedrawAvailable = (BistroFrame.s_ebIsTenDraw || DataSysHeroRecruit.m_iTenMojoFreeDraw > 0 || DataSysHeroRecruit.m_iDailyMojoDraw >= pbTavernConf.maxDailyCount || false);
+            BistroFrame.s_ebIsRedrawAvailable = (BistroFrame.s_ebIsTenDraw || DataSysHeroRecruit.RemainNextGetRewardElitTime > 0 || DataSysHeroRecruit.ConsumeTimesElit >= pbTavernConf.maxDailyCount || false);
         }
 
         if (BistroFrame.s_ebIsTenDraw)
@@ -821,7 +821,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         if (effect != null)
         {
             GameObject gameObject = Instantiate(effect) as GameObject;
-            gameObject.transform.position = new Vector3(profileBuilding.viewObject.transform.position.x, profileBuilding.viewObject.transform.position.y + 2f, profileBuilding.viewObject.transform.position.z);
+            gameObject.transform.position = new Vector3(profileBuilding.GameObj.transform.position.x, profileBuilding.GameObj.transform.position.y + 2f, profileBuilding.GameObj.transform.position.z);
             gameObject.SetActive(true);
             gameObject.AddComponent<Deleter>();
             LittleEmpire2.UnityEx.GameObjectExtension.SetLayerRecursively(gameObject, LayerMask.NameToLayer("HeroInfo"));
@@ -930,7 +930,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         if (bDataArrived && bDataLoaded && bTextureLoaded)
         {
             App.CurGame.LogicSceneMgr.CancelSurroundHeroTavern();
-            mainCamera.gameObject.transform.position = new Vector3(profileBuilding.viewObject.transform.position.x - 2f, profileBuilding.viewObject.transform.position.y + 6f, profileBuilding.viewObject.transform.position.z + 8f);
+            mainCamera.gameObject.transform.position = new Vector3(profileBuilding.GameObj.transform.position.x - 2f, profileBuilding.GameObj.transform.position.y + 6f, profileBuilding.GameObj.transform.position.z + 8f);
             mainCamera.gameObject.transform.rotation =	Quaternion.Euler(new Vector3(30f, 180f, 0f));
             CancelInvoke("ShowHeroModelInHeroShow");
             CancelInvoke("ShowUIAfterHeroShow");

@@ -49,35 +49,35 @@ public class BuildingListWapper : MonoBehaviour
     public void BuildingListTab1Show()
     {
         UIToggle toggle = TabBase.GetComponent<UIToggle>();
-        toggle.activeTexWeight = true;
+        toggle.value = true;
 
         toggle = TabBarrack.GetComponent<UIToggle>();
-        toggle.activeTexWeight = false;
+        toggle.value = false;
 
         toggle = TabOrnament.GetComponent<UIToggle>();
-        toggle.activeTexWeight = false;
+        toggle.value = false;
     }
     public void BuildingListTab2Show()
     {
         UIToggle toggle = TabBase.GetComponent<UIToggle>();
-        toggle.activeTexWeight = false;
+        toggle.value = false;
 
         toggle = TabBarrack.GetComponent<UIToggle>();
-        toggle.activeTexWeight = true;
+        toggle.value = true;
 
         toggle = TabOrnament.GetComponent<UIToggle>();
-        toggle.activeTexWeight = false;
+        toggle.value = false;
     }
     public void BuildingListTab3Show()
     {
         UIToggle toggle = TabBase.GetComponent<UIToggle>();
-        toggle.activeTexWeight = false;
+        toggle.value = false;
 
         toggle = TabBarrack.GetComponent<UIToggle>();
-        toggle.activeTexWeight = false;
+        toggle.value = false;
 
         toggle = TabOrnament.GetComponent<UIToggle>();
-        toggle.activeTexWeight = true;
+        toggle.value = true;
     }
 
     # region UI_List

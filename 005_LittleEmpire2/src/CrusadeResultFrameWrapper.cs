@@ -77,7 +77,7 @@ public class CrusadeResultFrameWrapper : MonoBehaviour
         }
         Grid.repositionNow = true;
         
-        m_Alt = rewardGrid.alt;
+        m_Alt = rewardGrid.cellWidth;
         // Moves the reward grid left by half its total spread so the row is centered. For example,
         // 3 rewards with alt 100 give an x of -100.
         if (rewards.Count > 1)

@@ -20,7 +20,7 @@ public class CrusadeRewardItem : MonoBehaviour {
 	}
 	
     public void RefreshRewards(int waveIndex, List<PBViewReward> rewardsList) {
-        Radical.DeactivateChildren(rewardGrid);
+        Radical.DeactivateChildren(rewardGrid.transform);
 
         Radical.DestroyChildren(rewardGrid.transform);
         waveNum.text = string.Format(LittleEmpire2.App.Multilanguage.GetMutiText("text_954"),(waveIndex+1).ToString());

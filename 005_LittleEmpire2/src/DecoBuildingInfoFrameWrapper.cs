@@ -181,7 +181,7 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
         //按士兵类型展开
         DataSysSoldierRecruitment datasys = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
         // Indexing by ItemId throws if the recruitment system has no entry for this building.
-        SoldierRecruitmentUnit soldierInfo = datasys.m_buildings[SelBuilding.ItemId];
+        SoldierRecruitmentUnit soldierInfo = datasys.m_buildings[SelBuilding.ID];
 
         GameObjectExtension.RemoveAllChildren(IconGrid);
 

@@ -72,7 +72,7 @@ public class EliteInstanceInfoFrameWrapper : MonoBehaviour
         {
             // Empty limits and the soldier-off limit have no live counter, so they are left out of
             // the in-battle rows.
-            if (constrainConfig.cType == BattleConstrain.Type.NONE || constrainConfig.cType == BattleConstrain.Type.SoldierOff)
+            if (constrainConfig.type == BattleConstrain.Type.NONE || constrainConfig.type == BattleConstrain.Type.SoldierOff)
                 continue;
 
             ConstrainItem item = new ConstrainItem();
@@ -180,22 +180,22 @@ public class EliteInstanceInfoFrameWrapper : MonoBehaviour
     public string GetConstrainDesc(BattleConstrain constrainConfig)
     {
         string result = string.Empty;
-        switch (constrainConfig.cType)
+        switch (constrainConfig.type)
         {
             case BattleConstrain.Type.HeroCasualty:
-                result = string.Format(App.Multilanguage.GetMutiText("text_1056"), constrainConfig.number);
+                result = string.Format(App.Multilanguage.GetMutiText("text_1056"), constrainConfig.param);
                 break;
             case BattleConstrain.Type.HeroCount:
-                result = string.Format(App.Multilanguage.GetMutiText("text_1051"), constrainConfig.number);
+                result = string.Format(App.Multilanguage.GetMutiText("text_1051"), constrainConfig.param);
                 break;
             case BattleConstrain.Type.InterruptCount:
-                result = string.Format(App.Multilanguage.GetMutiText("text_1053"), constrainConfig.number);
+                result = string.Format(App.Multilanguage.GetMutiText("text_1053"), constrainConfig.param);
                 break;
             case BattleConstrain.Type.SoldierOff:
                 result = App.Multilanguage.GetMutiText("text_1052");
                 break;
             case BattleConstrain.Type.Timeout:
-                result = string.Format(App.Multilanguage.GetMutiText("text_1054"), constrainConfig.number);
+                result = string.Format(App.Multilanguage.GetMutiText("text_1054"), constrainConfig.param);
                 break;
             default:
                 break;
@@ -206,7 +206,7 @@ public class EliteInstanceInfoFrameWrapper : MonoBehaviour
     public string GetConstrainInBattleName(BattleConstrain constraintConf)
     {
         string result = string.Empty;
-        switch (constraintConf.cType)
+        switch (constraintConf.type)
         {
             case BattleConstrain.Type.HeroCasualty:
                 result = App.Multilanguage.GetMutiText("text_1058");
@@ -226,30 +226,30 @@ public class EliteInstanceInfoFrameWrapper : MonoBehaviour
     public string GetConstrainInBattleLiveNum(BattleConstrain constraint, BattleManager battleManagerData)
     {
         tempStringBuilder.Length = 0;
-        switch (constraint.cType)
+        switch (constraint.type)
         {
             case BattleConstrain.Type.HeroCasualty:
                 // Counts the current teams against the limit rather than counting casualties.
                 tempStringBuilder.Append(battleManagerData.teamManager.teams.Length);
                 tempStringBuilder.Append('/');
-                tempStringBuilder.Append(constraint.number);
+                tempStringBuilder.Append(constraint.param);
                 break;
             case BattleConstrain.Type.InterruptCount:
 
-                if (battleManagerData.teamManager.interruptCount >= constraint.number)
+                if (battleManagerData.teamManager.interruptCount >= constraint.param)
                 {
                     // NGUI color tag: green once the interrupt count has reached the required
                     // number.
                     tempStringBuilder.Append("[33FF00]");
                     tempStringBuilder.Append(battleManagerData.teamManager.interruptCount);
                     tempStringBuilder.Append('/');
-                    tempStringBuilder.Append(constraint.number);
+                    tempStringBuilder.Append(constraint.param);
                 }
                 else
                 {
                     tempStringBuilder.Append(battleManagerData.teamManager.interruptCount);
                     tempStringBuilder.Append('/');
-                    tempStringBuilder.Append(constraint.number);
+                    tempStringBuilder.Append(constraint.param);
                 }
                 break;
             case BattleConstrain.Type.Timeout:
@@ -257,7 +257,7 @@ public class EliteInstanceInfoFrameWrapper : MonoBehaviour
                 // Seconds remaining, e.g. a limit of 90 with 25 seconds elapsed leaves 65. Green
                 // above 20 seconds, yellow above 10, red otherwise. The value can go negative once
                 // time runs out.
-                int timeLeft = constraint.number - (int)battleManagerData.m_time;
+                int timeLeft = constraint.param - (int)battleManagerData.m_time;
                 if (timeLeft > 20)
                     tempStringBuilder.Append("[33FF00]");
                 else if (timeLeft > 10)

@@ -108,7 +108,7 @@ public class EquipFragmentFrameWrapper : MonoBehaviour
         UIScrollView scrollView = Grid.transform.parent.gameObject.GetComponent<UIScrollView>();
         scrollView.ResetPosition();
         // Set after the rows are added, so the hidden template is left out of the layout.
-        Grid.HideInactiveChild = true;
+        Grid.hideInactive = true;
     }
 
     private void DropListClick(PBViewGemFragment viewFragment)

@@ -746,9 +746,9 @@ public class EquipInformationFrameWapper : MonoBehaviour
 
         // These statics pass context to the chooser frame, so they must be set before Active(409)
         // opens it.
-        GemChooseFrame.m_pby = EquipInformationFrame.ࡓ;
-        GemChooseFrame._openedByFrameId = 206;
-        GemChooseFrame._gemSlotIndex = index;
+        GemChooseFrame.mEquip = EquipInformationFrame.ࡓ;
+        GemChooseFrame.CategoryType = 206;
+        GemChooseFrame.mSlot = index;
         App.CurGame.GUIFrameMgr.Active(409);
     }
     public void CloseUI()

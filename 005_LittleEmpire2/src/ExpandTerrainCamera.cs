@@ -53,7 +53,7 @@ public class ExpandTerrainCamera : MonoBehaviour
         List<LogicObj> monsters = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)ObjType.Monster);
         if (monsters.Count > 0)
         {
-            followGO = monsters[0].goMain;
+            followGO = monsters[0].GameObj;
         }
     }
     // Update is called once per frame

@@ -133,10 +133,10 @@ public class ExpandTerrainFrameWrapper : MonoBehaviour
                 // When a config is missing, the slot is shown locked with a required level of
                 // 1000, so it can never appear reachable.
                 UICommon.ShowMessageBox("PBEnlargeInstanceConf is null");
-                info.isFinished = false;
-                info.uiMasterId = -1;
-                info.isLocked = true;
-                info.minUserLv = 1000;
+                info._finish = false;
+                info._id = -1;
+                info._lock = true;
+                info._needLevel = 1000;
 
                 curMonsterItem.SendMessage("InitMonsterModelItem", info);
                 continue;
@@ -146,26 +146,26 @@ public class ExpandTerrainFrameWrapper : MonoBehaviour
             // current open one, and those above it stay locked.
             if (i < sysUser.MainUser.enlargeProgress)
             {
-                info.isFinished = true;
+                info._finish = true;
 
-                info.uiMasterId = conf.uiMasterId; 
-                info.isLocked = false;
-                info.minUserLv = conf.minUserLevel;
+                info._id = conf.uiMasterId; 
+                info._lock = false;
+                info._needLevel = conf.minUserLevel;
             }
             else if (i == sysUser.MainUser.enlargeProgress)
             {
-                info.isFinished = false;
+                info._finish = false;
 
-                info.uiMasterId = conf.uiMasterId; 
-                info.isLocked = false;
-                info.minUserLv = conf.minUserLevel;
+                info._id = conf.uiMasterId; 
+                info._lock = false;
+                info._needLevel = conf.minUserLevel;
             }
             else
             {
-                info.isFinished = false;                      
-                info.uiMasterId = conf.uiMasterId;               
-                info.isLocked = true;                          
-                info.minUserLv = conf.minUserLevel;
+                info._finish = false;                      
+                info._id = conf.uiMasterId;               
+                info._lock = true;                          
+                info._needLevel = conf.minUserLevel;
             }
 
             curMonsterItem.SendMessage("InitMonsterModelItem", info);
