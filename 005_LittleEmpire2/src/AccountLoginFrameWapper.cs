@@ -28,12 +28,12 @@ public class AccountLoginFrameWapper : MonoBehaviour {
 		 UILabel accounttempLabel= Account.GetComponent<UILabel>();
 		if(!SysUtil.isValidAccount(accounttempLabel.text))
 		{
-			UICommon.ShowToast(TextFileUtil.GetMutiText("text_167"));
+			UICommon.ShowToast(App.Multilanguage.GetMutiText("text_167"));
 			return ;
 		}
 		if(string.IsNullOrEmpty(input.value))
 		{
-			UICommon.ShowToast(TextFileUtil.GetMutiText("text_168"));
+			UICommon.ShowToast(App.Multilanguage.GetMutiText("text_168"));
 			return ;
 		}
 		

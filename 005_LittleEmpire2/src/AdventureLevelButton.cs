@@ -137,13 +137,13 @@ public class AdventureLevelButton : MonoBehaviour {
         // animation.
         if (!adventureDs.IsLevelLocked(m_Level) && !AdventureLevelInfoFrameWrapper.IsShowingUnlockAni) {
             var levelInfoFrame = (AdventureLevelInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(53);
-            levelInfoFrame.InstanceLevelConfig = App.CurGame.ConfigManager.InstanceConfig.GetInstanceLevelConfig(m_Level);
+            levelInfoFrame.LevelConfig = App.CurGame.ConfigManager.InstanceConfig.GetInstanceLevelConfig(m_Level);
             App.CurGame.GUIFrameMgr.Active(53);
 
             // Advances the newbie guide only when the current step targets the level canvas.
-            if (App.CurGame.NewbieGuideManager.Current != null
-                && App.CurGame.NewbieGuideManager.Current.guideConfig.targetPath != null
-                && App.CurGame.NewbieGuideManager.Current.guideConfig.targetPath.Contains("UI Root/LevelCanvas/")) {
+            if (App.CurGame.NewbieGuideManager.CurrentGuide != null
+                && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path != null
+                && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path.Contains("UI Root/LevelCanvas/")) {
                     App.CurGame.NewbieGuideManager.NextStep();
             }
         } else {

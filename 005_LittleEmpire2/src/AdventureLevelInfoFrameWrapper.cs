@@ -356,7 +356,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             PBViewItem tiliItem = userData.GetItem(tiliItemId);
             if (tiliItem != null)
             {
-                BagFrame.ExtraText = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConf.sp); 
+                BagFrame.maskText = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConf.sp); 
                 HttpItemSender.SendPBItemUseMessage(tiliItem.id, 1);
                 App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
             }
@@ -403,7 +403,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
             if (currItem != null)
             {
-                BagFrame.ExtraText = App.Multilanguage.GetMutiText("item_020012");
+                BagFrame.maskText = App.Multilanguage.GetMutiText("item_020012");
                 HttpItemSender.SendPBItemUseMessage(currItem.id, 1);
                 App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
             }
@@ -569,7 +569,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         {
             Logger.Log("Sweep item ID: " + App.CurGame.ConfigManager.PbConf.globalConf.sweepItemId + 
                 ", Sweep item Shop ID: " + App.CurGame.ConfigManager.PbConf.globalConf.sweepItemShopGid);
-                ShopFrame.Instance.ShowBuyInfoFrame(ShopCountFrame.Instance,
+                ShopFrame.Instance.ShowBuyInfoFrame(ShopCountFrame.BUY_MOJO,
                     App.CurGame.ConfigManager.PbConf.globalConf.sweepItemShopGid);
         }
         else if (IsSweepCoolingDown())
@@ -594,7 +594,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                                                        o => "(" + o.type + ", " + o.count + ", " + o.level + ")").ToArray()) + "]";
                                     }).ToArray()));
                         AdventureSweepResultFrame asrFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ADVENTURE_SWEEP_RESULT_FRAME) as AdventureSweepResultFrame;
-                        asrFrame.Response = returnMessage.response;
+                        asrFrame.SweepResponse = returnMessage.response;
                         App.CurGame.GUIFrameMgr.Active(GUIFrameID.ADVENTURE_SWEEP_RESULT_FRAME);
                         // Frames that list item sources or counts may be open under this panel.
                         // They are rebuilt so they show the rewards just gained.
@@ -607,7 +607,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                         if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.GEM_ACQUIRE_STATCK_FRAME))
                         {
                             GemAcquireStatckFrame.Instance.CacheStack();
-                            GemAcquireStatckFrame.Instance.CallWapperFunction("InitMainGem", GemAcquireStatckFrame.lastItemId);
+                            GemAcquireStatckFrame.Instance.CallWapperFunction("InitMainGem", GemAcquireStatckFrame.mSelectItemType);
                         }
                         
                         if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.HERO_INFORMATION_FRAME))
@@ -685,11 +685,11 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                     {
                         // Clears the building id before pushing the store frame so the gem frame
                         // can be restored after the battle.
-                        BuildingState.LastBuildingId = -1;
+                        BuildingState.UIFrameIDToOpenAfterBuildingFrame = -1;
                         App.CurGame.GUIFrameMgr.PushStoreFrame();
                         
                         GemAcquireStatckFrame.Instance.CacheStack();
-                        GemAcquireStatckFrame.Instance.CallWapperFunction("InitMainGem", GemAcquireStatckFrame.lastItemId);
+                        GemAcquireStatckFrame.Instance.CallWapperFunction("InitMainGem", GemAcquireStatckFrame.mSelectItemType);
                     }
                 }
             }
@@ -707,7 +707,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
     void TweenFinishClose()
     {
         // Unlike the fight path, which sets -1, closing sets the building id to 0.
-        BuildingState.LastBuildingId = 0;
+        BuildingState.UIFrameIDToOpenAfterBuildingFrame = 0;
         App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME,false);
     }
 

@@ -107,7 +107,7 @@ public class AdventureListItem : MonoBehaviour {
             wrapFrame.PrepareInstanceBack();
         }
         var levelInfoFrame = (AdventureLevelInfoFrame) App.CurGame.GUIFrameMgr.GetFrame(53);
-        levelInfoFrame.InstanceLevelConfig = m_Config;
+        levelInfoFrame.LevelConfig = m_Config;
         App.CurGame.GUIFrameMgr.Active(53);
     }
 }

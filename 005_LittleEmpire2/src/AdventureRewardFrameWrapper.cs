@@ -162,10 +162,10 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
                 // A null message is treated as a network failure.
                 if (msg != null) {
                     ReceiveRewardFrame receiveRewardFrame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(56);
-                    receiveRewardFrame.rewards = msg.response.reward;
+                    receiveRewardFrame.rewardViews = msg.response.reward;
                     App.CurGame.GUIFrameMgr.Active(56);
 
-                    Logger.Log("Obtain chest rewards: " + string.Join(",", receiveRewardFrame.rewards.Select(reward => "(" + reward.type + ", " + reward.level + ", " + reward.count).ToArray()));
+                    Logger.Log("Obtain chest rewards: " + string.Join(",", receiveRewardFrame.rewardViews.Select(reward => "(" + reward.type + ", " + reward.level + ", " + reward.count).ToArray()));
                     App.Sound.Play(AudioResources.reward, false, false);
                 } else {
                     App.CurGame.GUIFrameMgr.DeActive(55);

@@ -67,7 +67,7 @@ public class AdventureSweepResultWrapper : MonoBehaviour {
             // and 80 place rows at -50 and -170.
             component.transform.localPosition = new Vector3(0f, (num - 50f), 0f);
 
-            num -= component.Height;
+            num -= component.BottomBackgroundSpace;
         }
 
         ScrollView.ResetPosition();
@@ -86,7 +86,7 @@ public class AdventureSweepResultWrapper : MonoBehaviour {
             component.transform.ResetLocalTRS();
             component.transform.localPosition = new Vector3(0f, (num - 50f), 0f);
 
-            num -= component.Height;
+            num -= component.BottomBackgroundSpace;
         }
 
         BonusRewardGrid.gameObject.RemoveAllChildren();

@@ -22,8 +22,8 @@ public class AllianceApplyListFrameWrapper : MonoBehaviour {
     private void InitApplyList()
     {
         ClearApplyChildren();
-        Logger.Log("AllianceApplyListFrame.applyList.Count" + AllianceApplyListFrame.applyList.Count);
-        foreach (var item in AllianceApplyListFrame.applyList)
+        Logger.Log("AllianceApplyListFrame.applyList.Count" + AllianceApplyListFrame.ApplyList.Count);
+        foreach (var item in AllianceApplyListFrame.ApplyList)
         {
             AddApplyItem(item);
         }

@@ -29,8 +29,8 @@ public class AllianceMemberInfoWrapper : MonoBehaviour {
         ShowControlPanel(showControlPanel);
         Agree.SetActive(!showControlPanel);
         // When no member is set, the name label keeps its previous text.
-        if (AllianceMemberInfoFrame.Member != null)
-            Name.GetComponent<UILabel>().text = AllianceMemberInfoFrame.Member.name;
+        if (AllianceMemberInfoFrame.MemberInfo != null)
+            Name.GetComponent<UILabel>().text = AllianceMemberInfoFrame.MemberInfo.name;
     }
 
 

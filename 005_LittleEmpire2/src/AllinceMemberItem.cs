@@ -71,7 +71,7 @@ public class AllinceMemberItem : MonoBehaviour
     /// </summary>
     void OnClick()
     {
-        LittleEmpire2.GameLogic.UI.AllianceMemberInfoFrame.pvsMember = this.collectData;
+        LittleEmpire2.GameLogic.UI.AllianceMemberInfoFrame.MemberInfo = this.collectData;
         LittleEmpire2.GameLogic.UI.AllianceMemberInfoFrame.bIsFetchMemberData = true;
         LittleEmpire2.App.CurGame.GUIFrameMgr.Active(504);
     }

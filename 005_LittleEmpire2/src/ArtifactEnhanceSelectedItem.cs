@@ -8,6 +8,6 @@ using LittleEmpire2.GameLogic.DataSystem;
 public class ArtifactEnhanceSelectedItem : MonoBehaviour {
 	void OnClick ()
 	{
-		ArtifactEnhanceFrameWrapper.instance.OnSelectedItemClick(this);
+		ArtifactEnhanceFrameWrapper.Instance.OnSelectedItemClick(this);
     }
 }

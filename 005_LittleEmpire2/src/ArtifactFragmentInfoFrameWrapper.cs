@@ -37,7 +37,7 @@ public class ArtifactFragmentInfoFrameWrapper : MonoBehaviour {
 	private void CommonDialogSure()
 	{
         
-		if (ArtifactFragmentInfoFrame.ins.Fragmentpb==null)
+		if (ArtifactFragmentInfoFrame.ins.m_pbViewArtifactFragment==null)
 		{
 		    LootListFrame.m_Instance.HandleFragmentClick(_fragmentID);
 		}
@@ -56,16 +56,16 @@ public class ArtifactFragmentInfoFrameWrapper : MonoBehaviour {
 	/// </summary>
 	public void RefreshUI()
 	{
-		if(ArtifactFragmentInfoFrame.ins.Fragmentpb != null)
+		if(ArtifactFragmentInfoFrame.ins.m_pbViewArtifactFragment != null)
 		{
-			_fragmentID = ArtifactFragmentInfoFrame.ins.Fragmentpb.gid;
-			Num.text = ArtifactFragmentInfoFrame.ins.Fragmentpb.count.ToString();
+			_fragmentID = ArtifactFragmentInfoFrame.ins.m_pbViewArtifactFragment.gid;
+			Num.text = ArtifactFragmentInfoFrame.ins.m_pbViewArtifactFragment.count.ToString();
 			ConfirmButton.SetActive( false );
 			NumDescObject.SetActive( true );
 		}
 		else
 		{
-			_fragmentID = ArtifactFragmentInfoFrame.ins.FragmentType;
+			_fragmentID = ArtifactFragmentInfoFrame.ins.type;
 			Num.text = string.Empty;
 			ConfirmButton.SetActive( true );
 			NumDescObject.SetActive( false );

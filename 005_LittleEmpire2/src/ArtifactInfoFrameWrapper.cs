@@ -276,7 +276,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
         if (_user.MainUser.artifacts.Count > 1)
         {
             var list = (ArtifactWearFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.ARTIFACT_WEAR_FRAME);
-            list.heroId = _targetHeroID;
+            list.targetHeroID = _targetHeroID;
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ARTIFACT_WEAR_FRAME);
         }
         else
@@ -317,7 +317,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
 		// The enhance frame is activated before its artifact is assigned, then this info frame is
 		// closed.
 		App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ARTIFACT_ENHANCE_FRAME);
-		((ArtifactEnhanceFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.ARTIFACT_ENHANCE_FRAME)).artifact = _artifact;
+		((ArtifactEnhanceFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.ARTIFACT_ENHANCE_FRAME)).m_ArtifactView = _artifact;
         App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.ARTIFACT_INFO_FRAME);
 	}
 	

@@ -214,7 +214,7 @@ public class ArtifactListEquipItem : MonoBehaviour
             {
                 if (SelectionContainer != null)
                 {
-                    if (UIToggle.current._value)
+                    if (UIToggle.current.value)
                     {
                         if (SelectionContainer.IsFull())
                         {

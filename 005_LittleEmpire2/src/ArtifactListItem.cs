@@ -255,7 +255,7 @@ public class ArtifactListItem : MonoBehaviour
             App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_ENHANCE_FRAME);
             // The frame is activated before it is fetched and given its source artifact.
             LogicFrame.ArtifactEnhanceFrame enhanceFrame = (LogicFrame.ArtifactEnhanceFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_ENHANCE_FRAME);
-            enhanceFrame.pSourceArtifact = artifact;
+            enhanceFrame.m_ArtifactView = artifact;
         }
         else
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_209"));
@@ -273,7 +273,7 @@ public class ArtifactListItem : MonoBehaviour
             {
                 if (SelectionContainer != null)
                 {
-                    if (UIToggle.current._value)
+                    if (UIToggle.current.value)
                     {
                         if (SelectionContainer.IsFull())
                         {

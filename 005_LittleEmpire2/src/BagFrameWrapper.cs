@@ -55,7 +55,7 @@ public class BagFrameWrapper : MonoBehaviour {
         foreach (UIGameItem UIItem in te_Items) {
             
             GameObject tm = (GameObject)GameObject.Instantiate(TemplateItem);
-            tm.TransformLanguage();
+            GUIFrameBuilder.TransformLanguage(tm);
             // Scale and position are reset after parenting so each row starts at the template's
             // scale at the grid origin.
             tm.transform.parent = Grid.transform;
@@ -93,7 +93,7 @@ public class BagFrameWrapper : MonoBehaviour {
         foreach (UIGameItem UIitem in tr_list) {
             
             GameObject tm = (GameObject)GameObject.Instantiate(TemplateItem);
-            tm.TransformLanguage();
+            GUIFrameBuilder.TransformLanguage(tm);
             tm.transform.parent = Grid.transform;
             tm.transform.localPosition = Vector3.zero;
             tm.transform.localScale = Vector3.one;

@@ -28,8 +28,8 @@ public class BuyShopItemClk : MonoBehaviour
     void OnClick()
     {
         DataSysUser m_DataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-	    int itemId = this.ShopItem.GetComponent<ShopItem>().Info.config.itemGid;
-	    int num = this.ShopItem.GetComponent<ShopItem>().Info.config.dailyQuantity;
+	    int itemId = this.ShopItem.GetComponent<ShopItem>().Info.storeInfo.itemGid;
+	    int num = this.ShopItem.GetComponent<ShopItem>().Info.storeInfo.dailyQuantity;
 	    // A remaining buy limit of zero or less shows a message box and sends no request.
 	    if(ShopFrame.Instance.GetMaxBuyNumber(itemId) <=0)
 	    {
@@ -37,7 +37,7 @@ public class BuyShopItemClk : MonoBehaviour
 		    return;
 	    }
 	    BuyShopItemMsg msg = new BuyShopItemMsg(typeof(BuyShopItemMsg).Name);
-        msg.itemIndex = this.ShopItem.GetComponent<ShopItem>().Info.config.itemGid;
+        msg.itemIndex = this.ShopItem.GetComponent<ShopItem>().Info.storeInfo.itemGid;
         msg.heroIndex = this.ShopItem.GetComponent<ShopItem>().Info.nStoreId;
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
     }

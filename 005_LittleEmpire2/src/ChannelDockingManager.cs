@@ -56,7 +56,7 @@ public abstract class AbstractPurchaseManager
         }
 
         // 重置充值额度
-        HttpMsgSender.HttpGeneralSender.SendSyncRequest();
+        LittleEmpire2.GameLogic.HttpMsgSender.HttpGeneralSender.SendSyncRequest();
     }
 
     public virtual void TriggerOnPurchaseFail()
@@ -260,7 +260,7 @@ public class ElnolinCallbackMessage : MonoBehaviour {
 
 		case JSON_COMMAND_INIT:
 			if(result){
-				LittleEmpire2.GameLogic.GameState.LoginState.isSdkInitSuccess = true;
+				LittleEmpire2.GameLogic.GameState.LoginState.s_IsInitializeChannel = true;
 			}else{
 				string msg = App.Multilanguage.GetMutiText("error_2");
 				// The handler is built once and kept in a static field. OK retries init and Cancel

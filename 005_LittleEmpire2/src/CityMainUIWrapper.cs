@@ -59,7 +59,7 @@ public class CityMainUIWrapper : MonoBehaviour
             if (obj != null)
             {
                 DataSysBuildings datasysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
-                datasysBuildings.BoxObjs.Remove(obj);
+                datasysBuildings.buildingSelectedListInBox.Remove(obj);
             }
         }
     }

@@ -113,8 +113,8 @@ public class CrusadeConfirmFrameWrapper : MonoBehaviour
         PBViewCrusade crush = datasysUser.MainUser.crusade;
         // The current stage is recorded before the opponent is confirmed, so the result screen
         // knows which stage the fight started from.
-        CrusadeResultFrame.CrusdeStartZodiac = crush.currentStage;
-        CrusadeConfirmFrame.CrusadeFrameWrapper.ConfirmChooseOpponent();
+        CrusadeResultFrame.crusadeState = crush.currentStage;
+        CrusadeConfirmFrame.m_Instance.ConfirmChooseOpponent();
     }
 
     void CloseUI()

@@ -48,21 +48,21 @@ public class CrusadeFrameWrapper : MonoBehaviour
     /// </summary>
     void ShowRewardUI()
     {
-        if (CrusadeFrame.rewards.Count > 0)
+        if (CrusadeFrame.rewardInFinalSettle.Count > 0)
         {
             CrusadeResultFrame frame = (CrusadeResultFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.CRUSADE_RESULT_FRAME);
 
-            frame.servRewards = new List<PBViewReward>();
-            frame.servRewards.AddRange(CrusadeFrame.rewards);
+            frame.rewardInFinalSettle = new List<PBViewReward>();
+            frame.rewardInFinalSettle.AddRange(CrusadeFrame.rewardInFinalSettle);
 
-            frame.bonus = new List<int>();
-            frame.bonus.AddRange(CrusadeFrame.buffs);
+            frame.buffInFinalSettle = new List<int>();
+            frame.buffInFinalSettle.AddRange(CrusadeFrame.buffs);
 
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.CRUSADE_RESULT_FRAME);
 
             // Clearing here means a later refresh finds no rewards and will not open the result
             // screen a second time.
-            CrusadeFrame.rewards.Clear();
+            CrusadeFrame.rewardInFinalSettle.Clear();
             CrusadeFrame.buffs.Clear();
         }
     }
@@ -134,7 +134,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
         // been laid out.
         Invoke("ShowRewardUI", 0.5f);
         // The top right tween is started here only when there are no pending rewards.
-        if (CrusadeFrame.rewards.Count == 0)
+        if (CrusadeFrame.rewardInFinalSettle.Count == 0)
         {
             posTweenTopRight.enabled = true;
         }
@@ -328,7 +328,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
     {
         // The key of each entry is the position in historyRewards, so keys run from 0 upward in
         // history order. Clearing first keeps Add from failing on duplicate keys.
-        CrusadeRewardFrame.rewards.Clear();
+        CrusadeRewardFrame.rewardData.Clear();
 
         DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
@@ -338,7 +338,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
         // read.
         for (int i = 0; i < crusade.historyRewards.Count; i++)
         {
-            CrusadeRewardFrame.rewards.Add(i, crusade.historyRewards[i].rewards); 
+            CrusadeRewardFrame.rewardData.Add(i, crusade.historyRewards[i].rewards); 
         }
 
         App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.CRUSADE_REWARD_FRAME);

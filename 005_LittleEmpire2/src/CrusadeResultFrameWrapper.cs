@@ -138,15 +138,15 @@ public class CrusadeResultFrameWrapper : MonoBehaviour
         }
 
 
-        if (receiveReward.rewardType == 2)
+        if (receiveReward.type == 2)
         {
             LabelTitle.text = App.Multilanguage.GetMutiText("text_751");
             LabelTitleShadow.text = App.Multilanguage.GetMutiText("text_751");
         }
         else
         {
-            LabelTitle.text = string.Format(App.Multilanguage.GetMutiText("text_954"), CrusadeResultFrame.waveNum.ToString());
-            LabelTitleShadow.text = string.Format(App.Multilanguage.GetMutiText("text_954"), CrusadeResultFrame.waveNum.ToString());
+            LabelTitle.text = string.Format(App.Multilanguage.GetMutiText("text_954"), CrusadeResultFrame.crusadeState.ToString());
+            LabelTitleShadow.text = string.Format(App.Multilanguage.GetMutiText("text_954"), CrusadeResultFrame.crusadeState.ToString());
         }
 
 

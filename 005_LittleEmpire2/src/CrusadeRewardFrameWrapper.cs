@@ -18,7 +18,7 @@ public class CrusadeRewardFrameWrapper : MonoBehaviour
     /// </summary>
     void InitRewardList()
     {
-        foreach (int i in CrusadeRewardFrame.rewards.Keys)
+        foreach (int i in CrusadeRewardFrame.rewardData.Keys)
         {
             GameObject item = GameObject.Instantiate(rewardTemplateItem) as GameObject;
             item.SetActive(true);
@@ -26,7 +26,7 @@ public class CrusadeRewardFrameWrapper : MonoBehaviour
             item.transform.localScale = Vector3.one;
             item.transform.localPosition = Vector3.zero;
 
-            item.GetComponent<CrusadeRewardItem>().RefreshRewards(i, CrusadeRewardFrame.rewards[i]);
+            item.GetComponent<CrusadeRewardItem>().RefreshRewards(i, CrusadeRewardFrame.rewardData[i]);
         }
 
         rewardGrid.Reposition();

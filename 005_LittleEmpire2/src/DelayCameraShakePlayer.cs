@@ -30,7 +30,7 @@ public class DelayCameraShakePlayer : FreezableBehaviour
                 GameCamera gameCamera = App.CurGame.LogicSceneMgr.GameCamera;
                 if (gameCamera != null)
                 {
-                    iTween.ShakePosition(gameCamera.cameraObject.gameObject, iTween.Hash("time", shakeTime, "amount", shakePos));
+                    iTween.ShakePosition(gameCamera.camera.gameObject, iTween.Hash("time", shakeTime, "amount", shakePos));
                     // The component removes itself only when a camera exists; otherwise it stays,
                     // idle, with bPlayEffect already false.
                     Destroy(this);

@@ -30,8 +30,8 @@ public class DescriptionDialogFrameWrapper : MonoBehaviour {
 
     void ShowDescription()
     {
-        LabelText.text = LittleEmpire2.GameLogic.UI.DescriptionDialogFrame.emp.Description;
-        LabelTitle.text = LittleEmpire2.GameLogic.UI.DescriptionDialogFrame.emp.Title;
+        LabelText.text = LittleEmpire2.GameLogic.UI.DescriptionDialogFrame.emp.emq;
+        LabelTitle.text = LittleEmpire2.GameLogic.UI.DescriptionDialogFrame.emp.emr;
 
     }
 }

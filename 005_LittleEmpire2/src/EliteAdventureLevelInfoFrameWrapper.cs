@@ -208,7 +208,7 @@ public class EliteAdventureLevelInfoFrameWrapper : MonoBehaviour
             var itemView = userDataSys.GetItem(itemId);
             if (itemView != null)
             {
-                BagFrame.toastString = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConf.sp);
+                BagFrame.maskText = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConf.sp);
                 HttpItemSender.SendPBItemUseMessage(itemView.id, 1, 0L);
 
                 App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);

@@ -127,7 +127,7 @@ public class EquipChooseItem : GameItem
 		// update.
 		EquipAblityGrid.repositionNow = true;
 
-		slotType.text = string.Format(App.Multilanguage.GetLocalString("text_819"), equipConfig.distinctionLevel.ToString());
+		slotType.text = string.Format(App.Multilanguage.GetMutiText("text_819"), equipConfig.distinctionLevel.ToString());
 
 		int arrayIndex = 0;
 
@@ -141,7 +141,7 @@ public class EquipChooseItem : GameItem
 			}
 
 			UILabel label = equipAbilityLabels[arrayIndex];
-			string str1 = App.Multilanguage.GetLocalString(App.CurGame.ConfigManager.GetAttributeConf(attributeConf.attrType).nameId);
+			string str1 = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(attributeConf.attrType).nameId);
 			string str2 = "+";
 			string str3 = "" ;
 			// Percentage stats are stored times 100: initValue 150 with growth 10 at level 3 gives

@@ -48,7 +48,7 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour {
             return;
         }
         EquipSelectFrame equipSelectionFrame = (EquipSelectFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_SELECT_FRAME);
-        equipSelectionFrame.SelectEquipCallback = OnEquipSelect;
+        equipSelectionFrame.ena = OnEquipSelect;
         App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_SELECT_FRAME);
     }
 
@@ -99,15 +99,15 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour {
             if (HasEnoughMojo(equipConfig.decomposeCost))
             {
                 /////////装备拆解需求
-                HttpMsgSender.HttpItemSender.SendEquipDecomposeRequset(m_EquipId,
+                LittleEmpire2.GameLogic.HttpMsgSender.HttpItemSender.SendEquipDecomposeRequset(m_EquipId,
                     delegate(bool success, List<PBViewReward> rewards){
                         // On failure the selection and labels are left unchanged so the player can
                         // try again.
                         if (success)
                         {
                             ReceiveRewardFrame rewardFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.RECEIVE_REWARD_FRAME) as ReceiveRewardFrame;
-                            rewardFrame.rewards = rewards;
-                            rewardFrame.rewardType = ItemGetType.EQUIP_DECOMPOSE;
+                            rewardFrame.rewardViews = rewards;
+                            rewardFrame.type = ReceiveRewardFrame.eTypeEmpty;
                             DecomposeEffect.Play();
                             // The delay lets the effect play before the reward frame opens over
                             // it.

@@ -77,7 +77,7 @@ public class EquipFragmentItem : MonoBehaviour {
 
 		// At or above the needed count the label shows a localized text instead of "count/need".
 		if (count >= needCount) {
-			LabelNumber.text = App.Multilanguage.GetLocalString("text_76");
+			LabelNumber.text = App.Multilanguage.GetMutiText("text_76");
 		}
 		else {
 			LabelNumber.text = count.ToString() + "/" + needCount.ToString();

@@ -66,7 +66,7 @@ public class EquipInlayFrameWapper : MonoBehaviour
         selectedEquipId = 0;
         // The static on EquipItem is shared by every list that uses EquipItem, so it is cleared
         // here too so another screen does not see this screen's choice.
-        EquipItem.selectedEquipId = 0;
+        EquipItem.LastChooseEquipItemID = 0;
     }
 
     /// <summary>

@@ -126,7 +126,7 @@ public class EquipItem : GameItem
 			go.transform.localPosition = new Vector3(i * EquipAblityGrid.cellWidth,0,0);
 		}
 
-		slotType.text = string.Format(App.Multilanguage.GetLocalString("text_819"), equipConfig.distinctionLevel.ToString());
+		slotType.text = string.Format(App.Multilanguage.GetMutiText("text_819"), equipConfig.distinctionLevel.ToString());
 
 		// 将所有的信息初始化为空
 		for (int i = 0; i < equipAbilityLabels.Length; ++i)
@@ -145,7 +145,7 @@ public class EquipItem : GameItem
 			PBAttributeConf att = App.CurGame.ConfigManager.GetAttributeConf(attributeConf.attrType);
 
 			UILabel label = equipAbilityLabels[arrayIndex];
-			string str1 = App.Multilanguage.GetLocalString(att.nameId);
+			string str1 = App.Multilanguage.GetMutiText(att.nameId);
 			string str2 = "+";
 			string str3 = "" ;
 			if (DataSysUser.IsAbilityTypePercentageShow(attributeConf.attrType))
@@ -276,7 +276,7 @@ public class EquipItem : GameItem
 		LastChooseEquipItemID = gameItem.PBEquip.id;
 		SendMessageUpwards("ChooseEquip", this, SendMessageOptions.RequireReceiver);
 		// 如果现在指引是在选中“替换”的话，当玩家选中一个装备的时候，进入替换guide
-		if (App.CurGame.NewbieGuideManager.curGuideObj != null && App.CurGame.NewbieGuideManager.curGuideObj.guideObject.name == "Contents/All/Grid/item0/EquipItem") {
+		if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Contents/All/Grid/item0/EquipItem") {
 			App.CurGame.NewbieGuideManager.NextStep();
 		}
 	}

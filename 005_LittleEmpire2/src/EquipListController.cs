@@ -64,6 +64,6 @@ public class EquipListController : MonoBehaviour
             data.Add(item);
         }
 
-        PopUtil.InitTableView(data);
+        PopUtil.InitTableView(data, 0);
     }
 }

@@ -15,10 +15,10 @@ public class EquipSelectFrameWrapper : MonoBehaviour
     public void ChooseEquip(EquipItem equipItem)
     {
         // The id comes from the static on EquipItem, not from the equipItem argument.
-        Logger.Log("Equip chosen: " + EquipItem.selectedEquipId);
+        Logger.Log("Equip chosen: " + EquipItem.LastChooseEquipItemID);
         if (OnSelect != null)
         {
-            OnSelect(EquipItem.selectedEquipId);
+            OnSelect(EquipItem.LastChooseEquipItemID);
         }
         else
         {

@@ -184,7 +184,7 @@ public class EquipUpgradeFrameWrapper : MonoBehaviour {
     void OnDisable()
     {
         m_SelectedID = 0;       //reset selected
-        EquipItem.selectedID = 0;
+        EquipItem.LastChooseEquipItemID = 0;
     }
 
     public void EnableAllTable()
@@ -208,7 +208,7 @@ public class EquipUpgradeFrameWrapper : MonoBehaviour {
         allItems.AddRange(DecorationGrid.GetAllComponentsInChildren<EquipItem>());
         foreach (var t in allItems)
         {
-            if(t.uiData != null && t.uiData.data != null && t.uiData.data.id == _data.id)
+            if(t.gameItem != null && t.gameItem.data != null && t.gameItem.data.id == _data.id)
             {
                 t.UpdateItem(new UIGameItem(_data));
             }
@@ -362,7 +362,7 @@ public class EquipUpgradeFrameWrapper : MonoBehaviour {
 
         m_SelectedID = EquipUpgradeFrame.Instance.equipID;
         EquipUpgradeFrame.Instance.equipID = 0;
-        EquipItem.selectedID = m_SelectedID;
+        EquipItem.LastChooseEquipItemID = m_SelectedID;
     }
 
     private void ClearTableContent(UnityEngine.GameObject list)
@@ -379,7 +379,7 @@ public class EquipUpgradeFrameWrapper : MonoBehaviour {
 
     public void CloseUI()
     {
-        EquipItem.selectedID = 0;
+        EquipItem.LastChooseEquipItemID = 0;
         App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EQUIP_UPGRADE_FRAME);
     }
     public void LoadBuildingModel()
@@ -426,13 +426,13 @@ public class EquipUpgradeFrameWrapper : MonoBehaviour {
     /// </summary>
     public void ChooseEquip(EquipItem selected)
 	{
-        m_SelectedID = selected.uiData.data.id;
+        m_SelectedID = selected.gameItem.data.id;
         RefreshSelected();
-        if (EquipUpgradeFrame.Instance.equipData != selected.uiData.data && EquipUpgradeFrame.Instance.m_hasUpgrade) 
+        if (EquipUpgradeFrame.Instance.equipData != selected.gameItem.data && EquipUpgradeFrame.Instance.m_hasUpgrade) 
         {
             EquipUpgradeFrame.Instance.SendEquipEnhanceRequest();
         }
-        upgradeController.SetEquip(selected.uiData.data);
+        upgradeController.SetEquip(selected.gameItem.data);
 		
 		if (NoticeLabel.activeSelf)
 		{

@@ -39,8 +39,8 @@ public class EventAdventureDifficultyFrameWrapper : MonoBehaviour
 
         TitleLabel.text = App.Multilanguage.GetMutiText(eConfig.nameId);
         // Shown as remaining over total; for example, 5 allowed with 2 used reads "3/5".
-        ChallengeCountLabel.text = (d.challengeCount - d.challengeCountUsed).ToString() +
-            "/" + d.challengeCount;
+        ChallengeCountLabel.text = (d.max - d.count).ToString() +
+            "/" + d.max;
         StaminaCostLabel.text = eConfig.staminaCost.ToString();
 
         for (int i = 0; i < MaxLevelCount; ++i)

@@ -73,7 +73,7 @@ public class EventAdventureLevelBtn : MonoBehaviour
 
         // Once every run is used, only a toast is shown and no frame opens; the stamina check is
         // skipped in that case.
-        if (dataEventAdventure.Pass >= dataEventAdventure.Total)
+        if (dataEventAdventure.count >= dataEventAdventure.max)
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_208"));
         else if (_config.parent.staminaCost > dataSysUser.MainUser.stamina)
         {
@@ -89,7 +89,7 @@ public class EventAdventureLevelBtn : MonoBehaviour
             // Config must be set on the frame before Active so the frame sees this level when it
             // opens.
             var frame = (EventAdventureLevelInfoFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.EVENT_ADVENTURE_LEVEL_INFO_FRAME);
-            frame.Config = _config;
+            frame.m_Config = _config;
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.EVENT_ADVENTURE_LEVEL_INFO_FRAME);
         }
     }
@@ -168,7 +168,7 @@ public class EventAdventureLevelBtn : MonoBehaviour
             var pBViewItem = dataSysUser.GetItem(staminaItemId);
             if (pBViewItem != null)
             {
-                BagFrame.info = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConfig.sp);
+                BagFrame.maskText = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConfig.sp);
                 HttpItemSender.SendPBItemUseMessage(pBViewItem.id, 1);
                 App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SHOP_COUNT_FRAME, false);
             }

@@ -63,10 +63,10 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
         this.TitleLabel.text = App.Multilanguage.GetMutiText(this.mConfig.parent.nameId);
         
         // The label turns red once the attempts used reach the limit.
-        this.ChallengeCountLabel.color = data.challengeCount >= data.eventTimes ? Color.red : this.mCharallengeCountLabelBaseColor;
+        this.ChallengeCountLabel.color = data.count >= data.max ? Color.red : this.mCharallengeCountLabelBaseColor;
         // The label shows attempts remaining over the total, for example 5 allowed and 2 used
         // gives "3/5".
-        this.ChallengeCountLabel.text = (data.eventTimes - data.challengeCount).ToString() + "/" + data.eventTimes;
+        this.ChallengeCountLabel.text = (data.max - data.count).ToString() + "/" + data.max;
         
         // The label turns red when current stamina is below the stage cost; the text shows the
         // cost, not the player's stamina.
@@ -187,7 +187,7 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
 
         // The attempt limit is checked before stamina, so an exhausted stage never offers the
         // stamina purchase.
-        if (data.challengeCount >= data.eventTimes)
+        if (data.count >= data.max)
         {
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_732"));
         }
