@@ -388,7 +388,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
                     for (int i = 0; i < BattleResultFrame.m_LeftWarriors.Count; i += 3)
                     {
                         int itemId = BattleResultFrame.m_LeftWarriors[i];
-                        if (DataSysUser.IsArtifactFragment(itemId))
+                        if (((GlobalType)itemId).IsArtifactFragment())
                         {
                             hasShard = true;
                             break;

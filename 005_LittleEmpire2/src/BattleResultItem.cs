@@ -52,14 +52,14 @@ public class BattleResultItem : MonoBehaviour
         int quality = 1;
         string strName = string.Empty;
         if( null != SoulIcon ) {
-            SoulIcon.gameObject.SetActive( DataSysUser.IsSoul( info.id ) );
+            SoulIcon.gameObject.SetActive( ((GlobalType)info.id).IsHeroSoul() );
         }
         if( null != EquipIcon ) {
             // The corner marker covers equipment, gem and artifact fragments alike.
-            EquipIcon.gameObject.SetActive( DataSysUser.IsEquipFragment( info.id ) || ((GlobalType)info.id).IsGemFragment() || DataSysUser.IsArtifactFragment( info.id ) );
+            EquipIcon.gameObject.SetActive( DataSysUser.IsEquipFragment( info.id ) || ((GlobalType)info.id).IsGemFragment() || ((GlobalType)info.id).IsArtifactFragment() );
         }
         if( null != ArtfactOutLine ) {
-            ArtfactOutLine.gameObject.SetActive( DataSysUser.IsArtifact( info.id ) || DataSysUser.IsArtifactFragment( info.id ) );
+            ArtfactOutLine.gameObject.SetActive( ((GlobalType)info.id).IsArtifact() || ((GlobalType)info.id).IsArtifactFragment() );
         }
 
         if( DataSysUser.IsWarrior( info.id ) ) {
@@ -80,7 +80,7 @@ public class BattleResultItem : MonoBehaviour
                 strName = App.Multilanguage.GetMutiText( itemcof.nameId );
                 quality = itemcof.quality;
             }
-        } else if( DataSysUser.IsGem( info.id ) ) {
+        } else if( ((GlobalType)info.id).IsGem() ) {
             PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf( info.id );
             if( gemConf != null ) {
                 Icon.atlas = IconAtlas;
@@ -88,7 +88,7 @@ public class BattleResultItem : MonoBehaviour
                 strName = App.Multilanguage.GetMutiText( gemConf.nameId );
                 quality = gemConf.quality;
             }
-        } else if( DataSysUser.IsGemFrag( info.id ) ) {
+        } else if( ((GlobalType)info.id).IsGemFragment() ) {
             PBGemFragmentConf gemFragConf = App.CurGame.ConfigManager.GetGemFragmentConf( info.id );
             // Both lookups run before the null check, so a missing fragment config fails on its
             // gemGid.
@@ -99,7 +99,7 @@ public class BattleResultItem : MonoBehaviour
                 strName = App.Multilanguage.GetMutiText( gemFragConf.nameId );
                 quality = gemConf.quality;
             }
-        } else if( DataSysUser.IsEquip( info.id ) ) {
+        } else if( ((GlobalType)info.id).IsEquip() ) {
             PBEquipConf equipConf = App.CurGame.ConfigManager.GetEquipConf( info.id );
             if( equipConf != null ) {
                 Icon.atlas = IconAtlas;
@@ -107,7 +107,7 @@ public class BattleResultItem : MonoBehaviour
                 quality = equipConf.quality;
                 strName = App.Multilanguage.GetMutiText( equipConf.nameId ) + ( equipConf.distinctionLevel > 0 ? ( "+" + equipConf.distinctionLevel ) : string.Empty );
             }
-        } else if( DataSysUser.IsSoul( info.id ) ) {
+        } else if( ((GlobalType)info.id).IsHeroSoul() ) {
             PBSoulFragmentConf soulConf = App.CurGame.ConfigManager.GetSoulConf( info.id );
             if( soulConf != null ) {
                 Icon.atlas = HeadAtlas;
@@ -115,7 +115,7 @@ public class BattleResultItem : MonoBehaviour
                 quality = soulConf.quality;
                 strName = App.Multilanguage.GetMutiText( soulConf.nameId );
             }
-        } else if( DataSysUser.IsArtifact( info.id ) ) {
+        } else if( ((GlobalType)info.id).IsArtifact() ) {
             PBArtifactConf soulConf = App.CurGame.ConfigManager.GetArtifactConf( info.id );
             if( soulConf != null ) {
                 Icon.atlas = ArtifactAtlas;
@@ -123,7 +123,7 @@ public class BattleResultItem : MonoBehaviour
                 quality = soulConf.quality;
                 strName = App.Multilanguage.GetMutiText( soulConf.nameId );
             }
-        } else if( DataSysUser.IsScorll( info.id ) ) {
+        } else if( ((GlobalType)info.id).IsScroll() ) {
             PBScrollConf scrollConf = App.CurGame.ConfigManager.GetScrollConf( info.id );
             if( scrollConf != null ) {
                 Icon.atlas = ArtifactAtlas;
@@ -132,12 +132,12 @@ public class BattleResultItem : MonoBehaviour
                 strName = App.Multilanguage.GetMutiText( scrollConf.nameId );
             }
 
-        } else if( DataSysUser.IsArtifactFragment( info.id ) ) {
+        } else if( ((GlobalType)info.id).IsArtifactFragment() ) {
             PBArtifactFragmentConf articFrag = App.CurGame.ConfigManager.GetArtifactFragmentConf( info.id );
             // A fragment takes the quality of what it combines into, which is either a scroll or
             // an artifact.
             int i_quality = 0;
-            if( DataSysUser.IsScorll( articFrag.synthesisArtifactGid ) ) {
+            if( ((GlobalType)articFrag.synthesisArtifactGid).IsScroll() ) {
                 PBScrollConf scrollConf = App.CurGame.ConfigManager.GetScrollConf( articFrag.synthesisArtifactGid );
                 i_quality = scrollConf.quality;
             } else {

@@ -184,6 +184,7 @@ public class ChannelTokenHelper
     public static string token;
     public static string user;
     public static string userID;
+    public static string ssoToken;
 
     /// <summary>
     /// Resets to empty strings, not null.
@@ -208,6 +209,12 @@ public class DefaultPurchaseManager : AbstractPurchaseManager
 
 public class TalkingDataAppCpaSender
 {
+    // Custom events; the level milestones are 1 to 4 and 6.
+    public enum EnumCustEvent
+    {
+        enum_About_To_Partition = 5
+    }
+
     public static void SendCustEvent(int cusEventid)
     {
         ElnolinPlatform.onTalkingDataCustomEvent(cusEventid);

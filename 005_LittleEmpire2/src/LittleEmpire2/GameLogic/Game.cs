@@ -26,6 +26,7 @@ namespace LittleEmpire2.GameLogic
         // Read by the 90 s sync (DataSysNet), which waits while either is set.
         public bool IsCampaignMode;
         public bool bPurchasing;
+        public bool NeedShowCg;
         private GUIFrameMgr m_GUIFrameMgr = new GUIFrameMgr();
         private DataSysMgr m_DataSysMgr = new DataSysMgr();
         private EventMgr m_EventMgr = new EventMgr();
@@ -188,7 +189,7 @@ namespace LittleEmpire2.GameLogic
             dataSysmgr.IsHaveBuild = false;
 
             //重置相机
-            var normalCamAI = App.CurGame.LogicSceneMgr.CamCtrlMgr.NormalCamAI as NormalCamAI;
+            var normalCamAI = App.CurGame.LogicSceneMgr.GameCamera.GetCameraAI(1) as NormalCamAI;
             // The camera repeats its initial jump the next time it initialises after login.
             if (normalCamAI != null) normalCamAI.NeedJumpAfterInit = true;
 

@@ -95,7 +95,7 @@ namespace LittleEmpire2.GameLogic.Camera
         /// </summary>
         public static void AddToFreezingLayer(LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj, GameObject obj)
         {
-            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.camera as BattleObserveCamAI;
+            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.m_AI as BattleObserveCamAI;
             if (observeCamera != null)
             {
                 observeCamera.AttachCombo(logicObj, obj);
@@ -104,7 +104,7 @@ namespace LittleEmpire2.GameLogic.Camera
 
         public static void AddToFreezingLayer(LittleEmpire2.GameLogic.LogicObjs.LogicObj spellData, float seconds)
         {
-            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.camera as BattleObserveCamAI;
+            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.m_AI as BattleObserveCamAI;
             if (observeCamera != null)
             {
                 observeCamera.TweenSpell(spellData, seconds);
@@ -113,7 +113,7 @@ namespace LittleEmpire2.GameLogic.Camera
 
         public static void ResetAllFreezingLayerObject()
         {
-            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.camera as BattleObserveCamAI;
+            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.m_AI as BattleObserveCamAI;
             if (observeCamera != null)
             {
                 observeCamera.StopTweenSpell();
@@ -122,7 +122,7 @@ namespace LittleEmpire2.GameLogic.Camera
 
         public static void OnFreezingStart()
         {
-            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.camera as BattleObserveCamAI;
+            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.m_AI as BattleObserveCamAI;
             if (observeCamera != null)
             {
                 observeCamera.NotifyFreezing(true);
@@ -131,7 +131,7 @@ namespace LittleEmpire2.GameLogic.Camera
 
         public static void OnFreezingEnd()
         {
-            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.camera as BattleObserveCamAI;
+            BattleObserveCamAI observeCamera = App.CurGame.LogicSceneMgr.GameCamera.m_AI as BattleObserveCamAI;
             if (observeCamera != null)
             {
                 observeCamera.NotifyFreezing(false);
@@ -146,10 +146,10 @@ namespace LittleEmpire2.GameLogic.Camera
         {
             LittleEmpire2.GameLogic.GameState.Battle3DState.cinematics = freeze;
             App.CurGame.EffectMgr.FreezingAll(freeze);
-            var effectObjs = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjType.EFFECT);
+            var effectObjs = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LittleEmpire2.GameLogic.LogicObjs.LogicObjTypeID.EFFECT);
             foreach (var obj in effectObjs)
             {
-                var effectComp = obj.GetComp(LogicObjCompType.EFFECT) as LittleEmpire2.GameLogic.LogicObjs.EffectComp;
+                var effectComp = obj.GetComp(LittleEmpire2.GameLogic.LogicObjs.LogicObjCompID.Buff) as LittleEmpire2.GameLogic.LogicObjs.EffectComp;
                 if (null != effectComp)
                 {
                     effectComp.FreezingInvoke(freeze); // 冻结或解冻 effect.cs 组件上挂载的特效
@@ -163,7 +163,7 @@ namespace LittleEmpire2.GameLogic.Camera
 
         public override void Active(CameraAIParam param)
         {
-            m_cameraTs = gameCamera.CurrentCamera.transform;
+            m_cameraTs = gameCamera.camera.transform;
             gameCamera.NeedBreath = false;
             // The cast result is used without a null check, so a param of any other type throws
             // here.
@@ -189,7 +189,7 @@ namespace LittleEmpire2.GameLogic.Camera
             callback = null;
 
             // A new CameraAnimationMix is added on every activation. DeActive destroys it.
-            m_breatheAnim = gameCamera.CurrentCamera.gameObject.AddComponent<CameraAnimationMix>();
+            m_breatheAnim = gameCamera.camera.gameObject.AddComponent<CameraAnimationMix>();
             m_breatheAnim.Initiate(new string[] { "Battle/battle0", "Battle/battle1" });
         }
 
@@ -215,8 +215,8 @@ namespace LittleEmpire2.GameLogic.Camera
             }
             if (m_fzComSpell == null)
             {
-                m_fzComSpell = gameCamera.CurrentCamera.gameObject.AddComponent<ComboSpells>();
-                m_fzComSpell.Initiate(gameCamera.CurrentCamera.gameObject, m_fzSpellEffect);
+                m_fzComSpell = gameCamera.camera.gameObject.AddComponent<ComboSpells>();
+                m_fzComSpell.Initiate(gameCamera.camera.gameObject, m_fzSpellEffect);
             }
             m_fzComSpell.enabled = true;
             m_fzComSpell.Combo(spellData, lastTime);

@@ -23,6 +23,9 @@ namespace LittleEmpire2.GameLogic.DataSystem
         //每面的刷新状态
         public float mysterTimeInterval = -100f;
         public float mysterCounterInterval = -100f;  //商店显示的倒计时
+        // The gem shop refresh time as the server last sent it.
+        public int LeftTimeToGemRefresh;
+        public bool NeedUpdateGemSale;
 
         public DataSysShop(int aSysID)
             : base(aSysID)
@@ -142,7 +145,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         {
             this.storeInfoList.Clear();
 
-            foreach (var storeConfigInfo in App.CurGame.ConfigManager.storeConf.storeItems)
+            foreach (var storeConfigInfo in App.CurGame.ConfigManager.PbConf.storeItems)
             {
                 ShopItemInfo itemInfo = new ShopItemInfo();
                 itemInfo.storeInfo = storeConfigInfo;
@@ -195,7 +198,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 if (mysterCounterInterval <= -1f)
                 {
                     mysterShopNeedRequest = true;
-                    if (App.CurGame.DataSysMgr.IsActive(751))
+                    if (App.CurGame.GUIFrameMgr.IsActive(UI.GUIFrameID.MYSTERY_SHOP_FRAME))
                     {
                         LittleEmpire2.GameLogic.HttpMsgSender.HttpShopSender.MysterShopAutoRefreshRequest();
                     }

@@ -24,16 +24,16 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     // The lists are replaced rather than appended, so the screen shows only the
                     // army that was just visited.
-                    HeroToBattleFrame.Instance.Heroes.Clear();
-                    HeroToBattleFrame.Instance.Heroes.AddRange(message.response.heros);
-                    HeroToBattleFrame.Instance.Equips.Clear();
-                    HeroToBattleFrame.Instance.Equips.AddRange(message.response.equips);
-                    HeroToBattleFrame.Instance.Artifacts.Clear();
-                    HeroToBattleFrame.Instance.Artifacts.AddRange(message.response.artifacts);
-                    HeroToBattleFrame.Instance.UserLevel = message.response.user.level;
+                    HeroToBattleFrame.Inst.heroList.Clear();
+                    HeroToBattleFrame.Inst.heroList.AddRange(message.response.heros);
+                    HeroToBattleFrame.Inst.equipList.Clear();
+                    HeroToBattleFrame.Inst.equipList.AddRange(message.response.equips);
+                    HeroToBattleFrame.Inst.artList.Clear();
+                    HeroToBattleFrame.Inst.artList.AddRange(message.response.artifacts);
+                    HeroToBattleFrame.Inst.groupLevel = message.response.user.level;
                     // This marks the hero screen as showing someone else's army and not the
                     // player's own.
-                    HeroToBattleFrame.Instance.IsVisit = true;
+                    HeroToBattleFrame.Inst.IsGroup = true;
                     App.CurGame.GUIFrameMgr.Active(0xd4);
                 }
                 return;
@@ -46,7 +46,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
         {
             // The flag is cleared before the success check, so a failed recruit also lets the
             // player try again.
-            Http_HeroManagemnet_Sender.IsRecruiting = false;
+            Http_HeroManagemnet_Sender._lockInteraction = false;
             PBRecruitHeroMessage message = msg.recruitHero;
             if (message.commonResponse.success)
             {
@@ -66,15 +66,15 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     }
                     // The tutorial moves on only when the current step points at this exact UI
                     // path. The string must match the step config exactly.
-                    if ((App.CurGame.NewbieGuideManager.CurrentStep != null) && (App.CurGame.NewbieGuideManager.CurrentStep.Config.TargetPath == "Right/Root/1"))
+                    if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Right/Root/1"))
                     {
                         App.CurGame.NewbieGuideManager.NextStep();
                     }
                 }
                 // The lottery rewards are replaced before the frame is opened or re-initialised,
                 // because both read this list.
-                BistroLotteryFrame.Rewards.Clear();
-                BistroLotteryFrame.Rewards.AddRange(message.response.rewards);
+                BistroLotteryFrame.RewardList.Clear();
+                BistroLotteryFrame.RewardList.AddRange(message.response.rewards);
                 if (App.CurGame.GUIFrameMgr.IsActive(200))
                 {
                     App.CurGame.GUIFrameMgr.DeActive(200, false);
@@ -94,7 +94,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // true.
                 if (message.response.isFirstElitSpecified && message.response.isFirstElit)
                 {
-                    TalkingDataAppCpaSender.SendCustEvent(TalkingDataAppCpaSender.EnumCustEvent.enum_About_To_Partition);
+                    TalkingDataAppCpaSender.SendCustEvent((int)TalkingDataAppCpaSender.EnumCustEvent.enum_About_To_Partition);
                 }
                 return;
             }
@@ -189,15 +189,15 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 HeroInformationFrame.Instance.Refresh();
                 if (App.CurGame.GUIFrameMgr.IsActive(0xca))
                 {
-                    HeroListFrame.Instance.CallWapperFunction("RefreshCurrentList", null);
+                    HeroListFrame.instance.CallWapperFunction("RefreshCurrentList", null);
                 }
                 if (App.CurGame.GUIFrameMgr.IsActive(0xd4))
                 {
-                    HeroToBattleFrame.Instance.Refresh();
+                    HeroToBattleFrame.Inst.Refresh();
                 }
                 // The tutorial advances only after the information screen has been refreshed with
                 // the evolved hero.
-                if ((App.CurGame.NewbieGuideManager.CurrentStep != null) && (App.CurGame.NewbieGuideManager.CurrentStep.Config.TargetPath == "Panel/bg/shuxing/Data/AdvButton"))
+                if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Panel/bg/shuxing/Data/AdvButton"))
                 {
                     App.CurGame.NewbieGuideManager.NextStep();
                 }
@@ -215,8 +215,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (message.commonResponse.success)
             {
                 CommonResponseHandle.Handle(message.commonResponse);
-                HeroToBattleFrame.Instance.Refresh();
-                if ((App.CurGame.NewbieGuideManager.CurrentStep != null) && (App.CurGame.NewbieGuideManager.CurrentStep.Config.TargetPath == "Panel/Grid/ChooseHeroItem(Clone)"))
+                HeroToBattleFrame.Inst.Refresh();
+                if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Panel/Grid/ChooseHeroItem(Clone)"))
                 {
                     App.CurGame.NewbieGuideManager.NextStep();
                 }
@@ -235,15 +235,15 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (message.commonResponse.success)
             {
                 CommonResponseHandle.Handle(message.commonResponse);
-                HeroSoulListFrame.Instance.CallWapperFunction("RefreshCurrentList", null);
+                HeroSoulListFrame.instance.CallWapperFunction("RefreshCurrentList", null);
                 // The hero is found by the gid chosen in the lottery frame, so that static value
                 // must still be set when the reply arrives.
-                PBViewHero heroWithSameGid = (App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior).GetHeroWithSameGid(BistroLotteryFrame.SelectedHeroGid);
+                PBViewHero heroWithSameGid = (App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior).GetHeroWithSameGid(BistroLotteryFrame.SelectedType);
                 HeroInformationFrame.Hero = heroWithSameGid;
                 // Page 0 is set before Active, so the information screen opens on its first page.
                 HeroInformationFrame.PageIndex = 0;
                 App.CurGame.GUIFrameMgr.Active(0xc9);
-                if ((App.CurGame.NewbieGuideManager.CurrentStep != null) && (App.CurGame.NewbieGuideManager.CurrentStep.Config.TargetPath == "Panel/GridImprint/item0/SoulItem"))
+                if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Panel/GridImprint/item0/SoulItem"))
                 {
                     App.CurGame.NewbieGuideManager.NextStep();
                 }
@@ -261,14 +261,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (message.commonResponse.success)
             {
                 CommonResponseHandle.Handle(message.commonResponse);
-                HeroToBattleFrame.Instance.Refresh();
+                HeroToBattleFrame.Inst.Refresh();
                 // Two separate checks run in order. If the first one advances to a step aimed at
                 // the second path, both steps advance in the same reply.
-                if ((App.CurGame.NewbieGuideManager.CurrentStep != null) && (App.CurGame.NewbieGuideManager.CurrentStep.Config.TargetPath == "Panel/Grid/item0/EquipChooseItem"))
+                if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Panel/Grid/item0/EquipChooseItem"))
                 {
                     App.CurGame.NewbieGuideManager.NextStep();
                 }
-                if ((App.CurGame.NewbieGuideManager.CurrentStep != null) && (App.CurGame.NewbieGuideManager.CurrentStep.Config.TargetPath == "ScrollView/Grid/item0/ListItem(Clone)"))
+                if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "ScrollView/Grid/item0/ListItem(Clone)"))
                 {
                     App.CurGame.NewbieGuideManager.NextStep();
                 }
@@ -292,7 +292,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (message.commonResponse.success)
             {
                 CommonResponseHandle.Handle(message.commonResponse);
-                HeroToBattleFrame.Instance.Refresh();
+                HeroToBattleFrame.Inst.Refresh();
                 App.CurGame.EventMgr.SendEvent(new NorGameEvent("UpdateHeroToBattleIndicator"));
             }
             else
@@ -309,7 +309,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(message.commonResponse);
                 HeroInformationFrame.Instance.Refresh();
-                if ((App.CurGame.NewbieGuideManager.CurrentStep != null) && (App.CurGame.NewbieGuideManager.CurrentStep.Config.TargetPath == "Panel/bg/jineng/cost/Add"))
+                if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Panel/bg/jineng/cost/Add"))
                 {
                     App.CurGame.NewbieGuideManager.NextStep();
                 }

@@ -12,11 +12,11 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         /// </summary>
         public static void SendExceptionMessage(string errorContent, System.Action handler)
         {
-			HttpErrorReportHandler.RestartHandler = handler;
+			HttpErrorReportHandler.OnException = handler;
             PBSendClientErrorMessage message = HttpMessageBuilder.Instance.BuildCommonMessage<PBSendClientErrorMessage>();
             message.request.error = errorContent;
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_SEND_CLIENT_ERROR;
+            baseMessage.action = PBBaseMessage.Action.SendClientError;
             baseMessage.sendClientError = message;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
         }

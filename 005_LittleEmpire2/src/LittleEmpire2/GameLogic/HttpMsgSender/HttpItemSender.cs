@@ -26,10 +26,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         {
             var msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBResortBagMessage>();
             // Any category other than 1 sorts the ITEM category, so only 1 selects EQUIP.
-            msg.request.category = categoryType == 1 ? PBResortBagMessage.Category.EQUIP : PBResortBagMessage.Category.ITEM;
+            msg.request.category = categoryType == 1 ? PBResortBagMessage.Category.Equipment : PBResortBagMessage.Category.None;
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.RESORT_BAG;
+            pbMessage.action = PBBaseMessage.Action.ResortBag;
             pbMessage.resortBag = msg;
             // This is the only request in the class built with the extra false argument to
             // HttpMsg; the others use its default.
@@ -49,7 +49,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.SELL_ITEM;
+            pbMessage.action = PBBaseMessage.Action.ItemSell;
             pbMessage.itemSell = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
             Logger.Log("SendSellBagItemRequset id:" + itemId + " gid:" + gid + " num:" + num);
@@ -65,7 +65,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.gid = gid;
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.SYNTHESIS_EQUIP;
+            pbMessage.action = PBBaseMessage.Action.SynthesisEquip;
             pbMessage.synthesisEquip = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
             Logger.Log("SendEquipFragmentSynthesisRequset: \t\t\tgid = " + gid);
@@ -82,7 +82,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.count = count;
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.EQUIP_ENHANCE;
+            pbMessage.action = PBBaseMessage.Action.EquipEnhance;
             pbMessage.equipEnhance = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
             Logger.Log("SendEquipEnhanceRequset id: " + key + "\tlevel: " + level + "\tcount: " + count);
@@ -95,13 +95,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         {
             // The rewards callback is kept in a shared static field on HttpItemHandle, so only the
             // most recent decompose request's callback is reachable when a reply arrives.
-            HttpItemHandle.mRewardsCallback = callback;
+            HttpItemHandle.EquipDecomposeResponseDelegate = callback;
 
             var msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBEquipDecomposeMessage>();
             msg.request.id = equipID;
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.DECOMPOSE;
+            pbMessage.action = PBBaseMessage.Action.EquipDecompose;
             pbMessage.equipDecompose = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
 
@@ -117,7 +117,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.key = id;
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.EQUIP_UPGRADE;
+            pbMessage.action = PBBaseMessage.Action.EquipUpgrade;
             pbMessage.equipUpgrade = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
 
@@ -133,7 +133,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.gid = gid;
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.GEM_SYNTHESIS;
+            pbMessage.action = PBBaseMessage.Action.GemSynthesis;
             pbMessage.gemSynthesis = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
             Logger.Log("SendGemSynthesisRequset gid:" + gid);
@@ -149,7 +149,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.gid = gid;
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.GEM_FRAGMENT_SYNTHESIS;
+            pbMessage.action = PBBaseMessage.Action.GemFragmentSynthesis;
             pbMessage.gemFragmentSynthesis = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
             Logger.Log("SendGemFragmentSynthesisRequset gid:" + gid);
@@ -169,7 +169,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.slot.Add(slot);
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.GEM_INLAYING;
+            pbMessage.action = PBBaseMessage.Action.GemInlay;
             pbMessage.gemInlay = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
             Logger.Log("SendGemInlayRequset equipID:" + equipID);
@@ -186,7 +186,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.slot.Add(slot);
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.GEM_UNINLAYING;
+            pbMessage.action = PBBaseMessage.Action.GemUnInlay;
             pbMessage.gemUnInlay = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
             Logger.Log("SendGemUnloadRequset :" + equipID + "  slot:" + slot);
@@ -200,7 +200,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             // The callback is stored in a static slot before sending, so a second decompose
             // request issued before the first reply replaces the first caller's callback; a null
             // argument clears any earlier one.
-            HttpItemHandle.mSingleRewardsCallback = callback;
+            HttpItemHandle.GemDecomposeDelegate = callback;
 
             var msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBGemDecomposeMessage>();
             // gid and gemCount are sent as parallel lists; entry i of gidCounts is the count for
@@ -209,7 +209,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.gemCount.AddRange(gidCounts);
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.GEM_DECOMPOSE;
+            pbMessage.action = PBBaseMessage.Action.GemDecompose;
             pbMessage.gemDecompose = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
 
@@ -243,7 +243,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             }
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.BUY_ITEM;
+            pbMessage.action = PBBaseMessage.Action.ItemBuy;
             pbMessage.itemBuy = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
             Logger.Log("SendBuyItemRequset");
@@ -259,7 +259,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.count = 1;
 
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.USE_GOLDEN_INGER;
+            pbMessage.action = PBBaseMessage.Action.UseGoldenFinger;
             pbMessage.useGoldenFinger = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
             Logger.Log("GoldFingerRequset");
@@ -290,23 +290,23 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
                 return;
             }
 
-            // The item type picks which success text is stored in BagFrame.m_message before
+            // The item type picks which success text is stored in BagFrame.maskText before
             // sending; types 1 to 4 fill the text with the matching amount from the config.
             if ( itemConf.type == 1)
             {
-                BagFrame.m_message = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConf.sp);
+                BagFrame.maskText = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConf.sp);
             }
             else if ( itemConf.type == 2 )
             {
-                BagFrame.m_message = string.Format(App.Multilanguage.GetMutiText("text_528"), itemConf.power);
+                BagFrame.maskText = string.Format(App.Multilanguage.GetMutiText("text_528"), itemConf.power);
             }
             else if (itemConf.type == 3)
             {
-                BagFrame.m_message = string.Format(App.Multilanguage.GetMutiText("text_529"), itemConf.gold);
+                BagFrame.maskText = string.Format(App.Multilanguage.GetMutiText("text_529"), itemConf.gold);
             }
             else if (itemConf.type == 4)
             {
-                BagFrame.m_message = string.Format(App.Multilanguage.GetMutiText("text_530"), itemConf.mojo);
+                BagFrame.maskText = string.Format(App.Multilanguage.GetMutiText("text_530"), itemConf.mojo);
             }
             else if (itemConf.type == 5)
             {
@@ -319,7 +319,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
                     UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_531"), App.Multilanguage.GetMutiText(boxItemConf.nameId)));
                     return;
                 }
-                BagFrame.m_message = App.Multilanguage.GetMutiText("use_item_get_new_item");
+                BagFrame.maskText = App.Multilanguage.GetMutiText("use_item_get_new_item");
             }
             else if (itemConf.type == 6)
             {
@@ -334,15 +334,15 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
                     return;
                 }
 
-                BagFrame.m_message = App.Multilanguage.GetMutiText("use_item_get_new_item");
+                BagFrame.maskText = App.Multilanguage.GetMutiText("use_item_get_new_item");
             }
             else if (itemConf.type == 8)
             {
-                BagFrame.m_message = App.Multilanguage.GetMutiText("text_674");
+                BagFrame.maskText = App.Multilanguage.GetMutiText("text_674");
             }
             else
             {
-                BagFrame.m_message = App.Multilanguage.GetMutiText("item_use_success");
+                BagFrame.maskText = App.Multilanguage.GetMutiText("item_use_success");
             }
 
 
@@ -354,7 +354,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.targetId = targetId;
             
             PBBaseMessage pbMessage = new PBBaseMessage();
-            pbMessage.action = PBBaseMessage.Action.USE_ITEM;
+            pbMessage.action = PBBaseMessage.Action.ItemUse;
             pbMessage.itemUse = msg;
             HttpMgr.Instance.Request(new HttpMsg(pbMessage));
             Logger.Log("SendPBItemUseMessage\t\tId = " + id + "\tCount = " + count + "\ttargetId = " + targetId);

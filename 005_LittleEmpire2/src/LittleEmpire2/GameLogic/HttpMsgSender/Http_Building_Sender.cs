@@ -24,16 +24,16 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		public static void CreateBuildingRequest ( LogicObj logicObj )
 		{
             // The as cast yields null if the object lacks a SampleBuildingDataComp, and
-            // comp.BuildingType below then throws.
-            LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp comp = logicObj.GetComp(CompType.SAMPLE_BUILDING_DC) as LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp;
+            // comp.Conf below then throws.
+            LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp comp = logicObj.GetComp(LogicObjCompID.Navi) as LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp;
 			PBCreateBuildingMessage createBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBCreateBuildingMessage>();
 			// The ground plane is world X/Z; world Z is sent as centY, and the height Y is
 			// dropped.
 			createBuildingMsg.request.centX = logicObj.GameObj.transform.position.x;
             createBuildingMsg.request.centY = logicObj.GameObj.transform.position.z;
-			createBuildingMsg.request.type = comp.BuildingType;
+			createBuildingMsg.request.type = comp.Conf.gId;
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_CREATE_BUILDING;
+			baseMsg.action = PBBaseMessage.Action.CreateBuilding;
 			baseMsg.createBuilding = createBuildingMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 		}
@@ -43,7 +43,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBHarvestConstructBuildingMessage harvestMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBHarvestConstructBuildingMessage>();
             harvestMsg.request.key = key;
             PBBaseMessage baseMsg = new PBBaseMessage();
-            baseMsg.action = PBBaseMessage.Action.ACTION_CONSTRUCT_BUILDING_HARVEST;
+            baseMsg.action = PBBaseMessage.Action.BuildingHarvestConstruct;
             baseMsg.buildingHarvestConstruct = harvestMsg;
             HttpMgr.Instance.Request(new HttpMsg(baseMsg));
         }
@@ -54,7 +54,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBHarvestUpgradeBuildingMessage harvestMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBHarvestUpgradeBuildingMessage>();
             harvestMsg.request.key = key;
             PBBaseMessage baseMsg = new PBBaseMessage();
-            baseMsg.action = PBBaseMessage.Action.ACTION_UPGRADEE_BUILDING_HARVEST;
+            baseMsg.action = PBBaseMessage.Action.BuildingHarvestUpgrade;
             baseMsg.buildingHarvestUpgrade = harvestMsg;
             HttpMgr.Instance.Request(new HttpMsg(baseMsg));
         }
@@ -65,7 +65,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBHarvestBuildingMessage harvestMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBHarvestBuildingMessage>();
             harvestMsg.request.key = key;
             PBBaseMessage baseMsg = new PBBaseMessage();
-            baseMsg.action = PBBaseMessage.Action.ACTION_BUILDING_HARVEST;
+            baseMsg.action = PBBaseMessage.Action.BuildingHarvest;
             baseMsg.buildingHarvest = harvestMsg;
             HttpMgr.Instance.Request(new HttpMsg(baseMsg));
         }
@@ -74,20 +74,20 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			PBProduceBuildingMessage produceBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBProduceBuildingMessage>();
 			LittleEmpire2.GameLogic.DataSystem.DataSysSoldierRecruitment dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as LittleEmpire2.GameLogic.DataSystem.DataSysSoldierRecruitment;
 			PBProduceBuildingMessage.PBProduceBuilding pbProduceBuilding = new PBProduceBuildingMessage.PBProduceBuilding();
-			pbProduceBuilding.key = logic.ServerItemId;
-            // Throws KeyNotFoundException if this barrack has no entry in BarrackSoldierInfo; an
-            // entry with no produce infos sends the building with an empty production list.
-            foreach (var item in dataSys.BarrackSoldierInfo[logic.ServerItemId].SoldierProduceInfos)
+			pbProduceBuilding.key = logic.m_serverID;
+            // Throws KeyNotFoundException if this barrack has no entry in Units; an entry with no
+            // produce infos sends the building with an empty production list.
+            foreach (var item in dataSys.Units[logic.m_serverID].ProduceList)
             {
                 PBProduceBuildingMessage.PBBuildingProduction pb = new PBProduceBuildingMessage.PBBuildingProduction();
-                pb.production = item.SoldierId;
-                pb.productionCount = item.SoldierCount;
+                pb.production = item.WarriorId;
+                pb.productionCount = item.TotalCount;
                 pbProduceBuilding.productions.Add(pb);
             }
 			produceBuildingMsg.request.buildings.Add(pbProduceBuilding);
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_BUILDING_PRODUCE;
+			baseMsg.action = PBBaseMessage.Action.BuildingProduce;
 			baseMsg.BuildingProduce = produceBuildingMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 		}
@@ -98,7 +98,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			PBProduceBuildingMessage produceBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBProduceBuildingMessage>();
 			LittleEmpire2.GameLogic.DataSystem.DataSysSoldierUpgrade dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierUpgrade) as LittleEmpire2.GameLogic.DataSystem.DataSysSoldierUpgrade;
 			PBProduceBuildingMessage.PBProduceBuilding pbProduceBuilding = new PBProduceBuildingMessage.PBProduceBuilding();
-			pbProduceBuilding.key = logic.ServerItemId;
+			pbProduceBuilding.key = logic.m_serverID;
 			PBProduceBuildingMessage.PBBuildingProduction pbProduction = new PBProduceBuildingMessage.PBBuildingProduction();
 			// Uses the soldier currently held by the upgrade data system, not anything read from
 			// the passed building.
@@ -109,7 +109,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			produceBuildingMsg.request.buildings.Add(pbProduceBuilding);
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_BUILDING_PRODUCE;
+			baseMsg.action = PBBaseMessage.Action.BuildingProduce;
 			baseMsg.BuildingProduce = produceBuildingMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 		}
@@ -119,18 +119,18 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			PBProduceBuildingMessage produceBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBProduceBuildingMessage>();
 			LittleEmpire2.GameLogic.DataSystem.DataSysScienceUpgrade dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.ScienceUpgrade) as LittleEmpire2.GameLogic.DataSystem.DataSysScienceUpgrade;
 			PBProduceBuildingMessage.PBProduceBuilding pbProduceBuilding = new PBProduceBuildingMessage.PBProduceBuilding();
-			pbProduceBuilding.key = logic.ServerItemId;
+			pbProduceBuilding.key = logic.m_serverID;
 			PBProduceBuildingMessage.PBBuildingProduction pbProduction = new PBProduceBuildingMessage.PBBuildingProduction();
 			// Uses the tech currently held by the science data system; only the building key comes
 			// from the passed object.
-			pbProduction.production = dataSys.LaboratoryTechInfo.Id;
+			pbProduction.production = dataSys.defaultScienceInfo.techID;
             pbProduction.productionCount = 1;
 
 			pbProduceBuilding.productions.Add(pbProduction);
 			produceBuildingMsg.request.buildings.Add(pbProduceBuilding);
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_BUILDING_PRODUCE;
+			baseMsg.action = PBBaseMessage.Action.BuildingProduce;
 			baseMsg.BuildingProduce = produceBuildingMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 		}
@@ -141,10 +141,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		public static void    UpgradeBuildingRequest ( LogicObj logicObj)
 		{
 			PBBuildingUpgradeMessage upgradeBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBBuildingUpgradeMessage>();
-			upgradeBuildingMsg.request.key = logicObj.ServerItemId;
+			upgradeBuildingMsg.request.key = logicObj.m_serverID;
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_BUILDING_UPGRADE;
+			baseMsg.action = PBBaseMessage.Action.BuildingUpgrade;
 			baseMsg.buildingUpgrade = upgradeBuildingMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );			
 		}
@@ -152,10 +152,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		public static void    SpeedUpBuildingRequest ( LogicObj logicObj)
 		{
 			PBSpeedUpBuildingMessage speedBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBSpeedUpBuildingMessage>();
-			speedBuildingMsg.request.key = logicObj.ServerItemId;
+			speedBuildingMsg.request.key = logicObj.m_serverID;
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_SPEED_BUILDING;			
+			baseMsg.action = PBBaseMessage.Action.SpeedUpBuilding;			
 			baseMsg.speedUpBuilding = speedBuildingMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 		}
@@ -166,10 +166,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		public static void    SellBuildingRequest ( LogicObj logicObj)
 		{
 			PBSellBuildingMessage sellBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBSellBuildingMessage>();
-			sellBuildingMsg.request.key = logicObj.ServerItemId;
+			sellBuildingMsg.request.key = logicObj.m_serverID;
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_SELL_BUILDING;			
+			baseMsg.action = PBBaseMessage.Action.BuildingSell;			
 			baseMsg.buildingSell = sellBuildingMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 		}
@@ -177,7 +177,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		public static void SendBuildingTransformChangeRequest ()
 		{
 			LittleEmpire2.GameLogic.DataSystem.DataSysBuildings buildingDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as LittleEmpire2.GameLogic.DataSystem.DataSysBuildings;
-			System.Collections.Generic.List<LittleEmpire2.GameLogic.DataSystem.BuildingInfo> posDatas = buildingDataSys.BuildingsPosition;
+			System.Collections.Generic.List<LittleEmpire2.GameLogic.DataSystem.BuildingInfo> posDatas = buildingDataSys.buildingNetDataList;
 			// Nothing pending means no request is sent at all.
 			if (posDatas.Count == 0)
 				return;
@@ -186,21 +186,21 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			foreach (LittleEmpire2.GameLogic.DataSystem.BuildingInfo data in posDatas) {
 				// Buildings whose object no longer exists are skipped, so the message can end up
 				// with fewer entries than were pending, or none.
-				if (null != App.CurGame.LogicSceneMgr.GetObjByServerId(data.ObjId)) {
+				if (null != App.CurGame.LogicSceneMgr.GetObjByServerId(data.id)) {
 					PBMoveBuildingMessage.PBMoveMessage moveMsg = new PBMoveBuildingMessage.PBMoveMessage();
-					moveMsg.key = data.ObjId;
-                    moveMsg.centerX = data.PlanePosition.x;
+					moveMsg.key = data.id;
+                    moveMsg.centerX = data.renewPos.x;
                     // As with creation, world Z is sent as centerY.
-                    moveMsg.centerY = data.PlanePosition.z;
+                    moveMsg.centerY = data.renewPos.z;
 					moveBuildingMsg.request.buildings.Add(moveMsg);
 				}
 			}
 			// Pending moves are cleared as soon as the request is queued, whatever the server
 			// answers; a failed request does not requeue them.
-			buildingDataSys.BuildingsPosition.Clear();
+			buildingDataSys.buildingNetDataList.Clear();
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_BUILDING_MOVE;
+			baseMsg.action = PBBaseMessage.Action.MoveBuilding;
 			baseMsg.moveBuilding = moveBuildingMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 		}
@@ -210,7 +210,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			PBEnlargeCityMessage cityMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBEnlargeCityMessage>();
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_ENLARGE_CITY;
+			baseMsg.action = PBBaseMessage.Action.EnlargeCity;
 			baseMsg.enlargeCity = cityMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 		}
@@ -218,12 +218,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		public static void ExpandTerrainPrepareRequest ()
 		{
 			// Drop the previous city playback before the new prepare response arrives.
-			DataSysPlayBackData.CityPlayBackData = null;
+			DataSysPlayBackData.expandBattleResultData = null;
 			
 			PBEnlargeCityPrepareMessage prepareMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBEnlargeCityPrepareMessage>();
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_ENLARGE_CITY_PREPARE;
+			baseMsg.action = PBBaseMessage.Action.EnlargeCityPrepare;
 			baseMsg.enlargeCityPrepare = prepareMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 		}
@@ -237,17 +237,17 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			fightMsg.request.cityLevel = dataUser.MainUser.cityLevel;
 			fightMsg.request.enlargeProgress = dataUser.MainUser.enlargeProgress;
 			fightMsg.request.playback = pb;
-			fightMsg.request.type = isSuccess ? PBEnlargeCityFightMessage.PBResultType.PB_SUCCESS : PBEnlargeCityFightMessage.PBResultType.PB_FAIL;
-			fightMsg.request.heroLayoutData.AddRange(DataSysPlayBackData.FightHeroList);
+			fightMsg.request.type = isSuccess ? PBEnlargeCityFightMessage.PBResultType.win : PBEnlargeCityFightMessage.PBResultType.lose;
+			fightMsg.request.heroLayoutData.AddRange(DataSysPlayBackData.involvedHeroAttributeChangeRecords_);
             
             PBBaseMessage baseMsg = new PBBaseMessage();
-            baseMsg.action = PBBaseMessage.Action.ACTION_ENLARGE_CITY_FIGHT;
+            baseMsg.action = PBBaseMessage.Action.EnlargeCityFight;
             baseMsg.enlargeCityFight = fightMsg;
             HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 
 			// IsWin is set to the negation of isSuccess, after the request is queued.
 			LittleEmpire2.GameLogic.UI.ExpandTerrainFrame.Instance.IsWin = !isSuccess;
-			Logger.Log("DataSysPlayBackData.fightHeros: " + DataSysPlayBackData.FightHeroList.Count);
+			Logger.Log("DataSysPlayBackData.fightHeros: " + DataSysPlayBackData.involvedHeroAttributeChangeRecords_.Count);
 		}
 
         public static void CompleteTaskRequest(long taskId)
@@ -256,7 +256,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.taskId = taskId;
             // Object initializer sets action and payload together, same effect as the separate
             // assignments in the other senders.
-            PBBaseMessage baseMsg = new PBBaseMessage { action = PBBaseMessage.Action.ACTION_GET_TASK_REWARD, getTaskReward = msg };
+            PBBaseMessage baseMsg = new PBBaseMessage { action = PBBaseMessage.Action.GetTaskReward, getTaskReward = msg };
             HttpMgr.Instance.Request(new HttpMsg(baseMsg));
         }
 
@@ -265,7 +265,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBGetDailyTaskRewardMessage msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBGetDailyTaskRewardMessage>();
             // Daily task rewards are claimed by group id, sent in the taskGId field.
             msg.request.taskGId = groupId;
-            PBBaseMessage baseMsg = new PBBaseMessage { action = PBBaseMessage.Action.ACTION_GET_DAILY_TASK_REWARD, getDailyTaskReward = msg };
+            PBBaseMessage baseMsg = new PBBaseMessage { action = PBBaseMessage.Action.GetDailyTaskReward, getDailyTaskReward = msg };
             HttpMgr.Instance.Request(new HttpMsg(baseMsg));
         }
 	}	

@@ -20,7 +20,7 @@ namespace LittleEmpire2.GameLogic.Operation
     /// </summary>
     class BuildingOperationMgr : OperationMgr
     {
-        LogicObj _buildingObj;//正在操作的建筑对象
+        internal LogicObj _buildingObj;//正在操作的建筑对象
         /// <summary>
         /// Set on each press to the building under the finger. A drag moves the building only while
         /// this equals _buildingObj, so pressing off the selected building pans the camera.
@@ -68,14 +68,14 @@ namespace LittleEmpire2.GameLogic.Operation
         /// </summary>
         public BuildingOperationMgr()
         {
-            LittleEmpire2.GameLogic.GameState.BuildingState state = App.CurGame.GameStateMgr.CurrentState() as LittleEmpire2.GameLogic.GameState.BuildingState;
-            this.buildingOperationSoundMgr = state.opSoundMgr;
+            LittleEmpire2.GameLogic.GameState.BuildingState state = App.CurGame.GameStateMgr.CurrentState as LittleEmpire2.GameLogic.GameState.BuildingState;
+            this.buildingOperationSoundMgr = state.buildingOperationSoundMgr;
 
-            _whell = new InputActionListener();
-            _whell.IsActive = true;
-            _whell.m_OnInputListener += CaptureInputAction;
-            _whell.m_Priority = InputActionPrior.INPUT_OP;
-            App.Input.RegisterListener(_whell);
+            mInputActionListener = new InputActionListener();
+            mInputActionListener.isEnabled = true;
+            mInputActionListener.LeftInputAction += CaptureInputAction;
+            mInputActionListener.value = InputActionPrior.INPUT_OP;
+            App.Input.RegisterListener(mInputActionListener);
         }
 
         internal LogicObj SelectingBuilding
@@ -92,13 +92,13 @@ namespace LittleEmpire2.GameLogic.Operation
         /// </summary>
         public override void Release()
         {
-            App.Input.UnRegisterListener(_whell);
+            App.Input.UnRegisterListener(mInputActionListener);
 
-            if (App.CurGame.GameStateMgr.CurrentState() is BuildingState)      //若当前为建造状态，则切换至普通状态
+            if (App.CurGame.GameStateMgr.CurrentState is BuildingState)      //若当前为建造状态，则切换至普通状态
             {
                 if (_buildingObj != null)
                 {
-                    _buildingObj.m_ObjState.ChangeToState((int)BUILDING_STATE.NORMAL);
+                    _buildingObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_NORMAL);
                 }
             }
         }
@@ -173,11 +173,11 @@ namespace LittleEmpire2.GameLogic.Operation
         private bool ClickMonster(UnityEngine.Vector2 m_down)
         {
             //若在组队界面，不允许触发
-            if (LittleEmpire2.App.CurGame.GUIFrameMgr.IsActive) return false;
+            if (LittleEmpire2.App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.FORMATION_FRAME)) return false;
             LogicObj obj = App.CurGame.LogicSceneMgr.SelectMonster(m_down);
             if (obj != null)
             {
-                WanderWarriorComp monsterComp = obj.GetComp(LogicCompDefinition.WANDER_WARRLR) as WanderWarriorComp;
+                WanderWarriorComp monsterComp = obj.GetComp(LogicObjCompID.Follower) as WanderWarriorComp;
                 if (monsterComp != null)
                 {
                     monsterComp.RandomActing();
@@ -204,38 +204,38 @@ namespace LittleEmpire2.GameLogic.Operation
             {
                 // The building is already selected, so this tap places it and clears the
                 // selection.
-                if (buildingObj.m_ObjState.m_curState is SampleBuildingSelectedState)
+                if (buildingObj.StateMgr.mCurState is SampleBuildingSelectedState)
                 {
                     //玩家主动取消选择建筑，放置建筑
-                    buildingObj.m_ObjState.ChangeToState((int)BUILDING_STATE.NORMAL);
+                    buildingObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_NORMAL);
                     _buildingObj = null;
                 }
                 else//不是建筑被选中状态，切换到建筑被选中状态，显示建造界面
                 {
-                    SampleBuildingDataComp buildingDataComp = buildingObj.GetComp(LogicCompDefinition.BUILDING_DATACOMP) as SampleBuildingDataComp;
+                    SampleBuildingDataComp buildingDataComp = buildingObj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
                     // Resets the placement flags so the building starts as placeable and not yet
                     // dropped back on its own ground.
                     buildingDataComp.mIsCanBuild = true;
                     buildingDataComp.mIsOnSelfGround = false;
-                    buildingOperationSoundMgr.PlaySelectionSound((GlobalType)buildingDataComp.mPBBuilding.type);
-                    buildingObj.m_ObjState.ChangeToState((int)BUILDING_STATE.SELECTED);
+                    buildingOperationSoundMgr.PlaySelectionSound((GlobalType)buildingDataComp.ServerBuilding.type);
+                    buildingObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_SELECTED);
                 }
                 _CanDestroyObj = null;
                 return true;
             }
             else if (buildingObj != null)//选择了另一个建筑,原建筑处于非选择状态
             {
-                buildingObj.m_ObjState.ChangeToState((int)BUILDING_STATE.NORMAL);
+                buildingObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_NORMAL);
 
                 //原建筑出界的话,归位并重新计算建筑对应的terrain数据
-                if (App.CurGame.LogicSceneMgr.IsForbidenBuild(buildingObj.m_GameObj.transform.position, buildingObj))
+                if (App.CurGame.LogicSceneMgr.IsForbidenBuild(buildingObj.GameObj.transform.position, buildingObj))
                 {
-                    SampleBuildingDataComp buildingDataComp = buildingObj.GetComp(LogicCompDefinition.BUILDING_DATACOMP) as SampleBuildingDataComp;
+                    SampleBuildingDataComp buildingDataComp = buildingObj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
                     // A zero m_originalPos means no valid position was recorded, so the building
                     // stays where it is.
                     if (buildingDataComp.m_originalPos != UnityEngine.Vector3.zero)
                     {
-                        buildingObj.m_GameObj.transform.position = buildingDataComp.m_originalPos;
+                        buildingObj.GameObj.transform.position = buildingDataComp.m_originalPos;
                         DataSysBuildings sys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
                         // Re-applies the restored position to the building data so the terrain
                         // occupancy matches it again.
@@ -247,13 +247,13 @@ namespace LittleEmpire2.GameLogic.Operation
             //新建筑初次处在被选中状态,显示建造界面
             if (_buildingObj != buildingObj && _buildingObj != null)
             {
-                SampleBuildingDataComp buildingDataComp = _buildingObj.GetComp(LogicCompDefinition.BUILDING_DATACOMP) as SampleBuildingDataComp;
+                SampleBuildingDataComp buildingDataComp = _buildingObj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
                 buildingDataComp.mIsCanBuild = true;
                 buildingDataComp.mIsOnSelfGround = false;
 
                 // If this building type has finished producing, selecting it sends a harvest
                 // message instead of entering SELECTED.
-                if (buildingDataComp.mPBBuilding.type == 10000002 && buildingDataComp.m_BuildingObj.m_ObjState.m_curState is SampleBuildingProduceCompleteState)
+                if (buildingDataComp.ServerBuilding.type == 10000002 && buildingDataComp.Owner.StateMgr.mCurState is SampleBuildingProduceCompleteState)
                 {
                     HarvestSelectMsg msg = new HarvestSelectMsg("HarvestSelectMsg");
                     msg.logicObj = _buildingObj;
@@ -261,7 +261,7 @@ namespace LittleEmpire2.GameLogic.Operation
                 }
                 else
                 {
-                    int buildingType = buildingDataComp.mPBBuilding.type;
+                    int buildingType = buildingDataComp.ServerBuilding.type;
                     PBBuildingConf conf = App.CurGame.ConfigManager.GetBuildingConf(buildingType);
                     DataSysUser player = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                     // Buildings that are level-gated show a toast and are not selected while the
@@ -274,8 +274,8 @@ namespace LittleEmpire2.GameLogic.Operation
                     }
                     else
                     {
-                        _buildingObj.m_ObjState.ChangeToState((int)BUILDING_STATE.SELECTED);
-                        buildingOperationSoundMgr.PlaySelectionSound((GlobalType)buildingDataComp.mPBBuilding.type);
+                        _buildingObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_SELECTED);
+                        buildingOperationSoundMgr.PlaySelectionSound((GlobalType)buildingDataComp.ServerBuilding.type);
                     }
                 }
                 _CanDestroyObj = null;
@@ -299,7 +299,7 @@ namespace LittleEmpire2.GameLogic.Operation
             NormalCamAI camAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
             if (!camAI.IsSpecialCamState())
             {
-                LogicObj obj = App.CurGame.LogicSceneMgr.SelectObj(pos, (int)LogicDefinition.BUILDING_ARENA);
+                LogicObj obj = App.CurGame.LogicSceneMgr.SelectObj(pos, (int)LogicObjTypeID.CONF);
                 if (obj != null)
                 {
                     camAI.StartCrusade(false);
@@ -315,14 +315,14 @@ namespace LittleEmpire2.GameLogic.Operation
         /// </summary>
         bool SelectTerrain(UnityEngine.Vector2 pos)
         {
-            if (CommonDialogFrame.GetInstance().IsActive || UICommon.IsNetWaitting())
+            if (CommonDialogFrame.m_Instance.isActived || UICommon.IsNetWaitting())
                 return false;
 
             bool bHit = false;
             NormalCamAI camAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
             if (!camAI.IsSpecialCamState())
             {
-                List<LogicObj> terrians = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicDefinition.MAP_TERRIANS);
+                List<LogicObj> terrians = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjTypeID.INDEX);
                 if (terrians.Count > 0)
                 {
                     bHit = App.CurGame.LogicSceneMgr.HitObj(pos, terrians[0]);
@@ -345,7 +345,7 @@ namespace LittleEmpire2.GameLogic.Operation
             {
                 if (!m_DrawGround)
                 {
-                    (App.CurGame.GameStateMgr.CurrentState() as BuildingState).ShowAllBuildingsGrounds();
+                    (App.CurGame.GameStateMgr.CurrentState as BuildingState).ShowAllBuildingsGrounds();
                     App.CurGame.LogicSceneMgr.BuildGround();
                     m_DrawGround = true;
                 }
@@ -353,7 +353,7 @@ namespace LittleEmpire2.GameLogic.Operation
                 // to half units so their footprint lines up with the cells. For example, a 3x2
                 // building at x=7.8, z=4.3 lands at (6.5, 4).
                 UnityEngine.Vector3 position = App.CurGame.LogicSceneMgr.GetTerrainInsect(_prePosition);
-                SampleBuildingDataComp buildingDataComp = _buildingObj.GetComp(LogicCompDefinition.BUILDING_DATACOMP) as SampleBuildingDataComp;
+                SampleBuildingDataComp buildingDataComp = _buildingObj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
                 int width = buildingDataComp.width;
                 int height = buildingDataComp.height;
                 float offsetW;
@@ -379,33 +379,33 @@ namespace LittleEmpire2.GameLogic.Operation
 
                 // If the building is still in the same cell, nothing is done, which avoids
                 // repeated state changes and sounds.
-                if (_buildingObj.mTransForm == realMapPosition)
+                if (_buildingObj.Pos == realMapPosition)
                 {
                     return;
                 }
 
-                _buildingObj.mTransForm = realMapPosition;
+                _buildingObj.Pos = realMapPosition;
 
 
 
 
                 // Entering TRANSFORMING on every cell change lets the state show the mIsCanBuild
                 // result for that cell.
-                SampleBuildingTransformingState state = _buildingObj.m_ObjState.ChangeToState((int)BUILDING_STATE.TRANSFORMING) as SampleBuildingTransformingState;
+                SampleBuildingTransformingState state = _buildingObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_TRANSFORMING) as SampleBuildingTransformingState;
 
                 if (App.CurGame.LogicSceneMgr.IsForbidenBuild(realMapPosition, _buildingObj))
                 {
-                    state.mIsCanBuild = false;
+                    state.CanBuild = false;
 
                     if (Time.time - moveSoundTimer >= MOVE_SOUND_PERIOD)
                     {
-                        SoundManager.GetInstance().Play(AudioResources.bad_move, false, true);
+                        App.Sound.Play(AudioResources.bad_move, false, true);
                         moveSoundTimer = Time.time;
                     }
                 }
                 else
                 {
-                    state.mIsCanBuild = true;
+                    state.CanBuild = true;
 
                         DataSysBuildings sys = (DataSysBuildings)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings);
                         // Building data is updated only for legal cells, so blocked positions are
@@ -414,7 +414,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
                         if (Time.time - moveSoundTimer >= MOVE_SOUND_PERIOD)
                         {
-                            SoundManager.GetInstance().Play(AudioResources.good_move, false, true);
+                            App.Sound.Play(AudioResources.good_move, false, true);
                             moveSoundTimer = Time.time;
                         }
 
@@ -439,12 +439,12 @@ namespace LittleEmpire2.GameLogic.Operation
         /// </summary>
         protected override void CaptureInputAction(InputAction action)
         {
-            if (CreateNameFrame.GetInstance().IsActive)
+            if (CreateNameFrame.m_Instance.isActived)
             {
                 return;
             }
 
-            if (CommonDialogFrame.GetInstance().IsActive || UICommon.IsNetWaitting())
+            if (CommonDialogFrame.m_Instance.isActived || UICommon.IsNetWaitting())
                 return;
 
             NormalCamAI camAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
@@ -452,18 +452,18 @@ namespace LittleEmpire2.GameLogic.Operation
             if (camAI.IsSpecialCamState())
                 return;
 
-            if (camAI.GetState() != NormalCamAI.SurroundState.Normal && camAI.GetState() != NormalCamAI.SurroundState.Pause)
+            if (camAI.SurroudState != NormalCamAI.SurroundState.NotSurrounding && camAI.SurroudState != NormalCamAI.SurroundState.Pause)
                 return;
 
             if (!camAI.CanOperationByRecord)
                 return;
 
-            if (camAI.GetState() == NormalCamAI.SurroundState.Pause && action.m_ActionType != ActionType.ONE_FINGER_END)
+            if (camAI.SurroudState == NormalCamAI.SurroundState.Pause && action.ActionID != InputActionID.ONE_POINT_CLICK)
                 return;
 
-            switch (action.m_ActionType)
+            switch (action.ActionID)
             {
-                case ActionType.ONE_FINGER_DRAG:
+                case InputActionID.ONE_POINT_DRAG:
                     InputMgr.LogicState = true;
                     OldAngle = Angle = 0;
                     camAI.PrepareLookScale();
@@ -471,12 +471,12 @@ namespace LittleEmpire2.GameLogic.Operation
                     // The first sample of a drag fills both positions, so the first pan is zero.
                     if (_OldPosition == UnityEngine.Vector2.zero)
                     {
-                        _OldPosition = _prePosition = drag.m_curr;
+                        _OldPosition = _prePosition = drag.Position;
                     }
                     else
                     {
                         _OldPosition = _prePosition;
-                        _prePosition = drag.m_curr;
+                        _prePosition = drag.Position;
 
                     }
 
@@ -492,7 +492,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     }
                     break;
 
-                case ActionType.ONE_FINGER_PRESS:
+                case InputActionID.ONE_POINT_PRESS:
                     OldAngle = Angle = 0;
                     _OldPosition = _prePosition = UnityEngine.Vector2.zero;
                     camAI.PrepareLookScale();
@@ -500,18 +500,18 @@ namespace LittleEmpire2.GameLogic.Operation
 
                     // Pressing on the selected building takes priority over any building that
                     // overlaps it at that point.
-                    if (App.CurGame.LogicSceneMgr.IsSelectBuilding(press.m_curr, _buildingObj))
+                    if (App.CurGame.LogicSceneMgr.IsSelectBuilding(press.Position, _buildingObj))
                     {
                         _CanDestroyObj = _buildingObj;
                     }
                     else
                     {
-                        _CanDestroyObj = App.CurGame.LogicSceneMgr.SelectBuilding(press.m_curr);
+                        _CanDestroyObj = App.CurGame.LogicSceneMgr.SelectBuilding(press.Position);
                     }
 
                     break;
 
-                case ActionType.ONE_FINGER_END:
+                case InputActionID.ONE_POINT_CLICK:
                     InputMgr.LogicState = false;
                     OldAngle = Angle = 0;
                     _OldPosition = _prePosition = UnityEngine.Vector2.zero;
@@ -519,14 +519,14 @@ namespace LittleEmpire2.GameLogic.Operation
 
                     // An open building list is closed first, because it covers the buttons that
                     // would otherwise take this tap.
-                    if (BuildingListFrame.GetInstance().IsActive)  //盖住的话，按钮点击无效
+                    if (App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.BUILDING_LIST_FRAME))  //盖住的话，按钮点击无效
                     {
                         App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BUILDING_LIST_FRAME, false);
                         MainUIFrame.Instance.NormalState();
                     }
 
                     IA_OnePointClick click = action as IA_OnePointClick;
-                    UnityEngine.Vector2 pos = click.m_down;
+                    UnityEngine.Vector2 pos = click.Position;
 
                     // Tap priority is harvest button, indicator, wandering unit, building, terrain
                     // and then arena. The first one that matches consumes the tap.
@@ -542,62 +542,62 @@ namespace LittleEmpire2.GameLogic.Operation
                     }
 
                     break;
-                case ActionType.ONE_FINGER_UP:
+                case InputActionID.ONE_POINT_DRAG_EXIT:
                     InputMgr.LogicState = false;
                     OldAngle = Angle = 0;
                     _OldPosition = _prePosition = UnityEngine.Vector2.zero;
                     camAI.PrepareLookScale();
                     _firstMove = true;
-                    if (_buildingObj != null && _buildingObj.m_GameObj != null)
+                    if (_buildingObj != null && _buildingObj.GameObj != null)
                     {
                         if (m_DrawGround)
                         {
-                            (App.CurGame.GameStateMgr.CurrentState() as BuildingState).HideAllBuildingsGrounds();
+                            (App.CurGame.GameStateMgr.CurrentState as BuildingState).HideAllBuildingsGrounds();
                             App.CurGame.LogicSceneMgr.DestroyGround();
                             m_DrawGround = false;
                         }
                         // When the drag is released on forbidden ground, the building stays in
                         // TRANSFORMING and is marked blocked. Otherwise it returns to SELECTED,
                         // with mIsOnSelfGround recording whether the drag began on it.
-                        if (App.CurGame.LogicSceneMgr.IsForbidenBuild(_buildingObj.m_GameObj.transform.position, _buildingObj))
+                        if (App.CurGame.LogicSceneMgr.IsForbidenBuild(_buildingObj.GameObj.transform.position, _buildingObj))
                         {
-                            SampleBuildingTransformingState state = _buildingObj.m_ObjState.ChangeToState((int)BUILDING_STATE.TRANSFORMING) as SampleBuildingTransformingState;
+                            SampleBuildingTransformingState state = _buildingObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_TRANSFORMING) as SampleBuildingTransformingState;
 
-                            state.mIsCanBuild = false;
+                            state.CanBuild = false;
 
-                            SoundManager.GetInstance().Play(AudioResources.bad_move, false, true);
+                            App.Sound.Play(AudioResources.bad_move, false, true);
                         }
                         else
                         {
-                            SampleBuildingDataComp buildingDataComp = _buildingObj.GetComp(LogicCompDefinition.BUILDING_DATACOMP) as SampleBuildingDataComp;
+                            SampleBuildingDataComp buildingDataComp = _buildingObj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
                             buildingDataComp.mIsCanBuild = false;
                             buildingDataComp.mIsOnSelfGround = _CanDestroyObj == _buildingObj;
-                            _buildingObj.m_ObjState.ChangeToState((int)BUILDING_STATE.SELECTED);
+                            _buildingObj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_SELECTED);
                         }
                     }
 
                     break;
 
-                case ActionType.DRAG_SCROLL:
+                case InputActionID.NONE:
                     _OldPosition = _prePosition = UnityEngine.Vector2.zero;
                     break;
 
-                case ActionType.TWO_FINGER_DRAG:
+                case InputActionID.TWO_POINT_DRAG:
                     _OldPosition = _prePosition = UnityEngine.Vector2.zero;
                     IA_TwoPointDrag twodrag = action as IA_TwoPointDrag;
-                    float Distant = UnityEngine.Vector2.Distance(twodrag.down, twodrag.curr);
+                    float Distant = UnityEngine.Vector2.Distance(twodrag.StartPosition1, twodrag.Position2);
                     camAI.CamLookScale(Distant);
 
                     // The first two-finger sample only records the angle. Later samples rotate by
                     // the change in angle.
                     if (OldAngle == 0 && Angle == 0)
                     {
-                        UnityEngine.Vector2 FVlz = twodrag.curr - twodrag.down;
+                        UnityEngine.Vector2 FVlz = twodrag.Position2 - twodrag.StartPosition1;
                         OldAngle = UnityEngine.Mathf.Atan2(FVlz.y, FVlz.x);
                     }
                     else
                     {
-                        UnityEngine.Vector2 FVlz = twodrag.curr - twodrag.down;
+                        UnityEngine.Vector2 FVlz = twodrag.Position2 - twodrag.StartPosition1;
                         Angle = OldAngle;
                         OldAngle = UnityEngine.Mathf.Atan2(FVlz.y, FVlz.x);
                         // Converts radians to degrees, then wraps the result into -180..180. It is
@@ -624,7 +624,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     }
                     break;
 
-                case ActionType.TWO_FINGER_END:
+                case InputActionID.TWO_POINT_DRAG_EXIT:
                     camAI.PrepareLookScale();
                     _OldPosition = _prePosition = UnityEngine.Vector2.zero;
 					OldAngle = Angle = 0;
@@ -671,7 +671,7 @@ namespace LittleEmpire2.GameLogic.Operation
                 sound = AudioResources.adorning;
             }
 
-            SoundManager.GetInstance().Play(sound, false, false);
+            App.Sound.Play(sound, false, false);
         }
 
         /// <summary>
@@ -685,7 +685,7 @@ namespace LittleEmpire2.GameLogic.Operation
             }
             if (m_HasPlayMoveSoundCorrect == false)
             {
-                SoundManager.GetInstance().Play(AudioResources.good_move, false, true);
+                App.Sound.Play(AudioResources.good_move, false, true);
                 m_HasPlayMoveSoundCorrect = true;
             }
 
@@ -703,7 +703,7 @@ namespace LittleEmpire2.GameLogic.Operation
             }
             if (m_HasPlayMoveSoundError == false)
             {
-                SoundManager.GetInstance().Play(AudioResources.bad_move, false, true);
+                App.Sound.Play(AudioResources.bad_move, false, true);
                 m_HasPlayMoveSoundError = true;
             }
 

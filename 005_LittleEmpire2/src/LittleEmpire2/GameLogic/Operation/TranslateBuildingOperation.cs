@@ -7,7 +7,7 @@ namespace LittleEmpire2.GameLogic.Operation
 {
     class TranslateBuildingOperation:OperationMgr
     {
-        private LittleEmpire2.GameLogic.LogicObjs.LogicObj selectObj;
+        internal LittleEmpire2.GameLogic.LogicObjs.LogicObj selectObj;
         public bool CanConfirm = false;
         public int TransformMode = 0;//0 是单个移动，1是横排移动，2是全部移动
         private LittleEmpire2.GameLogic.LogicObjs.LogicObj lastSelectObj;
@@ -21,9 +21,9 @@ namespace LittleEmpire2.GameLogic.Operation
         {
             selectObj = logicObj;
             mInputActionListener = new InputActionListener();
-            mInputActionListener.IsActive = true;
-            mInputActionListener.CallBackFun = CaptureInputAction;
-            mInputActionListener.Prior = InputActionPrior.INPUT_OP;
+            mInputActionListener.isEnabled = true;
+            mInputActionListener.LeftInputAction = CaptureInputAction;
+            mInputActionListener.value = InputActionPrior.INPUT_OP;
             App.Input.RegisterListener(mInputActionListener);
             TransformMode = 0;
             App.CurGame.LogicSceneMgr.BuildGround();
@@ -40,11 +40,11 @@ namespace LittleEmpire2.GameLogic.Operation
             {
                 if (selectObj != null)
                 {
-                    selectObj.StateMachine.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateUtil.STATE_SPAWN);
+                    selectObj.StateMgr.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateID.SAMPLE_BUILDING_NORMAL);
                 }
                 if (lastSelectObj != null)
                 {
-                    lastSelectObj.StateMachine.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateUtil.STATE_SPAWN);
+                    lastSelectObj.StateMgr.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateID.SAMPLE_BUILDING_NORMAL);
                 }
            
             }
@@ -56,9 +56,9 @@ namespace LittleEmpire2.GameLogic.Operation
             if (selectObj != null)
             {
                 Vector3 endPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(this.endPos);
-                LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp dataComp = selectObj.GetComp(LittleEmpire2.GameLogic.LogicObjs.Comp.LogicObjCompUtil.COMP_BUILDING) as LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp;
-                int xWide = dataComp.XWide;
-                int zWide = dataComp.ZWide;
+                LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp dataComp = selectObj.GetComp(LittleEmpire2.GameLogic.LogicObjs.LogicObjCompID.Navi) as LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingDataComp;
+                int xWide = dataComp.width;
+                int zWide = dataComp.height;
                 float offsetX = 0f;
                 float offsetZ = 0f;
                 if (xWide % 2 == 0)
@@ -78,20 +78,20 @@ namespace LittleEmpire2.GameLogic.Operation
                     offsetZ = 0.5f;
                 }
                 Vector3 finalPos = new Vector3((int)endPos.x - offsetX, endPos.y, (int)endPos.z - offsetZ);
-                selectObj.ActorObject.transform.position = finalPos;
-                LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingTransformingState transformingState = selectObj.StateMachine.CurState as LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingTransformingState;
+                selectObj.GameObj.transform.position = finalPos;
+                LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingTransformingState transformingState = selectObj.StateMgr.mCurState as LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingTransformingState;
                 if (App.CurGame.LogicSceneMgr.IsForbidenBuild(finalPos, selectObj))
                 {
-                    transformingState.IsCanPlace = false;
+                    transformingState.CanBuild = false;
                 }
                 else
                 {
-                    transformingState.IsCanPlace = true;
+                    transformingState.CanBuild = true;
                     LittleEmpire2.GameLogic.DataSystem.DataSysBuildings dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.Buildings) as LittleEmpire2.GameLogic.DataSystem.DataSysBuildings;
                     dataSysBuildings.TransformBuilding(selectObj);
                     if (firstTransform)
                     {
-                        dataComp.InitialPosition = finalPos;
+                        dataComp.m_originalPos = finalPos;
                         firstTransform = false;
                     }
                 }
@@ -111,13 +111,13 @@ namespace LittleEmpire2.GameLogic.Operation
             Vector3 endPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(this.endPos);
             Vector2 moveOffset = new Vector2((int)(beginPos.x - endPos.x), (int)(beginPos.z - endPos.z));
             LittleEmpire2.GameLogic.DataSystem.DataSysBuildings dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.Buildings) as LittleEmpire2.GameLogic.DataSystem.DataSysBuildings;
-            List<LittleEmpire2.GameLogic.LogicObjs.LogicObj> buildingList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LittleEmpire2.GameLogic.LogicObjs.LogicObjTypeDef.LogicObjTypeBuilding);
+            List<LittleEmpire2.GameLogic.LogicObjs.LogicObj> buildingList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LittleEmpire2.GameLogic.LogicObjs.LogicObjTypeID.RES);
             foreach (LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj in buildingList)
             {
-                if(logicObj.StateMachine.CurState is LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingTransformingState)
+                if(logicObj.StateMgr.mCurState is LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingTransformingState)
                 {
-                    Vector3 position = logicObj.ActorObject.transform.position - new Vector3(moveOffset.x, 0, moveOffset.y);
-                    logicObj.ActorObject.transform.position = position;
+                    Vector3 position = logicObj.GameObj.transform.position - new Vector3(moveOffset.x, 0, moveOffset.y);
+                    logicObj.GameObj.transform.position = position;
                     dataSysBuildings.TransformBuilding(logicObj);
                 }  
             }
@@ -129,13 +129,13 @@ namespace LittleEmpire2.GameLogic.Operation
             Vector3 endPos = App.CurGame.LogicSceneMgr.GetTerrainInsect(this.endPos);
             Vector2 moveOffset = new Vector2((int)(beginPos.x - endPos.x), (int)(beginPos.z - endPos.z));
             LittleEmpire2.GameLogic.DataSystem.DataSysBuildings dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.Buildings) as LittleEmpire2.GameLogic.DataSystem.DataSysBuildings;
-            List<LittleEmpire2.GameLogic.LogicObjs.LogicObj> buildingList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LittleEmpire2.GameLogic.LogicObjs.LogicObjTypeDef.LogicObjTypeBuilding);
+            List<LittleEmpire2.GameLogic.LogicObjs.LogicObj> buildingList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LittleEmpire2.GameLogic.LogicObjs.LogicObjTypeID.RES);
             foreach (LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj in buildingList)
             {
-                if (!(logicObj.StateMachine.CurState is LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingToBagState))
+                if (!(logicObj.StateMgr.mCurState is LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingToBagState))
                 {
-                    Vector3 position = logicObj.ActorObject.transform.position - new Vector3(moveOffset.x, 0, moveOffset.y);
-                    logicObj.ActorObject.transform.position = position;
+                    Vector3 position = logicObj.GameObj.transform.position - new Vector3(moveOffset.x, 0, moveOffset.y);
+                    logicObj.GameObj.transform.position = position;
                     dataSysBuildings.TransformBuilding(logicObj);
                 }
             }
@@ -165,14 +165,14 @@ namespace LittleEmpire2.GameLogic.Operation
                 return;
             }
 
-            if ((lastSelectObj != null) && (!(lastSelectObj.StateMachine.CurState is LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingToBagState)))
+            if ((lastSelectObj != null) && (!(lastSelectObj.StateMgr.mCurState is LittleEmpire2.GameLogic.LogicObjs.Building.SampleBuildingToBagState)))
             {
-                lastSelectObj.StateMachine.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateUtil.STATE_SPAWN);
+                lastSelectObj.StateMgr.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateID.SAMPLE_BUILDING_NORMAL);
             }
            
             if (selectObj != null)
             {
-                selectObj.StateMachine.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateUtil.STATE_TRANSFORMING);
+                selectObj.StateMgr.ChangeToState(LittleEmpire2.GameLogic.LogicObjs.LogicObjStateID.SAMPLE_BUILDING_TRANSFORMING);
             }
         }
 
@@ -204,19 +204,19 @@ namespace LittleEmpire2.GameLogic.Operation
 
         protected override void CaptureInputAction(InputAction inputAction)
         {
-            switch (inputAction.Type)
+            switch (inputAction.ActionID)
             {
-                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_DRAG:
+                case InputActionID.ONE_POINT_DRAG:
                     IA_OnePointDrag onePointDrag = inputAction as IA_OnePointDrag;
 
                     if (beginPos == Vector2.zero)
                     {
-                        beginPos = endPos = onePointDrag.Pos;
+                        beginPos = endPos = onePointDrag.Position;
                     }
                     else
                     {
                         beginPos = endPos;
-                        endPos = onePointDrag.Pos;
+                        endPos = onePointDrag.Position;
                     }
                     if (selectObj != null)
                     {
@@ -238,11 +238,11 @@ namespace LittleEmpire2.GameLogic.Operation
                         ExecuteMoveCam();
                     }
                     break;
-                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_PRESS:
+                case InputActionID.ONE_POINT_PRESS:
                     IA_OnePointPress onePointPress = inputAction as IA_OnePointPress;
                     lastSelectObj = selectObj;
-                    beginPos = endPos = onePointPress.PressPos;
-                    selectObj = App.CurGame.LogicSceneMgr.SelectBuilding(onePointPress.PressPos);
+                    beginPos = endPos = onePointPress.Position;
+                    selectObj = App.CurGame.LogicSceneMgr.SelectBuilding(onePointPress.Position);
                     if (TransformMode == 0)
                     {
                         ExecuteSelect();
@@ -256,32 +256,32 @@ namespace LittleEmpire2.GameLogic.Operation
                         ExecuteAllSelect();
                     }
                     break;
-                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_MOVE:
+                case InputActionID.ONE_POINT_DRAG_EXIT:
                     LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
                     tmpCamAI.PrepareLookScale();
                     beginPos = endPos = Vector2.zero;
                     beginAnglePos = endAnglePos = Vector2.zero;
                     firstTransform = true;
                     break;
-                case InputAction.INPUT_ACTION_TYPE_ONE_POINT_CLICK:
+                case InputActionID.ONE_POINT_CLICK:
                     LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAIX = App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
                     tmpCamAIX.PrepareLookScale();
                     beginPos = endPos = Vector2.zero;
                     beginAnglePos = endAnglePos = Vector2.zero;
                      break;
-                case InputAction.INPUT_ACTION_TYPE_TWO_POINT_DRAG:
+                case InputActionID.TWO_POINT_DRAG:
                     LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAI1 = App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
                     IA_TwoPointDrag twoPointDrag = inputAction as IA_TwoPointDrag;
-                    float scale = Vector2.Distance(twoPointDrag.Point1PressPos, twoPointDrag.Point2Pos);
+                    float scale = Vector2.Distance(twoPointDrag.StartPosition1, twoPointDrag.Position2);
                     tmpCamAI1.CamLookScale(scale);
                     if (beginAnglePos == Vector2.zero)
                     {
-                        beginAnglePos = twoPointDrag.Point2Pos - twoPointDrag.Point1PressPos;
+                        beginAnglePos = twoPointDrag.Position2 - twoPointDrag.StartPosition1;
                     }
                     else
                     {
                         endAnglePos = beginAnglePos;
-                        beginAnglePos = twoPointDrag.Point2Pos - twoPointDrag.Point1PressPos;
+                        beginAnglePos = twoPointDrag.Position2 - twoPointDrag.StartPosition1;
                         float angle = Vector2.Angle(endAnglePos, beginAnglePos);
                         Vector3 xk = Vector3.Cross(new Vector3(endAnglePos.x, endAnglePos.y, 0), new Vector3(beginAnglePos.x, beginAnglePos.y, 0));
                         if (xk.z > 0)
@@ -294,7 +294,7 @@ namespace LittleEmpire2.GameLogic.Operation
                         }
                     }
                     break;
-                case InputAction.INPUT_ACTION_TYPE_TWO_POINT_UPSEED:
+                case InputActionID.TWO_POINT_DRAG_EXIT:
                     LittleEmpire2.GameLogic.Camera.NormalCamAI tmpCamAIXX = App.CurGame.LogicSceneMgr.GameCamera.m_AI as LittleEmpire2.GameLogic.Camera.NormalCamAI; 
                     tmpCamAIXX.PrepareLookScale();
                     beginPos = endPos = Vector2.zero;

@@ -28,21 +28,21 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 		{
 			if(null == aiComp)
 			{
-				logicObj.resGameObj.AddComponent<Seeker>();
+				StateMgr.Target.GameObj.AddComponent<Seeker>();
 
-			    aiComp = logicObj.resGameObj.AddComponent<AvatarAI>();
-                aiComp.You = logicObj.resGameObj;
+			    aiComp = StateMgr.Target.GameObj.AddComponent<AvatarAI>();
+                aiComp.follower.gameObject = StateMgr.Target.GameObj;
 
 			    // A new avatar is placed at a random target on first entry, but only in the
 			    // building state.
 			    if (isTransfered)
 			    {
 			        BuildingState buildingState = App.CurGame.GameStateMgr.CurrentState as BuildingState;
-			        if (buildingState != null) aiComp.You.transform.position = buildingState.TerrainServer.GetRandomTarget();
+			        if (buildingState != null) aiComp.follower.gameObject.transform.position = buildingState.Pm.GetRandomTarget();
 			    }
 			}
             // WANDERWARRIOR must be present, because its result is used without a null check.
-            wwarriorComp = logicObj.GetComp(CompsID.WANDERWARRIOR) as WanderWarriorComp;
+            wwarriorComp = StateMgr.Target.GetComp(LogicObjCompID.Follower) as WanderWarriorComp;
             wwarriorComp.PlayAnimation("walk");
 			aiComp.enabled = true;
 			startTimer = 0;
@@ -50,14 +50,14 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 
 		public override void Update()
 		{
-			if(null == logicObj.resGameObj)
+			if(null == StateMgr.Target.GameObj)
 				return;
 			// With leaveOut at 0 the timer never starts, and since 0 > 0 is false the avatar never
 			// leaves.
 			if (leaveOut > 0)
 				startTimer += Time.deltaTime;
 
-			if(aiComp.enabled && aiComp.pathEnd && aiComp.pathCompleteEvent)
+			if(aiComp.enabled && aiComp.follower.pathEnd && aiComp.isReadyToSearchPath)
 			{
 				// The check for timer == 0 plays idle only once per stop; Resume sets timer to 0.1
 				// to skip it because it has already played idle.
@@ -73,12 +73,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
                     wwarriorComp.PlayAnimation("walk");
 				    if (startTimer > leaveOut)
 				    {
-				        logicObj.ChangeToState(106); 
+				        StateMgr.ChangeToState(106); 
 				    }
 				    else
 				    {
                         BuildingState buildingState = App.CurGame.GameStateMgr.CurrentState as BuildingState;
-                        if (buildingState != null) aiComp.SearchPath(buildingState.TerrainServer.GetRandomTarget());
+                        if (buildingState != null) aiComp.SearchPath(buildingState.Pm.GetRandomTarget());
 				        timer = 0;
 				    }
 				}

@@ -51,37 +51,37 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         {
             // Target names carry the "(Clone)" suffix that Unity gives instantiated objects, so
             // they must match the scene object name exactly.
-            if (App.CurGame.NewbieGuideManager.CurStep != null && App.CurGame.NewbieGuideManager.CurStep.Config.TargetName == "b_006_tavern_1(Clone)")
+            if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "b_006_tavern_1(Clone)")
             {
                 App.CurGame.NewbieGuideManager.NextStep();
             }
 
-            if (App.CurGame.NewbieGuideManager.CurStep != null && App.CurGame.NewbieGuideManager.CurStep.Config.TargetName == "b_005_smithy_1(Clone)")
+            if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "b_005_smithy_1(Clone)")
             {
                 App.CurGame.NewbieGuideManager.NextStep();
             }
 
-            if (App.CurGame.NewbieGuideManager.CurStep != null && App.CurGame.NewbieGuideManager.CurStep.Config.TargetName == "b_018_campingground_1(Clone)")
+            if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "b_018_campingground_1(Clone)")
             {
                 App.CurGame.NewbieGuideManager.NextStep();
             }
 
-            if (App.CurGame.NewbieGuideManager.CurStep != null && App.CurGame.NewbieGuideManager.CurStep.Config.TargetName == "b_017_treasurebox_1(Clone)")
+            if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "b_017_treasurebox_1(Clone)")
             {
                 App.CurGame.NewbieGuideManager.NextStep();
             }
 
-            if (App.CurGame.NewbieGuideManager.CurStep != null && App.CurGame.NewbieGuideManager.CurStep.Config.TargetName == "b_019_warbase_1(Clone)")
+            if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "b_019_warbase_1(Clone)")
             {
                 App.CurGame.NewbieGuideManager.NextStep();
             }
 
-            if (App.CurGame.NewbieGuideManager.CurStep != null && App.CurGame.NewbieGuideManager.CurStep.Config.TargetName == "b_020_herobar_1(Clone)")
+            if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "b_020_herobar_1(Clone)")
             {
                 App.CurGame.NewbieGuideManager.NextStep();
             }
 
-            if (App.CurGame.NewbieGuideManager.CurStep != null && App.CurGame.NewbieGuideManager.CurStep.Config.TargetName == "b_010_elfhouse_1(Clone)")
+            if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "b_010_elfhouse_1(Clone)")
             {
                 App.CurGame.NewbieGuideManager.NextStep();
             }
@@ -90,23 +90,23 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         public override void Enter()
         {
             // The data component must be fetched before ShowCurrentMenu, which reads its status.
-            this.mDataComp = base.mFsm.mLogicObj.GetComp((int)EBuildingLogicConp.Data) as SampleBuildingDataComp;
+            this.mDataComp = StateMgr.Target.GetComp((int)LogicObjCompID.Navi) as SampleBuildingDataComp;
             BuildingMenuSelectFrame menuFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BUILDING_MENU_SELECT_FRAME) as BuildingMenuSelectFrame;
             // The menu is told which building is selected before its contents are chosen, so its
             // buttons act on this object.
-            menuFrame.SelectedBuilding = base.mFsm.mLogicObj;
+            menuFrame.SelectedBuilding = StateMgr.Target;
             this.ShowCurrentMenu();
-            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Ground, true);
+            StateMgr.Target.EnableComp((int)LogicObjCompID.Render, true);
             if (this.mDataComp.ShowFlag)
             {
-                base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Flag, true);
+                StateMgr.Target.EnableComp((int)LogicObjCompID.Sync, true);
             }
 
-            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Effect, true);
+            StateMgr.Target.EnableComp((int)LogicObjCompID.Projectile, true);
             if (this.mDataComp.PlayFallEffect)
             {
                 // Half the building size puts the dust at the edges of the footprint.
-                SampleBuildingSelectedState.PlayDustEffect(base.mFsm.mLogicObj.mGameObject.transform, this.mDataComp.Size / 2);
+                SampleBuildingSelectedState.PlayDustEffect(StateMgr.Target.GameObj.transform, this.mDataComp.width / 2);
                 App.Sound.Play(AudioResources.build_fall);
             }
 
@@ -123,10 +123,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.BUILDING_MENU_SELECT_FRAME, false);
             MainUIFrame mainFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.MAIN_UI_FRAME) as MainUIFrame;
             mainFrame.NormalState();
-            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Ground, false);
-            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Flag, false);
-            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.Effect, false);
-            base.mFsm.mLogicObj.EnableComp((int)EBuildingLogicConp.UI_Root, false);
+            StateMgr.Target.EnableComp((int)LogicObjCompID.Render, false);
+            StateMgr.Target.EnableComp((int)LogicObjCompID.Sync, false);
+            StateMgr.Target.EnableComp((int)LogicObjCompID.Projectile, false);
+            StateMgr.Target.EnableComp((int)LogicObjCompID.HPBar, false);
         }
 
         private void ShowCurrentMenu()
@@ -151,18 +151,18 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             BuildingMenuSelectFrame menuFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BUILDING_MENU_SELECT_FRAME) as BuildingMenuSelectFrame;
             
             // A status outside these four cases leaves the menu showing whatever it showed before.
-            switch (mDataComp.Data.status)
+            switch (mDataComp.ServerBuilding.status)
             {
-                case BuildingStatus.normal:
+                case BuildingState.BUILDING_STATUS_IDLE:
                     menuFrame.ShowNormalSelect();
                     break;
-                case BuildingStatus.construct:
+                case BuildingState.BUILDING_STATUS_CONSTRUCTING:
                     menuFrame.ShowConstructSelect();
                     break;
-                case BuildingStatus.produce:
+                case BuildingState.BUILDING_STATUS_PRODUCING:
                     menuFrame.ShowProduceSelect();
                     break;
-                case BuildingStatus.upgrade:
+                case BuildingState.BUILDING_STATUS_UPGRADING:
                     menuFrame.ShowUpgradeSelect();
                     break;
             }  
@@ -175,14 +175,14 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         /// </summary>
         public void ToTranslateOperation()
         {
-            BuildingState buildingState = App.CurGame.GameStateMgr.CurState as BuildingState;
-            buildingState.Mode = BuildingState.BuildingMode.translate;
+            BuildingState buildingState = App.CurGame.GameStateMgr.CurrentState as BuildingState;
+            buildingState.Bm = BuildingState.BuildingMode.translate;
             buildingState.StoreAllBuildingPos();
             buildingState.ShowAllBuildingsGrounds();
 
-            TranslateBuildingOperation operation = new TranslateBuildingOperation(base.mFsm.mLogicObj);
+            TranslateBuildingOperation operation = new TranslateBuildingOperation(StateMgr.Target);
             App.CurGame.LogicSceneMgr.SetOpMgr(operation);
-            base.mFsm.mLogicObj.mStateMgr.ChangeToState((int)ELogicObjState.TRANSLATE);
+            StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_TRANSFORMING);
         }
     }
 }
