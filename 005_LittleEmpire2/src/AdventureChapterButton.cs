@@ -203,7 +203,7 @@ public class AdventureChapterButton : MonoBehaviour
         if (!isNormalMode && mIsUnlocked)
         {
             // Shows the elite avatar only for unlocked chapters that have an elite config.
-            EliteInstanceConfig config = App.CurGame.ConfigManager.RaidInstanceConfig.GetConfig(mConfig.instanceId);
+            EliteInstanceConfig config = App.CurGame.ConfigManager.EliteInstanceConfig.GetConfig(mConfig.instanceId);
             if (config != null)
             {
                 EliteGroupObj.SetActive(true);

@@ -2,6 +2,7 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
+using LittleEmpire2.GameLogic.UI;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -57,13 +58,13 @@ public class AdventureChestInfoBoard : MonoBehaviour
         DataSysAdventure adventureData = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
         int earnedStar = adventureData == null ? 0 : adventureData.GetTotalLevelRank(mInstanceID);
         // The indexer requires a chest config for mInstanceID and throws when none exists.
-        InstanceChestConfig config = App.CurGame.ConfigManager.InstanceChestConfig.mapIdToInstanceChestConfig[mInstanceID];
+        InstanceChestConfig config = App.CurGame.ConfigManager.InstanceChestConfig.configDict[mInstanceID];
         ChestState state = ChestState.Empty;
         List<int> requiredOpenCounts = App.CurGame.ConfigManager.PbConf.globalConf.starChestOpenCounts;
         // The icon index is capped by both the chest count and the number of chest textures.
-        int maxAppearanceIndex = Mathf.Min(config.ChestIds.Count, AdventureRewardFrameWrapper.ChestTextures.Length) - 1;
+        int maxAppearanceIndex = Mathf.Min(config.rewardList.Count, AdventureRewardFrameWrapper.Index2NormalIcon.Length) - 1;
         // Only as many chests as have both a star threshold and a chest id are checked.
-        for (int i = 0; i < Mathf.Min(requiredOpenCounts.Count, config.ChestIds.Count); ++i)
+        for (int i = 0; i < Mathf.Min(requiredOpenCounts.Count, config.rewardList.Count); ++i)
         {
             // With thresholds 10, 20 and 30 and 15 stars earned, an unwithdrawn chest 0 is active;
             // if it was withdrawn, chest 1 leaves the state inactive at index 1.
@@ -83,7 +84,7 @@ public class AdventureChestInfoBoard : MonoBehaviour
             }
         }
         // When every chest in range has been withdrawn, the last chest is shown opened.
-        ChestIcon.spriteName = state == ChestState.Empty ? AdventureRewardFrameWrapper.ChestTexturesOpened[maxAppearanceIndex] : AdventureRewardFrameWrapper.ChestTextures[maxAppearanceIndex];
+        ChestIcon.spriteName = state == ChestState.Empty ? AdventureRewardFrameWrapper.Index2OpenIcon[maxAppearanceIndex] : AdventureRewardFrameWrapper.Index2NormalIcon[maxAppearanceIndex];
         GlowObj.SetActive(state == ChestState.Active);
         EarnedStarLabel.text = earnedStar.ToString();
         TotalStarLabel.text = '/' + App.CurGame.ConfigManager.InstanceConfig.GetInstanceTotalStarCount(mInstanceID).ToString();

@@ -102,19 +102,19 @@ public class AdventureHost : MonoBehaviour
     /// </summary>
     int GetFirstLoadIslandIndex() {
         int islandIndex;
-        if (GameState.AdventureChapterStateParam.CurrentParam != null
-            && GameState.AdventureChapterStateParam.CurrentParam.TargetLevel > 0
-            && GameState.AdventureChapterStateParam.CurrentParam.TargetMode == 0) {
+        if (LittleEmpire2.GameLogic.GameState.AdventureChapterStateParam.s_Current != null
+            && LittleEmpire2.GameLogic.GameState.AdventureChapterStateParam.s_Current.m_nLastPasssedId > 0
+            && LittleEmpire2.GameLogic.GameState.AdventureChapterStateParam.s_Current.m_mode == 0) {
             // Locate the the previous island considering the previous map also should be loaded.
-            var config = App.CurGame.ConfigManager.instancePBConfMgr;
+            var config = App.CurGame.ConfigManager.InstanceConfig;
             islandIndex = App.CurGame.ConfigManager.InstanceConfig.GetIslandIndex(
-                config.GetInstanceIndex(config.GetInstanceLevelConfig(GameState.AdventureChapterStateParam.CurrentParam.TargetLevel).InstanceId)
+                config.GetInstanceIndex(config.GetInstanceLevelConfig(LittleEmpire2.GameLogic.GameState.AdventureChapterStateParam.s_Current.m_nLastPasssedId).InstanceId)
             );
             // The target is cleared after one use, so later scene loads fall back to the other
             // sources.
-            GameState.AdventureChapterStateParam.ResetCurrentParam();
-        } else if (GameState.AdventureChapterState.AdventureIslandToLoad.HasValue) {
-            islandIndex = GameState.AdventureChapterState.AdventureIslandToLoad.Value;
+            LittleEmpire2.GameLogic.GameState.AdventureChapterStateParam.ResetCurrentParam();
+        } else if (LittleEmpire2.GameLogic.GameState.AdventureChapterState.LastIslandIndex0.HasValue) {
+            islandIndex = LittleEmpire2.GameLogic.GameState.AdventureChapterState.LastIslandIndex0.Value;
         } else {
             var adventureDs = (DataSysAdventure)(App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure));
             islandIndex = App.CurGame.ConfigManager.InstanceConfig.GetIslandIndex(adventureDs.GetFirstLockedInstanceIndex() - 1);  // -1 because locked instance is the current active instance.

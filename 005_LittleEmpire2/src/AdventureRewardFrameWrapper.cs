@@ -85,8 +85,8 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
             StarCountLevelLabels[i].text = starChestOpenCounts[i].ToString();
         }
 
-        InstanceChestConfig instanceChest = App.CurGame.ConfigManager.InstanceChestList[m_instanceID];
-        for (int i = 0; (i < instanceChest.instanceChest.Count); i++) {
+        InstanceChestConfig instanceChest = App.CurGame.ConfigManager.InstanceChestConfig.configDict[m_instanceID];
+        for (int i = 0; (i < instanceChest.rewardList.Count); i++) {
             ItemGroups[i].SetActive(true);
             // This reads dataSys without the null guard used above, so the adventure data system
             // must exist whenever a chest config is present.
@@ -98,27 +98,27 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
             // Old reward items are cleared first; without this each refresh would append a second
             // copy of the rewards.
             Grid[i].gameObject.RemoveAllChildren();
-            for (int j = 0; (j < instanceChest.instanceChest[i].Count); j++) {
+            for (int j = 0; (j < instanceChest.rewardList[i].Count); j++) {
                 GameObject obj2 = (GameObject)UnityEngine.Object.Instantiate(RewardItem.gameObject);
                 obj2.SetActive(true);
                 obj2.transform.parent = Grid[i].transform;
                 obj2.transform.ResetLocalTRS();
 
                 ChestRewardItem chestRewardItem = obj2.GetComponent<ChestRewardItem>();
-                chestRewardItem.SetData(App.CurGame.ConfigManager.ConvertToViewReward(instanceChest.instanceChest[i][j]));
+                chestRewardItem.SetData(App.CurGame.ConfigManager.ConvertToViewReward(instanceChest.rewardList[i][j]));
             }
             Grid[i].repositionNow = true;
         }
 
         // Slots beyond the configured chest count are hidden, e.g. two chests hide ItemGroups[2].
-        for (int i = instanceChest.instanceChest.Count; (i < ItemGroups.Length); i++) {
+        for (int i = instanceChest.rewardList.Count; (i < ItemGroups.Length); i++) {
             ItemGroups[i].SetActive(false);
         }
 
         for (int i = 0; (i < BackgroundGroups.Length); i++) {
             // Only the background matching the chest count is shown, e.g. three chests activate
             // BackgroundGroups[2].
-            BackgroundGroups[i].SetActive((i == (instanceChest.instanceChest.Count - 1)));
+            BackgroundGroups[i].SetActive((i == (instanceChest.rewardList.Count - 1)));
         }
     }
 

@@ -108,12 +108,12 @@ public class AdventureUI : MonoBehaviour
         var curUsedChallengeCount = eliteChapterData.GetLevelCount(0);
         // Used challenges come from level 0 of the elite data; the result can be negative if more
         // were used than the daily count.
-        var challengeCount = App.CurGame.ConfigManager.EventConfigData.globalConf.eliteInstanceDayCount - curUsedChallengeCount;
+        var challengeCount = App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceDayCount - curUsedChallengeCount;
         var userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
         // The elite alert shows only in normal mode, with challenges left and the required level
         // reached.
-        EliteBattleIndicator.SetActive(normalMode && challengeCount > 0 && userData.MainUser.level >= App.CurGame.ConfigManager.EventConfigData.globalConf.eliteInstanceOpenLevel);
+        EliteBattleIndicator.SetActive(normalMode && challengeCount > 0 && userData.MainUser.level >= App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceOpenLevel);
 
         EliteChallengeCountLabel.gameObject.SetActive(!normalMode);
         EliteChallengeCountLabel.text = App.Multilanguage.GetMutiText("text_552") + challengeCount;
@@ -187,10 +187,10 @@ public class AdventureUI : MonoBehaviour
         var userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         // Below the opening level the toast names the level plus one, the first level at which the
         // switch is allowed.
-        if (userData.MainUser.level < App.CurGame.ConfigManager.EventConfigData.globalConf.eliteInstanceOpenLevel)
+        if (userData.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceOpenLevel)
         {
             UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_1018"),
-                    (App.CurGame.ConfigManager.EventConfigData.globalConf.eliteInstanceOpenLevel + 1)));
+                    (App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceOpenLevel + 1)));
         }
         else
         {

@@ -3,6 +3,7 @@ using UnityEngine;
 using System;
 using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
+using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
 using com.zenmera.highlordserver.proto.config;
 
@@ -23,6 +24,8 @@ public class ArtSynItem : LotteryItem {
 	public int realIndex;
 	private PBViewHeroArtifact mArtifact;
 	private int gid;
+	private int mFragmentOwnedNum;
+	private int mTotalNum;
 	
 	void Awake() {
 	}
@@ -93,7 +96,7 @@ public class ArtSynItem : LotteryItem {
 	{
 		// Resets the slot index and rebinds this slot to the owned artifact; with none owned it
 		// shows zero and the selection mark.
-		mPosIndex = realIndex;
+		PosIndex = realIndex;
 		DataSysUser user = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 		mArtifact = user.GetOneArtifact(gid);
 		

@@ -240,7 +240,7 @@ public class ArtifactListItem : MonoBehaviour
     {
         Logger.Log("Send PBEquipHeroMessage, ID: " + artifact.id + ", position: " + (int)EquipType.ARTIFACT + ", hero ID: " + wearOwnerID);
 
-        HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEquipHeroMessage(artifact.id, (int)EquipType.ARTIFACT, wearOwnerID);
+        LittleEmpire2.GameLogic.HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEquipHeroMessage(artifact.id, (int)EquipType.ARTIFACT, wearOwnerID);
 
         App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ARTIFACT_FRAME);
         App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.HERO_INFORMATION_FRAME);

@@ -38,7 +38,7 @@ public class BattleItem : MonoBehaviour
     {
         if( Info != null && Info.hasBattled ) {
             DataSysBattleList user = App.CurGame.DataSysMgr.GetDataSys( DataSysID.BattleList ) as DataSysBattleList;
-            TimeLabel.text = SysUtil.SecToStr( user.battleListCDTime );
+            TimeLabel.text = SysUtil.SecToStr( (long)user.battleListCDTime );
         }
     }
 

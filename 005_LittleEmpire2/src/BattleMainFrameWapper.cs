@@ -82,7 +82,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 	}
     public void ReaLCalulateFightCap()
     {
-        int fightcap = ((Battle3DState)App.CurGame.GameStateMgr).GetMyCurrentFightCap();
+        int fightcap = ((Battle3DState)App.CurGame.GameStateMgr.CurrentState).GetMyCurrentFightCap();
         FightCapLeft.gameObject.SetActive(true);
         FightCapLeft.text = fightcap.ToString();
 	}
@@ -266,14 +266,14 @@ public class BattleMainFrameWapper : MonoBehaviour
 			}
 			else
 			{
-				((Battle3DState)App.CurGame.GameStateMgr).CameraMoveTo(Battle3DState.EBattleCameraMoveType.eViewMyArmy);
+				((Battle3DState)App.CurGame.GameStateMgr.CurrentState).CameraMoveTo(Battle3DState.EBattleCameraMoveType.eViewMyArmy, true);
 			}
 		}
 	}
 	
 	void ViewMyArmy()
 	{
-		((Battle3DState)App.CurGame.GameStateMgr).CameraMoveTo(Battle3DState.EBattleCameraMoveType.eViewMyArmy, true);
+		((Battle3DState)App.CurGame.GameStateMgr.CurrentState).CameraMoveTo(Battle3DState.EBattleCameraMoveType.eViewMyArmy, true);
 	}
 	
 	/// <summary>
@@ -579,7 +579,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 				viewOther.SetActive(true);
 				if (Battle3DState.battleType == Battle3DState.EBattleType.eInstance)
 				{
-					PBInstanceConf instanceConf = App.CurGame.ConfigManager.GetInstancePBConf(DataSysPlayBackData.instanceId);
+					PBInstanceConf instanceConf = App.CurGame.ConfigManager.GetInstancePBConf(DataSysPlayBackData.instanceIdInUsing);
 					SetRightWallHp(instanceConf.wallHp);
 					DataSysAdventure dsa = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
 					int cp = dsa.GetLevelRank(Battle3DState.instanceLevelConfig.Id);

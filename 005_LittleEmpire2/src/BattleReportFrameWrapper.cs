@@ -318,7 +318,7 @@ public class BattleReportFrameWrapper : MonoBehaviour
 													out heroInfos, out equips, out heroArtifacts);
 
 		// HeroToBattleFrame gets the right-hand level whichever army data was chosen above.
-		HeroToBattleFrame.Inst.userLevel = m_ReportItem.OppoUserLevel_;
+		HeroToBattleFrame.Inst.groupLevel = m_ReportItem.OppoUserLevel_;
 		HeroToBattleFrame.Inst.heroList.Clear();
 		HeroToBattleFrame.Inst.heroList.AddRange(heroInfos);
 		HeroToBattleFrame.Inst.equipList.Clear();

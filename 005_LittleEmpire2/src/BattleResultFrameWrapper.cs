@@ -981,21 +981,21 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         {
             case Battle3DState.EBattleType.eArena:
                 DataSysBattleList.GetViewHeroListByArmyData(replay.rightArmyData, replay.versionId, DataSysPlayBackData.PVPBackDatas, out pbViewHeroes, out pbViewEquips, out pbViewHeroArtifacts);
-                HeroToBattleFrame.Inst.BattleLevel = DataSysBattleList.PVP_DefMap.userSimple.level;
+                HeroToBattleFrame.Inst.groupLevel = DataSysBattleList.PVP_DefMap.userSimple.level;
                 break;
 
             case Battle3DState.EBattleType.eLoot:
                 DataSysBattleList.GetViewHeroListByArmyData(replay.rightArmyData, replay.versionId, DataSysPlayBackData.LootBackDatas, out pbViewHeroes, out pbViewEquips, out pbViewHeroArtifacts);
-                HeroToBattleFrame.Inst.BattleLevel = DataSysPlayBackData.enemyData.userSimple.level;
+                HeroToBattleFrame.Inst.groupLevel = DataSysPlayBackData.enemyData.userSimple.level;
                 break;
 
             case Battle3DState.EBattleType.eCrusade:
                 DataSysBattleList.GetViewHeroListByArmyData(replay.rightArmyData, replay.versionId, new List<int>(), out pbViewHeroes, out pbViewEquips, out pbViewHeroArtifacts);
-                HeroToBattleFrame.Inst.BattleLevel = CrusadeConfirmFrame.selectedOpponent.level;
+                HeroToBattleFrame.Inst.groupLevel = CrusadeConfirmFrame.selectedOpponent.level;
                 break;
 
             default:
-                HeroToBattleFrame.Inst.BattleLevel = 60;
+                HeroToBattleFrame.Inst.groupLevel = 60;
                 return;
         }
 
@@ -1211,8 +1211,8 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         {
             DataSysUser dsUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             DataSysEventAdventure eventAdvanture = (DataSysEventAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.EventAdventure);
-            DataSysEventAdventure.Data eventData = eventAdvanture.GetData(Battle3DState.chapterIndex);
-            EventInstanceConfig levelConfig = App.CurGame.ConfigManager.RaidInstanceConfig.GetConfig(Battle3DState.chapterIndex, Battle3DState.levelIndex);
+            DataSysEventAdventure.Data eventData = eventAdvanture.GetData(Battle3DState.RaidCopyType);
+            EventInstanceConfig levelConfig = App.CurGame.ConfigManager.RaidInstanceConfig.GetConfig(Battle3DState.RaidCopyType, Battle3DState.levelIndex);
 
             // Once the event's count reaches its reset count, only a toast is shown and no retry
             // happens.

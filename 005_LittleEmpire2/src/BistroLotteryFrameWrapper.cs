@@ -608,7 +608,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         if (currentHeroGid != 0)
         {
 			LogicObj tavern = App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000014);
-            LogicObjFactory.CreateBornHero(SysUtil.GenId(), currentHeroGid, tavern.Pos, profileBuilding.Pos);
+            LogicObjFactory.CreateBornHero(SysUtil.GenId(), currentHeroGid, tavern.ID, profileBuilding.ID);
             currentHeroGid = 0;
         }
     }

@@ -35,7 +35,7 @@ public class BoxItem : MonoBehaviour
     private void InitBoxItemID(LogicObj m_LObj)
     {
         LObj = m_LObj;
-        SampleBuildingDataComp dataCompBuilding = LObj.GetComp(LogicCompType.BuildingDataComp) as SampleBuildingDataComp;
+        SampleBuildingDataComp dataCompBuilding = LObj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
 
         if (dataCompBuilding == null)
         {
@@ -45,8 +45,8 @@ public class BoxItem : MonoBehaviour
 
         // The icon comes from the upgrade config at the building's current level, and the name
         // from the base building config.
-        PBBuildingUpgradeConf pbBuildingUpgradeConf = (PBBuildingUpgradeConf)App.CurGame.ConfigManager.GetBuildingUpgradeConf(dataCompBuilding.buildingData.type, dataCompBuilding.buildingData.level);
-        PBBuildingConf pbBuildingConf = (PBBuildingConf)App.CurGame.ConfigManager.GetBuildingConf(dataCompBuilding.buildingData.type);
+        PBBuildingUpgradeConf pbBuildingUpgradeConf = (PBBuildingUpgradeConf)App.CurGame.ConfigManager.GetBuildingUpgradeConf(dataCompBuilding.ServerBuilding.type, dataCompBuilding.ServerBuilding.level);
+        PBBuildingConf pbBuildingConf = (PBBuildingConf)App.CurGame.ConfigManager.GetBuildingConf(dataCompBuilding.ServerBuilding.type);
 
         UISprite comp = textureUI.GetComponent<UISprite>();
         comp.spriteName = pbBuildingUpgradeConf.icon;

@@ -56,14 +56,14 @@ public class CrusadeFrameWrapper : MonoBehaviour
             frame.rewardInFinalSettle.AddRange(CrusadeFrame.rewardInFinalSettle);
 
             frame.buffInFinalSettle = new List<int>();
-            frame.buffInFinalSettle.AddRange(CrusadeFrame.buffs);
+            frame.buffInFinalSettle.AddRange(CrusadeFrame.Bonuses);
 
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.CRUSADE_RESULT_FRAME);
 
             // Clearing here means a later refresh finds no rewards and will not open the result
             // screen a second time.
             CrusadeFrame.rewardInFinalSettle.Clear();
-            CrusadeFrame.buffs.Clear();
+            CrusadeFrame.Bonuses.Clear();
         }
     }
 
@@ -81,14 +81,14 @@ public class CrusadeFrameWrapper : MonoBehaviour
     /// </summary>
     void PrepareCloseTween(TweenPosition pos)
     {
-        pos.from = 0;
+        pos.from = Vector3.zero;
         pos.PlayReverse();
         pos.enabled = true;
     }
 
     public void EnableOppsTween()
     {
-        posTweenTopRight.from = 0;
+        posTweenTopRight.from = Vector3.zero;
         posTweenTopRight.enabled = true;
     }
 
@@ -346,7 +346,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
 
     void GoBackToCity()
     {
-        CrusadeBoatController.instance.DoExit();
+        CrusadeBoatController.Instance.DoExit();
         App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CRUSADE_FRAME, false);
         App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.MAIN_UI_FRAME);
     }

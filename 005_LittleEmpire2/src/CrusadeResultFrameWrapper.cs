@@ -153,9 +153,9 @@ public class CrusadeResultFrameWrapper : MonoBehaviour
 
 
         // A rebornHeroId of 0 means no hero was reborn, so the line is cleared.
-        if (CrusadeResultFrame.rebornHeroId != 0)
+        if (CrusadeResultFrame.RevivedHeroId != 0)
         {
-            PBWarriorConf pbWarrior = App.CurGame.ConfigManager.GetHeroConf(CrusadeResultFrame.rebornHeroId, 0);
+            PBWarriorConf pbWarrior = App.CurGame.ConfigManager.GetHeroConf(CrusadeResultFrame.RevivedHeroId, 0);
 
             ReboneHeroName.text = string.Format(App.Multilanguage.GetMutiText("text_999"), App.Multilanguage.GetMutiText(pbWarrior.nameId));
         }

@@ -44,10 +44,10 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
     /// </summary>
     void RefreshDecoUI()
     {
-        SampleBuildingDataComp dataComp = (SampleBuildingDataComp)SelBuilding.GetComp((int)DataComponentEnum.SAMPLE_BUILDING_DATA);
+        SampleBuildingDataComp dataComp = (SampleBuildingDataComp)SelBuilding.GetComp(LittleEmpire2.GameLogic.LogicObjs.LogicObjCompID.Navi);
 
         Grid.gameObject.SetActive(true);
-        com.zenmera.highlordserver.proto.config.PBBuildingConf buildConf = App.CurGame.ConfigManager.GetBuildingConf(dataComp.Building.type);
+        com.zenmera.highlordserver.proto.config.PBBuildingConf buildConf = App.CurGame.ConfigManager.GetBuildingConf(dataComp.ServerBuilding.type);
         if (buildConf != null)
         {
             // Clears rows from an earlier selection so they don't pile up when the panel is
@@ -56,7 +56,7 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
 
             if (buildConf.decoDisplayConf != null)
             {
-                int level = dataComp.Building.level;
+                int level = dataComp.ServerBuilding.level;
                 // decoDisplayConf is indexed by building level, and abilityValues must have at
                 // least as many entries as abilities, or the index throws.
                 for (int i = 0; i < buildConf.decoDisplayConf[level].abilities.Count; ++i)
@@ -86,17 +86,17 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
     //======================================
     public void RefreshCommonUI()
     {
-        SampleBuildingDataComp dataComp = (SampleBuildingDataComp)SelBuilding.GetComp((int)DataComponentEnum.SAMPLE_BUILDING_DATA);
+        SampleBuildingDataComp dataComp = (SampleBuildingDataComp)SelBuilding.GetComp(LittleEmpire2.GameLogic.LogicObjs.LogicObjCompID.Navi);
 
         // The icon comes from the per-level upgrade config. If that config is missing, the
         // previous sprite stays.
-        com.zenmera.highlordserver.proto.config.PBBuildingUpgradeConf upgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(dataComp.Building.type, dataComp.Building.level);
+        com.zenmera.highlordserver.proto.config.PBBuildingUpgradeConf upgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(dataComp.ServerBuilding.type, dataComp.ServerBuilding.level);
         if (upgradeConf != null)
         {
             BuildingIcon.spriteName = upgradeConf.icon;
         }
 
-        com.zenmera.highlordserver.proto.config.PBBuildingConf buildConf = App.CurGame.ConfigManager.GetBuildingConf(dataComp.Building.type);
+        com.zenmera.highlordserver.proto.config.PBBuildingConf buildConf = App.CurGame.ConfigManager.GetBuildingConf(dataComp.ServerBuilding.type);
         if (buildConf != null)
         {
             TitleLabel.text = App.Multilanguage.GetMutiText(buildConf.nameId);
@@ -109,10 +109,10 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
     private void RefreshResidenceUI()
     {
         // Residence section: one row showing the population this level adds.
-        SampleBuildingDataComp dataComp = (SampleBuildingDataComp)SelBuilding.GetComp((int)DataComponentEnum.SAMPLE_BUILDING_DATA);
+        SampleBuildingDataComp dataComp = (SampleBuildingDataComp)SelBuilding.GetComp(LittleEmpire2.GameLogic.LogicObjs.LogicObjCompID.Navi);
 
         Grid.gameObject.SetActive(true);
-        com.zenmera.highlordserver.proto.config.PBBuildingConf buildConf = App.CurGame.ConfigManager.GetBuildingConf(dataComp.Building.type);
+        com.zenmera.highlordserver.proto.config.PBBuildingConf buildConf = App.CurGame.ConfigManager.GetBuildingConf(dataComp.ServerBuilding.type);
         if (buildConf != null)
         {
             Grid.gameObject.RemoveAllChildren();
@@ -126,7 +126,7 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
             DecoAttrItem attrItem = go.GetComponent<DecoAttrItem>();
             attrItem.AttrNameLabel.text = App.Multilanguage.GetMutiText("text_539");
 
-            int level = dataComp.Building.level;
+            int level = dataComp.ServerBuilding.level;
             // poplationConf is indexed by building level, so the table needs an entry for every
             // reachable level.
             attrItem.AttrValueLabel.text = "+" + buildConf.poplationConf[level].popCount;
@@ -145,20 +145,20 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
     {
         GoldItem.SetActive(true);
 
-        SampleBuildingDataComp dataComp = (SampleBuildingDataComp)SelBuilding.GetComp((int)DataComponentEnum.SAMPLE_BUILDING_DATA);
+        SampleBuildingDataComp dataComp = (SampleBuildingDataComp)SelBuilding.GetComp(LittleEmpire2.GameLogic.LogicObjs.LogicObjCompID.Navi);
 
-        com.zenmera.highlordserver.proto.config.PBBuildingConf buildConf = App.CurGame.ConfigManager.GetBuildingConf(dataComp.Building.type);
+        com.zenmera.highlordserver.proto.config.PBBuildingConf buildConf = App.CurGame.ConfigManager.GetBuildingConf(dataComp.ServerBuilding.type);
         string str = App.Multilanguage.GetMutiText("text_733");//“{0}/h，保存{1}小时后自动转换为金币收益”
 
-        int productionPerHour = buildConf.goldenMineConf[ dataComp.Building.level ].productionPerHour;//每小时生产金币数量
+        int productionPerHour = buildConf.goldenMineConf[ dataComp.ServerBuilding.level ].productionPerHour;//每小时生产金币数量
         str = str.Replace("{0}", productionPerHour.ToString());
         GoldSpeed.text = str;
 
 
         // storage is shown as the number of hours kept, not as a gold amount.
-        int storage = buildConf.goldenMineConf[ dataComp.Building.level ].storage;//金币储存量 == 可保存小时数
+        int storage = buildConf.goldenMineConf[ dataComp.ServerBuilding.level ].storage;//金币储存量 == 可保存小时数
 
-        long timeLeft = dataComp.Building.timeLeft;
+        long timeLeft = dataComp.ServerBuilding.timeLeft;
 
         str = App.Multilanguage.GetMutiText("text_734");
         // Placeholders are filled with Replace rather than string.Format, so a localized text
@@ -173,8 +173,8 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
     {
         SoldierItem.SetActive(true);
 
-        SampleBuildingDataComp dataComp = (SampleBuildingDataComp)SelBuilding.GetComp((int)DataComponentEnum.SAMPLE_BUILDING_DATA);
-        com.zenmera.highlordserver.proto.config.PBBuildingUpgradeConf buildConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(dataComp.Building.type, dataComp.Building.level);
+        SampleBuildingDataComp dataComp = (SampleBuildingDataComp)SelBuilding.GetComp(LittleEmpire2.GameLogic.LogicObjs.LogicObjCompID.Navi);
+        com.zenmera.highlordserver.proto.config.PBBuildingUpgradeConf buildConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(dataComp.ServerBuilding.type, dataComp.ServerBuilding.level);
         SSpace.text = buildConf.produceSoldierCount.ToString();
 
 
@@ -216,10 +216,10 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
     {
         SoldierUpgradeItem.SetActive(true);
 
-        SampleBuildingDataComp dataComp = (SampleBuildingDataComp)SelBuilding.GetComp((int)DataComponentEnum.SAMPLE_BUILDING_DATA);
+        SampleBuildingDataComp dataComp = (SampleBuildingDataComp)SelBuilding.GetComp(LittleEmpire2.GameLogic.LogicObjs.LogicObjCompID.Navi);
         DataSysWarrior datasys = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior);
         // Only the first production is shown. An empty productions list throws here.
-        int model = dataComp.Building.productions[0].production;
+        int model = dataComp.ServerBuilding.productions[0].production;
         Level.text = "Lv." + (datasys.GetSoldierProductLevel(model)+1);
         // Current level plus 2 is the next level shown, e.g. stored 3 shows "Lv.4" then "Lv.5".
         NextLevel.text = "Lv." + (datasys.GetSoldierProductLevel(model) + 2);
@@ -245,46 +245,46 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
         SoldierItem.SetActive(false);
         SoldierUpgradeItem.SetActive(false);
 
-        SampleBuildingDataComp dataComp = (SampleBuildingDataComp)SelBuilding.GetComp((int)DataComponentEnum.SAMPLE_BUILDING_DATA);
+        SampleBuildingDataComp dataComp = (SampleBuildingDataComp)SelBuilding.GetComp(LittleEmpire2.GameLogic.LogicObjs.LogicObjCompID.Navi);
 
-        if (GlobalTypeExtension.IsDecoBuilding((GlobalType)dataComp.Building.type ))
+        if (GlobalTypeExtension.IsDecoBuilding((GlobalType)dataComp.ServerBuilding.type ))
         {
             RefreshDecoUI();
         }
-        else if (dataComp.Building.type == (int)GlobalType.Goldmine)//神坛建筑
+        else if (dataComp.ServerBuilding.type == (int)GlobalType.Goldmine)//神坛建筑
         {
             // Status 0 is compared as a plain number here, while the barracks and smithy branches
             // compare against BuildingStatus values.
-            if (dataComp.Building.status == 0)
+            if (dataComp.ServerBuilding.status == 0)
             {
                 RefreshGoldUI();
             }
         }
-        else if (dataComp.Building.type == (int)GlobalType.BuildingHouse)//住宅
+        else if (dataComp.ServerBuilding.type == (int)GlobalType.BuildingHouse)//住宅
         {
-            if (dataComp.Building.status == 0)
+            if (dataComp.ServerBuilding.status == 0)
             {
                 RefreshResidenceUI();
             }
         }
-        else if (dataComp.Building.type == (int)GlobalType.Barracks || dataComp.Building.type == (int)GlobalType.ElfTreeHouse)//士兵训练营
+        else if (dataComp.ServerBuilding.type == (int)GlobalType.Barracks || dataComp.ServerBuilding.type == (int)GlobalType.ElfTreeHouse)//士兵训练营
         {
-            if (dataComp.Building.status == (int)BuildingDataComp.BuildingStatus.IDLE)
+            if (dataComp.ServerBuilding.status == (int)BuildingState.BUILDING_STATUS_IDLE)
             {
                 RefreshIdleUI();
             }
-            else if (dataComp.Building.status == (int)BuildingDataComp.BuildingStatus.SELFUPGRADE)
+            else if (dataComp.ServerBuilding.status == (int)BuildingState.BUILDING_STATUS_UPGRADING)
             {
                 RefreshSoldierUI();
             }
         }
-        else if (dataComp.Building.type == (int)GlobalType.TrainingInstitute || dataComp.Building.type == (int)GlobalType.Knowledgetrees)//锻冶铺
+        else if (dataComp.ServerBuilding.type == (int)GlobalType.TrainingInstitute || dataComp.ServerBuilding.type == (int)GlobalType.Knowledgetrees)//锻冶铺
         {
-            if (dataComp.Building.status == (int)BuildingDataComp.BuildingStatus.IDLE)
+            if (dataComp.ServerBuilding.status == (int)BuildingState.BUILDING_STATUS_IDLE)
             {
                 RefreshIdleUI();
             }
-            else if (dataComp.Building.status == (int)BuildingDataComp.BuildingStatus.SELFUPGRADE)
+            else if (dataComp.ServerBuilding.status == (int)BuildingState.BUILDING_STATUS_UPGRADING)
             {
                 RefreshSoldierUpgradeUI();
             }

@@ -139,7 +139,7 @@ public class EquipChooseFrameWrapper : MonoBehaviour{
 	{
 		EquipInformationFrame.ࡓ = equip.PBEquip;
 		EquipInformationFrame.ࠑ = GUIFrameID.EQUIP_CHOOSE_FRAME;
-        HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEquipHeroMessage(equip.PBEquip.id,HeroToBattleFrame.chooseType,HeroToBattleFrame.curHero.id);
+        LittleEmpire2.GameLogic.HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEquipHeroMessage(equip.PBEquip.id,HeroToBattleFrame.chooseType,HeroToBattleFrame.curHero.id);
         if(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_CHOOSE_FRAME))
         {
             App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EQUIP_CHOOSE_FRAME,false);

@@ -764,6 +764,6 @@ public class EquipInformationFrameWapper : MonoBehaviour
     }
     public void HeroTypeMsg(int heroType)
     {
-        UICommon.ShowToast(App.Multilanguage.GetMutiText(Utils.UIUtils.GetHeroTypeText(heroType)));
+        UICommon.ShowToast(App.Multilanguage.GetMutiText(UIUtils.GetHeroTypeText(heroType)));
     }
 }

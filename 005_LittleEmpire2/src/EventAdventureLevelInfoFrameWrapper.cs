@@ -218,7 +218,7 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
     {
         // These static values must be set before the prepare request, since the battle state reads
         // them.
-        Battle3DState.chapterIndex = this.mConfig.parent.type;
+        Battle3DState.RaidCopyType = this.mConfig.parent.type;
         Battle3DState.levelIndex = this.mConfig.parent.belong;
         Battle3DState.eventInstanceLevelConfig = this.mConfig;
         Battle3DState.difficulty = this.mConfig.difficulty;
