@@ -85,6 +85,6 @@ public class AccountItem : MonoBehaviour {
 	public void OnItemClick()
 	{
 		// Requires LoginedAccountListFrame.m_curFrame to be set while this list is open.
-		LoginedAccountListFrame.m_curFrame.SelectAccount(accountItem);
+		LoginedAccountListFrame.m_Instance.SelectAccount(accountItem);
 	}
 }

@@ -95,7 +95,7 @@ public class AdventureChestInfoBoard : MonoBehaviour
         // Passes the instance id to the reward frame before activating it so it opens on that
         // chapter.
         AdventureRewardFrame frame = (AdventureRewardFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.ADVENTURE_REWARD_FRAME);
-        frame.InstanceID = this.mInstanceID;
+        frame.InstanceId = this.mInstanceID;
         App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ADVENTURE_REWARD_FRAME);
     }
 }

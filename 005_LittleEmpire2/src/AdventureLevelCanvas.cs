@@ -76,7 +76,7 @@ public class AdventureLevelCanvas : MonoBehaviour {
             return a.LevelIndex < b.LevelIndex? -1: (a.LevelIndex == b.LevelIndex? 0 : 1);
         });
         var adventureDs = (DataSysAdventure)(App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure));
-        int targetLevel = adventureDs.NewOpenLevel != null? adventureDs.NewOpenLevel.Value : 0;
+        int targetLevel = adventureDs.NewlyOpenedInstance != null? adventureDs.NewlyOpenedInstance.Value : 0;
 
         // A sentinel that no real index plus one can match, until a target level has been seen.
         int lastUpdatedLevel = int.MaxValue - 1;  // A non-zero integer suits this case.

@@ -101,7 +101,7 @@ public class AdventureUI : MonoBehaviour
     {
         var state = App.CurGame.GameStateMgr.CurrentState as AdventureChapterState;
         // Without an adventure chapter state, the screen counts as normal mode.
-        normalMode = state == null || state.CurMode == AdventureChapterState.AdventureMode.Normal;
+        normalMode = state == null || state.Mode == AdventureChapterState.AdventureMode.Normal;
         ModeLabel.text = App.Multilanguage.GetMutiText(normalMode ? "text_1066" : "text_1065");
 
         var eliteChapterData = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
@@ -156,7 +156,7 @@ public class AdventureUI : MonoBehaviour
     {
         NewTaskIndicator.SetActive(false);
         var taskListData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.TaskList) as DataSysTaskList;
-        foreach (var item in taskListData.ListMainTasks.Values)
+        foreach (var item in taskListData.Tasks.Values)
         {
             if (item.type == (int)TaskType.TaskTypeMain && item.Data.status == (int)TaskStat.TaskStatComplete)
             {
@@ -172,7 +172,7 @@ public class AdventureUI : MonoBehaviour
 
             NewDailyTaskIndicator.SetActive(false);
             var taskListData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.TaskList) as DataSysTaskList;
-            foreach (var item in taskListData.TimedTasks.Values)
+            foreach (var item in taskListData.DailyTasks.Values)
             {
                 if (item.type == (int)TaskType.TaskTypeDaily && item.Data.status == (int)TaskStat.TaskStatComplete)
                 {

@@ -50,8 +50,8 @@ public class AllinceScienceItem : MonoBehaviour
     public void InitScienceItem(AllianceItemData ai)
     {
         _data = ai;
-        SetTechLevel(_data.CurrentTechLevel);
-        SetAllianceLimit(_data.Limit);
+        SetTechLevel(_data.improvement);
+        SetAllianceLimit(_data.membersNum);
     }
 
     /// <summary>
@@ -60,9 +60,9 @@ public class AllinceScienceItem : MonoBehaviour
     /// </summary>
     public void UpdateScienceItem()
     {
-        if (AllianceMainFrameWrapper.dicAllianceIItem.ContainsKey(_data.Type))
+        if (AllianceMainFrameWrapper.allianceTechDict.ContainsKey(_data.ranking))
         {
-            InitScienceItem(AllianceMainFrameWrapper.dicAllianceIItem[_data.Type]);
+            InitScienceItem(AllianceMainFrameWrapper.allianceTechDict[_data.ranking]);
         }
     }
 
@@ -71,6 +71,6 @@ public class AllinceScienceItem : MonoBehaviour
     /// </summary>
     void OnClick()
     {
-        gameObject.SendMessageUpwards("RefreshAllianceTech", _data.Type);
+        gameObject.SendMessageUpwards("RefreshAllianceTech", _data.ranking);
     }
 }

@@ -508,7 +508,7 @@ public class ArtifactCombiner : MonoBehaviour {
         temp.xp = 0;
         if (((GlobalType)m_ArtifactGid).IsScroll())
         {//是战法卷轴（暗器战纹等）
-            ScrollShowInfoFrame.pb = temp;
+            ScrollShowInfoFrame._updateShowArtifact = temp;
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.SCROLL_SHOW_INFO_FRAME);
         }
         else
@@ -517,7 +517,7 @@ public class ArtifactCombiner : MonoBehaviour {
             if (artifactConf.type == 1)
             {//卷轴
                 ScrollShowInfoFrame.
-                    pb = temp; 
+                    _updateShowArtifact = temp; 
                 App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.SCROLL_SHOW_INFO_FRAME);
             }
             else
@@ -526,10 +526,10 @@ public class ArtifactCombiner : MonoBehaviour {
                 // Active returns.
                 App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ARTIFACT_INFO_FRAME);
                 ArtifactInfoFrame artifactInfoFrame = (ArtifactInfoFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.ARTIFACT_INFO_FRAME);
-                artifactInfoFrame.Artifact = temp;
-                artifactInfoFrame.HeroId = 0;
+                artifactInfoFrame.artifact = temp;
+                artifactInfoFrame.targetHeroID = 0;
                 artifactInfoFrame.IsEquipped = false;
-                artifactInfoFrame.IsPreview = true;
+                artifactInfoFrame.isPreview = true;
             }
         }
     }

@@ -131,7 +131,7 @@ public class ArtifactListEquipItem : MonoBehaviour
                 {
                     // In wear mode the frame's owner replaces the passed ownerID, so the check
                     // below stores the frame's owner whenever it is nonzero.
-                    ownerID = af.ownerID;
+                    ownerID = af.targetHeroId;
                     RightButtonLabel.text = App.Multilanguage.GetMutiText("text_349");
                 }
             }
@@ -229,11 +229,11 @@ public class ArtifactListEquipItem : MonoBehaviour
                             {
                                 // Pop-up PBEquipQuality.QUALITY_ELITE absorb confirmation dialog
                                 App.CurGame.GUIFrameMgr.Active(GUIFrameID.COMMON_DIALOG_FRAME);
-                                CommonDialogFrame.cBuilder.content = App.Multilanguage.GetMutiText("extra_artifact_confirm_high_quality_absorb");
-                                CommonDialogFrame.cBuilder.showCloseButton = true;
+                                CommonDialogFrame.m_Instance.m_ConfirmDialogStr = App.Multilanguage.GetMutiText("extra_artifact_confirm_high_quality_absorb");
+                                CommonDialogFrame.m_Instance.cancelBtnShowed = true;
                                 // Handlers are added with += on a shared static builder, so a
                                 // handler from every elite pick stays attached.
-                                CommonDialogFrame.cBuilder.OnDialogConfirm += (bool result) =>
+                                CommonDialogFrame.m_Instance.OnDialogConfirm += (bool result) =>
                                     {
                                         if (result)
                                         {

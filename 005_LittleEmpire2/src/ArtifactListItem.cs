@@ -164,7 +164,7 @@ public class ArtifactListItem : MonoBehaviour
             else
             {
                 // This path reads af even when the artifact frame was not found.
-                wearOwnerID = af.ownerID;
+                wearOwnerID = af.targetHeroId;
                 RightButtonLabel.text = App.Multilanguage.GetMutiText("text_349");
             }
         }
@@ -238,9 +238,9 @@ public class ArtifactListItem : MonoBehaviour
     /// </summary>
     public void OnWearBtn()
     {
-        Logger.Log("Send PBEquipHeroMessage, ID: " + artifact.id + ", position: " + (int)EquipType.ARTIFACT + ", hero ID: " + wearOwnerID);
+        Logger.Log("Send PBEquipHeroMessage, ID: " + artifact.id + ", position: " + (int)com.zenmera.highlordserver.proto.rpc.PBEquipHeroMessage.HeroEquipPos.HERO_EQUIP_POS_WEAPON + ", hero ID: " + wearOwnerID);
 
-        LittleEmpire2.GameLogic.HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEquipHeroMessage(artifact.id, (int)EquipType.ARTIFACT, wearOwnerID);
+        LittleEmpire2.GameLogic.HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEquipHeroMessage(artifact.id, (int)com.zenmera.highlordserver.proto.rpc.PBEquipHeroMessage.HeroEquipPos.HERO_EQUIP_POS_WEAPON, wearOwnerID);
 
         App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ARTIFACT_FRAME);
         App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.HERO_INFORMATION_FRAME);
@@ -288,11 +288,11 @@ public class ArtifactListItem : MonoBehaviour
                             {
                                 // Pop-up PBHeroArtifactQuality.QUALITY_ELITE absorb confirmation dialog
                                 App.CurGame.GUIFrameMgr.Active(GUIFrameID.COMMON_DIALOG_FRAME);
-                                CommonDialogFrame.cBuilder.content = App.Multilanguage.GetMutiText("text_328");
-                                CommonDialogFrame.cBuilder.showCloseButton = true;
+                                CommonDialogFrame.m_Instance.m_ConfirmDialogStr = App.Multilanguage.GetMutiText("text_328");
+                                CommonDialogFrame.m_Instance.cancelBtnShowed = true;
                                 // A handler is added to a static builder with +=, so earlier
                                 // handlers remain attached.
-                                CommonDialogFrame.cBuilder.OnDialogConfirm += (bool result) =>
+                                CommonDialogFrame.m_Instance.OnDialogConfirm += (bool result) =>
                                     {
                                         if (result)
                                         {

@@ -186,7 +186,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
     {
         int cost = 0;
         PBTavernConf tavernConf;
-        if (BistroFrame.s_ebistroType == 0)
+        if (BistroFrame.LastSelectedType == 0)
         {//gold
             tavernConf = App.CurGame.ConfigManager.GetTavernConf(0);
             Mojo.GetComponent<UISprite>().spriteName = "icon_gold";
@@ -197,14 +197,14 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
             tavernConf = App.CurGame.ConfigManager.GetTavernConf(1);
         }
 
-        cost = BistroFrame.s_ebIsTenDraw ? tavernConf.tenCost.count : tavernConf.cost.count;
+        cost = BistroFrame.IsBigRecruit ? tavernConf.tenCost.count : tavernConf.cost.count;
 
         MojoNum.text = cost.ToString();
     }
 
     void SetHeroLeftTimeLabelData()
     {
-        if (BistroFrame.s_ebistroType != 0 && !BistroFrame.s_ebIsTenDraw)
+        if (BistroFrame.LastSelectedType != 0 && !BistroFrame.IsBigRecruit)
         {
             // Shows how many mojo draws remain in the current cycle of 10. For example,
             // m_iDailyHeroDraw = 1 gives (0 % 10) = 0, so 10 is shown; 13 gives 12 % 10 = 2, so 8
@@ -477,13 +477,13 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         // Must run before tenRecruitState is overwritten on the next line: the camera is still
         // shifted only if the previous draw ended as a finished ten-draw (eRecruitOver), so a new
         // ten-draw skips the +2 shift and CloseUI knows to undo it.
-        tenRecruitState = BistroLotteryFrame.ItemList.Count > 1 ? TenRecruitState.eTenRecruiting : TenRecruitState.eSingleRecruit;
+        tenRecruitState = BistroLotteryFrame.RewardList.Count > 1 ? TenRecruitState.eTenRecruiting : TenRecruitState.eSingleRecruit;
         // More than one reward means a ten-draw. ItemList must hold at least one entry, because
         // index 0 is read when it does not hold more.
-        if (BistroLotteryFrame.ItemList.Count > 1)
+        if (BistroLotteryFrame.RewardList.Count > 1)
             StartTenRecruit();
         else
-            ShowReward(BistroLotteryFrame.ItemList[0]);
+            ShowReward(BistroLotteryFrame.RewardList[0]);
     }
     void ShowTavernAdvanceEffect()
     {
@@ -698,18 +698,18 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
     //if user recruit again
     public void RecruitAgain()
     {
-        PBTavernConf pbTavernConf = App.CurGame.ConfigManager.GetTavernConf(BistroFrame.s_ebistroType);
-        if (BistroFrame.s_ebistroType == 0)
+        PBTavernConf pbTavernConf = App.CurGame.ConfigManager.GetTavernConf(BistroFrame.LastSelectedType);
+        if (BistroFrame.LastSelectedType == 0)
         {
             // The right side of || false never changes the result.
-            BistroFrame.s_ebIsRedrawAvailable = (DataSysHeroRecruit.RemainNextGetRewardCustomTime > 0 || DataSysHeroRecruit.ConsumeTimesCustom >= pbTavernConf.maxDailyCount || false);
+            BistroFrame.IsRechargeHero = (DataSysHeroRecruit.RemainNextGetRewardCustomTime > 0 || DataSysHeroRecruit.ConsumeTimesCustom >= pbTavernConf.maxDailyCount || false);
         }
         else
         {
-            BistroFrame.s_ebIsRedrawAvailable = (BistroFrame.s_ebIsTenDraw || DataSysHeroRecruit.RemainNextGetRewardElitTime > 0 || DataSysHeroRecruit.ConsumeTimesElit >= pbTavernConf.maxDailyCount || false);
+            BistroFrame.IsRechargeHero = (BistroFrame.IsBigRecruit || DataSysHeroRecruit.RemainNextGetRewardElitTime > 0 || DataSysHeroRecruit.ConsumeTimesElit >= pbTavernConf.maxDailyCount || false);
         }
 
-        if (BistroFrame.s_ebIsTenDraw)
+        if (BistroFrame.IsBigRecruit)
         {
             recruitButton.SetActive(false);
         }
@@ -958,7 +958,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         preGridIndex = 0;
         iconList.Clear();
         PrepareUIforTenRecruit();
-        foreach (PBViewUserReward current in BistroLotteryFrame.ItemList)
+        foreach (PBViewUserReward current in BistroLotteryFrame.RewardList)
         {
             GameObject gameObject = Instantiate(RewardItem) as GameObject;
             gameObject.transform.parent = RewardGrid.transform;
@@ -1003,7 +1003,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
             TenRecruitOver();
             return;
         }
-        PBViewUserReward pBViewUserReward = BistroLotteryFrame.ItemList[preGridIndex];
+        PBViewUserReward pBViewUserReward = BistroLotteryFrame.RewardList[preGridIndex];
         int nType = pBViewUserReward.type;
         PBWarriorConf heroConf = null;
         if (((GlobalType)nType).IsHero())
@@ -1069,7 +1069,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
     void ShowTenRecruitHero()
     {
         DestroyModel();
-        int nType = BistroLotteryFrame.ItemList[preGridIndex].type;
+        int nType = BistroLotteryFrame.RewardList[preGridIndex].type;
         if (((GlobalType)nType).IsHero())
         {
             heroConf = App.CurGame.ConfigManager.GetHeroConf(nType);
@@ -1095,7 +1095,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
 
     public void ShowTenRecruitItemDetails(int index)
     {
-        ShowReward(BistroLotteryFrame.ItemList[index]);
+        ShowReward(BistroLotteryFrame.RewardList[index]);
         bStartYetToContinue = false;
         Logger.Log("show " + index);
     }

@@ -134,7 +134,7 @@ public class EliteInstanceInfoFrameWrapper : MonoBehaviour
         ShowHideDescButton.SetActive(false);
         ButtonMask.SetActive(false);
 
-        int count = m_syncConstainItemList.Length;
+        int count = m_syncConstainItemList.Count;
         for (int i = 0; i < count; ++i)
         {
             ConstrainItem item = m_syncConstainItemList.Get(i);
@@ -168,7 +168,7 @@ public class EliteInstanceInfoFrameWrapper : MonoBehaviour
     //InBattle
     public void UpdateCurrentConstrainStateToUI(BattleManager battleManagerData)
     {
-        int syncConstainItemListCount = m_syncConstainItemList.Length;
+        int syncConstainItemListCount = m_syncConstainItemList.Count;
         for (int i = 0; i < syncConstainItemListCount; ++i)
         {
             ConstrainItem syncItem = m_syncConstainItemList.Get(i);

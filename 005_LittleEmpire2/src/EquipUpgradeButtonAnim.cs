@@ -36,6 +36,6 @@ public class EquipUpgradeButtonAnim : MonoBehaviour
         }
         // Scale is applied every frame, pressed or not, so the frame returns to the controller's
         // resting scale.
-        this.Frm.transform.localScale = (Vector3) (this.originScale * this.scaleController.defaultScale);
+        this.Frm.transform.localScale = (Vector3) (this.originScale * this.scaleController.CurrentScale);
     }
 }

@@ -299,7 +299,7 @@ public class EquipUpgradeController : MonoBehaviour
         }
         // The level changes before the frame is notified, so the frame sees the new level.
         Equip.level++;
-        EquipUpgradeFrame.Equip = Equip;
+        EquipUpgradeFrame.m_ViewPbEquip = Equip;
         // Gold is lowered in local data only; frame 5 shows the new total only while active.
         userData.MainUser.gold -= enhanceConf.enhanceGold;
         if (LittleEmpire2.App.CurGame.GUIFrameMgr.IsActive(5))
@@ -308,14 +308,14 @@ public class EquipUpgradeController : MonoBehaviour
         }
         // The level before the first upgrade in this session is kept, so LastLevel is the starting
         // level.
-        if (!EquipUpgradeFrame.Instance.HasUpgraded)
+        if (!EquipUpgradeFrame.Instance.m_IsNeedEnhance)
         {
-            EquipUpgradeFrame.Instance.HasUpgraded = true;
-            EquipUpgradeFrame.Instance.LastLevel = Equip.level - 1;
-            EquipUpgradeFrame.Instance.equip = Equip;
+            EquipUpgradeFrame.Instance.m_IsNeedEnhance = true;
+            EquipUpgradeFrame.Instance.m_OriginLevel = Equip.level - 1;
+            EquipUpgradeFrame.Instance.m_ChangeViewPbEquip = Equip;
         }
         EquipUpgradeFrame frame = (EquipUpgradeFrame)LittleEmpire2.App.CurGame.GUIFrameMgr.GetFrame(216);
-        frame.CallWapperFunction("OnUpgradeSuccess", EquipUpgradeFrame.Equip);
+        frame.CallWapperFunction("OnUpgradeSuccess", EquipUpgradeFrame.m_ViewPbEquip);
         LittleEmpire2.App.Sound.Play(LittleEmpire2.Base.Sound.AudioResources.technology);
     }
     #endregion

@@ -428,7 +428,7 @@ public class EquipUpgradeFrameWrapper : MonoBehaviour {
 	{
         m_SelectedID = selected.gameItem.data.id;
         RefreshSelected();
-        if (EquipUpgradeFrame.Instance.equipData != selected.gameItem.data && EquipUpgradeFrame.Instance.m_hasUpgrade) 
+        if (EquipUpgradeFrame.Instance.m_ChangeViewPbEquip != selected.gameItem.data && EquipUpgradeFrame.Instance.m_IsNeedEnhance) 
         {
             EquipUpgradeFrame.Instance.SendEquipEnhanceRequest();
         }

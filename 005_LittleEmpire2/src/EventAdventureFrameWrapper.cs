@@ -234,8 +234,8 @@ public class EventAdventureFrameWrapper : MonoBehaviour
             // The detail frame gets its type and zone before it is activated, so it can read them
             // when it opens.
             var detailsFrame = (EventAdventureDifficultyFrame)App.CurGame.GUIFrameMgr.GetFrame(77);
-            detailsFrame.EventType = type;
-            detailsFrame.ZoneId = this.mZoneId;
+            detailsFrame.m_Type = type;
+            detailsFrame.m_BelongType = this.mZoneId;
             App.CurGame.GUIFrameMgr.Active(77);
         }
         else

@@ -163,7 +163,7 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
                         PBViewItem item = sysUser.GetItem(staminaItemId);
                         if (item != null)
                         {
-                            BagFrame.s_UseInfo = string.Format(App.Multilanguage.GetMutiText("text_527"), staminaItem.sp);
+                            BagFrame.maskText = string.Format(App.Multilanguage.GetMutiText("text_527"), staminaItem.sp);
                             // The use message is stored in BagFrame beforehand, presumably so it
                             // can be shown when the use response arrives.
                             HttpItemSender.SendPBItemUseMessage(item.id, 1, 0);
