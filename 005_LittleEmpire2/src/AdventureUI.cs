@@ -158,7 +158,7 @@ public class AdventureUI : MonoBehaviour
         var taskListData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.TaskList) as DataSysTaskList;
         foreach (var item in taskListData.Tasks.Values)
         {
-            if (item.type == (int)TaskType.TaskTypeMain && item.Data.status == (int)TaskStat.TaskStatComplete)
+            if (item.taskType == (int)TaskType.TaskTypeMain && item.Task.status == (int)TaskStat.TaskStatComplete)
             {
                 NewTaskIndicator.SetActive(true);
             }
@@ -174,7 +174,7 @@ public class AdventureUI : MonoBehaviour
             var taskListData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.TaskList) as DataSysTaskList;
             foreach (var item in taskListData.DailyTasks.Values)
             {
-                if (item.type == (int)TaskType.TaskTypeDaily && item.Data.status == (int)TaskStat.TaskStatComplete)
+                if (item.taskType == (int)TaskType.TaskTypeDaily && item.DailyTask.status == (int)TaskStat.TaskStatComplete)
                 {
                     NewDailyTaskIndicator.SetActive(true);
                 }
@@ -273,4 +273,19 @@ public class AdventureUI : MonoBehaviour
             BagIndicator.SetActive(MainUIFrame.NeedShowBagIndicator);
         }
     }
+}
+
+/// <summary>
+/// Task kinds and states as the task list compares them (TaskListFrame: type 1 main, 2 daily;
+/// status 1 complete and not yet claimed).
+/// </summary>
+public enum TaskType
+{
+    TaskTypeMain = 1,
+    TaskTypeDaily = 2
+}
+
+public enum TaskStat
+{
+    TaskStatComplete = 1
 }

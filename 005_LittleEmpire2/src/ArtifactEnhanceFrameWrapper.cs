@@ -125,9 +125,9 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
             RichIconView view = SelectedIconViews[i];
 
             DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-            if (entry.Type.IsEquip() == false)
+            if (entry.gidType.IsEquip() == false)
             {
-                PBViewHeroArtifact artifact = user.GetArtifactByID(entry.ID);
+                PBViewHeroArtifact artifact = user.GetArtifactByID(entry.id);
                 totalXP += artifact.GetAbsorbTotalXP();
 
                 view.gameObject.SetActive(true);
@@ -143,7 +143,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
             else
             {
                 DataSysItem sys = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
-                PBViewEquip equip = sys.GetEquip(entry.ID);
+                PBViewEquip equip = sys.GetEquip(entry.id);
 
                 if (equip != null)
                 {
@@ -509,14 +509,14 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
             bool showHaveGemHint = false;
             foreach (var pair in selectedEntries)
             {
-                if (!pair.Type.IsEquip())
+                if (!pair.gidType.IsEquip())
                 {
-                    artifactIds.Add(pair.ID);
+                    artifactIds.Add(pair.id);
                 }
                 else
                 {
-                    equipIds.Add(pair.ID);
-                    var equip = sys.GetEquip(pair.ID);
+                    equipIds.Add(pair.id);
+                    var equip = sys.GetEquip(pair.id);
                     // Any selected equip with gems switches the non-level-up toast to the gem
                     // message.
                     if (equip.HasAnyGem())

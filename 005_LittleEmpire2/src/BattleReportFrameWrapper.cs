@@ -364,7 +364,7 @@ public class BattleReportFrameWrapper : MonoBehaviour
         {
             BattleResultFrame.m_LeftWarriors.Add(reward.type);
             BattleResultFrame.m_LeftWarriors.Add(reward.count);
-            BattleResultFrame.m_LeftWarriors.Add(reward.cachedId);
+            BattleResultFrame.m_LeftWarriors.Add(reward.level);
         }
 
         // The grabbed equipment and hero XP lists are cleared so a replay shows no results left

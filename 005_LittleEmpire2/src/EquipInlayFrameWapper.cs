@@ -76,10 +76,10 @@ public class EquipInlayFrameWapper : MonoBehaviour
     public void UpdateItem(PBViewEquip equip)
     {
         var eqs = new List<EquipItem>();
-        eqs.AddRange(AllGrid.GetAllComponentsInChildren<EquipItem>());
-        eqs.AddRange(WeaponGrid.GetAllComponentsInChildren<EquipItem>());
-        eqs.AddRange(ArmorGrid.GetAllComponentsInChildren<EquipItem>());
-        eqs.AddRange(DecorationGrid.GetAllComponentsInChildren<EquipItem>());
+        eqs.AddRange(AllGrid.GetComponentsInChildren<EquipItem>(true));
+        eqs.AddRange(WeaponGrid.GetComponentsInChildren<EquipItem>(true));
+        eqs.AddRange(ArmorGrid.GetComponentsInChildren<EquipItem>(true));
+        eqs.AddRange(DecorationGrid.GetComponentsInChildren<EquipItem>(true));
         foreach (var item in eqs)
         {
             if (item.gameItem != null && item.gameItem.PBEquip.id == equip.id)

@@ -202,13 +202,13 @@ public class EquipUpgradeFrameWrapper : MonoBehaviour {
     public void UpdateItem(PBViewEquip _data)
     {
         List<EquipItem> allItems = new List<EquipItem>();
-        allItems.AddRange(AllGrid.GetAllComponentsInChildren<EquipItem>());
-        allItems.AddRange(WeaponGrid.GetAllComponentsInChildren<EquipItem>());
-        allItems.AddRange(ArmorGrid.GetAllComponentsInChildren<EquipItem>());
-        allItems.AddRange(DecorationGrid.GetAllComponentsInChildren<EquipItem>());
+        allItems.AddRange(AllGrid.GetComponentsInChildren<EquipItem>(true));
+        allItems.AddRange(WeaponGrid.GetComponentsInChildren<EquipItem>(true));
+        allItems.AddRange(ArmorGrid.GetComponentsInChildren<EquipItem>(true));
+        allItems.AddRange(DecorationGrid.GetComponentsInChildren<EquipItem>(true));
         foreach (var t in allItems)
         {
-            if(t.gameItem != null && t.gameItem.data != null && t.gameItem.data.id == _data.id)
+            if(t.gameItem != null && t.gameItem.PBEquip != null && t.gameItem.PBEquip.id == _data.id)
             {
                 t.UpdateItem(new UIGameItem(_data));
             }
@@ -426,13 +426,13 @@ public class EquipUpgradeFrameWrapper : MonoBehaviour {
     /// </summary>
     public void ChooseEquip(EquipItem selected)
 	{
-        m_SelectedID = selected.gameItem.data.id;
+        m_SelectedID = selected.gameItem.PBEquip.id;
         RefreshSelected();
-        if (EquipUpgradeFrame.Instance.m_ChangeViewPbEquip != selected.gameItem.data && EquipUpgradeFrame.Instance.m_IsNeedEnhance) 
+        if (EquipUpgradeFrame.Instance.m_ChangeViewPbEquip != selected.gameItem.PBEquip && EquipUpgradeFrame.Instance.m_IsNeedEnhance) 
         {
             EquipUpgradeFrame.Instance.SendEquipEnhanceRequest();
         }
-        upgradeController.SetEquip(selected.gameItem.data);
+        upgradeController.SetEquip(selected.gameItem.PBEquip);
 		
 		if (NoticeLabel.activeSelf)
 		{
