@@ -186,7 +186,7 @@ public class BattleMainFrameWapper : MonoBehaviour
         slist.AddRange(warrior.Spells);
         for (int i = 0; i < slist.Count; ++i)
         {
-        	if ((int)slist[i].GetConfig().GetLaunchType() == 0)
+        	if ((int)slist[i].TriggerType == 0)
         	{
             	return i;	
         	}
@@ -933,12 +933,12 @@ public class BattleMainFrameWapper : MonoBehaviour
         // index must be below m_visableHeros.Count. Only the list being non-empty is checked.
         Hero hero = (Hero)m_visableHeros[index];
         // The spell is not cast while its timer is under 1.0.
-        if (hero.Spells[m_spellSkillList[index]].GetTimer() < 1.0f)
+        if (hero.Spells[m_spellSkillList[index]].LeftCDTime < 1.0f)
         {
             return;
         }
-        hero.PostTapSpell(hero.Spells[m_spellSkillList[index]].GetSpellType());        	
-		Logger.Log("AutoSpellSkill : " + hero.Spells[m_spellSkillList[index]].GetSpellType());
+        hero.PostTapSpell(hero.Spells[m_spellSkillList[index]].SpellType);        	
+		Logger.Log("AutoSpellSkill : " + hero.Spells[m_spellSkillList[index]].SpellType);
 	}
 	
 	public void StopAllAlphaTween()

@@ -56,7 +56,7 @@ public class BattleResultItem : MonoBehaviour
         }
         if( null != EquipIcon ) {
             // The corner marker covers equipment, gem and artifact fragments alike.
-            EquipIcon.gameObject.SetActive( DataSysUser.IsEquipFragment( info.id ) || ((GlobalType)info.id).IsGemFragment() || ((GlobalType)info.id).IsArtifactFragment() );
+            EquipIcon.gameObject.SetActive( ((GlobalType)info.id).IsEquipFragment() || ((GlobalType)info.id).IsGemFragment() || ((GlobalType)info.id).IsArtifactFragment() );
         }
         if( null != ArtfactOutLine ) {
             ArtfactOutLine.gameObject.SetActive( ((GlobalType)info.id).IsArtifact() || ((GlobalType)info.id).IsArtifactFragment() );
@@ -72,7 +72,7 @@ public class BattleResultItem : MonoBehaviour
                     strName = App.Multilanguage.GetMutiText( heroConf.nameId );
                 }
             }
-        } else if( DataSysUser.IsItem( info.id ) ) {
+        } else if( ((GlobalType)info.id).IsItem() ) {
             PBItemConf itemcof = App.CurGame.ConfigManager.GetItemConf( info.id );
             if( itemcof != null ) {
                 Icon.atlas = HighlordAtlas;

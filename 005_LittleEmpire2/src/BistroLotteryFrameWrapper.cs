@@ -253,7 +253,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
                 RewardName.color = GetQualityColor(pbEquipConf.quality);
             }
         }
-        else if (DataSysUser.IsEquipFragment(type)) 
+        else if (((GlobalType)type).IsEquipFragment()) 
         {
             PBEquipFragmentConf equipFragmentConf = App.CurGame.ConfigManager.GetEquipFragmentConf(type);
             PBEquipConf pbEquipConf = App.CurGame.ConfigManager.GetEquipConf(equipFragmentConf.equipGid);
@@ -362,7 +362,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
 				RewardName.color = GetQualityColor(pbGemConf.quality);
 			}
 		}
-		else if (DataSysUser.IsItem(type))
+		else if (((GlobalType)type).IsItem())
 		{
 			PBItemConf pbItemConf = App.CurGame.ConfigManager.GetItemConf(type);
 			RewardName.text = App.Multilanguage.GetMutiText(pbItemConf.nameId);

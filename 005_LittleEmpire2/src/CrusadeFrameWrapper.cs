@@ -6,6 +6,7 @@ using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using com.zenmera.highlordserver.proto.view;
+using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.UnityEx;
 
@@ -346,7 +347,7 @@ public class CrusadeFrameWrapper : MonoBehaviour
 
     void GoBackToCity()
     {
-        CrusadeBoatController.Instance.DoExit();
+        CrusadeBoatController.Instance.DoExit(false);
         App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CRUSADE_FRAME, false);
         App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.MAIN_UI_FRAME);
     }

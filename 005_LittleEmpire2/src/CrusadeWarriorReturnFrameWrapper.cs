@@ -40,7 +40,7 @@ public class CrusadeWarriorReturnFrameWrapper : MonoBehaviour
     void InitUI()
     {
         // toBackSoldier and toGold are flat lists of pairs: a hero id, then a count.
-        for (int i = 0; i < CrusadeWarriorReturnFrame.eml.toBackSoldier.Count; i += 2)
+        for (int i = 0; i < CrusadeWarriorReturnFrame.eml.ࢄ.Count; i += 2)
         {
             GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(TempWarriorItem);
             gameObject.SetActive(true);
@@ -48,15 +48,15 @@ public class CrusadeWarriorReturnFrameWrapper : MonoBehaviour
             gameObject.transform.ResetLocalTRS();
 
             BattleResultInfo info = new BattleResultInfo();
-            info.id = CrusadeWarriorReturnFrame.eml.toBackSoldier[i];
-            info.leftCount = CrusadeWarriorReturnFrame.eml.toBackSoldier[i + 1];
+            info.id = CrusadeWarriorReturnFrame.eml.ࢄ[i];
+            info.leftCount = CrusadeWarriorReturnFrame.eml.ࢄ[i + 1];
 
             gameObject.GetComponent<BattleResultItem>().InitResultInfo(info);
         }
 
         BackWarriorsGrid.repositionNow = true;
 
-        for (int i = 0; i < CrusadeWarriorReturnFrame.eml.toGold.Count; i += 2)
+        for (int i = 0; i < CrusadeWarriorReturnFrame.eml.ࢾ.Count; i += 2)
         {
             GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(TempWarriorItem);
             gameObject.SetActive(true);
@@ -67,8 +67,8 @@ public class CrusadeWarriorReturnFrameWrapper : MonoBehaviour
 
 
             BattleResultInfo info = new BattleResultInfo();
-            info.id = CrusadeWarriorReturnFrame.eml.toGold[i];
-            info.leftCount = CrusadeWarriorReturnFrame.eml.toGold[i + 1];
+            info.id = CrusadeWarriorReturnFrame.eml.ࢾ[i];
+            info.leftCount = CrusadeWarriorReturnFrame.eml.ࢾ[i + 1];
 
             gameObject.GetComponent<BattleResultItem>().InitResultInfo(info);
         }
@@ -76,13 +76,13 @@ public class CrusadeWarriorReturnFrameWrapper : MonoBehaviour
         ToGoldWarriorsGrid.repositionNow = true;
 
 
-        GoldNum.gameObject.SetActive(CrusadeWarriorReturnFrame.eml.goldBonus.Count > 0);
+        GoldNum.gameObject.SetActive(CrusadeWarriorReturnFrame.eml.emm.Count > 0);
         // Only the first goldBonus entry is shown. With no entries the label is hidden and holds
         // 0.
-        GoldNum.text = CrusadeWarriorReturnFrame.eml.goldBonus.Count == 0 ? "0" : CrusadeWarriorReturnFrame.eml.goldBonus[0].count.ToString();
+        GoldNum.text = CrusadeWarriorReturnFrame.eml.emm.Count == 0 ? "0" : CrusadeWarriorReturnFrame.eml.emm[0].count.ToString();
 
         // The empty-state texts show when their lists have no items.
-        NoReturnSoldiersDesc.SetActive(CrusadeWarriorReturnFrame.eml.toBackSoldier.Count == 0);
-        NosoldSoldiersDesc.SetActive(CrusadeWarriorReturnFrame.eml.toGold.Count == 0);
+        NoReturnSoldiersDesc.SetActive(CrusadeWarriorReturnFrame.eml.ࢄ.Count == 0);
+        NosoldSoldiersDesc.SetActive(CrusadeWarriorReturnFrame.eml.ࢾ.Count == 0);
     }
 }
