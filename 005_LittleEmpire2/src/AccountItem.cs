@@ -35,9 +35,9 @@ public class AccountItem : MonoBehaviour {
         DataSysLocalAccount dataSystem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
         // A server id missing from the local server map shows a fixed text with all status labels
         // hidden.
-        if (dataSystem.m_serverIdMap.ContainsKey(accountItem.lastServerId))
+        if (dataSystem.m_serverInfoList.ContainsKey(accountItem.lastServerId))
         {
-            PBViewServer serverInfo = dataSystem.m_serverIdMap[accountItem.lastServerId];
+            PBViewServer serverInfo = dataSystem.m_serverInfoList[accountItem.lastServerId];
             serverName.text = serverInfo.name;
             // Exactly one of the three status labels is enabled; unknown status codes hide all
             // three.
