@@ -69,14 +69,14 @@ public class AdventureLevelCanvas : MonoBehaviour {
 
         var conf = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfig(m_Chapter);
         var configList = new System.Collections.Generic.List<LittleEmpire2.GameLogic.Conf.InstanceLevelConfig>();
-        configList.AddRange(conf.LevelConfigs.Values);
+        configList.AddRange(conf.levelDict.Values);
         // Buttons are created in level index order; the unlock chaining below depends on that
         // order.
         configList.Sort((a, b) => {
             return a.LevelIndex < b.LevelIndex? -1: (a.LevelIndex == b.LevelIndex? 0 : 1);
         });
         var adventureDs = (DataSysAdventure)(App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure));
-        int targetLevel = adventureDs.NewOpenLevel != null? adventureDs.NewOpenLevel.Value : 0;
+        int targetLevel = adventureDs.NewlyOpenedInstance != null? adventureDs.NewlyOpenedInstance.Value : 0;
 
         // A sentinel that no real index plus one can match, until a target level has been seen.
         int lastUpdatedLevel = int.MaxValue - 1;  // A non-zero integer suits this case.

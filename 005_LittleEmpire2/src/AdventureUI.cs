@@ -101,19 +101,19 @@ public class AdventureUI : MonoBehaviour
     {
         var state = App.CurGame.GameStateMgr.CurrentState as AdventureChapterState;
         // Without an adventure chapter state, the screen counts as normal mode.
-        normalMode = state == null || state.CurMode == AdventureChapterState.AdventureMode.Normal;
+        normalMode = state == null || state.Mode == AdventureChapterState.AdventureMode.Normal;
         ModeLabel.text = App.Multilanguage.GetMutiText(normalMode ? "text_1066" : "text_1065");
 
         var eliteChapterData = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
         var curUsedChallengeCount = eliteChapterData.GetLevelCount(0);
         // Used challenges come from level 0 of the elite data; the result can be negative if more
         // were used than the daily count.
-        var challengeCount = App.CurGame.ConfigManager.EventConfigData.globalConf.eliteInstanceDayCount - curUsedChallengeCount;
+        var challengeCount = App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceDayCount - curUsedChallengeCount;
         var userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
         // The elite alert shows only in normal mode, with challenges left and the required level
         // reached.
-        EliteBattleIndicator.SetActive(normalMode && challengeCount > 0 && userData.MainUser.level >= App.CurGame.ConfigManager.EventConfigData.globalConf.eliteInstanceOpenLevel);
+        EliteBattleIndicator.SetActive(normalMode && challengeCount > 0 && userData.MainUser.level >= App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceOpenLevel);
 
         EliteChallengeCountLabel.gameObject.SetActive(!normalMode);
         EliteChallengeCountLabel.text = App.Multilanguage.GetMutiText("text_552") + challengeCount;
@@ -156,9 +156,9 @@ public class AdventureUI : MonoBehaviour
     {
         NewTaskIndicator.SetActive(false);
         var taskListData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.TaskList) as DataSysTaskList;
-        foreach (var item in taskListData.ListMainTasks.Values)
+        foreach (var item in taskListData.Tasks.Values)
         {
-            if (item.type == (int)TaskType.TaskTypeMain && item.Data.status == (int)TaskStat.TaskStatComplete)
+            if (item.taskType == (int)TaskType.TaskTypeMain && item.Task.status == (int)TaskStat.TaskStatComplete)
             {
                 NewTaskIndicator.SetActive(true);
             }
@@ -172,9 +172,9 @@ public class AdventureUI : MonoBehaviour
 
             NewDailyTaskIndicator.SetActive(false);
             var taskListData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.TaskList) as DataSysTaskList;
-            foreach (var item in taskListData.TimedTasks.Values)
+            foreach (var item in taskListData.DailyTasks.Values)
             {
-                if (item.type == (int)TaskType.TaskTypeDaily && item.Data.status == (int)TaskStat.TaskStatComplete)
+                if (item.taskType == (int)TaskType.TaskTypeDaily && item.DailyTask.status == (int)TaskStat.TaskStatComplete)
                 {
                     NewDailyTaskIndicator.SetActive(true);
                 }
@@ -187,10 +187,10 @@ public class AdventureUI : MonoBehaviour
         var userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         // Below the opening level the toast names the level plus one, the first level at which the
         // switch is allowed.
-        if (userData.MainUser.level < App.CurGame.ConfigManager.EventConfigData.globalConf.eliteInstanceOpenLevel)
+        if (userData.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceOpenLevel)
         {
             UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_1018"),
-                    (App.CurGame.ConfigManager.EventConfigData.globalConf.eliteInstanceOpenLevel + 1)));
+                    (App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceOpenLevel + 1)));
         }
         else
         {
@@ -273,4 +273,19 @@ public class AdventureUI : MonoBehaviour
             BagIndicator.SetActive(MainUIFrame.NeedShowBagIndicator);
         }
     }
+}
+
+/// <summary>
+/// Task kinds and states as the task list compares them (TaskListFrame: type 1 main, 2 daily;
+/// status 1 complete and not yet claimed).
+/// </summary>
+public enum TaskType
+{
+    TaskTypeMain = 1,
+    TaskTypeDaily = 2
+}
+
+public enum TaskStat
+{
+    TaskStatComplete = 1
 }

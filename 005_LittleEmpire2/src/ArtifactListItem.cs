@@ -76,12 +76,12 @@ public class ArtifactListItem : MonoBehaviour
             // DelaySetCheck(false) always ends unchecked.
             if (m_bDirty)
             {
-                m_pToggle._value = false;
+                m_pToggle.value = false;
                 m_bDirty = false;
             }
             else if (m_bTempVal)
             {
-                m_pToggle._value = true;
+                m_pToggle.value = true;
                 m_bTempVal = false;
             }
         }
@@ -129,7 +129,7 @@ public class ArtifactListItem : MonoBehaviour
     {
         artifact = _artifact;
 
-        IconView.IconSprite.texName = artifact.GetConfIconName();
+        IconView.IconSprite.spriteName = artifact.GetConfIconName();
         IconView.SetLevel(artifact.level);
         IconView.SetQuality(artifact.GetConfQuality());
 
@@ -164,7 +164,7 @@ public class ArtifactListItem : MonoBehaviour
             else
             {
                 // This path reads af even when the artifact frame was not found.
-                wearOwnerID = af.ownerID;
+                wearOwnerID = af.targetHeroId;
                 RightButtonLabel.text = App.Multilanguage.GetMutiText("text_349");
             }
         }
@@ -238,9 +238,9 @@ public class ArtifactListItem : MonoBehaviour
     /// </summary>
     public void OnWearBtn()
     {
-        Logger.Log("Send PBEquipHeroMessage, ID: " + artifact.id + ", position: " + (int)EquipType.ARTIFACT + ", hero ID: " + wearOwnerID);
+        Logger.Log("Send PBEquipHeroMessage, ID: " + artifact.id + ", position: " + (int)com.zenmera.highlordserver.proto.rpc.PBEquipHeroMessage.HeroEquipPos.HERO_EQUIP_POS_WEAPON + ", hero ID: " + wearOwnerID);
 
-        HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEquipHeroMessage(artifact.id, (int)EquipType.ARTIFACT, wearOwnerID);
+        LittleEmpire2.GameLogic.HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEquipHeroMessage(artifact.id, (int)com.zenmera.highlordserver.proto.rpc.PBEquipHeroMessage.HeroEquipPos.HERO_EQUIP_POS_WEAPON, wearOwnerID);
 
         App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ARTIFACT_FRAME);
         App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.HERO_INFORMATION_FRAME);
@@ -255,7 +255,7 @@ public class ArtifactListItem : MonoBehaviour
             App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_ENHANCE_FRAME);
             // The frame is activated before it is fetched and given its source artifact.
             LogicFrame.ArtifactEnhanceFrame enhanceFrame = (LogicFrame.ArtifactEnhanceFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_ENHANCE_FRAME);
-            enhanceFrame.pSourceArtifact = artifact;
+            enhanceFrame.m_ArtifactView = artifact;
         }
         else
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_209"));
@@ -273,7 +273,7 @@ public class ArtifactListItem : MonoBehaviour
             {
                 if (SelectionContainer != null)
                 {
-                    if (UIToggle.selection._value)
+                    if (UIToggle.current.value)
                     {
                         if (SelectionContainer.IsFull())
                         {
@@ -288,11 +288,11 @@ public class ArtifactListItem : MonoBehaviour
                             {
                                 // Pop-up PBHeroArtifactQuality.QUALITY_ELITE absorb confirmation dialog
                                 App.CurGame.GUIFrameMgr.Active(GUIFrameID.COMMON_DIALOG_FRAME);
-                                CommonDialogFrame.cBuilder.content = App.Multilanguage.GetMutiText("text_328");
-                                CommonDialogFrame.cBuilder.showCloseButton = true;
+                                CommonDialogFrame.m_Instance.m_ConfirmDialogStr = App.Multilanguage.GetMutiText("text_328");
+                                CommonDialogFrame.m_Instance.cancelBtnShowed = true;
                                 // A handler is added to a static builder with +=, so earlier
                                 // handlers remain attached.
-                                CommonDialogFrame.cBuilder.OnDialogConfirm += (bool result) =>
+                                CommonDialogFrame.m_Instance.OnDialogConfirm += (bool result) =>
                                     {
                                         if (result)
                                         {
@@ -347,7 +347,7 @@ public class ArtifactListItem : MonoBehaviour
                 LogicFrame.ArtifactMaterialInfoFrame.ShowFrame(artifact, true);
                 break;
             case (int)PBHeroArtifactType.ITEM:
-                ItemInteractionUIFrame.Instance.ShowItemInteractionUIFrame(artifact.gid, 0, true);
+                ItemInteractionUIFrame.m_Instance.ShowItemInteractionUIFrame(artifact.gid, 0, true);
                 break;
         }
     }

@@ -113,7 +113,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
     {
         if (mainCamera == null)
             mainCamera = GameObject.Find("Main Camera").GetComponent<Camera>();
-        Vector3 pos = mainCamera.WorldToScreenPoint(profileBuilding.viewObject.transform.position);
+        Vector3 pos = mainCamera.WorldToScreenPoint(profileBuilding.GameObj.transform.position);
         Vector3 screenPos = uiCamera.ScreenToWorldPoint(pos);
         screenPos.z = 0f;
         leftPanel.transform.position = screenPos;
@@ -139,7 +139,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
             App.CurGame.GUIFrameMgr.Active(200);
             if (profileBuilding != null)
             {
-                LittleEmpire2.UnityEx.GameObjectExtension.SetLayerRecursively(profileBuilding.viewObject, LayerMask.NameToLayer("Default"));
+                LittleEmpire2.UnityEx.GameObjectExtension.SetLayerRecursively(profileBuilding.GameObj, LayerMask.NameToLayer("Default"));
             }
             // The building camera is parented to the main camera by SetBuildingCamera; it is
             // detached first so destroying it cannot touch the main camera's hierarchy.
@@ -186,7 +186,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
     {
         int cost = 0;
         PBTavernConf tavernConf;
-        if (BistroFrame.s_ebistroType == 0)
+        if (BistroFrame.LastSelectedType == 0)
         {//gold
             tavernConf = App.CurGame.ConfigManager.GetTavernConf(0);
             Mojo.GetComponent<UISprite>().spriteName = "icon_gold";
@@ -197,19 +197,19 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
             tavernConf = App.CurGame.ConfigManager.GetTavernConf(1);
         }
 
-        cost = BistroFrame.s_ebIsTenDraw ? tavernConf.tenCost.count : tavernConf.cost.count;
+        cost = BistroFrame.IsBigRecruit ? tavernConf.tenCost.count : tavernConf.cost.count;
 
         MojoNum.text = cost.ToString();
     }
 
     void SetHeroLeftTimeLabelData()
     {
-        if (BistroFrame.s_ebistroType != 0 && !BistroFrame.s_ebIsTenDraw)
+        if (BistroFrame.LastSelectedType != 0 && !BistroFrame.IsBigRecruit)
         {
             // Shows how many mojo draws remain in the current cycle of 10. For example,
             // m_iDailyHeroDraw = 1 gives (0 % 10) = 0, so 10 is shown; 13 gives 12 % 10 = 2, so 8
             // is shown. A count of 0 gives -1 % 10 = -1 in C#, so 11 would be shown.
-            int recruitTime = (DataSysHeroRecruit.m_iDailyHeroDraw - 1) % 10;
+            int recruitTime = (DataSysHeroRecruit.LotteryCustomCount - 1) % 10;
 			recruitTime = 10 - recruitTime;
 			GetHeroLeftTime.text = string.Format(App.Multilanguage.GetMutiText("text_296"), recruitTime);
         }
@@ -253,7 +253,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
                 RewardName.color = GetQualityColor(pbEquipConf.quality);
             }
         }
-        else if (DataSysUser.IsEquipFragment(type)) 
+        else if (((GlobalType)type).IsEquipFragment()) 
         {
             PBEquipFragmentConf equipFragmentConf = App.CurGame.ConfigManager.GetEquipFragmentConf(type);
             PBEquipConf pbEquipConf = App.CurGame.ConfigManager.GetEquipConf(equipFragmentConf.equipGid);
@@ -362,7 +362,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
 				RewardName.color = GetQualityColor(pbGemConf.quality);
 			}
 		}
-		else if (DataSysUser.IsItem(type))
+		else if (((GlobalType)type).IsItem())
 		{
 			PBItemConf pbItemConf = App.CurGame.ConfigManager.GetItemConf(type);
 			RewardName.text = App.Multilanguage.GetMutiText(pbItemConf.nameId);
@@ -456,7 +456,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         // layer is switched to HeroInfo so the building camera renders it, and CloseUI switches it
         // back to Default.
         profileBuilding = App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000006);
-        LittleEmpire2.UnityEx.GameObjectExtension.SetLayerRecursively(profileBuilding.viewObject, LayerMask.NameToLayer("HeroInfo"));
+        LittleEmpire2.UnityEx.GameObjectExtension.SetLayerRecursively(profileBuilding.GameObj, LayerMask.NameToLayer("HeroInfo"));
         UpdateLeftUIPosition();
         UpdateResourceUIValue();
         SetBuildingCamera();
@@ -477,13 +477,13 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         // Must run before tenRecruitState is overwritten on the next line: the camera is still
         // shifted only if the previous draw ended as a finished ten-draw (eRecruitOver), so a new
         // ten-draw skips the +2 shift and CloseUI knows to undo it.
-        tenRecruitState = BistroLotteryFrame.ItemList.Count > 1 ? TenRecruitState.eTenRecruiting : TenRecruitState.eSingleRecruit;
+        tenRecruitState = BistroLotteryFrame.RewardList.Count > 1 ? TenRecruitState.eTenRecruiting : TenRecruitState.eSingleRecruit;
         // More than one reward means a ten-draw. ItemList must hold at least one entry, because
         // index 0 is read when it does not hold more.
-        if (BistroLotteryFrame.ItemList.Count > 1)
+        if (BistroLotteryFrame.RewardList.Count > 1)
             StartTenRecruit();
         else
-            ShowReward(BistroLotteryFrame.ItemList[0]);
+            ShowReward(BistroLotteryFrame.RewardList[0]);
     }
     void ShowTavernAdvanceEffect()
     {
@@ -491,8 +491,8 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         if (heroTavernAdvanceEffect != null && tavernAdvanceEffect == null)
         {
             tavernAdvanceEffect = Instantiate(heroTavernAdvanceEffect) as GameObject;
-            tavernAdvanceEffect.transform.position = new Vector3(profileBuilding.viewObject.transform.position.x, profileBuilding.viewObject.transform.position.y, profileBuilding.viewObject.transform.position.z);
-			tavernAdvanceEffect.transform.parent = profileBuilding.viewObject.transform;
+            tavernAdvanceEffect.transform.position = new Vector3(profileBuilding.GameObj.transform.position.x, profileBuilding.GameObj.transform.position.y, profileBuilding.GameObj.transform.position.z);
+			tavernAdvanceEffect.transform.parent = profileBuilding.GameObj.transform;
             LittleEmpire2.UnityEx.GameObjectExtension.SetLayerRecursively(tavernAdvanceEffect, LayerMask.NameToLayer("HeroInfo"));
         }
     }
@@ -608,7 +608,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         if (currentHeroGid != 0)
         {
 			LogicObj tavern = App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000014);
-            LogicObjFactory.CreateBornHero(SysUtil.GenId(), currentHeroGid, tavern.position, profileBuilding.position);
+            LogicObjFactory.CreateBornHero(SysUtil.GenId(), currentHeroGid, tavern.ID, profileBuilding.ID);
             currentHeroGid = 0;
         }
     }
@@ -698,18 +698,18 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
     //if user recruit again
     public void RecruitAgain()
     {
-        PBTavernConf pbTavernConf = App.CurGame.ConfigManager.GetTavernConf(BistroFrame.s_ebistroType);
-        if (BistroFrame.s_ebistroType == 0)
+        PBTavernConf pbTavernConf = App.CurGame.ConfigManager.GetTavernConf(BistroFrame.LastSelectedType);
+        if (BistroFrame.LastSelectedType == 0)
         {
             // The right side of || false never changes the result.
-            BistroFrame.s_ebIsRedrawAvailable = (DataSysHeroRecruit.m_iFreeDraw > 0 || DataSysHeroRecruit.m_iDailyFreeDraw >= pbTavernConf.maxDailyCount || false);
+            BistroFrame.IsRechargeHero = (DataSysHeroRecruit.RemainNextGetRewardCustomTime > 0 || DataSysHeroRecruit.ConsumeTimesCustom >= pbTavernConf.maxDailyCount || false);
         }
         else
         {
-            BistroFrame.s_ebIsRedrawAvailable = (BistroFrame.s_ebIsTenDraw || DataSysHeroRecruit.m_iTenMojoFreeDraw > 0 || DataSysHeroRecruit.m_iDailyMojoDraw >= pbTavernConf.maxDailyCount || false);
+            BistroFrame.IsRechargeHero = (BistroFrame.IsBigRecruit || DataSysHeroRecruit.RemainNextGetRewardElitTime > 0 || DataSysHeroRecruit.ConsumeTimesElit >= pbTavernConf.maxDailyCount || false);
         }
 
-        if (BistroFrame.s_ebIsTenDraw)
+        if (BistroFrame.IsBigRecruit)
         {
             recruitButton.SetActive(false);
         }
@@ -821,7 +821,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         if (effect != null)
         {
             GameObject gameObject = Instantiate(effect) as GameObject;
-            gameObject.transform.position = new Vector3(profileBuilding.viewObject.transform.position.x, profileBuilding.viewObject.transform.position.y + 2f, profileBuilding.viewObject.transform.position.z);
+            gameObject.transform.position = new Vector3(profileBuilding.GameObj.transform.position.x, profileBuilding.GameObj.transform.position.y + 2f, profileBuilding.GameObj.transform.position.z);
             gameObject.SetActive(true);
             gameObject.AddComponent<Deleter>();
             LittleEmpire2.UnityEx.GameObjectExtension.SetLayerRecursively(gameObject, LayerMask.NameToLayer("HeroInfo"));
@@ -930,7 +930,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         if (bDataArrived && bDataLoaded && bTextureLoaded)
         {
             App.CurGame.LogicSceneMgr.CancelSurroundHeroTavern();
-            mainCamera.gameObject.transform.position = new Vector3(profileBuilding.viewObject.transform.position.x - 2f, profileBuilding.viewObject.transform.position.y + 6f, profileBuilding.viewObject.transform.position.z + 8f);
+            mainCamera.gameObject.transform.position = new Vector3(profileBuilding.GameObj.transform.position.x - 2f, profileBuilding.GameObj.transform.position.y + 6f, profileBuilding.GameObj.transform.position.z + 8f);
             mainCamera.gameObject.transform.rotation =	Quaternion.Euler(new Vector3(30f, 180f, 0f));
             CancelInvoke("ShowHeroModelInHeroShow");
             CancelInvoke("ShowUIAfterHeroShow");
@@ -958,7 +958,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         preGridIndex = 0;
         iconList.Clear();
         PrepareUIforTenRecruit();
-        foreach (PBViewUserReward current in BistroLotteryFrame.ItemList)
+        foreach (PBViewUserReward current in BistroLotteryFrame.RewardList)
         {
             GameObject gameObject = Instantiate(RewardItem) as GameObject;
             gameObject.transform.parent = RewardGrid.transform;
@@ -1003,7 +1003,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
             TenRecruitOver();
             return;
         }
-        PBViewUserReward pBViewUserReward = BistroLotteryFrame.ItemList[preGridIndex];
+        PBViewUserReward pBViewUserReward = BistroLotteryFrame.RewardList[preGridIndex];
         int nType = pBViewUserReward.type;
         PBWarriorConf heroConf = null;
         if (((GlobalType)nType).IsHero())
@@ -1069,7 +1069,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
     void ShowTenRecruitHero()
     {
         DestroyModel();
-        int nType = BistroLotteryFrame.ItemList[preGridIndex].type;
+        int nType = BistroLotteryFrame.RewardList[preGridIndex].type;
         if (((GlobalType)nType).IsHero())
         {
             heroConf = App.CurGame.ConfigManager.GetHeroConf(nType);
@@ -1095,7 +1095,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
 
     public void ShowTenRecruitItemDetails(int index)
     {
-        ShowReward(BistroLotteryFrame.ItemList[index]);
+        ShowReward(BistroLotteryFrame.RewardList[index]);
         bStartYetToContinue = false;
         Logger.Log("show " + index);
     }

@@ -20,7 +20,7 @@ public class DelayCameraShakePlayer : FreezableBehaviour
         {
             // Delay counts in battle time, so faster battle speed shortens the wait and freezing
             // pauses it.
-            elapseTime += Time.deltaTime * Battle3DState.battleSpeedScale;
+            elapseTime += Time.deltaTime * Battle3DState.battleSpeed_;
 
             if (elapseTime > delayTime)
             {
@@ -30,7 +30,7 @@ public class DelayCameraShakePlayer : FreezableBehaviour
                 GameCamera gameCamera = App.CurGame.LogicSceneMgr.GameCamera;
                 if (gameCamera != null)
                 {
-                    iTween.ShakePosition(gameCamera.cameraObject.gameObject, iTween.Hash("time", shakeTime, "amount", shakePos));
+                    iTween.ShakePosition(gameCamera.camera.gameObject, iTween.Hash("time", shakeTime, "amount", shakePos));
                     // The component removes itself only when a camera exists; otherwise it stays,
                     // idle, with bPlayEffect already false.
                     Destroy(this);

@@ -41,14 +41,14 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour {
         List<UIGameItem> tableViewData = new List<UIGameItem>();
 		itemDataSys.ReBuildBagList();
         // Only items with heroId 0 are offered; equipped items cannot be decomposed here.
-        tableViewData.AddRange(itemDataSys.GetEquipList().FindAll(x => x.cbx.heroId == 0));
+        tableViewData.AddRange(itemDataSys.GetEquipList().FindAll(x => x.PBEquip.heroId == 0));
         if(tableViewData.Count == 0){
             //没有更多可拆解装备
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1083"));
             return;
         }
         EquipSelectFrame equipSelectionFrame = (EquipSelectFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_SELECT_FRAME);
-        equipSelectionFrame.SelectEquipCallback = OnEquipSelect;
+        equipSelectionFrame.ena = OnEquipSelect;
         App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_SELECT_FRAME);
     }
 
@@ -84,7 +84,7 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour {
     }
 
     public void OnInfo(){
-        DescriptionDialogFrame.instance.ShowDescriptionDialog(App.Multilanguage.GetMutiText("text_1023"),string.Empty);
+        DescriptionDialogFrame.emp.ShowDescriptionDialog(App.Multilanguage.GetMutiText("text_1023"),string.Empty);
     }
 
     public void OnDecompose(){
@@ -99,15 +99,15 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour {
             if (HasEnoughMojo(equipConfig.decomposeCost))
             {
                 /////////装备拆解需求
-                HttpMsgSender.HttpItemSender.SendEquipDecomposeRequset(m_EquipId,
+                LittleEmpire2.GameLogic.HttpMsgSender.HttpItemSender.SendEquipDecomposeRequset(m_EquipId,
                     delegate(bool success, List<PBViewReward> rewards){
                         // On failure the selection and labels are left unchanged so the player can
                         // try again.
                         if (success)
                         {
                             ReceiveRewardFrame rewardFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.RECEIVE_REWARD_FRAME) as ReceiveRewardFrame;
-                            rewardFrame.rewards = rewards;
-                            rewardFrame.rewardType = ItemGetType.EQUIP_DECOMPOSE;
+                            rewardFrame.rewardViews = rewards;
+                            rewardFrame.type = ReceiveRewardFrame.eTypeEmpty;
                             DecomposeEffect.Play();
                             // The delay lets the effect play before the reward frame opens over
                             // it.
