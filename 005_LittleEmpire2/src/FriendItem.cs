@@ -50,24 +50,24 @@ public class FriendItem : MonoBehaviour
     {
         FInfo = fi;
 
-        Name.text = fi.user.name;
-        Vip.text = fi.user.vipLevel.ToString();
+        Name.text = fi.PBViewUserSimple.name;
+        Vip.text = fi.PBViewUserSimple.vipLevel.ToString();
         // Levels are stored zero-based, so LV. shows level + 1.
-        Lv.text = "LV." + (fi.user.level + 1).ToString();
+        Lv.text = "LV." + (fi.PBViewUserSimple.level + 1).ToString();
 
         // The icon value is either a hero id or an avatar id; hero ids take the hero sprite.
-        if (GlobalTypeExtension.IsHero((GlobalType)fi.user.icon))
+        if (GlobalTypeExtension.IsHero((GlobalType)fi.PBViewUserSimple.icon))
         {
-            var hero = App.CurGame.ConfigManager.GetHeroConf(fi.user.icon);
+            var hero = App.CurGame.ConfigManager.GetHeroConf(fi.PBViewUserSimple.icon);
             HeadIcon.spriteName = hero.icon;
         }
         else
         {
-            HeadIcon.spriteName = App.CurGame.ConfigManager.GetAvatarIconName(fi.user.icon);
+            HeadIcon.spriteName = App.CurGame.ConfigManager.GetAvatarIconName(fi.PBViewUserSimple.icon);
         }
 
         // Exactly one of the send and already-sent buttons is visible.
-        if (fi.hasSended)
+        if (fi.AlreadySend)
         {
             BtnHasSent.SetActive(true);
             BtnSend.SetActive(false);
@@ -84,18 +84,18 @@ public class FriendItem : MonoBehaviour
     {
         AInfo = ai;
 
-        Name.text = ai.user.name;
-        Vip.text = ai.user.vipLevel.ToString();
-        Lv.text = "LV." + (ai.user.level + 1).ToString();
+        Name.text = ai.PBViewUserSimple.name;
+        Vip.text = ai.PBViewUserSimple.vipLevel.ToString();
+        Lv.text = "LV." + (ai.PBViewUserSimple.level + 1).ToString();
 
-        if (GlobalTypeExtension.IsHero((GlobalType)ai.user.icon))
+        if (GlobalTypeExtension.IsHero((GlobalType)ai.PBViewUserSimple.icon))
         {
-            var hero = App.CurGame.ConfigManager.GetHeroConf(ai.user.icon);
+            var hero = App.CurGame.ConfigManager.GetHeroConf(ai.PBViewUserSimple.icon);
             HeadIcon.spriteName = hero.icon;
         }
         else
         {
-            HeadIcon.spriteName = App.CurGame.ConfigManager.GetAvatarIconName(ai.user.icon);
+            HeadIcon.spriteName = App.CurGame.ConfigManager.GetAvatarIconName(ai.PBViewUserSimple.icon);
         }
 
         UserType = 1;
@@ -105,18 +105,18 @@ public class FriendItem : MonoBehaviour
     {
         IInfo = ui;
 
-        Name.text = ui.car.name;
-        Vip.text = ui.car.vipLevel.ToString();
-        Lv.text = "LV." + (ui.car.level + 1).ToString();
+        Name.text = ui.PBViewUserSimple.name;
+        Vip.text = ui.PBViewUserSimple.vipLevel.ToString();
+        Lv.text = "LV." + (ui.PBViewUserSimple.level + 1).ToString();
 
-        if (GlobalTypeExtension.IsHero((GlobalType)ui.car.icon))
+        if (GlobalTypeExtension.IsHero((GlobalType)ui.PBViewUserSimple.icon))
         {
-            var hero = App.CurGame.ConfigManager.GetHeroConf(ui.car.icon);
+            var hero = App.CurGame.ConfigManager.GetHeroConf(ui.PBViewUserSimple.icon);
             HeadIcon.spriteName = hero.icon;
         }
         else
         {
-            HeadIcon.spriteName = App.CurGame.ConfigManager.GetAvatarIconName(ui.car.icon);
+            HeadIcon.spriteName = App.CurGame.ConfigManager.GetAvatarIconName(ui.PBViewUserSimple.icon);
         }
      
         UserType = 2;
@@ -128,7 +128,7 @@ public class FriendItem : MonoBehaviour
         BInfo = pi;
 
         var friendData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
-        var fInfo = friendData.GetFriendInfo(BInfo.friend.friendId);
+        var fInfo = friendData.GetFriendInfo(BInfo.PBViewFriendGift.friendId);
         // If the gift sender is no longer a friend, the row keeps its old labels and UserType is
         // left unchanged.
         if (fInfo == null)
@@ -136,18 +136,18 @@ public class FriendItem : MonoBehaviour
             return;
         }
 
-        Name.text = fInfo.user.name;
-        Vip.text = fInfo.user.vipLevel.ToString();
-        Lv.text = "LV." + (fInfo.user.level + 1).ToString();
+        Name.text = fInfo.PBViewUserSimple.name;
+        Vip.text = fInfo.PBViewUserSimple.vipLevel.ToString();
+        Lv.text = "LV." + (fInfo.PBViewUserSimple.level + 1).ToString();
 
-        if (GlobalTypeExtension.IsHero((GlobalType)fInfo.user.icon))
+        if (GlobalTypeExtension.IsHero((GlobalType)fInfo.PBViewUserSimple.icon))
         {
-            var hero = App.CurGame.ConfigManager.GetHeroConf(fInfo.user.icon);
+            var hero = App.CurGame.ConfigManager.GetHeroConf(fInfo.PBViewUserSimple.icon);
             HeadIcon.spriteName = hero.icon;
         }
         else
         {
-            HeadIcon.spriteName = App.CurGame.ConfigManager.GetAvatarIconName(fInfo.user.icon);
+            HeadIcon.spriteName = App.CurGame.ConfigManager.GetAvatarIconName(fInfo.PBViewUserSimple.icon);
         }
 
         UserType = 3;

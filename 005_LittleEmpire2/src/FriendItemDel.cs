@@ -25,7 +25,7 @@ public class FriendItemDel : MonoBehaviour
     void OnClick()
     {
         var data = new LittleEmpire2.GameLogic.UI.DelRequestMsg("DelRequestMsg");
-        data.requestId = Item.GetComponent<FriendItem>().IInfo.car.id;
+        data.requestId = Item.GetComponent<FriendItem>().IInfo.PBViewUserSimple.id;
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(data);
     }
 }

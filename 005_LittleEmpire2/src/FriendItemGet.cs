@@ -25,8 +25,8 @@ public class FriendItemGet : MonoBehaviour
     void OnClick()
     {
         var data = new LittleEmpire2.GameLogic.UI.FriendGetPowerMsg("FriendGetPowerMsg");
-        data.heroUid = Item.GetComponent<FriendItem>().BInfo.friend.friendId;
-        data.requestId = Item.GetComponent<FriendItem>().BInfo.friend.giftId;
+        data.heroUid = Item.GetComponent<FriendItem>().BInfo.PBViewFriendGift.friendId;
+        data.requestId = Item.GetComponent<FriendItem>().BInfo.PBViewFriendGift.giftId;
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(data);
     }
 }

@@ -24,7 +24,7 @@ public class FriendItemSend : MonoBehaviour
     void OnClick()
     {
         var data = new LittleEmpire2.GameLogic.UI.FriendSentPowerMsg("FriendSentPowerMsg");
-        data.requestId = Item.GetComponent<FriendItem>().FInfo.user.id;
+        data.requestId = Item.GetComponent<FriendItem>().FInfo.PBViewUserSimple.id;
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(data);
     }
 }

@@ -13,7 +13,7 @@ using VALRORIO.Highlord;
 
 /// <summary>
 /// Row for picking a friend's hero to join a crusade; selection is shared through
-/// FriendToWarFrame.curFriendList, capped at three.
+/// FriendToWarFrame.Instance.confirmedFriends, capped at three.
 /// </summary>
 public class FriendToWarItem : MonoBehaviour
 {
@@ -83,10 +83,10 @@ public class FriendToWarItem : MonoBehaviour
             || user.MainUser.crusade.lastFriends == null
             || user.MainUser.crusade.lastFriends.Count == 0)
         {
-            if (FriendToWarFrame.curFriendList.friends.Count < 3)
+            if (FriendToWarFrame.Instance.confirmedFriends.Count < 3)
             {
                 Sel.SetActive(true);
-                FriendToWarFrame.curFriendList.friends.Add(FInfo.user.id);
+                FriendToWarFrame.Instance.confirmedFriends.Add(FInfo.user.id);
             }
             else
             {
@@ -97,10 +97,10 @@ public class FriendToWarItem : MonoBehaviour
         {
             // Friends from the last crusade are preselected even when three are already picked, so
             // the list can end up with more than three.
-            if (IsLastWarFriend(FInfo.user.id) || FriendToWarFrame.curFriendList.friends.Count < 3)
+            if (IsLastWarFriend(FInfo.user.id) || FriendToWarFrame.Instance.confirmedFriends.Count < 3)
             {
                 Sel.SetActive(true);
-                FriendToWarFrame.curFriendList.friends.Add(FInfo.user.id);
+                FriendToWarFrame.Instance.confirmedFriends.Add(FInfo.user.id);
             }
             else
             {
@@ -114,7 +114,7 @@ public class FriendToWarItem : MonoBehaviour
         int outLen = 0;
         _heroInfo = WarriorInfo.Create(dummy, ref outLen, 1) as HeroInfo;
 
-        var heroConf = App.CurGame.ConfigManager.GetHeroConf(_heroInfo.gid);
+        var heroConf = App.CurGame.ConfigManager.GetHeroConf(_heroInfo.BaseType, _heroInfo.Config.upgrade);
 
         HeroIcon.spriteName = heroConf.icon;
 
@@ -123,8 +123,8 @@ public class FriendToWarItem : MonoBehaviour
 
         // Dictionary.Add throws if the same user id is added twice, so each friend may be built
         // only once per list.
-        FriendToWarFrame.curFriendList.gidById.Add(fi.user.id, heroConf.gid);
-        FriendToWarFrame.curFriendList.UpdateWarFriendNum();
+        FriendToWarFrame.Instance.idTroop.Add(fi.user.id, heroConf.gid);
+        FriendToWarFrame.Instance.UpdateWarFriendNum();
     }
 
     private bool HasSameIdHero(int id)
@@ -153,10 +153,10 @@ public class FriendToWarItem : MonoBehaviour
         {
             // A manual pick is refused past three and a toast is shown; deselecting always
             // succeeds.
-            if (FriendToWarFrame.curFriendList.friends.Count < 3)
+            if (FriendToWarFrame.Instance.confirmedFriends.Count < 3)
             {
                 Sel.SetActive(true);
-                FriendToWarFrame.curFriendList.friends.Add(FInfo.user.id);
+                FriendToWarFrame.Instance.confirmedFriends.Add(FInfo.user.id);
             }
             else
             {
@@ -167,8 +167,8 @@ public class FriendToWarItem : MonoBehaviour
         else
         {
             Sel.SetActive(false);
-            FriendToWarFrame.curFriendList.friends.Remove(FInfo.user.id);
+            FriendToWarFrame.Instance.confirmedFriends.Remove(FInfo.user.id);
         }
-        FriendToWarFrame.curFriendList.UpdateWarFriendNum();
+        FriendToWarFrame.Instance.UpdateWarFriendNum();
     }
 }

@@ -75,7 +75,7 @@ public class GameItem : MonoBehaviour
 		}
 		else
 		{
-			str = App.Multilanguage.GetLocalString("text_349") + ": " + App.Multilanguage.GetLocalString(App.CurGame.ConfigManager.GetHeroConf(id).nameId);
+			str = App.Multilanguage.GetMutiText("text_349") + ": " + App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetHeroConf(id).nameId);
 		}
 
 		return str;

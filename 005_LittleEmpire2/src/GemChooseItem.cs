@@ -32,7 +32,7 @@ public class GemChooseItem : GameItem
 		}
 
 		// Percentage abilities are stored times 100, so 350 shows as "3.5%".
-		gemAbility.text = App.Multilanguage.GetLocalString(App.CurGame.ConfigManager.GetAttributeConf(gemConf.ability).nameId) + "+" + (DataSysUser.IsAbilityTypePercentageShow(gemConf.ability) ? (gemConf.abilityValue / 100.0f).ToString() + "%" : gemConf.abilityValue.ToString());
+		gemAbility.text = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(gemConf.ability).nameId) + "+" + (DataSysUser.IsAbilityTypePercentageShow(gemConf.ability) ? (gemConf.abilityValue / 100.0f).ToString() + "%" : gemConf.abilityValue.ToString());
 
 		gemHeight.text = string.Empty;
 	}

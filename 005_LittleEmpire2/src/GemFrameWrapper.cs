@@ -6,6 +6,7 @@ using LittleEmpire2;
 using LittleEmpire2.Base.ResMgr;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.UnityEx;
 
 /// <summary>
 /// Gem screen: fills four tab grids (all, attack, defence, other) from the bag, drives the combine
@@ -65,7 +66,7 @@ public class GemFrameWrapper : MonoBehaviour {
     void OnDisable()
     {
         curSeleteId = 0;
-        GemItem.curSeleteId = 0;
+        GemItem.LastChooseGemItemID = 0;
     }
 
     /// <summary>
@@ -322,7 +323,7 @@ public class GemFrameWrapper : MonoBehaviour {
         LittleEmpire2.GameLogic.LogicObjs.LogicObj gemBuilding = App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000015);
         if (gemBuilding != null)
         {
-            gemFactoryClone = Object.Instantiate(gemBuilding.mainModel, Vector3.zero, Quaternion.Euler(new Vector3(336,300,30))) as GameObject;
+            gemFactoryClone = Object.Instantiate(gemBuilding.GameObj, Vector3.zero, Quaternion.Euler(new Vector3(336,300,30))) as GameObject;
             gemFactoryClone.transform.parent = modelCamera.transform;
             gemFactoryClone.transform.localPosition = defaultPos;
             GUIShowAnim anim = uiCamera.GetComponent<GUIShowAnim>();
@@ -356,9 +357,9 @@ public class GemFrameWrapper : MonoBehaviour {
     public void OnSynthesisSuccess()
     {
         RefreshAllTable(false);
-        if (synthesisController.curGem != null)
+        if (synthesisController.gdj != null)
         {
-            PBViewGem curGem = synthesisController.curGem;
+            PBViewGem curGem = synthesisController.gdj;
             PBViewGem newGem = null;
             foreach (UIGameItem gem in allGemList)
             {
@@ -373,20 +374,20 @@ public class GemFrameWrapper : MonoBehaviour {
     }
 
     /// <summary>
-    /// Adds a row for GemFrame.NewGem to the grid of the active tab, but only when the player holds
+    /// Adds a row for GemFrame.mGem to the grid of the active tab, but only when the player holds
     /// no gem of that gid yet.
     /// </summary>
     public void CheckNewItem()
     {
         DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         List<PBViewGem> gems = user.MainUser.gem;
-        // Cached once in a static; it reads GemFrame.NewGem on every call, so it always tests the
+        // Cached once in a static; it reads GemFrame.mGem on every call, so it always tests the
         // current new gem.
         if (predictBySameId == null)
         {
             predictBySameId = delegate(PBViewGem target)
             {
-                return target.gid == GemFrame.NewGem.gid;
+                return target.gid == GemFrame.mGem.gid;
             };
         }
         int index = gems.FindIndex(predictBySameId);
@@ -394,7 +395,7 @@ public class GemFrameWrapper : MonoBehaviour {
         {
             return;
         }
-        UIGameItem newItem = new UIGameItem(GemFrame.NewGem, 1);
+        UIGameItem newItem = new UIGameItem(GemFrame.mGem, 1);
         if (newItem == null)
         {
             Logger.LogGreen("can't find new gem");

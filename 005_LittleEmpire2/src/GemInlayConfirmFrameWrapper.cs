@@ -31,10 +31,10 @@ public class GemInlayConfirmFrameWrapper : MonoBehaviour {
         Icon.spriteName = gemInfo.icon;
         BackTex.spriteName = UIUtils.GetBackgroundNameByQuality(gemInfo.quality);
         BackGround.spriteName = UIUtils.GetSpriteNameByQuality(gemInfo.quality);
-        Name.text = App.Multilanguage.GetMutiText((int)gemInfo.nameId);
+        Name.text = App.Multilanguage.GetMutiText(gemInfo.nameId);
         PBAttributeConf abilityInfo = App.CurGame.ConfigManager.GetAttributeConf(gemInfo.ability);
         AttIcon.spriteName = abilityInfo.icon;
-        Att.text = App.Multilanguage.GetMutiText((int)App.CurGame.ConfigManager.GetAttributeConf(gemInfo.ability).nameId) +
+        Att.text = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(gemInfo.ability).nameId) +
                                         "+" + 
                                         (DataSysUser.IsAbilityTypePercentageShow(gemInfo.ability) ? (gemInfo.abilityValue / 100f).ToString() + "%" : gemInfo.abilityValue.ToString());
         DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);

@@ -50,7 +50,7 @@ public class GemItem : GameItem
 		}
 
 		// Percentage abilities are stored times 100: 1200 shows as "12%".
-		gemAbility.text = App.Multilanguage.GetLocalString(App.CurGame.ConfigManager.GetAttributeConf(gemConf.ability).nameId) + "+" + (DataSysUser.IsAbilityTypePercentageShow(gemConf.ability) ? (gemConf.abilityValue / 100.0f).ToString() + "%" : gemConf.abilityValue.ToString());
+		gemAbility.text = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(gemConf.ability).nameId) + "+" + (DataSysUser.IsAbilityTypePercentageShow(gemConf.ability) ? (gemConf.abilityValue / 100.0f).ToString() + "%" : gemConf.abilityValue.ToString());
 
 		gemHeight.text = string.Empty;
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using CSConfig = com.zenmera.highlordserver.proto.config;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
-using CSVoid = com.zenmera.highlordserver.proto.userconfigs.PBVoidConf;
 using System.Collections.Generic;
 using com.zenmera.highlordserver.proto.rpc;
 using LittleEmpire2.GameLogic.UI;

@@ -47,16 +47,16 @@ public class RecruitHeroFrameWrapper : UnityEngine.MonoBehaviour {
 		int intLightmapIndex = 0;
 		
 		Logger.Log(" ******************** heroConf.model: " + heroConf.model + "   heroConf.texture: " + heroConf.texture);
-		LittleEmpire2.App.Resource.GetAsset(heroConf.model + ".prefab", heroConf.model + ".prefab", new LittleEmpire2.Base.ResMgr.ResListener(new LittleEmpire2.Base.ResMgr.ResListener.OnResLoaded(OnLoadMeshPrefab), string.Empty), false, intLightmapIndex, 0);
+		LittleEmpire2.App.Resource.GetAsset(heroConf.model + ".prefab", heroConf.model + ".prefab", new LittleEmpire2.Base.ResMgr.ResListener(new LittleEmpire2.Base.ResMgr.ResListener.OnResLoaded(OnLoadMeshPrefab), string.Empty), false, (LittleEmpire2.Base.ResMgr.WWWDownloaderPriority)intLightmapIndex, 0);
 		// The texture group key is the first 13 characters of the texture name, so that name must
 		// be at least 13 characters long.
 		string textureType = heroConf.texture.Substring(0, 13);
-		LittleEmpire2.App.Resource.GetAsset(heroConf.texture + ".png", textureType + "_tex", new LittleEmpire2.Base.ResMgr.ResListener(new LittleEmpire2.Base.ResMgr.ResListener.OnResLoaded(this.OnLoadTexture), string.Empty), false, intLightmapIndex, 0);
+		LittleEmpire2.App.Resource.GetAsset(heroConf.texture + ".png", textureType + "_tex", new LittleEmpire2.Base.ResMgr.ResListener(new LittleEmpire2.Base.ResMgr.ResListener.OnResLoaded(this.OnLoadTexture), string.Empty), false, (LittleEmpire2.Base.ResMgr.WWWDownloaderPriority)intLightmapIndex, 0);
 		
 		// The animation prefab name is the model name up to its last underscore. For example,
 		// "abc_01" gives "abc_ani.prefab".
 		string strAnimation = heroConf.model.Substring(0, heroConf.model.LastIndexOf("_"));
-		LittleEmpire2.App.Resource.GetAsset(strAnimation + "_ani.prefab", strAnimation + "_ani.prefab", new LittleEmpire2.Base.ResMgr.ResListener(new LittleEmpire2.Base.ResMgr.ResListener.OnResLoaded(OnLoadAniPrefab), string.Empty), false, intLightmapIndex, 0);
+		LittleEmpire2.App.Resource.GetAsset(strAnimation + "_ani.prefab", strAnimation + "_ani.prefab", new LittleEmpire2.Base.ResMgr.ResListener(new LittleEmpire2.Base.ResMgr.ResListener.OnResLoaded(OnLoadAniPrefab), string.Empty), false, (LittleEmpire2.Base.ResMgr.WWWDownloaderPriority)intLightmapIndex, 0);
 	}
 	
 	private void OnLoadMeshPrefab (UnityEngine.Object obj, string id) {

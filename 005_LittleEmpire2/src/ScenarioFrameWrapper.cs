@@ -8,6 +8,7 @@ using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.UI.FrameAssistantScript;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
+using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
 using System.Collections.Generic;
 using LittleEmpire2.Base.ResMgr;
@@ -204,20 +205,20 @@ public class ScenarioFrameWrapper : MonoBehaviour
 
         loadingCount = 0;
 
-        for (int i = 1; i <= config.Lines.Count; ++i)
+        for (int i = 1; i <= config.ScenarioLines.Count; ++i)
         {
             // Lines is read with keys 1..Count, so it must be keyed from 1 with no gaps; the same
             // line number becomes the resource key and the capture index for the loaders.
-            ScenarioLineConfig line = config.Lines[i];
-            if (line.TalkerType != PBScenarioConf.PBInterlocutorType.PLAYER)
+            ScenarioLineConfig line = config.ScenarioLines[i];
+            if (line.InterlocutorType != PBScenarioConf.PBInterlocutorType.PLAYER)
             {
-                if (line.CharacterId != 0)
+                if (line.RoleId != 0)
                 {
-                    var warriorConf = App.CurGame.ConfigManager.GetWarriorConf(line.CharacterId, 0);
+                    var warriorConf = App.CurGame.ConfigManager.GetWarriorConf(line.RoleId, 0);
 
                     loadingCount++;
 
-                    LoadHeroResource(i, line.ModelName, line.TextureName, line, warriorConf);
+                    LoadHeroResource(i, line.Model, line.Texture, line, warriorConf);
                 }
             }
             else
@@ -280,7 +281,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
 
         App.Resource.GetAsset(modelName + ".prefab", modelName + ".prefab", new ResListener((p, s) =>
         {
-            EnsurePieceItemForIndex(capturedIndex).mainObject = p;
+            EnsurePieceItemForIndex(capturedIndex).CostIcon = p;
             OnResourcePiecesReady(capturedIndex, capturedLine, capturedWarriorConf);
         }, string.Empty), false);
 
@@ -290,7 +291,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
         string texName = textureName.Substring(0, 13);
         App.Resource.GetAsset(textureName + ".png", texName + "_tex", new ResListener((p, s) =>
         {
-            EnsurePieceItemForIndex(capturedIndex).texture = p;
+            EnsurePieceItemForIndex(capturedIndex).CurIcon = p;
             OnResourcePiecesReady(capturedIndex, capturedLine, capturedWarriorConf);
         }, string.Empty), false);
 
@@ -299,7 +300,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
         string aniName = modelName.Substring(0, modelName.LastIndexOf("_"));
         App.Resource.GetAsset(aniName + "_ani.prefab", aniName + "_ani.prefab", new ResListener((p, s) =>
         {
-            EnsurePieceItemForIndex(capturedIndex).aniObject = p;
+            EnsurePieceItemForIndex(capturedIndex).NextIcon = p;
             OnResourcePiecesReady(capturedIndex, capturedLine, capturedWarriorConf);
         }, string.Empty), false);
     }
@@ -318,10 +319,10 @@ public class ScenarioFrameWrapper : MonoBehaviour
         ResourcePieces piece = resourceBySeqIndexSorted[index];
         // Each of the three asset callbacks lands here, and only the call that finds all pieces
         // present builds the model and decrements loadingCount once per line.
-        if (piece.IsReady)
+        if (piece.IsFinished)
         {
-            GameObject characterObject = (GameObject)Instantiate(piece.mainObject);
-            Logger.Log("NPC #" + index + ", model: " + config.ModelName + ", type: " + config.TalkerType);
+            GameObject characterObject = (GameObject)Instantiate(piece.CostIcon);
+            Logger.Log("NPC #" + index + ", model: " + config.Model + ", type: " + config.InterlocutorType);
             
             //拾取并设置NPC三位坐标和旋转缩放
             Vector3 dialogPosition;
@@ -343,7 +344,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
 
             // WOLF speakers stand on the right anchor, so their offset X and yaw are mirrored and
             // X scale is negated; everyone else goes on the left anchor.
-            if (config.TalkerType == PBScenarioConf.PBInterlocutorType.WOLF)
+            if (config.InterlocutorType == PBScenarioConf.PBInterlocutorType.WOLF)
             {
                 dialogPosition.x = -dialogPosition.x;
                 Vector3 eulerAngles = dialogRotation.eulerAngles;
@@ -367,15 +368,15 @@ public class ScenarioFrameWrapper : MonoBehaviour
 
             // Models are keyed by AnchorIndex, not by line number, so two lines sharing an
             // AnchorIndex overwrite each other and only the later-loaded model stays reachable.
-            modelBySeqIndexSorted[config.AnchorIndex] = characterObject;
+            modelBySeqIndexSorted[config.SerialNumber] = characterObject;
 
-            Texture texture = (Texture)piece.texture;
+            Texture texture = (Texture)piece.CurIcon;
 
             SkinnedMeshRenderer render = characterObject.GetComponentInChildren<SkinnedMeshRenderer>();
             if (render != null)
             {
                 //匹配场景以防脸部材质bug
-                var curr = App.CurGame.GameStateMgr.CurrentGameState;
+                var curr = App.CurGame.GameStateMgr.CurrentState;
                 // The shader is only swapped in the battle and building states; in any other state
                 // the instantiated material is left untouched.
                 if (curr is LittleEmpire2.GameLogic.GameState.Battle3DState)
@@ -398,7 +399,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
                 }
             }
 
-            Animation characterAnimation = CharacterLoader.CopyAnimation(characterObject, piece.aniObject, "idle");
+            Animation characterAnimation = CharacterLoader.CopyAnimation(characterObject, piece.NextIcon, "idle");
             // Attack clips are set to play once, so a queued idle can follow; "attack01" is the
             // fallback name used when "attack" is absent.
             if (null != characterAnimation["attack"])
@@ -414,7 +415,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
             // branch above still needs a conf by this point.
             LogicObjFactory.SuitWarriorEffect(characterObject, warriorConf.effectDetailList);
 
-            if (config.TalkerType != PBScenarioConf.PBInterlocutorType.WOLF)
+            if (config.InterlocutorType != PBScenarioConf.PBInterlocutorType.WOLF)
             {
                 DataSysWarrior dataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
                 PBViewHero heroInfo = dataSysWarrior.GetHeroWithSameGid(warriorConf.gid);
@@ -492,12 +493,12 @@ public class ScenarioFrameWrapper : MonoBehaviour
         // Wait until scenario frame fade in
         yield return new WaitForSeconds(0.5f);
 
-        for (int currLineIndex = 1; currLineIndex <= config.Lines.Count; currLineIndex++)
+        for (int currLineIndex = 1; currLineIndex <= config.ScenarioLines.Count; currLineIndex++)
         {
-            ScenarioLineConfig currLine = config.Lines[currLineIndex];
+            ScenarioLineConfig currLine = config.ScenarioLines[currLineIndex];
             // Subtitle slot 1 is used for WOLF speakers and slot 0 for everyone else, matching the
             // right and left anchors.
-            int tanlerIndex = currLine.TalkerType == PBScenarioConf.PBInterlocutorType.WOLF ? 1 : 0;
+            int tanlerIndex = currLine.InterlocutorType == PBScenarioConf.PBInterlocutorType.WOLF ? 1 : 0;
             NPCTitleLabels[tanlerIndex].text = string.Empty;        
 
             SetAnchorIndex(tanlerIndex);
@@ -505,11 +506,11 @@ public class ScenarioFrameWrapper : MonoBehaviour
             BlackNPCLineLabel.text = string.Empty;
 
             // Incase line1 and line3 use same npc, pass charId to decide IsSameTalkerAsLastLine
-            yield return StartCoroutine(SwitchInHero(currIndex, currLine.AnchorIndex, lastCharacterId != -1 && lastCharacterId == currLine.CharacterId));
+            yield return StartCoroutine(SwitchInHero(currIndex, currLine.SerialNumber, lastCharacterId != -1 && lastCharacterId == currLine.RoleId));
             yield return null;
 
-            lastCharacterId = currLine.CharacterId;
-            if (currLine.TalkerType == PBScenarioConf.PBInterlocutorType.PLAYER)
+            lastCharacterId = currLine.RoleId;
+            if (currLine.InterlocutorType == PBScenarioConf.PBInterlocutorType.PLAYER)
             {
                 NPCTitleLabels[currIndex].text = _selectedHeroName + ":";
             }
@@ -517,9 +518,9 @@ public class ScenarioFrameWrapper : MonoBehaviour
             {
                 //配置表Scenario_0001中的NPC存在pic_neirong为空的情况
                 //导致下面中文检测出错程序崩溃，所以没找到时设为空串，去掉下面+=":"
-                NPCTitleLabels[currIndex].text = string.IsNullOrEmpty(currLine.TalkerName)
+                NPCTitleLabels[currIndex].text = string.IsNullOrEmpty(currLine.SenderId)
                     ? string.Empty
-                    : App.Multilanguage.GetMutiText(currLine.TalkerName) + ":";
+                    : App.Multilanguage.GetMutiText(currLine.SenderId) + ":";
             }
 
             yield return new WaitForSeconds(0.5f);
@@ -528,14 +529,14 @@ public class ScenarioFrameWrapper : MonoBehaviour
 
             // StandBy 1 is idle, so nothing extra plays; any other value must be a key of
             // PLAY_ANIMATION or the lookup throws.
-            if (currLine.StandBy != 1 && currTalker != null)
+            if (currLine.AnimationType != 1 && currTalker != null)
             {
-                Logger.Log("Start playing non-idle animation: " + PLAY_ANIMATION[currLine.StandBy]);
+                Logger.Log("Start playing non-idle animation: " + PLAY_ANIMATION[currLine.AnimationType]);
                 Animation animation = currTalker.animation;
 
-                if (null != animation[PLAY_ANIMATION[currLine.StandBy]])
+                if (null != animation[PLAY_ANIMATION[currLine.AnimationType]])
                 {
-                    animation.Play(PLAY_ANIMATION[currLine.StandBy]);
+                    animation.Play(PLAY_ANIMATION[currLine.AnimationType]);
                 }
                 else if (null != animation["attack01"])
                 {
@@ -547,7 +548,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
             }
 
             _isWholeTextShowDown = false;
-            var text = App.Multilanguage.GetMutiText(currLine.Text);
+            var text = App.Multilanguage.GetMutiText(currLine.DialogId);
             NPCLabelEffects[currIndex].ShowText(text, () =>
             {
                 Logger.Log("Line done callback.");
@@ -597,9 +598,9 @@ public class ScenarioFrameWrapper : MonoBehaviour
 
         if (currIndex != TalkerIndex_None)
         {
-            // Example: a 10-character line gives 10 * 0.8 = 8 seconds; short lines never go below
+            // Example: a 10-character line types in 0.5 s, 0.4 s after the factor; lines never go below
             // 1.3 seconds.
-            dutaion = Mathf.Max(NPCLabelEffects[currIndex].LengthOfActiveString * DURATION_FACTOR, 1.3f);  
+            dutaion = Mathf.Max(NPCLabelEffects[currIndex].TextTotalDelay * DURATION_FACTOR, 1.3f);  
         }
         else
         {

@@ -99,14 +99,14 @@ public class WarriorItem : MonoBehaviour
 		PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(this.warriorId, 0);
 		UILabel component = this.NumberLabel.GetComponent<UILabel>();
 		UISprite component2 = this.WarriorIcon.GetComponent<UISprite>();
-		// A unit missing from BattleMainFrame.ࡕ gets an empty count label and keeps whatever tint
+		// A unit missing from BattleMainFrame.warroirStockDic gets an empty count label and keeps whatever tint
 		// it had before, because the colour is only set inside this branch.
-		if (BattleMainFrame.ࡕ.ContainsKey(this.warriorId))
+		if (BattleMainFrame.warroirStockDic.ContainsKey(this.warriorId))
 		{
-			component.text = BattleMainFrame.ࡕ[this.warriorId].ToString();
+			component.text = BattleMainFrame.warroirStockDic[this.warriorId].ToString();
 			// A stock of zero greys the icon and frame to half brightness, but the unit stays
 			// listed.
-			if (BattleMainFrame.ࡕ[this.warriorId] == 0)
+			if (BattleMainFrame.warroirStockDic[this.warriorId] == 0)
 			{
 				component2.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
 				this.BackGround.GetComponent<UISprite>().color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
@@ -147,16 +147,16 @@ public class WarriorItem : MonoBehaviour
 		int[][] ints = PlaybackElem.ToIntsInts(fh.heroinfo.ToArray());
 		int num = 0;
 		HeroInfo heroInfo = (WarriorInfo.Create(ints, ref num, 1) as HeroInfo);
-		this.warriorId = heroInfo.ggi;
-		PBWarriorConf heroConf = App.CurGame.ConfigManager.GetHeroConf(heroInfo.ggi, 0);
+		this.warriorId = heroInfo.BaseType;
+		PBWarriorConf heroConf = App.CurGame.ConfigManager.GetHeroConf(heroInfo.BaseType, 0);
 		UILabel component = this.NumberLabel.GetComponent<UILabel>();
 		UISprite component2 = this.WarriorIcon.GetComponent<UISprite>();
 		this.RefreshStar(heroConf.hero.quality);
 		component.text = string.Empty;
 		component2.spriteName = heroConf.icon;
-		this.BackGround.GetComponent<UISprite>().spriteName = UIUtils.GetSpriteFrameNameByHeroGrade(heroInfo.ggn.fap);
-		this.BackTex.GetComponent<UISprite>().spriteName = UIUtils.GetSpriteBackgroundNameByHeroGrade(heroInfo.ggn.fap);
-		this.IconDecoration.spriteName = UIUtils.GetFrameDecorationByHeroGrade(heroInfo.ggn.fap);
+		this.BackGround.GetComponent<UISprite>().spriteName = UIUtils.GetSpriteFrameNameByHeroGrade(heroInfo.Config.upgrade);
+		this.BackTex.GetComponent<UISprite>().spriteName = UIUtils.GetSpriteBackgroundNameByHeroGrade(heroInfo.Config.upgrade);
+		this.IconDecoration.spriteName = UIUtils.GetFrameDecorationByHeroGrade(heroInfo.Config.upgrade);
 		DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 		PBViewCrusade crusade = dataSysUser.MainUser.crusade;
 		this.noRemainCount = false;
@@ -187,13 +187,13 @@ public class WarriorItem : MonoBehaviour
 			this.energyProgress.gameObject.SetActive(true);
 			float num2 = 0f;
 			Warrior warrior = VALRORIO.Utils.ArmyHelper.CreateSingle(heroInfo);
-			// Uses the value of the first ghz entry whose evj is 0 as the hero's max HP. If none
+			// Uses the value of the first Abilities entry whose abilityType is 0 (hp) as the hero's max HP. If none
 			// matches, num2 stays 0 and the division below gives infinity or NaN.
-			for (int j = 0; j < warrior.ghz.Length; j++)
+			for (int j = 0; j < warrior.Abilities.Length; j++)
 			{
-				if (warrior.ghz[j].evj == 0)
+				if (warrior.Abilities[j].abilityType == 0)
 				{
-					num2 = warrior.ghz[j].evk;
+					num2 = warrior.Abilities[j].value;
 					break;
 				}
 			}
@@ -280,12 +280,12 @@ public class WarriorItem : MonoBehaviour
 		UILabel component = this.NumberLabel.GetComponent<UILabel>();
 		UISprite component2 = this.WarriorIcon.GetComponent<UISprite>();
 		this.RefreshStar(heroConf.hero.quality);
-		if (BattleMainFrame.ࠃ.ContainsKey(this.heroId))
+		if (BattleMainFrame.myHeroGidStockDic.ContainsKey(this.heroId))
 		{
 			component.text = string.Empty;
 			// A count of zero greys the icon, frame and stars. The count label always stays empty
 			// for heroes.
-			if (BattleMainFrame.ࠃ[this.heroId] == 0)
+			if (BattleMainFrame.myHeroGidStockDic[this.heroId] == 0)
 			{
 				component2.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
 				this.BackGround.GetComponent<UISprite>().color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
@@ -316,7 +316,7 @@ public class WarriorItem : MonoBehaviour
 		this.BackGround.GetComponent<UISprite>().spriteName = UIUtils.GetSpriteFrameNameByHeroGrade(hero.star);
 		this.BackTex.GetComponent<UISprite>().spriteName = UIUtils.GetSpriteBackgroundNameByHeroGrade(hero.star);
 		this.IconDecoration.spriteName = UIUtils.GetFrameDecorationByHeroGrade(hero.star);
-		if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
+		if (Battle3DState.battleType == Battle3DState.EBattleType.eCrusade)
 		{
 			DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			PBViewCrusade crusade = dataSysUser.MainUser.crusade;
@@ -360,7 +360,7 @@ public class WarriorItem : MonoBehaviour
 
 	/// <summary>
 	/// Re-applies the grey or white tint after the counts change. In crusade battles, heroes check
-	/// availability through HaveThisWarrior rather than the ࠃ count table.
+	/// availability through HaveThisWarrior rather than the myHeroGidStockDic count table.
 	/// </summary>
 	public void RefreshNum()
 	{
@@ -368,7 +368,7 @@ public class WarriorItem : MonoBehaviour
 		UISprite component2 = this.WarriorIcon.GetComponent<UISprite>();
 		if (this.isHero)
 		{
-			if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
+			if (Battle3DState.battleType == Battle3DState.EBattleType.eCrusade)
 			{
 				bool flag = false;
 				if (this.isFriendHero)
@@ -403,10 +403,10 @@ public class WarriorItem : MonoBehaviour
 				}
 				component.text = string.Empty;
 			}
-			else if (BattleMainFrame.ࠃ.ContainsKey(this.heroId))
+			else if (BattleMainFrame.myHeroGidStockDic.ContainsKey(this.heroId))
 			{
 				component.text = string.Empty;
-				if (BattleMainFrame.ࠃ[this.heroId] == 0)
+				if (BattleMainFrame.myHeroGidStockDic[this.heroId] == 0)
 				{
 					component2.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
 					this.BackGround.GetComponent<UISprite>().color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
@@ -430,10 +430,10 @@ public class WarriorItem : MonoBehaviour
 				}
 			}
 		}
-		else if (BattleMainFrame.ࡕ.ContainsKey(this.warriorId))
+		else if (BattleMainFrame.warroirStockDic.ContainsKey(this.warriorId))
 		{
-			component.text = BattleMainFrame.ࡕ[this.warriorId].ToString();
-			if (BattleMainFrame.ࡕ[this.warriorId] == 0)
+			component.text = BattleMainFrame.warroirStockDic[this.warriorId].ToString();
+			if (BattleMainFrame.warroirStockDic[this.warriorId] == 0)
 			{
 				component2.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
 				this.BackGround.GetComponent<UISprite>().color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
@@ -453,7 +453,7 @@ public class WarriorItem : MonoBehaviour
 		{
 			return;
 		}
-		if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
+		if (Battle3DState.battleType == Battle3DState.EBattleType.eCrusade)
 		{
 			if (this.DeadMask.activeSelf)
 			{
@@ -466,9 +466,9 @@ public class WarriorItem : MonoBehaviour
 			if (this.isFriendHero)
 			{
 				bool flag = false;
-				// Friend heroes can't be picked if any entry in eki is already 0. Per the toast,
+				// Friend heroes can't be picked if any entry in friendHeroUserIdStockDic is already 0. Per the toast,
 				// only one friend hero may be in battle at a time.
-				foreach (int current in BattleMainFrame.eki.Values)
+				foreach (int current in BattleMainFrame.friendHeroUserIdStockDic.Values)
 				{
 					if (current == 0)
 					{
@@ -485,7 +485,7 @@ public class WarriorItem : MonoBehaviour
 		}
 		// Nothing happens while another unit is still selected. The new selection is only made
 		// once the previous one has been consumed.
-		if (!DataSysCharacter.fza.HaveNoData())
+		if (!DataSysCharacter.selectedCharacterIDs.HaveNoData())
 		{
 			return;
 		}
@@ -504,16 +504,16 @@ public class WarriorItem : MonoBehaviour
 		{
 			if (this.isFriendHero)
 			{
-				DataSysCharacter.fza = new SelectCharacterIDs(this.friendUserId, this.warriorId);
+				DataSysCharacter.selectedCharacterIDs = new SelectCharacterIDs(this.friendUserId, this.warriorId);
 			}
 			else
 			{
-				DataSysCharacter.fza = new SelectCharacterIDs(this.heroId, this.warriorId);
+				DataSysCharacter.selectedCharacterIDs = new SelectCharacterIDs(this.heroId, this.warriorId);
 			}
 		}
 		else
 		{
-			DataSysCharacter.fza = new SelectCharacterIDs(0L, this.warriorId);
+			DataSysCharacter.selectedCharacterIDs = new SelectCharacterIDs(0L, this.warriorId);
 		}
 		// Stops every sibling's blink tween and restores its full alpha, so only this icon's tween
 		// runs afterwards.
@@ -533,7 +533,7 @@ public class WarriorItem : MonoBehaviour
 	/// </summary>
 	private void OnDrag(UnityEngine.Vector2 delta)
 	{
-		if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
+		if (Battle3DState.battleType == Battle3DState.EBattleType.eCrusade)
 		{
 			if (this.DeadMask.activeSelf)
 			{
@@ -546,7 +546,7 @@ public class WarriorItem : MonoBehaviour
 			if (this.isFriendHero)
 			{
 				bool flag = false;
-				foreach (int current in BattleMainFrame.eki.Values)
+				foreach (int current in BattleMainFrame.friendHeroUserIdStockDic.Values)
 				{
 					if (current == 0)
 					{
@@ -564,7 +564,7 @@ public class WarriorItem : MonoBehaviour
 				}
 			}
 		}
-		if (!DataSysCharacter.fza.HaveNoData())
+		if (!DataSysCharacter.selectedCharacterIDs.HaveNoData())
 		{
 			return;
 		}
@@ -582,28 +582,28 @@ public class WarriorItem : MonoBehaviour
 		this.isDragging = true;
 		// Hands the drag to the input manager, which takes this object as the dragged source.
 		// DragOver clears the flag again.
-		LittleEmpire2.Base.InputManager.InputMgr.ࢤ = true;
+		LittleEmpire2.Base.InputManager.InputMgr.IA_IsDrag = true;
 		LittleEmpire2.Base.InputManager.InputMgr.bav = base.gameObject;
 		if (this.isHero)
 		{
 			if (this.isFriendHero)
 			{
-				DataSysCharacter.fza = new SelectCharacterIDs(this.friendUserId, this.warriorId);
+				DataSysCharacter.selectedCharacterIDs = new SelectCharacterIDs(this.friendUserId, this.warriorId);
 			}
 			else
 			{
-				DataSysCharacter.fza = new SelectCharacterIDs(this.heroId, this.warriorId);
+				DataSysCharacter.selectedCharacterIDs = new SelectCharacterIDs(this.heroId, this.warriorId);
 			}
 		}
 		else
 		{
-			DataSysCharacter.fza = new SelectCharacterIDs(0L, this.warriorId);
+			DataSysCharacter.selectedCharacterIDs = new SelectCharacterIDs(0L, this.warriorId);
 		}
 	}
 
 	private void DragOver()
 	{
-		LittleEmpire2.Base.InputManager.InputMgr.ࢤ = false;
+		LittleEmpire2.Base.InputManager.InputMgr.IA_IsDrag = false;
 	}
 
 	private void ClearStar()
@@ -654,7 +654,7 @@ public class WarriorItem : MonoBehaviour
 		gameObject.SetActive(true);
 		gameObject.transform.parent = this.StarParent.transform;
 		gameObject.transform.localScale = UnityEngine.Vector3.one;
-		// Only x is scaled. With a GameItem.dkr of 1, an offset of 20 lands at 18.
-		gameObject.transform.localPosition = new UnityEngine.Vector3(offset.x * GameItem.dkr * 0.9f, offset.y, offset.z);
+		// Only x is scaled. With a GameItem.sXScaleOfStar of 1, an offset of 20 lands at 18.
+		gameObject.transform.localPosition = new UnityEngine.Vector3(offset.x * GameItem.sXScaleOfStar * 0.9f, offset.y, offset.z);
 	}
 }
