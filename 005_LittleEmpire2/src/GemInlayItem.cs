@@ -147,15 +147,15 @@ public class GemInlayItem : MonoBehaviour
 
         // Each guide step points at one gem slot by scene path; after one step advances, the next
         // check reads the new current step, so one click can pass through several slots in a row.
-        if (App.CurGame.NewbieGuideManager.CurrentGuidData != null && App.CurGame.NewbieGuideManager.CurrentGuidData.Conf.mapPath == "Camera/Anchor/Panel/touxiang/GemParent/Gem2")
+        if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "Camera/Anchor/Panel/touxiang/GemParent/Gem2")
         {
             App.CurGame.NewbieGuideManager.NextStep();
         }
-        if (App.CurGame.NewbieGuideManager.CurrentGuidData != null && App.CurGame.NewbieGuideManager.CurrentGuidData.Conf.mapPath == "Camera/Anchor/Panel/touxiang/GemParent/Gem1")
+        if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "Camera/Anchor/Panel/touxiang/GemParent/Gem1")
         {
             App.CurGame.NewbieGuideManager.NextStep();
         }
-        if (App.CurGame.NewbieGuideManager.CurrentGuidData != null && App.CurGame.NewbieGuideManager.CurrentGuidData.Conf.mapPath == "Camera/Anchor/Panel/touxiang/GemParent/Gem0")
+        if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "Camera/Anchor/Panel/touxiang/GemParent/Gem0")
         {
             App.CurGame.NewbieGuideManager.NextStep();
         }

@@ -42,13 +42,13 @@ public  class LootFragmentItem:LotteryItem
     }
     
     /// <summary>
-    /// Shows the count left after m_GroupCount is used, e.g. 5 held minus 3 needed shows 2; at zero
+    /// Shows the count left after quality is used, e.g. 5 held minus 3 needed shows 2; at zero
     /// or below the mark sprite appears. Needs artfrg set, so call RefreshFragmentData first.
     /// </summary>
     public bool MoveToCenter(float time)
     {
-        this.RefreshItemByGid(artfrg.gid, 0, artfrg.count - m_GroupCount);
-        if(artfrg.count - m_GroupCount<=0)
+        this.RefreshItemByGid(artfrg.gid, 0, artfrg.count - quality);
+        if(artfrg.count - quality<=0)
             this.MarkSprite.gameObject.SetActive(true);
         else
             this.MarkSprite.gameObject.SetActive(false);
@@ -110,13 +110,13 @@ public  class LootFragmentItem:LotteryItem
     }
 
     /// <summary>
-    /// With group size 1, m_GroupCount holds the total needed and MoveToCenter subtracts it
+    /// With group size 1, quality holds the total needed and MoveToCenter subtracts it
     /// directly.
     /// </summary>
     public void SetNeededTotalNum(int neededTotalNum)
     {
-        GroupSize = 1;
-        m_GroupCount = neededTotalNum;
+        _numberType = 1;
+        quality = neededTotalNum;
     }
 
     void MoveUpdate(float value)
@@ -185,9 +185,9 @@ public  class LootFragmentItem:LotteryItem
             // During trigger 606 the tutorial step is advanced before the drop-source list opens.
             if (App.CurGame.GUIFrameMgr.IsActive(606))
             {
-                if (App.CurGame.NewbieGuideManager.GetCurrentSteps() != null)
+                if (App.CurGame.NewbieGuideManager.CurrentGuide != null)
                 {
-                    if (App.CurGame.NewbieGuideManager.GetCurrentSteps().StepData.ModelItemFilter ==
+                    if (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename ==
                         "middle/PanelCombine/ArtifactCombineItem/NewguideFragmentPiece2")
                     {
                         App.CurGame.NewbieGuideManager.NextStep();
@@ -223,8 +223,8 @@ public  class LootFragmentItem:LotteryItem
                 }
                 else
                 {
-                    ArtifactFragmentInfoFrame.ins.artFragment = null;
-                    ArtifactFragmentInfoFrame.ins.itemGid = m_bitGid;
+                    ArtifactFragmentInfoFrame.ins.m_pbViewArtifactFragment = null;
+                    ArtifactFragmentInfoFrame.ins.type = m_bitGid;
                     App.CurGame.GUIFrameMgr.Active(602);
                 }
                 
@@ -234,24 +234,24 @@ public  class LootFragmentItem:LotteryItem
         {
             // During the matching tutorial step, fragment 32100013 is shown as unowned by item id
             // so the guided view matches what the step expects.
-            if (artfrg.gid == 32100013 && App.CurGame.NewbieGuideManager.GetCurrentSteps() != null)
+            if (artfrg.gid == 32100013 && App.CurGame.NewbieGuideManager.CurrentGuide != null)
             {
-                if (App.CurGame.NewbieGuideManager.GetCurrentSteps().StepData.ModelItemFilter ==
+                if (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename ==
                     "middle/ArtifactCombineItem/NewguideFragmentPiece2")
                 {
-                    ArtifactFragmentInfoFrame.ins.artFragment = null;
-                    ArtifactFragmentInfoFrame.ins.itemGid = 32100013;
+                    ArtifactFragmentInfoFrame.ins.m_pbViewArtifactFragment = null;
+                    ArtifactFragmentInfoFrame.ins.type = 32100013;
                 }
                 else
                 {
-                    ArtifactFragmentInfoFrame.ins.artFragment = artfrg;
-                    ArtifactFragmentInfoFrame.ins.itemGid = 0;
+                    ArtifactFragmentInfoFrame.ins.m_pbViewArtifactFragment = artfrg;
+                    ArtifactFragmentInfoFrame.ins.type = 0;
                 }
             }
             else
             {
-                ArtifactFragmentInfoFrame.ins.artFragment = artfrg;
-                ArtifactFragmentInfoFrame.ins.itemGid = 0;
+                ArtifactFragmentInfoFrame.ins.m_pbViewArtifactFragment = artfrg;
+                ArtifactFragmentInfoFrame.ins.type = 0;
             }
 
 
@@ -260,9 +260,9 @@ public  class LootFragmentItem:LotteryItem
 
         // Advances the tutorial when it waits on a fragment tap; this runs for owned and unowned
         // fragments but not after the stamina dialog returns early.
-        if (App.CurGame.NewbieGuideManager.GetCurrentSteps() != null)
+        if (App.CurGame.NewbieGuideManager.CurrentGuide != null)
         {
-            if (App.CurGame.NewbieGuideManager.GetCurrentSteps().StepData.ModelItemFilter ==
+            if (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename ==
                 "middle/ArtifactCombineItem/NewguideFragmentPiece2")
             {
                 App.CurGame.NewbieGuideManager.NextStep();
@@ -274,12 +274,12 @@ public  class LootFragmentItem:LotteryItem
     {
         if (confirm)
         {
-            ArtifactFragmentInfoFrame.ins.artFragment = null;
-            ArtifactFragmentInfoFrame.ins.itemGid = m_bitGid;
+            ArtifactFragmentInfoFrame.ins.m_pbViewArtifactFragment = null;
+            ArtifactFragmentInfoFrame.ins.type = m_bitGid;
             App.CurGame.GUIFrameMgr.Active(602);
-            if (App.CurGame.NewbieGuideManager.GetCurrentSteps() != null)
+            if (App.CurGame.NewbieGuideManager.CurrentGuide != null)
             {
-                if (App.CurGame.NewbieGuideManager.GetCurrentSteps().StepData.ModelItemFilter ==
+                if (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename ==
                     "middle/ArtifactCombineItem/NewguideFragmentPiece2")
                 {
                     App.CurGame.NewbieGuideManager.NextStep();

@@ -384,7 +384,7 @@ public class LootFrameWrapper : MonoBehaviour
         Invoke("RefreshUIAfterCombine", delayTime);
         PlayEffect();
 
-        if (App.CurGame.NewbieGuideManager.newPlayerGuideConf != null && App.CurGame.NewbieGuideManager.newPlayerGuideConf.step != null && App.CurGame.NewbieGuideManager.newPlayerGuideConf.step.componentName == "ConfirmButton")
+        if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "ConfirmButton")
         {
             App.CurGame.NewbieGuideManager.NextStep();
         }

@@ -198,8 +198,8 @@ public class LootListItem : MonoBehaviour {
     void DoLoot() {
         // If a guide step points at this row's icon, the guide advances so the tutorial follows
         // the raid.
-        if (App.CurGame.NewbieGuideManager.CurrentModel != null) {
-            if (App.CurGame.NewbieGuideManager.CurrentModel.GuideHole.guideWidgetPath == "Region/Grid/Item(Clone)/icon") {
+        if (App.CurGame.NewbieGuideManager.CurrentGuide != null) {
+            if (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "Region/Grid/Item(Clone)/icon") {
                 App.CurGame.NewbieGuideManager.NextStep();
             }
         }

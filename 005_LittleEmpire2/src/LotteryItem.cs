@@ -147,9 +147,9 @@ public virtual void RefreshNum(int num)
         }
         if (null != EquipFragmentIcon)
         {
-            EquipFragmentIcon.gameObject.SetActive(DataSysUser.IsEquipFragment(item.type)
+            EquipFragmentIcon.gameObject.SetActive(GlobalTypeExtension.IsEquipFragment((GlobalType)item.type)
                                                     || ((GlobalType)item.type).IsGemFragment()
-               || DataSysUser.IsArtifactFragment(item.type));
+               || GlobalTypeExtension.IsArtifactFragment((GlobalType)item.type));
         }
 
 
@@ -161,7 +161,7 @@ public virtual void RefreshNum(int num)
         // Reset before branching so that a previous equipment's level cannot give a non-equipment
         // item the equipment decoration.
         equipDistinctionLevel = -1;
-        if (DataSysUser.IsEquip(item.type))
+        if (GlobalTypeExtension.IsEquip((GlobalType)item.type))
         {
             var equipConf = App.CurGame.ConfigManager.GetEquipConf(item.type);
             // If the config is missing, the method returns early and leaves the whole slot showing
@@ -174,7 +174,7 @@ public virtual void RefreshNum(int num)
             Icon.atlas = IconAtlas;
             _rewardName = App.Multilanguage.GetMutiText(equipConf.nameId) + (equipConf.distinctionLevel > 0 ? "+" + equipConf.distinctionLevel.ToString() : string.Empty);
         }
-        else if (DataSysUser.IsGem(item.type))
+        else if (GlobalTypeExtension.IsGem((GlobalType)item.type))
         {
             var gemConf = App.CurGame.ConfigManager.GetGemConf(item.type);
             if (gemConf == null) return;
@@ -195,7 +195,7 @@ public virtual void RefreshNum(int num)
             needDisplayStar = false;
             Icon.atlas = IconAtlas;
         }
-        else if (DataSysUser.IsHero(item.type))
+        else if (GlobalTypeExtension.IsHero((GlobalType)item.type))
         {
             // Heroes use the hero-grade sprite and colour set, keyed by starLv rather than by
             // viewQuality.
@@ -229,7 +229,7 @@ public virtual void RefreshNum(int num)
             needDisplayStar = false;
             Icon.atlas = HeadAtlas;
         }
-        else if(DataSysUser.IsArtifact(item.type))
+        else if(GlobalTypeExtension.IsArtifact((GlobalType)item.type))
         {
             var artifactConf = App.CurGame.ConfigManager.GetArtifactConf(item.type);
             icon = artifactConf.icon;
@@ -255,7 +255,7 @@ public virtual void RefreshNum(int num)
 				ArtifactBoarder.SetActive(true);
 			}
         }
-        else if(DataSysUser.IsArtifactFragment(item.type))
+        else if(GlobalTypeExtension.IsArtifactFragment((GlobalType)item.type))
         {
             var fragmentConf = App.CurGame.ConfigManager.GetArtifactFragmentConf(item.type);
             // A fragment config type of 4 means the fragment builds a scroll, so the quality is
@@ -282,7 +282,7 @@ public virtual void RefreshNum(int num)
 				ArtifactBoarder.SetActive(true);
 			}
         }
-        else if (DataSysUser.IsItem(item.type))
+        else if (GlobalTypeExtension.IsItem((GlobalType)item.type))
         {
             var itemConf= App.CurGame.ConfigManager.GetItemConf(item.type);
             Icon.atlas = HighlordAtlas;
@@ -309,11 +309,11 @@ public virtual void RefreshNum(int num)
         // Every field must be set before RefreshIcon, because it reads only the cached fields, not
         // the item.
         itemCount = item.count;
-		isHero = DataSysUser.IsHero(item.type);
+		isHero = GlobalTypeExtension.IsHero((GlobalType)item.type);
 		RefreshIcon ();
         // Runs after RefreshIcon, because RefreshIcon overwrites Icon.spriteName and would undo
         // the cut.
-        if (DataSysUser.IsArtifactFragment(item.type) && this._currentCutId > 0)
+        if (GlobalTypeExtension.IsArtifactFragment((GlobalType)item.type) && this._currentCutId > 0)
         {
             UIUtils.ChangeArtifactIconByIndex(ref this.Icon, this._currentCutId);
         }
@@ -332,13 +332,13 @@ public virtual void RefreshNum(int num)
         }
         if (null != EquipFragmentIcon)
         {
-            EquipFragmentIcon.gameObject.SetActive(DataSysUser.IsEquipFragment(item.type)
+            EquipFragmentIcon.gameObject.SetActive(GlobalTypeExtension.IsEquipFragment((GlobalType)item.type)
                                                     || ((GlobalType)item.type).IsGemFragment()
-                                                    || DataSysUser.IsArtifactFragment(item.type));
+                                                    || GlobalTypeExtension.IsArtifactFragment((GlobalType)item.type));
         }
 	
         equipDistinctionLevel = -1;
-        if (DataSysUser.IsEquip(item.type))
+        if (GlobalTypeExtension.IsEquip((GlobalType)item.type))
         {
             var equipConf = App.CurGame.ConfigManager.GetEquipConf(item.type);
             if (equipConf == null) return;
@@ -349,7 +349,7 @@ public virtual void RefreshNum(int num)
             needDisplayStar = false;
             Icon.atlas = IconAtlas;
         }
-        else if (DataSysUser.IsGem(item.type))
+        else if (GlobalTypeExtension.IsGem((GlobalType)item.type))
         {
             var gemConf = App.CurGame.ConfigManager.GetGemConf(item.type);
             if (gemConf == null) return;
@@ -370,7 +370,7 @@ public virtual void RefreshNum(int num)
             needDisplayStar = false;
             Icon.atlas = IconAtlas;
         }
-        else if (DataSysUser.IsHero(item.type))
+        else if (GlobalTypeExtension.IsHero((GlobalType)item.type))
         {
             var heroConf= App.CurGame.ConfigManager.GetHeroConf(item.type, 0);
             icon = heroConf.icon;
@@ -401,7 +401,7 @@ public virtual void RefreshNum(int num)
             needDisplayStar = false;
             Icon.atlas = HeadAtlas;
         }
-        else if(DataSysUser.IsArtifact(item.type))
+        else if(GlobalTypeExtension.IsArtifact((GlobalType)item.type))
         {
             var artifactConf = App.CurGame.ConfigManager.GetArtifactConf(item.type);
             icon = artifactConf.icon;
@@ -427,7 +427,7 @@ public virtual void RefreshNum(int num)
 				ArtifactBoarder.SetActive(true);
 			}
         }
-        else if(DataSysUser.IsArtifactFragment(item.type))
+        else if(GlobalTypeExtension.IsArtifactFragment((GlobalType)item.type))
         {
             var fragmentConf = App.CurGame.ConfigManager.GetArtifactFragmentConf(item.type);
             if (DataSysUser.IsScorll(fragmentConf.synthesisArtifactGid))
@@ -451,7 +451,7 @@ public virtual void RefreshNum(int num)
 				ArtifactBoarder.SetActive(true);
 			}
         }
-        else if (DataSysUser.IsItem(item.type))
+        else if (GlobalTypeExtension.IsItem((GlobalType)item.type))
         {
             var itemConf= App.CurGame.ConfigManager.GetItemConf(item.type);
             Icon.atlas = HighlordAtlas;
@@ -476,9 +476,9 @@ public virtual void RefreshNum(int num)
         }
 
         itemCount = item.count;
-        isHero = DataSysUser.IsHero(item.type);
+        isHero = GlobalTypeExtension.IsHero((GlobalType)item.type);
         RefreshIcon();
-        if (DataSysUser.IsArtifactFragment(item.type) && this._currentCutId > 0)
+        if (GlobalTypeExtension.IsArtifactFragment((GlobalType)item.type) && this._currentCutId > 0)
         {
             UIUtils.ChangeArtifactIconByIndex(ref this.Icon, this._currentCutId);
         }
@@ -628,7 +628,7 @@ public virtual void RefreshNum(int num)
 		clone.transform.parent = StarParent.transform;
 		clone.transform.localScale = Vector3.one;
 		// Only x is scaled. For example, -10 with Star_Width 2 and StarPosScaleX 1 gives x = -20.
-		clone.transform.localPosition = new Vector3(pos.x * GameItem.Star_Width * StarPosScaleX, pos.y, pos.z);
+		clone.transform.localPosition = new Vector3(pos.x * GameItem.sXScaleOfStar * StarPosScaleX, pos.y, pos.z);
 	}
 
 	#region need refactor begin

@@ -59,29 +59,29 @@ public class MailListItem : MonoBehaviour
         else if (IsMail)
         {
             MailIcon.spriteName = mailItem.IsRead ? "icon_email_4" : "icon_email_2";
-            AttachmentIcon.gameObject.SetActive(mailItem.HasAttachment);
-            StarIcon.gameObject.SetActive(mailItem.IsStarred);
+            AttachmentIcon.gameObject.SetActive(mailItem.Attachments.Count > 0);
+            StarIcon.gameObject.SetActive(mailItem.HasSaved);
             TitleLabel.text = mailItem.Title;
             FromTextLabel.gameObject.SetActive(true);
             // A FromId of -1 marks mail with no player sender, shown under a localized text
             // instead of a nickname.
-            FromLabel.text = mailItem.FromId == -1L ? App.Multilanguage.GetMutiText("text_499") : mailItem.FromNickText;
-            DateTimeLabel.text = LittleEmpire2.Base.Util.SysUtil.ToStandardDateTimeString(mailItem.MailTime);
+            FromLabel.text = mailItem.SenderID == -1L ? App.Multilanguage.GetMutiText("text_499") : mailItem.Sender;
+            DateTimeLabel.text = LittleEmpire2.Base.Util.SysUtil.ToStandardDateTimeString(mailItem.SendTime);
             VictoryLabel.gameObject.SetActive(false);
             LoseLabel.gameObject.SetActive(false);
         }
         else
         {
-            TitleLabel.text = reportItem.BattleLocationName;
-            StarIcon.gameObject.SetActive(reportItem.IsStarred);
-            MailIcon.spriteName = reportItem.IsRead ? "icon_email_4" : "icon_email_2";
+            TitleLabel.text = reportItem.DisplayText;
+            StarIcon.gameObject.SetActive(reportItem.HasSaved);
+            MailIcon.spriteName = reportItem.HasRead ? "icon_email_4" : "icon_email_2";
             AttachmentIcon.gameObject.SetActive(false);
             FromTextLabel.gameObject.SetActive(false);
             FromLabel.text = string.Empty;
-            DateTimeLabel.text = LittleEmpire2.Base.Util.SysUtil.ToStandardDateTimeString(reportItem.BattleTime);
+            DateTimeLabel.text = LittleEmpire2.Base.Util.SysUtil.ToStandardDateTimeString(reportItem.BattleTime_);
             // The two labels are exclusive: exactly one of victory or loss is shown for a report.
-            VictoryLabel.gameObject.SetActive(reportItem.IsVictory);
-            LoseLabel.gameObject.SetActive(!reportItem.IsVictory);
+            VictoryLabel.gameObject.SetActive(reportItem.IsWin_);
+            LoseLabel.gameObject.SetActive(!reportItem.IsWin_);
         }
     }
 
@@ -104,23 +104,23 @@ public class MailListItem : MonoBehaviour
         if (!mailItem.IsRead)
         {
             idsToMarkAsRead = new List<long>();
-            idsToMarkAsRead.Add(mailItem.Id);
+            idsToMarkAsRead.Add(mailItem.ID);
             Invoke("MarkAsRead", 1f);
         }
 
-        if (mailItem.Category == MailCategory.SystemMail)
+        if (mailItem.MailCategory == MailCategory.SystemMail)
         {
             // Frame ids 22, 23 and 54 must match the frames registered with the FrameManager, or
             // these casts fail.
             var frame = (SysMailContentFrame)App.CurGame.GUIFrameMgr.GetFrame(22);
-            frame.Data = mailItem;
-            frame.IsFavorited = (itemType == ItemType.InFavoriteFolder);
+            frame.mailItem = mailItem;
+            frame.isInBox = (itemType == ItemType.InFavoriteFolder);
             App.CurGame.GUIFrameMgr.Active(22);
         }
-        else if (mailItem.Category == MailCategory.PlayerMail)
+        else if (mailItem.MailCategory == MailCategory.PlayerMail)
         {
             var frame = (PlayerMailContentFrame)App.CurGame.GUIFrameMgr.GetFrame(23);
-            frame.MailItem = mailItem;
+            frame.mailItem = mailItem;
             App.CurGame.GUIFrameMgr.Active(23);
         }
     }
@@ -137,14 +137,14 @@ public class MailListItem : MonoBehaviour
 
     void OnReportClick()
     {
-        if (!reportItem.IsRead)
+        if (!reportItem.HasRead)
         {
             // Reports are marked read right away, unlike mail, which waits one second.
-            LittleEmpire2.GameLogic.HttpMsgSender.HttpMailSender.SendMarkAsReadRequest(new List<long> {reportItem.Id});
+            LittleEmpire2.GameLogic.HttpMsgSender.HttpMailSender.SendMarkAsReadRequest(new List<long> {reportItem.ID});
         }
 
         var frame = (BattleReportFrame) App.CurGame.GUIFrameMgr.GetFrame(54);
-        frame.ReportItem = reportItem;
+        frame.reportItem = reportItem;
         frame.IsFavorited = (itemType == ItemType.InFavoriteFolder);
         App.CurGame.GUIFrameMgr.Active(54);
     }

@@ -60,7 +60,7 @@ public class ShopItem : MonoBehaviour
         UIEventListener.Get(ClickIcon).onClick = OnIconClick;
         // Only item, gem and equip gids fill the name, icon and quality frames. Other kinds keep
         // whatever these widgets showed before.
-        if (DataSysUser.IsItem(Info.GoodsData.itemGid))
+        if (GlobalTypeExtension.IsItem((GlobalType)Info.GoodsData.itemGid))
         {
             PBItemConf conf = App.CurGame.ConfigManager.GetItemConf(Info.GoodsData.itemGid);
             locTexture.spriteName = conf.icon;
@@ -72,7 +72,7 @@ public class ShopItem : MonoBehaviour
             FrmIcon.spriteName = UIUtils.GetSpriteNameByQuality(conf.quality);
 
         }
-        else if (DataSysUser.IsGem(Info.GoodsData.itemGid))
+        else if (GlobalTypeExtension.IsGem((GlobalType)Info.GoodsData.itemGid))
         {
             PBGemConf conf = App.CurGame.ConfigManager.GetGemConf(Info.GoodsData.itemGid);
             locTexture.spriteName = conf.icon;
@@ -83,7 +83,7 @@ public class ShopItem : MonoBehaviour
             BackIcon.spriteName = UIUtils.GetBackgroundNameByQuality(conf.quality);
             FrmIcon.spriteName = UIUtils.GetSpriteNameByQuality(conf.quality);
         }
-        else if (DataSysUser.IsEquip(Info.GoodsData.itemGid))
+        else if (GlobalTypeExtension.IsEquip((GlobalType)Info.GoodsData.itemGid))
         {
             // Only the equip branch checks for a missing config; the other branches dereference it
             // directly.

@@ -52,7 +52,7 @@ public class VipRewardItem : MonoBehaviour
                 artifact.SetSoulConfig(pbSoulfragmentConf);
                 App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
             }
-            else if (DataSysUser.IsArtifact(gid))
+            else if (GlobalTypeExtension.IsArtifact((GlobalType)gid))
             {
                 // The upgrade frame reads the chosen artifact from this static field, so it must
                 // be set before Active.
@@ -103,7 +103,7 @@ public class VipRewardItem : MonoBehaviour
                 }
             }
         }
-        else if (DataSysUser.IsItem(gid))
+        else if (GlobalTypeExtension.IsItem((GlobalType)gid))
         {
             var info = App.CurGame.ConfigManager.GetItemConf(gid);
             if (info != null)
@@ -116,7 +116,7 @@ public class VipRewardItem : MonoBehaviour
 
         }
 
-        else if (DataSysUser.IsGem(gid))
+        else if (GlobalTypeExtension.IsGem((GlobalType)gid))
         {
             var info = App.CurGame.ConfigManager.GetGemConf(gid);
             if (info != null)
@@ -144,7 +144,7 @@ public class VipRewardItem : MonoBehaviour
             // The fragment marker is shown even when no fragment config is found.
             Fragment.SetActive(true);
         }
-        else if (DataSysUser.IsEquip(gid))
+        else if (GlobalTypeExtension.IsEquip((GlobalType)gid))
         {
             var info = App.CurGame.ConfigManager.GetEquipConf(gid);
             if (info != null)
@@ -169,7 +169,7 @@ public class VipRewardItem : MonoBehaviour
             }
 
         }
-        else if (DataSysUser.IsArtifact(gid))
+        else if (GlobalTypeExtension.IsArtifact((GlobalType)gid))
         {
             var info = App.CurGame.ConfigManager.GetArtifactConf(gid);
             if (info != null)
@@ -193,7 +193,7 @@ public class VipRewardItem : MonoBehaviour
                 itemName = App.Multilanguage.GetMutiText(info.nameId);
             }
         }
-        else if (DataSysUser.IsArtifactFragment(gid))
+        else if (GlobalTypeExtension.IsArtifactFragment((GlobalType)gid))
         {
             var info = App.CurGame.ConfigManager.GetArtifactFragmentConf(gid);
             int quality = 0;
