@@ -91,9 +91,9 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 	{
 		// While the equipment level is too low, the toast shows the gem's equipLevel plus one and
 		// nothing is sent.
-		if (GemAcquireStatckFrame.ࡆ == GemInlayItem.EGemSoltCurState.eCanSynThesisButLevelNotEnough || GemAcquireStatckFrame.ࡆ == GemInlayItem.EGemSoltCurState.eNoGemFitAndLevelNotEnough)
+		if (GemAcquireStatckFrame.mStackType == GemInlayItem.EGemSoltCurState.eCanSynThesisButLevelNotEnough || GemAcquireStatckFrame.mStackType == GemInlayItem.EGemSoltCurState.eNoGemFitAndLevelNotEnough)
 		{
-			PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(GemAcquireStatckFrame.enu);
+			PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(GemAcquireStatckFrame.mSelectItemType);
 			UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_1043"), gemConf.equipLevel + 1));
 			return;
 		}
@@ -101,10 +101,10 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 		List<PBViewGem> gem = dataSysUser.MainUser.gem;
 		// FindIndex returns -1 when the player owns none of the main gem. In that case no inlay
 		// request is sent, but the screen still closes.
-		int gemID = gem.FindIndex((PBViewGem viewGem) => viewGem.gid == GemAcquireStatckFrame.enu);
+		int gemID = gem.FindIndex((PBViewGem viewGem) => viewGem.gid == GemAcquireStatckFrame.mSelectItemType);
 		if (gemID != -1)
 		{
-			HttpItemSender.SendGemInlayRequset(EquipInformationFrame.ࡓ.id, dataSysUser.MainUser.gem[gemID].id, GemAcquireStatckFrame.env);
+			HttpItemSender.SendGemInlayRequset(EquipInformationFrame.ࡓ.id, dataSysUser.MainUser.gem[gemID].id, GemAcquireStatckFrame.mCategory);
 		}
 		App.CurGame.GUIFrameMgr.DeActive(221, false);
 	}
@@ -137,7 +137,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 			DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			if (gemConf.costGold > dataSysUser.MainUser.gold)
 			{
-				ShopFrame.ࡑ.DealInsufficientGold();
+				ShopFrame.Instance.DealInsufficientGold();
 			}
 			else
 			{
@@ -160,15 +160,15 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 		if (gidStack.Count == 0)
 		{
 			CloseUI();
-			GemInlayConfirmFrame.eod = GemAcquireStatckFrame.enu;
-			GemInlayConfirmFrame.ࠋ = GemAcquireStatckFrame.env;
-			if (GemInlayConfirmFrame.eoc == GemInlayItem.EGemSoltCurState.eCanSynThesis)
+			GemInlayConfirmFrame.mSelectItemType = GemAcquireStatckFrame.mSelectItemType;
+			GemInlayConfirmFrame.mSlot = GemAcquireStatckFrame.mCategory;
+			if (GemInlayConfirmFrame.mStackType == GemInlayItem.EGemSoltCurState.eCanSynThesis)
 			{
-				GemInlayConfirmFrame.eoc = GemInlayItem.EGemSoltCurState.eCanInlay;
+				GemInlayConfirmFrame.mStackType = GemInlayItem.EGemSoltCurState.eCanInlay;
 			}
-			else if (GemInlayConfirmFrame.eoc == GemInlayItem.EGemSoltCurState.eCanSynThesisButLevelNotEnough)
+			else if (GemInlayConfirmFrame.mStackType == GemInlayItem.EGemSoltCurState.eCanSynThesisButLevelNotEnough)
 			{
-				GemInlayConfirmFrame.eoc = GemInlayItem.EGemSoltCurState.eLevelNotEnough;
+				GemInlayConfirmFrame.mStackType = GemInlayItem.EGemSoltCurState.eLevelNotEnough;
 			}
 			App.CurGame.GUIFrameMgr.Active(220);
 		}
@@ -185,7 +185,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 	{
 		DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 		List<PBViewGem> gem = dataSysUser.MainUser.gem;
-		int mainGemID = gem.FindIndex((PBViewGem a) => a.gid == GemAcquireStatckFrame.enu);
+		int mainGemID = gem.FindIndex((PBViewGem a) => a.gid == GemAcquireStatckFrame.mSelectItemType);
 		int num = ((mainGemID != -1) ? dataSysUser.MainUser.gem[mainGemID].count : 0);
 		gemItemFrame.countLabel.text = num.ToString();
 		// The buttons only switch to inlay here. A zero count leaves them as RefreshUI set them.

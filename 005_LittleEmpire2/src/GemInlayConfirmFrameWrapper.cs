@@ -22,12 +22,12 @@ public class GemInlayConfirmFrameWrapper : MonoBehaviour {
     private static System.Predicate<PBViewGem> predictBySameId;
 
     /// <summary>
-    /// Fills the dialog for GemInlayConfirmFrame.NewGemConfId: icon, quality frames, name, stat
+    /// Fills the dialog for GemInlayConfirmFrame.mSelectItemType: icon, quality frames, name, stat
     /// bonus and how many of that gem the player holds.
     /// </summary>
     void InitUI()
     {
-        PBGemConf gemInfo = App.CurGame.ConfigManager.GetGemConf(GemInlayConfirmFrame.NewGemConfId);
+        PBGemConf gemInfo = App.CurGame.ConfigManager.GetGemConf(GemInlayConfirmFrame.mSelectItemType);
         Icon.spriteName = gemInfo.icon;
         BackTex.spriteName = UIUtils.GetBackgroundNameByQuality(gemInfo.quality);
         BackGround.spriteName = UIUtils.GetSpriteNameByQuality(gemInfo.quality);
@@ -54,7 +54,7 @@ public class GemInlayConfirmFrameWrapper : MonoBehaviour {
 
         // Only the eCanInlay state offers the inlay button; every other state shows the level
         // needed and a back button, in red when the level is too low.
-        if (GemInlayConfirmFrame.CurEquipState == GemInlayItem.EGemSoltCurState.eCanInlay)
+        if (GemInlayConfirmFrame.mStackType == GemInlayItem.EGemSoltCurState.eCanInlay)
         {
             LevelNeedDesc.text = App.Multilanguage.GetMutiText("text_1046");
             InlayButton.SetActive(true);
@@ -65,7 +65,7 @@ public class GemInlayConfirmFrameWrapper : MonoBehaviour {
             LevelNeedDesc.text = string.Format(App.Multilanguage.GetMutiText("text_1043"), gemInfo.equipLevel + 1);
             InlayButton.SetActive(false);
             BackButton.SetActive(true);
-            if (GemInlayConfirmFrame.CurEquipState == GemInlayItem.EGemSoltCurState.eLevelNotEnough)
+            if (GemInlayConfirmFrame.mStackType == GemInlayItem.EGemSoltCurState.eLevelNotEnough)
             {
                 LevelNeedDesc.color = Color.red;
             }
@@ -86,11 +86,11 @@ public class GemInlayConfirmFrameWrapper : MonoBehaviour {
         DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         int index = user.MainUser.gem.FindIndex(delegate(PBViewGem target) 
         {
-            return (target.gid == GemInlayConfirmFrame.NewGemConfId);
+            return (target.gid == GemInlayConfirmFrame.mSelectItemType);
         });
         if (index != -1)
         {
-            HttpItemSender.SendGemInlayRequset(EquipInformationFrame.CurEquip.id, user.MainUser.gem[index].id, GemInlayConfirmFrame.CurGemslotPos);
+            HttpItemSender.SendGemInlayRequset(EquipInformationFrame.ࡓ.id, user.MainUser.gem[index].id, GemInlayConfirmFrame.mSlot);
         }
         App.CurGame.GUIFrameMgr.DeActive(220, false);
     }

@@ -113,32 +113,32 @@ public class GemInlayItem : MonoBehaviour
     private void OnClick()
     {
         // curState is written before the switch for every state, preview states included.
-        LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.curState = State;
+        LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.mStackType = State;
         switch (State)
         {
             case EGemSoltCurState.eNoGemFit:
             case EGemSoltCurState.eNoGemFitAndLevelNotEnough:
             case EGemSoltCurState.eCanSynThesis:
             case EGemSoltCurState.eCanSynThesisButLevelNotEnough:
-                LittleEmpire2.GameLogic.UI.GemAcquireStatckFrame.gemGid = GemGid;
-                LittleEmpire2.GameLogic.UI.GemAcquireStatckFrame.solt = SoltNum;
-                LittleEmpire2.GameLogic.UI.GemAcquireStatckFrame.state = State;
-                App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.GEM_ACQUIRE_STATCK_FRAME);
+                LittleEmpire2.GameLogic.UI.GemAcquireStatckFrame.mSelectItemType = GemGid;
+                LittleEmpire2.GameLogic.UI.GemAcquireStatckFrame.mCategory = SoltNum;
+                LittleEmpire2.GameLogic.UI.GemAcquireStatckFrame.mStackType = State;
+                App.CurGame.GUIFrameMgr.Active((int)LittleEmpire2.GameLogic.UI.GUIFrameID.GEM_ACQUIRE_STATCK_FRAME);
                 break;
             case EGemSoltCurState.eCanInlay:
-                LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.gemGid = GemGid;
-                LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.solt = SoltNum;
-                App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.GEM_INLAY_CONFIRM_FRAME);
+                LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.mSelectItemType = GemGid;
+                LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.mSlot = SoltNum;
+                App.CurGame.GUIFrameMgr.Active((int)LittleEmpire2.GameLogic.UI.GUIFrameID.GEM_INLAY_CONFIRM_FRAME);
                 break;
             case EGemSoltCurState.eLevelNotEnough:
-                LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.gemGid = GemGid;
-                LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.solt = SoltNum;
-                App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.GEM_INLAY_CONFIRM_FRAME);
+                LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.mSelectItemType = GemGid;
+                LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.mSlot = SoltNum;
+                App.CurGame.GUIFrameMgr.Active((int)LittleEmpire2.GameLogic.UI.GUIFrameID.GEM_INLAY_CONFIRM_FRAME);
                 break;
             case EGemSoltCurState.eAlreadyInlayed:
-                LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.gemGid = GemGid;
-                LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.solt = SoltNum;
-                App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.GEM_INLAY_CONFIRM_FRAME);
+                LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.mSelectItemType = GemGid;
+                LittleEmpire2.GameLogic.UI.GemInlayConfirmFrame.mSlot = SoltNum;
+                App.CurGame.GUIFrameMgr.Active((int)LittleEmpire2.GameLogic.UI.GUIFrameID.GEM_INLAY_CONFIRM_FRAME);
                 break;
             case EGemSoltCurState.ePreviewInlayed:
             case EGemSoltCurState.ePreviewNotInlayed:

@@ -70,11 +70,11 @@ public class GemListController : MonoBehaviour
 
     private void Start()
     {
-        if (GemDecomposeFrameWrapper.Singleton != null)
+        if (GemDecomposeFrameWrapper.instance != null)
         {
             // Selection counts are carried over from the decompose frame only for the first
             // refresh.
-            m_SelectGemItems = GemDecomposeFrameWrapper.Singleton.SelectGemItems;
+            m_SelectGemItems = GemDecomposeFrameWrapper.instance.gemSet;
         }
         m_DsUser = App.CurGame.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
         RefreshUI();

@@ -67,13 +67,13 @@ public class GemSelectFrameWrapper : MonoBehaviour
 		foreach (GemIconCountItem gemIconCountItem in componentsInChildren)
 		{
 			int num;
-			if (dictionary.TryGetValue(gemIconCountItem.itemType, out num))
+			if (dictionary.TryGetValue(gemIconCountItem.GemType, out num))
 			{
-				if (gemIconCountItem.itemCount != num)
+				if (gemIconCountItem.Count != num)
 				{
-					gemIconCountItem.itemCount = num;
+					gemIconCountItem.Count = num;
 				}
-				dictionary.Remove(gemIconCountItem.itemType);
+				dictionary.Remove(gemIconCountItem.GemType);
 			}
 			else
 			{
@@ -88,8 +88,8 @@ public class GemSelectFrameWrapper : MonoBehaviour
 			GameObject gameObject = NGUITools.AddChild(this.SelectionGrid.gameObject, this.GemSelectItemObj);
 			gameObject.SetActive(true);
 			GemIconCountItem component = gameObject.GetComponent<GemIconCountItem>();
-			component.itemType = keyValuePair.Key;
-			component.itemCount = keyValuePair.Value;
+			component.GemType = keyValuePair.Key;
+			component.Count = keyValuePair.Value;
 			this.SelectionGrid.repositionNow = true;
 		}
 	}

@@ -25,40 +25,40 @@ public class GemSynthesisFrameWrapper : MonoBehaviour
 	/// </summary>
 	public void ItemNumDecrease()
 	{
-		if (null == GemSynthesisFrame.currentItem)
+		if (null == GemSynthesisFrame.mainItem)
 		{
 			return;
 		}
-		if (GemSynthesisFrame.synthesisNum <= 1)
+		if (GemSynthesisFrame.ResonableStarLimit <= 1)
 		{
-			GemSynthesisFrame.synthesisNum = 1;
+			GemSynthesisFrame.ResonableStarLimit = 1;
 			return;
 		}
-		GemSynthesisFrame.synthesisNum--;
-		this.SynthesisNum.text = GemSynthesisFrame.synthesisNum.ToString();
+		GemSynthesisFrame.ResonableStarLimit--;
+		this.SynthesisNum.text = GemSynthesisFrame.ResonableStarLimit.ToString();
 		// Shows gems owned over gems needed, e.g. 7 owned, 3 combines at cost 2 gives "7 / 6".
-		this.CostNum.text = GemSynthesisFrame.currentItem.count + " / " + GemSynthesisFrame.synthesisNum * this.gemCost;
-		this.Gold.text = (GemSynthesisFrame.synthesisNum * this.goldCost).ToString();
+		this.CostNum.text = GemSynthesisFrame.mainItem.count + " / " + GemSynthesisFrame.ResonableStarLimit * this.gemCost;
+		this.Gold.text = (GemSynthesisFrame.ResonableStarLimit * this.goldCost).ToString();
 		this.RefreshGoldColor();
 	}
 
 	public void ItemNumIncrease()
 	{
-		if (null == GemSynthesisFrame.currentItem)
+		if (null == GemSynthesisFrame.mainItem)
 		{
 			return;
 		}
 		// Refuses the step if the next count would need more gems than owned, e.g. owning 5 at
 		// cost 2 stops at 2.
-		if ((GemSynthesisFrame.synthesisNum + 1) * this.gemCost > GemSynthesisFrame.currentItem.count)
+		if ((GemSynthesisFrame.ResonableStarLimit + 1) * this.gemCost > GemSynthesisFrame.mainItem.count)
 		{
 			UICommon.ShowToast(App.Multilanguage.GetMutiText("gem_synthesis_need_more_gem"));
 			return;
 		}
-		GemSynthesisFrame.synthesisNum++;
-		this.SynthesisNum.text = GemSynthesisFrame.synthesisNum.ToString();
-		this.CostNum.text = GemSynthesisFrame.currentItem.count + " / " + GemSynthesisFrame.synthesisNum * this.gemCost;
-		this.Gold.text = (GemSynthesisFrame.synthesisNum * this.goldCost).ToString();
+		GemSynthesisFrame.ResonableStarLimit++;
+		this.SynthesisNum.text = GemSynthesisFrame.ResonableStarLimit.ToString();
+		this.CostNum.text = GemSynthesisFrame.mainItem.count + " / " + GemSynthesisFrame.ResonableStarLimit * this.gemCost;
+		this.Gold.text = (GemSynthesisFrame.ResonableStarLimit * this.goldCost).ToString();
 		this.RefreshGoldColor();
 	}
 
@@ -68,7 +68,7 @@ public class GemSynthesisFrameWrapper : MonoBehaviour
 
 	private void RefreshGemCostColor()
 	{
-		if (GemSynthesisFrame.currentItem.count >= this.gemCost)
+		if (GemSynthesisFrame.mainItem.count >= this.gemCost)
 		{
 			this.CostNum.color = new Color(0.23137255f, 0.11372549f, 0f);
 		}
@@ -85,7 +85,7 @@ public class GemSynthesisFrameWrapper : MonoBehaviour
 	private void RefreshGoldColor()
 	{
 		DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-		if (GemSynthesisFrame.synthesisNum * this.goldCost > dataSysUser.MainUser.gold)
+		if (GemSynthesisFrame.ResonableStarLimit * this.goldCost > dataSysUser.MainUser.gold)
 		{
 			this.Gold.color = new Color(1f, 0.2509804f, 0f);
 		}
@@ -97,7 +97,7 @@ public class GemSynthesisFrameWrapper : MonoBehaviour
 
 	private void ClearData()
 	{
-		GemSynthesisFrame.synthesisNum = 1;
+		GemSynthesisFrame.ResonableStarLimit = 1;
 		this.SynthesisNum.text = string.Empty;
 		this.CostNum.text = string.Empty;
 		this.CostIcon.spriteName = string.Empty;

@@ -5,6 +5,7 @@ using UnityEngine;
 using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.DataSystem.Extension;
 using com.zenmera.highlordserver.proto.config;
 
 

@@ -4,6 +4,7 @@ using UnityEngine;
 using com.zenmera.highlordserver.proto.view;
 using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.InfiniteList;
 using System.Collections;
@@ -38,7 +39,7 @@ public class HeroListWapper : MonoBehaviour
 
     private void InitHeroListUI()
     {
-        if (HeroListFrame.s_lastModel == HeroListFrameOpenModel.eHeroExp)
+        if (HeroListFrame.openModel == HeroListFrameOpenModel.eHeroExp)
         {
             title.text = App.Multilanguage.GetMutiText("text_968");
         }
