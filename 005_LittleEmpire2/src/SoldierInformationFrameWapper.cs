@@ -77,43 +77,43 @@ public class SoldierInformationFrameWapper : MonoBehaviour
 		mInfo = info;
 		
 		UILabel name = Name.GetComponent<UILabel>();
-		name.text = info.mName;	
+		name.text = info.Name;	
 		
 		name = SpendTime.GetComponent<UILabel>();
-		name.text = SysUtil.SecToStr(info.mTargetTime);	
+		name.text = SysUtil.SecToStr(info.UseTime);	
 		
 		name = Population.GetComponent<UILabel>();
-		name.text = info.mPopulation.ToString();	
+		name.text = info.Population.ToString();	
 		
 		name = Gold.GetComponent<UILabel>();
-		name.text = info.mCost.ToString();	
+		name.text = info.CostGold.ToString();	
 		
 		name = Level.GetComponent<UILabel>();
-		// mLevel is zero-based for display; stored 0 shows as LV1. It also indexes warriorLevel
+		// ProductionLevel is zero-based for display; stored 0 shows as LV1. It also indexes warriorLevel
 		// directly, so it must be below that array's length.
-		name.text = "LV" + (info.mLevel + 1);	
+		name.text = "LV" + (info.ProductionLevel + 1);	
 		
-		Title.text = info.mName + " LV" + (info.mLevel + 1);
+		Title.text = info.Name + " LV" + (info.ProductionLevel + 1);
 		
-		PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(info.mSoldierType,0);
+		PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(info.ProductionId,0);
 		
 		name = MK.GetComponent<UILabel>();
-		name.text = conf.warriorLevel[info.mLevel].magicArmor.ToString();	
+		name.text = conf.warriorLevel[info.ProductionLevel].magicArmor.ToString();	
 		
 		name = AttackDistance.GetComponent<UILabel>();
 		name.text = conf.attackRange.ToString();
 		
 		name = FQ.GetComponent<UILabel>();
-		name.text = conf.warriorLevel[info.mLevel].ap.ToString();	
+		name.text = conf.warriorLevel[info.ProductionLevel].ap.ToString();	
 		
 		name = HP.GetComponent<UILabel>();
-		name.text = conf.warriorLevel[info.mLevel].hp.ToString();	
+		name.text = conf.warriorLevel[info.ProductionLevel].hp.ToString();	
 		
 		name = Attack.GetComponent<UILabel>();
-		name.text = conf.warriorLevel[info.mLevel].attack.ToString();	
+		name.text = conf.warriorLevel[info.ProductionLevel].attack.ToString();	
 		
 		name = Defense.GetComponent<UILabel>();
-		name.text = conf.warriorLevel[info.mLevel].physicalArmor.ToString();	
+		name.text = conf.warriorLevel[info.ProductionLevel].physicalArmor.ToString();	
 		
 		SkillName.text = App.Multilanguage.GetMutiText(conf.warriorPassiveId);
 		
@@ -252,7 +252,7 @@ public class SoldierInformationFrameWapper : MonoBehaviour
 			mMonster.GetComponentInChildren<SkinnedMeshRenderer>().gameObject.layer
 		    	= LayerMask.NameToLayer("GUI");
 			
-			PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(mInfo.mSoldierType,0);
+			PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(mInfo.ProductionId,0);
 			Vector3 scale = Vector3.one;
 			// uiSize is doubled; for example a uiSize of 0.5 gives a scale of 1.
 			scale = scale * conf.uiSize * 2;

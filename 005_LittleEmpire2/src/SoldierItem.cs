@@ -62,11 +62,11 @@ public class SoldierItem : MonoBehaviour {
         var warriorData = (App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior);
 
         // The stored level counts from zero, so the labels show level + 1.
-        Info.level = warriorData.GetSoldierProductLevel(Info.WarriorGID);
+        Info.ProductionLevel = warriorData.GetSoldierProductLevel(Info.ProductionId);
         UILabel label = nameLabel.GetComponent<UILabel>();
-        if (Info.bLocked)
+        if (Info.IsLocked)
         {
-            label.text = Info.name;
+            label.text = Info.Name;
             label.GetComponent<UILabel>().color = Color.gray;
             label.GetComponent<UILabel>().gradientBottom = new Color(144/255.0f, 144/255.0f, 144/255.0f);
             label.GetComponent<UILabel>().effectColor = Color.gray;
@@ -75,9 +75,9 @@ public class SoldierItem : MonoBehaviour {
             LockedLabel.GetComponent<UILabel>().color = Color.gray;
             LockedLabel.GetComponent<UILabel>().gradientBottom = new Color(144/255.0f, 144/255.0f, 144/255.0f);
             string lockedStr = App.Multilanguage.GetMutiText("text_187");
-            // ConditionLevel counts from zero, so a ConditionLevel of 4 shows as 5 in the lock
+            // UnlockBuildingLevel counts from zero, so an UnlockBuildingLevel of 4 shows as 5 in the lock
             // text.
-            lockedStr = lockedStr.Replace("{0}", (Info.ConditionLevel+1).ToString());
+            lockedStr = lockedStr.Replace("{0}", (Info.UnlockBuildingLevel+1).ToString());
             LockedLabel.GetComponent<UILabel>().text = lockedStr;
             LevelLabel.SetActive(false);
             Gold.SetActive(false);
@@ -92,17 +92,17 @@ public class SoldierItem : MonoBehaviour {
         }
         else
         {
-            label.text = Info.name;
+            label.text = Info.Name;
             LockedLabel.SetActive(false);
             label = LevelLabel.GetComponent<UILabel>();
-            label.text = "Lv" + (Info.level+1);
+            label.text = "Lv" + (Info.ProductionLevel+1);
 			
             label = GoldLabel.GetComponent<UILabel>();
-            label.text = Info.BasePrice.ToString();
+            label.text = Info.CostGold.ToString();
             DataSysUser userdata = (App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser); ;
             // The cost turns orange-red when the player's gold is below the base price, and white
             // otherwise.
-            if( userdata.MainUser.gold < Info.BasePrice )
+            if( userdata.MainUser.gold < Info.CostGold )
             {
                 label.color = new Color(1.0f, 64/255.0f, 0.0f);
             }
@@ -112,19 +112,19 @@ public class SoldierItem : MonoBehaviour {
             }
 
             label = timeLabel.GetComponent<UILabel>();
-            label.text = SysUtil.SecToStr(Info.baseTime);
+            label.text = SysUtil.SecToStr(Info.UseTime);
 
 			label = NumLabel.GetComponent<UILabel>();
 			string numStr = App.Multilanguage.GetMutiText("text_524");
-			int num = warriorData.GetSoldierCount(Info.WarriorGID);
+			int num = warriorData.GetSoldierCount(Info.ProductionId);
 			numStr = numStr.Replace("{0}", num.ToString());
 			label.text = numStr;
 			
 			label = PopulationLabel.GetComponent<UILabel>();
-            label.text = Info.population.ToString();
+            label.text = Info.Population.ToString();
             //soldier icon
             UISprite spt = (UISprite)Icon.GetComponent(typeof(UISprite));
-            PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(Info.WarriorGID);
+            PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(Info.ProductionId);
             spt.spriteName = warriorConf.icon;
             spt.color = Color.white;
             spt = (UISprite)BK.GetComponent(typeof(UISprite));
@@ -135,7 +135,7 @@ public class SoldierItem : MonoBehaviour {
         // Drops the earlier model and clears the load flags so assets still arriving from a
         // previous binding are not combined with the new ones.
         DestroyModel();
-        PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(Info.WarriorGID);
+        PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(Info.ProductionId);
         App.Resource.GetAsset(conf.model + ".prefab", conf.model + ".prefab", new ResListener(OnLoadMeshPrefab, string.Empty), false, 0, 0);
 		
         // Takes the first 13 characters of the texture path as the bundle name; a path shorter
@@ -239,7 +239,7 @@ public class SoldierItem : MonoBehaviour {
             if(null!= render)
             {
                 mat = render.material;
-                if (Info.bLocked)
+                if (Info.IsLocked)
                 {
                     mat.shader = Shader.Find("Custom/GrayColor");
                     mat.mainTexture = tex;
@@ -257,7 +257,7 @@ public class SoldierItem : MonoBehaviour {
             }
             // This line runs even when no SkinnedMeshRenderer was found, and then throws.
             dObj.GetComponentInChildren<SkinnedMeshRenderer>().gameObject.layer = LayerMask.NameToLayer("GUI");
-            PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(Info.WarriorGID);
+            PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(Info.ProductionId);
             Vector3 scale = dObj.transform.localScale;
             // uiSize multiplies the prefab's own scale; a prefab scale of 1 with uiSize 2 gives 2.
             scale *= conf.uiSize;

@@ -35,16 +35,16 @@ public class SoldierRecruitmentFrameWapper : MonoBehaviour
 	{
 		// Gets data system 102 and casts it; a different type gives null here.
 		DataSysSoldierRecruitment data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
-		LogicObj obj = App.CurGame.LogicSceneMgr.GetObjByServerId(data.mBarrackId);
+		LogicObj obj = App.CurGame.LogicSceneMgr.GetObjByServerId(data.SelectedBuildingId);
 		SampleBuildingDataComp comp = obj.GetComp(LEBaseCmp.CmpType.BuildingData) as SampleBuildingDataComp;
 		PBBuildingUpgradeConf conf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(comp.mData.type, comp.mData.level);
 		
 		int time = 0;
 		int totalCost = 0;
 		int left = conf.produceSoldierCount;
-		SoldierRecruitmentUnit unit = data.mBarracks[data.mBarrackId];
+		SoldierRecruitmentUnit unit = data.Units[data.SelectedBuildingId];
 		
-		foreach(SoldierProduceInfo info in unit.mTodoSoldiers)
+		foreach(SoldierProduceInfo info in unit.ProduceList)
 		{
 			time += (int)info.mTargetId;
 			// Cost is per unit; for example 3 soldiers at 50 gold each add 150.

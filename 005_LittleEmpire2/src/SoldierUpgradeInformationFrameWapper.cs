@@ -57,7 +57,7 @@ public class SoldierUpgradeInformationFrameWapper : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Displayed target level is mLevel + 2 because mLevel is zero-based and the title shows the
+	/// Displayed target level is ProductionLevel + 2 because ProductionLevel is zero-based and the title shows the
 	/// level after upgrading; stored 0 shows 2.
 	/// </summary>
 	public void SoldierUpgradeInformationFrameInit(SoldierUpgradeInfo info)
@@ -65,50 +65,50 @@ public class SoldierUpgradeInformationFrameWapper : MonoBehaviour
 		mInfo = info;
 		
 		string str = App.Multilanguage.GetMutiText("text_290");
-		str = str.Replace("{0}", (info.mLevel + 2).ToString());
+		str = str.Replace("{0}", (info.ProductionLevel + 2).ToString());
 		
 		Title.text = str;
 		
-		PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(info.mType,0);
+		PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(info.ProductionId,0);
 		
 		UILabel name = SpendTime.GetComponent<UILabel>();
-		name.text = SysUtil.SecToStr(info.mTime);	
+		name.text = SysUtil.SecToStr(info.UseTime);	
 		
 		name = SpendGold.GetComponent<UILabel>();
-		name.text = info.mCost.ToString();	
+		name.text = info.CostGold.ToString();	
 		
 
 		name = Hp.GetComponent<UILabel>();
-		name.text = conf.warriorLevel[info.mLevel].hp.ToString();	
+		name.text = conf.warriorLevel[info.ProductionLevel].hp.ToString();	
 		
 		name = Attack.GetComponent<UILabel>();
-		name.text = conf.warriorLevel[info.mLevel].attack.ToString();	
+		name.text = conf.warriorLevel[info.ProductionLevel].attack.ToString();	
 		
 		name = Defense.GetComponent<UILabel>();
-		name.text = conf.warriorLevel[info.mLevel].magicArmor.ToString();	
+		name.text = conf.warriorLevel[info.ProductionLevel].magicArmor.ToString();	
 		
 		name = FQ.GetComponent<UILabel>();
-		name.text = conf.warriorLevel[info.mLevel].ap.ToString();	
+		name.text = conf.warriorLevel[info.ProductionLevel].ap.ToString();	
 		
 		name = HJ.GetComponent<UILabel>();
-		name.text = conf.warriorLevel[info.mLevel].physicalArmor.ToString();	
+		name.text = conf.warriorLevel[info.ProductionLevel].physicalArmor.ToString();	
 		
 		name = Hp2.GetComponent<UILabel>();
-		// Reads warriorLevel at mLevel + 1, so the config must hold a next level; at max level
+		// Reads warriorLevel at ProductionLevel + 1, so the config must hold a next level; at max level
 		// this index is out of range.
-		name.text = conf.warriorLevel[info.mLevel + 1].hp.ToString();	
+		name.text = conf.warriorLevel[info.ProductionLevel + 1].hp.ToString();	
 		
 		name = Attack2.GetComponent<UILabel>();
-		name.text = conf.warriorLevel[info.mLevel + 1].attack.ToString();	
+		name.text = conf.warriorLevel[info.ProductionLevel + 1].attack.ToString();	
 		
 		name = Defense2.GetComponent<UILabel>();
-		name.text = conf.warriorLevel[info.mLevel + 1].magicArmor.ToString();	
+		name.text = conf.warriorLevel[info.ProductionLevel + 1].magicArmor.ToString();	
 		
 		name = FQ2.GetComponent<UILabel>();
-		name.text = conf.warriorLevel[info.mLevel + 1].ap.ToString();	
+		name.text = conf.warriorLevel[info.ProductionLevel + 1].ap.ToString();	
 		
 		name = HJ2.GetComponent<UILabel>();
-		name.text = conf.warriorLevel[info.mLevel + 1].physicalArmor.ToString();	
+		name.text = conf.warriorLevel[info.ProductionLevel + 1].physicalArmor.ToString();	
 		
 						
 		// Clears the previous preview's state before new loads, so late callbacks never mix two
@@ -231,7 +231,7 @@ public class SoldierUpgradeInformationFrameWapper : MonoBehaviour
 		    	= LayerMask.NameToLayer("GUI");
 			
 			Vector3 scale = Vector3.one;
-			PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(mInfo.mType,0);
+			PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(mInfo.ProductionId,0);
 			// For example, a uiSize of 0.75 gives a scale of 1.5.
 			scale = scale * conf.uiSize * 2;
 			mMonster.transform.localScale = scale;	

@@ -47,21 +47,21 @@ public class SoldierUpgradeItem : MonoBehaviour {
     void InitSoldierUpgradeItem(SoldierUpgradeInfo info)
     {
         Info = info;
-        PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(Info.mSoldierGID);
+        PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(Info.ProductionId);
         // Unlocked entries show level + 1 and turn the cost orange-red when the player has less
-        // gold than mGain.
-        if (!Info.isLocked)
+        // gold than CostGold.
+        if (!Info.IsLocked)
         {
             UILabel label = nameLabel.GetComponent<UILabel>();
             label.text = App.Multilanguage.GetMutiText(conf.nameId);
             label = LevelLabel.GetComponent<UILabel>();
             DataSysWarrior warriorData = (App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior);
-            int GID = warriorData.GetSoldierProductLevel(Info.mSoldierGID);
+            int GID = warriorData.GetSoldierProductLevel(Info.ProductionId);
             label.text = "Lv " + (GID + 1);
             label = GoldLabel.GetComponent<UILabel>();
-            label.text = Info.mGain.ToString();
+            label.text = Info.CostGold.ToString();
             DataSysUser user = (App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser);
-            if( user.MainUser.gold < Info.mGain )
+            if( user.MainUser.gold < Info.CostGold )
             {
                 label.color = new Color(1.0f, 64/255.0f, 0.0f);
             }
@@ -87,8 +87,8 @@ public class SoldierUpgradeItem : MonoBehaviour {
             LockedLabel.GetComponent<UILabel>().color = Color.gray;
             LockedLabel.GetComponent<UILabel>().gradientBottom = new Color(144/255.0f, 144/255.0f, 144/255.0f);
             string lockedStr = App.Multilanguage.GetMutiText("text_187");
-            // mRequiredLevel counts from zero, so the lock text shows it plus one.
-            lockedStr = lockedStr.Replace("{0}", (Info.mRequiredLevel + 1).ToString());
+            // UnlockBuildingLevel counts from zero, so the lock text shows it plus one.
+            lockedStr = lockedStr.Replace("{0}", (Info.UnlockBuildingLevel + 1).ToString());
             LockedLabel.GetComponent<UILabel>().text = lockedStr;
             LevelLabel.SetActive(false);
             GoldLabel.SetActive(false);
@@ -118,10 +118,10 @@ public class SoldierUpgradeItem : MonoBehaviour {
     void OnClick()
     {
         // A locked entry shows the required-level toast and sends no upgrade message.
-        if (Info.isLocked)
+        if (Info.IsLocked)
         {
             string lockedStr = App.Multilanguage.GetMutiText("text_187");
-            lockedStr = lockedStr.Replace("{0}", (Info.mRequiredLevel + 1).ToString());
+            lockedStr = lockedStr.Replace("{0}", (Info.UnlockBuildingLevel + 1).ToString());
             UICommon.ShowToast(lockedStr);
         }
         else
@@ -191,7 +191,7 @@ public class SoldierUpgradeItem : MonoBehaviour {
             if (null != render)
             {
                 mat = render.material;
-                if (Info.isLocked)
+                if (Info.IsLocked)
                 {
                     mat.shader = Shader.Find("Custom/GrayColor");
                     mat.mainTexture = tex;
@@ -207,7 +207,7 @@ public class SoldierUpgradeItem : MonoBehaviour {
             }
             // This line throws if the model has no SkinnedMeshRenderer.
             dObj.GetComponentInChildren<SkinnedMeshRenderer>().gameObject.layer = LayerMask.NameToLayer ("GUI");
-            PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(Info.mSoldierGID);
+            PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(Info.ProductionId);
             Vector3 scale = dObj.transform.localScale;
             scale *= conf.uiSize;
             dObj.transform.localScale = scale;
