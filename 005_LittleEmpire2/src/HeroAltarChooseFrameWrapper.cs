@@ -47,7 +47,7 @@ public class HeroAltarChooseFrameWrapper : MonoBehaviour
 			gameObject.transform.ResetLocalTRS();
 			this.itemDicPbGo.Add(pbviewHero, gameObject);
 			HeroChooseItem component = gameObject.GetComponent<HeroChooseItem>();
-			component.type = HeroChooseItem.HeroChooseItemType.HEROALTAR;
+			component.type = HeroChooseItem.HeroAltar;
 			component.InitHeroChooseItem(pbviewHero);
 		}
 		this.GridHero.repositionNow = true;
@@ -107,7 +107,7 @@ public class HeroAltarChooseFrameWrapper : MonoBehaviour
 			// added twice would throw.
 			this.itemDicPbGo.Add(pbviewSoulFragment, gameObject);
 			HeroChooseItem component = gameObject.GetComponent<HeroChooseItem>();
-			component.type = HeroChooseItem.HeroChooseItemType.HEROALTAR_SOUL;
+			component.type = HeroChooseItem.SoulChoose;
 			component.InitHeroChooseItem(altarSoulList[i]);
 			component.SoulNumberSet(pbviewSoulFragment.gid, pbviewSoulFragment.count);
 		}
@@ -118,7 +118,7 @@ public class HeroAltarChooseFrameWrapper : MonoBehaviour
 
 	private void SetSelected()
 	{
-		Dictionary<int, IExtensible> altarSelectedIdolDic = HeroAltarFrame.Instance.altarSelectedIdolDic;
+		Dictionary<int, IExtensible> altarSelectedIdolDic = HeroAltarFrame.Instance.alreadyPutinedPbViewIDictionray;
 		foreach (KeyValuePair<IExtensible, GameObject> keyValuePair in this.itemDicPbGo)
 		{
 			IExtensible key = keyValuePair.Key;
@@ -131,8 +131,8 @@ public class HeroAltarChooseFrameWrapper : MonoBehaviour
 
 	private void SetSelectedNumber()
 	{
-		int count = HeroAltarFrame.Instance.altarSelectedIdolDic.Count;
-		this.LabelChooseNumber.text = count + "/" + HeroAltarFrame.altarMaxIdolCount;
+		int count = HeroAltarFrame.Instance.alreadyPutinedPbViewIDictionray.Count;
+		this.LabelChooseNumber.text = count + "/" + HeroAltarFrame.MaxViewCount;
 	}
 
 	/// <summary>

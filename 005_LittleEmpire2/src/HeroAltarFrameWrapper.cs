@@ -10,8 +10,8 @@ using LittleEmpire2.GameLogic.DataSystem;
 
 /// <summary>
 /// Altar screen: six sacrifice slots, each holding a hero or a stack of soul fragments, plus one
-/// slot for the hero to reset. Slot state lives in HeroAltarFrame's selectedList and
-/// selectedNumList, keyed by slot index 0 to 5.
+/// slot for the hero to reset. Slot state lives in HeroAltarFrame's alreadyPutinedPbViewIDictionray and
+/// selectNumberPutin, keyed by slot index 0 to 5.
 /// </summary>
 public class HeroAltarFrameWrapper : MonoBehaviour {
     public UILabel LabelResetCost;
@@ -77,9 +77,9 @@ public class HeroAltarFrameWrapper : MonoBehaviour {
     /// <param name="index"></param>
     private void QuickCloseHero(int index) {
         // Both dictionaries must lose the key together, because ManualSelectedAltar reads
-        // selectedNumList for every key left in selectedList.
-        HeroAltarFrame.Instance.selectedList.Remove(index);
-        HeroAltarFrame.Instance.selectedNumList.Remove(index);
+        // selectNumberPutin for every key left in alreadyPutinedPbViewIDictionray.
+        HeroAltarFrame.Instance.alreadyPutinedPbViewIDictionray.Remove(index);
+        HeroAltarFrame.Instance.selectNumberPutin.Remove(index);
         // Redraws all slots from the remaining selection rather than clearing just this one.
         ManualSelectedAltar();
     }
@@ -246,9 +246,9 @@ public class HeroAltarFrameWrapper : MonoBehaviour {
         // Slots without a LotteryItem are skipped entirely, including the plus and frame toggles.
         if (comLottery != null) {
             comLottery.ClearItemInfoForAltar();
-            comLottery.Icon.atlas = UIUtils.IconAtlas;
+            comLottery.Icon.atlas = UIUtils.commonAtlas;
             comLottery.Icon.spriteName = "icon_unlock";
-            comLottery.IconBackGound.atlas = UIUtils.IconAtlas;
+            comLottery.IconBackGound.atlas = UIUtils.commonAtlas;
             comLottery.IconBackGound.spriteName = "button_frame";
             SetPlusIconVisible(item, true);
             SetFrameIconVisible(item, false);
@@ -329,9 +329,9 @@ public class HeroAltarFrameWrapper : MonoBehaviour {
     /// </summary>
     public void ManualSelectedAltar() {
         ResetSacrificeUI();
-        // Each selectedList key must exist in selectedNumList, or the indexer throws.
-        foreach (var item in HeroAltarFrame.Instance.selectedList) {
-            SetSingleItem(item.Key, item.Value, HeroAltarFrame.Instance.selectedNumList[item.Key]);
+        // Each alreadyPutinedPbViewIDictionray key must exist in selectNumberPutin, or the indexer throws.
+        foreach (var item in HeroAltarFrame.Instance.alreadyPutinedPbViewIDictionray) {
+            SetSingleItem(item.Key, item.Value, HeroAltarFrame.Instance.selectNumberPutin[item.Key]);
         }
     }
 
@@ -339,8 +339,8 @@ public class HeroAltarFrameWrapper : MonoBehaviour {
         ResetSacrificeUI();
         // Auto-select replaces any manual choice, so both dictionaries are emptied before
         // refilling.
-        HeroAltarFrame.Instance.selectedList.Clear();
-        HeroAltarFrame.Instance.selectedNumList.Clear();
+        HeroAltarFrame.Instance.alreadyPutinedPbViewIDictionray.Clear();
+        HeroAltarFrame.Instance.selectNumberPutin.Clear();
         var
         autoList = GetAutoSelectedList();
         if (autoList.Count == 0) {
@@ -354,8 +354,8 @@ public class HeroAltarFrameWrapper : MonoBehaviour {
         for (int i = 0; i < len; i++) {
             IExtensible ie = autoList[i];
             if (ie is PBViewHero) {
-                HeroAltarFrame.Instance.selectedList.Add(i, ie);
-                HeroAltarFrame.Instance.selectedNumList.Add(i, 1);
+                HeroAltarFrame.Instance.alreadyPutinedPbViewIDictionray.Add(i, ie);
+                HeroAltarFrame.Instance.selectNumberPutin.Add(i, 1);
                 SetSingleItem(i, autoList[i], 1);
             }
             else if (ie is PBViewSoulFragment) {
@@ -363,8 +363,8 @@ public class HeroAltarFrameWrapper : MonoBehaviour {
                 // A fragment slot takes at most HERO_SCULTPURE_NEED pieces. For example, owning 25
                 // with a cap of 10 puts 10 in the slot.
                 int soulNum = Mathf.Min(HeroAltarFrame.HERO_SCULTPURE_NEED, dataSysUser.GetSoulNumber(soul.gid));
-                HeroAltarFrame.Instance.selectedList.Add(i, ie);
-                HeroAltarFrame.Instance.selectedNumList.Add(i, soulNum);
+                HeroAltarFrame.Instance.alreadyPutinedPbViewIDictionray.Add(i, ie);
+                HeroAltarFrame.Instance.selectNumberPutin.Add(i, soulNum);
                 SetSingleItem(i, autoList[i], soulNum);
             }
         }

@@ -283,8 +283,8 @@ public class HeroChooseItem : MonoBehaviour
             {
                 int totalnum = HeroAltarFrame.Instance.GetAlreadyCount();
 
-                // Heroes and soul stacks count together toward MaxHeroNum.
-                if (totalnum >= HeroAltarFrame.MaxHeroNum)
+                // Heroes and soul stacks count together toward MaxViewCount.
+                if (totalnum >= HeroAltarFrame.MaxViewCount)
                 {
                     UICommon.ShowToast(App.Multilanguage.GetMutiText("text_818"));
                 }
@@ -321,7 +321,7 @@ public class HeroChooseItem : MonoBehaviour
             {
                 int totalnum = HeroAltarFrame.Instance.GetAlreadyCount();
 
-                if (totalnum >= HeroAltarFrame.MaxHeroNum)
+                if (totalnum >= HeroAltarFrame.MaxViewCount)
                 {
                     UICommon.ShowToast(App.Multilanguage.GetMutiText("text_818"));
                     // Returns before the count refresh, since nothing changed.

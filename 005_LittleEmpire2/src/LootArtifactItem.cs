@@ -48,7 +48,7 @@ public  class LootArtifactItem:LotteryItem
         // While trigger 601 is active the selection comes from the draw frame, otherwise from the
         // synthesis frame.
         if (App.CurGame.GUIFrameMgr.IsActive(601))
-            SelectArtifact(LootFrameWrapper.SelectArtifact);
+            SelectArtifact(LootFrameWrapper.selectedArtifact);
         else
             SelectArtifact(ArtifactSynthesisFrameWrapper.CurArtifactId);
 
@@ -69,7 +69,7 @@ public  class LootArtifactItem:LotteryItem
             {
 
                 // Only the first scroll-type entry in the synthesis list is checked.
-                var itemConf = artConf.synConf.Find(a => { return DataSysUser.IsScorll((uint)a.gid); });
+                var itemConf = artConf.synConf.Find(a => { return DataSysUser.IsScorll(a.gid); });
                 if (itemConf != null)
                 {
                     int index = userDataSys.MainUser.scrolls.FindIndex(a => { return a.gid == itemConf.gid; });

@@ -206,19 +206,19 @@ public class LootFrameWrapper : MonoBehaviour
 
 
             ArtifactCombiner.CombinerInfinitInitItem item2 = new ArtifactCombiner.CombinerInfinitInitItem();
-            item2.dataRowIndex = index;
-            item2.artifactGid = artifactGid;
-            item2.fragmentList = fragmentList;
-            item2.baseIndex = 0;
+            item2.target1 = index;
+            item2.target = artifactGid;
+            item2.items = fragmentList;
+            item2.Type = 0;
             // Each gid appears once in the fragment list, so Add cannot hit a duplicate key.
             combinerItemDict.Add(artifactGid, item2);
 
             LootArtifactItem.LootArtInfinitInitItem item = new LootArtifactItem.LootArtInfinitInitItem();
-            item.dataRowIndex = index;
-            item.dataCount = this.artifactFragments.Count;
-            item.artifactGid = artifactGid;
-            item.baseIndex = 0;
-            item.num = data.GetMyArtifactTotalNum(artifactGid);
+            item.m_nItemIndex = index;
+            item.m_nItemGid = this.artifactFragments.Count;
+            item.artifactId = artifactGid;
+            item.itemid = 0;
+            item.count = data.GetMyArtifactTotalNum(artifactGid);
             listData.Add(item);
 
             indexToArtifactDic.Add(index, artifactGid);

@@ -122,13 +122,13 @@ public class LootListItem : MonoBehaviour {
     }
 
     string GetProbablityStr(PBViewPVPOpponent.PBGrabProb prob) {
-        if (prob == PBViewPVPOpponent.PBGrabProb.easy) {
+        if (prob == PBViewPVPOpponent.PBGrabProb.PRIORITY1) {
             return App.Multilanguage.GetMutiText("text_635");
-        } else if (prob == PBViewPVPOpponent.PBGrabProb.medium) {
+        } else if (prob == PBViewPVPOpponent.PBGrabProb.PRIORITY2) {
             return App.Multilanguage.GetMutiText("text_636");
-        } else if (prob == PBViewPVPOpponent.PBGrabProb.difficult) {
+        } else if (prob == PBViewPVPOpponent.PBGrabProb.PRIORITY3) {
             return App.Multilanguage.GetMutiText("text_637");
-        } else if (prob == PBViewPVPOpponent.PBGrabProb.hard) {
+        } else if (prob == PBViewPVPOpponent.PBGrabProb.NONE) {
             return App.Multilanguage.GetMutiText("text_665");
         }
         // A grab probability outside the four handled values shows the literal text "Unknown" and,
@@ -137,14 +137,14 @@ public class LootListItem : MonoBehaviour {
     }
 
     Color GetProbablityColor(PBViewPVPOpponent.PBGrabProb prob) {
-        if (prob == PBViewPVPOpponent.PBGrabProb.easy) {
+        if (prob == PBViewPVPOpponent.PBGrabProb.PRIORITY1) {
             return new Color(188f / 255f, 43f / 255f, 1f);
-        } else if (prob == PBViewPVPOpponent.PBGrabProb.medium) {
+        } else if (prob == PBViewPVPOpponent.PBGrabProb.PRIORITY2) {
             return new Color(40f / 255f, 169f / 255f, 225f / 255f);
-        } else if (prob == PBViewPVPOpponent.PBGrabProb.difficult) {
+        } else if (prob == PBViewPVPOpponent.PBGrabProb.PRIORITY3) {
             // This divides two ints, so the green channel is 0, not 225/255.
             return new Color(111f / 255f, 225 / 255f, 93f / 255f);
-        } else if (prob == PBViewPVPOpponent.PBGrabProb.hard) {
+        } else if (prob == PBViewPVPOpponent.PBGrabProb.NONE) {
             return new Color(1, 1, 1);
         }
 
@@ -176,7 +176,7 @@ public class LootListItem : MonoBehaviour {
 
         // The opponent is stored before the dialog decision, so the battle started later reads it
         // from DataSysPlayBackData.
-        DataSysPlayBackData.playerData = lootListItem.m_OpponentData;
+        DataSysPlayBackData.enemyData = lootListItem.m_OpponentData;
 
         // Raiding a real player while focus is above zero asks for confirmation first; robots, or
         // zero focus, start at once.
@@ -216,7 +216,7 @@ public class LootListItem : MonoBehaviour {
         App.CurGame.GUIFrameMgr.PushStoreFrame();
 
         // A report id of -1 makes this a fresh raid rather than a replay.
-        Battle3DState.battleReportID = -1L;
+        Battle3DState.battleInstanceSpecicalEffect = -1L;
         Battle3DState.EnterBattle(Battle3DState.EBattleType.eLoot, false, false);
     }
 }

@@ -23,7 +23,7 @@ public class ShopItem : MonoBehaviour
 
     void OnIconClick(GameObject go)
     {
-        UIUtils.OnIconClickShowTips(Info.GoodsData.itemGid, Info.GoodsData.goodsLevel);
+        UIUtils.OnIconClickShowTips(Info.storeInfo.itemGid, Info.storeInfo.goodsLevel);
     }
 
     /// <summary>
@@ -37,13 +37,13 @@ public class ShopItem : MonoBehaviour
         {
 
             UILabel locLabel = GoldLabel.GetComponent<UILabel>();
-            locLabel.text = GetCost(Info.GoodsData.itemGid).ToString();
+            locLabel.text = GetCost(Info.storeInfo.itemGid).ToString();
 
             locLabel = BuyCount.GetComponent<UILabel>();
             locLabel.text = string.Empty;
 
             locLabel = LeftBuyTimes.GetComponent<UILabel>();
-            if (Info.GoodsData.dailyQuantity == 0)
+            if (Info.storeInfo.dailyQuantity == 0)
             {
                 BuyInfo.gameObject.SetActive(false);
                 locLabel.text = string.Empty;
@@ -51,7 +51,7 @@ public class ShopItem : MonoBehaviour
             else
             {
                 BuyInfo.gameObject.SetActive(true);
-                locLabel.text = ShopFrame.Instance.GetMaxBuyNumber(Info.GoodsData.itemGid).ToString();
+                locLabel.text = ShopFrame.Instance.GetMaxBuyNumber(Info.storeInfo.itemGid).ToString();
             }
         }
 
@@ -60,9 +60,9 @@ public class ShopItem : MonoBehaviour
         UIEventListener.Get(ClickIcon).onClick = OnIconClick;
         // Only item, gem and equip gids fill the name, icon and quality frames. Other kinds keep
         // whatever these widgets showed before.
-        if (GlobalTypeExtension.IsItem((GlobalType)Info.GoodsData.itemGid))
+        if (GlobalTypeExtension.IsItem((GlobalType)Info.storeInfo.itemGid))
         {
-            PBItemConf conf = App.CurGame.ConfigManager.GetItemConf(Info.GoodsData.itemGid);
+            PBItemConf conf = App.CurGame.ConfigManager.GetItemConf(Info.storeInfo.itemGid);
             locTexture.spriteName = conf.icon;
             Desc.text = App.Multilanguage.GetMutiText(conf.descId);
             UILabel locLabel = nameLabel.GetComponent<UILabel>();
@@ -72,9 +72,9 @@ public class ShopItem : MonoBehaviour
             FrmIcon.spriteName = UIUtils.GetSpriteNameByQuality(conf.quality);
 
         }
-        else if (GlobalTypeExtension.IsGem((GlobalType)Info.GoodsData.itemGid))
+        else if (GlobalTypeExtension.IsGem((GlobalType)Info.storeInfo.itemGid))
         {
-            PBGemConf conf = App.CurGame.ConfigManager.GetGemConf(Info.GoodsData.itemGid);
+            PBGemConf conf = App.CurGame.ConfigManager.GetGemConf(Info.storeInfo.itemGid);
             locTexture.spriteName = conf.icon;
             Desc.text = App.Multilanguage.GetMutiText(conf.description);
             UILabel locLabel = nameLabel.GetComponent<UILabel>();
@@ -83,11 +83,11 @@ public class ShopItem : MonoBehaviour
             BackIcon.spriteName = UIUtils.GetBackgroundNameByQuality(conf.quality);
             FrmIcon.spriteName = UIUtils.GetSpriteNameByQuality(conf.quality);
         }
-        else if (GlobalTypeExtension.IsEquip((GlobalType)Info.GoodsData.itemGid))
+        else if (GlobalTypeExtension.IsEquip((GlobalType)Info.storeInfo.itemGid))
         {
             // Only the equip branch checks for a missing config; the other branches dereference it
             // directly.
-            PBEquipConf conf = App.CurGame.ConfigManager.GetEquipConf(Info.GoodsData.itemGid);
+            PBEquipConf conf = App.CurGame.ConfigManager.GetEquipConf(Info.storeInfo.itemGid);
             if (conf != null)
             {
                 locTexture.spriteName = conf.icon;

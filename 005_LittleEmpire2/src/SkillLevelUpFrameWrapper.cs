@@ -41,7 +41,7 @@ public class SkillLevelUpFrameWrapper : MonoBehaviour
     void InitUI()
     {
 
-        PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(SkillLevelUpFrame.skillId);
+        PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(SkillLevelUpFrame._skill_id);
 
         PBItemConf item = App.CurGame.ConfigManager.GetItemConf(50000002);
 
@@ -51,26 +51,26 @@ public class SkillLevelUpFrameWrapper : MonoBehaviour
 
         Icon1.spriteName = skillConf.icon;
         // level is zero-based: level 0 shows Lv1 now and Lv2 next.
-        Lv1.text = "Lv" + (SkillLevelUpFrame.level + 1).ToString();
+        Lv1.text = "Lv" + (SkillLevelUpFrame._type + 1).ToString();
         Name1.text = App.Multilanguage.GetMutiText(skillConf.nameId);
-        Desc1.text = skillConf.GetDescription(SkillLevelUpFrame.level);
-        Lv2.text = "Lv" + (SkillLevelUpFrame.level + 2).ToString();
+        Desc1.text = skillConf.GetDescription(SkillLevelUpFrame._type);
+        Lv2.text = "Lv" + (SkillLevelUpFrame._type + 2).ToString();
         Name2.text = App.Multilanguage.GetMutiText(skillConf.nameId);
         // A next level exists only while level + 1 is less than the number of level entries.
-        if (SkillLevelUpFrame.level + 1 < skillConf.levelConfs.Count)
+        if (SkillLevelUpFrame._type + 1 < skillConf.levelConfs.Count)
         {
-            Desc2.text = skillConf.GetDescription(SkillLevelUpFrame.level + 1);
+            Desc2.text = skillConf.GetDescription(SkillLevelUpFrame._type + 1);
             // The hero requirement comes from the current level's entry, and the label shows
             // heroLevel + 1.
-            if (SkillLevelUpFrame.hero.level >= skillConf.levelConfs[SkillLevelUpFrame.level].heroLevel)
+            if (SkillLevelUpFrame._updateShowHero.level >= skillConf.levelConfs[SkillLevelUpFrame._type].heroLevel)
             {
                 clickResult = 0;
-                NeedHeroLevel.text = "Lv" + (skillConf.levelConfs[SkillLevelUpFrame.level].heroLevel + 1).ToString();
+                NeedHeroLevel.text = "Lv" + (skillConf.levelConfs[SkillLevelUpFrame._type].heroLevel + 1).ToString();
             }
             else
             {
                 clickResult = 1;
-                NeedHeroLevel.text = "[ff0000]Lv" + (skillConf.levelConfs[SkillLevelUpFrame.level].heroLevel + 1).ToString();
+                NeedHeroLevel.text = "[ff0000]Lv" + (skillConf.levelConfs[SkillLevelUpFrame._type].heroLevel + 1).ToString();
             }
         }
         else
@@ -92,7 +92,7 @@ public class SkillLevelUpFrameWrapper : MonoBehaviour
                 num = focusItem.count;
             }
             // Even at max level this reads levelConfs[level], so that entry must exist.
-            float cost = skillConf.levelConfs[SkillLevelUpFrame.level].costItemCount;
+            float cost = skillConf.levelConfs[SkillLevelUpFrame._type].costItemCount;
             SkillStoneNum.text = num.ToString() + "/" + cost.ToString();
             ProgressBarView pb = StoneBar.GetComponent<ProgressBarView>();
             float tmp;
@@ -108,7 +108,7 @@ public class SkillLevelUpFrameWrapper : MonoBehaviour
 
         //check gold
         {
-            float coin = skillConf.levelConfs[SkillLevelUpFrame.level].costGold;
+            float coin = skillConf.levelConfs[SkillLevelUpFrame._type].costGold;
             DataSysUser user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
           
 
@@ -130,7 +130,7 @@ public class SkillLevelUpFrameWrapper : MonoBehaviour
         // Only result 0 sends the request; the others show a message or the gold handler.
         if (clickResult == 0)
         {
-            Http_HeroManagemnet_Sender.SendPBEnhanceHeroSkillMessage(SkillLevelUpFrame.hero.id, SkillLevelUpFrame.skillGroupIndex);
+            Http_HeroManagemnet_Sender.SendPBEnhanceHeroSkillMessage(SkillLevelUpFrame._updateShowHero.id, SkillLevelUpFrame._skill_index);
         }
         else if (clickResult == 1)
         {
