@@ -70,7 +70,7 @@ public class FirstBuyDiamondFrameWrapper : MonoBehaviour
 
         // Only the first price list is used, and only tiers with a nonzero first-time bonus get an
         // entry.
-        for (int i = 0; i < sysUser.StoreSubConfigs[0].prices.Length;i++ )
+        for (int i = 0; i < sysUser.StoreSubConfigs[0].prices.Count;i++ )
         {
             PBMojoPriceConf conf = sysUser.StoreSubConfigs[0].prices[i];
 
@@ -106,7 +106,7 @@ public class FirstBuyDiamondFrameWrapper : MonoBehaviour
         int index = 0;
 
         // Only the first rule of activity 1009 is shown; a config with no rules throws here.
-        for (int i = 0; i < activityConf.rules[0].packageMessage.rewards.Length;i++ )
+        for (int i = 0; i < activityConf.rules[0].packageMessage.rewards.Count;i++ )
         {
             GameObject obj = Instantiate(RewardItem) as GameObject;
             obj.transform.parent = RewardGrid.transform;

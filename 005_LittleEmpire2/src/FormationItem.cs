@@ -57,10 +57,10 @@ public class FormationItem : MonoBehaviour
         if (_state == -1)
         {
             // 1. 保存阵型
-            FormationSetNameFrame.formationId = _formationId;
+            FormationSetNameFrame.m_CurSetIndex = _formationId;
             // The empty slot's formation id fills the default name, so the auto name numbers the
             // slot.
-            FormationSetNameFrame.str = string.Format(App.Multilanguage.GetMutiText("formation_save_auto_name"), _formationId.ToString());
+            FormationSetNameFrame.m_FormationName = string.Format(App.Multilanguage.GetMutiText("formation_save_auto_name"), _formationId.ToString());
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.FORMATION_SET_NAME_FRAME);
         }
         else if (_state == 0)
@@ -69,8 +69,8 @@ public class FormationItem : MonoBehaviour
             var formation = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Formation) as DataSysFormantion;
             // Reads the saved layout only to prefill its current name in the rename frame.
             var pBViewLayout = formation.LoadFormation(_formationId);
-            FormationSetNameFrame.formationId = _formationId;
-            FormationSetNameFrame.str = pBViewLayout.name;
+            FormationSetNameFrame.m_CurSetIndex = _formationId;
+            FormationSetNameFrame.m_FormationName = pBViewLayout.name;
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.FORMATION_SET_NAME_FRAME);
         }
         else if (_state == 1)

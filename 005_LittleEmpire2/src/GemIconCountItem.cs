@@ -1,5 +1,4 @@
 using com.zenmera.highlordserver.proto.config;
-using CSConsts = com.zenmera.highlordserver.proto.constants;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic;
 using UnityEngine;

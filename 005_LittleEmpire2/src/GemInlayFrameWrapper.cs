@@ -176,9 +176,9 @@ public class GemInlayFrameWrapper : MonoBehaviour
 		gameObject.SetActive(true);
 		gameObject.transform.parent = this.StarParent.transform;
 		gameObject.transform.localScale = Vector3.one;
-		// Only x is scaled by GameItem.ItemSize, so spacing follows item size while y and z stay
+		// Only x is scaled by GameItem.sXScaleOfStar, so spacing follows item size while y and z stay
 		// as given.
-		gameObject.transform.localPosition = new Vector3(position.x * GameItem.ItemSize, position.y, position.z);
+		gameObject.transform.localPosition = new Vector3(position.x * GameItem.sXScaleOfStar, position.y, position.z);
 	}
 
 	/// <summary>

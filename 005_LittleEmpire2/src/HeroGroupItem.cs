@@ -85,7 +85,7 @@ public class HeroGroupItem : MonoBehaviour
                 Desc1.text = App.Multilanguage.GetMutiText(artifactConfig.discriptionId);
                 // While the battle-lineup frame is open, activity is judged by that frame's check
                 // rather than by the stored warrior data.
-                if (!GameLogic.UI.HeroToBattleFrame.Inst.IsOpen)
+                if (!GameLogic.UI.HeroToBattleFrame.IsActive)
                 {
                     if (dataWarrior.IsActiveCompositeId(hero, id))
                     {
@@ -108,7 +108,7 @@ public class HeroGroupItem : MonoBehaviour
                 Desc2.gameObject.SetActive(true);
                 Name2.text = App.Multilanguage.GetMutiText(artifactConfig.nameId);
                 Desc2.text = App.Multilanguage.GetMutiText(artifactConfig.discriptionId);
-                if (!GameLogic.UI.HeroToBattleFrame.Inst.IsOpen)
+                if (!GameLogic.UI.HeroToBattleFrame.IsActive)
                 {
                     if (dataWarrior.IsActiveCompositeId(hero, id))
                     {
@@ -131,7 +131,7 @@ public class HeroGroupItem : MonoBehaviour
                 Desc3.gameObject.SetActive(true);
                 Name3.text = App.Multilanguage.GetMutiText(artifactConfig.nameId);
                 Desc3.text = App.Multilanguage.GetMutiText(artifactConfig.discriptionId);
-                if (!GameLogic.UI.HeroToBattleFrame.Inst.IsOpen)
+                if (!GameLogic.UI.HeroToBattleFrame.IsActive)
                 {
                     if (dataWarrior.IsActiveCompositeId(hero, id))
                     {
@@ -154,7 +154,7 @@ public class HeroGroupItem : MonoBehaviour
                 Desc4.gameObject.SetActive(true);
                 Name4.text = App.Multilanguage.GetMutiText(artifactConfig.nameId);
                 Desc4.text = App.Multilanguage.GetMutiText(artifactConfig.discriptionId);
-                if (!GameLogic.UI.HeroToBattleFrame.Inst.IsOpen)
+                if (!GameLogic.UI.HeroToBattleFrame.IsActive)
                 {
                     if (dataWarrior.IsActiveCompositeId(hero, id))
                     {
@@ -183,7 +183,7 @@ public class HeroGroupItem : MonoBehaviour
                 Desc1.gameObject.SetActive(true);
                 Name1.text = App.Multilanguage.GetMutiText(teamConfig.nameId);
                 Desc1.text = App.Multilanguage.GetMutiText(teamConfig.discriptionId);
-                if (!GameLogic.UI.HeroToBattleFrame.Inst.IsOpen)
+                if (!GameLogic.UI.HeroToBattleFrame.IsActive)
                 {
                     if (dataWarrior.IsActiveTeamId(hero, id))
                     {
@@ -206,7 +206,7 @@ public class HeroGroupItem : MonoBehaviour
                 Desc2.gameObject.SetActive(true);
                 Name2.text = App.Multilanguage.GetMutiText(teamConfig.nameId);
                 Desc2.text = App.Multilanguage.GetMutiText(teamConfig.discriptionId);
-                if (!GameLogic.UI.HeroToBattleFrame.Inst.IsOpen)
+                if (!GameLogic.UI.HeroToBattleFrame.IsActive)
                 {
                     if (dataWarrior.IsActiveTeamId(hero, id))
                     {
@@ -229,7 +229,7 @@ public class HeroGroupItem : MonoBehaviour
                 Desc3.gameObject.SetActive(true);
                 Name3.text = App.Multilanguage.GetMutiText(teamConfig.nameId);
                 Desc3.text = App.Multilanguage.GetMutiText(teamConfig.discriptionId);
-                if (!GameLogic.UI.HeroToBattleFrame.Inst.IsOpen)
+                if (!GameLogic.UI.HeroToBattleFrame.IsActive)
                 {
                     if (dataWarrior.IsActiveTeamId(hero, id))
                     {
@@ -252,7 +252,7 @@ public class HeroGroupItem : MonoBehaviour
                 Desc4.gameObject.SetActive(true);
                 Name4.text = App.Multilanguage.GetMutiText(teamConfig.nameId);
                 Desc4.text = App.Multilanguage.GetMutiText(teamConfig.discriptionId);
-                if (!GameLogic.UI.HeroToBattleFrame.Inst.IsOpen)
+                if (!GameLogic.UI.HeroToBattleFrame.IsActive)
                 {
                     if (dataWarrior.IsActiveTeamId(hero, id))
                     {

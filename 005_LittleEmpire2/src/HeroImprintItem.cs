@@ -322,7 +322,7 @@ public class HeroImprintItem : MonoBehaviour
         tObj.transform.localScale = Vector3.one;
         // Only x is scaled, by the game's horizontal scale times 1.5, so the spacing follows the
         // screen width.
-        tObj.transform.localPosition = new Vector3(position.x * GameItem.ScaleX * 1.5f, position.y, position.z);
+        tObj.transform.localPosition = new Vector3(position.x * GameItem.sXScaleOfStar * 1.5f, position.y, position.z);
     }
 
     private void SetStars(int quality)

@@ -177,9 +177,9 @@ public class HeroListItem : MonoBehaviour {
     {
         if (GOExpItem != null)
         {
-            GOExpItem.SetActive(HeroListFrame.m_targetContext == HeroListFrameOpenModel.eHeroExp);
+            GOExpItem.SetActive(HeroListFrame.openModel == HeroListFrameOpenModel.eHeroExp);
         }
-        if (HeroListFrame.m_targetContext == HeroListFrameOpenModel.eHeroExp)
+        if (HeroListFrame.openModel == HeroListFrameOpenModel.eHeroExp)
         {
             m_PressTimer = 0;
             m_EventTimer = 0;
@@ -189,7 +189,7 @@ public class HeroListItem : MonoBehaviour {
             m_StepLength = 0;
             m_IsFullExp = false;
 
-            PBItemConf HeroExp = App.CurGame.ConfigManager.GetItemConf(HeroListFrame.m_NeedItem.ItemId);
+            PBItemConf HeroExp = App.CurGame.ConfigManager.GetItemConf(HeroListFrame.instance.m_expCount);
             m_ItemExp = HeroExp.exp;
             LabelUsedNumber.text = string.Empty;
 
@@ -279,15 +279,15 @@ public class HeroListItem : MonoBehaviour {
 
     /// <summary>
     /// Applies up to iItemCount items locally, limited by owned count minus the retained count, and
-    /// reports the running total to HeroListFrame.m_NeedItem.
+    /// reports the running total to HeroListFrame.instance.
     /// </summary>
     private void UseItem(int iItemCount)
     {
 
         DataSysItem itemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
         DataSysWarrior dataWarriorInfo = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
-        int iRetainNumber = HeroListFrame.m_NeedItem.GetRetainCount();
-        int iItemNumber = itemSys.GetItemCount(HeroListFrame.m_NeedItem.ItemId) - iRetainNumber;
+        int iRetainNumber = HeroListFrame.instance.GetRetainCount();
+        int iItemNumber = itemSys.GetItemCount(HeroListFrame.instance.m_expCount) - iRetainNumber;
         // With none to spare, only a toast text is queued; Update shows it at most once per
         // second.
         if (iItemNumber == 0)
@@ -332,7 +332,7 @@ public class HeroListItem : MonoBehaviour {
                 GOFullExpFlag.SetActive(m_IsFullExp);
             }
             // When SetHeroAndCount returns true, the hold auto-repeat stops.
-            if (HeroListFrame.m_NeedItem.SetHeroAndCount(m_HeroView.id, m_UsedItemCount))
+            if (HeroListFrame.instance.SetHeroAndCount(m_HeroView.id, m_UsedItemCount))
             {
                 m_State = OperationState.OperationNone;
             }
@@ -356,7 +356,7 @@ public class HeroListItem : MonoBehaviour {
     void Update()
     {
         #region 进入界面使用道具
-        if (HeroListFrame.m_targetContext == HeroListFrameOpenModel.eHeroExp)
+        if (HeroListFrame.openModel == HeroListFrameOpenModel.eHeroExp)
         {
             if (m_State == OperationState.OperationDown)
             {
@@ -420,7 +420,7 @@ public class HeroListItem : MonoBehaviour {
             return;
         }
 
-        if (HeroListFrame.m_targetContext == HeroListFrameOpenModel.eHeroExp)
+        if (HeroListFrame.openModel == HeroListFrameOpenModel.eHeroExp)
         {
             UseItem(1);
         }
@@ -490,7 +490,7 @@ public class HeroListItem : MonoBehaviour {
         star.SetActive(true);
         star.transform.parent = StarParent.transform;
         star.transform.localScale = Vector3.one;
-        star.transform.localPosition = new Vector3(pos.x * GameItem.gridCellWidth * 1.5f, pos.y, pos.z);
+        star.transform.localPosition = new Vector3(pos.x * GameItem.sXScaleOfStar * 1.5f, pos.y, pos.z);
     }
 
     void SetStars(int quality)

@@ -12,7 +12,7 @@ public class HideInTime : FreezableBehaviour
             return;
 		
 		// Counts in battle time and pauses while frozen.
-		elapseTime += Time.deltaTime * Battle3DState.battleSpeedScale;
+		elapseTime += Time.deltaTime * Battle3DState.battleSpeed_;
 
         if (elapseTime > hideTime)
         {

@@ -4,7 +4,6 @@ using UnityEngine;
 using LittleEmpire2;
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.view;
-using PBEnumAttributeType = com.zenmera.highlordserver.proto.config.PBEnumAttributeType;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.Base.Util;

@@ -9,7 +9,7 @@ public class MessageBoxCloseAnim : MonoBehaviour
 {
 
     public GameObject Root;
-    public EUIFrame FrmId;
+    public int FrmId;
     float m_TimeCnt = 0;
     UIPanel m_panel;
     private float m_AniBetime = 0.2f;

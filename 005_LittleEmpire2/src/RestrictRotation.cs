@@ -36,7 +36,7 @@ public class RestrictRotation : MonoBehaviour {
             // AdventureChapterCameraAI.
             this.cameraAI = App.CurGame.LogicSceneMgr.GameCamera.m_AI as AdventureChapterCameraAI;
         }
-        else if (!this.cameraAI.useLocalRotation)
+        else if (!this.cameraAI.IsInChapter)
         {
             this.transform.rotation = savedRotation * mainCamera.transform.rotation;
         }

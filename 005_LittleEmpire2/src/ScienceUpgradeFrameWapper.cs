@@ -77,9 +77,9 @@ public class ScienceUpgradeFrameWapper : MonoBehaviour
     void UpdateScienceUpgradeDesc(ScienceUpgradeInfo ScienceUpgrade)
     {
         UILabel descUI = Desc.GetComponent<UILabel>();
-        descUI.text = App.Multilanguage.GetMutiText(ScienceUpgrade.itemGrade);
-        App.Multilanguage.GetMutiText(ScienceUpgrade.itemGrade);
+        descUI.text = App.Multilanguage.GetMutiText(ScienceUpgrade.desc);
+        App.Multilanguage.GetMutiText(ScienceUpgrade.desc);
         descUI = SpendTime.GetComponent<UILabel>();
-        descUI.text = ScienceUpgrade.equipGrade.ToString();
+        descUI.text = ScienceUpgrade.needTime.ToString();
     }
 }

@@ -29,30 +29,30 @@ public class ScienceUpgradeItem : MonoBehaviour
 
         UILabel locLabel = NameLabel.GetComponent<UILabel>();
         // Locked techs hide their name and are tinted red.
-        if (Info.IsLocked)
+        if (Info.isDefault)
         {
             locLabel.text = "?";
         }
         else
         {
-            locLabel.text = Info.Name;
+            locLabel.text = Info.name;
         }
 
         locLabel = LevelLabel.GetComponent<UILabel>();
-        // CurrLevel -1 shows no level; otherwise the label is one-based, e.g. 0 is shown as 1.
-        if (Info.CurrLevel == -1)
+        // level -1 shows no level; otherwise the label is one-based, e.g. 0 is shown as 1.
+        if (Info.level == -1)
         {
             locLabel.text = string.Empty;
         }
         else
         {
-            locLabel.text = (Info.CurrLevel + 1).ToString();
+            locLabel.text = (Info.level + 1).ToString();
         }
 
         UISprite locSprite = textureUI.GetComponent<UISprite>();
-        PBTechConf locTechConf = App.CurGame.ConfigManager.GetTechConf(Info.Gid);
+        PBTechConf locTechConf = App.CurGame.ConfigManager.GetTechConf(Info.techID);
         locSprite.spriteName = "icon_technology1";
-        if (!Info.IsLocked)
+        if (!Info.isDefault)
         {
             locSprite.color = Color.white;
         }
@@ -67,7 +67,7 @@ public class ScienceUpgradeItem : MonoBehaviour
     /// </summary>
     private void OnClick()
     {
-        if (Info.IsLocked)
+        if (Info.isDefault)
         {
             UICommon.ShowMessageBox("Locked");
             return;

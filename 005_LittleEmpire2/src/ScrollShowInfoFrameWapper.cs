@@ -21,26 +21,26 @@ public class ScrollShowInfoFrameWapper : MonoBehaviour
     {
         // The synthesis button stays only for scroll items, and only while frame 606 is not
         // already active.
-        if (!((GlobalType)ScrollShowInfoFrame.show.gid).IsScroll() || App.CurGame.GUIFrameMgr.IsActive(606))
+        if (!((GlobalType)ScrollShowInfoFrame._updateShowArtifact.gid).IsScroll() || App.CurGame.GUIFrameMgr.IsActive(606))
         {
             GoToSynButton.SetActive(false);
         }
         // Shows the gid alone, with zero level and count.
         PBViewReward tmp = new PBViewReward();
-        tmp.type = ScrollShowInfoFrame.show.gid;
+        tmp.type = ScrollShowInfoFrame._updateShowArtifact.gid;
         tmp.level = 0;
         tmp.count = 0;
         script.InitItem(tmp);
         // The gid decides which config table supplies the name and text.
-        if (((GlobalType)ScrollShowInfoFrame.show.gid).IsScroll())
+        if (((GlobalType)ScrollShowInfoFrame._updateShowArtifact.gid).IsScroll())
         {
-            PBScrollConf scrollConf = App.CurGame.ConfigManager.GetScrollConf(ScrollShowInfoFrame.show.gid);
+            PBScrollConf scrollConf = App.CurGame.ConfigManager.GetScrollConf(ScrollShowInfoFrame._updateShowArtifact.gid);
             name.text = App.Multilanguage.GetMutiText(scrollConf.nameId);
             desc.text = App.Multilanguage.GetMutiText(scrollConf.info);
         }
         else
         {
-            PBArtifactConf artifactConf = App.CurGame.ConfigManager.GetArtifactConf(ScrollShowInfoFrame.show.gid);
+            PBArtifactConf artifactConf = App.CurGame.ConfigManager.GetArtifactConf(ScrollShowInfoFrame._updateShowArtifact.gid);
             name.text = App.Multilanguage.GetMutiText(artifactConf.nameId);
             desc.text = App.Multilanguage.GetMutiText(artifactConf.info);
         }
@@ -55,7 +55,7 @@ public class ScrollShowInfoFrameWapper : MonoBehaviour
     {
         // The synthesis target is read from the scroll config, so this must only run for scroll
         // items; the button is hidden for everything else.
-        ArtifactSynthesisFrameWrapper.artId = App.CurGame.ConfigManager.GetScrollConf(ScrollShowInfoFrame.show.gid).synthesisArt;
+        ArtifactSynthesisFrameWrapper.artId = App.CurGame.ConfigManager.GetScrollConf(ScrollShowInfoFrame._updateShowArtifact.gid).synthesisArt;
         // Closes this frame before opening synthesis frame 606.
         App.CurGame.GUIFrameMgr.DeActive(607);
         App.CurGame.GUIFrameMgr.Active(606);

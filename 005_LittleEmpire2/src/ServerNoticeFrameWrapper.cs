@@ -18,7 +18,7 @@ public class ServerNoticeFrameWrapper : MonoBehaviour
         // Running total of item heights, so each notice sits below the one before. Example:
         // heights 80 and 120 put the items at 0, -80 and -200.
         int height = 0;
-        foreach (PBViewNotification notification in ServerNoticeFrame.Instance.infos)
+        foreach (PBViewNotification notification in ServerNoticeFrame.Instance._curDescriptionRows)
         {
 
             GameObject item1 = GameObject.Instantiate(TempItem) as GameObject;

@@ -61,12 +61,12 @@ public class TaskCompleteFrameWrapper : MonoBehaviour {
 	}
 
     /// <summary>
-    /// TaskListFrame.endType selects the config table: 1 uses task config and 2 uses daily task
+    /// TaskListFrame.Instance.curTask.taskType selects the config table: 1 uses task config and 2 uses daily task
     /// config. Any other value leaves the view unchanged. Both branches must be kept the same.
     /// </summary>
     void SetTaskCompleteDesc( int id)
     {
-        if (TaskListFrame.endType == 1)
+        if (TaskListFrame.Instance.curTask.taskType == 1)
         {
         PBTaskConf conf = App.CurGame.ConfigManager.GetTaskConf(id);
         UILabel desc = Desc.GetComponent<UILabel>();
@@ -182,8 +182,8 @@ public class TaskCompleteFrameWrapper : MonoBehaviour {
         }
 
 
-        // Same steps as the branch for endType 1, but reading the daily task config.
-        if (TaskListFrame.endType == 2)
+        // Same steps as the branch for taskType 1, but reading the daily task config.
+        if (TaskListFrame.Instance.curTask.taskType == 2)
         {
             PBDailyTaskConf conf = App.CurGame.ConfigManager.GetDailyTaskConf(id);
             UILabel desc = Desc.GetComponent<UILabel>();

@@ -28,15 +28,15 @@ public class TaskListFrameWrapper : MonoBehaviour
     void Start () {
     }
     /// <summary>
-    /// The title follows TaskListFrame.endType; any value other than 1 or 2 keeps the current text.
+    /// The title follows TaskListFrame.Instance.tabIndex; any value other than 1 or 2 keeps the current text.
     /// </summary>
     void SetTitle()
     {
-        if (LittleEmpire2.GameLogic.UI.TaskListFrame.endType == 1)
+        if (LittleEmpire2.GameLogic.UI.TaskListFrame.Instance.tabIndex == 1)
         {
             Title.text = App.Multilanguage.GetMutiText("text_10");
         }
-        else if (LittleEmpire2.GameLogic.UI.TaskListFrame.endType == 2)
+        else if (LittleEmpire2.GameLogic.UI.TaskListFrame.Instance.tabIndex == 2)
         {
             Title.text = App.Multilanguage.GetMutiText("text_511");
         }

@@ -1,5 +1,6 @@
 using UnityEngine;
 using LittleEmpire2;
+using LittleEmpire2.GameLogic.UI;
 
 /// <summary>
 /// Menu button that opens the chapter map frame when clicked.

@@ -25,13 +25,13 @@ public class UnLockUpgradeItem : MonoBehaviour
 
     /// <summary>
     /// Shows the unit reached by an upgrade: icon from the warrior config at level 0, label as
-    /// addLv plus 2.
+    /// Level plus 2.
     /// </summary>
     void InitUnLockUpgradeItem(UpgardeInfo upgardeInfo)
     {
-        var info = App.CurGame.ConfigManager.GetWarriorConf(upgardeInfo.target, 0);
+        var info = App.CurGame.ConfigManager.GetWarriorConf(upgardeInfo.ProductionID, 0);
         Icon.spriteName = info.icon;
-        // Displayed level is offset by two, e.g. addLv 3 shows "Lv 5".
-        Lv.text = "Lv " + (upgardeInfo.addLv + 2).ToString();
+        // Displayed level is offset by two, e.g. Level 3 shows "Lv 5".
+        Lv.text = "Lv " + (upgardeInfo.Level + 2).ToString();
     }
 }

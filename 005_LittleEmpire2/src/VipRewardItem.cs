@@ -1,5 +1,6 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
+using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2;
