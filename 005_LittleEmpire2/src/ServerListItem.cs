@@ -18,10 +18,10 @@ public class ServerListItem : MonoBehaviour
     public void Refresh(ServerItem data)
     {
         _data = data;
-        serName.text = data.zoneName;
+        serName.text = data._name;
 
         // Exactly one of the three status labels is enabled; unknown status codes hide all three.
-        switch (data.status)
+        switch (data._zoneStaus)
         {
             case (int)FuncConst.ServerStatus.RecomendId:
                 state0.text = App.Multilanguage.GetMutiText("text_995");
@@ -55,7 +55,7 @@ public class ServerListItem : MonoBehaviour
     void OnClick()
     {
         QuickParamMsg msg = new QuickParamMsg("SelectServer");
-        msg.quickType = _data.zoneId;
+        msg.quickType = _data._id;
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
     }
 }

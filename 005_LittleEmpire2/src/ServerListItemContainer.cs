@@ -15,14 +15,14 @@ public class ServerListItemContainer : MonoBehaviour
     public GameObject[] Items;
     
     /// <summary>
-    /// Rows come in three kinds, chosen by item.type: 0 shows up to Items.Length server entries, 1
+    /// Rows come in three kinds, chosen by item._zoneArea: 0 shows up to Items.Length server entries, 1
     /// and 2 show only a labelled banner. Any other type leaves every child as it was.
     /// </summary>
     private void InitiateByData(object data)
     {
         ServerListCombineItem item = (ServerListCombineItem)data;
 
-        if (item.type == 0)
+        if (item._zoneArea == 0)
         {
             Text1.gameObject.SetActive(false);
             Text2.gameObject.SetActive(false);
@@ -33,10 +33,10 @@ public class ServerListItemContainer : MonoBehaviour
             // shows slots 0 and 1 only.
             for (var i = 0; i < Items.Length; i++)
             {
-                if (i < item.listItems.Count)
+                if (i < item._serverItems.Count)
                 {
                     Items[i].SetActive(true);
-                    Items[i].GetComponent<ServerListItem>().Refresh(item.listItems[i]);
+                    Items[i].GetComponent<ServerListItem>().Refresh(item._serverItems[i]);
                 }
                 else
                 {
@@ -44,7 +44,7 @@ public class ServerListItemContainer : MonoBehaviour
                 }
             }
         }
-        else if (item.type == 1)
+        else if (item._zoneArea == 1)
         {
             Text1.gameObject.SetActive(true);
             Text2.gameObject.SetActive(true);
@@ -60,7 +60,7 @@ public class ServerListItemContainer : MonoBehaviour
             }
 
         }
-        else if (item.type == 2)
+        else if (item._zoneArea == 2)
         {
             Text1.gameObject.SetActive(true);
             Text2.gameObject.SetActive(true);

@@ -36,13 +36,13 @@ public class ServerSelectFrameWapper : MonoBehaviour
 
    void InitServerList()
     {
-        // Row order follows the enumeration order of ServerMap's keys.
+        // Row order follows the enumeration order of m_serverInfoList's keys.
         DataSysLocalAccount sysLocalAccount = (DataSysLocalAccount)App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount);
         ArrayList arr = new ArrayList();
         List<ServerItem> items = new List<ServerItem>();
-        foreach (int sid in sysLocalAccount.ServerMap.Keys)
+        foreach (int sid in sysLocalAccount.m_serverInfoList.Keys)
         {
-            items.Add(new ServerItem(sid, sysLocalAccount.ServerMap[sid].name, sysLocalAccount.ServerMap[sid].status));
+            items.Add(new ServerItem(sid, sysLocalAccount.m_serverInfoList[sid].name, sysLocalAccount.m_serverInfoList[sid].status));
         }
 
 
@@ -57,14 +57,14 @@ public class ServerSelectFrameWapper : MonoBehaviour
             List<ServerItem> item_l = new List<ServerItem>();
             for (int k = i; k < items.Count && k < i + 2; k++)
             {
-                if (sysLocalAccount.userSkipServerList.Contains(items[k].sid))
+                if (sysLocalAccount.m_recommendServerIdList.Contains(items[k]._id))
                 {
                     item_l.Add(items[k]);
                 }
             }
             if (item_l.Count > 0)
             {
-                item.list.AddRange(item_l);
+                item._serverItems.AddRange(item_l);
                 arr.Add(item);
             }
         }
@@ -83,7 +83,7 @@ public class ServerSelectFrameWapper : MonoBehaviour
             }
             if (item_l.Count > 0)
             {
-                item.list.AddRange(item_l);
+                item._serverItems.AddRange(item_l);
                 arr.Add(item);
             }
         }

@@ -43,11 +43,11 @@ public class ShopFrameWrapper : MonoBehaviour
         // shift when display flags change. Example: hidden, shown, shown gives 0 and 1.
         ArrayList arr = new ArrayList();
         DataSysShop sysShop = (DataSysShop)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop);
-        List<ShopItemInfo> itemList = sysShop.shopItems;
+        List<ShopItemInfo> itemList = sysShop.storeInfoList;
         int id = 0;
         foreach (ShopItemInfo item in itemList)
         {
-            if (item.conf.display)
+            if (item.storeInfo.display)
             {
                 item.Id = id;
                 arr.Add(item);
@@ -68,7 +68,7 @@ public class ShopFrameWrapper : MonoBehaviour
     /// </summary>
     int GetCost()
     {
-        List<PBViewReward> delta = App.CurGame.ConfigManager.ConvertToViewReward(info.conf.buyCosts);
+        List<PBViewReward> delta = App.CurGame.ConfigManager.ConvertToViewReward(info.storeInfo.buyCosts);
         foreach (PBViewReward reward in delta)
         {
             if (reward.count != 0) return reward.count;
