@@ -41,7 +41,7 @@ public class FPS : MonoBehaviour
             downloader = GetComponent<DownloadBehaviour>();
             textNum = App.Multilanguage.GetMutiText("text_217");
         }
-        if (downloader != null && downloader.enabled && BundleDownLoadState.visible)
+        if (downloader != null && downloader.enabled && BundleDownLoadState.s_IsStart)
         {
             float process = downloader.progress;
             // The label shows only while the download is incomplete, e.g. 0.423 appears as "42%".

@@ -66,6 +66,6 @@ public class GridItemAnim : MonoBehaviour
                 this.isHover = false;
             }
         }
-        this.Frm.transform.localScale = (Vector3) (this.originScale * this.scaleController.defaultScale);
+        this.Frm.transform.localScale = (Vector3) (this.originScale * this.scaleController.CurrentScale);
     }
 }

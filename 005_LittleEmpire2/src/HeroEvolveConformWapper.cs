@@ -128,9 +128,9 @@ public class HeroEvolveConformWapper : MonoBehaviour
         HeroInfo info = CreateHeroInfo(hero);
         Warrior w = ArmyHelper.CreateSingle(info);
 
-        // Values for both columns come from preEvolveAbility of a warrior built at the current
+        // Values for both columns come from the Abilities of a warrior built at the current
         // star, so both columns include the same equipment, gem and artifact bonuses.
-        Ability[] abilityArr = w.preEvolveAbility;
+        Ability[] abilityArr = w.Abilities;
         // The previous grade is read as star - 1, so this screen assumes the hero has already been
         // raised to its new star when it opens.
         PBWarriorConf preCfg = App.CurGame.ConfigManager.GetHeroConf((int)hero.gid, hero.star - 1);
@@ -606,9 +606,9 @@ public class HeroEvolveConformWapper : MonoBehaviour
             artifactData.Add((int)artifact.level);
         }
 
-        info.itemArr = equipData.ToArray();
-        info.artifactArr = artifactData.ToArray();
-        info.gemArr = gemData.ToArray();
+        info.Equips = equipData.ToArray();
+        info.Artifacts = artifactData.ToArray();
+        info.Gems = gemData.ToArray();
 
         return info;
     }

@@ -31,8 +31,8 @@ public class ItemInteractionUIWrapper : MonoBehaviour
         this.SpriteIcon.spriteName = "test";
         // The shared display flag is read once and then reset, so each caller must set it again
         // before opening the popup if the count should show.
-        this.LabelNum.gameObject.SetActive(LittleEmpire2.GameLogic.UI.ItemInteractionUIFrame.m_DisplayNum);
-        LittleEmpire2.GameLogic.UI.ItemInteractionUIFrame.m_DisplayNum = false;
+        this.LabelNum.gameObject.SetActive(LittleEmpire2.GameLogic.UI.ItemInteractionUIFrame.m_Indicator);
+        LittleEmpire2.GameLogic.UI.ItemInteractionUIFrame.m_Indicator = false;
         DataSysItem dataSysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
         UIUtils.SetIconFrame(pbViewReward, this.SpriteIconFrame, this.SpriteIconFrameBg, this.SpriteIcon, this.LabelName, null, this.LabelDescription, this.ArtifactOutLine, this.ArtifactFragment, this.SoulFragment);
         // Only items get a count line; artifact fragments and every other type leave the label

@@ -33,7 +33,7 @@ public class LoginedAccountListFrameWrapper : MonoBehaviour
         ArrayList listDatas = new ArrayList();
         // Accounts with no last user name are left out, so the list can be shorter than the stored
         // dictionary.
-        foreach (PBViewUserAccount item in dataSys.AccountDict.Values)
+        foreach (PBViewUserAccount item in dataSys.m_localAcctountInfoList.Values)
         {
             if (string.IsNullOrEmpty(item.lastUserName))
             {

@@ -47,7 +47,7 @@ public class MysteryShopFrameWrapper : MonoBehaviour
         DataSysShop shopDs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Shop) as DataSysShop;
         if (!MysteryShopFrame.IsGemShop)
         {
-            var time = shopDs.LeftRefreshTime > 0 ? shopDs.LeftRefreshTime : 0;
+            var time = shopDs.mysterCounterInterval > 0 ? shopDs.mysterCounterInterval : 0;
             // For example, at 14:20 with 7200 seconds left this gives 16:20 and the label shows
             // 16.
             DateTime dateTime = DateTime.Now.AddSeconds(time);
@@ -55,7 +55,7 @@ public class MysteryShopFrameWrapper : MonoBehaviour
         }
         else
         {
-            var time = shopDs.gemShopRefreshTime > 0 ? shopDs.gemShopRefreshTime : 0;
+            var time = shopDs.mysterTimeInterval > 0 ? shopDs.mysterTimeInterval : 0;
             DateTime dateTime = DateTime.Now.AddSeconds(time);
             LabelRefreshTime.text = dateTime.Hour + LittleEmpire2.App.Multilanguage.GetMutiText("text_1129");
         }

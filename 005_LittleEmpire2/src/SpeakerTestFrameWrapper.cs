@@ -3,6 +3,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.IO;
 using LittleEmpire2.Base.Sound;
+using LittleEmpire2.GameLogic.UI;
 using NSpeex;
 
 /// <summary>

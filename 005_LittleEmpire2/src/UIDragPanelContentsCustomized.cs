@@ -65,7 +65,7 @@ public class UIDragPanelContentsCustomized : MonoBehaviour
         {
             // Only one hero can be dragged out at a time; if a character is already selected, the
             // drag is ignored.
-            if (!DataSysCharacter.character.HaveNoData())
+            if (!DataSysCharacter.selectedCharacterIDs.HaveNoData())
             {
                 return;
             }
@@ -78,11 +78,11 @@ public class UIDragPanelContentsCustomized : MonoBehaviour
             LittleEmpire2.Base.InputManager.InputMgr.RegisterInputSelectHeroObj(gameObject);
             if (m_IsHaveCustumItemID)
             {
-                DataSysCharacter.character = new SelectCharacterIDs(m_CustomItemID,m_dwIconGID);
+                DataSysCharacter.selectedCharacterIDs = new SelectCharacterIDs(m_CustomItemID,m_dwIconGID);
             }
             else
             {
-                DataSysCharacter.character = new SelectCharacterIDs(0, m_dwIconGID);
+                DataSysCharacter.selectedCharacterIDs = new SelectCharacterIDs(0, m_dwIconGID);
             }
             return;
         }
@@ -129,11 +129,11 @@ public class UIDragPanelContentsCustomized : MonoBehaviour
     {
         if (m_IsHaveCustumItemID)
         {
-            DataSysCharacter.character = new SelectCharacterIDs(m_CustomItemID,m_dwIconGID);
+            DataSysCharacter.selectedCharacterIDs = new SelectCharacterIDs(m_CustomItemID,m_dwIconGID);
         }
         else
         {
-            DataSysCharacter.character = new SelectCharacterIDs(0, m_dwIconGID);
+            DataSysCharacter.selectedCharacterIDs = new SelectCharacterIDs(0, m_dwIconGID);
         }
 
 
