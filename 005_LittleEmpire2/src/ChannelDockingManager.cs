@@ -56,7 +56,7 @@ public abstract class AbstractPurchaseManager
         }
 
         // 重置充值额度
-        HttpMsgSender.HttpGeneralSender.SendSyncRequest();
+        LittleEmpire2.GameLogic.HttpMsgSender.HttpGeneralSender.SendSyncRequest();
     }
 
     public virtual void TriggerOnPurchaseFail()
@@ -184,6 +184,7 @@ public class ChannelTokenHelper
     public static string token;
     public static string user;
     public static string userID;
+    public static string ssoToken;
 
     /// <summary>
     /// Resets to empty strings, not null.
@@ -208,6 +209,12 @@ public class DefaultPurchaseManager : AbstractPurchaseManager
 
 public class TalkingDataAppCpaSender
 {
+    // Custom events; the level milestones are 1 to 4 and 6.
+    public enum EnumCustEvent
+    {
+        enum_About_To_Partition = 5
+    }
+
     public static void SendCustEvent(int cusEventid)
     {
         ElnolinPlatform.onTalkingDataCustomEvent(cusEventid);
@@ -260,7 +267,7 @@ public class ElnolinCallbackMessage : MonoBehaviour {
 
 		case JSON_COMMAND_INIT:
 			if(result){
-				LittleEmpire2.GameLogic.GameState.LoginState.isSdkInitSuccess = true;
+				LittleEmpire2.GameLogic.GameState.LoginState.s_IsInitializeChannel = true;
 			}else{
 				string msg = App.Multilanguage.GetMutiText("error_2");
 				// The handler is built once and kept in a static field. OK retries init and Cancel

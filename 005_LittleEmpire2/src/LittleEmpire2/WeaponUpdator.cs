@@ -32,7 +32,7 @@ namespace LittleEmpire2
 
         public static Vector3 GetWeaponStartPosition(VALRORIO.Actions.WeaponAction action, PBSkillConf skillConf)
         {
-            if (skillConf.pathType == PBPathType.Straight || skillConf.pathType == PBPathType.GravityPath || skillConf.pathType == PBPathType.OpenRoundPath)
+            if (skillConf.pathType == (int)WeaponComp.WeaponFlyPathType.straight || skillConf.pathType == (int)WeaponComp.WeaponFlyPathType.gravity || skillConf.pathType == (int)WeaponComp.WeaponFlyPathType.linking)
             {
                 float startX = action.fromWarrior.posX;
                 float startY;
@@ -70,10 +70,10 @@ namespace LittleEmpire2
                 LogicObj obj = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(action.fromWarrior);
                 // With a model, the offset is turned into world space by the model transform, so
                 // it follows rotation and scale.
-                if (null != obj && null != obj.BaseModel)
+                if (null != obj && null != obj.GameObj)
                 {
                     Vector3 offset = new Vector3(startY2, startY3, startZ2);
-                    Vector3 worldOffset = obj.BaseModel.transform.TransformPoint(offset);
+                    Vector3 worldOffset = obj.GameObj.transform.TransformPoint(offset);
                     startX = worldOffset.x;
                     startZ = worldOffset.z;
                     startY = worldOffset.y;
@@ -97,7 +97,7 @@ namespace LittleEmpire2
                 }
                 return new Vector3(startX, startY, startZ);
             }
-            else if(skillConf.pathType == PBPathType.SkyFall)
+            else if(skillConf.pathType == (int)WeaponComp.WeaponFlyPathType.skyFall)
             {
                 return new Vector3(action.groundPositionX, SkyFallWeapon.Height, action.groundPositionZ);
             }

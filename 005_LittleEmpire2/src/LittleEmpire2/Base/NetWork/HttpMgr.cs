@@ -81,7 +81,7 @@ namespace LittleEmpire2.Base.NetWork
 		public void ResetWWW()
 		{
 			mWWW = null;
-			AdventureLevelInfoFrameWrapper.SkipBattle = false;
+			AdventureLevelInfoFrameWrapper.IsEnterBattle = false;
 			MsgMgr.ClearMsgQ();
 		}
 
@@ -108,7 +108,7 @@ namespace LittleEmpire2.Base.NetWork
 
 		public void Start()
 		{
-			mServerURL = "http://game-api.example:82/api/";
+			mServerURL = UnityEngine.PlayerPrefs.GetString("GameServerURL", "http://game-api.example:82/api/");
 			if (UnityEngine.Application.internetReachability == UnityEngine.NetworkReachability.NotReachable)
 			{
 				UICommon.ShowMessageBox("There is no avaliable network!");
@@ -232,11 +232,9 @@ namespace LittleEmpire2.Base.NetWork
 			Http_Building_Sender.SendBuildingTransformChangeRequest();
 
 			// set should be showed when receive if it is not the background msg
-			if (msg.Content.action != PBBaseMessage.Action.RESOURCE_TICK
-				&& (((int)msg.Content.action) != 210)
-				&& msg.Content.action != PBBaseMessage.Action.GET_TIME )
+			if (((int)msg.Content.action) != 210)
 			{
-				netDataSys.LastMsg = msg;
+				netDataSys.httpMsg = msg;
 			}
 			// Change-record messages skip the interval reset and the wait indicator, and DoRequest
 			// sends them before any normal message.
@@ -252,12 +250,8 @@ namespace LittleEmpire2.Base.NetWork
 				netDataSys.ResetIntervalTime();
 				// Because && binds tighter than ||, IsImportance shows the wait indicator even for
 				// the background actions listed here.
-				if (msg.Content.action != PBBaseMessage.Action.RESOURCE_TICK
-					&& msg.Content.action != PBBaseMessage.Action.UNLOCK_FRIEND_SOLT
-					&& msg.Content.action != PBBaseMessage.Action.LOCK_FRIEND_SOLT
-					&& msg.Content.action != PBBaseMessage.Action.REMOVE_FRIEND
-					&& (int)msg.Content.action != 401
-					&& ((int)msg.Content.action) != 210 && msg.Content.action != PBBaseMessage.Action.GET_TIME
+				if ((int)msg.Content.action != 401
+					&& ((int)msg.Content.action) != 210
 					|| msg.IsImportance)
 				{
 					UICommon.ShowNetWait();
@@ -357,7 +351,7 @@ namespace LittleEmpire2.Base.NetWork
 			#endregion
 
 			DataSysNet netDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Net) as DataSysNet;
-			netDataSys.LastMsg = null;
+			netDataSys.httpMsg = null;
 
 			// Clearing mWWW last lets the next Update send the following batch.
 			mWWW = null;
@@ -419,7 +413,7 @@ namespace LittleEmpire2.Base.NetWork
 		{
 			NeedShowNetWait = false;
 			UICommon.HideNetWait();
-			AdventureLevelInfoFrameWrapper.SkipBattle = false;
+			AdventureLevelInfoFrameWrapper.IsEnterBattle = false;
 			// With no request pending, only the UI state is reset; no error is shown and no
 			// callback fires.
 			if (mWWW == null)
@@ -427,7 +421,7 @@ namespace LittleEmpire2.Base.NetWork
 				return;
 			}
 			var netDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Net) as LittleEmpire2.GameLogic.DataSystem.DataSysNet;
-			if (netDataSys.LastMsg != null && netDataSys.LastMsg.Content.action != PBBaseMessage.Action.RESOURCE_TICK)
+			if (netDataSys.httpMsg != null)
 			{
 				string text = App.Multilanguage.GetMutiText("text_299");
 				UICommon.ShowWWWError(text);

@@ -5,8 +5,20 @@ using UnityEngine;
 
 namespace LittleEmpire2.Base.ResMgr
 {
+	/// <summary>
+	/// Bundles up to High are required before the game goes on.
+	/// </summary>
+	public enum BundlePriority
+	{
+		High
+	}
+
 	public class BundleChecksumMgr
 	{
+		// The basic and priority checksum lists the check-version reply hands on.
+		public static string s_basicText;
+		public static string s_priorityText;
+
 		public BundleChecksumMgr()
 		{
 		}
@@ -209,6 +221,11 @@ namespace LittleEmpire2.Base.ResMgr
 		public static string checksumTag;
 
 		public static string versionTag;
+
+		// The server's checksum lists, as the check-version reply gives them.
+		public static string s_basicText;
+
+		public static string s_priorityText;
 
 		private static HashSet<string> priorityBundles;
 

@@ -76,6 +76,11 @@ namespace LittleEmpire2.GameLogic.GameState
 
 		public static long battleInstanceSpecicalEffect = -1;
 
+		// The raid instance and the instance prepare reply's special-battle flag, kept for the fight.
+		public static int RaidCopyType;
+
+		public static bool s_specialBattle;
+
 		private GameObject floorBoom;
 
 		private GameObject gameBoard;
@@ -704,7 +709,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			sceneCamera.cullingMask ^= 1 << (LayerMask.NameToLayer("GUI") & 31);
 			sceneCamera.cullingMask ^= 1 << (LayerMask.NameToLayer("SceneSwitching") & 31);
 			sceneCamera.cullingMask ^= 1 << (LayerMask.NameToLayer("Newbieguide") & 31);
-			sceneCamera.cullingMask ^= (1 << (BattleObserveCamAI.layerId & ((1 << 5) - 1)));
+			sceneCamera.cullingMask ^= (1 << (BattleObserveCamAI.LAYER_FREEZING & ((1 << 5) - 1)));
 
 			sceneCamera.nearClipPlane = 0.3f;
 			sceneCamera.farClipPlane = 15000;
@@ -759,11 +764,11 @@ namespace LittleEmpire2.GameLogic.GameState
 					CameraMoveTo(EBattleCameraMoveType.eNormal, false);
 
 					NormalCamAIParam ncap = new NormalCamAIParam();
-					ncap.n3targetPos = cameraObject.transform.position;
-					ncap.qrotation = cameraObject.transform.rotation;
-					ncap.fnear = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
-					ncap.ffar = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
-					ncap.deltaSpeed = 0.1f;
+					ncap.refSightPos = cameraObject.transform.position;
+					ncap.refRotation = cameraObject.transform.rotation;
+					ncap.nearClip = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
+					ncap.farClip = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
+					ncap.CameraSpeed = 0.1f;
 					App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(3, ncap);
 					break;
 			}
@@ -1030,11 +1035,11 @@ namespace LittleEmpire2.GameLogic.GameState
 			{
 				case EBattleCameraMoveType.eNormal:
 					NormalCamAIParam ncap = new NormalCamAIParam();
-					ncap.n3targetPos = cameraObject.transform.position;
-					ncap.qrotation = cameraObject.transform.rotation;
-					ncap.fnear = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
-					ncap.ffar = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
-					ncap.deltaSpeed = 0.1f;
+					ncap.refSightPos = cameraObject.transform.position;
+					ncap.refRotation = cameraObject.transform.rotation;
+					ncap.nearClip = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
+					ncap.farClip = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
+					ncap.CameraSpeed = 0.1f;
 					App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(3, ncap);
 					break;
 				case EBattleCameraMoveType.eViewMyArmy:
@@ -1112,7 +1117,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				if (comp.isSelfArmy)
 				{
 					comp.SetGridsActive(false);
-					App.CurGame.LogicSceneMgr.DestroyLogicObj(logic.dwId);
+					App.CurGame.LogicSceneMgr.DestroyLogicObj(logic.ID);
 				}
 			}
 
@@ -1163,7 +1168,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			}
 
 			//回到副本
-			if (battleType == EBattleType.eInstance && BuildingState.constrct_mode == 0)
+			if (battleType == EBattleType.eInstance && BuildingState.UIFrameIDToOpenAfterBuildingFrame == 0)
 			{
 				
 				SwitchingStateParam param = new SwitchingStateParam();
@@ -1548,10 +1553,10 @@ namespace LittleEmpire2.GameLogic.GameState
                     comp.SetCharacterInfo(new SelectCharacterIDs(0, w.warriorId), false, left);
                     comp.InitRect(gr);
 
-                    found.gbc.transform.Rotate(Vector3.up, left ? 90 : -90);
+                    found.GameObj.transform.Rotate(Vector3.up, left ? 90 : -90);
                     if (warriorConf.mirror == 1 && !left)
                     {
-                        found.gbc.transform.localScale = new Vector3(-1, 1, 1);
+                        found.GameObj.transform.localScale = new Vector3(-1, 1, 1);
                     }
                     // Left units are measured from IncPos going down in x by (row + 1) cells, and
                     // right units from DecPos going up by row cells. Both are then offset by half
@@ -1564,15 +1569,15 @@ namespace LittleEmpire2.GameLogic.GameState
                         + new Vector3(w.rowIndex, 0, -w.colIndex) * 0.62f
                         + new Vector3(gr.colCount, 0, -gr.rowCount) * 0.5f * 0.62f;
 
-                    found.gbc.transform.position = target;
+                    found.GameObj.transform.position = target;
 
                     // The prepare rect is centred on the placed position. Its size is the
                     // footprint in cells times 0.62.
                     comp.SetPrepareRect(new Rect(
-                        found.gbc.transform.position.x - gr.colCount * 0.5f * 0.62f,
-                         found.gbc.transform.position.z - gr.rowCount * 0.5f * 0.62f, gr.colCount * 0.62f, gr.rowCount * 0.62f));
+                        found.GameObj.transform.position.x - gr.colCount * 0.5f * 0.62f,
+                         found.GameObj.transform.position.z - gr.rowCount * 0.5f * 0.62f, gr.colCount * 0.62f, gr.rowCount * 0.62f));
 
-                    Animation tempAni = found.gbc.animation;
+                    Animation tempAni = found.GameObj.animation;
                     // A random start point in the idle loop keeps neighbouring units from
                     // animating in step.
                     tempAni["idle"].normalizedTime = UnityEngine.Random.Range(0, 1.0f);
@@ -1941,7 +1946,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			TechSegment techSegment = null;
 			TechInfo myTech = new TechInfo();
 			DataSysBuildings building = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
-			foreach (PBViewBuilding v1 in building.buildings)
+			foreach (PBViewBuilding v1 in building.Buildings)
 			{
 				PBBuildingConf v2 = App.CurGame.ConfigManager.GetBuildingConf(v1.type);
 				// The building level is used as an index into its deco configs. Levels beyond the
@@ -2057,7 +2062,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			{
 				#region 设定战斗过程的策划需求动画状态，只播放已经做好的简单形式
 
-				Animation tempAni = t.gbc.animation;
+				Animation tempAni = t.GameObj.animation;
 				tempAni["walk"].wrapMode = WrapMode.Loop;
 				tempAni.Play("walk");
 

@@ -39,7 +39,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 			if (pBArenaPVPFightMessage.commonResponse.success)
 			{
 				CommonResponseHandle.Handle(pBArenaPVPFightMessage.commonResponse);
-				DataSysPlayBackData.s_arenaPlaybackAssetName = pBArenaPVPFightMessage.response.playback;
+				DataSysPlayBackData.arenaFightData = pBArenaPVPFightMessage.response.playback;
 				// The hero ids are cleared before the add so ids from the previous fight do not
 				// carry over.
 				DataSysPlayBackData.s_arenaPlayBackHoldIds.Clear();
@@ -48,34 +48,34 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				// last battle.
 				if (pBArenaPVPFightMessage.response.summary != null)
 				{
-					BattleResultFrame.s_summary.leftWin = pBArenaPVPFightMessage.response.summary.leftWin;
-					BattleResultFrame.s_summary.leftWarriorDead.Clear();
-					BattleResultFrame.s_summary.leftWarriorDead.AddRange(pBArenaPVPFightMessage.response.summary.leftWarriorDead);
-					BattleResultFrame.s_summary.rightWarriorDead.Clear();
-					BattleResultFrame.s_summary.rightWarriorDead.AddRange(pBArenaPVPFightMessage.response.summary.rightWarriorDead);
-					BattleListFrame.s_instance.selfWin = pBArenaPVPFightMessage.response.summary.leftWin;
+					BattleResultFrame.m_BattleSummary.leftWin = pBArenaPVPFightMessage.response.summary.leftWin;
+					BattleResultFrame.m_BattleSummary.leftWarriorDead.Clear();
+					BattleResultFrame.m_BattleSummary.leftWarriorDead.AddRange(pBArenaPVPFightMessage.response.summary.leftWarriorDead);
+					BattleResultFrame.m_BattleSummary.rightWarriorDead.Clear();
+					BattleResultFrame.m_BattleSummary.rightWarriorDead.AddRange(pBArenaPVPFightMessage.response.summary.rightWarriorDead);
+					BattleListFrame.instance.selfWin = pBArenaPVPFightMessage.response.summary.leftWin;
 				}
 				else
 				{
 					Logger.LogError("No Summary");
 				}
-				BattleListFrame.s_instance.isBattle = true;
+				BattleListFrame.instance.isBattle = true;
 				// The list is flat, three entries per reward in the order type, count, level. Two
 				// rewards give six entries.
-				BattleResultFrame.s_rewardDisplays.Clear();
+				BattleResultFrame.m_LeftWarriors.Clear();
 				using (List<com.zenmera.highlordserver.proto.view.PBViewReward>.Enumerator enumerator = pBArenaPVPFightMessage.response.reward.GetEnumerator())
 				{
 					while (enumerator.MoveNext())
 					{
 						com.zenmera.highlordserver.proto.view.PBViewReward current = enumerator.Current;
-						BattleResultFrame.s_rewardDisplays.Add(current.type);
-						BattleResultFrame.s_rewardDisplays.Add(current.count);
-						BattleResultFrame.s_rewardDisplays.Add(current.level);
+						BattleResultFrame.m_LeftWarriors.Add(current.type);
+						BattleResultFrame.m_LeftWarriors.Add(current.count);
+						BattleResultFrame.m_LeftWarriors.Add(current.level);
 						// A reward of this type also records its count as the reputation gained.
 						// If it appears more than once, the last count wins.
 						if ((long)current.type == 98000009L)
 						{
-							BattleListFrame.s_instance.gettedReputation = current.count;
+							BattleListFrame.instance.gettedReputation = current.count;
 						}
 					}
 				}
@@ -83,13 +83,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				// throws on the next line.
 				Battle3DState battle3DState = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
 				battle3DState.CachePlayBackAsset(pBArenaPVPFightMessage.response.playback);
-				BattleListFrame.s_instance.targetName = pBArenaPVPFightMessage.response.oppName;
+				BattleListFrame.instance.targetName = pBArenaPVPFightMessage.response.oppName;
 				// A missing or empty opponent list leaves the previous list as it was; a non-empty
 				// one replaces it completely.
 				if (pBArenaPVPFightMessage.response.opps != null && pBArenaPVPFightMessage.response.opps.Count > 0)
 				{
 					DataSysBattleList dataSysBattleList = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleList) as DataSysBattleList;
-					dataSysBattleList.DataDic.Clear();
+					dataSysBattleList.battleUsers.Clear();
 					DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 					using (List<com.zenmera.highlordserver.proto.view.PBViewPVPOpponent>.Enumerator enumerator2 = pBArenaPVPFightMessage.response.opps.GetEnumerator())
 					{
@@ -97,9 +97,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 						{
 							com.zenmera.highlordserver.proto.view.PBViewPVPOpponent current2 = enumerator2.Current;
 							BattleItemInfo battleItemInfo = new BattleItemInfo();
-							battleItemInfo.OppInfo = current2;
+							battleItemInfo.pvpOpponent = current2;
 							// Marks the entry that belongs to the logged-in user.
-							if (battleItemInfo.OppInfo.userSimple.id == dataSysUser.MainUser.userInfo.id)
+							if (battleItemInfo.pvpOpponent.userSimple.id == dataSysUser.MainUser.userInfo.id)
 							{
 								battleItemInfo.isSelf = true;
 							}
@@ -109,9 +109,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 							}
 							// Opponents with a user id that is already in the list are skipped
 							// with a warning, so the first occurrence is kept.
-							if (!dataSysBattleList.DataDic.ContainsKey(battleItemInfo.OppInfo.userSimple.id))
+							if (!dataSysBattleList.battleUsers.ContainsKey(battleItemInfo.pvpOpponent.userSimple.id))
 							{
-								dataSysBattleList.DataDic.Add(battleItemInfo.OppInfo.userSimple.id, battleItemInfo);
+								dataSysBattleList.battleUsers.Add(battleItemInfo.pvpOpponent.userSimple.id, battleItemInfo);
 							}
 							else
 							{
@@ -157,15 +157,15 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 		{
 			// This is reset before the success check, so it is cleared even when the request
 			// fails.
-			AdventureLevelInfoFrameWrapper.s_bStageInfo = false;
+			AdventureLevelInfoFrameWrapper.IsEnterBattle = false;
 			PBInstancePrepareMessage instancePrepare = message.instancePrepare;
 			if (instancePrepare.commonResponse.success)
 			{
 				CommonResponseHandle.Handle(instancePrepare.commonResponse);
-				DataSysPlayBackData.s_instancePlayback = instancePrepare.response.playback;
-				if (AdventureLevelCanvas.s_instance != null)
+				DataSysPlayBackData.instanceFightData = instancePrepare.response.playback;
+				if (AdventureLevelCanvas.Instance != null)
 				{
-					AdventureLevelCanvas.s_instance.gameObject.SetActive(false);
+					AdventureLevelCanvas.Instance.gameObject.SetActive(false);
 				}
 				ScenarioConfig t = null;
 				ScenarioConfig t2 = null;
@@ -173,14 +173,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				// The scenario configs are only looked up for a level with rank 0. Whether the two
 				// scenario flags passed to EnterBattle are true depends on whether the config
 				// exists for slot 1 and slot 2.
-				if (data.GetLevelRank(DataSysPlayBackData.s_instanceId) == 0)
+				if (data.GetLevelRank(DataSysPlayBackData.instanceIdInUsing) == 0)
 				{
-					t = App.CurGame.ConfigManager.ScenarioConfig.QueryConfig(DataSysPlayBackData.s_instanceId, 1);
-					t2 = App.CurGame.ConfigManager.ScenarioConfig.QueryConfig(DataSysPlayBackData.s_instanceId, 2);
+					t = App.CurGame.ConfigManager.ScenarioConfig.QueryConfig(DataSysPlayBackData.instanceIdInUsing, 1);
+					t2 = App.CurGame.ConfigManager.ScenarioConfig.QueryConfig(DataSysPlayBackData.instanceIdInUsing, 2);
 				}
 				// If the tutorial is waiting on the fight button, it is advanced now that the
 				// fight has been accepted.
-				if (App.CurGame.NewbieGuideManager.m_currentStep != null && App.CurGame.NewbieGuideManager.m_currentStep.info.widget == "TweenRoot/FightButton")
+				if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "TweenRoot/FightButton")
 				{
 					App.CurGame.NewbieGuideManager.NextStep();
 				}
@@ -205,34 +205,34 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 			{
 				CommonResponseHandle.Handle(instanceFight.commonResponse);
 				BattleResultFrame.s_score = instanceFight.response.score;
-				BattleResultFrame.s_star = instanceFight.response.star;
+				BattleResultFrame.starCount = instanceFight.response.star;
 				if (instanceFight.response.summary != null)
 				{
-					BattleResultFrame.s_summary.leftWin = instanceFight.response.summary.leftWin;
-					BattleResultFrame.s_summary.leftWarriorDead.Clear();
-					BattleResultFrame.s_summary.leftWarriorDead.AddRange(instanceFight.response.summary.leftWarriorDead);
-					BattleResultFrame.s_summary.rightWarriorDead.Clear();
-					BattleResultFrame.s_summary.rightWarriorDead.AddRange(instanceFight.response.summary.rightWarriorDead);
+					BattleResultFrame.m_BattleSummary.leftWin = instanceFight.response.summary.leftWin;
+					BattleResultFrame.m_BattleSummary.leftWarriorDead.Clear();
+					BattleResultFrame.m_BattleSummary.leftWarriorDead.AddRange(instanceFight.response.summary.leftWarriorDead);
+					BattleResultFrame.m_BattleSummary.rightWarriorDead.Clear();
+					BattleResultFrame.m_BattleSummary.rightWarriorDead.AddRange(instanceFight.response.summary.rightWarriorDead);
 				}
 				else
 				{
 					Logger.LogError("No Summary");
 				}
-				BattleResultFrame.s_rewardDisplays.Clear();
+				BattleResultFrame.m_LeftWarriors.Clear();
 				using (List<com.zenmera.highlordserver.proto.view.PBViewReward>.Enumerator enumerator = instanceFight.response.reward.GetEnumerator())
 				{
 					while (enumerator.MoveNext())
 					{
 						com.zenmera.highlordserver.proto.view.PBViewReward current = enumerator.Current;
-						BattleResultFrame.s_rewardDisplays.Add(current.type);
-						BattleResultFrame.s_rewardDisplays.Add(current.count);
-						BattleResultFrame.s_rewardDisplays.Add(current.level);
+						BattleResultFrame.m_LeftWarriors.Add(current.type);
+						BattleResultFrame.m_LeftWarriors.Add(current.count);
+						BattleResultFrame.m_LeftWarriors.Add(current.level);
 					}
 				}
-				BattleResultFrame.s_heroLevelUp.Clear();
-				BattleResultFrame.s_heroLevelUp.AddRange(instanceFight.response.heroLevelUp);
+				BattleResultFrame.m_battleWidth.Clear();
+				BattleResultFrame.m_battleWidth.AddRange(instanceFight.response.heroLevelUp);
 				// This is set last so that everything it signals is already in place.
-				Battle3DState.s_battleFinished = true;
+				Battle3DState.isShowResult = true;
 			}
 			else
 			{
@@ -249,7 +249,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 			if (raidInstancePrepare.commonResponse.success)
 			{
 				CommonResponseHandle.Handle(raidInstancePrepare.commonResponse);
-				DataSysPlayBackData.s_raidInstancePlayback = raidInstancePrepare.response.playback;
+				DataSysPlayBackData.raidFightData = raidInstancePrepare.response.playback;
 				App.CurGame.GUIFrameMgr.PushStoreFrame();
 				Battle3DState.EnterBattle(Battle3DState.EBattleType.eRaidInstance, false, false);
 			}
@@ -270,31 +270,31 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				CommonResponseHandle.Handle(raidInstanceFight.commonResponse);
 				if (raidInstanceFight.response.summary != null)
 				{
-					BattleResultFrame.s_summary.leftWin = raidInstanceFight.response.summary.leftWin;
-					BattleResultFrame.s_summary.leftWarriorDead.Clear();
-					BattleResultFrame.s_summary.leftWarriorDead.AddRange(raidInstanceFight.response.summary.leftWarriorDead);
-					BattleResultFrame.s_summary.rightWarriorDead.Clear();
-					BattleResultFrame.s_summary.rightWarriorDead.AddRange(raidInstanceFight.response.summary.rightWarriorDead);
+					BattleResultFrame.m_BattleSummary.leftWin = raidInstanceFight.response.summary.leftWin;
+					BattleResultFrame.m_BattleSummary.leftWarriorDead.Clear();
+					BattleResultFrame.m_BattleSummary.leftWarriorDead.AddRange(raidInstanceFight.response.summary.leftWarriorDead);
+					BattleResultFrame.m_BattleSummary.rightWarriorDead.Clear();
+					BattleResultFrame.m_BattleSummary.rightWarriorDead.AddRange(raidInstanceFight.response.summary.rightWarriorDead);
 				}
 				else
 				{
 					Logger.LogError("No Summary");
 				}
-				BattleResultFrame.s_rewardDisplays.Clear();
+				BattleResultFrame.m_LeftWarriors.Clear();
 				using (List<com.zenmera.highlordserver.proto.view.PBViewReward>.Enumerator enumerator = raidInstanceFight.response.reward.GetEnumerator())
 				{
 					while (enumerator.MoveNext())
 					{
 						com.zenmera.highlordserver.proto.view.PBViewReward current = enumerator.Current;
-						BattleResultFrame.s_rewardDisplays.Add(current.type);
-						BattleResultFrame.s_rewardDisplays.Add(current.count);
-						BattleResultFrame.s_rewardDisplays.Add(current.level);
+						BattleResultFrame.m_LeftWarriors.Add(current.type);
+						BattleResultFrame.m_LeftWarriors.Add(current.count);
+						BattleResultFrame.m_LeftWarriors.Add(current.level);
 					}
 				}
-				BattleResultFrame.s_heroLevelUp.Clear();
-				BattleResultFrame.s_heroLevelUp.AddRange(raidInstanceFight.response.heroLevelUp);
+				BattleResultFrame.m_battleWidth.Clear();
+				BattleResultFrame.m_battleWidth.AddRange(raidInstanceFight.response.heroLevelUp);
 				// This is set only after all the result data has been stored.
-				Battle3DState.s_battleFinished = true;
+				Battle3DState.isShowResult = true;
 			}
 			else
 			{
@@ -312,7 +312,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 			{
 				CommonResponseHandle.Handle(eliteInstancePrepare.commonResponse);
 				App.CurGame.GUIFrameMgr.DeActive(72, false);
-				DataSysPlayBackData.s_eliteInstancePlayback = eliteInstancePrepare.response.playback;
+				DataSysPlayBackData.eliteFightData = eliteInstancePrepare.response.playback;
 				App.CurGame.GUIFrameMgr.PushStoreFrame();
 				Battle3DState.EnterBattle(Battle3DState.EBattleType.eEliteInstance, false, false);
 			}
@@ -333,30 +333,30 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				CommonResponseHandle.Handle(eliteInstanceFight.commonResponse);
 				if (eliteInstanceFight.response.summary != null)
 				{
-					BattleResultFrame.s_summary.leftWin = eliteInstanceFight.response.summary.leftWin;
-					BattleResultFrame.s_summary.leftWarriorDead.Clear();
-					BattleResultFrame.s_summary.leftWarriorDead.AddRange(eliteInstanceFight.response.summary.leftWarriorDead);
-					BattleResultFrame.s_summary.rightWarriorDead.Clear();
-					BattleResultFrame.s_summary.rightWarriorDead.AddRange(eliteInstanceFight.response.summary.rightWarriorDead);
+					BattleResultFrame.m_BattleSummary.leftWin = eliteInstanceFight.response.summary.leftWin;
+					BattleResultFrame.m_BattleSummary.leftWarriorDead.Clear();
+					BattleResultFrame.m_BattleSummary.leftWarriorDead.AddRange(eliteInstanceFight.response.summary.leftWarriorDead);
+					BattleResultFrame.m_BattleSummary.rightWarriorDead.Clear();
+					BattleResultFrame.m_BattleSummary.rightWarriorDead.AddRange(eliteInstanceFight.response.summary.rightWarriorDead);
 				}
 				else
 				{
 					Logger.LogError("No Summary");
 				}
-				BattleResultFrame.s_rewardDisplays.Clear();
+				BattleResultFrame.m_LeftWarriors.Clear();
 				using (List<com.zenmera.highlordserver.proto.view.PBViewReward>.Enumerator enumerator = eliteInstanceFight.response.reward.GetEnumerator())
 				{
 					while (enumerator.MoveNext())
 					{
 						com.zenmera.highlordserver.proto.view.PBViewReward current = enumerator.Current;
-						BattleResultFrame.s_rewardDisplays.Add(current.type);
-						BattleResultFrame.s_rewardDisplays.Add(current.count);
-						BattleResultFrame.s_rewardDisplays.Add(current.level);
+						BattleResultFrame.m_LeftWarriors.Add(current.type);
+						BattleResultFrame.m_LeftWarriors.Add(current.count);
+						BattleResultFrame.m_LeftWarriors.Add(current.level);
 					}
 				}
-				BattleResultFrame.s_heroLevelUp.Clear();
-				BattleResultFrame.s_heroLevelUp.AddRange(eliteInstanceFight.response.heroLevelUp);
-				Battle3DState.s_battleFinished = true;
+				BattleResultFrame.m_battleWidth.Clear();
+				BattleResultFrame.m_battleWidth.AddRange(eliteInstanceFight.response.heroLevelUp);
+				Battle3DState.isShowResult = true;
 			}
 			else
 			{

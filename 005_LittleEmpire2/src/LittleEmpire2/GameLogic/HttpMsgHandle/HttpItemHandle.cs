@@ -84,7 +84,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(body.commonResponse);
 
-                UI.EquipFragmentFrame.Instance.EquipFragmentSynthesisSuccess(body.response.id);
+                UI.EquipFragmentFrame.emw.EquipFragmentSynthesisSuccess(body.response.id);
             }
             else
             {
@@ -111,22 +111,22 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     // The bag is rebuilt just above, so this lookup by id picks up the enhanced
                     // values the server sent. The screens below are then refreshed with that fresh
                     // object.
-                    EquipUpgradeFrame.Equip = sysItem.GetEquip(EquipUpgradeFrame.Equip.id);
+                    EquipUpgradeFrame.m_ViewPbEquip = sysItem.GetEquip(EquipUpgradeFrame.m_ViewPbEquip.id);
                     LittleEmpire2.GameLogic.UI.EquipUpgradeFrame frame = App.CurGame.GUIFrameMgr.GetFrame(216) as LittleEmpire2.GameLogic.UI.EquipUpgradeFrame;
                     // The frame's own enhanceMessage is passed back so it can match this reply to
                     // the request it sent.
-                    frame.CallWapperFunction("OnUpgradeFromServer", EquipUpgradeFrame.Instance.enhanceMessage);
+                    frame.CallWapperFunction("OnUpgradeFromServer", EquipUpgradeFrame.Instance.m_ChangeViewPbEquip);
 
                     if (App.CurGame.GUIFrameMgr.IsActive(408))
                     {
                         EquipChooseFrame frame1 = App.CurGame.GUIFrameMgr.GetFrame(408) as EquipChooseFrame;
-                        frame1.CallWapperFunction("UpdateItem", EquipUpgradeFrame.Equip);
+                        frame1.CallWapperFunction("UpdateItem", EquipUpgradeFrame.m_ViewPbEquip);
                     }
 
                     if (App.CurGame.GUIFrameMgr.IsActive(406))
                     {
                         EquipFrame frame2 = App.CurGame.GUIFrameMgr.GetFrame(406) as EquipFrame;
-                        frame2.CallWapperFunction("UpdateItem", EquipUpgradeFrame.Equip);
+                        frame2.CallWapperFunction("UpdateItem", EquipUpgradeFrame.m_ViewPbEquip);
                     }
                 }
 
@@ -137,7 +137,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 if (App.CurGame.GUIFrameMgr.IsActive(212))
                 {
-                    HeroToBattleFrame.Instance.Refresh();
+                    HeroToBattleFrame.Inst.Refresh();
                 }
             }
             else
@@ -184,17 +184,17 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(body.commonResponse);
 
-                EquipInformationFrame.Equip = body.response.newEquip;
-                EquipInformationFrame.Instance.CallWapperFunction("InitUI", EquipInformationFrame.Equip);
+                EquipInformationFrame.ࡓ = body.response.newEquip;
+                EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
 
                 App.CurGame.GUIFrameMgr.Active(222);
 
                 if (App.CurGame.GUIFrameMgr.IsActive(406))
-                    EquipFrame.Instance.CallWapperFunction("RefreshTable", null);
+                    EquipFrame.emx.CallWapperFunction("RefreshTable", null);
 
                 if (App.CurGame.GUIFrameMgr.IsActive(212))
                 {
-                    HeroToBattleFrame.Instance.Refresh();
+                    HeroToBattleFrame.Inst.Refresh();
                 }
 
                 // The event is sent on every success so the battle indicator matches the changed
@@ -227,7 +227,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 GemAcquireStatckFrame.Instance.CallWapperFunction("OnSynthesisSuccess", null);
                 if (App.CurGame.GUIFrameMgr.IsActive(206))
                 {
-                    EquipInformationFrame.Instance.CallWapperFunction("InitUI", EquipInformationFrame.Equip);
+                    EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(221))
@@ -257,7 +257,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // along with the message.
                 if (App.CurGame.GUIFrameMgr.IsActive(741))
                 {
-                    EquipFragmentFrame.Instance.Refresh();
+                    EquipFragmentFrame.emw.Refresh();
                     UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1049"));
                 }
 
@@ -268,7 +268,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 if (App.CurGame.GUIFrameMgr.IsActive(206))
                 {
-                    EquipInformationFrame.Instance.CallWapperFunction("InitUI", EquipInformationFrame.Equip);
+                    EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
                 }
             }
             else
@@ -292,32 +292,32 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 // The equipment is looked up again by id so the information screen shows the gem
                 // now set in it, not the copy it held before.
-                EquipInformationFrame.Equip = sysItem.GetEquip(EquipInformationFrame.Equip.id);
+                EquipInformationFrame.ࡓ = sysItem.GetEquip(EquipInformationFrame.ࡓ.id);
                 EquipInformationFrame frame = App.CurGame.GUIFrameMgr.GetFrame(206) as LittleEmpire2.GameLogic.UI.EquipInformationFrame;
-                frame.CallWapperFunction("InitUI", EquipInformationFrame.Equip);
+                frame.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
 
                 sysItem.ReBuildBagList();
 
                 if (App.CurGame.GUIFrameMgr.IsActive(408))
                 {
                     EquipChooseFrame frame1 = App.CurGame.GUIFrameMgr.GetFrame(408) as EquipChooseFrame;
-                    frame1.CallWapperFunction("UpdateItem", GemInlayFrame.gem);
+                    frame1.CallWapperFunction("UpdateItem", GemInlayFrame.mEquip);
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(406))
                 {
                     EquipFrame frame2 = App.CurGame.GUIFrameMgr.GetFrame(406) as EquipFrame;
-                    frame2.CallWapperFunction("UpdateItem", EquipInformationFrame.Equip);
+                    frame2.CallWapperFunction("UpdateItem", EquipInformationFrame.ࡓ);
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(212))
                 {
-                    HeroToBattleFrame.Instance.Refresh();
+                    HeroToBattleFrame.Inst.Refresh();
                 }
 
                 // The guide advances only when a guide is running and its current step completes
                 // on "Inlay". Otherwise the guide is left as it is.
-                if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.CurrentGuideStep.completeEvent == "Inlay")
+                if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.message == "Inlay")
                     App.CurGame.NewbieGuideManager.NextStep();
 
                 App.CurGame.EventMgr.SendEvent(new GameEvent.NorGameEvent("UpdateHeroToBattleIndicator"));
@@ -346,23 +346,23 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 // The equipment the chooser holds is replaced with the current one from item data,
                 // since the gem has just been taken out.
-                GemChooseFrame.Equip = sysItem.GetEquip(GemChooseFrame.Equip.id);
+                GemChooseFrame.mEquip = sysItem.GetEquip(GemChooseFrame.mEquip.id);
                 // ConfigId records which screen opened the gem chooser. Only that screen is
                 // refreshed here. Any other value skips this step.
-                switch (GemChooseFrame.ConfigId)
+                switch (GemChooseFrame.CategoryType)
                 {
                     case 217:
-                        EquipInlayFrame.DataEquip = sysItem.GetEquip(EquipInlayFrame.DataEquip.id);
+                        EquipInlayFrame.emz = sysItem.GetEquip(EquipInlayFrame.emz.id);
                         EquipInlayFrame frame = App.CurGame.GUIFrameMgr.GetFrame(217) as EquipInlayFrame;
-                        frame.CallWapperFunction("OnUnInlaySuccess", GemChooseFrame.Equip);
+                        frame.CallWapperFunction("OnUnInlaySuccess", GemChooseFrame.mEquip);
                         break;
 
                     case 206:
-                        EquipInformationFrame.Equip = sysItem.GetEquip(EquipInformationFrame.Equip.id);
+                        EquipInformationFrame.ࡓ = sysItem.GetEquip(EquipInformationFrame.ࡓ.id);
                         EquipInformationFrame frame1 = App.CurGame.GUIFrameMgr.GetFrame(206) as EquipInformationFrame;
                         // The information screen is given the chooser's equipment, which was
                         // refreshed by id just above.
-                        frame1.CallWapperFunction("InitUI", GemChooseFrame.Equip);
+                        frame1.CallWapperFunction("InitUI", GemChooseFrame.mEquip);
                         break;
                 }
                 // The bag is rebuilt after the per-screen refresh, so the screens above read
@@ -371,12 +371,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (App.CurGame.GUIFrameMgr.IsActive(406))
                 {
                     EquipFrame frame2 = App.CurGame.GUIFrameMgr.GetFrame(406) as EquipFrame;
-                    frame2.CallWapperFunction("UpdateItem", GemInlayFrame.gem);
+                    frame2.CallWapperFunction("UpdateItem", GemInlayFrame.mEquip);
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(212))
                 {
-                    HeroToBattleFrame.Instance.Refresh();
+                    HeroToBattleFrame.Inst.Refresh();
                 }
 
                 App.CurGame.EventMgr.SendEvent(new GameEvent.NorGameEvent("UpdateHeroToBattleIndicator"));
@@ -439,8 +439,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     GoldfingerInfoFrame.Instance.Refresh();
                     // The first entry of golds is read without a check, so the reply must hold at
                     // least one entry. An empty list throws here.
-                    GoldfingerInfoFrame.Instance.deltaGold = body.response.golds[0].gold;
-                    GoldfingerInfoFrame.Instance.timesLeft = body.response.golds[0].multiple;
+                    GoldfingerInfoFrame.Instance.gold = body.response.golds[0].gold;
+                    GoldfingerInfoFrame.Instance.godTitleDuration = body.response.golds[0].multiple;
                     // The gold amount and multiple are set before the effect runs, so it shows
                     // this reply's values.
                     GoldfingerInfoFrame.Instance.SetEffect();
@@ -450,7 +450,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     // The shop tab is refreshed with a fixed item gid here, not with the last
                     // bought gid used in the item-buy handler.
-                    ShopFrame.Instance.Refresh(ShopFrame.Instance.curShopTab, 50000007);
+                    ShopFrame.Instance.Refresh(ShopFrame.Instance._shopCategory, 50000007);
                 }
             }
             else
@@ -462,7 +462,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
         /// <summary>
         /// Handles the reply to buying an item. The screens and messages updated depend on which
-        /// frames are open and on HttpItemSender.BuyItemGid, the gid of the last purchase.
+        /// frames are open and on HttpItemSender.cml, the gid of the last purchase.
         /// </summary>
         public static void HandleBuyItemResponse(PBBaseMessage msg)
         {
@@ -476,7 +476,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     // While the shop is open, the shop refresh and its result tip are the whole
                     // reaction. The early return skips every dialog and toast below.
-                    ShopFrame.Instance.Refresh(ShopFrame.Instance.curShopTab, ShopFrame.Instance.curShopItemGid);
+                    ShopFrame.Instance.Refresh(ShopFrame.Instance._shopCategory, HttpItemSender.cml);
                     ShopCountFrame.Instance.ShowBuyResultTips();
                     return;
                 }
@@ -484,8 +484,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // This covers the freshen-tip case for any item other than the instance reset
                 // item. It shows the gold tip, updates the open dialogs, and returns before the
                 // general branches run.
-                if (ShopCountFrame.Instance.curInfoType == ShopCountFrame.FreshenTipType && 
-                    HttpItemSender.BuyItemGid != App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
+                if (ShopCountFrame.Instance._state == ShopCountFrame.BUY_MONEY && 
+                    HttpItemSender.cml != App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                 {
                     ShopCountFrame.Instance.ShowBuyGoldTips();
                     if (App.CurGame.GUIFrameMgr.IsActive(214))
@@ -498,16 +498,16 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         DataSysItem bagData1 = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                         // The dialog count comes from unused items of the gid just bought, read
                         // after CommonResponseHandle has applied the reply.
-                        CommonDialogFrame.Instance.CallWapperFunction("SetValue2", bagData1.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
+                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData1.GetUnUsedItemCount(HttpItemSender.cml).ToString());
 
-                        if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
+                        if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
                         {
                             DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
                                 DataSysID.Shop) as DataSysShop;
                             // The cost is worked out again only when the purchase was the stamina
                             // item, so the dialog shows its price after this buy.
                             int curMojo1 = shopMgr.CalSingleShopItemMojo(App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid);
-                            CommonDialogFrame.Instance.CallWapperFunction("SetValue1", curMojo1.ToString());
+                            CommonDialogFrame.m_Instance.CallWapperFunction("SetValue1", curMojo1.ToString());
                         }
                     }
 
@@ -525,26 +525,26 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (App.CurGame.GUIFrameMgr.IsActive(601))
                 {
                     DataSysItem bagData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
-                    CommonDialogFrame.Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
+                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.cml).ToString());
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(54))
                 {
                     DataSysItem bagData2 = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
-                    CommonDialogFrame.Instance.CallWapperFunction("SetValue2", bagData2.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
+                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData2.GetUnUsedItemCount(HttpItemSender.cml).ToString());
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(301))
                 {
                     DataSysItem bagData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
-                    CommonDialogFrame.Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
+                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.cml).ToString());
 
-                    if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
+                    if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
                     {
                         DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
                             DataSysID.Shop) as DataSysShop;
                         int curMojo = shopMgr.CalSingleShopItemMojo(App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid);
-                        CommonDialogFrame.Instance.CallWapperFunction("SetValue1", curMojo.ToString());
+                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue1", curMojo.ToString());
                     }
                 }
 
@@ -556,9 +556,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     // whatever gid was bought.
                     int curMojo = shopMgr.CalSingleShopItemMojo(50000004);
                     DataSysItem bagData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
-                    CommonDialogFrame.Instance.CallWapperFunction("SetValue2", 
+                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", 
                         bagData.GetUnUsedItemCount(50000004).ToString());
-                    CommonDialogFrame.Instance.CallWapperFunction("SetValue1", curMojo.ToString());
+                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue1", curMojo.ToString());
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(77))
@@ -568,15 +568,15 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     if (App.CurGame.GUIFrameMgr.IsActive(499))
                     {
                         DataSysItem bagData = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
-                        CommonDialogFrame.Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
+                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.cml).ToString());
                     }
 
-                    if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
+                    if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
                     {
                         DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
                             DataSysID.Shop) as DataSysShop;
                         int curMojo1 = shopMgr.CalSingleShopItemMojo(App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid);
-                        CommonDialogFrame.Instance.CallWapperFunction("SetValue1", curMojo1.ToString());
+                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue1", curMojo1.ToString());
                     }
                 }
 
@@ -588,7 +588,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         // When buying the instance reset item, this shows text_971 instead of the
                         // generic text_820 toast. Either way, the dialog count below is still
                         // updated.
-                        if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
+                        if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                         {
                             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_971"));
 
@@ -596,19 +596,19 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         else
                         {
 
-                            if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
+                            if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
                             {
                                 DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
                                     DataSysID.Shop) as DataSysShop;
                                 int curMojo1 = shopMgr.CalSingleShopItemMojo(App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid);
-                                CommonDialogFrame.Instance.CallWapperFunction("SetValue1", curMojo1.ToString());
+                                CommonDialogFrame.m_Instance.CallWapperFunction("SetValue1", curMojo1.ToString());
                             }
 
                             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_820"));
                         }
-                        CommonDialogFrame.Instance.CallWapperFunction("SetValue2", bagData1.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
+                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData1.GetUnUsedItemCount(HttpItemSender.cml).ToString());
                     }
-                    else if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
+                    else if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                     {
                         UICommon.ShowToast(App.Multilanguage.GetMutiText("text_971"));
                     }
@@ -617,7 +617,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         UICommon.ShowToast(App.Multilanguage.GetMutiText("text_820"));
                     }
                 }
-                else if (App.CurGame.GUIFrameMgr.IsActive(301) && HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
+                else if (App.CurGame.GUIFrameMgr.IsActive(301) && HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                 {
                     UICommon.ShowToast(App.Multilanguage.GetMutiText("text_971"));
                 }
@@ -648,29 +648,29 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (App.CurGame.GUIFrameMgr.IsActive(400) 
                     || App.CurGame.GUIFrameMgr.IsActive(53))
                 {
-                    // BagFrame.tipStr is set before the use request is sent. A non-empty value
+                    // BagFrame.maskText is set before the use request is sent. A non-empty value
                     // means the user expects feedback. When the reply carries generated rewards,
                     // the reward frame takes the place of the tip.
-                    if (!(string.IsNullOrEmpty(BagFrame.tipStr)))
+                    if (!(string.IsNullOrEmpty(BagFrame.maskText)))
                     { // there is tip
                         if (body.response.generateRewards.Count > 0)
                         { //show reward frame
                             ReceiveRewardFrame rewardFrame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(56);
                             // The reward list is handed to the frame before it is activated, so it
                             // is in place when the frame opens.
-                            rewardFrame.rewards = body.response.generateRewards;
+                            rewardFrame.rewardViews = body.response.generateRewards;
                             App.CurGame.GUIFrameMgr.Active(56);
                         }
                         else
                         {
-                            UICommon.ShowToast(BagFrame.tipStr);
+                            UICommon.ShowToast(BagFrame.maskText);
                         }
                     }
 
                     // The tip is cleared after use so it is not shown again on a later reply. This
                     // happens only in this branch. The else branch below shows the tip but leaves
                     // it set.
-                    BagFrame.tipStr = string.Empty;
+                    BagFrame.maskText = string.Empty;
 
                     DataSysItem reBuildDataSys = App.CurGame.DataSysMgr.GetDataSys(
                         DataSysID.Item) as DataSysItem;
@@ -684,9 +684,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         frame.CallWapperFunction("UpdateBag", reBuildDataSys.GetItemList());
                     }
                 }
-                else if (!(string.IsNullOrEmpty(BagFrame.tipStr)))
+                else if (!(string.IsNullOrEmpty(BagFrame.maskText)))
                 {
-                    UICommon.ShowToast(BagFrame.tipStr);
+                    UICommon.ShowToast(BagFrame.maskText);
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(33))
@@ -700,7 +700,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (App.CurGame.GUIFrameMgr.IsActive(601))
                 {
                     // For update stamina count
-                    LootFrame.Instance.CallWapperFunction("RefreshStamina", null);
+                    LootFrame.m_Instance.CallWapperFunction("RefreshStamina", null);
                 }
             }
             else

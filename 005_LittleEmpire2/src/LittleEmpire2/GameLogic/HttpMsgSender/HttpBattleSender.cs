@@ -24,7 +24,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			layoutArmyMsg.request.layout = layout;
 
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_LAYOUT_ARMY;
+			baseMsg.action = PBBaseMessage.Action.LayoutArmy;
 			baseMsg.layoutArmy = layoutArmyMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 			Logger.Log("SendLayoutArmyMessageRequset");
@@ -43,7 +43,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			}
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_ARENA_PVP_FIGHT;
+			baseMsg.action = PBBaseMessage.Action.ArenaPVPFight;
 			baseMsg.arenaPVPFight = msg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg));
 			Logger.Log("SendArenaPVPFightMessageRequset, oppid:" + oppId + "    mailID:" + mailID);
@@ -53,17 +53,17 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			// The synthesis frame caches its stack before the prepare request goes out, and only
 			// while that UI is active.
 			if(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ARTIFACT_SYNTHESIS_FRAME))
-				ArtifactSynthesisFrame.Instance.CacheStack();
+				ArtifactSynthesisFrame.ins.CacheStack();
 			// Clear the previous playback and record the level before sending, so the later fight
-			// request reads this levelId from DataSysPlayBackData.InstId.
-			DataSysPlayBackData.PlayBackData = null;
+			// request reads this levelId from DataSysPlayBackData.instanceIdInUsing.
+			DataSysPlayBackData.instanceFightData = null;
             
-			DataSysPlayBackData.InstId = levelId;
+			DataSysPlayBackData.instanceIdInUsing = levelId;
             PBInstancePrepareMessage instancePrepareMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBInstancePrepareMessage>();
             instancePrepareMsg.request.levelId = levelId;
 
             PBBaseMessage baseMsg = new PBBaseMessage();
-            baseMsg.action = PBBaseMessage.Action.ACTION_INSTANCE_PREPARE;
+            baseMsg.action = PBBaseMessage.Action.InstancePrepare;
             baseMsg.instancePrepare = instancePrepareMsg;
             HttpMgr.Instance.Request( new HttpMsg(baseMsg));
         }
@@ -73,36 +73,36 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			PBInstanceFightMessage fightMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBInstanceFightMessage>();
 			// levelId comes from the InstId stored by InstancePrepareRequest, not from a
 			// parameter, so a prepare must precede this call.
-			fightMsg.request.levelId = DataSysPlayBackData.InstId;
+			fightMsg.request.levelId = DataSysPlayBackData.instanceIdInUsing;
 			fightMsg.request.playback = pb;
-			fightMsg.request.type = isSuccess ? PBResultType.PB_SUCCESS : PBResultType.PB_FAIL;
+			fightMsg.request.type = isSuccess ? PBResultType.win : PBResultType.lose;
 			// FightHeroList is copied into the request at send time; later changes to the list do
 			// not alter this message.
-			fightMsg.request.heroLayoutData.AddRange(DataSysPlayBackData.FightHeroList);
-            fightMsg.request.difficulty = Battle3DState.Difficulty;
+			fightMsg.request.heroLayoutData.AddRange(DataSysPlayBackData.involvedHeroAttributeChangeRecords_);
+            fightMsg.request.difficulty = Battle3DState.difficulty;
 			// battleId is whole seconds since startup, truncated: 125.9s gives 125, so two fights
 			// sent within the same second share an id.
 			fightMsg.request.battleId = (int)UnityEngine.Time.time;
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_INSTANCE_FIGHT;			
+			baseMsg.action = PBBaseMessage.Action.InstanceFight;			
 			baseMsg.instanceFight = fightMsg;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
-			Logger.Log("DataSysPlayBackData.fightHeros: " + DataSysPlayBackData.FightHeroList.Count);
+			Logger.Log("DataSysPlayBackData.fightHeros: " + DataSysPlayBackData.involvedHeroAttributeChangeRecords_.Count);
 		}
 
         public static void RaidInstancePrepareRequest(int type, int difficulty)
         {
 			// RaidCopyType is stored here because RaidInstanceFightRequest reads its type from
 			// Battle3DState rather than taking it as an argument.
-			DataSysPlayBackData.RaidPlayBackData = null;
+			DataSysPlayBackData.raidFightData = null;
             Battle3DState.RaidCopyType = type;
 
             PBRaidInstancePrepareMessage prepareMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBRaidInstancePrepareMessage>();
             prepareMsg.request.type = type;
             prepareMsg.request.difficulty = difficulty;
             PBBaseMessage baseMsg = new PBBaseMessage();
-            baseMsg.action = PBBaseMessage.Action.ACTION_RAID_INSTANCE_PREPARE;
+            baseMsg.action = PBBaseMessage.Action.RaidInstancePrepare;
             baseMsg.raidInstancePrepare = prepareMsg;
             HttpMgr.Instance.Request(new HttpMsg(baseMsg));
         }
@@ -112,43 +112,43 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             PBRaidInstanceFightMessage fightMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBRaidInstanceFightMessage>();
             fightMsg.request.type = Battle3DState.RaidCopyType;
             fightMsg.request.playback = pb;
-            fightMsg.request.resultType = isSuccess ? PBRaidInstanceFightMessage.PBResultType.PB_SUCCESS : PBRaidInstanceFightMessage.PBResultType.PB_FAIL;
-            fightMsg.request.heroLayoutData.AddRange(DataSysPlayBackData.FightHeroList);
-            // Difficulty is read from Battle3DState.RaidCopyDifficulty; the prepare call above
+            fightMsg.request.resultType = isSuccess ? PBRaidInstanceFightMessage.PBResultType.RESULT_TYPE_AUTO : PBRaidInstanceFightMessage.PBResultType.RESULT_TYPE_MANUAL;
+            fightMsg.request.heroLayoutData.AddRange(DataSysPlayBackData.involvedHeroAttributeChangeRecords_);
+            // Difficulty is read from Battle3DState.difficulty; the prepare call above
             // sends its difficulty but does not store it there.
-            fightMsg.request.difficulty = Battle3DState.RaidCopyDifficulty;
+            fightMsg.request.difficulty = Battle3DState.difficulty;
 
             PBBaseMessage baseMsg = new PBBaseMessage();
-            baseMsg.action = PBBaseMessage.Action.ACTION_RAID_INSTANCE_FIGHT;
+            baseMsg.action = PBBaseMessage.Action.RaidInstanceFight;
             baseMsg.raidInstanceFight = fightMsg;
             HttpMgr.Instance.Request(new HttpMsg(baseMsg));
         }
 
 		public static void EliteInstancePrepareRequest(int levelId, int version){
 			// 清空存储的上一次战斗的录像数据
-			DataSysPlayBackData.EliteInstancePlayBackData = null;
+			DataSysPlayBackData.eliteFightData = null;
 			PBEliteInstancePrepareMessage message = HttpMessageBuilder.Instance.BuildCommonMessage<PBEliteInstancePrepareMessage>();
 			message.request.levelId = levelId;
 			message.request.version = version;
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_ELITE_INSTANCE_PREPARE;			
+			baseMsg.action = PBBaseMessage.Action.EliteInstancePrepare;			
 			baseMsg.eliteInstancePrepare = message;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg));
 		}
 		
 		public static void EliteInstanceFightRequest(PlaybackData pb, bool isSuccess, int levelId){
 			PBEliteInstanceFightMessage message = HttpMessageBuilder.Instance.BuildCommonMessage<PBEliteInstanceFightMessage>();
-			message.request.type = isSuccess ? PBEliteInstanceFightMessage.PBResultType.PB_SUCCESS : PBEliteInstanceFightMessage.PBResultType.PB_FAIL;
+			message.request.type = isSuccess ? PBEliteInstanceFightMessage.PBResultType.win : PBEliteInstanceFightMessage.PBResultType.lose;
 			// Unlike the story fight, the elite fight takes levelId as an argument instead of
 			// reading a stored value.
 			message.request.levelId = levelId;
 			message.request.playback = pb;
-			message.request.heroLayoutData.AddRange(DataSysPlayBackData.FightHeroList);		
+			message.request.heroLayoutData.AddRange(DataSysPlayBackData.involvedHeroAttributeChangeRecords_);		
             message.request.battleId = (int)UnityEngine.Time.time;
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
-			baseMsg.action = PBBaseMessage.Action.ACTION_ELITE_INSTANCE_FIGHT;			
+			baseMsg.action = PBBaseMessage.Action.EliteInstanceFight;			
 			baseMsg.eliteInstanceFight = message;
 			HttpMgr.Instance.Request( new HttpMsg(baseMsg));
 		}

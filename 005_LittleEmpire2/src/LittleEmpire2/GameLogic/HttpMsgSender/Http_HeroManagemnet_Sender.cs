@@ -23,7 +23,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.userId = userId;
 			
 			PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_VISIT_ARMY_LAYOUT;
+            baseMessage.action = PBBaseMessage.Action.VisitArmyLayout;
             baseMessage.visitArmyLayout = msg;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
         }
@@ -35,17 +35,17 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
                 return;
             }
             //检查玩家是否有足够的元宝
-            if (BistroFrame.Mojo)
+            if (BistroFrame.IsRechargeHero)
             {
                 int cost = 0;
-                PBTavernConf conf = App.CurGame.ConfigManager.GetTavernConf(BistroFrame.RecruitType);
+                PBTavernConf conf = App.CurGame.ConfigManager.GetTavernConf(BistroFrame.LastSelectedType);
                 // The ten-recruit flag picks tenCost over the single cost from the tavern config
                 // for the current recruit type.
-                cost = BistroFrame.IsTenRecruiteType ? conf.tenCost.count : conf.cost.count;
+                cost = BistroFrame.IsBigRecruit ? conf.tenCost.count : conf.cost.count;
                 // Recruit type 0 is paid in gold; every other type is paid in mojo.
-                if (BistroFrame.RecruitType == 0)
+                if (BistroFrame.LastSelectedType == 0)
                 {
-                    if (!ShopFrame.Instance.HasEnoughGold(cost))
+                    if (!ShopFrame.Instance.HasEnoughGold(cost, null))
                     {
                         ShopFrame.Instance.DealInsufficientGold();
                         return;
@@ -63,28 +63,28 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             // Unlike the other senders, this request and its common header are built by hand: only
             // the token and config version are set.
             PBRecruitHeroMessage.PBRequest request = new PBRecruitHeroMessage.PBRequest();
-            request.type = BistroFrame.RecruitType;
-            request.mojo = BistroFrame.Mojo;
-            request.isTenRecruite = BistroFrame.IsTenRecruiteType;
+            request.type = BistroFrame.LastSelectedType;
+            request.mojo = BistroFrame.IsRechargeHero;
+            request.isTenRecruite = BistroFrame.IsBigRecruit;
 
             // account is fetched here but never read afterward.
             DataSysLocalAccount account = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount)
                 as DataSysLocalAccount;
             PBCommonRequest common = new PBCommonRequest();
             common.token = DataSysUser.Token;
-            common.confVersion = App.CurGame.ConfigManager.PbConf.version.version;
+            common.confVersion = App.CurGame.ConfigManager.PbConf.version;
 
             PBRecruitHeroMessage req = new PBRecruitHeroMessage();
             req.request = request;
             req.commonRequest = common;
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_RECRUIT_HOST;
+            baseMessage.action = PBBaseMessage.Action.RecruitHero;
             baseMessage.recruitHero = req;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
 			// The lock is set only after a request is actually sent; the early returns for missing
 			// currency leave it clear.
 			_lockInteraction = true;
-            Logger.Log("SendHeroRecruitRequest -- type:" + BistroFrame.RecruitType + "  moju:" + BistroFrame.Mojo);
+            Logger.Log("SendHeroRecruitRequest -- type:" + BistroFrame.LastSelectedType + "  moju:" + BistroFrame.IsRechargeHero);
         }
         //升级英雄
         public static void SendHeroPromoteRequest(long heroID, long inheritID)
@@ -95,7 +95,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.source = inheritID;
 			
 			PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_PROMOTE_HOST;
+            baseMessage.action = PBBaseMessage.Action.PromoteHero;
             baseMessage.promoteHero = msg;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
             Logger.Log("SendHeroInheritRequest -- heroID:" + heroID + "  inheritID:" + inheritID);
@@ -107,7 +107,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.hero = heroId;
 			
 			PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_RESET_HOST;
+            baseMessage.action = PBBaseMessage.Action.HeroReset;
             baseMessage.heroReset = msg;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
             Logger.Log("SendHeroResetRequest, and heroId: " + heroId.ToString());
@@ -130,7 +130,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.soulFragments.AddRange(temp);
 			
 			PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_SACRIFICE_HOST;
+            baseMessage.action = PBBaseMessage.Action.SacrificeHero;
             baseMessage.sacrificeHero = msg;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
         }
@@ -143,7 +143,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.nextStar = destStars;
             
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_EVOLVE_HERO;
+            baseMessage.action = PBBaseMessage.Action.EvolveHero;
             baseMessage.evolveHero = msg;
             
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
@@ -163,7 +163,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.pos = pos;
 
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_CAN_FIGHTING_HERO;
+            baseMessage.action = PBBaseMessage.Action.HeroCanFight;
             baseMessage.heroCanFight = msg;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
             Logger.Log("SendPBHeroCanFightMessage -- heroID:" + heroID);
@@ -175,7 +175,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.soulGid = soulID;
             
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_CONVERT_SOUL;
+            baseMessage.action = PBBaseMessage.Action.ConvertSoulToHero;
             baseMessage.convertSoulToHero = msg;
             
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
@@ -189,7 +189,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.heroId = heroId;
             
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_EQUIP_HERO;
+            baseMessage.action = PBBaseMessage.Action.EquipHero;
             baseMessage.equipHero = msg;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
             Logger.Log("SendPBEquipHeroMessage -- :" + equipId + "  "+ equipPos + " " + heroId);
@@ -204,7 +204,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.heroId = heroId;
             
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_UNEQUIP_HERO;
+            baseMessage.action = PBBaseMessage.Action.UnEquipHero;
             baseMessage.unEquipHero = msg;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
             Logger.Log("SendPBUnEquipHeroMessage -- :" + equipPos + " " + heroId);
@@ -216,7 +216,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             msg.request.heroId = heroId;
             
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.ACTION_ENHANCE_HERO_SKILL;
+            baseMessage.action = PBBaseMessage.Action.EnhanceHeroSkill;
             baseMessage.enhanceHeroSkill = msg;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
             Logger.Log("SendPBEnhanceHeroSkillMessage -- :" + pos + " " + heroId);

@@ -56,11 +56,11 @@ namespace LittleEmpire2.GameLogic.Operation
 		
         public	EmbattleOperation()
         {
-            _listener =new InputActionListener();
-            _listener.Enable = true;
-            _listener.InputActionCallback = CaptureInputAction;
-            _listener.ActionPrior = InputActionPrior.INPUT_OP;
-            App.Input.RegisterListener(_listener);
+            mInputActionListener =new InputActionListener();
+            mInputActionListener.isEnabled = true;
+            mInputActionListener.LeftInputAction = CaptureInputAction;
+            mInputActionListener.value = InputActionPrior.INPUT_OP;
+            App.Input.RegisterListener(mInputActionListener);
             InitBattleGridGameObjectReference();
         }
 
@@ -73,14 +73,14 @@ namespace LittleEmpire2.GameLogic.Operation
 
         public override void Release()
         {
-            App.Input.UnRegisterListener(_listener);
+            App.Input.UnRegisterListener(mInputActionListener);
         }
 
         protected override void CaptureInputAction(InputAction action)
         {
-            switch (action.Type)
+            switch (action.ActionID)
             {
-                case InputAction.InputActionType.ONE_POINT_DRAG:                                       //拖拽
+                case InputActionID.ONE_POINT_DRAG:                                       //拖拽
 		
                     IA_OnePointDrag inputAction = action as IA_OnePointDrag;
                     
@@ -88,18 +88,18 @@ namespace LittleEmpire2.GameLogic.Operation
                     // ONE_POINT_DRAG_EXIT. Units are not picked up mid-gesture.
                     if (_rectContainOtherWarrior)//如果这个点第一时间就选中了对象，那么关闭镜头拖拽
                     {
-                        DragScene(inputAction._Pos);
+                        DragScene(inputAction.Position);
                         return;
                     }
 
                     //只有空的时候才做这件事情
                     if (DataSysCharacter._selectedWarrior.HaveNoData() )//1，选中
                     {
-                        LogicObj logicObj = GetActorByScreenPosition(inputAction._Pos);
+                        LogicObj logicObj = GetActorByScreenPosition(inputAction.Position);
 						
                         if (null != logicObj)//如果拖拽第一时间选中对象
                         {
-                            CharacterDataComp characterDataComp = logicObj.GetComp(LogicObjComponentID.DATA_COMP) as CharacterDataComp;
+                            CharacterDataComp characterDataComp = logicObj.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
 
                             // The source rect is saved so that an exchange can move the displaced
                             // unit into the spot just vacated.
@@ -110,8 +110,8 @@ namespace LittleEmpire2.GameLogic.Operation
                             // The picked unit's scene object is destroyed. From here on it exists
                             // only as _selectedWarrior plus the ghost model, and _isExchanged
                             // marks it as coming from the board rather than the panel.
-                            App.CurGame.LogicSceneMgr.DestroyLogicObj(logicObj._objId);
-                            UpdateCurrentInputAction(inputAction._Pos, 3);
+                            App.CurGame.LogicSceneMgr.DestroyLogicObj(logicObj.ID);
+                            UpdateCurrentInputAction(inputAction.Position, 3);
 
                             _isExchanged = true;          //3，改变状态
 
@@ -121,7 +121,7 @@ namespace LittleEmpire2.GameLogic.Operation
                         else
                         {
                             _rectContainOtherWarrior = true;
-                            DragScene(inputAction._Pos);                          //1.3和拖拽同样处理
+                            DragScene(inputAction.Position);                          //1.3和拖拽同样处理
 
                             //2选中啥都没有
                         }
@@ -131,7 +131,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
 
                         _dataSysBattleGrid.ClearGridMark();
-                        UpdateCurrentInputAction(inputAction._Pos, 3);
+                        UpdateCurrentInputAction(inputAction.Position, 3);
 
                         InputMgr.EnableDragCamera = true;    //4操作中禁止对单位组进行拖拽
                         //--------------------------------打断技能回复出生效果
@@ -139,7 +139,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     }
                     break;
 
-                case InputAction.InputActionType.ONE_POINT_PRESS_ONCE:                  //长按
+                case InputActionID.ONE_POINT_PRESS:                  //长按
                   IA_OnePointPress oneTouchListenner = action as IA_OnePointPress;
 					
 					if( _rectContainOtherWarrior )
@@ -147,19 +147,19 @@ namespace LittleEmpire2.GameLogic.Operation
 					
                     if (DataSysCharacter._selectedWarrior.HaveNoData())//1，选中
                     {
-                        LogicObj logicObj = GetActorByScreenPosition(oneTouchListenner.WorldX);
+                        LogicObj logicObj = GetActorByScreenPosition(oneTouchListenner.Position);
                         
                         if (null != logicObj)
                         {
-                            CharacterDataComp characterDataComp = logicObj.GetComp(LogicObjComponentID.DATA_COMP) as CharacterDataComp;
+                            CharacterDataComp characterDataComp = logicObj.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
 
                             this._tempWarriorRect = characterDataComp._gridRect;//1.2记录下来那个格子的坐标
                             characterDataComp.SetGridsActive(false);
                             DataSysCharacter._selectedWarrior = characterDataComp._characterIds;
 
-                            App.CurGame.LogicSceneMgr.DestroyLogicObj(logicObj._objId);
+                            App.CurGame.LogicSceneMgr.DestroyLogicObj(logicObj.ID);
                             _dataSysBattleGrid.ClearGridMark();
-                            UpdateCurrentInputAction(oneTouchListenner.WorldX, 3);
+                            UpdateCurrentInputAction(oneTouchListenner.Position, 3);
 
                             _isExchanged = true;                                        // 3，改变状态
 
@@ -170,7 +170,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     else                                                            //等待从where匹配中来
                     {
                         _dataSysBattleGrid.ClearGridMark();
-                        UpdateCurrentInputAction(oneTouchListenner.WorldX, 3);
+                        UpdateCurrentInputAction(oneTouchListenner.Position, 3);
 
                         InputMgr.EnableDragCamera = true;     //3操作中禁止对单位组进行拖拽
                         //--------------------------------打断技能回复出生状态
@@ -178,7 +178,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     }
                     break;
 
-                case InputAction.InputActionType.ONE_POINT_DRAG_EXIT:                                      //触摸拖拽结束
+                case InputActionID.ONE_POINT_DRAG_EXIT:                                      //触摸拖拽结束
 
 					// The lock is cleared before the null check, so the next gesture can choose
 					// again even if nothing was held.
@@ -188,7 +188,7 @@ namespace LittleEmpire2.GameLogic.Operation
 					if (DataSysCharacter._selectedWarrior.HaveNoData())
 						break;
 					IA_OnePointDragExit endInputAction = action as IA_OnePointDragExit;
-					UpdateCurrentInputAction(endInputAction._EndPos, 4);
+					UpdateCurrentInputAction(endInputAction.Position, 4);
 					// Cell highlights are reset after the drop has been applied, so the final
 					// state reflects the new occupancy.
 					RefreshBattleGrids();
@@ -199,7 +199,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     InputMgr.EnableDragCamera = false;
                     ClearModelRes();
                     break;
-                case InputAction.InputActionType.ONE_POINT_CLICK:                                       //点击
+                case InputActionID.ONE_POINT_CLICK:                                       //点击
 					
 					IA_OnePointClick clickInputAction = action as IA_OnePointClick;
 					
@@ -210,7 +210,7 @@ namespace LittleEmpire2.GameLogic.Operation
 					{
 						if (!App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.ENEMY_WARRIOR_TIPS_FRAME))
 						{
-							TryShowEnemyInfo(clickInputAction._Pos);
+							TryShowEnemyInfo(clickInputAction.Position);
 						}
 					}
 					else
@@ -223,7 +223,7 @@ namespace LittleEmpire2.GameLogic.Operation
 	                    else
 	                    {
 	                        PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(DataSysCharacter._selectedWarrior.ID, 0);
-	                        UpdateDataByWorldPosition(GetWarriorWorldPos(clickInputAction._Pos, Vector2.zero), conf, 4);
+	                        UpdateDataByWorldPosition(GetWarriorWorldPos(clickInputAction.Position, Vector2.zero), conf, 4);
 
 	                        //这个判断是为了让滑动返回的时候不会误设为false
 	                        if (_isExchanged)
@@ -365,13 +365,13 @@ namespace LittleEmpire2.GameLogic.Operation
 
             // This returns true only when an own unit occupies exactly the same rect. That unit is
             // moved to the source rect of the held unit, and the two swap.
-            return (UnityEngine.Object)App.CurGame.LogicSceneMgr.FindLogicObj(LogicObjTypeDef.OBJ_TYPE_PLAYER_COUNT, delegate(LogicObj l)
+            return (UnityEngine.Object)App.CurGame.LogicSceneMgr.FindLogicObj(LogicObjTypeID.DUMMY, delegate(LogicObj l)
             {
-                CharacterDataComp characterDataComp = l.GetComp(LogicObjComponentID.DATA_COMP) as CharacterDataComp;
+                CharacterDataComp characterDataComp = l.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
                 if (characterDataComp._isSelfCamp && characterDataComp._gridRect.IsPerfectMatch(rectOut))
                 {
                     characterDataComp.InitRect(_tempWarriorRect);
-					l._modelGo.transform.position = GetWarriorCenterPosition( _tempWarriorRect._lastColIndex, _tempWarriorRect._lastRowIndex, _tempWarriorRect._col_length, _tempWarriorRect._row_length);
+					l.GameObj.transform.position = GetWarriorCenterPosition( _tempWarriorRect._lastColIndex, _tempWarriorRect._lastRowIndex, _tempWarriorRect._col_length, _tempWarriorRect._row_length);
 
                     return true;//自己人，到新的位置去下单
                 }
@@ -409,12 +409,12 @@ namespace LittleEmpire2.GameLogic.Operation
         /// <param name="overlapRect"></param>
         private void RemoveAllWarriorOverLappedThisRectArea(GridRect overlapRect)
         {
-            List<LogicObj> logicObjs = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeDef.OBJ_TYPE_PLAYER_COUNT);
+            List<LogicObj> logicObjs = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.DUMMY);
 
             foreach (LogicObj logicObj in logicObjs)
             {
                 {
-                    CharacterDataComp characterDataComp = logicObj.GetComp(LogicObjComponentID.DATA_COMP) as CharacterDataComp;
+                    CharacterDataComp characterDataComp = logicObj.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
                     if (characterDataComp._isSelfCamp)
                     {
 
@@ -422,7 +422,7 @@ namespace LittleEmpire2.GameLogic.Operation
                         {
                             BattleMainFrame.BackOneWarrior(characterDataComp._characterIds);
                             characterDataComp.SetGridsActive(false);
-                            App.CurGame.LogicSceneMgr.DestroyLogicObj(logicObj._objId);
+                            App.CurGame.LogicSceneMgr.DestroyLogicObj(logicObj.ID);
                         }
 
                     }
@@ -520,9 +520,9 @@ namespace LittleEmpire2.GameLogic.Operation
 				} );
             }
 
-			logObj._pos = GetWarriorCenterPosition(firstCol, firstRow, warriorConf.width, warriorConf.height);
+			logObj.Pos = GetWarriorCenterPosition(firstCol, firstRow, warriorConf.width, warriorConf.height);
 			
-            CharacterDataComp characterDataComp = logObj.GetComp(LogicObjComponentID.DATA_COMP) as CharacterDataComp;
+            CharacterDataComp characterDataComp = logObj.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
             characterDataComp.SetCharacterInfo(DataSysCharacter._selectedWarrior, true, true);
             characterDataComp.InitRect(rect);
 
@@ -583,7 +583,7 @@ namespace LittleEmpire2.GameLogic.Operation
 					//reset position
 					gameObj.transform.position = GetWarriorCenterPosition(colIndex, rowIndex, warriorConf.width, warriorConf.height);
 				}
-				CharacterDataComp characterDataComp = logObj.GetComp(LogicObjComponentID.DATA_COMP) as CharacterDataComp;
+				CharacterDataComp characterDataComp = logObj.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
 				characterDataComp.SetCharacterInfo(selectCharacterIDs, true, true);
 				characterDataComp.InitRect(rect);
 			} );
@@ -1096,9 +1096,9 @@ namespace LittleEmpire2.GameLogic.Operation
 
 			Vector3 pos = GetWarriorWorldPos(inputPos, Vector2.zero);
 			Vector2 worldPos = new Vector2(pos.x, pos.z);
-			App.CurGame.LogicSceneMgr.FindLogicObj(LogicObjTypeDef.OBJ_TYPE_PLAYER_COUNT, delegate(LogicObj l)
+			App.CurGame.LogicSceneMgr.FindLogicObj(LogicObjTypeID.DUMMY, delegate(LogicObj l)
 	        {
-	            CharacterDataComp characterDataComp = l.GetComp( LogicObjComponentID.DATA_COMP) as CharacterDataComp;
+	            CharacterDataComp characterDataComp = l.GetComp( LogicObjCompID.Combat) as CharacterDataComp;
 				if(null != characterDataComp)
 				{
 		            if (!characterDataComp._isSelfCamp && characterDataComp.IsInMyPrepareRect(worldPos))

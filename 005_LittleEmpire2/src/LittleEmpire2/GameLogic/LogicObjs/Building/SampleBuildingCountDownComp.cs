@@ -28,11 +28,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         long Key;
         DataSysSoldierUpgrade dataSysSoldierUpgrade;
 
-        public override int CompId
+        public override int CompID
         {
             get
             {
-                return CompConst.BLDG_COUNT_DOWN;
+                return LogicObjCompID.MessageBox;
             }
         }
 
@@ -49,16 +49,16 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
                     case GlobalType.ElfTreeHouse:        //精灵树屋
                         // Throws if Key has no entry in mUnits; with an empty build list nothing
                         // is changed this frame.
-                        if (dataSysSoldierRecruitment.mUnits[Key].PBViewSoldierBuildUnitList.Count <= 0)
+                        if (dataSysSoldierRecruitment.Units[Key].ProduceList.Count <= 0)
                             return;
-                        SoldierRecruitmentUnit sodierrecruitmentUnit = dataSysSoldierRecruitment.mUnits[Key];
+                        SoldierRecruitmentUnit sodierrecruitmentUnit = dataSysSoldierRecruitment.Units[Key];
 
-                        mTimer.text = SysUtil.SecToStr((int)sodierrecruitmentUnit.PBViewSoldierBuildUnitList[0].beginTime);
+                        mTimer.text = SysUtil.SecToStr((int)sodierrecruitmentUnit.ProduceList[0].CurrentTime);
 
-                        mIon.spriteName = App.CurGame.ConfigManager.GetWarriorConf(sodierrecruitmentUnit.PBViewSoldierBuildUnitList[0].soldierType, 0).icon;
+                        mIon.spriteName = App.CurGame.ConfigManager.GetWarriorConf(sodierrecruitmentUnit.ProduceList[0].WarriorId, 0).icon;
                         // Counts on beginTime and onceTime as numbers of the same unit, giving the
                         // bar width as a share of one unit's build time.
-                        float v1 = sodierrecruitmentUnit.PBViewSoldierBuildUnitList[0].beginTime / sodierrecruitmentUnit.PBViewSoldierBuildUnitList[0].onceTime;
+                        float v1 = sodierrecruitmentUnit.ProduceList[0].CurrentTime / sodierrecruitmentUnit.ProduceList[0].UnitTime;
                         var s = mProgress.gameObject.transform;
                         s.localScale = new Vector3(v1, 1, 1);
                         break;
@@ -66,18 +66,18 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
                     case GlobalType.TrainingInstitute:   //培训所
                     case GlobalType.Knowledgetrees:        //知识树
 
-                        mIon.spriteName = App.CurGame.ConfigManager.GetWarriorConf(data.mBDUnit.productions[0].production, 0).icon;
-                        mTimer.text = SysUtil.SecToStr(data.mBDUnit.timeLeft);
+                        mIon.spriteName = App.CurGame.ConfigManager.GetWarriorConf(data.ServerBuilding.productions[0].production, 0).icon;
+                        mTimer.text = SysUtil.SecToStr(data.ServerBuilding.timeLeft);
                         break;
                 }
             }
             else       //基础建筑的倒计时
             {
-                 mTimer.text = SysUtil.SecToStr(data.mBDUnit.timeLeft);               
+                 mTimer.text = SysUtil.SecToStr(data.ServerBuilding.timeLeft);               
         
                 // The cast to float keeps the division from being integer; 30 of 120 seconds left
                 // gives a bar at 0.25 width, so the bar shrinks as time runs out.
-                float v2 = data.mBDUnit.timeLeft / (float)data.total;
+                float v2 = data.ServerBuilding.timeLeft / (float)data.total;
                 var s2 = mProgress.gameObject.transform;
                 s2.localScale = new Vector3(v2, 1, 1);
             }
@@ -87,12 +87,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
         {
             base.OnEnableInternal();
 
-            data = mHost.GetComp(CompConst.BLDG_DATA) as SampleBuildingDataComp;
-            Key = data.mBDUnit.key;
+            data = Owner.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
+            Key = data.ServerBuilding.key;
             try
             {
                  // Keeps the type from the previous enable if the conversion throws.
-                 buildType = (GlobalType)data.mBDUnit.type;
+                 buildType = (GlobalType)data.ServerBuilding.type;
             }
             catch (Exception)
             {
@@ -103,12 +103,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             {
                 dataSysSoldierRecruitment = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
                 DataSysWarrior warriorSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
-                int level = warriorSys.GetSoldierProductLevel(data.mBDUnit.productions[0].production);
+                int level = warriorSys.GetSoldierProductLevel(data.ServerBuilding.productions[0].production);
                 // A product level of -1 is treated as level 0 when looking up the production
                 // config.
                 if (level == -1)
                     level = 0;
-                PBBuildingProductionConf conf = App.CurGame.ConfigManager.GetBuildingProductionConf(data.mBDUnit.type, level, data.mBDUnit.productions[0].production);
+                PBBuildingProductionConf conf = App.CurGame.ConfigManager.GetBuildingProductionConf(data.ServerBuilding.type, level, data.ServerBuilding.productions[0].production);
                 // total feeds the progress bar in Update, so it must be set before the first
                 // frame.
                 data.total = conf.useTime;
@@ -118,7 +118,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             {
                 // Uses the time for the next level, since the building is upgrading from its
                 // current level.
-                PBBuildingUpgradeConf tempPBBuildingUpgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(data.mBDUnit.type, data.mBDUnit.level + 1);
+                PBBuildingUpgradeConf tempPBBuildingUpgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(data.ServerBuilding.type, data.ServerBuilding.level + 1);
                 data.total = tempPBBuildingUpgradeConf.useTime;
                 mIon.gameObject.SetActive(false);
             }
@@ -150,12 +150,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
             // Built in OnResLoaded, so ui and the UI lookups below have to be in place before
             // Update or OnEnableInternal use them.
             ui = GameObject.Instantiate(App.Resource.LoadRes("CountDownUI")) as GameObject;
-            ui.transform.parent = mHost.gameObject.transform;
-            BoxCollider box = mHost.gameObject.GetComponent<BoxCollider>();
-            float scaleY = mHost.gameObject.transform.localScale.y;
+            ui.transform.parent = Owner.gameObject.transform;
+            BoxCollider box = Owner.gameObject.GetComponent<BoxCollider>();
+            float scaleY = Owner.gameObject.transform.localScale.y;
             // Sits one unit above the top of the host's box collider, with the height scaled by
             // the host's y scale.
-            ui.transform.position = mHost.gameObject.transform.position + new Vector3(0, box.size.y * scaleY + 1f);
+            ui.transform.position = Owner.gameObject.transform.position + new Vector3(0, box.size.y * scaleY + 1f);
             ui.transform.forward = (App.CurGame.LogicSceneMgr.GameCamera.camera.transform.forward);
             Transform timer = ui.transform.Find("TimeLabel");
             if (timer != null && timer.gameObject != null)

@@ -40,7 +40,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
 			// Expects a ForestTemple to exist while this is enabled; home is used with no null
 			// check.
 			LogicObj home = App.CurGame.LogicSceneMgr.GetFirstBuildingByType((int)GlobalType.ForestTemple);
-			mHomeInWorldId = home.WorldId;
+			mHomeInWorldId = home.ServerID;
 			mWanderCandidates.Clear();
 			DataSysWarrior warriorSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
 			Dictionary<long, PBViewHero> heros = warriorSys.GetHeroDic();
@@ -88,7 +88,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
 			ArriveHomeEvent arriveEvt = evt as ArriveHomeEvent;
 			// Removing a hero type that is not in the set does nothing, so repeated arrivals are
 			// harmless.
-			mWanderers.Remove(arriveEvt.HomeHeroType);
+			mWanderers.Remove(arriveEvt.soldierTypeId);
 			// A return restarts the wait, which delays the next send.
 			WaitNext();
 		}
