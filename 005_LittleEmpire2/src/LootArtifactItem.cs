@@ -69,11 +69,7 @@ public  class LootArtifactItem:LotteryItem
             {
 
                 // Only the first scroll-type entry in the synthesis list is checked.
-<<<<<<< HEAD
-                var itemConf = artConf.synConf.Find(a => { return DataSysUser.IsScorll(a.gid); });
-=======
                 var itemConf = artConf.synConf.Find(a => { return ((GlobalType)((uint)a.gid)).IsScroll(); });
->>>>>>> main
                 if (itemConf != null)
                 {
                     int index = userDataSys.MainUser.scrolls.FindIndex(a => { return a.gid == itemConf.gid; });

@@ -149,11 +149,7 @@ public virtual void RefreshNum(int num)
         {
             EquipFragmentIcon.gameObject.SetActive(GlobalTypeExtension.IsEquipFragment((GlobalType)item.type)
                                                     || ((GlobalType)item.type).IsGemFragment()
-<<<<<<< HEAD
-               || GlobalTypeExtension.IsArtifactFragment((GlobalType)item.type));
-=======
                || ((GlobalType)item.type).IsArtifactFragment());
->>>>>>> main
         }
 
 
@@ -165,11 +161,7 @@ public virtual void RefreshNum(int num)
         // Reset before branching so that a previous equipment's level cannot give a non-equipment
         // item the equipment decoration.
         equipDistinctionLevel = -1;
-<<<<<<< HEAD
-        if (GlobalTypeExtension.IsEquip((GlobalType)item.type))
-=======
         if (((GlobalType)item.type).IsEquip())
->>>>>>> main
         {
             var equipConf = App.CurGame.ConfigManager.GetEquipConf(item.type);
             // If the config is missing, the method returns early and leaves the whole slot showing
@@ -182,11 +174,7 @@ public virtual void RefreshNum(int num)
             Icon.atlas = IconAtlas;
             _rewardName = App.Multilanguage.GetMutiText(equipConf.nameId) + (equipConf.distinctionLevel > 0 ? "+" + equipConf.distinctionLevel.ToString() : string.Empty);
         }
-<<<<<<< HEAD
-        else if (GlobalTypeExtension.IsGem((GlobalType)item.type))
-=======
         else if (((GlobalType)item.type).IsGem())
->>>>>>> main
         {
             var gemConf = App.CurGame.ConfigManager.GetGemConf(item.type);
             if (gemConf == null) return;
@@ -207,11 +195,7 @@ public virtual void RefreshNum(int num)
             needDisplayStar = false;
             Icon.atlas = IconAtlas;
         }
-<<<<<<< HEAD
-        else if (GlobalTypeExtension.IsHero((GlobalType)item.type))
-=======
         else if (((GlobalType)item.type).IsHero())
->>>>>>> main
         {
             // Heroes use the hero-grade sprite and colour set, keyed by starLv rather than by
             // viewQuality.
@@ -245,11 +229,7 @@ public virtual void RefreshNum(int num)
             needDisplayStar = false;
             Icon.atlas = HeadAtlas;
         }
-<<<<<<< HEAD
-        else if(GlobalTypeExtension.IsArtifact((GlobalType)item.type))
-=======
         else if(((GlobalType)item.type).IsArtifact())
->>>>>>> main
         {
             var artifactConf = App.CurGame.ConfigManager.GetArtifactConf(item.type);
             icon = artifactConf.icon;
@@ -275,11 +255,7 @@ public virtual void RefreshNum(int num)
 				ArtifactBoarder.SetActive(true);
 			}
         }
-<<<<<<< HEAD
-        else if(GlobalTypeExtension.IsArtifactFragment((GlobalType)item.type))
-=======
         else if(((GlobalType)item.type).IsArtifactFragment())
->>>>>>> main
         {
             var fragmentConf = App.CurGame.ConfigManager.GetArtifactFragmentConf(item.type);
             // A fragment config type of 4 means the fragment builds a scroll, so the quality is
@@ -333,19 +309,11 @@ public virtual void RefreshNum(int num)
         // Every field must be set before RefreshIcon, because it reads only the cached fields, not
         // the item.
         itemCount = item.count;
-<<<<<<< HEAD
-		isHero = GlobalTypeExtension.IsHero((GlobalType)item.type);
-		RefreshIcon ();
-        // Runs after RefreshIcon, because RefreshIcon overwrites Icon.spriteName and would undo
-        // the cut.
-        if (GlobalTypeExtension.IsArtifactFragment((GlobalType)item.type) && this._currentCutId > 0)
-=======
 		isHero = ((GlobalType)item.type).IsHero();
 		RefreshIcon ();
         // Runs after RefreshIcon, because RefreshIcon overwrites Icon.spriteName and would undo
         // the cut.
         if (((GlobalType)item.type).IsArtifactFragment() && this._currentCutId > 0)
->>>>>>> main
         {
             UIUtils.ChangeArtifactIconByIndex(ref this.Icon, this._currentCutId);
         }
@@ -366,19 +334,11 @@ public virtual void RefreshNum(int num)
         {
             EquipFragmentIcon.gameObject.SetActive(GlobalTypeExtension.IsEquipFragment((GlobalType)item.type)
                                                     || ((GlobalType)item.type).IsGemFragment()
-<<<<<<< HEAD
-                                                    || GlobalTypeExtension.IsArtifactFragment((GlobalType)item.type));
-        }
-	
-        equipDistinctionLevel = -1;
-        if (GlobalTypeExtension.IsEquip((GlobalType)item.type))
-=======
                                                     || ((GlobalType)item.type).IsArtifactFragment());
         }
 	
         equipDistinctionLevel = -1;
         if (((GlobalType)item.type).IsEquip())
->>>>>>> main
         {
             var equipConf = App.CurGame.ConfigManager.GetEquipConf(item.type);
             if (equipConf == null) return;
@@ -389,11 +349,7 @@ public virtual void RefreshNum(int num)
             needDisplayStar = false;
             Icon.atlas = IconAtlas;
         }
-<<<<<<< HEAD
-        else if (GlobalTypeExtension.IsGem((GlobalType)item.type))
-=======
         else if (((GlobalType)item.type).IsGem())
->>>>>>> main
         {
             var gemConf = App.CurGame.ConfigManager.GetGemConf(item.type);
             if (gemConf == null) return;
@@ -414,11 +370,7 @@ public virtual void RefreshNum(int num)
             needDisplayStar = false;
             Icon.atlas = IconAtlas;
         }
-<<<<<<< HEAD
-        else if (GlobalTypeExtension.IsHero((GlobalType)item.type))
-=======
         else if (((GlobalType)item.type).IsHero())
->>>>>>> main
         {
             var heroConf= App.CurGame.ConfigManager.GetHeroConf(item.type, 0);
             icon = heroConf.icon;
@@ -449,11 +401,7 @@ public virtual void RefreshNum(int num)
             needDisplayStar = false;
             Icon.atlas = HeadAtlas;
         }
-<<<<<<< HEAD
-        else if(GlobalTypeExtension.IsArtifact((GlobalType)item.type))
-=======
         else if(((GlobalType)item.type).IsArtifact())
->>>>>>> main
         {
             var artifactConf = App.CurGame.ConfigManager.GetArtifactConf(item.type);
             icon = artifactConf.icon;
@@ -479,11 +427,7 @@ public virtual void RefreshNum(int num)
 				ArtifactBoarder.SetActive(true);
 			}
         }
-<<<<<<< HEAD
-        else if(GlobalTypeExtension.IsArtifactFragment((GlobalType)item.type))
-=======
         else if(((GlobalType)item.type).IsArtifactFragment())
->>>>>>> main
         {
             var fragmentConf = App.CurGame.ConfigManager.GetArtifactFragmentConf(item.type);
             if (((GlobalType)fragmentConf.synthesisArtifactGid).IsScroll())
@@ -532,15 +476,9 @@ public virtual void RefreshNum(int num)
         }
 
         itemCount = item.count;
-<<<<<<< HEAD
-        isHero = GlobalTypeExtension.IsHero((GlobalType)item.type);
-        RefreshIcon();
-        if (GlobalTypeExtension.IsArtifactFragment((GlobalType)item.type) && this._currentCutId > 0)
-=======
         isHero = ((GlobalType)item.type).IsHero();
         RefreshIcon();
         if (((GlobalType)item.type).IsArtifactFragment() && this._currentCutId > 0)
->>>>>>> main
         {
             UIUtils.ChangeArtifactIconByIndex(ref this.Icon, this._currentCutId);
         }

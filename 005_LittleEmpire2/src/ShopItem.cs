@@ -72,11 +72,7 @@ public class ShopItem : MonoBehaviour
             FrmIcon.spriteName = UIUtils.GetSpriteNameByQuality(conf.quality);
 
         }
-<<<<<<< HEAD
-        else if (GlobalTypeExtension.IsGem((GlobalType)Info.storeInfo.itemGid))
-=======
-        else if (((GlobalType)Info.GoodsData.itemGid).IsGem())
->>>>>>> main
+        else if (((GlobalType)Info.storeInfo.itemGid).IsGem())
         {
             PBGemConf conf = App.CurGame.ConfigManager.GetGemConf(Info.storeInfo.itemGid);
             locTexture.spriteName = conf.icon;
@@ -87,11 +83,7 @@ public class ShopItem : MonoBehaviour
             BackIcon.spriteName = UIUtils.GetBackgroundNameByQuality(conf.quality);
             FrmIcon.spriteName = UIUtils.GetSpriteNameByQuality(conf.quality);
         }
-<<<<<<< HEAD
-        else if (GlobalTypeExtension.IsEquip((GlobalType)Info.storeInfo.itemGid))
-=======
-        else if (((GlobalType)Info.GoodsData.itemGid).IsEquip())
->>>>>>> main
+        else if (((GlobalType)Info.storeInfo.itemGid).IsEquip())
         {
             // Only the equip branch checks for a missing config; the other branches dereference it
             // directly.
