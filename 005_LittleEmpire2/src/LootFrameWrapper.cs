@@ -354,7 +354,7 @@ public class LootFrameWrapper : MonoBehaviour
                     SynthesisArtifactOver(selectedArtifact);
                     if(App.CurGame.GUIFrameMgr.IsActive(606))
                     {
-                        ArtifactSynthesisFrame.WrapperObject.CallWapperFunction("RefreshUIData", null);
+                        ArtifactSynthesisFrame.ins.CallWapperFunction("RefreshUIData", null);
                     }
                 }
                 else

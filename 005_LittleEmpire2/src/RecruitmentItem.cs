@@ -27,7 +27,7 @@ public class RecruitmentItem : MonoBehaviour
             return;
         }
         UILabel locLabel = LeftTimeLabel.GetComponent<UILabel>();
-        locLabel.text = ((int)Info.LeftSecond).ToString();
+        locLabel.text = ((int)Info.TotalTime).ToString();
     }
 
     /// <summary>
@@ -39,15 +39,15 @@ public class RecruitmentItem : MonoBehaviour
         this.Info = produceInfo;
 
         UILabel locLabel = NumLabel.GetComponent<UILabel>();
-        locLabel.text = produceInfo.Count.ToString();
+        locLabel.text = produceInfo.RemainCount.ToString();
 
         locLabel = LeftTimeLabel.GetComponent<UILabel>();
-        locLabel.text = produceInfo.LeftSecond.ToString();
+        locLabel.text = produceInfo.TotalTime.ToString();
 
         UISprite locSprite = Icon.GetComponent<UISprite>();
         // Looks up level 0 of the warrior type; if no config is found, the sprite keeps its
         // previous name.
-        PBWarriorConf locWarriorConf = App.CurGame.ConfigManager.GetWarriorConf(Info.DwarfType, 0);
+        PBWarriorConf locWarriorConf = App.CurGame.ConfigManager.GetWarriorConf(Info.WarriorId, 0);
         if (locWarriorConf != null)
         {
             locSprite.spriteName = locWarriorConf.icon;

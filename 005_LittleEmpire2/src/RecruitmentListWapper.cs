@@ -50,7 +50,7 @@ public class RecruitmentListWapper : UnityEngine.MonoBehaviour {
 			Objs.Add (soldierProInfo, itemObj);
 		} else {
 			itemObj = Objs[soldierProInfo];
-			if (soldierProInfo.Count == 0) {
+			if (soldierProInfo.RemainCount == 0) {
 				Objs.Remove (soldierProInfo);
 				UnityEngine.Object.Destroy(itemObj);
 			} else {

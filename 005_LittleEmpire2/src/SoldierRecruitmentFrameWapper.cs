@@ -46,10 +46,10 @@ public class SoldierRecruitmentFrameWapper : MonoBehaviour
 		
 		foreach(SoldierProduceInfo info in unit.ProduceList)
 		{
-			time += (int)info.mTargetId;
+			time += (int)info.TotalTime;
 			// Cost is per unit; for example 3 soldiers at 50 gold each add 150.
-			totalCost += info.mCost * info.mCount;
-			left -= info.mCount;
+			totalCost += info.mCost * info.RemainCount;
+			left -= info.RemainCount;
 		}
 		
 		UILabel name = TotalLeftTime.GetComponent<UILabel>();
