@@ -49,8 +49,8 @@ public class TweenScaleOnEnable : MonoBehaviour
                 doUpdate = false;
             }
 
-            float xPercent = ts.xcurve.Evaluate(cntTime * termTime);
-            float yPercent = ts.xcurve.Evaluate(cntTime * termTime);
+            float xPercent = ts.animationCurve.Evaluate(cntTime * termTime);
+            float yPercent = ts.animationCurve.Evaluate(cntTime * termTime);
             transform.localScale = new Vector3(xPercent, yPercent, 1.0f);
             cntTime += Time.deltaTime;
         }

@@ -8,6 +8,9 @@ public class UIGrid : MonoBehaviour
     public int maxPerLine;
     public bool hideInactive = true, animateSmoothly, repositionNow;
 
+    // A member of the project's own copy of NGUI, called with an item count; layout is inert.
+    public void ResetScrollAbility(int minItems) { }
+
     void Start() { Reposition(); }
 
     void Update()

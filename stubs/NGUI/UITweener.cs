@@ -9,6 +9,7 @@ public abstract class UITweener : MonoBehaviour
 
     public Style style;
     public float delay, duration = 1f;
+    public AnimationCurve animationCurve = new AnimationCurve(new Keyframe(0f, 0f), new Keyframe(1f, 1f));
     public List<EventDelegate> onFinished = new List<EventDelegate>();
 
     float mFactor, mDirection = 1f, mStartTime;

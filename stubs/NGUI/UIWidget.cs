@@ -52,6 +52,8 @@ public class UILabel : UIWidget
     public int fontSize = 16;
     public bool supportEncoding = true;
     public NGUIText.SymbolStyle symbolStyle;
+    // A member of the project's own copy of NGUI, a flag the label keeps; drawing is inert.
+    public bool ShouldFadeOut;
 
     public Vector2 relativeSize { get { return new Vector2(width, height); } }
 

@@ -1,5 +1,5 @@
-// Stand-in for UnityEngine.Animation, AnimationState and AnimationClip: no art, so every clip is empty and
-// ends at once; a state is made for each name asked for and keeps what is set on it.
+// Stand-in for UnityEngine.Animation, AnimationState, AnimationClip and AnimationCurve: no art, so every clip is empty
+// and ends at once; a state is made for each name asked for and keeps what is set on it; a curve is linear between keys.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -54,4 +54,30 @@ namespace UnityEngine
     public enum WrapMode { Default = 0, Once = 1, Loop = 2 }
 
     public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
+
+    public struct Keyframe
+    {
+        public float time, value;
+
+        public Keyframe(float time, float value) { this.time = time; this.value = value; }
+    }
+
+    public class AnimationCurve
+    {
+        public Keyframe[] keys;
+
+        public AnimationCurve(params Keyframe[] keys) { this.keys = keys; }
+
+        public float Evaluate(float time)
+        {
+            if (keys.Length == 0) return 0f;
+            if (time <= keys[0].time) return keys[0].value;
+            for (int i = 1; i < keys.Length; i++)
+            {
+                if (time <= keys[i].time)
+                    return Mathf.Lerp(keys[i - 1].value, keys[i].value, (time - keys[i - 1].time) / (keys[i].time - keys[i - 1].time));
+            }
+            return keys[keys.Length - 1].value;
+        }
+    }
 }
