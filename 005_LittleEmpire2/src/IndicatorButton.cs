@@ -13,11 +13,11 @@ public class IndicatorButton : MonoBehaviour {
         BuildingOperationMgr buildingOpMgr = App.CurGame.LogicSceneMgr.OperationMgr as BuildingOperationMgr;
         if (buildingOpMgr != null)
         {
-            List<LogicObj> buildingList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)FuncConst.ObjType.Obj_Building);
+            List<LogicObj> buildingList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjTypeID.RES);
             foreach (LogicObj buildingObj in buildingList)
             {
                 // Selection happens only when SegmentSys has no current data.
-                if (buildingObj != null && buildingObj.GoRoot == transform.parent.gameObject && App.ins.SegmentSys.CurrentData == null)
+                if (buildingObj != null && buildingObj.GameObj == transform.parent.gameObject && App.ins.SegmentSys.CurrentData == null)
                 {
                     buildingOpMgr.SelectBuilding(buildingObj); // 选中建筑，打开该建筑界面
                 }

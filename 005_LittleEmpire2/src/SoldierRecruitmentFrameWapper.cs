@@ -36,8 +36,8 @@ public class SoldierRecruitmentFrameWapper : MonoBehaviour
 		// Gets data system 102 and casts it; a different type gives null here.
 		DataSysSoldierRecruitment data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
 		LogicObj obj = App.CurGame.LogicSceneMgr.GetObjByServerId(data.SelectedBuildingId);
-		SampleBuildingDataComp comp = obj.GetComp(LEBaseCmp.CmpType.BuildingData) as SampleBuildingDataComp;
-		PBBuildingUpgradeConf conf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(comp.mData.type, comp.mData.level);
+		SampleBuildingDataComp comp = obj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
+		PBBuildingUpgradeConf conf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(comp.ServerBuilding.type, comp.ServerBuilding.level);
 		
 		int time = 0;
 		int totalCost = 0;
