@@ -138,7 +138,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
     private void RefreshSweepLabels()
     {
         if (mAdvSystem != null)
-            SweepLabel.text = string.Format(App.Multilanguage.GetMutiText("text_454"), mAdvSystem.GetLevelSweepCountLeft(mLevelConfig.levelId));
+            SweepLabel.text = string.Format(App.Multilanguage.GetMutiText("text_454"), mAdvSystem.GetLevelSweepCountLeft(mLevelConfig.Id));
     }
 
     /// <summary>
@@ -172,10 +172,10 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             // (index <= rank) and set as a bit in mDefaultDifficult. Example: 3 difficulties, rank
             // 1 and mask 0b110 skips 2 (2 > 1) and selects 1. Difficulty 0 is never tested here;
             // it is the fallback at the end.
-            for (mCurrentDifficulty = mLevelConfig.difficultyCount - 1; mCurrentDifficulty > 0; mCurrentDifficulty--)
+            for (mCurrentDifficulty = mLevelConfig.XingShu - 1; mCurrentDifficulty > 0; mCurrentDifficulty--)
             {
                 if (!anyDifficultiesSeledted &&
-                    mCurrentDifficulty <= mAdvSystem.GetLevelRank(mLevelConfig.levelId) &&
+                    mCurrentDifficulty <= mAdvSystem.GetLevelRank(mLevelConfig.Id) &&
                     (1 << mCurrentDifficulty & mDefaultDifficult) != 0)
                 {
                     // startsActive doubles as the selection state: OnSelectionChange later reads
@@ -195,49 +195,49 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             mFirstTime = false;
         }
 
-        LevelLabel.text = App.Multilanguage.GetMutiText(mLevelConfig.nameId);
-        DescriptionLabel.text = App.Multilanguage.GetMutiText(mLevelConfig.descId);
-        EXLabel.text = mLevelConfig.heroExp.ToString();
-        ChapterTitleLabel.text = App.CurGame.ConfigManager.InstanceConfig.GetInstanceName(mLevelConfig.instanceId);
+        LevelLabel.text = App.Multilanguage.GetMutiText(mLevelConfig.Name);
+        DescriptionLabel.text = App.Multilanguage.GetMutiText(mLevelConfig.Desc);
+        EXLabel.text = mLevelConfig.HeroExp[mCurrentDifficulty].ToString();
+        ChapterTitleLabel.text = App.CurGame.ConfigManager.InstanceConfig.GetInstanceName(mLevelConfig.InstanceId);
         // Shows attempts left over the limit. Example: limit 5 and 2 used gives "3/5".
-        ChallengeCountLabel.text = (mLevelConfig.challengeCountLimit - mAdvSystem.GetLevelCount(mLevelConfig.levelId)) + "/" + mLevelConfig.challengeCountLimit;
-        StaminaLabel.text = mLevelConfig.cost.ToString();
+        ChallengeCountLabel.text = (mLevelConfig.PlayCount - mAdvSystem.GetLevelCount(mLevelConfig.Id)) + "/" + mLevelConfig.PlayCount;
+        StaminaLabel.text = mLevelConfig.ActionPoint.ToString();
         SweepItemLabel.text = GetSweepItemCount().ToString();
         
         //Show token for available ranks only.
-        for (int i = 0; i < Mathf.Min(mLevelConfig.difficultyCount, DifficultyToggles.Length); i++)
+        for (int i = 0; i < Mathf.Min(mLevelConfig.XingShu, DifficultyToggles.Length); i++)
             DifficultyToggles[i].gameObject.SetActive(true);
         // Toggles beyond the level's difficulty count are hidden. The loop above only shows as
         // many as there are toggles.
-        for (int i = mLevelConfig.difficultyCount; i < DifficultyToggles.Length; i++)
+        for (int i = mLevelConfig.XingShu; i < DifficultyToggles.Length; i++)
             DifficultyToggles[i].gameObject.SetActive(false);
 
         RefreshSweepLabels();
         RefreshSweepButtons();
 
         //update stars
-        int rank = mAdvSystem.GetLevelRank(mLevelConfig.levelId);
+        int rank = mAdvSystem.GetLevelRank(mLevelConfig.Id);
         // Rank counts cleared difficulties, so a star is lit for each index below it. Example:
         // rank 2 lights stars 0 and 1 and greys star 2.
-        for (int i = 0; i < Mathf.Min(mLevelConfig.difficultyCount, StarSprites.Length); i++)
+        for (int i = 0; i < Mathf.Min(mLevelConfig.XingShu, StarSprites.Length); i++)
         {
             StarSprites[i].gameObject.SetActive(true);
             StarSprites[i].spriteName = i < rank ? "icon_pve_level" : "icon_pve_level_gray";
         }
-        for (int i = mLevelConfig.difficultyCount; i < StarSprites.Length; i++)
+        for (int i = mLevelConfig.XingShu; i < StarSprites.Length; i++)
             StarSprites[i].gameObject.SetActive(false);
 
-        NoDropLabel.gameObject.SetActive(mLevelConfig.rewards.Count == 0);
+        NoDropLabel.gameObject.SetActive(mLevelConfig.Rewards.Count == 0);
         // Only as many rewards as there are frames are drawn. The icon, indicator and background
         // arrays must be at least as long as RewardFrames.
-        for (int i = 0; i < Mathf.Min(RewardFrames.Length, mLevelConfig.rewards.Count); i++)
+        for (int i = 0; i < Mathf.Min(RewardFrames.Length, mLevelConfig.Rewards.Count); i++)
         {
             RewardFrames[i].SetActive(true);
-            RewardIcons[i].SetIconType((GlobalType) mLevelConfig.rewards[i].type,0);
+            RewardIcons[i].SetIconType((GlobalType) mLevelConfig.Rewards[i].type,0);
 
-            GlobalType globalType = (GlobalType) mLevelConfig.rewards[i].type;
+            GlobalType globalType = (GlobalType) mLevelConfig.Rewards[i].type;
             RewardFrames[i].GetComponent<ItemFrame>().SetItemType(globalType);
-            RewardFrames[i].GetComponent<ItemFrame>().SetItemLevel(mLevelConfig.rewards[i].level);
+            RewardFrames[i].GetComponent<ItemFrame>().SetItemLevel(mLevelConfig.Rewards[i].level);
             RewardBackgroundIcons[i].SetItemType(globalType);
 
             //特殊角标-英雄魂魄
@@ -257,7 +257,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             EquipFragmentIndicatorObj[i].SetActive(globalType.IsEquipFragment() || globalType.IsArtifactFragment() || globalType.IsGemFragment());
         }
         // Hides the unused frames. When rewards outnumber frames this loop does nothing.
-        for (int i = mLevelConfig.rewards.Count; i < RewardFrames.Length; i++)
+        for (int i = mLevelConfig.Rewards.Count; i < RewardFrames.Length; i++)
             RewardFrames[i].SetActive(false);
     }
 
@@ -267,7 +267,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         bool validDifficulty = false;
         // Sweeping is only offered for difficulties below the rank, that is, already cleared ones.
         // It also needs the VIP level or at least one sweep item.
-        if (mCurrentDifficulty < mAdvSystem.GetLevelRank(mLevelConfig.levelId))
+        if (mCurrentDifficulty < mAdvSystem.GetLevelRank(mLevelConfig.Id))
         {
             validDifficulty = userSys.MainUser.vip.vipLevel >= App.CurGame.ConfigManager.PbConf.globalConf.displaySweepVipLevel || GetSweepItemCount() > 0;
         }
@@ -279,7 +279,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
     {
         // moneyReward is indexed by difficulty, so it needs an entry for every selectable
         // difficulty.
-        Goldlabel.text = mLevelConfig.moneyReward[mCurrentDifficulty].ToString();
+        Goldlabel.text = mLevelConfig.Golds[mCurrentDifficulty].ToString();
         DropProbabilityLabel.text = App.Multilanguage.GetMutiText(DROP_PROB_TEXTS[mCurrentDifficulty]);
         RefreshSweepButtons();
     }
@@ -356,7 +356,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             PBViewItem tiliItem = userData.GetItem(tiliItemId);
             if (tiliItem != null)
             {
-                BagFrame.ExtraText = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConf.sp); 
+                BagFrame.maskText = string.Format(App.Multilanguage.GetMutiText("text_527"), itemConf.sp); 
                 HttpItemSender.SendPBItemUseMessage(tiliItem.id, 1);
                 App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
             }
@@ -403,7 +403,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
             if (currItem != null)
             {
-                BagFrame.ExtraText = App.Multilanguage.GetMutiText("item_020012");
+                BagFrame.maskText = App.Multilanguage.GetMutiText("item_020012");
                 HttpItemSender.SendPBItemUseMessage(currItem.id, 1);
                 App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
             }
@@ -421,8 +421,8 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
     void OnInsufficientChallengeCount(int difficulty, bool autoChallengeAfterReset = true)
     {
-        int currResetCount = mAdvSystem.GetLevelResetCount(mLevelConfig.levelId);
-        if(currResetCount >= mLevelConfig.resetCountLimit)
+        int currResetCount = mAdvSystem.GetLevelResetCount(mLevelConfig.Id);
+        if(currResetCount >= mLevelConfig.SceneCoolDown)
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_519"));
         else
         {
@@ -459,7 +459,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                 {
                     Logger.Log("Buying ResetItem w/ GID: " + resetItemGid);
                     // The level id is passed so the bought reset applies to this level.
-                    HttpItemSender.SendBuyItemRequset(resetItemGid, 0, 1, mLevelConfig.levelId);
+                    HttpItemSender.SendBuyItemRequset(resetItemGid, 0, 1, mLevelConfig.Id);
                     App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
                 }
             };
@@ -478,7 +478,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
             DialogEventHandler yesHandler = delegate {  };
             // The message is formatted with the challenge limit and the reset count already used.
-            UICommon.ShowCommonDlg(string.Format(App.Multilanguage.GetMutiText("text_466"), mLevelConfig.challengeCountLimit,mAdvSystem.GetLevelResetCount(mLevelConfig.levelId)),
+            UICommon.ShowCommonDlg(string.Format(App.Multilanguage.GetMutiText("text_466"), mLevelConfig.PlayCount,mAdvSystem.GetLevelResetCount(mLevelConfig.Id)),
                 false, "icon_mojo", string.Empty,
                 singleMojoPrice.ToString(), string.Empty, App.Multilanguage.GetMutiText("text_452"),
                 App.Multilanguage.GetMutiText("text_98"), string.Empty,
@@ -520,7 +520,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         PBVipConf vipConf = App.CurGame.ConfigManager.GetVipConf(userData.MainUser.vip.vipLevel);
         DataSysAdventure adventureSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure) as DataSysAdventure;
 
-        int sweepCountMax = adventureSys.GetLevelSweepCountLeft(mLevelConfig.levelId);
+        int sweepCountMax = adventureSys.GetLevelSweepCountLeft(mLevelConfig.Id);
         // A single sweep is capped by the remaining count. With 0 left, sweepCount is 0 and the
         // request falls through to the reset dialog below.
         int sweepCount = sweepOnce ? Mathf.Min(1, sweepCountMax) : sweepCountMax;
@@ -555,9 +555,9 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_656"),App.CurGame.ConfigManager.PbConf.globalConf.sweepOpenLevel + 1));
             return;
         }
-        int validRank = adventureSys.GetLevelRank(mLevelConfig.levelId);
+        int validRank = adventureSys.GetLevelRank(mLevelConfig.Id);
         // Example: 3 sweeps of a level costing 6 stamina need 18.
-        int totalStanimaCost = sweepCount * mLevelConfig.cost;
+        int totalStanimaCost = sweepCount * mLevelConfig.ActionPoint;
 
         // Order matters: rank is checked before stamina, then items, then cooldown, then remaining
         // count. Only the first failing condition gets its dialog or toast.
@@ -569,7 +569,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         {
             Logger.Log("Sweep item ID: " + App.CurGame.ConfigManager.PbConf.globalConf.sweepItemId + 
                 ", Sweep item Shop ID: " + App.CurGame.ConfigManager.PbConf.globalConf.sweepItemShopGid);
-                ShopFrame.Instance.ShowBuyInfoFrame(ShopCountFrame.Instance,
+                ShopFrame.Instance.ShowBuyInfoFrame(ShopCountFrame.BUY_MOJO,
                     App.CurGame.ConfigManager.PbConf.globalConf.sweepItemShopGid);
         }
         else if (IsSweepCoolingDown())
@@ -578,7 +578,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             OnInsufficientChallengeCount(-1,false);
         else
         {
-            HttpInstanceMsgSender.SendSweepRequest(mLevelConfig.levelId, mCurrentDifficulty, sweepCount,
+            HttpInstanceMsgSender.SendSweepRequest(mLevelConfig.Id, mCurrentDifficulty, sweepCount,
                 delegate(PBInstanceSweepMessage returnMessage)
                 {
                     // A null reply means the sweep failed; no reward frame is opened and no other
@@ -594,7 +594,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                                                        o => "(" + o.type + ", " + o.count + ", " + o.level + ")").ToArray()) + "]";
                                     }).ToArray()));
                         AdventureSweepResultFrame asrFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ADVENTURE_SWEEP_RESULT_FRAME) as AdventureSweepResultFrame;
-                        asrFrame.Response = returnMessage.response;
+                        asrFrame.SweepResponse = returnMessage.response;
                         App.CurGame.GUIFrameMgr.Active(GUIFrameID.ADVENTURE_SWEEP_RESULT_FRAME);
                         // Frames that list item sources or counts may be open under this panel.
                         // They are rebuilt so they show the rewards just gained.
@@ -607,7 +607,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                         if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.GEM_ACQUIRE_STATCK_FRAME))
                         {
                             GemAcquireStatckFrame.Instance.CacheStack();
-                            GemAcquireStatckFrame.Instance.CallWapperFunction("InitMainGem", GemAcquireStatckFrame.lastItemId);
+                            GemAcquireStatckFrame.Instance.CallWapperFunction("InitMainGem", GemAcquireStatckFrame.mSelectItemType);
                         }
                         
                         if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.HERO_INFORMATION_FRAME))
@@ -656,7 +656,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             DataSysUser userSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             DataSysAdventure adventureSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure) as DataSysAdventure;
 
-            int validRank = adventureSys.GetLevelRank(mLevelConfig.levelId);
+            int validRank = adventureSys.GetLevelRank(mLevelConfig.Id);
             // Unlike sweeping, a battle is allowed at difficulty equal to the rank, which is the
             // next uncleared one. Only higher difficulties are refused, with a separate message
             // for difficulty 1.
@@ -669,9 +669,9 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
             }
             else
             {
-                if (userSys.MainUser.stamina < mLevelConfig.cost)
+                if (userSys.MainUser.stamina < mLevelConfig.ActionPoint)
                     OnInsufficientStanima();
-                else if (adventureSys.GetLevelCount(mLevelConfig.levelId) >= mLevelConfig.challengeCountLimit)
+                else if (adventureSys.GetLevelCount(mLevelConfig.Id) >= mLevelConfig.PlayCount)
                     OnInsufficientChallengeCount(mCurrentDifficulty,true);
                 else
                 {
@@ -685,11 +685,11 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                     {
                         // Clears the building id before pushing the store frame so the gem frame
                         // can be restored after the battle.
-                        BuildingState.LastBuildingId = -1;
+                        BuildingState.UIFrameIDToOpenAfterBuildingFrame = -1;
                         App.CurGame.GUIFrameMgr.PushStoreFrame();
                         
                         GemAcquireStatckFrame.Instance.CacheStack();
-                        GemAcquireStatckFrame.Instance.CallWapperFunction("InitMainGem", GemAcquireStatckFrame.lastItemId);
+                        GemAcquireStatckFrame.Instance.CallWapperFunction("InitMainGem", GemAcquireStatckFrame.mSelectItemType);
                     }
                 }
             }
@@ -707,7 +707,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
     void TweenFinishClose()
     {
         // Unlike the fight path, which sets -1, closing sets the building id to 0.
-        BuildingState.LastBuildingId = 0;
+        BuildingState.UIFrameIDToOpenAfterBuildingFrame = 0;
         App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME,false);
     }
 
@@ -715,12 +715,12 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
     {
         // The static battle state must be set before the prepare request, because the battle reads
         // the rank and level from it.
-        Battle3DState.CurrentRank = mCurrentDifficulty;
-        Battle3DState.CurrentAdvInfo = mLevelConfig;
+        Battle3DState.difficulty = mCurrentDifficulty;
+        Battle3DState.instanceLevelConfig = mLevelConfig;
         // Set here rather than on the tap, so repeated taps during the tween each queue another
         // callback.
         IsEnterBattle = true;
-        HttpBattleSender.InstancePrepareRequest(mLevelConfig.levelId);
+        HttpBattleSender.InstancePrepareRequest(mLevelConfig.Id);
         App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME,true);
     }
 }

@@ -76,12 +76,12 @@ public class ArtifactListEquipItem : MonoBehaviour
             // in the same frame.
             if (m_bDirty)
             {
-                m_pToggle._value = false;
+                m_pToggle.value = false;
                 m_bDirty = false;
             }
             else if (m_bTempVal)
             {
-                m_pToggle._value = true;
+                m_pToggle.value = true;
                 m_bTempVal = false;
             }
         }
@@ -111,7 +111,7 @@ public class ArtifactListEquipItem : MonoBehaviour
     {
         artifact = _artifact;
         PBEquipConf artifactConf = (PBEquipConf)App.CurGame.ConfigManager.GetEquipConf(_artifact.gid);
-        IconView.IconSprite.texName = artifactConf.icon;
+        IconView.IconSprite.spriteName = artifactConf.icon;
         IconView.SetLevel(_artifact.level);
         IconView.SetQuality(_artifact.GetConfQuality());
         NameLabel.text = App.Multilanguage.GetMutiText(artifactConf.nameId);
@@ -131,7 +131,7 @@ public class ArtifactListEquipItem : MonoBehaviour
                 {
                     // In wear mode the frame's owner replaces the passed ownerID, so the check
                     // below stores the frame's owner whenever it is nonzero.
-                    ownerID = af.ownerID;
+                    ownerID = af.targetHeroId;
                     RightButtonLabel.text = App.Multilanguage.GetMutiText("text_349");
                 }
             }
@@ -214,7 +214,7 @@ public class ArtifactListEquipItem : MonoBehaviour
             {
                 if (SelectionContainer != null)
                 {
-                    if (UIToggle.selection._value)
+                    if (UIToggle.current.value)
                     {
                         if (SelectionContainer.IsFull())
                         {
@@ -229,11 +229,11 @@ public class ArtifactListEquipItem : MonoBehaviour
                             {
                                 // Pop-up PBEquipQuality.QUALITY_ELITE absorb confirmation dialog
                                 App.CurGame.GUIFrameMgr.Active(GUIFrameID.COMMON_DIALOG_FRAME);
-                                CommonDialogFrame.cBuilder.content = App.Multilanguage.GetMutiText("extra_artifact_confirm_high_quality_absorb");
-                                CommonDialogFrame.cBuilder.showCloseButton = true;
+                                CommonDialogFrame.m_Instance.m_ConfirmDialogStr = App.Multilanguage.GetMutiText("extra_artifact_confirm_high_quality_absorb");
+                                CommonDialogFrame.m_Instance.cancelBtnShowed = true;
                                 // Handlers are added with += on a shared static builder, so a
                                 // handler from every elite pick stays attached.
-                                CommonDialogFrame.cBuilder.OnDialogConfirm += (bool result) =>
+                                CommonDialogFrame.m_Instance.OnDialogConfirm += (bool result) =>
                                     {
                                         if (result)
                                         {

@@ -78,15 +78,15 @@ public class EquipChooseItem : GameItem
 		base.RefreshItem(newUIGameItem);
 		
 		// 当前登记
-		Level.text = "Lv." + (newUIGameItem.gameNewItem.level + 1).ToString();
+		Level.text = "Lv." + (newUIGameItem.PBEquip.level + 1).ToString();
 
-		RefreshEquipAtt(newUIGameItem.gameItemGid, newUIGameItem.gameNewItem.level);
+		RefreshEquipAtt(newUIGameItem.itemGid, newUIGameItem.PBEquip.level);
 
 		// 设置穿戴者类型
-		heroType.text = GameItem.GetWearerString(newUIGameItem.gameNewItem.heroId);
+		heroType.text = GameItem.GetWearerString(newUIGameItem.PBEquip.heroId);
 
 		// 如果不和热任何英雄则不显示 “已穿戴”
-		wearedButton.SetActive(newUIGameItem.gameNewItem.heroId != 0);
+		wearedButton.SetActive(newUIGameItem.PBEquip.heroId != 0);
 	}
 
 	/// <summary>
@@ -127,7 +127,7 @@ public class EquipChooseItem : GameItem
 		// update.
 		EquipAblityGrid.repositionNow = true;
 
-		slotType.text = string.Format(App.Multilanguage.GetLocalString("text_819"), equipConfig.distinctionLevel.ToString());
+		slotType.text = string.Format(App.Multilanguage.GetMutiText("text_819"), equipConfig.distinctionLevel.ToString());
 
 		int arrayIndex = 0;
 
@@ -141,7 +141,7 @@ public class EquipChooseItem : GameItem
 			}
 
 			UILabel label = equipAbilityLabels[arrayIndex];
-			string str1 = App.Multilanguage.GetLocalString(App.CurGame.ConfigManager.GetAttributeConf(attributeConf.attrType).nameId);
+			string str1 = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(attributeConf.attrType).nameId);
 			string str2 = "+";
 			string str3 = "" ;
 			// Percentage stats are stored times 100: initValue 150 with growth 10 at level 3 gives
