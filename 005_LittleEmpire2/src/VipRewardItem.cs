@@ -1,5 +1,6 @@
 using UnityEngine;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
+using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2;
@@ -103,7 +104,7 @@ public class VipRewardItem : MonoBehaviour
                 }
             }
         }
-        else if (DataSysUser.IsItem(gid))
+        else if (GlobalTypeExtension.IsItem((GlobalType)gid))
         {
             var info = App.CurGame.ConfigManager.GetItemConf(gid);
             if (info != null)
