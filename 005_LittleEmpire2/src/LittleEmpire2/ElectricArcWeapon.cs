@@ -22,7 +22,7 @@ namespace LittleEmpire2
 
         public override void InitiateInternal(bool fromPool)
         {
-            PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(Action.skill.gid);
+            PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(Action.Config.ID);
             if (null != skillConf)
             {
                 // From the pool, the new arc starts where the last one ended, so chained arcs join
@@ -32,27 +32,27 @@ namespace LittleEmpire2
                     finalHeight = endY;
                     startX = endX;
                     startZ = endZ;
-                    endX = Action.endPointX;
+                    endX = Action.TargetWorldX;
                     // For a dead target, Z is held at the start Z, so the arc moves only in X.
-                    if (null != Action.targetWarrior && Action.targetWarrior.isDead)
+                    if (null != Action.getMainTarget && Action.getMainTarget.IsDead)
                     {
                         endZ = startZ;
                     }
                     else
                     {
-                        endZ = Action.endPointZ;
+                        endZ = Action.TargetWorldZ;
                     }
                 }
                 else
                 {
-                    endX = Action.endPointX;
-                    if (null != Action.targetWarrior && Action.targetWarrior.isDead)
+                    endX = Action.TargetWorldX;
+                    if (null != Action.getMainTarget && Action.getMainTarget.IsDead)
                     {
                         endZ = startZ;
                     }
                     else
                     {
-                        endZ = Action.endPointZ;
+                        endZ = Action.TargetWorldZ;
                     }
                     Vector3 startPos = GetWeaponStartPosition(Action, skillConf);
                     startX = startPos.x;
@@ -61,20 +61,20 @@ namespace LittleEmpire2
                 }
                 // End height comes from the target's chest or head bone plus a config offset;
                 // other hit bones and no target give ground level 0.
-                if (null != Action.targetWarrior)
+                if (null != Action.getMainTarget)
                 {
                     PBWarriorConf warriorConf;
-                    if (Action.targetWarrior.isHero)
+                    if (Action.getMainTarget.Config.isHero)
                     {
-                        warriorConf = App.CurGame.ConfigManager.GetHeroConf(Action.targetWarrior.admin.id, Action.targetWarrior.admin.prestige);
+                        warriorConf = App.CurGame.ConfigManager.GetHeroConf(Action.getMainTarget.Config.ID, Action.getMainTarget.Config.upgrade);
                     }
                     else
                     {
-                        warriorConf = App.CurGame.ConfigManager.GetWarriorConf(Action.targetWarrior.admin.id, 0);
+                        warriorConf = App.CurGame.ConfigManager.GetWarriorConf(Action.getMainTarget.Config.ID, 0);
                     }
                     if (null != warriorConf)
                     {
-                        LogicObj obj = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(Action.targetWarrior);
+                        LogicObj obj = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(Action.getMainTarget);
                         // If the target object, effect component or bone is missing, endY keeps
                         // its previous value.
                         if (null != obj)
@@ -122,7 +122,7 @@ namespace LittleEmpire2
         /// </summary>
         public override Vector3 UpdatePosition()
         {
-            float ratio = Action.passedRatio;
+            float ratio = Action.rate;
             float posX = startX + ratio * (endX - startX);
             float posZ = startZ + ratio * (endZ - startZ);
             float posY = finalHeight + ratio * (endY - finalHeight);

@@ -27,7 +27,7 @@ namespace LittleEmpire2
 
         public override void InitiateInternal(bool fromPool)
         {
-            PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(Action.skill.gid);
+            PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(Action.Config.ID);
             if (null != skillConf)
             {
                 // Config gravity is stored as a positive number and negated here, so the arc
@@ -55,27 +55,27 @@ namespace LittleEmpire2
                 // ratio.
                 deltaX = deltaZ2D / time;
 
-                if (null != Action.targetWarrior)
+                if (null != Action.getMainTarget)
                 {
                     // A dead target is aimed at a fixed height of 0.5.
-                    if (Action.targetWarrior.isDead)
+                    if (Action.getMainTarget.IsDead)
                     {
                         currentEndY = 0.5f;
                     }
                     else
                     {
                         PBWarriorConf warriorConf;
-                        if (Action.targetWarrior.isHero)
+                        if (Action.getMainTarget.Config.isHero)
                         {
-                            warriorConf = App.CurGame.ConfigManager.GetHeroConf(Action.targetWarrior.admin.id, Action.targetWarrior.admin.prestige);
+                            warriorConf = App.CurGame.ConfigManager.GetHeroConf(Action.getMainTarget.Config.ID, Action.getMainTarget.Config.upgrade);
                         }
                         else
                         {
-                            warriorConf = App.CurGame.ConfigManager.GetWarriorConf(Action.targetWarrior.admin.id, 0);
+                            warriorConf = App.CurGame.ConfigManager.GetWarriorConf(Action.getMainTarget.Config.ID, 0);
                         }
                         if (null != warriorConf)
                         {
-                            LogicObj obj = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(Action.targetWarrior);
+                            LogicObj obj = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(Action.getMainTarget);
                             if (null != obj)
                             {
                                 EffectComp effectComp = obj.GetComp(203) as EffectComp;
@@ -136,14 +136,14 @@ namespace LittleEmpire2
 
         void UpdateWeaponEndPos()
         {
-            endX = Action.endPointX;
-            if (null != Action.targetWarrior && Action.targetWarrior.isDead)
+            endX = Action.TargetWorldX;
+            if (null != Action.getMainTarget && Action.getMainTarget.IsDead)
             {
                 endZ = startZ;
             }
             else
             {
-                endZ = Action.endPointZ;
+                endZ = Action.TargetWorldZ;
             }
         }
 
@@ -153,7 +153,7 @@ namespace LittleEmpire2
         public override Vector3 UpdatePosition()
         {
             UpdateWeaponEndPos();
-            float ratio = Action.passedRatio;
+            float ratio = Action.rate;
             // Ratio is clamped to 0..1 so the projectile neither passes the end point nor starts
             // behind the start.
             if (ratio > 1)

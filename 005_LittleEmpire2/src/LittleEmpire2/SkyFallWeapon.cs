@@ -23,9 +23,9 @@ namespace LittleEmpire2
 
         public override void InitiateInternal(bool fromPool)
         {
-            endX = Action.endPointX;
-            endZ = Action.endPointZ;
-            PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(Action.skill.gid);
+            endX = Action.TargetWorldX;
+            endZ = Action.TargetWorldZ;
+            PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(Action.Config.ID);
             Vector3 startPos = GetWeaponStartPosition(Action, skillConf);
             startX = startPos.x;
             startY = startPos.y;
@@ -34,7 +34,7 @@ namespace LittleEmpire2
 
         public override Vector3 UpdatePosition()
         {
-            float ratio = Action.passedRatio;
+            float ratio = Action.rate;
             float posX = startX + ratio * (endX - startX);
             float posZ = startZ + ratio * (endZ - startZ);
             // Height falls linearly to 0, e.g. ratio 0.4 from 5 gives 3.

@@ -22,7 +22,7 @@ namespace LittleEmpire2
         /// </summary>
         public override void InitiateInternal(bool fromPool)
         {
-            PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(Action.skill.gid);
+            PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(Action.Config.ID);
             if (null != skillConf)
             {
                 if (fromPool)
@@ -39,27 +39,27 @@ namespace LittleEmpire2
                     startZ = startPos.z;
                 }
 
-                if (null != Action.targetWarrior)
+                if (null != Action.getMainTarget)
                 {
                     // A dead target is aimed at a fixed height of 0.5.
-                    if (Action.targetWarrior.isDead)
+                    if (Action.getMainTarget.IsDead)
                     {
                         endY = 0.5f;
                     }
                     else
                     {
                         PBWarriorConf warriorConf;
-                        if (Action.targetWarrior.isHero)
+                        if (Action.getMainTarget.Config.isHero)
                         {
-                            warriorConf = App.CurGame.ConfigManager.GetHeroConf(Action.targetWarrior.admin.id, Action.targetWarrior.admin.prestige);
+                            warriorConf = App.CurGame.ConfigManager.GetHeroConf(Action.getMainTarget.Config.ID, Action.getMainTarget.Config.upgrade);
                         }
                         else
                         {
-                            warriorConf = App.CurGame.ConfigManager.GetWarriorConf(Action.targetWarrior.admin.id, 0);
+                            warriorConf = App.CurGame.ConfigManager.GetWarriorConf(Action.getMainTarget.Config.ID, 0);
                         }
                         if (null != warriorConf)
                         {
-                            LogicObj obj = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(Action.targetWarrior);
+                            LogicObj obj = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(Action.getMainTarget);
                             if (null != obj)
                             {
                                 EffectComp effectComp = obj.GetComp(203) as EffectComp;
@@ -103,15 +103,15 @@ namespace LittleEmpire2
 
         void UpdateWeaponEndPos()
         {
-            endX = Action.endPointX;
+            endX = Action.TargetWorldX;
             // A dead target keeps the start Z, so the shot moves only along X.
-            if (null != Action.targetWarrior && Action.targetWarrior.isDead)
+            if (null != Action.getMainTarget && Action.getMainTarget.IsDead)
             {
                 endZ = startZ;
             }
             else
             {
-                endZ = Action.endPointZ;
+                endZ = Action.TargetWorldZ;
             }
         }
 
@@ -120,7 +120,7 @@ namespace LittleEmpire2
             // End X and Z are re-read every frame, so the shot tracks the target's current
             // position.
             UpdateWeaponEndPos();
-            float ratio = Action.passedRatio;
+            float ratio = Action.rate;
             // Clamped to 0..1 so the position stays on the segment between start and end.
             if (ratio > 1)
             {

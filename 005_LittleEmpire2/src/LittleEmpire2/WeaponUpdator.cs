@@ -34,40 +34,40 @@ namespace LittleEmpire2
         {
             if (skillConf.pathType == (int)WeaponComp.WeaponFlyPathType.straight || skillConf.pathType == (int)WeaponComp.WeaponFlyPathType.gravity || skillConf.pathType == (int)WeaponComp.WeaponFlyPathType.linking)
             {
-                float startX = action.fromWarrior.posX;
+                float startX = action.attacker.WorldX;
                 float startY;
-                float startZ = action.fromWarrior.posZ;
+                float startZ = action.attacker.WorldZ;
                 float startY2;
                 // Index 0 is the fallback when there is no battle hero or its idx is past the list
                 // end; each list must therefore hold at least one entry.
-                if (null == action.fromWarrior.battleHero || action.fromWarrior.battleHero.idx >= skillConf.weaponStartPositionZs.Count)
+                if (null == action.attacker.CurrentSpell || action.attacker.CurrentSpell.Level >= skillConf.weaponStartPositionZs.Count)
                 {
                     startY2 = skillConf.weaponStartPositionZs[0];
                 }
                 else
                 {
-                    startY2 = skillConf.weaponStartPositionZs[action.fromWarrior.battleHero.idx];
+                    startY2 = skillConf.weaponStartPositionZs[action.attacker.CurrentSpell.Level];
                 }
                 float startZ2;
-                if (null == action.fromWarrior.battleHero || action.fromWarrior.battleHero.idx >= skillConf.weaponStartPositionXs.Count)
+                if (null == action.attacker.CurrentSpell || action.attacker.CurrentSpell.Level >= skillConf.weaponStartPositionXs.Count)
                 {
                     startZ2 = skillConf.weaponStartPositionXs[0];
                 }
                 else
                 {
-                    startZ2 = skillConf.weaponStartPositionXs[action.fromWarrior.battleHero.idx];
+                    startZ2 = skillConf.weaponStartPositionXs[action.attacker.CurrentSpell.Level];
                 }
                 float startY3;
-                if (null == action.fromWarrior.battleHero || action.fromWarrior.battleHero.idx >= skillConf.weaponStartPositionYs.Count)
+                if (null == action.attacker.CurrentSpell || action.attacker.CurrentSpell.Level >= skillConf.weaponStartPositionYs.Count)
                 {
                     startY3 = skillConf.weaponStartPositionYs[0];
                 }
                 else
                 {
-                    startY3 = skillConf.weaponStartPositionYs[action.fromWarrior.battleHero.idx];
+                    startY3 = skillConf.weaponStartPositionYs[action.attacker.CurrentSpell.Level];
                 }
 
-                LogicObj obj = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(action.fromWarrior);
+                LogicObj obj = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(action.attacker);
                 // With a model, the offset is turned into world space by the model transform, so
                 // it follows rotation and scale.
                 if (null != obj && null != obj.GameObj)
@@ -83,7 +83,7 @@ namespace LittleEmpire2
                     float offsetX = startX;
                     // Without a model the side offset is mirrored by facing: it is added for lefty
                     // warriors and subtracted otherwise.
-                    if (action.fromWarrior.isLefty)
+                    if (action.attacker.FacingLeft)
                     {
                         offsetX += startZ2;
                     }
@@ -99,7 +99,7 @@ namespace LittleEmpire2
             }
             else if(skillConf.pathType == (int)WeaponComp.WeaponFlyPathType.skyFall)
             {
-                return new Vector3(action.groundPositionX, SkyFallWeapon.Height, action.groundPositionZ);
+                return new Vector3(action.TargetWorldX, SkyFallWeapon.Height, action.TargetWorldZ);
             }
             // Other path types start at the world origin.
             return Vector3.zero;

@@ -392,9 +392,9 @@ namespace LittleEmpire2.GameLogic.Camera
                     var hero = m_CenterAlly.GetMostFrontWarrior();
                     if (hero != null)
                     {
-                        if (hero.LogicPositionX > m_sightPos.x)
+                        if (hero.WorldX > m_sightPos.x)
                         {
-                            m_moveTo = hero.LogicPositionX - m_sightPos.x;
+                            m_moveTo = hero.WorldX - m_sightPos.x;
                             m_needMove = true;
                         }
                     }

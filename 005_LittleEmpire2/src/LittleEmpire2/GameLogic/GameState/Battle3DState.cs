@@ -1293,12 +1293,12 @@ namespace LittleEmpire2.GameLogic.GameState
 
 		private bool IsOnWallDead()
 		{
-			if (leftWall != null && leftWall.isDead)
+			if (leftWall != null && leftWall.IsDead)
 			{
 				return true;
 			}
 
-			if(rightWall != null && rightWall.isDead)
+			if(rightWall != null && rightWall.IsDead)
 			{
 				return true;
 			}
@@ -1516,7 +1516,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				CharacterDataComp characterDataComp = a.GetComp(200) as CharacterDataComp;
 				// A live warrior takes over the temporary preview model at the matching side and
 				// cell, so the model does not need to be loaded again.
-				return null != characterDataComp && characterDataComp.isAllyArmy == tempWarrior.isAllyArmy && characterDataComp.UsingCharacterID.topIndex == tempWarrior.rowIndex && characterDataComp.UsingCharacterID.bottomIndex == tempWarrior.colIndex;
+				return null != characterDataComp && characterDataComp.isAllyArmy == tempWarrior.isOwnSide && characterDataComp.UsingCharacterID.topIndex == tempWarrior.rowIndex && characterDataComp.UsingCharacterID.bottomIndex == tempWarrior.colIndex;
 			});
 			if (null != logicObj)
 			{
@@ -1590,7 +1590,7 @@ namespace LittleEmpire2.GameLogic.GameState
 		{
 			// A unit is on the left when it is an ally and the opponent is not on the left, or
 			// when it is an enemy and the opponent is on the left.
-			if (!mBattleEngine.isOpponentLeft && w.isAllyArmy || mBattleEngine.isOpponentLeft && !w.isAllyArmy)
+			if (!mBattleEngine.isOpponentLeft && w.isOwnSide || mBattleEngine.isOpponentLeft && !w.isOwnSide)
 			{
 				return true;
 			}
@@ -1599,7 +1599,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
 		private void OnAddWarrior(Warrior w)
 		{
-			if (!w.isWall)
+			if (!w.Config.isWall)
 			{
 				if (!TryToCreateWarriorByOldRes(w))
 				{
@@ -1611,12 +1611,12 @@ namespace LittleEmpire2.GameLogic.GameState
 				// For a wall, the spawn position is taken from the door created in CreateWalls.
 				// PrepareBattle and PrepareReplay always call CreateWalls before the engine adds
 				// warriors.
-				LogicObjFactory.CreateWall(SysUtil.GenId(), w, w.isAllyArmy ? BrokenLeftDoor.transform.position : vesThree_RPrefab.transform.position);
+				LogicObjFactory.CreateWall(SysUtil.GenId(), w, w.isOwnSide ? BrokenLeftDoor.transform.position : vesThree_RPrefab.transform.position);
 			}
 			
-			if (w.isHero)
+			if (w.Config.isHero)
 			{
-				if (w.isAllyArmy)
+				if (w.isOwnSide)
 				{
 					BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
 					if(battleInfoFrame.rootObject == null )
@@ -1627,10 +1627,10 @@ namespace LittleEmpire2.GameLogic.GameState
 
 				}
 			}
-			else if (w.isWall)
+			else if (w.Config.isWall)
 			{
 				BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
-				if (w.isAllyArmy)
+				if (w.isOwnSide)
 				{
 					leftWall = w;
 					if(battleInfoFrame.rootObject == null )
@@ -1787,7 +1787,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				SpellConfig[] wiSpells = wi.GetSpells();
 				foreach (SpellConfig sc in wiSpells)
 				{
-					spells.Add(sc.spellId);
+					spells.Add(sc.ID);
 				}
 			}
 

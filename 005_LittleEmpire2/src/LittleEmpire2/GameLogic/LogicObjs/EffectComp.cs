@@ -494,8 +494,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 if (!string.IsNullOrEmpty(conf.endEffect))
                 {
                     Vector3 originalPosition;
-                    // A ViewRate of 12 or more drops the target's z, placing the effect at z 0.
-                    if ((action.Attacker != null) && (action.Attacker.ViewRate >= 12.0f))
+                    // A width of 12 or more drops the target's z, placing the effect at z 0.
+                    if ((action.attacker != null) && (action.attacker.Config.width >= 12.0f))
                         originalPosition = new Vector3(targetPos.x, 0.0f, 0.0f);
                     else
                         originalPosition = new Vector3(targetPos.x, 0.0f, targetPos.z);
@@ -746,7 +746,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
                 // When either end is gone or cleared, the line collapses to the origin and the
                 // link is marked not started.
-                if (null == lts.m_attackerTransform || null == lts.m_targetTransform || lts.m_attacker.NeedClear || lts.m_target.NeedClear)
+                if (null == lts.m_attackerTransform || null == lts.m_targetTransform || lts.m_attacker.IsDead || lts.m_target.IsDead)
                 {
                     lts.m_lineRenderer.SetPosition(0, Vector3.zero);
                     lts.m_lineRenderer.SetPosition(1, Vector3.zero);

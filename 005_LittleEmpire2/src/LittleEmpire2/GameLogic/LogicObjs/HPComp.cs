@@ -127,7 +127,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             base.OnResLoaded(resObj);
 
             // Simulator-only warriors never get HP events.
-            if (!m_warrior.m_bSimulatorOnly)
+            if (!m_warrior.IsGhost)
             {
                 m_warrior.OnDeltaHp += OnDeltaHp;
             }
@@ -161,20 +161,20 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
             EHPShowType showType;
 
-            if ( m_warrior.m_bModelFlip )
+            if ( m_warrior.FacingLeft )
             {
-                if (!m_warrior.NeedClear)
+                if (!m_warrior.IsDead)
                 {
-                    ShowHpChangeInProgressBar((int)System.Math.Abs(m_warrior.m_iCurHP), iDeltaHP, (int)m_warrior.m_iMaxHP, (deltaHP > 0));
+                    ShowHpChangeInProgressBar((int)System.Math.Abs(m_warrior.Hp), iDeltaHP, (int)m_warrior.MaxHp, (deltaHP > 0));
                 }
             }
             if (deltaHP > 0)
             {
-                showType = attacker.m_bModelFlip ? EHPShowType.eIncreaseHpByEnemy : EHPShowType.eIncreaseHpByHero;
+                showType = attacker.FacingLeft ? EHPShowType.eIncreaseHpByEnemy : EHPShowType.eIncreaseHpByHero;
             }
             else
             {
-                showType = m_warrior.m_faction == attacker.m_faction ? EHPShowType.eDecreaseHpByHero : ( attacker.m_bModelFlip ? EHPShowType.eDecreaseHpByEnemy : EHPShowType.eDecreaseHpByHero );
+                showType = m_warrior.isOwnSide == attacker.isOwnSide ? EHPShowType.eDecreaseHpByHero : ( attacker.FacingLeft ? EHPShowType.eDecreaseHpByEnemy : EHPShowType.eDecreaseHpByHero );
             }
 
             ShowHP(iDeltaHP, showType, mt);
@@ -235,7 +235,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 m_hpProgressBarItem = m_hpProgressBarContainer.NewHpBarItem();
 
                 m_hpProgressBarItem.GetComponent<HPProgressHelper>().
-                    SetOwner(Owner.transform, Vector3.up * (m_effectComp.GetHeadEffectY() + m_hpBarOffsetY),m_warrior.m_strWarriorName );
+                    SetOwner(Owner.transform, Vector3.up * (m_effectComp.GetHeadEffectY() + m_hpBarOffsetY),m_warrior.Config.ID.ToString() );
             }
             
             m_hpProgressBarContainer.ShowHp(m_MainCamera.transform, curHp, deltaHP, maxHp, bGetHp, m_hpProgressBarItem);

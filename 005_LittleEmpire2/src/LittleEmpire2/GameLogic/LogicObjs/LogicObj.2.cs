@@ -379,14 +379,14 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             PBWarriorConf conf;
 
             // Heroes look up their config by model and skin; other warriors use skin 0.
-            if (v.IsHero)
-                conf = App.CurGame.ConfigManager.GetHeroConf(v.Config.model, v.Config.modelSkin);
+            if (v.Config.isHero)
+                conf = App.CurGame.ConfigManager.GetHeroConf(v.Config.ID, v.Config.upgrade);
             else
-                conf = App.CurGame.ConfigManager.GetWarriorConf(v.Config.model, 0);
+                conf = App.CurGame.ConfigManager.GetWarriorConf(v.Config.ID, 0);
 
             if (conf == null)
             {
-                Logger.LogError("can't find Warrior config, gid: " + v.Config.model);
+                Logger.LogError("can't find Warrior config, gid: " + v.Config.ID);
                 return null;
             }
             CharacterLoader warriorloader = new CharacterLoader(warroirId, LogicObjTypeID.WARROIR, false);
@@ -405,7 +405,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             warriorloader.Load(new CharacterLoaderParam(conf.model, conf.texture, 1f, 
                 conf.shadowX, conf.shadowY,
                 conf.effectDetailList, 
-                new Vector3(v.NP.x, 0, v.NP.y)));
+                new Vector3(v.WorldX, 0, v.WorldZ)));
         
             return l;
         }
@@ -417,7 +417,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             EffectComp effectComp = l.AddCompImmediate<EffectComp>(203, true, null);
             l.AddComp<AnimationComp>(204, a =>
             {
-                a.Initiate(effectComp, WarriorComp.GetWalkSpeedScale(v.Data.MoveSpeed, v.AniMoveSpeed));
+                a.Initiate(effectComp, WarriorComp.GetWalkSpeedScale(v.TypeId, v.Level));
             });
             l.AddComp<HPComp>(206, a => { a.Initiate(v); });
             // Assumes MoveComp 202 is already present; both creation paths add it before calling
@@ -431,7 +431,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             });
 
             // Only active heroes get the prespell component.
-            if (!v.Inactivated && v.IsHero)
+            if (!v.IsGhost && v.Config.isHero)
             {
                 l.AddComp<Assets.Scripts.GameLogic.LogicObjs.Component.PrespellComp>(207, a =>
                 {
@@ -444,10 +444,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             VALRORIO.Warrior warrior = v;
 
-            PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(warrior.Config.model, 0);
+            PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(warrior.Config.ID, 0);
             if (conf == null)
             {
-                Logger.LogError("can't find Warrior config, gid: " + warrior.Config.model);
+                Logger.LogError("can't find Warrior config, gid: " + warrior.Config.ID);
                 return null;
             }
             LogicObjFakeLoader loader = new LogicObjFakeLoader(tempId, LogicObjTypeID.WARROIR);
@@ -509,23 +509,23 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public static void CheckSkillLinking(WeaponAction action)
         {
-            if (action.Config.skillId != 0)
+            if (action.Config.ID != 0)
             {
-                PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(action.Config.skillId);
+                PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(action.Config.ID);
                 if (skillConf.pathType == (int)WeaponComp.WeaponFlyPathType.linking)
                 {
-                    LogicObj warriorEffect = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(action.Source);
+                    LogicObj warriorEffect = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(action.attacker);
                     EffectComp effect1 = warriorEffect.GetComp(203) as EffectComp;
                     // Returns early if the source effect is not prepared for this skill, so no
                     // line object is created in that case.
-                    if (!effect1.SkillLinkingPrepared(action.Config.skillId))
+                    if (!effect1.SkillLinkingPrepared(action.Config.ID))
                     {
                         return;
                     }
 
                     Transform one = effect1.GetBoneTransformByType(EffectComp.EffectPointType.Attack);
 
-                    LogicObj targetEffect = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(action.Target);
+                    LogicObj targetEffect = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(action.getMainTarget);
                     EffectComp effect2 = targetEffect.GetComp(203) as EffectComp;
                     Transform two = effect2.GetBoneTransformByType(EffectComp.EffectPointType.Attack);
 
@@ -535,7 +535,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                     lr.SetPosition(0, Vector3.one);
                     lr.SetPosition(1, Vector3.one);
 
-                    effect1.StartSkillLinking(action.Config.skillId, action.Source, one, action.Target, two, lr);
+                    effect1.StartSkillLinking(action.Config.ID, action.attacker, one, action.getMainTarget, two, lr);
                 }
             }
         }

@@ -1427,7 +1427,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public LogicObj GetLogicObjectByWarrior(Warrior w)
         {
-            long warriorId = w.m_instanceId;
+            long warriorId = w.Id;
             foreach (LogicObj monster in m_logicObjs.Values)
             {
                 if (monster.Type == 300 &&

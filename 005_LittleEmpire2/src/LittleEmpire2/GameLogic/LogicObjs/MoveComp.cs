@@ -32,7 +32,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         public void Initiate(VALRORIO.Warrior warrior)
         {
             mWarrior = warrior;
-            mIsLeft = mWarrior.isLeft;
+            mIsLeft = mWarrior.isOwnSide;
         }
 
         public void Initiate(bool isLeft)
@@ -50,9 +50,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             GameObject go = Obj;
             if (null == go)
                 return;
-            if (null != mWarrior && !mWarrior.isReady)
+            if (null != mWarrior && !mWarrior.IsActive)
             {
-                go.transform.position = new Vector3(mWarrior.posX, 0, mWarrior.posz);
+                go.transform.position = new Vector3(mWarrior.WorldX, 0, mWarrior.WorldZ);
             }
             else
             {

@@ -106,7 +106,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         public static float GetWalkSpeedScale(int metierId, int equipmentMask)
         {
             WarriorConfig config = ConfigsManager.Instance.GetWarriorConfig(metierId, equipmentMask);
-            PBWarriorConf proto = config.IsHero ? App.CurGame.ConfigManager.GetHeroConf(config.RaceId, config.HeroLevel) : App.CurGame.ConfigManager.GetWarriorConf(config.RaceId, 0);
+            PBWarriorConf proto = config.isHero ? App.CurGame.ConfigManager.GetHeroConf(config.ID, config.upgrade) : App.CurGame.ConfigManager.GetWarriorConf(config.ID, 0);
             if (proto != null)
             {
                 return proto.moveActRate;
@@ -124,7 +124,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             // OnDeltaHp and the effect component's flag handlers are attached even for faked
             // warriors. OnDestoryInternal must remove exactly the same set of handlers.
             m_Warrior.OnDeltaHp += OnDeltaHp;
-            if (!m_Warrior.IsFaked)
+            if (!m_Warrior.IsGhost)
             {
                 m_Warrior.OnStartAction += OnStartAction;
                 m_Warrior.OnAddEffect += OnAddEffect;
@@ -147,7 +147,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         protected override void OnDestoryInternal()
         {
             m_Warrior.OnDeltaHp -= OnDeltaHp;
-            if (!m_Warrior.IsFaked)
+            if (!m_Warrior.IsGhost)
             {
                 m_Warrior.OnStartAction -= OnStartAction;
                 m_Warrior.OnAddEffect -= OnAddEffect;
@@ -211,7 +211,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
             // Faked warriors get the listeners but no material, shader or visible object. Handlers
             // that use warriorMaterial are therefore registered only for non-faked warriors.
-            if (m_Warrior.IsFaked)
+            if (m_Warrior.IsGhost)
             {
                 gameObject.SetActive(false);
                 return;
@@ -225,11 +225,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             this.effectShaderIcedOver = Shader.Find("Custom/IcedOver");
             this.effectShaderWeakness = Shader.Find("Custom/IcedOver");
 
-            PBWarriorConf config = m_Warrior.IsHero ? App.CurGame.ConfigManager.GetHeroConf(m_Warrior.Proto.RaceId, m_Warrior.Proto.HeroLevel) : App.CurGame.ConfigManager.GetWarriorConf(m_Warrior.Proto.RaceId, 0);
+            PBWarriorConf config = m_Warrior.Config.isHero ? App.CurGame.ConfigManager.GetHeroConf(m_Warrior.Config.ID, m_Warrior.Config.upgrade) : App.CurGame.ConfigManager.GetWarriorConf(m_Warrior.Config.ID, 0);
 
             gameObject.transform.localRotation = Quaternion.identity;
 
-            if (m_Warrior.IsForward)
+            if (m_Warrior.isOwnSide)
             {
                 gameObject.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
             }
@@ -251,7 +251,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 // Units that have this particular spell are scaled to 1.3. This overrides any
                 // mirror flip applied above, because the scale is replaced with all-positive
                 // values.
-                if (spell.Config.Id == 40000223)
+                if (spell.spellConfig.ID == 40000223)
                 {
                     gameObject.transform.localScale = Vector3.one * 1.3f;
                     break;
@@ -293,7 +293,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         private void Update()
         {
-            if (m_Warrior.IsInvalid)
+            if (!m_Warrior.IsActive)
             {
                 return;
             }
@@ -322,7 +322,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             }
             else
             {
-                animationComp.UpdateSpeed(m_Warrior.speedScale);
+                animationComp.UpdateSpeed(m_Warrior.SpeedRatio);
             }
 
             // faceTargetTime is advanced inside the Slerp argument. At a speed of 4 the turn
@@ -344,11 +344,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             // isDead has been set.
             if (!isDead)
             {
-                // SpElipse at 1 or above means the spawn fade-in is done: isDead is then set and
+                // StateDuration at 1 or above means the spawn fade-in is done: isDead is then set and
                 // the original shader is restored. Below 1, the transparent shader stays on and
                 // the value is used as alpha, so a value of 0.25 draws the unit at quarter
                 // opacity.
-                float ellipse = m_Warrior.SpElipse;
+                float ellipse = m_Warrior.StateDuration;
                 if (ellipse >= 1)
                 {
                     ellipse = 1f;
@@ -493,7 +493,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 }
 
                 // A weapon is fetched from the pool only when the action's rate is nonzero.
-                if (war_action.Rate != 0f)
+                if (war_action.rate != 0f)
                 {
                     WeaponsPool.Instance.Fetch((VALRORIO.Actions.WeaponAction)war_action);
                 }
@@ -502,12 +502,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
                 // Only ranged, non-faked targets are remembered. OnStateChanged uses them to skip
                 // turning to face forward while that attacker is still alive.
-                if (war_action.Target != null && !war_action.Target.IsFaked && !war_action.action.IsMeleeAttack)
+                if (war_action.getMainTarget != null && !war_action.getMainTarget.IsGhost && war_action.attacker.Config.isRanged)
                 {
-                    LogicObj look = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(war_action.Target);
+                    LogicObj look = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(war_action.getMainTarget);
                     if (null != look && null != look.GameObj)
                     {
-                        lastAttacker = war_action.Target;
+                        lastAttacker = war_action.getMainTarget;
                         launchedSpellWarriorGo = look.GameObj;
                     }
                 }
@@ -539,7 +539,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             {
                 return;
             }
-            if (!string.IsNullOrEmpty(flagEffectConfig.showStringID) && m_Warrior.IsHero)
+            if (!string.IsNullOrEmpty(flagEffectConfig.showStringID) && m_Warrior.Config.isHero)
             {
                 hpComponent.ShowBuff(App.Multilanguage.GetMutiText(flagEffectConfig.showStringID));
             }
@@ -667,7 +667,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             }
 
             // Buff labels are shown only for heroes and only when the value actually changed.
-            if (m_Warrior.IsHero && valueChanged != 0f)
+            if (m_Warrior.Config.isHero && valueChanged != 0f)
             {
                 switch (abilityType)
                 {
@@ -724,7 +724,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             // at or below 0.
             if (deltaHp < 0f && target != null)
             {
-                isCritical = dmgType == VALRORIO.DamageType.Critical || m_Warrior.HP <= 0f;
+                isCritical = dmgType == VALRORIO.DamageType.Critical || m_Warrior.Hp <= 0f;
                 
                 if (animationComp != null)
                 {
@@ -749,14 +749,14 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                     }
                     else
                     {
-                        effectComponent.AddBeAttackedEffect(beEffect, skillConfig.hitBone, m_Warrior.IsForward?0:1, skillConfig.hitEffectOffset);
+                        effectComponent.AddBeAttackedEffect(beEffect, skillConfig.hitBone, m_Warrior.isOwnSide?0:1, skillConfig.hitEffectOffset);
                     }
                 }
                 else if (isHurt)
                 {
-                    if (m_Warrior.IsFaked)
+                    if (m_Warrior.IsGhost)
                     {
-                        App.CurGame.LogicSceneMgr.SpawnBattlePrefab("shoujiceshi_melee", new Vector3(Owner.GameObj.transform.position.x, 0.5f, target.m_WarrZ), 1f);
+                        App.CurGame.LogicSceneMgr.SpawnBattlePrefab("shoujiceshi_melee", new Vector3(Owner.GameObj.transform.position.x, 0.5f, target.WorldZ), 1f);
                     }
                     else
                     {
@@ -766,9 +766,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 }
 
                 // Hits on heroes play at full volume. Other hits play at 0.4.
-                float voiceVolumn = (target != null) && target.IsHero ? 1f : 0.4f;
+                float voiceVolumn = (target != null) && target.Config.isHero ? 1f : 0.4f;
 
-                if (m_Warrior.IsFaked)
+                if (m_Warrior.IsGhost)
                 {
                     App.Sound.Play("atkdoor", false, voiceVolumn, false);
 
@@ -898,24 +898,24 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                         break;
                     }
 
-                    if (m_Warrior.CurrentSkill.Config.SpellType != 0)
+                    if (m_Warrior.CurrentSpell.spellConfig.ID != 0)
                     {
                         LaunchSkill();
                     }
                     else
                     {
-                        PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(m_Warrior.SkillId);
+                        PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(m_Warrior.CurrentSpell.spellConfig.ID);
                         if (skillConf.animations.Count > 0)
                         {
                             // If the skill level is past the end of the animation list, the first
                             // animation is used.
-                            animationComp.CrossFadeAnimation(m_Warrior.CurrentSkill.Level >= skillConf.animations.Count ? skillConf.animations[0] : skillConf.animations[m_Warrior.CurrentSkill.Level],true);
+                            animationComp.CrossFadeAnimation(m_Warrior.CurrentSpell.Level >= skillConf.animations.Count ? skillConf.animations[0] : skillConf.animations[m_Warrior.CurrentSpell.Level],true);
                         }
                         
-                        effectComponent.LaunchNormalAttackStartEffects(m_Warrior.SkillId, m_Warrior.CurrentSkill.Level);
+                        effectComponent.LaunchNormalAttackStartEffects(m_Warrior.CurrentSpell.spellConfig.ID, m_Warrior.CurrentSpell.Level);
                         if (m_Warrior.Target != null)
                         {
-                            if (m_Warrior.Target.IsFaked)
+                            if (m_Warrior.Target.IsGhost)
                             {
                                 FaceForward();
                             }
@@ -933,9 +933,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                         break;
                     }
 
-                    if (m_Warrior.IsForward && Battle3DState.DynamicFocus)
+                    if (m_Warrior.isOwnSide && Battle3DState.DynamicFocus)
                     {
-                        BattleObserveCamAI.AddToFreezingLayer(Owner,m_Warrior.CurrentSkill.FreezeDuration);
+                        BattleObserveCamAI.AddToFreezingLayer(Owner,m_Warrior.CurrentSpell.FrontTime);
                     }
 
                     // A spell that interrupts an attack cancels the attack's start effects before
@@ -957,7 +957,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                     }
 
                     if (!m_IsSheep)
-                        SetHurtAnimation(m_Warrior.HurtLevel);
+                        SetHurtAnimation(1f - m_Warrior.HpPercent);
 
                     effectComponent.TryCancelDelayEffects();
                     effectComponent.TryCancelLaunchedStartEffects();
@@ -984,15 +984,15 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                     {
                         DestoryWarrior();
 
-                        if (m_Warrior.IsHero)
+                        if (m_Warrior.Config.isHero)
                         {
                             hpComponent.HideHPProgressBarImmediately();
                         }
                     }
                     else
                     {
-                        effectComponent.CreateDeadEffect(m_Warrior.DeadEffectType);
-                        if (m_Warrior.IsHero)
+                        effectComponent.CreateDeadEffect(m_Warrior.Config.ID);
+                        if (m_Warrior.Config.isHero)
                         {
                             hpComponent.HideHPProgressBarImmediately();
                         }
@@ -1087,9 +1087,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         private void LaunchSkill()
         {
-            int level = m_Warrior.CurrentSkill.Level;
-            int skillId = m_Warrior.SkillId;
-            int skillTargetIndex = m_Warrior.CurrentSkill.TargetIndex;
+            int level = m_Warrior.CurrentSpell.Level;
+            int skillId = m_Warrior.CurrentSpell.spellConfig.ID;
+            int skillTargetIndex = m_Warrior.CurrentSpell.owner.Id;
 
             PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(skillId);
             // Skills with actTurning turn to the target only if it is more than 0.01 units away on
@@ -1097,7 +1097,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             if (skillConf.actTurning != 0)
             {
                 Vector3 localPos = new Vector3(Owner.GameObj.transform.position.x, 0f, Owner.GameObj.transform.position.z);
-                if (Vector3.Distance(localPos, new Vector3(m_Warrior.TargetX, 0f, m_Warrior.TargetZ)) > 0.01f)
+                if (Vector3.Distance(localPos, new Vector3(m_Warrior.TargetWorldX, 0f, m_Warrior.TargetWorldZ)) > 0.01f)
                 {
                     FaceTarget();
                 }
@@ -1107,9 +1107,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 FaceForward();
             }
 
-            animationComp.LaunchSkill(level, skillId, skillTargetIndex,new Vector3(m_Warrior.TargetX,0,m_Warrior.TargetZ) );
+            animationComp.LaunchSkill(level, skillId, skillTargetIndex,new Vector3(m_Warrior.TargetWorldX,0,m_Warrior.TargetWorldZ) );
 
-            if (m_Warrior.IsHero)
+            if (m_Warrior.Config.isHero)
             {
                 hpComponent.ShowSkill(App.Multilanguage.GetMutiText(skillConf.nameId));
             }
@@ -1123,12 +1123,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         private void FaceTarget()
         {
-            RotateToFace(new Vector3(m_Warrior.TargetX, Owner.GameObj.transform.position.y, m_Warrior.TargetZ));
+            RotateToFace(new Vector3(m_Warrior.TargetWorldX, Owner.GameObj.transform.position.y, m_Warrior.TargetWorldZ));
         }
 
         private void FaceForward()
         {
-            if (m_Warrior.IsForward)
+            if (m_Warrior.isOwnSide)
             {
                 RotateToFace(Owner.GameObj.transform.position + Vector3.right);
             }

@@ -54,7 +54,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             _weaponAction = weaponAction;
 
 			// A TagData of zero means no skill, and such weapons fly a gravity arc.
-			_skillId = _weaponAction.Data.TagData;
+			_skillId = _weaponAction.Config.ID;
 			_weaponUpdator = null;
 			if (_skillId != 0)
 			{
@@ -108,7 +108,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             // before the first frame.
             if (null != _skillConf && _skillConf.actTurning != 0 && _weaponAction is VALRORIO.Actions.TraceWeaponAction)
 			{
-				LogicObj srcObj = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(_weaponAction.WarriorId);
+				LogicObj srcObj = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(_weaponAction.attacker);
 				if (null != srcObj)
 				{
 					WarriorComp warriorComp = srcObj.GetComp((int)LogicObjCompID.Debug) as WarriorComp;

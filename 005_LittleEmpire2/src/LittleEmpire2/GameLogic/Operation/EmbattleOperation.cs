@@ -1403,7 +1403,7 @@ namespace LittleEmpire2.GameLogic.Operation
 		public float GetFightPower(PBViewHero gidData)
 		{
 			Warrior warrior = GetVALRORIOHero(gidData);
-			float power = PowerRankManager.instance.ComputeHero( (HeroInfo)warrior.heroInfo, GetFriends(gidData.gid));
+			float power = PowerRankManager.instance.ComputeHero( (HeroInfo)warrior.Info, GetFriends(gidData.gid));
 			return power;
 		}
 		
@@ -1442,7 +1442,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			Warrior temp = null;
 			for (int i = 0; i < allHeroInfos.Length; i++)
             {
-				if (allHeroInfos[i].gId == viewHero.gid)
+				if (allHeroInfos[i].TypeId == viewHero.gid)
 				{
 					temp = allHeroInfos[i];
 					break;
@@ -1699,7 +1699,7 @@ namespace LittleEmpire2.GameLogic.Operation
 				// computed.
 				if (warrior._camp == gid)
 					continue;
-				friends.Add(warrior.gId);
+				friends.Add(warrior.TypeId);
 			}
 			return friends.ToArray();
 		}

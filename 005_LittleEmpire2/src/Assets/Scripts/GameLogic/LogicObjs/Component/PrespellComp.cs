@@ -29,7 +29,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
         public void Initiate(Warrior warrior)
         {
             mWarrior = warrior;
-            foreach (Spell s in warrior.spells)
+            foreach (Spell s in warrior.Spells)
             {
                 mspell = s as BigSpell;
                 if (mspell != null)
@@ -107,24 +107,24 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
         // Update is called once per frame
         void Update()
         {
-            if (!mWarrior.isRunning || mspell == null)
+            if (!mWarrior.IsActive || mspell == null)
                 return;
 
             if (misActive)
             {
                 activeTime -= Time.deltaTime;
-                if (activeTime <= 0 || !mspell.isReady)
+                if (activeTime <= 0 || !mspell.Ready)
                 {
                     DeactiveSpellHint();
                 }
             }
             else
             {
-                float cd = mspell.remainCD;
+                float cd = mspell.LeftCDTime;
                 // The hint shows only while 0.5 < cooldown < 2. Its duration is the remaining
                 // cooldown, so with cd 1.8 the glow lasts about 1.8 seconds and ends around when
                 // the spell fires.
-                if (cd < 2 && cd > 0.5f && mspell.isReady)
+                if (cd < 2 && cd > 0.5f && mspell.Ready)
                 {
                     ActiveSpellHint(cd);
                 }

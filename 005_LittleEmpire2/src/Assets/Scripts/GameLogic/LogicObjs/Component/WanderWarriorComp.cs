@@ -145,7 +145,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
         bool PlaySkill()
         {
             VALRORIO.Configs.WarriorConfig warriorCfg = VALRORIO.Configs.ConfigsManager.Instance.GetWarriorConfig(mRoleID, 0);
-            int[] skills = warriorCfg.skillArr;
+            int[] skills = warriorCfg.spellIDs;
             if (skills != null)
             {
                 int sLen = skills.Length;
@@ -156,7 +156,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
                     for (int i = 0; i < sLen; i++)
                     {
                         int skillID = skills[i];
-                        if (VALRORIO.Configs.ConfigsManager.Instance.GetSpellConfig(skillID, 0).isAvative)
+                        if (VALRORIO.Configs.ConfigsManager.Instance.GetSpellConfig(skillID, 0).isPassive == false)
                         {
                             animationComp.LaunchSkill(0, skillID, 0, Owner.GameObj.transform.forward * 10 + Owner.GameObj.transform.position);
                             return true;

@@ -23,14 +23,14 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Weapon
         public WeaponComp Fetch(WeaponAction action)
         {
             string effect = "imageBall";
-            PBSkillConf skillConfig = App.CurGame.ConfigManager.GetSkillConf(action.skill.gid);
+            PBSkillConf skillConfig = App.CurGame.ConfigManager.GetSkillConf(action.Config.ID);
             // A gid of 0 logs an error but still fetches a projectile with the default effect.
-            if(0 != action.skill.gid)
+            if(0 != action.Config.ID)
             {
                 // An unknown non-zero gid returns null, so callers must handle a null projectile.
                 if(null == skillConfig)
                 {
-                    Logger.LogError("can't find skill config, gid: " + action.skill.gid);
+                    Logger.LogError("can't find skill config, gid: " + action.Config.ID);
                     return null;
                 }
                 if(!string.IsNullOrEmpty(skillConfig.flyEffect))
@@ -40,7 +40,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Weapon
             }
             else
             {
-                Logger.LogError("can't find warroir config, gid: " + action.fromWarrior.admin.id);
+                Logger.LogError("can't find warroir config, gid: " + action.attacker.Config.ID);
             }
 
             WeaponComp comp = null;

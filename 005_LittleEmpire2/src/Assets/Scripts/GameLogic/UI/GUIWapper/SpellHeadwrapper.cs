@@ -38,12 +38,12 @@ namespace Assets.Scripts.GameLogic.UI.GUIWapper
             // Greyed base icon; the full-colour fill drawn over it reveals charge progress.
             icon.color = new Color(0.5f, 0.5f, 0.5f, 1f);
 
-            PBWarriorConf conf = App.CurGame.ConfigManager.GetHeroConf(miWarrior.mData.mHeroId, miWarrior.mData.mHeroLevel);
+            PBWarriorConf conf = App.CurGame.ConfigManager.GetHeroConf(miWarrior.Config.ID, miWarrior.Config.upgrade);
             string icon_name = conf.icon;
             iconFill.spriteName = icon_name;
             icon.spriteName = icon_name;
-            iconQuality.spriteName = UIUtils.GetSpriteFrameNameByHeroGrade(miWarrior.mGradeConf.mHeroLevel);
-            IconDecoration.spriteName = UIUtils.GetFrameDecorationByHeroGrade(miWarrior.mGradeConf.mHeroLevel);
+            iconQuality.spriteName = UIUtils.GetSpriteFrameNameByHeroGrade(miWarrior.Config.upgrade);
+            IconDecoration.spriteName = UIUtils.GetFrameDecorationByHeroGrade(miWarrior.Config.upgrade);
             iconFill.color = new Color(1, 1, 1);
             iconFill.fillAmount = 0;
 
@@ -72,7 +72,7 @@ namespace Assets.Scripts.GameLogic.UI.GUIWapper
         public void Sync(bool iTouchGuide)
         {
             TweenAlpha style = HeroSkillReadyIcon;
-            if (miWarrior.mbDead)
+            if (miWarrior.IsDead)
             {
                 if (hpProgress.gameObject.activeSelf)
                 {
@@ -91,14 +91,14 @@ namespace Assets.Scripts.GameLogic.UI.GUIWapper
             }
             else
             {
-                VALRORIO.BigSpell bigSpell = miWarrior.mBigSpell;
-                iconQuality.fillAmount = bigSpell.mProgress;
-                iconFill.fillAmount = bigSpell.mProgress;
+                VALRORIO.BigSpell bigSpell = miWarrior.Ultimate;
+                iconQuality.fillAmount = bigSpell.FillRate;
+                iconFill.fillAmount = bigSpell.FillRate;
 
                 // The spell is ready only at full charge with at least one valid target; the pulse
                 // and 1.2 scale toggle only on state change, so the tween is not restarted every
                 // frame.
-                if (bigSpell.mProgress >= 1f && bigSpell.mActiveTargets > 0)
+                if (bigSpell.FillRate >= 1f && bigSpell.TraceTargets.Length > 0)
                 {
                     if (!style.enabled)
                     {
@@ -125,7 +125,7 @@ namespace Assets.Scripts.GameLogic.UI.GUIWapper
                     }
                 }
             }
-            hpProgress.SetProgress(miWarrior.mHP, 0);
+            hpProgress.SetProgress(miWarrior.HpPercent, 0);
         }
     }
 }
