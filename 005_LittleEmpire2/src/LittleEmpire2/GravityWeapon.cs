@@ -48,7 +48,7 @@ namespace LittleEmpire2
                     startZ = startPos.z;
                 }
 
-                time = Action.duration;
+                time = Action.getWait;
                 float deltaZ2D = Vector2.Distance(
                     new Vector2(startX, startZ), new Vector2(endX, endZ));
                 // deltaX is the ground speed; it is not read by UpdatePosition, which lerps by

@@ -27,7 +27,7 @@ namespace Assets.Scripts.Battle
                 yield break;
             }
             var effects = new HashSet<int>();
-            foreach (var warriorInfo in armyInfo.Warriors)
+            foreach (var warriorInfo in armyInfo.warriorInfos)
             {
                 if (null == warriorInfo)
                 {
@@ -105,7 +105,7 @@ namespace Assets.Scripts.Battle
                     }
                 }
             }
-            yield return StartCoroutine(PrewarmEffects(LogicSceneMgr.Instance, effects));
+            yield return StartCoroutine(PrewarmEffects(App.CurGame.LogicSceneMgr, effects));
         }
         IEnumerator PrewarmEffects(LogicSceneMgr sceneMgr, ICollection<int> effectIds)
         {

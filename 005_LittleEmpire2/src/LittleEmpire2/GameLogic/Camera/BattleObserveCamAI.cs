@@ -384,7 +384,7 @@ namespace LittleEmpire2.GameLogic.Camera
                     var manager = state.GetCurrentBattleManager();
                     if (manager != null)
                     {
-                        m_CenterAlly = manager.HeroArmy;
+                        m_CenterAlly = manager.leftArmy;
                     }
                 }
                 if (m_CenterAlly != null)

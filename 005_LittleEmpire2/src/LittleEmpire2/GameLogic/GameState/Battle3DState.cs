@@ -81,6 +81,23 @@ namespace LittleEmpire2.GameLogic.GameState
 
 		public static bool s_specialBattle;
 
+		/// <summary>
+		/// The battle runs without its scene: weapons, hit numbers and effects are not shown.
+		/// </summary>
+		public static bool s_IsUIBattle;
+
+		/// <summary>
+		/// The camera follows the own side's heroes while they cast.
+		/// </summary>
+		public static bool DynamicFocus;
+
+		public static bool ShakeEnabled = true;
+
+		/// <summary>
+		/// True while a spell freezes the battle for its close-up.
+		/// </summary>
+		public static bool cinematics;
+
 		private GameObject floorBoom;
 
 		private GameObject gameBoard;
@@ -1782,7 +1799,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			}
 
 			HashSet<int> spells = new HashSet<int>();
-			foreach (WarriorInfo wi in army.ins)
+			foreach (WarriorInfo wi in army.warriorInfos)
 			{
 				SpellConfig[] wiSpells = wi.GetSpells();
 				foreach (SpellConfig sc in wiSpells)
@@ -1977,7 +1994,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
 			ArmyInfo dataInfo = new ArmyInfo(user.MainUser.wallHp, null, ds.GetAllOnFightHeroGid());
-			dataInfo.techs = GetMyTechSegments();
+			dataInfo.techSegments = GetMyTechSegments();
 
 			List<LogicObj> all = App.CurGame.LogicSceneMgr.GetLogicObjsByType(302);
 			foreach (LogicObj lo in all)
@@ -2024,13 +2041,13 @@ namespace LittleEmpire2.GameLogic.GameState
             leftArmy.Initiate(PlaybackElem.ToIntsInts(p.leftArmyData.ToArray()), p.versionId);
 			leftArmy.SetWallHp(user.MainUser.wallHp);
 			leftArmy.offHeroGids = dsWarrior.GetAllOnFightHeroGid();
-			leftArmy.techs = GetMyTechSegments();
+			leftArmy.techSegments = GetMyTechSegments();
 
 			int[] richangFlag = null;
 			switch (battleType)
 			{
 				case EBattleType.eInstance:
-					rightArmy.techs = GetCurrInstanceEnemySegments();
+					rightArmy.techSegments = GetCurrInstanceEnemySegments();
 
 					PBInstanceConf pbInstanceConf = App.CurGame.ConfigManager.GetInstancePBConf(DataSysPlayBackData.instanceIdInUsing);
 					if (pbInstanceConf.specialEffectId != 0 && isFirstTimePassTutorial)
@@ -2041,10 +2058,10 @@ namespace LittleEmpire2.GameLogic.GameState
 					}
 					break;
 				case EBattleType.eRaidInstance:
-					rightArmy.techs = GetCurrRaidInstanceEnemySegments();
+					rightArmy.techSegments = GetCurrRaidInstanceEnemySegments();
 					break;
 				case EBattleType.eEliteInstance:
-					rightArmy.techs = GetCurrEliteInstanceEnemySegments();
+					rightArmy.techSegments = GetCurrEliteInstanceEnemySegments();
 					break;
 				case EBattleType.eCrusade:
 					CrusadeFrame.RebuildCrusadeInvolvedHeroData();
@@ -2336,7 +2353,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			{
                 ArmyInfo army = new ArmyInfo();
                 army.Initiate(PlaybackElem.ToIntsInts(a1.ToArray()), vid);
-                foreach (WarriorInfo i in army.ins)
+                foreach (WarriorInfo i in army.warriorInfos)
                 {
                     // Walls have no model to cache, so they are skipped.
                     if (i.isWall)
@@ -2556,7 +2573,7 @@ namespace LittleEmpire2.GameLogic.GameState
             {
                 ArmyInfo army = new ArmyInfo();
                 army.Initiate(PlaybackElem.ToIntsInts(dataArray.ToArray()), versionId);
-                foreach (WarriorInfo i in army.ins)
+                foreach (WarriorInfo i in army.warriorInfos)
                 {
                     // Walls are not placed as models. Only their hp is applied to this local army.
                     if (i.isWall)

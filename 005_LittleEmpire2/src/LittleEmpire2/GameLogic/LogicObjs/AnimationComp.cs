@@ -55,6 +55,24 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             get { return m_animation != null && m_animation.isPlaying; }
         }
 
+        /// <summary>
+        /// True while two clips blend: some clip plays with a weight between 0 and 1.
+        /// </summary>
+        public bool IsCrossfading
+        {
+            get
+            {
+                if (m_aniStates == null)
+                    return false;
+                foreach (AnimationState state in m_aniStates)
+                {
+                    if (state.weight > 0f && state.weight < 1f)
+                        return true;
+                }
+                return false;
+            }
+        }
+
         public void Initiate(EffectComp o_pEffectComp, float fMoveSpeedScale)
         {
             m_pEffectComp = o_pEffectComp;

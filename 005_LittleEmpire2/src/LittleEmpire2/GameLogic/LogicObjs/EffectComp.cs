@@ -105,9 +105,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             base.OnResLoaded(resObj);
 
             CharacterDataComp dataComp = Owner.GetComp(200) as CharacterDataComp;
-            if (null != dataComp && null != dataComp.m_CharacterData)
+            if (null != dataComp && null != dataComp.Warrior)
             {
-                m_Conf = App.CurGame.ConfigManager.GetWarriorConf(dataComp.m_CharacterData.warriorConf.id, dataComp.m_CharacterData.warriorConf.star);
+                m_Conf = App.CurGame.ConfigManager.GetWarriorConf(dataComp.Warrior.Config.ID, dataComp.Warrior.Config.upgrade);
                 if (m_Conf != null)
                 {
                     // Includes inactive children so bones under disabled objects are still found.
@@ -179,7 +179,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public void OnFlagOn(int flagId)
         {
-            if (Battle3DState.m_bAutoPlayEffect)
+            if (Battle3DState.s_IsUIBattle)
                 return;
 
             if (m_flagEffectDica.ContainsKey(flagId))
@@ -323,7 +323,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public void LaunchNormalAttackStartEffects(int skillGid, int levelIndex)
         {
-            if (Battle3DState.m_bAutoPlayEffect)
+            if (Battle3DState.s_IsUIBattle)
                 return;
 
             PBSkillConf conf = App.CurGame.ConfigManager.GetSkillConf(skillGid);
@@ -380,7 +380,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public void LaunchStartEffects(int skillGid)
         {
-            if (Battle3DState.m_bAutoPlayEffect)
+            if (Battle3DState.s_IsUIBattle)
                 return;
 
             PBSkillConf conf = App.CurGame.ConfigManager.GetSkillConf(skillGid);
@@ -452,7 +452,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public void TryCancelLaunchedStartEffects()
         {
-            if (Battle3DState.m_bAutoPlayEffect)
+            if (Battle3DState.s_IsUIBattle)
                 return;
 
             StartEffectPlayer[] effectPlayers = Owner.GameObj.GetComponentsInChildren<StartEffectPlayer>();
@@ -465,7 +465,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public void TryCancelDelayEffects()
         {
-            if (Battle3DState.m_bAutoPlayEffect)
+            if (Battle3DState.s_IsUIBattle)
                 return;
 
             DelayEffectPlayer[] delayPlayers = Owner.GameObj.GetComponentsInChildren<DelayEffectPlayer>();
@@ -671,9 +671,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         public void PlayWinEffect()
         {
             CharacterDataComp dataComp = Owner.GetComp(200) as CharacterDataComp;
-            if (null != dataComp && null != dataComp.m_CharacterData)
+            if (null != dataComp && null != dataComp.Warrior)
             {
-                PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(dataComp.m_CharacterData.warriorConfId, 0);
+                PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(dataComp.Warrior.Config.ID, 0);
 
                 if (!string.IsNullOrEmpty(warriorConf.playEffect))
                 {

@@ -154,7 +154,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         private void OnDeltaHp(VALRORIO.Warrior attacker, int skillConfId, float deltaHP, VALRORIO.DamageType mt)
         {
-            if (Battle3DState.m_bAutoPlayEffect)
+            if (Battle3DState.s_IsUIBattle)
                 return;
 
             int iDeltaHP = (int)System.Math.Abs(deltaHP);
@@ -170,11 +170,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             }
             if (deltaHP > 0)
             {
-                showType = attacker.FacingLeft ? EHPShowType.eIncreaseHpByEnemy : EHPShowType.eIncreaseHpByHero;
+                showType = attacker.FacingLeft ? EHPShowType.eIncreaseHpByWarrior : EHPShowType.eIncreaseHpByHero;
             }
             else
             {
-                showType = m_warrior.isOwnSide == attacker.isOwnSide ? EHPShowType.eDecreaseHpByHero : ( attacker.FacingLeft ? EHPShowType.eDecreaseHpByEnemy : EHPShowType.eDecreaseHpByHero );
+                showType = m_warrior.isOwnSide == attacker.isOwnSide ? EHPShowType.eDecreaseHpByHero : ( attacker.FacingLeft ? EHPShowType.eDecreaseHpByWarrior : EHPShowType.eDecreaseHpByHero );
             }
 
             ShowHP(iDeltaHP, showType, mt);
@@ -183,7 +183,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public void ShowMiss()
         {
-            if (Battle3DState.m_bAutoPlayEffect)
+            if (Battle3DState.s_IsUIBattle)
                 return;
 
             // A miss adds 2 to the count while enqueuing one item.
@@ -199,7 +199,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public void ShowAddEffect(VALRORIO.AbilityType abilityType, float value)
         {
-            if (Battle3DState.m_bAutoPlayEffect)
+            if (Battle3DState.s_IsUIBattle)
                 return;
 
             int iValue = (int)System.Math.Abs(value);
@@ -235,7 +235,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 m_hpProgressBarItem = m_hpProgressBarContainer.NewHpBarItem();
 
                 m_hpProgressBarItem.GetComponent<HPProgressHelper>().
-                    SetOwner(Owner.transform, Vector3.up * (m_effectComp.GetHeadEffectY() + m_hpBarOffsetY),m_warrior.Config.ID.ToString() );
+                    SetOwner(Owner.transform, Vector3.up * (m_effectComp.GetHeadEffectY() + m_hpBarOffsetY),m_warrior.isOwnSide );
             }
             
             m_hpProgressBarContainer.ShowHp(m_MainCamera.transform, curHp, deltaHP, maxHp, bGetHp, m_hpProgressBarItem);
@@ -270,7 +270,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public void ShowBuff(string buffName)
         {
-            if (Battle3DState.m_bAutoPlayEffect)
+            if (Battle3DState.s_IsUIBattle)
                 return;
 
             if (mItems.Count > maxItemsCount)
@@ -284,7 +284,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public void ShowSkill(string skillName)
         {
-            if (Battle3DState.m_bAutoPlayEffect)
+            if (Battle3DState.s_IsUIBattle)
                 return;
 
             if (mItems.Count > maxItemsCount)
@@ -298,7 +298,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         private void ShowHP(int hp, EHPShowType showType, VALRORIO.DamageType mt)
         {
-            if (Battle3DState.m_bAutoPlayEffect)
+            if (Battle3DState.s_IsUIBattle)
                 return;
 
             // Zero changes produce no label.

@@ -59,7 +59,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 // During the run-to-position phase the unit drifts along x at 1.5 units per
                 // second: +x for the left side, -x otherwise. At 60 fps that is 0.025 units per
                 // frame.
-                if (GameState.Battle3DState.state == GameState.Battle3DState.EBattleState.eRunToPosition)
+                if (GameState.Battle3DState.curBattleState_ == GameState.Battle3DState.EBattleState.eRunToPosition)
                 {
                     // Only instances set up with a warrior drift. Ones set up from a bool alone
                     // stay where they are.

@@ -245,7 +245,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 }
             }
 
-            for (int i = 0; i < m_Warrior.Spells.Count; i++)
+            for (int i = 0; i < m_Warrior.Spells.Length; i++)
             {
                 Spell spell = m_Warrior.Spells[i];
                 // Units that have this particular spell are scaled to 1.3. This overrides any
@@ -317,7 +317,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             // warrior's speedScale.
             if (m_Warrior.CurrentState == VALRORIO.Warrior.State.win || m_Warrior.CurrentState == VALRORIO.Warrior.State.lose)
             {
-                animationComp.SpeedOffset = Ani_Speed;
+                animationComp.m_fAnimationSpeed = Ani_Speed;
                 animationComp.UpdateSpeed(1f);
             }
             else
@@ -436,7 +436,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                             warriorMaterial.SetFloat("_BlendWeight", spEffectStateParam);
                         }
 
-                        animationComp.SpeedOffset = 0f;
+                        animationComp.m_fAnimationSpeed = 0f;
                         break;
                     // The stone fade-out runs twice as fast, about 0.5 s. Animation speed comes
                     // back as 1 minus the blend weight, so a blend of 0.25 gives 0.75 speed.
@@ -449,7 +449,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                             warriorMaterial.shader = originalShader;
                             spEffectState = SpEffectState.eNull;
                         }
-                        animationComp.SpeedOffset = 1f - spEffectStateParam;
+                        animationComp.m_fAnimationSpeed = 1f - spEffectStateParam;
                         break;
                     // _icyness goes from 5 at param 0 down to 0.5 at param 1 (5 - 1 * 4.5), over
                     // about 1 s.
@@ -812,7 +812,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 m_NeedPlayWinAnimation = true;
             }
 
-            switch (Battle3DState.s_BattleState)
+            switch (Battle3DState.curBattleState_)
             {
                 case Battle3DState.EBattleState.eFighting:
                 case Battle3DState.EBattleState.eResult:
@@ -863,7 +863,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                     {
                         PlaySheepIdle();
                     }
-                    else if (currentState != prevState || animationComp.CurAnimation != AnimationBattleIdle)
+                    else if (currentState != prevState || animationComp.m_curAnimation != AnimationBattleIdle)
                     {
                         animationComp.CrossFadeAnimation(AnimationBattleIdle);
                     }
@@ -885,7 +885,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                     {
                         PlaySheepWalk();
                     }
-                    else if (currentState != prevState || animationComp.CurAnimation != AnimationWalk)
+                    else if (currentState != prevState || animationComp.m_curAnimation != AnimationWalk)
                     {
                         animationComp.CrossFadeAnimation(AnimationWalk);
                     }
@@ -1012,7 +1012,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
                         if (null != animationComp)
                         {
-                            animationComp.SpeedOffset = Ani_Speed;
+                            animationComp.m_fAnimationSpeed = Ani_Speed;
                         }
 
                         // The original shader is restored so the dead animation draws opaque.
@@ -1080,7 +1080,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             effectComponent.TryCancelLaunchedStartEffects();
             effectComponent.TryCancelDelayEffects();
             effectComponent.DestoryAllEffectEffects();
-            animationComp.SpeedOffset = 1f;
+            animationComp.m_fAnimationSpeed = 1f;
             warriorMaterial.shader = originalShader;
             Owner.GameObj.SetActive(true);
         }

@@ -202,7 +202,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         private void CheckFinishEffect(bool isHit)
         {
-            if (Battle3DState.isLogic) return;
+            if (Battle3DState.s_IsUIBattle) return;
 
             if (_skillConf.attackDelay == 0)
             {

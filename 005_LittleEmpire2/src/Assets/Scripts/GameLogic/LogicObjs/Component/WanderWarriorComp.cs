@@ -20,7 +20,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
         void Update()
         {
             // Once the random action's animation has finished, the paused state is restored.
-            if (mWander && !animationComp.isPlayingAnimation)
+            if (mWander && !animationComp.IsPlaying)
                 ResumeState();
         }
 
@@ -83,7 +83,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
         {
             // Only the idle and follow-building states are paused. Any other state leaves mWander
             // false, and nothing is played.
-            LogicObjState state = Owner.stateMachine.curState;
+            LogicObjState state = Owner.StateMgr.mCurState;
             // Pause whatever state of current.
             if (state is AvatarIdleState)
             {
@@ -172,7 +172,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
         /// </summary>
         void ResumeState()
         {
-            LogicObjState state = Owner.stateMachine.curState;
+            LogicObjState state = Owner.StateMgr.mCurState;
             if (state is AvatarIdleState)
             {
                 (state as AvatarIdleState).Resume();

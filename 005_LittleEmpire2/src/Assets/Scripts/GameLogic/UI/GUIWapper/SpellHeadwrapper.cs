@@ -51,7 +51,7 @@ namespace Assets.Scripts.GameLogic.UI.GUIWapper
             gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
 
             // Every battle type currently hides the lock.
-            switch (Battle3DState.civ)
+            switch (Battle3DState.battleType)
             {
                 case Battle3DState.EBattleType.eArena:
                 case Battle3DState.EBattleType.eLoot:
@@ -79,7 +79,7 @@ namespace Assets.Scripts.GameLogic.UI.GUIWapper
                     iconFill.fillAmount = 1f;
                     iconFill.color = new Color(0.5f, 0.2f, 0.2f, 1f);
                     iconQuality.fillAmount = 1;
-                    style.time = 0f;
+                    style.duration = 0f;
                     style.enabled = false;
                     gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
                     hpProgress.gameObject.SetActive(false);
@@ -102,7 +102,7 @@ namespace Assets.Scripts.GameLogic.UI.GUIWapper
                 {
                     if (!style.enabled)
                     {
-                        style.time = 0f;
+                        style.duration = 0f;
                         style.enabled = true;
                         gameObject.transform.localScale = new Vector3(1.2f, 1.2f, 1.2f);
                         if (iTouchGuide)
@@ -115,7 +115,7 @@ namespace Assets.Scripts.GameLogic.UI.GUIWapper
                 {
                     if (style.enabled)
                     {
-                        style.time = 0f;
+                        style.duration = 0f;
                         style.enabled = false;
                         gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
                         if (iTouchGuide)
