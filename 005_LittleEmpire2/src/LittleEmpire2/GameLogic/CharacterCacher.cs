@@ -25,18 +25,18 @@ namespace LittleEmpire2.GameLogic
         public void CacheCharacterAsset(String assetName, String pngName)
         {
             // Load character模型
-            App.Resource.GetAsset(assetName + ".prefab", assetName + ".prefab", new ResListener(OnLoadMeshPrefab, String.Empty));
+            App.Resource.GetAsset(assetName + ".prefab", assetName + ".prefab", new ResListener(OnLoadMeshPrefab, String.Empty), false, 0, 0);
 
             // Load character贴图
             String folder = pngName.Substring(0, 13);
             // The texture bundle name comes from the first 13 characters of pngName plus "_tex".
-            App.Resource.GetAsset(pngName + ".png", folder + "_tex", new ResListener(OnLoadTexture, String.Empty));
+            App.Resource.GetAsset(pngName + ".png", folder + "_tex", new ResListener(OnLoadTexture, String.Empty), false, 0, 0);
 
             // Load 动画
             String preFile = assetName.Substring(0, 11);
             // The animation prefab is named from the first 11 characters of assetName plus
             // "_ani.prefab".
-            App.Resource.GetAsset(preFile + "_ani.prefab", preFile + "_ani.prefab", new ResListener(OnLoadAniPrefab, String.Empty));
+            App.Resource.GetAsset(preFile + "_ani.prefab", preFile + "_ani.prefab", new ResListener(OnLoadAniPrefab, String.Empty), false, 0, 0);
         }
 
         private void OnLoadMeshPrefab(UnityEngine.Object obj, String key)

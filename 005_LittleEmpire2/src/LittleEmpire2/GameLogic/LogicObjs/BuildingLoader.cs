@@ -51,12 +51,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             }
 
             App.Resource.GetAsset(_prefabPath + ".prefab", _prefabPath + ".prefab",
-                new ResListener(OnLoadMeshPrefab, string.Empty), param.bLunchGirl, 1, size);
+                new ResListener(OnLoadMeshPrefab, string.Empty), param.bLunchGirl, WWWDownloaderPriority.eHigh, size);
             App.Resource.GetAsset(_dayTexturePath + ".png", _dayTexturePath + "_tex",
-                new ResListener(OnLoadTexture, string.Empty), param.bLunchGirl, 1, size);
+                new ResListener(OnLoadTexture, string.Empty), param.bLunchGirl, WWWDownloaderPriority.eHigh, size);
             // The night texture request uses the day path with _tex as its second argument.
             App.Resource.GetAsset(_nightTexturePath + ".png", _dayTexturePath + "_tex",
-                new ResListener(OnLoadlmTexture, string.Empty), param.bLunchGirl, 1, size);
+                new ResListener(OnLoadlmTexture, string.Empty), param.bLunchGirl, WWWDownloaderPriority.eHigh, size);
         }
 
 

@@ -799,10 +799,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         private void OnStateChanged(VALRORIO.Warrior.State currentState, VALRORIO.Warrior.State prevState)
         {
-            // State changes are ignored unless DoCasting is set, and animations are changed only
+            // State changes are ignored until the component is initiated, and animations are changed only
             // while fighting or in the result phase. The win flag is still recorded before that
             // phase check.
-            if (!DoCasting)
+            if (!m_initiated)
             {
                 return;
             }
