@@ -74,10 +74,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			PBProduceBuildingMessage produceBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBProduceBuildingMessage>();
 			LittleEmpire2.GameLogic.DataSystem.DataSysSoldierRecruitment dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as LittleEmpire2.GameLogic.DataSystem.DataSysSoldierRecruitment;
 			PBProduceBuildingMessage.PBProduceBuilding pbProduceBuilding = new PBProduceBuildingMessage.PBProduceBuilding();
-			pbProduceBuilding.key = logic.m_serverID;
+			pbProduceBuilding.key = logic.ServerID;
             // Throws KeyNotFoundException if this barrack has no entry in Units; an entry with no
             // produce infos sends the building with an empty production list.
-            foreach (var item in dataSys.Units[logic.m_serverID].ProduceList)
+            foreach (var item in dataSys.Units[logic.ServerID].ProduceList)
             {
                 PBProduceBuildingMessage.PBBuildingProduction pb = new PBProduceBuildingMessage.PBBuildingProduction();
                 pb.production = item.WarriorId;
@@ -98,11 +98,11 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			PBProduceBuildingMessage produceBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBProduceBuildingMessage>();
 			LittleEmpire2.GameLogic.DataSystem.DataSysSoldierUpgrade dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierUpgrade) as LittleEmpire2.GameLogic.DataSystem.DataSysSoldierUpgrade;
 			PBProduceBuildingMessage.PBProduceBuilding pbProduceBuilding = new PBProduceBuildingMessage.PBProduceBuilding();
-			pbProduceBuilding.key = logic.m_serverID;
+			pbProduceBuilding.key = logic.ServerID;
 			PBProduceBuildingMessage.PBBuildingProduction pbProduction = new PBProduceBuildingMessage.PBBuildingProduction();
 			// Uses the soldier currently held by the upgrade data system, not anything read from
 			// the passed building.
-			pbProduction.production = dataSys.BarracksSoldierInfo.SoldierId;
+			pbProduction.production = dataSys.SelectedInfo.ProductionId;
             pbProduction.productionCount = 1;
 			
 			pbProduceBuilding.productions.Add(pbProduction);
@@ -119,7 +119,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 			PBProduceBuildingMessage produceBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBProduceBuildingMessage>();
 			LittleEmpire2.GameLogic.DataSystem.DataSysScienceUpgrade dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.ScienceUpgrade) as LittleEmpire2.GameLogic.DataSystem.DataSysScienceUpgrade;
 			PBProduceBuildingMessage.PBProduceBuilding pbProduceBuilding = new PBProduceBuildingMessage.PBProduceBuilding();
-			pbProduceBuilding.key = logic.m_serverID;
+			pbProduceBuilding.key = logic.ServerID;
 			PBProduceBuildingMessage.PBBuildingProduction pbProduction = new PBProduceBuildingMessage.PBBuildingProduction();
 			// Uses the tech currently held by the science data system; only the building key comes
 			// from the passed object.
@@ -141,7 +141,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		public static void    UpgradeBuildingRequest ( LogicObj logicObj)
 		{
 			PBBuildingUpgradeMessage upgradeBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBBuildingUpgradeMessage>();
-			upgradeBuildingMsg.request.key = logicObj.m_serverID;
+			upgradeBuildingMsg.request.key = logicObj.ServerID;
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
 			baseMsg.action = PBBaseMessage.Action.BuildingUpgrade;
@@ -152,7 +152,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		public static void    SpeedUpBuildingRequest ( LogicObj logicObj)
 		{
 			PBSpeedUpBuildingMessage speedBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBSpeedUpBuildingMessage>();
-			speedBuildingMsg.request.key = logicObj.m_serverID;
+			speedBuildingMsg.request.key = logicObj.ServerID;
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
 			baseMsg.action = PBBaseMessage.Action.SpeedUpBuilding;			
@@ -166,7 +166,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 		public static void    SellBuildingRequest ( LogicObj logicObj)
 		{
 			PBSellBuildingMessage sellBuildingMsg = HttpMessageBuilder.Instance.BuildCommonMessage<PBSellBuildingMessage>();
-			sellBuildingMsg.request.key = logicObj.m_serverID;
+			sellBuildingMsg.request.key = logicObj.ServerID;
 			
 			PBBaseMessage baseMsg = new PBBaseMessage();
 			baseMsg.action = PBBaseMessage.Action.BuildingSell;			
