@@ -50,8 +50,8 @@ namespace LittleEmpire2.GameLogic.UI
             // The cast result is used without a null check, so the local account data system must
             // be registered before an account is picked.
             DataSysLocalAccount dataSysLocalAccount = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
-            dataSysLocalAccount.m_sEmail = pBViewUserAccount.email;
-            dataSysLocalAccount.m_sLocalPsd = pBViewUserAccount.password;
+            dataSysLocalAccount.m_curAccountLastUserNameString = pBViewUserAccount.email;
+            dataSysLocalAccount.Password = pBViewUserAccount.password;
             // The local account record is updated before the server list request, so later login
             // steps read the chosen account.
             Http_Login_Sender.SendGetServerListRequest(pBViewUserAccount.email, pBViewUserAccount.password);

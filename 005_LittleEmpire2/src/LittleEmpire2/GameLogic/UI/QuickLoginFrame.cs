@@ -9,7 +9,7 @@ namespace LittleEmpire2.GameLogic.UI
 {
     /// <summary>
     /// Login screen for saved accounts. What it shows and which request it sends both follow the
-    /// static DataSysLocalAccount.loginState.
+    /// static DataSysLocalAccount.ms_UserLoginState.
     /// </summary>
     class QuickLoginFrame : GUIFrame
     {
@@ -51,7 +51,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         void HandleQuickLogin(GUIMsg Nmsg)
         {
-            if (string.IsNullOrEmpty(ChannelTokenHelper.UserName))
+            if (string.IsNullOrEmpty(ChannelTokenHelper.user))
             {
                 ChannelDockingManager.Instance.ChannelLogin();
                 return;
@@ -61,13 +61,13 @@ namespace LittleEmpire2.GameLogic.UI
 
             // The login request follows the state set in RefreshQuickLoginUI: saved email and
             // password, the old account on a switched server, or the local record.
-            if (DataSysLocalAccount.loginState == UserLoginState.eLoginWithCatchedData)
+            if (DataSysLocalAccount.ms_UserLoginState == UserLoginState.eLoginWithCatchedData)
             {
-                Http_Login_Sender.SendLoginRequest(dataSysLocalAccount.email, dataSysLocalAccount.password, dataSysLocalAccount.serverID);
+                Http_Login_Sender.SendLoginRequest(dataSysLocalAccount.m_curAccountLastUserNameString, dataSysLocalAccount.Password, dataSysLocalAccount.m_curSelectedServerId);
             }
-            else if (DataSysLocalAccount.loginState == UserLoginState.eLoginOldAccountWithSwitchedServer)
+            else if (DataSysLocalAccount.ms_UserLoginState == UserLoginState.eLoginOldAccountWithSwitchedServer)
             {
-                Http_Login_Sender.SendLoginRequestByLocalData_ServerIDSwitched(dataSysLocalAccount.serverID);
+                Http_Login_Sender.SendLoginRequestByLocalData_ServerIDSwitched(dataSysLocalAccount.m_curSelectedServerId);
             }
             else
             {
@@ -124,7 +124,7 @@ namespace LittleEmpire2.GameLogic.UI
         }
 
         /// <summary>
-        /// Moves loginState forward on first display. eHaveToSetNewAccountServerList becomes
+        /// Moves ms_UserLoginState forward on first display. eHaveToSetNewAccountServerList becomes
         /// eLoginWithCatchedData when saved account info exists. eLocalAccountSwitchServer becomes
         /// eLoginOldAccountWithSwitchedServer.
         /// </summary>
@@ -134,16 +134,16 @@ namespace LittleEmpire2.GameLogic.UI
             {
 
                 DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount);
-                if (DataSysLocalAccount.loginState == UserLoginState.eHaveToSetNewAccountServerList)
+                if (DataSysLocalAccount.ms_UserLoginState == UserLoginState.eHaveToSetNewAccountServerList)
                 {
-                    if (dataSysLocalAccount.catchedAccountInfo != null)
+                    if (dataSysLocalAccount.m_curLastLoginAccount != null)
                     {
                         InitUIWithCatchedAccountData();
                         // The email and server id copied here are what HandleQuickLogin sends in
                         // the login request.
-                        DataSysLocalAccount.loginState = UserLoginState.eLoginWithCatchedData;
-                        dataSysLocalAccount.email = dataSysLocalAccount.catchedAccountInfo.email;
-                        dataSysLocalAccount.serverID = dataSysLocalAccount.catchedAccountInfo.lastServerId;
+                        DataSysLocalAccount.ms_UserLoginState = UserLoginState.eLoginWithCatchedData;
+                        dataSysLocalAccount.m_curAccountLastUserNameString = dataSysLocalAccount.m_curLastLoginAccount.email;
+                        dataSysLocalAccount.m_curSelectedServerId = dataSysLocalAccount.m_curLastLoginAccount.lastServerId;
                     }
                     else
                     {
@@ -153,10 +153,10 @@ namespace LittleEmpire2.GameLogic.UI
                     }
 
                 }
-                else if (DataSysLocalAccount.loginState == UserLoginState.eLocalAccountSwitchServer)
+                else if (DataSysLocalAccount.ms_UserLoginState == UserLoginState.eLocalAccountSwitchServer)
                 {
                     InitUIWithNewServerID();
-                    DataSysLocalAccount.loginState = UserLoginState.eLoginOldAccountWithSwitchedServer;
+                    DataSysLocalAccount.ms_UserLoginState = UserLoginState.eLoginOldAccountWithSwitchedServer;
                 }
                 else
                 {
@@ -181,13 +181,13 @@ namespace LittleEmpire2.GameLogic.UI
         {
             DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount);
             //show server name user selected in server list view
-            PBViewUserServerInfo pbViewUserServerInfoSelected = dataSysLocalAccount.GetServerUserInfoByServerID(dataSysLocalAccount.serverID);
+            PBViewUserServerInfo pbViewUserServerInfoSelected = dataSysLocalAccount.GetServerUserInfoByServerID(dataSysLocalAccount.m_curSelectedServerId);
 
             if (pbViewUserServerInfoSelected != null)
             {
                 CallWapperFunction("SetUserAccount", string.Empty);
                 CallWapperFunction("SetUserName", pbViewUserServerInfoSelected.userName);
-                CallWapperFunction("SetServerName", GetServerNameByID(dataSysLocalAccount.serverID));
+                CallWapperFunction("SetServerName", GetServerNameByID(dataSysLocalAccount.m_curSelectedServerId));
             }
             else
             {
@@ -195,7 +195,7 @@ namespace LittleEmpire2.GameLogic.UI
                 // so mannually assgin like a new user
                 CallWapperFunction("SetUserAccount", string.Empty);
                 CallWapperFunction("SetUserName", string.Empty);
-                CallWapperFunction("SetServerName", GetServerNameByID(dataSysLocalAccount.serverID));
+                CallWapperFunction("SetServerName", GetServerNameByID(dataSysLocalAccount.m_curSelectedServerId));
             }
         }
 
@@ -207,7 +207,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount);
             PBViewUserAccount pbViewUserAccount = dataSysLocalAccount.GetLastLoginUserAccount();
-            PBViewUserServerInfo pbViewUserServerInfo = dataSysLocalAccount.GetServerUserInfoByServerID(dataSysLocalAccount.serverID);
+            PBViewUserServerInfo pbViewUserServerInfo = dataSysLocalAccount.GetServerUserInfoByServerID(dataSysLocalAccount.m_curSelectedServerId);
 
 
             if (pbViewUserAccount != null)
@@ -230,7 +230,7 @@ namespace LittleEmpire2.GameLogic.UI
                     CallWapperFunction("SetUserName", pbViewUserServerInfo.userName);
                 }
 
-                CallWapperFunction("SetServerName", GetServerNameByID(dataSysLocalAccount.serverID));
+                CallWapperFunction("SetServerName", GetServerNameByID(dataSysLocalAccount.m_curSelectedServerId));
             }
             else
             {
@@ -260,10 +260,10 @@ namespace LittleEmpire2.GameLogic.UI
         private void InitUIWithCatchedAccountData()
         {
             DataSysLocalAccount dataSysLocalAccount = (DataSysLocalAccount)App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount);
-            CallWapperFunction("SetUserAccount", dataSysLocalAccount.catchedAccountInfo.email);
-            CallWapperFunction("SetServerName", GetServerNameByID(dataSysLocalAccount.catchedAccountInfo.lastServerId) );
+            CallWapperFunction("SetUserAccount", dataSysLocalAccount.m_curLastLoginAccount.email);
+            CallWapperFunction("SetServerName", GetServerNameByID(dataSysLocalAccount.m_curLastLoginAccount.lastServerId) );
 
-            PBViewUserServerInfo pbViewUserServerInfoSelected = dataSysLocalAccount.GetServerUserInfoByServerID(dataSysLocalAccount.catchedAccountInfo.lastServerId);
+            PBViewUserServerInfo pbViewUserServerInfoSelected = dataSysLocalAccount.GetServerUserInfoByServerID(dataSysLocalAccount.m_curLastLoginAccount.lastServerId);
 
             if (pbViewUserServerInfoSelected != null)
             {
@@ -271,7 +271,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             else
             {
-                CallWapperFunction("SetUserName", dataSysLocalAccount.catchedAccountInfo.lastUserName);
+                CallWapperFunction("SetUserName", dataSysLocalAccount.m_curLastLoginAccount.lastUserName);
             }
         }
 

@@ -82,10 +82,10 @@ namespace LittleEmpire2.GameLogic.UI
         {
             DataSysLocalAccount localAccount = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
             QuickParamMsg tempMsg = msg as QuickParamMsg;
-            localAccount._curServerSelect = tempMsg.quickType;
+            localAccount.m_curSelectedServerId = tempMsg.quickType;
             // Login state is marked as a server switch before the main menu opens, so the menu
             // treats the next login as a change of server.
-            LittleEmpire2.GameLogic.DataSystem.DataSysLocalAccount._loginState = DataSystem.UserLoginState.eLocalAccountSwitchServer;
+            LittleEmpire2.GameLogic.DataSystem.DataSysLocalAccount.ms_UserLoginState = DataSystem.UserLoginState.eLocalAccountSwitchServer;
             // Main menu is activated before this frame is deactivated, so there is always an
             // active frame between the two.
             App.CurGame.GUIFrameMgr.Active(GUIFrameID.QUICK_LOGIN_FRAME);
