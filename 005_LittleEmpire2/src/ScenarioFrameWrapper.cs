@@ -207,7 +207,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
 
         for (int i = 1; i <= config.ScenarioLines.Count; ++i)
         {
-            // Lines is read with keys 1..Count, so it must be keyed from 1 with no gaps; the same
+            // ScenarioLines is read with keys 1..Count, so it must be keyed from 1 with no gaps; the same
             // line number becomes the resource key and the capture index for the loaders.
             ScenarioLineConfig line = config.ScenarioLines[i];
             if (line.InterlocutorType != PBScenarioConf.PBInterlocutorType.PLAYER)

@@ -8,7 +8,7 @@ using LittleEmpire2.GameLogic.UI;
 using com.zenmera.highlordserver.proto.view;
 
 /// <summary>
-/// Quantity picker. The count lives on ShopCountFrame.instance, and this script only shows and
+/// Quantity picker. The count lives on ShopCountFrame.Instance, and this script only shows and
 /// changes it.
 /// </summary>
 public class ShopCountFrameWrapper : MonoBehaviour
