@@ -40,9 +40,9 @@ namespace LittleEmpire2.GameLogic.Adventure {
             // Edges go under the UI map when it exists, otherwise under the parent of node a.
             GameObject UIMap = GameObject.Find("UI Root/Map") ;   // Worldmap node is under that
             if(UIMap != null)
-                newConnection.SetParent(UIMap) ;
+                newConnection.transform.parent = UIMap.transform;
             else
-                newConnection.SetParent(a.transform.parent.gameObject);
+                newConnection.transform.parent = a.transform.parent;
 
 			edge.SetConnection(a, connectToA);
 			// Control points are placed at one third and two thirds of the way from a to

@@ -11,6 +11,11 @@ namespace LittleEmpire2.GameLogic.DataSystem
     {
         public GameBoardPiece gamePiece;
 
+        /// <summary>
+        /// The cell holds one of the player's own units.
+        /// </summary>
+        public bool gridIsMine;
+
         public bool isTargetPoint;
         public bool isTargetLocked;
         public int highlightPosition;

@@ -204,13 +204,13 @@ namespace LittleEmpire2.GameLogic.GameState
 		public static void ParseServerDataToBattleConstrains()
 		{
 			//战斗终止条件和fail配置
-			eliteBattleConstrains = new BattleConstrains(PlaybackElem.ToIntsInts(eliteInstanceConfig.pFailConditions.ToArray()));
+			eliteBattleConstrains = new BattleConstrains(PlaybackElem.ToIntsInts(eliteInstanceConfig.constrainData.ToArray()));
 		}
 
 		public static void MakeTimerConstrains()
 		{
 			int timeOut = App.CurGame.ConfigManager.PbConf.globalConf.battleFightTime;
-			battleConstrains = new BattleConstrains(new BattleConstrain(BattleConstrain.Type.Timeout, timeOut));
+			battleConstrains = new BattleConstrains(new[] { new BattleConstrain(BattleConstrain.Type.Timeout, timeOut) });
 		}
 
 		public static string GetCurrentSceneName()
@@ -228,13 +228,13 @@ namespace LittleEmpire2.GameLogic.GameState
 					sceneName = conf.scene;
 					break;
 				case Battle3DState.EBattleType.eInstance:
-					sceneName = instanceLevelConfig.sceneName;
+					sceneName = instanceLevelConfig.Scene;
 					break;
 				case Battle3DState.EBattleType.eRaidInstance:
-					sceneName = eventInstanceLevelConfig.sceneName;
+					sceneName = eventInstanceLevelConfig.scene;
 					break;
 				case Battle3DState.EBattleType.eEliteInstance:
-					sceneName = eliteInstanceConfig.sceneName;
+					sceneName = eliteInstanceConfig.scene;
 					break;
 				case Battle3DState.EBattleType.eCrusade:
 					sceneName = "zc06";
@@ -274,13 +274,13 @@ namespace LittleEmpire2.GameLogic.GameState
 					}
 					break;
 				case Battle3DState.EBattleType.eInstance:
-					colorIndex = instanceLevelConfig.colorIndex;
+					colorIndex = instanceLevelConfig.SceneColor;
 					break;
 				case Battle3DState.EBattleType.eRaidInstance:
-					colorIndex = eventInstanceLevelConfig.colorIndex;
+					colorIndex = eventInstanceLevelConfig.sceneColor;
 					break;
 				case Battle3DState.EBattleType.eEliteInstance:
-					colorIndex = eliteInstanceConfig.colorIndex;
+					colorIndex = eliteInstanceConfig.sceneColor;
 					break;
 				case Battle3DState.EBattleType.eCrusade:
 					colorIndex = 0;
@@ -303,12 +303,12 @@ namespace LittleEmpire2.GameLogic.GameState
 			Logger.Log("Battle3D State Begin...");
 			DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			PBUserLevelConf confUserLevel = App.CurGame.ConfigManager.GetUserLevelConf(user.MainUser.level); //3.08 战斗区域套读配置
-			DataSysBattleGrid.battleTopRightY = confUserLevel.battleRightTopY;
-			DataSysBattleGrid.battleTopRightX = confUserLevel.battleRightTopX;
+			DataSysBattleGrid.minY = confUserLevel.battleRightTopY;
+			DataSysBattleGrid.minX = confUserLevel.battleRightTopX;
 			// The lower-left bounds are capped at 6 and 7, which match the grid sizes passed to
 			// the BattleManager in InitBattleEngine, so the board cannot exceed the engine grid.
-			DataSysBattleGrid.battleDownLeftY = Math.Min(6, confUserLevel.battleLeftDownY);
-			DataSysBattleGrid.battleDownLeftX = Math.Min(7, confUserLevel.battleLeftDownX);
+			DataSysBattleGrid.maxY = Math.Min(6, confUserLevel.battleLeftDownY);
+			DataSysBattleGrid.maxX = Math.Min(7, confUserLevel.battleLeftDownX);
 			// The engine has to exist before CacheCharacterAsset, because a cache run with no
 			// assets can launch straight away and use mBattleEngine.
 			InitBattleEngine();
@@ -316,7 +316,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			isRealFight = true;
 			
 			Battle3DStateParam stateParam = (Battle3DStateParam)param;
-			ChangeColorIndex(stateParam.colorIndex);
+			ChangeColorIndex(GetCurrentSceneColorIndex());
 			
 			BattleMainFrame.InitCarryedWarroirDic(false);
 						
@@ -356,7 +356,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			DataSysCharacter dataSysChara = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Character) as DataSysCharacter;
 			dataSysChara.ClearSoldierData();
 
-			foreach(int gid in BattleMainFrame.iggidsIntoBattle_.Keys)
+			foreach(int gid in BattleMainFrame.myHeroGidStockDic.Keys)
 			{
 				dataSysChara.AddSoldierData(new CharacterData(gid));
 			}
@@ -385,14 +385,14 @@ namespace LittleEmpire2.GameLogic.GameState
 			// The start movie uses scenario config key 1 for the current instance, and the end
 			// movie uses key 2.
 			ScenarioFrame scenarioFrame = (ScenarioFrame)App.CurGame.GUIFrameMgr.GetFrame(59);
-			scenarioFrame.configId = App.CurGame.ConfigManager.confLoader.QueryConfig<int, int>(DataSysPlayBackData.instanceIdInUsing, 1);
+			scenarioFrame.scenarioConfig = App.CurGame.ConfigManager.ScenarioConfig.QueryConfig(DataSysPlayBackData.instanceIdInUsing, 1);
 			delayToActiveScenarioFrame = 1f;
 		}
 
 		public void LaunchEndMovie()
 		{
 			ScenarioFrame scenarioFrame = (ScenarioFrame)App.CurGame.GUIFrameMgr.GetFrame(59);
-			scenarioFrame.configId = App.CurGame.ConfigManager.confLoader.QueryConfig<int, int>(DataSysPlayBackData.instanceIdInUsing, 2);
+			scenarioFrame.scenarioConfig = App.CurGame.ConfigManager.ScenarioConfig.QueryConfig(DataSysPlayBackData.instanceIdInUsing, 2);
 			// The battle UI is hidden before the end movie opens.
 			App.CurGame.GUIFrameMgr.DeActive(300, false);
 
@@ -408,7 +408,7 @@ namespace LittleEmpire2.GameLogic.GameState
 		{
 			// The upgrade frame appears after showUpgradeFrameDelay (2.4 s) in eShowUpgradeFrame,
 			// and then the state settles in idle.
-			if (PlayerUpgradeFrame.instance.GetShowUpgradeFlag())
+			if (PlayerUpgradeFrame.Instance.GetShowUpgradeFlag())
 			{
 				curBattleState_ = EBattleState.eShowUpgradeFrame;
 			}
@@ -504,14 +504,14 @@ namespace LittleEmpire2.GameLogic.GameState
 							battleSpeed_ = 1;
 							// In the tutorial, a win plays the closing movie instead of the result
 							// frame. EndSceneMovieOver then opens frame 301 once the movie ends.
-							if (isInTutorial && mBattleEngine.PB.isAttackerWin)
+							if (isInTutorial && mBattleEngine.battleResult.isVictory)
 							{
 								curBattleState_ = EBattleState.eIdle;
 								LaunchEndMovie();
 							}
 							else
 							{
-								if (PlayerUpgradeFrame.instance.GetShowUpgradeFlag())
+								if (PlayerUpgradeFrame.Instance.GetShowUpgradeFlag())
 								{
 									curBattleState_ = EBattleState.eShowUpgradeFrame;
 								}
@@ -545,8 +545,8 @@ namespace LittleEmpire2.GameLogic.GameState
 					tempTimer2_ += Time.deltaTime;
 					if (tempTimer2_ > showUpgradeFrameDelay)
 					{
-						PlayerUpgradeFrame.instance.InitUI();
-						PlayerUpgradeFrame.instance.SetShowUpgradeFlag(false);
+						PlayerUpgradeFrame.Instance.InitUI();
+						PlayerUpgradeFrame.Instance.SetShowUpgradeFlag(false);
 						curBattleState_ = EBattleState.eIdle;
 						tempTimer2_ = 0;
 					}
@@ -651,7 +651,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			UnityEngine.Object res = App.Resource.LoadRes("GameBoardPiece2");
 
 			gameBoard = new GameObject("GameBoard");
-			Vector3 startPos = DataSysBattleGrid.IncPos;
+			Vector3 startPos = DataSysBattleGrid.formationLeft;
 			Vector3 startSize = new Vector3(0.31f, 0, 0.31f);
 			// The start position is pulled back by half a tile (0.31) so that tile centres line up
 			// with the cell centres around IncPos.
@@ -661,9 +661,9 @@ namespace LittleEmpire2.GameLogic.GameState
 			// One 0.62-unit tile is created for each cell from the top-right bound (inclusive) to
 			// the lower-left bound (exclusive). For example, x from 1 to 7 and y from 0 to 6 gives
 			// 6 x 6 = 36 tiles. If a bound pair is equal or reversed, no tiles are created.
-			for (int i = DataSysBattleGrid.battleTopRightX; i < DataSysBattleGrid.battleDownLeftX; i++)
+			for (int i = DataSysBattleGrid.minX; i < DataSysBattleGrid.maxX; i++)
 			{
-				for (int j = DataSysBattleGrid.battleTopRightY; j < DataSysBattleGrid.battleDownLeftY; j++)
+				for (int j = DataSysBattleGrid.minY; j < DataSysBattleGrid.maxY; j++)
 				{
 
 					// Tiles go in the negative x and z directions from the start position. Cell
@@ -675,7 +675,7 @@ namespace LittleEmpire2.GameLogic.GameState
 					BattleGridData gridData = dbg.GetGridData(i, j);
 					// Each grid cell keeps a reference to its tile, so GetGridData must return a
 					// cell for every index in the loop range.
-					gridData.RefGo = go;
+					gridData.groundGridObj = go;
 				}
 			}
 		}
@@ -751,10 +751,10 @@ namespace LittleEmpire2.GameLogic.GameState
 			{
 				case Battle3DState.EBattleType.eInstance:
 					dataSysAdventure = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
-					rank = dataSysAdventure.GetLevelRank(instanceLevelConfig.id);
+					rank = dataSysAdventure.GetLevelRank(instanceLevelConfig.Id);
 					// The camera opens on the player's army when the chosen rank is below the
 					// stored rank or defaultAttack is 0. Otherwise it opens on the enemy.
-					if (levelRank < rank || instanceLevelConfig.defaultAttack == 0)
+					if (levelRank < rank || instanceLevelConfig.EnterStage == 0)
 					{
 						CameraMoveTo(EBattleCameraMoveType.eViewMyArmy, false);
 					}
@@ -824,7 +824,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				// placing the stored armies again.
 				if (battleType == EBattleType.eEliteInstance)
 				{
-					mBattleEngine.gap.Clear();
+					leftArmy.battleConstrains = null;
 					ParseServerDataToBattleConstrains();
 					App.CurGame.GUIFrameMgr.Active(305);
 				}
@@ -879,13 +879,13 @@ namespace LittleEmpire2.GameLogic.GameState
 			switch (battleType)
 			{
 				case Battle3DState.EBattleType.eInstance:
-					RenderSettings.fogColor = new Color(instanceLevelConfig.fogColor[0] / 255f, instanceLevelConfig.fogColor[1] / 255f, instanceLevelConfig.fogColor[2] / 255f);
-					RenderSettings.fogStartDistance = instanceLevelConfig.fogStart;
-					RenderSettings.fogEndDistance = instanceLevelConfig.fogEnd;
+					RenderSettings.fogColor = new Color(instanceLevelConfig.FogColors[0] / 255f, instanceLevelConfig.FogColors[1] / 255f, instanceLevelConfig.FogColors[2] / 255f);
+					RenderSettings.fogStartDistance = instanceLevelConfig.FogStart;
+					RenderSettings.fogEndDistance = instanceLevelConfig.FogEnd;
 
 					// A reverse value of 0 turns the scene ROOT by 180 degrees. Raid scenes named
 					// zc02 are never turned.
-					if (instanceLevelConfig.reverse == 0)
+					if (instanceLevelConfig.SceneDirection == 0)
 					{
 						GameObject goRoot = GameObject.Find("ROOT");
 						if (null != goRoot)
@@ -894,10 +894,10 @@ namespace LittleEmpire2.GameLogic.GameState
 
 					break;
 				case Battle3DState.EBattleType.eRaidInstance:
-					RenderSettings.fogColor = new Color(eventInstanceLevelConfig.fogColor[0] / 255f, eventInstanceLevelConfig.fogColor[1] / 255f, eventInstanceLevelConfig.fogColor[2] / 255f);
+					RenderSettings.fogColor = new Color(eventInstanceLevelConfig.fogColors[0] / 255f, eventInstanceLevelConfig.fogColors[1] / 255f, eventInstanceLevelConfig.fogColors[2] / 255f);
 					RenderSettings.fogStartDistance = eventInstanceLevelConfig.fogStart;
 					RenderSettings.fogEndDistance = eventInstanceLevelConfig.fogEnd;
-					if (eventInstanceLevelConfig.reverse == 0 && !eventInstanceLevelConfig.sceneName.Contains("zc02"))
+					if (eventInstanceLevelConfig.direction == 0 && !eventInstanceLevelConfig.scene.Contains("zc02"))
 					{
 						GameObject goRoot = GameObject.Find("ROOT");
 						if (null != goRoot)
@@ -1075,7 +1075,7 @@ namespace LittleEmpire2.GameLogic.GameState
 		public void LoadFormation(int current)
 		{
 			//pvp 重连直接略过加载布阵
-			if(App.ins.reWorkmanager.ReWorkInfo != null && App.ins.reWorkmanager.ReWorkInfo.reConnectReason == 3)
+			if(App.CurGame.GameStateMgr.retryAgin)
 				return;
 			ClearFormation();
 			DataSysFormantion dataSysFormation = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Formation) as DataSysFormantion;
@@ -1086,18 +1086,18 @@ namespace LittleEmpire2.GameLogic.GameState
 			List<FormationElement> eles = dataSysFormation.ParseDataToFormationList(info);
 			foreach (FormationElement ele in eles)
 			{
-				PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(ele.unit.spawnerGroupId, 0);
+				PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(ele.characterId.gId, 0);
 				if (conf == null)
 					continue;
-				DataSysCharacter.currSelectedUnitIDs = new SelectCharacterIDs(ele.unit);
+				DataSysCharacter.selectedCharacterIDs = new SelectCharacterIDs(ele.characterId);
 
                 // The selected ids are stored before this check, and the check reads them. They
                 // are cleared after the loop.
-                if (!BattleMainFrame.HaveThisWarrior(DataSysCharacter.currSelectedUnitIDs))
+                if (!BattleMainFrame.HaveThisWarrior(DataSysCharacter.selectedCharacterIDs))
                     continue;
 
 				float scale = 1;
-				PBViewHero heroInfo = dSysWarrior.GetHero(ele.unit.characterId);
+				PBViewHero heroInfo = dSysWarrior.GetHero(ele.characterId.uId);
 				if (heroInfo != null)
 				{
 					// A hero gets a 1.3 scale when skill 40000223 is present in any of its four
@@ -1112,10 +1112,10 @@ namespace LittleEmpire2.GameLogic.GameState
 				}
 
 				(App.CurGame.LogicSceneMgr.OperationMgr as EmbattleOperation).PutWarriorOnGrid(
-				       ele.warriorRowIndex, ele.warriorColIndex, conf, null, scale);
+				       ele.gridIndex, ele.bloodRate, conf, null, scale);
 			}
 
-			DataSysCharacter.currSelectedUnitIDs.Clear();
+			DataSysCharacter.selectedCharacterIDs.Clear();
 		}
 
 		public void LoadRandomFormation()
@@ -1131,7 +1131,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			foreach (LogicObj logic in lres)
 			{
 				CharacterDataComp comp = logic.GetComp(200) as CharacterDataComp;
-				if (comp.isSelfArmy)
+				if (comp.IsMyCharacter)
 				{
 					comp.SetGridsActive(false);
 					App.CurGame.LogicSceneMgr.DestroyLogicObj(logic.ID);
@@ -1191,7 +1191,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				SwitchingStateParam param = new SwitchingStateParam();
 				param.m_scene = "InstanceChapterSelectScene";
 				param.m_state = GameStateID.ADVENTURE_CHAPTER;
-				param.m_NextStateParams = new AdventureChapterStateParam(instanceLevelConfig.id, false, -1, AdventureChapterState.AdventureMode.Normal);
+				param.m_NextStateParams = new AdventureChapterStateParam(instanceLevelConfig.Id, false, -1, AdventureChapterState.AdventureMode.Normal);
 				param.m_SwitchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
 				App.CurGame.GameStateMgr.SwitchTo(GameStateID.SWITCH, param);
 			}
@@ -1200,7 +1200,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				SwitchingStateParam param = new SwitchingStateParam();
 				param.m_scene = "InstanceChapterSelectScene";
 				param.m_state = GameStateID.ADVENTURE_CHAPTER;
-				param.m_NextStateParams = new AdventureChapterStateParam(eliteInstanceConfig.chapterId, false, -1, AdventureChapterState.AdventureMode.Elite);
+				param.m_NextStateParams = new AdventureChapterStateParam(eliteInstanceConfig.instanceId, false, -1, AdventureChapterState.AdventureMode.Elite);
 				param.m_SwitchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
 				App.CurGame.GameStateMgr.SwitchTo(GameStateID.SWITCH, param);
 			}
@@ -1336,7 +1336,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			isLaunchBuff = false;
 			isShowExplode = false;
 			BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
-			battleInfoFrame.CallWapperFunction("FinishBattle", mBattleEngine.PB.isAttackerWin);
+			battleInfoFrame.CallWapperFunction("FinishBattle", mBattleEngine.battleResult.isVictory);
 
 			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(300); //战场上的战士
 
@@ -1371,47 +1371,47 @@ namespace LittleEmpire2.GameLogic.GameState
 						PlaybackData pbData = PlaybackUtils.Encode(mBattleEngine.GetPlayback());
 						// The playback carries the current config version, so that the server can
 						// check it against that version.
-						pbData.configVersionId = ConfigsManager.Instance.versionId;
-						DataSysPlayBackData.playBackData = pbData;
+						pbData.configVersionId = ConfigsManager.Instance.ConfigVersion;
+						DataSysPlayBackData.expandFightData = pbData;
 						SavePlayBack();
-						Http_Building_Sender.ExpandTerrainFightRequest(pbData, mBattleEngine.PB.isAttackerWin);
+						Http_Building_Sender.ExpandTerrainFightRequest(pbData, mBattleEngine.battleResult.isVictory);
 						isShowResult = false;
 						curBattleState_ = EBattleState.eResult;
 						break;
 					case EBattleType.eInstance:
 						PlaybackData instancePBData = PlaybackUtils.Encode(mBattleEngine.GetPlayback());
-						instancePBData.configVersionId = ConfigsManager.Instance.versionId;
-						DataSysPlayBackData.instanceRepo = instancePBData;
+						instancePBData.configVersionId = ConfigsManager.Instance.ConfigVersion;
+						DataSysPlayBackData.instanceFightData = instancePBData;
 						SavePlayBack();
-						HttpBattleSender.InstanceFightRequest(instancePBData, mBattleEngine.PB.isAttackerWin);
+						HttpBattleSender.InstanceFightRequest(instancePBData, mBattleEngine.battleResult.isVictory);
 
 						isShowResult = false;
 						curBattleState_ = EBattleState.eResult;
 						break;
 					case EBattleType.eRaidInstance:
 						PlaybackData eventInstancePBData = PlaybackUtils.Encode(mBattleEngine.GetPlayback());
-						eventInstancePBData.configVersionId = ConfigsManager.Instance.versionId;
-						DataSysPlayBackData.eventInstancePBData = eventInstancePBData;
+						eventInstancePBData.configVersionId = ConfigsManager.Instance.ConfigVersion;
+						DataSysPlayBackData.raidFightData = eventInstancePBData;
 						SavePlayBack();
-						HttpBattleSender.RaidInstanceFightRequest(eventInstancePBData, mBattleEngine.PB.isAttackerWin);
+						HttpBattleSender.RaidInstanceFightRequest(eventInstancePBData, mBattleEngine.battleResult.isVictory);
 						isShowResult = false;
 						curBattleState_ = EBattleState.eResult;
 						break;
 					case EBattleType.eEliteInstance:
 						PlaybackData eliteInstancePBData = PlaybackUtils.Encode(mBattleEngine.GetPlayback());
-						eliteInstancePBData.configVersionId = ConfigsManager.Instance.versionId;
-						DataSysPlayBackData.eliteInstancePBData = eliteInstancePBData;
+						eliteInstancePBData.configVersionId = ConfigsManager.Instance.ConfigVersion;
+						DataSysPlayBackData.eliteFightData = eliteInstancePBData;
 						SavePlayBack();
-						HttpBattleSender.EliteInstanceFightRequest(eliteInstancePBData, mBattleEngine.PB.isAttackerWin, eliteInstanceConfig.chapterId);
+						HttpBattleSender.EliteInstanceFightRequest(eliteInstancePBData, mBattleEngine.battleResult.isVictory, eliteInstanceConfig.instanceId);
 						isShowResult = false;
 						curBattleState_ = EBattleState.eResult;
 						break;
 					case EBattleType.eCrusade:
 						PlaybackData crusadeInstancePBData = PlaybackUtils.Encode(mBattleEngine.GetPlayback());
-						crusadeInstancePBData.configVersionId = ConfigsManager.Instance.versionId;
-						DataSysPlayBackData.crusadeInstancePBData = crusadeInstancePBData;
+						crusadeInstancePBData.configVersionId = ConfigsManager.Instance.ConfigVersion;
+						DataSysPlayBackData.crusadeFightData = crusadeInstancePBData;
 						SavePlayBack();
-						HttpCrusadeSender.SendPBCrusadeFightMessage(CrusadeConfirmFrame.currTransFormData.index, crusadeInstancePBData, mBattleEngine.PB.isAttackerWin, 
+						HttpCrusadeSender.SendPBCrusadeFightMessage(CrusadeConfirmFrame.currTransFormData.index, crusadeInstancePBData, mBattleEngine.battleResult.isVictory, 
 						                                            DataSysPlayBackData.involvedHeroAttributeChangeRecords_);
 						isShowResult = false;
 						curBattleState_ = EBattleState.eResult;
@@ -1448,7 +1448,7 @@ namespace LittleEmpire2.GameLogic.GameState
 		{
 			// The door that explodes is chosen by the winner side. If that door object has not
 			// been created, nothing happens.
-			bool isLeftWalldestory = mBattleEngine.gap.isLeftWin;
+			bool isLeftWalldestory = mBattleEngine.battleResult.isVictory;
 			GameObject goToBomb = BrokenLeftDoor;
 			if (!isLeftWalldestory)
 				goToBomb = vesThree_RPrefab;
@@ -1533,7 +1533,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				CharacterDataComp characterDataComp = a.GetComp(200) as CharacterDataComp;
 				// A live warrior takes over the temporary preview model at the matching side and
 				// cell, so the model does not need to be loaded again.
-				return null != characterDataComp && characterDataComp.isAllyArmy == tempWarrior.isOwnSide && characterDataComp.UsingCharacterID.topIndex == tempWarrior.rowIndex && characterDataComp.UsingCharacterID.bottomIndex == tempWarrior.colIndex;
+				return null != characterDataComp && characterDataComp.IsMyCharacter == tempWarrior.isOwnSide && characterDataComp.rect.x == tempWarrior.Info.x && characterDataComp.rect.y == tempWarrior.Info.y;
 			});
 			if (null != logicObj)
 			{
@@ -1550,13 +1550,13 @@ namespace LittleEmpire2.GameLogic.GameState
             LogicObj found = App.CurGame.LogicSceneMgr.FindLogicObj(302, delegate(LogicObj a)
             {
                 CharacterDataComp comp = a.GetComp(200) as CharacterDataComp;
-                return (null != comp) && (comp.isAllyArmy == left) && comp.UsingCharacterID.topIndex == w.rowIndex &&
-                    comp.UsingCharacterID.bottomIndex == w.colIndex;
+                return (null != comp) && (comp.IsMyCharacter == left) && comp.rect.x == w.x &&
+                    comp.rect.y == w.y;
             });
 
             if (null == found)
             {
-                PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(w.propInfo.propId, w.propInfo.star);
+                PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(w.BaseType, w.Config.upgrade);
                 found = LogicObjFactory.CreateTempWarroir(SysUtil.GenId(), warriorConf.model, warriorConf.texture,
                     warriorConf.shadowX, warriorConf.shadowY, warriorConf.effectDetailList,
                     left, 1.0f);
@@ -1564,10 +1564,10 @@ namespace LittleEmpire2.GameLogic.GameState
                 found.AddOnLoaded(delegate(GameObject go)
                 {
                     CharacterDataComp comp = found.GetComp(200) as CharacterDataComp;
-                    comp.unitFilter = w.filter;
-                    GridRect gr = new GridRect(w.rowIndex, w.colIndex, w.rowCount, w.colCount);
+                    comp.Level = w.level;
+                    GridRect gr = new GridRect(w.x, w.y, w.Width, w.Height);
 
-                    comp.SetCharacterInfo(new SelectCharacterIDs(0, w.warriorId), false, left);
+                    comp.SetCharacterInfo(new SelectCharacterIDs(0, w.BaseType), false, left);
                     comp.InitRect(gr);
 
                     found.GameObj.transform.Rotate(Vector3.up, left ? 90 : -90);
@@ -1579,20 +1579,20 @@ namespace LittleEmpire2.GameLogic.GameState
                     // right units from DecPos going up by row cells. Both are then offset by half
                     // their footprint. For example, a 2x2 left unit at row 0, col 0 sits at IncPos
                     // + (-0.62, 0, 0) + (0.62, 0, -0.62).
-                    Vector3 target = left ? DataSysBattleGrid.IncPos
-                        + new Vector3(-(1 + w.rowIndex), 0, -w.colIndex) * 0.62f
-                        + new Vector3(gr.colCount, 0, -gr.rowCount) * 0.5f * 0.62f
-                           : DataSysBattleGrid.DecPos
-                        + new Vector3(w.rowIndex, 0, -w.colIndex) * 0.62f
-                        + new Vector3(gr.colCount, 0, -gr.rowCount) * 0.5f * 0.62f;
+                    Vector3 target = left ? DataSysBattleGrid.formationLeft
+                        + new Vector3(-(1 + w.x), 0, -w.y) * 0.62f
+                        + new Vector3(gr.width, 0, -gr.height) * 0.5f * 0.62f
+                           : DataSysBattleGrid.formationRight
+                        + new Vector3(w.x, 0, -w.y) * 0.62f
+                        + new Vector3(gr.width, 0, -gr.height) * 0.5f * 0.62f;
 
                     found.GameObj.transform.position = target;
 
                     // The prepare rect is centred on the placed position. Its size is the
                     // footprint in cells times 0.62.
                     comp.SetPrepareRect(new Rect(
-                        found.GameObj.transform.position.x - gr.colCount * 0.5f * 0.62f,
-                         found.GameObj.transform.position.z - gr.rowCount * 0.5f * 0.62f, gr.colCount * 0.62f, gr.rowCount * 0.62f));
+                        found.GameObj.transform.position.x - gr.width * 0.5f * 0.62f,
+                         found.GameObj.transform.position.z - gr.height * 0.5f * 0.62f, gr.width * 0.62f, gr.height * 0.62f));
 
                     Animation tempAni = found.GameObj.animation;
                     // A random start point in the idle loop keeps neighbouring units from
@@ -1607,7 +1607,7 @@ namespace LittleEmpire2.GameLogic.GameState
 		{
 			// A unit is on the left when it is an ally and the opponent is not on the left, or
 			// when it is an enemy and the opponent is on the left.
-			if (!mBattleEngine.isOpponentLeft && w.isOwnSide || mBattleEngine.isOpponentLeft && !w.isOwnSide)
+			if (!!mBattleEngine.leftArmy.IsPlayer && w.isOwnSide || !mBattleEngine.leftArmy.IsPlayer && !w.isOwnSide)
 			{
 				return true;
 			}
@@ -1734,10 +1734,10 @@ namespace LittleEmpire2.GameLogic.GameState
 			switch (battleType)
 			{
 				case Battle3DState.EBattleType.eArena:
-					PrepareReplay(DataSysPlayBackData.leftPlayBack);
+					PrepareReplay(DataSysPlayBackData.arenaFightData);
 					break;
 				case Battle3DState.EBattleType.eLoot:
-					PrepareReplay(DataSysPlayBackData.targetPlayBack);
+					PrepareReplay(DataSysPlayBackData.lootResultData);
 					break;
 				case Battle3DState.EBattleType.eBattleReport:
 					break;
@@ -1757,11 +1757,11 @@ namespace LittleEmpire2.GameLogic.GameState
 		{
 			if (battleType == EBattleType.eEliteInstance)
 			{
-				mBattleEngine.gap.cf.constrains = eliteBattleConstrains;
+				leftArmy.battleConstrains = eliteBattleConstrains;
 			}
 			else
 			{
-				mBattleEngine.gap.cf.constrains = battleConstrains;
+				leftArmy.battleConstrains = battleConstrains;
 			}
 			
 			mBattleEngine.Fight();
@@ -1878,8 +1878,8 @@ namespace LittleEmpire2.GameLogic.GameState
 		{
 			TechSegment tempEnemyTechSegment = null;
 			// levelRank indexes the config's per-rank arrays, so it has to be within their length.
-			float techAttackRate = instanceLevelConfig.enemyAttack[levelRank];
-			float techHPRate = instanceLevelConfig.enemyHp[levelRank];
+			float techAttackRate = instanceLevelConfig.Atkfactors[levelRank];
+			float techHPRate = instanceLevelConfig.Hpfactors[levelRank];
 
 			// When both rates are 0, null is returned rather than an empty segment. The attack
 			// rate drives both apScale and attackScale.
@@ -1904,8 +1904,8 @@ namespace LittleEmpire2.GameLogic.GameState
 		public TechSegment[] GetCurrRaidInstanceEnemySegments()
 		{
 			TechSegment tempEnemyTechSegment = null;
-			float techAttackRate = eventInstanceLevelConfig.enemyAttackAdjustRate;
-			float techHPRate = eventInstanceLevelConfig.enemyHpAdjustRate;
+			float techAttackRate = eventInstanceLevelConfig.revisionAtk;
+			float techHPRate = eventInstanceLevelConfig.revisionHp;
 
 			if (techAttackRate != 0 || techHPRate != 0)
 			{
@@ -1932,8 +1932,8 @@ namespace LittleEmpire2.GameLogic.GameState
 		public TechSegment[] GetCurrEliteInstanceEnemySegments()
 		{
 			TechSegment tempEnemyTechSegment = null;
-			float techAttackRate = eliteInstanceConfig.attackAdjustRate;
-			float techHPRate = eliteInstanceConfig.hpAdjustRate;
+			float techAttackRate = eliteInstanceConfig.revisionAtk;
+			float techHPRate = eliteInstanceConfig.revisionHp;
 
 			if (techAttackRate != 0 || techHPRate != 0)
 			{
@@ -2000,19 +2000,19 @@ namespace LittleEmpire2.GameLogic.GameState
 			foreach (LogicObj lo in all)
 			{
 				CharacterDataComp comp = lo.GetComp(200) as CharacterDataComp;
-				if (null != comp && comp.isAllyArmy)
+				if (null != comp && comp.IsMyCharacter)
 				{
-					PBViewHero info = ds.GetHero(comp.UsingCharacterIDs.characterId);
+					PBViewHero info = ds.GetHero(comp.index.uId);
 					if (info != null)
 					{
-						WarriorInfo hero = DataSysBattleList.CreateHeroInfoByViewData(info, comp.UsingCharacterID.topIndex,
-						                                                              comp.UsingCharacterID.bottomIndex);
+						WarriorInfo hero = DataSysBattleList.CreateHeroInfoByViewData(info, comp.rect.x,
+						                                                              comp.rect.y);
 						dataInfo.AddWarrior(hero);
 					}
 					else
 					{
-						dataInfo.AddWarrior(WarriorInfo.Create(comp.UsingCharacterIDs.spawnerGroupId, ds.GetSoldierProductLevel(comp.UsingCharacterIDs.spawnerGroupId), 0,
-						                                       comp.UsingCharacterID.topIndex, comp.UsingCharacterID.bottomIndex));
+						dataInfo.AddWarrior(WarriorInfo.Create(comp.index.gId, ds.GetSoldierProductLevel(comp.index.gId), 0,
+						                                       comp.rect.x, comp.rect.y));
 					}
 				}
 			}
@@ -2040,7 +2040,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			leftArmy = new ArmyInfo();
             leftArmy.Initiate(PlaybackElem.ToIntsInts(p.leftArmyData.ToArray()), p.versionId);
 			leftArmy.SetWallHp(user.MainUser.wallHp);
-			leftArmy.offHeroGids = dsWarrior.GetAllOnFightHeroGid();
+			leftArmy.levelSpells = dsWarrior.GetAllOnFightHeroGid();
 			leftArmy.techSegments = GetMyTechSegments();
 
 			int[] richangFlag = null;
@@ -2072,8 +2072,8 @@ namespace LittleEmpire2.GameLogic.GameState
 			// placed for this fight.
 			DataSysPlayBackData.involvedHeroAttributeChangeRecords_.Clear();
 			BattleResultFrame.myHeroIds_.Clear();
-			DataSysPlayBackData.involvedHeroIds_.Clear();
-			DataSysPlayBackData.involvedSoldiers_.Clear();
+			DataSysPlayBackData.FriendIds.Clear();
+			DataSysPlayBackData.FriendHeros.Clear();
 			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(302);
 			foreach (LogicObj t in lres)
 			{
@@ -2086,38 +2086,38 @@ namespace LittleEmpire2.GameLogic.GameState
 				#endregion
 
 				CharacterDataComp icomp = t.GetComp(200) as CharacterDataComp;
-				if (null != icomp && icomp.isSelfArmy)
+				if (null != icomp && icomp.IsMyCharacter)
 				{
 					#region 突围活动特殊逻辑
 
 					if (battleType == EBattleType.eCrusade &&
-					BattleMainFrame.crusadeFriendHeros_.ContainsKey(icomp.UsingCharacterIDs.characterId) &&
-					BattleMainFrame.inBattleHeros_[icomp.UsingCharacterIDs.characterId] == icomp.UsingCharacterIDs.spawnerGroupId)
+					BattleMainFrame.friendHeroUserIdStockDic.ContainsKey(icomp.index.uId) &&
+					BattleMainFrame.myHeroUserIdStockDic[icomp.index.uId] == icomp.index.gId)
 					{
 						PBViewCrusade crusadeInfo = user.MainUser.crusade;
 						// The friend hero matching the character id is looked up by index. If no
 						// match is found, the index is -1 and the indexer below throws.
-						int selIndex = crusadeInfo.friendHeros.FindIndex(where => { return where.user.id == icomp.UsingCharacterIDs.characterId; });
+						int selIndex = crusadeInfo.friendHeros.FindIndex(where => { return where.user.id == icomp.index.uId; });
                         var selFriendHero = crusadeInfo.friendHeros[selIndex];
 
 						int[][] heroinfo = PlaybackElem.ToIntsInts(selFriendHero.heroinfo.ToArray());
 
 						int dummy2 = 0;
 						HeroInfo h1 = WarriorInfo.Create(heroinfo, ref dummy2, 1) as HeroInfo;
-						h1.rowIndex = icomp.UsingCharacterID.topIndex;
-						h1.colIndex = icomp.UsingCharacterID.bottomIndex;
+						h1.x = icomp.rect.x;
+						h1.y = icomp.rect.y;
                         // The saved hp and energy are applied only for status 1. Otherwise the
                         // values built from heroinfo stay in place.
                         if (selFriendHero.status == 1)
 						{
-                            h1.hp = selFriendHero.hp;
-                            h1.ep = selFriendHero.energy;
+                            h1.life = selFriendHero.hp;
+                            h1.reserved = selFriendHero.energy;
 						}
 
 						AddCrusadeBuff(icomp, h1, user);
 						leftArmy.AddWarrior(h1);
-						DataSysPlayBackData.involvedHeroIds_.Add(icomp.UsingCharacterIDs.characterId);
-						DataSysPlayBackData.involvedSoldiers_.Add(icomp.UsingCharacterIDs.spawnerGroupId);
+						DataSysPlayBackData.FriendIds.Add(icomp.index.uId);
+						DataSysPlayBackData.FriendHeros.Add(icomp.index.gId);
 						// Friend heroes skip the normal hero path below, so they are not added to
 						// the attribute-change records or to myHeroIds_.
 						continue;
@@ -2125,17 +2125,17 @@ namespace LittleEmpire2.GameLogic.GameState
 
 					#endregion
 
-					PBViewHero vhInfo = dsWarrior.GetHero(icomp.UsingCharacterIDs.characterId);
+					PBViewHero vhInfo = dsWarrior.GetHero(icomp.index.uId);
 					if (vhInfo != null)
 					{
 						// Each involved hero adds four entries in this order: character id,
 						// spawner group, row, column. The crusade request sends this flat list.
-						DataSysPlayBackData.involvedHeroAttributeChangeRecords_.Add(icomp.UsingCharacterIDs.characterId);
-						DataSysPlayBackData.involvedHeroAttributeChangeRecords_.Add((long)icomp.UsingCharacterIDs.spawnerGroupId);
-						DataSysPlayBackData.involvedHeroAttributeChangeRecords_.Add((long)icomp.UsingCharacterID.topIndex);
-						DataSysPlayBackData.involvedHeroAttributeChangeRecords_.Add((long)icomp.UsingCharacterID.bottomIndex);
-						HeroInfo hero = DataSysBattleList.CreateHeroInfoByViewData(vhInfo, icomp.UsingCharacterID.topIndex,
-                                                                                   icomp.UsingCharacterID.bottomIndex);
+						DataSysPlayBackData.involvedHeroAttributeChangeRecords_.Add(icomp.index.uId);
+						DataSysPlayBackData.involvedHeroAttributeChangeRecords_.Add((long)icomp.index.gId);
+						DataSysPlayBackData.involvedHeroAttributeChangeRecords_.Add((long)icomp.rect.x);
+						DataSysPlayBackData.involvedHeroAttributeChangeRecords_.Add((long)icomp.rect.y);
+						HeroInfo hero = DataSysBattleList.CreateHeroInfoByViewData(vhInfo, icomp.rect.x,
+                                                                                   icomp.rect.y);
 
                         switch (battleType)
                         {
@@ -2152,11 +2152,11 @@ namespace LittleEmpire2.GameLogic.GameState
 
 						leftArmy.AddWarrior(hero);
 
-						BattleResultFrame.myHeroIds_.Add(icomp.UsingCharacterIDs.characterId);
+						BattleResultFrame.myHeroIds_.Add(icomp.index.uId);
 					}
 					else
 					{
-						leftArmy.AddWarrior(WarriorInfo.Create(icomp.UsingCharacterIDs.spawnerGroupId, dsWarrior.GetSoldierProductLevel(icomp.UsingCharacterIDs.spawnerGroupId), 0, icomp.UsingCharacterID.topIndex, icomp.UsingCharacterID.bottomIndex));
+						leftArmy.AddWarrior(WarriorInfo.Create(icomp.index.gId, dsWarrior.GetSoldierProductLevel(icomp.index.gId), 0, icomp.rect.x, icomp.rect.y));
 					}
 				}
 			}
@@ -2182,13 +2182,13 @@ namespace LittleEmpire2.GameLogic.GameState
 		/// <param name="user"></param>
 		private static void AddCrusadeBuff(CharacterDataComp icomp, HeroInfo hero, DataSysUser user)
 		{
-			PBViewCrusade.PBHero crusadeHero = CrusadeFrame.GetInCrusadeHero(icomp.UsingCharacterIDs.spawnerGroupId);
+			PBViewCrusade.PBHero crusadeHero = CrusadeFrame.GetInCrusadeHero(icomp.index.gId);
 			if (crusadeHero != null)
 			{
 				// The hero's hp and ep are overwritten with the crusade rates, cast to int, which
 				// drops any fraction.
-				hero.hp = (int)crusadeHero.hpRate;
-				hero.ep = (int)crusadeHero.energyRate;
+				hero.life = (int)crusadeHero.hpRate;
+				hero.reserved = (int)crusadeHero.energyRate;
 			}
 
 			PBViewCrusade crusadeInfo = user.MainUser.crusade;
@@ -2210,10 +2210,10 @@ namespace LittleEmpire2.GameLogic.GameState
 			List<int> spellList = new List<int>();
 			// New buffs are appended after the hero's existing spells as id, level pairs, so
 			// newBuff must have an even length.
-			spellList.AddRange(dataInfo.spells);
+			spellList.AddRange(dataInfo.Spells);
 			spellList.AddRange(newBuff);
 
-			dataInfo.spells = spellList.ToArray();
+			dataInfo.Spells = spellList.ToArray();
 		}
 
 		#endregion
@@ -2356,16 +2356,16 @@ namespace LittleEmpire2.GameLogic.GameState
                 foreach (WarriorInfo i in army.warriorInfos)
                 {
                     // Walls have no model to cache, so they are skipped.
-                    if (i.isWall)
+                    if (i.Config.isWall)
                         continue;
                     PBWarriorConf warriorConf;
-                    if (i.isHero)
+                    if (i.Config.isHero)
                     {
-                        warriorConf = App.CurGame.ConfigManager.GetHeroConf(i.warriorId, i.propInfo.star);
+                        warriorConf = App.CurGame.ConfigManager.GetHeroConf(i.BaseType, i.Config.upgrade);
                     }
                     else
                     {
-                        warriorConf = App.CurGame.ConfigManager.GetWarriorConf(i.warriorId, 0);
+                        warriorConf = App.CurGame.ConfigManager.GetWarriorConf(i.BaseType, 0);
                     }
                     warriorConfs.Add(warriorConf);
                 }
@@ -2576,9 +2576,9 @@ namespace LittleEmpire2.GameLogic.GameState
                 foreach (WarriorInfo i in army.warriorInfos)
                 {
                     // Walls are not placed as models. Only their hp is applied to this local army.
-                    if (i.isWall)
+                    if (i.Config.isWall)
                     {
-                        army.SetWallHp(i.hp);
+                        army.SetWallHp(i.life);
                         continue;
                     }
                     CreateTempWarrior(i, isLeft);
@@ -2596,7 +2596,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			{
 				CharacterDataComp characterDataComp = a.GetComp(200) as CharacterDataComp;
 				// This assumes every object of type 302 has a CharacterDataComp.
-				return characterDataComp.isAllyArmy;
+				return characterDataComp.IsMyCharacter;
 			});
 		}
 

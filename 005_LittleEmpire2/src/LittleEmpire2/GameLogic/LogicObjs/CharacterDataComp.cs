@@ -22,6 +22,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public int nHitCount;
 
+        /// <summary>
+        /// Level of the enemy unit shown on the formation board, for its tips.
+        /// </summary>
+        public int Level;
+
         private Rect m_touchPrepareRect;
 
         private Warrior m_warrior;

@@ -340,7 +340,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         public static LogicObj CreateTempWarroir(long tempId, string modelName, string texName,
             float shadowX, float shadowY,
             List<PBSkillEffectDetailConf> suitList,
-            bool cameraFollow, float angle)
+            bool cameraFollow, float angle = 1f)
         {
             bool move2fixed = cameraFollow;
             // Model-loaded dummy warrior that can later be promoted with

@@ -25,6 +25,11 @@ namespace LittleEmpire2.GameLogic.Operation
 
         static public bool TestData_hero = true;
 
+        /// <summary>
+        /// The camera shows the enemy's side of the board instead of the player's.
+        /// </summary>
+        public static bool isViewEnemy_;
+
 
 		#endregion
 		
@@ -93,7 +98,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     }
 
                     //只有空的时候才做这件事情
-                    if (DataSysCharacter._selectedWarrior.HaveNoData() )//1，选中
+                    if (DataSysCharacter.selectedCharacterIDs.HaveNoData() )//1，选中
                     {
                         LogicObj logicObj = GetActorByScreenPosition(inputAction.Position);
 						
@@ -103,9 +108,9 @@ namespace LittleEmpire2.GameLogic.Operation
 
                             // The source rect is saved so that an exchange can move the displaced
                             // unit into the spot just vacated.
-                            this._tempWarriorRect = characterDataComp._gridRect;//1.2记录下来那个格子的坐标
+                            this._tempWarriorRect = characterDataComp.rect;//1.2记录下来那个格子的坐标
                             characterDataComp.SetGridsActive(false);
-                            DataSysCharacter._selectedWarrior = characterDataComp._characterIds;
+                            DataSysCharacter.selectedCharacterIDs = characterDataComp.index;
 
                             // The picked unit's scene object is destroyed. From here on it exists
                             // only as _selectedWarrior plus the ghost model, and _isExchanged
@@ -145,7 +150,7 @@ namespace LittleEmpire2.GameLogic.Operation
 					if( _rectContainOtherWarrior )
 						break;
 					
-                    if (DataSysCharacter._selectedWarrior.HaveNoData())//1，选中
+                    if (DataSysCharacter.selectedCharacterIDs.HaveNoData())//1，选中
                     {
                         LogicObj logicObj = GetActorByScreenPosition(oneTouchListenner.Position);
                         
@@ -153,9 +158,9 @@ namespace LittleEmpire2.GameLogic.Operation
                         {
                             CharacterDataComp characterDataComp = logicObj.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
 
-                            this._tempWarriorRect = characterDataComp._gridRect;//1.2记录下来那个格子的坐标
+                            this._tempWarriorRect = characterDataComp.rect;//1.2记录下来那个格子的坐标
                             characterDataComp.SetGridsActive(false);
-                            DataSysCharacter._selectedWarrior = characterDataComp._characterIds;
+                            DataSysCharacter.selectedCharacterIDs = characterDataComp.index;
 
                             App.CurGame.LogicSceneMgr.DestroyLogicObj(logicObj.ID);
                             _dataSysBattleGrid.ClearGridMark();
@@ -185,14 +190,14 @@ namespace LittleEmpire2.GameLogic.Operation
 					_rectContainOtherWarrior = false;                                    // unlock 
 					
 					// 为null时说明并未选中，这里不处理
-					if (DataSysCharacter._selectedWarrior.HaveNoData())
+					if (DataSysCharacter.selectedCharacterIDs.HaveNoData())
 						break;
 					IA_OnePointDragExit endInputAction = action as IA_OnePointDragExit;
 					UpdateCurrentInputAction(endInputAction.Position, 4);
 					// Cell highlights are reset after the drop has been applied, so the final
 					// state reflects the new occupancy.
 					RefreshBattleGrids();
-                    DataSysCharacter._selectedWarrior.Clear();
+                    DataSysCharacter.selectedCharacterIDs.Clear();
                     _isExchanged = false;
 
                     // 拖拽放下
@@ -215,14 +220,14 @@ namespace LittleEmpire2.GameLogic.Operation
 					}
 					else
 					{
-	                    if (DataSysCharacter._selectedWarrior.HaveNoData())
+	                    if (DataSysCharacter.selectedCharacterIDs.HaveNoData())
 	                    {
 	                        StopWarriorSelectedByClick();
 	                        break;
 	                    }
 	                    else
 	                    {
-	                        PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(DataSysCharacter._selectedWarrior.ID, 0);
+	                        PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(DataSysCharacter.selectedCharacterIDs.gId, 0);
 	                        UpdateDataByWorldPosition(GetWarriorWorldPos(clickInputAction.Position, Vector2.zero), conf, 4);
 
 	                        //这个判断是为了让滑动返回的时候不会误设为false
@@ -230,14 +235,14 @@ namespace LittleEmpire2.GameLogic.Operation
 	                        {
 	                            _isExchanged = false;
 	                        }
-	                        else if (!BattleMainFrame.HaveThisWarrior(DataSysCharacter._selectedWarrior))//成功放下了，就去除数量足够的限制
+	                        else if (!BattleMainFrame.HaveThisWarrior(DataSysCharacter.selectedCharacterIDs))//成功放下了，就去除数量足够的限制
 	                        {
 	                            StopWarriorSelectedByClick();
 	                        }
 
 	                        InputMgr.EnableDragCamera = false;
 	                        ClearModelRes();
-	                        DataSysCharacter._selectedWarrior.Clear();
+	                        DataSysCharacter.selectedCharacterIDs.Clear();
 	                        break;
 	                    }
 					}
@@ -264,7 +269,7 @@ namespace LittleEmpire2.GameLogic.Operation
         private void UpdateCurrentInputAction(Vector2 inputPos, int comeFromWhere)
         {
 
-            PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(DataSysCharacter._selectedWarrior.ID, 0);
+            PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(DataSysCharacter.selectedCharacterIDs.gId, 0);
 
             // Mode 3 means a drag is in progress, and it only updates the ghost and the cell
             // highlights. Mode 4 means a drop, and it commits the placement through
@@ -272,7 +277,7 @@ namespace LittleEmpire2.GameLogic.Operation
             if (comeFromWhere == 3)//ONE_POINT_DRAG才会来这里
             {
 	            float scaleParam = 1.0f;
-				PBViewHero viewHero = dataSysWarrior.GetHero(DataSysCharacter._selectedWarrior.IdInPool);
+				PBViewHero viewHero = dataSysWarrior.GetHero(DataSysCharacter.selectedCharacterIDs.uId);
 	            if (null != viewHero)
 	            {
 	            	// A hero that has this skill gid in any of its four slots, at a level other
@@ -300,9 +305,9 @@ namespace LittleEmpire2.GameLogic.Operation
         /// </summary>
         private void RefreshBattleGrids()
         {
-            for (int row = 0; row < DataSysBattleGrid.ROWS_NUMBER; row++)
+            for (int row = 0; row < DataSysBattleGrid.MAX_Y_NUM; row++)
             {
-                for (int col = 0; col < DataSysBattleGrid.COLS_NUMBER; col++)
+                for (int col = 0; col < DataSysBattleGrid.MAX_X_NUM; col++)
                 {
                     BattleGridData bgd = _dataSysBattleGrid.GetGridData(col, row);
                     bgd.Refresh();
@@ -319,27 +324,27 @@ namespace LittleEmpire2.GameLogic.Operation
         private void ChangeGridCachedData(int focusCol, int focusRow, PBWarriorConf conf)
         {
             //空间本身就不够的话|WM 整个锚点移动中是否 不在 该单位类型能摆放的格子区域内
-			bool not_enough = focusCol + 1 - conf.width < 0 || focusRow + conf.height > DataSysBattleGrid.ROWS_NUMBER;
+			bool not_enough = focusCol + 1 - conf.width < 0 || focusRow + conf.height > DataSysBattleGrid.MAX_Y_NUM;
 
-            for (int row = 0; row < DataSysBattleGrid.ROWS_NUMBER; row++)
+            for (int row = 0; row < DataSysBattleGrid.MAX_Y_NUM; row++)
             {
-                for (int col = 0; col < DataSysBattleGrid.COLS_NUMBER; col++)
+                for (int col = 0; col < DataSysBattleGrid.MAX_X_NUM; col++)
                 {
                     BattleGridData bgd = _dataSysBattleGrid.GetGridData(col, row);
                     if (bgd == null) continue;
-                    if (bgd._darging) continue;
+                    if (bgd.isTargetLocked) continue;
 					//不在这个格子范围内的格子全部参考原始数据
 					if (row >= focusRow && row < focusRow + conf.height && col <= focusCol && col > focusCol - conf.width)
 					{
 						if (not_enough)       //如果是显示非法红色|WM
 						{
-							bgd._stateProxy.NotEnoughGrid();
+							bgd.gamePiece.NotEnoughGrid();
 						}
 						else
 						{
-							bgd._stateProxy.InputEnter(bgd._inputPos);
+							bgd.gamePiece.InputEnter(bgd.isTargetPoint);
 						}
-						bgd._darging = true;
+						bgd.isTargetLocked = true;
 					}
 					else
 					{
@@ -368,10 +373,10 @@ namespace LittleEmpire2.GameLogic.Operation
             return (UnityEngine.Object)App.CurGame.LogicSceneMgr.FindLogicObj(LogicObjTypeID.DUMMY, delegate(LogicObj l)
             {
                 CharacterDataComp characterDataComp = l.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
-                if (characterDataComp._isSelfCamp && characterDataComp._gridRect.IsPerfectMatch(rectOut))
+                if (characterDataComp.IsMyCharacter && characterDataComp.rect.IsPerfectMatch(rectOut))
                 {
                     characterDataComp.InitRect(_tempWarriorRect);
-					l.GameObj.transform.position = GetWarriorCenterPosition( _tempWarriorRect._lastColIndex, _tempWarriorRect._lastRowIndex, _tempWarriorRect._col_length, _tempWarriorRect._row_length);
+					l.GameObj.transform.position = GetWarriorCenterPosition( _tempWarriorRect.x, _tempWarriorRect.y, _tempWarriorRect.width, _tempWarriorRect.height);
 
                     return true;//自己人，到新的位置去下单
                 }
@@ -415,12 +420,12 @@ namespace LittleEmpire2.GameLogic.Operation
             {
                 {
                     CharacterDataComp characterDataComp = logicObj.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
-                    if (characterDataComp._isSelfCamp)
+                    if (characterDataComp.IsMyCharacter)
                     {
 
                         if (characterDataComp.ContainsRect(overlapRect))
                         {
-                            BattleMainFrame.BackOneWarrior(characterDataComp._characterIds);
+                            BattleMainFrame.BackOneWarrior(characterDataComp.index);
                             characterDataComp.SetGridsActive(false);
                             App.CurGame.LogicSceneMgr.DestroyLogicObj(logicObj.ID);
                         }
@@ -462,9 +467,9 @@ namespace LittleEmpire2.GameLogic.Operation
 
 			// A new unit from the panel that has no stock left is not placed, and its ghost model
 			// is destroyed.
-			if (!_isExchanged && !BattleMainFrame.HaveThisWarrior(DataSysCharacter._selectedWarrior))
+			if (!_isExchanged && !BattleMainFrame.HaveThisWarrior(DataSysCharacter.selectedCharacterIDs))
             {
-                if (!BattleMainFrame.HaveThisWarrior(DataSysCharacter._selectedWarrior))
+                if (!BattleMainFrame.HaveThisWarrior(DataSysCharacter.selectedCharacterIDs))
                 {
                     GameObject.Destroy(rawAssetWarrior);
                 }
@@ -523,13 +528,13 @@ namespace LittleEmpire2.GameLogic.Operation
 			logObj.Pos = GetWarriorCenterPosition(firstCol, firstRow, warriorConf.width, warriorConf.height);
 			
             CharacterDataComp characterDataComp = logObj.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
-            characterDataComp.SetCharacterInfo(DataSysCharacter._selectedWarrior, true, true);
+            characterDataComp.SetCharacterInfo(DataSysCharacter.selectedCharacterIDs, true, true);
             characterDataComp.InitRect(rect);
 
             // An exchanged unit was never returned to stock, so it is not taken from stock again.
             if (!_isExchanged)
             {
-                BattleMainFrame.UseOneWarrior(DataSysCharacter._selectedWarrior);
+                BattleMainFrame.UseOneWarrior(DataSysCharacter.selectedCharacterIDs);
             }
             else
             {
@@ -538,8 +543,8 @@ namespace LittleEmpire2.GameLogic.Operation
 
 			
 			// 新手进程
-			if (App.CurGame.NewbieGuideManager._guideData != null 
-			    && App.CurGame.NewbieGuideManager._guideData.GuideId == 3 
+			if (App.CurGame.NewbieGuideManager.CurrentGuides != null 
+			    && App.CurGame.NewbieGuideManager.CurrentGuideId == 3 
 			    && BattleMainFrame.CurrentHeroInBattleCount() == 1 
 			    && App.CurGame.NewbieGuideManager.CurrentStep==1)
 			{
@@ -645,7 +650,7 @@ namespace LittleEmpire2.GameLogic.Operation
 		{
 			_isExchanged = false;
 			StopWarriorSelectedByClick();
-			DataSysCharacter._selectedWarrior.Clear();
+			DataSysCharacter.selectedCharacterIDs.Clear();
 			if (null != _modalGo)
 			{
 				GameObject.Destroy(_modalGo);
@@ -742,9 +747,9 @@ namespace LittleEmpire2.GameLogic.Operation
         public Vector3 GetWarriorCenterPosition(int firstCol, int lastRow, int lengthX, int lengthZ)
         {
             return new Vector3(
-                DataSysBattleGrid.wp_lastPos.x - 0.31f - (float)(firstCol * 0.62f) + (float)((lengthX - 1) * 0.62f) / 2.0f,
+                DataSysBattleGrid.formationLeft.x - 0.31f - (float)(firstCol * 0.62f) + (float)((lengthX - 1) * 0.62f) / 2.0f,
                 0,
-                DataSysBattleGrid.wp_lastPos.z - 0.31f - (float)(lastRow * 0.62f) - (float)((lengthZ - 1) * 0.62f) / 2.0f);
+                DataSysBattleGrid.formationLeft.z - 0.31f - (float)(lastRow * 0.62f) - (float)((lengthZ - 1) * 0.62f) / 2.0f);
 
         }
 
@@ -764,7 +769,7 @@ namespace LittleEmpire2.GameLogic.Operation
         {
             // The offset is in pixels. It is the fraction of blank space plus one grid height per
             // cell of the unit, multiplied by the screen height.
-            return new Vector2(0, (DataSysBattleGrid.BLANKHEIGHT + DataSysBattleGrid.GRIDHEIGHT * warriorConf.height) * Screen.height);
+            return new Vector2(0, (DataSysBattleGrid.offsetY + DataSysBattleGrid.offsetX * warriorConf.height) * Screen.height);
         }
 
         private Vector3 GetWarriorWorldPos(Vector2 inputWorldPos, Vector2 screenOffsetY)
@@ -814,24 +819,24 @@ namespace LittleEmpire2.GameLogic.Operation
 
             Vector3 wp = GetWarriorWorldPos(point, Vector2.zero);//获取本点的世界坐标
             // Points beyond the grid origin map to negative cells and are rejected.
-            if (wp.x > DataSysBattleGrid.wp_lastPos.x ||
-                wp.z > DataSysBattleGrid.wp_lastPos.z)
+            if (wp.x > DataSysBattleGrid.formationLeft.x ||
+                wp.z > DataSysBattleGrid.formationLeft.z)
             {
                 return null;
             }
 			
 			//面对屏幕，上下为正方向
-            int focusCol = (int)((DataSysBattleGrid.wp_lastPos.x - 0.31f - wp.x) / 0.62f + 0.5f);
-            int focusRow = (int)((DataSysBattleGrid.wp_lastPos.z - 0.31f - wp.z) / 0.62f + 0.5f);
+            int focusCol = (int)((DataSysBattleGrid.formationLeft.x - 0.31f - wp.x) / 0.62f + 0.5f);
+            int focusRow = (int)((DataSysBattleGrid.formationLeft.z - 0.31f - wp.z) / 0.62f + 0.5f);
 
-            if (focusCol >= 0 && focusRow >= 0 && focusCol < DataSysBattleGrid.COLS_NUMBER && focusRow < DataSysBattleGrid.ROWS_NUMBER)
+            if (focusCol >= 0 && focusRow >= 0 && focusCol < DataSysBattleGrid.MAX_X_NUM && focusRow < DataSysBattleGrid.MAX_Y_NUM)
             {
                 DataSysBattleGrid dsBG = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleGrid) as DataSysBattleGrid;
                 BattleGridData bgd = dsBG.GetGridData(focusCol, focusRow);
                 // Only cells blocked for own placement carry a pickable own unit.
-                if (bgd._blockSelfPut)
+                if (!bgd.IsFree)
                 {
-                    return bgd._warrior;
+                    return bgd.occupiedObj;
                 }
             }
             return null;
@@ -850,14 +855,14 @@ namespace LittleEmpire2.GameLogic.Operation
             // and 0.31 is half a cell, so the +0.5 rounds to the nearest cell. For example, with
             // wp_lastPos.x = 10 and leftX = 8.45, the column is (int)((10 - 0.31 - 8.45) / 0.62 +
             // 0.5) = (int)2.5 = 2.
-            int focusCol = (int)((DataSysBattleGrid.wp_lastPos.x - 0.31f - leftX) / 0.62f + 0.5f);
-            int focusRow = (int)((DataSysBattleGrid.wp_lastPos.z - 0.31f - downZ) / 0.62f + 0.5f);
+            int focusCol = (int)((DataSysBattleGrid.formationLeft.x - 0.31f - leftX) / 0.62f + 0.5f);
+            int focusRow = (int)((DataSysBattleGrid.formationLeft.z - 0.31f - downZ) / 0.62f + 0.5f);
 
             // The strip left of SOLDIERBARWIDTH columns and the strip below SELFCAMP_ROWS rows lie
             // outside the placeable area. A drop inside one of these strips means "fill a whole
             // row" or "fill a whole column", not a single placement.
-            float max_x_outofScreen = DataSysBattleGrid.wp_lastPos.x - DataSysBattleGrid.SOLDIERBARWIDTH * 0.62f;
-            float max_z_outofScreen = DataSysBattleGrid.wp_lastPos.z - DataSysBattleGrid.SELFCAMP_ROWS * 0.62f;
+            float max_x_outofScreen = DataSysBattleGrid.formationLeft.x - DataSysBattleGrid.minX * 0.62f;
+            float max_z_outofScreen = DataSysBattleGrid.formationLeft.z - DataSysBattleGrid.minY * 0.62f;
 
             // Inside both strips at once, in the corner, nothing is placed, and _isPutted stays
             // false.
@@ -872,7 +877,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
                 //无论怎么样第一件事都是显示取景的
                 if (leftX < max_x_outofScreen + 0.62f
-                    && focusRow < DataSysBattleGrid.ROWS_NUMBER - warriorConf.height + 1
+                    && focusRow < DataSysBattleGrid.MAX_Y_NUM - warriorConf.height + 1
                     && warriorConf.hero == null)
                 {
 
@@ -884,23 +889,23 @@ namespace LittleEmpire2.GameLogic.Operation
 
                     // This is the first column where a unit of this width fits entirely inside the
                     // self area, because the anchor is its rightmost column.
-                    int startFocusCol = DataSysBattleGrid.SOLDIERBARWIDTH + warriorConf.width - 1;
+                    int startFocusCol = DataSysBattleGrid.minX + warriorConf.width - 1;
                     int i = 0;
 
                     // When the warrior type is not in _CanPutWarriorsDict, up to 100 copies may be
                     // laid.
                     int warriorCanPutQuantity = 100;
-                    if (BattleMainFrame._CanPutWarriorsDict.ContainsKey(DataSysCharacter._selectedWarrior.ID))
+                    if (BattleMainFrame.warroirStockDic.ContainsKey(DataSysCharacter.selectedCharacterIDs.gId))
                     {
-                        warriorCanPutQuantity = BattleMainFrame._CanPutWarriorsDict[DataSysCharacter._selectedWarrior.ID];
+                        warriorCanPutQuantity = BattleMainFrame.warroirStockDic[DataSysCharacter.selectedCharacterIDs.gId];
                     }
-                    for (int col = startFocusCol; col < DataSysBattleGrid.COLS_NUMBER; col += warriorConf.width)
+                    for (int col = startFocusCol; col < DataSysBattleGrid.MAX_X_NUM; col += warriorConf.width)
                     {
 
                         // This cannot be true while the loop condition holds, since col is below
                         // COLS_NUMBER. It still keeps every rect inside the grid if the bounds
                         // change.
-                        if (col + warriorConf.width > DataSysBattleGrid.COLS_NUMBER)
+                        if (col + warriorConf.width > DataSysBattleGrid.MAX_X_NUM)
                         {
                             continue;
                         }
@@ -945,7 +950,7 @@ namespace LittleEmpire2.GameLogic.Operation
                 // This mirrors the row-fill test for the column strip: the anchor column must
                 // leave room for the whole width to the right of the soldier bar.
                 if (downZ < max_z_outofScreen + 0.62f
-                    && (focusCol < DataSysBattleGrid.COLS_NUMBER && (focusCol - DataSysBattleGrid.SOLDIERBARWIDTH) >= (warriorConf.width - 1))
+                    && (focusCol < DataSysBattleGrid.MAX_X_NUM && (focusCol - DataSysBattleGrid.minX) >= (warriorConf.width - 1))
                     && warriorConf.hero == null)
                 {
 
@@ -955,17 +960,17 @@ namespace LittleEmpire2.GameLogic.Operation
                     }
 
 
-                    int startFocusRow = DataSysBattleGrid.SELFCAMP_ROWS;
+                    int startFocusRow = DataSysBattleGrid.minY;
                     int i = 0;
 
                     int warriorCanPutQuantity = 100;
-                    if (BattleMainFrame._CanPutWarriorsDict.ContainsKey(DataSysCharacter._selectedWarrior.ID))
+                    if (BattleMainFrame.warroirStockDic.ContainsKey(DataSysCharacter.selectedCharacterIDs.gId))
                     {
-                        warriorCanPutQuantity = BattleMainFrame._CanPutWarriorsDict[DataSysCharacter._selectedWarrior.ID];
+                        warriorCanPutQuantity = BattleMainFrame.warroirStockDic[DataSysCharacter.selectedCharacterIDs.gId];
                     }
-                    for (int row = startFocusRow; row < DataSysBattleGrid.ROWS_NUMBER; row += warriorConf.height)
+                    for (int row = startFocusRow; row < DataSysBattleGrid.MAX_Y_NUM; row += warriorConf.height)
                     {
-                        if (row + warriorConf.height > DataSysBattleGrid.ROWS_NUMBER)
+                        if (row + warriorConf.height > DataSysBattleGrid.MAX_Y_NUM)
                         {
                             continue;
                         }
@@ -1002,13 +1007,13 @@ namespace LittleEmpire2.GameLogic.Operation
             {
                 #region 可以正常对单个类型的单位逐个放置的可选择区域
 
-                if (focusCol < DataSysBattleGrid.COLS_NUMBER &&
-                        focusRow < DataSysBattleGrid.ROWS_NUMBER - warriorConf.height + 1)
+                if (focusCol < DataSysBattleGrid.MAX_X_NUM &&
+                        focusRow < DataSysBattleGrid.MAX_Y_NUM - warriorConf.height + 1)
                 {
                     // The anchor must lie inside the self-camp area. This is the same lower bound
                     // that GetFirstEmptyCell uses.
-                    if (focusCol >= DataSysBattleGrid.SOLDIERBARWIDTH + warriorConf.width - 1 &&
-                        focusRow >= DataSysBattleGrid.SELFCAMP_ROWS)
+                    if (focusCol >= DataSysBattleGrid.minX + warriorConf.width - 1 &&
+                        focusRow >= DataSysBattleGrid.minY)
                     {
                         if (comeFromWhere == 3)
                         {
@@ -1021,7 +1026,7 @@ namespace LittleEmpire2.GameLogic.Operation
                             Vector3 dragCenter;
                             // Within SELF_SNAP_LENGTH of a cell centre the ghost snaps to the
                             // cell. Farther away it follows the finger freely.
-                            if (dlt < DataSysBattleGrid.SELF_SNAP_LENGTH)
+                            if (dlt < DataSysBattleGrid.radiusPiece)
                             {
                                 dragCenter = pp;
                             }
@@ -1064,7 +1069,7 @@ namespace LittleEmpire2.GameLogic.Operation
                     //如果不放置的话，返回的时候将一个单位卡片删除
                     if (_isExchanged)
                     {
-                        BattleMainFrame.BackOneWarrior(DataSysCharacter._selectedWarrior);
+                        BattleMainFrame.BackOneWarrior(DataSysCharacter.selectedCharacterIDs);
                         BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;
                         if (null != battleMainFrame.rootObject)
                         {
@@ -1089,7 +1094,7 @@ namespace LittleEmpire2.GameLogic.Operation
 		private void TryShowEnemyInfo(Vector2 inputPos)
 		{
 			// 引导阶段，不再获取敌方信息
-			if (null != App.CurGame.NewbieGuideManager._guideData && App.CurGame.NewbieGuideManager._guideData.CurrentStepData.Target == "MainUIS/SoldierBoard/AnchorBottom/WarriorItem1")
+			if (null != App.CurGame.NewbieGuideManager.CurrentGuide && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "MainUIS/SoldierBoard/AnchorBottom/WarriorItem1")
 			{
 				return;
 			}
@@ -1101,9 +1106,9 @@ namespace LittleEmpire2.GameLogic.Operation
 	            CharacterDataComp characterDataComp = l.GetComp( LogicObjCompID.Combat) as CharacterDataComp;
 				if(null != characterDataComp)
 				{
-		            if (!characterDataComp._isSelfCamp && characterDataComp.IsInMyPrepareRect(worldPos))
+		            if (!characterDataComp.IsMyCharacter && characterDataComp.IsInMyPrepareRect(worldPos))
 		            {
-						ShowWarriorInfo(characterDataComp._characterIds, characterDataComp._level);
+						ShowWarriorInfo(characterDataComp.index, characterDataComp.Level);
 		                return true;//找到，忽略接下来的查找
 		            }
 				}
@@ -1143,11 +1148,11 @@ namespace LittleEmpire2.GameLogic.Operation
             // In elite instances, a HeroNum constraint overrides the level-based hero cap.
             if (Battle3DState.battleType == Battle3DState.EBattleType.eEliteInstance)
             {
-                foreach (BattleConstrain constrain in Battle3DState.curBattleData.constrains)
+                foreach (BattleConstrain constrain in Battle3DState.eliteBattleConstrains.constrains)
                 {
-                    if (constrain.type == BattleConstrain_Type.HeroNum)
+                    if (constrain.type == BattleConstrain.Type.HeroCount)
                     {
-                        _maxHeroInBattle = constrain.value;
+                        _maxHeroInBattle = constrain.param;
                         break;
                     }
                 }
@@ -1166,7 +1171,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			CreateAllVALRORIOHeroInfos();
 			
 			List<PBViewHero> pbHeroes = new List<PBViewHero>();
-			foreach(long key in BattleMainFrame._HeroesInPanel.Keys)
+			foreach(long key in BattleMainFrame.myHeroUserIdStockDic.Keys)
 			{
 
 				pbHeroes.Add(dataSysWarrior.GetHero(key));
@@ -1175,7 +1180,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			foreach(PBViewHero pbHero in pbHeroes)
 			{
 				// Heroes whose panel count is 0 are already in battle and are skipped.
-				if (0 == BattleMainFrame._HeroesInPanel[pbHero.id])
+				if (0 == BattleMainFrame.myHeroUserIdStockDic[pbHero.id])
 					continue;
 				 
 				PBWarriorConf heroConf= App.CurGame.ConfigManager.GetHeroConf(pbHero.id);
@@ -1192,9 +1197,9 @@ namespace LittleEmpire2.GameLogic.Operation
 			}
 
 		
-			foreach(int warriorGid in BattleMainFrame._CanPutWarriorsDict.Keys)
+			foreach(int warriorGid in BattleMainFrame.warroirStockDic.Keys)
 			{
-				if (0 == BattleMainFrame._CanPutWarriorsDict[warriorGid])
+				if (0 == BattleMainFrame.warroirStockDic[warriorGid])
 					continue;
 				
 				PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(warriorGid, 0);
@@ -1225,9 +1230,9 @@ namespace LittleEmpire2.GameLogic.Operation
 		
 		public bool IsEmptyCell(GridRect rect)
 		{
-			for (int i = rect._lastColIndex; i > rect._lastColIndex - rect._col_length; i--)
+			for (int i = rect.x; i > rect.x - rect.width; i--)
             {
-                for (int j = rect._lastRowIndex; j < rect._lastRowIndex + rect._row_length; j++)
+                for (int j = rect.y; j < rect.y + rect.height; j++)
                 {
                     if (_dataSysBattleGrid.IsOccupied(i, j))
                     {
@@ -1242,14 +1247,14 @@ namespace LittleEmpire2.GameLogic.Operation
 		
         public bool CanPutSelfWarrior(GridRect focusRect)
         {
-            for (int firstCol = focusRect._lastColIndex; firstCol > focusRect._lastColIndex - focusRect._col_length; firstCol--)
+            for (int firstCol = focusRect.x; firstCol > focusRect.x - focusRect.width; firstCol--)
             {
-                for (int nextRow = focusRect._lastRowIndex; nextRow < focusRect._lastRowIndex + focusRect._row_length; nextRow++)
+                for (int nextRow = focusRect.y; nextRow < focusRect.y + focusRect.height; nextRow++)
                 {
 					// 1, check if the grid belong to specified camp 
 					// 2, if not, return
                     if (_dataSysBattleGrid.HaveThisGrid(firstCol, nextRow) &&
-                        !_dataSysBattleGrid.GetGridData(firstCol, nextRow)._isMyCampGrid)
+                        !_dataSysBattleGrid.GetGridData(firstCol, nextRow).gridIsMine)
                     {
                         return false;
                     }
@@ -1285,7 +1290,7 @@ namespace LittleEmpire2.GameLogic.Operation
 	            }
 				
 				
-				AutoPutOneWarrior(gridRect._lastColIndex, gridRect._lastRowIndex, heroConf, new SelectCharacterIDs(cid, heroConf.gid), scale);
+				AutoPutOneWarrior(gridRect.x, gridRect.y, heroConf, new SelectCharacterIDs(cid, heroConf.gid), scale);
 				_heroesInBattleCount++;
 				
 				PutShortDistanceHero();
@@ -1303,7 +1308,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			{
 				PBWarriorConf heroConf= App.CurGame.ConfigManager.GetHeroConf(cid);
 				
-				AutoPutOneWarrior(gridRect._lastColIndex, gridRect._lastRowIndex, heroConf, new SelectCharacterIDs(cid, heroConf.gid));
+				AutoPutOneWarrior(gridRect.x, gridRect.y, heroConf, new SelectCharacterIDs(cid, heroConf.gid));
 				_heroesInBattleCount++;
 				
 				PutLongDistanceHero();
@@ -1324,10 +1329,10 @@ namespace LittleEmpire2.GameLogic.Operation
 			
 			if (null != gridRect)
 			{
-				AutoPutOneWarrior(gridRect._lastColIndex, gridRect._lastRowIndex, warriorConf, new SelectCharacterIDs(0, warriorConf.gid));
+				AutoPutOneWarrior(gridRect.x, gridRect.y, warriorConf, new SelectCharacterIDs(0, warriorConf.gid));
 				
 				// 放置一定数量之后，移除
-				if (BattleMainFrame._CanPutWarriorsDict[gid] <= 0)
+				if (BattleMainFrame.warroirStockDic[gid] <= 0)
 				{
 					_shortDistanceShouldBePutWarriors.Dequeue();
 				}
@@ -1346,9 +1351,9 @@ namespace LittleEmpire2.GameLogic.Operation
 			
 			if (null != gridRect)
 			{
-				AutoPutOneWarrior(gridRect._lastColIndex, gridRect._lastRowIndex, warriorConf, new SelectCharacterIDs(0, warriorConf.gid));
+				AutoPutOneWarrior(gridRect.x, gridRect.y, warriorConf, new SelectCharacterIDs(0, warriorConf.gid));
 				// 放置一定数量之后，移除
-				if (BattleMainFrame._CanPutWarriorsDict[gid] <= 0)
+				if (BattleMainFrame.warroirStockDic[gid] <= 0)
 				{
 					_longDistanceShouldBePutWarriors.Dequeue();
 				}
@@ -1369,7 +1374,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 			foreach (PBViewHero viewHero in dsUser.MainUser.heroes)    
 	        {
-	            if (viewHero.heroState == (int)GameProtoDefines.EHeroState.HeroInBattle)
+	            if (viewHero.heroState == (int)PBGlobalEnumConf.PBHeroStatus.IN_STABLE)
 	            {
 					HeroInfo heroInfo = CreateHeroInfo(viewHero);
 					
@@ -1403,7 +1408,7 @@ namespace LittleEmpire2.GameLogic.Operation
 		public float GetFightPower(PBViewHero gidData)
 		{
 			Warrior warrior = GetVALRORIOHero(gidData);
-			float power = PowerRankManager.instance.ComputeHero( (HeroInfo)warrior.Info, GetFriends(gidData.gid));
+			float power = PowerRankManager.Instance.ComputeHero( (HeroInfo)warrior.Info, GetFriends(gidData.gid));
 			return power;
 		}
 		
@@ -1415,19 +1420,19 @@ namespace LittleEmpire2.GameLogic.Operation
 		public GridRect GetFirstEmptyCell(int row_len, int col_len)
 		{
 			GridRect rect = new GridRect();
-			rect._lastColIndex = 0;
-			rect._lastRowIndex = 0;
-			rect._col_length = row_len;
-			rect._row_length = col_len;
-			for(int firstCol = DataSysBattleGrid.SOLDIERBARWIDTH+ row_len-1; firstCol < DataSysBattleGrid.COLS_NUMBER; firstCol++)
+			rect.x = 0;
+			rect.y = 0;
+			rect.width = row_len;
+			rect.height = col_len;
+			for(int firstCol = DataSysBattleGrid.minX+ row_len-1; firstCol < DataSysBattleGrid.MAX_X_NUM; firstCol++)
 			{
 				// 长度就会超过  靠右侧的对象数据|WM
 				//此时已经可以确认那块区域是我方负责摆放的区域
 
-				for(int nextRow = DataSysBattleGrid.SELFCAMP_ROWS; nextRow < DataSysBattleGrid.ROWS_NUMBER - col_len + 1; nextRow++)
+				for(int nextRow = DataSysBattleGrid.minY; nextRow < DataSysBattleGrid.MAX_Y_NUM - col_len + 1; nextRow++)
 				{
-					rect._lastColIndex = firstCol;
-					rect._lastRowIndex = nextRow;
+					rect.x = firstCol;
+					rect.y = nextRow;
 					if(IsEmptyCell(rect))
 					{
 						return rect;
@@ -1684,9 +1689,9 @@ namespace LittleEmpire2.GameLogic.Operation
 				artifacts.Add(viewHeroArtifact.gid);
 				artifacts.Add(viewHeroArtifact.level);
 			}
-			heroData.equips = equips.ToArray();
-			heroData.artifacts = artifacts.ToArray();
-			heroData.gems = gems.ToArray();
+			heroData.Equips = equips.ToArray();
+			heroData.Artifacts = artifacts.ToArray();
+			heroData.Gems = gems.ToArray();
 			return heroData;
 		}
 		
@@ -1697,7 +1702,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			{
 				// Every hero whose _camp differs from this gid counts as a friend when power is
 				// computed.
-				if (warrior._camp == gid)
+				if (warrior.TypeId == gid)
 					continue;
 				friends.Add(warrior.TypeId);
 			}
