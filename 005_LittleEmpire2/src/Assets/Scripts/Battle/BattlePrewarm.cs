@@ -4,6 +4,7 @@ using VALRORIO.Data;
 using VALRORIO.Configs;
 using LittleEmpire2.GameLogic.LogicObjs;
 using System.Collections.Generic;
+using LittleEmpire2;
 
 namespace Assets.Scripts.Battle
 {
@@ -20,20 +21,24 @@ namespace Assets.Scripts.Battle
             yield return StartCoroutine(PreWarm(attacker));
             yield return StartCoroutine(PreWarm(defender));
         }
+        /// <summary>
+        /// Collects the effect prefabs of every spell of the army's warriors, from their skill
+        /// configs, and warms them.
+        /// </summary>
         IEnumerator PreWarm(ArmyInfo armyInfo)
         {
             if (armyInfo == null)
             {
                 yield break;
             }
-            var effects = new HashSet<int>();
+            var effects = new HashSet<string>();
             foreach (var warriorInfo in armyInfo.warriorInfos)
             {
                 if (null == warriorInfo)
                 {
                     continue;
                 }
-                var spells = warriorInfo.Spells;
+                var spells = warriorInfo.GetSpells();
 
                 if (null == spells)
                 {
@@ -46,94 +51,42 @@ namespace Assets.Scripts.Battle
                         continue;
                     }
                     yield return 0;
-                    var spellEffects = spellConfig.SpellConf.SkillEffectDetailsList;
-                    foreach (var spellEffect in spellEffects)
+                    var skillConf = App.CurGame.ConfigManager.GetSkillConf(spellConfig.ID);
+                    if (null == skillConf)
                     {
-                        if (null == spellEffect)
-                        {
-                            continue;
-                        }
-                        effects.Add(spellEffect.FlagEffectId);
+                        continue;
                     }
-                    var hitFlyEffect = spellConfig.HitFlyEffect;
-                    if (null != hitFlyEffect)
+                    foreach (var spellEffect in skillConf.effectDetailList)
                     {
-                        effects.Add(hitFlyEffect.FlagEffectId);
+                        effects.Add(spellEffect.startEffectName);
                     }
-                    var hitScreenEffect = spellConfig.HitScreenEffect;
-                    if (null != hitScreenEffect)
-                    {
-                        effects.Add(hitScreenEffect.FlagEffectId);
-                    }
-                    var effectSet = spellConfig.EffectSet;
-                    if (null != effectSet)
-                    {
-                        var extraHitSel = effectSet.ExtraHitSelUnitEffect;
-                        if (null != extraHitSel)
-                        {
-                            effects.Add(extraHitSel.FlagEffectId);
-                        }
-                        var extraHitScreen = effectSet.ExtraHitScreenEffect;
-                        if (null != extraHitScreen)
-                        {
-                            effects.Add(extraHitScreen.FlagEffectId);
-                        }
-                        var missileEffect = effectSet.MissileEffect;
-                        if (null != missileEffect)
-                        {
-                            effects.Add(missileEffect.FlagEffectId);
-                        }
-                        var throwSpell = effectSet.CurveMissileThrowSpell;
-                        if (null != throwSpell)
-                        {
-                            var throwMovieEffConf = throwSpell.CurveMovieEffConf;
-                            if (null != throwMovieEffConf)
-                            {
-                                effects.Add(throwMovieEffConf.FlagEffectId);
-                            }
-                            var throwTrailEffConf = throwSpell.CurveTrailEffConf;
-                            if (null != throwTrailEffConf)
-                            {
-                                effects.Add(throwTrailEffConf.FlagEffectId);
-                            }
-                            var throwSurfaceMarkConf = throwSpell.CurveSurfaceMarkConf;
-                            if (null != throwSurfaceMarkConf)
-                            {
-                                effects.Add(throwSurfaceMarkConf.FlagEffectId);
-                            }
-                        }
-                    }
+                    effects.Add(skillConf.startEffect);
+                    effects.Add(skillConf.flyEffect);
+                    effects.Add(skillConf.hitEffect);
+                    effects.Add(skillConf.endEffect);
                 }
             }
+            effects.Remove(null);
+            effects.Remove(string.Empty);
             yield return StartCoroutine(PrewarmEffects(App.CurGame.LogicSceneMgr, effects));
         }
-        IEnumerator PrewarmEffects(LogicSceneMgr sceneMgr, ICollection<int> effectIds)
+
+        /// <summary>
+        /// Spawns each effect once, hidden, and gives it back to its pool, so the battle's first
+        /// use finds it loaded.
+        /// </summary>
+        IEnumerator PrewarmEffects(LogicSceneMgr sceneMgr, ICollection<string> effectNames)
         {
-            if (null != effectIds)
+            foreach (var effectName in effectNames)
             {
-                foreach (var effectId in effectIds)
+                yield return 0;
+                var go = sceneMgr.SpawnBattlePrefab(effectName);
+                if (null == go)
                 {
-                    var effect = ConfigManager.Instance.FlagEffectConfigMgr.GetFlagEffectConfigByID(effectId);
-                    if (effect == null)
-                    {
-                        continue;
-                    }
-                    yield return 0;
-                    var prefab = sceneMgr.GetCachedPrefab(effect);
-                    if (null == prefab)
-                    {
-                        continue;
-                    }
-                    yield return 0;
-                    var go = new GameObject(prefab + "_warm_" + effectId);
-                    go.SetActive(false);
-                    var total = effect.Duration;
-                    for (float time = 0f; time < total; time += 2)
-                    {
-                        sceneMgr.LoadEffectObj(go.transform, prefab, time, total);
-                    }
-                    Destroy(go);
+                    continue;
                 }
+                go.SetActive(false);
+                App.CurGame.EffectMgr.RemoveEffect(go);
             }
         }
     }

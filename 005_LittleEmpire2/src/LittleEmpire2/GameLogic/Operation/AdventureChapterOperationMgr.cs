@@ -177,11 +177,11 @@ namespace LittleEmpire2.GameLogic.Operation
 							chapterContainer.ModeButtonObj.SetActive(false);
 							chapterContainer.ChapterMapCloseObj.SetActive(false);
 							chapterContainer.LevelMapCloseObj.SetActive(true);
-							if (App.CurGame.NewbieGuideManager.m_cacheGuideInfo != null)
+							if (App.CurGame.NewbieGuideManager.CurrentGuide != null)
 							{
 								// Advances the guide only when it is pointing at this exact
 								// chapter button.
-								if (App.CurGame.NewbieGuideManager.m_cacheGuideInfo.targetGo.path == "UI Root/ChapterButtonSet/ChapterButton81000001")
+								if (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "UI Root/ChapterButtonSet/ChapterButton81000001")
 								{
 									App.CurGame.NewbieGuideManager.NextStep();
 								}
