@@ -1757,11 +1757,11 @@ namespace LittleEmpire2.GameLogic.GameState
 		{
 			if (battleType == EBattleType.eEliteInstance)
 			{
-				leftArmy.battleConstrains = eliteBattleConstrains;
+				mBattleEngine.leftArmy.Information.battleConstrains = eliteBattleConstrains;
 			}
 			else
 			{
-				leftArmy.battleConstrains = battleConstrains;
+				mBattleEngine.leftArmy.Information.battleConstrains = battleConstrains;
 			}
 			
 			mBattleEngine.Fight();
