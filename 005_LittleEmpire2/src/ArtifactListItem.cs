@@ -76,12 +76,12 @@ public class ArtifactListItem : MonoBehaviour
             // DelaySetCheck(false) always ends unchecked.
             if (m_bDirty)
             {
-                m_pToggle._value = false;
+                m_pToggle.value = false;
                 m_bDirty = false;
             }
             else if (m_bTempVal)
             {
-                m_pToggle._value = true;
+                m_pToggle.value = true;
                 m_bTempVal = false;
             }
         }
@@ -129,7 +129,7 @@ public class ArtifactListItem : MonoBehaviour
     {
         artifact = _artifact;
 
-        IconView.IconSprite.texName = artifact.GetConfIconName();
+        IconView.IconSprite.spriteName = artifact.GetConfIconName();
         IconView.SetLevel(artifact.level);
         IconView.SetQuality(artifact.GetConfQuality());
 
@@ -255,7 +255,7 @@ public class ArtifactListItem : MonoBehaviour
             App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_ENHANCE_FRAME);
             // The frame is activated before it is fetched and given its source artifact.
             LogicFrame.ArtifactEnhanceFrame enhanceFrame = (LogicFrame.ArtifactEnhanceFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_ENHANCE_FRAME);
-            enhanceFrame.pSourceArtifact = artifact;
+            enhanceFrame.m_ArtifactView = artifact;
         }
         else
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_209"));
@@ -273,7 +273,7 @@ public class ArtifactListItem : MonoBehaviour
             {
                 if (SelectionContainer != null)
                 {
-                    if (UIToggle.selection._value)
+                    if (UIToggle.current.value)
                     {
                         if (SelectionContainer.IsFull())
                         {
@@ -347,7 +347,7 @@ public class ArtifactListItem : MonoBehaviour
                 LogicFrame.ArtifactMaterialInfoFrame.ShowFrame(artifact, true);
                 break;
             case (int)PBHeroArtifactType.ITEM:
-                ItemInteractionUIFrame.Instance.ShowItemInteractionUIFrame(artifact.gid, 0, true);
+                ItemInteractionUIFrame.m_Instance.ShowItemInteractionUIFrame(artifact.gid, 0, true);
                 break;
         }
     }

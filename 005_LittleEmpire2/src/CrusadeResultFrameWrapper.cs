@@ -77,7 +77,7 @@ public class CrusadeResultFrameWrapper : MonoBehaviour
         }
         Grid.repositionNow = true;
         
-        m_Alt = rewardGrid.alt;
+        m_Alt = rewardGrid.cellWidth;
         // Moves the reward grid left by half its total spread so the row is centered. For example,
         // 3 rewards with alt 100 give an x of -100.
         if (rewards.Count > 1)
@@ -138,15 +138,15 @@ public class CrusadeResultFrameWrapper : MonoBehaviour
         }
 
 
-        if (receiveReward.rewardType == 2)
+        if (receiveReward.type == 2)
         {
             LabelTitle.text = App.Multilanguage.GetMutiText("text_751");
             LabelTitleShadow.text = App.Multilanguage.GetMutiText("text_751");
         }
         else
         {
-            LabelTitle.text = string.Format(App.Multilanguage.GetMutiText("text_954"), CrusadeResultFrame.waveNum.ToString());
-            LabelTitleShadow.text = string.Format(App.Multilanguage.GetMutiText("text_954"), CrusadeResultFrame.waveNum.ToString());
+            LabelTitle.text = string.Format(App.Multilanguage.GetMutiText("text_954"), CrusadeResultFrame.crusadeState.ToString());
+            LabelTitleShadow.text = string.Format(App.Multilanguage.GetMutiText("text_954"), CrusadeResultFrame.crusadeState.ToString());
         }
 
 

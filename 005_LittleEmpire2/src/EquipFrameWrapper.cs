@@ -144,13 +144,13 @@ public class EquipFrameWrapper : MonoBehaviour
 
 		// During this tutorial step the item with EquipId 30000021 is moved to the front so that
 		// the first row holds it, and the others are sorted after it.
-		if(App.CurGame.NewbieGuideManager.Current != null
-           && (App.CurGame.NewbieGuideManager.Current.Data.stepid == "Contents/All/Grid/item0/EquipItem"))
+		if(App.CurGame.NewbieGuideManager.CurrentGuide != null
+           && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Contents/All/Grid/item0/EquipItem"))
 		{
 		    List<UIGameItem> secondList = new List<UIGameItem>();
 			foreach(UIGameItem gameItem in itemList)
 			{
-				if(gameItem.EquipId == 30000021)
+				if(gameItem.itemGid == 30000021)
 				{
 					sortList.Add(gameItem);
 					continue;
@@ -158,22 +158,22 @@ public class EquipFrameWrapper : MonoBehaviour
 				secondList.Add(gameItem);
 			}
 			secondList.Sort(new CompareChain<UIGameItem>(true)
-				.Add(t => t.cbx.heroId == 0L 
+				.Add(t => t.PBEquip.heroId == 0L 
 				? int.MaxValue 
-				: warriorSys.GetHeroPosInBattle(t.cbx.heroId), true)
-				.Add(t => t.QualityRank, false)
-				.Add(t => t.cbx.level, false));
+				: warriorSys.GetHeroPosInBattle(t.PBEquip.heroId), true)
+				.Add(t => t.itemQuality, false)
+				.Add(t => t.PBEquip.level, false));
 			sortList.AddRange(secondList);
 		}
 		else
 		{
 			sortList.AddRange(itemList);
 			sortList.Sort(new CompareChain<UIGameItem>(true)
-				.Add(t => t.cbx.heroId == 0L 
+				.Add(t => t.PBEquip.heroId == 0L 
 					? int.MaxValue
-					: warriorSys.GetHeroPosInBattle(t.cbx.heroId), true)
-				.Add(t => t.QualityRank, false)
-				.Add(t => t.cbx.level, false));
+					: warriorSys.GetHeroPosInBattle(t.PBEquip.heroId), true)
+				.Add(t => t.itemQuality, false)
+				.Add(t => t.PBEquip.level, false));
 		}
 		
 		ArrayList finalList = new ArrayList();
@@ -200,13 +200,13 @@ public class EquipFrameWrapper : MonoBehaviour
 	int DefaultComparator(UIGameItem left, UIGameItem right)
     {
         int direction;
-		if(left.QualityRank == right.QualityRank &&
-            left.cbx.level == right.cbx.level &&
-            left.cbx.heroId == right.cbx.heroId)
+		if(left.itemQuality == right.itemQuality &&
+            left.PBEquip.level == right.PBEquip.level &&
+            left.PBEquip.heroId == right.PBEquip.heroId)
 		    direction = 0;
-		else if(left.cbx.heroId < right.cbx.heroId
-            || (left.cbx.heroId == right.cbx.heroId && left.QualityRank < right.QualityRank)
-            || (left.cbx.heroId == right.cbx.heroId && left.QualityRank == right.QualityRank && left.cbx.level < right.cbx.level))
+		else if(left.PBEquip.heroId < right.PBEquip.heroId
+            || (left.PBEquip.heroId == right.PBEquip.heroId && left.itemQuality < right.itemQuality)
+            || (left.PBEquip.heroId == right.PBEquip.heroId && left.itemQuality == right.itemQuality && left.PBEquip.level < right.PBEquip.level))
 		    direction = 1;
 		else
 		    direction = -1;
@@ -230,15 +230,15 @@ public class EquipFrameWrapper : MonoBehaviour
 	public void CloseUI()
 	{
         App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.EQUIP_FRAME);
-		if(App.CurGame.NewbieGuideManager.Current != null
-           && (App.CurGame.NewbieGuideManager.Current.Data.stepid == "Close"))
+		if(App.CurGame.NewbieGuideManager.CurrentGuide != null
+           && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Close"))
 			App.CurGame.NewbieGuideManager.NextStep();
 	}
 	
 	public void ChooseEquip(EquipItem equip)
 	{
-		EquipInformationFrame.ShowEquip = equip.gameItem.cbx;
-        EquipInformationFrame.ShowEquipSource = ItemOperateFrom.EquipCompose;
+		EquipInformationFrame.ࡓ = equip.gameItem.PBEquip;
+        EquipInformationFrame.ࡏ = EquipInformationFrame.ࢵ;
 		App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.EQUIP_INFORMATION_FRAME);
 	}
 }
