@@ -147,7 +147,7 @@ public virtual void RefreshNum(int num)
         }
         if (null != EquipFragmentIcon)
         {
-            EquipFragmentIcon.gameObject.SetActive(DataSysUser.IsEquipFragment(item.type)
+            EquipFragmentIcon.gameObject.SetActive(GlobalTypeExtension.IsEquipFragment((GlobalType)item.type)
                                                     || ((GlobalType)item.type).IsGemFragment()
                || ((GlobalType)item.type).IsArtifactFragment());
         }
@@ -282,7 +282,7 @@ public virtual void RefreshNum(int num)
 				ArtifactBoarder.SetActive(true);
 			}
         }
-        else if (DataSysUser.IsItem(item.type))
+        else if (GlobalTypeExtension.IsItem((GlobalType)item.type))
         {
             var itemConf= App.CurGame.ConfigManager.GetItemConf(item.type);
             Icon.atlas = HighlordAtlas;
@@ -332,7 +332,7 @@ public virtual void RefreshNum(int num)
         }
         if (null != EquipFragmentIcon)
         {
-            EquipFragmentIcon.gameObject.SetActive(DataSysUser.IsEquipFragment(item.type)
+            EquipFragmentIcon.gameObject.SetActive(GlobalTypeExtension.IsEquipFragment((GlobalType)item.type)
                                                     || ((GlobalType)item.type).IsGemFragment()
                                                     || ((GlobalType)item.type).IsArtifactFragment());
         }
@@ -451,7 +451,7 @@ public virtual void RefreshNum(int num)
 				ArtifactBoarder.SetActive(true);
 			}
         }
-        else if (DataSysUser.IsItem(item.type))
+        else if (GlobalTypeExtension.IsItem((GlobalType)item.type))
         {
             var itemConf= App.CurGame.ConfigManager.GetItemConf(item.type);
             Icon.atlas = HighlordAtlas;
@@ -628,7 +628,7 @@ public virtual void RefreshNum(int num)
 		clone.transform.parent = StarParent.transform;
 		clone.transform.localScale = Vector3.one;
 		// Only x is scaled. For example, -10 with Star_Width 2 and StarPosScaleX 1 gives x = -20.
-		clone.transform.localPosition = new Vector3(pos.x * GameItem.Star_Width * StarPosScaleX, pos.y, pos.z);
+		clone.transform.localPosition = new Vector3(pos.x * GameItem.sXScaleOfStar * StarPosScaleX, pos.y, pos.z);
 	}
 
 	#region need refactor begin
