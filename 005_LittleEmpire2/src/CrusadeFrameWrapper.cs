@@ -297,11 +297,11 @@ public class CrusadeFrameWrapper : MonoBehaviour
         // here.
         if (crusade == null || crusade.currentStage == 0)
         {
-            CastleFrame.castlePvpCommon.curBattleType = 1;
+            CastleFrame.Instance.m_currWindowType = 1;
         }
         else
         {
-            CastleFrame.castlePvpCommon.curBattleType = 6; // 进行crusade战斗
+            CastleFrame.Instance.m_currWindowType = 6; // 进行crusade战斗
         }
 
 

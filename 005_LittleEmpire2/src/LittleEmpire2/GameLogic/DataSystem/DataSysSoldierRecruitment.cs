@@ -26,6 +26,10 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public float UnitTime = 0;//单个士兵生产时间
         public int RemainCount = 0;
         public int WarriorId = 0;
+        // Set by the recruitment screen while the player fills the queue.
+        public int AwakeningCount = 0;
+        public int TotalSoldierCount = 0;
+        public int Cost = 0;
     }
 
     /// <summary>

@@ -102,7 +102,7 @@ namespace LittleEmpire2.GameLogic.UI
             var itemConf = App.CurGame.ConfigManager.GetItemConf(item.gid);
 
             // This item type goes to the hero list instead of being used from the bag.
-            if (itemConf.type == (int)EItemType.eItemType_DrakKnight)
+            if (itemConf.type == (int)ItemType.expItem)
             {				
 				HeroListFrame.instance.ShowExpForHeros(itemConf.gid);
 

@@ -148,7 +148,7 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				else
 				{
-					HttpItemSender.SendBuyItemRequset(50000004, PBShopLabel.PBSHOP_RELIC, 1);
+					HttpItemSender.SendBuyItemRequset(50000004, 0, 1);
 				}
 			}
 		}

@@ -88,13 +88,13 @@ namespace LittleEmpire2.GameLogic.UI
 				Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/NameLabel");
 				UILabel component = transform.gameObject.GetComponent<UILabel>();
 				SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
-				PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(sampleBuildingDataComp.ࢢ.type);
-				int type = sampleBuildingDataComp.ࢢ.type;
+				PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(sampleBuildingDataComp.ServerBuilding.type);
+				int type = sampleBuildingDataComp.ServerBuilding.type;
 				// Only these types show a level suffix. The stored level is zero-based, so it is
 				// shown plus one; stored level 0 displays as "Lv1".
 				if (type == 10000002 || type == 10000003 || type == 10000004 || type == 10000011 || type == 10000013 || type == 10000008 || type == 10000010 || type == 10100003 || type == 10100004 || type == 10100013 || type == 10100016 || type == 10100009)
 				{
-					component.text = App.Multilanguage.GetMutiText(buildingConf.nameId) + "   Lv" + (sampleBuildingDataComp.ࢢ.level + 1).ToString();
+					component.text = App.Multilanguage.GetMutiText(buildingConf.nameId) + "   Lv" + (sampleBuildingDataComp.ServerBuilding.level + 1).ToString();
 				}
 				else
 				{
@@ -126,15 +126,15 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		public bool NeedShowRedMarkRecruit()
 		{
-			if (DataSysHeroRecruit.ࢢ <= 0)
+			if (DataSysHeroRecruit.RemainNextGetRewardCustomTime <= 0)
 			{
 				PBTavernConf tavernConf = App.CurGame.ConfigManager.GetTavernConf(0);
-				if (DataSysHeroRecruit.cay < tavernConf.maxDailyCount)
+				if (DataSysHeroRecruit.ConsumeTimesCustom < tavernConf.maxDailyCount)
 				{
 					return true;
 				}
 			}
-			return DataSysHeroRecruit.cax <= 0;
+			return DataSysHeroRecruit.RemainNextGetRewardElitTime <= 0;
 		}
 		/// <summary>
 		/// The SetFeature*Icon and SetFeature*Text helpers do nothing when the child path is
@@ -395,20 +395,20 @@ namespace LittleEmpire2.GameLogic.UI
 			// There is no upgrade entry for the next level when the building is at its top level.
 			// In that case flag is set, Upgrade is left out, and every other button moves one slot
 			// left with count reduced by one.
-			PBBuildingUpgradeConf buildingUpgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(sampleBuildingDataComp.ࢢ.type, sampleBuildingDataComp.ࢢ.level + 1);
+			PBBuildingUpgradeConf buildingUpgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(sampleBuildingDataComp.ServerBuilding.type, sampleBuildingDataComp.ServerBuilding.level + 1);
 			if (buildingUpgradeConf == null)
 			{
 				flag = true;
 			}
 			// Types without a branch here, including 10000016, which is skipped explicitly, end
 			// with every button hidden.
-			if (sampleBuildingDataComp.ࢢ.type == 10000001)
+			if (sampleBuildingDataComp.ServerBuilding.type == 10000001)
 			{
 				this.ShowBuildingFeature(1, 1, false);
 				this.SetFeatureIcon("icon_allsoldier");
 				this.SetFeatureText(App.Multilanguage.GetMutiText("text_564"));
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000002)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000002)
 			{
 				if (!flag)
 				{
@@ -426,7 +426,7 @@ namespace LittleEmpire2.GameLogic.UI
 					this.SetFeatureText(App.Multilanguage.GetMutiText("text_755"));
 				}
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000003)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000003)
 			{
 				if (!flag)
 				{
@@ -444,7 +444,7 @@ namespace LittleEmpire2.GameLogic.UI
 					this.SetFeatureText(App.Multilanguage.GetMutiText("text_755"));
 				}
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000004)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000004)
 			{
 				if (!flag)
 				{
@@ -456,7 +456,7 @@ namespace LittleEmpire2.GameLogic.UI
 					this.ShowSell(1, 1);
 				}
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000005)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000005)
 			{
 				this.ShowBuildingFeature(1, 3, false);
 				this.SetFeatureIcon("icon_equipup");
@@ -468,7 +468,7 @@ namespace LittleEmpire2.GameLogic.UI
 				this.SetFeature3Icon("icon_equipfragment");
 				this.SetFeature3Text(App.Multilanguage.GetMutiText("text_1027"));
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000006)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000006)
 			{
 				// The indicator dot follows a per-building flag. The second argument selects which
 				// button's flag is read; it matches the button position minus one, as seen in 423
@@ -478,7 +478,7 @@ namespace LittleEmpire2.GameLogic.UI
 				this.SetFeatureIcon("icon_item_26");
 				this.SetFeatureText(App.Multilanguage.GetMutiText("text_565"));
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000011)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000011)
 			{
 				if (!flag)
 				{
@@ -505,7 +505,7 @@ namespace LittleEmpire2.GameLogic.UI
 					this.SetFeature2Text(App.Multilanguage.GetMutiText("text_568"));
 				}
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000013)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000013)
 			{
 				if (!flag)
 				{
@@ -530,7 +530,7 @@ namespace LittleEmpire2.GameLogic.UI
 					this.SetFeature2Text(App.Multilanguage.GetMutiText("text_568"));
 				}
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000014)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000014)
 			{
 				this.ShowBuildingFeature(1, 4, false);
 				this.SetFeatureIcon("icon_herosacrifice");
@@ -547,7 +547,7 @@ namespace LittleEmpire2.GameLogic.UI
 				this.SetFeature4Icon("icon_soul");
 				this.SetFeature4Text(App.Multilanguage.GetMutiText("text_135"));
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000015)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000015)
 			{
 				this.ShowBuildingFeature(1, 4, false);
 				this.SetFeatureIcon("icon_item_14");
@@ -562,9 +562,9 @@ namespace LittleEmpire2.GameLogic.UI
 				this.SetFeature4Icon("icon_gemfragment");
 				this.SetFeature4Text(App.Multilanguage.GetMutiText("text_1094"));
 			}
-			else if (sampleBuildingDataComp.ࢢ.type != 10000016)
+			else if (sampleBuildingDataComp.ServerBuilding.type != 10000016)
 			{
-				if (sampleBuildingDataComp.ࢢ.type == 10000008)
+				if (sampleBuildingDataComp.ServerBuilding.type == 10000008)
 				{
 					if (!flag)
 					{
@@ -588,7 +588,7 @@ namespace LittleEmpire2.GameLogic.UI
 						this.SetFeature2Text(App.Multilanguage.GetMutiText("text_566"));
 					}
 				}
-				else if (sampleBuildingDataComp.ࢢ.type == 10000010)
+				else if (sampleBuildingDataComp.ServerBuilding.type == 10000010)
 				{
 					if (!flag)
 					{
@@ -612,7 +612,7 @@ namespace LittleEmpire2.GameLogic.UI
 						this.SetFeature2Text(App.Multilanguage.GetMutiText("text_566"));
 					}
 				}
-				else if (sampleBuildingDataComp.ࢢ.type == 10000017)
+				else if (sampleBuildingDataComp.ServerBuilding.type == 10000017)
 				{
 					this.ShowBuildingFeature(1, 4, false);
 					this.SetFeatureIcon("icon_loot");
@@ -627,7 +627,7 @@ namespace LittleEmpire2.GameLogic.UI
 					this.SetFeature4Icon("icon_baseartifact");
 					this.SetFeature4Text(App.Multilanguage.GetMutiText("text_1093"));
 				}
-				else if (sampleBuildingDataComp.ࢢ.type == 10000018)
+				else if (sampleBuildingDataComp.ServerBuilding.type == 10000018)
 				{
 					bool buildingButtonFlag = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.ExpeditionCamp, 0);
 					this.ShowBuildingFeature(1, 2, buildingButtonFlag);
@@ -638,7 +638,7 @@ namespace LittleEmpire2.GameLogic.UI
 					this.SetFeature2Icon("icon_item_39");
 					this.SetFeature2Text(App.Multilanguage.GetMutiText("text_882"));
 				}
-				else if (sampleBuildingDataComp.ࢢ.type == 10000019)
+				else if (sampleBuildingDataComp.ServerBuilding.type == 10000019)
 				{
 					this.ShowBuildingFeature(1, 2, false);
 					this.SetFeatureIcon("icon_honorshop");
@@ -647,7 +647,7 @@ namespace LittleEmpire2.GameLogic.UI
 					this.SetFeature2Icon("icon_tobattle");
 					this.SetFeature2Text(App.Multilanguage.GetMutiText("text_447"));
 				}
-				else if (GlobalTypeExtension.IsDecoBuilding((GlobalType)sampleBuildingDataComp.ࢢ.type))
+				else if (GlobalTypeExtension.IsDecoBuilding((GlobalType)sampleBuildingDataComp.ServerBuilding.type))
 				{
 					if (!flag)
 					{
@@ -682,7 +682,7 @@ namespace LittleEmpire2.GameLogic.UI
 			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
 			// These four types also offer the info button while producing. Every other type shows
 			// speed-up alone.
-			if (sampleBuildingDataComp.ࢢ.type == 10000011 || sampleBuildingDataComp.ࢢ.type == 10000013 || sampleBuildingDataComp.ࢢ.type == 10000008 || sampleBuildingDataComp.ࢢ.type == 10000010)
+			if (sampleBuildingDataComp.ServerBuilding.type == 10000011 || sampleBuildingDataComp.ServerBuilding.type == 10000013 || sampleBuildingDataComp.ServerBuilding.type == 10000008 || sampleBuildingDataComp.ServerBuilding.type == 10000010)
 			{
 				this.ShowSpeedUp(1, 2);
 				this.ShowBuildingFeature(2, 2, false);
@@ -706,8 +706,8 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		private void SetUnSelected()
 		{
-			this.SelectedBuilding.gbb.ChangeToState(1);
-			((BuildingOperationMgr)App.CurGame.LogicSceneMgr.ࡾ).SelectBuilding(null);
+			this.SelectedBuilding.StateMgr.ChangeToState(1);
+			((BuildingOperationMgr)App.CurGame.LogicSceneMgr.OperationMgr).SelectBuilding(null);
 		}
 		private void HandleSellBuildingMsg(GUIMsg msg)
 		{
@@ -732,12 +732,12 @@ namespace LittleEmpire2.GameLogic.UI
 			BuildingSellInfoFrame buildingSellInfoFrame = (BuildingSellInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(21);
 			string text = App.Multilanguage.GetMutiText("text_522");
 			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
-			PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(sampleBuildingDataComp.gak);
+			PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(sampleBuildingDataComp.ServerBuilding.type);
 			string mutiText2 = App.Multilanguage.GetMutiText(buildingConf.nameId);
 			text = text.Replace("{0}", mutiText2);
 			// upgradeConf is indexed by the zero-based current level, so the refund shown belongs
 			// to the building's present level, not the next one.
-			string text2 = buildingConf.upgradeConf[sampleBuildingDataComp.ࢢ.level].sellGold.ToString();
+			string text2 = buildingConf.upgradeConf[sampleBuildingDataComp.ServerBuilding.level].sellGold.ToString();
 			text = text.Replace("{1}", text2);
 			// A handler is added each time this runs. The shown code never removes it, so whether
 			// it piles up depends on the dialog frame.
@@ -753,7 +753,7 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			if (confirmed)
 			{
-				this.SelectedBuilding.gbb.ChangeToState(1);
+				this.SelectedBuilding.StateMgr.ChangeToState(1);
 				Http_Building_Sender.SellBuildingRequest(this.SelectedBuilding);
 			}
 		}
@@ -765,8 +765,8 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			this.handled = true;
 			this.SetUnSelected();
-			((BuildingState)App.CurGame.GameStateMgr.ࡑ).ToTranslateOperation(this.SelectedBuilding);
-			NormalCamAI normalCamAI = (NormalCamAI)App.CurGame.LogicSceneMgr.ࢋ.fwe;
+			((BuildingState)App.CurGame.GameStateMgr.CurrentState).ToTranslateOperation(this.SelectedBuilding);
+			NormalCamAI normalCamAI = (NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI;
 			normalCamAI.ChangeView();
 		}
 		private void HandleUpgradeBuildingMsg(GUIMsg msg)
@@ -782,11 +782,11 @@ namespace LittleEmpire2.GameLogic.UI
 			DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 			// Looked up for the next level. This value and dataSysUser are not used below; the
 			// upgrade frame receives only the type and the current level.
-			PBBuildingUpgradeConf buildingUpgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(sampleBuildingDataComp.ࢢ.type, sampleBuildingDataComp.ࢢ.level + 1);
+			PBBuildingUpgradeConf buildingUpgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(sampleBuildingDataComp.ServerBuilding.type, sampleBuildingDataComp.ServerBuilding.level + 1);
 			BuildingUpgradeInfoFrame buildingUpgradeInfoFrame = (BuildingUpgradeInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(20);
 			BuildingUpgradeInfoData upgradeInfo = new BuildingUpgradeInfoData();
-			upgradeInfo.BuildingID = sampleBuildingDataComp.ࢢ.type;
-			upgradeInfo.level = sampleBuildingDataComp.ࢢ.level;
+			upgradeInfo.BuildingID = sampleBuildingDataComp.ServerBuilding.type;
+			upgradeInfo.level = sampleBuildingDataComp.ServerBuilding.level;
 			buildingUpgradeInfoFrame.TargetBuilding = this.SelectedBuilding;
 			buildingUpgradeInfoFrame.mData = upgradeInfo;
 			App.CurGame.GUIFrameMgr.Active(20);
@@ -805,7 +805,7 @@ namespace LittleEmpire2.GameLogic.UI
 			// h: under 0.5 h it is 6h; up to 2 h it is 4h+1; up to 12 h it is 3h+3; up to 24 h it
 			// is 2h+15; beyond that it is h+19. The segments meet at 0.5 h (3), 2 h (9) and 12 h
 			// (39).
-			float num2 = (float)sampleBuildingDataComp.ࢢ.timeLeft / 3600f;
+			float num2 = (float)sampleBuildingDataComp.ServerBuilding.timeLeft / 3600f;
 			if (num2 < 0.5)
 			{
 				num = 6f * num2;
@@ -856,12 +856,12 @@ namespace LittleEmpire2.GameLogic.UI
 				App.Sound.Play(AudioResources.training_finished, false, false, 1f);
 				Http_Building_Sender.SpeedUpBuildingRequest(this.SelectedBuilding);
 				SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
-				foreach (var current in sampleBuildingDataComp.ࢢ.productions)
+				foreach (var current in sampleBuildingDataComp.ServerBuilding.productions)
 				{
 					if (current.productionType == 1)
 					{
-						HarvestSoldierEvent harvestSoldierEvent = new HarvestSoldierEvent(current.production, current.productionCount, sampleBuildingDataComp.ࢢ.key);
-						harvestSoldierEvent.ࢎ = true;
+						HarvestSoldierEvent harvestSoldierEvent = new HarvestSoldierEvent(current.production, current.productionCount, sampleBuildingDataComp.ServerBuilding.key);
+						harvestSoldierEvent.buildingSoundPlayed = true;
 						App.CurGame.EventMgr.SendEvent(harvestSoldierEvent);
 					}
 				}
@@ -898,70 +898,70 @@ namespace LittleEmpire2.GameLogic.UI
 			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
 			// Every feature handler checks the per-slot level lock first. When it is locked, the
 			// toast is the only response.
-			if (!this.HandleBuildingFunctionAvailability(sampleBuildingDataComp.ࢢ.type, 0))
+			if (!this.HandleBuildingFunctionAvailability(sampleBuildingDataComp.ServerBuilding.type, 0))
 			{
 				return;
 			}
-			if (sampleBuildingDataComp.ࢢ.type == 10000001)
+			if (sampleBuildingDataComp.ServerBuilding.type == 10000001)
 			{
-				CastleFrame.ࢥ.ࡍ = 1;
+				CastleFrame.Instance.m_currWindowType = 1;
 				App.CurGame.GUIFrameMgr.Active(37);
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000002)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000002)
 			{
 				this.ShowInfo();
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000003)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000003)
 			{
 				this.ShowInfo();
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000016)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000016)
 			{
 				App.CurGame.GUIFrameMgr.Active(19);
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000005)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000005)
 			{
 				App.CurGame.GUIFrameMgr.Active(216);
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000006)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000006)
 			{
 				// Looks up the first building of this type rather than using SelectedBuilding, and
 				// hides its floating indicator before opening the frame.
 				LogicObj firstBuildingByType = App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000006);
-				IndicatorButton componentInChildren = firstBuildingByType.gbc.transform.GetComponentInChildren<IndicatorButton>();
+				IndicatorButton componentInChildren = firstBuildingByType.GameObj.transform.GetComponentInChildren<IndicatorButton>();
 				if (componentInChildren != null)
 				{
 					componentInChildren.gameObject.SetActive(false);
 				}
 				App.CurGame.GUIFrameMgr.Active(200);
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000014)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000014)
 			{
 				App.CurGame.GUIFrameMgr.Active(720);
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000015)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000015)
 			{
 				App.CurGame.GUIFrameMgr.Active(414);
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000008 || sampleBuildingDataComp.ࢢ.type == 10000010)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000008 || sampleBuildingDataComp.ServerBuilding.type == 10000010)
 			{
 				this.ShowInfo();
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000011 || sampleBuildingDataComp.ࢢ.type == 10000013)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000011 || sampleBuildingDataComp.ServerBuilding.type == 10000013)
 			{
 				this.ShowInfo();
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000018)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000018)
 			{
 				EventAdventureFrame eventAdventureFrame = (EventAdventureFrame)App.CurGame.GUIFrameMgr.GetFrame(60);
 				eventAdventureFrame.m_Type = 1;
 				App.CurGame.GUIFrameMgr.Active(60);
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000019)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000019)
 			{
 				App.CurGame.GUIFrameMgr.Active(752);
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000017)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000017)
 			{
 				DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 				int grabOpenLevel = App.CurGame.ConfigManager.PbConf.globalConf.grabOpenLevel;
@@ -978,7 +978,7 @@ namespace LittleEmpire2.GameLogic.UI
 					UICommon.ShowToast(mutiText);
 				}
 			}
-			else if (GlobalTypeExtension.IsDecoBuilding((GlobalType)sampleBuildingDataComp.ࢢ.type))
+			else if (GlobalTypeExtension.IsDecoBuilding((GlobalType)sampleBuildingDataComp.ServerBuilding.type))
 			{
 				this.ShowInfo();
 			}
@@ -998,48 +998,48 @@ namespace LittleEmpire2.GameLogic.UI
 			this.handled = true;
 			this.SetUnSelected();
 			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
-			if (!this.HandleBuildingFunctionAvailability(sampleBuildingDataComp.ࢢ.type, 1))
+			if (!this.HandleBuildingFunctionAvailability(sampleBuildingDataComp.ServerBuilding.type, 1))
 			{
 				return;
 			}
-			if (sampleBuildingDataComp.ࢢ.type == 10000005)
+			if (sampleBuildingDataComp.ServerBuilding.type == 10000005)
 			{
 				App.CurGame.GUIFrameMgr.Active(406);
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000014)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000014)
 			{
 				MysteryShopFrame.IsGemShop = false;
 				MysteryShopFrame.Instance.ShowMysteryShopFrame();
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000015)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000015)
 			{
 				App.CurGame.GUIFrameMgr.Active(412);
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000008 || sampleBuildingDataComp.ࢢ.type == 10000010)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000008 || sampleBuildingDataComp.ServerBuilding.type == 10000010)
 			{
 				SoldierRecruitmentFrame soldierRecruitmentFrame = (SoldierRecruitmentFrame)App.CurGame.GUIFrameMgr.GetFrame(11);
 				soldierRecruitmentFrame.LogicObj = this.SelectedBuilding;
 				DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
-				dataSysSoldierRecruitment.ceo = this.SelectedBuilding.ࡠ;
+				dataSysSoldierRecruitment.SelectedBuildingId = this.SelectedBuilding.ServerID;
 				App.CurGame.GUIFrameMgr.Active(11);
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000011 || sampleBuildingDataComp.ࢢ.type == 10000013)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000011 || sampleBuildingDataComp.ServerBuilding.type == 10000013)
 			{
 				SoldierUpgradeFrame soldierUpgradeFrame = (SoldierUpgradeFrame)App.CurGame.GUIFrameMgr.GetFrame(13);
 				soldierUpgradeFrame.LogicObj = this.SelectedBuilding;
 				App.CurGame.GUIFrameMgr.Active(13);
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000019)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000019)
 			{
 				App.CurGame.GUIFrameMgr.Active(33);
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000017)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000017)
 			{
 				ArtifactFrame artifactFrame = (ArtifactFrame)App.CurGame.GUIFrameMgr.GetFrame(45);
 				artifactFrame.isCloseToTown = true;
 				App.CurGame.GUIFrameMgr.Active(45);
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000018)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000018)
 			{
 				DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 				// The same plus-one display rule applies to this level gate and to the elite gate
@@ -1065,15 +1065,15 @@ namespace LittleEmpire2.GameLogic.UI
 			this.handled = true;
 			this.SetUnSelected();
 			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
-			if (!this.HandleBuildingFunctionAvailability(sampleBuildingDataComp.ࢢ.type, 2))
+			if (!this.HandleBuildingFunctionAvailability(sampleBuildingDataComp.ServerBuilding.type, 2))
 			{
 				return;
 			}
-			if (sampleBuildingDataComp.ࢢ.type == 10000005)
+			if (sampleBuildingDataComp.ServerBuilding.type == 10000005)
 			{
 				App.CurGame.GUIFrameMgr.Active(411);
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000017)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000017)
 			{
 				DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 				int grabOpenLevel = App.CurGame.ConfigManager.PbConf.globalConf.grabOpenLevel;
@@ -1081,7 +1081,7 @@ namespace LittleEmpire2.GameLogic.UI
 				{
 					// The preset id is applied only when this object is non-null; otherwise the
 					// frame opens without it.
-					if (App.ࡔ.ࡌ.ࠑ != null)
+					if (App.CurGame.NewbieGuideManager.CurrentGuide != null)
 					{
 						ArtifactSynthesisFrameWrapper.ࠔ = 31100010;
 					}
@@ -1094,16 +1094,16 @@ namespace LittleEmpire2.GameLogic.UI
 					UICommon.ShowToast(mutiText);
 				}
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000014)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000014)
 			{
 				App.CurGame.GUIFrameMgr.Active(202);
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000015)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000015)
 			{
 				MysteryShopFrame.IsGemShop = true;
 				App.CurGame.GUIFrameMgr.Active(751);
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000018)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000018)
 			{
 				DataSysUser dataSysUser2 = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 				if (dataSysUser2.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceOpenLevel)
@@ -1132,19 +1132,19 @@ namespace LittleEmpire2.GameLogic.UI
 			this.handled = true;
 			this.SetUnSelected();
 			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
-			if (!this.HandleBuildingFunctionAvailability(sampleBuildingDataComp.ࢢ.type, 3))
+			if (!this.HandleBuildingFunctionAvailability(sampleBuildingDataComp.ServerBuilding.type, 3))
 			{
 				return;
 			}
-			if (sampleBuildingDataComp.ࢢ.type == 10000014)
+			if (sampleBuildingDataComp.ServerBuilding.type == 10000014)
 			{
 				App.CurGame.GUIFrameMgr.Active(218);
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000015)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000015)
 			{
 				App.CurGame.GUIFrameMgr.Active(741);
 			}
-			else if (sampleBuildingDataComp.ࢢ.type == 10000017)
+			else if (sampleBuildingDataComp.ServerBuilding.type == 10000017)
 			{
 				App.CurGame.GUIFrameMgr.Active(75);
 			}

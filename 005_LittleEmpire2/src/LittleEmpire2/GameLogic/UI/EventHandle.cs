@@ -49,6 +49,79 @@ namespace LittleEmpire2.GameLogic.UI
 		eShop
 	}
 
+	/// <summary>
+	/// The screens a task's taskLink opens (TaskListFrame.DoTaskLink); 7 is the bag, which has no
+	/// name.
+	/// </summary>
+	public enum UITaskLinkType : int
+	{
+		BUILDING = 1,
+		BARRACK,
+		PLAYER,
+		FRIEND,
+		ALLIANCE,
+		SHOP,
+		ACC_RECRUITMENT = 8,
+		ELF_ACC_RECRUITMENT,
+		WORLD,
+		MULTI_WORLD,
+		GEM_EXACTION,
+		SKILL,
+		CONQUER,
+		KNIGHT,
+		ARENA,
+		ORE,
+		MAIN_UI,
+		ADVENTURE_FRAME,
+		TWO_CARD,
+		ARTIFACT,
+		UPGRADE,
+		HERO_TOWER,
+		CRYSTAL_SHOP,
+		RESOURCEREINFORM,
+		GRABADE
+	}
+
+	/// <summary>
+	/// A hero's type in its config: 1 melee, 2 ranged, 3 healer, 4 support, 5 holy, 6 personality.
+	/// </summary>
+	public enum HeroType : int
+	{
+		HERO_TYPE_NEAR = 1,
+		HERO_TYPE_LONG,
+		HERO_TYPE_TREAT,
+		HERO_TYPE_ASSIST,
+		HERO_TYPE_HOLY,
+		HERO_TYPE_PERSONALITY
+	}
+
+	/// <summary>
+	/// PBViewHero.heroState: 0 at rest, 1 placed in the city's battle formation.
+	/// </summary>
+	public enum HeroState : int
+	{
+		NOMAL,
+		HERO_STATE_ON_HOME
+	}
+
+	/// <summary>
+	/// The tabs of ShopFrame; 0, its first value, is the items tab it opens on.
+	/// </summary>
+	public enum PBStoreCategory : int
+	{
+		NORMAL,
+		CHARGE,
+		LIMIT_BONUS
+	}
+
+	/// <summary>
+	/// The operation of the crusade status request; only 0 sends the friends and heroes.
+	/// </summary>
+	public enum CrusadeStatus : int
+	{
+		ATTACK
+	}
+
 	public class Testing
 	{
 		/// <summary>
@@ -60,7 +133,7 @@ namespace LittleEmpire2.GameLogic.UI
 			eSoldier,
 			eScience,
 			eItem,
-			eCrusadeSoldier
+			eCrusadeSoldier = 6
 		}
 	}
 }

@@ -96,14 +96,14 @@ namespace LittleEmpire2.GameLogic.UI
 
         /// <summary>
         /// Rebuilds the list of recruitable troops for the unit selected by
-        /// mCurSoldierRecruitmentId.
+        /// SelectedBuildingId.
         /// </summary>
         public void RefreshSoldier()
         {
             CallWapperFunction("SoldierItemClear", null);
             DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
-            SoldierRecruitmentUnit cur = dataSysSoldierRecruitment.mUnits[dataSysSoldierRecruitment.mCurSoldierRecruitmentId];
-            foreach (SoldierRecruitmentInfo item in cur.mSoldierList)
+            SoldierRecruitmentUnit cur = dataSysSoldierRecruitment.Units[dataSysSoldierRecruitment.SelectedBuildingId];
+            foreach (SoldierRecruitmentInfo item in cur.RecruitmentList)
             {
                 Logger.LogWarning("RefreshSoldierRefreshSoldierRefreshSoldier");
                 CallWapperFunction("AddSoldierItem", item);
@@ -117,8 +117,8 @@ namespace LittleEmpire2.GameLogic.UI
         public void RefreshRecruitment()
         {
             DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
-            SoldierRecruitmentUnit cur = dataSysSoldierRecruitment.mUnits[dataSysSoldierRecruitment.mCurSoldierRecruitmentId];
-            foreach (SoldierProduceInfo item in cur.mRecruitmentList)
+            SoldierRecruitmentUnit cur = dataSysSoldierRecruitment.Units[dataSysSoldierRecruitment.SelectedBuildingId];
+            foreach (SoldierProduceInfo item in cur.ProduceList)
             {
                 CallWapperFunction("AddRecruitmentItem", item);
             }
@@ -126,20 +126,20 @@ namespace LittleEmpire2.GameLogic.UI
         }
 
         /// <summary>
-        /// Free slots = the building level's produceSoldierCount minus the sum of mRecruitmentCount
+        /// Free slots = the building level's produceSoldierCount minus the sum of TotalCount
         /// over the queue. For example, a capacity of 5 with entries of 2 and 1 gives 2. Also
         /// stores the result in EmptySpaceCount.
         /// </summary>
         public int GetEmptySpace()
         {
             DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
-            SampleBuildingDataComp sampleBuildingDataComp = (SampleBuildingDataComp)(LogicObj.GetComp(ELogicComponent.DataComponent));
-            PBBuildingUpgradeConf conf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(sampleBuildingDataComp.mSampleBuildingData.type, sampleBuildingDataComp.mSampleBuildingData.level);
+            SampleBuildingDataComp sampleBuildingDataComp = (SampleBuildingDataComp)(LogicObj.GetComp(LogicObjCompID.Navi));
+            PBBuildingUpgradeConf conf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(sampleBuildingDataComp.ServerBuilding.type, sampleBuildingDataComp.ServerBuilding.level);
             EmptySpaceCount = conf.produceSoldierCount;
-            SoldierRecruitmentUnit soldierRecruitmentUnit = dataSysSoldierRecruitment.mUnits[dataSysSoldierRecruitment.mCurSoldierRecruitmentId];
-            foreach (SoldierProduceInfo recruitment in soldierRecruitmentUnit.mRecruitmentList)
+            SoldierRecruitmentUnit soldierRecruitmentUnit = dataSysSoldierRecruitment.Units[dataSysSoldierRecruitment.SelectedBuildingId];
+            foreach (SoldierProduceInfo recruitment in soldierRecruitmentUnit.ProduceList)
             {
-                EmptySpaceCount -= recruitment.mRecruitmentCount;
+                EmptySpaceCount -= recruitment.TotalCount;
             }
             return EmptySpaceCount;
         }
@@ -156,7 +156,7 @@ namespace LittleEmpire2.GameLogic.UI
             SoldierItemMsg soldierItemMsg = (SoldierItemMsg)msg;
             MessageBoxFrame messageBoxFrame = (MessageBoxFrame)App.CurGame.GUIFrameMgr.GetFrame(1);
             // Gold is only compared against the cost here; it is not deducted in this method.
-            if (dataSysUser.MainUser.gold < soldierItemMsg.soldierInfo.mCost)
+            if (dataSysUser.MainUser.gold < soldierItemMsg.soldierInfo.CostGold)
             {
                 ShopFrame.Instance.DealInsufficientGold();
                 return;
@@ -164,7 +164,7 @@ namespace LittleEmpire2.GameLogic.UI
             // Population left = max population minus used population. The batch must fit entirely;
             // an exact fit is allowed.
             if(dataSysUser.GetMaxPopulation() - dataSysUser.MainUser.usedPopulation < 
-                soldierItemMsg.soldierInfo.mPopulationCost)
+                soldierItemMsg.soldierInfo.Population)
             {
                 string message = App.Multilanguage.GetMutiText("text_186");
                 UICommon.ShowToast(message);
@@ -178,38 +178,38 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
             DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
-            SampleBuildingDataComp sampleBuildingDataComp = (SampleBuildingDataComp)(LogicObj.GetComp(ELogicComponent.DataComponent));
-            PBBuildingUpgradeConf conf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(sampleBuildingDataComp.mSampleBuildingData.type, sampleBuildingDataComp.mSampleBuildingData.level);
-            SoldierRecruitmentUnit soldierRecruitmentUnit = dataSysSoldierRecruitment.mUnits[dataSysSoldierRecruitment.mCurSoldierRecruitmentId];
+            SampleBuildingDataComp sampleBuildingDataComp = (SampleBuildingDataComp)(LogicObj.GetComp(LogicObjCompID.Navi));
+            PBBuildingUpgradeConf conf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(sampleBuildingDataComp.ServerBuilding.type, sampleBuildingDataComp.ServerBuilding.level);
+            SoldierRecruitmentUnit soldierRecruitmentUnit = dataSysSoldierRecruitment.Units[dataSysSoldierRecruitment.SelectedBuildingId];
             // Population is reserved locally right away; close restores the snapshot and cancel
             // subtracts it again.
-            dataSysUser.MainUser.usedPopulation += soldierItemMsg.soldierInfo.mPopulationCost;
+            dataSysUser.MainUser.usedPopulation += soldierItemMsg.soldierInfo.Population;
             bool flag = false;
-            foreach (SoldierProduceInfo recruitment in soldierRecruitmentUnit.mRecruitmentList)
+            foreach (SoldierProduceInfo recruitment in soldierRecruitmentUnit.ProduceList)
             {
                 // Entries are keyed by type and level. A match increments its batch count and adds
                 // the default soldier count.
-                if (soldierItemMsg.soldierInfo.mType == recruitment.mType && soldierItemMsg.soldierInfo.mLevel == recruitment.mLevel)
+                if (soldierItemMsg.soldierInfo.ProductionId == recruitment.WarriorId && soldierItemMsg.soldierInfo.ProductionLevel == recruitment.WarriorLevel)
                 {
                     flag = true;
-                    recruitment.mRecruitmentCount++;
-                    recruitment.mSoldierCount += soldierItemMsg.soldierInfo.mDefaultSoldierCount;
+                    recruitment.TotalCount++;
+                    recruitment.RemainCount += soldierItemMsg.soldierInfo.SoldierCount;
                 }
             }
             if (!flag)
             {
                 SoldierProduceInfo soldierProduceInfo = new SoldierProduceInfo();
-                soldierProduceInfo.mType = soldierItemMsg.soldierInfo.mType;
-                soldierProduceInfo.mLevel = soldierItemMsg.soldierInfo.mLevel;
-                soldierProduceInfo.mSoldierCount = soldierItemMsg.soldierInfo.mDefaultSoldierCount;
-                soldierProduceInfo.mAwakeningCount = soldierItemMsg.soldierInfo.mDefaultSoldierCount;
-                soldierProduceInfo.mTotalSoldierCount = soldierItemMsg.soldierInfo.mDefaultSoldierCount;
-                soldierProduceInfo.mUnitName = soldierItemMsg.soldierInfo.mUnitName;
-                soldierProduceInfo.mRecruitmentCount = 1;
-                soldierProduceInfo.mBuildingId = LogicObj.ID;
-                soldierProduceInfo.mRecruitmentPopulationCost = soldierItemMsg.soldierInfo.mPopulationCost;
-                soldierProduceInfo.mRecruitmentCost = soldierItemMsg.soldierInfo.mCost;
-                soldierRecruitmentUnit.mRecruitmentList.Add(soldierProduceInfo);
+                soldierProduceInfo.WarriorId = soldierItemMsg.soldierInfo.ProductionId;
+                soldierProduceInfo.WarriorLevel = soldierItemMsg.soldierInfo.ProductionLevel;
+                soldierProduceInfo.RemainCount = soldierItemMsg.soldierInfo.SoldierCount;
+                soldierProduceInfo.AwakeningCount = soldierItemMsg.soldierInfo.SoldierCount;
+                soldierProduceInfo.TotalSoldierCount = soldierItemMsg.soldierInfo.SoldierCount;
+                soldierProduceInfo.Name = soldierItemMsg.soldierInfo.Name;
+                soldierProduceInfo.TotalCount = 1;
+                soldierProduceInfo.BuildingServerId = LogicObj.ServerID;
+                soldierProduceInfo.WarriorType = soldierItemMsg.soldierInfo.Population;
+                soldierProduceInfo.Cost = soldierItemMsg.soldierInfo.CostGold;
+                soldierRecruitmentUnit.ProduceList.Add(soldierProduceInfo);
             }
             RefreshRecruitment();
             CallWapperFunction("SetGroup", true);
@@ -229,18 +229,18 @@ namespace LittleEmpire2.GameLogic.UI
             RecruitmentItemMsg recruitmentItemMsg = (RecruitmentItemMsg)msg;
             // Subtracts the population cost stored on the entry for a single batch, mirroring the
             // add in HandleSoldierItemMsg.
-            dataSysUser.MainUser.usedPopulation -= recruitmentItemMsg.soldierInfo.mRecruitmentPopulationCost;
-            SoldierRecruitmentUnit soldierRecruitmentUnit = dataSysSoldierRecruitment.mUnits[dataSysSoldierRecruitment.mCurSoldierRecruitmentId];
+            dataSysUser.MainUser.usedPopulation -= recruitmentItemMsg.soldierInfo.WarriorType;
+            SoldierRecruitmentUnit soldierRecruitmentUnit = dataSysSoldierRecruitment.Units[dataSysSoldierRecruitment.SelectedBuildingId];
             SoldierProduceInfo soldierProduceInfo = null;
-            foreach (SoldierProduceInfo recruitment in soldierRecruitmentUnit.mRecruitmentList)
+            foreach (SoldierProduceInfo recruitment in soldierRecruitmentUnit.ProduceList)
             {
-                if (recruitmentItemMsg.soldierInfo.mType == recruitment.mType && recruitmentItemMsg.soldierInfo.mLevel == recruitment.mLevel)
+                if (recruitmentItemMsg.soldierInfo.WarriorId == recruitment.WarriorId && recruitmentItemMsg.soldierInfo.WarriorLevel == recruitment.WarriorLevel)
                 {
-                    recruitment.mRecruitmentCount--;
-                    recruitment.mSoldierCount -= recruitmentItemMsg.soldierInfo.mTotalSoldierCount;
+                    recruitment.TotalCount--;
+                    recruitment.RemainCount -= recruitmentItemMsg.soldierInfo.TotalSoldierCount;
                     // Only an entry that reaches zero batches is removed. It is removed after the
                     // loop because a List cannot change while a foreach runs over it.
-                    if (recruitment.mRecruitmentCount == 0)
+                    if (recruitment.TotalCount == 0)
                     {
                         soldierProduceInfo = recruitment;
                     }
@@ -248,7 +248,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             if (soldierProduceInfo != null)
             {
-                soldierRecruitmentUnit.mRecruitmentList.Remove(soldierProduceInfo);
+                soldierRecruitmentUnit.ProduceList.Remove(soldierProduceInfo);
                 // The rows are cleared only when an entry disappears; otherwise RefreshRecruitment
                 // appends on top of the existing rows.
                 CallWapperFunction("RecruitmentItemClear", null);
@@ -256,7 +256,7 @@ namespace LittleEmpire2.GameLogic.UI
             RefreshRecruitment();
             CallWapperFunction("RefreshSoldierRecruitmentFrame", null);
             CallWapperFunction("InvalidatePanel", null);
-            if (soldierRecruitmentUnit.mRecruitmentList.Count == 0)
+            if (soldierRecruitmentUnit.ProduceList.Count == 0)
             {
                 CallWapperFunction("SetGroup", false);
             }
@@ -271,11 +271,11 @@ namespace LittleEmpire2.GameLogic.UI
             if (!m_flagCloseGUI)
             {
                 DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
-                foreach (long key in dataSysSoldierRecruitment.mUnits.Keys)
+                foreach (long key in dataSysSoldierRecruitment.Units.Keys)
                 {
-                    if (key == dataSysSoldierRecruitment.mCurSoldierRecruitmentId)
+                    if (key == dataSysSoldierRecruitment.SelectedBuildingId)
                     {
-                        dataSysSoldierRecruitment.mUnits[key].mRecruitmentList.Clear();
+                        dataSysSoldierRecruitment.Units[key].ProduceList.Clear();
                     }
                 }
                 DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
@@ -310,11 +310,11 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandlePreRecruitMsg(GUIMsg msg)
         {
             DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
-            foreach (long key in dataSysSoldierRecruitment.mUnits.Keys)
+            foreach (long key in dataSysSoldierRecruitment.Units.Keys)
             {
-                if (key != dataSysSoldierRecruitment.mCurSoldierRecruitmentId)
+                if (key != dataSysSoldierRecruitment.SelectedBuildingId)
                 {
-                    dataSysSoldierRecruitment.mCurSoldierRecruitmentId = key;
+                    dataSysSoldierRecruitment.SelectedBuildingId = key;
                     break;
                 }
             }
@@ -330,11 +330,11 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleNextRecruitMsg(GUIMsg msg)
         {
             DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
-            foreach (long key in dataSysSoldierRecruitment.mUnits.Keys)
+            foreach (long key in dataSysSoldierRecruitment.Units.Keys)
             {
-                if (key != dataSysSoldierRecruitment.mCurSoldierRecruitmentId)
+                if (key != dataSysSoldierRecruitment.SelectedBuildingId)
                 {
-                    dataSysSoldierRecruitment.mCurSoldierRecruitmentId = key;
+                    dataSysSoldierRecruitment.SelectedBuildingId = key;
                     break;
                 }
             }

@@ -67,7 +67,7 @@ namespace LittleEmpire2.GameLogic.UI
             TaskLinkClkMsg taskMsg = msg as TaskLinkClkMsg;
             if (taskMsg.taskInfo.taskType == 1)
             {
-                var taskConf = App.CurGame.ConfigManager.GetTaskConf(taskMsg.taskInfo.achievementTask.taskGid);
+                var taskConf = App.CurGame.ConfigManager.GetTaskConf(taskMsg.taskInfo.Task.taskGid);
                 int questType = -1;
                 if (taskConf != null && taskConf.conditionList.Count > 0)
                     questType = (1 << taskConf.conditionList[0].condition2);
@@ -76,7 +76,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             if (taskMsg.taskInfo.taskType == 2)
             {
-                var taskConf = App.CurGame.ConfigManager.GetDailyTaskConf(taskMsg.taskInfo.dailyTask.taskGid);
+                var taskConf = App.CurGame.ConfigManager.GetDailyTaskConf(taskMsg.taskInfo.DailyTask.taskGid);
                 int questType = -1;
                 if (taskConf != null && taskConf.condition != null)
                     questType = (1 << taskConf.condition.condition2);
@@ -105,7 +105,7 @@ namespace LittleEmpire2.GameLogic.UI
                     DataSysAdventure adventure = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure) as DataSysAdventure;
                     // The level opens only if the player meets its unlock level and the adventure
                     // data shows it unlocked; otherwise a toast shows and the list stays open.
-                    if (user.MainUser.level >= conf.unlockPlayerlLevel && !adventure.IsLevelLocked(type))
+                    if (user.MainUser.level >= conf.FbLimit && !adventure.IsLevelLocked(type))
                     {
                         // From the building view the game switches to the adventure chapter scene
                         // focused on this level; elsewhere it opens the level info frame directly.
@@ -167,7 +167,7 @@ namespace LittleEmpire2.GameLogic.UI
                                 var soldierRecruitmentFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.SOLDIER_RECRUITMENT_FRAME) as SoldierRecruitmentFrame;
                                 soldierRecruitmentFrame.LogicObj = obj;
                                 DataSysSoldierRecruitment data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
-                                data.curId = obj.LogicID;
+                                data.SelectedBuildingId = obj.ServerID;
                                 App.CurGame.GUIFrameMgr.Active(GUIFrameID.SOLDIER_RECRUITMENT_FRAME);
                             }
                             else
@@ -184,7 +184,7 @@ namespace LittleEmpire2.GameLogic.UI
                                 var soldierRecruitmentFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.SOLDIER_RECRUITMENT_FRAME) as SoldierRecruitmentFrame;
                                 soldierRecruitmentFrame.LogicObj = obj;
                                 DataSysSoldierRecruitment data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
-                                data.curId = obj.LogicID;
+                                data.SelectedBuildingId = obj.ServerID;
                                 App.CurGame.GUIFrameMgr.Active(GUIFrameID.SOLDIER_RECRUITMENT_FRAME);
                             }
                             else
@@ -216,7 +216,7 @@ namespace LittleEmpire2.GameLogic.UI
                         // Queues the login state behind a loading screen, which reloads the main
                         // view.
                         App.CurGame.GameStateMgr.PushWaitingState(GameStateID.LOGIN, new LoginStateParam());
-                        var loadingParam = new LoadingStateParam(GameStateConst.LOGIN_PREFAB_NAME, true);
+                        var loadingParam = new LoadingStateParam("Login", true);
                         App.CurGame.GameStateMgr.SwitchTo(GameStateID.LOADING, loadingParam);
                         break;
                     case (int)UITaskLinkType.ADVENTURE_FRAME:
@@ -243,9 +243,9 @@ namespace LittleEmpire2.GameLogic.UI
                         break;
                     case (int)UITaskLinkType.HERO_TOWER:
                         NormalCamAI normalCamAI = (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI);
-                        // The crusade starts only if it has not already been completed; otherwise
+                        // The crusade starts only if the camera is not already circling it; otherwise
                         // nothing opens, but the list still closes.
-                        if(!normalCamAI.isCompeleteCrusade)
+                        if(normalCamAI.SurroudState != NormalCamAI.SurroundState.CrusadeSurround)
                         {
                             normalCamAI.StartCrusade(false);
                             App.CurGame.GUIFrameMgr.Active(GUIFrameID.CRUSADE_FRAME);
@@ -282,8 +282,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         private int TaskTypeComparator(TaskInfo a, TaskInfo b)
         {           
-            var config1 = App.CurGame.ConfigManager.GetTaskConf(a.achievementTask.taskGid);
-            var config2 = App.CurGame.ConfigManager.GetTaskConf(b.achievementTask.taskGid);
+            var config1 = App.CurGame.ConfigManager.GetTaskConf(a.Task.taskGid);
+            var config2 = App.CurGame.ConfigManager.GetTaskConf(b.Task.taskGid);
             if (config1.type == config2.type)
                 return 0;
             return config1.type < config2.type ? 1 : -1;
@@ -295,16 +295,16 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private int TaskComparator(TaskInfo a, TaskInfo b)
         {
-            var config1 = App.CurGame.ConfigManager.GetTaskConf(a.achievementTask.taskGid);
-            var config2 = App.CurGame.ConfigManager.GetTaskConf(b.achievementTask.taskGid);
+            var config1 = App.CurGame.ConfigManager.GetTaskConf(a.Task.taskGid);
+            var config2 = App.CurGame.ConfigManager.GetTaskConf(b.Task.taskGid);
 
-            if (a.achievementTask.status == b.achievementTask.status &&
-                a.achievementTask.completeTime == b.achievementTask.completeTime && 
+            if (a.Task.status == b.Task.status &&
+                a.Task.completeTime == b.Task.completeTime && 
                 config1.type == config2.type)
                 return 0;
-            if (a.achievementTask.status < b.achievementTask.status ||
-                (a.achievementTask.status == b.achievementTask.status && a.achievementTask.completeTime < b.achievementTask.completeTime) ||
-                (a.achievementTask.status == b.achievementTask.status && a.achievementTask.completeTime == b.achievementTask.completeTime && config1.type > config2.type))
+            if (a.Task.status < b.Task.status ||
+                (a.Task.status == b.Task.status && a.Task.completeTime < b.Task.completeTime) ||
+                (a.Task.status == b.Task.status && a.Task.completeTime == b.Task.completeTime && config1.type > config2.type))
                 return 1;
             return -1;
         }
@@ -315,9 +315,9 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private int DailyTaskComparator(TaskInfo a, TaskInfo b)
         {
-            if (a.dailyTask.status == b.dailyTask.status)
+            if (a.DailyTask.status == b.DailyTask.status)
                 return 0;
-            return a.dailyTask.status < b.dailyTask.status ? 1 : -1;
+            return a.DailyTask.status < b.DailyTask.status ? 1 : -1;
         }
 
         /// <summary>
@@ -333,7 +333,7 @@ namespace LittleEmpire2.GameLogic.UI
                 CallWapperFunction("TaskListClear");
                 DataSysTaskList taskList = App.CurGame.DataSysMgr.GetDataSys(DataSysID.TaskList) as DataSysTaskList;
                 List<TaskInfo> array = new List<TaskInfo>();
-                foreach (var item in taskList.achievementTasks.Values)
+                foreach (var item in taskList.Tasks.Values)
                 {
                     if (item.taskType == 1)
                         array.Add(item);
@@ -359,11 +359,11 @@ namespace LittleEmpire2.GameLogic.UI
                 CallWapperFunction("TaskListClear");
                 DataSysTaskList taskList = App.CurGame.DataSysMgr.GetDataSys(DataSysID.TaskList) as DataSysTaskList;
                 List<TaskInfo> array = new List<TaskInfo>();
-                foreach (var item in taskList.dailyTasks.Values)
+                foreach (var item in taskList.DailyTasks.Values)
                 {
                     // Daily tasks with status 2 are left out, so claimed tasks vanish after a
                     // refresh.
-                    if (item.taskType == 2 && item.dailyTask.status != 2)
+                    if (item.taskType == 2 && item.DailyTask.status != 2)
                         array.Add(item);
                 }
                 array.Sort(DailyTaskComparator);
@@ -400,16 +400,16 @@ namespace LittleEmpire2.GameLogic.UI
 
             TaskDetailMsg taskMsg = msg as TaskDetailMsg;
             curTask = taskMsg.taskInfo;
-            if (curTask.taskType == 1 && curTask.achievementTask.status == 1)
+            if (curTask.taskType == 1 && curTask.Task.status == 1)
             {
-                Http_Building_Sender.CompleteTaskRequest(curTask.achievementTask.taskId);
+                HttpMsgSender.Http_Building_Sender.CompleteTaskRequest(curTask.Task.taskId);
                 isRequesting = true;
             }
-            if (curTask.taskType == 2 && curTask.dailyTask.status == 1)
+            if (curTask.taskType == 2 && curTask.DailyTask.status == 1)
             {
                 // Set before the request so the completion popup can show the claimed daily task.
-                TaskCompleteFrame.Instance.taskGid = curTask.dailyTask.taskGid;
-                Http_Building_Sender.CompleteDailyTaskRequest(curTask.dailyTask.taskGid);
+                TaskCompleteFrame.Instance.taskGid = curTask.DailyTask.taskGid;
+                HttpMsgSender.Http_Building_Sender.CompleteDailyTaskRequest(curTask.DailyTask.taskGid);
                 isRequesting = true;
             }
         }

@@ -70,31 +70,31 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
 
         /// <summary>
-        /// Chooses which building to force open on return: soul items go to SoulSystem, gem
-        /// fragments to GemFragShop, and the others to ArtifactSystem; with all fields null,
-        /// ForceBuildingID is left unchanged.
+        /// Chooses which frame opens on the return to the city: soul items go to the soul list, gem
+        /// fragments to the mystery shop, and the others to the artifact frame; with all fields
+        /// null, UIFrameIDToOpenAfterBuildingFrame is left unchanged.
         /// </summary>
         public void PrepareInstanceBack()
         {
             if (m_Artifact != null)
             {
-                GameState.BuildingState.ForceBuildingID = (int)EBuilding.ArtifactSystem;
+                GameState.BuildingState.UIFrameIDToOpenAfterBuildingFrame = GUIFrameID.ARTIFACT_FRAME;
             }
             else if (m_ArtifactFrag != null)
             {
-                GameState.BuildingState.ForceBuildingID = (int)EBuilding.ArtifactSystem;
+                GameState.BuildingState.UIFrameIDToOpenAfterBuildingFrame = GUIFrameID.ARTIFACT_FRAME;
             }
             else if (m_Soul != null)
             {
-                GameState.BuildingState.ForceBuildingID = (int)EBuilding.SoulSystem;
+                GameState.BuildingState.UIFrameIDToOpenAfterBuildingFrame = GUIFrameID.HERO_SOUL_LIST_FRAME;
             }
             else if (m_GemFrag != null)
             {
-                GameState.BuildingState.ForceBuildingID = (int)EBuilding.GemFragShop;  
+                GameState.BuildingState.UIFrameIDToOpenAfterBuildingFrame = GUIFrameID.MYSTERY_SHOP_FRAME;  
             }
             else if (m_Scroll != null)
             {
-                GameState.BuildingState.ForceBuildingID = (int)EBuilding.ArtifactSystem;
+                GameState.BuildingState.UIFrameIDToOpenAfterBuildingFrame = GUIFrameID.ARTIFACT_FRAME;
             }
 
         }
