@@ -23,20 +23,20 @@ public class BagFrameWrapper : MonoBehaviour {
     /// </summary>
     private Int32 DefaultComparator(UIGameItem _first, UIGameItem _second) {
 
-        if ((_first.thisItemInfo.GetCanUseIndex() == _second.thisItemInfo.GetCanUseIndex())
-            && (_first.thisItemInfo.gid == _second.thisItemInfo.gid)
-            && _first.thisItemInfo.GetShowIndex() == _second.thisItemInfo.GetShowIndex())
+        if ((_first.PBItem.GetCanUseIndex() == _second.PBItem.GetCanUseIndex())
+            && (_first.PBItem.gid == _second.PBItem.gid)
+            && _first.PBItem.GetShowIndex() == _second.PBItem.GetShowIndex())
 
         {
             // Returns 0 only when all three keys match, which keeps the comparison consistent for
             // List.Sort.
             return 0;
-        }else if((_first.thisItemInfo.GetCanUseIndex() < _second.thisItemInfo.GetCanUseIndex())
-            || (_first.thisItemInfo.GetCanUseIndex() == _second.thisItemInfo.GetCanUseIndex()
-            && _first.thisItemInfo.gid < _second.thisItemInfo.gid)
-            || (_first.thisItemInfo.GetCanUseIndex() == _second.thisItemInfo.GetCanUseIndex()
-            && _first.thisItemInfo.gid == _second.thisItemInfo.gid
-            && _first.thisItemInfo.GetShowIndex() < _second.thisItemInfo.GetShowIndex()))
+        }else if((_first.PBItem.GetCanUseIndex() < _second.PBItem.GetCanUseIndex())
+            || (_first.PBItem.GetCanUseIndex() == _second.PBItem.GetCanUseIndex()
+            && _first.PBItem.gid < _second.PBItem.gid)
+            || (_first.PBItem.GetCanUseIndex() == _second.PBItem.GetCanUseIndex()
+            && _first.PBItem.gid == _second.PBItem.gid
+            && _first.PBItem.GetShowIndex() < _second.PBItem.GetShowIndex()))
         {
             return 1;
         }
@@ -55,7 +55,7 @@ public class BagFrameWrapper : MonoBehaviour {
         foreach (UIGameItem UIItem in te_Items) {
             
             GameObject tm = (GameObject)GameObject.Instantiate(TemplateItem);
-            tm.TransformLanguage();
+            GUIFrameBuilder.TransformLanguage(tm);
             // Scale and position are reset after parenting so each row starts at the template's
             // scale at the grid origin.
             tm.transform.parent = Grid.transform;
@@ -65,7 +65,7 @@ public class BagFrameWrapper : MonoBehaviour {
         }
 
         // The grid lays out the new children on its next update, not here.
-        Grid.GetComponent<UIGrid>().needReposition = true;
+        Grid.GetComponent<UIGrid>().repositionNow = true;
         NoItemIndicator.SetActive(te_Items.Count == 0);
 
         // scrollView need scroll
@@ -93,7 +93,7 @@ public class BagFrameWrapper : MonoBehaviour {
         foreach (UIGameItem UIitem in tr_list) {
             
             GameObject tm = (GameObject)GameObject.Instantiate(TemplateItem);
-            tm.TransformLanguage();
+            GUIFrameBuilder.TransformLanguage(tm);
             tm.transform.parent = Grid.transform;
             tm.transform.localPosition = Vector3.zero;
             tm.transform.localScale = Vector3.one;
@@ -101,7 +101,7 @@ public class BagFrameWrapper : MonoBehaviour {
             tm.SendMessage("RefreshItem", UIitem);
         }
 
-        Grid.GetComponent<UIGrid>().needReposition = true;
+        Grid.GetComponent<UIGrid>().repositionNow = true;
         NoItemIndicator.SetActive(tr_list.Count == 0);
     }
 
@@ -110,7 +110,7 @@ public class BagFrameWrapper : MonoBehaviour {
         Radical.DestroyChildren(Grid.transform);
     }
     public void UseItem(UIGameItem _gameItem) {
-        BagFrame.BagUseItem(_gameItem.thisItemInfo);
+        BagFrame.BagUseItem(_gameItem.PBItem);
     }
     /// <summary>
     /// 关闭场景

@@ -66,7 +66,7 @@ public class EquipInlayFrameWapper : MonoBehaviour
         selectedEquipId = 0;
         // The static on EquipItem is shared by every list that uses EquipItem, so it is cleared
         // here too so another screen does not see this screen's choice.
-        EquipItem.selectedEquipId = 0;
+        EquipItem.LastChooseEquipItemID = 0;
     }
 
     /// <summary>
@@ -82,7 +82,7 @@ public class EquipInlayFrameWapper : MonoBehaviour
         eqs.AddRange(DecorationGrid.GetAllComponentsInChildren<EquipItem>());
         foreach (var item in eqs)
         {
-            if (item.gameItem != null && item.gameItem.equip.id == equip.id)
+            if (item.gameItem != null && item.gameItem.PBEquip.id == equip.id)
                 item.UpdateItem(new UIGameItem(equip, 0));
         }
     }
@@ -220,9 +220,9 @@ public class EquipInlayFrameWapper : MonoBehaviour
         var hs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
         itemsList.Sort(
             new CompareChain<UIGameItem>(true)
-            .Add<int>(t => { return t.equip.heroId == 0 ? int.MaxValue : hs.GetHeroPosInBattle(t.equip.heroId); }, true)
-            .Add<int>(t => { return t.ItemQuality; }, false)
-            .Add<int>(t => { return t.equip.level; }, false)
+            .Add<int>(t => { return t.PBEquip.heroId == 0 ? int.MaxValue : hs.GetHeroPosInBattle(t.PBEquip.heroId); }, true)
+            .Add<int>(t => { return t.itemQuality; }, false)
+            .Add<int>(t => { return t.PBEquip.level; }, false)
             );
 
         var arrayList = new System.Collections.ArrayList();
@@ -238,9 +238,9 @@ public class EquipInlayFrameWapper : MonoBehaviour
 
     int DefaultComparator(UIGameItem a, UIGameItem b)
     {
-        if (a.ItemQuality == b.ItemQuality && a.equip.level == b.equip.level && a.equip.heroId == b.equip.heroId)
+        if (a.itemQuality == b.itemQuality && a.PBEquip.level == b.PBEquip.level && a.PBEquip.heroId == b.PBEquip.heroId)
             return 0;
-        else if (a.equip.heroId < b.equip.heroId || (a.equip.heroId == b.equip.heroId && a.ItemQuality < b.ItemQuality) || (a.equip.heroId == b.equip.heroId && a.ItemQuality == b.ItemQuality && a.equip.level < b.equip.level))
+        else if (a.PBEquip.heroId < b.PBEquip.heroId || (a.PBEquip.heroId == b.PBEquip.heroId && a.itemQuality < b.itemQuality) || (a.PBEquip.heroId == b.PBEquip.heroId && a.itemQuality == b.itemQuality && a.PBEquip.level < b.PBEquip.level))
             return 1;
         else
             return -1;
@@ -390,31 +390,31 @@ public class EquipInlayFrameWapper : MonoBehaviour
         var list = new List<int>();
         if (posIndex == 0)
         {
-            curGid = EquipInlayFrame.currenEquip.slot0Gid;
-            list.Add(EquipInlayFrame.currenEquip.slot1Gid);
-            list.Add(EquipInlayFrame.currenEquip.slot2Gid);
-            list.Add(EquipInlayFrame.currenEquip.slot3Gid);
+            curGid = EquipInlayFrame.emz.slot0Gid;
+            list.Add(EquipInlayFrame.emz.slot1Gid);
+            list.Add(EquipInlayFrame.emz.slot2Gid);
+            list.Add(EquipInlayFrame.emz.slot3Gid);
         }
         else if (posIndex == 1)
         {
-            curGid = EquipInlayFrame.currenEquip.slot1Gid;
-            list.Add(EquipInlayFrame.currenEquip.slot0Gid);
-            list.Add(EquipInlayFrame.currenEquip.slot2Gid);
-            list.Add(EquipInlayFrame.currenEquip.slot3Gid);
+            curGid = EquipInlayFrame.emz.slot1Gid;
+            list.Add(EquipInlayFrame.emz.slot0Gid);
+            list.Add(EquipInlayFrame.emz.slot2Gid);
+            list.Add(EquipInlayFrame.emz.slot3Gid);
         }
         else if (posIndex == 2)
         {
-            curGid = EquipInlayFrame.currenEquip.slot2Gid;
-            list.Add(EquipInlayFrame.currenEquip.slot0Gid);
-            list.Add(EquipInlayFrame.currenEquip.slot1Gid);
-            list.Add(EquipInlayFrame.currenEquip.slot3Gid);
+            curGid = EquipInlayFrame.emz.slot2Gid;
+            list.Add(EquipInlayFrame.emz.slot0Gid);
+            list.Add(EquipInlayFrame.emz.slot1Gid);
+            list.Add(EquipInlayFrame.emz.slot3Gid);
         }
         else if (posIndex == 3)
         {
-            curGid = EquipInlayFrame.currenEquip.slot3Gid;
-            list.Add(EquipInlayFrame.currenEquip.slot0Gid);
-            list.Add(EquipInlayFrame.currenEquip.slot1Gid);
-            list.Add(EquipInlayFrame.currenEquip.slot2Gid);
+            curGid = EquipInlayFrame.emz.slot3Gid;
+            list.Add(EquipInlayFrame.emz.slot0Gid);
+            list.Add(EquipInlayFrame.emz.slot1Gid);
+            list.Add(EquipInlayFrame.emz.slot2Gid);
         }
 
         if (equipList.Count != 0)
@@ -422,7 +422,7 @@ public class EquipInlayFrameWapper : MonoBehaviour
             bool hasCanUse = false;
             foreach (var item in equipList)
             {
-                if (list.Contains(item.gem.gid))
+                if (list.Contains(item.PBGem.gid))
                     continue;
                 else
                 {
@@ -443,19 +443,19 @@ public class EquipInlayFrameWapper : MonoBehaviour
             return;
         }
         // The chooser reads these statics when it opens, so they are set before Active is called.
-        GemChooseFrame.currenEquip = EquipInlayFrame.currenEquip;
-        GemChooseFrame.fromPanel = (int)GUIFrameID.EQUIP_INLAY_FRAME;
-        GemChooseFrame.posIndex = posIndex;
+        GemChooseFrame.mEquip = EquipInlayFrame.emz;
+        GemChooseFrame.CategoryType = (int)GUIFrameID.EQUIP_INLAY_FRAME;
+        GemChooseFrame.mSlot = posIndex;
         App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.GEM_CHOOSE_FRAME);
     }
 
     public void ChooseEquip(EquipItem equipItem)
     {
         // Set before RefreshSelected so the highlight broadcast carries the new id.
-        selectedEquipId = equipItem.gameItem.equip.id;
+        selectedEquipId = equipItem.gameItem.PBEquip.id;
         RefreshSelected();
-        EquipInlayFrame.currenEquip = equipItem.gameItem.equip;
-        InitUI(equipItem.gameItem.equip);
+        EquipInlayFrame.emz = equipItem.gameItem.PBEquip;
+        InitUI(equipItem.gameItem.PBEquip);
     }
     public void RefreshSelected()
     {

@@ -48,7 +48,7 @@ public  class LootArtifactItem:LotteryItem
         // While trigger 601 is active the selection comes from the draw frame, otherwise from the
         // synthesis frame.
         if (App.CurGame.GUIFrameMgr.IsActive(601))
-            SelectArtifact(LootFrameWrapper.SelectArtifact);
+            SelectArtifact(LootFrameWrapper.selectedArtifact);
         else
             SelectArtifact(ArtifactSynthesisFrameWrapper.CurArtifactId);
 

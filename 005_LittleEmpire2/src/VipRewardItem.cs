@@ -103,7 +103,7 @@ public class VipRewardItem : MonoBehaviour
                 }
             }
         }
-        else if (DataSysUser.IsItem(gid))
+        else if (GlobalTypeExtension.IsItem((GlobalType)gid))
         {
             var info = App.CurGame.ConfigManager.GetItemConf(gid);
             if (info != null)
