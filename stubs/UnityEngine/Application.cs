@@ -27,6 +27,9 @@ namespace UnityEngine
             EngineLoop.Quit();
         }
 
+        // No scenes exist here: a scene load completes at once.
+        public static AsyncOperation LoadLevelAsync(string levelName) { return new AsyncOperation(); }
+
         // No browser here: the address is logged.
         public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
     }

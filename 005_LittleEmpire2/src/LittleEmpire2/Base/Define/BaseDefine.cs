@@ -23,6 +23,10 @@ namespace LittleEmpire2.Base.Define
 
 		public const float FIELD_SIZE = 35.0f;
 
+		// Screen offset of the touch from the selected character (DataSysCharacter sets it); no height offset is given.
+		public static Vector2 userInputPosOffsetType = Vector2.zero;
+		public const float CHARACTER_CENTER_OFFSET_Y = 0f;
+
 		// Grid Name
 		public const string GRID_NAME = "BattleGrid";
 		public const string GRID_ASSIST_NAME = "GridAssist";

@@ -141,6 +141,8 @@ namespace LittleEmpire2.GameLogic.Camera
 		public int Mode;
 
 		public bool CanOperationByRecord = true;
+		// Set on logout: the next activation starts with the auto move up, as CamAutoMove does.
+		public bool NeedJumpAfterInit;
 
 		public bool IsDraging
 		{
@@ -235,7 +237,7 @@ namespace LittleEmpire2.GameLogic.Camera
 			m_SpeedFactor = nparam.CameraSpeed;
 			m_SlightViewSensitivity = nparam.SlightViewSensitivity;
 			m_lookTouchFollowSpeed = nparam.TouchFollowSpeed;
-			m_autoMoveUp = nparam.CamAutoMove;
+			m_autoMoveUp = nparam.CamAutoMove || NeedJumpAfterInit;
 
 			m_autoMoveDown = false;
 
@@ -571,6 +573,7 @@ namespace LittleEmpire2.GameLogic.Camera
 				if (gameCamera.position.y <= m_visualCenterOrg.y)
 				{
 					m_autoMoveUp = false;
+					NeedJumpAfterInit = false;
 					gameCamera.camera.transform.position = m_visualCenterOrg;
 				}
 			}

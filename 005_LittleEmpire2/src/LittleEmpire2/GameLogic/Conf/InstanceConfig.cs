@@ -45,7 +45,7 @@ namespace LittleEmpire2.GameLogic.Conf
             {
                 // Reads from the lowest-id level. It throws KeyNotFoundException when no level has
                 // been added.
-                return this.levelDict[this.firstLevelId].heroLevelExp;
+                return this.levelDict[this.firstLevelId].PlayerExp;
             }
         }
     }

@@ -188,7 +188,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
         public bool IsEliteInstanceLocked(int eliteInstanceId)
         {
-            var allianceLevelId = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(GetFirstLockedEliteInstanceIndex()).allianceLevel;
+            var allianceLevelId = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(GetFirstLockedEliteInstanceIndex()).instanceId;
             return eliteInstanceId >= allianceLevelId;
         }
 
@@ -247,7 +247,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             {
                 var instanceConfig = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(i);
                 if (instanceConfig.firstLevelId > lastLevel
-                    || instanceConfig.Level > foo1.MainUser.level)
+                    || instanceConfig.levelDict[instanceConfig.firstLevelId].FbLimit > foo1.MainUser.level)
                 {
                     ret = i;
                     break;
@@ -276,7 +276,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                     break;
                 }
 
-                if (instanceConfig.allianceLevel == instanceId)
+                if (instanceConfig.instanceId == instanceId)
                 {
                     ret = i + 1;
                     break;
@@ -397,9 +397,9 @@ namespace LittleEmpire2.GameLogic.DataSystem
                     {
                         var nextIns = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(i + 1);
                         var foo = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-                        if (nextIns.Level <= foo.MainUser.level)
+                        if (nextIns.levelDict[nextIns.firstLevelId].FbLimit <= foo.MainUser.level)
                         {
-                            NewlyOpenedInstance = nextIns.allianceLevel;
+                            NewlyOpenedInstance = nextIns.instanceId;
                         }
                     }
                 }

@@ -56,7 +56,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 if (isActive && occupiedObj != null)
                 {
                     var dataComp = occupiedObj.GetComp<CharacterDataComp>(200);
-                    if (dataComp != null && !dataComp.isDead)
+                    if (dataComp != null && (dataComp.Warrior == null || !dataComp.Warrior.IsDead))
                         return false;
                 }
                 return true;

@@ -49,8 +49,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			listArt = new List<PBViewHeroArtifact>();
 			PBViewHero pbviewHero = new PBViewHero();
 			pbviewHero.id = DataSysBattleList.s_HeroID_cnt++;
-			pbviewHero.gid = info.baseInfo.gid;
-			pbviewHero.star = info.baseInfo.star;
+			pbviewHero.gid = info.BaseType;
+			pbviewHero.star = info.Config.upgrade;
 			pbviewHero.level = info.level;
 			pbviewHero.heroState = 1;
 			pbviewHero.pos = pos;
@@ -182,7 +182,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			for (int i = 0; i < armyInfo.GetHeroCount(); i++)
 			{
 				HeroInfo hero = armyInfo.GetHero(i);
-				if (hero.isValid)
+				if (hero != null)
 				{
 					List<PBViewEquip> collection = new List<PBViewEquip>();
 					List<PBViewHeroArtifact> collection2 = new List<PBViewHeroArtifact>();
@@ -529,7 +529,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 		public static PBViewEquip GetEquip(long id)
 		{
 			PBViewEquip result = null;
-			foreach (PBViewEquip pbviewEquip in HeroToBattleFrame.instance.alltheEquipList)
+			foreach (PBViewEquip pbviewEquip in HeroToBattleFrame.Inst.equipList)
 			{
 				if (pbviewEquip.id == id)
 				{
@@ -543,7 +543,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 		public static PBViewHeroArtifact GetArt(long id)
 		{
 			PBViewHeroArtifact result = null;
-			foreach (PBViewHeroArtifact pbviewHeroArtifact in HeroToBattleFrame.instance.alltheArtList)
+			foreach (PBViewHeroArtifact pbviewHeroArtifact in HeroToBattleFrame.Inst.artList)
 			{
 				if (pbviewHeroArtifact.id == id)
 				{

@@ -55,9 +55,9 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			bool flag = false;
 			foreach (BuildingInfo buildingInfo in this.buildingNetDataList)
 			{
-				if (buildingInfo.id == logicObj.id)
+				if (buildingInfo.id == logicObj.ServerID)
 				{
-					buildingInfo.renewPos = logicObj.model.transform.position;
+					buildingInfo.renewPos = logicObj.GameObj.transform.position;
 					flag = true;
 				}
 			}
@@ -65,16 +65,16 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			{
 				this.buildingNetDataList.Add(new BuildingInfo
 				{
-					id = logicObj.id,
-					renewPos = logicObj.model.transform.position
+					id = logicObj.ServerID,
+					renewPos = logicObj.GameObj.transform.position
 				});
 			}
 			foreach (PBViewBuilding pbviewBuilding in this.Buildings)
 			{
-				if (pbviewBuilding.key == logicObj.id)
+				if (pbviewBuilding.key == logicObj.ServerID)
 				{
-					pbviewBuilding.centerX = logicObj.model.transform.position.x;
-					pbviewBuilding.centerY = logicObj.model.transform.position.z;
+					pbviewBuilding.centerX = logicObj.GameObj.transform.position.x;
+					pbviewBuilding.centerY = logicObj.GameObj.transform.position.z;
 				}
 			}
 		}

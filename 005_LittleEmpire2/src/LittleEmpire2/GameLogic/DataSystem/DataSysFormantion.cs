@@ -167,23 +167,23 @@ namespace LittleEmpire2.GameLogic.DataSystem
             foreach (LogicObj logicObj in logicObjList)
             {
                 CharacterDataComp compnent = logicObj.GetComp(200) as CharacterDataComp;
-                if (null != compnent && compnent.isSelectedOnBattle)
+                if (null != compnent && compnent.IsMyCharacter)
                 {
-                    if (compnent.selectCharacterIDs.IsHeroData())
+                    if (compnent.index.IsHeroData())
                     {
                         // Order heroId, gid, grid, blood must match the quadruple read in
                         // ParseDataToFormationList.
-                        layout.heroLayoutData.Add(compnent.selectCharacterIDs.heroId);
-                        layout.heroLayoutData.Add(compnent.selectCharacterIDs.gid);
-                        layout.heroLayoutData.Add(compnent.warriorPosition.gridIndex);
-                        layout.heroLayoutData.Add(compnent.warriorPosition.curBlood);
+                        layout.heroLayoutData.Add(compnent.index.uId);
+                        layout.heroLayoutData.Add(compnent.index.gId);
+                        layout.heroLayoutData.Add(compnent.rect.y * DataSysBattleGrid.MAX_X_NUM + compnent.rect.x);
+                        layout.heroLayoutData.Add(compnent.Warrior == null ? 100 : (int)(compnent.Warrior.HpPercent * 100));
                     }
                     else
                     {
                         // Warriors store no hero id: gid, grid, blood only.
-                        layout.warriorLayoutData.Add(compnent.selectCharacterIDs.gid);
-                        layout.warriorLayoutData.Add(compnent.warriorPosition.gridIndex);
-                        layout.warriorLayoutData.Add(compnent.warriorPosition.curBlood);
+                        layout.warriorLayoutData.Add(compnent.index.gId);
+                        layout.warriorLayoutData.Add(compnent.rect.y * DataSysBattleGrid.MAX_X_NUM + compnent.rect.x);
+                        layout.warriorLayoutData.Add(compnent.Warrior == null ? 100 : (int)(compnent.Warrior.HpPercent * 100));
                     }
                 }
             }

@@ -48,8 +48,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
             commonScienceUpgradeInfo.Clear();
             // 从数据系统得到对应Object ,然后从data comp 里得到BuildingID
             LittleEmpire2.GameLogic.LogicObjs.LogicObj buildingObj = App.CurGame.LogicSceneMgr.GetObjByServerId(uniqueId);
-            SampleBuildingDataComp data = buildingObj.GetComp(COMP_TYPE.COMP_TYPE_DATA) as SampleBuildingDataComp;
-            PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(data.buildingID);
+            SampleBuildingDataComp data = buildingObj.GetComp(LittleEmpire2.GameLogic.LogicObjs.LogicObjCompID.Navi) as SampleBuildingDataComp;
+            PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(data.ServerBuilding.type);
             DataSysWarrior dataSysWarrior = App.CurGame.DataSysMgr.GetDataSys( DataSysID.Warrior ) as DataSysWarrior;
             DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
@@ -78,7 +78,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 upgradeInfo.needTime = productionConfig.useTime;
                 // An entry is marked default while the building is below the level the entry
                 // requires.
-                if (data.dbBuilding.level >= productionConfig.buildingLevel)
+                if (data.ServerBuilding.level >= productionConfig.buildingLevel)
                 {
                     upgradeInfo.isDefault = false;
                 }

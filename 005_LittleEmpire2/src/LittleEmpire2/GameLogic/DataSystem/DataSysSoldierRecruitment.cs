@@ -73,8 +73,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 return;
             }
             LogicObj buildingObj = App.CurGame.LogicSceneMgr.GetObjByServerId(buildingServerId);
-            SampleBuildingDataComp dataComp = buildingObj.GetComp((int)GameComp.SampleBuildingData) as SampleBuildingDataComp;
-            PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(dataComp.BuildingData.type);
+            SampleBuildingDataComp dataComp = buildingObj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
+            PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(dataComp.ServerBuilding.type);
             // The sort runs on a copy, so the building config's own list keeps its order.
             List<PBBuildingProductionConf> productionConfs = new List<PBBuildingProductionConf>(buildingConf.productionConf);
             productionConfs.Sort((x, y) => x.buildingLevel - y.buildingLevel);
@@ -98,7 +98,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                     info.Population = warriorConf.population;
                     info.Name = App.Multilanguage.GetMutiText(warriorConf.nameId);
                     info.ShowId = warriorConf.showId;
-                    if (dataComp.BuildingData.level >= productionConf.buildingLevel)
+                    if (dataComp.ServerBuilding.level >= productionConf.buildingLevel)
                     {
                         info.IsLocked = false;
                         info.UnlockBuildingLevel = productionConf.buildingLevel;

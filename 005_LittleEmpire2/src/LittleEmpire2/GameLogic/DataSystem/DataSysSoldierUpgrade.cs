@@ -55,8 +55,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
             bool hasUnlocked = false;
             UpgradeInfos.Clear();
             LogicObj buildingObj = App.CurGame.LogicSceneMgr.GetObjByServerId(buildingServerId);
-            SampleBuildingDataComp dataComp = buildingObj.GetComp((int)GameComp.SampleBuildingData) as SampleBuildingDataComp;
-            PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(dataComp.BuildingData.type);
+            SampleBuildingDataComp dataComp = buildingObj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
+            PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(dataComp.ServerBuilding.type);
             DataSysWarrior warriorSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
             // Unlike recruitment, this sorts the shared config list in place, so its order changes
             // for every later reader.
@@ -77,7 +77,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                     // An entry is unlocked once the building level reaches the config's
                     // buildingLevel. UnlockBuildingLevel is stored either way so the UI can show
                     // the level needed.
-                    if (dataComp.BuildingData.level >= productionConf.buildingLevel)
+                    if (dataComp.ServerBuilding.level >= productionConf.buildingLevel)
                     {
                         info.IsLocked = false;
                         info.UnlockBuildingLevel = productionConf.buildingLevel;
@@ -94,7 +94,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             UpgradeInfos.Sort((left, right) => DefaultComparator(left, right));
             // Tells the building indicator whether any upgrade option is unlocked for this
             // building type.
-            App.CurGame.EventMgr.SendEvent(new ShowBuildingIndicatorByTypeEvent(dataComp.BuildingData.type, hasUnlocked, 3));
+            App.CurGame.EventMgr.SendEvent(new ShowBuildingIndicatorByTypeEvent(dataComp.ServerBuilding.type, hasUnlocked, 3));
         }
         public override void Update()
         {

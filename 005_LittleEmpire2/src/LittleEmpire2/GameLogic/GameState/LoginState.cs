@@ -77,10 +77,10 @@ namespace LittleEmpire2.GameLogic.GameState
 
 
             // 清除选关界面 章节id以及选关后的关卡
-            AdventureChapterState.m_LastSelectedChapterId = null;
+            AdventureChapterState.LastIslandIndex0 = null;
             // Clears the remembered chapter and adventure so a new session does not restore the
             // previous selection.
-            AdventureChapterState.m_LastSelectedAdventureId = null;
+            AdventureChapterState.LastIslandIndex1 = null;
 
 
             Logger.Log( "Login State Begin..." );
@@ -199,7 +199,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.LOGINED_ACCOUNT_LIST_FRAME, false);
 
-            QuickLoginFrame.s_FrameWapper.CallWapperFunction("ClearAllInfo", null);
+            QuickLoginFrame.Instance.CallWapperFunction("ClearAllInfo", null);
         }
 
         /// <summary>
@@ -269,12 +269,12 @@ namespace LittleEmpire2.GameLogic.GameState
             {
                 if (!App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.QUICK_LOGIN_FRAME))
                 {
-                    QuickLoginFrame.s_isPopupReenterFrame = true;
+                    QuickLoginFrame.bHasInitializedOnce = false;
                     App.CurGame.GUIFrameMgr.Active(GUIFrameID.QUICK_LOGIN_FRAME);
                 }
                 else
                 {
-                    QuickLoginFrame.s_FrameWapper.CallWapperFunction("ClearAllInfo", null);
+                    QuickLoginFrame.Instance.CallWapperFunction("ClearAllInfo", null);
                 }
             }
             else

@@ -56,34 +56,34 @@ namespace LittleEmpire2.GameLogic.Storage
 		{
 			V0.MailCollection mailCollection = new MailCollection();
 			V0.MailItem item = new MailItem();
-			item.id = 3;
-			item.sender = "Alice";
-			item.content = "How Are You?";
-			mailCollection.received.Add(item);
+			item.ID = 3;
+			item.Sender = "Alice";
+			item.Content = "How Are You?";
+			mailCollection.PlayerMailList.Add(item);
 
 			item = new MailItem();
-			item.id = 10;
-			item.sender = "Bob";
-			item.content = "Fine, thank you. And you?";
-			mailCollection.received.Add(item);
+			item.ID = 10;
+			item.Sender = "Bob";
+			item.Content = "Fine, thank you. And you?";
+			mailCollection.PlayerMailList.Add(item);
 			{
 				item = new MailItem();
-				item.id = 7;
-				item.sender = "System";
-				item.content = "Welcome to High Lord!";
-				mailCollection.system.Add(item);
+				item.ID = 7;
+				item.Sender = "System";
+				item.Content = "Welcome to High Lord!";
+				mailCollection.SystemMailList.Add(item);
 			}
 
 			var report = new ReportItem();
-			report.id = 2;
-			report.enemyName = "Carol";
-			report.isWin = true;
-			mailCollection.reports.Add(report);
+			report.ID = 2;
+			report.OppoUserName_ = "Carol";
+			report.IsWin_ = true;
+			mailCollection.AttackReportList.Add(report);
 			report = new ReportItem();
-			report.id = 5;
-			report.enemyName = "Dave";
-			report.isWin = false;
-			mailCollection.enemyReports.Add(report);
+			report.ID = 5;
+			report.OppoUserName_ = "Dave";
+			report.IsWin_ = false;
+			mailCollection.DefenseReportList.Add(report);
 			
 			return mailCollection;
 		}

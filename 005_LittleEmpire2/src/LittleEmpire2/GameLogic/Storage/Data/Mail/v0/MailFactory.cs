@@ -64,11 +64,11 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
 
             if (mail.sender != null)
             {
-                newMail.SenderName = mail.sender.nameSpecified ? mail.sender.name : string.Empty;
+                newMail.Sender = mail.sender.nameSpecified ? mail.sender.name : string.Empty;
                 // Missing sender fields fall back to -1, and a missing sender object leaves the
                 // sender fields at their defaults.
                 newMail.SenderID = mail.sender.idSpecified ? mail.sender.id : -1;
-                newMail.SenderIcon = mail.sender.iconSpecified ? mail.sender.icon : -1;
+                newMail.SenderAvatarID = mail.sender.iconSpecified ? mail.sender.icon : -1;
             }
 
             newMail.Content = mail.contentSpecified ? mail.content : string.Empty;
@@ -81,11 +81,11 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
             foreach (var property in mail.property)
             {
                 MailItem.AttachmentItem attach = new MailItem.AttachmentItem();
-                attach.AttachmentType = property.type;
+                attach.Type = property.type;
                 // An unspecified count means one of the attachment. An unspecified level means 0.
                 attach.Count = property.countSpecified ? property.count : 1;
                 attach.Level = property.levelSpecified ? property.level : 0;
-                newMail.AttachmentList.Add(attach);
+                newMail.Attachments.Add(attach);
             }
 
             switch (newMail.MailType)
@@ -95,9 +95,9 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
                         // Ranking is stored one higher than the server's value. FindIndex returns
                         // -1 when a key or reward type is absent, and the indexer then throws, so
                         // these mails must carry both entries.
-                        newMail.Parameters.Add((mail.data[mail.data.FindIndex(pair => pair.key == (int)PBViewMailTransferContentKey.ArenaRanking)].valueInt + 1).ToString());
-                        var rewards = mail.data[mail.data.FindIndex(pair => pair.key == (int)PBViewMailTransferContentKey.ArenaWinReward)].reward;
-                        newMail.Parameters.Add(rewards[rewards.FindIndex(reward => reward.type == 98000009)].count.ToString());
+                        newMail.ContentParms.Add((mail.data[mail.data.FindIndex(pair => pair.key == (int)com.zenmera.highlordserver.proto.userconfigs.PBMailDataTypeConf.rank)].valueInt + 1).ToString());
+                        var rewards = mail.data[mail.data.FindIndex(pair => pair.key == (int)com.zenmera.highlordserver.proto.userconfigs.PBMailDataTypeConf.reward)].reward;
+                        newMail.ContentParms.Add(rewards[rewards.FindIndex(reward => reward.type == 98000009)].count.ToString());
                     }
                     break;
             }
@@ -120,110 +120,110 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
 
             if (myUser != null)
             {
-                newReport.UserName = myUser.nameSpecified ? myUser.name : string.Empty;
-                newReport.UserLevel = myUser.levelSpecified ? myUser.level : 0;
-                newReport.UserIcon = myUser.iconSpecified ? myUser.icon : 0;
-                newReport.UserID = myUser.idSpecified ? myUser.id : 0;
+                newReport.SelfUserName_ = myUser.nameSpecified ? myUser.name : string.Empty;
+                newReport.SelfUserLevel_ = myUser.levelSpecified ? myUser.level : 0;
+                newReport.SelfIconID_ = myUser.iconSpecified ? myUser.icon : 0;
+                newReport.SelfUserID_ = myUser.idSpecified ? myUser.id : 0;
             }
 
             if (rivalUser != null)
             {
-                newReport.RivalName = rivalUser.nameSpecified ? rivalUser.name : string.Empty;
-                newReport.RivalLevel = rivalUser.levelSpecified ? rivalUser.level : 0;
-                newReport.RivalIcon = rivalUser.iconSpecified ? rivalUser.icon : 0;
-                newReport.RivalID = rivalUser.idSpecified ? rivalUser.id : 0;
+                newReport.OppoUserName_ = rivalUser.nameSpecified ? rivalUser.name : string.Empty;
+                newReport.OppoUserLevel_ = rivalUser.levelSpecified ? rivalUser.level : 0;
+                newReport.OppoIconID_ = rivalUser.iconSpecified ? rivalUser.icon : 0;
+                newReport.OppoUserID_ = rivalUser.idSpecified ? rivalUser.id : 0;
 
                 // Battle details are read only when a rival exists. Reports without a rival get
                 // only the placeholder name and the fields set after this block.
                 foreach (var pair in mail.data)
                 {
-                    if (pair.key == (int)PBViewMailTransferContentKey.ReportInfo)
+                    if (pair.key == (int)com.zenmera.highlordserver.proto.userconfigs.PBMailDataTypeConf.playback)
                     {
-                        newReport.UserDeadWarriorData = LittleEmpire2.Base.Util.SysUtil.IntListToString(pair.summary.leftWarriorDead);
-                        newReport.IsVictory = pair.summary.leftWin;
-                        newReport.RivalDeadWarriorData = LittleEmpire2.Base.Util.SysUtil.IntListToString(pair.summary.rightWarriorDead);
+                        newReport.LeftWarriorDeadData = LittleEmpire2.Base.Util.SysUtil.IntListToString(pair.summary.leftWarriorDead);
+                        newReport.LeftWin = pair.summary.leftWin;
+                        newReport.RightWarriorDeadData = LittleEmpire2.Base.Util.SysUtil.IntListToString(pair.summary.rightWarriorDead);
 
-                        newReport.UserPower = pair.playback.leftPowerRankSpecified ? pair.playback.leftPowerRank : 0;
-                        newReport.RivalPower = pair.playback.rightPowerRankSpecified ? pair.playback.rightPowerRank : 0;
+                        newReport.SelfPowerRank_ = pair.playback.leftPowerRankSpecified ? pair.playback.leftPowerRank : 0;
+                        newReport.OppoPowerRank_ = pair.playback.rightPowerRankSpecified ? pair.playback.rightPowerRank : 0;
 
-                        newReport.ConfigVersion = pair.playback.configVersionId;
-                        newReport.UserArmy = LittleEmpire2.Base.Util.SysUtil.IntListToString(pair.playback.leftArmyData);
-                        newReport.Manipulation = LittleEmpire2.Base.Util.SysUtil.IntListToString(pair.playback.manipulationsData);
-                        newReport.BattleModeType = pair.playback.mode;
-                        newReport.Seed = pair.playback.randomSeed;
-                        newReport.RivalArmy = LittleEmpire2.Base.Util.SysUtil.IntListToString(pair.playback.rightArmyData);
-                        newReport.BattleVersionID = pair.playback.versionId;
+                        newReport.ConfigVersionId = pair.playback.configVersionId;
+                        newReport.LeftArmyData = LittleEmpire2.Base.Util.SysUtil.IntListToString(pair.playback.leftArmyData);
+                        newReport.ManipulationsData = LittleEmpire2.Base.Util.SysUtil.IntListToString(pair.playback.manipulationsData);
+                        newReport.Mode = pair.playback.mode;
+                        newReport.RandomSeed = pair.playback.randomSeed;
+                        newReport.RightArmyData = LittleEmpire2.Base.Util.SysUtil.IntListToString(pair.playback.rightArmyData);
+                        newReport.VersionId = pair.playback.versionId;
 
                     }
-                    else if (pair.key == (int)PBViewMailTransferContentKey.ReportUserPickedReward)
+                    else if (pair.key == (int)com.zenmera.highlordserver.proto.userconfigs.PBMailDataTypeConf.reward)
                     {
                         foreach (var reward in pair.reward)
                         {
                             var r = new ReportItem.ReportReward();
-                            r.Count = reward.count;
-                            r.Level = reward.level;
-                            r.Type = reward.type;
-                            newReport.UserPickedRewardInfo.Add(r);
+                            r.count = reward.count;
+                            r.level = reward.level;
+                            r.type = reward.type;
+                            newReport.rewards_.Add(r);
                         }
                     }
-                    else if (pair.key == (int)PBViewMailTransferContentKey.ReportRivalPickedReward)
+                    else if (pair.key == (int)com.zenmera.highlordserver.proto.userconfigs.PBMailDataTypeConf.reward)
                     {
                         foreach (var reward in pair.reward)
                         {
                             var r = new ReportItem.ReportReward();
-                            r.Count = reward.count;
-                            r.Level = reward.level;
-                            r.Type = reward.type;
-                            newReport.RivalPickedRewardInfo.Add(r);
+                            r.count = reward.count;
+                            r.level = reward.level;
+                            r.type = reward.type;
+                            newReport.LootRewards.Add(r);
                         }
                     }
-                    else if (pair.key == (int)PBViewMailTransferContentKey.TreasureItemIDList)
+                    else if (pair.key == (int)com.zenmera.highlordserver.proto.userconfigs.PBMailDataTypeConf.heros_not_in_battle)
                     {
-                        newReport.TreasureData = LittleEmpire2.Base.Util.SysUtil.IntListToString(pair.valueIntArray);
+                        newReport.HeroNotInBattle = LittleEmpire2.Base.Util.SysUtil.IntListToString(pair.valueIntArray);
                     }
-                    else if (pair.key == (int)PBViewMailTransferContentKey.AdventureUserTreasureChestCount)
+                    else if (pair.key == (int)com.zenmera.highlordserver.proto.userconfigs.PBMailDataTypeConf.grab_fragment)
                     {
-                        newReport.TreasureCount = pair.valueInt;
+                        newReport.GrabItemID_ = pair.valueInt;
                     }
                 }
             }
             else
             {
                 // To deal with Adventure Report, which doesn't hava Rivial.
-                newReport.RivalName = "<Adventure Enemy>";
+                newReport.OppoUserName_ = "<Adventure Enemy>";
             }
 
             newReport.TitleID = mail.titleId;
-            newReport.SendTime = LittleEmpire2.Base.Util.SysUtil.ServerLongToDateTime(mail.sendtime / 1000);
+            newReport.BattleTime_ = LittleEmpire2.Base.Util.SysUtil.ServerLongToDateTime(mail.sendtime / 1000);
 
             foreach (var pair in mail.data)
             {
-                if (pair.key == (int)PBViewMailTransferContentKey.ReportInfo)
+                if (pair.key == (int)com.zenmera.highlordserver.proto.userconfigs.PBMailDataTypeConf.playback)
                 {
                     // leftWin is flipped for defence reports so VictoryInfo is true when the
                     // reader won. IsVictory above keeps the raw leftWin.
-                    newReport.VictoryInfo = pair.summary.leftWin ^ (category == MailCategory.DefenceReport);
+                    newReport.IsWin_ = pair.summary.leftWin ^ (category == MailCategory.DefenceReport);
                 }
-                else if (pair.key == (int)PBViewMailTransferContentKey.MoneyCount)
+                else if (pair.key == (int)com.zenmera.highlordserver.proto.userconfigs.PBMailDataTypeConf.rank_score)
                 {
-                    newReport.MoneyCount = pair.valueIntSpecified ? pair.valueInt : 0;
+                    newReport.ArenaScore_ = pair.valueIntSpecified ? pair.valueInt : 0;
                 }
-                else if (pair.key == (int)PBViewMailTransferContentKey.ReportMoneyChange)
+                else if (pair.key == (int)com.zenmera.highlordserver.proto.userconfigs.PBMailDataTypeConf.rank_change)
                 {
-                    newReport.ReputationCount = pair.valueInt; // 声望数量
+                    newReport.RankChange_ = pair.valueInt; // 声望数量
                 }
-                else if (pair.key == (int)PBViewMailTransferContentKey.ArenaWinReward)
+                else if (pair.key == (int)com.zenmera.highlordserver.proto.userconfigs.PBMailDataTypeConf.reward)
                 {
                     // Cleared before filling so that only the last ArenaWinReward entry's rewards
                     // remain if several appear.
-                    newReport.RivalUserPickedRewardInfo.Clear();
+                    newReport.BattleRewards.Clear();
                     foreach (var reward in pair.reward)
                     {
                         var r = new ReportItem.ReportReward();
-                        r.Count = reward.count;
-                        r.Level = reward.level;
-                        r.Type = reward.type;
-                        newReport.RivalUserPickedRewardInfo.Add(r);
+                        r.count = reward.count;
+                        r.level = reward.level;
+                        r.type = reward.type;
+                        newReport.BattleRewards.Add(r);
                     }
                 }
             }
