@@ -384,7 +384,7 @@ namespace LittleEmpire2.GameLogic.Camera
                     var manager = state.GetCurrentBattleManager();
                     if (manager != null)
                     {
-                        m_CenterAlly = manager.HeroArmy;
+                        m_CenterAlly = manager.leftArmy;
                     }
                 }
                 if (m_CenterAlly != null)
@@ -392,9 +392,9 @@ namespace LittleEmpire2.GameLogic.Camera
                     var hero = m_CenterAlly.GetMostFrontWarrior();
                     if (hero != null)
                     {
-                        if (hero.LogicPositionX > m_sightPos.x)
+                        if (hero.WorldX > m_sightPos.x)
                         {
-                            m_moveTo = hero.LogicPositionX - m_sightPos.x;
+                            m_moveTo = hero.WorldX - m_sightPos.x;
                             m_needMove = true;
                         }
                     }

@@ -81,6 +81,23 @@ namespace LittleEmpire2.GameLogic.GameState
 
 		public static bool s_specialBattle;
 
+		/// <summary>
+		/// The battle runs without its scene: weapons, hit numbers and effects are not shown.
+		/// </summary>
+		public static bool s_IsUIBattle;
+
+		/// <summary>
+		/// The camera follows the own side's heroes while they cast.
+		/// </summary>
+		public static bool DynamicFocus;
+
+		public static bool ShakeEnabled = true;
+
+		/// <summary>
+		/// True while a spell freezes the battle for its close-up.
+		/// </summary>
+		public static bool cinematics;
+
 		private GameObject floorBoom;
 
 		private GameObject gameBoard;
@@ -1293,12 +1310,12 @@ namespace LittleEmpire2.GameLogic.GameState
 
 		private bool IsOnWallDead()
 		{
-			if (leftWall != null && leftWall.isDead)
+			if (leftWall != null && leftWall.IsDead)
 			{
 				return true;
 			}
 
-			if(rightWall != null && rightWall.isDead)
+			if(rightWall != null && rightWall.IsDead)
 			{
 				return true;
 			}
@@ -1516,7 +1533,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				CharacterDataComp characterDataComp = a.GetComp(200) as CharacterDataComp;
 				// A live warrior takes over the temporary preview model at the matching side and
 				// cell, so the model does not need to be loaded again.
-				return null != characterDataComp && characterDataComp.isAllyArmy == tempWarrior.isAllyArmy && characterDataComp.UsingCharacterID.topIndex == tempWarrior.rowIndex && characterDataComp.UsingCharacterID.bottomIndex == tempWarrior.colIndex;
+				return null != characterDataComp && characterDataComp.isAllyArmy == tempWarrior.isOwnSide && characterDataComp.UsingCharacterID.topIndex == tempWarrior.rowIndex && characterDataComp.UsingCharacterID.bottomIndex == tempWarrior.colIndex;
 			});
 			if (null != logicObj)
 			{
@@ -1590,7 +1607,7 @@ namespace LittleEmpire2.GameLogic.GameState
 		{
 			// A unit is on the left when it is an ally and the opponent is not on the left, or
 			// when it is an enemy and the opponent is on the left.
-			if (!mBattleEngine.isOpponentLeft && w.isAllyArmy || mBattleEngine.isOpponentLeft && !w.isAllyArmy)
+			if (!mBattleEngine.isOpponentLeft && w.isOwnSide || mBattleEngine.isOpponentLeft && !w.isOwnSide)
 			{
 				return true;
 			}
@@ -1599,7 +1616,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
 		private void OnAddWarrior(Warrior w)
 		{
-			if (!w.isWall)
+			if (!w.Config.isWall)
 			{
 				if (!TryToCreateWarriorByOldRes(w))
 				{
@@ -1611,12 +1628,12 @@ namespace LittleEmpire2.GameLogic.GameState
 				// For a wall, the spawn position is taken from the door created in CreateWalls.
 				// PrepareBattle and PrepareReplay always call CreateWalls before the engine adds
 				// warriors.
-				LogicObjFactory.CreateWall(SysUtil.GenId(), w, w.isAllyArmy ? BrokenLeftDoor.transform.position : vesThree_RPrefab.transform.position);
+				LogicObjFactory.CreateWall(SysUtil.GenId(), w, w.isOwnSide ? BrokenLeftDoor.transform.position : vesThree_RPrefab.transform.position);
 			}
 			
-			if (w.isHero)
+			if (w.Config.isHero)
 			{
-				if (w.isAllyArmy)
+				if (w.isOwnSide)
 				{
 					BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
 					if(battleInfoFrame.rootObject == null )
@@ -1627,10 +1644,10 @@ namespace LittleEmpire2.GameLogic.GameState
 
 				}
 			}
-			else if (w.isWall)
+			else if (w.Config.isWall)
 			{
 				BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
-				if (w.isAllyArmy)
+				if (w.isOwnSide)
 				{
 					leftWall = w;
 					if(battleInfoFrame.rootObject == null )
@@ -1782,12 +1799,12 @@ namespace LittleEmpire2.GameLogic.GameState
 			}
 
 			HashSet<int> spells = new HashSet<int>();
-			foreach (WarriorInfo wi in army.ins)
+			foreach (WarriorInfo wi in army.warriorInfos)
 			{
 				SpellConfig[] wiSpells = wi.GetSpells();
 				foreach (SpellConfig sc in wiSpells)
 				{
-					spells.Add(sc.spellId);
+					spells.Add(sc.ID);
 				}
 			}
 
@@ -1977,7 +1994,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
 			ArmyInfo dataInfo = new ArmyInfo(user.MainUser.wallHp, null, ds.GetAllOnFightHeroGid());
-			dataInfo.techs = GetMyTechSegments();
+			dataInfo.techSegments = GetMyTechSegments();
 
 			List<LogicObj> all = App.CurGame.LogicSceneMgr.GetLogicObjsByType(302);
 			foreach (LogicObj lo in all)
@@ -2024,13 +2041,13 @@ namespace LittleEmpire2.GameLogic.GameState
             leftArmy.Initiate(PlaybackElem.ToIntsInts(p.leftArmyData.ToArray()), p.versionId);
 			leftArmy.SetWallHp(user.MainUser.wallHp);
 			leftArmy.offHeroGids = dsWarrior.GetAllOnFightHeroGid();
-			leftArmy.techs = GetMyTechSegments();
+			leftArmy.techSegments = GetMyTechSegments();
 
 			int[] richangFlag = null;
 			switch (battleType)
 			{
 				case EBattleType.eInstance:
-					rightArmy.techs = GetCurrInstanceEnemySegments();
+					rightArmy.techSegments = GetCurrInstanceEnemySegments();
 
 					PBInstanceConf pbInstanceConf = App.CurGame.ConfigManager.GetInstancePBConf(DataSysPlayBackData.instanceIdInUsing);
 					if (pbInstanceConf.specialEffectId != 0 && isFirstTimePassTutorial)
@@ -2041,10 +2058,10 @@ namespace LittleEmpire2.GameLogic.GameState
 					}
 					break;
 				case EBattleType.eRaidInstance:
-					rightArmy.techs = GetCurrRaidInstanceEnemySegments();
+					rightArmy.techSegments = GetCurrRaidInstanceEnemySegments();
 					break;
 				case EBattleType.eEliteInstance:
-					rightArmy.techs = GetCurrEliteInstanceEnemySegments();
+					rightArmy.techSegments = GetCurrEliteInstanceEnemySegments();
 					break;
 				case EBattleType.eCrusade:
 					CrusadeFrame.RebuildCrusadeInvolvedHeroData();
@@ -2336,7 +2353,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			{
                 ArmyInfo army = new ArmyInfo();
                 army.Initiate(PlaybackElem.ToIntsInts(a1.ToArray()), vid);
-                foreach (WarriorInfo i in army.ins)
+                foreach (WarriorInfo i in army.warriorInfos)
                 {
                     // Walls have no model to cache, so they are skipped.
                     if (i.isWall)
@@ -2556,7 +2573,7 @@ namespace LittleEmpire2.GameLogic.GameState
             {
                 ArmyInfo army = new ArmyInfo();
                 army.Initiate(PlaybackElem.ToIntsInts(dataArray.ToArray()), versionId);
-                foreach (WarriorInfo i in army.ins)
+                foreach (WarriorInfo i in army.warriorInfos)
                 {
                     // Walls are not placed as models. Only their hp is applied to this local army.
                     if (i.isWall)

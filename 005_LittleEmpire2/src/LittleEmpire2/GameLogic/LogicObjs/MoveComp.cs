@@ -32,7 +32,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         public void Initiate(VALRORIO.Warrior warrior)
         {
             mWarrior = warrior;
-            mIsLeft = mWarrior.isLeft;
+            mIsLeft = mWarrior.isOwnSide;
         }
 
         public void Initiate(bool isLeft)
@@ -50,16 +50,16 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             GameObject go = Obj;
             if (null == go)
                 return;
-            if (null != mWarrior && !mWarrior.isReady)
+            if (null != mWarrior && !mWarrior.IsActive)
             {
-                go.transform.position = new Vector3(mWarrior.posX, 0, mWarrior.posz);
+                go.transform.position = new Vector3(mWarrior.WorldX, 0, mWarrior.WorldZ);
             }
             else
             {
                 // During the run-to-position phase the unit drifts along x at 1.5 units per
                 // second: +x for the left side, -x otherwise. At 60 fps that is 0.025 units per
                 // frame.
-                if (GameState.Battle3DState.state == GameState.Battle3DState.EBattleState.eRunToPosition)
+                if (GameState.Battle3DState.curBattleState_ == GameState.Battle3DState.EBattleState.eRunToPosition)
                 {
                     // Only instances set up with a warrior drift. Ones set up from a bool alone
                     // stay where they are.
