@@ -63,7 +63,7 @@ public class EquipChooseFrameWrapper : MonoBehaviour{
 		foreach(UIGameItem item in items){
             // Hides the piece currently being replaced, so it is not offered as its own
             // substitute.
-            if(EquipChooseFrame.s_ToChooseHeroEquip == item.PBEquip.id){
+            if(EquipChooseFrame.ࠃ == item.PBEquip.id){
                 continue;
             }
 			// For appearance types 4 and 5 both decoration slots are checked, so a decoration worn
@@ -139,7 +139,7 @@ public class EquipChooseFrameWrapper : MonoBehaviour{
 	{
 		EquipInformationFrame.ࡓ = equip.PBEquip;
 		EquipInformationFrame.ࠑ = GUIFrameID.EQUIP_CHOOSE_FRAME;
-        HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEquipHeroMessage(equip.PBEquip.id,HeroToBattleFrame.chooseType,HeroToBattleFrame.curHero.id);
+        LittleEmpire2.GameLogic.HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEquipHeroMessage(equip.PBEquip.id,HeroToBattleFrame.chooseType,HeroToBattleFrame.curHero.id);
         if(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_CHOOSE_FRAME))
         {
             App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EQUIP_CHOOSE_FRAME,false);
