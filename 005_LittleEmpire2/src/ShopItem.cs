@@ -72,7 +72,7 @@ public class ShopItem : MonoBehaviour
             FrmIcon.spriteName = UIUtils.GetSpriteNameByQuality(conf.quality);
 
         }
-        else if (((GlobalType)Info.GoodsData.itemGid).IsGem())
+        else if (((GlobalType)Info.storeInfo.itemGid).IsGem())
         {
             PBGemConf conf = App.CurGame.ConfigManager.GetGemConf(Info.storeInfo.itemGid);
             locTexture.spriteName = conf.icon;
@@ -83,7 +83,7 @@ public class ShopItem : MonoBehaviour
             BackIcon.spriteName = UIUtils.GetBackgroundNameByQuality(conf.quality);
             FrmIcon.spriteName = UIUtils.GetSpriteNameByQuality(conf.quality);
         }
-        else if (((GlobalType)Info.GoodsData.itemGid).IsEquip())
+        else if (((GlobalType)Info.storeInfo.itemGid).IsEquip())
         {
             // Only the equip branch checks for a missing config; the other branches dereference it
             // directly.
