@@ -98,17 +98,17 @@ namespace LittleEmpire2.GameLogic.UI
 
                 // Own losses appear in crusades always, and in other non-arena, non-loot battles
                 // only once the player has reached the rookie protection end level.
-                if (Battle3DState.m_battleType == Battle3DState.EBattleType.eCrusade ||
-                (Battle3DState.m_battleType != Battle3DState.EBattleType.eArena &&
-                Battle3DState.m_battleType != Battle3DState.EBattleType.eLoot && user.MainUser.level >= App.CurGame.ConfigManager.PbConf.globalConf.rookieProtectEndLevel))
+                if (Battle3DState.battleType == Battle3DState.EBattleType.eCrusade ||
+                (Battle3DState.battleType != Battle3DState.EBattleType.eArena &&
+                Battle3DState.battleType != Battle3DState.EBattleType.eLoot && user.MainUser.level >= App.CurGame.ConfigManager.PbConf.globalConf.rookieProtectEndLevel))
                 {
                     // leftWarriorDead holds flat pairs of type and count, so the loop steps by
                     // two; an odd Count would index past the end.
                     for(int i = 0; i < m_BattleSummary.leftWarriorDead.Count; i += 2)
                     {
                         BattleResultInfo resultItem = new BattleResultInfo();
-                        resultItem.m_nRewardType = m_BattleSummary.leftWarriorDead[i];
-                        resultItem.m_nRewardCount = m_BattleSummary.leftWarriorDead[i + 1];
+                        resultItem.id = m_BattleSummary.leftWarriorDead[i];
+                        resultItem.leftCount = m_BattleSummary.leftWarriorDead[i + 1];
                         CallWapperFunction("AddMyDeadWarriorItem", resultItem);
                     }
                 }
@@ -117,8 +117,8 @@ namespace LittleEmpire2.GameLogic.UI
                 for (int i = 0; i < m_BattleSummary.rightWarriorDead.Count; i += 2)
                 {
                     BattleResultInfo resultItem = new BattleResultInfo();
-                    resultItem.m_nRewardType = m_BattleSummary.rightWarriorDead[i];
-                    resultItem.m_nRewardCount = m_BattleSummary.rightWarriorDead[i + 1];
+                    resultItem.id = m_BattleSummary.rightWarriorDead[i];
+                    resultItem.leftCount = m_BattleSummary.rightWarriorDead[i + 1];
                     CallWapperFunction("AddEnemyDeadWarriorItem", resultItem);
                 }            
 
@@ -139,59 +139,59 @@ namespace LittleEmpire2.GameLogic.UI
                 for(int i = 0; i < m_LeftWarriors.Count; i += 3)
                 {
                     BattleResultInfo resultItem = new BattleResultInfo();
-                    resultItem.m_nRewardType = m_LeftWarriors[i];
-                    resultItem.m_nRewardCount = m_LeftWarriors[i + 1];
-                    resultItem.m_lBurningWidth = m_LeftWarriors[i + 2];
+                    resultItem.id = m_LeftWarriors[i];
+                    resultItem.leftCount = m_LeftWarriors[i + 1];
+                    resultItem.level = m_LeftWarriors[i + 2];
                     // These two type ids are matched by exact value and come first in the final
                     // order, ahead of every sorted group.
-                    if (resultItem.m_nRewardType == 98000005)
+                    if (resultItem.id == 98000005)
                     {
                         rewardCrystalBTResult.Add(resultItem);
                     }
-                    else if (resultItem.m_nRewardType == 98000001)
+                    else if (resultItem.id == 98000001)
                     {
                         rewardExpResult.Add(resultItem);
                     }
-                    else if (((GlobalType)resultItem.m_nRewardType).IsHeroSoul())
+                    else if (((GlobalType)resultItem.id).IsHeroSoul())
                     {
-                        resultItem.m_nQualityOrEnchantLevel = App.CurGame.ConfigManager.GetSoulConf(resultItem.m_nRewardType).quality;
+                        resultItem.quality = App.CurGame.ConfigManager.GetSoulConf(resultItem.id).quality;
                         rewardSoulResult.Add(resultItem);
                     }
-                    else if (((GlobalType)resultItem.m_nRewardType).IsArtifact())
+                    else if (((GlobalType)resultItem.id).IsArtifact())
                     {
-                        resultItem.m_nQualityOrEnchantLevel = App.CurGame.ConfigManager.GetArtifactConf(resultItem.m_nRewardType).quality;
+                        resultItem.quality = App.CurGame.ConfigManager.GetArtifactConf(resultItem.id).quality;
                         rewardArtifactResult.Add(resultItem);
                     }
-                    else if (((GlobalType)resultItem.m_nRewardType).IsArtifactFragment())
+                    else if (((GlobalType)resultItem.id).IsArtifactFragment())
                     {
                         // A fragment takes the quality of what it builds, which may be a scroll or
                         // an artifact, so the lookup differs by target.
-                        int artifactType = App.CurGame.ConfigManager.GetArtifactFragmentConf(resultItem.m_nRewardType).synthesisArtifactGid;
+                        int artifactType = App.CurGame.ConfigManager.GetArtifactFragmentConf(resultItem.id).synthesisArtifactGid;
                         if (((GlobalType)artifactType).IsScroll())
                         {
-                            resultItem.m_nQualityOrEnchantLevel = App.CurGame.ConfigManager.GetScrollConf(artifactType).quality;
+                            resultItem.quality = App.CurGame.ConfigManager.GetScrollConf(artifactType).quality;
                         }
                         else
                         {
-                            resultItem.m_nQualityOrEnchantLevel = App.CurGame.ConfigManager.GetArtifactConf(artifactType).quality;
+                            resultItem.quality = App.CurGame.ConfigManager.GetArtifactConf(artifactType).quality;
                         }
                         rewardArtifactFragmentResult.Add(resultItem);
                     }
-                    else if (((GlobalType)resultItem.m_nRewardType).IsEquip())
+                    else if (((GlobalType)resultItem.id).IsEquip())
                     {
-                        resultItem.m_nQualityOrEnchantLevel = App.CurGame.ConfigManager.GetEquipConf(resultItem.m_nRewardType).quality;
+                        resultItem.quality = App.CurGame.ConfigManager.GetEquipConf(resultItem.id).quality;
                         rewardEquipResult.Add(resultItem);
                     }
-                    else if (((GlobalType)resultItem.m_nRewardType).IsGem())
+                    else if (((GlobalType)resultItem.id).IsGem())
                     {
                         // For gems the third triple value is used directly as the sort key.
-                        resultItem.m_nQualityOrEnchantLevel = resultItem.m_lBurningWidth;
+                        resultItem.quality = resultItem.level;
                         rewardGemResult.Add(resultItem);
                     }
-                    else if (DataSysUser.IsItem(resultItem.m_nRewardType))
+                    else if (((GlobalType)resultItem.id).IsItem())
                     {
                         // For plain items the sort key is showId, not quality.
-                        resultItem.m_nQualityOrEnchantLevel = App.CurGame.ConfigManager.GetItemConf(resultItem.m_nRewardType).showId;
+                        resultItem.quality = App.CurGame.ConfigManager.GetItemConf(resultItem.id).showId;
                         rewardItemResult.Add(resultItem);
                     }
                     else
@@ -203,12 +203,12 @@ namespace LittleEmpire2.GameLogic.UI
 
                     // Crusade battles also copy every reward, in the original triple order, into
                     // the crusade frame.
-                    if (Battle3DState.m_battleType == Battle3DState.EBattleType.eCrusade)
+                    if (Battle3DState.battleType == Battle3DState.EBattleType.eCrusade)
                     {
                         PBViewReward reward = new PBViewReward();
-                        reward.type = resultItem.m_nRewardType;
-                        reward.count = resultItem.m_nRewardCount;
-                        reward.level = resultItem.m_lBurningWidth;
+                        reward.type = resultItem.id;
+                        reward.count = resultItem.leftCount;
+                        reward.level = resultItem.level;
                         CrusadeFrame.rewardInFinalSettle.Add(reward);
                     }
                 }
@@ -266,11 +266,11 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private int DefaultComparator(BattleResultInfo v1, BattleResultInfo v2)
         {
-            if (v1.m_nQualityOrEnchantLevel == v2.m_nQualityOrEnchantLevel)
+            if (v1.quality == v2.quality)
             {
                 return 0;
             }
-            return v1.m_nQualityOrEnchantLevel < v2.m_nQualityOrEnchantLevel ? 1 : -1;
+            return v1.quality < v2.quality ? 1 : -1;
         }
 
         private void HandleCloseMessage(GUIMsg msg)
@@ -299,18 +299,18 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // Ignored while a network request is locked, so replays do not overlap a request in
             // flight.
-            if (MainGame.Instance.NetWork.m_bRequestLocked)
+            if (UICommon.IsNetWaitting())
             {
                 return;
             }
             App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_RESULT_FRAME, false);
             // A private report with loaded playback data replays that data, or enters
             // battle-report mode when not already in battle.
-            if (m_Private && DataSysPlayBackData.m_loadPlaybackData != null)
+            if (m_Private && DataSysPlayBackData.battleReportFightData != null)
             {
                 if (App.CurGame.GameStateMgr.CurrentState is Battle3DState)
                 {
-                    (App.CurGame.GameStateMgr.CurrentState as Battle3DState).PlayPlayBack(DataSysPlayBackData.m_loadPlaybackData, m_Sharable);
+                    (App.CurGame.GameStateMgr.CurrentState as Battle3DState).PlayPlayBack(DataSysPlayBackData.battleReportFightData, m_Sharable);
                 }
                 else
                 {
@@ -320,7 +320,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             // This path assumes the current state is Battle3DState; otherwise the cast yields null
             // and the call throws.
-            PlaybackData playback = DataSysPlayBackData.GetResultPlayback(Battle3DState.m_battleType);
+            PlaybackData playback = DataSysPlayBackData.GetResultPlayback(Battle3DState.battleType);
             (App.CurGame.GameStateMgr.CurrentState as Battle3DState).PlayPlayBack(playback, false);
         }
 
@@ -329,28 +329,28 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void HandleStartNextInstance(GUIMsg msg)
         {
-            if (MainGame.Instance.NetWork.m_bRequestLocked)
+            if (UICommon.IsNetWaitting())
             {
                 return;
             }
 
-            PBConfigLevel pbLevel = Battle3DState.m_battleLevel; 
-            Battle3DState.m_battleLevel = App.CurGame.ConfigManager.PBConfData.pBConfLevel.GetNextLevelConfig(pbLevel);
+            InstanceLevelConfig pbLevel = Battle3DState.instanceLevelConfig; 
+            Battle3DState.instanceLevelConfig = App.CurGame.ConfigManager.InstanceConfig.GetNextLevelConfig(pbLevel);
             DataSysAdventure instanceData = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
-            int rankLevel = instanceData.GetLevelRank(Battle3DState.m_battleLevel.instanceType);
+            int rankLevel = instanceData.GetLevelRank(Battle3DState.instanceLevelConfig.Id);
             // The stored max rank is only ever lowered, down to the player's rank on the new
             // stage.
-            if(Battle3DState.m_battleLevelMaxRank > rankLevel)
+            if(Battle3DState.levelRank > rankLevel)
             {
-                Battle3DState.m_battleLevelMaxRank = rankLevel;
+                Battle3DState.levelRank = rankLevel;
             }
-            InstanceConfig config = App.CurGame.ConfigManager.PBConfData.pBConfLevel.GetInstanceConfig(Battle3DState.m_battleLevel.preInstanceId);
+            InstanceConfig config = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfig(pbLevel.InstanceId);
             // A previous stage of the same instance type clears the newly-opened instance flag.
-            if(config != null && config.instanceType == Battle3DState.m_battleLevel.instanceType)
+            if(config != null && config.instanceId == Battle3DState.instanceLevelConfig.InstanceId)
             {
                 instanceData.ResetNewlyOpenInstance();
             }
-            HttpBattleSender.InstancePrepareRequest(Battle3DState.m_battleLevel.instanceType);
+            HttpBattleSender.InstancePrepareRequest(Battle3DState.instanceLevelConfig.Id);
         }
 
     }

@@ -29,13 +29,13 @@ namespace LittleEmpire2.GameLogic.UI.GUIWapper
 
         public void RefreshUI()
         {
-            TitleLabel.text = mailData.title;
-            SenderLabel.text = mailData.senderName;
-            ContentLabel.text = mailData.content;
-            DateTimeLabel.text = SysUtil.ToStandardDateTimeString(mailData.sendTime);
-            AvatarSprite.spriteName = LittleEmpire2.GameLogic.UI.Utils.UIUtils.GetUserIcon(mailData.senderIcon);
+            TitleLabel.text = mailData.Title;
+            SenderLabel.text = mailData.Sender;
+            ContentLabel.text = mailData.Content;
+            DateTimeLabel.text = SysUtil.ToStandardDateTimeString(mailData.SendTime);
+            AvatarSprite.spriteName = LittleEmpire2.GameLogic.UI.Utils.UIUtils.GetUserIcon(mailData.SenderAvatarID);
             // Favorite mails show the icon at half opacity, others at full.
-            FavoriteIcon.alpha = mailData.isFavorite ? 0.5f : 1;
+            FavoriteIcon.alpha = mailData.HasSaved ? 0.5f : 1;
         }
     }
 }

@@ -53,17 +53,17 @@ namespace LittleEmpire2.GameLogic.UI.GUIWapper
         {                        
             yield return null;
 
-            TitleLabel.text = _mail.MailTitle;
+            TitleLabel.text = _mail.Title;
             // A sender of -1 marks a system sender and shows a localized name instead of
             // SenderName.
-            FromLabel.text = _mail.From == -1 ? App.Multilanguage.GetMutiText("text_499") : _mail.SenderName;
-            DateLabel.text = Base.Util.SysUtil.ToStandardDateTimeString(_mail.CreatedAt);
+            FromLabel.text = _mail.SenderID == -1 ? App.Multilanguage.GetMutiText("text_499") : _mail.Sender;
+            DateLabel.text = Base.Util.SysUtil.ToStandardDateTimeString(_mail.SendTime);
             ContentLabel.text = _mail.Content.DecodeSlashChar();
             // A favourite mail shows its icon at half alpha.
-            FavoriteIcon.alpha = _mail.IsFavorite ? 0.5f : 1f;
+            FavoriteIcon.alpha = _mail.HasSaved ? 0.5f : 1f;
 
             int frameIndex;
-            if (_mail.HasAttachment)
+            if (_mail.Attachments.Count > 0)
             {
                 frameIndex = 0;
                 AttachmentView.SetActive(true);
@@ -79,7 +79,7 @@ namespace LittleEmpire2.GameLogic.UI.GUIWapper
                 }
 
                 //显示附件
-                foreach (var attachment in _mail.AttachmentItems)
+                foreach (var attachment in _mail.Attachments)
                 {
                     // AttachmentItemObj is a template and is cloned once per attachment; an empty
                     // list adds no items but still keeps the short layout.
@@ -101,13 +101,13 @@ namespace LittleEmpire2.GameLogic.UI.GUIWapper
                 // When there is no live attachment but the list still has items, they have already
                 // been taken. The short layout stays and a status line is shown; only an empty
                 // list gives the tall layout.
-                var hasAttachment = _mail.AttachmentItems.Count > 0;
+                var hasAttachment = _mail.Attachments.Count > 0;
                 frameIndex = hasAttachment ? 0 : 1;
 
                 //如果包含附件物品但没有附件状态信息，则显示附件领取状态
                 AttachmentView.SetActive(false);
                 AttachmentStatusMsgLabel.gameObject.SetActive(hasAttachment);
-                AttachmentStatusMsgLabel.text = _mail.AttachmentItems.Count > 0 ? App.Multilanguage.GetMutiText("mail_attachment_taken") /*已收取附件*/ : string.Empty;
+                AttachmentStatusMsgLabel.text = _mail.Attachments.Count > 0 ? App.Multilanguage.GetMutiText("mail_attachment_taken") /*已收取附件*/ : string.Empty;
             }
 
             //更新控件尺寸

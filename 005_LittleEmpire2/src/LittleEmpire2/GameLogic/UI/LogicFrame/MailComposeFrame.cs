@@ -44,9 +44,9 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
         private void OnUISendBtn(GUIMsg guiMsg)
         {
-            // Sending is passed on to the script only with a source mail whose send time is not
+            // Sending is passed on to the script only with a source mail whose sender id is not
             // -1; otherwise the press does nothing.
-            if (m_OriginMail != null && m_OriginMail.m_lSendMailServerTimeMsc != -1)
+            if (m_OriginMail != null && m_OriginMail.SenderID != -1)
             {
                 // The script receives this callback and calls it once the send succeeds.
                 CallWapperFunction("OnSendBtn", (System.Action)OnSendSuccess);

@@ -110,8 +110,8 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             App.CurGame.GUIFrameMgr.Active(29);
             //set sender info
             PlayerInteractionFrame frame = (PlayerInteractionFrame)App.CurGame.GUIFrameMgr.GetFrame(29);
-            frame.friendId = mailItem.senderId;
-            frame.friendName = mailItem.senderName;
+            frame.friendId = mailItem.SenderID;
+            frame.friendName = mailItem.Sender;
             frame.level = 0;
         }
 
@@ -127,14 +127,14 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                 // The delete request takes a list, so the single mail id is wrapped in a one-item
                 // list.
                 System.Collections.Generic.List<long> mailIDList = new System.Collections.Generic.List<long>();
-                mailIDList.Add(mailItem.id);
+                mailIDList.Add(mailItem.ID);
                 // The callback closes frame 23 even when the response is null. A change event is
                 // raised only on a non-null response.
                 HttpMailSender.SendMailDeleteRequest(mailIDList, delegate(com.zenmera.highlordserver.proto.rpc.PBBaseMessage pbBaseMsg)
                 {
                     if (pbBaseMsg != null)
                     {
-                        Logger.Log("Mail #" + mailItem.id + " remove response callback invoked.");
+                        Logger.Log("Mail #" + mailItem.ID + " remove response callback invoked.");
                         MailController.Instance.TriggerChangeEvent();
                     }
 
@@ -157,12 +157,12 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         {
             if (bConfirmed == true)
             {
-                HttpSocialSender.SendAddBlackListRequset(this.mailItem.senderId, delegate(com.zenmera.highlordserver.proto.rpc.PBBaseMessage pbBaseMsg)
+                HttpSocialSender.SendAddBlackListRequset(this.mailItem.SenderID, delegate(com.zenmera.highlordserver.proto.rpc.PBBaseMessage pbBaseMsg)
                     {
                         if (pbBaseMsg != null)
                         {
                             App.CurGame.GUIFrameMgr.Active(499);
-                            CommonDialogFrame.m_Instance.m_ConfirmDialogStr = (this.mailItem.senderName + " has been blocked.");
+                            CommonDialogFrame.m_Instance.m_ConfirmDialogStr = (this.mailItem.Sender + " has been blocked.");
                             CommonDialogFrame.m_Instance.cancelBtnShowed = true;
                             CommonDialogFrame.m_Instance.OnDialogConfirm += delegate(bool a) { App.CurGame.GUIFrameMgr.DeActive(499, false); };
                         }
@@ -177,7 +177,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         /// </summary>
         public void OnUIFavoriteBtn(GUIMsg msg)
         {
-            if (mailItem.isFavourite == false)
+            if (mailItem.HasSaved == false)
             {
                 OnConfirmFavorite(true);
             }
@@ -192,12 +192,12 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             if (bConfirmed)
             {
                 System.Collections.Generic.List<long> mailIDList = new System.Collections.Generic.List<long>();
-                mailIDList.Add(mailItem.id);
-                HttpMailSender.SendSetFavoriteRequest(mailIDList, (mailItem.isFavourite == false), delegate(com.zenmera.highlordserver.proto.rpc.PBBaseMessage pbBaseMsg)
+                mailIDList.Add(mailItem.ID);
+                HttpMailSender.SendSetFavoriteRequest(mailIDList, (mailItem.HasSaved == false), delegate(com.zenmera.highlordserver.proto.rpc.PBBaseMessage pbBaseMsg)
                 {
                     if (pbBaseMsg != null)
                     {
-                        Logger.Log("Mail #" + mailItem.id + " set favorite response callback invoked.");
+                        Logger.Log("Mail #" + mailItem.ID + " set favorite response callback invoked.");
                         // On a non-null response: raise the change event, show a toast and ask the
                         // view to redraw itself.
                         MailController.Instance.TriggerChangeEvent();
@@ -224,7 +224,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             App.CurGame.GUIFrameMgr.DeActive(frameID, false);
             App.CurGame.GUIFrameMgr.Active(24);
             MailComposeFrame mailComposeFrame = (MailComposeFrame)App.CurGame.GUIFrameMgr.GetFrame(24);
-            Logger.Log("Setting Mail Item: " + mailItem.senderName);
+            Logger.Log("Setting Mail Item: " + mailItem.Sender);
             mailComposeFrame.m_OriginMail = mailItem;
         }
     }

@@ -80,16 +80,16 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             {
                 Logger.Log("Mail removal confirmed.");
                 var list = new List<long>();
-                list.Add(mailItem.mailId);
+                list.Add(mailItem.ID);
                 // Starred mail, or mail opened from the box, is removed by sending an unfavorite
                 // request instead of a delete request.
-                if (mailItem.IsFavorite || isInBox)
+                if (mailItem.HasSaved || isInBox)
                 {
                     HttpMailSender.SendSetFavoriteRequest(list, false, (pbMsg) =>
                     {
                         if (pbMsg != null)
                         {
-                            Logger.Log("Mail #" + this.mailItem.mailId + " remove response callback invoked.");
+                            Logger.Log("Mail #" + this.mailItem.ID + " remove response callback invoked.");
                             MailController.Instance.TriggerChangeEvent();
                         }
                         // Runs even when the response is null, so the mailbox closes on a failed
@@ -103,7 +103,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                     {
                         if (pbMsg != null)
                         {
-                            Logger.Log("Mail #" + this.mailItem.mailId + " remove response callback invoked.");
+                            Logger.Log("Mail #" + this.mailItem.ID + " remove response callback invoked.");
                             MailController.Instance.TriggerChangeEvent();
                         }
                         App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.MAIL_UI_FRAME, false);
@@ -123,7 +123,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         private void OnUIFavoriteBtn(GUIMsg a)
         {
             //如果已經是加星狀態，則無需進行任何操作
-            if (!mailItem.isStarred)
+            if (!mailItem.HasSaved)
             {
                 OnConfirmFavorite(true);
             }
@@ -135,11 +135,11 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             {
                 // The flag sent is the inverse of the current star state, which on this path is
                 // always true.
-                HttpMailSender.SendSetFavoriteRequest(new List<long>() { mailItem.mailId }, !mailItem.isStarred, (pbMsg) =>
+                HttpMailSender.SendSetFavoriteRequest(new List<long>() { mailItem.ID }, !mailItem.HasSaved, (pbMsg) =>
                 {
                     if (pbMsg != null)
                     {
-                        Logger.Log("Mail #" + this.mailItem.mailId + " set favorite response callback invoked.");
+                        Logger.Log("Mail #" + this.mailItem.ID + " set favorite response callback invoked.");
                         MailController.Instance.TriggerChangeEvent();
                         UICommon.ShowToast(App.Multilanguage.GetMutiText("text_870"));
                         this.CallWapperFunction("RefreshUI");
@@ -161,9 +161,9 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         /// </summary>
         private void OnUIGetAttachmentBtn(GUIMsg a)
         {
-            if (mailItem.isHaveAttachment)
+            if (mailItem.Attachments.Count > 0)
             {
-                HttpMailSender.SendGetPropertyRequest(mailItem.mailId, (a1) => 
+                HttpMailSender.SendGetPropertyRequest(mailItem.ID, (a1) => 
                 {
                     if (a1 != null)
                     {
@@ -173,7 +173,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                         // ReceiveRewardFrame; rewardList must be set before Active so the frame
                         // shows it.
                         var frame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.RECEIVE_REWARD_FRAME);
-                        frame.rewardViews = mailItem.attachments.Select(q=>q.ToViewReward()).ToList();
+                        frame.rewardViews = mailItem.Attachments.Select(q=>q.ToViewReward()).ToList();
                         App.CurGame.GUIFrameMgr.Active(GUIFrameID.RECEIVE_REWARD_FRAME);
                         App.Sound.Play(AudioResources.reward);
                     }

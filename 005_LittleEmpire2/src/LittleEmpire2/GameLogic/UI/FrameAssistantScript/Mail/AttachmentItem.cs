@@ -23,13 +23,13 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
 	    {
 	        m_AttachmentData = data;
 
-	        CountLabel.text = data.count.ToString ();
+	        CountLabel.text = data.Count.ToString ();
 
 	        // The raw _type is cast to GlobalType, and every icon, frame and indicator decision
 	        // below reads that cast value.
-	        var type = (GlobalType) data._type;
+	        var type = (GlobalType) data.Type;
 
-	        Icon.SetIconType (type, data.level);
+	        Icon.SetIconType (type, data.Level);
 
             if (SoulIndicatorObj != null)
             {
@@ -66,9 +66,9 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
 	    private void OnClick ()
 	    {
 	        Logger.Log (string.Format (
-	            "Reward item clicked, type: {0}, level: {1}, count: {2}", m_AttachmentData._type, m_AttachmentData.level,
-	            m_AttachmentData.count));
-	        UIUtils.OnIconClickShowTips (m_AttachmentData._type, m_AttachmentData.level, false);
+	            "Reward item clicked, type: {0}, level: {1}, count: {2}", m_AttachmentData.Type, m_AttachmentData.Level,
+	            m_AttachmentData.Count));
+	        UIUtils.OnIconClickShowTips (m_AttachmentData.Type, m_AttachmentData.Level, false);
 	    }
 	}
 }

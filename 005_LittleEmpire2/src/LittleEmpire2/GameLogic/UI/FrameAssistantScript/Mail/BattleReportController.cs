@@ -41,7 +41,7 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
         private List<ReportItem> GetReportItems()
         {
             List<ReportItem> reportItemsList;
-            if (Mode == FilterMode.Received)
+            if (Mode == FilterMode.DefenceBattle)
             {
                 reportItemsList = MailController.Instance.Inbox;
             }
@@ -64,9 +64,9 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
             // Sorts by Id descending, so reports with higher Id come first.
             reportItems.Sort((b1, b2) =>
             {
-                if (b1.Id < b2.Id)
+                if (b1.ID < b2.ID)
                     return 1;
-                else if (b1.Id == b2.Id)
+                else if (b1.ID == b2.ID)
                     return 0;
                 else
                     return -1;

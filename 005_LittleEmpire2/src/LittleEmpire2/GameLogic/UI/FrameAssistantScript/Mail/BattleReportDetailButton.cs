@@ -18,49 +18,49 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
         {
             if (Item != null)
             {
-                Logger.Log("Battle report check button clicked: " + Item.Id);
+                Logger.Log("Battle report check button clicked: " + Item.ID);
                 var summeryMessage = new com.zenmera.highlordserver.proto.view.PBBattleSummaryMessage();
                 // Each report string is parsed with StringToIntList, so its format must match what
                 // that parser expects.
-                summeryMessage.leftWarriorDead.AddRange(Item.HeroHpReportStr.StringToIntList());
-                summeryMessage.leftWin = Item.Win;
-                summeryMessage.rightWarriorDead.AddRange(Item.EnemyDeadReportStr.StringToIntList());
+                summeryMessage.leftWarriorDead.AddRange(SysUtil.StringToIntList(Item.LeftWarriorDeadData));
+                summeryMessage.leftWin = Item.LeftWin;
+                summeryMessage.rightWarriorDead.AddRange(SysUtil.StringToIntList(Item.RightWarriorDeadData));
 
                 BattleResultFrame.m_BattleSummary = summeryMessage;
                 BattleResultFrame.m_LeftWarriors.Clear();
                 // Rewards go in flat triples of type, count and level, as the result frame reads
-                // them, defense first and then attack; two rewards give six ints.
-                foreach (var reward in Item.DefenseAttachmentItems)
+                // them, the report's rewards first and then the battle's; two rewards give six ints.
+                foreach (var reward in Item.rewards_)
                 {
-                    BattleResultFrame.m_LeftWarriors.Add(reward.Type);
-                    BattleResultFrame.m_LeftWarriors.Add(reward.Count);
-                    BattleResultFrame.m_LeftWarriors.Add(reward.Level);
+                    BattleResultFrame.m_LeftWarriors.Add(reward.type);
+                    BattleResultFrame.m_LeftWarriors.Add(reward.count);
+                    BattleResultFrame.m_LeftWarriors.Add(reward.level);
                 }
 
 
-                foreach (var reward in Item.AttackAttachmentItems)
+                foreach (var reward in Item.BattleRewards)
                 {
-                    BattleResultFrame.m_LeftWarriors.Add(reward.Type);
-                    BattleResultFrame.m_LeftWarriors.Add(reward.Count);
-                    BattleResultFrame.m_LeftWarriors.Add(reward.Level);
+                    BattleResultFrame.m_LeftWarriors.Add(reward.type);
+                    BattleResultFrame.m_LeftWarriors.Add(reward.count);
+                    BattleResultFrame.m_LeftWarriors.Add(reward.level);
                 }
 
                 var playBackData = new VALRORIO.Data.PlaybackData();
-                playBackData.configVersionId = Item.ConfigVersion;
-                playBackData.leftArmyData.AddRange(Item.AttackWarriorLevelReportStr.StringToIntList());
-                playBackData.manipulationsData.AddRange(Item.BattleReportStr.StringToIntList());
-                playBackData.mode = Item.BattleMode;
+                playBackData.configVersionId = Item.ConfigVersionId;
+                playBackData.leftArmyData.AddRange(SysUtil.StringToIntList(Item.LeftArmyData));
+                playBackData.manipulationsData.AddRange(SysUtil.StringToIntList(Item.ManipulationsData));
+                playBackData.mode = Item.Mode;
                 playBackData.randomSeed = Item.RandomSeed;
-                playBackData.rightArmyData.AddRange(Item.DefenseWarriorLevelReportStr.StringToIntList());
-                playBackData.versionId = Item.BattleVersion;
+                playBackData.rightArmyData.AddRange(SysUtil.StringToIntList(Item.RightArmyData));
+                playBackData.versionId = Item.VersionId;
 
 
                 // The frame lists are cleared so data left from an earlier battle does not show in
                 // this replay.
-                BattleResultFrame.battleFrameTypes.Clear();
-                BattleResultFrame.battleFrameDatas.Clear();
-                DataSysPlayBackData.playBackData = playBackData;
-                BattleResultFrame.isFromReport = true;
+                BattleResultFrame.m_ShareInstances.Clear();
+                BattleResultFrame.m_battleWidth.Clear();
+                DataSysPlayBackData.battleReportFightData = playBackData;
+                BattleResultFrame.m_Private = true;
                 // Frame 301 is opened last, after all static data it reads has been set.
                 App.CurGame.GUIFrameMgr.Active(301);
 

@@ -31,18 +31,18 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
         /// </summary>
         void RefreshData()
         {
-            LevelLabel.text = m_ReportData.DefenseLevel.ToString();
-            NameLabel.text = m_ReportData.DefenseUserName;
-            AllianceLabel.text = m_ReportData.DefenseAllianceName;
-            ResultIcon.spriteName = m_ReportData.Win ? SpriteWin : SpriteFailure;
+            LevelLabel.text = m_ReportData.OppoUserLevel_.ToString();
+            NameLabel.text = m_ReportData.OppoUserName_;
+            AllianceLabel.text = m_ReportData.OppoAllianceName_;
+            ResultIcon.spriteName = m_ReportData.IsWin_ ? SpriteWin : SpriteFailure;
             ResultIcon.MarkAsChanged();
             // The creation time is converted to local time and shown as a short date and a short
             // time, separated by a space.
-            DateTimeLabel.text = m_ReportData.CreationTime.ToLocalTime().ToShortDateString() + " "
-                                + m_ReportData.CreationTime.ToLocalTime().ToShortTimeString();
+            DateTimeLabel.text = m_ReportData.BattleTime_.ToLocalTime().ToShortDateString() + " "
+                                + m_ReportData.BattleTime_.ToLocalTime().ToShortTimeString();
 
-            FavoriteIcon.gameObject.SetActive(m_ReportData.Favorite);
-            FriendshipIcon.gameObject.SetActive(m_ReportData.Friendly);
+            FavoriteIcon.gameObject.SetActive(m_ReportData.HasSaved);
+            FriendshipIcon.gameObject.SetActive(m_ReportData.IsFriend_);
         }
 
         public void SetData(ReportItem reportItem)

@@ -40,9 +40,9 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
         private List<BaseItem> GetItems()
         {
             var items = MailController.Instance.FavoriteItems;
-            // FavoriteItems is filtered again on IsStarred, so an item unstarred but still held in
+            // FavoriteItems is filtered again on HasSaved, so an item unstarred but still held in
             // that collection is neither shown nor counted for the empty placeholder.
-            return items.Where(a => a.IsStarred).ToList();
+            return items.Where(a => a.HasSaved).ToList();
         }
 
         private void RefreshData()
@@ -65,11 +65,11 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
             // guaranteed order because List.Sort is not stable.
             items.Sort((a, b) =>
                 {
-                    if (a.Id < b.Id)
+                    if (a.ID < b.ID)
                     {
                         return 1;
                     }
-                    else if (a.Id == b.Id)
+                    else if (a.ID == b.ID)
                     {
                         return 0;
                     }
@@ -97,7 +97,7 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
                 
                 // Any category that is not mail is cast to ReportItem; an item of another type
                 // would throw InvalidCastException here.
-                if (item.Category.IsMail())
+                if (item.MailCategory.IsMail())
                 {
                     listItem.SetData((MailItem)item);
                 }

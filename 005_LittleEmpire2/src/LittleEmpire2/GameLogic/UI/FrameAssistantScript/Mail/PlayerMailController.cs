@@ -51,11 +51,11 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
             listData.AddRange(MailController.Instance.PlayerItems);
             // Descending by Id puts the newest mail on top.
             listData.Sort((a, b) => {
-                if (a.Id < b.Id)
+                if (a.ID < b.ID)
                 {
                     return 1;
                 }
-                else if (a.Id == b.Id)
+                else if (a.ID == b.ID)
                 {
                     return 0;
                 }

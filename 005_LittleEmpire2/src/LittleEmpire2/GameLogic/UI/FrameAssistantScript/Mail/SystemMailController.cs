@@ -59,11 +59,11 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
             listData.AddRange(MailController.Instance.SystemMails);
 
             listData.Sort((a, b) => {
-                if (a.Id < b.Id)
+                if (a.ID < b.ID)
                 {
                     return 1;
                 }
-                else if (a.Id == b.Id)
+                else if (a.ID == b.ID)
                 {
                     return 0;
                 }

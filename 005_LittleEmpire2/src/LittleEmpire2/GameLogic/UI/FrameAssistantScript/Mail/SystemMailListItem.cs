@@ -54,18 +54,18 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
             // found, the read-state icon set above stays.
             if (!IsSystemMail)
             {
-                string iconName = App.CurGame.ConfigManager.GetAvatarIconName(data.SenderTemplateGid);
+                string iconName = App.CurGame.ConfigManager.GetAvatarIconName(data.SenderAvatarID);
                 if (iconName != null)
                 {
                     this.MainIcon.spriteName = iconName;
                 }
             }
 
-            AttachmentIcon.gameObject.SetActive(data.HasAttachment);
-            FavoriteIcon.gameObject.SetActive(data.IsFavorite);
-            TitleLabel.text = data.MailTitle;
-            SenderLabel.text = data.MailSender;
-            DateTimeLabel.text = data.DateTime.ToStandardDateTimeString();
+            AttachmentIcon.gameObject.SetActive(data.Attachments.Count > 0);
+            FavoriteIcon.gameObject.SetActive(data.HasSaved);
+            TitleLabel.text = data.Title;
+            SenderLabel.text = data.Sender;
+            DateTimeLabel.text = SysUtil.ToStandardDateTimeString(data.SendTime);
 
             {
                 UISprite icon = this.GetComponent<UISprite>();
@@ -88,7 +88,7 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
         void OnClick()
         {
             List<long> mailUID = new List<long>();
-            mailUID.Add(mailItem.MailUID);
+            mailUID.Add(mailItem.ID);
 
             // Only unread mail sends a request, so reopening read mail makes no network call. The
             // local IsRead flag is not changed here.

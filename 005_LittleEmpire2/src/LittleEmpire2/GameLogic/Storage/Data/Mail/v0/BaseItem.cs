@@ -183,6 +183,15 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
             }
         }
 
+        /// <summary>
+        /// A delete reply removes the mail from the store (MailController.ProcessMailIDData), so no
+        /// item in a list is deleted.
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return false; }
+        }
+
         public bool IsHighlighted
         {
             get
