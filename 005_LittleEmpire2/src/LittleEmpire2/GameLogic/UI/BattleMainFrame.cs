@@ -110,20 +110,20 @@ namespace LittleEmpire2.GameLogic.UI
 			var m_levelConf = App.CurGame.ConfigManager.GetUserLevelConf (playerData.MainUser.level);
 			int heroTotalCount = m_levelConf.battleCount;
 
-			if(Battle3DState.civ==Battle3DState.EBattleType.eEliteInstance)
+			if(Battle3DState.battleType==Battle3DState.EBattleType.eEliteInstance)
 			{
-				foreach(BattleConstrain constrain in Battle3DState.m_fightContext.__list)
+				foreach(BattleConstrain constrain in Battle3DState.eliteBattleConstrains.constrains)
 				{
 					if(constrain.type == BattleConstrain.Type.SoldierOff)
 					{
-						heroTotalCount = constrain.count;
+						heroTotalCount = constrain.param;
 						break;
 					}
 				}
 			}
 			 
 			int retHeroCount = 0;
-            if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
+            if (Battle3DState.battleType == Battle3DState.EBattleType.eCrusade)
             {
                 foreach (int v in friendHeroUserIdStockDic.Values)
                 {
@@ -152,7 +152,7 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			int retHeroCount = 0;
 
-			if (Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
+			if (Battle3DState.battleType == Battle3DState.EBattleType.eCrusade)
 			{
 				foreach(int v in friendHeroUserIdStockDic.Values)
 				{
@@ -182,13 +182,13 @@ namespace LittleEmpire2.GameLogic.UI
 			SelectCharacterIDs selectCharacter = _selectCharacter;
 			if (selectCharacter.IsHeroData ()) 
 			{
-				if(Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
+				if(Battle3DState.battleType == Battle3DState.EBattleType.eCrusade)
 				{
 					//援军has user
-					if(friendHeroUserIdStockDic.ContainsKey(selectCharacter.userId))
+					if(friendHeroUserIdStockDic.ContainsKey(selectCharacter.uId))
 					{
 						//如果已被标记不可用
-						if(friendHeroUserIdStockDic[selectCharacter.userId] == -1)
+						if(friendHeroUserIdStockDic[selectCharacter.uId] == -1)
 						{
 							return false;
 						}
@@ -201,7 +201,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 						DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 						PBViewCrusade pBViewCrusade = dataSysUser.MainUser.crusade;
-						var findIndex = pBViewCrusade.friendHeros.Find(x=>x.user.id == selectCharacter.userId);
+						var findIndex = pBViewCrusade.friendHeros.Find(x=>x.user.id == selectCharacter.uId);
 						if(findIndex == null || findIndex.status == 2 || (findIndex.status == 1 && findIndex.remainCount == 0))
 						{
 							//hero已经挂掉不可用
@@ -213,12 +213,12 @@ namespace LittleEmpire2.GameLogic.UI
 					{
 						DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 						PBViewCrusade pBViewCrusade = dataSysUser.MainUser.crusade;
-						if(pBViewCrusade.deadHeros.Contains(selectCharacter.configId))
+						if(pBViewCrusade.deadHeros.Contains(selectCharacter.gId))
 						{
 							return false;
 						}
 
-						var index = dataSysUser.MainUser.heroes.FindIndex(a=>a.id == selectCharacter.userId);
+						var index = dataSysUser.MainUser.heroes.FindIndex(a=>a.id == selectCharacter.uId);
 						if(index == -1 || dataSysUser.MainUser.heroes[index].heroState != 1)
 						{
 							//城中已有英雄
@@ -243,16 +243,16 @@ namespace LittleEmpire2.GameLogic.UI
 						}
 					}
 
-					return !huxingGidList.Contains(selectCharacter.configId);
+					return !huxingGidList.Contains(selectCharacter.gId);
 				}
 				else
 				{
-					return myHeroGidStockDic.ContainsKey(selectCharacter.userId) && myHeroGidStockDic[selectCharacter.userId] > 0;
+					return myHeroGidStockDic.ContainsKey(selectCharacter.uId) && myHeroGidStockDic[selectCharacter.uId] > 0;
 				}
 			}
 			else
 			{
-				if (warroirStockDic.ContainsKey (selectCharacter.configId) && warroirStockDic [selectCharacter.configId] > 0) 
+				if (warroirStockDic.ContainsKey (selectCharacter.gId) && warroirStockDic [selectCharacter.gId] > 0) 
 				{
 					return true;
 				}
@@ -267,20 +267,20 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			if(_selectCharacter.IsHeroData())
 			{
-				if (friendHeroUserIdStockDic.ContainsKey (_selectCharacter.userId)) 
+				if (friendHeroUserIdStockDic.ContainsKey (_selectCharacter.uId)) 
 				{
-					friendHeroUserIdStockDic [_selectCharacter.userId] = 0;
+					friendHeroUserIdStockDic [_selectCharacter.uId] = 0;
 				}
-				else if(myHeroGidStockDic.ContainsKey(_selectCharacter.userId))
+				else if(myHeroGidStockDic.ContainsKey(_selectCharacter.uId))
 				{
-					myHeroGidStockDic[_selectCharacter.userId] = 0;
+					myHeroGidStockDic[_selectCharacter.uId] = 0;
 				}
 			}
 			else
 			{
-				if (warroirStockDic.ContainsKey (_selectCharacter.configId)) 
+				if (warroirStockDic.ContainsKey (_selectCharacter.gId)) 
 				{
-					warroirStockDic [_selectCharacter.configId]--;
+					warroirStockDic [_selectCharacter.gId]--;
 				}
 			}
 
@@ -300,20 +300,20 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			if(_selectCharacter.IsHeroData())
 			{
-				if (friendHeroUserIdStockDic.ContainsKey (_selectCharacter.userId)) 
+				if (friendHeroUserIdStockDic.ContainsKey (_selectCharacter.uId)) 
 				{
-					friendHeroUserIdStockDic [_selectCharacter.userId] = 1;
+					friendHeroUserIdStockDic [_selectCharacter.uId] = 1;
 				}
-				else if(myHeroGidStockDic.ContainsKey(_selectCharacter.userId))
+				else if(myHeroGidStockDic.ContainsKey(_selectCharacter.uId))
 				{
-					myHeroGidStockDic[_selectCharacter.userId] = 1;
+					myHeroGidStockDic[_selectCharacter.uId] = 1;
 				}
 			}
 			else
 			{
-				if (warroirStockDic.ContainsKey (_selectCharacter.configId)) 
+				if (warroirStockDic.ContainsKey (_selectCharacter.gId)) 
 				{
-					warroirStockDic [_selectCharacter.configId]++;
+					warroirStockDic [_selectCharacter.gId]++;
 				}
 			}
 
@@ -349,7 +349,7 @@ namespace LittleEmpire2.GameLogic.UI
 				if(viewHero.heroState == 1)
 				{
 					//玩家的英雄如果在跨服战中死亡 就不带上了
-					if(Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
+					if(Battle3DState.battleType == Battle3DState.EBattleType.eCrusade)
 					{
 						DataSysUser localDataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys (DataSysID.User);
 						PBViewCrusade localPBViewCrusade = localDataSysUser.MainUser.crusade;
@@ -367,7 +367,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 
 			//跨服战 上阵的友军英雄
-			if(Battle3DState.civ == Battle3DState.EBattleType.eCrusade)
+			if(Battle3DState.battleType == Battle3DState.EBattleType.eCrusade)
 			{
 				DataSysUser localDataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys (DataSysID.User);
 				PBViewCrusade localPBViewCrusade = localDataSysUser.MainUser.crusade;
@@ -395,9 +395,9 @@ namespace LittleEmpire2.GameLogic.UI
 			else 
 			{
 				bool haveSoldierOff = false;
-				if(Battle3DState.civ == Battle3DState.EBattleType.eEliteInstance)
+				if(Battle3DState.battleType == Battle3DState.EBattleType.eEliteInstance)
 				{
-					foreach(BattleConstrain constrain in Battle3DState.m_fightContext.__list)
+					foreach(BattleConstrain constrain in Battle3DState.eliteBattleConstrains.constrains)
 					{
 						if(constrain.type == BattleConstrain.Type.SoldierOff)
 						{
@@ -529,7 +529,7 @@ namespace LittleEmpire2.GameLogic.UI
 			{
 				var comp = obj.GetComp(200) as CharacterDataComp;
 
-				if (comp != null && comp.isLeft)
+				if (comp != null && comp.IsMyCharacter)
 				{
 					//is left so show tab
 					FormationFrame.m_saveOrLoad = 0;
@@ -564,7 +564,7 @@ namespace LittleEmpire2.GameLogic.UI
 		//跳过战斗
 		void HandleBattleSkip(GUIMsg msg)
 		{
-			if (!Battle3DState.isPlaying)
+			if (!Battle3DState.IsCachingAssetDone)
 				return;
 			
 			var state = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
@@ -578,7 +578,7 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			var state = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
 			state.BattleSpeedUp ();
-			CallWapperFunction("ChangeSpeedUpText", Battle3DState.GameSpeed);
+			CallWapperFunction("ChangeSpeedUpText", (int)Battle3DState.battleSpeed_);
 		}
 
 		#endregion
@@ -587,7 +587,7 @@ namespace LittleEmpire2.GameLogic.UI
 		//战斗退出
 		void HandleBattleQuit(GUIMsg msg)
 		{
-			if (!Battle3DState.isPlaying)
+			if (!Battle3DState.IsCachingAssetDone)
 				return;
 
 			var state = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
@@ -620,7 +620,7 @@ namespace LittleEmpire2.GameLogic.UI
 		#region 发起战斗
 		void HandleBattleConfirmButton(GUIMsg msg)
 		{
-			if (!Battle3DState.isPlaying)
+			if (!Battle3DState.IsCachingAssetDone)
 				return;
 
 			if (!(App.CurGame.GameStateMgr.CurrentState is Battle3DState))
@@ -634,7 +634,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 			if (!(App.CurGame.GameStateMgr.CurrentState as Battle3DState).HaveMyWarriorInBattleField ()) 
 			{
-				if (App.CurGame.NewbieGuideManager.m_GuideLogic != null) 
+				if (App.CurGame.NewbieGuideManager.CurrentGuide != null) 
 				{
 					(App.CurGame.GameStateMgr.CurrentState as Battle3DState).AutoFormation ();
 				} else {
@@ -647,7 +647,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 			(App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartFightScenePrepare ();
 		
-			switch (Battle3DState.civ) 
+			switch (Battle3DState.battleType) 
 			{
 			case Battle3DState.EBattleType.eEmbattle:
 				com.zenmera.highlordserver.proto.view.PBViewLayout pBViewLayout_eEmbattle = sysFormantion.GenerateFormantionByActorList();
@@ -656,29 +656,29 @@ namespace LittleEmpire2.GameLogic.UI
 				break;
 
 			case Battle3DState.EBattleType.eArena:
-				BattleResultFrame.heroConfigIds.Clear();
+				BattleResultFrame.m_ShareInstances.Clear();
 				DataSysFormantion dataSysFormantion = (DataSysFormantion)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Formation);
 				com.zenmera.highlordserver.proto.view.PBViewLayout pBViewLayout_arena = dataSysFormantion.GenerateFormantionByActorList();
 				for (int i = 0; i < pBViewLayout_arena.heroLayoutData.Count; i += 4)
 				{
-					BattleResultFrame.heroConfigIds.Add(pBViewLayout_arena.heroLayoutData[i]);
+					BattleResultFrame.m_ShareInstances.Add(pBViewLayout_arena.heroLayoutData[i]);
 				}
 				sysFormantion.SaveFormationToDisk(0, pBViewLayout_arena, string.Empty);
-				LittleEmpire2.GameLogic.HttpMsgSender.HttpBattleSender.SendArenaPVPFightMessageRequset(DataSysBattleList.instance.userSimple.id, pBViewLayout_arena, Battle3DState.reportEvent);
+				LittleEmpire2.GameLogic.HttpMsgSender.HttpBattleSender.SendArenaPVPFightMessageRequset(DataSysBattleList.PVP_DefMap.userSimple.id, pBViewLayout_arena, Battle3DState.battleInstanceSpecicalEffect);
 				BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
 				battleMainFrame.CallWapperFunction("EnableAllUI", false);
 				break;
 
 			case Battle3DState.EBattleType.eLoot:
-				BattleResultFrame.heroConfigIds.Clear();
+				BattleResultFrame.m_ShareInstances.Clear();
 				DataSysFormantion dataSysFormantion_loot = (DataSysFormantion)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Formation);
 				com.zenmera.highlordserver.proto.view.PBViewLayout pBViewLayout_loot = dataSysFormantion_loot.GenerateFormantionByActorList();
 				for (int i = 0; i < pBViewLayout_loot.heroLayoutData.Count; i += 4)
 				{
-					BattleResultFrame.heroConfigIds.Add(pBViewLayout_loot.heroLayoutData[i]);
+					BattleResultFrame.m_ShareInstances.Add(pBViewLayout_loot.heroLayoutData[i]);
 				}
 				sysFormantion.SaveFormationToDisk(0, pBViewLayout_loot, string.Empty);
-				HttpMsgSender.HttpLootListSender.SendLootRequest(DataSysPlayBackData.instance.userSimple.id, pBViewLayout_loot, DataSysPlayBackData.lootSoldierBoolean, Battle3DState.reportEvent);
+				HttpMsgSender.HttpLootListSender.SendLootRequest(DataSysPlayBackData.enemyData.userSimple.id, pBViewLayout_loot, DataSysPlayBackData.enemyIndex, Battle3DState.battleInstanceSpecicalEffect);
 				BattleMainFrame battleMainFrame_loot = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
 				battleMainFrame_loot.CallWapperFunction("EnableAllUI", false);
 				break;
@@ -687,7 +687,7 @@ namespace LittleEmpire2.GameLogic.UI
 					LogicObj heroObj = App.CurGame.LogicSceneMgr.FindLogicObj(302, delegate(LogicObj item)
 				{
 					CharacterDataComp comp_d = item.GetComp(200) as CharacterDataComp;
-					if (comp_d != null && comp_d.isOtherForamtion == true && comp_d.isLeft == false)
+					if (comp_d != null && comp_d.bAllParamInited == true && comp_d.IsMyCharacter == false)
 					{
 						return true;
 					}
@@ -699,27 +699,27 @@ namespace LittleEmpire2.GameLogic.UI
 					sysFormantion.SaveFormationToDisk(0, null, string.Empty);
 				}
 
-				var playConf = App.CurGame.ConfigManager.GetInstancePBConf(DataSysPlayBackData.playBackDataInstanceId);
+				var playConf = App.CurGame.ConfigManager.GetInstancePBConf(DataSysPlayBackData.instanceIdInUsing);
 
-					(App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartInstanceFight(DataSysPlayBackData.fightServerReturn, playConf.wallHp);
+					(App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartInstanceFight(DataSysPlayBackData.instanceFightData, playConf.wallHp);
 
 				break;
 
 			case Battle3DState.EBattleType.eRaidInstance:
                 sysFormantion.SaveFormationToDisk(0, null, string.Empty);
                
-                (App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartInstanceFight(DataSysPlayBackData.fightServerRetRaid, Battle3DState.battleRecordData.wallHp);
+                (App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartInstanceFight(DataSysPlayBackData.raidFightData, Battle3DState.instanceLevelConfig.WallHp);
                 
 				break;
 			case Battle3DState.EBattleType.eEliteInstance:
 				EliteInstanceInfoFrame.ࡑ.CallWapperFunction("HideAllPanel");
 				sysFormantion.SaveFormationToDisk(0, null, string.Empty);
-					(App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartInstanceFight(DataSysPlayBackData.eliteInstanceBossReportInfo, Battle3DState.eliteInstanceData.sectionId);
+					(App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartInstanceFight(DataSysPlayBackData.eliteFightData, Battle3DState.eliteInstanceConfig.wallHp);
 				break;
 		
 			case Battle3DState.EBattleType.eCrusade:
 				sysFormantion.SaveFormationToDisk(0, null, string.Empty);
-				(App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartInstanceFight(DataSysPlayBackData.crusadeEnemyId, -1);
+				(App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartInstanceFight(DataSysPlayBackData.crusadeFightData, -1);
 			
 				break;
 
@@ -731,7 +731,7 @@ namespace LittleEmpire2.GameLogic.UI
                      Logger.LogError("UserData.ViewUser.cityLevel+1 " + (sysuser.MainUser.cityLevel + 1) + "  UserData.ViewUser.enlargeProgress " + sysuser.MainUser.enlargeProgress);
                  }
                 sysFormantion.SaveFormationToDisk(0, null, string.Empty);
-                (App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartInstanceFight(DataSysPlayBackData.fightServerRetExpand, ExpandConf.wallHp);
+                (App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartInstanceFight(DataSysPlayBackData.expandFightData, ExpandConf.wallHp);
                 break;
             case Battle3DState.EBattleType.eBattleReport:
 				break;

@@ -23,6 +23,14 @@ namespace LittleEmpire2.GameLogic.UI
         public bool isEvolvable;
         public int heroLevel;
         public bool isAttribvalueIncrease;
+        // Set by HeroToBattleFrame for each slot of the formation: an empty slot, the locked slot
+        // that shows the level opening it, and the hero's upgrade indicator.
+        public bool isNull;
+        public bool isUnLockPos;
+        public bool isNoHero;
+        public bool isHalo;
+        public bool showIndicator;
+        public int levelNoActive;
         public BattleHeroInfo()
         {
 

@@ -179,9 +179,9 @@ namespace LittleEmpire2.GameLogic.UI
         private void OnHeroModelDragFinish()
         {
             Transform tf = rootObject.transform.FindChild("HeroModelPanel");
-            // A drag that began on a hero model item only springs the panel back to x = 0 and does
-            // not change the page.
-            if (App.CurGame.GUIFrameMgr.lastDragPress != null && App.CurGame.GUIFrameMgr.lastDragPress.transform.parent.name == "HeroModelPanel/Grid/HeroModelItem(Clone)")
+            // A drag of a hero held out of a hero model item only springs the panel back to x = 0
+            // and does not change the page.
+            if (LittleEmpire2.Base.InputManager.InputMgr.bav != null && LittleEmpire2.Base.InputManager.InputMgr.bav.transform.parent.name == "HeroModelPanel/Grid/HeroModelItem(Clone)")
             {
                 SpringPanel.Begin(tf.gameObject, new Vector3(0f, 0, 0), 10f);
                 return;
@@ -674,12 +674,12 @@ namespace LittleEmpire2.GameLogic.UI
                     if (hv != null && hv.heroState == (int)HeroState.HERO_STATE_ON_HOME)
                     {
                         BattleHeroInfo battleHeroInfo = new BattleHeroInfo();
-                        battleHeroInfo.hero = hv;
+                        battleHeroInfo.petaHero = hv;
                         battleHeroInfo.isNull = false;
                         battleHeroInfo.isUnLockPos = false;
                         battleHeroInfo.isNoHero = false;
                         battleHeroInfo.isHalo = false;
-                        battleHeroInfo.position = i;
+                        battleHeroInfo.index = i;
 
                         battleHeroInfo.showIndicator = HeroToBattleFrameWrapper.GetIndicatorFlag(hv);
 
@@ -691,12 +691,12 @@ namespace LittleEmpire2.GameLogic.UI
                     else
                     {
                         BattleHeroInfo battleHeroInfo = new BattleHeroInfo();
-                        battleHeroInfo.hero = null;
+                        battleHeroInfo.petaHero = null;
                         battleHeroInfo.isNull = true;
                         battleHeroInfo.isUnLockPos = false;
                         battleHeroInfo.isNoHero = false;
                         battleHeroInfo.isHalo = false;
-                        battleHeroInfo.position = i;
+                        battleHeroInfo.index = i;
                         CallWapperFunction("AddHeroObjs", battleHeroInfo);
                     }
                 }
@@ -705,7 +705,7 @@ namespace LittleEmpire2.GameLogic.UI
                 if (pageMax < tempMax)
                 {
                     BattleHeroInfo battleHeroInfo = new BattleHeroInfo();
-                    battleHeroInfo.hero = null;
+                    battleHeroInfo.petaHero = null;
                     battleHeroInfo.isNull = false;
                     battleHeroInfo.isUnLockPos = false;
                     battleHeroInfo.isNoHero = true;
@@ -722,24 +722,24 @@ namespace LittleEmpire2.GameLogic.UI
                     if (hv != null && hv.heroState == (int)HeroState.HERO_STATE_ON_HOME)
                     {
                         BattleHeroInfo battleHeroInfo = new BattleHeroInfo();
-                        battleHeroInfo.hero = hv;
+                        battleHeroInfo.petaHero = hv;
                         battleHeroInfo.isNull = false;
                         battleHeroInfo.isUnLockPos = false;
                         battleHeroInfo.isNoHero = false;
                         battleHeroInfo.isHalo = false;
-                        battleHeroInfo.position = i;
+                        battleHeroInfo.index = i;
                         CallWapperFunction("AddHeroObjs", battleHeroInfo);
                         curHeroList.Add(hv);
                     }
                     else
                     {
                         BattleHeroInfo battleHeroInfo = new BattleHeroInfo();
-                        battleHeroInfo.hero = null;
+                        battleHeroInfo.petaHero = null;
                         battleHeroInfo.isNull = true;
                         battleHeroInfo.isUnLockPos = false;
                         battleHeroInfo.isNoHero = false;
                         battleHeroInfo.isHalo = false;
-                        battleHeroInfo.position = i;
+                        battleHeroInfo.index = i;
                         CallWapperFunction("AddHeroObjs", battleHeroInfo);
                     }
                 }
@@ -806,12 +806,12 @@ namespace LittleEmpire2.GameLogic.UI
                 PBViewHero hv = curHeroList[i];
 
                 BattleHeroInfo battleHeroInfo = new BattleHeroInfo();
-                battleHeroInfo.hero = hv;
+                battleHeroInfo.petaHero = hv;
                 battleHeroInfo.isNull = false;
                 battleHeroInfo.isUnLockPos = false;
                 battleHeroInfo.isNoHero = false;
                 battleHeroInfo.isHalo = false;
-                battleHeroInfo.position = i;
+                battleHeroInfo.index = i;
 
                 CallWapperFunction("AddHeroModelObjs", battleHeroInfo);
             }
