@@ -26,6 +26,10 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public float UnitTime = 0;//单个士兵生产时间
         public int RemainCount = 0;
         public int WarriorId = 0;
+        // Set by the recruitment screen while the player fills the queue.
+        public int AwakeningCount = 0;
+        public int TotalSoldierCount = 0;
+        public int Cost = 0;
     }
 
     /// <summary>
@@ -73,8 +77,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 return;
             }
             LogicObj buildingObj = App.CurGame.LogicSceneMgr.GetObjByServerId(buildingServerId);
-            SampleBuildingDataComp dataComp = buildingObj.GetComp((int)GameComp.SampleBuildingData) as SampleBuildingDataComp;
-            PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(dataComp.BuildingData.type);
+            SampleBuildingDataComp dataComp = buildingObj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
+            PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(dataComp.ServerBuilding.type);
             // The sort runs on a copy, so the building config's own list keeps its order.
             List<PBBuildingProductionConf> productionConfs = new List<PBBuildingProductionConf>(buildingConf.productionConf);
             productionConfs.Sort((x, y) => x.buildingLevel - y.buildingLevel);
@@ -98,7 +102,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                     info.Population = warriorConf.population;
                     info.Name = App.Multilanguage.GetMutiText(warriorConf.nameId);
                     info.ShowId = warriorConf.showId;
-                    if (dataComp.BuildingData.level >= productionConf.buildingLevel)
+                    if (dataComp.ServerBuilding.level >= productionConf.buildingLevel)
                     {
                         info.IsLocked = false;
                         info.UnlockBuildingLevel = productionConf.buildingLevel;
