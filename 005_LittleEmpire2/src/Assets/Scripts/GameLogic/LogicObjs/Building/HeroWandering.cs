@@ -39,7 +39,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
 			App.CurGame.EventMgr.RegisterHandler("ArriveHome", BackHome);
 			// Expects a ForestTemple to exist while this is enabled; home is used with no null
 			// check.
-			LogicObj home = App.CurGame.LogicSceneMgr.GetFirstBuildingByType((int)GlobalType.ForestTemple);
+			LogicObj home = App.CurGame.LogicSceneMgr.GetFirstBuildingByType((int)GlobalType.HeroAltar);
 			mHomeInWorldId = home.ServerID;
 			mWanderCandidates.Clear();
 			DataSysWarrior warriorSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
