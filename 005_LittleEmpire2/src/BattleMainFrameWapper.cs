@@ -82,7 +82,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 	}
     public void ReaLCalulateFightCap()
     {
-        int fightcap = ((Battle3DState)App.CurGame.GameStateMgr).GetMyCurrentFightCap();
+        int fightcap = ((Battle3DState)App.CurGame.GameStateMgr.CurrentState).GetMyCurrentFightCap();
         FightCapLeft.gameObject.SetActive(true);
         FightCapLeft.text = fightcap.ToString();
 	}
@@ -186,7 +186,7 @@ public class BattleMainFrameWapper : MonoBehaviour
         slist.AddRange(warrior.Spells);
         for (int i = 0; i < slist.Count; ++i)
         {
-        	if ((int)slist[i].GetConfig().GetLaunchType() == 0)
+        	if ((int)slist[i].TriggerType == 0)
         	{
             	return i;	
         	}
@@ -266,14 +266,14 @@ public class BattleMainFrameWapper : MonoBehaviour
 			}
 			else
 			{
-				((Battle3DState)App.CurGame.GameStateMgr).CameraMoveTo(Battle3DState.EBattleCameraMoveType.eViewMyArmy);
+				((Battle3DState)App.CurGame.GameStateMgr.CurrentState).CameraMoveTo(Battle3DState.EBattleCameraMoveType.eViewMyArmy, true);
 			}
 		}
 	}
 	
 	void ViewMyArmy()
 	{
-		((Battle3DState)App.CurGame.GameStateMgr).CameraMoveTo(Battle3DState.EBattleCameraMoveType.eViewMyArmy, true);
+		((Battle3DState)App.CurGame.GameStateMgr.CurrentState).CameraMoveTo(Battle3DState.EBattleCameraMoveType.eViewMyArmy, true);
 	}
 	
 	/// <summary>
@@ -579,7 +579,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 				viewOther.SetActive(true);
 				if (Battle3DState.battleType == Battle3DState.EBattleType.eInstance)
 				{
-					PBInstanceConf instanceConf = App.CurGame.ConfigManager.GetInstancePBConf(DataSysPlayBackData.instanceId);
+					PBInstanceConf instanceConf = App.CurGame.ConfigManager.GetInstancePBConf(DataSysPlayBackData.instanceIdInUsing);
 					SetRightWallHp(instanceConf.wallHp);
 					DataSysAdventure dsa = (DataSysAdventure)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
 					int cp = dsa.GetLevelRank(Battle3DState.instanceLevelConfig.Id);
@@ -933,12 +933,12 @@ public class BattleMainFrameWapper : MonoBehaviour
         // index must be below m_visableHeros.Count. Only the list being non-empty is checked.
         Hero hero = (Hero)m_visableHeros[index];
         // The spell is not cast while its timer is under 1.0.
-        if (hero.Spells[m_spellSkillList[index]].GetTimer() < 1.0f)
+        if (hero.Spells[m_spellSkillList[index]].LeftCDTime < 1.0f)
         {
             return;
         }
-        hero.PostTapSpell(hero.Spells[m_spellSkillList[index]].GetSpellType());        	
-		Logger.Log("AutoSpellSkill : " + hero.Spells[m_spellSkillList[index]].GetSpellType());
+        hero.PostTapSpell(hero.Spells[m_spellSkillList[index]].SpellType);        	
+		Logger.Log("AutoSpellSkill : " + hero.Spells[m_spellSkillList[index]].SpellType);
 	}
 	
 	public void StopAllAlphaTween()

@@ -318,7 +318,7 @@ public class BattleReportFrameWrapper : MonoBehaviour
 													out heroInfos, out equips, out heroArtifacts);
 
 		// HeroToBattleFrame gets the right-hand level whichever army data was chosen above.
-		HeroToBattleFrame.Inst.userLevel = m_ReportItem.OppoUserLevel_;
+		HeroToBattleFrame.Inst.groupLevel = m_ReportItem.OppoUserLevel_;
 		HeroToBattleFrame.Inst.heroList.Clear();
 		HeroToBattleFrame.Inst.heroList.AddRange(heroInfos);
 		HeroToBattleFrame.Inst.equipList.Clear();
@@ -364,7 +364,7 @@ public class BattleReportFrameWrapper : MonoBehaviour
         {
             BattleResultFrame.m_LeftWarriors.Add(reward.type);
             BattleResultFrame.m_LeftWarriors.Add(reward.count);
-            BattleResultFrame.m_LeftWarriors.Add(reward.cachedId);
+            BattleResultFrame.m_LeftWarriors.Add(reward.level);
         }
 
         // The grabbed equipment and hero XP lists are cleared so a replay shows no results left

@@ -163,7 +163,7 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
                         PBViewItem item = sysUser.GetItem(staminaItemId);
                         if (item != null)
                         {
-                            BagFrame.s_UseInfo = string.Format(App.Multilanguage.GetMutiText("text_527"), staminaItem.sp);
+                            BagFrame.maskText = string.Format(App.Multilanguage.GetMutiText("text_527"), staminaItem.sp);
                             // The use message is stored in BagFrame beforehand, presumably so it
                             // can be shown when the use response arrives.
                             HttpItemSender.SendPBItemUseMessage(item.id, 1, 0);
@@ -218,7 +218,7 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
     {
         // These static values must be set before the prepare request, since the battle state reads
         // them.
-        Battle3DState.chapterIndex = this.mConfig.parent.type;
+        Battle3DState.RaidCopyType = this.mConfig.parent.type;
         Battle3DState.levelIndex = this.mConfig.parent.belong;
         Battle3DState.eventInstanceLevelConfig = this.mConfig;
         Battle3DState.difficulty = this.mConfig.difficulty;
