@@ -127,7 +127,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             base.OnResLoaded(resObj);
 
             // Simulator-only warriors never get HP events.
-            if (!m_warrior.m_bSimulatorOnly)
+            if (!m_warrior.IsGhost)
             {
                 m_warrior.OnDeltaHp += OnDeltaHp;
             }
@@ -154,27 +154,27 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         private void OnDeltaHp(VALRORIO.Warrior attacker, int skillConfId, float deltaHP, VALRORIO.DamageType mt)
         {
-            if (Battle3DState.m_bAutoPlayEffect)
+            if (Battle3DState.s_IsUIBattle)
                 return;
 
             int iDeltaHP = (int)System.Math.Abs(deltaHP);
 
             EHPShowType showType;
 
-            if ( m_warrior.m_bModelFlip )
+            if ( m_warrior.FacingLeft )
             {
-                if (!m_warrior.NeedClear)
+                if (!m_warrior.IsDead)
                 {
-                    ShowHpChangeInProgressBar((int)System.Math.Abs(m_warrior.m_iCurHP), iDeltaHP, (int)m_warrior.m_iMaxHP, (deltaHP > 0));
+                    ShowHpChangeInProgressBar((int)System.Math.Abs(m_warrior.Hp), iDeltaHP, (int)m_warrior.MaxHp, (deltaHP > 0));
                 }
             }
             if (deltaHP > 0)
             {
-                showType = attacker.m_bModelFlip ? EHPShowType.eIncreaseHpByEnemy : EHPShowType.eIncreaseHpByHero;
+                showType = attacker.FacingLeft ? EHPShowType.eIncreaseHpByWarrior : EHPShowType.eIncreaseHpByHero;
             }
             else
             {
-                showType = m_warrior.m_faction == attacker.m_faction ? EHPShowType.eDecreaseHpByHero : ( attacker.m_bModelFlip ? EHPShowType.eDecreaseHpByEnemy : EHPShowType.eDecreaseHpByHero );
+                showType = m_warrior.isOwnSide == attacker.isOwnSide ? EHPShowType.eDecreaseHpByHero : ( attacker.FacingLeft ? EHPShowType.eDecreaseHpByWarrior : EHPShowType.eDecreaseHpByHero );
             }
 
             ShowHP(iDeltaHP, showType, mt);
@@ -183,7 +183,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public void ShowMiss()
         {
-            if (Battle3DState.m_bAutoPlayEffect)
+            if (Battle3DState.s_IsUIBattle)
                 return;
 
             // A miss adds 2 to the count while enqueuing one item.
@@ -199,7 +199,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public void ShowAddEffect(VALRORIO.AbilityType abilityType, float value)
         {
-            if (Battle3DState.m_bAutoPlayEffect)
+            if (Battle3DState.s_IsUIBattle)
                 return;
 
             int iValue = (int)System.Math.Abs(value);
@@ -235,7 +235,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 m_hpProgressBarItem = m_hpProgressBarContainer.NewHpBarItem();
 
                 m_hpProgressBarItem.GetComponent<HPProgressHelper>().
-                    SetOwner(Owner.transform, Vector3.up * (m_effectComp.GetHeadEffectY() + m_hpBarOffsetY),m_warrior.m_strWarriorName );
+                    SetOwner(Owner.transform, Vector3.up * (m_effectComp.GetHeadEffectY() + m_hpBarOffsetY),m_warrior.isOwnSide );
             }
             
             m_hpProgressBarContainer.ShowHp(m_MainCamera.transform, curHp, deltaHP, maxHp, bGetHp, m_hpProgressBarItem);
@@ -270,7 +270,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public void ShowBuff(string buffName)
         {
-            if (Battle3DState.m_bAutoPlayEffect)
+            if (Battle3DState.s_IsUIBattle)
                 return;
 
             if (mItems.Count > maxItemsCount)
@@ -284,7 +284,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public void ShowSkill(string skillName)
         {
-            if (Battle3DState.m_bAutoPlayEffect)
+            if (Battle3DState.s_IsUIBattle)
                 return;
 
             if (mItems.Count > maxItemsCount)
@@ -298,7 +298,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         private void ShowHP(int hp, EHPShowType showType, VALRORIO.DamageType mt)
         {
-            if (Battle3DState.m_bAutoPlayEffect)
+            if (Battle3DState.s_IsUIBattle)
                 return;
 
             // Zero changes produce no label.

@@ -20,7 +20,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
         void Update()
         {
             // Once the random action's animation has finished, the paused state is restored.
-            if (mWander && !animationComp.isPlayingAnimation)
+            if (mWander && !animationComp.IsPlaying)
                 ResumeState();
         }
 
@@ -83,7 +83,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
         {
             // Only the idle and follow-building states are paused. Any other state leaves mWander
             // false, and nothing is played.
-            LogicObjState state = Owner.stateMachine.curState;
+            LogicObjState state = Owner.StateMgr.mCurState;
             // Pause whatever state of current.
             if (state is AvatarIdleState)
             {
@@ -145,7 +145,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
         bool PlaySkill()
         {
             VALRORIO.Configs.WarriorConfig warriorCfg = VALRORIO.Configs.ConfigsManager.Instance.GetWarriorConfig(mRoleID, 0);
-            int[] skills = warriorCfg.skillArr;
+            int[] skills = warriorCfg.spellIDs;
             if (skills != null)
             {
                 int sLen = skills.Length;
@@ -156,7 +156,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
                     for (int i = 0; i < sLen; i++)
                     {
                         int skillID = skills[i];
-                        if (VALRORIO.Configs.ConfigsManager.Instance.GetSpellConfig(skillID, 0).isAvative)
+                        if (VALRORIO.Configs.ConfigsManager.Instance.GetSpellConfig(skillID, 0).isPassive == false)
                         {
                             animationComp.LaunchSkill(0, skillID, 0, Owner.GameObj.transform.forward * 10 + Owner.GameObj.transform.position);
                             return true;
@@ -172,7 +172,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
         /// </summary>
         void ResumeState()
         {
-            LogicObjState state = Owner.stateMachine.curState;
+            LogicObjState state = Owner.StateMgr.mCurState;
             if (state is AvatarIdleState)
             {
                 (state as AvatarIdleState).Resume();
