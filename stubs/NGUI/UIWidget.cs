@@ -43,6 +43,9 @@ public class UISprite : UIBasicSprite
 
     // No atlas data here, so no sprite has a border.
     public Vector4 border { get { return new Vector4(0f, 0f, 0f, 0f); } }
+
+    // A member of the project's own copy of NGUI: draws only the part of the sprite inside these offsets; drawing is inert.
+    public void ChangeUVRectOffset(int left, int top, int right, int bottom) { }
 }
 
 public class UILabel : UIWidget

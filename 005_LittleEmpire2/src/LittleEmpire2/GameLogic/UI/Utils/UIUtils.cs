@@ -771,7 +771,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                     fragmentMark.SetActive(true);
                 }
             }
-            else if (DataSysUser.IsItem(reward.type))
+            else if (((GlobalType)reward.type).IsItem())
             {
                 var itemConf = App.CurGame.ConfigManager.GetItemConf(reward.type);
                 frame.spriteName = GetSpriteNameByQuality(itemConf.quality);
