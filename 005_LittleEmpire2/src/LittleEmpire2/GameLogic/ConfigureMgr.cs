@@ -19,6 +19,15 @@ namespace LittleEmpire2.GameLogic
     {
         public PBConf PbConf;
 
+        /// <summary>
+        /// The categories of PBBuildingConf, the tabs of the building list.
+        /// </summary>
+        public enum BuildingKind
+        {
+            defence = 1,
+            life = 2
+        }
+
         // 副本配置管理
         public InstanceConfigManager InstanceConfig = new InstanceConfigManager();
 

@@ -140,6 +140,16 @@ namespace LittleEmpire2.GameLogic.Camera
 		/// </summary>
 		public int Mode;
 
+		/// <summary>
+		/// The views Mode names: the side view that placing or moving a building switches to, and
+		/// the top view.
+		/// </summary>
+		public enum ViewType
+		{
+			Side = -1,
+			Top = 1
+		}
+
 		public bool CanOperationByRecord = true;
 		// Set on logout: the next activation starts with the auto move up, as CamAutoMove does.
 		public bool NeedJumpAfterInit;

@@ -163,5 +163,10 @@ namespace LittleEmpire2.GameLogic.DataSystem
 		public bool violettipsready = false;
 
 		public BuildingCreateInfo randomBuildingCreateInfo = new BuildingCreateInfo();
+
+		// The building list's choice, kept while the chosen building is placed.
+		public bool mbCreatingBuilding = false;
+
+		public BuildingCreateInfo mCreateBuildingInfo;
 	}
 }

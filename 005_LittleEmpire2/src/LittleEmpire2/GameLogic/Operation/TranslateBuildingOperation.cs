@@ -10,6 +10,8 @@ namespace LittleEmpire2.GameLogic.Operation
         internal LittleEmpire2.GameLogic.LogicObjs.LogicObj selectObj;
         public bool CanConfirm = false;
         public int TransformMode = 0;//0 是单个移动，1是横排移动，2是全部移动
+        // Switched by the city screen's continue-to-box button.
+        public bool placeInBox = false;
         private LittleEmpire2.GameLogic.LogicObjs.LogicObj lastSelectObj;
         private bool firstTransform = true;
         private Vector2 beginPos;

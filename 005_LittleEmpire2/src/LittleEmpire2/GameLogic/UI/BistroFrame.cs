@@ -6,7 +6,6 @@ using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
-using LConst = LittleEmpire2.GameLogic.Storage.DataDef.Const;
 using UnityEngine;
 using LittleEmpire2.GameLogic.Camera;
 using LittleEmpire2.GameLogic.LogicObjs;
@@ -100,7 +99,7 @@ namespace LittleEmpire2.GameLogic.UI
             // Camera input is off while the tavern is open, and DeActive turns it back on.
             if (App.CurGame.LogicSceneMgr.GameCamera.m_AI is NormalCamAI)
             {
-                (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).enableInput = false;
+                (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).GameCamera.InputBlock = true;
             }
         }
 
@@ -121,7 +120,7 @@ namespace LittleEmpire2.GameLogic.UI
 
             if (App.CurGame.LogicSceneMgr.GameCamera.m_AI is NormalCamAI)
             {
-                (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).enableInput = true;
+                (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).GameCamera.InputBlock = false;
             }
         }
 
@@ -149,10 +148,10 @@ namespace LittleEmpire2.GameLogic.UI
 
             PBTavernConf tavernConf = App.CurGame.ConfigManager.GetTavernConf(0);
 
-            // Counts as a recharge recruit when the middle cooldown is running or today's small
-            // recruit limit is reached. The check reads the middle cooldown, not the small one.
-            IsRechargeHero = DataSysHeroRecruit.TotalMiddleRecruitCDTime > 0 ||
-                             DataSysHeroRecruit.SmallRecruitDailyCount >= tavernConf.maxDailyCount ||
+            // Counts as a recharge recruit when the custom draw's cooldown is running or today's
+            // custom draw limit is reached.
+            IsRechargeHero = DataSysHeroRecruit.RemainNextGetRewardCustomTime > 0 ||
+                             DataSysHeroRecruit.ConsumeTimesCustom >= tavernConf.maxDailyCount ||
                              false;
 
             IsBigRecruit = false;
@@ -162,13 +161,12 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleMiddleRecruit(GUIMsg msg)
         {
-            // Middle recruit uses tavern config 1 and checks the small cooldown, mirroring the
-            // crossed check in the small recruit.
+            // Middle recruit uses tavern config 1 and checks the elite draw's cooldown and count.
             LastSelectedType = 1;
             PBTavernConf tavernConf = App.CurGame.ConfigManager.GetTavernConf(1);
 
-            IsRechargeHero = DataSysHeroRecruit.TotalSmallRecruitCDTime > 0 ||
-                             DataSysHeroRecruit.MiddleRecruitDailyCount >= tavernConf.maxDailyCount ||
+            IsRechargeHero = DataSysHeroRecruit.RemainNextGetRewardElitTime > 0 ||
+                             DataSysHeroRecruit.ConsumeTimesElit >= tavernConf.maxDailyCount ||
                              false;
 
             IsBigRecruit = false;
@@ -189,24 +187,24 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // Assumes a building of this type exists; a null result throws when renderObj is read.
             LogicObj tavernObj = App.CurGame.LogicSceneMgr.GetFirstBuildingByType(10000006);
-            if (App.CurGame.LogicSceneMgr.GameCamera.m_AI is NormalCamAI &&(App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).mainCam != null
-                        && null != ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).mainCam.cam)
+            if (App.CurGame.LogicSceneMgr.GameCamera.m_AI is NormalCamAI &&(App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).GameCamera != null
+                        && null != ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).GameCamera.camera)
             {
-                    OldPosition = ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).mainCam.cam.transform.position;
-                    OldRotation = ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).mainCam.cam.transform.rotation;
+                    OldPosition = ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).GameCamera.camera.transform.position;
+                    OldRotation = ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).GameCamera.camera.transform.rotation;
 
                     // The target sits 2 left, 6 up and 8 toward positive z from the tavern, for
                     // example (10,0,10) gives (8,6,18).
-                    NewPosition = new Vector3(tavernObj.renderObj.transform.position.x - 2f,
-                        tavernObj.renderObj.transform.position.y + 6,
-                        tavernObj.renderObj.transform.position.z + 8f);
+                    NewPosition = new Vector3(tavernObj.GameObj.transform.position.x - 2f,
+                        tavernObj.GameObj.transform.position.y + 6,
+                        tavernObj.GameObj.transform.position.z + 8f);
 
-                    ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).mainCam.cam.transform.position = NewPosition + new Vector3(0, 3f, 0);
+                    ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).GameCamera.camera.transform.position = NewPosition + new Vector3(0, 3f, 0);
                 
                     NewRotation = Quaternion.Euler(new Vector3(30.0f, -180, 0.0f));
 
-                    ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).mainCam.cam.transform.rotation = NewRotation;
-                    (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).isCenterLock = false;
+                    ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).GameCamera.camera.transform.rotation = NewRotation;
+                    (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).m_autoMoveDetectFlag = false;
                     (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).CustomLerpTo(NewPosition, NewRotation, 0.5f, delegate()
                     {
                         Logger.Log("Camera done custom lerping.");
@@ -221,20 +219,20 @@ namespace LittleEmpire2.GameLogic.UI
             App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BISTRO_FRAME, false);
             
             if (App.CurGame.LogicSceneMgr.GameCamera.m_AI is NormalCamAI &&
-                       (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).mainCam != null
-                        && null != ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).mainCam.cam)
+                       (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).GameCamera != null
+                        && null != ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).GameCamera.camera)
             {
                
                 // Mirrors the opening move: the camera starts 3 below the saved pose and lerps up
                 // over 0.3 seconds.
                 Vector3 OldPosition = this.OldPosition;
-                ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).mainCam.cam.transform.position = OldPosition + new Vector3(0, -3f, 0);
-                ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).mainCam.cam.transform.rotation = this.OldRotation;
+                ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).GameCamera.camera.transform.position = OldPosition + new Vector3(0, -3f, 0);
+                ((NormalCamAI)App.CurGame.LogicSceneMgr.GameCamera.m_AI).GameCamera.camera.transform.rotation = this.OldRotation;
 
                 (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).CustomLerpTo(this.OldPosition, this.OldRotation, 0.3f, delegate()
                 {
                     Logger.Log("Camera done custom lerping.");
-                    (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).isCenterLock = true;
+                    (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI).m_autoMoveDetectFlag = true;
                 });
             }
 
@@ -243,11 +241,11 @@ namespace LittleEmpire2.GameLogic.UI
             DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(
                DataSysID.User);
             // The tavern marker is highlighted from promptLevel on, when a recruit is likely
-            // available, using the same crossed cooldown check as the recruit handlers.
+            // available, using the same cooldown checks as the recruit handlers.
             bool highlight = userData.MainUser.level >= App.CurGame.ConfigManager.PbConf.globalConf.promptLevel &&
-                (DataSysHeroRecruit.TotalMiddleRecruitCDTime  <= 0 &&
-                DataSysHeroRecruit.SmallRecruitDailyCount < App.CurGame.ConfigManager.GetTavernConf(0).maxDailyCount ||
-                !(DataSysHeroRecruit.TotalSmallRecruitCDTime > 0));
+                (DataSysHeroRecruit.RemainNextGetRewardCustomTime  <= 0 &&
+                DataSysHeroRecruit.ConsumeTimesCustom < App.CurGame.ConfigManager.GetTavernConf(0).maxDailyCount ||
+                !(DataSysHeroRecruit.RemainNextGetRewardElitTime > 0));
 
             App.CurGame.EventMgr.SendEvent(new ShowBuildingIndicatorByTypeEvent(10000006,
                 highlight, 0));

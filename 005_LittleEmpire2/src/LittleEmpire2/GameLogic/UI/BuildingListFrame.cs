@@ -60,7 +60,7 @@ namespace LittleEmpire2.GameLogic.UI
         public static BuildingListFrame instance;
 
         private bool mbCreating;
-        private int mnCurKind = (int)ConfigManager.BuildingKind.defence;
+        private int mnCurKind = (int)ConfigureMgr.BuildingKind.defence;
 
         /// <summary>
         /// Opening always resets the creating flags and rebuilds the list on the defence tab,
@@ -75,7 +75,7 @@ namespace LittleEmpire2.GameLogic.UI
             bcs.InitBuildingCreateInfo();
             bcs.mbCreatingBuilding = false;
 
-            Refresh((int)ConfigManager.BuildingKind.defence);
+            Refresh((int)ConfigureMgr.BuildingKind.defence);
 
             CallWapperFunction("BuildingListTab1Show");
         }
@@ -101,7 +101,7 @@ namespace LittleEmpire2.GameLogic.UI
             CallWapperFunction("BuildingListClear");
 
             DataSysBuildingCreate bcs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BuildingCreate) as DataSysBuildingCreate;
-            foreach (BuildingCreateInfo bci in bcs.mListCreateInfo)
+            foreach (BuildingCreateInfo bci in bcs.buildingCreateInfoList)
             {
                 CallWapperFunction("AddBuildingItem", bci);
             }
@@ -118,9 +118,9 @@ namespace LittleEmpire2.GameLogic.UI
         {
             DataSysBuildingCreate bcs = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BuildingCreate) as DataSysBuildingCreate;
 
-            foreach (BuildingCreateInfo bci in bcs.mListCreateInfo)
+            foreach (BuildingCreateInfo bci in bcs.buildingCreateInfoList)
             {
-                if (bci.mnKind == _kind)
+                if (bci.category == _kind)
                 {
                     CallWapperFunction("ShowBuildingItem", bci);
                 }
@@ -154,17 +154,17 @@ namespace LittleEmpire2.GameLogic.UI
 
             CreateBuildingMsg msg = _msg as CreateBuildingMsg;
             BuildingCreateInfo bci = msg.buildingItem;
-            // The branch is taken when mbSufficient is true; the two known cost types lead to the
+            // The branch is taken when the cost can't be paid; the two known cost types lead to the
             // shop's top-up path and close frame 10, any other type only shows a toast.
-            if (bci.mCost != null && bci.mbSufficient)
+            if (bci.reward != null && bci.rewardNotEnough)
             {
-                if (bci.mCost.type == 98000001)
+                if (bci.reward.type == 98000001)
                 {
                     ShopFrame.Instance.DealInsufficientGold();
                     App.CurGame.GUIFrameMgr.DeActive(10);
                     MainUIFrame.Instance.NormalState();
                 }
-                else if (bci.mCost.type == 98000002)
+                else if (bci.reward.type == 98000002)
                 {
                     ShopFrame.Instance.DealInsufficientMojo();
                     App.CurGame.GUIFrameMgr.DeActive(10);
@@ -179,7 +179,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
 
             //check build number
-            var countConfig = App.CurGame.ConfigManager.GetBuildingCountConf(bci.mBuildingType, (int)userDS.MainUser.level);
+            var countConfig = App.CurGame.ConfigManager.GetBuildingCountConf(bci.gid, (int)userDS.MainUser.level);
             if (countConfig == null)
             {
                 UICommon.ShowToast("CountConf is null");
@@ -188,14 +188,14 @@ namespace LittleEmpire2.GameLogic.UI
 
             // Reaching the limit exactly already blocks, e.g. a limit of 3 with 3 built refuses a
             // fourth.
-            if (App.CurGame.LogicSceneMgr.GetBuildingCount(bci.mBuildingType) >= countConfig.count)
+            if (App.CurGame.LogicSceneMgr.GetBuildingCount(bci.gid) >= countConfig.count)
             {
                 UICommon.ShowMessageBox("can not build more this building!!!");
                 return;
             }
 
             //check userlevel
-            var upgradeconfig = App.CurGame.ConfigManager.GetBuildingUpgradeConf(bci.mBuildingType, 0);
+            var upgradeconfig = App.CurGame.ConfigManager.GetBuildingUpgradeConf(bci.gid, 0);
             if (upgradeconfig == null)
             {
                 UICommon.ShowMessageBox("UpgradeConf is null");
@@ -208,7 +208,7 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
 
-            if (!App.CurGame.LogicSceneMgr.CanPlaceNewBuilding(bci.mBuildingType))
+            if (!App.CurGame.LogicSceneMgr.CanPlaceNewBuilding(bci.gid))
             {
                 string text = App.Multilanguage.GetMutiText("text_193");
                 UICommon.ShowToast(text);
@@ -228,11 +228,11 @@ namespace LittleEmpire2.GameLogic.UI
             bs.ShowAllBuildingsGrounds();
 
             //to create building operation
-            bs.ToCreateBuildingOperation(msg.buildingItem.mBuildingType);
+            bs.ToCreateBuildingOperation(msg.buildingItem.gid);
 
             //maybe switch view
             NormalCamAI ai = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
-            if (ai.GetCurView() == ((int)(NormalCamAI.ViewType.Top)))
+            if (ai.Mode == ((int)(NormalCamAI.ViewType.Top)))
             {
                 ai.ChangeView();
             }
@@ -240,26 +240,26 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleBuildingType1Msg(GUIMsg _msg)
         {
-            if (mnCurKind == ((int)ConfigManager.BuildingKind.defence))
+            if (mnCurKind == ((int)ConfigureMgr.BuildingKind.defence))
             {
                 return;
             }
 
             CallWapperFunction("BuildingListTab1Show");
 
-            UpdateBuildingItem((int)(ConfigManager.BuildingKind.defence));
+            UpdateBuildingItem((int)(ConfigureMgr.BuildingKind.defence));
         }
 
         private void HandleBuildingType2Msg(GUIMsg _msg)
         {
-            if (mnCurKind == ((int)ConfigManager.BuildingKind.life))
+            if (mnCurKind == ((int)ConfigureMgr.BuildingKind.life))
             {
                 return;
             }
 
             CallWapperFunction("BuildingListTab2Show");
 
-            UpdateBuildingItem((int)(ConfigManager.BuildingKind.life));
+            UpdateBuildingItem((int)(ConfigureMgr.BuildingKind.life));
         }
 
         /// <summary>
@@ -268,20 +268,20 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleBuildingType3Msg(GUIMsg _msg)
         {
-            if (mnCurKind == ((int)ConfigManager.BuildingKind.life))
+            if (mnCurKind == ((int)ConfigureMgr.BuildingKind.life))
             {
                 return;
             }
 
             CallWapperFunction("BuildingListTab2Show");
 
-            UpdateBuildingItem((int)(ConfigManager.BuildingKind.life));
+            UpdateBuildingItem((int)(ConfigureMgr.BuildingKind.life));
         }
 
         private void HandleToTransformMsg(GUIMsg _msg)
         {
             BuildingState bs = App.CurGame.GameStateMgr.CurrentState as BuildingState;
-            bs.ToTranslateOperation();
+            bs.ToTranslateOperation(null);
 
             NormalCamAI ai = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
             ai.ChangeView();

@@ -67,13 +67,13 @@ namespace LittleEmpire2.GameLogic.UI
 
                 // Cancel destroys the placed object, clears the operation's data and returns to
                 // normal operation, then leaves the side view that placement had switched to.
-                App.CurGame.LogicSceneMgr.DestroyLogicObj(createBuilding.mdwInstanceID);
+                App.CurGame.LogicSceneMgr.DestroyLogicObj(createBuilding.ID);
                 
-                (App.CurGame.LogicSceneMgr.OperationMgr as Operation.CreateBuildingOperation).bcs = null;
+                (App.CurGame.LogicSceneMgr.OperationMgr as Operation.CreateBuildingOperation).m_cacheDestroyObj = null;
                 (App.CurGame.GameStateMgr.CurrentState as GameState.BuildingState).ToNormalOperation();
 
                 Camera.NormalCamAI ai = App.CurGame.LogicSceneMgr.GameCamera.m_AI as Camera.NormalCamAI;
-                if (ai.GetCurView() == ((int)(Camera.NormalCamAI.ViewType.Side)))
+                if (ai.Mode == ((int)(Camera.NormalCamAI.ViewType.Side)))
                 {
                     ai.ChangeView();
                 }

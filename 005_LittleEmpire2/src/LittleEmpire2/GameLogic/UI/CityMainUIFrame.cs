@@ -71,7 +71,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleBoxMsg(GUIMsg msg)
         {
-            List<LogicObj> objList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObj.EType.eBuilding);
+            List<LogicObj> objList = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.RES);
             foreach (LogicObj obj in objList)
             {
                 ObjToBag(obj);
@@ -88,7 +88,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void ObjToBag(LogicObj obj)
         {
             if (obj == null) return;
-            obj.mLogicObjSFSM.ChangeToState((int)Building.BuildingSFSM.EState.eRemove2Bag);
+            obj.StateMgr.ChangeToState(LogicObjStateID.SAMPLE_BUILDING_TOBAG);
 
             DataSysBuildings dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
             dataSysBuildings.BuildToBox(obj);
@@ -101,7 +101,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleToBoxMsg(GUIMsg msg)
         {
             TranslateBuildingOperation translateOperation = App.CurGame.LogicSceneMgr.OperationMgr as TranslateBuildingOperation;
-            LogicObj obj = translateOperation.TranslateLogicObj;
+            LogicObj obj = translateOperation.CurrentSelectBuilding;
             ObjToBag(obj);
 
             Refresh();
@@ -115,7 +115,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             this.CallWapperFunction("Clear");
             DataSysBuildings dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
-            foreach (LogicObj obj in dataSysBuildings.buildingsInBag)
+            foreach (LogicObj obj in dataSysBuildings.buildingSelectedListInBox)
             {
                 this.CallWapperFunction("AddBoxItem", obj);
             }
@@ -129,7 +129,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleTransformSaveMsg(GUIMsg msg)
         {
             DataSysBuildings dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
-            if (dataSysBuildings.buildingsInBag.Count > 0)
+            if (dataSysBuildings.buildingSelectedListInBox.Count > 0)
             {
                 Logger.Log("Bag is not empty!!!");
                 UICommon.ShowMessageBox("Bag is not empty!!!");
@@ -149,7 +149,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 (App.CurGame.GameStateMgr.CurrentState as BuildingState).ToNormalOperation();
                 NormalCamAI ai = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
-                if (ai.mCurCamAngleIndex == -1) ai.ChangeView();
+                if (ai.Mode == -1) ai.ChangeView();
             }
         }
 
@@ -163,7 +163,7 @@ namespace LittleEmpire2.GameLogic.UI
             DeleteBoxItemMsg item = msg as DeleteBoxItemMsg;
             this.CallWapperFunction("DeleteBoxItem",item.logicObj);
             DataSysBuildings dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
-            dataSysBuildings.buildingsInBag.Remove(item.logicObj);
+            dataSysBuildings.buildingSelectedListInBox.Remove(item.logicObj);
             Refresh();
         }
 
@@ -174,11 +174,11 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleTransformCancelMsg(GUIMsg msg)
         {
             DataSysBuildings dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
-            foreach (LogicObj obj in dataSysBuildings.buildingsInBag)
+            foreach (LogicObj obj in dataSysBuildings.buildingSelectedListInBox)
             {
                 App.CurGame.LogicSceneMgr.AddLogicObjImm(obj);
             }
-            dataSysBuildings.buildingsInBag.Clear();
+            dataSysBuildings.buildingSelectedListInBox.Clear();
             this.CallWapperFunction("Clear");
 
 
@@ -186,7 +186,7 @@ namespace LittleEmpire2.GameLogic.UI
             // The camera is restored before RestoreAllBuildingPos moves buildings back to where
             // they were.
             NormalCamAI ai = App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI;
-            if (ai.mCurCamAngleIndex == -1) ai.ChangeView();
+            if (ai.Mode == -1) ai.ChangeView();
             (App.CurGame.GameStateMgr.CurrentState as BuildingState).RestoreAllBuildingPos();
 
             // Frame 17 is deactivated by raw id rather than through the frame id enum.
@@ -211,21 +211,21 @@ namespace LittleEmpire2.GameLogic.UI
         }
 
         /// <summary>
-        /// selectRowStatue toggles between 0 and 1; any other value leaves it and the state
+        /// TransformMode toggles between 0 and 1; any other value leaves it and the state
         /// unchanged.
         /// </summary>
         private void HandleSelectRowMsg(GUIMsg msg)
         {
             TranslateBuildingOperation op = App.CurGame.LogicSceneMgr.OperationMgr as TranslateBuildingOperation;
-            if (op.selectRowStatue == 0)
+            if (op.TransformMode == 0)
             {
                 (App.CurGame.GameStateMgr.CurrentState as BuildingState).ToSelectRowState();
-                op.selectRowStatue = 1;
+                op.TransformMode = 1;
             }
-            else if (op.selectRowStatue == 1)
+            else if (op.TransformMode == 1)
             {
                 (App.CurGame.GameStateMgr.CurrentState as BuildingState).ShowAllBuildingsGrounds();
-                op.selectRowStatue = 0;
+                op.TransformMode = 0;
             }
         }
 
