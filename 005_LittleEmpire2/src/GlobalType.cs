@@ -21,6 +21,13 @@ public enum GlobalType
 
     // The gold finger: bought for gold.
     GOLD = 50000007,
+    // Items that membership levels give extra daily buys of (ShopFrame). No code or data names their
+    // gids: these numbers match no item, so those extra buys wait for the real gids.
+    KING_FUND = -1,
+    SILVER_FUND = -2,
+    TAVERN_KEY = -3,
+    CITYREWARD_KEY = -4,
+    GOLD_CHEESE = -5,
 
     Gold = 98000001,
     Mojo = 98000002,
