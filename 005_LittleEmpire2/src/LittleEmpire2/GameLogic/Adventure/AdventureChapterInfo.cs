@@ -17,7 +17,7 @@ namespace LittleEmpire2.GameLogic.Adventure
                 InstanceConfig config = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfig(AdventureID);
                 if (config != null)
                 {
-                    return config.Level;
+                    return config.levelDict[config.firstLevelId].FbLimit;
                 }
                 else
                 {

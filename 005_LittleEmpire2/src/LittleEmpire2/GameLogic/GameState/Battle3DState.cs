@@ -1300,7 +1300,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
 			if (battleType == EBattleType.eEliteInstance)
 			{
-				EliteInstanceInfoFrame.eliteInstanceFrameWapper.CallWapperFunction("InitInBattleItems", null);
+				EliteInstanceInfoFrame.ࡑ.CallWapperFunction("InitInBattleItems", null);
 			}
 			else
 			{
@@ -1411,7 +1411,7 @@ namespace LittleEmpire2.GameLogic.GameState
 						crusadeInstancePBData.configVersionId = ConfigsManager.Instance.ConfigVersion;
 						DataSysPlayBackData.crusadeFightData = crusadeInstancePBData;
 						SavePlayBack();
-						HttpCrusadeSender.SendPBCrusadeFightMessage(CrusadeConfirmFrame.currTransFormData.index, crusadeInstancePBData, mBattleEngine.battleResult.isVictory, 
+						HttpCrusadeSender.SendPBCrusadeFightMessage(CrusadeConfirmFrame.selectedOpponent.index, crusadeInstancePBData, mBattleEngine.battleResult.isVictory, 
 						                                            DataSysPlayBackData.involvedHeroAttributeChangeRecords_);
 						isShowResult = false;
 						curBattleState_ = EBattleState.eResult;
@@ -2071,7 +2071,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			// These lists are cleared before each fight, because they collect only the units
 			// placed for this fight.
 			DataSysPlayBackData.involvedHeroAttributeChangeRecords_.Clear();
-			BattleResultFrame.myHeroIds_.Clear();
+			BattleResultFrame.m_ShareInstances.Clear();
 			DataSysPlayBackData.FriendIds.Clear();
 			DataSysPlayBackData.FriendHeros.Clear();
 			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(302);
@@ -2152,7 +2152,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
 						leftArmy.AddWarrior(hero);
 
-						BattleResultFrame.myHeroIds_.Add(icomp.index.uId);
+						BattleResultFrame.m_ShareInstances.Add(icomp.index.uId);
 					}
 					else
 					{
@@ -2474,7 +2474,7 @@ namespace LittleEmpire2.GameLogic.GameState
 							break;
 						case Battle3DState.EBattleType.eBattleReport:
 							DestroyGameBoard();
-							PlayPlayBack(pb, BattleResultFrame.isReport_);
+							PlayPlayBack(pb, BattleResultFrame.m_Sharable);
 							App.CurGame.GUIFrameMgr.Active(300);
 							break;
 						case Battle3DState.EBattleType.eEliteInstance:

@@ -148,12 +148,12 @@ namespace LittleEmpire2.GameLogic.Operation
 				if (chapterContainer.LevelMapCloseObj != null)
 				{
 					var sysAdventure = (DataSysAdventure) App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure);
-					// When the current instance is passed, one fewer chapter is needed, so the
-					// player can open the chapter whose prerequisite is the current one.
-					if (sysAdventure.m_maxPassedChapterNum >= instance.m_nPreInsId - (sysAdventure.m_bPassedCurInstance ? 1 : 0))
+					// When the last level reached is finished, the chapter starting one level
+					// after it is open too.
+					if (sysAdventure.LastLevelId >= instance.firstLevelId - (sysAdventure.IsNormalConquered ? 1 : 0))
 					{
 						var sysUser = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-						if (sysUser.MainUser.level >= instance.m_nPreLevel)
+						if (sysUser.MainUser.level >= instance.levelDict[instance.firstLevelId].FbLimit)
 						{
 
 							var camAi = (AdventureChapterCameraAI) App.CurGame.LogicSceneMgr.GameCamera.m_AI;
@@ -190,7 +190,7 @@ namespace LittleEmpire2.GameLogic.Operation
 						else
 						{
 							// The level shown is one above the stored requirement.
-							UICommon.ShowToast(String.Format(App.Multilanguage.GetMutiText("text_667"), instance.m_nPreLevel + 1));
+							UICommon.ShowToast(String.Format(App.Multilanguage.GetMutiText("text_667"), instance.levelDict[instance.firstLevelId].FbLimit + 1));
 						}
 					}
 					else

@@ -1118,11 +1118,11 @@ namespace LittleEmpire2.GameLogic.Operation
 		
 		private void ShowWarriorInfo(SelectCharacterIDs selectWarriorIDs, int selectWarriorLevel)
 		{
-			EnemyWarriorTipsFrame.Level = selectWarriorLevel;
-			EnemyWarriorTipsFrame.SelectedCharacter = selectWarriorIDs;
+			EnemyWarriorTipsFrame.ࡲ = selectWarriorLevel;
+			EnemyWarriorTipsFrame.ࢊ = selectWarriorIDs;
 			if (App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.ENEMY_WARRIOR_TIPS_FRAME))
 			{
-				EnemyWarriorTipsFrame._instance.ShowInfo();
+				EnemyWarriorTipsFrame.ࣂ.ShowInfo();
 			}
 			else
 			{
