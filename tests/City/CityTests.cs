@@ -32,6 +32,7 @@ namespace Tests.City
 
         readonly GameServer server;
         readonly GameObject root;
+        readonly GameObject[] scene;
         readonly StringWriter serverLog = new StringWriter();
         readonly TextWriter console = Console.Out;
 
@@ -49,6 +50,12 @@ namespace Tests.City
             PlayerPrefs.SetString("GameServerURL", "http://127.0.0.1:" + port + "/api/");
             PlayerPrefs.SetString("SSOServerURL", "http://127.0.0.1:" + port + "/api/");
             Application.dataPath = Path.Combine(Path.GetTempPath(), "city-" + Guid.NewGuid().ToString("N"), "Data");
+            // The engine's scenes are not written: the city scene's objects that the city state
+            // finds by name stand here (the battle scene uses the same camera).
+            scene = new[] { new GameObject("Main Camera"), new GameObject("PathFinding"), new GameObject("Commandpost") };
+            scene[0].AddComponent<Camera>();
+            scene[1].AddComponent<AstarPath>();
+            scene[1].AddComponent<PathfindingManager>();
             root = new GameObject("GameApp");
             root.AddComponent<GameApp>();
             RunUntil(() => App.CurGame.GameStateMgr.CurrentState is LoginState);
@@ -64,6 +71,10 @@ namespace Tests.City
         {
             App.Destroy();
             UnityEngine.Object.DestroyImmediate(root);
+            foreach (GameObject go in scene)
+            {
+                UnityEngine.Object.DestroyImmediate(go);
+            }
             server.Stop();
             Console.SetOut(console);
         }
