@@ -584,7 +584,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
             {
                 App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ARTIFACT_ENHANCE_SELECTION_FRAME);
                 ArtifactEnhanceSelectionFrame selectionFrame = (ArtifactEnhanceSelectionFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.ARTIFACT_ENHANCE_SELECTION_FRAME);
-                selectionFrame.OnSelected = OnItemSelect;
+                selectionFrame.onConfirm = OnItemSelect;
                 selectionFrame.SetSelectedIDs(selectedEntries);
                 selectionFrame.ClearBlockIDs();
                 // Blocks the artifact being enhanced so it cannot be picked as its own material.

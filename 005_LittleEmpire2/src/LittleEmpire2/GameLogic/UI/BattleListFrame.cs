@@ -117,10 +117,10 @@ namespace LittleEmpire2.GameLogic.UI
 				App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BATTLE_LIST_FRAME, true);
 
 				PvpWithOtherMsg msg_ = msg as PvpWithOtherMsg;
-				DataSysBattleList.currentOpponentOpenId = msg_.battleItem.openId;
+				DataSysBattleList.PVP_DefMap = msg_.battleItem.pvpOpponent;
 				// -1 is set before EnterBattle so that the arena battle starts without a
-				// carried-over battle id.
-				Battle3DState.currentPvpBattleID = -1;
+				// carried-over report id.
+				Battle3DState.battleInstanceSpecicalEffect = -1;
 
 				Battle3DState.EnterBattle(Battle3DState.EBattleType.eArena);
 			}
@@ -174,7 +174,7 @@ namespace LittleEmpire2.GameLogic.UI
 		private void HandleViewHerosMsg(GUIMsg msg)
 		{
 			ViewHerosMsg msg_ = msg as ViewHerosMsg;
-			Http_HeroManagemnet_Sender.VisitArmyLayout(msg_.topListItem._PBUser.id);
+			Http_HeroManagemnet_Sender.VisitArmyLayout(msg_.topListItem.rankItem.id);
 		}
 
 		private void HandlePvpMsg(GUIMsg msg)
@@ -248,12 +248,12 @@ namespace LittleEmpire2.GameLogic.UI
 				
 				CallWapperFunction("ClearBattleList");
 				int rank = 0;
-				// localRank is the zero-based position in the dictionary's enumeration order, so
+				// index is the zero-based position in the dictionary's enumeration order, so
 				// the displayed order follows whatever order the keys come back in.
-				foreach (long i in dataSysBattleList.pvpOpponentsDic.Keys)
+				foreach (long i in dataSysBattleList.battleUsers.Keys)
 				{
-					dataSysBattleList.pvpOpponentsDic[i].localRank = rank;
-					CallWapperFunction("AddBattleItem", dataSysBattleList.pvpOpponentsDic[i]);
+					dataSysBattleList.battleUsers[i].index = rank;
+					CallWapperFunction("AddBattleItem", dataSysBattleList.battleUsers[i]);
 					rank++;
 				}
 				CallWapperFunction("ResetBattleItem");
@@ -313,9 +313,9 @@ namespace LittleEmpire2.GameLogic.UI
 			else if (m_eBattleListShowState == (int)eBattleListShowState.eTopList)
 			{
 				CallWapperFunction("ClearTopList");
-				foreach (long i in dataSysBattleList.pvpTopDic.Keys)
+				foreach (long i in dataSysBattleList.topList.Keys)
 				{
-					CallWapperFunction("AddTopItem", dataSysBattleList.pvpTopDic[i]);
+					CallWapperFunction("AddTopItem", dataSysBattleList.topList[i]);
 				}
 				CallWapperFunction("ResetTopItem");
 			}

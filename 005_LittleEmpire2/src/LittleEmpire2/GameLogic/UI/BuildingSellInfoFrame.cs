@@ -48,7 +48,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.BUILDING_SELL_INFO_FRAME), false);
 
-            TargetBuilding._getStateMachine().ChangeToState((int)(LogicObjs.MainCityStates.eBuildingSelling));
+            TargetBuilding.StateMgr.ChangeToState(LogicObjs.LogicObjStateID.SAMPLE_BUILDING_NORMAL);
 
             HttpMsgSender.Http_Building_Sender.SellBuildingRequest(TargetBuilding);
 

@@ -58,8 +58,8 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleBuildingUpgradeMsg(GUIMsg msg)
         {
             DataSystem.DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSystem.DataSysID.User) as DataSystem.DataSysUser;
-            SampleBuildingDataComp buildingComp = TargetBuilding.GetComp((int)(LittleEmpire2.GameLogic.LogicComps.ELogicCompSet.eLogicComp_Building_Data)) as SampleBuildingDataComp;
-            PBBuildingUpgradeConf nextLevelData = App.CurGame.ConfigManager.GetBuildingUpgradeConf(buildingComp.m_sampleBuildingData.type, buildingComp.m_sampleBuildingData.level + 1);
+            SampleBuildingDataComp buildingComp = TargetBuilding.GetComp(LittleEmpire2.GameLogic.LogicObjs.LogicObjCompID.Navi) as SampleBuildingDataComp;
+            PBBuildingUpgradeConf nextLevelData = App.CurGame.ConfigManager.GetBuildingUpgradeConf(buildingComp.ServerBuilding.type, buildingComp.ServerBuilding.level + 1);
 
             DataSystem.DataSysUser dataSysUser2 = App.CurGame.DataSysMgr.GetDataSys(DataSystem.DataSysID.User) as DataSystem.DataSysUser;
             com.zenmera.highlordserver.proto.config.PBConfReward fee = App.CurGame.ConfigManager.GetReward(nextLevelData);
@@ -68,7 +68,7 @@ namespace LittleEmpire2.GameLogic.UI
 
             if (fee != null)
             {
-                if (fee.type == Loot.GOLD)
+                if (fee.type == (int)GlobalType.Mojo)
                 {
                     if (dataSysUser2.MainUser.mojo < fee.count)
                     {
@@ -76,7 +76,7 @@ namespace LittleEmpire2.GameLogic.UI
                         return;
                     }
                 }
-                else if (fee.type == Loot.MONEY)
+                else if (fee.type == (int)GlobalType.Gold)
                 {
                     if (dataSysUser2.MainUser.gold < fee.count)
                     {

@@ -73,7 +73,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleInvestigateEnemyMsg(GUIMsg msg)
         {
-            HttpPvpSender.SendSpyUserHeroRequset(DataSysBattleList.Instance.userSimple.id);
+            HttpPvpSender.SendSpyUserHeroRequset(DataSysBattleList.PVP_DefMap.userSimple.id);
         }
 
         private void HandleFindEnemyMsg(GUIMsg msg)

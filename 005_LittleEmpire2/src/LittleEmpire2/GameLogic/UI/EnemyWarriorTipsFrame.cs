@@ -56,7 +56,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void ShowInfo()
         {
-            PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(ࢊ.cad, 0);
+            PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(ࢊ.gId, 0);
 
             // Skips quietly when the config is unknown or the view object is not loaded yet.
             if (warriorConf != null && null != rootObject)

@@ -56,7 +56,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             DataSysFriends friend_data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
             CallWapperFunction("ClearAroundPlayers", null);
-            foreach (AroundPlayerInfo info in friend_data.m_CanAddPlayers.Values)
+            foreach (AroundPlayerInfo info in friend_data.aroundPlayerInfos.Values)
             {
                 CallWapperFunction("AddAroundPlayerItem", info);
             }

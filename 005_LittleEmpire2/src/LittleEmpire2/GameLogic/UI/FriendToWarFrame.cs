@@ -141,7 +141,7 @@ namespace LittleEmpire2.GameLogic.UI
             // StartConfirm starts from an empty list.
             confirmedFriends.Clear();
 
-            foreach (var friend in friendsSystem.FriendsForWar.Values)
+            foreach (var friend in friendsSystem.friendHeroInfos.Values)
             {
                 CallWapperFunction("AddFriendItem", friend);
             }

@@ -116,12 +116,12 @@ namespace LittleEmpire2.GameLogic.UI
         private int DefaultComparator(FriendInfo elem1, FriendInfo elem2)
         {
             //Sort by vip, level
-            if (elem1.user.vipLevel == elem2.user.vipLevel && elem1.user.level == elem2.user.level)
+            if (elem1.PBViewUserSimple.vipLevel == elem2.PBViewUserSimple.vipLevel && elem1.PBViewUserSimple.level == elem2.PBViewUserSimple.level)
             {
                 return 0;
             }
-            if (elem1.user.vipLevel < elem2.user.vipLevel ||
-                (elem1.user.vipLevel == elem2.user.vipLevel && elem1.user.level <= elem2.user.level))
+            if (elem1.PBViewUserSimple.vipLevel < elem2.PBViewUserSimple.vipLevel ||
+                (elem1.PBViewUserSimple.vipLevel == elem2.PBViewUserSimple.vipLevel && elem1.PBViewUserSimple.level <= elem2.PBViewUserSimple.level))
             {
                 return 1;
             }
@@ -138,7 +138,7 @@ namespace LittleEmpire2.GameLogic.UI
                 CallWapperFunction("SetTabFriend");
                 DataSysFriends friendData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
                 List<FriendInfo> friendLst = new List<FriendInfo>();
-                foreach (FriendInfo elem in friendData.FriendsLst.Values)
+                foreach (FriendInfo elem in friendData.friendInfos.Values)
                 {
                     friendLst.Add(elem);
                 }
@@ -164,7 +164,7 @@ namespace LittleEmpire2.GameLogic.UI
                 CallWapperFunction("SetTabGift");
                 DataSysFriends friendData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
                 CallWapperFunction("ClearPowerList");
-                foreach (var friend in friendData.PowerFriends.Values)
+                foreach (var friend in friendData.powerFriendInfos.Values)
                 {
                     CallWapperFunction("AddPowerListItem", friend);
                 }
@@ -193,9 +193,9 @@ namespace LittleEmpire2.GameLogic.UI
             // The interaction frame tells the source apart by friendType: 0 is a friend, 1 is a
             // nearby player, 2 is an invited user. Each source reads its id and name from a
             // different field.
-            playerInteractionFrame.friendId = msg.friendInfo.user.id;
+            playerInteractionFrame.friendId = msg.friendInfo.PBViewUserSimple.id;
             playerInteractionFrame.friendType = 0;
-            playerInteractionFrame.friendName = msg.friendInfo.user.name;
+            playerInteractionFrame.friendName = msg.friendInfo.PBViewUserSimple.name;
 
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.PLAYER_INTERACTION_FRAME);
         }
@@ -206,9 +206,9 @@ namespace LittleEmpire2.GameLogic.UI
             PlayerInteractionFrame playerInteractionFrame =
                     App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.PLAYER_INTERACTION_FRAME) as PlayerInteractionFrame;
 
-            playerInteractionFrame.friendId = msg.friendInfo.userProfile.id;
+            playerInteractionFrame.friendId = msg.friendInfo.PBViewUserSimple.id;
             playerInteractionFrame.friendType = 1;
-            playerInteractionFrame.friendName = msg.friendInfo.userProfile.name;
+            playerInteractionFrame.friendName = msg.friendInfo.PBViewUserSimple.name;
 
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.PLAYER_INTERACTION_FRAME);
         }
@@ -219,9 +219,9 @@ namespace LittleEmpire2.GameLogic.UI
             PlayerInteractionFrame playerInteractionFrame =
                     App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.PLAYER_INTERACTION_FRAME) as PlayerInteractionFrame;
 
-            playerInteractionFrame.friendId = msg.friendInfo.user.id;
+            playerInteractionFrame.friendId = msg.friendInfo.PBViewUserSimple.id;
             playerInteractionFrame.friendType = 2;
-            playerInteractionFrame.friendName = msg.friendInfo.user.name;
+            playerInteractionFrame.friendName = msg.friendInfo.PBViewUserSimple.name;
 
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.PLAYER_INTERACTION_FRAME);
         }

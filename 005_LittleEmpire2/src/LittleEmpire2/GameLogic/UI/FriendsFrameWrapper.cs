@@ -103,17 +103,17 @@ namespace LittleEmpire2.GameLogic.UI
         void SetTabFriend()
         {
             // Data system 105 holds friend lists and pending gifts; the gift count comes from
-            // Invites.
+            // powerFriendInfos.
             DataSysFriends dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
 
             FriendTitle2.gameObject.SetActive(false);
             FriendTitle.gameObject.SetActive(true);
             // The friend count is shown against a fixed cap of 50.
-            FriendNum.text = dataSys.Friends.Values.Count.ToString() + "/50";
+            FriendNum.text = dataSys.friendInfos.Values.Count.ToString() + "/50";
 
             GiftLabel.gameObject.SetActive(false);
             GiftLabel2.gameObject.SetActive(true);
-            NumofGifts2.text = dataSys.Invites.Values.Count.ToString();
+            NumofGifts2.text = dataSys.powerFriendInfos.Values.Count.ToString();
 
         }
 
@@ -123,11 +123,11 @@ namespace LittleEmpire2.GameLogic.UI
 
             FriendTitle.gameObject.SetActive(false);
             FriendTitle2.gameObject.SetActive(true);
-            FriendNum2.text = dataSys.Friends.Values.Count.ToString() + "/50";
+            FriendNum2.text = dataSys.friendInfos.Values.Count.ToString() + "/50";
 
             GiftLabel2.gameObject.SetActive(false);
             GiftLabel.gameObject.SetActive(true);
-            NumofGifts.text = dataSys.Invites.Values.Count.ToString();
+            NumofGifts.text = dataSys.powerFriendInfos.Values.Count.ToString();
 
         }
 
@@ -139,7 +139,7 @@ namespace LittleEmpire2.GameLogic.UI
             DataSysFriends dsf = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
             // The collect-all button is hidden when no gifts are waiting, so it never fires with
             // nothing to claim.
-            if (dsf.Invites.Values.Count == 0)
+            if (dsf.powerFriendInfos.Values.Count == 0)
             {
                 BtnGetAll.SetActive(false);
             }
@@ -153,12 +153,12 @@ namespace LittleEmpire2.GameLogic.UI
             InviteIndicator.SetActive(false);
             GiftIndicator.SetActive(false);
 
-            if(dsf.Invites.Count > 0)
+            if(dsf.powerFriendInfos.Count > 0)
             {
                 GiftIndicator.SetActive(true);
             }
 
-            if(dsf.Friends_req.Count > 0)
+            if(dsf.inviteUserInfos.Count > 0)
             {
                 InviteIndicator.SetActive(true);
             }
@@ -242,7 +242,7 @@ namespace LittleEmpire2.GameLogic.UI
             DataSysFriends dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends) as DataSysFriends;
             // Ranking entries are skipped unless the player is still in the friend list, so
             // removed friends drop out of the ranking.
-            FriendInfo friendInfo = dataSys.GetFriendInfo(fri.friend.friendId);
+            FriendInfo friendInfo = dataSys.GetFriendInfo(fri.PBViewFriendGift.friendId);
             if (friendInfo == null)
                 return;
 

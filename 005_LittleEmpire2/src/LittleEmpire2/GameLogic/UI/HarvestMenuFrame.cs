@@ -46,22 +46,22 @@ namespace LittleEmpire2.GameLogic.UI
             HarvestMsg m = msg as HarvestMsg;
             // Harvest from the menu is ignored unless the building operation state is current, so
             // other modes cannot trigger a request.
-            if (!(App.CurGame.LogicSceneMgr.OperationMgr.CurOperationState is BuildingOperationMgr))
+            if (!(App.CurGame.LogicSceneMgr.OperationMgr is BuildingOperationMgr))
             {
                 return;
             }
-            Http_Building_Sender.BuildingHarvestRequest(m.logicObj.objId);
+            Http_Building_Sender.BuildingHarvestRequest(m.logicObj.ServerID);
 
             // Harvest done quickly for pretendence
-            LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj = App.CurGame.LogicSceneMgr.GetObjByServerId(m.logicObj.objId);
+            LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj = App.CurGame.LogicSceneMgr.GetObjByServerId(m.logicObj.ServerID);
             // The component may be absent or of another type; then the local countdown is left as
             // it is.
-            SampleBuildingDataComp dataComp = logicObj.GetComp(ProtoID.CO_ID_BUILDING_DATA) as SampleBuildingDataComp;
+            SampleBuildingDataComp dataComp = logicObj.GetComp(LittleEmpire2.GameLogic.LogicObjs.LogicObjCompID.Navi) as SampleBuildingDataComp;
             if (dataComp != null)
             {
                 // Zeroing timeLeft makes the building look harvested at once, without waiting for
                 // the server reply.
-                dataComp.buildingPbColl.timeLeft = 0;
+                dataComp.ServerBuilding.timeLeft = 0;
             }
 
             UICommon.ShowNetWait();
@@ -76,13 +76,13 @@ namespace LittleEmpire2.GameLogic.UI
             HarvestSelectMsg m = msg as HarvestSelectMsg;
 
             // Harvest done quickly for pretendence
-            LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj = App.CurGame.LogicSceneMgr.GetObjByServerId(m.logicObj.objId);
-            SampleBuildingDataComp dataComp = logicObj.GetComp(ProtoID.CO_ID_BUILDING_DATA) as SampleBuildingDataComp;
+            LittleEmpire2.GameLogic.LogicObjs.LogicObj logicObj = App.CurGame.LogicSceneMgr.GetObjByServerId(m.logicObj.ServerID);
+            SampleBuildingDataComp dataComp = logicObj.GetComp(LittleEmpire2.GameLogic.LogicObjs.LogicObjCompID.Navi) as SampleBuildingDataComp;
             if (dataComp != null)
             {
-                dataComp.buildingPbColl.timeLeft = 0;
+                dataComp.ServerBuilding.timeLeft = 0;
             }
-            Http_Building_Sender.BuildingHarvestRequest(m.logicObj.objId);
+            Http_Building_Sender.BuildingHarvestRequest(m.logicObj.ServerID);
 
             UICommon.ShowNetWait();
         }

@@ -41,9 +41,9 @@ namespace LittleEmpire2.GameLogic.UI
             // With no target object the message is dropped and nothing is sent.
             if (_logicObj != null)
             {
-                // The local object switches to the speed-up state before the request goes out, so
-                // the change shows at once.
-                _logicObj.mvcObject.ChangeToState(MvcObject.RACE_CURE_SPEED_UP);
+                // The local object leaves its need-speed-up state, which hides the help prompt,
+                // before the request goes out, so the change shows at once.
+                _logicObj.StateMgr.ChangeToState(LogicObjStateID.REMOTE_BUILDING_NORMAL);
                 DataSysUser userData = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
                 HttpSocialSender.SendHelpSpeedUpRequset(userData.MainUser.userInfo.id, _logicObj.ID);
             }

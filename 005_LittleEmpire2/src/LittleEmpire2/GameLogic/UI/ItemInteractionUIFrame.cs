@@ -70,7 +70,7 @@ namespace LittleEmpire2.GameLogic.UI
             App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ITEM_INTERACTION_UI_FRAME);
             // Plays the close sound after the frame is deactivated, with the same settings as the
             // other close handlers.
-            EmpireAudio.Play(AudioResources.bubble, false, false, 1.0f);
+            App.Sound.Play(AudioResources.bubble, false, false, 1.0f);
         }
         #endregion
 

@@ -5,7 +5,6 @@ using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameEvent;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using UnityEngine;
-using UnityView = LittleEmpire2.GameLogic.Data.UnityView;
 using com.zenmera.highlordserver.proto;
 
 

@@ -32,8 +32,8 @@ namespace LittleEmpire2.GameLogic.UI
             #region 新手引导
             // During the novice guide, opening this list completes a Button guide step and moves
             // to the next one.
-            if (App.CurGame.NewbieGuideManager.m_noviceCurGuildInfo != null &&
-                App.CurGame.NewbieGuideManager.m_noviceCurGuildInfo.m_sType == "Button")
+            if (App.CurGame.NewbieGuideManager.CurrentGuide != null &&
+                App.CurGame.NewbieGuideManager.CurrentGuide.mPassType == 1)
             {
                 App.CurGame.NewbieGuideManager.NextStep();
             }
@@ -77,7 +77,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // The index is stored in both places before the request so the reply and the refresh
             // use the same war index.
-            DataSysPlayBackData.m_nWarIndex = index;
+            DataSysPlayBackData.enemyIndex = index;
             HttpLootListSender.SendLootListRequest(index);
             m_iActiveWarIndex = index;
             
@@ -95,7 +95,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleCloseLootListMsg(GUIMsg guiMsg)
         {
             App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.LOOT_LIST_FRAME);
-            EmpireAudio.Play(AudioResources.bubble, false, false, 1.0f);
+            App.Sound.Play(AudioResources.bubble, false, false, 1.0f);
         }
         private void HandleRefreshTargetMsg(GUIMsg guiMsg)
         {

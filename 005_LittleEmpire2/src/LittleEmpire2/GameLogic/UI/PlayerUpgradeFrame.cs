@@ -39,7 +39,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.Active();
             CallWapperFunction("InitUI", s_localMaxUpgradeFlagLevel);
-            App.CurGame.NewbieGuideManager.bGuideEnabled = false;
+            App.CurGame.NewbieGuideManager.IsGuiding = false;
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             SetShowUpgradeFlag(false);
             base.DeActive();
-            App.CurGame.NewbieGuideManager.bGuideEnabled = true;
+            App.CurGame.NewbieGuideManager.IsGuiding = true;
         }
 
         public void SetShowUpgradeFlag( bool isShow )
@@ -102,9 +102,9 @@ namespace LittleEmpire2.GameLogic.UI
             //Handle New Feature
             App.CurGame.GUIFrameMgr.DeActive(710, false);
             App.Sound.Play(AudioResources.bubble, false, false, 1f);
-            if (App.CurGame.NewbieGuideManager.isGuide)
+            if (App.CurGame.NewbieGuideManager.IsGuiding)
             {
-                int guideID = App.CurGame.NewbieGuideManager.currenGuideID;
+                int guideID = App.CurGame.NewbieGuideManager.CurrentGuideId;
                 // The result is dereferenced without a null check, so the current guide id must
                 // have a config.
                 PBGuideConf pbGuideConf = App.CurGame.ConfigManager.GetGuideConf(guideID);

@@ -51,9 +51,9 @@ namespace LittleEmpire2.GameLogic.UI
         {
             List<long> inIdList = new List<long>();
             DataSysFriends dataSysFriends = (DataSysFriends)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends);
-            foreach (InviteUserInfo user in dataSysFriends.m_InviteUserInfos.Values )
+            foreach (InviteUserInfo user in dataSysFriends.inviteUserInfos.Values )
             {
-                inIdList.Add(user.userView.id);
+                inIdList.Add(user.PBViewUserSimple.id);
             }
             HttpSocialSender.SendRejectInviteRequset(inIdList);
         }
@@ -81,7 +81,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             DataSysFriends dataSysFriends = (DataSysFriends)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Friends);
             CallWapperFunction("ClearInviteUsers", null);
-            foreach (InviteUserInfo user in dataSysFriends.m_InviteUserInfos.Values)
+            foreach (InviteUserInfo user in dataSysFriends.inviteUserInfos.Values)
             {
                 CallWapperFunction("AddInviteUserItem", user);
             }

@@ -1,4 +1,5 @@
 using LittleEmpire2.Base.Util;
+using LittleEmpire2.Base.Sound;
 using LittleEmpire2.GameLogic.DataSystem;
 using com.zenmera.highlordserver.proto.config;
 using com.zenmera.highlordserver.proto.view;

@@ -58,9 +58,9 @@ namespace LittleEmpire2.GameLogic.UI
             DataSysSoldierUpgrade dataSysSoldierUpgrade = (DataSysSoldierUpgrade)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierUpgrade);
             dataSysSoldierUpgrade.InitSoldierUpgradeInfo(LogicObj.ID);
 
-            for (int i = 0; i < dataSysSoldierUpgrade.mSoldierUpgradeUnitList.Count; ++i)
+            for (int i = 0; i < dataSysSoldierUpgrade.UpgradeInfos.Count; ++i)
             {
-                SoldierUpgradeInfo item = dataSysSoldierUpgrade.mSoldierUpgradeUnitList[i];
+                SoldierUpgradeInfo item = dataSysSoldierUpgrade.UpgradeInfos[i];
                 CallWapperFunction("AddSoldierUpgradeItem", item);
             }
         }

@@ -57,12 +57,12 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleSoldierInformationOkMsg(GUIMsg msg)
         {
             DataSysSoldierUpgrade dataSysSoldierUpgrade = (DataSysSoldierUpgrade)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierUpgrade);
-            dataSysSoldierUpgrade.mCurSoldierUpgradeInfo = m_soldierInfo;
+            dataSysSoldierUpgrade.SelectedInfo = m_soldierInfo;
 
             DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 
             // Gold exactly equal to the cost is enough. Gold is not deducted on the client here.
-            if (dataSysUser.MainUser.gold < m_soldierInfo.mGoldCost)
+            if (dataSysUser.MainUser.gold < m_soldierInfo.CostGold)
             {
                 ShopFrame.Instance.DealInsufficientGold();
                 return;

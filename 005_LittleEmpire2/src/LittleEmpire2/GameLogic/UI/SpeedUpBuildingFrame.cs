@@ -48,16 +48,16 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
             // A building in its normal state has nothing to speed up.
-            if (building.mStateMachine.mCurState is SampleBuildingNormalState)
+            if (building.StateMgr.mCurState is SampleBuildingNormalState)
             {
                 return;
             }
-            SampleBuildingDataComp sampleBuildingDataComp = (SampleBuildingDataComp)(building.GetComp(ELogicComponent.DataComponent));
+            SampleBuildingDataComp sampleBuildingDataComp = (SampleBuildingDataComp)(building.GetComp(LogicObjCompID.Navi));
             float useBattleCoinCount = 0;
             // Cost is piecewise linear in the hours left. Examples: 0.25h costs 1.5, 1h costs 5,
             // 6h costs 21, 20h costs 55, 30h costs 49. Boundaries include 0.5h→3, 2h→9, 12h→39,
             // 24h→63 and just over 24h→43.
-            float leftHourCount = sampleBuildingDataComp.mSampleBuildingData.timeLeft / 3600f;
+            float leftHourCount = sampleBuildingDataComp.ServerBuilding.timeLeft / 3600f;
             if (leftHourCount < 0.5)
             {
                 useBattleCoinCount = 6 * leftHourCount;

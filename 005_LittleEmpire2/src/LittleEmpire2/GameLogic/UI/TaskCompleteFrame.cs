@@ -42,7 +42,7 @@ namespace LittleEmpire2.GameLogic.UI
             Refresh();
 
             //如果教程打开了任务完成界面就关闭
-            if (App.CurGame.NewbieGuideManager.m_curGroupData != null && App.CurGame.NewbieGuideManager.m_curGroupData.startErea.path == "Panel/Grid/item0")
+            if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "Panel/Grid/item0")
             {
                 App.CurGame.NewbieGuideManager.NextStep();
             }

@@ -190,7 +190,7 @@ namespace LittleEmpire2.GameLogic.UI
 		public static void OnLogin(bool isYes)
 		{
             // Runs whichever button is pressed, since isYes is ignored.
-            LittleEmpire2.GameLogic.GameState.LoginState.isInLogining = true;
+            LittleEmpire2.GameLogic.GameState.LoginState.s_IsLaunchGame = true;
 			if (!(App.CurGame.GameStateMgr.CurrentState is LittleEmpire2.GameLogic.GameState.LoginState))
 			{
 				App.CurGame.OnBackToLogin();

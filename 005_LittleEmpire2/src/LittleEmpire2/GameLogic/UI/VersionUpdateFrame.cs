@@ -1,5 +1,4 @@
 using UnityEngine;
-using Config = LittleEmpire2.GameLogic.Config;
 using LittleEmpire2.Base.Util;
 
 namespace LittleEmpire2.GameLogic.UI

@@ -54,7 +54,7 @@ namespace LittleEmpire2.GameLogic.UI
             stateParam.m_state = GameStateID.BUILDING;
             stateParam.m_NextStateParams = new BuildingStateParam();
             stateParam.m_SwitchingStyle = SwitchingStateParam.SwitchingStyle.Fan;
-            App.CurGame.GameStateMgr.SwitchTo(GameState.GameStateID.SWITCH, stateParam);
+            App.CurGame.GameStateMgr.SwitchTo(GameStateID.SWITCH, stateParam);
         }
 
         /// <summary>
@@ -67,11 +67,11 @@ namespace LittleEmpire2.GameLogic.UI
             // would then throw.
             DataSysFriends dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSystem.DataSysID.Friends) as DataSysFriends;
             HeroToBattleFrame.Inst.heroList.Clear();
-            HeroToBattleFrame.Inst.heroList.AddRange(dataSys.visitUserInfo.heroes);
+            HeroToBattleFrame.Inst.heroList.AddRange(dataSys.pbInviteUser.heroes);
             HeroToBattleFrame.Inst.equipList.Clear();
-            HeroToBattleFrame.Inst.equipList.AddRange(dataSys.visitUserInfo.equips);
+            HeroToBattleFrame.Inst.equipList.AddRange(dataSys.pbInviteUser.equips);
             HeroToBattleFrame.Inst.artList.Clear();
-            HeroToBattleFrame.Inst.artList.AddRange(dataSys.visitUserInfo.artifacts);
+            HeroToBattleFrame.Inst.artList.AddRange(dataSys.pbInviteUser.artifacts);
             // The visit flag must be set before Active so the hero frame opens in visiting mode.
             HeroToBattleFrame.Inst.IsGroup = true;
             App.CurGame.GUIFrameMgr.Active(0xd4);

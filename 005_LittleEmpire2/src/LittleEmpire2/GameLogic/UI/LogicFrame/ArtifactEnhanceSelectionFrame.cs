@@ -57,11 +57,11 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
                 
                 bool hasHigherQualityItem = false;
-                foreach (var selectEntry in container.SelectItemList) 
+                foreach (var selectEntry in container.inputList) 
                 {
                     // Non-equip entries are looked up as artifacts and equip entries as items, so
                     // the type must match the id's source.
-                    if (!selectEntry.type.IsEquip())
+                    if (!selectEntry.gidType.IsEquip())
                     {
                         var artifact = user.GetArtifactByID(selectEntry.id);
                         // Artifacts warn at quality 3 or above, equips only above 3; a quality-3
@@ -95,12 +95,12 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                     // player confirms; on cancel the selection stays open.
                     CommonDialogFrame.m_Instance.OnDialogConfirm += delegate( bool bConfirm) {
                         if (bConfirm) {                            
-                            onConfirm(container.SelectItemList);                
+                            onConfirm(container.inputList);                
                             App.CurGame.GUIFrameMgr.DeActive(this.frameID);                                      
                         }                            
                     };                    
                 }else{
-                    onConfirm(container.SelectItemList);                
+                    onConfirm(container.inputList);                
                     App.CurGame.GUIFrameMgr.DeActive(this.frameID);                                      
                 }
             }
@@ -118,14 +118,14 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         public void SetSelectedIDs(List<EnhanceInputSelectionContainter.SelectedEntry> selectedItems) 
         {
              var container = this.rootObject.GetComponent<EnhanceInputSelectionContainter>();
-             container.SelectItemList.Clear();
-             container.SelectItemList.AddRange(selectedItems);
+             container.inputList.Clear();
+             container.inputList.AddRange(selectedItems);
         }                
 
         public void ClearBlockIDs() 
         {
             var container = this.rootObject.GetComponent<EnhanceInputSelectionContainter>();
-            container.BlockedIDs.Clear();
+            container.consumeEquipList.Clear();
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         public void AddBlockID(long id) 
         {
             var container = this.rootObject.GetComponent<EnhanceInputSelectionContainter>();
-            container.BlockedIDs.Add(id);
+            container.consumeEquipList.Add(id);
         }
     }
 }

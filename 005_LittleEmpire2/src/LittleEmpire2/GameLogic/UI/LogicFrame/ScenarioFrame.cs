@@ -49,7 +49,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             if (App.CurGame.GameStateMgr.CurrentState is Battle3DState)
             {
                 Battle3DState rslt = (Battle3DState)App.CurGame.GameStateMgr.CurrentState;
-                if (scenarioConfig.type == 1)
+                if (scenarioConfig.GamePointType == ScenarioConfigManager.SCENARIO_CONFIG_DATE_BEFORE)
                 {
                     rslt.StartSceneMovieOver();
                 }
