@@ -57,7 +57,7 @@ public class VipRewardItem : MonoBehaviour
             {
                 // The upgrade frame reads the chosen artifact from this static field, so it must
                 // be set before Active.
-                ArtifactSynthesisFrameWrapper.selectedArtifactGid = gid;
+                ArtifactSynthesisFrameWrapper.ArtifactID = gid;
                 App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_SYNTHESIS_FRAME);
             }
             else
