@@ -29,15 +29,6 @@ public enum GlobalType
     CITYREWARD_KEY = -4,
     GOLD_CHEESE = -5,
 
-    // The items whose daily purchases the membership level raises (ShopFrame.GetVipAddBuyNum):
-    // the fund FundFrame buys and the energy item the arena and loot screens buy. No code or
-    // data names the gids of the last three; they follow the others.
-    KING_FUND = 50000046,
-    SILVER_FUND = 50000004,
-    TAVERN_KEY = 50000047,
-    CITYREWARD_KEY = 50000048,
-    GOLD_CHEESE = 50000049,
-
     Gold = 98000001,
     Mojo = 98000002,
     BindMojo = 98000003,
