@@ -76,7 +76,7 @@ public class AdventureLevelCanvas : MonoBehaviour {
             return a.LevelIndex < b.LevelIndex? -1: (a.LevelIndex == b.LevelIndex? 0 : 1);
         });
         var adventureDs = (DataSysAdventure)(App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure));
-        int targetLevel = adventureDs.NewlyOpenedInstance != null? adventureDs.NewlyOpenedInstance.Value : 0;
+        int targetLevel = adventureDs.NewlyOpenedLevel != null? adventureDs.NewlyOpenedLevel.Value : 0;
 
         // A sentinel that no real index plus one can match, until a target level has been seen.
         int lastUpdatedLevel = int.MaxValue - 1;  // A non-zero integer suits this case.
@@ -95,8 +95,8 @@ public class AdventureLevelCanvas : MonoBehaviour {
 
             if (sub.Id == targetLevel) {
                 // Reveals only the stars newly earned since the last recorded maximum.
-                levelBtn.PlayStarAnimation(adventureDs.LastMaxPassedLevel, adventureDs.MaxPassedLevel - adventureDs.LastMaxPassedLevel);
-                if (adventureDs.LastMaxPassedLevel == 0) {
+                levelBtn.PlayStarAnimation(adventureDs.NewlyOpenedLevelStarBefore, adventureDs.NewlyOpenedLevelStarNow - adventureDs.NewlyOpenedLevelStarBefore);
+                if (adventureDs.NewlyOpenedLevelStarBefore == 0) {
                     hasPlayedUnlock = true;
                 }
                 adventureDs.ResetNewlyOpenLevel();

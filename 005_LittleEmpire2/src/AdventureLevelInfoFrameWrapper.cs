@@ -84,6 +84,9 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
     /// </summary>
     public static bool IsEnterBattle = false;
 
+    // While set, the level buttons take no clicks.
+    public static bool IsShowingUnlockAni = false;
+
     // Use this for initialization
     private void Start()
     {

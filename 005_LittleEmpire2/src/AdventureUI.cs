@@ -136,7 +136,7 @@ public class AdventureUI : MonoBehaviour
         int activeCount = 0;
         foreach (var hero in user.MainUser.heroes)
         {
-            if (hero.heroState == (int)ViewHeroStateType.HERO_STATE_ACTIVE)
+            if (hero.heroState == (int)HeroState.HERO_STATE_ON_HOME)
             {
 				if (HeroToBattleFrameWrapper.GetIndicatorFlag(hero))
 				{

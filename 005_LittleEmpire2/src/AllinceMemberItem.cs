@@ -72,7 +72,7 @@ public class AllinceMemberItem : MonoBehaviour
     void OnClick()
     {
         LittleEmpire2.GameLogic.UI.AllianceMemberInfoFrame.MemberInfo = this.collectData;
-        LittleEmpire2.GameLogic.UI.AllianceMemberInfoFrame.bIsFetchMemberData = true;
+        LittleEmpire2.GameLogic.UI.AllianceMemberInfoFrame.IsLeader = true;
         LittleEmpire2.App.CurGame.GUIFrameMgr.Active(504);
     }
 }

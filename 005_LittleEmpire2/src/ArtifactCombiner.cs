@@ -368,7 +368,7 @@ public class ArtifactCombiner : MonoBehaviour {
             fragment.transform.localPosition = new Vector3(CenterRadius * Mathf.Sin((offsetAngle + i * AnglePerUnit) * toCenterOffsetAngle / 180),
                 CenterRadius * Mathf.Cos((offsetAngle + i * AnglePerUnit) * toCenterOffsetAngle / 180), 0);
             ArtSynItem fragmentItem = fragment.GetComponent<ArtSynItem>();
-            fragmentItem.FragmentIndex = i;
+            fragmentItem.realIndex = i;
             fragmentItem.SetNeededTotalNum(artifactConf.synConf[i].count);
             int curIndex = artifactConf.synConf[i].gid;
 
@@ -528,7 +528,7 @@ public class ArtifactCombiner : MonoBehaviour {
                 ArtifactInfoFrame artifactInfoFrame = (ArtifactInfoFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.ARTIFACT_INFO_FRAME);
                 artifactInfoFrame.artifact = temp;
                 artifactInfoFrame.targetHeroID = 0;
-                artifactInfoFrame.IsEquipped = false;
+                artifactInfoFrame.isRich = false;
                 artifactInfoFrame.isPreview = true;
             }
         }

@@ -136,7 +136,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
                 view.SetLevel(artifact.level);
                 if (view.ArtifactFrameObj != null)
                 {
-                    view.ArtifactFrameObj.SetActive(artifact.GetConfType() != (int)ArtifactType.Passive);
+                    view.ArtifactFrameObj.SetActive(artifact.GetConfType() != (int)PBHeroArtifactType.ITEM);
                 }
                 view.SetQuality(artifact.GetConfQuality());
             }
@@ -375,7 +375,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
         artifacts.AddRange(user.MainUser.artifacts);
         // Candidates exclude the artifact being enhanced and anything worn by a hero. Artifacts
         // that are both above White quality and of a type above Active are also skipped.
-        artifacts.RemoveAll(candidate => candidate.id == currentArtifact.id || candidate.heroId != 0 || (candidate.GetConfQuality() > (int)ArtifactQuality.White && candidate.GetConfType() > (int)ArtifactType.Active));
+        artifacts.RemoveAll(candidate => candidate.id == currentArtifact.id || candidate.heroId != 0 || (candidate.GetConfQuality() > (int)PBHeroArtifactQuality.QUALITY_WHITE && candidate.GetConfType() > (int)PBHeroArtifactType.ARTIFACT_MATERIAL));
         artifacts.Sort(AutoSelectComparator);
 
         selectedEntries.Clear();
@@ -385,7 +385,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
         // then the slot order defined below, then gid. Only artifacts are added to items, so the
         // equipment branches of these keys are never reached here.
         items.Sort(new CompareChain<EnhanceItem>(false)
-            .Add(a => (a.IsArtifact() && a.Artifact.GetConfType() == (int)ArtifactType.Active) ? 0 : 1, false) // Active Artifacts first
+            .Add(a => (a.IsArtifact() && a.Artifact.GetConfType() == (int)PBHeroArtifactType.ARTIFACT_MATERIAL) ? 0 : 1, false) // Active Artifacts first
             .Add(a => (a.IsArtifact()) ? a.Artifact.GetConfQuality() : a.Equip.GetConfQuality(), false) // Then quality
             .Add(item => {
                 // Then type.
@@ -534,7 +534,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
             // The handler holds a single static callback, so a second enhance started before the
             // reply would replace this one; it clears itself after running, whether or not the
             // result is null.
-            HttpArtifactHandler.EnhanceCallback = result =>
+            HttpArtifactHandler.clt = result =>
             {
                 if (result != null)
                 {
@@ -566,7 +566,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
                     RefreshSelected();
                 }
 
-                HttpArtifactHandler.EnhanceCallback = null;
+                HttpArtifactHandler.clt = null;
             };
             HttpArtifactSender.SendEnhanceRequest(artifactIds, equipIds, currentArtifact.id);
         }
@@ -584,7 +584,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
             {
                 App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ARTIFACT_ENHANCE_SELECTION_FRAME);
                 ArtifactEnhanceSelectionFrame selectionFrame = (ArtifactEnhanceSelectionFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.ARTIFACT_ENHANCE_SELECTION_FRAME);
-                selectionFrame.OnSelected = OnItemSelect;
+                selectionFrame.onConfirm = OnItemSelect;
                 selectionFrame.SetSelectedIDs(selectedEntries);
                 selectionFrame.ClearBlockIDs();
                 // Blocks the artifact being enhanced so it cannot be picked as its own material.

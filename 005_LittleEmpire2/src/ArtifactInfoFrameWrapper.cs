@@ -302,7 +302,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
     void OnGoToCompose()
     {
         // The target is passed through a static field that the craft frame reads when activated.
-        ArtifactSynthesisFrameWrapper.ArtifactID =  _artifact.gid;
+        ArtifactSynthesisFrameWrapper.selectedArtifactGid =  _artifact.gid;
         App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.ARTIFACT_SYNTHESIS_FRAME);
     }
 	

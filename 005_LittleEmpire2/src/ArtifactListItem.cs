@@ -340,8 +340,8 @@ public class ArtifactListItem : MonoBehaviour
                 App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_INFO_FRAME);
                 LogicFrame.ArtifactInfoFrame artiInfoFrame = (LogicFrame.ArtifactInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_INFO_FRAME);
                 artiInfoFrame.artifact = artifact;
-                artiInfoFrame.isFromHero = false;
-                artiInfoFrame.isStillFlyIn = false;
+                artiInfoFrame.isRich = false;
+                artiInfoFrame.isPreview = false;
                 break;
             case (int)PBHeroArtifactType.ARTIFACT_MATERIAL:
                 LogicFrame.ArtifactMaterialInfoFrame.ShowFrame(artifact, true);

@@ -23,7 +23,7 @@ public class ArtifactWearFrameWrapper : MonoBehaviour {
     public void RefreshUI(){
         DataSysUser _user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
         // Skips artifacts already on the target hero; only WEAPON type is offered.
-        List<PBViewHeroArtifact> _list = _user.MainUser.artifacts.Where(_ => _.heroId != _targetHeroID && _.GetConfType() == (Int32)ArtifactType.WEAPON).ToList();
+        List<PBViewHeroArtifact> _list = _user.MainUser.artifacts.Where(_ => _.heroId != _targetHeroID && _.GetConfType() == (Int32)PBHeroArtifactType.ARTIFACT).ToList();
         DataSysWarrior _warrior = (DataSysWarrior)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior);
         _list.Sort(new CompareChain<PBViewHeroArtifact>(true)
             .Add(_ =>

@@ -48,7 +48,7 @@ public class BattleListFrameWrapper : MonoBehaviour {
         DataSysBattleList _battleListData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleList) as DataSysBattleList;
 
         // 奖励发放时间
-        RewardTime.text = SysUtil.SecToStr(_battleListData.rewardTime);
+        RewardTime.text = SysUtil.SecToStr((long)_battleListData.battleListCDTime);
 
         // 英雄分值排名
         DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;

@@ -736,7 +736,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 
         // A forced skip overrides the per-mode setup: skip is shown and auto skill is hidden.
         // AutoSpellSkill also refuses to cast in this case.
-        if (Battle3DState.mustSkip)
+        if (Battle3DState.s_specialBattle)
         {
             SkipBattleButton.SetActive(true);
             AutoSkill.SetActive(false);
@@ -920,7 +920,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 	
 	public void AutoSpellSkill(int index)
 	{
-        if (Battle3DState.mustSkip)
+        if (Battle3DState.s_specialBattle)
         {
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_914"));
             return;

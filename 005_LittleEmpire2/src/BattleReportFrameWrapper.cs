@@ -194,14 +194,14 @@ public class BattleReportFrameWrapper : MonoBehaviour
 		for (int i = 0; i < armyInfo.GetHeroCount(); i++)
 		{
 			var hero = armyInfo.GetHero(i);
-			//只统计上场英雄
-			if (!hero.isOnCombat)
+			//只统计上场英雄: every hero of the army data went to the battle
+			if (hero == null)
 			{
 				continue;
 			}
 
-			heroIds.Add(hero.heroId);
-			quality.Add(hero.heroConf.quality);
+			heroIds.Add(hero.BaseType);
+			quality.Add(App.CurGame.ConfigManager.GetHeroConf(hero.BaseType, hero.Config.upgrade).hero.quality);
 		}
 
 		// Only heroes that fit in the slot array are shown; extra on-combat heroes are dropped.
@@ -235,9 +235,9 @@ public class BattleReportFrameWrapper : MonoBehaviour
                                           mailIds.Add(m_ReportItem.ID);
                                           var battleReportFrame = (BattleReportFrame)App.CurGame.GUIFrameMgr.GetFrame((int)GUIFrameID.BATTLE_REPORT_FRAME);
                                           // A favourited report, or any report while the frame's
-                                          // removeFavorite flag is set, only loses its favourite
+                                          // IsFavorited flag is set, only loses its favourite
                                           // mark instead of being deleted.
-                                          if (m_ReportItem.HasSaved || battleReportFrame.removeFavorite)
+                                          if (m_ReportItem.HasSaved || battleReportFrame.IsFavorited)
                                           {
                                               HttpMailSender.SendSetFavoriteRequest(mailIds, false, delegate(PBBaseMessage msg)
                                               {
@@ -367,10 +367,10 @@ public class BattleReportFrameWrapper : MonoBehaviour
             BattleResultFrame.m_LeftWarriors.Add(reward.level);
         }
 
-        // The grabbed equipment and hero XP lists are cleared so a replay shows no results left
+        // The shared heroes and hero level-up lists are cleared so a replay shows no results left
         // from an earlier live battle.
-        BattleResultFrame.equipGrabbed.Clear();
-        BattleResultFrame.resultHeroXPs.Clear();
+        BattleResultFrame.m_ShareInstances.Clear();
+        BattleResultFrame.m_battleWidth.Clear();
 
         PlaybackData data = new PlaybackData();
         data.configVersionId = m_ReportItem.ConfigVersionId;
@@ -386,12 +386,12 @@ public class BattleReportFrameWrapper : MonoBehaviour
         DataSysPlayBackData.battleReportFightData = data;
         BattleResultFrame.m_Private = true;
 
-        BattleMainFrame.leftName = m_ReportItem.SelfUserName_;
-        BattleMainFrame.leftIcon = m_ReportItem.SelfIconID_;
-        BattleMainFrame.leftUserLevel = m_ReportItem.SelfUserLevel_;
-        BattleMainFrame.rightName = m_ReportItem.OppoUserName_;
-        BattleMainFrame.rightIcon = m_ReportItem.OppoIconID_;
-        BattleMainFrame.rightUserLevel = m_ReportItem.OppoUserLevel_;
+        BattleMainFrame.m_szMyName = m_ReportItem.SelfUserName_;
+        BattleMainFrame.m_szMyIconSprite = m_ReportItem.SelfIconID_;
+        BattleMainFrame.m_szMyLevel = m_ReportItem.SelfUserLevel_;
+        BattleMainFrame.m_szEnemyName = m_ReportItem.OppoUserName_;
+        BattleMainFrame.m_szEnemyIconSprite = m_ReportItem.OppoIconID_;
+        BattleMainFrame.m_szEnermyLevel = m_ReportItem.OppoUserLevel_;
 
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUIMsg("BattleResultPlayPlayBack"));
         App.CurGame.GUIFrameMgr.PushStoreFrame();

@@ -980,7 +980,7 @@ public class BattleResultFrameWrapper : MonoBehaviour {
         switch (Battle3DState.battleType)
         {
             case Battle3DState.EBattleType.eArena:
-                DataSysBattleList.GetViewHeroListByArmyData(replay.rightArmyData, replay.versionId, DataSysPlayBackData.PVPBackDatas, out pbViewHeroes, out pbViewEquips, out pbViewHeroArtifacts);
+                DataSysBattleList.GetViewHeroListByArmyData(replay.rightArmyData, replay.versionId, DataSysPlayBackData.s_arenaPlayBackHoldIds, out pbViewHeroes, out pbViewEquips, out pbViewHeroArtifacts);
                 HeroToBattleFrame.Inst.groupLevel = DataSysBattleList.PVP_DefMap.userSimple.level;
                 break;
 

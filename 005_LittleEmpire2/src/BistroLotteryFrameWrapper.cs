@@ -852,7 +852,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
             return;
         }
         // Quality q shows min(5, q + 1) stars, centred on 0 in steps of 20. For example, q = 2
-        // gives 3 stars at -20, 0 and 20, before the GameItem.StarSize scaling is applied.
+        // gives 3 stars at -20, 0 and 20, before the GameItem.sXScaleOfStar scaling is applied.
         int count = Mathf.Min(5, quality + 1);
         int number = (count - 1) * -10;
         for (int i = 0; i < count; i++)
@@ -885,7 +885,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         // Flag stars start at zero scale and then pop in, shrinking from 7x with a fade. Each star
         // waits 0.2 s longer than the one before it, so they appear one after another.
         gameObject.transform.localScale = flagStarFlag ? Vector3.zero : Vector3.one;
-        gameObject.transform.localPosition = flagStarFlag ? new Vector3(position.x * 2f, 0f, 0f) : new Vector3(position.x * GameItem.StarSize, position.y, position.z);
+        gameObject.transform.localPosition = flagStarFlag ? new Vector3(position.x * 2f, 0f, 0f) : new Vector3(position.x * GameItem.sXScaleOfStar, position.y, position.z);
         if (flagStarFlag)
         {
             TweenAlpha tweenAlpha = gameObject.AddComponent<TweenAlpha>();

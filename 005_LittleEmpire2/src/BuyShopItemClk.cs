@@ -38,7 +38,7 @@ public class BuyShopItemClk : MonoBehaviour
 	    }
 	    BuyShopItemMsg msg = new BuyShopItemMsg(typeof(BuyShopItemMsg).Name);
         msg.itemIndex = this.ShopItem.GetComponent<ShopItem>().Info.storeInfo.itemGid;
-        msg.heroIndex = this.ShopItem.GetComponent<ShopItem>().Info.nStoreId;
+        msg.heroIndex = this.ShopItem.GetComponent<ShopItem>().Info.Id;
         App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
     }
 

@@ -107,34 +107,33 @@ public class CastleSoldier : MonoBehaviour
             SoldierItemInfoMsg m_PopMsg = new SoldierItemInfoMsg(typeof(SoldierItemInfoMsg).Name);
 
             SoldierRecruitmentInfo m_SoldierRecruitmentInfo = new SoldierRecruitmentInfo();
-            m_SoldierRecruitmentInfo.TypeGid = SoldierId;
+            m_SoldierRecruitmentInfo.ProductionId = SoldierId;
             PBWarriorConf warriorConfig = (PBWarriorConf)App.CurGame.ConfigManager.GetWarriorConf(SoldierId, 0);
 
             DataSysWarrior m_DataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
-            // The field named Level is filled with the soldier count, not a level.
-            m_SoldierRecruitmentInfo.Level = m_DataSysWarrior.GetSoldierCount(SoldierId);
+            m_SoldierRecruitmentInfo.SoldierCount = m_DataSysWarrior.GetSoldierCount(SoldierId);
 
-            m_SoldierRecruitmentInfo.CurLevel = m_DataSysWarrior.GetSoldierProductLevel(SoldierId);
+            m_SoldierRecruitmentInfo.ProductionLevel = m_DataSysWarrior.GetSoldierProductLevel(SoldierId);
 
-            m_SoldierRecruitmentInfo.populationCost = warriorConfig.population;
+            m_SoldierRecruitmentInfo.Population = warriorConfig.population;
 
             m_SoldierRecruitmentInfo.Name = App.Multilanguage.GetMutiText(warriorConfig.nameId);
 
             // Cost and time are looked up first for building type 10000008 and then for 10000010;
             // if neither has an entry, they stay at their defaults.
-            PBBuildingProductionConf _production = App.CurGame.ConfigManager.GetBuildingProductionConf(10000008, m_SoldierRecruitmentInfo.CurLevel, SoldierId);
+            PBBuildingProductionConf _production = App.CurGame.ConfigManager.GetBuildingProductionConf(10000008, m_SoldierRecruitmentInfo.ProductionLevel, SoldierId);
             if (_production != null)
             {
                 m_SoldierRecruitmentInfo.CostGold = App.CurGame.ConfigManager.GetCostGold(_production);
-                m_SoldierRecruitmentInfo.ProductTime = _production.useTime;
+                m_SoldierRecruitmentInfo.UseTime = _production.useTime;
             }
             else
             {
-                _production = App.CurGame.ConfigManager.GetBuildingProductionConf(10000010, m_SoldierRecruitmentInfo.CurLevel, SoldierId);
+                _production = App.CurGame.ConfigManager.GetBuildingProductionConf(10000010, m_SoldierRecruitmentInfo.ProductionLevel, SoldierId);
                 if (_production != null)
                 {
                     m_SoldierRecruitmentInfo.CostGold = App.CurGame.ConfigManager.GetCostGold(_production);
-                    m_SoldierRecruitmentInfo.ProductTime = _production.useTime;
+                    m_SoldierRecruitmentInfo.UseTime = _production.useTime;
                 }
             }
             m_PopMsg.soldierInfo = m_SoldierRecruitmentInfo;

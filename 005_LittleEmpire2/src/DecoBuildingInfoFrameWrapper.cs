@@ -180,25 +180,26 @@ public class DecoBuildingInfoFrameWrapper : MonoBehaviour
 
         //按士兵类型展开
         DataSysSoldierRecruitment datasys = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
-        // Indexing by ItemId throws if the recruitment system has no entry for this building.
-        SoldierRecruitmentUnit soldierInfo = datasys.m_buildings[SelBuilding.ID];
+        // Indexing by the building's server id throws if the recruitment system has no entry for
+        // this building.
+        SoldierRecruitmentUnit soldierInfo = datasys.Units[SelBuilding.ServerID];
 
         GameObjectExtension.RemoveAllChildren(IconGrid);
 
-        foreach (SoldierProduceInfo info in soldierInfo.Productions)
+        foreach (SoldierProduceInfo info in soldierInfo.ProduceList)
         {
             GameObject go = NGUITools.AddChild(IconGrid, IconItem);
             go.SetActive(true);
 
             SoldierIconItem iconItem = go.GetComponent<SoldierIconItem>();
-            iconItem.SName.text = info.ProductName;
+            iconItem.SName.text = info.Name;
             // Levels are stored from 0, so 1 is added for display: stored 0 shows "Lv.1".
-            iconItem.SLevel.text = "Lv." + (info.Level+1);
-            iconItem.SCount.text = info.AccumulatedCount.ToString();
+            iconItem.SLevel.text = "Lv." + (info.WarriorLevel+1);
+            iconItem.SCount.text = info.RemainCount.ToString();
 
             // Always uses the level-0 warrior config, so the icon does not change with the
             // soldier's level.
-            com.zenmera.highlordserver.proto.config.PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(info.ProductModel, 0);
+            com.zenmera.highlordserver.proto.config.PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(info.WarriorId, 0);
             iconItem.SIcon.spriteName = warriorConf.icon;
         }
 

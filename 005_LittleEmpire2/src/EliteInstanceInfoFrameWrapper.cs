@@ -70,9 +70,9 @@ public class EliteInstanceInfoFrameWrapper : MonoBehaviour
         gameObject.GetComponent<BoxCollider>().enabled = false;
         foreach (var constrainConfig in m_constrainData.constrains)
         {
-            // Empty limits and the soldier-off limit have no live counter, so they are left out of
+            // The hero-count and soldier-off limits have no live counter, so they are left out of
             // the in-battle rows.
-            if (constrainConfig.type == BattleConstrain.Type.NONE || constrainConfig.type == BattleConstrain.Type.SoldierOff)
+            if (constrainConfig.type == BattleConstrain.Type.HeroCount || constrainConfig.type == BattleConstrain.Type.SoldierOff)
                 continue;
 
             ConstrainItem item = new ConstrainItem();
@@ -229,25 +229,24 @@ public class EliteInstanceInfoFrameWrapper : MonoBehaviour
         switch (constraint.type)
         {
             case BattleConstrain.Type.HeroCasualty:
-                // Counts the current teams against the limit rather than counting casualties.
-                tempStringBuilder.Append(battleManagerData.teamManager.teams.Length);
+                tempStringBuilder.Append(battleManagerData.leftArmy.DeadHeroes.Count);
                 tempStringBuilder.Append('/');
                 tempStringBuilder.Append(constraint.param);
                 break;
             case BattleConstrain.Type.InterruptCount:
 
-                if (battleManagerData.teamManager.interruptCount >= constraint.param)
+                if (battleManagerData.leftArmy.SpellInterruptedCount >= constraint.param)
                 {
                     // NGUI color tag: green once the interrupt count has reached the required
                     // number.
                     tempStringBuilder.Append("[33FF00]");
-                    tempStringBuilder.Append(battleManagerData.teamManager.interruptCount);
+                    tempStringBuilder.Append(battleManagerData.leftArmy.SpellInterruptedCount);
                     tempStringBuilder.Append('/');
                     tempStringBuilder.Append(constraint.param);
                 }
                 else
                 {
-                    tempStringBuilder.Append(battleManagerData.teamManager.interruptCount);
+                    tempStringBuilder.Append(battleManagerData.leftArmy.SpellInterruptedCount);
                     tempStringBuilder.Append('/');
                     tempStringBuilder.Append(constraint.param);
                 }
@@ -257,7 +256,7 @@ public class EliteInstanceInfoFrameWrapper : MonoBehaviour
                 // Seconds remaining, e.g. a limit of 90 with 25 seconds elapsed leaves 65. Green
                 // above 20 seconds, yellow above 10, red otherwise. The value can go negative once
                 // time runs out.
-                int timeLeft = constraint.param - (int)battleManagerData.m_time;
+                int timeLeft = constraint.param - (int)battleManagerData.battleTime;
                 if (timeLeft > 20)
                     tempStringBuilder.Append("[33FF00]");
                 else if (timeLeft > 10)

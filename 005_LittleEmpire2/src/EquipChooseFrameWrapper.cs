@@ -21,7 +21,7 @@ public class EquipChooseFrameWrapper : MonoBehaviour{
 	/// Sort key taken from the item's type, shared by the sort below.
 	/// </summary>
 	private static CompareChain<UIGameItem>.FieldGetter<int> GAME_ITEM_INT_TYPE_GETTER = delegate(UIGameItem item){
-		return item.type;
+		return item.itemType;
 	};
 
     // Use this for initialization
@@ -103,13 +103,13 @@ public class EquipChooseFrameWrapper : MonoBehaviour{
     /// puts larger values first.
     /// </summary>
     int DefaultComparator(UIGameItem left,UIGameItem right){
-        if (left.type == right.type && left.PBEquip.level == right.PBEquip.level && left.PBEquip.heroId == right.PBEquip.heroId)
+        if (left.itemType == right.itemType && left.PBEquip.level == right.PBEquip.level && left.PBEquip.heroId == right.PBEquip.heroId)
         {
             return 0;
         }
 
-        if (left.PBEquip.heroId < right.PBEquip.heroId || (left.PBEquip.heroId == right.PBEquip.heroId && left.type < right.type)
-            || (left.PBEquip.heroId == right.PBEquip.heroId && left.type == right.type && left.PBEquip.level < right.PBEquip.level))
+        if (left.PBEquip.heroId < right.PBEquip.heroId || (left.PBEquip.heroId == right.PBEquip.heroId && left.itemType < right.itemType)
+            || (left.PBEquip.heroId == right.PBEquip.heroId && left.itemType == right.itemType && left.PBEquip.level < right.PBEquip.level))
         {
             return 1;
         }

@@ -55,9 +55,9 @@ public class EquipChooseItem : GameItem
 
 	public void UpdateItem(UIGameItem item)
 	{
-		// Only refreshes when the incoming item has the same gameItemType as the one already
+		// Only refreshes when the incoming item has the same itemType as the one already
 		// shown; gameItem must already be set or this throws.
-		if (item.gameItemType == gameItem.gameItemType)
+		if (item.itemType == gameItem.itemType)
 		{
 			RefreshItem(item);
 		}

@@ -85,7 +85,7 @@ public class EquipEvolveConfirmFrameWrapper : MonoBehaviour
         EquipName.color = UIUtils.GetQualityColor(equipconfig.quality);
 		
 		//创建星星数量并显示
-		UIUtils.CreateStarsByQuality(equipconfig.quality, StarParent, Star, GameItem.STAR_WIDTH_GAP * 3);
+		UIUtils.CreateStarsByQuality(equipconfig.quality, StarParent, Star, GameItem.sXScaleOfStar * 3);
 		
 		//创建属性条.
 		Dictionary<string, float> gemValues = new Dictionary<string, float>();
@@ -158,7 +158,7 @@ public class EquipEvolveConfirmFrameWrapper : MonoBehaviour
         EquipNameAfter.color = UIUtils.GetQualityColor(equipconfigAfter.quality);
 		
 		//创建星星数量并显示
-		UIUtils.CreateStarsByQuality(equipconfigAfter.quality, StarParentAfter, Star, GameItem.STAR_WIDTH_GAP * 3);
+		UIUtils.CreateStarsByQuality(equipconfigAfter.quality, StarParentAfter, Star, GameItem.sXScaleOfStar * 3);
 		
 		//创建属性条.
 		List<PBEquipAttributeConf> configDataAfter = new List<PBEquipAttributeConf>();

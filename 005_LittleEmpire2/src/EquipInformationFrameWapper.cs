@@ -628,8 +628,8 @@ public class EquipInformationFrameWapper : MonoBehaviour
         gameObject.SetActive(true);
         gameObject.transform.parent = StarParent.transform;
         gameObject.transform.localScale = Vector3.one;
-        // Only x is scaled by PositionScale. Stars are spaced 20 units apart and centered on 0.
-        gameObject.transform.localPosition = new Vector3(pos.x * GameItem.PositionScale, pos.y, pos.z);
+        // Only x is scaled by sXScaleOfStar. Stars are spaced 20 units apart and centered on 0.
+        gameObject.transform.localPosition = new Vector3(pos.x * GameItem.sXScaleOfStar, pos.y, pos.z);
     }
     public void RefreshSlot(int index, int gemId)
     {
@@ -757,7 +757,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
 
         // If the tutorial step is waiting on the close button, closing advances the guide. The
         // widget path must match the guide config exactly.
-        if (App.CurGame.NewbieGuideManager.CurrentStep != null && App.CurGame.NewbieGuideManager.CurrentStep.m_Finished.m_Widget == "Camera/Anchor/Panel/Close")
+        if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "Camera/Anchor/Panel/Close")
         {
             App.CurGame.NewbieGuideManager.NextStep();
         }

@@ -338,9 +338,9 @@ public class EquipInlayFrameWapper : MonoBehaviour
         obj.SetActive(true);
         obj.transform.parent = StarParent.transform;
         obj.transform.localScale = Vector3.one;
-        // Only x is scaled, by GameItem.scaleFactor times 2, so the spacing follows the item scale
+        // Only x is scaled, by GameItem.sXScaleOfStar times 2, so the spacing follows the item scale
         // while the row stays on its line.
-        obj.transform.localPosition = new Vector3(pos.x * GameItem.scaleFactor * 2f, pos.y, pos.z);
+        obj.transform.localPosition = new Vector3(pos.x * GameItem.sXScaleOfStar * 2f, pos.y, pos.z);
     }
 
     /// <summary>

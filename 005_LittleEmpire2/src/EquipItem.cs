@@ -54,11 +54,11 @@ public class EquipItem : GameItem
 
 	/// <summary>
 	/// Ignored until a gameItem has been assigned, and only refreshes items of the same
-	/// gameItemType.
+	/// itemType.
 	/// </summary>
 	public void UpdateItem(UIGameItem item){
 		if (this.gameItem != null) {
-			if (item.gameItemType == this.gameItem.gameItemType) {
+			if (item.itemType == this.gameItem.itemType) {
 				RefreshItem (item);
 			}		
 		}

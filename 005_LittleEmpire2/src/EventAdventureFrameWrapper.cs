@@ -50,16 +50,16 @@ public class EventAdventureFrameWrapper : MonoBehaviour
     }
 
     /// <summary>
-    /// Called once per loaded asset; the model is built only when AllDone reports that all parts of
+    /// Called once per loaded asset; the model is built only when IsFinished reports that all parts of
     /// this slot are present, so the earlier callbacks do nothing.
     /// </summary>
     private void OnResourcePieceReady(int index, float size, float heroDirection, bool isActive)
     {
         var active = isActive;
         var item = this.mPieces[index];
-        if (item.AllDone)
+        if (item.IsFinished)
         {
-            var heroModelInst = (GameObject)Instantiate(item.modelPrefab, Vector3.zero, Quaternion.Euler(0, heroDirection, 0));
+            var heroModelInst = (GameObject)Instantiate(item.CostIcon, Vector3.zero, Quaternion.Euler(0, heroDirection, 0));
             heroModelInst.SetLayerRecursively(LayerMask.NameToLayer("GUI"));
             heroModelInst.transform.localScale = Vector3.one * size * HERO_MODEL_SIZE;
             heroModelInst.transform.parent = this.HeroAnchors[index];
@@ -71,10 +71,10 @@ public class EventAdventureFrameWrapper : MonoBehaviour
                     // Locked stages render with the gray shader and available ones with the normal
                     // diffuse shader.
                     mat.shader = Shader.Find(active ? "Mobile/Diffuse" : "Custom/GrayColor");
-                    mat.mainTexture = (Texture)item.texture;
+                    mat.mainTexture = (Texture)item.CurIcon;
                 }
             );
-            CharacterLoader.CopyAnimation(heroModelInst, item.srcAnimatorController, "idle");
+            CharacterLoader.CopyAnimation(heroModelInst, item.NextIcon, "idle");
             heroModelInst.SetActive(true);
         }
     }
@@ -175,7 +175,7 @@ public class EventAdventureFrameWrapper : MonoBehaviour
 
         App.Resource.GetAsset(modelFileName + ".prefab", modelFileName + ".prefab", new ResListener((res, name) =>
             {
-                this.EnsurePieceItemForIndex(index).modelPrefab = res;
+                this.EnsurePieceItemForIndex(index).CostIcon = res;
                 OnResourcePieceReady(index, s, arr, active);
             }),
             false
@@ -186,7 +186,7 @@ public class EventAdventureFrameWrapper : MonoBehaviour
         string altName = iconFileName.Substring(0, 13);
         App.Resource.GetAsset(iconFileName + ".png", altName + "_tex", new ResListener((res, name) =>
             {
-                this.EnsurePieceItemForIndex(index).texture = res;
+                this.EnsurePieceItemForIndex(index).CurIcon = res;
                 OnResourcePieceReady(index, s, arr, active);
             }),
             false
@@ -198,7 +198,7 @@ public class EventAdventureFrameWrapper : MonoBehaviour
 
         App.Resource.GetAsset(animatorFilename + "_ani.prefab", animatorFilename + "_ani.prefab", new ResListener((res, name) =>
             {
-                this.EnsurePieceItemForIndex(index).srcAnimatorController = res;
+                this.EnsurePieceItemForIndex(index).NextIcon = res;
                 OnResourcePieceReady(index, s, arr, active);
             }),
             false

@@ -50,7 +50,7 @@ public class ExpandTerrainCamera : MonoBehaviour
     void FindMonster()
     {
         // Follows the first monster found and searches again every frame until one exists.
-        List<LogicObj> monsters = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)ObjType.Monster);
+        List<LogicObj> monsters = App.CurGame.LogicSceneMgr.GetLogicObjsByType(100);
         if (monsters.Count > 0)
         {
             followGO = monsters[0].GameObj;

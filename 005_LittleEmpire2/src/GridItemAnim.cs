@@ -23,7 +23,7 @@ public class GridItemAnim : MonoBehaviour
     private void OnPress(bool isPressed)
     {
         // Empty tiles never start a hold.
-        if ((base.gameObject.GetComponent<SoldierItem>() != null) && base.gameObject.GetComponent<SoldierItem>().Info.isEmpty)
+        if ((base.gameObject.GetComponent<SoldierItem>() != null) && base.gameObject.GetComponent<SoldierItem>().Info.IsLocked)
         {
             this.isHover = false;
         }
@@ -53,7 +53,7 @@ public class GridItemAnim : MonoBehaviour
         {
             if (App.CurGame.GUIFrameMgr.IsActive(11) && (SoldierRecruitmentFrame.Instance.GetEmptySpace() > 0))
             {
-                if (!this.Frm.GetComponent<SoldierItem>().Info.isEmpty)
+                if (!this.Frm.GetComponent<SoldierItem>().Info.IsLocked)
                 {
                     SoldierItemMsg msg = new SoldierItemMsg("SoldierItemMsg");
                     msg.soldierInfo = this.Frm.GetComponent<SoldierItem>().Info;

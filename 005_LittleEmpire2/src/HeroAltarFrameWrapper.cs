@@ -360,9 +360,9 @@ public class HeroAltarFrameWrapper : MonoBehaviour {
             }
             else if (ie is PBViewSoulFragment) {
                 var soul = ie as PBViewSoulFragment;
-                // A fragment slot takes at most HERO_SCULTPURE_NEED pieces. For example, owning 25
+                // A fragment slot takes at most MaxSoulNum pieces. For example, owning 25
                 // with a cap of 10 puts 10 in the slot.
-                int soulNum = Mathf.Min(HeroAltarFrame.HERO_SCULTPURE_NEED, dataSysUser.GetSoulNumber(soul.gid));
+                int soulNum = Mathf.Min(HeroAltarFrame.MaxSoulNum, dataSysUser.GetSoulNumber(soul.gid));
                 HeroAltarFrame.Instance.alreadyPutinedPbViewIDictionray.Add(i, ie);
                 HeroAltarFrame.Instance.selectNumberPutin.Add(i, soulNum);
                 SetSingleItem(i, autoList[i], soulNum);

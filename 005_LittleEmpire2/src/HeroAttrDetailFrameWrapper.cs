@@ -65,7 +65,7 @@ public class HeroAttrDetailFrameWrapper : MonoBehaviour {
 
     void SetHeroDesc(string desc) {
         HeroDesc.text = desc;
-        SetHeroGift(HeroAttrDetailFrame.Instance.gid, HeroAttrDetailFrame.Instance.star);
+        SetHeroGift(HeroAttrDetailFrame.Instance.marchPointLimit, HeroAttrDetailFrame.Instance.medalPointNum);
     }
 
     public void SetHeroGift(int gid, int star) {

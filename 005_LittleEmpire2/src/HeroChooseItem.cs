@@ -98,7 +98,7 @@ public class HeroChooseItem : MonoBehaviour
 
         // Dead mask and bars are shown only while the team frame is in crusade mode; other modes
         // hide them when present.
-        if (HeroToBattleFrame.IsTeamInihero)
+        if (HeroToBattleFrame.IsActive)
         {
             var user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             var crusade = user.MainUser.crusade;
@@ -253,7 +253,7 @@ public class HeroChooseItem : MonoBehaviour
 
     void OnClick()
     {
-        if (HeroToBattleFrame.IsTeamInihero)
+        if (HeroToBattleFrame.IsActive)
         {
             // A dead crusade hero cannot be picked.
             if (DeadMask.activeSelf == true)

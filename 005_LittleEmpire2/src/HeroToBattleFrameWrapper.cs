@@ -244,9 +244,9 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         heroItem.SendMessage("InitHeroModelItem", hero, SendMessageOptions.RequireReceiver);
 
         ModelGrid.GetComponent<UIGrid>().repositionNow = true;
-        // Adds the item with hero.HeroId as the key, and a key that already exists makes
+        // Adds the item with hero.petaHero as the key, and a key that already exists makes
         // Dictionary.Add throw.
-        HeroModelObjs.Add(hero.HeroId, heroItem);
+        HeroModelObjs.Add(hero.petaHero, heroItem);
     }
 
     /// <summary>
@@ -261,9 +261,10 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
     {
         GameObject heroItem = Instantiate(HeroItem) as GameObject;
         heroItem.SetActive(true);
-        if (hero.IsNewbieGuide)
+        if (hero.isNull)
         {
-            // A separate name for the newbie-guide hero lets the guide find this item by name.
+            // The guide's step on this list points at an empty slot (its click sends
+            // ActiveHeroMsg) and finds it by this name.
             heroItem.name = "HeroItemNewbieGuide";
         }
         heroItem.transform.parent = Grid.transform;
@@ -306,10 +307,10 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         // every item so each one redraws.
         foreach (BattleHeroInfo property in HeroObjs.Keys)
         {
-            property.Selected = false;
-            if (hero == property.HeroId)
+            property.isHalo = false;
+            if (hero == property.petaHero)
             {
-                property.Selected = true;
+                property.isHalo = true;
             }
             HeroObjs[property].SendMessage("InitBattleHeroItem", property, SendMessageOptions.RequireReceiver);
         }
@@ -705,8 +706,8 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
             abs = heroInfo.Abilities;
         }
 
-        HeroAttrDetailFrame.Instance.QualityId = heroproto.star;
-        HeroAttrDetailFrame.Instance.HeroId = heroproto.gid;
+        HeroAttrDetailFrame.Instance.medalPointNum = heroproto.star;
+        HeroAttrDetailFrame.Instance.marchPointLimit = heroproto.gid;
         HeroAttrDetailFrame.Instance.guizeAttrList = abs;
         HeroAttrDetailFrame.Instance.attackRange = conf.attackRange;
         HeroAttrDetailFrame.Instance.shoot = heroInfo.ShootRate;

@@ -16,8 +16,8 @@ public class IndicatorButton : MonoBehaviour {
             List<LogicObj> buildingList = App.CurGame.LogicSceneMgr.GetLogicObjsByType((int)LogicObjTypeID.RES);
             foreach (LogicObj buildingObj in buildingList)
             {
-                // Selection happens only when SegmentSys has no current data.
-                if (buildingObj != null && buildingObj.GameObj == transform.parent.gameObject && App.ins.SegmentSys.CurrentData == null)
+                // Selection happens only while no newbie guide step runs.
+                if (buildingObj != null && buildingObj.GameObj == transform.parent.gameObject && App.CurGame.NewbieGuideManager.CurrentGuide == null)
                 {
                     buildingOpMgr.SelectBuilding(buildingObj); // 选中建筑，打开该建筑界面
                 }

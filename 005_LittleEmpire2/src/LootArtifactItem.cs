@@ -50,7 +50,7 @@ public  class LootArtifactItem:LotteryItem
         if (App.CurGame.GUIFrameMgr.IsActive(601))
             SelectArtifact(LootFrameWrapper.selectedArtifact);
         else
-            SelectArtifact(ArtifactSynthesisFrameWrapper.CurArtifactId);
+            SelectArtifact(ArtifactSynthesisFrameWrapper.selectedArtifactGid);
 
         if (this.NewMark != null)
         {

@@ -327,4 +327,7 @@ public  class LootFragmentItem:LotteryItem
         // Frame 499 is closed right after the request goes out, without waiting for the reply.
         App.CurGame.GUIFrameMgr.DeActive(499, false);
     }
+
+    // The tile's place in the combiner's ring.
+    public int FragmentIndex;
 }

@@ -111,7 +111,7 @@ public class PathfindingManager : MonoBehaviour
 		mainGraph.nodeSize = 0.5f;
 		mainGraph.collision.heightCheck = false;
 		// Only colliders on this layer block nodes, which is why GroundForbidden is put on it.
-		mainGraph.collision.mask = 1<<LittleEmpire2.GameLogic.Camera.NormalCamAI.IgnoreClickLayer;
+		mainGraph.collision.mask = 1<<LittleEmpire2.GameLogic.Camera.NormalCamAI.m_collisionLayerMask;
 		Vector2 cent = MainRect.center;
 		mainGraph.center = new Vector3 (cent.x, 0.0f, cent.y);
 		mainGraph.UpdateSizeFromWidthDepth ();
@@ -120,7 +120,7 @@ public class PathfindingManager : MonoBehaviour
 		{
 			GameObject go = new GameObject ("GroundForbidden");
 
-			go.layer = LittleEmpire2.GameLogic.Camera.NormalCamAI.IgnoreClickLayer;
+			go.layer = LittleEmpire2.GameLogic.Camera.NormalCamAI.m_collisionLayerMask;
 
 			float width = ExtendRect.width;
 			float height = ExtendRect.height;

@@ -247,7 +247,7 @@ public class ScenarioFrameWrapper : MonoBehaviour
         PBWarriorConf heroConf = null;
         foreach (var hero in heroData.GetHeroPosSortedDic().Values)
         {
-            if (hero.heroState == (int)HeroState.HERO_FIGHTING)
+            if (hero.heroState == (int)HeroState.HERO_STATE_ON_HOME)
             {
                 heroConf = App.CurGame.ConfigManager.GetHeroConf(hero.id);
                 break;

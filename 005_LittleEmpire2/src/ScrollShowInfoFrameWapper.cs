@@ -55,7 +55,7 @@ public class ScrollShowInfoFrameWapper : MonoBehaviour
     {
         // The synthesis target is read from the scroll config, so this must only run for scroll
         // items; the button is hidden for everything else.
-        ArtifactSynthesisFrameWrapper.artId = App.CurGame.ConfigManager.GetScrollConf(ScrollShowInfoFrame._updateShowArtifact.gid).synthesisArt;
+        ArtifactSynthesisFrameWrapper.selectedArtifactGid = App.CurGame.ConfigManager.GetScrollConf(ScrollShowInfoFrame._updateShowArtifact.gid).synthesisArt;
         // Closes this frame before opening synthesis frame 606.
         App.CurGame.GUIFrameMgr.DeActive(607);
         App.CurGame.GUIFrameMgr.Active(606);

@@ -48,7 +48,7 @@ public class SoldierRecruitmentFrameWapper : MonoBehaviour
 		{
 			time += (int)info.TotalTime;
 			// Cost is per unit; for example 3 soldiers at 50 gold each add 150.
-			totalCost += info.mCost * info.RemainCount;
+			totalCost += info.Cost * info.RemainCount;
 			left -= info.RemainCount;
 		}
 		

@@ -21,6 +21,10 @@ public class UIGameItem : System.IComparable
     public int itemCount;
     public int itemGid;
     public long itemId;
+    // An equip's slot type (PBEquipConf.type), or the type the gid constructor is given.
+    public int itemType;
+    // Sort key of the equip upgrade list; no source fills it.
+    public int exp;
 
     public com.zenmera.highlordserver.proto.view.PBViewEquip PBEquip;
     public com.zenmera.highlordserver.proto.view.PBViewGem PBGem;
@@ -38,6 +42,7 @@ public class UIGameItem : System.IComparable
         itemCount = 1;
         itemGid = PBEquip.gid;
         itemId = PBEquip.id;
+        itemType = conf.type;
         // A nonzero num overrides the count; equips otherwise count as 1.
         if (num != 0)
         {
@@ -85,7 +90,7 @@ public class UIGameItem : System.IComparable
     }
 
     /// <summary>
-    /// Always looks up gem config and fixes quality at 1; itemType is not read.
+    /// Always looks up gem config and fixes quality at 1.
     /// </summary>
     public UIGameItem(int gid, int itemType, int num = 1)
     {
@@ -98,6 +103,7 @@ public class UIGameItem : System.IComparable
         itemName = LittleEmpire2.App.Multilanguage.GetMutiText(conf.nameId);
         itemCount = num;
         itemGid = gid;   
+        this.itemType = itemType;
         equipOrder = 0;
         itemId = 0;
     }

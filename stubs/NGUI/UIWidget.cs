@@ -58,6 +58,9 @@ public class UILabel : UIWidget
     public NGUIText.SymbolStyle symbolStyle;
     // A member of the project's own copy of NGUI, a flag the label keeps; drawing is inert.
     public bool ShouldFadeOut;
+    // Members of the project's own copy of NGUI too: the font in use and the text's depth offset.
+    public Font useingFont;
+    public int stereoOffset;
 
     public Vector2 relativeSize { get { return new Vector2(width, height); } }
 

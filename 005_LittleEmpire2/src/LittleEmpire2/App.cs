@@ -37,6 +37,9 @@ namespace LittleEmpire2
         // Set from the player's data: the server has no name for the player yet.
         public bool NeedSetName;
 
+        // While unset, the city's path graph is scanned once its buildings are placed.
+        public bool IsLoadGameDataFinished;
+
         public static App Instance
         {
             get { return App.instance; }

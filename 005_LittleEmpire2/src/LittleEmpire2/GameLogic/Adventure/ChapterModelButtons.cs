@@ -68,5 +68,10 @@ namespace LittleEmpire2.GameLogic.Adventure
                 return;
             op.ActivateChapter(App.CurGame.ConfigManager.InstanceConfig.GetInstanceIndex(button.ChapterId));
         }
+
+        /// <summary>
+        /// Where each chapter's level buttons stand: one row per island, one anchor per level.
+        /// </summary>
+        public System.Collections.Generic.List<Transform[]> LevelAnchors = new System.Collections.Generic.List<Transform[]>();
     }
 }

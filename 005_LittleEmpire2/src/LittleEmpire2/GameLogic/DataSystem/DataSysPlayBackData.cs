@@ -41,6 +41,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public static int instanceIdInUsing;    // the instance level the last prepare asked for
         public static List<long> involvedHeroAttributeChangeRecords_ = new List<long>();   // the fight's heroes, four values each
         public static List<int> s_arenaPlayBackHoldIds = new List<int>();
+        public static List<int> LootBackDatas = new List<int>();   // a loot opponent's extra heroes; the grab fight reply has none
         public static List<long> FriendIds = new List<long>();     // the crusade fight's friends and their heroes
         public static List<int> FriendHeros = new List<int>();
 

@@ -8,6 +8,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
     {
         public PBStoreConf storeInfo;   //1,商店表信息
         public int leftCount;           //每天剩余次数
+        public int Id;                  // place in the shop screen's list
     }
 
     /// <summary>

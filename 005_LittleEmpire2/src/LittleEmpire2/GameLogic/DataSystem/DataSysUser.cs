@@ -340,11 +340,13 @@ namespace LittleEmpire2.GameLogic.DataSystem
         }
 
         /// <summary>
-        /// The scale abilities (throughAttackScale to healScale) are shown as percentages.
+        /// The scale abilities (throughAttackScale to healScale) are shown as percentages; the
+        /// configs name an ability by its AbilityType member.
         /// </summary>
-        public static bool IsAbilityTypePercentageShow(int abilityType)
+        public static bool IsAbilityTypePercentageShow(string abilityType)
         {
-            return abilityType >= (int)VALRORIO.AbilityType.throughAttackScale && abilityType <= (int)VALRORIO.AbilityType.healScale;
+            VALRORIO.AbilityType type;
+            return Enum.TryParse(abilityType, out type) && type >= VALRORIO.AbilityType.throughAttackScale && type <= VALRORIO.AbilityType.healScale;
         }
 
         #endregion

@@ -81,6 +81,9 @@ namespace LittleEmpire2.GameLogic.GameState
 
 		public static bool s_specialBattle;
 
+		// The fragment a won loot fight took; -1 while none.
+		public static int lootShardId = -1;
+
 		/// <summary>
 		/// The battle runs without its scene: weapons, hit numbers and effects are not shown.
 		/// </summary>

@@ -55,6 +55,9 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public static int UIFrameIDToOpenAfterBuildingFrame;
 
+        // The battle result's hero buttons: 0 sent the player to evolve, 1 to the skills.
+        public static int LastEnterFromHeroGuideType;
+
         public static int CachedFriendHeroGid = -1;
 
         public GameObject MainCameraGo;

@@ -84,6 +84,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             localAccount.SetLastLoginedAccountID(response.account.id);
             localAccount.SetLastLoginServerID(response.lastServerIdInt);
             localAccount.m_curSelectedServerId = response.lastServerIdInt;
+            QuickLoginFrame.EditionOfficeNotice = response.ppacNotice;
             if (IsCreatingNewUser)
             {
                 IsCreatingNewUser = false;

@@ -30,6 +30,9 @@ namespace LittleEmpire2.GameLogic.Operation
         /// </summary>
         public static bool isViewEnemy_;
 
+        // While set, the battle screen hides its confirm button.
+        public static bool ms_isNewbieEmbattlePhase;
+
 
 		#endregion
 		

@@ -45,13 +45,13 @@ namespace LittleEmpire2.GameLogic.UI
            
         }
         /// <summary>
-        /// Resets the wrapper's shared counter so the next opening starts from zero.
+        /// Clears the wrapper's selection so the next opening starts at the first row.
         /// </summary>
         public override void DeActive()
         {
             base.DeActive();
 
-            ArtifactSynthesisFrameWrapper.CurValue = 0;
+            ArtifactSynthesisFrameWrapper.selectedArtifactGid = 0;
             // If the loot screen is open underneath, it reloads so it reflects any combining done
             // here.
             if (App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.LOOT_FRAME))

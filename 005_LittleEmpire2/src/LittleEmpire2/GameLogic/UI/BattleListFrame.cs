@@ -338,5 +338,9 @@ namespace LittleEmpire2.GameLogic.UI
 		public bool isBattle;
 		public int gettedReputation;
 		public string targetName;
+		// The player's own user id, from the own row of the list, and the arena shop item being
+		// exchanged.
+		public long selfUserId;
+		public int arenaShopItemGid;
 	}
 }

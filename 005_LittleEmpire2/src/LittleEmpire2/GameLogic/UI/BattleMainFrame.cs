@@ -743,5 +743,13 @@ namespace LittleEmpire2.GameLogic.UI
 			App.CurGame.LogicSceneMgr.SetOpMgr (null);
 		}
 		#endregion
+
+		// The two sides of a replayed battle report, as the report screen hands them over.
+		public static int m_szMyIconSprite;
+		public static string m_szMyName;
+		public static int m_szMyLevel;
+		public static int m_szEnemyIconSprite;
+		public static string m_szEnemyName;
+		public static int m_szEnermyLevel;
 	}
 }

@@ -37,6 +37,8 @@ namespace LittleEmpire2.GameLogic.UI
         public static  bool IsRechargeHero = false;
         public static  bool IsBigRecruit = false;
         public static bool IsFromBistroTab = false;
+        // Set when the lottery screen drops its building camera.
+        public static bool CameraIsDirty = false;
 
         /// <summary>
         /// Camera pose before the close-up, restored when the tavern closes.

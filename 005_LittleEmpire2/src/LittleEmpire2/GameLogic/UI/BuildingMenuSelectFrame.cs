@@ -1083,7 +1083,7 @@ namespace LittleEmpire2.GameLogic.UI
 					// frame opens without it.
 					if (App.CurGame.NewbieGuideManager.CurrentGuide != null)
 					{
-						ArtifactSynthesisFrameWrapper.ࠔ = 31100010;
+						ArtifactSynthesisFrameWrapper.selectedArtifactGid = 31100010;
 					}
 					App.CurGame.GUIFrameMgr.Active(606);
 				}

@@ -32,6 +32,8 @@ namespace LittleEmpire2.GameLogic.UI
         public Dictionary<int, ProtoBuf.IExtensible> alreadyPutinedPbViewIDictionray = new Dictionary<int, ProtoBuf.IExtensible>();
         public static int MaxViewCount = 6;
         public static int ResetCostMojo = 10000;
+        // The most fragments of one soul a slot takes; no config names a cap.
+        public static int MaxSoulNum = int.MaxValue;
         public Dictionary<int, int> selectNumberPutin = new Dictionary<int, int>();
 
         #endregion

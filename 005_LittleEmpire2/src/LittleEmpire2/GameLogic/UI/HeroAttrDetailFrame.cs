@@ -51,8 +51,8 @@ namespace LittleEmpire2.GameLogic.UI
         public override void Active()
         {
             base.Active();
-            // medalPointNum and marchPointLimit are not sent to the wrapper here; only the values
-            // below are shown.
+            // medalPointNum (the hero's star) and marchPointLimit (its gid) are not sent; the
+            // wrapper reads them from the frame.
             CallWapperFunction("SetAttrDetailValue", guizeAttrList);
             CallWapperFunction("SetAttackRange", attackRange);
             CallWapperFunction("SetShoot", shoot);

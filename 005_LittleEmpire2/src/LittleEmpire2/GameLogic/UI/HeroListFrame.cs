@@ -31,6 +31,8 @@ namespace LittleEmpire2.GameLogic.UI
         public bool isHalo;
         public bool showIndicator;
         public int levelNoActive;
+        // Non-zero draws the hero's model grey (HeroModelItem).
+        public int Extra;
         public BattleHeroInfo()
         {
 

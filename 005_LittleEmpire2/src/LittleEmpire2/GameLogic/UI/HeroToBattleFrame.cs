@@ -36,6 +36,9 @@ namespace LittleEmpire2.GameLogic.UI
         public List<PBViewHero> curHeroList = new List<PBViewHero>();
 
         public static HeroToBattleFrame Inst;
+        // Set by the battle result screen before it opens this frame for the player's own team.
+        public static List<PBViewHeroArtifact> AllArtifactTeam;
+        public int BackCameraType;
 
         public HeroToBattleFrame(int frameId)
             : base(frameId)

@@ -16,6 +16,8 @@ namespace LittleEmpire2.GameLogic.UI
         public static QuickLoginFrame Instance;
         static public string sCatchAccount = string.Empty;
         public static bool bHasInitializedOnce = false;
+        // The publication notice of the server list reply, shown on the login panel.
+        public static string EditionOfficeNotice;
         public int repatNum = 0;
 
         public QuickLoginFrame(int id)

@@ -43,5 +43,11 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         {
             App.CurGame.GUIFrameMgr.DeActive(frameID);    
         }
+
+        // The list items' right button enhances instead of equipping while this is set.
+        public bool isEnhanceMode = false;
+        // Set by the battle result screen when it sends the player here.
+        public bool BackToThisFrame = false;
+        public bool IsComposeSelected = false;
     }
 }

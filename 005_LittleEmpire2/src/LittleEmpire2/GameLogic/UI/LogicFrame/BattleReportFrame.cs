@@ -14,6 +14,9 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
         public bool m_enableShare = false;
 
+        // Opened from the favourites folder: deleting the report only takes its favourite mark.
+        public bool IsFavorited = false;
+
         public BattleReportFrame(int nWrapperID) : base(nWrapperID)
         {
             m_bHighlightMenu = true;
