@@ -40,19 +40,19 @@ public class BattleHeroItem : MonoBehaviour
         // Hidden first so that a slot without a hero never keeps the grade decoration from a
         // previous use.
         Quility.gameObject.SetActive(false);
-        if( info.Hero != null) {
-            var heroConf = App.CurGame.ConfigManager.GetHeroConf( info.Hero.gid,  info.Hero.star);
+        if( info.petaHero != null) {
+            var heroConf = App.CurGame.ConfigManager.GetHeroConf( info.petaHero.gid,  info.petaHero.star);
             HeadIcon.spriteName = heroConf.icon;
-            LevelIcon.spriteName = UIUtils.GetSpriteFrameNameByHeroGrade( info.Hero.star );
-            Back2Icon.spriteName = UIUtils.GetSpriteBackgroundNameByHeroGrade( info.Hero.star );
+            LevelIcon.spriteName = UIUtils.GetSpriteFrameNameByHeroGrade( info.petaHero.star );
+            Back2Icon.spriteName = UIUtils.GetSpriteBackgroundNameByHeroGrade( info.petaHero.star );
             Quility.gameObject.SetActive(true);
-            Quility.spriteName = UIUtils.GetFrameDecorationByHeroGrade(info.Hero.star);
+            Quility.spriteName = UIUtils.GetFrameDecorationByHeroGrade(info.petaHero.star);
             // Health, energy and the dead mask are only shown on the crusade page; other pages
             // hide all three.
             if(HeroToBattleFrame.IsActive) {
                 LittleEmpire2.GameLogic.DataSystem.DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
                 var temv = user.MainUser.crusade;
-                if( temv.deadHeros.Contains( info.Hero.gid ) ){
+                if( temv.deadHeros.Contains( info.petaHero.gid ) ){
                     DeadMask.SetActive( true );
                     hpProgress.gameObject.SetActive(false );
                     energyProgress.gameObject.SetActive(false );
@@ -60,9 +60,9 @@ public class BattleHeroItem : MonoBehaviour
                     DeadMask.SetActive( false );
                     hpProgress.gameObject.SetActive(true );
                     energyProgress.gameObject.SetActive(true );
-                    var insHero = CrusadeFrame.GetInCrusadeHero( info.Hero.gid );
+                    var insHero = CrusadeFrame.GetInCrusadeHero( info.petaHero.gid );
                     if( insHero != null ) {
-                        int maxHp = HeroToBattleFrameWrapper.GetHeroHp( info.Hero );
+                        int maxHp = HeroToBattleFrameWrapper.GetHeroHp( info.petaHero );
                         // Division is done in the type of hpRate; the result is clamped to 1 so a
                         // hero above its computed max still shows a full bar.
                         float progHp = insHero.hpRate / maxHp;
@@ -85,8 +85,8 @@ public class BattleHeroItem : MonoBehaviour
 
         // The head icon is hidden only for an empty slot; locked and NPC slots reuse it for their
         // own sprite.
-        HeadIcon.gameObject.SetActive( !info.IsEmpty );
-        if( info.IsEmpty )  {
+        HeadIcon.gameObject.SetActive( !info.isNull );
+        if( info.isNull )  {
             LevelIcon.spriteName = string.Empty;
             Back2Icon.spriteName = string.Empty;
             BackIcon.spriteName = "panel_changtaikuang";
@@ -94,7 +94,7 @@ public class BattleHeroItem : MonoBehaviour
             hpProgress.gameObject.SetActive(false );
             energyProgress.gameObject.SetActive(false );
         }       
-        if( info.IsLocked ) {
+        if( info.isNoHero ) {
             HeadIcon.spriteName = "icon_lock"; 
             LevelIcon.spriteName = string.Empty; 
             BackIcon.spriteName = "panel_huikuang";
@@ -105,7 +105,7 @@ public class BattleHeroItem : MonoBehaviour
         }
 
 
-        if(info.IsNpc) {
+        if(info.isUnLockPos) {
             HeadIcon.spriteName = "H_005_icon_03"; 
             LevelIcon.spriteName = string.Empty; 
             BackIcon.spriteName = string.Empty;
@@ -115,12 +115,12 @@ public class BattleHeroItem : MonoBehaviour
         }
 
 
-        if( info.IsSelected ) {
+        if( info.isHalo ) {
             SelIcon.spriteName = "panel_pitch_on";
         }else{
             SelIcon.spriteName = string.Empty;
         }
-        if(info.ShowIndicator) {
+        if(info.showIndicator) {
             Indicator.SetActive(true);
         }else{
             Indicator.SetActive(false);
@@ -128,7 +128,7 @@ public class BattleHeroItem : MonoBehaviour
         // The pulse tween runs only on an empty slot while some hero can still be placed in it;
         // this assumes a TweenScale exists in the children.
         TweenScale ts = gameObject.GetComponentInChildren<TweenScale>();
-        if(this.Info.IsEmpty && LittleEmpire2.GameLogic.UI.HeroChooseFrame.GetAvailHeroList().Count > 0) {
+        if(this.Info.isNull && LittleEmpire2.GameLogic.UI.HeroChooseFrame.GetAvailHeroList().Count > 0) {
             ts.enabled = true;
         }else{
             ts.enabled = false;
@@ -140,23 +140,23 @@ public class BattleHeroItem : MonoBehaviour
     void OnClick()
     {
         // Selecting a hero is reported on every page, including the crusade page.
-        if( Info.Hero != null) {
+        if( Info.petaHero != null) {
             BattleHeroItemMsg msg = new BattleHeroItemMsg("BattleHeroItemMsg");
-            msg.heroItemInfo = Info.Hero;
+            msg.heroItemInfo = Info.petaHero;
              App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg( msg );
         }
         // Filling an empty slot and the locked-slot hint are only offered outside the crusade
         // page.
         if(! HeroToBattleFrame.IsActive){
-            if(Info.IsEmpty) {
+            if(Info.isNull) {
                 ActiveHeroMsg msg = new ActiveHeroMsg("ActiveHeroMsg");
-                msg.heroIndex = Info.SlotIndex;
+                msg.heroIndex = Info.index;
                 App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg( msg );
             }
-            if(Info.IsLocked) {
+            if(Info.isNoHero) {
 				string str = App.Multilanguage.GetMutiText("text_424");
-				// UnlockLevel is zero-based, so the hint shows it plus one.
-				str = str.Replace("{0}",(Info.UnlockLevel+1).ToString());
+				// levelNoActive is zero-based, so the hint shows it plus one.
+				str = str.Replace("{0}",(Info.levelNoActive+1).ToString());
                 UICommon.ShowToast(str  );
             }
         }

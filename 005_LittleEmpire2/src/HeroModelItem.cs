@@ -36,7 +36,7 @@ public class HeroModelItem : MonoBehaviour {
     void InitHeroModelItem(BattleHeroInfo _heroInfo)
     {
         DestroyModel();
-        m_heroConf = App.CurGame.ConfigManager.GetHeroConf(_heroInfo.HeroInfo.gid, _heroInfo.HeroInfo.star);
+        m_heroConf = App.CurGame.ConfigManager.GetHeroConf(_heroInfo.petaHero.gid, _heroInfo.petaHero.star);
         m_charMaker = new CharMaker(m_heroConf, true, !(_heroInfo.Extra == 0), OnLoadHeroModel);
         m_charMaker.Make();
     }
