@@ -1,126 +1,60 @@
-using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using LittleEmpire2;
-using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.GameLogic.DataSystem;
-using com.zenmera.highlordserver.proto.config;
+using com.zenmera.highlordserver.proto.view;
 
 /// <summary>
-/// Artifact synthesis frame (606): lists the artifacts that are combined from pieces and shows the
-/// combiner of the selected one. A piece that is itself combined (a scroll or an artifact) can be
-/// entered; the pieces entered are kept as a stack of gids, which CacheGidStack keeps over a
-/// battle started from here.
+/// Wrapper of the artifact synthesis screen (606): its combiner shows the artifact on top of the
+/// stack with the player's fragments of it. The screens that open it name the artifact in
+/// ArtifactID first; a battle fought for a fragment keeps the stack in CachedGidStack, and the
+/// next InitUI brings it back.
 /// </summary>
 public class ArtifactSynthesisFrameWrapper : MonoBehaviour
 {
-    public UIGrid ArtifactGrid;
-    public ArtifactCombiner combiner;
+    public static int ArtifactID;
 
     /// <summary>
-    /// The artifact shown; openers set it before activating the frame, and closing the frame
-    /// clears it, so the next opening starts at the first row.
+    /// The frame sets it back to 0 when it closes.
     /// </summary>
-    public static int selectedArtifactGid = 0;
+    public static int CurValue;
 
-    private static List<int> s_CachedGidStack;
+    public static Stack<int> CachedGidStack = new Stack<int>();
 
-    private List<int> gidStack = new List<int>();
+    public ArtifactCombiner Combiner;
 
-    private void InitUI()
+    private Stack<int> gidStack = new Stack<int>();
+
+    public void CacheGidStack()
+    {
+        CachedGidStack.Clear();
+        while (gidStack.Count > 0)
+        {
+            // Reversed on the way in, so popping the cache re-adds the chain from the bottom up.
+            CachedGidStack.Push(gidStack.Pop());
+        }
+    }
+
+    void InitUI()
     {
         gidStack.Clear();
-        if (s_CachedGidStack != null)
+        while (CachedGidStack.Count > 0)
         {
-            selectedArtifactGid = s_CachedGidStack[0];
-            gidStack.AddRange(s_CachedGidStack.GetRange(1, s_CachedGidStack.Count - 1));
-            s_CachedGidStack = null;
+            gidStack.Push(CachedGidStack.Pop());
+        }
+        if (gidStack.Count == 0)
+        {
+            gidStack.Push(ArtifactID);
         }
         RefreshUIData();
     }
 
-    /// <summary>
-    /// Rebuilds the list and the combiner, e.g. after a combine changed the player's pieces.
-    /// </summary>
-    private void RefreshUIData()
+    void RefreshUIData()
     {
-        DataSysUser data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-        List<PBArtifactConf> confs = new List<PBArtifactConf>();
-        foreach (PBArtifactConf conf in App.CurGame.ConfigManager.GetAllArifactConfigs().Values)
-        {
-            if (conf.synConf.Count > 0)
-                confs.Add(conf);
-        }
-        confs.Sort((a, b) => a.quality != b.quality ? a.quality - b.quality : a.gid - b.gid);
-        if (confs.Count == 0)
-            return;
-
-        ArrayList listData = new ArrayList();
-        int selectedIndex = 0;
-        for (int i = 0; i < confs.Count; i++)
-        {
-            LootArtifactItem.LootArtInfinitInitItem item = new LootArtifactItem.LootArtInfinitInitItem();
-            item.m_nItemIndex = i;
-            item.m_nItemGid = confs.Count;
-            item.artifactId = confs[i].gid;
-            item.count = data.GetMyArtifactTotalNum(confs[i].gid);
-            listData.Add(item);
-            if (confs[i].gid == selectedArtifactGid)
-                selectedIndex = i;
-        }
-        // The rows mark themselves against the selection as they are built, so it is set first.
-        selectedArtifactGid = confs[selectedIndex].gid;
-        ArtifactGrid.transform.parent.gameObject.GetComponent<InfiniteListPopulator>().InitTableView(listData, selectedIndex);
-        ShowCombiner(gidStack.Count > 0 ? gidStack[gidStack.Count - 1] : selectedArtifactGid);
-    }
-
-    /// <summary>
-    /// Scrolls and artifacts made of fragments combine the player's fragments; artifacts made of
-    /// other artifacts or scrolls take the player's artifacts and scrolls.
-    /// </summary>
-    private void ShowCombiner(int gid)
-    {
-        DataSysUser data = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-        ArtifactCombiner.CombinerInfinitInitItem item = new ArtifactCombiner.CombinerInfinitInitItem();
-        item.target = gid;
-        PBArtifactConf conf = ((GlobalType)gid).IsScroll() ? null : App.CurGame.ConfigManager.GetArtifactConf(gid);
-        if (conf != null && conf.synConf.Exists(s => !((GlobalType)s.gid).IsArtifactFragment()))
-        {
-            item.Type = 2;
-            item.items2 = new List<ProtoBuf.IExtensible>();
-            item.items2.AddRange(data.MainUser.artifacts.ConvertAll(a => (ProtoBuf.IExtensible)a));
-            item.items2.AddRange(data.MainUser.scrolls.ConvertAll(a => (ProtoBuf.IExtensible)a));
-        }
-        else
-        {
-            item.Type = 0;
-            item.items = data.MainUser.heroArtFragments;
-        }
-        combiner.InitiateByData(item);
-    }
-
-    /// <summary>
-    /// A combiner piece asks to show how it is made itself.
-    /// </summary>
-    private void SelectSubArtComponent(int gid)
-    {
-        gidStack.Add(gid);
-        ShowCombiner(gid);
-    }
-
-    private void JumpToScrollPage(int gid)
-    {
-        SelectSubArtComponent(gid);
-    }
-
-    /// <summary>
-    /// Keeps the selection and the pieces entered for the next InitUI, before a battle leaves the
-    /// screen (closing the frame clears the selection).
-    /// </summary>
-    public void CacheGidStack()
-    {
-        s_CachedGidStack = new List<int>();
-        s_CachedGidStack.Add(selectedArtifactGid);
-        s_CachedGidStack.AddRange(gidStack);
+        int artifactGid = gidStack.Peek();
+        DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+        List<PBViewArtifactFragment> fragments = user.MainUser.heroArtFragments.FindAll(
+            f => App.CurGame.ConfigManager.GetArtifactFragmentConf(f.gid).synthesisArtifactGid == artifactGid);
+        Combiner.InitCombiner(artifactGid, fragments);
     }
 }

@@ -167,7 +167,7 @@ public class PathfindingManager : MonoBehaviour
 		}
 		// The scan runs once, after the pending count is zero and the countdown has run out; the
 		// countdown only advances while that condition holds.
-		if (buildingWait == 0 && !LittleEmpire2.App.Instance.IsLoadGameDataFinished)
+		if (buildingWait == 0 && !LittleEmpire2.App.CurGame.IsReady)
 		{
 			if (waitLeaveTime <= 0.0f)
 			{
