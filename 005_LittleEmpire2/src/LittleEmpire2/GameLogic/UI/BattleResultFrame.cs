@@ -51,6 +51,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         public static int starCount;
 
+        public static bool isRaidUsed_;
+
         public static List<int> AdditionalRewards = new List<int>();
 
         public static bool m_Sharable = false;
