@@ -17,10 +17,11 @@ namespace UnityEngine
         static readonly List<Object> doomed = new List<Object>();
         static readonly Dictionary<(Type, string), MethodInfo[]> methods = new Dictionary<(Type, string), MethodInfo[]>();
 
-        // Plays the given number of frames, or fewer if Application.Quit is called.
-        public static void Run(int frames)
+        // Plays the given number of frames, or fewer if Application.Quit is called; false once it has been.
+        public static bool Run(int frames)
         {
             for (int i = 0; i < frames && !Application.quitting; i++) Frame();
+            return !Application.quitting;
         }
 
         static void Frame()
