@@ -65,9 +65,6 @@ namespace LittleEmpire2.GameLogic.UI
 
         public static int m_nShareRuleInstanceLevel = 0;
 
-        // Cleared by the battle state when it leaves; nothing sets it.
-        public static bool isRaidUsed_;
-
         override internal void RegisterHandlers(GUIMsgMgr msgMgr)
         {
             base.RegisterHandlers(msgMgr);
