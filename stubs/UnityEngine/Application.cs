@@ -9,7 +9,7 @@ namespace UnityEngine
 {
     public static class Application
     {
-        // The game's folder; Resources.Load reads its Resources subfolder. Settable for a host or a test.
+        // The game's folder. Settable for a host or a test.
         public static string dataPath { get; set; } = Path.Combine(AppContext.BaseDirectory, "Data");
         // Where the game keeps its files and PlayerPrefs. Settable for a host or a test.
         public static string persistentDataPath { get; set; } = Path.Combine(Path.GetTempPath(), "LittleEmpire2");

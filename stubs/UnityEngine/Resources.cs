@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Resources, TextAsset and the async load requests. No art exists here: a text file
-// under Application.dataPath/Resources loads as a TextAsset, any other game object asked for is a blank placeholder.
+// under Data/Resources beside the build loads as a TextAsset, any other game object asked for is a blank placeholder.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -28,7 +28,8 @@ namespace UnityEngine
         static Object LoadText(string path, Type type)
         {
             if (!type.IsAssignableFrom(typeof(TextAsset))) return null;
-            string dir = Path.GetDirectoryName(Path.Combine(Application.dataPath, "Resources", path));
+            // Resources are part of the build, wherever the game's data path points.
+            string dir = Path.GetDirectoryName(Path.Combine(AppContext.BaseDirectory, "Data", "Resources", path));
             string file = Directory.Exists(dir) ? Directory.GetFiles(dir, Path.GetFileName(path) + ".*").FirstOrDefault() : null;
             return file == null ? null : new TextAsset(File.ReadAllBytes(file)) { name = Path.GetFileName(path) };
         }

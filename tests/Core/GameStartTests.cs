@@ -29,8 +29,6 @@ namespace Tests.Core
             server.Prefixes.Add("http://127.0.0.1:" + port + "/api/");
             server.Start();
             PlayerPrefs.SetString("GameServerURL", "http://127.0.0.1:" + port + "/api/");
-            // The game's folder, whose Resources hold the texts the bundle step reads.
-            Application.dataPath = System.IO.Path.Combine(AppContext.BaseDirectory, "Data");
             Task<HttpListenerContext> request = server.GetContextAsync();
             var root = new GameObject("GameApp");
             root.AddComponent<GameApp>();
