@@ -195,6 +195,30 @@ namespace UnityEngine
                 ? Activator.CreateInstance(type, true) : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
         }
 
+        // A script on a placeholder stands where the art's script stood: what the art would have given its
+        // saved fields is blank too - a widget or object is a placeholder child named after the field, a
+        // list is empty.
+        internal static void FillFromArt(Component c)
+        {
+            int depth = 0;
+            for (Transform t = c.transform; t != null; t = t.parent) depth++;
+            for (Type type = c.GetType(); type != typeof(MonoBehaviour); type = type.BaseType)
+                foreach (FieldInfo f in type.GetFields(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                {
+                    if (!Saved(f) || f.GetValue(c) != null) continue;
+                    Type ft = f.FieldType;
+                    if (ft == typeof(string)) f.SetValue(c, "");
+                    else if (ft.IsArray) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
+                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(c, Activator.CreateInstance(ft));
+                    else if (depth < 8 && (ft == typeof(GameObject) || (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract)))
+                    {
+                        var child = new GameObject(f.Name, c.gameObject.inScene) { placeholder = true };
+                        child.transform.parent = c.transform;
+                        f.SetValue(c, ft == typeof(GameObject) ? child : (object)child.GetComponent(ft));
+                    }
+                }
+        }
+
         static bool Saved(FieldInfo f)
         {
             return (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && !f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute), false) && Saved(f.FieldType);

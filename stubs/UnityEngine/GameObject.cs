@@ -64,6 +64,7 @@ namespace UnityEngine
             foreach (RequireComponent require in type.GetCustomAttributes(typeof(RequireComponent), true))
                 if (FindComponent(require.m_Type0) == null) AddComponent(require.m_Type0);
             Component added = Attach((Component)Activator.CreateInstance(type, true));
+            if (placeholder && added is MonoBehaviour) EngineLoop.FillFromArt(added);
             if (added is MonoBehaviour mb) EngineLoop.Refresh(mb);
             return added;
         }
@@ -155,7 +156,9 @@ namespace UnityEngine
                 Transform t = go.transform.Find(parts[1]);
                 if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
             }
-            return null;
+            // The scenes are missing art too: an object of theirs that is asked for is a blank placeholder.
+            var made = new GameObject(parts[0], true) { placeholder = true };
+            return parts.Length == 1 ? made : made.transform.Find(parts[1]).gameObject;
         }
 
         public static GameObject FindWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
