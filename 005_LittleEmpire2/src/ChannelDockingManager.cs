@@ -123,6 +123,7 @@ public class ChannelDockingManager {
 	}
 
 	public void InitChannelSDK () {
+        BindCallbackListener();
         currentChannel.ChannelInit(mGameObjectName);
 	}
 

@@ -2,18 +2,28 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// The channel ChannelDockingManager uses. Written as DefaultPlatform is: the native channel and
-/// analytics SDKs are not part of this program, so every call does nothing.
+/// The channel ChannelDockingManager uses, a plain stand-in: the native channel and analytics SDKs
+/// are not part of this program. The sign-in signs the device's player in at once and answers as
+/// the SDK does, with a message to the callback object; every other call does nothing.
 /// </summary>
 public class ElnolinPlatform : AbstractPlatform {
+
+	private string callbackObject;
 
 	public ElnolinPlatform() {
 	}
 
 	public override void ChannelInit(string callbackGO) {
+		callbackObject = callbackGO;
 	}
 
 	public override void ChannelLogin() {
+		LitJson.JsonData result = new LitJson.JsonData();
+		result["act"] = 2;
+		result["re"] = true;
+		result["ext"] = string.Empty;
+		result["ext1"] = SystemInfo.deviceUniqueIdentifier;
+		GameObject.Find(callbackObject).SendMessage("ElnolinCallback", result.ToJson());
 	}
 
 	public override void ShowChannelCenter() {
@@ -24,7 +34,7 @@ public class ElnolinPlatform : AbstractPlatform {
 	}
 
 	public override Type GetCallbackMessageType() {
-		return null;
+		return typeof(ElnolinCallbackMessage);
 	}
 
 	public static void quit() {

@@ -48,12 +48,12 @@ namespace LittleEmpire2.GameLogic.UI
         }
 
         /// <summary>
-        /// With no channel user name, the channel login runs instead and no game login request is
-        /// sent.
+        /// With no channel user id (the channel's sign-in gives it), the channel login runs instead
+        /// and no game login request is sent.
         /// </summary>
         void HandleQuickLogin(GUIMsg Nmsg)
         {
-            if (string.IsNullOrEmpty(ChannelTokenHelper.user))
+            if (string.IsNullOrEmpty(ChannelTokenHelper.userID))
             {
                 ChannelDockingManager.Instance.ChannelLogin();
                 return;
