@@ -5,13 +5,29 @@ using UnityEngine;
 
 public class AstarPath : MonoBehaviour
 {
-	public static AstarPath active;
+	static AstarPath current;
+
+	/// <summary>
+	/// The scene's one. The scenes are not written: when none has woken, it stands on a blank
+	/// placeholder of the scene's objects, which adds it when asked for it.
+	/// </summary>
+	public static AstarPath active
+	{
+		get
+		{
+			if (current == null)
+			{
+				GameObject.Find("AstarPath").GetComponent<AstarPath>();
+			}
+			return current;
+		}
+	}
 
 	public AstarData astarData = new AstarData();
 
 	void Awake()
 	{
-		active = this;
+		current = this;
 	}
 
 	/// <summary>

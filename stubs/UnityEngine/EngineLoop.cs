@@ -72,7 +72,8 @@ namespace UnityEngine
         // OnEnable or OnDisable as it turns on or off; coroutines stop when its object goes inactive.
         internal static void Refresh(MonoBehaviour mb)
         {
-            if (mb.destroyed) return;
+            // A script that is switched in its constructor is not on an object yet: AddComponent brings it in line.
+            if (mb.destroyed || mb.gameObject == null) return;
             if (mb.gameObject.activeInHierarchy && !mb.awoken)
             {
                 mb.awoken = true;

@@ -65,6 +65,8 @@ namespace UnityEngine
                 if (FindComponent(require.m_Type0) == null) AddComponent(require.m_Type0);
             Component added = Attach((Component)Activator.CreateInstance(type, true));
             if (placeholder && added is MonoBehaviour) EngineLoop.FillFromArt(added);
+            // The art's renderers carry a material: a blank one.
+            if (placeholder && added is Renderer renderer) renderer.material = renderer.sharedMaterial = new Material((Shader)null);
             if (added is MonoBehaviour mb) EngineLoop.Refresh(mb);
             return added;
         }
@@ -101,6 +103,8 @@ namespace UnityEngine
         {
             var found = new List<T>();
             Collect(includeInactive, found);
+            // Art is drawn: a placeholder asked for its renderers has one.
+            if (found.Count == 0 && placeholder && typeof(Renderer).IsAssignableFrom(typeof(T))) found.Add(GetComponent<T>());
             return found.ToArray();
         }
 

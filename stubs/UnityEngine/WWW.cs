@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.WWW: a download that completes in its constructor (file:// read from disk, http(s) fetched with a GET).
+// Stand-in for UnityEngine.WWW: a download fetched in its constructor (file:// read from disk, http(s) with a GET) and done from the next frame.
 using System;
 using System.IO;
 using System.Net;
@@ -14,8 +14,10 @@ namespace UnityEngine
         public string url { get; private set; }
         public byte[] bytes { get; private set; }
         public string error { get; private set; }
-        public bool isDone { get { return true; } }
+        // As in the engine, a download is never done in the frame that starts it.
+        public bool isDone { get { return Time.frameCount > startFrame; } }
         public float progress { get { return 1f; } }
+        readonly int startFrame = Time.frameCount;
 
         public WWW(string url)
         {
