@@ -108,6 +108,9 @@ public class GameServer
                 version.needUpgrade = false;
                 version.basechecksum = "";
                 version.pchecksum = "";
+                // The bundles are fetched from here too: a GET carries no messages, so each is empty.
+                version.bundleUrl = "http://127.0.0.1:" + port + "/bundles/";
+                version.backupBundleUrl = version.bundleUrl;
                 break;
             case PBBaseMessage.Action.GetServerList:
                 var request = message.getServerList.request;
