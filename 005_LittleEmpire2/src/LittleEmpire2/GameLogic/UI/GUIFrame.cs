@@ -11,7 +11,7 @@ namespace LittleEmpire2.GameLogic.UI
     {
         public int frameID;
         public GUIFrameMgr mMainMgr;
-        public GameObject rootObject;
+        GameObject root;
         public bool isActived;
         public bool isTopMost;
         public float viewLayerIndex;
@@ -39,6 +39,16 @@ namespace LittleEmpire2.GameLogic.UI
             frameID = frameId;
         }
 
+        /// <summary>
+        /// The prefab's root, built hidden the first time anyone asks for it: the city sets its
+        /// transform buttons before it first shows their frame.
+        /// </summary>
+        public GameObject rootObject
+        {
+            get { TestLoad(); return root; }
+            set { root = value; }
+        }
+
         internal virtual void RegisterHandlers(GUIMsgMgr msgMgr)
         {
         }
@@ -53,13 +63,13 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void TestLoad()
         {
-            if (rootObject != null || mMainMgr == null)
+            if (root != null || mMainMgr == null)
                 return;
-            rootObject = mMainMgr.mBuilder.Build(frameID);
-            if (rootObject == null)
+            root = mMainMgr.mBuilder.Build(frameID);
+            if (root == null)
                 return;
-            rootObject.SetActive(false);
-            GUIShowAnim anim = rootObject.GetComponentInChildren<GUIShowAnim>();
+            root.SetActive(false);
+            GUIShowAnim anim = root.GetComponentInChildren<GUIShowAnim>();
             if (anim != null)
             {
                 anim.SetFrame(this);
@@ -77,8 +87,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         public virtual void DeActive()
         {
-            if (rootObject != null)
-                rootObject.SetActive(false);
+            if (root != null)
+                root.SetActive(false);
             isActived = false;
             isPlayingCloseAnimation = false;
         }
@@ -89,9 +99,9 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void Release()
         {
-            if (rootObject != null)
-                Object.Destroy(rootObject);
-            rootObject = null;
+            if (root != null)
+                Object.Destroy(root);
+            root = null;
             isActived = false;
         }
 
