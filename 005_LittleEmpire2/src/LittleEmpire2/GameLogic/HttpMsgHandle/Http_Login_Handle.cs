@@ -119,8 +119,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 localAccount.SetConfVersionID(conf.version);
                 App.CurGame.ConfigManager.InitGameConfig(conf);
             }
-            CommonResponseHandle.Handle(message.commonResponse);
+            // The guides are built before the player's data, which may start one.
             App.CurGame.NewbieGuideManager.Init();
+            CommonResponseHandle.Handle(message.commonResponse);
             (App.CurGame.GameStateMgr.CurrentState as LoginState).EnterBuildingState();
         }
 
