@@ -1,10 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text.Json.Nodes;
-using System.Threading;
 using LittleEmpire2;
 using LittleEmpire2.Base.InputManager;
 using LittleEmpire2.GameLogic.DataSystem;
@@ -17,90 +14,51 @@ using UnityEngine;
 using VALRORIO;
 using VALRORIO.Data;
 using VALRORIO.Highlord;
+using Tests.Support;
 using Xunit;
 
 namespace Tests.City
 {
-    // The client as GameApp starts it, logged in to the stand-in server the way a player logs in
-    // (server list, then login), which brings it through the loading state into the city. The
-    // player's city is the stand-in's, with a second house, a battle time limit and, for a new
-    // player, the first guide still to do.
+    // The client as GameApp starts it, logged in to the stand-in server the way a player logs in,
+    // which brings it through the loading state into the city. The player's city is the
+    // stand-in's, with a second house, a battle time limit and, for a new player, the first guide
+    // still to do.
     [Collection("Engine")]
     public class CityTests : IDisposable
     {
         const int Soldier = 21000001, Hero = 20000001, House = 10000001, FirstGuide = 1;
 
-        readonly GameServer server;
-        readonly GameObject root;
-        readonly GameObject[] scene;
+        // The city scene's camera looks down on the ground from above: its place is the scene's,
+        // which is not written.
+        readonly Transform sceneCamera = Place(GameObject.Find("Main Camera").transform, new Vector3(0, 30, -30), Quaternion.Euler(45, 0, 0));
+        readonly ClientSession client = new ClientSession(ClientSession.ServerData(data =>
+        {
+            data["conf"]["globalConf"]["battleFightTime"] = 90;
+            JsonNode city = data["city"];
+            city["buildings"].AsArray().Add(new JsonObject { ["key"] = 3, ["type"] = House, ["centerX"] = -10, ["centerY"] = 10, ["level"] = 1 });
+            city["userGuide"] = new JsonObject { ["guideGid"] = FirstGuide, ["status"] = "PBGuideStatusDoing" };
+        }), inCity: true);
         readonly StringWriter serverLog = new StringWriter();
         readonly TextWriter console = Console.Out;
 
         public CityTests()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
             // The stand-in writes each action it answers on the console: that is where a test sees
             // what the client sent.
             Console.SetOut(TextWriter.Synchronized(serverLog));
-            server = new GameServer(port, WriteServerData());
-            server.Start();
-            PlayerPrefs.SetString("GameServerURL", "http://127.0.0.1:" + port + "/api/");
-            PlayerPrefs.SetString("SSOServerURL", "http://127.0.0.1:" + port + "/api/");
-            Application.dataPath = Path.Combine(Path.GetTempPath(), "city-" + Guid.NewGuid().ToString("N"), "Data");
-            // The engine's scenes are not written: the city scene's objects that the city state
-            // finds by name stand here (the battle scene uses the same camera).
-            scene = new[] { new GameObject("Main Camera"), new GameObject("PathFinding"), new GameObject("Commandpost") };
-            scene[0].AddComponent<Camera>();
-            scene[1].AddComponent<AstarPath>();
-            scene[1].AddComponent<PathfindingManager>();
-            root = new GameObject("GameApp");
-            root.AddComponent<GameApp>();
-            RunUntil(() => App.CurGame.GameStateMgr.CurrentState is LoginState);
-
-            var localAccount = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
-            Http_Login_Sender.SendNewUserGetServerListRequest();
-            RunUntil(() => localAccount.m_serverInfoList.Count > 0);
-            Http_Login_Sender.SendLoginRequestByLocalData();
-            RunUntil(() => App.CurGame.GameStateMgr.CurrentState is BuildingState);
         }
 
         public void Dispose()
         {
-            App.Destroy();
-            UnityEngine.Object.DestroyImmediate(root);
-            foreach (GameObject go in scene)
-            {
-                UnityEngine.Object.DestroyImmediate(go);
-            }
-            server.Stop();
             Console.SetOut(console);
+            client.Dispose();
         }
 
-        /// <summary>The stand-in's data, with what these tests need added, in a file of its own.</summary>
-        static string WriteServerData()
+        static Transform Place(Transform t, Vector3 position, Quaternion rotation)
         {
-            JsonNode data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "GameServer.json")));
-            data["conf"]["globalConf"]["battleFightTime"] = 90;
-            JsonNode city = data["city"];
-            city["buildings"].AsArray().Add(new JsonObject { ["key"] = 2, ["type"] = House, ["centerX"] = -10, ["centerY"] = 10, ["level"] = 1 });
-            city["userGuide"] = new JsonObject { ["guideGid"] = FirstGuide, ["status"] = "PBGuideStatusDoing" };
-            string file = Path.Combine(Path.GetTempPath(), "city-server-" + Guid.NewGuid().ToString("N") + ".json");
-            File.WriteAllText(file, data.ToJsonString());
-            return file;
-        }
-
-        /// <summary>Frames of the engine stand-in (1/30 s each) until done, waiting a little for the network.</summary>
-        static void RunUntil(Func<bool> done, int framesPerStep = 1)
-        {
-            for (int i = 0; i < 3000 && !done(); i++)
-            {
-                EngineLoop.Run(framesPerStep);
-                Thread.Sleep(framesPerStep == 1 ? 10 : 0);
-            }
-            Assert.True(done());
+            t.position = position;
+            t.rotation = rotation;
+            return t;
         }
 
         static LogicObj Building(long key)
@@ -114,16 +72,17 @@ namespace Tests.City
             var buildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
             var shown = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.RES);
 
-            Assert.Equal(2, buildings.Buildings.Count);
-            Assert.Equal(2, shown.Count);
+            // The stand-in's house and hero altar, and the test's second house.
+            Assert.Equal(3, buildings.Buildings.Count);
+            Assert.Equal(3, shown.Count);
             foreach (var data in buildings.Buildings)
             {
                 LogicObj building = Building(data.key);
                 var comp = building.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
                 Assert.Same(data, comp.ServerBuilding);
-                Assert.Equal(House, comp.Conf.gId);
+                Assert.Equal(data.type, comp.Conf.gId);
                 Assert.Equal(new Vector3(data.centerX, 0, data.centerY), building.GameObj.transform.position);
-                Assert.Equal(4, comp.width);
+                Assert.Equal(data.type == House ? 4 : 3, comp.width);
             }
         }
 
@@ -151,7 +110,7 @@ namespace Tests.City
             App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUIMsg("TransformSaveMsg"));
             Assert.Same(state, App.CurGame.GameStateMgr.CurrentState);
             HttpGeneralSender.SendSyncRequest();
-            RunUntil(() => serverLog.ToString().Contains("GameServer: MoveBuilding"));
+            client.RunUntil(() => serverLog.ToString().Contains("GameServer: MoveBuilding"));
             Assert.Empty(buildings.buildingNetDataList);
         }
 
@@ -165,9 +124,9 @@ namespace Tests.City
             DataSysPlayBackData.battleReportFightData = PlaybackUtils.Encode(fought.GetPlayback());
 
             Battle3DState.EnterBattle(Battle3DState.EBattleType.eBattleReport, false, false);
-            RunUntil(() => App.CurGame.GameStateMgr.CurrentState is Battle3DState);
+            client.RunUntil(() => App.CurGame.GameStateMgr.CurrentState is Battle3DState);
             var state = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
-            RunUntil(() => state.GetCurrentBattleManager().isFinished, 30);
+            client.RunUntil(() => state.GetCurrentBattleManager().isFinished, 30);
 
             BattleManager engine = state.GetCurrentBattleManager();
             Assert.True(expected.isVictory);

@@ -1,20 +1,16 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text.Json.Nodes;
-using System.Threading;
 using System.Threading.Tasks;
 using com.zenmera.highlord;
 using com.zenmera.highlordserver.proto.rpc;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using ProtoBuf;
+using Tests.Support;
 using UnityEngine;
 using Xunit;
 
@@ -29,55 +25,8 @@ namespace Tests.Screens
     {
         const int Potion = 50000001, Scroll = 50000002, Sword = 30000001;
 
-        readonly GameServer server;
-        readonly string url;
-        readonly GameObject root;
-        readonly GameObject[] scene;
-        readonly GUIFrameMgr frames;
-
-        public ScreenKindTests()
+        readonly ClientSession client = new ClientSession(ClientSession.ServerData(data =>
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/api/";
-            probe.Stop();
-            string dir = Path.Combine(Path.GetTempPath(), "screens-" + Guid.NewGuid().ToString("N"));
-            server = new GameServer(new Uri(url).Port, WriteServerData(dir));
-            server.Start();
-            PlayerPrefs.SetString("GameServerURL", url);
-            PlayerPrefs.SetString("SSOServerURL", url);
-            // The game's folder: the texts it ships, and room for the local account records.
-            Application.dataPath = Path.Combine(dir, "Data");
-            Directory.CreateDirectory(Path.Combine(Application.dataPath, "Resources"));
-            foreach (string text in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "Data", "Resources")))
-                File.Copy(text, Path.Combine(Application.dataPath, "Resources", Path.GetFileName(text)));
-            // The city scene's objects that the city state finds by name.
-            scene = new[] { new GameObject("Main Camera"), new GameObject("PathFinding"), new GameObject("Commandpost") };
-            scene[0].AddComponent<Camera>();
-            scene[1].AddComponent<AstarPath>();
-            scene[1].AddComponent<PathfindingManager>();
-            root = new GameObject("GameApp");
-            root.AddComponent<GameApp>();
-            RunUntil(() => App.CurGame.GameStateMgr.CurrentState is LoginState);
-            Http_Login_Sender.SendNewUserGetServerListRequest();
-            RunUntil(() => (App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount).m_serverInfoList.Count > 0);
-            Http_Login_Sender.SendLoginRequestByLocalData();
-            RunUntil(() => App.CurGame.GameStateMgr.CurrentState is BuildingState);
-            frames = App.CurGame.GUIFrameMgr;
-        }
-
-        public void Dispose()
-        {
-            App.Destroy();
-            UnityEngine.Object.DestroyImmediate(root);
-            foreach (GameObject go in scene)
-                UnityEngine.Object.DestroyImmediate(go);
-            server.Stop();
-        }
-
-        static string WriteServerData(string dir)
-        {
-            JsonNode data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "GameServer.json")));
             data["conf"]["items"] = JsonNode.Parse("[{\"gid\":" + Potion + ",\"nameId\":\"potion\",\"descId\":\"potion_desc\",\"canUse\":true,\"quality\":2},"
                 + "{\"gid\":" + Scroll + ",\"nameId\":\"scroll\",\"descId\":\"scroll_desc\",\"canUse\":false,\"quality\":1}]");
             data["conf"]["equipConf"] = JsonNode.Parse("[{\"gid\":" + Sword + ",\"nameId\":\"sword\",\"information\":\"sword_desc\",\"type\":1,\"quality\":3,"
@@ -89,20 +38,13 @@ namespace Tests.Screens
             data["city"]["equips"] = JsonNode.Parse("[{\"id\":7,\"gid\":" + Sword + ",\"level\":5}]");
             data["city"]["hasItems"] = true;
             data["city"]["hasEquips"] = true;
-            Directory.CreateDirectory(dir);
-            string file = Path.Combine(dir, "GameServer.json");
-            File.WriteAllText(file, data.ToJsonString());
-            return file;
-        }
+        }), inCity: true);
 
-        static void RunUntil(Func<bool> done)
+        GUIFrameMgr frames { get { return App.CurGame.GUIFrameMgr; } }
+
+        public void Dispose()
         {
-            for (int i = 0; i < 1000 && !done(); i++)
-            {
-                EngineLoop.Run(1);
-                Thread.Sleep(10);
-            }
-            Assert.True(done());
+            client.Dispose();
         }
 
         /// <summary>The prefab's part: the component, with a widget child for each of its fields.</summary>
@@ -187,14 +129,14 @@ namespace Tests.Screens
                 .Find("Anchor/Panel/InputName/i#text_1021").GetComponent<UILabel>().text = "Bob";
             // Takes the client's next batch off the stand-in server (a longer prefix of its port).
             var recorder = new HttpListener();
-            recorder.Prefixes.Add(url);
+            recorder.Prefixes.Add(client.Url);
             recorder.Start();
             try
             {
                 Task<HttpListenerContext> batch = recorder.GetContextAsync();
                 // The dialog's search button.
                 frames.mMsgMgr.SendMsg(new GUIMsg("FindFriendMsg"));
-                RunUntil(() => batch.IsCompleted);
+                client.RunUntil(() => batch.IsCompleted);
 
                 PBBaseMessage sent = new DataModelSerializer().DeserializeItems<PBBaseMessage>(batch.Result.Request.InputStream, PrefixStyle.Base128, 0).Single();
                 Assert.Equal(PBBaseMessage.Action.FindUser, sent.action);

@@ -1,14 +1,8 @@
 using System;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using LittleEmpire2;
-using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
+using Tests.Support;
 using UnityEngine;
 using Xunit;
 
@@ -20,46 +14,13 @@ namespace Tests.UI
     [Collection("Engine")]
     public class ScreenTests : IDisposable
     {
-        readonly GameServer server;
-        readonly GameObject root;
-        readonly GUIFrameMgr frames;
+        readonly ClientSession client = new ClientSession(inCity: true);
 
-        public ScreenTests()
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/api/";
-            probe.Stop();
-            server = new GameServer(new Uri(url).Port, Path.Combine(AppContext.BaseDirectory, "GameServer.json"));
-            server.Start();
-            PlayerPrefs.SetString("GameServerURL", url);
-            PlayerPrefs.SetString("SSOServerURL", url);
-            Application.dataPath = Path.Combine(Path.GetTempPath(), "ui-" + Guid.NewGuid().ToString("N"), "Data");
-            root = new GameObject("GameApp");
-            root.AddComponent<GameApp>();
-            RunUntil(() => App.CurGame.GameStateMgr.CurrentState is LoginState);
-            Http_Login_Sender.SendNewUserGetServerListRequest();
-            RunUntil(() => (App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount).m_serverInfoList.Count > 0);
-            Http_Login_Sender.SendLoginRequestByLocalData();
-            RunUntil(() => App.CurGame.GameStateMgr.CurrentState is BuildingState);
-            frames = App.CurGame.GUIFrameMgr;
-        }
+        GUIFrameMgr frames { get { return App.CurGame.GUIFrameMgr; } }
 
         public void Dispose()
         {
-            App.Destroy();
-            UnityEngine.Object.DestroyImmediate(root);
-            server.Stop();
-        }
-
-        static void RunUntil(Func<bool> done)
-        {
-            for (int i = 0; i < 1000 && !done(); i++)
-            {
-                EngineLoop.Run(1);
-                Thread.Sleep(10);
-            }
-            Assert.True(done());
+            client.Dispose();
         }
 
         /// <summary>The prefab's part: its wrapper, with a widget under the root for each field.</summary>
@@ -115,7 +76,7 @@ namespace Tests.UI
             GUIFrame profile = frames.GetFrame(GUIFrameID.PLAYER_INFO_FRAME);
 
             frames.DeActive(GUIFrameID.PLAYER_INFO_FRAME);
-            RunUntil(() => !frames.IsActive(GUIFrameID.PLAYER_INFO_FRAME));
+            client.RunUntil(() => !frames.IsActive(GUIFrameID.PLAYER_INFO_FRAME));
 
             Assert.False(profile.isActived);
             Assert.False(profile.rootObject.activeSelf);
