@@ -1,3 +1,4 @@
+// Stand-in for the distribution channel's SDK (sign-in and analytics), which is not part of this program.
 using System;
 using UnityEngine;
 
