@@ -1,11 +1,14 @@
 // The host's part of the engine: what a scene and the player loop do for the client, and no more.
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Threading;
 using UnityEngine;
 
 public static class Program
 {
     // Usage: Host <server url, e.g. http://127.0.0.1:8082/api/> [seconds to run]
+    // The player types on the standard input, one line a click, tap or drag (PlayerInput).
     public static void Main(string[] args)
     {
         string server = args.Length > 0 ? args[0] : "http://127.0.0.1:8082/api/";
@@ -13,12 +16,25 @@ public static class Program
         PlayerPrefs.SetString("GameServerURL", server);
         PlayerPrefs.SetString("SSOServerURL", server);
 
+        var typed = new BlockingCollection<string>();
+        new Thread(() => { for (string line; (line = Console.ReadLine()) != null;) typed.Add(line); }) { IsBackground = true }.Start();
+
+        // The scenes' camera looks down on the ground from above: its place is the scene's, which is not written.
+        Transform sceneCamera = GameObject.Find("Main Camera").transform;
+        sceneCamera.tag = "MainCamera";
+        sceneCamera.GetComponent<Camera>();
+        sceneCamera.position = new Vector3(0, 30, -30);
+        sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
         // The boot scene's root object carries the start behaviour.
         new GameObject("GameApp").AddComponent<GameApp>();
 
         DateTime end = seconds == double.PositiveInfinity ? DateTime.MaxValue : DateTime.Now.AddSeconds(seconds);
-        while (DateTime.Now < end && EngineLoop.Run(1))
+        IEnumerator<int> playing = null;
+        while (DateTime.Now < end)
         {
+            if (playing == null && typed.TryTake(out string line)) playing = PlayerInput.Play(line).GetEnumerator();
+            if (playing != null && !playing.MoveNext()) playing = null;
+            if (!EngineLoop.Run(1)) break;
             Thread.Sleep((int)(EngineLoop.frameTime * 1000));
         }
     }

@@ -24,6 +24,8 @@ public class GameServer
     {
         public PBConf conf { get; set; }
         public PBViewUser city { get; set; }
+        // By action: the response and common response a reply carries, for the replies whose data the client reads.
+        public Dictionary<string, JsonElement> replies { get; set; } = new Dictionary<string, JsonElement>();
     }
 
     static readonly Dictionary<PBBaseMessage.Action, PropertyInfo> Payloads = typeof(PBBaseMessage).GetProperties()
@@ -35,11 +37,11 @@ public class GameServer
     readonly int port;
     readonly Data data;
     readonly byte[] conf;
+    readonly JsonSerializerOptions options = new JsonSerializerOptions { PreferredObjectCreationHandling = JsonObjectCreationHandling.Populate };
 
     public GameServer(int port, string dataFile)
     {
         this.port = port;
-        var options = new JsonSerializerOptions { PreferredObjectCreationHandling = JsonObjectCreationHandling.Populate };
         options.Converters.Add(new JsonStringEnumConverter());
         data = JsonSerializer.Deserialize<Data>(File.ReadAllText(dataFile), options);
         var ms = new MemoryStream();
@@ -86,18 +88,22 @@ public class GameServer
     }
 
     /// <summary>
-    /// The same payload member as the request, holding an empty response and a successful common response,
-    /// filled for the few actions the client needs to reach its city.
+    /// The same payload member as the request, holding a successful common response and the response: the data
+    /// file's reply for the action, else an empty one; filled for the few actions the client needs to reach its city.
     /// </summary>
     PBBaseMessage Answer(PBBaseMessage message)
     {
         var answer = new PBBaseMessage { action = message.action };
         PropertyInfo payload = Payloads[message.action];
-        object envelope = Activator.CreateInstance(payload.PropertyType);
-        var common = new PBCommonResponse { success = true };
-        payload.PropertyType.GetProperty("commonResponse").SetValue(envelope, common);
+        JsonElement reply;
+        object envelope = data.replies.TryGetValue(message.action.ToString(), out reply)
+            ? reply.Deserialize(payload.PropertyType, options) : Activator.CreateInstance(payload.PropertyType);
+        PropertyInfo commonMember = payload.PropertyType.GetProperty("commonResponse");
+        var common = (PBCommonResponse)commonMember.GetValue(envelope) ?? new PBCommonResponse();
+        common.success = true;
+        commonMember.SetValue(envelope, common);
         PropertyInfo responseMember = payload.PropertyType.GetProperty("response");
-        responseMember.SetValue(envelope, Activator.CreateInstance(responseMember.PropertyType));
+        responseMember.SetValue(envelope, responseMember.GetValue(envelope) ?? Activator.CreateInstance(responseMember.PropertyType));
         payload.SetValue(answer, envelope);
 
         switch (message.action)

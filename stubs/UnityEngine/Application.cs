@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.Application, Screen, SystemInfo and Input: the player's platform, on a desktop with no user input.
+// Stand-in for UnityEngine.Application, Screen, SystemInfo and Input: the player's platform, on a desktop whose one
+// pointer the host moves (EngineLoop.Pointer).
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -67,11 +68,14 @@ namespace UnityEngine
         }
     }
 
-    // Nobody touches the screen of a host.
+    // The mouse: where the host last put the pointer and whether its button is held. No touches.
     public static class Input
     {
+        internal static Vector3 pointer;
+        internal static bool pressed;
+
         public static int touchCount { get { return 0; } }
-        public static Vector3 mousePosition { get { return Vector3.zero; } }
-        public static bool GetMouseButton(int button) { return false; }
+        public static Vector3 mousePosition { get { return pointer; } }
+        public static bool GetMouseButton(int button) { return button == 0 && pressed; }
     }
 }

@@ -24,6 +24,13 @@ namespace UnityEngine
             return !Application.quitting;
         }
 
+        // The player's pointer as the next frames see it: where it is on the screen and whether it is pressed.
+        public static void Pointer(Vector2 position, bool pressed)
+        {
+            Input.pointer = position;
+            Input.pressed = pressed;
+        }
+
         static void Frame()
         {
             Time.Advance(frameTime);

@@ -1,4 +1,6 @@
-// Stand-in for UnityEngine's physics: colliders keep their shape; nothing is simulated and no ray hits.
+// Stand-in for UnityEngine's physics: colliders keep their shape and a ray meets a collider's box; nothing is simulated.
+using System.Linq;
+
 namespace UnityEngine
 {
     public class Collider : Component
@@ -9,8 +11,32 @@ namespace UnityEngine
 
         public bool Raycast(Ray ray, out RaycastHit hitInfo, float distance)
         {
-            hitInfo = default(RaycastHit);
-            return false;
+            hitInfo = new RaycastHit { collider = this };
+            return Meet(ray, out hitInfo.distance) && hitInfo.distance <= distance;
+        }
+
+        // Where the ray enters the box: the ray is taken into the box's own axes, then cut by its three slabs.
+        internal virtual bool Meet(Ray ray, out float enter) { return Meet(ray, bounds.center, bounds.size, Quaternion.identity, out enter); }
+
+        internal static bool Meet(Ray ray, Vector3 center, Vector3 size, Quaternion rotation, out float enter)
+        {
+            Quaternion back = Quaternion.Inverse(rotation);
+            Vector3 o = back * (ray.origin - center), d = back * ray.direction;
+            float near = 0f, far = float.MaxValue;
+            float[] os = { o.x, o.y, o.z }, ds = { d.x, d.y, d.z }, half = { size.x / 2f, size.y / 2f, size.z / 2f };
+            for (int i = 0; i < 3; i++)
+            {
+                if (Mathf.Abs(ds[i]) < 1e-6f)
+                {
+                    if (Mathf.Abs(os[i]) > half[i]) { enter = 0f; return false; }
+                    continue;
+                }
+                float a = (-half[i] - os[i]) / ds[i], b = (half[i] - os[i]) / ds[i];
+                near = Mathf.Max(near, Mathf.Min(a, b));
+                far = Mathf.Min(far, Mathf.Max(a, b));
+            }
+            enter = near;
+            return near <= far;
         }
     }
 
@@ -20,6 +46,8 @@ namespace UnityEngine
         public Vector3 size = Vector3.one;
 
         public override Bounds bounds { get { return new Bounds(transform.TransformPoint(center), Vector3.Scale(size, transform.lossyScale)); } }
+
+        internal override bool Meet(Ray ray, out float enter) { return Meet(ray, bounds.center, bounds.size, transform.rotation, out enter); }
     }
 
     public class MeshCollider : Collider { }
@@ -31,10 +59,16 @@ namespace UnityEngine
 
     public static class Physics
     {
+        // The nearest collider of the scene that the ray meets.
         public static bool Raycast(Ray ray, out RaycastHit hitInfo)
         {
             hitInfo = default(RaycastHit);
-            return false;
+            foreach (Collider c in EngineLoop.LiveObjects(typeof(Collider)).Cast<Collider>().Where(c => c.enabled))
+            {
+                RaycastHit hit;
+                if (c.Raycast(ray, out hit, float.MaxValue) && (hitInfo.collider == null || hit.distance < hitInfo.distance)) hitInfo = hit;
+            }
+            return hitInfo.collider != null;
         }
     }
 

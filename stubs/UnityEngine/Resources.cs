@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine.Resources, TextAsset and the async load requests. No art exists here: a text file
-// under Data/Resources beside the build loads as a TextAsset, any other game object asked for is a blank placeholder.
+// under Data/Resources beside the build loads as a TextAsset, a prefab with a view file there is built from it
+// (View), any other game object asked for is a blank placeholder.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -19,7 +20,7 @@ namespace UnityEngine
             Object asset;
             if (!loaded.TryGetValue((path, systemTypeInstance), out asset))
             {
-                asset = LoadText(path, systemTypeInstance) ?? Placeholder(path, systemTypeInstance);
+                asset = Prefab(path, systemTypeInstance) ?? LoadText(path, systemTypeInstance) ?? Placeholder(path, systemTypeInstance);
                 if (asset != null) loaded[(path, systemTypeInstance)] = asset;
             }
             return asset;
@@ -30,8 +31,13 @@ namespace UnityEngine
             if (!type.IsAssignableFrom(typeof(TextAsset))) return null;
             // Resources are part of the build, wherever the game's data path points.
             string dir = Path.GetDirectoryName(Path.Combine(AppContext.BaseDirectory, "Data", "Resources", path));
-            string file = Directory.Exists(dir) ? Directory.GetFiles(dir, Path.GetFileName(path) + ".*").FirstOrDefault() : null;
+            string file = Directory.Exists(dir) ? Directory.GetFiles(dir, Path.GetFileName(path) + ".*").FirstOrDefault(f => !f.EndsWith(".view")) : null;
             return file == null ? null : new TextAsset(File.ReadAllBytes(file)) { name = Path.GetFileName(path) };
+        }
+
+        internal static Object Prefab(string path, Type type)
+        {
+            return type.IsAssignableFrom(typeof(GameObject)) ? View.Load(path) : null;
         }
 
         // A prefab comes as a blank game object asset, a texture or material as a blank one; a missing text is null.
@@ -88,7 +94,7 @@ namespace UnityEngine
         public Object asset { get; internal set; }
     }
 
-    // A downloaded bundle holds no art here: what is loaded from it is a placeholder.
+    // A downloaded bundle holds no art here: what is loaded from it is its view or a placeholder.
     public class AssetBundle : Object
     {
         readonly Dictionary<(string, Type), Object> assets = new Dictionary<(string, Type), Object>();
@@ -98,7 +104,7 @@ namespace UnityEngine
         Object Load(string name, Type type)
         {
             Object asset;
-            if (!assets.TryGetValue((name, type), out asset)) assets[(name, type)] = asset = Resources.Placeholder(name, type);
+            if (!assets.TryGetValue((name, type), out asset)) assets[(name, type)] = asset = Resources.Prefab(name, type) ?? Resources.Placeholder(name, type);
             return asset;
         }
 

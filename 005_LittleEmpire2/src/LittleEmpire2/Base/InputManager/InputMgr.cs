@@ -5,13 +5,12 @@ using UnityEngine;
 namespace LittleEmpire2.Base.InputManager
 {
     /// <summary>
-    /// Turns the pointer into input actions (click, double click, press, drag, drag end) and hands
+    /// Turns the pointer into input actions (press as it goes down, then click, double click, or drag and drag end) and hands
     /// each to the enabled listeners in the order of their priority, until one handles it.
     /// </summary>
     public class InputMgr
     {
         private const float DRAG_DISTANCE = 10f;
-        private const float PRESS_TIME = 0.5f;
         private const float DOUBLE_CLICK_TIME = 0.3f;
 
         public static bool InControlOfGame;
@@ -25,8 +24,6 @@ namespace LittleEmpire2.Base.InputManager
         private List<InputActionListener> m_Listeners = new List<InputActionListener>();
         private bool m_Down;
         private bool m_Dragging;
-        private bool m_Pressed;
-        private float m_DownTime;
         private float m_LastClickTime = -1f;
         private Vector2 m_DownPos;
         private Vector2 m_LastPos;
@@ -72,9 +69,10 @@ namespace LittleEmpire2.Base.InputManager
             {
                 m_Down = true;
                 m_Dragging = false;
-                m_Pressed = false;
-                m_DownTime = Time.time;
                 m_DownPos = m_LastPos = pos;
+                IA_OnePointPress press = new IA_OnePointPress();
+                press.Position = pos;
+                Dispatch(press);
             }
             else if (down)
             {
@@ -89,13 +87,6 @@ namespace LittleEmpire2.Base.InputManager
                     drag.Delta = pos - m_LastPos;
                     drag.DistanceDelta = drag.Delta.magnitude;
                     Dispatch(drag);
-                }
-                else if (!m_Dragging && !m_Pressed && Time.time - m_DownTime >= PRESS_TIME)
-                {
-                    m_Pressed = true;
-                    IA_OnePointPress press = new IA_OnePointPress();
-                    press.Position = pos;
-                    Dispatch(press);
                 }
                 m_LastPos = pos;
             }

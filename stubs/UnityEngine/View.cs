@@ -1,0 +1,120 @@
+// Stand-in for a prefab's saved objects: a view file (Data/Resources/<asset name>.view beside the build) names
+// the objects a prefab holds and the behaviours on them with their field values; no art, no layout.
+//
+// One line an object: its path from the prefab's root ("." is the root), the object's own values (tag=...,
+// active=false), then each behaviour by class name followed by its field values (name=value). A value is a
+// number, a word, a "quoted text", or @path for another object of the view (the field's component on it); a
+// list is its values separated by commas; an event (NGUI's EventDelegate) is @path:Method. '#' starts a comment.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+
+namespace UnityEngine
+{
+    internal static class View
+    {
+        static readonly Dictionary<string, Type> classes = new Dictionary<string, Type>();
+
+        // The view's root, an asset like a loaded prefab; null when the asset has no view.
+        internal static GameObject Load(string assetName)
+        {
+            string file = Path.Combine(AppContext.BaseDirectory, "Data", "Resources", assetName + ".view");
+            if (!File.Exists(file)) return null;
+            var root = new GameObject(Path.GetFileName(assetName), false);
+            var lines = new List<(GameObject, List<string>)>();
+            foreach (string text in File.ReadAllLines(file))
+            {
+                List<string> tokens = Regex.Matches(text.Split('#')[0], "\"[^\"]*\"|\\S+").Select(m => m.Value).ToList();
+                if (tokens.Count > 0) lines.Add((At(root, tokens[0]), tokens.Skip(1).ToList()));
+            }
+            var behaviours = new List<MonoBehaviour>();
+            foreach (var (go, tokens) in lines)
+            {
+                Component target = null;
+                foreach (string token in tokens)
+                {
+                    int eq = token.IndexOf('=');
+                    if (eq < 0) { target = go.AddComponent(Class(token)); if (target is MonoBehaviour mb) behaviours.Add(mb); continue; }
+                    string name = token.Substring(0, eq), value = token.Substring(eq + 1);
+                    if (target != null) Set(target, name, value, root);
+                    else if (name == "tag") go.tag = value;
+                    else if (name == "active") go.activeSelfFlag = bool.Parse(value);
+                    else throw new FormatException(file + ": " + name + " is no value of an object");
+                }
+            }
+            // What the view leaves unset is blank art, as on any placeholder.
+            foreach (Transform t in root.GetComponentsInChildren<Transform>(true)) t.gameObject.placeholder = true;
+            foreach (MonoBehaviour mb in behaviours) EngineLoop.FillFromArt(mb);
+            return root;
+        }
+
+        static GameObject At(GameObject root, string path)
+        {
+            GameObject go = root;
+            if (path != ".")
+                foreach (string part in path.Split('/'))
+                {
+                    Transform next = go.transform.children.FirstOrDefault(c => c.name == part);
+                    if (next == null) { next = new GameObject(part, false).transform; next.parent = go.transform; }
+                    go = next.gameObject;
+                }
+            return go;
+        }
+
+        static Type Class(string name)
+        {
+            Type type;
+            if (!classes.TryGetValue(name, out type))
+            {
+                type = AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); } })
+                    .FirstOrDefault(t => (t.Name == name || t.FullName == name) && typeof(Component).IsAssignableFrom(t));
+                classes[name] = type ?? throw new TypeLoadException("no behaviour class " + name);
+            }
+            return type;
+        }
+
+        static void Set(Component target, string name, string value, GameObject root)
+        {
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (f != null) { f.SetValue(target, Convert(value, f.FieldType, root)); return; }
+                PropertyInfo p = t.GetProperty(name, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (p != null && p.CanWrite) { p.SetValue(target, Convert(value, p.PropertyType, root)); return; }
+            }
+            throw new MissingFieldException(target.GetType().Name, name);
+        }
+
+        static object Convert(string value, Type type, GameObject root)
+        {
+            if (value.StartsWith("\"")) value = value.Trim('"');
+            if (type == typeof(string)) return value;
+            Type element = type.IsArray ? type.GetElementType() : type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>) ? type.GetGenericArguments()[0] : null;
+            if (element != null)
+            {
+                object[] items = value.Length == 0 ? new object[0] : value.Split(',').Select(v => Convert(v, element, root)).ToArray();
+                Array array = Array.CreateInstance(element, items.Length);
+                Array.Copy(items, array, items.Length);
+                return type.IsArray ? array : Activator.CreateInstance(type, array);
+            }
+            if (value.StartsWith("@"))
+            {
+                string[] parts = value.Substring(1).Split(':');
+                GameObject go = At(root, parts[0]);
+                if (parts.Length == 2)
+                {
+                    MonoBehaviour target = go.GetComponents<MonoBehaviour>().FirstOrDefault(mb => mb.GetType().GetMethod(parts[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) != null);
+                    return Activator.CreateInstance(type, target, parts[1]);
+                }
+                if (type == typeof(GameObject) || type == typeof(Object)) return go;
+                return go.GetComponents<Component>().FirstOrDefault(type.IsInstanceOfType) ?? go.AddComponent(type);
+            }
+            if (type.IsEnum) return Enum.Parse(type, value);
+            return System.Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
+        }
+    }
+}
