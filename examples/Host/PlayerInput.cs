@@ -21,20 +21,22 @@ public static class PlayerInput
     {
         string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 0) yield break;
+        // A path may hold spaces ("UI Root/Camera"): it is the rest of the line, less a drag's two numbers.
+        string path = string.Join(" ", words.Skip(1).Take(words[0] == "drag" ? words.Length - 3 : words.Length - 1));
         switch (words[0])
         {
             case "click":
-                GameObject target = Find(words.ElementAtOrDefault(1));
+                GameObject target = Find(path);
                 if (target != null) target.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
                 yield return 0;
                 break;
             case "tap":
             case "drag":
-                GameObject pressed = Find(words.ElementAtOrDefault(1));
+                GameObject pressed = Find(path);
                 if (pressed == null || Camera.main == null) yield break;
                 Vector2 from = Screen(pressed.transform.position), to = from;
                 if (words[0] == "drag")
-                    to = Screen(new Vector3(float.Parse(words[2], CultureInfo.InvariantCulture), 0f, float.Parse(words[3], CultureInfo.InvariantCulture)));
+                    to = Screen(new Vector3(float.Parse(words[words.Length - 2], CultureInfo.InvariantCulture), 0f, float.Parse(words[words.Length - 1], CultureInfo.InvariantCulture)));
                 const int moves = 5;
                 for (int i = 0; i <= (to == from ? 0 : moves); i++)
                 {

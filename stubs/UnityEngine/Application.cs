@@ -1,7 +1,9 @@
-// Stand-in for UnityEngine.Application, Screen, SystemInfo and Input: the player's platform, on a desktop whose one
+// Stand-in for UnityEngine.Application (the scenes' loads too), Screen, SystemInfo and Input: the player's platform, on a desktop whose one
 // pointer the host moves (EngineLoop.Pointer).
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Text;
@@ -28,8 +30,27 @@ namespace UnityEngine
             EngineLoop.Quit();
         }
 
-        // No scenes exist here: a scene load completes at once.
-        public static AsyncOperation LoadLevelAsync(string levelName) { return new AsyncOperation(); }
+        static readonly List<GameObject> sceneObjects = new List<GameObject>();
+
+        // A scene load completes at once. The objects of the scene before are gone; a scene with a view file
+        // (Data/Resources/<scene>.view) has its root objects built from the view's root's children.
+        public static AsyncOperation LoadLevelAsync(string levelName)
+        {
+            foreach (GameObject go in sceneObjects) Object.DestroyImmediate(go);
+            sceneObjects.Clear();
+            GameObject scene = View.Load(levelName);
+            if (scene != null)
+            {
+                Transform copy = EngineLoop.CloneTree(scene);
+                foreach (Transform root in copy.children.ToList())
+                {
+                    root.parent = null;
+                    sceneObjects.Add(root.gameObject);
+                }
+                Object.DestroyImmediate(copy.gameObject);
+            }
+            return new AsyncOperation();
+        }
 
         // No browser here: the address is logged.
         public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }

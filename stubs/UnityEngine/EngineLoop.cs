@@ -205,7 +205,7 @@ namespace UnityEngine
 
         // A script on a placeholder stands where the art's script stood: what the art would have given its
         // saved fields is blank too - a widget or object is a placeholder child named after the field, a
-        // list is empty.
+        // material a blank one, a list is empty.
         internal static void FillFromArt(Component c)
         {
             int depth = 0;
@@ -224,6 +224,7 @@ namespace UnityEngine
                         child.transform.parent = c.transform;
                         f.SetValue(c, ft == typeof(GameObject) ? child : (object)child.GetComponent(ft));
                     }
+                    else if (ft == typeof(Material)) f.SetValue(c, new Material((Shader)null) { name = f.Name });
                 }
         }
 

@@ -5,6 +5,8 @@
 // active=false), then each behaviour by class name followed by its field values (name=value). A value is a
 // number, a word, a "quoted text", or @path for another object of the view (the field's component on it); a
 // list is its values separated by commas; an event (NGUI's EventDelegate) is @path:Method. '#' starts a comment.
+// A path or value with spaces is quoted: "UI Root/Camera", Field="@UI Root/Camera". A scene's view
+// (Application.LoadLevelAsync) is built the same way, its root's children being the scene's root objects.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -28,10 +30,11 @@ namespace UnityEngine
             var lines = new List<(GameObject, List<string>)>();
             foreach (string text in File.ReadAllLines(file))
             {
-                List<string> tokens = Regex.Matches(text.Split('#')[0], "\"[^\"]*\"|\\S+").Select(m => m.Value).ToList();
-                if (tokens.Count > 0) lines.Add((At(root, tokens[0]), tokens.Skip(1).ToList()));
+                List<string> tokens = Regex.Matches(text.Split('#')[0], "(?:\"[^\"]*\"|\\S)+").Select(m => m.Value).ToList();
+                if (tokens.Count > 0) lines.Add((At(root, tokens[0].Trim('"')), tokens.Skip(1).ToList()));
             }
             var behaviours = new List<MonoBehaviour>();
+            var values = new List<(Component, string, string)>();
             foreach (var (go, tokens) in lines)
             {
                 Component target = null;
@@ -40,12 +43,14 @@ namespace UnityEngine
                     int eq = token.IndexOf('=');
                     if (eq < 0) { target = go.AddComponent(Class(token)); if (target is MonoBehaviour mb) behaviours.Add(mb); continue; }
                     string name = token.Substring(0, eq), value = token.Substring(eq + 1);
-                    if (target != null) Set(target, name, value, root);
+                    if (target != null) values.Add((target, name, value));
                     else if (name == "tag") go.tag = value;
                     else if (name == "active") go.activeSelfFlag = bool.Parse(value);
                     else throw new FormatException(file + ": " + name + " is no value of an object");
                 }
             }
+            // The values once every behaviour stands, so a field may point at an object a later line makes.
+            foreach (var (target, name, value) in values) Set(target, name, value, root);
             // What the view leaves unset is blank art, as on any placeholder.
             foreach (Transform t in root.GetComponentsInChildren<Transform>(true)) t.gameObject.placeholder = true;
             foreach (MonoBehaviour mb in behaviours) EngineLoop.FillFromArt(mb);

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
@@ -41,6 +42,17 @@ namespace LittleEmpire2.GameLogic.Adventure
         void Awake()
         {
             Instance = this;
+            // Each child is an island; its children stand where that island's levels' buttons go.
+            foreach (Transform island in transform)
+            {
+                LevelAnchors.Add(island.Cast<Transform>().ToArray());
+            }
+            // The chapter buttons stand in the chapters' order, each showing its chapter.
+            AdventureChapterButton[] buttons = ChapterContainer.Instance.ChapterButtonSet.GetComponentsInChildren<AdventureChapterButton>(true);
+            for (int i = 0; i < buttons.Length; i++)
+            {
+                buttons[i].SetConfig(App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(i));
+            }
         }
 
         void OnDestroy()

@@ -359,7 +359,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			DataSysCharacter dataSysChara = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Character) as DataSysCharacter;
 			dataSysChara.ClearSoldierData();
 
-			foreach(int gid in BattleMainFrame.myHeroGidStockDic.Keys)
+			foreach(int gid in BattleMainFrame.warroirStockDic.Keys)
 			{
 				dataSysChara.AddSoldierData(new CharacterData(gid));
 			}
