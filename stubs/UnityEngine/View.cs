@@ -28,18 +28,31 @@ namespace UnityEngine
             var lines = new List<(GameObject, List<string>)>();
             foreach (string text in File.ReadAllLines(file))
             {
-                List<string> tokens = Regex.Matches(text.Split('#')[0], "\"[^\"]*\"|\\S+").Select(m => m.Value).ToList();
+                List<string> tokens = Regex.Matches(text.Split('#')[0], "(?:[^\\s\"]|\"[^\"]*\")+").Select(m => m.Value).ToList();
                 if (tokens.Count > 0) lines.Add((At(root, tokens[0]), tokens.Skip(1).ToList()));
             }
+            // The behaviours first, so that a value may name one on a later line.
             var behaviours = new List<MonoBehaviour>();
-            foreach (var (go, tokens) in lines)
+            var added = new Dictionary<(int, int), Component>();
+            for (int l = 0; l < lines.Count; l++)
             {
+                var (go, tokens) = lines[l];
+                for (int i = 0; i < tokens.Count; i++)
+                    if (!tokens[i].Contains("="))
+                    {
+                        Component made = added[(l, i)] = go.AddComponent(Class(tokens[i]));
+                        if (made is MonoBehaviour mb) behaviours.Add(mb);
+                    }
+            }
+            for (int l = 0; l < lines.Count; l++)
+            {
+                var (go, tokens) = lines[l];
                 Component target = null;
-                foreach (string token in tokens)
+                for (int i = 0; i < tokens.Count; i++)
                 {
-                    int eq = token.IndexOf('=');
-                    if (eq < 0) { target = go.AddComponent(Class(token)); if (target is MonoBehaviour mb) behaviours.Add(mb); continue; }
-                    string name = token.Substring(0, eq), value = token.Substring(eq + 1);
+                    int eq = tokens[i].IndexOf('=');
+                    if (eq < 0) { target = added[(l, i)]; continue; }
+                    string name = tokens[i].Substring(0, eq), value = tokens[i].Substring(eq + 1);
                     if (target != null) Set(target, name, value, root);
                     else if (name == "tag") go.tag = value;
                     else if (name == "active") go.activeSelfFlag = bool.Parse(value);
