@@ -94,8 +94,8 @@ namespace Tests.City
             LogicObj house = Building(1);
             state.ToTranslateOperation(house);
 
-            // The input stand-in presses no mouse, so the drag InputMgr would make of one is given
-            // to the listener the operation registered with it.
+            // The drag InputMgr makes of the pointer, given straight to the listener the operation
+            // registered with it.
             Vector3 screen = App.CurGame.LogicSceneMgr.GameCamera.camera.WorldToScreenPoint(new Vector3(-18.5f, 0, 18.5f));
             var drag = new IA_OnePointDrag { Position = new Vector2(screen.x, screen.y) };
             App.CurGame.LogicSceneMgr.OperationMgr.InputActionListener.LeftInputAction(drag);
