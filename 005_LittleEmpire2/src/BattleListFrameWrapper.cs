@@ -150,6 +150,11 @@ public class BattleListFrameWrapper : MonoBehaviour {
     
     }
 
+    // An exchange's reply: the shop's items again, with their new buy records.
+    void RefreshBuyBattleShopItem() {
+        InitShopItemList();
+    }
+
     void AddTopItem(TopListItemInfo _data){
         GameObject _go = GameObject.Instantiate(TopItem) as GameObject;
         _go.SetActive(true);

@@ -94,7 +94,9 @@ public class GameServer
     PBBaseMessage Answer(PBBaseMessage message)
     {
         var answer = new PBBaseMessage { action = message.action };
-        PropertyInfo payload = Payloads[message.action];
+        PropertyInfo payload;
+        // An action with no payload member (the arena's region rank, spy) is answered with its action alone.
+        if (!Payloads.TryGetValue(message.action, out payload)) return answer;
         JsonElement reply;
         object envelope = data.replies.TryGetValue(message.action.ToString(), out reply)
             ? reply.Deserialize(payload.PropertyType, options) : Activator.CreateInstance(payload.PropertyType);

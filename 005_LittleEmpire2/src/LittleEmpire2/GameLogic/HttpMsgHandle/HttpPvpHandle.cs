@@ -7,16 +7,20 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 {
     /// <summary>
     /// Arena replies: the opponents and the top ranks go into the battle list data and the open
-    /// battle list is redrawn. Region rank and spy have no payload and their senders send nothing.
+    /// battle list is redrawn; the first opponent found is the one the challenge screen shows.
+    /// Region rank and spy have no payload: their reply redraws the battle list and shows the
+    /// spied opponent's heroes.
     /// </summary>
     public static class HttpPvpHandle
     {
         public static void HandleGetPVPRegionRankResponse(PBBaseMessage msg)
         {
+            BattleListFrame.instance.Refresh();
         }
 
         public static void HandleSpyUserHeroResponse(PBBaseMessage msg)
         {
+            ChallengeFrame.Instance.SpyOpponent();
         }
 
         public static void HandleGetPVPTopRankResponse(PBBaseMessage msg)
@@ -50,7 +54,15 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 battleList.battleUsers[opponent.userSimple.id] = new BattleItemInfo { index = battleList.battleUsers.Count, pvpOpponent = opponent };
             }
+            if (message.response.opps.Count > 0)
+            {
+                DataSysBattleList.PVP_DefMap = message.response.opps[0];
+            }
             BattleListFrame.instance.Refresh();
+            if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.CHALLENGE_FRAME))
+            {
+                ChallengeFrame.Instance.FindOpponent();
+            }
         }
     }
 }

@@ -4,8 +4,8 @@ using LittleEmpire2.Base.NetWork;
 namespace LittleEmpire2.GameLogic.HttpMsgSender
 {
     /// <summary>
-    /// Sends PvP requests; the region rank, exercise and spy senders have empty bodies, so calling
-    /// them sends nothing.
+    /// Sends PvP requests. The region rank and the spy have no payload in PBBaseMessage: their
+    /// action alone goes out. The exercise sender has an empty body, so calling it sends nothing.
     /// </summary>
     class HttpPvpSender
     {
@@ -16,7 +16,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 
         public static void SendGetPVPRegionRankRequset()
         {
-           
+            Logger.Log("SendGetPVPRegionRankRequset");
+            HttpMgr.Instance.Request(new HttpMsg(new PBBaseMessage { action = PBBaseMessage.Action.GetPVPRegionRank }, false, false));
         }
 
         public static void SendGetPVPTopRankRequset()
@@ -75,7 +76,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 
         public static void SendSpyUserHeroRequset(long enemyID)
         {
-           
+            Logger.Log("SendSpyUserHeroRequset, enemyID:" + enemyID);
+            HttpMgr.Instance.Request(new HttpMsg(new PBBaseMessage { action = PBBaseMessage.Action.SpyUserHero }, false, false));
         }
     }
 }

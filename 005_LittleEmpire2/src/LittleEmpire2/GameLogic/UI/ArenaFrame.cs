@@ -20,7 +20,6 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.RegisterHandlers(msgMgr);
             msgMgr.RegisterHandler(SysUtil.StringToHash("CloseArenaMsg"), HandleCloseArenaMsg);
-            // Registered here like the other arena buttons, but its handler has an empty body.
             msgMgr.RegisterHandler(SysUtil.StringToHash("TopListMsg"), HandleTopListMsg);
             msgMgr.RegisterHandler(SysUtil.StringToHash("TitleListMsg"), HandleTitleListMsg);
             msgMgr.RegisterHandler(SysUtil.StringToHash("ToBattleMsg"), HandleToBattleMsg);
@@ -52,8 +51,14 @@ namespace LittleEmpire2.GameLogic.UI
             App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.ARENA_FRAME, false);
         }
 
+        /// <summary>
+        /// The ranks are the battle list's top list: the battle list registers the same message and
+        /// asks for them once it is open.
+        /// </summary>
         private void HandleTopListMsg(GUIMsg msg)
         {
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.ARENA_FRAME, false);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.BATTLE_LIST_FRAME);
         }
 
         private void HandleTitleListMsg(GUIMsg msg)

@@ -172,9 +172,16 @@ namespace LittleEmpire2.GameLogic.UI
             base.DeActive();
         }
 
+        /// <summary>
+        /// The heroes in battle, where a hero takes a battle slot (HeroToBattleFrame).
+        /// </summary>
         private void HandleHeroListToBattle(GUIMsg p_msg)
         {
             QuickParamMsg msg = p_msg as QuickParamMsg;
+            Logger.Log("hero list to battle - hero: " + msg.heroId);
+            HeroToBattleFrame.Inst.IsGroup = false;
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.HERO_TO_BATTLE_FRAME);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.HERO_LIST_FRAME, false);
         }
 
         private void HandleHeroListInherit(GUIMsg msg)
