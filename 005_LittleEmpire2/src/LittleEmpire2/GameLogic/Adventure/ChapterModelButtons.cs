@@ -3,6 +3,8 @@ using UnityEngine;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.Operation;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.UI.LogicFrame;
 
 namespace LittleEmpire2.GameLogic.Adventure
 {
@@ -70,7 +72,8 @@ namespace LittleEmpire2.GameLogic.Adventure
         }
 
         /// <summary>
-        /// An open chapter's button takes the camera to that chapter and shows its levels.
+        /// An open chapter's button takes the camera to that chapter and shows its levels; in elite
+        /// mode the chapter is one elite level, whose information it opens.
         /// </summary>
         public void OnChapterButtonClick(GameObject buttonObj)
         {
@@ -78,6 +81,14 @@ namespace LittleEmpire2.GameLogic.Adventure
             AdventureChapterOperationMgr op = App.CurGame.LogicSceneMgr.OperationMgr as AdventureChapterOperationMgr;
             if (button == null || !button.Unlocked || op == null)
                 return;
+            AdventureChapterState state = App.CurGame.GameStateMgr.CurrentState as AdventureChapterState;
+            if (state != null && state.Mode == AdventureChapterState.AdventureMode.Elite)
+            {
+                EliteAdventureLevelInfoFrame frame = (EliteAdventureLevelInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ELITE_ADVENTURE_LEVEL_INFO_FRAME);
+                frame.ࢵ = App.CurGame.ConfigManager.EliteInstanceConfig.GetConfig(button.ChapterId);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.ELITE_ADVENTURE_LEVEL_INFO_FRAME);
+                return;
+            }
             op.ActivateChapter(App.CurGame.ConfigManager.InstanceConfig.GetInstanceIndex(button.ChapterId));
         }
 
