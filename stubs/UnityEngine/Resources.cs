@@ -94,7 +94,7 @@ namespace UnityEngine
         public Object asset { get; internal set; }
     }
 
-    // A downloaded bundle holds no art here: what is loaded from it is its view or a placeholder.
+    // A downloaded bundle holds no art here: what is loaded from it is its view or a placeholder (an image's a blank texture).
     public class AssetBundle : Object
     {
         readonly Dictionary<(string, Type), Object> assets = new Dictionary<(string, Type), Object>();
@@ -103,6 +103,8 @@ namespace UnityEngine
 
         Object Load(string name, Type type)
         {
+            // An image asked for as any asset is a texture.
+            if (type == typeof(Object) && name.EndsWith(".png", StringComparison.OrdinalIgnoreCase)) type = typeof(Texture2D);
             Object asset;
             if (!assets.TryGetValue((name, type), out asset)) assets[(name, type)] = asset = Resources.Prefab(name, type) ?? Resources.Placeholder(name, type);
             return asset;

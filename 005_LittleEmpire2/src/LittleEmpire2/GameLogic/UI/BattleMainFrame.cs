@@ -708,7 +708,7 @@ namespace LittleEmpire2.GameLogic.UI
 			case Battle3DState.EBattleType.eRaidInstance:
                 sysFormantion.SaveFormationToDisk(0, null, string.Empty);
                
-                (App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartInstanceFight(DataSysPlayBackData.raidFightData, Battle3DState.instanceLevelConfig.WallHp);
+                (App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartInstanceFight(DataSysPlayBackData.raidFightData, Battle3DState.eventInstanceLevelConfig.wallHp);
                 
 				break;
 			case Battle3DState.EBattleType.eEliteInstance:
