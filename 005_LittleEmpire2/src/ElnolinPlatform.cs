@@ -1,11 +1,12 @@
-// Stand-in for the distribution channel's SDK (sign-in and analytics), which is not part of this program.
+// Stand-in for the distribution channel's SDK (sign-in, payment and analytics), which is not part of this program.
 using System;
 using UnityEngine;
 
 /// <summary>
 /// The channel ChannelDockingManager uses, a plain stand-in: the native channel and analytics SDKs
 /// are not part of this program. The sign-in signs the device's player in at once and answers as
-/// the SDK does, with a message to the callback object; every other call does nothing.
+/// the SDK does, with a message to the callback object; its payment hands the order back as the
+/// receipt for the game server to verify; every other call does nothing.
 /// </summary>
 public class ElnolinPlatform : AbstractPlatform {
 
@@ -38,6 +39,10 @@ public class ElnolinPlatform : AbstractPlatform {
 		return typeof(ElnolinCallbackMessage);
 	}
 
+	public override AbstractPurchaseManager GetPurchaseManager() {
+		return new ElnolinPurchaseManager();
+	}
+
 	public static void quit() {
 	}
 
@@ -57,5 +62,16 @@ public class ElnolinPlatform : AbstractPlatform {
 	}
 
 	public static void onTalkingDataCustomEvent(int eventID) {
+	}
+}
+
+/// <summary>
+/// The channel's payment: its store takes the order and hands back a receipt (here the order id),
+/// which the game server verifies; whether it was paid is the server's answer alone.
+/// </summary>
+public class ElnolinPurchaseManager : AbstractPurchaseManager {
+	public override int Purchase() {
+		LittleEmpire2.GameLogic.HttpMsgSender.HttpShopSender.VerifyAppStoreReceipt(Identifier);
+		return 0;
 	}
 }

@@ -284,9 +284,9 @@ namespace LittleEmpire2.GameLogic.UI.Utils
         //跳转到充值页面
         public static void ShowBuyDiamondFrame()
         {
-            // The top-up frame opens only when this flag is set. Otherwise a localized toast is
-            // shown.
-            if (DataSysUser.cfk)
+            // The top-up frame opens only while the server offers the store's top-ups (hasMojoConf).
+            // Otherwise a localized toast is shown.
+            if (DataSysUser.IsActiveStoreSubscription)
             {
                 App.CurGame.GUIFrameMgr.Active(63);
             }
