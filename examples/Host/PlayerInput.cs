@@ -14,6 +14,7 @@ public static class PlayerInput
     /// "click path" is the engine's click on the object that path names;
     /// "tap path" presses and releases the pointer where the main camera sees that object;
     /// "drag path x z" presses on the object, moves to the ground point (x, 0, z) and releases.
+    /// "type path text" types the text into the input field (UIInput) on that object.
     /// A path is an object's name, then its children's names below it: "ServerSelectUI(Clone)/Grid/item0";
     /// of several shown objects of one name, "name[1]" is the second.
     /// </summary>
@@ -26,6 +27,11 @@ public static class PlayerInput
             case "click":
                 GameObject target = Find(words.ElementAtOrDefault(1));
                 if (target != null) target.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+                yield return 0;
+                break;
+            case "type":
+                GameObject field = Find(words.ElementAtOrDefault(1));
+                if (field != null) field.GetComponent<UIInput>().value = string.Join(" ", words.Skip(2));
                 yield return 0;
                 break;
             case "tap":

@@ -33,16 +33,26 @@ namespace Tests.Shops
 
         static DataSysUser User { get { return App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser; } }
 
+        // A player's lines, a few frames apart, as a player reads the screen before the next.
         static void Play(params string[] lines)
         {
             foreach (string line in lines)
+            {
                 foreach (int _ in PlayerInput.Play(line)) EngineLoop.Run(1);
+                EngineLoop.Run(5);
+            }
         }
 
         void Open(int frameId)
         {
             App.CurGame.GUIFrameMgr.Active(frameId);
             EngineLoop.Run(5);
+        }
+
+        static bool Shown(int frameId)
+        {
+            GUIFrame frame = App.CurGame.GUIFrameMgr.GetFrame(frameId);
+            return frame.isActived && frame.rootObject.activeInHierarchy;
         }
 
         void Served(string action)
@@ -54,11 +64,99 @@ namespace Tests.Shops
         [Fact]
         public void BuyingInTheStoreSendsTheCountChosenAndTheReplyGivesTheItem()
         {
-            Open(GUIFrameID.SHOP_FRAME);
-            Play("click ShopUI(Clone)/List/Grid/item0/Buy", "click ShopCountUI(Clone)/AddButton", "click ShopCountUI(Clone)/ConfirmButton");
+            Play("ButtonShopMsg", "click ShopUI(Clone)/List/Grid/item0/Buy", "click ShopCountUI(Clone)/AddButton", "click ShopCountUI(Clone)/ConfirmButton");
             Served("ItemBuy");
             client.RunUntil(() => User.MainUser.mojo == 90);
             Assert.Contains(User.MainUser.items, i => i.gid == 50000001);
         }
+
+        [Fact]
+        public void TheVipGiftOfALevelReachedIsBoughtOnce()
+        {
+            Play("ButtonVipMsg", "click VIPInfoUI(Clone)/BuyGiftButton");
+            Served("BuyVipReward");
+            client.RunUntil(() => User.MainUser.vip.buyRewardLevel.Contains(1));
+
+            Assert.Equal(90, User.MainUser.mojo);
+            Assert.False(GameObject.Find("VIPInfoUI(Clone)").GetComponent<VipInfoFrameWrapper>().BuyGiftButton.isEnabled);
+        }
+
+        [Fact]
+        public void ATopUpSendsTheOrderThenTheReceiptWhichComesBackUnpaidAndGrantsNothing()
+        {
+            Play("ButtonBuyDiamondMsg", "click BuyDiamondUI(Clone)/List/Grid/BuyDiamondItem(Clone)");
+            Served("Pay3PartyReceipt");
+
+            Assert.Contains("GameServer: CreatePaymentOrder", serverLog.ToString());
+            Assert.Equal(100, User.MainUser.mojo);
+            Assert.Equal(100, User.MainUser.vip.chargeCount);
+        }
+
+        [Fact]
+        public void WhenTheServerOffersNoTopUpsTheTopUpScreenStaysShut()
+        {
+            // A reply whose hasMojoConf is false.
+            DataSysUser.IsActiveStoreSubscription = false;
+            Play("ButtonBuyDiamondMsg");
+
+            Assert.False(Shown(GUIFrameID.BUY_DIAMOND_FRAME));
+        }
+
+        [Fact]
+        public void TheActivationCodeTypedIsRedeemedAndItsRewardsShown()
+        {
+            Open(GUIFrameID.CHARGE_REWARD_FRAME);
+            Play("type DuihuanmaUI(Clone)/Input CODE-1", "ChargeRewardMsg");
+            Served("GetActivationCodeReward");
+            client.RunUntil(() => Shown(GUIFrameID.RECEIVE_REWARD_FRAME));
+
+            client.RunUntil(() => !Shown(GUIFrameID.CHARGE_REWARD_FRAME));
+        }
+
+        [Fact]
+        public void AnActivitysRewardIsClaimedFromItsRow()
+        {
+            Play("GiftMenuMsg", "SignInMsg", "click ActivityRewardUI(Clone)/Panel/Grid/item0/get");
+            Served("GetActivityReward");
+            client.RunUntil(() => Shown(GUIFrameID.RECEIVE_REWARD_FRAME));
+        }
+
+        [Fact]
+        public void TheMysteryShopExchangesAnOfferForAltarPointsAndRefreshes()
+        {
+            MysteryShopFrame.Instance.ShowMysteryShopFrame();
+            client.RunUntil(() => Shown(GUIFrameID.MYSTERY_SHOP_FRAME));
+            EngineLoop.Run(10);
+            Play("click MysteryShopUI(Clone)/List/Grid/item0/ButtonExchange");
+            Served("MysteryExchange");
+            client.RunUntil(() => User.MainUser.altar.sacrificePoint == 40);
+
+            Play("RefreshMysteryShopMsg");
+            Served("MysteryRefresh");
+            client.RunUntil(() => User.MainUser.mysteryItem.refreshCount == 0);
+        }
+
+        [Fact]
+        public void TheArenaShopExchangesAnItemForArenaScore()
+        {
+            Open(GUIFrameID.ARENA_SHOP_FRAME);
+            Play("click ArenaShopUI(Clone)/List/Grid/BattleShopItem(Clone)/ButtonExchange");
+            Served("ArenaShopExchange");
+            client.RunUntil(() => User.MainUser.arena.score == 40);
+        }
+
+        [Fact]
+        public void TheTavernRecruitsAndShowsTheDrawThenComesBack()
+        {
+            Open(GUIFrameID.BISTRO_FRAME);
+            Play("MiddleRecruit");
+            Served("RecruitHero");
+            client.RunUntil(() => Shown(GUIFrameID.BISTRO_LOTTERY_FRAME));
+
+            Play("CloseUI");
+            Assert.True(Shown(GUIFrameID.BISTRO_FRAME));
+        }
     }
 }
+
+
