@@ -72,9 +72,9 @@ namespace Tests.City
             var buildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
             var shown = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.RES);
 
-            // The stand-in's house and hero altar, and the test's second house.
-            Assert.Equal(3, buildings.Buildings.Count);
-            Assert.Equal(3, shown.Count);
+            // The stand-in's house, hero altar, tavern, arena and artifact building, and the test's second house.
+            Assert.Equal(6, buildings.Buildings.Count);
+            Assert.Equal(6, shown.Count);
             foreach (var data in buildings.Buildings)
             {
                 LogicObj building = Building(data.key);
