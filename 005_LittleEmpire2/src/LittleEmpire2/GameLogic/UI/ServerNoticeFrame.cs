@@ -51,11 +51,11 @@ namespace LittleEmpire2.GameLogic.UI
             if (rows.Count > 0)
             {
 
-                // Rows are stored before the description frame is activated, so that frame can
+                // Rows are stored before the notice frame is activated, so its wrapper can
                 // read them from here when it opens.
                 _curDescriptionRows = rows;
                 
-                App.CurGame.GUIFrameMgr.Active(GUIFrameID.DESCRIPTION_DIALOG_FRAME);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.SERVER_NOTICE_FRAME);
             }
         }
     }
