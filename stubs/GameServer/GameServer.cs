@@ -123,7 +123,7 @@ public class GameServer
                 var servers = answer.getServerList.response;
                 servers.servers.Add(new PBViewServer { serverId = 1, name = "127.0.0.1", url = "127.0.0.1:" + port + "/api/", status = 0 });
                 servers.userServers.Add(new PBViewUserServerInfo { serverId = "1", serverIdInt = 1, email = request.email, userName = data.city.userInfo.name });
-                servers.account = new PBViewUserAccount { id = data.city.userInfo.id, email = request.email, password = request.password, lastServerId = 1 };
+                servers.account = new PBViewUserAccount { id = data.city.userInfo.id, email = request.email, password = request.password, lastServerId = 1, lastUserName = data.city.userInfo.name };
                 servers.lastServerIdInt = 1;
                 servers.suggestServerIdInt = 1;
                 break;

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
@@ -12,7 +14,8 @@ using Xunit;
 namespace Tests.Views
 {
     // The screens as their views build them, played through the host's input as a player types it:
-    // the login's quick login and server list, and the city's player info, change head and settings.
+    // the login's quick login and server list, the city's player info, change head and settings, the
+    // common dialog and the server's notices.
     [Collection("Engine")]
     public class ViewTests : IDisposable
     {
@@ -125,6 +128,19 @@ namespace Tests.Views
             EngineLoop.Run(2);
             Assert.False(answer);
             Assert.False(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.COMMON_DIALOG_FRAME));
+        }
+
+        [Fact]
+        public void TheServersNoticesShowInTheNoticeScreen()
+        {
+            client = new ClientSession(inCity: true);
+            var notice = new PBViewNotification { title = "Maintenance", content = "At noon" };
+            ServerNoticeFrame.Instance.ShowDescriptionDialog(new List<PBViewNotification> { notice });
+            EngineLoop.Run(2);
+
+            Assert.True(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.SERVER_NOTICE_FRAME));
+            Assert.Equal("Maintenance", Label("ServerNoticeUI(Clone)/Grid/TempItem(Clone)/Title"));
+            Assert.Equal("At noon", Label("ServerNoticeUI(Clone)/Grid/TempItem(Clone)/Desc"));
         }
     }
 }
