@@ -49,12 +49,21 @@ public class EventDelegate
         }
     }
 
+    // As NGUI's, an event already in the list (the same script's same method) is not added again.
     public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot = false)
     {
         var del = new EventDelegate(callback) { oneShot = oneShot };
+        EventDelegate same = list.Find(d => d.SameAs(del));
+        if (same != null) return same;
         list.Add(del);
         return del;
     }
 
-    public static void Add(List<EventDelegate> list, EventDelegate ev) { list.Add(ev); }
+    public static void Add(List<EventDelegate> list, EventDelegate ev) { if (!list.Exists(d => d.SameAs(ev))) list.Add(ev); }
+
+    bool SameAs(EventDelegate other)
+    {
+        return mCachedCallback != null && other.mCachedCallback != null ? mCachedCallback == other.mCachedCallback
+            : mTarget == other.mTarget && mMethodName == other.mMethodName;
+    }
 }

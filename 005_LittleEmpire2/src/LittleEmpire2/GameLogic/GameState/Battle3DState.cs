@@ -1114,8 +1114,9 @@ namespace LittleEmpire2.GameLogic.GameState
 					}
 				}
 
+				// The saved cell is row * MAX_X_NUM + column (GenerateFormantionByActorList).
 				(App.CurGame.LogicSceneMgr.OperationMgr as EmbattleOperation).PutWarriorOnGrid(
-				       ele.gridIndex, ele.bloodRate, conf, null, scale);
+				       ele.gridIndex % DataSysBattleGrid.MAX_X_NUM, ele.gridIndex / DataSysBattleGrid.MAX_X_NUM, conf, null, scale);
 			}
 
 			DataSysCharacter.selectedCharacterIDs.Clear();

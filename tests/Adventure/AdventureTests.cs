@@ -1,0 +1,145 @@
+using System;
+using System.IO;
+using System.Linq;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.LogicObjs;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.UI.LogicFrame;
+using Tests.Support;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.Adventure
+{
+    // The adventure as a player plays it from the city's main screen: the chapters' scene, a level's
+    // information, the battle screen where the engine fights the level's enemy to its result, and
+    // the stand-in's replies to what the client sends.
+    [Collection("Engine")]
+    public class AdventureTests : IDisposable
+    {
+        const string Chapter = "UI Root/ChapterButtonSet/ChapterButton81000001";
+
+        readonly ClientSession client;
+        readonly StringWriter serverLog = new StringWriter();
+        readonly TextWriter console = Console.Out;
+
+        public AdventureTests()
+        {
+            // The scenes' camera, placed as the host places it.
+            Transform sceneCamera = GameObject.Find("Main Camera").transform;
+            sceneCamera.tag = "MainCamera";
+            sceneCamera.position = new Vector3(0, 30, -30);
+            sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
+            client = new ClientSession(inCity: true);
+            Console.SetOut(TextWriter.Synchronized(serverLog));
+            // A chapter's button takes a click a second after the last one: the player reads the
+            // city first.
+            EngineLoop.Run(40);
+        }
+
+        public void Dispose()
+        {
+            Console.SetOut(console);
+            client.Dispose();
+        }
+
+        // The player's lines, a few frames apart.
+        static void Play(params string[] lines)
+        {
+            foreach (string line in lines)
+            {
+                foreach (int _ in PlayerInput.Play(line)) EngineLoop.Run(1);
+                EngineLoop.Run(30);
+            }
+        }
+
+        void Served(string action)
+        {
+            client.RunUntil(() => serverLog.ToString().Contains("GameServer: " + action));
+        }
+
+        static bool Shown(int frameId)
+        {
+            GUIFrame frame = App.CurGame.GUIFrameMgr.GetFrame(frameId);
+            return frame.isActived && frame.rootObject.activeInHierarchy;
+        }
+
+        static DataSysAdventure Adventure => App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure) as DataSysAdventure;
+
+        void EnterTheAdventure()
+        {
+            Play("OpenInstanceMsg");
+            client.RunUntil(() => App.CurGame.GameStateMgr.CurrentState is AdventureChapterState);
+        }
+
+        // The battle screen's formation and start; the engine fights to its result and the result
+        // screen shows what the server said of it.
+        void FightToTheResult(string fightAction)
+        {
+            client.RunUntil(() => Battle3DState.IsCachingAssetDone && Shown(GUIFrameID.BATTLE_MAIN_FRAME));
+            Play("AutoFormation", "BattleConfirmButton");
+            var battle = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
+            client.RunUntil(() => battle.GetCurrentBattleManager().isFinished, 30);
+            Served(fightAction);
+            client.RunUntil(() => Shown(GUIFrameID.BATTLE_RESULT_FRAME));
+            Assert.True(BattleResultFrame.m_BattleSummary.leftWin);
+        }
+
+        [Fact]
+        public void ALevelsBattleRunsTheEngineToItsResultWhichReachesTheServer()
+        {
+            EnterTheAdventure();
+            Play("click " + Chapter, "click UI Root/LevelCanvas/LevelBtn89000002");
+            Assert.True(Shown(GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME));
+
+            Play("click AdventureLevelInfo(Clone)/TweenRoot/FightButton");
+            Served("InstancePrepare");
+            client.RunUntil(() => App.CurGame.GameStateMgr.CurrentState is Battle3DState);
+            // The level's enemy, from the prepare reply, stands on the field before the fight.
+            client.RunUntil(() => App.CurGame.LogicSceneMgr.GetLogicObjsByType(302).Count(o => !(o.GetComp(200) as CharacterDataComp).IsMyCharacter) == 3);
+            FightToTheResult("InstanceFight");
+            Assert.Equal(1, Adventure.GetLevelRank(89000002));
+
+            // Back to the chapter the level belongs to.
+            Play("CloseBattleResultMsg");
+            client.RunUntil(() => App.CurGame.GameStateMgr.CurrentState is AdventureChapterState);
+        }
+
+        [Fact]
+        public void AChaptersStarChestOpensAndShowsItsRewards()
+        {
+            EnterTheAdventure();
+            Play("click " + Chapter, "click UI Root/ChestInfoBoard", "click AdventureReward(Clone)/Chest0/Withdraw");
+            Served("StarChestOpen");
+            client.RunUntil(() => Shown(GUIFrameID.RECEIVE_REWARD_FRAME));
+            Assert.True(Adventure.IsStarChestWithdrawn(81000001, 0));
+        }
+
+        [Fact]
+        public void AnEliteChaptersLevelIsFoughtInEliteMode()
+        {
+            EnterTheAdventure();
+            Play("click UI Root/ModeButton");
+            client.RunUntil(() => (App.CurGame.GameStateMgr.CurrentState as AdventureChapterState).Mode == AdventureChapterState.AdventureMode.Elite);
+            Play("click " + Chapter, "click EliteAdventureLevelInfo(Clone)/Panel/FightButton");
+            Served("EliteInstancePrepare");
+            FightToTheResult("EliteInstanceFight");
+        }
+
+        [Fact]
+        public void AnEventAdventuresLevelIsFoughtFromItsZone()
+        {
+            var zone = (EventAdventureFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EVENT_ADVENTURE_FRAME);
+            zone.m_Type = 1;
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.EVENT_ADVENTURE_FRAME);
+            client.RunUntil(() => Shown(GUIFrameID.EVENT_ADVENTURE_FRAME));
+            Play("click EventAdventureUI(Clone)/Entry0", "click EventAdventureDifficultyUI(Clone)/Grid/LevelBtn(Clone)",
+                "click EventAdventureLevelInfo(Clone)/Panel/FightButton");
+            Served("RaidInstancePrepare");
+            FightToTheResult("RaidInstanceFight");
+            Assert.Equal(1, (App.CurGame.DataSysMgr.GetDataSys(DataSysID.EventAdventure) as DataSysEventAdventure).GetData(1).count);
+        }
+    }
+}
