@@ -1,5 +1,5 @@
-// Stand-in for NGUI's input widgets (UIButtonColor, UIButton, UIButtonScale, UIToggle, UIToggledObjects, UIInput,
-// UIEventListener, UICamera). No touch input here: a click is an OnClick message, as UICamera would send it.
+// Stand-in for NGUI's input widgets (UIButtonColor, UIButton, UIButtonScale, UIButtonMessage, UIToggle, UIToggledObjects,
+// UIInput, UIEventListener, UICamera). No touch input here: a click is an OnClick message, as UICamera would send it.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -20,6 +20,18 @@ public class UIButton : UIButtonColor
 }
 
 public class UIButtonScale : MonoBehaviour { }
+
+// On a click, sends its target (its own object if none) the message functionName with the clicked object.
+public class UIButtonMessage : MonoBehaviour
+{
+    public GameObject target;
+    public string functionName;
+
+    void OnClick()
+    {
+        (target != null ? target : gameObject).SendMessage(functionName, gameObject, SendMessageOptions.DontRequireReceiver);
+    }
+}
 
 public class UIToggle : MonoBehaviour
 {

@@ -38,7 +38,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
         /// <summary>
         /// Keeps the loot fight's playback, summary, rewards (type, count, level triples) and the
-        /// heroes that levelled up for the result screen, then ends the battle.
+        /// heroes that levelled up for the result screen; the battle plays the fight back, as the
+        /// arena's does (HttpBattleHandle), and ends on it.
         /// </summary>
         public static void HandlePBArenaGrabFightMessageResponse(PBBaseMessage msg)
         {
@@ -62,6 +63,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             }
             BattleResultFrame.m_battleWidth.Clear();
             BattleResultFrame.m_battleWidth.AddRange(response.heroLevelUp);
+            (App.CurGame.GameStateMgr.CurrentState as Battle3DState).CachePlayBackAsset(response.playback);
             Battle3DState.isShowResult = true;
         }
 

@@ -4,22 +4,24 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
+using LittleEmpire2.GameLogic.UI.LogicFrame;
 using Tests.Support;
 using UnityEngine;
 using Xunit;
 
 namespace Tests.Adventure
 {
-    // The arena as a player plays it: its screen, the ranks, the challenge's search and spy, and a
-    // challenge the engine plays back from the server's fight to its result.
+    // The arena, the loot and a report's revenge as a player plays them: the ranks, the challenge's
+    // search and spy, and the fights the engine plays back from the server's to their result.
     [Collection("Engine")]
-    public class ArenaTests : IDisposable
+    public class PvpTests : IDisposable
     {
         readonly ClientSession client;
         readonly StringWriter serverLog = new StringWriter();
         readonly TextWriter console = Console.Out;
 
-        public ArenaTests()
+        public PvpTests()
         {
             Transform sceneCamera = GameObject.Find("Main Camera").transform;
             sceneCamera.tag = "MainCamera";
@@ -75,17 +77,47 @@ namespace Tests.Adventure
             Play("InvestigateEnemyMsg");
             Served("SpyUserHero");
             Play("ChallengeMsg");
+            FightTheServersFight("ArenaPVPFight");
+            Assert.True((App.CurGame.GameStateMgr.CurrentState as Battle3DState).GetCurrentBattleManager().isFinished);
+            Assert.Contains("SendArenaPVPFightMessageRequset, oppid:102", serverLog.ToString());
+        }
+
+        // The battle screen's formation and start; the server's fight, played back, skipped to its
+        // end, shows the result.
+        void FightTheServersFight(string fightAction)
+        {
             client.RunUntil(() => Battle3DState.IsCachingAssetDone && Shown(GUIFrameID.BATTLE_MAIN_FRAME));
             Play("AutoFormation", "BattleConfirmButton");
-            Served("ArenaPVPFight");
-
-            // The server's fight is played back: skipped to its end, it shows the result.
-            var battle = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
+            Served(fightAction);
             client.RunUntil(() => Battle3DState.curBattleState_ == Battle3DState.EBattleState.eFighting);
             Play("BattleSkip");
-            Assert.True(battle.GetCurrentBattleManager().isFinished);
             client.RunUntil(() => Shown(GUIFrameID.BATTLE_RESULT_FRAME));
-            Assert.Contains("SendArenaPVPFightMessageRequset, oppid:102", serverLog.ToString());
+        }
+
+        [Fact]
+        public void ALootTargetIsAttackedFromTheFragmentsLootList()
+        {
+            // As the fragment's information asks for the players holding it.
+            LootListFrame.m_Instance.HandleFragmentClick(32000001);
+            Served("ArenaGrabFindOpps");
+            client.RunUntil(() => Shown(GUIFrameID.LOOT_LIST_FRAME));
+            EngineLoop.Run(5);
+            Play("click LootListUI(Clone)/Region/Grid/Item(Clone)/icon");
+            Assert.Equal(104, DataSysPlayBackData.enemyData.userSimple.id);
+            FightTheServersFight("ArenaGrabFight");
+            Assert.Contains("SendLootRequest, oppId:104  fragmentId:32000001", serverLog.ToString());
+        }
+
+        [Fact]
+        public void ADefencesReportIsRevengedInTheArena()
+        {
+            var report = (BattleReportFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BATTLE_REPORT_FRAME);
+            report.reportItem = new ReportItem { MailType = MailType.DefenceReport, ID = 7, OppoUserID_ = 101, OppoUserName_ = "Rival" };
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.BATTLE_REPORT_FRAME);
+            client.RunUntil(() => Shown(GUIFrameID.BATTLE_REPORT_FRAME));
+            Play("click BattleReportUI(Clone)/Revenge");
+            FightTheServersFight("ArenaPVPFight");
+            Assert.Contains("SendArenaPVPFightMessageRequset, oppid:101    mailID:7", serverLog.ToString());
         }
 
         [Fact]
