@@ -407,29 +407,30 @@ public class CrusadeFrameWrapper : MonoBehaviour
     }
 
     /// <summary>
-    /// Status code 2 withdraws the troops, 1 resets and 0 starts.
+    /// Status code 2 withdraws the troops, 1 resets and 0 starts. The dialog's answers close the dialog (they closed
+    /// the troops' return screen, which the return's reply opens).
     /// </summary>
     public void ReturnWarriorConfirm()
     {
         HttpCrusadeSender.SendPBCrusadeChangeStatusMessage(2);
-        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CRUSADE_WARRIOR_RETURN_FRAME, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
     }
 
     public void ResetConfirm()
     {
         HttpCrusadeSender.SendPBCrusadeChangeStatusMessage(1);
-        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CRUSADE_WARRIOR_RETURN_FRAME, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
     }
 
     public void StartConfirm()
     {
         HttpCrusadeSender.SendPBCrusadeChangeStatusMessage(0);
-        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CRUSADE_WARRIOR_RETURN_FRAME, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
     }
 
     public void CancelConfirm()
     {
-        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.CRUSADE_WARRIOR_RETURN_FRAME, false);
+        App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
     }
 
     void ShowGameDetail()

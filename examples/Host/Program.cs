@@ -25,6 +25,10 @@ public static class Program
         sceneCamera.GetComponent<Camera>();
         sceneCamera.position = new Vector3(0, 30, -30);
         sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
+        // The crusade's airship flies under the city's camera (the scene's too).
+        var airShip = new GameObject("AirShip");
+        airShip.transform.parent = sceneCamera;
+        airShip.AddComponent<CrusadeBoatController>();
         // The boot scene's root object carries the start behaviour.
         new GameObject("GameApp").AddComponent<GameApp>();
 

@@ -6,6 +6,7 @@ using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
+using com.zenmera.highlordserver.proto.view;
 using Tests.Support;
 using UnityEngine;
 using Xunit;
@@ -27,6 +28,11 @@ namespace Tests.Adventure
             sceneCamera.tag = "MainCamera";
             sceneCamera.position = new Vector3(0, 30, -30);
             sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
+            // The crusade's airship under the camera and the city's command post, as the host places them.
+            var airShip = new GameObject("AirShip");
+            airShip.transform.parent = sceneCamera;
+            airShip.AddComponent<CrusadeBoatController>();
+            GameObject.Find("Commandpost").transform.position = new Vector3(12, 0, 18);
             client = new ClientSession(inCity: true);
             Console.SetOut(TextWriter.Synchronized(serverLog));
         }
@@ -135,6 +141,70 @@ namespace Tests.Adventure
             Served("GetPVPRegionRank");
             // The battle list's opponents, the login's, each with its battle button.
             client.RunUntil(() => UnityEngine.Object.FindObjectsOfType<BattleItem>().Length == 1);
+        }
+
+        static PBViewCrusade Crusade => (App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser).MainUser.crusade;
+
+        // The command post opens the crusade; its start lists the friends' heroes, and going to war with them
+        // (confirmed) brings the crusade's opponents.
+        void StartTheCrusade()
+        {
+            Play("tap Commandpost");
+            Assert.True(Shown(GUIFrameID.CRUSADE_FRAME));
+            Play("click AirWarUI(Clone)/BottomLeft/Start");
+            Served("CrusadeFriend");
+            client.RunUntil(() => Shown(GUIFrameID.FRIEND_TO_WAR_FRAME));
+            Assert.Equal(new long[] { 201 }, FriendToWarFrame.Instance.confirmedFriends);
+            Play("click FriendToWarUI(Clone)/GoToWar", "CommonDialogFeature1");
+            Served("CrusadeChangeStatus");
+            client.RunUntil(() => Crusade.currentStage == 1);
+            Assert.False(Shown(GUIFrameID.COMMON_DIALOG_FRAME));
+            Assert.Equal(2, UnityEngine.Object.FindObjectsOfType<CrusadePlayerItem>().Length);
+        }
+
+        [Fact]
+        public void ACrusadeOpponentIsFoughtToTheWavesResultAndItsRewards()
+        {
+            StartTheCrusade();
+            Play("click AirWarUI(Clone)/TopRight/PlayerGrid/PlayerItem(Clone)");
+            Assert.True(Shown(GUIFrameID.CRUSADE_CONFIRM_FRAME));
+            Assert.Equal("Raider", CrusadeConfirmFrame.selectedOpponent.nickname);
+            Play("click AirWarGoFightUI(Clone)/Fight");
+            Served("CrusadeChooseOpponent");
+            client.RunUntil(() => Battle3DState.IsCachingAssetDone && Shown(GUIFrameID.BATTLE_MAIN_FRAME));
+            Assert.Equal(Battle3DState.EBattleType.eCrusade, Battle3DState.battleType);
+            Play("AutoFormation", "BattleConfirmButton");
+            client.RunUntil(() => Battle3DState.curBattleState_ == Battle3DState.EBattleState.eFighting);
+            Play("BattleSkip");
+            // The fight's result goes to the server as the battle ends.
+            Served("CrusadeFight");
+            client.RunUntil(() => Shown(GUIFrameID.BATTLE_RESULT_FRAME));
+
+            // Back in the city's crusade, the wave's result shows its rewards and bonus.
+            Play("CloseBattleResultMsg");
+            client.RunUntil(() => Shown(GUIFrameID.CRUSADE_RESULT_FRAME));
+            Assert.Equal(2, Crusade.currentStage);
+            Assert.Equal(2, UnityEngine.Object.FindObjectsOfType<ChestRewardItem>().Length);
+            Play("OnCrusadeRewardCloseBtn", "click AirWarUI(Clone)/TopLeft/Reward");
+            Assert.True(Shown(GUIFrameID.CRUSADE_REWARD_FRAME));
+            Assert.Single(UnityEngine.Object.FindObjectsOfType<CrusadeRewardItem>());
+        }
+
+        [Fact]
+        public void TheCrusadesTroopsComeHomeAndTheCrusadeIsReset()
+        {
+            StartTheCrusade();
+            Play("click AirWarUI(Clone)/BottomLeft/ReturnWarrior", "CommonDialogFeature1");
+            Served("CrusadeChangeStatus");
+            client.RunUntil(() => Shown(GUIFrameID.CRUSADE_WARRIOR_RETURN_FRAME));
+            Assert.Single(UnityEngine.Object.FindObjectsOfType<BattleResultItem>());
+
+            serverLog.GetStringBuilder().Clear();
+            Play("CloseWarriorReturn", "click AirWarUI(Clone)/BottomLeft/Reset", "CommonDialogFeature1");
+            Served("CrusadeChangeStatus");
+            client.RunUntil(() => Crusade.currentStage == 0);
+            Play("click AirWarUI(Clone)/TopLeft/Back");
+            Assert.False(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.CRUSADE_FRAME));
         }
     }
 }

@@ -1414,6 +1414,8 @@ namespace LittleEmpire2.GameLogic.GameState
 						PlaybackData crusadeInstancePBData = PlaybackUtils.Encode(mBattleEngine.GetPlayback());
 						crusadeInstancePBData.configVersionId = ConfigsManager.Instance.ConfigVersion;
 						DataSysPlayBackData.crusadeFightData = crusadeInstancePBData;
+						// The result screen shows both sides' power from the fight's result (it was never set).
+						DataSysPlayBackData.crusadeResultData = crusadeInstancePBData;
 						SavePlayBack();
 						HttpCrusadeSender.SendPBCrusadeFightMessage(CrusadeConfirmFrame.selectedOpponent.index, crusadeInstancePBData, mBattleEngine.battleResult.isVictory, 
 						                                            DataSysPlayBackData.involvedHeroAttributeChangeRecords_);

@@ -109,11 +109,14 @@ namespace LittleEmpire2.GameLogic.UI
             }
             HttpCrusadeSender.SendPBCrusadeChangeStatusMessage((int)CrusadeStatus.ATTACK, confirmedFriends, tempTroops);
 
+            // The confirmation dialog closes with the list (it stayed open over the crusade).
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
             App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.FRIEND_TO_WAR_FRAME, false);
         }
 
         public void CancelConfirm()
         {
+            App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.COMMON_DIALOG_FRAME, false);
             App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.FRIEND_TO_WAR_FRAME, false);
         }
 
