@@ -498,8 +498,10 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
     public void OnSweepBtn()
     {
         // The click is routed through the GUI manager, which calls OnSweepBtnImpl by name on this
-        // object. The Impl methods must keep that exact name and an int parameter.
-        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUISendUpwardsMsg(gameObject, "OnSweepBtnImpl"));
+        // object. The Impl methods must keep that exact name and an int parameter, and the message
+        // carries an int for it (with none, no method with a parameter is called and the sweep never
+        // went out).
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUISendUpwardsMsg(gameObject, "OnSweepBtnImpl", 0));
     }
 
     void OnSweepBtnImpl(int b)
@@ -509,7 +511,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
     public void OnSweepOnceBtn()
     {
-        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUISendUpwardsMsg(gameObject, "OnSweepOnceBtnImpl"));
+        App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(new GUISendUpwardsMsg(gameObject, "OnSweepOnceBtnImpl", 0));
     }
 
     void OnSweepOnceBtnImpl(int b)

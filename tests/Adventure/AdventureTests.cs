@@ -108,6 +108,24 @@ namespace Tests.Adventure
         }
 
         [Fact]
+        public void ALevelIsSweptOnceAndWithItsTriesUsedItsResetIsBought()
+        {
+            EnterTheAdventure();
+            // The first level, won, with a try left and the player's sweep tickets.
+            Play("click " + Chapter, "click UI Root/LevelCanvas/LevelBtn89000001", "click AdventureLevelInfo(Clone)/TweenRoot/SweepOnceButton");
+            Served("InstanceSweep");
+            client.RunUntil(() => Shown(GUIFrameID.ADVENTURE_SWEEP_RESULT_FRAME));
+            // A round a sweep, laid out as the screen updates.
+            client.RunUntil(() => UnityEngine.Object.FindObjectsOfType<AdventureSweepRound>().Length == 1);
+            Assert.Equal(0, Adventure.GetLevelSweepCountLeft(89000001));
+
+            // No try left: the sweep offers the level's reset, bought with diamonds.
+            Play("AdventureSweepResultCloseBtn", "click AdventureLevelInfo(Clone)/TweenRoot/SweepOnceButton", "CommonDialogFeature1");
+            Served("ItemBuy");
+            Assert.Contains("Buying ResetItem w/ GID: 50000004", serverLog.ToString());
+        }
+
+        [Fact]
         public void AChaptersStarChestOpensAndShowsItsRewards()
         {
             EnterTheAdventure();
