@@ -12,6 +12,7 @@ public static class PlayerInput
     /// The frames of one typed line: each step sets what the next frame sees. Lines:
     /// "MsgName [int] [long]" clicks a shown button whose QuickParamButton carries that message (and values);
     /// "click path" is the engine's click on the object that path names;
+    /// "type path text" types the text into the input field (NGUI's UIInput) that path names;
     /// "tap path" presses and releases the pointer where the main camera sees that object;
     /// "drag path x z" presses on the object, moves to the ground point (x, 0, z) and releases.
     /// A path is an object's name, then its children's names below it: "ServerSelectUI(Clone)/Grid/item0";
@@ -26,6 +27,13 @@ public static class PlayerInput
             case "click":
                 GameObject target = Find(words.ElementAtOrDefault(1));
                 if (target != null) target.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+                yield return 0;
+                break;
+            case "type":
+                GameObject field = Find(words.ElementAtOrDefault(1));
+                UIInput input = field == null ? null : field.GetComponents<UIInput>().FirstOrDefault();
+                if (input != null) input.value = string.Join(" ", words.Skip(2));
+                else if (field != null) Console.Error.WriteLine("Host: " + words[1] + " is no input field");
                 yield return 0;
                 break;
             case "tap":

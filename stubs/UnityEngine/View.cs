@@ -4,7 +4,8 @@
 // One line an object: its path from the prefab's root ("." is the root), the object's own values (tag=...,
 // active=false), then each behaviour by class name followed by its field values (name=value). A value is a
 // number, a word, a "quoted text", or @path for another object of the view (the field's component on it); a
-// list is its values separated by commas; an event (NGUI's EventDelegate) is @path:Method. '#' starts a comment.
+// list is its values separated by commas; an event (NGUI's EventDelegate) is @path:Method. '#' at a line's start
+// or after a space starts a comment (a name such as "i#text_1" keeps its '#').
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -28,7 +29,7 @@ namespace UnityEngine
             var lines = new List<(GameObject, List<string>)>();
             foreach (string text in File.ReadAllLines(file))
             {
-                List<string> tokens = Regex.Matches(text.Split('#')[0], "\"[^\"]*\"|\\S+").Select(m => m.Value).ToList();
+                List<string> tokens = Regex.Matches(Regex.Replace(text, "(^|\\s)#.*", ""), "\"[^\"]*\"|\\S+").Select(m => m.Value).ToList();
                 if (tokens.Count > 0) lines.Add((At(root, tokens[0]), tokens.Skip(1).ToList()));
             }
             var behaviours = new List<MonoBehaviour>();

@@ -14,5 +14,16 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 CommonResponseHandle.Handle(msg.sync.commonResponse);
             }
         }
+
+        /// <summary>
+        /// The reply to a guide's progress may hand the player the next guide.
+        /// </summary>
+        public static void HandleNewerGuideResponse(PBBaseMessage msg)
+        {
+            if (msg.newerGuide.commonResponse.success)
+            {
+                CommonResponseHandle.Handle(msg.newerGuide.commonResponse);
+            }
+        }
     }
 }

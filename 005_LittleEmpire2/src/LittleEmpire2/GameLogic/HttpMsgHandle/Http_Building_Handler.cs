@@ -292,12 +292,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
         /// <param name="_pb"></param>
         public static void HandleCompleteTaskResponse(PBBaseMessage _pb)
         {
-            // Reward handling is entirely up to CommonResponseHandle, and no screen is opened
-            // here.
+            // The reward reaches the player through CommonResponseHandle; the popup shows it.
             var msg = _pb.getTaskReward;
             if (msg.commonResponse.success)
             {
                 CommonResponseHandle.Handle(msg.commonResponse);
+                App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.TASK_COMPLETE_FRAME);
             }
             else
             {
@@ -319,6 +319,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // The task frame is activated only after the shared update, so it opens with the
                 // reward already applied.
                 App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.TASK_LIST_FRAME);
+                App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.TASK_COMPLETE_FRAME);
             }
             else
             {

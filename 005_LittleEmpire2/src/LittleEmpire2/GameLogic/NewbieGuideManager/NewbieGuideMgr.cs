@@ -2704,6 +2704,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
         /// </summary>
         public void FinishWholeGuides()
         {
+            HttpMsgSender.HttpGeneralSender.SendNewerGuideRequest(CurrentGuideId, com.zenmera.highlordserver.proto.view.PBViewUserGuide.PBGuideStatus.PBGuideStatusFinish);
             FinishCurrentGuide();
             IsFinished = true;
             CurrentStep = -1;
@@ -2714,6 +2715,20 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             {
                 ActiveGuides(PendingGuideId);
                 PendingGuideId = 0;
+            }
+        }
+
+        /// <summary>
+        /// A step that waits for a button's message moves on when the button sends it, before the
+        /// message's handlers run (they may leave the step's state). "Pass" steps and steps with
+        /// no message are moved on by the code their click leads to.
+        /// </summary>
+        public void PassMessage(int msgType)
+        {
+            if (CurrentGuide != null && !string.IsNullOrEmpty(CurrentGuide.mArrowDesc.message) && CurrentGuide.mArrowDesc.message != "Pass"
+                && LittleEmpire2.Base.Util.SysUtil.StringToHash(CurrentGuide.mArrowDesc.message) == msgType)
+            {
+                NextStep();
             }
         }
 

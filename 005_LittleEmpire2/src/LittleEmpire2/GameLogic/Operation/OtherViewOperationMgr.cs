@@ -1,4 +1,6 @@
 using LittleEmpire2.Base.InputManager;
+using LittleEmpire2.GameLogic.LogicObjs;
+using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
 
 namespace LittleEmpire2.GameLogic.Operation
@@ -64,6 +66,13 @@ namespace LittleEmpire2.GameLogic.Operation
                     tmpCamAI.PrepareLookScale();
                     IA_OnePointClick inputOnPointClick = inputAction as IA_OnePointClick;
                     Vector2 touchPos = inputOnPointClick.Position;
+                    // A tap on one of the friend's buildings offers to help speed it up.
+                    LogicObj building = App.CurGame.LogicSceneMgr.SelectObj(touchPos, LogicObjTypeID.GAME_EVENT);
+                    if (building != null)
+                    {
+                        (App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.HELP_SPEED_UP_FRAME) as HelpSpeedUpFrame)._logicObj = building;
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameID.HELP_SPEED_UP_FRAME);
+                    }
                     break;
                 case InputActionID.ONE_POINT_DRAG_EXIT:
                     mMoveOffset = endPos - beginPos;

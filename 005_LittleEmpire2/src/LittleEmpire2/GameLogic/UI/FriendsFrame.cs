@@ -49,6 +49,7 @@ namespace LittleEmpire2.GameLogic.UI
             guiMsgMgr.RegisterHandler(SysUtil.StringToHash("FriendSentPowerMsg"), HandleFriendSentPowerMsg);
             guiMsgMgr.RegisterHandler(SysUtil.StringToHash("FriendGetPowerMsg"), HandleFriendGetPowerMsg);
             guiMsgMgr.RegisterHandler(SysUtil.StringToHash("GetAllPowerMsg"), HandleGetAllPowerMsg);
+            guiMsgMgr.RegisterHandler(SysUtil.StringToHash("ExtendFriendMsg"), HandleExtendFriendMsg);
         }
 
         internal override void UnRegisterHandlers(GUIMsgMgr guiMsgMgr)
@@ -65,15 +66,20 @@ namespace LittleEmpire2.GameLogic.UI
             guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("FriendSentPowerMsg"), HandleFriendSentPowerMsg);
             guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("FriendGetPowerMsg"), HandleFriendGetPowerMsg);
             guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("GetAllPowerMsg"), HandleGetAllPowerMsg);
+            guiMsgMgr.UnRegisterHandler(SysUtil.StringToHash("ExtendFriendMsg"), HandleExtendFriendMsg);
         }
 
         
 
         //Gift msgs
+        /// <summary>
+        /// Shows the gifts held and asks the server for the latest; its reply refreshes the tab.
+        /// </summary>
         private void HandleFriendGiftMsg(GUIMsg handleMsg)
         {
             mTabIndex = 1;
             Refresh();
+            HttpSocialSender.SendGetFriendGiftListRequset();
         }
 
         private void HandleFriendSentPowerMsg(GUIMsg handleMsg)
@@ -91,6 +97,11 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleGetAllPowerMsg(GUIMsg handleMsg)
         {
             HttpSocialSender.GetAllFriendPowerRequset();
+        }
+
+        private void HandleExtendFriendMsg(GUIMsg handleMsg)
+        {
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.EXTEND_FRIEND_FRAME);
         }
 
         private void HandleFindUserFrameMsg(GUIMsg handleMsg)

@@ -36,6 +36,8 @@ namespace LittleEmpire2.GameLogic.UI
         public static void BuildGlobalUI()
         {
             GUIFrameMgr mgr = App.CurGame.GUIFrameMgr;
+            // The login reply's tasks refresh the main screen before the city is entered.
+            mgr.Register(new MainUIFrame(GUIFrameID.MAIN_UI_FRAME));
             mgr.Register(new MailUIFrame(GUIFrameID.MAIL_UI_FRAME));
             mgr.Register(new ArenaFrame(GUIFrameID.ARENA_FRAME));
             mgr.Register(new SysMailContentFrame(GUIFrameID.SYS_MAIL_CONTENT_FRAME));
@@ -169,12 +171,11 @@ namespace LittleEmpire2.GameLogic.UI
         }
 
         /// <summary>
-        /// The city's main screen and its building menus.
+        /// The city's building menus.
         /// </summary>
         public static void BuildBuildingUI()
         {
             GUIFrameMgr mgr = App.CurGame.GUIFrameMgr;
-            mgr.Register(new MainUIFrame(GUIFrameID.MAIN_UI_FRAME));
             mgr.Register(new BuildingMenuCreateFrame(GUIFrameID.BUILDING_MENU_CREATE_FRAME));
             mgr.Register(new BuildingMenuSelectFrame(GUIFrameID.BUILDING_MENU_SELECT_FRAME));
             mgr.Register(new HarvestMenuFrame(GUIFrameID.HARVEST_MENU_FRAME));

@@ -48,7 +48,7 @@ namespace LittleEmpire2.GameLogic.UI
             if (msg.asyn)
                 mMsgQueue.Enqueue(msg);
             else
-                msg.Execute(mHandlers);
+                Dispatch(msg);
         }
 
         public void Update()
@@ -57,8 +57,17 @@ namespace LittleEmpire2.GameLogic.UI
             int count = mMsgQueue.Count;
             for (int i = 0; i < count; i++)
             {
-                mMsgQueue.Dequeue().Execute(mHandlers);
+                Dispatch(mMsgQueue.Dequeue());
             }
+        }
+
+        /// <summary>
+        /// The tutorial's step sees the message first: a step waiting for it moves on.
+        /// </summary>
+        void Dispatch(GUIMsg msg)
+        {
+            App.CurGame.NewbieGuideManager.PassMessage(msg.msgType);
+            msg.Execute(mHandlers);
         }
     }
 }

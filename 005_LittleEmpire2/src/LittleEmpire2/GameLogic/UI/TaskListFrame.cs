@@ -47,6 +47,7 @@ namespace LittleEmpire2.GameLogic.UI
             msgMgr.RegisterHandler("TaskListCloseMsg".StringToHash(), HandleTaskListCloseMsg);
             msgMgr.RegisterHandler("TaskDetailMsg".StringToHash(), HandleTaskDetailMsg);
             msgMgr.RegisterHandler("TaskLinkClkMsg".StringToHash(), HandleTaskLinkClkMsg);
+            msgMgr.RegisterHandler("TaskTabMsg".StringToHash(), HandleTaskTabMsg);
         }
 
         internal override void UnRegisterHandlers(GUIMsgMgr msgMgr)
@@ -55,6 +56,17 @@ namespace LittleEmpire2.GameLogic.UI
             msgMgr.UnRegisterHandler("TaskListCloseMsg".StringToHash(), HandleTaskListCloseMsg);
             msgMgr.UnRegisterHandler("TaskDetailMsg".StringToHash(), HandleTaskDetailMsg);
             msgMgr.UnRegisterHandler("TaskLinkClkMsg".StringToHash(), HandleTaskLinkClkMsg);
+            msgMgr.UnRegisterHandler("TaskTabMsg".StringToHash(), HandleTaskTabMsg);
+        }
+
+        /// <summary>
+        /// A tab's button carries its TaskTabType.
+        /// </summary>
+        private void HandleTaskTabMsg(GUIMsg msg)
+        {
+            tabIndex = (msg as QuickParamMsg).quickType;
+            CallWapperFunction("SetTitle");
+            Refresh(tabIndex);
         }
 
         /// <summary>
@@ -402,6 +414,7 @@ namespace LittleEmpire2.GameLogic.UI
             curTask = taskMsg.taskInfo;
             if (curTask.taskType == 1 && curTask.Task.status == 1)
             {
+                TaskCompleteFrame.Instance.taskGid = curTask.Task.taskGid;
                 HttpMsgSender.Http_Building_Sender.CompleteTaskRequest(curTask.Task.taskId);
                 isRequesting = true;
             }

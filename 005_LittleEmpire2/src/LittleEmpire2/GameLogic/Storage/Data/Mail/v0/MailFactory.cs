@@ -194,6 +194,7 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v0
             }
 
             newReport.TitleID = mail.titleId;
+            newReport.ContentID = mail.contentId;
             newReport.BattleTime_ = LittleEmpire2.Base.Util.SysUtil.ServerLongToDateTime(mail.sendtime / 1000);
 
             foreach (var pair in mail.data)
