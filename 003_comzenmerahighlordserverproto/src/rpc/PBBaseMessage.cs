@@ -1075,9 +1075,9 @@ namespace com.zenmera.highlordserver.proto.rpc
 		    [ProtoEnum(Name = @"GetConf", Value = 19)]
 		    GetConf = 19,
 		    
-		    [ProtoEnum(Name = @"NewerGuide", Value = 20)]
-		    NewerGuide = 20,
-		    
+		    /// <summary>
+		    /// Value 20 is unassigned. Sync pairs with the sync member at tag 10021.
+		    /// </summary>
 		    [ProtoEnum(Name = @"Sync", Value = 21)]
 		    Sync = 21,
 		    

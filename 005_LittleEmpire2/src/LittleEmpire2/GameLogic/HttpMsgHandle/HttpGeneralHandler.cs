@@ -16,13 +16,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
         }
 
         /// <summary>
-        /// The reply to a guide's progress may hand the player the next guide.
+        /// The reply to a finished guide may hand the player the next one.
         /// </summary>
-        public static void HandleNewerGuideResponse(PBBaseMessage msg)
+        public static void HandleCompleteTutorialResponse(PBBaseMessage msg)
         {
-            if (msg.newerGuide.commonResponse.success)
+            if (msg.completeTutorial.commonResponse.success)
             {
-                CommonResponseHandle.Handle(msg.newerGuide.commonResponse);
+                CommonResponseHandle.Handle(msg.completeTutorial.commonResponse);
             }
         }
     }

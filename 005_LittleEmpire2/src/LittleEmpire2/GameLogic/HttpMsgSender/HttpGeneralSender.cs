@@ -1,6 +1,5 @@
 using LittleEmpire2.GameLogic.DataSystem;
 using com.zenmera.highlordserver.proto.rpc;
-using com.zenmera.highlordserver.proto.view;
 using LittleEmpire2.Base.NetWork;
 
 namespace LittleEmpire2.GameLogic.HttpMsgSender
@@ -28,16 +27,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         }
 
         /// <summary>
-        /// Tells the server how far the player is with a guide.
+        /// Tells the server the player has done the guide it gave: its reply may give the next.
         /// </summary>
-        public static void SendNewerGuideRequest(int guideId, PBViewUserGuide.PBGuideStatus status)
+        public static void SendCompleteTutorialRequest()
         {
-            PBNewerGuideMessage message = HttpMessageBuilder.Instance.BuildCommonMessage<PBNewerGuideMessage>();
-            message.request.id = guideId;
-            message.request.status = (int)status;
+            PBCompleteTutorialMessage message = HttpMessageBuilder.Instance.BuildCommonMessage<PBCompleteTutorialMessage>();
             PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.NewerGuide;
-            baseMessage.newerGuide = message;
+            baseMessage.action = PBBaseMessage.Action.CompleteTutorial;
+            baseMessage.completeTutorial = message;
             HttpMgr.Instance.Request(new HttpMsg(baseMessage));
         }
     }

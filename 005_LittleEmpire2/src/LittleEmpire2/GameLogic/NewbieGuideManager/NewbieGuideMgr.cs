@@ -2700,11 +2700,11 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
         /// Ends the running list and starts a queued one if there is one. CurrentGuides must be
         /// null before ActiveGuides runs, so that the pending id takes the "nothing running" branch
         /// and starts at once instead of being queued again. The pending id is read into the call
-        /// before it is cleared.
+        /// before it is cleared. The server is told the guide it gave is done.
         /// </summary>
         public void FinishWholeGuides()
         {
-            HttpMsgSender.HttpGeneralSender.SendNewerGuideRequest(CurrentGuideId, com.zenmera.highlordserver.proto.view.PBViewUserGuide.PBGuideStatus.PBGuideStatusFinish);
+            HttpMsgSender.HttpGeneralSender.SendCompleteTutorialRequest();
             FinishCurrentGuide();
             IsFinished = true;
             CurrentStep = -1;
