@@ -1,0 +1,70 @@
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.Controller;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.UI.LogicFrame;
+using Xunit;
+
+namespace Tests.Social
+{
+    // The mailbox from the main screen's button: the stand-in names three mails at login (a
+    // system mail with gold, a friend's mail and a report of the player's attack), which the
+    // client downloads.
+    [Collection("Engine")]
+    public class MailTests : PlayerSession
+    {
+        // Once the mails the login named have come (or were kept from an earlier login).
+        void OpenMailbox()
+        {
+            client.RunUntil(() => MailController.Instance.SentItems.Count > 0);
+            Play("ButtonMailMsg");
+        }
+
+        [Fact]
+        public void AMailIsListedReadAndItsAttachmentClaimed()
+        {
+            OpenMailbox();
+            client.RunUntil(() => IsShown("Mail2UI(Clone)/System/Scroll/Grid/MailRow(Clone)"));
+            Assert.Equal("Welcome", Text(GUIFrameID.MAIL_UI_FRAME, "System/Scroll/Grid/MailRow(Clone)/TitleLabel"));
+
+            // Read: the mail's screen shows it, and a second later the server is told.
+            Play("click Mail2UI(Clone)/System/Scroll/Grid/MailRow(Clone)");
+            Sent("MailOperation", done: () => Text(GUIFrameID.SYS_MAIL_CONTENT_FRAME, "TitleLabel") == "Welcome");
+
+            Play("OnSMUIGetAttachmentBtn");
+            Sent("MailOperation", done: () => App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.RECEIVE_REWARD_FRAME) && !App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.MAIL_UI_FRAME));
+            var reward = (App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.RECEIVE_REWARD_FRAME) as ReceiveRewardFrame).rewardViews[0];
+            Assert.Equal((98000001, 500), (reward.type, reward.count));
+        }
+
+        [Fact]
+        public void AFriendsMailIsAnsweredWithWhatThePlayerTypes()
+        {
+            OpenMailbox();
+            client.RunUntil(() => IsShown("Mail2UI(Clone)/Player/Scroll/Grid/MailRow(Clone)"));
+            Play("click Mail2UI(Clone)/Player/Scroll/Grid/MailRow(Clone)");
+            client.RunUntil(() => IsShown("MailContentUI(Clone)/ReplyButton"));
+            Assert.Equal("Hello", Text(GUIFrameID.PLAYER_MAIL_CONTENT_FRAME, "TitleLabel"));
+
+            Play("OnUIReplyBtn");
+            client.RunUntil(() => IsShown("MailCompose2UI(Clone)/SendButton"));
+            Assert.Equal("Friend", Text(GUIFrameID.MAIL_COMPOSE_FRAME, "ReceiverLabel"));
+            Play("type MailCompose2UI(Clone)/TitleInput Re: Hello", "type MailCompose2UI(Clone)/ContentInput On my way.", "OnUISendBtn");
+            Sent("SendMail", done: () => Log.Contains("Mail sent successfully."));
+            Assert.Contains("Send mail, ID: 2, title: Re: Hello, content: On my way.", Log);
+        }
+
+        [Fact]
+        public void AReportIsListedAndOpensItsScreen()
+        {
+            OpenMailbox();
+            client.RunUntil(() => IsShown("Mail2UI(Clone)/Attacks/Scroll/Grid/ReportRow(Clone)"));
+            Assert.True(ActiveSelf(GUIFrameID.MAIL_UI_FRAME, "Attacks/Scroll/Grid/ReportRow(Clone)/VictoryLabel"));
+
+            Play("click Mail2UI(Clone)/Attacks/Scroll/Grid/ReportRow(Clone)");
+            client.RunUntil(() => App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BATTLE_REPORT_FRAME));
+            var report = (App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BATTLE_REPORT_FRAME) as BattleReportFrame).reportItem;
+            Assert.Same(MailController.Instance.SentItems[0], report);
+            Assert.Equal("Raider", report.OppoUserName_);
+        }
+    }
+}
