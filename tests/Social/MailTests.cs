@@ -54,6 +54,20 @@ namespace Tests.Social
         }
 
         [Fact]
+        public void AMailIsDeletedOnceThePlayerConfirms()
+        {
+            OpenMailbox();
+            client.RunUntil(() => IsShown("Mail2UI(Clone)/Player/Scroll/Grid/MailRow(Clone)"));
+            Play("click Mail2UI(Clone)/Player/Scroll/Grid/MailRow(Clone)");
+            client.RunUntil(() => IsShown("MailContentUI(Clone)/RemoveButton"));
+            Play("OnUIRemoveBtn");
+            client.RunUntil(() => IsShown("CommonDialogUI(Clone)/Btn1/SureButton"));
+            Play("CommonDialogSure");
+            Sent("MailOperation", done: () => !App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.PLAYER_MAIL_CONTENT_FRAME));
+            Assert.Contains("Send Delete Request w/ IDs: 2", Log);
+        }
+
+        [Fact]
         public void AReportIsListedAndOpensItsScreen()
         {
             OpenMailbox();
