@@ -19,6 +19,14 @@ namespace Tests.Social
             Play("ButtonMailMsg");
         }
 
+        void OpenFriendsMail()
+        {
+            OpenMailbox();
+            client.RunUntil(() => IsShown("Mail2UI(Clone)/Player/Scroll/Grid/MailRow(Clone)"));
+            Play("click Mail2UI(Clone)/Player/Scroll/Grid/MailRow(Clone)");
+            client.RunUntil(() => IsShown("MailContentUI(Clone)/RemoveButton"));
+        }
+
         [Fact]
         public void AMailIsListedReadAndItsAttachmentClaimed()
         {
@@ -39,10 +47,7 @@ namespace Tests.Social
         [Fact]
         public void AFriendsMailIsAnsweredWithWhatThePlayerTypes()
         {
-            OpenMailbox();
-            client.RunUntil(() => IsShown("Mail2UI(Clone)/Player/Scroll/Grid/MailRow(Clone)"));
-            Play("click Mail2UI(Clone)/Player/Scroll/Grid/MailRow(Clone)");
-            client.RunUntil(() => IsShown("MailContentUI(Clone)/ReplyButton"));
+            OpenFriendsMail();
             Assert.Equal("Hello", Text(GUIFrameID.PLAYER_MAIL_CONTENT_FRAME, "TitleLabel"));
 
             Play("OnUIReplyBtn");
@@ -56,10 +61,7 @@ namespace Tests.Social
         [Fact]
         public void AMailIsDeletedOnceThePlayerConfirms()
         {
-            OpenMailbox();
-            client.RunUntil(() => IsShown("Mail2UI(Clone)/Player/Scroll/Grid/MailRow(Clone)"));
-            Play("click Mail2UI(Clone)/Player/Scroll/Grid/MailRow(Clone)");
-            client.RunUntil(() => IsShown("MailContentUI(Clone)/RemoveButton"));
+            OpenFriendsMail();
             Play("OnUIRemoveBtn");
             client.RunUntil(() => IsShown("CommonDialogUI(Clone)/Btn1/SureButton"));
             Play("CommonDialogSure");
