@@ -142,8 +142,8 @@ public class AdventureLevelButton : MonoBehaviour {
 
             // Advances the newbie guide only when the current step targets the level canvas.
             if (App.CurGame.NewbieGuideManager.CurrentGuide != null
-                && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path != null
-                && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path.Contains("UI Root/LevelCanvas/")) {
+                && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename != null
+                && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename.Contains("UI Root/LevelCanvas/")) {
                     App.CurGame.NewbieGuideManager.NextStep();
             }
         } else {

@@ -178,7 +178,7 @@ public class ArtSynItem : LotteryItem {
 					SendMessageUpwards("SelectSubArtComponent",gid);
 					// Moves the guide on only when this piece is the step currently being guided.
 					if(App.CurGame.NewbieGuideManager.CurrentGuide != null &&
-				    App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "middle/PanelCombine/ArtifactCombineItem/NewguideFragmentPiece0")
+				    App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "middle/PanelCombine/ArtifactCombineItem/NewguideFragmentPiece0")
 					{
 						App.CurGame.NewbieGuideManager.NextStep();
 					}

@@ -145,7 +145,7 @@ public class EquipFrameWrapper : MonoBehaviour
 		// During this tutorial step the item with EquipId 30000021 is moved to the front so that
 		// the first row holds it, and the others are sorted after it.
 		if(App.CurGame.NewbieGuideManager.CurrentGuide != null
-           && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Contents/All/Grid/item0/EquipItem"))
+           && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "Contents/All/Grid/item0/EquipItem"))
 		{
 		    List<UIGameItem> secondList = new List<UIGameItem>();
 			foreach(UIGameItem gameItem in itemList)
@@ -231,7 +231,7 @@ public class EquipFrameWrapper : MonoBehaviour
 	{
         App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.EQUIP_FRAME);
 		if(App.CurGame.NewbieGuideManager.CurrentGuide != null
-           && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Close"))
+           && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "Close"))
 			App.CurGame.NewbieGuideManager.NextStep();
 	}
 	

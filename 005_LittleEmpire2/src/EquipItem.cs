@@ -276,7 +276,7 @@ public class EquipItem : GameItem
 		LastChooseEquipItemID = gameItem.PBEquip.id;
 		SendMessageUpwards("ChooseEquip", this, SendMessageOptions.RequireReceiver);
 		// 如果现在指引是在选中“替换”的话，当玩家选中一个装备的时候，进入替换guide
-		if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Contents/All/Grid/item0/EquipItem") {
+		if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "Contents/All/Grid/item0/EquipItem") {
 			App.CurGame.NewbieGuideManager.NextStep();
 		}
 	}

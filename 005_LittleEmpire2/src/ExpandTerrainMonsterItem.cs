@@ -83,7 +83,7 @@ public class ExpandTerrainMonsterItem : MonoBehaviour
 
         // The guide step advances before the level check, so the tutorial moves on even if the
         // player is then refused.
-        if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Camera/Anchor/Panel/guanka1")
+        if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "Camera/Anchor/Panel/guanka1")
         {
             App.CurGame.NewbieGuideManager.NextStep();
         }

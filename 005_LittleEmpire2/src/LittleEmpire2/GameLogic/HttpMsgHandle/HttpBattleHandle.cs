@@ -180,7 +180,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				}
 				// If the tutorial is waiting on the fight button, it is advanced now that the
 				// fight has been accepted.
-				if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "TweenRoot/FightButton")
+				if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "TweenRoot/FightButton")
 				{
 					App.CurGame.NewbieGuideManager.NextStep();
 				}

@@ -66,7 +66,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     }
                     // The tutorial moves on only when the current step points at this exact UI
                     // path. The string must match the step config exactly.
-                    if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Right/Root/1"))
+                    if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "Right/Root/1"))
                     {
                         App.CurGame.NewbieGuideManager.NextStep();
                     }
@@ -197,7 +197,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 }
                 // The tutorial advances only after the information screen has been refreshed with
                 // the evolved hero.
-                if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Panel/bg/shuxing/Data/AdvButton"))
+                if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "Panel/bg/shuxing/Data/AdvButton"))
                 {
                     App.CurGame.NewbieGuideManager.NextStep();
                 }
@@ -216,7 +216,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(message.commonResponse);
                 HeroToBattleFrame.Inst.Refresh();
-                if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Panel/Grid/ChooseHeroItem(Clone)"))
+                if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "Panel/Grid/ChooseHeroItem(Clone)"))
                 {
                     App.CurGame.NewbieGuideManager.NextStep();
                 }
@@ -243,7 +243,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // Page 0 is set before Active, so the information screen opens on its first page.
                 HeroInformationFrame.PageIndex = 0;
                 App.CurGame.GUIFrameMgr.Active(0xc9);
-                if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Panel/GridImprint/item0/SoulItem"))
+                if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "Panel/GridImprint/item0/SoulItem"))
                 {
                     App.CurGame.NewbieGuideManager.NextStep();
                 }
@@ -264,11 +264,11 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 HeroToBattleFrame.Inst.Refresh();
                 // Two separate checks run in order. If the first one advances to a step aimed at
                 // the second path, both steps advance in the same reply.
-                if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Panel/Grid/item0/EquipChooseItem"))
+                if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "Panel/Grid/item0/EquipChooseItem"))
                 {
                     App.CurGame.NewbieGuideManager.NextStep();
                 }
-                if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "ScrollView/Grid/item0/ListItem(Clone)"))
+                if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "ScrollView/Grid/item0/ListItem(Clone)"))
                 {
                     App.CurGame.NewbieGuideManager.NextStep();
                 }
@@ -309,7 +309,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(message.commonResponse);
                 HeroInformationFrame.Instance.Refresh();
-                if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Panel/bg/jineng/cost/Add"))
+                if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "Panel/bg/jineng/cost/Add"))
                 {
                     App.CurGame.NewbieGuideManager.NextStep();
                 }

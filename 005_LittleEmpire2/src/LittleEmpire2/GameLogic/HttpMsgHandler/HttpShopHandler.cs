@@ -173,7 +173,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                     ActivityRewardFrame.Instance.Refresh();
                     // The guide advances only when its current step targets this exact UI path.
                     // Changing the path string in the prefab or the config breaks that match.
-                    if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.path == "Panel/Grid/item0/get")
+                    if (App.CurGame.NewbieGuideManager.CurrentGuide != null && App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "Panel/Grid/item0/get")
                         App.CurGame.NewbieGuideManager.NextStep();
                 }
                 if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.FUND_FRAME))
