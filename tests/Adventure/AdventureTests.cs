@@ -32,7 +32,8 @@ namespace Tests.Adventure
             sceneCamera.tag = "MainCamera";
             sceneCamera.position = new Vector3(0, 30, -30);
             sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
-            client = new ClientSession(inCity: true);
+            // A player past the first guide (the stand-in's new player is on it: it leads the first fight).
+            client = new ClientSession(ClientSession.ServerData(data => data["city"]["userGuide"]["status"] = "PBGuideStatusFinish"), inCity: true);
             Console.SetOut(TextWriter.Synchronized(serverLog));
             // A chapter's button takes a click a second after the last one: the player reads the
             // city first.

@@ -33,7 +33,8 @@ namespace Tests.Adventure
             airShip.transform.parent = sceneCamera;
             airShip.AddComponent<CrusadeBoatController>();
             GameObject.Find("Commandpost").transform.position = new Vector3(12, 0, 18);
-            client = new ClientSession(inCity: true);
+            // A player past the first guide (the stand-in's new player is on it: it leads the first fight).
+            client = new ClientSession(ClientSession.ServerData(data => data["city"]["userGuide"]["status"] = "PBGuideStatusFinish"), inCity: true);
             Console.SetOut(TextWriter.Synchronized(serverLog));
         }
 

@@ -2700,10 +2700,11 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
         /// Ends the running list and starts a queued one if there is one. CurrentGuides must be
         /// null before ActiveGuides runs, so that the pending id takes the "nothing running" branch
         /// and starts at once instead of being queued again. The pending id is read into the call
-        /// before it is cleared.
+        /// before it is cleared. The server is told the guide it gave is done.
         /// </summary>
         public void FinishWholeGuides()
         {
+            HttpMsgSender.HttpGeneralSender.SendCompleteTutorialRequest();
             FinishCurrentGuide();
             IsFinished = true;
             CurrentStep = -1;
@@ -2714,6 +2715,20 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             {
                 ActiveGuides(PendingGuideId);
                 PendingGuideId = 0;
+            }
+        }
+
+        /// <summary>
+        /// A step that waits for a button's message moves on when the button sends it, before the
+        /// message's handlers run (they may leave the step's state). "Pass" steps and steps with
+        /// no message are moved on by the code their click leads to.
+        /// </summary>
+        public void PassMessage(int msgType)
+        {
+            if (CurrentGuide != null && !string.IsNullOrEmpty(CurrentGuide.mArrowDesc.message) && CurrentGuide.mArrowDesc.message != "Pass"
+                && LittleEmpire2.Base.Util.SysUtil.StringToHash(CurrentGuide.mArrowDesc.message) == msgType)
+            {
+                NextStep();
             }
         }
 
