@@ -44,6 +44,10 @@ namespace UnityEngine
                 Transform copy = EngineLoop.CloneTree(scene);
                 foreach (Transform root in copy.children.ToList())
                 {
+                    // A blank object a lookup made for one of the scene's roots while it was not loaded (GameObject.Find)
+                    // gives way to the scene's own.
+                    foreach (GameObject made in EngineLoop.objects.Where(o => o.name == root.name && o.placeholder && o.transform.parent == null).ToList())
+                        Object.DestroyImmediate(made);
                     root.parent = null;
                     sceneObjects.Add(root.gameObject);
                 }

@@ -152,14 +152,18 @@ namespace UnityEngine
         public static GameObject Find(string name)
         {
             string[] parts = name.TrimStart('/').Split(new[] { '/' }, 2);
+            bool rootShown = false;
             foreach (GameObject go in EngineLoop.objects)
             {
                 if (go.name != parts[0] || !go.activeInHierarchy) continue;
                 if (parts.Length == 1) return go;
                 if (go.transform.parent != null) continue;
+                rootShown = true;
                 Transform t = go.transform.Find(parts[1]);
                 if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
             }
+            // A shown root without the object asked for (a screen's button not made yet) answers null, as the engine does.
+            if (rootShown) return null;
             // The scenes are missing art too: an object of theirs that is asked for is a blank placeholder.
             var made = new GameObject(parts[0], true) { placeholder = true };
             return parts.Length == 1 ? made : made.transform.Find(parts[1]).gameObject;

@@ -2,8 +2,8 @@
 // the objects a prefab holds and the behaviours on them with their field values; no art, no layout.
 //
 // One line an object: its path from the prefab's root ("." is the root), the object's own values (tag=...,
-// active=false), then each behaviour by class name followed by its field values (name=value). A value is a
-// number, a word, a "quoted text", or @path for another object of the view (the field's component on it); a
+// active=false, position=x,y,z, rotation=x,y,z in degrees), then each behaviour by class name followed by its field values (name=value).
+// A value is a number, a word, a "quoted text", or @path for another object of the view (the field's component on it); a
 // list is its values separated by commas; an event (NGUI's EventDelegate) is @path:Method. '#' at a line's start
 // or after a space starts a comment (a name such as "i#text_1" keeps its '#').
 // A path or value with spaces is quoted: "UI Root/Camera", Field="@UI Root/Camera". A scene's view
@@ -59,6 +59,8 @@ namespace UnityEngine
                     if (target != null) Set(target, name, value, root);
                     else if (name == "tag") go.tag = value;
                     else if (name == "active") go.activeSelfFlag = bool.Parse(value);
+                    else if (name == "position") go.transform.localPosition = Vector(value);
+                    else if (name == "rotation") go.transform.localRotation = Quaternion.Euler(Vector(value));
                     else throw new FormatException(file + ": " + name + " is no value of an object");
                 }
             }
@@ -66,6 +68,13 @@ namespace UnityEngine
             foreach (Transform t in root.GetComponentsInChildren<Transform>(true)) t.gameObject.placeholder = true;
             foreach (MonoBehaviour mb in behaviours) EngineLoop.FillFromArt(mb);
             return root;
+        }
+
+        // "x,y,z": a scene's object's place or its angles.
+        static Vector3 Vector(string value)
+        {
+            float[] xyz = value.Split(',').Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray();
+            return new Vector3(xyz[0], xyz[1], xyz[2]);
         }
 
         static GameObject At(GameObject root, string path)

@@ -28,11 +28,10 @@ namespace Tests.Adventure
             sceneCamera.tag = "MainCamera";
             sceneCamera.position = new Vector3(0, 30, -30);
             sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
-            // The crusade's airship under the camera and the city's command post, as the host places them.
+            // The crusade's airship under the camera, as the host places it.
             var airShip = new GameObject("AirShip");
             airShip.transform.parent = sceneCamera;
             airShip.AddComponent<CrusadeBoatController>();
-            GameObject.Find("Commandpost").transform.position = new Vector3(12, 0, 18);
             // A player past the first guide (the stand-in's new player is on it: it leads the first fight).
             client = new ClientSession(ClientSession.ServerData(data => data["city"]["userGuide"]["status"] = "PBGuideStatusFinish"), inCity: true);
             Console.SetOut(TextWriter.Synchronized(serverLog));
