@@ -1,13 +1,21 @@
+using System.Collections;
+using System.Linq;
 using UnityEngine;
+using LittleEmpire2;
+using LittleEmpire2.Base.InfiniteList;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 
 /// <summary>
-/// Holds no fields or logic; Start and Update are empty, so attaching it changes nothing.
+/// The enhance picker's lists: the player's artifacts and equips that no hero wears, two a row, each
+/// checked while the selection container on this root holds it; the container's blocked ids (the
+/// artifact being enhanced) are left out.
 /// </summary>
 public class ArtifactEnhanceSelectionFrameWrapper : MonoBehaviour {
+	public InfiniteListPopulator ArtifactList;
+	public InfiniteListPopulator EquipList;
 
 	// Use this for initialization
 	void Start () {
@@ -17,5 +25,21 @@ public class ArtifactEnhanceSelectionFrameWrapper : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
+	}
+
+	/// <summary>
+	/// The enhance screen fills the container (selection and blocked ids) before the frame shows.
+	/// </summary>
+	void RefreshUI () {
+		var container = GetComponent<EnhanceInputSelectionContainter>();
+		var user = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+		var artifacts = user.MainUser.artifacts.Where(a => a.heroId == 0 && !container.consumeEquipList.Contains(a.id))
+			.Select(a => ArtifactListItem.ArtifactListItemData.Make(a, container.IsArtifactSelected(a))).ToArray();
+		var equips = user.MainUser.equips.Where(e => e.heroId == 0)
+			.Select(e => ArtifactListEquipItem.ArtifactListEquipItemData.Make(e, container.IsEquipSelected(e))).ToArray();
+		ArtifactList.InitTableView(new ArrayList(Enumerable.Range(0, (artifacts.Length + 1) / 2)
+			.Select(i => artifacts.Skip(i * 2).Concat(new ArtifactListItem.ArtifactListItemData[] { null }).Take(2).ToArray()).ToList()), 0);
+		EquipList.InitTableView(new ArrayList(Enumerable.Range(0, (equips.Length + 1) / 2)
+			.Select(i => equips.Skip(i * 2).Concat(new ArtifactListEquipItem.ArtifactListEquipItemData[] { null }).Take(2).ToArray()).ToList()), 0);
 	}
 }

@@ -378,7 +378,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
 		}
         else if (((GlobalType)type).IsHero())
         {
-            PBWarriorConf heroConf = App.CurGame.ConfigManager.GetHeroConf(type);
+            PBWarriorConf heroConf = App.CurGame.ConfigManager.GetHeroConf(type, 0);
 
             this.heroConf = heroConf;
             DataSysUser dsu = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
@@ -412,10 +412,10 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
             DataSysWarrior dataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as  DataSysWarrior;
             PBViewSoulFragment soul = dataSysWarrior.GetSoul(pbSoulConf.gid);
             PBViewHero pBViewHero = dataSysWarrior.GetHeroWithSameGid(pbSoulConf.recruitHeroId);
-            PBWarriorConf heroConf = App.CurGame.ConfigManager.GetHeroConf(pbSoulConf.recruitHeroId);
+            PBWarriorConf heroConf = App.CurGame.ConfigManager.GetHeroConf(pbSoulConf.recruitHeroId, 0);
             this.heroConf = heroConf;
             RewardName.text = App.Multilanguage.GetMutiText(pbSoulConf.nameId);
-            RewardDesc.text = string.Format(App.Multilanguage.GetMutiText("text_1124"), pbSoulConf.recruitCost, App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetHeroConf(pbSoulConf.recruitHeroId).nameId));
+            RewardDesc.text = string.Format(App.Multilanguage.GetMutiText("text_1124"), pbSoulConf.recruitCost, App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetHeroConf(pbSoulConf.recruitHeroId, 0).nameId));
             // soul is read without a null check, so the player must already hold this soul
             // fragment when the reward is shown.
             soulNum.text = soul.count.ToString();
@@ -569,7 +569,7 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
                 }
 
 
-                PBWarriorConf hero = App.CurGame.ConfigManager.GetHeroConf(heroConf.gid);
+                PBWarriorConf hero = App.CurGame.ConfigManager.GetHeroConf(heroConf.gid, 0);
 
                 // The configured uiSize is applied through HeroRoot, not heroGo; heroGo itself is
                 // reset to unit scale. For example, a prefab scale of 0.001 and uiSize 2 give a
@@ -1008,12 +1008,12 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         PBWarriorConf heroConf = null;
         if (((GlobalType)nType).IsHero())
         {
-            heroConf = App.CurGame.ConfigManager.GetHeroConf(nType);
+            heroConf = App.CurGame.ConfigManager.GetHeroConf(nType, 0);
         }
         else if (((GlobalType)nType).IsHeroSoul())
         {
             PBSoulFragmentConf pBSoulFragmentConf = App.CurGame.ConfigManager.GetSoulConf(nType);
-            heroConf = App.CurGame.ConfigManager.GetHeroConf(pBSoulFragmentConf.recruitHeroId);
+            heroConf = App.CurGame.ConfigManager.GetHeroConf(pBSoulFragmentConf.recruitHeroId, 0);
         }
         // Heroes always get the full reveal here, without the quality or hero-count check used for
         // single draws. Souls get it only under the quality 4 and fromHero rule.
@@ -1072,12 +1072,12 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         int nType = BistroLotteryFrame.RewardList[preGridIndex].type;
         if (((GlobalType)nType).IsHero())
         {
-            heroConf = App.CurGame.ConfigManager.GetHeroConf(nType);
+            heroConf = App.CurGame.ConfigManager.GetHeroConf(nType, 0);
         }
         else
         {
             PBSoulFragmentConf pBSoulFragmentConf = App.CurGame.ConfigManager.GetSoulConf(nType);
-            heroConf = App.CurGame.ConfigManager.GetHeroConf(pBSoulFragmentConf.recruitHeroId);
+            heroConf = App.CurGame.ConfigManager.GetHeroConf(pBSoulFragmentConf.recruitHeroId, 0);
         }
         ShowTenRecruitItemDetails(preGridIndex);
         // Set after ShowTenRecruitItemDetails, because ShowReward must still see a ten-draw state

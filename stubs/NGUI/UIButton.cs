@@ -28,6 +28,9 @@ public class UIToggle : MonoBehaviour
 
     public bool startsActive;
 
+    // Run as a click changes the value, with current set to this toggle.
+    public List<EventDelegate> onChange = new List<EventDelegate>();
+
     public bool value { get { return startsActive; } set { startsActive = value; } }
     public bool isChecked { get { return value; } set { this.value = value; } }
 
@@ -35,6 +38,7 @@ public class UIToggle : MonoBehaviour
     {
         current = this;
         value = !value;
+        EventDelegate.Execute(onChange);
         current = null;
     }
 }

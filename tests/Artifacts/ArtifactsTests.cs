@@ -1,0 +1,211 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
+using com.zenmera.highlordserver.proto.view;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.UI.LogicFrame;
+using Tests.Support;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.Artifacts
+{
+    // The artifacts, the first top-up, the month card, the fund and the tavern's preview and draw as a
+    // player in the city plays them: the player's lines go through the host's input and the stand-in
+    // server's log shows what the client sent.
+    [Collection("Engine")]
+    public class ArtifactsTests : IDisposable
+    {
+        readonly StringWriter serverLog = new StringWriter();
+        readonly TextWriter console = Console.Out;
+        ClientSession client;
+
+        public ArtifactsTests()
+        {
+            Console.SetOut(TextWriter.Synchronized(serverLog));
+        }
+
+        public void Dispose()
+        {
+            Console.SetOut(console);
+            client?.Dispose();
+        }
+
+        ClientSession Client { get { return client ??= new ClientSession(inCity: true); } }
+
+        static DataSysUser User { get { return App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser; } }
+
+        void Play(params string[] lines)
+        {
+            _ = Client;
+            foreach (string line in lines)
+            {
+                foreach (int _ in PlayerInput.Play(line)) EngineLoop.Run(1);
+                EngineLoop.Run(5);
+            }
+        }
+
+        void Open(int frameId)
+        {
+            _ = Client;
+            App.CurGame.GUIFrameMgr.Active(frameId);
+            EngineLoop.Run(5);
+        }
+
+        static bool Shown(int frameId)
+        {
+            GUIFrame frame = App.CurGame.GUIFrameMgr.GetFrame(frameId);
+            return frame.isActived && frame.rootObject.activeInHierarchy;
+        }
+
+        // The behaviours T shown on a screen (GameObject.Find would make a placeholder of a missing path).
+        static T[] Shown<T>(string screen) where T : Component
+        {
+            return GameObject.Find(screen).GetComponentsInChildren<T>();
+        }
+
+        static string Text(string path)
+        {
+            return GameObject.Find(path).GetComponent<UILabel>().text;
+        }
+
+        void Served(string action)
+        {
+            Client.RunUntil(() => serverLog.ToString().Contains("GameServer: " + action));
+            EngineLoop.Run(5);
+        }
+
+        [Fact]
+        public void TheArtifactListShowsThePlayersArtifactsAndARowOpensItsInfo()
+        {
+            Open(GUIFrameID.ARTIFACT_FRAME);
+            Client.RunUntil(() => Shown<ArtifactListItem>("ArtifactUI(Clone)").Length == 2);
+
+            Play("click ArtifactUI(Clone)/List/Grid/item0/Icon");
+            Client.RunUntil(() => Shown(GUIFrameID.ARTIFACT_INFO_FRAME));
+            Assert.Equal(1001, (App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_INFO_FRAME) as ArtifactInfoFrame).artifact.id);
+        }
+
+        [Fact]
+        public void AnArtifactIsEnhancedWithThePiecesPickedAndTheReplyRaisesItsLevel()
+        {
+            Open(GUIFrameID.ARTIFACT_FRAME);
+            Play("click ArtifactUI(Clone)/List/Grid/item0/Icon", "click ArtifactInfoUI(Clone)/MiddleButton", "click ArtifactEnhanceUI(Clone)/AddButton");
+            // The artifact enhanced is no piece of its own: the picker offers the material only.
+            Client.RunUntil(() => Shown<ArtifactListItem>("ArtifactEnhanceSelectionUI(Clone)").Length == 1);
+            Assert.Contains("art_31000002", Text("ArtifactEnhanceSelectionUI(Clone)/ArtifactList/Grid/item0/ArtifactItem(Clone)/NameLabel"));
+
+            Play("click ArtifactEnhanceSelectionUI(Clone)/ArtifactList/Grid/item0/ArtifactItem(Clone)/Check", "OnArtifactEnhanceSelectConfirm");
+            Assert.Single(Shown<ArtifactEnhanceSelectedItem>("ArtifactEnhanceUI(Clone)"));
+            Play("click ArtifactEnhanceUI(Clone)/EnhanceButton");
+            Served("ArtifactEnhance");
+            Client.RunUntil(() => User.GetArtifactByID(1001).level == 1);
+            Client.RunUntil(() => Text("ArtifactEnhanceUI(Clone)/IconView/LevelLabel") == "Lv.2");
+        }
+
+        [Fact]
+        public void AnArtifactIsWornByTheHeroFromTheWearList()
+        {
+            _ = Client;
+            (App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_WEAR_FRAME) as ArtifactWearFrame).targetHeroID = 1;
+            Open(GUIFrameID.ARTIFACT_WEAR_FRAME);
+            // The tutorial's path: the first card of the first row.
+            Play("click ArtifactWearUI(Clone)/ScrollView/Grid/item0/ListItem(Clone)");
+            Served("EquipHero");
+            Client.RunUntil(() => User.GetArtifactByID(1001).heroId == 1);
+        }
+
+        [Fact]
+        public void TheFragmentsCombineIntoTheArtifactWhoseInfoThenShows()
+        {
+            Open(GUIFrameID.ARTIFACT_SYNTHESIS_FRAME);
+            Play("click ArtifactSynthesisUI(Clone)/middle/PanelCombine/ArtifactCombineItem/NewguideFragmentPiece0");
+            Client.RunUntil(() => Shown(GUIFrameID.ARTIFACT_FRAGMENT_INFO_FRAME));
+            Assert.Equal("1", Text("ArtifactFragmentInfoUI(Clone)/Num"));
+
+            Play("click ArtifactFragmentInfoUI(Clone)/CloseButton", "click ArtifactSynthesisUI(Clone)/ConfirmButton");
+            Served("SynthesisArtifact");
+            Client.RunUntil(() => Shown(GUIFrameID.ARTIFACT_INFO_FRAME));
+            Assert.Equal(3, User.MainUser.artifacts.Count);
+            Assert.Empty(User.MainUser.heroArtFragments);
+        }
+
+        [Fact]
+        public void WithAFragmentMissingNoSynthesisIsAsked()
+        {
+            client = new ClientSession(ClientSession.ServerData(d => d["city"]["heroArtFragments"].AsArray().RemoveAt(1)), inCity: true);
+            Open(GUIFrameID.ARTIFACT_SYNTHESIS_FRAME);
+            Play("click ArtifactSynthesisUI(Clone)/ConfirmButton");
+            EngineLoop.Run(30);
+
+            Assert.DoesNotContain("GameServer: SynthesisArtifact", serverLog.ToString());
+        }
+
+        [Fact]
+        public void AMaterialsInfoShowsTheCountHeldAndTheArtifactsItMakes()
+        {
+            Open(GUIFrameID.ARTIFACT_MATERIAL_FRAME);
+            Client.RunUntil(() => Shown<ArtifactListItem>("ArtifactMaterialUI(Clone)").Length == 1);
+            Play("click ArtifactMaterialUI(Clone)/List/Grid/item0/Icon");
+            Client.RunUntil(() => Shown(GUIFrameID.ARTIFACT_MATERIAL_INFO_FRAME));
+
+            Assert.Contains("art_31000002", Text("ArtifactMaterialInfoUI(Clone)/NameLabel"));
+            Assert.Single(Shown<ArtifactIconNameItem>("ArtifactMaterialInfoUI(Clone)"));
+        }
+
+        [Fact]
+        public void TheFirstTopUpIsOrderedUnpaidAndItsRewardClaimed()
+        {
+            Open(GUIFrameID.FIRST_BUY_DIAMOND_FRAME);
+            Play("click FirstDiamondUI(Clone)/List/Grid/FirstBuyDiamondItem(Clone)");
+            Served("Pay3PartyReceipt");
+            Assert.Equal(100, User.MainUser.mojo);
+
+            Play("GetRewardMsg");
+            Served("GetActivityReward");
+            Client.RunUntil(() => Shown(GUIFrameID.RECEIVE_REWARD_FRAME));
+        }
+
+        [Fact]
+        public void TheMonthCardShowsItsRewardsFromTheTopUp()
+        {
+            Play("ButtonBuyDiamondMsg", "MonthCardMsg");
+            Client.RunUntil(() => Shown(GUIFrameID.MONTH_CARD_FRAME));
+            Assert.Single(Shown<VipRewardItem>("MonthCardInfoUI(Clone)"));
+        }
+
+        [Fact]
+        public void AFundLevelReachedIsClaimed()
+        {
+            Open(GUIFrameID.FUND_FRAME);
+            Play("click FundFrameUI(Clone)/Fund1");
+            Served("GetActivityReward");
+            Client.RunUntil(() => Shown(GUIFrameID.RECEIVE_REWARD_FRAME));
+        }
+
+        [Fact]
+        public void TheTavernsPreviewListsWhatASmallRecruitMayDraw()
+        {
+            Open(GUIFrameID.BISTRO_FRAME);
+            Play("PreviewRecruit", "click RecuritPreviewUI(Clone)/Small");
+            Client.RunUntil(() => Shown<LotteryItem>("RecuritPreviewUI(Clone)").Length == 2);
+        }
+
+        [Fact]
+        public void ARecruitedHeroIsShownInTheDraw()
+        {
+            client = new ClientSession(ClientSession.ServerData(d => d["replies"]["RecruitHero"]["response"]["rewards"][0]["type"] = 20000001), inCity: true);
+            Open(GUIFrameID.BISTRO_FRAME);
+            Play("MiddleRecruit");
+            Served("RecruitHero");
+            Client.RunUntil(() => Shown(GUIFrameID.BISTRO_LOTTERY_FRAME));
+
+            // The hero's show (its model, then the buttons) starts with its skip button.
+            Assert.True(GameObject.Find("BistroLotteryUI(Clone)").GetComponent<BistroLotteryFrameWrapper>().skipButton.activeSelf);
+        }
+
+    }
+}
