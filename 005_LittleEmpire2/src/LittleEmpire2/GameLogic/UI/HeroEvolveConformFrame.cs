@@ -18,13 +18,13 @@ namespace LittleEmpire2.GameLogic.UI
         internal override void RegisterHandlers(GUIMsgMgr msgMgr)
         {
             base.RegisterHandlers(msgMgr);
-            msgMgr.RegisterHandler(SysUtil.StringToHash("CloseHeroEvolveConform"), HandleCloseHeroEvolveConform);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("ClosePromoteHeroConform"), HandleClosePromoteHeroConform);
         }
 
         internal override void UnRegisterHandlers(GUIMsgMgr msgMgr)
         {
             base.UnRegisterHandlers(msgMgr);
-            msgMgr.UnRegisterHandler(SysUtil.StringToHash("CloseHeroEvolveConform"), HandleCloseHeroEvolveConform);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("ClosePromoteHeroConform"), HandleClosePromoteHeroConform);
         }
 
         public override void Active()
@@ -33,7 +33,7 @@ namespace LittleEmpire2.GameLogic.UI
             CallWapperFunction("InitHeroInfoUI");
         }
 
-        private void HandleCloseHeroEvolveConform(GUIMsg msg)
+        private void HandleClosePromoteHeroConform(GUIMsg msg)
         {
             App.CurGame.GUIFrameMgr.DeActive(frameID);
         }

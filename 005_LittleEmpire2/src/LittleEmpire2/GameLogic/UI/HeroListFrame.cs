@@ -211,6 +211,12 @@ namespace LittleEmpire2.GameLogic.UI
                 Logger.Log("hero level not reached evolveLevel heroid:" + hero.id + "  level:"+hero.level+ "   evolveLevel:" + warrior.hero.evolveLevel);
                 return;
             }
+            // The reply's handler shows this hero before and after (HeroEvolveConformFrame).
+            if (hero != null)
+            {
+                HeroEvolveConformFrame.HeroId = hero.id;
+                Http_HeroManagemnet_Sender.SendHeroEvolveRequest(msg.quickType, hero.star + 1);
+            }
         }
 
         private void HandleCloseHeroList(GUIMsg p_msg)
