@@ -30,6 +30,8 @@ public class BagItem : GameItem {
 	
 	public void ShowDesc()
 	{
+		// The item shown is the one the bag's sell button acts on.
+		BagFrame.item = gameItem.PBItem;
 		UIUtils.OnIconClickShowTips(gameItem.itemGid, 0, true);
 	}
 }

@@ -3,8 +3,9 @@
 //
 // One line an object: its path from the prefab's root ("." is the root), the object's own values (tag=...,
 // active=false), then each behaviour by class name followed by its field values (name=value). A value is a
-// number, a word, a "quoted text", or @path for another object of the view (the field's component on it); a
-// list is its values separated by commas; an event (NGUI's EventDelegate) is @path:Method. '#' starts a comment.
+// number, a word, a "quoted text", @path for another object of the view (the field's component on it), or null
+// for a reference the art leaves empty; a list is its values separated by commas; an event (NGUI's EventDelegate)
+// is @path:Method. '#' starts a comment.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -44,6 +45,7 @@ namespace UnityEngine
                         if (made is MonoBehaviour mb) behaviours.Add(mb);
                     }
             }
+            var empty = new List<(Component, string)>();
             for (int l = 0; l < lines.Count; l++)
             {
                 var (go, tokens) = lines[l];
@@ -53,6 +55,7 @@ namespace UnityEngine
                     int eq = tokens[i].IndexOf('=');
                     if (eq < 0) { target = added[(l, i)]; continue; }
                     string name = tokens[i].Substring(0, eq), value = tokens[i].Substring(eq + 1);
+                    if (target != null && value == "null") empty.Add((target, name));
                     if (target != null) Set(target, name, value, root);
                     else if (name == "tag") go.tag = value;
                     else if (name == "active") go.activeSelfFlag = bool.Parse(value);
@@ -62,6 +65,7 @@ namespace UnityEngine
             // What the view leaves unset is blank art, as on any placeholder.
             foreach (Transform t in root.GetComponentsInChildren<Transform>(true)) t.gameObject.placeholder = true;
             foreach (MonoBehaviour mb in behaviours) EngineLoop.FillFromArt(mb);
+            foreach (var (target, name) in empty) Set(target, name, "null", root);
             return root;
         }
 
@@ -104,6 +108,7 @@ namespace UnityEngine
 
         static object Convert(string value, Type type, GameObject root)
         {
+            if (value == "null") return null;
             if (value.StartsWith("\"")) value = value.Trim('"');
             if (type == typeof(string)) return value;
             Type element = type.IsArray ? type.GetElementType() : type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>) ? type.GetGenericArguments()[0] : null;

@@ -40,7 +40,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 LittleEmpire2.GameLogic.UI.BagFrame frame = App.CurGame.GUIFrameMgr.GetFrame(400) as LittleEmpire2.GameLogic.UI.BagFrame;
                 // GetFrame(400) is used without checking whether the frame is open. The reply is
                 // expected only while the bag frame exists.
-                frame.CallWapperFunction("RefreshBag", null);
+                frame.CallWapperFunction("RefreshBag", sysItem.GetItemList());
             }
             else
             {
@@ -64,7 +64,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 sysItem.ReBuildBagList();
 
                 LittleEmpire2.GameLogic.UI.BagFrame frame = App.CurGame.GUIFrameMgr.GetFrame(400) as LittleEmpire2.GameLogic.UI.BagFrame;
-                frame.CallWapperFunction("RefreshBag", null);
+                frame.CallWapperFunction("RefreshBag", sysItem.GetItemList());
             }
             else
             {

@@ -80,6 +80,8 @@ namespace LittleEmpire2.GameLogic.UI
                 UICommon.ShowToast(App.Multilanguage.GetMutiText("text_318"));
                 return;
             }
+            // The reply reads the equipment back where the gem chooser keeps it.
+            GemChooseFrame.mEquip = mEquip;
             HttpItemSender.SendGemUnInlayRequset(mEquip.id, msg.quickType);
         }
     }

@@ -68,9 +68,13 @@ namespace LittleEmpire2.GameLogic.UI
             App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ITEM_CONFIRM_FRAME);
         }
 
+        /// <summary>
+        /// Sells the item chosen in the bag.
+        /// </summary>
         private void HandleItemConfirm(GUIMsg guiMsg)
         {
-
+            HttpItemSender.SendSellBagItemRequset(BagFrame.item.id, BagFrame.item.gid, steelChooseNum);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ITEM_CONFIRM_FRAME);
         }
         #endregion
 
