@@ -72,9 +72,9 @@ namespace Tests.City
             var buildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
             var shown = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.RES);
 
-            // The stand-in's house and hero altar, and the test's second house.
-            Assert.Equal(3, buildings.Buildings.Count);
-            Assert.Equal(3, shown.Count);
+            // The stand-in's house, hero altar, forge and gem house, and the test's second house.
+            Assert.Equal(5, buildings.Buildings.Count);
+            Assert.Equal(5, shown.Count);
             foreach (var data in buildings.Buildings)
             {
                 LogicObj building = Building(data.key);
