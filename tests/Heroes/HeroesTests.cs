@@ -14,8 +14,7 @@ namespace Tests.Heroes
 {
     // The heroes' and their equipment's screens as a player plays them through the host's input, in
     // the stand-in's city: its second hero (at home, then sent to battle), souls, items, equipment and
-    // gems, and the replies that show each operation done. The screens the city's building menus open
-    // (the altar's, the forge's, the gem house's) are opened as those menus open them.
+    // gems, the hero altar, forge and gem house, and the replies that show each operation done.
     [Collection("Engine")]
     public class HeroesTests : IDisposable
     {
@@ -40,6 +39,12 @@ namespace Tests.Heroes
 
         void Start(string serverData = null)
         {
+            // The scene's camera, placed and tagged as the host places it.
+            Transform sceneCamera = GameObject.Find("Main Camera").transform;
+            sceneCamera.tag = "MainCamera";
+            sceneCamera.GetComponent<Camera>();
+            sceneCamera.position = new Vector3(0, 30, -30);
+            sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
             client = new ClientSession(serverData, inCity: true);
         }
 
@@ -62,10 +67,10 @@ namespace Tests.Heroes
             return App.CurGame.GUIFrameMgr.IsActive(frame);
         }
 
-        static void Open(int frame)
+        // A building's menu and one of its buttons.
+        void Menu(string model, string feature)
         {
-            App.CurGame.GUIFrameMgr.Active(frame);
-            EngineLoop.Run(3);
+            Play("tap GlobalPanel/" + model + ".prefab(Clone)", feature);
         }
 
         static PBViewHero HeroView(long id)
@@ -104,7 +109,7 @@ namespace Tests.Heroes
         public void AHeroOfTheListInheritsTheExperienceOfTheHeroChosen()
         {
             Start();
-            Open(GUIFrameID.HERO_LIST_FRAME);
+            Menu("altar", "BuildingFeature3Msg");
             Play("HeroListInherit 0 " + Hero, "click HeroInheritUI(Clone)/Panel/Grid/HeroItem(Clone)", "ConfirmHeroInherit");
             Until(() => HeroView(Hero).level == 3);
             Assert.Contains("SendHeroInheritRequest -- heroID:2  inheritID:1", log.ToString());
@@ -114,7 +119,7 @@ namespace Tests.Heroes
         public void ASoulEvolvesItsHeroAndAnotherSoulBecomesItsHero()
         {
             Start();
-            Open(GUIFrameID.HERO_SOUL_LIST_FRAME);
+            Menu("altar", "BuildingFeature4Msg");
             Play("HeroListEvolve " + Soul);
             Until(() => HeroView(Hero).star == 1 && Shown(GUIFrameID.HERO_EVOLVE_CONFORM_FRAME));
 
@@ -127,7 +132,7 @@ namespace Tests.Heroes
         public void AHeroBelowItsEvolveLevelSendsNoEvolve()
         {
             Start(ClientSession.ServerData(data => data["city"]["heroes"][1]["level"] = 0));
-            Open(GUIFrameID.HERO_SOUL_LIST_FRAME);
+            Menu("altar", "BuildingFeature4Msg");
             Play("HeroListEvolve " + Soul);
             EngineLoop.Run(30);
             Assert.DoesNotContain("SendHeroEvolveRequest", log.ToString());
@@ -204,16 +209,18 @@ namespace Tests.Heroes
         public void TheForgeDecomposesEquipmentAndTheGemHouseGemsAndFragments()
         {
             Start();
-            Open(GUIFrameID.EQUIP_DECOMPOSE2_FRAME);
+            Menu("forge", "BuildingFeature3Msg");
             Play("click EquipDecompose2UI(Clone)/Select", "click EquipSelectUI(Clone)/Weapon/Grid/item0/EquipItem", "click EquipDecompose2UI(Clone)/Decompose");
             Until(() => Equip(102) == null && Shown(GUIFrameID.RECEIVE_REWARD_FRAME));
 
-            Open(GUIFrameID.GEM_DECOMPOSE_FRAME);
+            Play("EquipDecompose2CloseBtn");
+            Menu("gemhouse", "BuildingFeature2Msg");
             Play("click GemDecomposeUI(Clone)/Select", "click GemSelectUI(Clone)/Gems/Grid/item0/Gem(Clone)", "click GemSelectUI(Clone)/Confirm", "click GemDecomposeUI(Clone)/Decompose");
             Until(() => log.ToString().Contains("GameServer: GemDecompose"));
             Assert.Contains("SendGemDecomposeRequest w/ IDs: " + Gem + ", Counts: 1", log.ToString());
 
-            Open(GUIFrameID.EQUIP_FRAGMENT_FRAME);
+            Play("GemDecomposeCloseBtn");
+            Menu("gemhouse", "BuildingFeature4Msg");
             Play("click EquipFragmentUI(Clone)/Panel/Grid/Item(Clone)/Bar");
             Until(() => User.MainUser.gemFragment[0].count == 5);
         }
@@ -222,7 +229,7 @@ namespace Tests.Heroes
         public void TheAltarSacrificesWhatFillsItAndResetsAHero()
         {
             Start();
-            Open(GUIFrameID.HERO_ALTAR_FRAME);
+            Menu("altar", "BuildingFeatureMsg");
             Play("click HeroAltarUI(Clone)/Slots/Hero0", "click HeroAltarChooseUI(Clone)/SoulPanel/Grid/Soul(Clone)", "ConfirmHeroChooseAltar");
             Assert.Single(HeroAltarFrame.Instance.alreadyPutinedPbViewIDictionray);
             Play("HeroSacrificeMsg");
