@@ -67,9 +67,11 @@ namespace Tests.Heroes
             return App.CurGame.GUIFrameMgr.IsActive(frame);
         }
 
-        // A building's menu and one of its buttons.
+        // A building's menu and one of its buttons, the tap not so soon after another that it
+        // makes a double click.
         void Menu(string model, string feature)
         {
+            EngineLoop.Run(15);
             Play("tap GlobalPanel/" + model + ".prefab(Clone)", feature);
         }
 
