@@ -99,7 +99,8 @@ namespace UnityEngine
     {
         readonly Dictionary<(string, Type), Object> assets = new Dictionary<(string, Type), Object>();
 
-        public Object Load(string name) { return Load(name, typeof(Object)); }
+        // An image file of the bundle is a texture, as the engine imports it.
+        public Object Load(string name) { return Load(name, Path.GetExtension(name) == ".png" || Path.GetExtension(name) == ".tga" ? typeof(Texture2D) : typeof(Object)); }
 
         Object Load(string name, Type type)
         {

@@ -168,20 +168,26 @@ namespace Tests.Heroes
         }
 
         [Fact]
-        public void AGemIsCombinedAndOneTakenOutOfTheEquipment()
+        public void AGemIsCombinedAndSetAndOneTakenOutOfTheEquipment()
         {
             Start(ClientSession.ServerData(data => data["city"]["equips"][0]["slot0Gid"] = Gem));
             SendHeroToBattle();
             Play("ChangeArmetMsg", "click EquipChooseUI(Clone)/Panel/Grid/item0/EquipChooseItem");
             Until(() => HeroView(Hero).armetId == Helmet);
 
-            // The helmet's slot takes a gem the player has not: it is combined from its materials.
+            // The helmet's slot takes a gem the player has not: it is combined from its materials,
+            // then the slot sets it.
             Play("ChangeArmetMsg", "click EquipInfomationUI(Clone)/Camera/Anchor/Panel/touxiang/GemParent/Gem0");
             Assert.True(Shown(GUIFrameID.GEM_ACQUIRE_STATCK_FRAME));
             Play("click GemAcquireStackUI(Clone)/Synthesis");
-            Until(() => User.MainUser.gem.Any(gem => gem.gid == CombinedGem));
+            Until(() => User.MainUser.gem.Any(gem => gem.gid == CombinedGem) && !Shown(GUIFrameID.GEM_ACQUIRE_STATCK_FRAME));
+            Play("click EquipInfomationUI(Clone)/Camera/Anchor/Panel/touxiang/GemParent/Gem0", "click GemInlayConfirmUI(Clone)/Inlay");
+            Until(() => log.ToString().Contains("GameServer: GemInlay"));
+            Assert.Contains("SendGemInlayRequset equipID:" + Helmet, log.ToString());
 
-            Play("click GemAcquireStackUI(Clone)/Close", "click EquipInfomationUI(Clone)/Camera/Anchor/Panel/Close", "ChangeWeaponMsg", "EquipInfo_GemInlay", "UnloadGem 0");
+            Play("click EquipInfomationUI(Clone)/Camera/Anchor/Panel/Close");
+            Until(() => !Shown(GUIFrameID.EQUIP_INFORMATION_FRAME));
+            Play("ChangeWeaponMsg", "EquipInfo_GemInlay", "UnloadGem 0");
             Until(() => Equip(Weapon).slot0Gid == 0);
         }
 

@@ -222,9 +222,6 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 sysItem.ReBuildBagList();
 
-                // OnSynthesisSuccess is called here whether or not frame 221 is open, and called
-                // again below when it is.
-                GemAcquireStatckFrame.Instance.CallWapperFunction("OnSynthesisSuccess", null);
                 if (App.CurGame.GUIFrameMgr.IsActive(206))
                 {
                     EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
