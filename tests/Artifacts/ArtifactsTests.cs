@@ -34,7 +34,18 @@ namespace Tests.Artifacts
             client?.Dispose();
         }
 
-        ClientSession Client { get { return client ??= new ClientSession(inCity: true); } }
+        ClientSession Client { get { return client ?? Start(); } }
+
+        // The scene's camera, placed and tagged as the host places it, then the player in the city.
+        ClientSession Start(string serverData = null)
+        {
+            Transform sceneCamera = GameObject.Find("Main Camera").transform;
+            sceneCamera.tag = "MainCamera";
+            sceneCamera.GetComponent<Camera>();
+            sceneCamera.position = new Vector3(0, 30, -30);
+            sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
+            return client = new ClientSession(serverData, inCity: true);
+        }
 
         static DataSysUser User { get { return App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser; } }
 
@@ -48,6 +59,21 @@ namespace Tests.Artifacts
             }
         }
 
+        // A building's menu and one of its buttons; a unit passing in front of the building takes a
+        // tap, so the player taps again.
+        void Menu(string model, string feature)
+        {
+            _ = Client;
+            for (int tap = 0; tap < 5 && !App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BUILDING_MENU_SELECT_FRAME); tap++)
+            {
+                EngineLoop.Run(15);
+                Play("tap GlobalPanel/" + model + ".prefab(Clone)");
+            }
+            Play(feature);
+        }
+
+        // The first top-up and the fund: nothing in the client opens them yet; the tavern's tap meets
+        // its indicator, which selects it only while no guide runs.
         void Open(int frameId)
         {
             _ = Client;
@@ -81,7 +107,7 @@ namespace Tests.Artifacts
         [Fact]
         public void TheArtifactListShowsThePlayersArtifactsAndARowOpensItsInfo()
         {
-            Open(GUIFrameID.ARTIFACT_FRAME);
+            Menu("b_017_treasurebox_1", "BuildingFeature2Msg");
             Client.RunUntil(() => Shown<ArtifactListItem>("ArtifactUI(Clone)").Length == 2);
 
             Play("click ArtifactUI(Clone)/List/Grid/item0/Icon");
@@ -92,7 +118,7 @@ namespace Tests.Artifacts
         [Fact]
         public void AnArtifactIsEnhancedWithThePiecesPickedAndTheReplyRaisesItsLevel()
         {
-            Open(GUIFrameID.ARTIFACT_FRAME);
+            Menu("b_017_treasurebox_1", "BuildingFeature2Msg");
             Play("click ArtifactUI(Clone)/List/Grid/item0/Icon", "click ArtifactInfoUI(Clone)/MiddleButton", "click ArtifactEnhanceUI(Clone)/AddButton");
             // The artifact enhanced is no piece of its own: the picker offers the material only.
             Client.RunUntil(() => Shown<ArtifactListItem>("ArtifactEnhanceSelectionUI(Clone)").Length == 1);
@@ -107,21 +133,26 @@ namespace Tests.Artifacts
         }
 
         [Fact]
-        public void AnArtifactIsWornByTheHeroFromTheWearList()
+        public void AnArtifactIsWornByTheHeroFromTheWearListThenShowsAsHis()
         {
-            _ = Client;
-            (App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_WEAR_FRAME) as ArtifactWearFrame).targetHeroID = 1;
-            Open(GUIFrameID.ARTIFACT_WEAR_FRAME);
+            // The heroes' screen, an empty battle slot and the second hero of the chooser.
+            Play("ButtonHeroMsg", "click HeroToBattleUI(Clone)/HeroListPanel/Grid/HeroItemNewbieGuide", "click HeroChooseUI(Clone)/Panel/Grid/ChooseHeroItem(Clone)[1]");
+            Client.RunUntil(() => HeroToBattleFrame.curHero?.id == 2);
+            Play("ChangeArtifactMsg");
             // The tutorial's path: the first card of the first row.
             Play("click ArtifactWearUI(Clone)/ScrollView/Grid/item0/ListItem(Clone)");
             Served("EquipHero");
-            Client.RunUntil(() => User.GetArtifactByID(1001).heroId == 1);
+            Client.RunUntil(() => User.GetArtifactByID(1001).heroId == 2);
+
+            Play("OnArtifactWearCloseBtn", "ChangeArtifactMsg");
+            Client.RunUntil(() => Shown(GUIFrameID.ARTIFACT_INFO_FRAME));
+            Assert.Equal(1001, (App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_INFO_FRAME) as ArtifactInfoFrame).artifact.id);
         }
 
         [Fact]
         public void TheFragmentsCombineIntoTheArtifactWhoseInfoThenShows()
         {
-            Open(GUIFrameID.ARTIFACT_SYNTHESIS_FRAME);
+            Menu("b_017_treasurebox_1", "BuildingFeature3Msg");
             Play("click ArtifactSynthesisUI(Clone)/middle/PanelCombine/ArtifactCombineItem/NewguideFragmentPiece0");
             Client.RunUntil(() => Shown(GUIFrameID.ARTIFACT_FRAGMENT_INFO_FRAME));
             Assert.Equal("1", Text("ArtifactFragmentInfoUI(Clone)/Num"));
@@ -136,8 +167,8 @@ namespace Tests.Artifacts
         [Fact]
         public void WithAFragmentMissingNoSynthesisIsAsked()
         {
-            client = new ClientSession(ClientSession.ServerData(d => d["city"]["heroArtFragments"].AsArray().RemoveAt(1)), inCity: true);
-            Open(GUIFrameID.ARTIFACT_SYNTHESIS_FRAME);
+            Start(ClientSession.ServerData(d => d["city"]["heroArtFragments"].AsArray().RemoveAt(1)));
+            Menu("b_017_treasurebox_1", "BuildingFeature3Msg");
             Play("click ArtifactSynthesisUI(Clone)/ConfirmButton");
             EngineLoop.Run(30);
 
@@ -147,7 +178,7 @@ namespace Tests.Artifacts
         [Fact]
         public void AMaterialsInfoShowsTheCountHeldAndTheArtifactsItMakes()
         {
-            Open(GUIFrameID.ARTIFACT_MATERIAL_FRAME);
+            Menu("b_017_treasurebox_1", "BuildingFeature4Msg");
             Client.RunUntil(() => Shown<ArtifactListItem>("ArtifactMaterialUI(Clone)").Length == 1);
             Play("click ArtifactMaterialUI(Clone)/List/Grid/item0/Icon");
             Client.RunUntil(() => Shown(GUIFrameID.ARTIFACT_MATERIAL_INFO_FRAME));
@@ -197,15 +228,26 @@ namespace Tests.Artifacts
         [Fact]
         public void ARecruitedHeroIsShownInTheDraw()
         {
-            client = new ClientSession(ClientSession.ServerData(d => d["replies"]["RecruitHero"]["response"]["rewards"][0]["type"] = 20000001), inCity: true);
+            Start(ClientSession.ServerData(d => d["replies"]["RecruitHero"]["response"]["rewards"][0]["type"] = 20000001));
             Open(GUIFrameID.BISTRO_FRAME);
             Play("MiddleRecruit");
             Served("RecruitHero");
             Client.RunUntil(() => Shown(GUIFrameID.BISTRO_LOTTERY_FRAME));
 
-            // The hero's show (its model, then the buttons) starts with its skip button.
-            Assert.True(GameObject.Find("BistroLotteryUI(Clone)").GetComponent<BistroLotteryFrameWrapper>().skipButton.activeSelf);
+            // The draw's labels start empty; the hero's name is its configuration's.
+            Assert.Contains("do not exist", GameObject.Find("BistroLotteryUI(Clone)").GetComponent<BistroLotteryFrameWrapper>().RewardName.text);
         }
 
+        [Fact]
+        public void ARecruitedSoulIsShownInTheDrawWithTheCountHeld()
+        {
+            Start(ClientSession.ServerData(d => d["replies"]["RecruitHero"]["response"]["rewards"][0]["type"] = 28000002));
+            Open(GUIFrameID.BISTRO_FRAME);
+            Play("MiddleRecruit");
+            Served("RecruitHero");
+            Client.RunUntil(() => Shown(GUIFrameID.BISTRO_LOTTERY_FRAME));
+
+            Assert.Equal("20", GameObject.Find("BistroLotteryUI(Clone)").GetComponent<BistroLotteryFrameWrapper>().soulNum.text);
+        }
     }
 }
