@@ -28,10 +28,13 @@ public class GUIShowAnim : MonoBehaviour
     }
 
     /// <summary>
-    /// Resets the frame flags and a 1000 camera size so the next enable starts in a known state.
+    /// Resets the frame flags and a 1000 camera size so the next enable starts in a known state; a
+    /// tween still running (a close the frame was hidden before it ended) is dropped, or it would
+    /// close the frame when it shows again.
     /// </summary>
     private void OnDisable()
     {
+        iTween.Stop(base.gameObject);
         if (this.m_frame != null)
         {
             this.m_frame.aniPlayed = false;

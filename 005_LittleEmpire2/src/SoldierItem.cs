@@ -167,6 +167,19 @@ public class SoldierItem : MonoBehaviour {
 
     void OnClick()
     {
+        // A locked soldier shows the building level it needs; any other is queued by the frame.
+        if (Info.IsLocked)
+        {
+            string lockedStr = App.Multilanguage.GetMutiText("text_187");
+            lockedStr = lockedStr.Replace("{0}", (Info.UnlockBuildingLevel + 1).ToString());
+            UICommon.ShowToast(lockedStr);
+        }
+        else
+        {
+            SoldierItemMsg msg = new SoldierItemMsg("SoldierItemMsg");
+            msg.soldierInfo = Info;
+            App.CurGame.GUIFrameMgr.mMsgMgr.SendMsg(msg);
+        }
     }
 
     void OnPress(bool bPressed)

@@ -180,10 +180,6 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (msg.commonResponse.success)
             {
                 CommonResponseHandle.Handle(msg.commonResponse);
-                var _dataSysBuildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
-                // After a successful move the buildings collection in DataSysBuildings is emptied,
-                // after the shared update has already run.
-                _dataSysBuildings.Buildings.Clear();
             }
             else
             {

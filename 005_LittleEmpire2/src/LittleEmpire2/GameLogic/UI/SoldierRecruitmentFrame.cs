@@ -193,6 +193,7 @@ namespace LittleEmpire2.GameLogic.UI
                 {
                     flag = true;
                     recruitment.TotalCount++;
+                    recruitment.TotalTime += recruitment.UnitTime;
                     recruitment.RemainCount += soldierItemMsg.soldierInfo.SoldierCount;
                 }
             }
@@ -206,6 +207,8 @@ namespace LittleEmpire2.GameLogic.UI
                 soldierProduceInfo.TotalSoldierCount = soldierItemMsg.soldierInfo.SoldierCount;
                 soldierProduceInfo.Name = soldierItemMsg.soldierInfo.Name;
                 soldierProduceInfo.TotalCount = 1;
+                // Each batch takes the soldier's time; the production counts the queue down from it.
+                soldierProduceInfo.UnitTime = soldierProduceInfo.CurrentTime = soldierProduceInfo.TotalTime = soldierItemMsg.soldierInfo.UseTime;
                 soldierProduceInfo.BuildingServerId = LogicObj.ServerID;
                 soldierProduceInfo.WarriorType = soldierItemMsg.soldierInfo.Population;
                 soldierProduceInfo.Cost = soldierItemMsg.soldierInfo.CostGold;
@@ -237,6 +240,7 @@ namespace LittleEmpire2.GameLogic.UI
                 if (recruitmentItemMsg.soldierInfo.WarriorId == recruitment.WarriorId && recruitmentItemMsg.soldierInfo.WarriorLevel == recruitment.WarriorLevel)
                 {
                     recruitment.TotalCount--;
+                    recruitment.TotalTime -= recruitment.UnitTime;
                     recruitment.RemainCount -= recruitmentItemMsg.soldierInfo.TotalSoldierCount;
                     // Only an entry that reaches zero batches is removed. It is removed after the
                     // loop because a List cannot change while a foreach runs over it.

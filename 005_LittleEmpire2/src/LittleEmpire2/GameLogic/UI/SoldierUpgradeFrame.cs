@@ -56,7 +56,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             CallWapperFunction("SoldierUpgradeItemClear", null);
             DataSysSoldierUpgrade dataSysSoldierUpgrade = (DataSysSoldierUpgrade)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierUpgrade);
-            dataSysSoldierUpgrade.InitSoldierUpgradeInfo(LogicObj.ID);
+            dataSysSoldierUpgrade.InitSoldierUpgradeInfo(LogicObj.ServerID);
 
             for (int i = 0; i < dataSysSoldierUpgrade.UpgradeInfos.Count; ++i)
             {
