@@ -25,6 +25,10 @@ public static class Program
         sceneCamera.GetComponent<Camera>();
         sceneCamera.position = new Vector3(0, 30, -30);
         sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
+        // The city scene's next closed land piece (m2, beside a first-level city's land), whose tap opens the expansion,
+        // and its command post, whose tap opens the crusade: their places are the scene's too.
+        GameObject.Find("m2").transform.position = new Vector3(-30, 0, 18);
+        GameObject.Find("Commandpost").transform.position = new Vector3(12, 0, 18);
         // The boot scene's root object carries the start behaviour.
         new GameObject("GameApp").AddComponent<GameApp>();
 

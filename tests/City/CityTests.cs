@@ -72,9 +72,10 @@ namespace Tests.City
             var buildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
             var shown = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.RES);
 
-            // The stand-in's house and hero altar, and the test's second house.
-            Assert.Equal(3, buildings.Buildings.Count);
-            Assert.Equal(3, shown.Count);
+            // The stand-in's house, hero altar and a building of each kind the city's operations act
+            // on, and the test's second house.
+            Assert.Equal(10, buildings.Buildings.Count);
+            Assert.Equal(10, shown.Count);
             foreach (var data in buildings.Buildings)
             {
                 LogicObj building = Building(data.key);

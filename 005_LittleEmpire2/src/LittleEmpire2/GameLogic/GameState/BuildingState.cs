@@ -757,6 +757,13 @@ namespace LittleEmpire2.GameLogic.GameState
                     GameObject.Destroy(terrainGO);
                 }
             }
+
+            // The next piece still closed is the terrain a tap on opens the expansion.
+            GameObject closedGO = GameObject.Find("m" + (level + 1));
+            if (closedGO != null)
+            {
+                LogicObjFactory.CreateTerrain(closedGO);
+            }
         }
 
         public void InitArena()
@@ -1119,10 +1126,11 @@ namespace LittleEmpire2.GameLogic.GameState
 
             ShowAllBuildingsGrounds();
 
+            // Without a building (the building list's move button) the player picks one by tapping.
+            TranslateBuildingOperation tbOp = new TranslateBuildingOperation(obj);
+            App.CurGame.LogicSceneMgr.SetOpMgr(tbOp);
             if (obj != null)
             {
-                TranslateBuildingOperation tbOp = new TranslateBuildingOperation(obj);
-                App.CurGame.LogicSceneMgr.SetOpMgr(tbOp);
                 obj.StateMgr.ChangeToState((int)LogicObjStateID.SAMPLE_BUILDING_TRANSFORMING);
             }
 

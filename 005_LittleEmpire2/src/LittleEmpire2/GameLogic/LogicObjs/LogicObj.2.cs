@@ -173,6 +173,17 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         }
 
         /// <summary>
+        /// A land piece of the scene that a tap selects (BuildingOperationMgr.SelectTerrain).
+        /// </summary>
+        public static LogicObj CreateTerrain(GameObject node)
+        {
+            LogicObjLoader loader = new TerrainLoader(SysUtil.GenId(), LogicObjTypeID.INDEX);
+            loader.Load(new TerrainLoaderParam(node));
+            App.CurGame.LogicSceneMgr.AddLogicObj(loader.logicObj);
+            return loader.logicObj;
+        }
+
+        /// <summary>
         /// Returns an empty string when the level has no upgrade config, so the caller gets an
         /// empty mesh name rather than null.
         /// </summary>
