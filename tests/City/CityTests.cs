@@ -72,10 +72,10 @@ namespace Tests.City
             var buildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
             var shown = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.RES);
 
-            // The stand-in's house, hero altar and a building of each kind the city's operations act
-            // on, and the test's second house.
-            Assert.Equal(10, buildings.Buildings.Count);
-            Assert.Equal(10, shown.Count);
+            // The stand-in's house, hero altar, tavern, arena and artifact building, a building of each
+            // kind the city's operations act on, and the test's second house.
+            Assert.Equal(12, buildings.Buildings.Count);
+            Assert.Equal(12, shown.Count);
             foreach (var data in buildings.Buildings)
             {
                 LogicObj building = Building(data.key);
@@ -95,8 +95,8 @@ namespace Tests.City
             LogicObj house = Building(1);
             state.ToTranslateOperation(house);
 
-            // The input stand-in presses no mouse, so the drag InputMgr would make of one is given
-            // to the listener the operation registered with it.
+            // The drag InputMgr makes of the pointer, given straight to the listener the operation
+            // registered with it.
             Vector3 screen = App.CurGame.LogicSceneMgr.GameCamera.camera.WorldToScreenPoint(new Vector3(-18.5f, 0, 18.5f));
             var drag = new IA_OnePointDrag { Position = new Vector2(screen.x, screen.y) };
             App.CurGame.LogicSceneMgr.OperationMgr.InputActionListener.LeftInputAction(drag);
