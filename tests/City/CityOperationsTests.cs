@@ -1,0 +1,235 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.LogicObjs;
+using LittleEmpire2.GameLogic.LogicObjs.Building;
+using LittleEmpire2.GameLogic.Operation;
+using LittleEmpire2.GameLogic.UI;
+using Tests.Support;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.City
+{
+    // The city's operations as a player plays them in the stand-in's city: the player's lines go
+    // through the host's input to the screens' views, the stand-in server's log shows what the client
+    // sent, and its data file's replies change the player's city.
+    [Collection("Engine")]
+    public class CityOperationsTests : IDisposable
+    {
+        const long Barracks = 21, KnowledgeTree = 22, Warehouse = 23, Constructing = 24, Created = 28;
+        const string Row = "click BuildingList(Clone)/Camera/Panel/BuildingBoard/panel_bgup/Panel/Grid/BuildingItem(Clone)";
+
+        readonly ClientSession client;
+        readonly StringWriter serverLog = new StringWriter();
+        readonly TextWriter console = Console.Out;
+
+        public CityOperationsTests()
+        {
+            // The scene's camera, next closed land piece and command post, placed as the host places them.
+            Transform sceneCamera = GameObject.Find("Main Camera").transform;
+            sceneCamera.tag = "MainCamera";
+            sceneCamera.GetComponent<UnityEngine.Camera>();
+            sceneCamera.position = new Vector3(0, 30, -30);
+            sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
+            GameObject.Find("m2").transform.position = new Vector3(-30, 0, 18);
+            GameObject.Find("Commandpost").transform.position = new Vector3(12, 0, 18);
+            client = new ClientSession(inCity: true);
+            Console.SetOut(TextWriter.Synchronized(serverLog));
+        }
+
+        public void Dispose()
+        {
+            Console.SetOut(console);
+            client.Dispose();
+        }
+
+        static DataSysUser User => App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
+
+        static LogicObj Get(long key) => App.CurGame.LogicSceneMgr.GetObjByServerId(key);
+
+        static SampleBuildingDataComp Data(long key) => Get(key).GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
+
+        static bool Shown(int frameId) => App.CurGame.GUIFrameMgr.IsActive(frameId) && App.CurGame.GUIFrameMgr.GetFrame(frameId).rootObject.activeInHierarchy;
+
+        static string Label(int frameId, string path) => App.CurGame.GUIFrameMgr.GetFrame(frameId).rootObject.transform.Find(path).GetComponent<UILabel>().text;
+
+        // A player's lines, a few frames apart, as a player reads the screen before the next.
+        static void Play(params string[] lines)
+        {
+            foreach (string line in lines)
+            {
+                foreach (int _ in PlayerInput.Play(line)) EngineLoop.Run(1);
+                EngineLoop.Run(5);
+            }
+        }
+
+        int Sent(string action) => Regex.Matches(serverLog.ToString(), "GameServer: " + action + "\\b").Count;
+
+        // The action in the server's log, then its reply handled: the change the test waits for.
+        void Served(string action, Func<bool> replied, int framesPerStep = 1)
+        {
+            client.RunUntil(() => Sent(action) > 0, framesPerStep);
+            client.RunUntil(replied);
+            EngineLoop.Run(5);
+        }
+
+        [Fact]
+        public void TheMainScreenShowsThePlayersGoldAndLevel()
+        {
+            Assert.Equal("1000", Label(GUIFrameID.MAIN_UI_FRAME, "Camera/Panel/Top/ResBar/Gold"));
+            // Levels count from 0: the stand-in's level 1 shows as 2.
+            Assert.Equal("2", Label(GUIFrameID.MAIN_UI_FRAME, "Camera/Panel/TopLeft/HeadInfo/Level"));
+        }
+
+        [Fact]
+        public void ABuildingCreatedFromTheListIsTheServersOnceItRepliesAndItsLimitHoldsTheNext()
+        {
+            Play("CreateBuildingFrameMsg", "BuildingType2Msg", Row, "CreateBuildingOkMsg");
+            Served("CreateBuilding", () => User.MainUser.gold == 900);
+
+            Assert.Equal(BuildingState.BUILDING_STATUS_CONSTRUCTING, Data(Created).ServerBuilding.status);
+            Assert.IsType<SampleBuildingCountdownState>(Get(Created).StateMgr.mCurState);
+            Assert.IsType<BuildingOperationMgr>(App.CurGame.LogicSceneMgr.OperationMgr);
+
+            // The gold mine's third is its last: its row now only says so.
+            Play("CreateBuildingFrameMsg", "BuildingType2Msg", Row);
+            Assert.IsType<BuildingOperationMgr>(App.CurGame.LogicSceneMgr.OperationMgr);
+        }
+
+        [Fact]
+        public void AnUpgradeSentFromTheBuildingsMenuStartsItsCountdown()
+        {
+            Play("tap GlobalPanel/barracks.prefab(Clone)", "UpgradeBuildingMsg", "BuildingUpgradeMsg");
+            Served("BuildingUpgrade", () => User.MainUser.gold == 800);
+
+            Assert.Equal(BuildingState.BUILDING_STATUS_UPGRADING, Data(Barracks).ServerBuilding.status);
+            Assert.IsType<SampleBuildingCountdownState>(Get(Barracks).StateMgr.mCurState);
+        }
+
+        [Fact]
+        public void TooLittleGoldForAnUpgradeOffersTheGoldFinger()
+        {
+            Play("tap GlobalPanel/knowledgetree.prefab(Clone)", "UpgradeBuildingMsg", "BuildingUpgradeMsg");
+            Assert.True(Shown(GUIFrameID.GOLDFINGER_INFO_FRAME));
+            Assert.Equal(0, Sent("BuildingUpgrade"));
+
+            Play("UseGoldfingerMsg");
+            Served("UseGoldenFinger", () => User.MainUser.gold == 1500);
+        }
+
+        [Fact]
+        public void ASpeedUpConfirmedInTheDialogFinishesTheConstruction()
+        {
+            Play("tap GlobalPanel/goldmine.prefab(Clone)", "SpeedupMsg", "CommonDialogSure");
+            Served("SpeedUpBuilding", () => User.MainUser.mojo == 90);
+
+            Assert.Equal(BuildingState.BUILDING_STATUS_IDLE, Data(Constructing).ServerBuilding.status);
+            Assert.IsType<SampleBuildingNormalState>(Get(Constructing).StateMgr.mCurState);
+        }
+
+        [Fact]
+        public void SoldiersQueuedInTheBarracksAreTrainedOneHarvestEach()
+        {
+            // The second soldier finds the barracks' one slot taken.
+            const string Soldier = "click SoldierRecruitment(Clone)/SoldierPanel/Grid/SoldierItem(Clone)";
+            Play("tap GlobalPanel/barracks.prefab(Clone)", "BuildingFeature2Msg", Soldier, Soldier, "SoldierRecruimentOkMsg");
+            Served("BuildingProduce", () => User.MainUser.gold == 990);
+
+            var recruitment = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
+            SoldierRecruitmentUnit unit = recruitment.Units[Barracks];
+            Assert.True(unit.IsProducing);
+            // The soldier comes out after its 5 seconds, and the batch with it.
+            client.RunUntil(() => Sent("BuildingHarvest") > 0, 30);
+            EngineLoop.Run(150);
+            Assert.Empty(unit.ProduceList);
+            Assert.Equal(1, Sent("BuildingHarvest"));
+        }
+
+        [Fact]
+        public void ASoldierUpgradeIsTheKnowledgeTreesProduction()
+        {
+            Play("tap GlobalPanel/knowledgetree.prefab(Clone)", "BuildingFeature2Msg",
+                "click SoldierUpgrade(Clone)/Panel/Grid/SoldierUpgradeItem(Clone)", "SoldierInformationOkMsg");
+            Served("BuildingProduce", () => User.MainUser.gold == 990);
+
+            Assert.Equal(BuildingState.BUILDING_STATUS_PRODUCING, Data(KnowledgeTree).ServerBuilding.status);
+            Assert.IsType<SampleBuildingProduceState>(Get(KnowledgeTree).StateMgr.mCurState);
+        }
+
+        [Fact]
+        public void AGoldMineDoneProducingIsHarvestedFromItsButton()
+        {
+            client.RunUntil(() => UnityEngine.Object.FindObjectsOfType<HarvestBtnClk>().Length > 0, 30);
+            Play("click GlobalPanel/goldmine.prefab(Clone)[1]/HarvestGold(Clone)");
+            Served("BuildingHarvest", () => User.MainUser.gold == 1100);
+
+            Assert.Empty(UnityEngine.Object.FindObjectsOfType<HarvestBtnClk>());
+        }
+
+        [Fact]
+        public void ABuildingSoldInTheDialogLeavesTheCity()
+        {
+            Play("tap GlobalPanel/warehouse.prefab(Clone)", "SellBuildingMsg", "CommonDialogSure");
+            Served("BuildingSell", () => User.MainUser.gold == 1050);
+
+            Assert.Null(Get(Warehouse));
+            Assert.Null((App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings).GetBuildingDataById(Warehouse));
+        }
+
+        [Fact]
+        public void TheLayoutModeSavesTheMoveWhichGoesOutWithTheNextRequestAndKeepsTheCity()
+        {
+            var buildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
+            int count = buildings.Buildings.Count;
+            Play("CreateBuildingFrameMsg", "ToTransformMsg", "tap GlobalPanel/warehouse.prefab(Clone)",
+                "drag GlobalPanel/warehouse.prefab(Clone) -28 8", "TransformSaveMsg");
+            Assert.IsType<BuildingOperationMgr>(App.CurGame.LogicSceneMgr.OperationMgr);
+            Assert.True(Shown(GUIFrameID.MAIN_UI_FRAME));
+
+            // The next request is the sync, every 90 seconds.
+            Served("MoveBuilding", () => serverLog.ToString().Contains("HandleBuildingTransformChangeResponse"), 30);
+            Assert.Equal(count, buildings.Buildings.Count);
+            Vector3 moved = Get(Warehouse).GameObj.transform.position;
+            Assert.True(moved.x < -20);
+            Assert.Equal(moved, new Vector3(buildings.GetBuildingDataById(Warehouse).centerX, 0, buildings.GetBuildingDataById(Warehouse).centerY));
+        }
+
+        [Fact]
+        public void TheNextLandPieceOpensTheExpansionWhoseFightIsPrepared()
+        {
+            Play("tap m2");
+            Assert.True(Shown(GUIFrameID.EXPAND_TERRAIN_FRAME));
+
+            Play("click ExpandTerrainUI(Clone)/Camera/Anchor/Panel/guanka1");
+            Served("EnlargeCityPrepare", () => true);
+        }
+
+        [Fact]
+        public void TheBuildingsMenusOpenTheirScreens()
+        {
+            Play("tap GlobalPanel/barracks.prefab(Clone)", "BuildingFeatureMsg");
+            Assert.True(Shown(GUIFrameID.DECO_BUILDING_INFO_FRAME));
+            Play("OnDecoBuildingInfoCloseBtn", "tap GlobalPanel/house.prefab(Clone)", "BuildingFeatureMsg");
+            Assert.True(Shown(GUIFrameID.CASTLE_FRAME));
+            Play("CloseCastleMsg", "tap GlobalPanel/expeditioncamp.prefab(Clone)", "BuildingFeatureMsg");
+            Assert.True(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EVENT_ADVENTURE_FRAME));
+            Play("tap Commandpost");
+            Assert.True(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.CRUSADE_FRAME));
+        }
+
+        [Fact]
+        public void AfterSwitchingAccountFromTheCastleTheCityComesBackWithItsMainScreen()
+        {
+            Play("tap GlobalPanel/house.prefab(Clone)", "BuildingFeatureMsg", "ChangeAccountMsg");
+            client.LogIn();
+            EngineLoop.Run(10);
+
+            Assert.True(Shown(GUIFrameID.MAIN_UI_FRAME));
+        }
+    }
+}
