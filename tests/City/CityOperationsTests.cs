@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.GameEvent;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.LogicObjs.Building;
@@ -21,7 +22,7 @@ namespace Tests.City
     [Collection("Engine")]
     public class CityOperationsTests : IDisposable
     {
-        const long Barracks = 21, KnowledgeTree = 22, Warehouse = 23, Constructing = 24, Created = 28;
+        const long Castle = 1, Barracks = 21, KnowledgeTree = 22, Warehouse = 23, Constructing = 24, Created = 28;
         const string Row = "click BuildingList(Clone)/Camera/Panel/BuildingBoard/panel_bgup/Panel/Grid/BuildingItem(Clone)";
 
         readonly ClientSession client;
@@ -143,11 +144,15 @@ namespace Tests.City
             var recruitment = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
             SoldierRecruitmentUnit unit = recruitment.Units[Barracks];
             Assert.True(unit.IsProducing);
-            // The soldier comes out after its 5 seconds, and the batch with it.
+            // The soldier comes out after its 5 seconds, the batch with it, and walks to the castle.
+            long home = 0;
+            App.CurGame.EventMgr.RegisterHandler("ArriveHome", e => home = ((ArriveHomeEvent)e).uid);
             client.RunUntil(() => Sent("BuildingHarvest") > 0, 30);
             EngineLoop.Run(150);
             Assert.Empty(unit.ProduceList);
             Assert.Equal(1, Sent("BuildingHarvest"));
+            client.RunUntil(() => home != 0, 30);
+            Assert.Equal(Castle, home);
         }
 
         [Fact]

@@ -144,7 +144,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
         {
             // 使用该类型的第一个建筑作为出发点，结果未做空检查。
             var building = App.CurGame.LogicSceneMgr.GetFirstBuildingByType(buildingType);
-            LogicObjFactory.CreateHarvestSoldier(SysUtil.GenId(), soldierType, building.ID, userId);
+            LogicObjFactory.CreateHarvestSoldier(SysUtil.GenId(), soldierType, building.ServerID, userId);
         }
     }
 }
