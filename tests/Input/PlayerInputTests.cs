@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.Json.Nodes;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
@@ -31,7 +32,8 @@ namespace Tests.Input
             sceneCamera.GetComponent<UnityEngine.Camera>();
             sceneCamera.position = new Vector3(0, 30, -30);
             sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
-            client = new ClientSession(inCity: true);
+            // No hero at home wanders in front of the buildings and takes a tap meant for them.
+            client = new ClientSession(ClientSession.ServerData(data => data["city"]["heroes"] = new JsonArray()), inCity: true);
             Console.SetOut(TextWriter.Synchronized(serverLog));
         }
 
