@@ -40,7 +40,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 LittleEmpire2.GameLogic.UI.BagFrame frame = App.CurGame.GUIFrameMgr.GetFrame(400) as LittleEmpire2.GameLogic.UI.BagFrame;
                 // GetFrame(400) is used without checking whether the frame is open. The reply is
                 // expected only while the bag frame exists.
-                frame.CallWapperFunction("RefreshBag", null);
+                frame.CallWapperFunction("RefreshBag", sysItem.GetItemList());
             }
             else
             {
@@ -64,7 +64,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 sysItem.ReBuildBagList();
 
                 LittleEmpire2.GameLogic.UI.BagFrame frame = App.CurGame.GUIFrameMgr.GetFrame(400) as LittleEmpire2.GameLogic.UI.BagFrame;
-                frame.CallWapperFunction("RefreshBag", null);
+                frame.CallWapperFunction("RefreshBag", sysItem.GetItemList());
             }
             else
             {
@@ -222,9 +222,6 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 sysItem.ReBuildBagList();
 
-                // OnSynthesisSuccess is called here whether or not frame 221 is open, and called
-                // again below when it is.
-                GemAcquireStatckFrame.Instance.CallWapperFunction("OnSynthesisSuccess", null);
                 if (App.CurGame.GUIFrameMgr.IsActive(206))
                 {
                     EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
