@@ -19,6 +19,10 @@ namespace LittleEmpire2.GameLogic.UI
         /// The bag button's indicator; opening the bag clears it.
         /// </summary>
         public static bool NeedShowBagIndicator;
+        /// <summary>
+        /// The menus' state last asked for: a hidden screen takes it when it shows again.
+        /// </summary>
+        string menuState = "NormalState";
 
         public MainUIFrame(int frameId)
             : base(frameId)
@@ -69,6 +73,7 @@ namespace LittleEmpire2.GameLogic.UI
         public override void Active()
         {
             base.Active();
+            CallWapperFunction(menuState);
             UpdateMainUIValue();
         }
 
@@ -184,17 +189,23 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void NormalState()
         {
-            CallWapperFunction("NormalState");
+            SetMenuState("NormalState");
         }
 
         public void ContractState()
         {
-            CallWapperFunction("ContractState");
+            SetMenuState("ContractState");
         }
 
         public void CreateState()
         {
-            CallWapperFunction("CreateState");
+            SetMenuState("CreateState");
+        }
+
+        void SetMenuState(string state)
+        {
+            menuState = state;
+            CallWapperFunction(state);
         }
 
         public void UpdateMainUIValue()
