@@ -2,12 +2,12 @@
 // the objects a prefab holds and the behaviours on them with their field values; no art, no layout.
 //
 // One line an object: its path from the prefab's root ("." is the root), the object's own values (tag=...,
-// active=false, position=x,y,z, rotation=x,y,z in degrees), then each behaviour by class name followed by its field values (name=value).
-// A value is a number, a word, a "quoted text", or @path for another object of the view (the field's component on it); a
-// list is its values separated by commas; an event (NGUI's EventDelegate) is @path:Method. '#' at a line's start
-// or after a space starts a comment (a name such as "i#text_1" keeps its '#').
-// A path or value with spaces is quoted: "UI Root/Camera", Field="@UI Root/Camera". A scene's view
-// (Application.LoadLevelAsync) is built the same way, its root's children being the scene's root objects.
+// active=false, position=x,y,z, rotation=x,y,z in degrees), then each behaviour by class name followed by its field
+// values (name=value). A value is a number, a word, a "quoted text", @path for another object of the view (the
+// field's component on it), or null for a reference the art leaves empty; a list is its values separated by commas;
+// an event (NGUI's EventDelegate) is @path:Method. '#' at a line's start or after a space starts a comment (a name
+// such as "i#text_1" keeps its '#'). A path or value with spaces is quoted: "UI Root/Camera", Field="@UI Root/Camera".
+// A scene's view (Application.LoadLevelAsync) is built the same way, its root's children being the scene's root objects.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -47,6 +47,7 @@ namespace UnityEngine
                         if (made is MonoBehaviour mb) behaviours.Add(mb);
                     }
             }
+            var empty = new List<(Component, string)>();
             for (int l = 0; l < lines.Count; l++)
             {
                 var (go, tokens) = lines[l];
@@ -56,6 +57,7 @@ namespace UnityEngine
                     int eq = tokens[i].IndexOf('=');
                     if (eq < 0) { target = added[(l, i)]; continue; }
                     string name = tokens[i].Substring(0, eq), value = tokens[i].Substring(eq + 1);
+                    if (target != null && value == "null") empty.Add((target, name));
                     if (target != null) Set(target, name, value, root);
                     else if (name == "tag") go.tag = value;
                     else if (name == "active") go.activeSelfFlag = bool.Parse(value);
@@ -67,6 +69,7 @@ namespace UnityEngine
             // What the view leaves unset is blank art, as on any placeholder.
             foreach (Transform t in root.GetComponentsInChildren<Transform>(true)) t.gameObject.placeholder = true;
             foreach (MonoBehaviour mb in behaviours) EngineLoop.FillFromArt(mb);
+            foreach (var (target, name) in empty) Set(target, name, "null", root);
             return root;
         }
 
@@ -116,6 +119,7 @@ namespace UnityEngine
 
         static object Convert(string value, Type type, GameObject root)
         {
+            if (value == "null") return null;
             if (value.StartsWith("\"")) value = value.Trim('"');
             if (type == typeof(string)) return value;
             Type element = type.IsArray ? type.GetElementType() : type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>) ? type.GetGenericArguments()[0] : null;

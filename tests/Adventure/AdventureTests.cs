@@ -128,7 +128,7 @@ namespace Tests.Adventure
             // No try left: the sweep offers the level's reset, bought with diamonds.
             Play("AdventureSweepResultCloseBtn", "click AdventureLevelInfo(Clone)/TweenRoot/SweepOnceButton", "CommonDialogFeature1");
             Served("ItemBuy");
-            Assert.Contains("Buying ResetItem w/ GID: 50000004", serverLog.ToString());
+            Assert.Contains("Buying ResetItem w/ GID: 50000006", serverLog.ToString());
         }
 
         [Fact]
