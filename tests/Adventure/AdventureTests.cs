@@ -17,55 +17,9 @@ namespace Tests.Adventure
     // information, the battle screen where the engine fights the level's enemy to its result, and
     // the stand-in's replies to what the client sends.
     [Collection("Engine")]
-    public class AdventureTests : IDisposable
+    public class AdventureTests : BattlePlayer
     {
         const string Chapter = "UI Root/ChapterButtonSet/ChapterButton81000001";
-
-        readonly ClientSession client;
-        readonly StringWriter serverLog = new StringWriter();
-        readonly TextWriter console = Console.Out;
-
-        public AdventureTests()
-        {
-            // The scenes' camera, placed as the host places it.
-            Transform sceneCamera = GameObject.Find("Main Camera").transform;
-            sceneCamera.tag = "MainCamera";
-            sceneCamera.position = new Vector3(0, 30, -30);
-            sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
-            // A player past the first guide (the stand-in's new player is on it: it leads the first fight).
-            client = new ClientSession(ClientSession.ServerData(data => data["city"]["userGuide"]["status"] = "PBGuideStatusFinish"), inCity: true);
-            Console.SetOut(TextWriter.Synchronized(serverLog));
-            // A chapter's button takes a click a second after the last one: the player reads the
-            // city first.
-            EngineLoop.Run(40);
-        }
-
-        public void Dispose()
-        {
-            Console.SetOut(console);
-            client.Dispose();
-        }
-
-        // The player's lines, a few frames apart.
-        static void Play(params string[] lines)
-        {
-            foreach (string line in lines)
-            {
-                foreach (int _ in PlayerInput.Play(line)) EngineLoop.Run(1);
-                EngineLoop.Run(30);
-            }
-        }
-
-        void Served(string action)
-        {
-            client.RunUntil(() => serverLog.ToString().Contains("GameServer: " + action));
-        }
-
-        static bool Shown(int frameId)
-        {
-            GUIFrame frame = App.CurGame.GUIFrameMgr.GetFrame(frameId);
-            return frame.isActived && frame.rootObject.activeInHierarchy;
-        }
 
         static DataSysAdventure Adventure => App.CurGame.DataSysMgr.GetDataSys(DataSysID.Adventure) as DataSysAdventure;
 

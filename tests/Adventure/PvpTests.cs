@@ -16,53 +16,8 @@ namespace Tests.Adventure
     // The arena, the loot and a report's revenge as a player plays them: the ranks, the challenge's
     // search and spy, and the fights the engine plays back from the server's to their result.
     [Collection("Engine")]
-    public class PvpTests : IDisposable
+    public class PvpTests : BattlePlayer
     {
-        readonly ClientSession client;
-        readonly StringWriter serverLog = new StringWriter();
-        readonly TextWriter console = Console.Out;
-
-        public PvpTests()
-        {
-            Transform sceneCamera = GameObject.Find("Main Camera").transform;
-            sceneCamera.tag = "MainCamera";
-            sceneCamera.position = new Vector3(0, 30, -30);
-            sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
-            // The crusade's airship under the camera, as the host places it.
-            var airShip = new GameObject("AirShip");
-            airShip.transform.parent = sceneCamera;
-            airShip.AddComponent<CrusadeBoatController>();
-            // A player past the first guide (the stand-in's new player is on it: it leads the first fight).
-            client = new ClientSession(ClientSession.ServerData(data => data["city"]["userGuide"]["status"] = "PBGuideStatusFinish"), inCity: true);
-            Console.SetOut(TextWriter.Synchronized(serverLog));
-        }
-
-        public void Dispose()
-        {
-            Console.SetOut(console);
-            client.Dispose();
-        }
-
-        static void Play(params string[] lines)
-        {
-            foreach (string line in lines)
-            {
-                foreach (int _ in PlayerInput.Play(line)) EngineLoop.Run(1);
-                EngineLoop.Run(30);
-            }
-        }
-
-        void Served(string action)
-        {
-            client.RunUntil(() => serverLog.ToString().Contains("GameServer: " + action));
-        }
-
-        static bool Shown(int frameId)
-        {
-            GUIFrame frame = App.CurGame.GUIFrameMgr.GetFrame(frameId);
-            return frame.isActived && frame.rootObject.activeInHierarchy;
-        }
-
         static DataSysBattleList BattleList => App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleList) as DataSysBattleList;
 
         void OpenTheArena()

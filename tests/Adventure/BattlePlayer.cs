@@ -1,0 +1,63 @@
+using System;
+using System.IO;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.UI;
+using Tests.Support;
+using UnityEngine;
+
+namespace Tests.Adventure
+{
+    /// <summary>
+    /// A player in the stand-in's city (the scene's camera and the crusade's airship placed as the
+    /// host places them) who types lines a few frames apart; the stand-in's console says what reached it.
+    /// </summary>
+    public abstract class BattlePlayer : IDisposable
+    {
+        protected readonly ClientSession client;
+        protected readonly StringWriter serverLog = new StringWriter();
+        readonly TextWriter console = Console.Out;
+
+        // A player past the first guide unless the test wants the stand-in's new player, who is on it
+        // (it leads the first fight).
+        protected BattlePlayer(bool onTheFirstGuide = false)
+        {
+            Transform sceneCamera = GameObject.Find("Main Camera").transform;
+            sceneCamera.tag = "MainCamera";
+            sceneCamera.position = new Vector3(0, 30, -30);
+            sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
+            var airShip = new GameObject("AirShip");
+            airShip.transform.parent = sceneCamera;
+            airShip.AddComponent<CrusadeBoatController>();
+            client = new ClientSession(onTheFirstGuide ? null : ClientSession.ServerData(data => data["city"]["userGuide"]["status"] = "PBGuideStatusFinish"), inCity: true);
+            Console.SetOut(TextWriter.Synchronized(serverLog));
+            // A chapter's button takes a click a second after the last one: the player reads the city first.
+            EngineLoop.Run(40);
+        }
+
+        public void Dispose()
+        {
+            Console.SetOut(console);
+            client.Dispose();
+        }
+
+        protected static void Play(params string[] lines)
+        {
+            foreach (string line in lines)
+            {
+                foreach (int _ in PlayerInput.Play(line)) EngineLoop.Run(1);
+                EngineLoop.Run(30);
+            }
+        }
+
+        protected void Served(string action)
+        {
+            client.RunUntil(() => serverLog.ToString().Contains("GameServer: " + action));
+        }
+
+        protected static bool Shown(int frameId)
+        {
+            GUIFrame frame = App.CurGame.GUIFrameMgr.GetFrame(frameId);
+            return frame.isActived && frame.rootObject != null && frame.rootObject.activeInHierarchy;
+        }
+    }
+}
