@@ -1,8 +1,11 @@
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.DataSystem;
 using UnityEngine;
 
 /// <summary>
 /// The city's main screen: the player's head and resource bar, and the button groups at its edges,
-/// which give way to the building menus while a building is selected or placed.
+/// which give way to the building menus while a building is selected or placed; the activation code's
+/// button shows while the player has a code to use.
 /// </summary>
 public class MainUIWrapper : MonoBehaviour
 {
@@ -11,11 +14,13 @@ public class MainUIWrapper : MonoBehaviour
     public GameObject BottomLeft;
     public GameObject BottomRight;
     public GameObject TopRightActivity;
+    public GameObject ActivationCode;
 
     void UpdateMainUIValue()
     {
         HeadInfo.UpdateHeadInfo();
         ResBar.UpdateRes();
+        ActivationCode.SetActive((App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser).HasActivationCode);
     }
 
     void UpdateGold()

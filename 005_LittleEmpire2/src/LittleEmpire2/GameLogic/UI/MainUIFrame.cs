@@ -40,6 +40,9 @@ namespace LittleEmpire2.GameLogic.UI
             msgMgr.RegisterHandler(SysUtil.StringToHash("GiftMenuMsg"), HandleGiftMenuMsg);
             msgMgr.RegisterHandler(SysUtil.StringToHash("SignInMsg"), HandleSignInMsg);
             msgMgr.RegisterHandler(SysUtil.StringToHash("FirstLevelUpMsg"), HandleFirstLevelUpMsg);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("FirstBuyDiamondMsg"), HandleFirstBuyDiamondMsg);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("ActivationCodeMsg"), HandleActivationCodeMsg);
+            msgMgr.RegisterHandler(SysUtil.StringToHash("FundMsg"), HandleFundMsg);
             msgMgr.RegisterHandler(SysUtil.StringToHash("ButtonMailMsg"), HandleButtonMailMsg);
             msgMgr.RegisterHandler(SysUtil.StringToHash("ButtonFriendsMsg"), HandleButtonFriendsMsg);
             msgMgr.RegisterHandler(SysUtil.StringToHash("ButtonBagMsg"), HandleButtonBagMsg);
@@ -60,6 +63,9 @@ namespace LittleEmpire2.GameLogic.UI
             msgMgr.UnRegisterHandler(SysUtil.StringToHash("GiftMenuMsg"), HandleGiftMenuMsg);
             msgMgr.UnRegisterHandler(SysUtil.StringToHash("SignInMsg"), HandleSignInMsg);
             msgMgr.UnRegisterHandler(SysUtil.StringToHash("FirstLevelUpMsg"), HandleFirstLevelUpMsg);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("FirstBuyDiamondMsg"), HandleFirstBuyDiamondMsg);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("ActivationCodeMsg"), HandleActivationCodeMsg);
+            msgMgr.UnRegisterHandler(SysUtil.StringToHash("FundMsg"), HandleFundMsg);
             msgMgr.UnRegisterHandler(SysUtil.StringToHash("ButtonMailMsg"), HandleButtonMailMsg);
             msgMgr.UnRegisterHandler(SysUtil.StringToHash("ButtonFriendsMsg"), HandleButtonFriendsMsg);
             msgMgr.UnRegisterHandler(SysUtil.StringToHash("ButtonBagMsg"), HandleButtonBagMsg);
@@ -145,6 +151,24 @@ namespace LittleEmpire2.GameLogic.UI
                 ActivityRewardFrame.Instance.ActivityId = conf.id;
                 App.CurGame.GUIFrameMgr.Active(GUIFrameID.ACTIVITY_REWARD_FRAME);
             }
+        }
+
+        void HandleFirstBuyDiamondMsg(GUIMsg msg)
+        {
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.FIRST_BUY_DIAMOND_FRAME);
+        }
+
+        /// <summary>
+        /// Its button shows while the server says the player has a code to use (MainUIWrapper).
+        /// </summary>
+        void HandleActivationCodeMsg(GUIMsg msg)
+        {
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.CHARGE_REWARD_FRAME);
+        }
+
+        void HandleFundMsg(GUIMsg msg)
+        {
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.FUND_FRAME);
         }
 
         void HandleButtonMailMsg(GUIMsg msg)
