@@ -19,20 +19,7 @@ public static class Program
         var typed = new BlockingCollection<string>();
         new Thread(() => { for (string line; (line = Console.ReadLine()) != null;) typed.Add(line); }) { IsBackground = true }.Start();
 
-        // The scenes' camera looks down on the ground from above: its place is the scene's, which is not written.
-        Transform sceneCamera = GameObject.Find("Main Camera").transform;
-        sceneCamera.tag = "MainCamera";
-        sceneCamera.GetComponent<Camera>();
-        sceneCamera.position = new Vector3(0, 30, -30);
-        sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
-        // The crusade's airship flies under the city's camera (the scene's too).
-        var airShip = new GameObject("AirShip");
-        airShip.transform.parent = sceneCamera;
-        airShip.AddComponent<CrusadeBoatController>();
-        // The city scene's next closed land piece (m2, beside a first-level city's land), whose tap opens the expansion,
-        // and its command post, whose tap opens the crusade: their places are the scene's too.
-        GameObject.Find("m2").transform.position = new Vector3(-30, 0, 18);
-        GameObject.Find("Commandpost").transform.position = new Vector3(12, 0, 18);
+        PlaceScene();
         // The boot scene's root object carries the start behaviour.
         new GameObject("GameApp").AddComponent<GameApp>();
 
@@ -45,5 +32,25 @@ public static class Program
             if (!EngineLoop.Run(1)) break;
             Thread.Sleep((int)(EngineLoop.frameTime * 1000));
         }
+    }
+
+    /// <summary>
+    /// What only the scenes would give and the code reads: the scenes' camera looks down on the ground
+    /// from above, the crusade's airship flies under it, and the city's next closed land piece (m2, beside
+    /// a first-level city's land, whose tap opens the expansion) and its command post (whose tap opens the
+    /// crusade) stand where the camera sees them. Tests place them the same way.
+    /// </summary>
+    public static void PlaceScene()
+    {
+        Transform sceneCamera = GameObject.Find("Main Camera").transform;
+        sceneCamera.tag = "MainCamera";
+        sceneCamera.GetComponent<Camera>();
+        sceneCamera.position = new Vector3(0, 30, -30);
+        sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
+        var airShip = new GameObject("AirShip");
+        airShip.transform.parent = sceneCamera;
+        airShip.AddComponent<CrusadeBoatController>();
+        GameObject.Find("m2").transform.position = new Vector3(-30, 0, 18);
+        GameObject.Find("Commandpost").transform.position = new Vector3(12, 0, 18);
     }
 }

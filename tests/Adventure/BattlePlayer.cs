@@ -21,13 +21,7 @@ namespace Tests.Adventure
         // (it leads the first fight).
         protected BattlePlayer(bool onTheFirstGuide = false)
         {
-            Transform sceneCamera = GameObject.Find("Main Camera").transform;
-            sceneCamera.tag = "MainCamera";
-            sceneCamera.position = new Vector3(0, 30, -30);
-            sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
-            var airShip = new GameObject("AirShip");
-            airShip.transform.parent = sceneCamera;
-            airShip.AddComponent<CrusadeBoatController>();
+            Program.PlaceScene();
             client = new ClientSession(onTheFirstGuide ? null : ClientSession.ServerData(data => data["city"]["userGuide"]["status"] = "PBGuideStatusFinish"), inCity: true);
             Console.SetOut(TextWriter.Synchronized(serverLog));
             // A chapter's button takes a click a second after the last one: the player reads the city first.

@@ -36,14 +36,10 @@ namespace Tests.Artifacts
 
         ClientSession Client { get { return client ?? Start(); } }
 
-        // The scene's camera, placed and tagged as the host places it, then the player in the city.
+        // The scene as the host places it, then the player in the city.
         ClientSession Start(string serverData = null)
         {
-            Transform sceneCamera = GameObject.Find("Main Camera").transform;
-            sceneCamera.tag = "MainCamera";
-            sceneCamera.GetComponent<Camera>();
-            sceneCamera.position = new Vector3(0, 30, -30);
-            sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
+            Program.PlaceScene();
             return client = new ClientSession(serverData, inCity: true);
         }
 

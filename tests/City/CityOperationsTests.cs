@@ -31,14 +31,7 @@ namespace Tests.City
 
         public CityOperationsTests()
         {
-            // The scene's camera, next closed land piece and command post, placed as the host places them.
-            Transform sceneCamera = GameObject.Find("Main Camera").transform;
-            sceneCamera.tag = "MainCamera";
-            sceneCamera.GetComponent<UnityEngine.Camera>();
-            sceneCamera.position = new Vector3(0, 30, -30);
-            sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
-            GameObject.Find("m2").transform.position = new Vector3(-30, 0, 18);
-            GameObject.Find("Commandpost").transform.position = new Vector3(12, 0, 18);
+            Program.PlaceScene();
             client = new ClientSession(inCity: true);
             Console.SetOut(TextWriter.Synchronized(serverLog));
         }

@@ -39,12 +39,7 @@ namespace Tests.Heroes
 
         void Start(string serverData = null)
         {
-            // The scene's camera, placed and tagged as the host places it.
-            Transform sceneCamera = GameObject.Find("Main Camera").transform;
-            sceneCamera.tag = "MainCamera";
-            sceneCamera.GetComponent<Camera>();
-            sceneCamera.position = new Vector3(0, 30, -30);
-            sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
+            Program.PlaceScene();
             client = new ClientSession(serverData, inCity: true);
         }
 

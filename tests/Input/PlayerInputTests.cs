@@ -20,18 +20,13 @@ namespace Tests.Input
     {
         const string House = "GlobalPanel/house.prefab(Clone)";
 
-        readonly Transform sceneCamera = GameObject.Find("Main Camera").transform;
         readonly ClientSession client;
         readonly StringWriter serverLog = new StringWriter();
         readonly TextWriter console = Console.Out;
 
         public PlayerInputTests()
         {
-            // The scene's camera, placed and tagged as the host places it.
-            sceneCamera.tag = "MainCamera";
-            sceneCamera.GetComponent<UnityEngine.Camera>();
-            sceneCamera.position = new Vector3(0, 30, -30);
-            sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
+            Program.PlaceScene();
             // No hero at home wanders in front of the buildings and takes a tap meant for them.
             client = new ClientSession(ClientSession.ServerData(data => data["city"]["heroes"] = new JsonArray()), inCity: true);
             Console.SetOut(TextWriter.Synchronized(serverLog));

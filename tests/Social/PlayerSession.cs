@@ -21,10 +21,7 @@ namespace Tests.Social
 
         protected PlayerSession(string serverData = null)
         {
-            Transform sceneCamera = GameObject.Find("Main Camera").transform;
-            sceneCamera.tag = "MainCamera";
-            sceneCamera.position = new Vector3(0, 30, -30);
-            sceneCamera.rotation = Quaternion.Euler(45, 0, 0);
+            Program.PlaceScene();
             Console.SetOut(TextWriter.Synchronized(serverLog));
             client = new ClientSession(serverData, inCity: true);
         }
