@@ -153,7 +153,7 @@ namespace UnityEngine
         {
             string[] parts = name.TrimStart('/').Split(new[] { '/' }, 2);
             bool rootShown = false;
-            foreach (GameObject go in EngineLoop.objects)
+            foreach (GameObject go in EngineLoop.objects.ToList())
             {
                 if (go.name != parts[0] || !go.activeInHierarchy) continue;
                 if (parts.Length == 1) return go;

@@ -14,7 +14,7 @@ namespace Tests.Adventure
     public abstract class BattlePlayer : IDisposable
     {
         protected readonly ClientSession client;
-        protected readonly StringWriter serverLog = new StringWriter();
+        protected readonly StringWriter serverLog = new ConsoleLog();
         readonly TextWriter console = Console.Out;
 
         // A player past the first guide unless the test wants the stand-in's new player, who is on it

@@ -19,7 +19,7 @@ namespace Tests.Artifacts
     [Collection("Engine")]
     public class ArtifactsTests : IDisposable
     {
-        readonly StringWriter serverLog = new StringWriter();
+        readonly StringWriter serverLog = new ConsoleLog();
         readonly TextWriter console = Console.Out;
         ClientSession client;
 

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
@@ -26,13 +27,14 @@ namespace Tests.City
         const string Row = "click BuildingList(Clone)/Camera/Panel/BuildingBoard/panel_bgup/Panel/Grid/BuildingItem(Clone)";
 
         readonly ClientSession client;
-        readonly StringWriter serverLog = new StringWriter();
+        readonly StringWriter serverLog = new ConsoleLog();
         readonly TextWriter console = Console.Out;
 
         public CityOperationsTests()
         {
             Program.PlaceScene();
-            client = new ClientSession(inCity: true);
+            // No hero at home wanders in front of the buildings and takes a tap meant for them.
+            client = new ClientSession(ClientSession.ServerData(data => data["city"]["heroes"] = new JsonArray()), inCity: true);
             Console.SetOut(TextWriter.Synchronized(serverLog));
         }
 

@@ -38,7 +38,7 @@ namespace Tests.City
             city["buildings"].AsArray().Add(new JsonObject { ["key"] = 3, ["type"] = House, ["centerX"] = -10, ["centerY"] = 10, ["level"] = 1 });
             city["userGuide"] = new JsonObject { ["guideGid"] = FirstGuide, ["status"] = "PBGuideStatusDoing" };
         }), inCity: true);
-        readonly StringWriter serverLog = new StringWriter();
+        readonly StringWriter serverLog = new ConsoleLog();
         readonly TextWriter console = Console.Out;
 
         public CityTests()

@@ -20,7 +20,7 @@ namespace Tests.EndToEnd
         [Fact]
         public void GameAppReachesTheCityWithThePlayersBuildingsAndTheConfiguration()
         {
-            var log = new StringWriter();
+            var log = new ConsoleLog();
             TextWriter console = Console.Out;
             Console.SetOut(TextWriter.Synchronized(log));
             try

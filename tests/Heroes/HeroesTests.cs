@@ -21,7 +21,7 @@ namespace Tests.Heroes
         const long Hero = 2, Weapon = 101, Helmet = 103;
         const int Soul = 28000002, OtherSoul = 28000003, Gem = 55000001, CombinedGem = 55000002;
 
-        readonly StringWriter log = new StringWriter();
+        readonly StringWriter log = new ConsoleLog();
         readonly TextWriter console = Console.Out;
         ClientSession client;
 

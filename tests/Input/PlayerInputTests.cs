@@ -21,7 +21,7 @@ namespace Tests.Input
         const string House = "GlobalPanel/house.prefab(Clone)";
 
         readonly ClientSession client;
-        readonly StringWriter serverLog = new StringWriter();
+        readonly StringWriter serverLog = new ConsoleLog();
         readonly TextWriter console = Console.Out;
 
         public PlayerInputTests()

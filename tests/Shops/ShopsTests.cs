@@ -17,7 +17,7 @@ namespace Tests.Shops
     public class ShopsTests : IDisposable
     {
         readonly ClientSession client = new ClientSession(inCity: true);
-        readonly StringWriter serverLog = new StringWriter();
+        readonly StringWriter serverLog = new ConsoleLog();
         readonly TextWriter console = Console.Out;
 
         public ShopsTests()

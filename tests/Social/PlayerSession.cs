@@ -14,7 +14,7 @@ namespace Tests.Social
     public abstract class PlayerSession : IDisposable
     {
         protected readonly ClientSession client;
-        readonly StringWriter serverLog = new StringWriter();
+        readonly StringWriter serverLog = new ConsoleLog();
         readonly TextWriter console = Console.Out;
         // Where the log stood when the player last typed.
         int typedAt;

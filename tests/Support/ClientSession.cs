@@ -12,6 +12,9 @@ using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
 using Xunit;
 
+// The engine stand-in and the client are one per process, as in the program: no test runs beside another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests.Support
 {
     /// <summary>

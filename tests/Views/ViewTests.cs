@@ -19,7 +19,7 @@ namespace Tests.Views
     [Collection("Engine")]
     public class ViewTests : IDisposable
     {
-        readonly StringWriter serverLog = new StringWriter();
+        readonly StringWriter serverLog = new ConsoleLog();
         readonly TextWriter console = Console.Out;
         ClientSession client;
 
