@@ -37,9 +37,13 @@ public class ArtifactEnhanceSelectionFrameWrapper : MonoBehaviour {
 			.Select(a => ArtifactListItem.ArtifactListItemData.Make(a, container.IsArtifactSelected(a))).ToArray();
 		var equips = user.MainUser.equips.Where(e => e.heroId == 0)
 			.Select(e => ArtifactListEquipItem.ArtifactListEquipItemData.Make(e, container.IsEquipSelected(e))).ToArray();
-		ArtifactList.InitTableView(new ArrayList(Enumerable.Range(0, (artifacts.Length + 1) / 2)
-			.Select(i => artifacts.Skip(i * 2).Concat(new ArtifactListItem.ArtifactListItemData[] { null }).Take(2).ToArray()).ToList()), 0);
-		EquipList.InitTableView(new ArrayList(Enumerable.Range(0, (equips.Length + 1) / 2)
-			.Select(i => equips.Skip(i * 2).Concat(new ArtifactListEquipItem.ArtifactListEquipItemData[] { null }).Take(2).ToArray()).ToList()), 0);
+		ArtifactList.InitTableView(Rows(artifacts), 0);
+		EquipList.InitTableView(Rows(equips), 0);
+	}
+
+	// Two a row; an odd last row's second place is empty.
+	static ArrayList Rows<T>(T[] items) where T : class {
+		return new ArrayList(Enumerable.Range(0, (items.Length + 1) / 2)
+			.Select(i => items.Skip(i * 2).Concat(new T[] { null }).Take(2).ToArray()).ToList());
 	}
 }

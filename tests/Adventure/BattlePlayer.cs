@@ -23,7 +23,7 @@ namespace Tests.Adventure
         {
             Program.PlaceScene();
             client = new ClientSession(onTheFirstGuide ? null : ClientSession.ServerData(data => data["city"]["userGuide"]["status"] = "PBGuideStatusFinish"), inCity: true);
-            Console.SetOut(TextWriter.Synchronized(serverLog));
+            Console.SetOut(serverLog);
             // A chapter's button takes a click a second after the last one: the player reads the city first.
             EngineLoop.Run(40);
         }

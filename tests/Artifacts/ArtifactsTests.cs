@@ -25,7 +25,7 @@ namespace Tests.Artifacts
 
         public ArtifactsTests()
         {
-            Console.SetOut(TextWriter.Synchronized(serverLog));
+            Console.SetOut(serverLog);
         }
 
         public void Dispose()

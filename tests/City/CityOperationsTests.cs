@@ -35,7 +35,7 @@ namespace Tests.City
             Program.PlaceScene();
             // No hero at home wanders in front of the buildings and takes a tap meant for them.
             client = new ClientSession(ClientSession.ServerData(data => data["city"]["heroes"] = new JsonArray()), inCity: true);
-            Console.SetOut(TextWriter.Synchronized(serverLog));
+            Console.SetOut(serverLog);
         }
 
         public void Dispose()

@@ -45,7 +45,7 @@ namespace Tests.City
         {
             // The stand-in writes each action it answers on the console: that is where a test sees
             // what the client sent.
-            Console.SetOut(TextWriter.Synchronized(serverLog));
+            Console.SetOut(serverLog);
         }
 
         public void Dispose()

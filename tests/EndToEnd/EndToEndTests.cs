@@ -22,7 +22,7 @@ namespace Tests.EndToEnd
         {
             var log = new ConsoleLog();
             TextWriter console = Console.Out;
-            Console.SetOut(TextWriter.Synchronized(log));
+            Console.SetOut(log);
             try
             {
                 using (var client = new ClientSession())

@@ -28,7 +28,7 @@ namespace Tests.Heroes
         public HeroesTests()
         {
             // The stand-in writes each action it answers, and the client its requests, on the console.
-            Console.SetOut(TextWriter.Synchronized(log));
+            Console.SetOut(log);
         }
 
         public void Dispose()

@@ -22,7 +22,7 @@ namespace Tests.Shops
 
         public ShopsTests()
         {
-            Console.SetOut(TextWriter.Synchronized(serverLog));
+            Console.SetOut(serverLog);
         }
 
         public void Dispose()

@@ -22,7 +22,7 @@ namespace Tests.Social
         protected PlayerSession(string serverData = null)
         {
             Program.PlaceScene();
-            Console.SetOut(TextWriter.Synchronized(serverLog));
+            Console.SetOut(serverLog);
             client = new ClientSession(serverData, inCity: true);
         }
 

@@ -25,7 +25,7 @@ namespace Tests.Views
 
         public ViewTests()
         {
-            Console.SetOut(TextWriter.Synchronized(serverLog));
+            Console.SetOut(serverLog);
         }
 
         public void Dispose()

@@ -81,12 +81,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             TestLoad();
             if (rootObject != null)
-            {
-                // A closing cut short while the frame was hidden (GUIShowAnim's tween) would close
-                // the frame as soon as it shows again.
-                iTween.Stop(rootObject);
                 rootObject.SetActive(true);
-            }
             isActived = true;
         }
 
