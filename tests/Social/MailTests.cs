@@ -2,6 +2,7 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.Controller;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
+using UnityEngine;
 using Xunit;
 
 namespace Tests.Social
@@ -19,6 +20,12 @@ namespace Tests.Social
             Play("ButtonMailMsg");
         }
 
+        // The reply to the last mail request served is in: its mails were added.
+        void Answered()
+        {
+            client.RunUntil(() => Log.IndexOf("Add or update mail", Log.LastIndexOf("GameServer: MailOperation")) >= 0);
+        }
+
         void OpenFriendsMail()
         {
             OpenMailbox();
@@ -28,7 +35,7 @@ namespace Tests.Social
         }
 
         [Fact]
-        public void AMailIsListedReadAndItsAttachmentClaimed()
+        public void AMailIsListedReadAndItsAttachmentClaimedOnce()
         {
             OpenMailbox();
             client.RunUntil(() => IsShown("Mail2UI(Clone)/System/Scroll/Grid/MailRow(Clone)"));
@@ -37,11 +44,23 @@ namespace Tests.Social
             // Read: the mail's screen shows it, and a second later the server is told.
             Play("click Mail2UI(Clone)/System/Scroll/Grid/MailRow(Clone)");
             Sent("MailOperation", done: () => Text(GUIFrameID.SYS_MAIL_CONTENT_FRAME, "TitleLabel") == "Welcome");
+            Answered();
 
             Play("OnSMUIGetAttachmentBtn");
             Sent("MailOperation", done: () => App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.RECEIVE_REWARD_FRAME) && !App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.MAIL_UI_FRAME));
             var reward = (App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.RECEIVE_REWARD_FRAME) as ReceiveRewardFrame).rewardViews[0];
             Assert.Equal((98000001, 500), (reward.type, reward.count));
+            Answered();
+
+            // The friend's mail, unread, is marked read a second after it opens: the claim's
+            // callback has run once and runs no more.
+            Play("OnReceiveRewardCloseBtn", "ButtonMailMsg");
+            client.RunUntil(() => IsShown("Mail2UI(Clone)/Player/Scroll/Grid/MailRow(Clone)"));
+            Play("click Mail2UI(Clone)/Player/Scroll/Grid/MailRow(Clone)");
+            Sent("MailOperation");
+            EngineLoop.Run(10);
+            Assert.False(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.RECEIVE_REWARD_FRAME));
+            Assert.True(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.MAIL_UI_FRAME));
         }
 
         [Fact]

@@ -10,7 +10,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
     public static class HttpMailHandler
     {
         /// <summary>
-        /// One callback for every mail operation, set by the sender of the latest one.
+        /// One callback for every mail operation, set by the sender of the latest one and called
+        /// once, by the next mail operation's reply.
         /// </summary>
         public static System.Action<PBBaseMessage> OnMessageRecv;
 
@@ -22,9 +23,11 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 CommonResponseHandle.Handle(message.commonResponse);
                 MailController.Instance.AddMails(message.response.mail);
             }
-            if (OnMessageRecv != null)
+            System.Action<PBBaseMessage> onMessageRecv = OnMessageRecv;
+            OnMessageRecv = null;
+            if (onMessageRecv != null)
             {
-                OnMessageRecv(message.commonResponse.success ? msg : null);
+                onMessageRecv(message.commonResponse.success ? msg : null);
             }
         }
 

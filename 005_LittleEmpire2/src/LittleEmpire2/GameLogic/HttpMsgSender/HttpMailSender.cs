@@ -59,8 +59,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         }
 
         /// <summary>
-        /// No callback is taken or set here, so whatever callback an earlier mail request left on
-        /// the handler stays in place.
+        /// No callback is taken or set here: a callback an earlier mail request still waits with
+        /// stays in place.
         /// </summary>
         public static void SendMarkAsReadRequest(List<long> mailIDs)
         {
