@@ -13,7 +13,7 @@ public static class PlayerInput
     /// "MsgName [int] [long]" clicks a shown button whose QuickParamButton carries that message (and values);
     /// "click path" is the engine's click on the object that path names;
     /// "type path text" types the text into the input field (NGUI's UIInput) that path names;
-    /// "tap path" presses and releases the pointer where the main camera sees that object;
+    /// "tap path" presses and releases the pointer where the player sees that object;
     /// "drag path x z" presses on the object, moves to the ground point (x, 0, z) and releases.
     /// A path is an object's name, then its children's names below it: "ServerSelectUI(Clone)/Grid/item0";
     /// of several shown objects of one name, "name[1]" is the second.
@@ -42,9 +42,9 @@ public static class PlayerInput
             case "drag":
                 GameObject pressed = Find(path);
                 if (pressed == null || Camera.main == null) yield break;
-                Vector2 from = Screen(pressed.transform.position), to = from;
+                Vector2 from = Screen(SeenBy(pressed), pressed.transform.position), to = from;
                 if (words[0] == "drag")
-                    to = Screen(new Vector3(float.Parse(words[words.Length - 2], CultureInfo.InvariantCulture), 0f, float.Parse(words[words.Length - 1], CultureInfo.InvariantCulture)));
+                    to = Screen(Camera.main, new Vector3(float.Parse(words[words.Length - 2], CultureInfo.InvariantCulture), 0f, float.Parse(words[words.Length - 1], CultureInfo.InvariantCulture)));
                 const int moves = 5;
                 for (int i = 0; i <= (to == from ? 0 : moves); i++)
                 {
@@ -64,10 +64,19 @@ public static class PlayerInput
         }
     }
 
-    static Vector2 Screen(Vector3 world)
+    static Vector2 Screen(Camera camera, Vector3 world)
     {
-        Vector3 p = Camera.main.WorldToScreenPoint(world);
+        Vector3 p = camera.WorldToScreenPoint(world);
         return new Vector2(p.x, p.y);
+    }
+
+    // The camera the player sees the object through: a widget's event camera (NGUI's UICamera that draws and takes
+    // its layer, the deepest first), else the scene's camera.
+    static Camera SeenBy(GameObject go)
+    {
+        UICamera widgets = UnityEngine.Object.FindObjectsOfType<UICamera>().Where(u => u.camera != null && u.camera.enabled
+            && (u.camera.cullingMask & u.eventReceiverMask & (1 << go.layer)) != 0).OrderByDescending(u => u.camera.depth).FirstOrDefault();
+        return widgets != null ? widgets.camera : Camera.main;
     }
 
     // The shown object of the path's first name, then each next name among its children.

@@ -1,5 +1,5 @@
 // Stand-in for NGUI's input widgets (UIButtonColor, UIButton, UIButtonScale, UIButtonMessage, UIToggle, UIToggledObjects,
-// UIInput, UIEventListener, UICamera). No touch input here: a click is an OnClick message, as UICamera would send it.
+// UIInput, UIEventListener): a click is an OnClick message, as UICamera sends it.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -96,9 +96,4 @@ public class UIEventListener : MonoBehaviour
         UIEventListener listener = go.GetComponent<UIEventListener>();
         return listener != null ? listener : go.AddComponent<UIEventListener>();
     }
-}
-
-public class UICamera : MonoBehaviour
-{
-    public LayerMask eventReceiverMask = -1;
 }

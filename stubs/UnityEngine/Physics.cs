@@ -59,14 +59,16 @@ namespace UnityEngine
 
     public static class Physics
     {
-        // The nearest collider of the scene that the ray meets.
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo)
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, float.MaxValue, -1); }
+
+        // The nearest collider of the scene, on one of the mask's layers, that the ray meets within the distance.
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance, int layerMask)
         {
             hitInfo = default(RaycastHit);
-            foreach (Collider c in EngineLoop.LiveObjects(typeof(Collider)).Cast<Collider>().Where(c => c.enabled))
+            foreach (Collider c in EngineLoop.LiveObjects(typeof(Collider)).Cast<Collider>().Where(c => c.enabled && (layerMask & (1 << c.gameObject.layer)) != 0))
             {
                 RaycastHit hit;
-                if (c.Raycast(ray, out hit, float.MaxValue) && (hitInfo.collider == null || hit.distance < hitInfo.distance)) hitInfo = hit;
+                if (c.Raycast(ray, out hit, distance) && (hitInfo.collider == null || hit.distance < hitInfo.distance)) hitInfo = hit;
             }
             return hitInfo.collider != null;
         }

@@ -1,7 +1,7 @@
 // Stand-in for a prefab's saved objects: a view file (Data/Resources/<asset name>.view beside the build) names
 // the objects a prefab holds and the behaviours on them with their field values; no art, no layout.
 //
-// One line an object: its path from the prefab's root ("." is the root), the object's own values (tag=...,
+// One line an object: its path from the prefab's root ("." is the root), the object's own values (tag=..., layer=name,
 // active=false, position=x,y,z, rotation=x,y,z in degrees), then each behaviour by class name followed by its field
 // values (name=value). A value is a number, a word, a "quoted text", @path for another object of the view (the
 // field's component on it), or null for a reference the art leaves empty; a list is its values separated by commas;
@@ -61,6 +61,7 @@ namespace UnityEngine
                     if (target != null) Set(target, name, value, root);
                     else if (name == "tag") go.tag = value;
                     else if (name == "active") go.activeSelfFlag = bool.Parse(value);
+                    else if (name == "layer") go.layer = LayerMask.NameToLayer(value);
                     else if (name == "position") go.transform.localPosition = Vector(value);
                     else if (name == "rotation") go.transform.localRotation = Quaternion.Euler(Vector(value));
                     else throw new FormatException(file + ": " + name + " is no value of an object");

@@ -33,8 +33,13 @@ namespace Tests.City
         public CityOperationsTests()
         {
             Program.PlaceScene();
-            // No hero at home wanders in front of the buildings and takes a tap meant for them.
-            client = new ClientSession(ClientSession.ServerData(data => data["city"]["heroes"] = new JsonArray()), inCity: true);
+            // No hero at home wanders in front of the buildings and takes a tap meant for them; past the first guide, which
+            // holds the tavern's indicator.
+            client = new ClientSession(ClientSession.ServerData(data =>
+            {
+                data["city"]["heroes"] = new JsonArray();
+                data["city"]["userGuide"]["status"] = "PBGuideStatusFinish";
+            }), inCity: true);
             Console.SetOut(serverLog);
         }
 
@@ -165,10 +170,17 @@ namespace Tests.City
         public void AGoldMineDoneProducingIsHarvestedFromItsButton()
         {
             client.RunUntil(() => UnityEngine.Object.FindObjectsOfType<HarvestBtnClk>().Length > 0, 30);
-            Play("click GlobalPanel/goldmine.prefab(Clone)[1]/HarvestGold(Clone)");
+            Play("tap GlobalPanel/goldmine.prefab(Clone)[1]/HarvestGold(Clone)");
             Served("BuildingHarvest", () => User.MainUser.gold == 1100);
 
             Assert.Empty(UnityEngine.Object.FindObjectsOfType<HarvestBtnClk>());
+        }
+
+        [Fact]
+        public void TheTavernsIndicatorTappedSelectsItWhoseMenuOpensTheTavern()
+        {
+            Play("tap GlobalPanel/b_006_tavern_1.prefab(Clone)/Indicator", "BuildingFeatureMsg");
+            Assert.True(Shown(GUIFrameID.BISTRO_FRAME));
         }
 
         [Fact]
