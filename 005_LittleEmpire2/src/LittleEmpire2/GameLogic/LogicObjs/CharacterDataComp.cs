@@ -119,7 +119,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             {
                 for (int x = rect.x; x < rect.x + rect.width; ++x)
                 {
-                    BattleGridData gridData = battleGridSys.GetGridData(y, x);
+                    BattleGridData gridData = battleGridSys.GetGridData(x, y);
                     // Each cell gets its own copy of the IDs, so changing index later does not
                     // change cells that were already written.
                     gridData.selIds = new SelectCharacterIDs(this.index);

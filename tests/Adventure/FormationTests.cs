@@ -1,0 +1,34 @@
+using System.Linq;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.LogicObjs;
+using LittleEmpire2.GameLogic.UI;
+using Xunit;
+
+namespace Tests.Adventure
+{
+    // The battle screen's saved formations, as a player keeps and takes them before a level's fight.
+    [Collection("Engine")]
+    public class FormationTests : BattlePlayer
+    {
+        static int MyWarriorsOnTheField => App.CurGame.LogicSceneMgr.GetLogicObjsByType(302).Count(o => (o.GetComp(200) as CharacterDataComp).IsMyCharacter);
+
+        [Fact]
+        public void ASavedFormationLoadsBackEveryWarrior()
+        {
+            Play("OpenInstanceMsg");
+            client.RunUntil(() => App.CurGame.GameStateMgr.CurrentState is AdventureChapterState);
+            Play("click UI Root/ChapterButtonSet/ChapterButton81000001", "click UI Root/LevelCanvas/LevelBtn89000002",
+                "click AdventureLevelInfo(Clone)/TweenRoot/FightButton");
+            client.RunUntil(() => Battle3DState.IsCachingAssetDone && Shown(GUIFrameID.BATTLE_MAIN_FRAME));
+            Play("AutoFormation");
+            int placed = MyWarriorsOnTheField;
+            Play("SaveFormation", "click FormationUI(Clone)/Grid/FormationItem(Clone)", "type FormationSetNameUI(Clone)/Input Front",
+                "click FormationSetNameUI(Clone)/Confirm", "ClearFormation");
+            Assert.Equal(0, MyWarriorsOnTheField);
+
+            Play("LoadFormation", "click FormationUI(Clone)/Grid/FormationItem(Clone)");
+            Assert.Equal(placed, MyWarriorsOnTheField);
+        }
+    }
+}
