@@ -184,13 +184,23 @@ namespace Tests.Artifacts
         }
 
         [Fact]
-        public void TheFirstTopUpIsOrderedUnpaidAndItsRewardClaimed()
+        public void TheFirstTopUpIsOrderedUnpaidAndItsRewardIsNotOffered()
         {
             Open(GUIFrameID.FIRST_BUY_DIAMOND_FRAME);
             Play("click FirstDiamondUI(Clone)/List/Grid/FirstBuyDiamondItem(Clone)");
             Served("Pay3PartyReceipt");
             Assert.Equal(100, User.MainUser.mojo);
 
+            Play("GetRewardMsg");
+            Assert.False(GameObject.Find("FirstDiamondUI(Clone)").GetComponent<FirstBuyDiamondFrameWrapper>().GetRewardBtn.activeSelf);
+            Assert.DoesNotContain("GameServer: GetActivityReward", serverLog.ToString());
+        }
+
+        [Fact]
+        public void APlayerWhoHasToppedUpClaimsTheFirstTopUpsReward()
+        {
+            Start(ClientSession.ServerData(d => d["city"]["vip"]["chargeCount"] = 100));
+            Open(GUIFrameID.FIRST_BUY_DIAMOND_FRAME);
             Play("GetRewardMsg");
             Served("GetActivityReward");
             Client.RunUntil(() => Shown(GUIFrameID.RECEIVE_REWARD_FRAME));
@@ -205,8 +215,9 @@ namespace Tests.Artifacts
         }
 
         [Fact]
-        public void AFundLevelReachedIsClaimed()
+        public void AFundBoughtHasTheLevelReachedClaimed()
         {
+            Start(ClientSession.ServerData(d => d["city"]["activity"].AsArray().Add(new JsonObject { ["activityId"] = 1010, ["value1"] = 1 })));
             Open(GUIFrameID.FUND_FRAME);
             Play("click FundFrameUI(Clone)/Fund1");
             Served("GetActivityReward");

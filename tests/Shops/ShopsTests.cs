@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.Json.Nodes;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
@@ -16,9 +17,9 @@ namespace Tests.Shops
     [Collection("Engine")]
     public class ShopsTests : IDisposable
     {
-        readonly ClientSession client = new ClientSession(inCity: true);
         readonly StringWriter serverLog = new ConsoleLog();
         readonly TextWriter console = Console.Out;
+        ClientSession client;
 
         public ShopsTests()
         {
@@ -28,14 +29,23 @@ namespace Tests.Shops
         public void Dispose()
         {
             Console.SetOut(console);
-            client.Dispose();
+            client?.Dispose();
+        }
+
+        // The player in the city, of the stand-in's data or a test's own.
+        ClientSession Client { get { return client ?? Start(); } }
+
+        ClientSession Start(string serverData = null)
+        {
+            return client = new ClientSession(serverData, inCity: true);
         }
 
         static DataSysUser User { get { return App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser; } }
 
         // A player's lines, a few frames apart, as a player reads the screen before the next.
-        static void Play(params string[] lines)
+        void Play(params string[] lines)
         {
+            _ = Client;
             foreach (string line in lines)
             {
                 foreach (int _ in PlayerInput.Play(line)) EngineLoop.Run(1);
@@ -45,6 +55,7 @@ namespace Tests.Shops
 
         void Open(int frameId)
         {
+            _ = Client;
             App.CurGame.GUIFrameMgr.Active(frameId);
             EngineLoop.Run(5);
         }
@@ -57,7 +68,7 @@ namespace Tests.Shops
 
         void Served(string action)
         {
-            client.RunUntil(() => serverLog.ToString().Contains("GameServer: " + action));
+            Client.RunUntil(() => serverLog.ToString().Contains("GameServer: " + action));
             EngineLoop.Run(5);
         }
 
@@ -66,16 +77,22 @@ namespace Tests.Shops
         {
             Play("ButtonShopMsg", "click ShopUI(Clone)/List/Grid/item0/Buy", "click ShopCountUI(Clone)/AddButton", "click ShopCountUI(Clone)/ConfirmButton");
             Served("ItemBuy");
-            client.RunUntil(() => User.MainUser.mojo == 90);
+            Client.RunUntil(() => User.MainUser.mojo == 90);
             Assert.Contains(User.MainUser.items, i => i.gid == 50000001);
         }
 
         [Fact]
         public void TheVipGiftOfALevelReachedIsBoughtOnce()
         {
+            // A player who has paid to VIP level 1; the reply keeps the level and records the gift.
+            Start(ClientSession.ServerData(data =>
+            {
+                data["city"]["vip"] = new JsonObject { ["vipLevel"] = 1, ["chargeCount"] = 100 };
+                data["replies"]["BuyVipReward"]["commonResponse"]["city"]["vip"] = new JsonObject { ["vipLevel"] = 1, ["chargeCount"] = 100, ["buyRewardLevel"] = new JsonArray(1) };
+            }));
             Play("ButtonVipMsg", "click VIPInfoUI(Clone)/BuyGiftButton");
             Served("BuyVipReward");
-            client.RunUntil(() => User.MainUser.vip.buyRewardLevel.Contains(1));
+            Client.RunUntil(() => User.MainUser.vip.buyRewardLevel.Contains(1));
 
             Assert.Equal(90, User.MainUser.mojo);
             Assert.False(GameObject.Find("VIPInfoUI(Clone)").GetComponent<VipInfoFrameWrapper>().BuyGiftButton.isEnabled);
@@ -89,13 +106,14 @@ namespace Tests.Shops
 
             Assert.Contains("GameServer: CreatePaymentOrder", serverLog.ToString());
             Assert.Equal(100, User.MainUser.mojo);
-            Assert.Equal(100, User.MainUser.vip.chargeCount);
+            Assert.Equal(0, User.MainUser.vip.chargeCount);
         }
 
         [Fact]
         public void WhenTheServerOffersNoTopUpsTheTopUpScreenStaysShut()
         {
             // A reply whose hasMojoConf is false.
+            Start();
             DataSysUser.IsActiveStoreSubscription = false;
             Play("ButtonBuyDiamondMsg");
 
@@ -108,9 +126,9 @@ namespace Tests.Shops
             Open(GUIFrameID.CHARGE_REWARD_FRAME);
             Play("type DuihuanmaUI(Clone)/Input CODE-1", "ChargeRewardMsg");
             Served("GetActivationCodeReward");
-            client.RunUntil(() => Shown(GUIFrameID.RECEIVE_REWARD_FRAME));
+            Client.RunUntil(() => Shown(GUIFrameID.RECEIVE_REWARD_FRAME));
 
-            client.RunUntil(() => !Shown(GUIFrameID.CHARGE_REWARD_FRAME));
+            Client.RunUntil(() => !Shown(GUIFrameID.CHARGE_REWARD_FRAME));
         }
 
         [Fact]
@@ -118,22 +136,23 @@ namespace Tests.Shops
         {
             Play("GiftMenuMsg", "SignInMsg", "click ActivityRewardUI(Clone)/Panel/Grid/item0/get");
             Served("GetActivityReward");
-            client.RunUntil(() => Shown(GUIFrameID.RECEIVE_REWARD_FRAME));
+            Client.RunUntil(() => Shown(GUIFrameID.RECEIVE_REWARD_FRAME));
         }
 
         [Fact]
         public void TheMysteryShopExchangesAnOfferForAltarPointsAndRefreshes()
         {
+            Start();
             MysteryShopFrame.Instance.ShowMysteryShopFrame();
-            client.RunUntil(() => Shown(GUIFrameID.MYSTERY_SHOP_FRAME));
+            Client.RunUntil(() => Shown(GUIFrameID.MYSTERY_SHOP_FRAME));
             EngineLoop.Run(10);
             Play("click MysteryShopUI(Clone)/List/Grid/item0/ButtonExchange");
             Served("MysteryExchange");
-            client.RunUntil(() => User.MainUser.altar.sacrificePoint == 40);
+            Client.RunUntil(() => User.MainUser.altar.sacrificePoint == 40);
 
             Play("RefreshMysteryShopMsg");
             Served("MysteryRefresh");
-            client.RunUntil(() => User.MainUser.mysteryItem.refreshCount == 0);
+            Client.RunUntil(() => User.MainUser.mysteryItem.refreshCount == 0);
         }
 
         [Fact]
@@ -142,7 +161,7 @@ namespace Tests.Shops
             Open(GUIFrameID.ARENA_SHOP_FRAME);
             Play("click ArenaShopUI(Clone)/List/Grid/BattleShopItem(Clone)/ButtonExchange");
             Served("ArenaShopExchange");
-            client.RunUntil(() => User.MainUser.arena.score == 40);
+            Client.RunUntil(() => User.MainUser.arena.score == 40);
         }
 
         [Fact]
@@ -151,7 +170,7 @@ namespace Tests.Shops
             Open(GUIFrameID.BISTRO_FRAME);
             Play("MiddleRecruit");
             Served("RecruitHero");
-            client.RunUntil(() => Shown(GUIFrameID.BISTRO_LOTTERY_FRAME));
+            Client.RunUntil(() => Shown(GUIFrameID.BISTRO_LOTTERY_FRAME));
 
             Play("CloseUI");
             Assert.True(Shown(GUIFrameID.BISTRO_FRAME));
