@@ -30,7 +30,7 @@ namespace Tests.Social
             }
         }
 
-        // A player on the task guide: its last step done, the server is told.
+        // A player on the task guide: its last step done, the guide is finished.
         [Collection("Engine")]
         public class TaskGuide : PlayerSession
         {
@@ -39,15 +39,14 @@ namespace Tests.Social
             }
 
             [Fact]
-            public void AGuideFollowedToItsEndIsReportedToTheServer()
+            public void AGuideFollowedToItsEndIsFinished()
             {
                 Play("OpenTaskListMsg");
                 client.RunUntil(() => IsShown("TaskListUI(Clone)/Panel/Grid/item0") && Text(LittleEmpire2.GameLogic.UI.GUIFrameID.TASK_LIST_FRAME, "Panel/Grid/item0/Name") != "");
                 Play("click TaskListUI(Clone)/Panel/Grid/item0");
                 client.RunUntil(() => Guides.CurrentStep == 2);
                 Play("TaskCompleteOkMsg", "TaskListCloseMsg");
-                Sent("CompleteTutorial");
-                Assert.True(Guides.IsFinished);
+                client.RunUntil(() => Guides.IsFinished);
             }
         }
     }

@@ -14,16 +14,5 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 CommonResponseHandle.Handle(msg.sync.commonResponse);
             }
         }
-
-        /// <summary>
-        /// The reply to a finished guide may hand the player the next one.
-        /// </summary>
-        public static void HandleCompleteTutorialResponse(PBBaseMessage msg)
-        {
-            if (msg.completeTutorial.commonResponse.success)
-            {
-                CommonResponseHandle.Handle(msg.completeTutorial.commonResponse);
-            }
-        }
     }
 }

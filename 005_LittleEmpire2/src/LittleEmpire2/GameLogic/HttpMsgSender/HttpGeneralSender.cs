@@ -25,17 +25,5 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
                 Logger.Log("[Sync Req] Null token detected, sync canceled.");
             }
         }
-
-        /// <summary>
-        /// Tells the server the player has done the guide it gave: its reply may give the next.
-        /// </summary>
-        public static void SendCompleteTutorialRequest()
-        {
-            PBCompleteTutorialMessage message = HttpMessageBuilder.Instance.BuildCommonMessage<PBCompleteTutorialMessage>();
-            PBBaseMessage baseMessage = new PBBaseMessage();
-            baseMessage.action = PBBaseMessage.Action.CompleteTutorial;
-            baseMessage.completeTutorial = message;
-            HttpMgr.Instance.Request(new HttpMsg(baseMessage));
-        }
     }
 }

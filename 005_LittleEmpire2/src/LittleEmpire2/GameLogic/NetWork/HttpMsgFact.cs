@@ -32,7 +32,6 @@ namespace LittleEmpire2.GameLogic.NetWork
             // The sync reply goes to HttpGeneralHandler rather than to a feature handler. It is
             // the only general-purpose entry in the table.
             RegisterHandler((PBBaseMessage.Action)21, m => HttpGeneralHandler.HandleSyncRequest(m), msgMgr);
-            RegisterHandler(PBBaseMessage.Action.CompleteTutorial, m => HttpGeneralHandler.HandleCompleteTutorialResponse(m), msgMgr);
 
             // Building codes run from 51 to 62 but are registered out of numeric order. The
             // grouping follows features, not values, so find an entry by its handler name, not its

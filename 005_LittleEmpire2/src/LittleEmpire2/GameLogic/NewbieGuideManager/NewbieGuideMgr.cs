@@ -2700,11 +2700,10 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
         /// Ends the running list and starts a queued one if there is one. CurrentGuides must be
         /// null before ActiveGuides runs, so that the pending id takes the "nothing running" branch
         /// and starts at once instead of being queued again. The pending id is read into the call
-        /// before it is cleared. The server is told the guide it gave is done.
+        /// before it is cleared.
         /// </summary>
         public void FinishWholeGuides()
         {
-            HttpMsgSender.HttpGeneralSender.SendCompleteTutorialRequest();
             FinishCurrentGuide();
             IsFinished = true;
             CurrentStep = -1;
