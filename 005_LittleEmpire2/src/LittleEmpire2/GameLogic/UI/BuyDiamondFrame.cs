@@ -49,7 +49,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleVipInfoMsg(GUIMsg msg)
         {
             App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.BUY_DIAMOND_FRAME, false);
-            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.VIP_INFO_FRAME);
+            App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.SHOP_FRAME);
         }
 
         private void HandleCloseBuyDiamondMsg(GUIMsg msg)
