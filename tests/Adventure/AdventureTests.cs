@@ -54,11 +54,11 @@ namespace Tests.Adventure
             client.RunUntil(() => App.CurGame.GameStateMgr.CurrentState is Battle3DState);
             // The level's enemy, from the prepare reply, stands on the field before the fight.
             client.RunUntil(() => App.CurGame.LogicSceneMgr.GetLogicObjsByType(302).Count(o => !(o.GetComp(200) as CharacterDataComp).IsMyCharacter) == 4);
-            // A tap on its hero shows the hero's information: its hit points at its level (300 + 20 a level).
+            // A tap on one of its troops (a monster) shows its information: its hit points at its level.
             client.RunUntil(() => Battle3DState.IsCachingAssetDone && Shown(GUIFrameID.BATTLE_MAIN_FRAME));
-            Play("tap hero_000001.prefab(Clone)");
+            Play("tap monster_001.prefab(Clone)");
             Assert.True(Shown(GUIFrameID.ENEMY_WARRIOR_TIPS_FRAME));
-            Assert.Equal("320", GameObject.Find("EmenyWarriorTipsUI(Clone)/Root/HP").GetComponent<UILabel>().text);
+            Assert.Equal("100", GameObject.Find("EmenyWarriorTipsUI(Clone)/Root/HP").GetComponent<UILabel>().text);
             FightToTheResult("InstanceFight");
             Assert.Equal(1, Adventure.GetLevelRank(89000002));
 

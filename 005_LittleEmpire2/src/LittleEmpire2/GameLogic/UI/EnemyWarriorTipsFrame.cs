@@ -58,9 +58,8 @@ namespace LittleEmpire2.GameLogic.UI
         {
             PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(ࢊ.gId, 0);
 
-            // Skips quietly when the config is unknown, has no hero stats (a soldier's: a tap on one
-            // threw) or the view object is not loaded yet.
-            if (warriorConf != null && warriorConf.hero != null && null != rootObject)
+            // Skips quietly when the config is unknown or the view object is not loaded yet.
+            if (warriorConf != null && null != rootObject)
             {
                 rootObject.GetComponent<EmenyWarriorTipsFrameWrapper>().SetInfo(
                     warriorConf.hero.baseHp + warriorConf.hero.hpGrow * ࡲ,
