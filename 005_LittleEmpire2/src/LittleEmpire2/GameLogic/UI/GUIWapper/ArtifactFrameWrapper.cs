@@ -13,7 +13,7 @@ namespace LittleEmpire2.GameLogic.UI.GUIWapper
 {
 	/// <summary>
 	/// The artifact screens' list: the player's artifacts of the kinds Types names (PBHeroArtifactType),
-	/// one ArtifactListItem a row, higher quality, then level, then gid first. It fills as the screen
+	/// one ArtifactListItem a row, in the order the player's data holds them. It fills as the screen
 	/// shows and again while shown as the player's artifacts change.
 	/// </summary>
 	public class ArtifactFrameWrapper : MonoBehaviour {
@@ -43,7 +43,6 @@ namespace LittleEmpire2.GameLogic.UI.GUIWapper
 		public void RefreshUI()
 		{
 			var rows = _user.MainUser.artifacts.Where(a => Types.Contains(a.GetConfType()))
-				.OrderByDescending(a => a.GetConfQuality()).ThenByDescending(a => a.level).ThenByDescending(a => a.gid)
 				.Select(a => ArtifactListItem.ArtifactListItemData.Make(a, false));
 			InfListPopulator.InitTableView(new ArrayList(rows.ToList()), 0);
 		}
