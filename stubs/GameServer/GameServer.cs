@@ -137,19 +137,6 @@ public class GameServer
                     common.conf = conf;
                 }
                 break;
-            case PBBaseMessage.Action.CrusadeChangeStatus:
-                // The data file's reply is a crusade started (operation 0); a reset (1) takes it back to its start,
-                // and the troops' return (2) sends the troops it carries home.
-                PBViewCrusade crusade = common.city.crusade;
-                int operation = message.crusadeChangeStatus.request.operation;
-                if (operation == 1)
-                {
-                    crusade.currentStage = 0;
-                    crusade.opponents.Clear();
-                }
-                if (operation == 2) answer.crusadeChangeStatus.response.returnSoldiers.AddRange(crusade.soldiers);
-                if (operation != 0) crusade.soldiers.Clear();
-                break;
             case PBBaseMessage.Action.Pay3PartyReceipt:
                 common.success = false;
                 break;

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.Json.Nodes;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using Tests.Support;
@@ -18,11 +19,15 @@ namespace Tests.Adventure
         readonly TextWriter console = Console.Out;
 
         // A player past the first guide unless the test wants the stand-in's new player, who is on it
-        // (it leads the first fight).
-        protected BattlePlayer(bool onTheFirstGuide = false)
+        // (it leads the first fight); a test's own changes to the stand-in's data come after.
+        protected BattlePlayer(bool onTheFirstGuide = false, Action<JsonNode> change = null)
         {
             Program.PlaceScene();
-            client = new ClientSession(onTheFirstGuide ? null : ClientSession.ServerData(data => data["city"]["userGuide"]["status"] = "PBGuideStatusFinish"), inCity: true);
+            client = new ClientSession(onTheFirstGuide ? null : ClientSession.ServerData(data =>
+            {
+                data["city"]["userGuide"]["status"] = "PBGuideStatusFinish";
+                change?.Invoke(data);
+            }), inCity: true);
             Console.SetOut(serverLog);
             // A chapter's button takes a click a second after the last one: the player reads the city first.
             EngineLoop.Run(40);

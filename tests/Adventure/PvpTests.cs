@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.Json.Nodes;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
@@ -145,21 +146,38 @@ namespace Tests.Adventure
             Assert.Single(UnityEngine.Object.FindObjectsOfType<CrusadeRewardItem>());
         }
 
-        [Fact]
-        public void TheCrusadesTroopsComeHomeAndTheCrusadeIsReset()
+        // A player whose crusade is under way (the start's reply at login); the server answers a change of its
+        // status with the troops come home and the crusade back at its start.
+        [Collection("Engine")]
+        public class CrusadeUnderWay : BattlePlayer
         {
-            StartTheCrusade();
-            Play("click AirWarUI(Clone)/BottomLeft/ReturnWarrior", "CommonDialogFeature1");
-            Served("CrusadeChangeStatus");
-            client.RunUntil(() => Shown(GUIFrameID.CRUSADE_WARRIOR_RETURN_FRAME));
-            Assert.Single(UnityEngine.Object.FindObjectsOfType<BattleResultItem>());
+            public CrusadeUnderWay() : base(change: data =>
+            {
+                data["city"]["crusade"] = data["replies"]["CrusadeChangeStatus"]["commonResponse"]["city"]["crusade"].DeepClone();
+                data["replies"]["CrusadeChangeStatus"] = JsonNode.Parse(
+                    "{ \"response\": { \"returnSoldiers\": [21000001, 5] }, \"commonResponse\": { \"city\": { \"crusade\": { \"playedCount\": 1, \"finalStage\": 3 } } } }");
+            })
+            {
+            }
 
-            serverLog.GetStringBuilder().Clear();
-            Play("CloseWarriorReturn", "click AirWarUI(Clone)/BottomLeft/Reset", "CommonDialogFeature1");
-            Served("CrusadeChangeStatus");
-            client.RunUntil(() => Crusade.currentStage == 0);
-            Play("click AirWarUI(Clone)/TopLeft/Back");
-            Assert.False(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.CRUSADE_FRAME));
+            [Fact]
+            public void TheCrusadesTroopsComeHome()
+            {
+                Play("tap Commandpost", "click AirWarUI(Clone)/BottomLeft/ReturnWarrior", "CommonDialogFeature1");
+                Served("CrusadeChangeStatus");
+                client.RunUntil(() => Shown(GUIFrameID.CRUSADE_WARRIOR_RETURN_FRAME));
+                Assert.Single(UnityEngine.Object.FindObjectsOfType<BattleResultItem>());
+            }
+
+            [Fact]
+            public void TheCrusadeIsResetAndLeft()
+            {
+                Play("tap Commandpost", "click AirWarUI(Clone)/BottomLeft/Reset", "CommonDialogFeature1");
+                Served("CrusadeChangeStatus");
+                client.RunUntil(() => Crusade.currentStage == 0);
+                Play("CloseWarriorReturn", "click AirWarUI(Clone)/TopLeft/Back");
+                Assert.False(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.CRUSADE_FRAME));
+            }
         }
     }
 }
