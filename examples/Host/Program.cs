@@ -37,8 +37,8 @@ public static class Program
     /// <summary>
     /// What only the scenes would give and the code reads: the scenes' camera looks down on the ground
     /// from above, the crusade's airship flies under it, and the city's next closed land piece (m2, beside
-    /// a first-level city's land, whose tap opens the expansion) and its command post (whose tap opens the
-    /// crusade) stand where the camera sees them. Tests place them the same way.
+    /// a first-level city's land, whose tap opens the expansion) stands where the camera sees it. Tests
+    /// place them the same way.
     /// </summary>
     public static void PlaceScene()
     {
@@ -51,6 +51,5 @@ public static class Program
         airShip.transform.parent = sceneCamera;
         airShip.AddComponent<CrusadeBoatController>();
         GameObject.Find("m2").transform.position = new Vector3(-30, 0, 18);
-        GameObject.Find("Commandpost").transform.position = new Vector3(12, 0, 18);
     }
 }
