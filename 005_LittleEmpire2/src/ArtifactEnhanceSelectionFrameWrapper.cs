@@ -43,7 +43,10 @@ public class ArtifactEnhanceSelectionFrameWrapper : MonoBehaviour {
 
 	// Two a row; an odd last row's second place is empty.
 	static ArrayList Rows<T>(T[] items) where T : class {
-		return new ArrayList(Enumerable.Range(0, (items.Length + 1) / 2)
-			.Select(i => items.Skip(i * 2).Concat(new T[] { null }).Take(2).ToArray()).ToList());
+		ArrayList rows = new ArrayList();
+		for (int i = 0; i < items.Length; i += 2) {
+			rows.Add(new T[] { items[i], i + 1 < items.Length ? items[i + 1] : null });
+		}
+		return rows;
 	}
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
@@ -42,7 +41,14 @@ public class GemDecomposeFrameWrapper : MonoBehaviour
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1040"));
             return;
         }
-        HttpItemSender.SendGemDecomposeRequest(gemSet.Keys.Select(type => (int)type).ToList(), gemSet.Values.ToList(),
+        List<int> gids = new List<int>();
+        List<int> counts = new List<int>();
+        foreach (KeyValuePair<GlobalType, int> gem in gemSet)
+        {
+            gids.Add((int)gem.Key);
+            counts.Add(gem.Value);
+        }
+        HttpItemSender.SendGemDecomposeRequest(gids, counts,
             delegate(bool success, PBViewReward reward)
             {
                 if (success)
