@@ -212,6 +212,16 @@ namespace Tests.City
         }
 
         [Fact]
+        public void TheLayoutModeEnteredAgainAfterTheListClosedKeepsItsScreen()
+        {
+            Play("CreateBuildingFrameMsg", "ToTransformMsg", "TransformSaveMsg", "CreateBuildingFrameMsg", "BuildingListCloseMsg",
+                "CreateBuildingFrameMsg", "ToTransformMsg");
+            EngineLoop.Run(10);
+
+            Assert.True(Shown(GUIFrameID.CITY_MAIN_UI_FRAME));
+        }
+
+        [Fact]
         public void TheNextLandPieceOpensTheExpansionWhoseFightIsPrepared()
         {
             Play("tap m2");

@@ -2,6 +2,7 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.Controller;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
+using UnityEngine;
 using Xunit;
 
 namespace Tests.Social
@@ -67,6 +68,27 @@ namespace Tests.Social
             Play("CommonDialogSure");
             Sent("MailOperation", done: () => !App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.PLAYER_MAIL_CONTENT_FRAME));
             Assert.Contains("Send Delete Request w/ IDs: 2", Log);
+        }
+
+        [Fact]
+        public void AFavouriteMailsRemovalWaitsForThePlayersConfirmation()
+        {
+            OpenMailbox();
+            client.RunUntil(() => IsShown("Mail2UI(Clone)/System/Scroll/Grid/MailRow(Clone)"));
+            Play("click Mail2UI(Clone)/System/Scroll/Grid/MailRow(Clone)");
+            Sent("MailOperation");
+            // The confirmation asked for once and cancelled, then the mail made a favourite, which closes it again.
+            Play("OnSMUIRemoveBtn");
+            client.RunUntil(() => IsShown("CommonDialogUI(Clone)/Btn1/SureButton"));
+            Play("CommonDialogCancel");
+            client.RunUntil(() => !App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.COMMON_DIALOG_FRAME));
+            Play("OnSMUIFavoriteBtn");
+            Sent("MailOperation");
+
+            Play("OnSMUIRemoveBtn");
+            client.RunUntil(() => IsShown("CommonDialogUI(Clone)/Btn1/SureButton"));
+            EngineLoop.Run(10);
+            Assert.True(IsShown("CommonDialogUI(Clone)/Btn1/SureButton"));
         }
 
         [Fact]

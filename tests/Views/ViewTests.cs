@@ -90,6 +90,9 @@ namespace Tests.Views
             Assert.Equal(new[] { "head_1", "head_2" }, heads.Cast<Transform>().Select(head => head.GetComponent<HeadItem>().Icon.spriteName));
             Play("click ChangeHeadUI(Clone)/Grid/HeadItem(Clone)[1]");
             client.RunUntil(() => serverLog.ToString().Contains("GameServer: ChangeIcon"));
+            // The screen's close tween ends a frame after the click, and the screen goes at the next: the request
+            // can reach the server before.
+            EngineLoop.Run(5);
             Assert.Equal(2, User.MainUser.userInfo.icon);
             Assert.False(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.CHANGE_HEAD_FRAME));
         }

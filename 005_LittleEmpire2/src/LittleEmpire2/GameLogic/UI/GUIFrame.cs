@@ -126,12 +126,13 @@ namespace LittleEmpire2.GameLogic.UI
 
         /// <summary>
         /// GUIShowAnim plays the close tween and, at its end, asks GUIFrameMgr to close the frame
-        /// again, which then queues it.
+        /// again, which then queues it. A frame not shown has no close to play: it is closed at
+        /// once (a tween started on it would wait, and close the frame as soon as it shows).
         /// </summary>
         public void PlayCloseAnimation()
         {
             isPlayingCloseAnimation = true;
-            GUIShowAnim anim = rootObject == null ? null : rootObject.GetComponentInChildren<GUIShowAnim>();
+            GUIShowAnim anim = rootObject == null || !rootObject.activeInHierarchy ? null : rootObject.GetComponentInChildren<GUIShowAnim>();
             if (anim != null)
                 anim.PlayCloseAni();
             else
