@@ -89,6 +89,27 @@ namespace Tests.Social
         }
 
         [Fact]
+        public void AFavouriteMailsRemovalWaitsForThePlayersConfirmation()
+        {
+            OpenMailbox();
+            client.RunUntil(() => IsShown("Mail2UI(Clone)/System/Scroll/Grid/MailRow(Clone)"));
+            Play("click Mail2UI(Clone)/System/Scroll/Grid/MailRow(Clone)");
+            Sent("MailOperation");
+            // The confirmation asked for once and cancelled, then the mail made a favourite, which closes it again.
+            Play("OnSMUIRemoveBtn");
+            client.RunUntil(() => IsShown("CommonDialogUI(Clone)/Btn1/SureButton"));
+            Play("CommonDialogCancel");
+            client.RunUntil(() => !App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.COMMON_DIALOG_FRAME));
+            Play("OnSMUIFavoriteBtn");
+            Sent("MailOperation");
+
+            Play("OnSMUIRemoveBtn");
+            client.RunUntil(() => IsShown("CommonDialogUI(Clone)/Btn1/SureButton"));
+            EngineLoop.Run(10);
+            Assert.True(IsShown("CommonDialogUI(Clone)/Btn1/SureButton"));
+        }
+
+        [Fact]
         public void AReportIsListedAndOpensItsScreen()
         {
             OpenMailbox();
