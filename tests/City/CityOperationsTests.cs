@@ -252,6 +252,7 @@ namespace Tests.City
             EngineLoop.Run(10);
 
             Assert.True(Shown(GUIFrameID.MAIN_UI_FRAME));
+            Assert.False(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.LOADING_FRAME));
         }
     }
 }
