@@ -2,7 +2,8 @@ using LittleEmpire2.GameLogic.HttpMsgSender;
 using UnityEngine;
 
 /// <summary>
-/// One reward of an activity in the activity list; its button claims it.
+/// One reward of an activity in the activity list; its button claims it while it is claimable
+/// (Info.Type 1; 0 is locked, 2 claimed).
 /// </summary>
 public class ActivityRewardItem : MonoBehaviour
 {
@@ -17,6 +18,9 @@ public class ActivityRewardItem : MonoBehaviour
 
     public void GetReward()
     {
-        HttpShopSender.GetActivityRewardRequest(Info.RewardID, Info.Count);
+        if (Info.Type == 1)
+        {
+            HttpShopSender.GetActivityRewardRequest(Info.RewardID, Info.Count);
+        }
     }
 }

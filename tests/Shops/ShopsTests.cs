@@ -132,11 +132,13 @@ namespace Tests.Shops
         }
 
         [Fact]
-        public void AnActivitysRewardIsClaimedFromItsRow()
+        public void AnActivitysRewardIsClaimedFromItsRowAndALockedOneIsNot()
         {
-            Play("GiftMenuMsg", "SignInMsg", "click ActivityRewardUI(Clone)/Panel/Grid/item0/get");
+            // The sign-in's first day is claimable, its second locked.
+            Play("GiftMenuMsg", "SignInMsg", "click ActivityRewardUI(Clone)/Panel/Grid/item1/get", "click ActivityRewardUI(Clone)/Panel/Grid/item0/get");
             Served("GetActivityReward");
             Client.RunUntil(() => Shown(GUIFrameID.RECEIVE_REWARD_FRAME));
+            Assert.Single(serverLog.ToString().Split('\n'), line => line.StartsWith("GameServer: GetActivityReward"));
         }
 
         [Fact]
