@@ -30,14 +30,21 @@ namespace UnityEngine
             EngineLoop.Quit();
         }
 
-        static readonly List<GameObject> sceneObjects = new List<GameObject>();
+        // The root objects that scene loads leave: those kept by DontDestroyOnLoad, and the boot scene's: what stood at the
+        // first load (the start, and what the host places for every scene), till none of it is left (a program's end).
+        internal static readonly HashSet<GameObject> kept = new HashSet<GameObject>();
+        static readonly HashSet<GameObject> boot = new HashSet<GameObject>();
 
-        // A scene load completes at once. The objects of the scene before are gone; a scene with a view file
-        // (Data/Resources/<scene>.view) has its root objects built from the view's root's children.
+        // A scene load completes at once. The root objects of the scene before are gone, those made while it was loaded
+        // too, but for those kept; a scene with a view file (Data/Resources/<scene>.view) has its root objects built
+        // from the view's root's children.
         public static AsyncOperation LoadLevelAsync(string levelName)
         {
-            foreach (GameObject go in sceneObjects) Object.DestroyImmediate(go);
-            sceneObjects.Clear();
+            kept.RemoveWhere(go => go == null);
+            boot.RemoveWhere(go => go == null);
+            if (boot.Count == 0) boot.UnionWith(EngineLoop.objects.Where(o => o.transform.parent == null));
+            foreach (GameObject go in EngineLoop.objects.Where(o => o.transform.parent == null && !kept.Contains(o) && !boot.Contains(o)).ToList())
+                Object.DestroyImmediate(go);
             GameObject scene = View.Load(levelName);
             if (scene != null)
             {
@@ -49,7 +56,6 @@ namespace UnityEngine
                     foreach (GameObject made in EngineLoop.objects.Where(o => o.name == root.name && o.placeholder && o.transform.parent == null).ToList())
                         Object.DestroyImmediate(made);
                     root.parent = null;
-                    sceneObjects.Add(root.gameObject);
                 }
                 Object.DestroyImmediate(copy.gameObject);
             }

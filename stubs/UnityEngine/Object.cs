@@ -55,8 +55,12 @@ namespace UnityEngine
 
         internal virtual void DestroyNow() { destroyed = true; Resources.Forget(this); }
 
-        // Nothing loads another scene here, so every object already outlives scene loads.
-        public static void DontDestroyOnLoad(Object target) { }
+        // The object's root outlives scene loads (Application.LoadLevelAsync).
+        public static void DontDestroyOnLoad(Object target)
+        {
+            Transform t = target is GameObject go ? go.transform : target is Component c ? c.transform : null;
+            if (t != null) Application.kept.Add(t.root.gameObject);
+        }
 
         public static Object[] FindObjectsOfType(Type type)
         {

@@ -1,3 +1,4 @@
+using System.Linq;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
@@ -80,17 +81,25 @@ namespace Tests.Social
             Play("ButtonFriendsMsg");
             FriendShown();
             Play("click " + Row, "PlayerInteractionVisitMsg");
-            Sent("VisitUser", done: () => IsShown("VisitUserMainUI(Clone)/HomeButton"));
+            Sent("VisitUser", done: () => IsShown("VisitUserMainUI(Clone)/HomeButton")
+                && App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.GAME_EVENT).Count == 1
+                && App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.GAME_EVENT)[0].Ready);
             LogicObj building = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.GAME_EVENT)[0];
             Assert.Equal(new Vector3(-15, 0, 15), building.GameObj.transform.position);
             Assert.Equal("Friend", Text(GUIFrameID.VISIT_USER_MAIN_FRAME, "NameLabel"));
+            // The friend's city alone: the player's buildings and workers went with the scene they stood in.
+            Assert.Equal(new[] { building.GameObj.transform }, GameObject.Find("GlobalPanel").transform.Cast<Transform>());
+            Assert.False(IsShown("NewWorker1(Clone)"));
 
-            Play("tap GlobalPanel/house.prefab(Clone)[1]", "HelpSpeedUpMsg");
+            Play("tap GlobalPanel/house.prefab(Clone)", "HelpSpeedUpMsg");
             Sent("HelpBuildingSpeed");
 
             Play("ToHomeMsg");
-            client.RunUntil(() => App.CurGame.GameStateMgr.CurrentState is BuildingState);
+            var buildings = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
+            client.RunUntil(() => App.CurGame.GameStateMgr.CurrentState is BuildingState
+                && buildings.Buildings.All(b => App.CurGame.LogicSceneMgr.GetObjByServerId(b.key)?.Ready == true));
             Assert.Empty(App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.GAME_EVENT));
+            Assert.Equal(buildings.Buildings.Count, GameObject.Find("GlobalPanel").transform.childCount);
         }
     }
 }

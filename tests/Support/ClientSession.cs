@@ -97,7 +97,7 @@ namespace Tests.Support
         public void Dispose()
         {
             App.Destroy();
-            foreach (GameObject go in UnityEngine.Object.FindObjectsOfType<GameObject>().Where(go => go.transform.parent == null))
+            foreach (GameObject go in Resources.FindObjectsOfTypeAll(typeof(GameObject)).Cast<GameObject>().Where(go => go.transform.parent == null))
             {
                 UnityEngine.Object.DestroyImmediate(go);
             }
