@@ -5,7 +5,6 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.Storage.Data.Mail.v0;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using com.zenmera.highlordserver.proto.view;
 using Tests.Support;
@@ -21,9 +20,10 @@ namespace Tests.Adventure
     {
         static DataSysBattleList BattleList => App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleList) as DataSysBattleList;
 
+        // The stand-in's second achievement's link leads to the arena.
         void OpenTheArena()
         {
-            App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARENA_FRAME);
+            Play("OpenTaskListMsg", "click TaskListUI(Clone)/Panel/Grid/item1/Link");
             client.RunUntil(() => Shown(GUIFrameID.ARENA_FRAME));
         }
 
@@ -59,8 +59,14 @@ namespace Tests.Adventure
         [Fact]
         public void ALootTargetIsAttackedFromTheFragmentsLootList()
         {
-            // As the fragment's information asks for the players holding it.
-            LootListFrame.m_Instance.HandleFragmentClick(32000001);
+            // The treasure box's loot shows the artifact's fragments; the information of one the
+            // player lacks asks for the players holding it. A hero passing in front of the box
+            // takes a tap, so the player taps again.
+            for (int tap = 0; tap < 5 && !Shown(GUIFrameID.BUILDING_MENU_SELECT_FRAME); tap++)
+            {
+                Play("tap GlobalPanel/b_017_treasurebox_1.prefab(Clone)");
+            }
+            Play("BuildingFeatureMsg", "click LootUI(Clone)/middle/PanelCombine/ArtifactCombineItem/NewguideFragmentPiece0", "click ArtifactFragmentInfoUI(Clone)/ConfirmButton");
             Served("ArenaGrabFindOpps");
             client.RunUntil(() => Shown(GUIFrameID.LOOT_LIST_FRAME));
             EngineLoop.Run(5);
@@ -73,13 +79,11 @@ namespace Tests.Adventure
         [Fact]
         public void ADefencesReportIsRevengedInTheArena()
         {
-            var report = (BattleReportFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BATTLE_REPORT_FRAME);
-            report.reportItem = new ReportItem { MailType = MailType.DefenceReport, ID = 7, OppoUserID_ = 101, OppoUserName_ = "Rival" };
-            App.CurGame.GUIFrameMgr.Active(GUIFrameID.BATTLE_REPORT_FRAME);
-            client.RunUntil(() => Shown(GUIFrameID.BATTLE_REPORT_FRAME));
-            Play("click BattleReportUI(Clone)/Revenge");
+            Play("ButtonMailMsg");
+            client.RunUntil(() => GameObject.Find("Mail2UI(Clone)/Defences/Scroll/Grid/ReportRow(Clone)") != null);
+            Play("click Mail2UI(Clone)/Defences/Scroll/Grid/ReportRow(Clone)", "click BattleReportUI(Clone)/Revenge");
             FightTheServersFight("ArenaPVPFight");
-            Assert.Contains("SendArenaPVPFightMessageRequset, oppid:101    mailID:7", serverLog.ToString());
+            Assert.Contains("SendArenaPVPFightMessageRequset, oppid:101    mailID:4", serverLog.ToString());
         }
 
         [Fact]
