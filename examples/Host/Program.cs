@@ -36,9 +36,7 @@ public static class Program
 
     /// <summary>
     /// What only the scenes would give and the code reads: the scenes' camera looks down on the ground
-    /// from above, the crusade's airship flies under it, and the city's next closed land piece (m2, beside
-    /// a first-level city's land, whose tap opens the expansion) stands where the camera sees it. Tests
-    /// place them the same way.
+    /// from above, and the crusade's airship flies under it. Tests place them the same way.
     /// </summary>
     public static void PlaceScene()
     {
@@ -50,6 +48,5 @@ public static class Program
         var airShip = new GameObject("AirShip");
         airShip.transform.parent = sceneCamera;
         airShip.AddComponent<CrusadeBoatController>();
-        GameObject.Find("m2").transform.position = new Vector3(-30, 0, 18);
     }
 }

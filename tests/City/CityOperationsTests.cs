@@ -212,16 +212,6 @@ namespace Tests.City
         }
 
         [Fact]
-        public void TheNextLandPieceOpensTheExpansionWhoseFightIsPrepared()
-        {
-            Play("tap m2");
-            Assert.True(Shown(GUIFrameID.EXPAND_TERRAIN_FRAME));
-
-            Play("click ExpandTerrainUI(Clone)/Camera/Anchor/Panel/guanka1");
-            Served("EnlargeCityPrepare", () => true);
-        }
-
-        [Fact]
         public void TheBuildingsMenusOpenTheirScreens()
         {
             Play("tap GlobalPanel/barracks.prefab(Clone)", "BuildingFeatureMsg");

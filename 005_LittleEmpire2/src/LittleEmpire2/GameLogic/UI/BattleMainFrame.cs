@@ -731,7 +731,7 @@ namespace LittleEmpire2.GameLogic.UI
                      Logger.LogError("UserData.ViewUser.cityLevel+1 " + (sysuser.MainUser.cityLevel + 1) + "  UserData.ViewUser.enlargeProgress " + sysuser.MainUser.enlargeProgress);
                  }
                 sysFormantion.SaveFormationToDisk(0, null, string.Empty);
-                (App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartInstanceFight(DataSysPlayBackData.expandFightData, ExpandConf.wallHp);
+                (App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartInstanceFight(DataSysPlayBackData.expandBattleResultData, ExpandConf.wallHp);
                 break;
             case Battle3DState.EBattleType.eBattleReport:
 				break;
