@@ -213,6 +213,25 @@ namespace Tests.Heroes
         }
 
         [Fact]
+        public void ATasksGemLinkShowsTheGemsAndOneIsPicked()
+        {
+            Start();
+            Play("OpenTaskListMsg");
+            Until(() => GameObject.Find("TaskListUI(Clone)/Panel/Grid/item2/Link") != null);
+            Play("click TaskListUI(Clone)/Panel/Grid/item2/Link");
+            Until(() => Shown(GUIFrameID.GEM_FRAME));
+            // The player's gem, among all gems and among the attack gems.
+            Until(() => GameObject.Find("GemUI(Clone)/Attack/Grid/Gem(Clone)") != null);
+            GemItem row = GameObject.Find("GemUI(Clone)/All/Grid/Gem(Clone)").GetComponent<GemItem>();
+            Assert.Equal(Gem, row.gameItem.itemGid);
+
+            Play("click GemUI(Clone)/All/Grid/Gem(Clone)");
+            Assert.True(row.LookInfo.activeSelf);
+            Play("click GemUI(Clone)/Close");
+            Until(() => !Shown(GUIFrameID.GEM_FRAME));
+        }
+
+        [Fact]
         public void TheForgeDecomposesEquipmentAndTheGemHouseGemsAndFragments()
         {
             Start();
