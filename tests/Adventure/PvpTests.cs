@@ -150,6 +150,34 @@ namespace Tests.Adventure
             Assert.Single(UnityEngine.Object.FindObjectsOfType<CrusadeRewardItem>());
         }
 
+        // The battle screen follows the crusade's fight frame by frame: the hero's ultimate, full with no
+        // enemy to cast it at, leaves the hero's head unlit (the spell's targets are found only as it is cast).
+        [Fact]
+        public void ACrusadeHerosFullUltimateWithNoTargetLeavesItsHeadUnlit()
+        {
+            var errors = new ConsoleLog();
+            TextWriter engineErrors = Console.Error;
+            Console.SetError(errors);
+            try
+            {
+                StartTheCrusade();
+                Play("click AirWarUI(Clone)/TopRight/PlayerGrid/PlayerItem(Clone)", "click AirWarGoFightUI(Clone)/Fight");
+                client.RunUntil(() => Battle3DState.IsCachingAssetDone && Shown(GUIFrameID.BATTLE_MAIN_FRAME));
+                Play("AutoFormation", "BattleConfirmButton");
+                var battle = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
+                VALRORIO.BigSpell ultimate = battle.GetCurrentBattleManager().leftArmy.Heroes.Get(0).Ultimate;
+                client.RunUntil(() => ultimate.FillRate >= 1f);
+                EngineLoop.Run(5);
+                Assert.Equal(VALRORIO.Spell.FAILURE_NO_TARGET, ultimate.CastFailure);
+                Assert.False(UnityEngine.Object.FindObjectOfType<Assets.Scripts.GameLogic.UI.GUIWapper.SpellHeadWrapper>().HeroSkillReadyIcon.enabled);
+                Assert.DoesNotContain("SpellHeadWrapper", errors.ToString());
+            }
+            finally
+            {
+                Console.SetError(engineErrors);
+            }
+        }
+
         // A player whose crusade is under way (the start's reply at login); the server answers a change of its
         // status with the troops come home and the crusade back at its start.
         [Collection("Engine")]

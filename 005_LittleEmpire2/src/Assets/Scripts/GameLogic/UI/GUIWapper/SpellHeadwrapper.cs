@@ -98,7 +98,7 @@ namespace Assets.Scripts.GameLogic.UI.GUIWapper
                 // The spell is ready only at full charge with at least one valid target; the pulse
                 // and 1.2 scale toggle only on state change, so the tween is not restarted every
                 // frame.
-                if (bigSpell.FillRate >= 1f && bigSpell.TraceTargets.Length > 0)
+                if (bigSpell.FillRate >= 1f && bigSpell.CastFailure > 0)
                 {
                     if (!style.enabled)
                     {
