@@ -106,6 +106,43 @@ namespace Tests.Adventure
             FightToTheResult("EliteInstanceFight");
         }
 
+        // A session's second battle opens its battle screen as the first did.
+        [Fact]
+        public void AnEliteLevelIsFoughtAfterALevelsBattle()
+        {
+            EnterTheAdventure();
+            Play("click " + Chapter, "click UI Root/LevelCanvas/LevelBtn89000002", "click AdventureLevelInfo(Clone)/TweenRoot/FightButton");
+            FightToTheResult("InstanceFight");
+            // The player reads the result (its screen takes the battle screen's place) before leaving it.
+            EngineLoop.Run(30);
+            Play("CloseBattleResultMsg");
+            client.RunUntil(() => App.CurGame.GameStateMgr.CurrentState is AdventureChapterState);
+
+            Play("click UI Root/LevelMapClose", "click UI Root/ModeButton", "click " + Chapter, "click EliteAdventureLevelInfo(Clone)/Panel/FightButton");
+            Served("EliteInstancePrepare");
+            FightToTheResult("EliteInstanceFight");
+        }
+
+        // The result's playback replays the fight the player fought on the battle screen, whose quit
+        // at the playback's end leads back to the level's chapter.
+        [Fact]
+        public void ALevelsResultIsPlayedBackAndLeftForItsChapter()
+        {
+            EnterTheAdventure();
+            Play("click " + Chapter, "click UI Root/LevelCanvas/LevelBtn89000002", "click AdventureLevelInfo(Clone)/TweenRoot/FightButton");
+            FightToTheResult("InstanceFight");
+            // The player reads the result (its screen takes the battle screen's place) before the replay.
+            EngineLoop.Run(30);
+            Play("BattleResultPlayPlayBack");
+            Assert.Equal(Battle3DState.EBattleState.eFighting, Battle3DState.curBattleState_);
+            var battle = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
+            client.RunUntil(() => battle.GetCurrentBattleManager().isFinished && Battle3DState.curBattleState_ == Battle3DState.EBattleState.eIdle, 30);
+            Assert.True(Shown(GUIFrameID.BATTLE_MAIN_FRAME));
+            Assert.True(GameObject.Find("BattleMainUI(Clone)/MainUIS/MainPanel/AnchorTopLeft/PlayBackQuit").activeInHierarchy);
+            Play("BattleQuit");
+            client.RunUntil(() => App.CurGame.GameStateMgr.CurrentState is AdventureChapterState);
+        }
+
         [Fact]
         public void AnEventAdventuresLevelIsFoughtFromItsZone()
         {

@@ -1385,7 +1385,7 @@ namespace LittleEmpire2.GameLogic.GameState
 					case EBattleType.eInstance:
 						PlaybackData instancePBData = PlaybackUtils.Encode(mBattleEngine.GetPlayback());
 						instancePBData.configVersionId = ConfigsManager.Instance.ConfigVersion;
-						DataSysPlayBackData.instanceFightData = instancePBData;
+						DataSysPlayBackData.instanceBattleResultData = instancePBData;
 						SavePlayBack();
 						HttpBattleSender.InstanceFightRequest(instancePBData, mBattleEngine.battleResult.isVictory);
 
@@ -1395,7 +1395,7 @@ namespace LittleEmpire2.GameLogic.GameState
 					case EBattleType.eRaidInstance:
 						PlaybackData eventInstancePBData = PlaybackUtils.Encode(mBattleEngine.GetPlayback());
 						eventInstancePBData.configVersionId = ConfigsManager.Instance.ConfigVersion;
-						DataSysPlayBackData.raidFightData = eventInstancePBData;
+						DataSysPlayBackData.raidBattleResultData = eventInstancePBData;
 						SavePlayBack();
 						HttpBattleSender.RaidInstanceFightRequest(eventInstancePBData, mBattleEngine.battleResult.isVictory);
 						isShowResult = false;
@@ -1404,7 +1404,7 @@ namespace LittleEmpire2.GameLogic.GameState
 					case EBattleType.eEliteInstance:
 						PlaybackData eliteInstancePBData = PlaybackUtils.Encode(mBattleEngine.GetPlayback());
 						eliteInstancePBData.configVersionId = ConfigsManager.Instance.ConfigVersion;
-						DataSysPlayBackData.eliteFightData = eliteInstancePBData;
+						DataSysPlayBackData.eliteBattleResultData = eliteInstancePBData;
 						SavePlayBack();
 						HttpBattleSender.EliteInstanceFightRequest(eliteInstancePBData, mBattleEngine.battleResult.isVictory, eliteInstanceConfig.instanceId);
 						isShowResult = false;
@@ -1413,8 +1413,6 @@ namespace LittleEmpire2.GameLogic.GameState
 					case EBattleType.eCrusade:
 						PlaybackData crusadeInstancePBData = PlaybackUtils.Encode(mBattleEngine.GetPlayback());
 						crusadeInstancePBData.configVersionId = ConfigsManager.Instance.ConfigVersion;
-						DataSysPlayBackData.crusadeFightData = crusadeInstancePBData;
-						// The result screen shows both sides' power from the fight's result (it was never set).
 						DataSysPlayBackData.crusadeResultData = crusadeInstancePBData;
 						SavePlayBack();
 						HttpCrusadeSender.SendPBCrusadeFightMessage(CrusadeConfirmFrame.selectedOpponent.index, crusadeInstancePBData, mBattleEngine.battleResult.isVictory, 
@@ -2544,6 +2542,9 @@ namespace LittleEmpire2.GameLogic.GameState
 
 			needSetFullHpReportFinish = true;
 			StartFight();
+			// The battle screen, closed by the result, shows the playback and at its end the
+			// playback's quit and replay buttons.
+			App.CurGame.GUIFrameMgr.Active(300);
 
 			App.Sound.PlayBkMusic(MusicResources.fight);
 		}
