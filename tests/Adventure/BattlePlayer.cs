@@ -19,13 +19,15 @@ namespace Tests.Adventure
         readonly TextWriter console = Console.Out;
 
         // A player past the first guide unless the test wants the stand-in's new player, who is on it
-        // (it leads the first fight); a test's own changes to the stand-in's data come after.
+        // (it leads the first fight, whose reply names the next guide); a test's own changes to the
+        // stand-in's data come after.
         protected BattlePlayer(bool onTheFirstGuide = false, Action<JsonNode> change = null)
         {
             Program.PlaceScene();
             client = new ClientSession(onTheFirstGuide ? null : ClientSession.ServerData(data =>
             {
                 data["city"]["userGuide"]["status"] = "PBGuideStatusFinish";
+                data["replies"]["InstanceFight"]["commonResponse"]["city"].AsObject().Remove("userGuide");
                 change?.Invoke(data);
             }), inCity: true);
             Console.SetOut(serverLog);

@@ -1,5 +1,6 @@
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.NewbieGuideManager;
 using LittleEmpire2.GameLogic.UI;
 using Xunit;
 
@@ -14,23 +15,51 @@ namespace Tests.Adventure
         {
         }
 
-        [Fact]
-        public void BackFromALevelsBattleTheChaptersLevelsTakeThePlayersClicks()
+        static NewbieGuideMgr Guide => App.CurGame.NewbieGuideManager;
+
+        // The guide's steps to its level's battle, and the battle screen.
+        void ToTheGuidesBattle()
         {
             Play("OpenInstanceMsg");
             client.RunUntil(() => App.CurGame.GameStateMgr.CurrentState is AdventureChapterState);
-            Play("click UI Root/ChapterButtonSet/ChapterButton81000001", "click UI Root/LevelCanvas/LevelBtn89000002",
+            Play("click UI Root/ChapterButtonSet/ChapterButton81000001", "click UI Root/LevelCanvas/LevelBtn89000001",
                 "click AdventureLevelInfo(Clone)/TweenRoot/FightButton");
             client.RunUntil(() => Battle3DState.IsCachingAssetDone && Shown(GUIFrameID.BATTLE_MAIN_FRAME));
-            Play("AutoFormation", "BattleConfirmButton");
+        }
+
+        void FightToTheResultAndBack()
+        {
             var battle = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
             client.RunUntil(() => battle.GetCurrentBattleManager().isFinished, 30);
             client.RunUntil(() => Shown(GUIFrameID.BATTLE_RESULT_FRAME));
             Play("CloseBattleResultMsg");
             client.RunUntil(() => App.CurGame.GameStateMgr.CurrentState is AdventureChapterState);
+        }
+
+        [Fact]
+        public void BackFromALevelsBattleTheChaptersLevelsTakeThePlayersClicks()
+        {
+            ToTheGuidesBattle();
+            Play("AutoFormation", "BattleConfirmButton");
+            FightToTheResultAndBack();
 
             Play("click UI Root/LevelCanvas/LevelBtn89000001");
             Assert.True(Shown(GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME));
+        }
+
+        [Fact]
+        public void TheGuidesHeroDraggedOntoTheFieldLeadsToItsFightAndTheNextGuide()
+        {
+            ToTheGuidesBattle();
+            Assert.Equal(4, Guide.CurrentStep);
+            Play("drag BattleMainUI(Clone)/MainUIS/SoldierBoard/AnchorBottom/WarriorItem1 -3.41 0.31");
+            Assert.Equal(5, Guide.CurrentStep);
+
+            Play("BattleConfirmButton");
+            FightToTheResultAndBack();
+            Play("click UI Root/LevelMapClose", "click UI Root/ChapterMapClose");
+            client.RunUntil(() => App.CurGame.GameStateMgr.CurrentState is BuildingState && Guide.CurrentStep == 0);
+            Assert.Equal(2, Guide.CurrentGuideId);
         }
     }
 }

@@ -7,20 +7,44 @@ using Xunit;
 
 namespace Tests.Adventure
 {
-    // The battle screen's saved formations, as a player keeps and takes them before a level's fight.
+    // The battle screen's formation before a level's fight, as a player makes, keeps and takes it.
     [Collection("Engine")]
     public class FormationTests : BattlePlayer
     {
         static int MyWarriorsOnTheField => App.CurGame.LogicSceneMgr.GetLogicObjsByType(302).Count(o => (o.GetComp(200) as CharacterDataComp).IsMyCharacter);
 
-        [Fact]
-        public void ASavedFormationLoadsBackEveryWarrior()
+        void ToALevelsBattle()
         {
             Play("OpenInstanceMsg");
             client.RunUntil(() => App.CurGame.GameStateMgr.CurrentState is AdventureChapterState);
             Play("click UI Root/ChapterButtonSet/ChapterButton81000001", "click UI Root/LevelCanvas/LevelBtn89000002",
                 "click AdventureLevelInfo(Clone)/TweenRoot/FightButton");
             client.RunUntil(() => Battle3DState.IsCachingAssetDone && Shown(GUIFrameID.BATTLE_MAIN_FRAME));
+        }
+
+        [Fact]
+        public void AWarriorDraggedFromTheBarStandsOnTheFieldWhereItIsDropped()
+        {
+            ToALevelsBattle();
+            Play("drag BattleMainUI(Clone)/MainUIS/SoldierBoard/AnchorBottom/WarriorItem2 -3.41 0.31");
+            Assert.Equal(1, MyWarriorsOnTheField);
+            Assert.Equal(9, BattleMainFrame.warroirStockDic[21000001]);
+        }
+
+        [Fact]
+        public void TheAutoFormationPressedAgainPlacesNoHeroTwice()
+        {
+            ToALevelsBattle();
+            Play("AutoFormation");
+            int placed = MyWarriorsOnTheField;
+            Play("AutoFormation");
+            Assert.Equal(placed, MyWarriorsOnTheField);
+        }
+
+        [Fact]
+        public void ASavedFormationLoadsBackEveryWarrior()
+        {
+            ToALevelsBattle();
             Play("AutoFormation");
             int placed = MyWarriorsOnTheField;
             Play("SaveFormation", "click FormationUI(Clone)/Grid/FormationItem(Clone)", "type FormationSetNameUI(Clone)/Input Front",

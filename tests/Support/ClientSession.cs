@@ -43,6 +43,8 @@ namespace Tests.Support
                 string dir = Path.Combine(Path.GetTempPath(), "client-" + Guid.NewGuid().ToString("N"));
                 Application.dataPath = Path.Combine(dir, "Data");
                 Application.persistentDataPath = Path.Combine(dir, "Persistent");
+                // The program's start reads it once: a new program keeps its files (the saved formations) there.
+                LittleEmpire2.Base.ResMgr.ResourceMgr.persistentDataPath = Application.persistentDataPath + "/";
                 PlayerPrefs.SetString("GameServerURL", Url);
                 PlayerPrefs.SetString("SSOServerURL", Url);
                 new GameObject("GameApp").AddComponent<GameApp>();

@@ -12,7 +12,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public GameBoardPiece gamePiece;
 
         /// <summary>
-        /// The cell holds one of the player's own units.
+        /// The cell is the player's: on the player's formation board, or holding one of the player's
+        /// own units.
         /// </summary>
         public bool gridIsMine;
 

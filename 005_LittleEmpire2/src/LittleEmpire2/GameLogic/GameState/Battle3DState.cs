@@ -677,8 +677,10 @@ namespace LittleEmpire2.GameLogic.GameState
 					DataSysBattleGrid dbg = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleGrid) as DataSysBattleGrid;
 					BattleGridData gridData = dbg.GetGridData(i, j);
 					// Each grid cell keeps a reference to its tile, so GetGridData must return a
-					// cell for every index in the loop range.
+					// cell for every index in the loop range; a cell with a tile is the player's to
+					// place on.
 					gridData.groundGridObj = go;
+					gridData.gridIsMine = true;
 				}
 			}
 		}

@@ -547,9 +547,9 @@ namespace LittleEmpire2.GameLogic.Operation
 			
 			// 新手进程
 			if (App.CurGame.NewbieGuideManager.CurrentGuides != null 
-			    && App.CurGame.NewbieGuideManager.CurrentGuideId == 3 
+			    && App.CurGame.NewbieGuideManager.CurrentGuideId == 1 
 			    && BattleMainFrame.CurrentHeroInBattleCount() == 1 
-			    && App.CurGame.NewbieGuideManager.CurrentStep==1)
+			    && App.CurGame.NewbieGuideManager.CurrentStep==4)
 			{
 				App.CurGame.NewbieGuideManager.NextStep();
 			}
@@ -1183,7 +1183,7 @@ namespace LittleEmpire2.GameLogic.Operation
 			foreach(PBViewHero pbHero in pbHeroes)
 			{
 				// Heroes whose panel count is 0 are already in battle and are skipped.
-				if (0 == BattleMainFrame.myHeroUserIdStockDic[pbHero.id])
+				if (0 == BattleMainFrame.myHeroGidStockDic[pbHero.id])
 					continue;
 				 
 				PBWarriorConf heroConf= App.CurGame.ConfigManager.GetHeroConf(pbHero.id);
