@@ -6,7 +6,6 @@ using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.GameLogic.UI.LogicFrame;
 using Tests.Support;
 using UnityEngine;
 using Xunit;
@@ -146,9 +145,14 @@ namespace Tests.Adventure
         [Fact]
         public void AnEventAdventuresLevelIsFoughtFromItsZone()
         {
-            var zone = (EventAdventureFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EVENT_ADVENTURE_FRAME);
-            zone.m_Type = 1;
-            App.CurGame.GUIFrameMgr.Active(GUIFrameID.EVENT_ADVENTURE_FRAME);
+            // The expedition camp's menu opens its zone. A hero in front of the camp takes a tap and
+            // stands two seconds more, so the player waits for him to walk on and taps again.
+            for (int tap = 0; tap < 5 && !Shown(GUIFrameID.BUILDING_MENU_SELECT_FRAME); tap++)
+            {
+                EngineLoop.Run(tap == 0 ? 0 : 45);
+                Play("tap GlobalPanel/expeditioncamp.prefab(Clone)");
+            }
+            Play("BuildingFeatureMsg");
             client.RunUntil(() => Shown(GUIFrameID.EVENT_ADVENTURE_FRAME));
             Play("click EventAdventureUI(Clone)/Entry0", "click EventAdventureDifficultyUI(Clone)/Grid/LevelBtn(Clone)",
                 "click EventAdventureLevelInfo(Clone)/Panel/FightButton");

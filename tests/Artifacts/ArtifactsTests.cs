@@ -68,13 +68,16 @@ namespace Tests.Artifacts
             Play(feature);
         }
 
-        // The first top-up and the fund: nothing in the client opens them yet; the tavern's tap meets
-        // its indicator, which selects it only while no guide runs.
-        void Open(int frameId)
+        // The tavern through its indicator, which selects it only while no guide runs: a player past
+        // the first guide, with a test's own changes to the stand-in's data.
+        void Tavern(Action<JsonNode> change = null)
         {
-            _ = Client;
-            App.CurGame.GUIFrameMgr.Active(frameId);
-            EngineLoop.Run(5);
+            Start(ClientSession.ServerData(data =>
+            {
+                data["city"]["userGuide"]["status"] = "PBGuideStatusFinish";
+                change?.Invoke(data);
+            }));
+            Play("tap GlobalPanel/b_006_tavern_1.prefab(Clone)/Indicator", "BuildingFeatureMsg");
         }
 
         static bool Shown(int frameId)
@@ -186,8 +189,7 @@ namespace Tests.Artifacts
         [Fact]
         public void TheFirstTopUpIsOrderedUnpaidAndItsRewardIsNotOffered()
         {
-            Open(GUIFrameID.FIRST_BUY_DIAMOND_FRAME);
-            Play("click FirstDiamondUI(Clone)/List/Grid/FirstBuyDiamondItem(Clone)");
+            Play("GiftMenuMsg", "FirstBuyDiamondMsg", "click FirstDiamondUI(Clone)/List/Grid/FirstBuyDiamondItem(Clone)");
             Served("Pay3PartyReceipt");
             Assert.Equal(100, User.MainUser.mojo);
 
@@ -200,8 +202,7 @@ namespace Tests.Artifacts
         public void APlayerWhoHasToppedUpClaimsTheFirstTopUpsReward()
         {
             Start(ClientSession.ServerData(d => d["city"]["vip"]["chargeCount"] = 100));
-            Open(GUIFrameID.FIRST_BUY_DIAMOND_FRAME);
-            Play("GetRewardMsg");
+            Play("GiftMenuMsg", "FirstBuyDiamondMsg", "GetRewardMsg");
             Served("GetActivityReward");
             Client.RunUntil(() => Shown(GUIFrameID.RECEIVE_REWARD_FRAME));
         }
@@ -218,8 +219,7 @@ namespace Tests.Artifacts
         public void AFundBoughtHasTheLevelReachedClaimed()
         {
             Start(ClientSession.ServerData(d => d["city"]["activity"].AsArray().Add(new JsonObject { ["activityId"] = 1010, ["value1"] = 1 })));
-            Open(GUIFrameID.FUND_FRAME);
-            Play("click FundFrameUI(Clone)/Fund1");
+            Play("GiftMenuMsg", "FundMsg", "click FundFrameUI(Clone)/Fund1");
             Served("GetActivityReward");
             Client.RunUntil(() => Shown(GUIFrameID.RECEIVE_REWARD_FRAME));
         }
@@ -227,7 +227,7 @@ namespace Tests.Artifacts
         [Fact]
         public void TheTavernsPreviewListsWhatASmallRecruitMayDraw()
         {
-            Open(GUIFrameID.BISTRO_FRAME);
+            Tavern();
             Play("PreviewRecruit", "click RecuritPreviewUI(Clone)/Small");
             Client.RunUntil(() => Shown<LotteryItem>("RecuritPreviewUI(Clone)").Length == 2);
         }
@@ -235,8 +235,7 @@ namespace Tests.Artifacts
         [Fact]
         public void ARecruitedHeroIsShownInTheDraw()
         {
-            Start(ClientSession.ServerData(d => d["replies"]["RecruitHero"]["response"]["rewards"][0]["type"] = 20000001));
-            Open(GUIFrameID.BISTRO_FRAME);
+            Tavern(d => d["replies"]["RecruitHero"]["response"]["rewards"][0]["type"] = 20000001);
             Play("MiddleRecruit");
             Served("RecruitHero");
             Client.RunUntil(() => Shown(GUIFrameID.BISTRO_LOTTERY_FRAME));
@@ -248,8 +247,7 @@ namespace Tests.Artifacts
         [Fact]
         public void ARecruitedSoulIsShownInTheDrawWithTheCountHeld()
         {
-            Start(ClientSession.ServerData(d => d["replies"]["RecruitHero"]["response"]["rewards"][0]["type"] = 28000002));
-            Open(GUIFrameID.BISTRO_FRAME);
+            Tavern(d => d["replies"]["RecruitHero"]["response"]["rewards"][0]["type"] = 28000002);
             Play("MiddleRecruit");
             Served("RecruitHero");
             Client.RunUntil(() => Shown(GUIFrameID.BISTRO_LOTTERY_FRAME));

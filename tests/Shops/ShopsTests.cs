@@ -37,6 +37,8 @@ namespace Tests.Shops
 
         ClientSession Start(string serverData = null)
         {
+            // The scene as the host places it: a tap on a building goes through its camera.
+            Program.PlaceScene();
             return client = new ClientSession(serverData, inCity: true);
         }
 
@@ -53,11 +55,17 @@ namespace Tests.Shops
             }
         }
 
-        void Open(int frameId)
+        // A building's menu and one of its buttons. A hero in front of the building takes a tap and
+        // stands two seconds more, so the player waits for him to walk on and taps again.
+        void Menu(string model, string feature)
         {
             _ = Client;
-            App.CurGame.GUIFrameMgr.Active(frameId);
-            EngineLoop.Run(5);
+            for (int tap = 0; tap < 5 && !App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BUILDING_MENU_SELECT_FRAME); tap++)
+            {
+                EngineLoop.Run(tap == 0 ? 15 : 75);
+                Play("tap GlobalPanel/" + model + ".prefab(Clone)");
+            }
+            Play(feature);
         }
 
         static bool Shown(int frameId)
@@ -123,8 +131,7 @@ namespace Tests.Shops
         [Fact]
         public void TheActivationCodeTypedIsRedeemedAndItsRewardsShown()
         {
-            Open(GUIFrameID.CHARGE_REWARD_FRAME);
-            Play("type DuihuanmaUI(Clone)/Input CODE-1", "ChargeRewardMsg");
+            Play("GiftMenuMsg", "ActivationCodeMsg", "type DuihuanmaUI(Clone)/Input CODE-1", "ChargeRewardMsg");
             Served("GetActivationCodeReward");
             Client.RunUntil(() => Shown(GUIFrameID.RECEIVE_REWARD_FRAME));
 
@@ -144,8 +151,7 @@ namespace Tests.Shops
         [Fact]
         public void TheMysteryShopExchangesAnOfferForAltarPointsAndRefreshes()
         {
-            Start();
-            MysteryShopFrame.Instance.ShowMysteryShopFrame();
+            Menu("altar", "BuildingFeature2Msg");
             Client.RunUntil(() => Shown(GUIFrameID.MYSTERY_SHOP_FRAME));
             EngineLoop.Run(10);
             Play("click MysteryShopUI(Clone)/List/Grid/item0/ButtonExchange");
@@ -160,7 +166,7 @@ namespace Tests.Shops
         [Fact]
         public void TheArenaShopExchangesAnItemForArenaScore()
         {
-            Open(GUIFrameID.ARENA_SHOP_FRAME);
+            Menu("b_019_warbase_1", "BuildingFeatureMsg");
             Play("click ArenaShopUI(Clone)/List/Grid/BattleShopItem(Clone)/ButtonExchange");
             Served("ArenaShopExchange");
             Client.RunUntil(() => User.MainUser.arena.score == 40);
@@ -169,8 +175,9 @@ namespace Tests.Shops
         [Fact]
         public void TheTavernRecruitsAndShowsTheDrawThenComesBack()
         {
-            Open(GUIFrameID.BISTRO_FRAME);
-            Play("MiddleRecruit");
+            // Its indicator selects it only while no guide runs: a player past the first guide.
+            Start(ClientSession.ServerData(d => d["city"]["userGuide"]["status"] = "PBGuideStatusFinish"));
+            Play("tap GlobalPanel/b_006_tavern_1.prefab(Clone)/Indicator", "BuildingFeatureMsg", "MiddleRecruit");
             Served("RecruitHero");
             Client.RunUntil(() => Shown(GUIFrameID.BISTRO_LOTTERY_FRAME));
 
