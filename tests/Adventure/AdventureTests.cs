@@ -122,6 +122,18 @@ namespace Tests.Adventure
             FightToTheResult("EliteInstanceFight");
         }
 
+        // The result's fight again shows the battle screen for the level's next fight.
+        [Fact]
+        public void ALevelIsFoughtAgainFromItsResult()
+        {
+            EnterTheAdventure();
+            Play("click " + Chapter, "click UI Root/LevelCanvas/LevelBtn89000002", "click AdventureLevelInfo(Clone)/TweenRoot/FightButton");
+            FightToTheResult("InstanceFight");
+            EngineLoop.Run(30);
+            Play("click BattleResultUI(Clone)/Panel/Buttons/FightAgain");
+            FightToTheResult("InstanceFight");
+        }
+
         // The result's playback replays the fight the player fought on the battle screen, whose quit
         // at the playback's end leads back to the level's chapter.
         [Fact]

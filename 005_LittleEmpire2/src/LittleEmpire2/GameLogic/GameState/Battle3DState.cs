@@ -817,6 +817,8 @@ namespace LittleEmpire2.GameLogic.GameState
 			
 			BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
 			battleMainFrame.rootObject.GetComponent<BattleMainFrameWapper>().ResetBattle();
+			// The battle screen, closed by the result, shows the fight again.
+			App.CurGame.GUIFrameMgr.Active(300);
 
 			LoadFormation(0);
 			App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(2, null);
