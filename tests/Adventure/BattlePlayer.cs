@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Text.Json.Nodes;
 using LittleEmpire2;
+using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
 using Tests.Support;
 using UnityEngine;
@@ -48,6 +49,16 @@ namespace Tests.Adventure
                 foreach (int _ in PlayerInput.Play(line)) EngineLoop.Run(1);
                 EngineLoop.Run(30);
             }
+        }
+
+        // The first chapter's level, from the adventure's map, to its battle screen.
+        protected void ToTheBattleOf(int level)
+        {
+            Play("OpenInstanceMsg");
+            client.RunUntil(() => App.CurGame.GameStateMgr.CurrentState is AdventureChapterState);
+            Play("click UI Root/ChapterButtonSet/ChapterButton81000001", "click UI Root/LevelCanvas/LevelBtn" + level,
+                "click AdventureLevelInfo(Clone)/TweenRoot/FightButton");
+            client.RunUntil(() => Battle3DState.IsCachingAssetDone && Shown(GUIFrameID.BATTLE_MAIN_FRAME));
         }
 
         protected void Served(string action)

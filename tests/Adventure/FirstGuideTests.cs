@@ -17,16 +17,6 @@ namespace Tests.Adventure
 
         static NewbieGuideMgr Guide => App.CurGame.NewbieGuideManager;
 
-        // The guide's steps to its level's battle, and the battle screen.
-        void ToTheGuidesBattle()
-        {
-            Play("OpenInstanceMsg");
-            client.RunUntil(() => App.CurGame.GameStateMgr.CurrentState is AdventureChapterState);
-            Play("click UI Root/ChapterButtonSet/ChapterButton81000001", "click UI Root/LevelCanvas/LevelBtn89000001",
-                "click AdventureLevelInfo(Clone)/TweenRoot/FightButton");
-            client.RunUntil(() => Battle3DState.IsCachingAssetDone && Shown(GUIFrameID.BATTLE_MAIN_FRAME));
-        }
-
         void FightToTheResultAndBack()
         {
             var battle = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
@@ -39,7 +29,7 @@ namespace Tests.Adventure
         [Fact]
         public void BackFromALevelsBattleTheChaptersLevelsTakeThePlayersClicks()
         {
-            ToTheGuidesBattle();
+            ToTheBattleOf(89000001);
             Play("AutoFormation", "BattleConfirmButton");
             FightToTheResultAndBack();
 
@@ -50,7 +40,7 @@ namespace Tests.Adventure
         [Fact]
         public void TheGuidesHeroDraggedOntoTheFieldLeadsToItsFightAndTheNextGuide()
         {
-            ToTheGuidesBattle();
+            ToTheBattleOf(89000001);
             Assert.Equal(4, Guide.CurrentStep);
             Play("drag BattleMainUI(Clone)/MainUIS/SoldierBoard/AnchorBottom/WarriorItem1 -3.41 0.31");
             Assert.Equal(5, Guide.CurrentStep);

@@ -13,19 +13,11 @@ namespace Tests.Adventure
     {
         static int MyWarriorsOnTheField => App.CurGame.LogicSceneMgr.GetLogicObjsByType(302).Count(o => (o.GetComp(200) as CharacterDataComp).IsMyCharacter);
 
-        void ToALevelsBattle()
-        {
-            Play("OpenInstanceMsg");
-            client.RunUntil(() => App.CurGame.GameStateMgr.CurrentState is AdventureChapterState);
-            Play("click UI Root/ChapterButtonSet/ChapterButton81000001", "click UI Root/LevelCanvas/LevelBtn89000002",
-                "click AdventureLevelInfo(Clone)/TweenRoot/FightButton");
-            client.RunUntil(() => Battle3DState.IsCachingAssetDone && Shown(GUIFrameID.BATTLE_MAIN_FRAME));
-        }
 
         [Fact]
         public void AWarriorDraggedFromTheBarStandsOnTheFieldWhereItIsDropped()
         {
-            ToALevelsBattle();
+            ToTheBattleOf(89000002);
             Play("drag BattleMainUI(Clone)/MainUIS/SoldierBoard/AnchorBottom/WarriorItem2 -3.41 0.31");
             Assert.Equal(1, MyWarriorsOnTheField);
             Assert.Equal(9, BattleMainFrame.warroirStockDic[21000001]);
@@ -34,7 +26,7 @@ namespace Tests.Adventure
         [Fact]
         public void TheAutoFormationPressedAgainPlacesNoHeroTwice()
         {
-            ToALevelsBattle();
+            ToTheBattleOf(89000002);
             Play("AutoFormation");
             int placed = MyWarriorsOnTheField;
             Play("AutoFormation");
@@ -44,7 +36,7 @@ namespace Tests.Adventure
         [Fact]
         public void ASavedFormationLoadsBackEveryWarrior()
         {
-            ToALevelsBattle();
+            ToTheBattleOf(89000002);
             Play("AutoFormation");
             int placed = MyWarriorsOnTheField;
             Play("SaveFormation", "click FormationUI(Clone)/Grid/FormationItem(Clone)", "type FormationSetNameUI(Clone)/Input Front",
