@@ -157,13 +157,8 @@ namespace Tests.Adventure
         [Fact]
         public void AnEventAdventuresLevelIsFoughtFromItsZone()
         {
-            // The expedition camp's menu opens its zone. A hero in front of the camp takes a tap and
-            // stands two seconds more, so the player waits for him to walk on and taps again.
-            for (int tap = 0; tap < 5 && !Shown(GUIFrameID.BUILDING_MENU_SELECT_FRAME); tap++)
-            {
-                EngineLoop.Run(tap == 0 ? 0 : 45);
-                Play("tap GlobalPanel/expeditioncamp.prefab(Clone)");
-            }
+            // The expedition camp's menu opens its zone.
+            ClientSession.OpenMenu("expeditioncamp");
             Play("BuildingFeatureMsg");
             client.RunUntil(() => Shown(GUIFrameID.EVENT_ADVENTURE_FRAME));
             Play("click EventAdventureUI(Clone)/Entry0", "click EventAdventureDifficultyUI(Clone)/Grid/LevelBtn(Clone)",

@@ -60,12 +60,8 @@ namespace Tests.Adventure
         public void ALootTargetIsAttackedFromTheFragmentsLootList()
         {
             // The treasure box's loot shows the artifact's fragments; the information of one the
-            // player lacks asks for the players holding it. A hero passing in front of the box
-            // takes a tap, so the player taps again.
-            for (int tap = 0; tap < 5 && !Shown(GUIFrameID.BUILDING_MENU_SELECT_FRAME); tap++)
-            {
-                Play("tap GlobalPanel/b_017_treasurebox_1.prefab(Clone)");
-            }
+            // player lacks asks for the players holding it.
+            ClientSession.OpenMenu("b_017_treasurebox_1");
             Play("BuildingFeatureMsg", "click LootUI(Clone)/middle/PanelCombine/ArtifactCombineItem/NewguideFragmentPiece0", "click ArtifactFragmentInfoUI(Clone)/ConfirmButton");
             Served("ArenaGrabFindOpps");
             client.RunUntil(() => Shown(GUIFrameID.LOOT_LIST_FRAME));

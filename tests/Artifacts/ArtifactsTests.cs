@@ -55,16 +55,11 @@ namespace Tests.Artifacts
             }
         }
 
-        // A building's menu and one of its buttons; a unit passing in front of the building takes a
-        // tap, so the player taps again.
+        // A building's menu and one of its buttons.
         void Menu(string model, string feature)
         {
             _ = Client;
-            for (int tap = 0; tap < 5 && !App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BUILDING_MENU_SELECT_FRAME); tap++)
-            {
-                EngineLoop.Run(15);
-                Play("tap GlobalPanel/" + model + ".prefab(Clone)");
-            }
+            ClientSession.OpenMenu(model);
             Play(feature);
         }
 

@@ -105,7 +105,8 @@ namespace Tests.City
         [Fact]
         public void AnUpgradeSentFromTheBuildingsMenuStartsItsCountdown()
         {
-            Play("tap GlobalPanel/barracks.prefab(Clone)", "UpgradeBuildingMsg", "BuildingUpgradeMsg");
+            ClientSession.OpenMenu("barracks");
+            Play("UpgradeBuildingMsg", "BuildingUpgradeMsg");
             Served("BuildingUpgrade", () => User.MainUser.gold == 800);
 
             Assert.Equal(BuildingState.BUILDING_STATUS_UPGRADING, Data(Barracks).ServerBuilding.status);
@@ -115,7 +116,8 @@ namespace Tests.City
         [Fact]
         public void TooLittleGoldForAnUpgradeOffersTheGoldFinger()
         {
-            Play("tap GlobalPanel/knowledgetree.prefab(Clone)", "UpgradeBuildingMsg", "BuildingUpgradeMsg");
+            ClientSession.OpenMenu("knowledgetree");
+            Play("UpgradeBuildingMsg", "BuildingUpgradeMsg");
             Assert.True(Shown(GUIFrameID.GOLDFINGER_INFO_FRAME));
             Assert.Equal(0, Sent("BuildingUpgrade"));
 
@@ -126,7 +128,8 @@ namespace Tests.City
         [Fact]
         public void ASpeedUpConfirmedInTheDialogFinishesTheConstruction()
         {
-            Play("tap GlobalPanel/goldmine.prefab(Clone)", "SpeedupMsg", "CommonDialogSure");
+            ClientSession.OpenMenu("goldmine");
+            Play("SpeedupMsg", "CommonDialogSure");
             Served("SpeedUpBuilding", () => User.MainUser.mojo == 90);
 
             Assert.Equal(BuildingState.BUILDING_STATUS_IDLE, Data(Constructing).ServerBuilding.status);
@@ -138,7 +141,8 @@ namespace Tests.City
         {
             // The second soldier finds the barracks' one slot taken.
             const string Soldier = "click SoldierRecruitment(Clone)/SoldierPanel/Grid/SoldierItem(Clone)";
-            Play("tap GlobalPanel/barracks.prefab(Clone)", "BuildingFeature2Msg", Soldier, Soldier, "SoldierRecruimentOkMsg");
+            ClientSession.OpenMenu("barracks");
+            Play("BuildingFeature2Msg", Soldier, Soldier, "SoldierRecruimentOkMsg");
             Served("BuildingProduce", () => User.MainUser.gold == 990);
 
             var recruitment = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
@@ -158,7 +162,8 @@ namespace Tests.City
         [Fact]
         public void ASoldierUpgradeIsTheKnowledgeTreesProduction()
         {
-            Play("tap GlobalPanel/knowledgetree.prefab(Clone)", "BuildingFeature2Msg",
+            ClientSession.OpenMenu("knowledgetree");
+            Play("BuildingFeature2Msg",
                 "click SoldierUpgrade(Clone)/Panel/Grid/SoldierUpgradeItem(Clone)", "SoldierInformationOkMsg");
             Served("BuildingProduce", () => User.MainUser.gold == 990);
 
@@ -186,7 +191,8 @@ namespace Tests.City
         [Fact]
         public void ABuildingSoldInTheDialogLeavesTheCity()
         {
-            Play("tap GlobalPanel/warehouse.prefab(Clone)", "SellBuildingMsg", "CommonDialogSure");
+            ClientSession.OpenMenu("warehouse");
+            Play("SellBuildingMsg", "CommonDialogSure");
             Served("BuildingSell", () => User.MainUser.gold == 1050);
 
             Assert.Null(Get(Warehouse));
@@ -224,11 +230,16 @@ namespace Tests.City
         [Fact]
         public void TheBuildingsMenusOpenTheirScreens()
         {
-            Play("tap GlobalPanel/barracks.prefab(Clone)", "BuildingFeatureMsg");
+            ClientSession.OpenMenu("barracks");
+            Play("BuildingFeatureMsg");
             Assert.True(Shown(GUIFrameID.DECO_BUILDING_INFO_FRAME));
-            Play("OnDecoBuildingInfoCloseBtn", "tap GlobalPanel/house.prefab(Clone)", "BuildingFeatureMsg");
+            Play("OnDecoBuildingInfoCloseBtn");
+            ClientSession.OpenMenu("house");
+            Play("BuildingFeatureMsg");
             Assert.True(Shown(GUIFrameID.CASTLE_FRAME));
-            Play("CloseCastleMsg", "tap GlobalPanel/expeditioncamp.prefab(Clone)", "BuildingFeatureMsg");
+            Play("CloseCastleMsg");
+            ClientSession.OpenMenu("expeditioncamp");
+            Play("BuildingFeatureMsg");
             Assert.True(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EVENT_ADVENTURE_FRAME));
             Play("tap Commandpost");
             Assert.True(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.CRUSADE_FRAME));
@@ -237,7 +248,8 @@ namespace Tests.City
         [Fact]
         public void AfterSwitchingAccountFromTheCastleTheCityComesBackWithItsMainScreen()
         {
-            Play("tap GlobalPanel/house.prefab(Clone)", "BuildingFeatureMsg", "ChangeAccountMsg");
+            ClientSession.OpenMenu("house");
+            Play("BuildingFeatureMsg", "ChangeAccountMsg");
             client.LogIn();
             EngineLoop.Run(10);
 

@@ -62,15 +62,10 @@ namespace Tests.Heroes
             return App.CurGame.GUIFrameMgr.IsActive(frame);
         }
 
-        // A building's menu and one of its buttons. A unit wandering past in front of the building
-        // takes a tap, so the player taps again, not so soon after that it makes a double click.
+        // A building's menu and one of its buttons.
         void Menu(string model, string feature)
         {
-            for (int tap = 0; tap < 5 && !Shown(GUIFrameID.BUILDING_MENU_SELECT_FRAME); tap++)
-            {
-                EngineLoop.Run(15);
-                Play("tap GlobalPanel/" + model + ".prefab(Clone)");
-            }
+            ClientSession.OpenMenu(model);
             Play(feature);
         }
 

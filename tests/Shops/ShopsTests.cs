@@ -55,16 +55,11 @@ namespace Tests.Shops
             }
         }
 
-        // A building's menu and one of its buttons. A hero in front of the building takes a tap and
-        // stands two seconds more, so the player waits for him to walk on and taps again.
+        // A building's menu and one of its buttons.
         void Menu(string model, string feature)
         {
             _ = Client;
-            for (int tap = 0; tap < 5 && !App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BUILDING_MENU_SELECT_FRAME); tap++)
-            {
-                EngineLoop.Run(tap == 0 ? 15 : 75);
-                Play("tap GlobalPanel/" + model + ".prefab(Clone)");
-            }
+            ClientSession.OpenMenu(model);
             Play(feature);
         }
 

@@ -74,6 +74,20 @@ namespace Tests.Support
                 && buildings.Buildings.All(b => App.CurGame.LogicSceneMgr.GetObjByServerId(b.key)?.Ready == true));
         }
 
+        /// <summary>
+        /// A building's menu, opened by the player's tap on the building. A hero passing in front of it takes
+        /// the tap and stands two seconds more, so the player waits for him to walk on and taps again.
+        /// </summary>
+        public static void OpenMenu(string model)
+        {
+            for (int tap = 0; tap < 5 && !App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BUILDING_MENU_SELECT_FRAME); tap++)
+            {
+                EngineLoop.Run(tap == 0 ? 15 : 75);
+                foreach (int _ in PlayerInput.Play("tap GlobalPanel/" + model + ".prefab(Clone)")) EngineLoop.Run(1);
+                EngineLoop.Run(5);
+            }
+        }
+
         /// <summary>Frames of the engine stand-in (1/30 s each) until done, waiting a little for the network.</summary>
         public void RunUntil(Func<bool> done, int framesPerStep = 1)
         {
