@@ -105,7 +105,7 @@ namespace Tests.Adventure
         // (confirmed) brings the crusade's opponents.
         void StartTheCrusade()
         {
-            Play("tap Commandpost");
+            ClientSession.Tap("Commandpost", GUIFrameID.CRUSADE_FRAME);
             Assert.True(Shown(GUIFrameID.CRUSADE_FRAME));
             Play("click AirWarUI(Clone)/BottomLeft/Start");
             Served("CrusadeFriend");
@@ -191,7 +191,8 @@ namespace Tests.Adventure
             [Fact]
             public void TheCrusadesTroopsComeHome()
             {
-                Play("tap Commandpost", "click AirWarUI(Clone)/BottomLeft/ReturnWarrior", "CommonDialogFeature1");
+                ClientSession.Tap("Commandpost", GUIFrameID.CRUSADE_FRAME);
+                Play("click AirWarUI(Clone)/BottomLeft/ReturnWarrior", "CommonDialogFeature1");
                 Served("CrusadeChangeStatus");
                 client.RunUntil(() => Shown(GUIFrameID.CRUSADE_WARRIOR_RETURN_FRAME));
                 Assert.Single(UnityEngine.Object.FindObjectsOfType<BattleResultItem>());
@@ -200,7 +201,8 @@ namespace Tests.Adventure
             [Fact]
             public void TheCrusadeIsResetAndLeft()
             {
-                Play("tap Commandpost", "click AirWarUI(Clone)/BottomLeft/Reset", "CommonDialogFeature1");
+                ClientSession.Tap("Commandpost", GUIFrameID.CRUSADE_FRAME);
+                Play("click AirWarUI(Clone)/BottomLeft/Reset", "CommonDialogFeature1");
                 Served("CrusadeChangeStatus");
                 client.RunUntil(() => Crusade.currentStage == 0);
                 Play("CloseWarriorReturn", "click AirWarUI(Clone)/TopLeft/Back");

@@ -241,7 +241,7 @@ namespace Tests.City
             ClientSession.OpenMenu("expeditioncamp");
             Play("BuildingFeatureMsg");
             Assert.True(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EVENT_ADVENTURE_FRAME));
-            Play("tap Commandpost");
+            ClientSession.Tap("Commandpost", GUIFrameID.CRUSADE_FRAME);
             Assert.True(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.CRUSADE_FRAME));
         }
 

@@ -75,17 +75,24 @@ namespace Tests.Support
         }
 
         /// <summary>
-        /// A building's menu, opened by the player's tap on the building. A hero passing in front of it takes
-        /// the tap and stands two seconds more, so the player waits for him to walk on and taps again.
+        /// The player's tap on an object (a building, the command post) until it opens its screen. A hero passing
+        /// in front of the object takes the tap and stands two seconds more, so the player waits for him to walk on
+        /// and taps again.
         /// </summary>
-        public static void OpenMenu(string model)
+        public static void Tap(string path, int frameId)
         {
-            for (int tap = 0; tap < 5 && !App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BUILDING_MENU_SELECT_FRAME); tap++)
+            for (int tap = 0; tap < 5 && !App.CurGame.GUIFrameMgr.IsActive(frameId); tap++)
             {
                 EngineLoop.Run(tap == 0 ? 15 : 75);
-                foreach (int _ in PlayerInput.Play("tap GlobalPanel/" + model + ".prefab(Clone)")) EngineLoop.Run(1);
+                foreach (int _ in PlayerInput.Play("tap " + path)) EngineLoop.Run(1);
                 EngineLoop.Run(5);
             }
+        }
+
+        /// <summary>A building's menu, by the player's tap on the building.</summary>
+        public static void OpenMenu(string model)
+        {
+            Tap("GlobalPanel/" + model + ".prefab(Clone)", GUIFrameID.BUILDING_MENU_SELECT_FRAME);
         }
 
         /// <summary>Frames of the engine stand-in (1/30 s each) until done, waiting a little for the network.</summary>
