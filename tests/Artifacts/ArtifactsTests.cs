@@ -129,9 +129,10 @@ namespace Tests.Artifacts
         [Fact]
         public void AnArtifactIsWornByTheHeroFromTheWearListThenShowsAsHis()
         {
-            // The heroes' screen, an empty battle slot and the second hero of the chooser.
-            Play("ButtonHeroMsg", "click HeroToBattleUI(Clone)/HeroListPanel/Grid/HeroItemNewbieGuide", "click HeroChooseUI(Clone)/Panel/Grid/ChooseHeroItem(Clone)[1]");
-            Client.RunUntil(() => HeroToBattleFrame.curHero?.id == 2);
+            // The heroes' screen, an empty battle slot and the hero the chooser shows, who joins the
+            // second hero (in battle from login, and the one shown) in the bar.
+            Play("ButtonHeroMsg", "click HeroToBattleUI(Clone)/HeroListPanel/Grid/HeroItemNewbieGuide", "click HeroChooseUI(Clone)/Panel/Grid/ChooseHeroItem(Clone)");
+            Client.RunUntil(() => HeroToBattleFrame.Inst.curHeroList.Exists(hero => hero.id == 1) && HeroToBattleFrame.curHero?.id == 2);
             Play("ChangeArtifactMsg");
             // The tutorial's path: the first card of the first row.
             Play("click ArtifactWearUI(Clone)/ScrollView/Grid/item0/ListItem(Clone)");

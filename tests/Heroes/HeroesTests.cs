@@ -81,11 +81,12 @@ namespace Tests.Heroes
 
         static DataSysUser User => App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
-        // The main screen's heroes, an empty battle slot and the second hero of the chooser.
+        // The main screen's heroes, an empty battle slot and the hero the chooser shows (the first: the
+        // second is in battle from login), who joins the second in the bar; the second stays the one shown.
         void SendHeroToBattle()
         {
-            Play("ButtonHeroMsg", "click HeroToBattleUI(Clone)/HeroListPanel/Grid/HeroItemNewbieGuide", "click HeroChooseUI(Clone)/Panel/Grid/ChooseHeroItem(Clone)[1]");
-            Until(() => HeroView(Hero).heroState == 1 && HeroToBattleFrame.curHero?.id == Hero);
+            Play("ButtonHeroMsg", "click HeroToBattleUI(Clone)/HeroListPanel/Grid/HeroItemNewbieGuide", "click HeroChooseUI(Clone)/Panel/Grid/ChooseHeroItem(Clone)");
+            Until(() => HeroToBattleFrame.Inst.curHeroList.Exists(hero => hero.id == 1) && HeroToBattleFrame.curHero?.id == Hero);
         }
 
         [Fact]
