@@ -13,8 +13,8 @@ using Xunit;
 namespace Tests.Heroes
 {
     // The heroes' and their equipment's screens as a player plays them through the host's input, in
-    // the stand-in's city: its second hero (at home, then sent to battle), souls, items, equipment and
-    // gems, the hero altar, forge and gem house, and the replies that show each operation done.
+    // the stand-in's city: its second hero (in battle from login, the first sent beside him), souls, items,
+    // equipment and gems, the hero altar, forge and gem house, and the replies that show each operation done.
     [Collection("Engine")]
     public class HeroesTests : IDisposable
     {
