@@ -166,6 +166,12 @@ namespace Tests.Adventure
             Served("RaidInstancePrepare");
             FightToTheResult("RaidInstanceFight");
             Assert.Equal(1, (App.CurGame.DataSysMgr.GetDataSys(DataSysID.EventAdventure) as DataSysEventAdventure).GetData(1).count);
+
+            // Back in the city a building's tap opens its menu.
+            Play("CloseBattleResultMsg");
+            client.RunUntil(() => App.CurGame.GameStateMgr.CurrentState is BuildingState);
+            ClientSession.OpenMenu("expeditioncamp");
+            Assert.True(Shown(GUIFrameID.BUILDING_MENU_SELECT_FRAME));
         }
     }
 }

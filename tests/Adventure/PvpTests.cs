@@ -144,6 +144,11 @@ namespace Tests.Adventure
             Play("OnCrusadeRewardCloseBtn", "click AirWarUI(Clone)/TopLeft/Reward");
             Assert.True(Shown(GUIFrameID.CRUSADE_REWARD_FRAME));
             Assert.Single(UnityEngine.Object.FindObjectsOfType<CrusadeRewardItem>());
+
+            // Left for the city, whose command post opens the crusade again.
+            Play("click AirWarRewardUI(Clone)/Close", "click AirWarUI(Clone)/TopLeft/Back");
+            ClientSession.Tap("Commandpost", GUIFrameID.CRUSADE_FRAME);
+            Assert.True(Shown(GUIFrameID.CRUSADE_FRAME));
         }
 
         // The battle screen follows the crusade's fight frame by frame: the hero's ultimate, full with no

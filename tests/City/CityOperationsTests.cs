@@ -248,6 +248,8 @@ namespace Tests.City
         [Fact]
         public void AfterSwitchingAccountFromTheCastleTheCityComesBackWithItsMainScreen()
         {
+            // The quick login closes as the city comes, at the login and after the switch.
+            Assert.False(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.QUICK_LOGIN_FRAME));
             ClientSession.OpenMenu("house");
             Play("BuildingFeatureMsg", "ChangeAccountMsg");
             client.LogIn();
@@ -255,6 +257,7 @@ namespace Tests.City
 
             Assert.True(Shown(GUIFrameID.MAIN_UI_FRAME));
             Assert.False(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.LOADING_FRAME));
+            Assert.False(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.QUICK_LOGIN_FRAME));
         }
     }
 }

@@ -125,9 +125,10 @@ namespace LittleEmpire2.GameLogic.UI
         }
 
         /// <summary>
-        /// GUIShowAnim plays the close tween and, at its end, asks GUIFrameMgr to close the frame
-        /// again, which then queues it. A frame not shown has no close to play: it is closed at
-        /// once (a tween started on it would wait, and close the frame as soon as it shows).
+        /// GUIShowAnim plays the close tween on a shown frame, and the frame is queued to close at
+        /// once: it counts as closed from here (a save of the open frames leaves it out, a root
+        /// destroyed before the tween ends leaves it no less closed). A frame not shown has no close
+        /// to play (a tween started on it would wait, and close the frame as soon as it shows).
         /// </summary>
         public void PlayCloseAnimation()
         {
@@ -135,8 +136,7 @@ namespace LittleEmpire2.GameLogic.UI
             GUIShowAnim anim = rootObject == null || !rootObject.activeInHierarchy ? null : rootObject.GetComponentInChildren<GUIShowAnim>();
             if (anim != null)
                 anim.PlayCloseAni();
-            else
-                mMainMgr.DeActive(frameID, true);
+            mMainMgr.DeActive(frameID, true);
         }
 
         /// <summary>
