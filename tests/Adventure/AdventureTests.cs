@@ -122,9 +122,11 @@ namespace Tests.Adventure
             FightToTheResult("EliteInstanceFight");
         }
 
-        // The result's fight again shows the battle screen for the level's next fight.
+        // The result's fight again shows the battle screen for the level's next fight; fight next after
+        // the first chapter's last level fights the second chapter's level, whose way back opens that
+        // chapter's level map (its level on the second island, its star chests).
         [Fact]
-        public void ALevelIsFoughtAgainFromItsResult()
+        public void ALevelIsFoughtAgainAndTheNextFromItsResult()
         {
             EnterTheAdventure();
             Play("click " + Chapter, "click UI Root/LevelCanvas/LevelBtn89000002", "click AdventureLevelInfo(Clone)/TweenRoot/FightButton");
@@ -132,6 +134,12 @@ namespace Tests.Adventure
             EngineLoop.Run(30);
             Play("click BattleResultUI(Clone)/Panel/Buttons/FightAgain");
             FightToTheResult("InstanceFight");
+            EngineLoop.Run(30);
+            Play("click BattleResultUI(Clone)/Panel/Buttons/FightNext");
+            FightToTheResult("InstanceFight");
+            EngineLoop.Run(30);
+            Play("CloseBattleResultMsg");
+            client.RunUntil(() => GameObject.Find("UI Root/ChestInfoBoard") != null);
         }
 
         // The result's playback replays the fight the player fought on the battle screen, whose quit
