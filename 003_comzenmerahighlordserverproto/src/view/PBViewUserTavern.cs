@@ -42,7 +42,7 @@ namespace com.zenmera.highlordserver.proto.view
 			// This only acts when the requested presence differs from the current one. Setting
 			// true on an absent field stores 0, so it gets written. Setting false clears it.
 			// Setting true on a field that is already present keeps its value.
-			set { if (value == (_userId == null)) _userId = value ? this.userId : (long?)default(long); }
+			set { if (value == (_userId == null)) _userId = value ? this.userId : (long?)null; }
 		}
 		
 		private int? _lotteryCustomCount;
@@ -57,7 +57,7 @@ namespace com.zenmera.highlordserver.proto.view
 		public bool lotteryCustomCountSpecified
 		{
 			get { return _lotteryCustomCount != null; }
-			set { if (value == (_lotteryCustomCount == null)) _lotteryCustomCount = value ? this.lotteryCustomCount : (int?)default(int); }
+			set { if (value == (_lotteryCustomCount == null)) _lotteryCustomCount = value ? this.lotteryCustomCount : (int?)null; }
 		}
 		
 		private int? _lotteryElitCount;
@@ -72,7 +72,7 @@ namespace com.zenmera.highlordserver.proto.view
 		public bool lotteryElitCountSpecified
 		{
 			get { return _lotteryElitCount != null; }
-			set { if (value == (_lotteryElitCount == null)) _lotteryElitCount = value ? this.lotteryElitCount : (int?)default(int); }
+			set { if (value == (_lotteryElitCount == null)) _lotteryElitCount = value ? this.lotteryElitCount : (int?)null; }
 		}
 		
 		private int? _nextGetRewardCustomTime;
@@ -87,7 +87,7 @@ namespace com.zenmera.highlordserver.proto.view
 		public bool nextGetRewardCustomTimeSpecified
 		{
 			get { return _nextGetRewardCustomTime != null; }
-			set { if (value == (_nextGetRewardCustomTime == null)) _nextGetRewardCustomTime = value ? this.nextGetRewardCustomTime : (int?)default(int); }
+			set { if (value == (_nextGetRewardCustomTime == null)) _nextGetRewardCustomTime = value ? this.nextGetRewardCustomTime : (int?)null; }
 		}
 		
 		private int? _nextGetRewardElitTime;
@@ -102,7 +102,7 @@ namespace com.zenmera.highlordserver.proto.view
 		public bool nextGetRewardElitTimeSpecified
 		{
 			get { return _nextGetRewardElitTime != null; }
-			set { if (value == (_nextGetRewardElitTime == null)) _nextGetRewardElitTime = value ? this.nextGetRewardElitTime : (int?)default(int); }
+			set { if (value == (_nextGetRewardElitTime == null)) _nextGetRewardElitTime = value ? this.nextGetRewardElitTime : (int?)null; }
 		}
 		
 		private int? _dailyCustomCount;
@@ -117,7 +117,7 @@ namespace com.zenmera.highlordserver.proto.view
 		public bool dailyCustomCountSpecified
 		{
 			get { return _dailyCustomCount != null; }
-			set { if (value == (_dailyCustomCount == null)) _dailyCustomCount = value ? this.dailyCustomCount : (int?)default(int); }
+			set { if (value == (_dailyCustomCount == null)) _dailyCustomCount = value ? this.dailyCustomCount : (int?)null; }
 		}
 		
 		private int? _dailyElitCount;
@@ -132,7 +132,7 @@ namespace com.zenmera.highlordserver.proto.view
 		public bool dailyElitCountSpecified
 		{
 			get { return _dailyElitCount != null; }
-			set { if (value == (_dailyElitCount == null)) _dailyElitCount = value ? this.dailyElitCount : (int?)default(int); }
+			set { if (value == (_dailyElitCount == null)) _dailyElitCount = value ? this.dailyElitCount : (int?)null; }
 		}
 		/// <summary>
 		/// Holds fields with numbers this class does not know, so they survive a read-and-write

@@ -30,7 +30,7 @@ namespace com.zenmera.highlordserver.proto.view
 		public bool keySpecified
 		{
 			get { return _key != null; }
-			set { if (value == (_key == null)) _key = value ? this.key : (long?)default(long); }
+			set { if (value == (_key == null)) _key = value ? this.key : (long?)null; }
 		}
 		
 		/// <summary>
@@ -66,7 +66,7 @@ namespace com.zenmera.highlordserver.proto.view
 			public bool typeSpecified
 			{
 				get { return _type != null; }
-				set { if (value == (_type == null)) _type = value ? this.type : (int?)default(int); }
+				set { if (value == (_type == null)) _type = value ? this.type : (int?)null; }
 			}
 			
 			private int? _level;
@@ -81,7 +81,7 @@ namespace com.zenmera.highlordserver.proto.view
 			public bool levelSpecified
 			{
 				get { return _level != null; }
-				set { if (value == (_level == null)) _level = value ? this.level : (int?)default(int); }
+				set { if (value == (_level == null)) _level = value ? this.level : (int?)null; }
 			}
 			private global::ProtoBuf.IExtension extensionObject;
 			global::ProtoBuf.IExtension pb::IExtensible.GetExtensionObject(bool createIfMissing)

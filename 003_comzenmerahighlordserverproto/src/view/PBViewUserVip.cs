@@ -30,7 +30,7 @@ namespace com.zenmera.highlordserver.proto.view
 		public bool uidSpecified
 		{
 			get { return _uid != null; }
-			set { if (value == (_uid == null)) _uid = value ? this.uid : (long?)default(long); }
+			set { if (value == (_uid == null)) _uid = value ? this.uid : (long?)null; }
 		}
 		
 		/// <summary>
@@ -49,7 +49,7 @@ namespace com.zenmera.highlordserver.proto.view
 		public bool chargeCountSpecified
 		{
 			get { return _chargeCount != null; }
-			set { if (value == (_chargeCount == null)) _chargeCount = value ? this.chargeCount : (long?)default(long); }
+			set { if (value == (_chargeCount == null)) _chargeCount = value ? this.chargeCount : (long?)null; }
 		}
 		
 		private int? _vipLevel;
@@ -64,7 +64,7 @@ namespace com.zenmera.highlordserver.proto.view
 		public bool vipLevelSpecified
 		{
 			get { return _vipLevel != null; }
-			set { if (value == (_vipLevel == null)) _vipLevel = value ? this.vipLevel : (int?)default(int); }
+			set { if (value == (_vipLevel == null)) _vipLevel = value ? this.vipLevel : (int?)null; }
 		}
 		
 		private readonly global::System.Collections.Generic.List<int> _buyRewardLevel = new global::System.Collections.Generic.List<int>();

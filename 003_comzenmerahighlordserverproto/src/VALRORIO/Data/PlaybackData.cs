@@ -35,7 +35,7 @@ namespace VALRORIO.Data
 		public bool versionIdSpecified
 		{
 			get { return _versionId != null; }
-			set { if (value == (_versionId == null)) _versionId = value ? this.versionId : (int?)default(int); }
+			set { if (value == (_versionId == null)) _versionId = value ? this.versionId : (int?)null; }
 		}
 		
 		private int? _configVersionId;
@@ -50,7 +50,7 @@ namespace VALRORIO.Data
 		public bool configVersionIdSpecified
 		{
 			get { return _configVersionId != null; }
-			set { if (value == (_configVersionId == null)) _configVersionId = value ? this.configVersionId : (int?)default(int); }
+			set { if (value == (_configVersionId == null)) _configVersionId = value ? this.configVersionId : (int?)null; }
 		}
 		
 		private int? _randomSeed;
@@ -65,7 +65,7 @@ namespace VALRORIO.Data
 		public bool randomSeedSpecified
 		{
 			get { return _randomSeed != null; }
-			set { if (value == (_randomSeed == null)) _randomSeed = value ? this.randomSeed : (int?)default(int); }
+			set { if (value == (_randomSeed == null)) _randomSeed = value ? this.randomSeed : (int?)null; }
 		}
 		
 		private readonly global::System.Collections.Generic.List<int> _leftArmyData = new global::System.Collections.Generic.List<int>();
@@ -111,7 +111,7 @@ namespace VALRORIO.Data
 		public bool modeSpecified
 		{
 			get { return _mode != null; }
-			set { if (value == (_mode == null)) _mode = value ? this.mode : (int?)default(int); }
+			set { if (value == (_mode == null)) _mode = value ? this.mode : (int?)null; }
 		}
 		
 		private float? _leftPowerRank;
@@ -130,7 +130,7 @@ namespace VALRORIO.Data
 		public bool leftPowerRankSpecified
 		{
 			get { return _leftPowerRank != null; }
-			set { if (value == (_leftPowerRank == null)) _leftPowerRank = value ? this.leftPowerRank : (float?)default(float); }
+			set { if (value == (_leftPowerRank == null)) _leftPowerRank = value ? this.leftPowerRank : (float?)null; }
 		}
 		
 		private float? _rightPowerRank;
@@ -145,7 +145,7 @@ namespace VALRORIO.Data
 		public bool rightPowerRankSpecified
 		{
 			get { return _rightPowerRank != null; }
-			set { if (value == (_rightPowerRank == null)) _rightPowerRank = value ? this.rightPowerRank : (float?)default(float); }
+			set { if (value == (_rightPowerRank == null)) _rightPowerRank = value ? this.rightPowerRank : (float?)null; }
 		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension pb::IExtensible.GetExtensionObject(bool createIfMissing)
