@@ -168,9 +168,9 @@ public class AdventureHost : MonoBehaviour
             string path = GetModelGroupPath(islandIndex);
             var res = Resources.LoadAsync(path);
             yield return res;
-            // Assumes the asset exists at the path; a missing group makes the cast or the
-            // parenting fail.
-            var groupGo = (GameObject)res.asset;
+            // Assumes the asset exists at the path; a missing group makes the instantiation
+            // fail.
+            var groupGo = (GameObject)Instantiate(res.asset);
             groupGo.transform.parent = WorldTransform;
         }
     }
