@@ -63,8 +63,8 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
     private InstanceLevelConfig mLevelConfig;
     /// <summary>
-    /// Stays -1 until the first RefreshUI picks a difficulty. It always leaves the loop at 0, so a
-    /// value from 1 upward only comes from OnSelectionChange.
+    /// Stays -1 until the first RefreshUI picks a difficulty. After that it holds the difficulty
+    /// selected there or later by OnSelectionChange.
     /// </summary>
     private int mCurrentDifficulty = -1;
     private int mDefaultDifficult;
@@ -119,11 +119,12 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
 
     /// <summary>
     /// A null config is stored but the UI is not redrawn, so the labels keep the previous level's
-    /// values.
+    /// values. Each level set picks its default difficulty again: the frame keeps this panel.
     /// </summary>
     public void SetConfig(InstanceLevelConfig config)
     {
         mLevelConfig = config;
+        mFirstTime = true;
         if (config != null)
             RefreshUI();
     }
@@ -171,6 +172,7 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         if (mFirstTime)
         {
             bool anyDifficultiesSeledted = false;
+            int selectedDifficulty = 0;
             // Picks the highest difficulty from difficultyCount - 1 down to 1 that is both cleared
             // (index <= rank) and set as a bit in mDefaultDifficult. Example: 3 difficulties, rank
             // 1 and mask 0b110 skips 2 (2 > 1) and selects 1. Difficulty 0 is never tested here;
@@ -181,17 +183,18 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                     mCurrentDifficulty <= mAdvSystem.GetLevelRank(mLevelConfig.Id) &&
                     (1 << mCurrentDifficulty & mDefaultDifficult) != 0)
                 {
-                    // startsActive doubles as the selection state: OnSelectionChange later reads
-                    // it to find the chosen toggle.
+                    // startsActive sets the initial toggle state; OnSelectionChange later reads
+                    // the toggle values to find the chosen toggle.
                     DifficultyToggles[mCurrentDifficulty].startsActive = true;
+                    selectedDifficulty = mCurrentDifficulty;
                     anyDifficultiesSeledted = true;
                 }
                 else
                     DifficultyToggles[mCurrentDifficulty].startsActive = false;
             }
-            if (!anyDifficultiesSeledted)
-                DifficultyToggles[0].startsActive = true;
-            // Runs while mCurrentDifficulty is 0, the value the loop ends on. It runs before
+            DifficultyToggles[0].startsActive = !anyDifficultiesSeledted;
+            mCurrentDifficulty = selectedDifficulty;
+            // Runs with mCurrentDifficulty set to the selected difficulty. It runs before
             // mFirstTime is cleared, so toggle events raised by the startsActive changes are not
             // yet handled.
             RefreshSelection();
@@ -640,11 +643,11 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         if(!mFirstTime)
         {
             int currToggle;
-            // Takes the first toggle marked startsActive. If none is marked, the old difficulty is
+            // Takes the first toggle that is on. If none is on, the old difficulty is
             // kept but the gold, drop and sweep info are still refreshed.
             for (currToggle = 0; currToggle < DifficultyToggles.Length; currToggle++)
             {
-                if (DifficultyToggles[currToggle].startsActive)
+                if (DifficultyToggles[currToggle].value)
                     break;
             }
             Logger.Log("Toggle trigger: " + currToggle);
@@ -681,7 +684,8 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
                 else
                 {
                     // The battle is prepared only when the closing tween finishes, in
-                    // TweenFinishCallBack. Each call adds another finish callback to the tween.
+                    // TweenFinishCallBack. A repeated tap adds no second callback: AddOnFinished
+                    // skips one already there.
                     tweenPos.AddOnFinished(new EventDelegate(this, "TweenFinishCallBack"));
                     tweenPos.PlayReverse();
                     tweenPos.enabled = true;
@@ -722,8 +726,6 @@ public class AdventureLevelInfoFrameWrapper : MonoBehaviour
         // the rank and level from it.
         Battle3DState.difficulty = mCurrentDifficulty;
         Battle3DState.instanceLevelConfig = mLevelConfig;
-        // Set here rather than on the tap, so repeated taps during the tween each queue another
-        // callback.
         IsEnterBattle = true;
         HttpBattleSender.InstancePrepareRequest(mLevelConfig.Id);
         App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME,true);

@@ -40,6 +40,9 @@ public class UIToggle : MonoBehaviour
 
     public bool startsActive;
 
+    // Toggles of one group (other than 0) are radio buttons: a click turns one on and the others off.
+    public int group;
+
     // Run as a click changes the value, with current set to this toggle.
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
@@ -48,7 +51,11 @@ public class UIToggle : MonoBehaviour
 
     void OnClick()
     {
+        if (group != 0 && value) return;
         current = this;
+        if (group != 0)
+            foreach (UIToggle other in FindObjectsOfType<UIToggle>())
+                if (other.group == group) other.value = false;
         value = !value;
         EventDelegate.Execute(onChange);
         current = null;

@@ -70,8 +70,11 @@ namespace Tests.Adventure
         public void ALevelIsSweptOnceAndWithItsTriesUsedItsResetIsBought()
         {
             EnterTheAdventure();
-            // The first level, won, with a try left and the player's sweep tickets.
-            Play("click " + Chapter, "click UI Root/LevelCanvas/LevelBtn89000001", "click AdventureLevelInfo(Clone)/TweenRoot/SweepOnceButton");
+            // The first level, won, with a try left and the player's sweep tickets. It opens on its next
+            // difficulty, not yet won, which no sweep takes: the player picks the won one.
+            Play("click " + Chapter, "click UI Root/LevelCanvas/LevelBtn89000001");
+            Assert.Null(GameObject.Find("AdventureLevelInfo(Clone)/TweenRoot/SweepOnceButton"));
+            Play("click AdventureLevelInfo(Clone)/TweenRoot/Difficulty0", "click AdventureLevelInfo(Clone)/TweenRoot/SweepOnceButton");
             Served("InstanceSweep");
             client.RunUntil(() => Shown(GUIFrameID.ADVENTURE_SWEEP_RESULT_FRAME));
             // A round a sweep, laid out as the screen updates.
