@@ -81,8 +81,8 @@ public class AdventureListItem : MonoBehaviour {
         var instanceLocked = !levelLocked && adventureDs.IsLevelLocked(m_Config.Id);
 
         GoFightButton.gameObject.SetActive(!levelLocked && !instanceLocked);
-        LockGroupObj.SetActive(false);
-        UnopenLabelObj.SetActive(instanceLocked || levelLocked);
+        LockGroupObj.SetActive(levelLocked);
+        UnopenLabelObj.SetActive(instanceLocked);
 
         BossIcon.spriteName = m_Config.MonsterIcon;
         // Any type other than green or blue falls back to purple.
