@@ -170,25 +170,28 @@ public class ArtifactCombiner : MonoBehaviour {
 
 	        //碎片gid
             int curGid;
+            bool hasEnough;
 
             if (((GlobalType)artifactGid).IsScroll())
             {
                 curGid = scrollSynConfs[i].gid;
                 fragmentItem.SetNeededTotalNum(scrollSynConfs[i].count);
+                hasEnough = fragments.ContainsKey(curGid) && fragments[curGid].count >= scrollSynConfs[i].count;
             }
             else
             {
                 curGid = artifactSynConfs[i].gid;
                 fragmentItem.SetNeededTotalNum(artifactSynConfs[i].count);
+                hasEnough = fragments.ContainsKey(curGid) && fragments[curGid].count >= artifactSynConfs[i].count;
             }
 
             //判断是否拥有
             if (fragments.ContainsKey(curGid))
             {
                 fragmentItem.RefreshFragment(fragments[curGid]);
-                // Here owning any of a fragment counts it as ready, whatever the owned amount; the
-                // codex path below also checks the count.
-                canSynthesisNum++;
+                // A fragment counts as ready only when the owned amount meets the needed count.
+                if (hasEnough)
+                    canSynthesisNum++;
             }
             else //没有的话传入gid
             {

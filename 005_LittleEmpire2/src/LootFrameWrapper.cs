@@ -391,17 +391,19 @@ public class LootFrameWrapper : MonoBehaviour
     }
 
     /// <summary>
-    /// Only checks that each required fragment gid is owned; counts and amounts are not compared.
+    /// True when each required fragment is owned in at least the count its synthesis entry needs.
     /// </summary>
     public bool CanThisArtifactBeSynthesis(int gid)
     {
         List<int> neededFragmentList = new List<int>();
+        List<int> neededCountList = new List<int>();
         if(((GlobalType)gid).IsScroll())
         {
             PBScrollConf scroll = App.CurGame.ConfigManager.GetScrollConf(gid);
             foreach (var pbScrollConfSynthesisConf in scroll.synthesisMaterialMap)
             {
                 neededFragmentList.Add(pbScrollConfSynthesisConf.gid);
+                neededCountList.Add(pbScrollConfSynthesisConf.count);
             }
         }
         else
@@ -410,15 +412,17 @@ public class LootFrameWrapper : MonoBehaviour
             foreach (var pbArtifactSynthesisConf in artifact.synConf)
             {
                 neededFragmentList.Add(pbArtifactSynthesisConf.gid);
+                neededCountList.Add(pbArtifactSynthesisConf.count);
             }
         }
 
 
         DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-        foreach (int fragmentGid in neededFragmentList)
+        for (int i = 0; i < neededFragmentList.Count; i++)
         {
+            int fragmentGid = neededFragmentList[i];
             int index = user.MainUser.heroArtFragments.FindIndex((PBViewArtifactFragment frag) => { return frag.gid == fragmentGid; });
-            if(index == -1)
+            if(index == -1 || user.MainUser.heroArtFragments[index].count < neededCountList[i])
             {
                 return false;
             }

@@ -171,6 +171,24 @@ namespace Tests.Artifacts
         }
 
         [Fact]
+        public void WithTooFewOfAFragmentNoSynthesisIsAsked()
+        {
+            // The artifact, one the loot shows, needs two of its first fragment; the player holds one.
+            Start(ClientSession.ServerData(d =>
+            {
+                d["conf"]["artifacts"][0]["synConf"][0]["count"] = 2;
+                d["conf"]["artifacts"][0]["type"] = 1;
+            }));
+            Menu("b_017_treasurebox_1", "BuildingFeature3Msg");
+            Play("click ArtifactSynthesisUI(Clone)/ConfirmButton", "click ArtifactSynthesisUI(Clone)/Close");
+            Menu("b_017_treasurebox_1", "BuildingFeatureMsg");
+            Play("click LootUI(Clone)/middle/ConfirmButton");
+            EngineLoop.Run(30);
+
+            Assert.DoesNotContain("GameServer: SynthesisArtifact", serverLog.ToString());
+        }
+
+        [Fact]
         public void AMaterialsInfoShowsTheCountHeldAndTheArtifactsItMakes()
         {
             Menu("b_017_treasurebox_1", "BuildingFeature4Msg");
