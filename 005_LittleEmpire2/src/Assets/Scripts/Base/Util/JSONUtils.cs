@@ -104,6 +104,7 @@ public class JsonReaderHelper {
         }
         catch (Exception e) {
             Debug.LogError("JsonReaderHelper Exception: " + e.Message + " " + e.StackTrace);
+            return null;
         }
         return current;
     }
