@@ -54,6 +54,9 @@ namespace Assets.Scripts.Base.Util
             Stream stream = null;
             try
             {
+                var buffer = new MemoryStream();
+                binFormatter.Serialize(buffer, obj);
+
                 if (File.Exists(filePath))
                 {
                     stream = new FileStream(filePath, FileMode.Truncate, FileAccess.Write, FileShare.None);
@@ -63,7 +66,7 @@ namespace Assets.Scripts.Base.Util
                     stream = new FileStream(filePath, FileMode.OpenOrCreate, FileAccess.Write, FileShare.None);
                 }
 
-                binFormatter.Serialize(stream, obj);
+                buffer.WriteTo(stream);
             }
             catch (Exception e)
             {
