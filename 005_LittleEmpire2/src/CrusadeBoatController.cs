@@ -157,7 +157,7 @@ public class CrusadeBoatController : MonoBehaviour
     }
 
     /// <summary>
-    /// With immediately set, onComplete is dropped and only an earlier stored exit callback runs.
+    /// With immediately set, the boat hides at once and onComplete runs straight away.
     /// </summary>
     public void DoExit(bool immediately, System.Action onComplete = null)
     {
@@ -165,6 +165,7 @@ public class CrusadeBoatController : MonoBehaviour
 
         if (immediately)
         {
+            onExitComplete = onComplete;
             HideBoat();
             return;
         }
