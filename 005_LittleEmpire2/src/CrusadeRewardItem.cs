@@ -57,8 +57,8 @@ public class CrusadeRewardItem : MonoBehaviour {
             // Shifts the grid left by half a cell per extra item to centre it, for example 3 items
             // at width 100 give an offset of 100.
             float totalOffset = (float)(itemNum - 1) * ((float)cellSize * 0.5f);
-            // Only x is local; y and z are read from the world position.
-            rewardGrid.gameObject.transform.localPosition = new Vector3(-totalOffset, rewardGrid.gameObject.transform.position.y, rewardGrid.gameObject.transform.position.z);
+            // Only x changes; y and z keep the current local position.
+            rewardGrid.gameObject.transform.localPosition = new Vector3(-totalOffset, rewardGrid.gameObject.transform.localPosition.y, rewardGrid.gameObject.transform.localPosition.z);
         }
     }
 }
