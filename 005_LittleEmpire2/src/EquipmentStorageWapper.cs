@@ -36,7 +36,7 @@ public class EquipmentStorageWapper : MonoBehaviour {
 		foreach (var child in children) {
 			// The template is kept when the grid's children are cleared, because it may sit under
 			// the grid and is needed for cloning.
-			if ((child.gameObject == Grid)||(child.gameObject == EquipItem)){
+			if ((child.gameObject == Grid)||(child.gameObject == EquipItem)||(child.parent != Grid.transform)){
 				continue;
 			}
 
