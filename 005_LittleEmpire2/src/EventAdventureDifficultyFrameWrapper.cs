@@ -27,7 +27,7 @@ public class EventAdventureDifficultyFrameWrapper : MonoBehaviour
     }
 
     /// <summary>
-    /// New level buttons are added on each call without clearing the old ones first. Config levels
+    /// Old level buttons are removed on each call before new ones are added. Config levels
     /// are looked up for 0 to MaxLevelCount - 1, in order, and gaps are skipped.
     /// </summary>
     public void RefreshUI()
@@ -42,6 +42,13 @@ public class EventAdventureDifficultyFrameWrapper : MonoBehaviour
         ChallengeCountLabel.text = (d.max - d.count).ToString() +
             "/" + d.max;
         StaminaCostLabel.text = eConfig.staminaCost.ToString();
+
+        for (int c = Grid.transform.childCount - 1; c >= 0; --c)
+        {
+            Transform child = Grid.transform.GetChild(c);
+            if (child.gameObject != LevelBtn.gameObject)
+                Destroy(child.gameObject);
+        }
 
         for (int i = 0; i < MaxLevelCount; ++i)
         {

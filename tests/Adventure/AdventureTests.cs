@@ -184,5 +184,16 @@ namespace Tests.Adventure
             ClientSession.OpenMenu("expeditioncamp");
             Assert.True(Shown(GUIFrameID.BUILDING_MENU_SELECT_FRAME));
         }
+
+        // An event adventure's levels, opened again, are listed once.
+        [Fact]
+        public void AnEventAdventuresLevelsOpenedAgainAreListedOnce()
+        {
+            ClientSession.OpenMenu("expeditioncamp");
+            Play("BuildingFeatureMsg");
+            client.RunUntil(() => Shown(GUIFrameID.EVENT_ADVENTURE_FRAME));
+            Play("click EventAdventureUI(Clone)/Entry0", "EventAdventureDifficultyCloseBtn", "click EventAdventureUI(Clone)/Entry0");
+            Assert.Equal(1, GameObject.Find("EventAdventureDifficultyUI(Clone)/Grid").transform.childCount);
+        }
     }
 }
