@@ -27,7 +27,11 @@ public class GameBoardPiece : MonoBehaviour
 		name = start;
         gameObject.transform.localScale *= 0.62f;
 		gameObject.tag = start_tag;
-	    // Start may not have run yet, so the color is applied only once the material exists.
+	    // Start may not have run yet, so the per-tile material copy is made here when needed.
+	    if (m_material == null)
+	    {
+            m_material = renderer.material;
+	    }
 	    if (m_material != null)
 	    {
             m_material.color = col;
