@@ -35,13 +35,18 @@ public class GemItem2x1 : MonoBehaviour
         List<GemListController.GemItemData> gemItemList = (List<GemListController.GemItemData>)data;
 
         // New entries are cloned only past the pooled count; extra pooled items from a longer
-        // earlier list are neither hidden nor cleared.
+        // earlier list are hidden.
         for (int i = 0; i < gemItemList.Count; i++)
         {
             GemListItem ui;
             if (i < itemList.Count)
             {
                 ui = itemList[i];
+                if (!ui.gameObject.activeSelf)
+                {
+                    ui.gameObject.SetActive(true);
+                    gird.repositionNow = true;
+                }
             }
             else
             {
@@ -51,11 +56,19 @@ public class GemItem2x1 : MonoBehaviour
                 go.SetActive(true);
                 ui = go.GetComponent<GemListItem>();
                 itemList.Add(ui);
-                // Repositioning is requested only when a new child is added; reused items keep
-                // their positions.
+                // Repositioning is requested only when a child is added, shown or hidden; reused
+                // items keep their positions.
                 gird.repositionNow = true;
             }
             ui.SetData(gemItemList[i]);
+        }
+        for (int i = gemItemList.Count; i < itemList.Count; i++)
+        {
+            if (itemList[i].gameObject.activeSelf)
+            {
+                itemList[i].gameObject.SetActive(false);
+                gird.repositionNow = true;
+            }
         }
     }
 
