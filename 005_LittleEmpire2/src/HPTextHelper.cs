@@ -222,6 +222,9 @@ public class HPTextHelper : MonoBehaviour
         switch (m_moveType)
         {
             case EHpTextMoveType.eNotMove:
+                alphaScript.ResetToBeginning();
+                alphaScript.enabled = false;
+                colorScript.enabled = false;
                 break;
             case EHpTextMoveType.eSkillName:
                 {
