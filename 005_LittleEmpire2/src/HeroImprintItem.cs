@@ -101,8 +101,7 @@ public class HeroImprintItem : MonoBehaviour
         
         Name.GetComponent<UILabel>().text = App.Multilanguage.GetMutiText(confHero.nameId);
 
-        // Adds stars to the grid without clearing the old ones; calling this twice on one item
-        // doubles the stars.
+        // Replaces any stars already in the grid, so calling this twice on one item keeps one set.
         SetStars(confHero.hero.quality);
 
         if (null != ImprintNum)
@@ -330,6 +329,16 @@ public class HeroImprintItem : MonoBehaviour
         if (null == Star || null == StarGrid)
         {
             return;
+        }
+
+        foreach (Transform child in StarGrid.GetComponentsInChildren<Transform>())
+        {
+            if (child.gameObject == StarGrid || child.gameObject == Star)
+            {
+                continue;
+            }
+            child.gameObject.SetActive(false);
+            Destroy(child.gameObject);
         }
 
         // Quality q draws q+1 stars, e.g. quality 2 draws three.
