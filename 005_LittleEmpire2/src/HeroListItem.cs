@@ -162,9 +162,9 @@ public class HeroListItem : MonoBehaviour {
         questSprite.spriteName = UIUtils.GetSpriteCardNameByHeroGrade(WarriorInfo.star);
         SetStars(conf.hero.quality);
         RefreshNewStar(conf.hero.quality);
-        if (WarriorInfo.heroState == 1 && null != flag)
+        if (null != flag)
         {
-            flag.SetActive(true);
+            flag.SetActive(WarriorInfo.heroState == 1);
         }
     }
 
@@ -498,6 +498,14 @@ public class HeroListItem : MonoBehaviour {
         if (null == Star || null == StarGrid)
         {
             return;
+        }
+        foreach (Transform child in StarGrid.transform)
+        {
+            if (child.gameObject != Star)
+            {
+                child.gameObject.SetActive(false);
+                Destroy(child.gameObject);
+            }
         }
         // Shows quality + 1 stars; the grid lays them out when repositionNow is set.
         for (int i = 0; i < quality + 1; ++i)
