@@ -203,7 +203,7 @@ namespace LittleEmpire2.Base.InfiniteList
             {
                 // Initial drag amount. For example, start 10, startNum 9, a pool of 12 and a ratio
                 // of 4.5 give 1 / 7.5 ≈ 0.13.
-                _relativeOffset = ((float)startIndex - startNum) / (_poolSize - _activeKeyOffsetRatio);
+                _relativeOffset = ((float)ConvertStartIndex(startIndex) - startNum) / (_poolSize - _activeKeyOffsetRatio);
             }
             else
             {
