@@ -334,8 +334,10 @@ namespace LittleEmpire2.Base.NetWork
                 return;
 			}
 			
-			if(mWWW.response.status != 200)
+			if(mWWW.response == null || mWWW.response.status != 200)
 			{
+				HandleError("http status error");
+				return;
 			}
 			
 			// if received empty response
@@ -431,13 +433,16 @@ namespace LittleEmpire2.Base.NetWork
 			mWWW = null;
 			mCurrMsgList = null;
 			MsgMgr.ClearMsgQ();
-			// Only one waiting message is dequeued; Dequeue throws if the queue is empty.
-			var sentmsg = m_arrWaitingMsgs.Dequeue();
-
-			if (sentmsg.callback != null)
+			// Every waiting message of the failed batch is dequeued and its callback notified.
+			while (m_arrWaitingMsgs.Count > 0)
 			{
-				// throw error
-				sentmsg.callback(null);
+				var sentmsg = m_arrWaitingMsgs.Dequeue();
+
+				if (sentmsg.callback != null)
+				{
+					// throw error
+					sentmsg.callback(null);
+				}
 			}
 		}
 	}
