@@ -436,9 +436,10 @@ namespace LittleEmpire2.Base.ResMgr
             {
                 if (m_CurrentTask != null && m_CurrentTask.TaskCount == 0)
                 {
-                    // Relies on m_CurrentTask being the list head, which holds while it is the
-                    // only batch that runs.
-                    tasksList.RemoveFirst();
+                    // Removes the finished batch itself, wherever it now sits in the list, so a
+                    // later task for the same batch number gets a new queue.
+                    if (tasksList.Remove(m_CurrentTask))
+                        allTask.Remove(m_CurrentTask.batch);
                 }
                 if (tasksList.Count > 0)
                 {
