@@ -61,13 +61,18 @@ namespace LittleEmpire2.GameLogic.Adventure
                 ", Play Count: " + m_AdventureController.GetLevelCount(instanceLevel) + "/" + instConfig.maxPlayCount;
 
             int itemConfigCnt = instConfig.reward.Count;
-            // Rewards past the number of icons are not shown; icons past the reward count keep
-            // their earlier contents.
+            // Rewards past the number of icons are not shown; icons past the reward count are
+            // hidden.
             int itemCnt = Mathf.Min(ItemIcons.Length, itemConfigCnt);
             for (int i = 0; i < itemCnt; ++i)
             {
                 var itemConfig = instConfig.reward[i];
+                ItemIcons[i].gameObject.SetActive(true);
                 ItemIcons[i].SetIconType((GlobalType)itemConfig.type, 0);
+            }
+            for (int i = itemCnt; i < ItemIcons.Length; ++i)
+            {
+                ItemIcons[i].gameObject.SetActive(false);
             }
         }
 
