@@ -38,6 +38,9 @@ namespace LittleEmpire2.GameLogic.Adventure
         private Shader originalEarthShader;
         private Shader originalCloudShader;
 
+        private Color originalSkyColor;
+        private Color originalEarthColor;
+
         /// <summary>
         /// Searches the scene on every access, so it costs a Find per call and returns null when no
         /// such object is present.
@@ -84,6 +87,7 @@ namespace LittleEmpire2.GameLogic.Adventure
                 originalSkyMaterial = SkyModelObj.renderer.material;
                 originalSkySharedMaterial = SkyModelObj.renderer.sharedMaterial;
                 originalSkyShaderBackup = originalSkyMaterial.shader;
+                originalSkyColor = originalSkyMaterial.color;
             }
 
             if (smEarth == null)
@@ -91,6 +95,7 @@ namespace LittleEmpire2.GameLogic.Adventure
                 smEarth = EarthObj.renderer.material;
                 sharedEarth = EarthObj.renderer.sharedMaterial;
                 originalEarthShader = smEarth.shader;
+                originalEarthColor = smEarth.color;
             }
 
             // Cloud material is a shared asset, so its original shader is kept before elite mode
@@ -172,7 +177,7 @@ namespace LittleEmpire2.GameLogic.Adventure
                 // Turn into elite.
 
                 originalSkyMaterial.shader = Shader.Find("Self-Illumin/Diffuse");
-                // Elite tints only the instanced copies; normal restores their shaders but not
+                // Elite tints only the instanced copies; normal restores their shaders and
                 // their colours.
                 originalSkyMaterial.SetColor("_Color", Color.red);
 
@@ -183,7 +188,9 @@ namespace LittleEmpire2.GameLogic.Adventure
             {
                 // Turn into normal.
                 originalSkyMaterial.shader = originalSkyShaderBackup;
+                originalSkyMaterial.SetColor("_Color", originalSkyColor);
                 smEarth.shader = originalEarthShader;
+                smEarth.SetColor("_Color", originalEarthColor);
             }
             else
             {
