@@ -206,6 +206,9 @@ namespace LittleEmpire2.GameLogic.Adventure
             {
                 SelectedNode.Selected = false;
             }
+            nodeQueue.Clear();
+            currentConnection = null;
+            interpolator = 0;
             this.SelectedNode = node;
         }
 
