@@ -621,6 +621,7 @@ namespace LittleEmpire2.GameLogic.Camera
 
 		public void MoveIn()
 		{
+			m_autoMoveDown = false;
 			m_autoMoveUp = true;
 		}
 
