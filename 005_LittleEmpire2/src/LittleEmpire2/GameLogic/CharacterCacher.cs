@@ -44,9 +44,6 @@ namespace LittleEmpire2.GameLogic
             if (null == obj)
             {
                 Logger.LogWarning("Can not load MeshPrefab");
-                // A missing mesh sends no event, unlike the texture and animation handlers, so a
-                // listener counting three events will wait forever.
-                return;
             }
             App.CurGame.EventMgr.SendEvent(new NorGameEvent("CachedOneAsset"));
         }
