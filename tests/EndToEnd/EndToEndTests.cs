@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using com.zenmera.highlord;
+using com.zenmera.highlordserver.proto.config;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
@@ -54,6 +56,23 @@ namespace Tests.EndToEnd
                 lines.Where(l => l.StartsWith("GameServer: ")).Take(3));
             Assert.Equal(new[] { "BundleDownLoad", "Loading", "Login", "Loading", "Building" },
                 lines.Where(l => l.EndsWith(" State Begin...")).Select(l => l.Split(' ')[0]));
+        }
+
+        // A login that brings a configuration over the one kept on the device serves the rows it changed.
+        [Fact]
+        public void AConfigurationLoadedOverAnotherServesItsChangedRows()
+        {
+            using (var client = new ClientSession(inCity: true))
+            {
+                var serializer = new ConfigSerializer();
+                var stream = new MemoryStream();
+                serializer.Serialize(stream, App.CurGame.ConfigManager.PbConf);
+                stream.Position = 0;
+                var newer = (PBConf)serializer.Deserialize(stream, null, typeof(PBConf));
+                newer.storeItems[0].showOrder = 9;
+                App.CurGame.ConfigManager.InitGameConfig(newer);
+                Assert.Equal(9, App.CurGame.ConfigManager.GetStoreItemConf(newer.storeItems[0].itemGid).showOrder);
+            }
         }
     }
 }

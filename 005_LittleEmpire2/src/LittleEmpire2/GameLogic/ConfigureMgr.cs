@@ -189,6 +189,11 @@ namespace LittleEmpire2.GameLogic
             this.PbConf = conf;
 
             //配置解析后续
+            this._heroConfigDic.Clear();
+            this._warriorStarConfigDic.Clear();
+            this.heroEquipEnhanceConfDic.Clear();
+            this.TavernRewardConfDic.Clear();
+            this.storeConfigDic.Clear();
             foreach (var DBwarriorConf in conf.warriorConf)
             {
                 //英雄
@@ -301,6 +306,8 @@ namespace LittleEmpire2.GameLogic
             this.heroArtifactConfDic = conf.heroArtifactConf.ToDictionary(p => p.gid);
 
             GuideConfigDic = conf.guideConfs.ToDictionary(p => p.gid);
+
+            GuideDetailConfigDic.Clear();
 
             foreach (var item in conf.guideDetails)
             {
