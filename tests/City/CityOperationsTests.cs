@@ -23,7 +23,7 @@ namespace Tests.City
     [Collection("Engine")]
     public class CityOperationsTests : IDisposable
     {
-        const long Castle = 1, Barracks = 21, KnowledgeTree = 22, Warehouse = 23, Constructing = 24, Created = 28;
+        const long Castle = 1, Barracks = 21, KnowledgeTree = 22, Warehouse = 23, Constructing = 24, Produced = 27, Created = 28;
         const string Row = "click BuildingList(Clone)/Camera/Panel/BuildingBoard/panel_bgup/Panel/Grid/BuildingItem(Clone)";
 
         readonly ClientSession client;
@@ -90,12 +90,18 @@ namespace Tests.City
         [Fact]
         public void ABuildingCreatedFromTheListIsTheServersOnceItRepliesAndItsLimitHoldsTheNext()
         {
+            // It comes behind the stand-in's last building, the gold mine, whose production is done after its 5 seconds
+            // and waits for its harvest.
+            client.RunUntil(() => Data(Produced).ServerBuilding.timeLeft <= 0, 30);
             Play("CreateBuildingFrameMsg", "BuildingType2Msg", Row, "CreateBuildingOkMsg");
             Served("CreateBuilding", () => User.MainUser.gold == 900);
 
             Assert.Equal(BuildingState.BUILDING_STATUS_CONSTRUCTING, Data(Created).ServerBuilding.status);
             Assert.IsType<SampleBuildingCountdownState>(Get(Created).StateMgr.mCurState);
             Assert.IsType<BuildingOperationMgr>(App.CurGame.LogicSceneMgr.OperationMgr);
+            // Its countdown runs.
+            EngineLoop.Run(90);
+            Assert.True(Data(Created).ServerBuilding.timeLeft < 60);
 
             // The gold mine's third is its last: its row now only says so.
             Play("CreateBuildingFrameMsg", "BuildingType2Msg", Row);

@@ -128,8 +128,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
 		public override void UpdataPerSec(int time)
 		{
-			// A null entry or a running timer at or below zero ends the whole loop with break, so
-			// buildings after it are not ticked this second.
+			// A null entry ends the whole loop with break, so buildings after it are not ticked this
+			// second; a running timer at or below zero is skipped.
 			foreach (PBViewBuilding pbviewBuilding in this.Buildings)
 			{
 				if (pbviewBuilding == null)
@@ -148,7 +148,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 				{
 					if (pbviewBuilding.timeLeft <= 0L)
 					{
-						break;
+						continue;
 					}
 					pbviewBuilding.timeLeft -= time;
 				}
