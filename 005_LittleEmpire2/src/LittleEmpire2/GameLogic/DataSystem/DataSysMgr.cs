@@ -79,14 +79,14 @@ namespace LittleEmpire2.GameLogic.DataSystem
         }
 
         /// <summary>
-        /// Removes only the table entry; an ID still in the active list stays there, and a later
-        /// DeActive or Shutdown will then fail the lookup.
+        /// Removes the table entry and drops the ID from the active list.
         /// </summary>
         public void UnRegister(int aSysID)
         {
             if (_dataSysTable.ContainsKey(aSysID))
             {
                 _dataSysTable.Remove(aSysID);
+                _activeSysList.Remove(aSysID);
             }
         }
 
