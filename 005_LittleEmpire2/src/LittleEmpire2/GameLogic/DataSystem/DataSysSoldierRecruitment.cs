@@ -188,10 +188,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
                         Http_Building_Sender.BuildingHarvestRequest(produceInfo.BuildingServerId);
                         App.CurGame.EventMgr.SendEvent(new HarvestSoldierEvent(produceInfo.WarriorId, 1, produceInfo.BuildingServerId));
                     }
-                    // The batch is dropped only when TotalTime hits exactly zero. With
-                    // whole-second steps from a whole total this happens, but a fractional total
-                    // would skip past zero.
-                    if (produceInfo.TotalTime == 0)
+                    // The batch is dropped once TotalTime reaches or passes zero.
+                    if (produceInfo.TotalTime <= 0)
                     {
                         produceInfo.TotalTime = -1;
                         unit.ProduceList.Remove(produceInfo);
