@@ -213,7 +213,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 {
                     if (!string.IsNullOrEmpty(pwd))
                     {
-                        ChangeAccountPassword(localAccount.email, pwd);
+                        localAccount.password = pwd;
                         Logger.Log("change account password");
                     }
                 }
