@@ -160,11 +160,11 @@ namespace LittleEmpire2.GameLogic.DataSystem
         {
             List<int> list = new List<int>();
             PBHeroSkillConf heroSkillConf = App.CurGame.ConfigManager.GetHeroSkillConf(hero.gid);
-            // skillinfo is read in triples: skill id, one unused field, then the star limit at i +
-            // 2. Its length is assumed to be a multiple of 3.
+            // skillinfo is read in triples: skill id, one unused field, then the star that opens the
+            // skill at i + 2. Its length is assumed to be a multiple of 3.
             for (int i = 0; i < heroSkillConf.skillinfo.Count; i += 3)
             {
-                if (hero.star <= heroSkillConf.skillinfo[i + 2])
+                if (hero.star >= heroSkillConf.skillinfo[i + 2])
                 {
                     list.Add(heroSkillConf.skillinfo[i]);
                     // Each spell is emitted as a pair of the skill id and 0.
