@@ -89,7 +89,9 @@ namespace LittleEmpire2.GameLogic
                 if (skillConf == null)
                     continue;
                 // The current level indexes levelConfs directly, so that entry holds the cost of
-                // the next upgrade; a skill already at its last level would index past the end.
+                // the next upgrade; a skill already at its last level has no next one and is skipped.
+                if (skillLevels[i] + 1 >= skillConf.levelConfs.Count)
+                    continue;
                 if (skillPoint >= skillConf.levelConfs[skillLevels[i]].costItemCount && gold >= skillConf.levelConfs[skillLevels[i]].costGold)
                 {
                     return true;
