@@ -4,9 +4,9 @@ using UnityEngine;
 
 /// <summary>
 /// The channel ChannelDockingManager uses, a plain stand-in: the native channel and analytics SDKs
-/// are not part of this program. The sign-in signs the device's player in at once and answers as
-/// the SDK does, with a message to the callback object; its payment hands the order back as the
-/// receipt for the game server to verify; every other call does nothing.
+/// are not part of this program. Its init succeeds and its sign-in signs the device's player in
+/// at once, each answering as the SDK does, with a message to the callback object; its payment
+/// hands the order back as the receipt for the game server to verify; every other call does nothing.
 /// </summary>
 public class ElnolinPlatform : AbstractPlatform {
 
@@ -17,6 +17,10 @@ public class ElnolinPlatform : AbstractPlatform {
 
 	public override void ChannelInit(string callbackGO) {
 		callbackObject = callbackGO;
+		LitJson.JsonData result = new LitJson.JsonData();
+		result["act"] = 1;
+		result["re"] = true;
+		GameObject.Find(callbackObject).SendMessage("ElnolinCallback", result.ToJson());
 	}
 
 	public override void ChannelLogin() {

@@ -61,7 +61,6 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public override void Enter(GameStateParam pParam)
         {
-            s_IsInitializeChannel = true;
 
          
             // The launcher object is created only before the first entry into the town. It is
