@@ -166,7 +166,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 }
 
                 // The whole crusade object is replaced here. The lastFriends copy further down
-                // then clears and refills a list on the object assigned here.
+                // then skips a list that is already the one assigned here.
                 if (olduser.crusade != null)
                 {
                     mainUser.crusade = olduser.crusade;
@@ -273,7 +273,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     }
                 }
 
-                if (olduser.crusade != null && olduser.crusade.lastFriends != null && olduser.crusade.lastFriends.Count != 0)
+                if (olduser.crusade != null && olduser.crusade.lastFriends != null && olduser.crusade.lastFriends.Count != 0
+                    && !ReferenceEquals(mainUser.crusade.lastFriends, olduser.crusade.lastFriends))
                 {
                     mainUser.crusade.lastFriends.Clear();
                     mainUser.crusade.lastFriends.AddRange(olduser.crusade.lastFriends);
