@@ -245,8 +245,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             baseMsg.enlargeCityFight = fightMsg;
             HttpMgr.Instance.Request( new HttpMsg(baseMsg) );
 
-			// IsWin is set to the negation of isSuccess, after the request is queued.
-			LittleEmpire2.GameLogic.UI.ExpandTerrainFrame.Instance.IsWin = !isSuccess;
+			// IsWin is set to isSuccess, after the request is queued.
+			LittleEmpire2.GameLogic.UI.ExpandTerrainFrame.Instance.IsWin = isSuccess;
 			Logger.Log("DataSysPlayBackData.fightHeros: " + DataSysPlayBackData.involvedHeroAttributeChangeRecords_.Count);
 		}
 

@@ -17,7 +17,7 @@ namespace LittleEmpire2.GameLogic.UI
         public static ExpandTerrainFrame Instance;
         public String m_Content = string.Empty;
         public bool m_IsForClick = false;
-        // Set when the expansion fight is reported: true when it was lost.
+        // Set when the expansion fight is reported: true when it was won.
         public bool IsWin;
 
         public ExpandTerrainFrame(int depth)
