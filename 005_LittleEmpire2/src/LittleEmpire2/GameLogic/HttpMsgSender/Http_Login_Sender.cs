@@ -86,6 +86,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
                 if (userAccount == null)
                 {
                     Logger.LogError("no valid local user data store in local");
+                    return;
                 }
                 login.request.id = userAccount.id;
                 login.request.password = userAccount.password;
@@ -135,6 +136,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
             if (userAccount == null)
             {
                 Logger.LogError("no valid local user data store in local");
+                return;
             }
 
             if (localAccount.IsServerMaintain(userAccount.lastServerId))
