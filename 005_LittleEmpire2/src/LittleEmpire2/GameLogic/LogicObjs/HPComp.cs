@@ -202,11 +202,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             if (Battle3DState.s_IsUIBattle)
                 return;
 
-            int iValue = (int)System.Math.Abs(value);
-
             EHPShowType showType;
-            // Any non-zero value is shown as a good effect, since the absolute value is tested.
-            if (iValue > 0)
+            // A positive value is shown as a good effect.
+            if (value > 0)
             {
                 showType = EHPShowType.eGoodEffectAdd;
             }
