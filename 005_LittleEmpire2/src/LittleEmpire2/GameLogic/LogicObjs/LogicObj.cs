@@ -398,6 +398,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                     var comp = m_comps[compId];
                     if (comp != null)
                     {
+                        comp.m_enabled = false;
                         comp.enabled = false;
                     }
                 }
