@@ -441,6 +441,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                 return;
             }
             this.mIsValid = true;
+            this.mWaitTime = 0;
             // The camera is chosen again each frame since the target may have moved to another
             // root.
             mCamera = null;
