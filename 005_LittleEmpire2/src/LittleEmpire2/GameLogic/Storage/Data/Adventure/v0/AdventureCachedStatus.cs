@@ -32,7 +32,7 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Adventure.v0
                 {
                     string filepath = StorageConfig.Instance.AdventureStatusCachePath;
                     AdventureCachedStatus.instance_ = File.Exists(filepath)
-                        ? VersionedLoader.LoadVersionedObjectFromPath<AdventureCachedStatus>(filepath)
+                        ? VersionedLoader.LoadVersionedObjectFromPath<AdventureCachedStatus>(filepath) ?? new AdventureCachedStatus()
                         : new AdventureCachedStatus();
                 }
 
