@@ -26,9 +26,8 @@ namespace LittleEmpire2.GameLogic.Storage.Data.Mail.v1
 
         public override string ToString()
         {
-            // The stored text goes in as the format string, so braces in it can make string.Format
-            // throw FormatException.
-            return string.Format("[v1.MailCollection] " + _previousVersionData);
+            // The stored text goes in as an argument, so braces in it are copied as they are.
+            return string.Format("[v1.MailCollection] {0}", _previousVersionData);
         }
 
         #endregion
