@@ -34,9 +34,9 @@ namespace LittleEmpire2.GameLogic.Storage
 		{
 			Logger.Log("Serializing to file: " + filePath);
 			
-			// File.OpenWrite does not truncate, so writing shorter data over a longer existing
-			// file leaves the old tail bytes in place.
-			using (FileStream fileStream = File.OpenWrite(filePath))
+			// FileMode.Create truncates an existing file, so writing shorter data over a longer
+			// existing file leaves no old tail bytes in place.
+			using (FileStream fileStream = new FileStream(filePath, FileMode.Create, FileAccess.Write))
 			{
 				Serialization.UnitySerializer.Serialize(obj, fileStream);
 			}
