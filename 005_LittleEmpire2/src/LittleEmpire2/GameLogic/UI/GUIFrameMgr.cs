@@ -345,6 +345,8 @@ namespace LittleEmpire2.GameLogic.UI
                     mActiveFrmList.Remove(frmID);
                 }
 
+                mPrepareActiveList.Remove(frmID);
+
                 // delete frame
                 mGUIFrames[frmID].UnRegisterHandlers(mGuiMsgMgr);
                 mGUIFrames[frmID].mMainMgr = null;
