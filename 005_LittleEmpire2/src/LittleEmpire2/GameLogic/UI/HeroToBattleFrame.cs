@@ -207,7 +207,7 @@ namespace LittleEmpire2.GameLogic.UI
                 }
                 else
                 {
-                    add = add + limit;
+                    add = Math.Min(add + limit, 0);
                 }
                 
                 // curIndex is not clamped against curHeroList.Count here; SetCurHeroData ignores
@@ -223,7 +223,7 @@ namespace LittleEmpire2.GameLogic.UI
             Transform tf1 = rootObject.transform.FindChild("HeroListPanel");
             // Past position 6 the hero list scrolls limitEx (98) per extra slot, so position 8
             // gives an x of -196; slots 0 to 6 keep the list at its origin.
-            if (curHero.pos > 6)
+            if (curHero != null && curHero.pos > 6)
             {
                 SpringPanel.Begin(tf1.gameObject, new Vector3(-(curHero.pos - 6) * limitEx, 0, 0f), 10f);
             }
