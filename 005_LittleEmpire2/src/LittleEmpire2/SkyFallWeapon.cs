@@ -44,8 +44,8 @@ namespace LittleEmpire2
 
         public override Vector3 GetTargetPosition()
         {
-            // Gives the displacement from start to ground point, not an absolute position.
-            return new Vector3(endX, 0, endZ) - new Vector3(startX, startY, startZ);
+            // Gives the ground point where the projectile lands, as an absolute position.
+            return new Vector3(endX, 0, endZ);
         }
 
         public override Vector3 GetDirection()
