@@ -21,8 +21,8 @@ public class RestrictRotation : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		mainCamera = GameObject.Find ("Main Camera").GetComponent<Camera>();
-		// Stores the object's rotation relative to the camera, so that savedRotation times the
-		// camera rotation reproduces it.
+		// Stores the object's rotation relative to the camera, so that the camera rotation times
+		// savedRotation reproduces it.
 		savedRotation = Quaternion.Inverse (mainCamera.transform.rotation)  * this.transform.rotation;
 
 	}	
@@ -38,7 +38,7 @@ public class RestrictRotation : MonoBehaviour {
         }
         else if (!this.cameraAI.IsInChapter)
         {
-            this.transform.rotation = savedRotation * mainCamera.transform.rotation;
+            this.transform.rotation = mainCamera.transform.rotation * savedRotation;
         }
 		
 	}
