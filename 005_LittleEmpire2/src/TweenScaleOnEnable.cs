@@ -41,11 +41,11 @@ public class TweenScaleOnEnable : MonoBehaviour
     {
         if (doUpdate)
         {
-            // On the last frame the counter resets to zero, so the panel is left at the curve's
-            // value at 0 rather than at 1.
+            // On the last frame the counter is clamped to the duration, so the panel is left at the
+            // curve's value at 1.
             if (cntTime > time)
             {
-                cntTime = 0.0f;
+                cntTime = time;
                 doUpdate = false;
             }
 
