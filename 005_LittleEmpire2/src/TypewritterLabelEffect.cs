@@ -14,7 +14,7 @@ using UnityEngine;
 [RequireComponent(typeof(UILabel))]
 public class TypewritterLabelEffect : MonoBehaviour {
     UILabel m_tarLabel;
-    string m_targetTxt;
+    string m_targetTxt = string.Empty;
     int m_curIndex;
     float m_lastAddCharTime;
     Action m_fnOnDone;
@@ -73,8 +73,7 @@ public class TypewritterLabelEffect : MonoBehaviour {
     }
 
     /// <summary>
-    /// Update needs ShowText or Reset to run first; before that m_targetTxt is null and
-    /// m_targetTxt.Length throws.
+    /// Update types nothing until ShowText is called; before that m_targetTxt is empty.
     /// </summary>
     void Update() {
         float curCharDelay = CharDelay;
