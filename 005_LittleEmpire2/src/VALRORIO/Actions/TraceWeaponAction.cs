@@ -45,8 +45,8 @@ namespace VALRORIO.Actions
               this.wait = 3f;
             }
 
-            this.speedX = dx / this.wait;
-            this.speedY = dy / this.wait;
+            this.speedX = this.wait > 0f ? dx / this.wait : 0f;
+            this.speedY = this.wait > 0f ? dy / this.wait : 0f;
         }
   }
 }
