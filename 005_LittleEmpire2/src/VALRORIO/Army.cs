@@ -120,8 +120,8 @@ namespace VALRORIO
 		// 是否有英雄
 		public bool HasHero
 		{
-			// Returns Empty, so this is true when there are no heroes.
-			get{ return mHeroes.Empty; }
+			// Returns the negation of Empty, so this is true when there are heroes.
+			get{ return !mHeroes.Empty; }
 		}
 
 		// 英雄
