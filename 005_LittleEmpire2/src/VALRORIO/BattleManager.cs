@@ -504,6 +504,7 @@ namespace VALRORIO
                 if (victory && !leftArmy.PassConstrains())
                 {
                     victory = false;
+                    b = true;
                 }
                 foreach (var a in mArmies)
                 {
