@@ -1,5 +1,7 @@
 using System.Linq;
+using com.zenmera.highlordserver.proto.config;
 using VALRORIO;
+using VALRORIO.Configs;
 using VALRORIO.Data;
 using VALRORIO.Highlord;
 using VALRORIO.Utils;
@@ -108,6 +110,23 @@ namespace Tests.Battle
             Assert.Equal((340f, 20f), (abilities[AbilityType.hp], abilities[AbilityType.magicArmor]));
             Assert.Equal(new[] { LoadedConf.Strike, LoadedConf.Blast }, hero.Spells.Select(s => s.SpellType));
             Assert.True(result.isVictory);
+        }
+
+        [Fact]
+        public void LoadedSkillInfoIsReadInThreesForHeroesAndInFoursForMonsters()
+        {
+            const int Monster = 14;
+            PBConf conf = LoadedConf.Create();
+            // A hero's skill info comes in threes, a monster's in fours, each starting with the skill id.
+            conf.heroSkillConf[0].skillinfo.AddRange(new[] { LoadedConf.Strike, 1, 0, LoadedConf.Blast, 1, 1 });
+            conf.warriorConf.Add(new PBWarriorConf { gid = Monster, category = PBWarriorCategory.MONSTER, width = 1, height = 1, hero = new PBHeroConf { baseHp = 300 } });
+            var monsterSkills = new PBHeroSkillConf { gid = Monster, skill0 = LoadedConf.Strike };
+            monsterSkills.skillinfo.AddRange(new[] { LoadedConf.Blast, 1, 1, 0 });
+            conf.monsterSkillConf.Add(monsterSkills);
+
+            new ConfigsLoader().Load(conf);
+
+            Assert.Equal(new[] { LoadedConf.Strike, LoadedConf.Strike, LoadedConf.Blast }, ConfigsManager.Instance.GetHeroConfig(LoadedConf.Hero, 0).spellIDs);
         }
     }
 }

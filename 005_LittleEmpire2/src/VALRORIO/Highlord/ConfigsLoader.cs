@@ -924,9 +924,9 @@ namespace VALRORIO.Highlord
                 heroConfig.autoSpellIDArray[i + 2] = heroSkillConf.passiveSkill[i];
             }
 
-            // Monster skillinfo is walked in steps of three and hero skillinfo in steps of four.
+            // Monster skillinfo is walked in steps of four and hero skillinfo in steps of three.
             // The first int of each group is taken as the skill id.
-            var steps = heroConfig.isMonster ? 3: 4;
+            var steps = heroConfig.isMonster ? 4: 3;
 
             // The length is half the passiveSkill array plus one slot per skillinfo group. Even
             // indices of passiveSkill are taken as ids.
@@ -1060,8 +1060,8 @@ namespace VALRORIO.Highlord
 
                             heroConfig.skillBarIndexMap.Clear();
                             // The bar holds skill0 followed by every third skillinfo entry. This
-                            // reads hero skillinfo in steps of three, while AddDefaultSpell uses
-                            // steps of four for heroes.
+                            // reads hero skillinfo in steps of three, as AddDefaultSpell does
+                            // for heroes.
                             var barSize = heroSkillConf.skillinfo.Count / 3 + 1;
                             heroConfig.spellIDs = new int[barSize];
                             heroConfig.spellIDs[0] = heroSkillConf.skill0;
