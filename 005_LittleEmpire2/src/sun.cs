@@ -12,7 +12,7 @@ public class sun : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        transform.RotateAround(point, new Vector3(0, 1, 0), Time.deltaTime * speed);
+        transform.RotateAround(point, new Vector3(1, 0, 0), Time.deltaTime * speed);
 
         // The sun always faces the orbit centre, so its light points inward.
         transform.LookAt(point);
