@@ -70,8 +70,11 @@ namespace Tests.Adventure
         public void ALevelIsSweptOnceAndWithItsTriesUsedItsResetIsBought()
         {
             EnterTheAdventure();
-            // The first level, won, with a try left and the player's sweep tickets.
-            Play("click " + Chapter, "click UI Root/LevelCanvas/LevelBtn89000001", "click AdventureLevelInfo(Clone)/TweenRoot/SweepOnceButton");
+            // The first level, won, with a try left and the player's sweep tickets. It opens on its next
+            // difficulty, not yet won, which no sweep takes: the player picks the won one.
+            Play("click " + Chapter, "click UI Root/LevelCanvas/LevelBtn89000001");
+            Assert.Null(GameObject.Find("AdventureLevelInfo(Clone)/TweenRoot/SweepOnceButton"));
+            Play("click AdventureLevelInfo(Clone)/TweenRoot/Difficulty0", "click AdventureLevelInfo(Clone)/TweenRoot/SweepOnceButton");
             Served("InstanceSweep");
             client.RunUntil(() => Shown(GUIFrameID.ADVENTURE_SWEEP_RESULT_FRAME));
             // A round a sweep, laid out as the screen updates.
@@ -180,6 +183,17 @@ namespace Tests.Adventure
             client.RunUntil(() => App.CurGame.GameStateMgr.CurrentState is BuildingState);
             ClientSession.OpenMenu("expeditioncamp");
             Assert.True(Shown(GUIFrameID.BUILDING_MENU_SELECT_FRAME));
+        }
+
+        // An event adventure's levels, opened again, are listed once.
+        [Fact]
+        public void AnEventAdventuresLevelsOpenedAgainAreListedOnce()
+        {
+            ClientSession.OpenMenu("expeditioncamp");
+            Play("BuildingFeatureMsg");
+            client.RunUntil(() => Shown(GUIFrameID.EVENT_ADVENTURE_FRAME));
+            Play("click EventAdventureUI(Clone)/Entry0", "EventAdventureDifficultyCloseBtn", "click EventAdventureUI(Clone)/Entry0");
+            Assert.Equal(1, GameObject.Find("EventAdventureDifficultyUI(Clone)/Grid").transform.childCount);
         }
     }
 }
