@@ -391,14 +391,14 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			this.HideAll();
 			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
-			bool flag = false;
+			bool isMaxLevel = false;
 			// There is no upgrade entry for the next level when the building is at its top level.
-			// In that case flag is set, Upgrade is left out, and every other button moves one slot
+			// In that case isMaxLevel is set, Upgrade is left out, and every other button moves one slot
 			// left with count reduced by one.
 			PBBuildingUpgradeConf buildingUpgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(sampleBuildingDataComp.ServerBuilding.type, sampleBuildingDataComp.ServerBuilding.level + 1);
 			if (buildingUpgradeConf == null)
 			{
-				flag = true;
+				isMaxLevel = true;
 			}
 			// Types without a branch here, including 10000016, which is skipped explicitly, end
 			// with every button hidden.
@@ -410,7 +410,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000002)
 			{
-				if (!flag)
+				if (!isMaxLevel)
 				{
 					this.ShowUpgrade(1, 3);
 					this.ShowSell(2, 3);
@@ -428,7 +428,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000003)
 			{
-				if (!flag)
+				if (!isMaxLevel)
 				{
 					this.ShowUpgrade(1, 3);
 					this.ShowSell(2, 3);
@@ -446,7 +446,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000004)
 			{
-				if (!flag)
+				if (!isMaxLevel)
 				{
 					this.ShowUpgrade(1, 2);
 					this.ShowSell(2, 2);
@@ -480,7 +480,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000011)
 			{
-				if (!flag)
+				if (!isMaxLevel)
 				{
 					this.ShowUpgrade(1, 4);
 					this.ShowSell(2, 4);
@@ -507,7 +507,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000013)
 			{
-				if (!flag)
+				if (!isMaxLevel)
 				{
 					this.ShowUpgrade(1, 4);
 					this.ShowSell(2, 4);
@@ -566,7 +566,7 @@ namespace LittleEmpire2.GameLogic.UI
 			{
 				if (sampleBuildingDataComp.ServerBuilding.type == 10000008)
 				{
-					if (!flag)
+					if (!isMaxLevel)
 					{
 						this.ShowUpgrade(1, 4);
 						this.ShowSell(2, 4);
@@ -590,7 +590,7 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				else if (sampleBuildingDataComp.ServerBuilding.type == 10000010)
 				{
-					if (!flag)
+					if (!isMaxLevel)
 					{
 						this.ShowUpgrade(1, 4);
 						this.ShowSell(2, 4);
@@ -649,7 +649,7 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				else if (GlobalTypeExtension.IsDecoBuilding((GlobalType)sampleBuildingDataComp.ServerBuilding.type))
 				{
-					if (!flag)
+					if (!isMaxLevel)
 					{
 						this.ShowUpgrade(1, 3);
 						this.ShowSell(2, 3);
@@ -800,46 +800,46 @@ namespace LittleEmpire2.GameLogic.UI
 			this.handled = true;
 			this.SetUnSelected();
 			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
-			float num = 0f;
+			float rawCost = 0f;
 			// Remaining time in hours, from seconds. The premium cost is piecewise linear in hours
 			// h: under 0.5 h it is 6h; up to 2 h it is 4h+1; up to 12 h it is 3h+3; up to 24 h it
 			// is 2h+15; beyond that it is h+19. The segments meet at 0.5 h (3), 2 h (9) and 12 h
 			// (39).
-			float num2 = (float)sampleBuildingDataComp.ServerBuilding.timeLeft / 3600f;
-			if (num2 < 0.5)
+			float hoursLeft = (float)sampleBuildingDataComp.ServerBuilding.timeLeft / 3600f;
+			if (hoursLeft < 0.5)
 			{
-				num = 6f * num2;
+				rawCost = 6f * hoursLeft;
 			}
-			else if (num2 <= 2f)
+			else if (hoursLeft <= 2f)
 			{
-				num = 4f * num2 + 1f;
+				rawCost = 4f * hoursLeft + 1f;
 			}
-			else if (num2 <= 12f)
+			else if (hoursLeft <= 12f)
 			{
-				num = 3f * num2 + 3f;
+				rawCost = 3f * hoursLeft + 3f;
 			}
-			else if (num2 <= 24f)
+			else if (hoursLeft <= 24f)
 			{
-				num = 2f * num2 + 15f;
+				rawCost = 2f * hoursLeft + 15f;
 			}
-			else if (num2 > 24f)
+			else if (hoursLeft > 24f)
 			{
-				num = num2 + 19f;
+				rawCost = hoursLeft + 19f;
 			}
 			// Adding one and then truncating charges at least 1 even when no time is left. For
-			// example, 90 minutes gives h = 1.5, num = 7 and a cost of 8; 0 seconds gives a cost
+			// example, 90 minutes gives h = 1.5, rawCost = 7 and a cost of 8; 0 seconds gives a cost
 			// of 1.
-			int num3 = (int)(num + 1f);
+			int cost = (int)(rawCost + 1f);
 			DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 			// With too little currency, no dialog opens and the shop's insufficient-currency flow
 			// runs instead.
-			if (dataSysUser.MainUser.mojo < num3)
+			if (dataSysUser.MainUser.mojo < cost)
 			{
 				ShopFrame.Instance.DealInsufficientMojo();
 				return;
 			}
 			string mutiText = App.Multilanguage.GetMutiText("text_613");
-			mutiText = mutiText.Replace("{0}", num3.ToString());
+			mutiText = mutiText.Replace("{0}", cost.ToString());
 			CommonDialogFrame.m_Instance.OnDialogConfirm += new DialogEventHandler(this.SpeedUp);
 			CommonDialogFrame.m_Instance.cancelBtnShowed = true;
 			CommonDialogFrame.m_Instance.m_ConfirmDialogStr = mutiText;
