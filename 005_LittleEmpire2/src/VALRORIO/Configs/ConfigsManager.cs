@@ -940,12 +940,12 @@ namespace VALRORIO.Configs
         {
             if (target != null && target.IsActive && target.IsWounded)
             {
-                float num;
-                float num2;
-                float num3;
-                this.Fetch(out num, out num2, out num3);
-                float num4 = warrior.GetTotalAttack(num, num2, num3) * target.GetScale(AbilityType.healScale) * alpha;
-                target.DeltaHp(warrior, this.OwnerSpell.ID, num4, DamageType.Normal);
+                float attackRatio;
+                float apRatio;
+                float extra;
+                this.Fetch(out attackRatio, out apRatio, out extra);
+                float healAmount = warrior.GetTotalAttack(attackRatio, apRatio, extra) * target.GetScale(AbilityType.healScale) * alpha;
+                target.DeltaHp(warrior, this.OwnerSpell.ID, healAmount, DamageType.Normal);
             }
         }
 
@@ -953,15 +953,15 @@ namespace VALRORIO.Configs
         {
             if (target != null && target.IsActive)
             {
-                float num = (float)this._value1;
-                float num2 = (float)this._value2;
-                float num3 = (float)this._value3;
-                float num4 = warrior.GetPoison(target,this.OwnerSpell.executeType, this.OwnerSpell.attackRate, this.OwnerSpell.apRate, this.OwnerSpell.extraDamage, num, num2) * alpha;
+                float scale = (float)this._value1;
+                float addition = (float)this._value2;
+                float duration = (float)this._value3;
+                float poisonAmount = warrior.GetPoison(target,this.OwnerSpell.executeType, this.OwnerSpell.attackRate, this.OwnerSpell.apRate, this.OwnerSpell.extraDamage, scale, addition) * alpha;
                 // Only positive amounts are added as an effect; zero or negative results are
                 // dropped.
-                if (num4 > 0f)
+                if (poisonAmount > 0f)
                 {
-                    target.AddEffect(this.OwnerSpell.ID, AbilityType.poison, num4, num3, this.Buffers);
+                    target.AddEffect(this.OwnerSpell.ID, AbilityType.poison, poisonAmount, duration, this.Buffers);
                 }
             }
         }
@@ -970,14 +970,14 @@ namespace VALRORIO.Configs
         {
             if(target != null&&target.IsActive)
             {
-                float num = (float)this._value1;
-                float num2 = (float)this._value2;
-                float num3 = (float)this._value3;
-                float num4 = warrior.GetAutoHp(target, this.OwnerSpell.attackRate, this.OwnerSpell.apRate, this.OwnerSpell.extraDamage, num, num2) * alpha;
+                float scale = (float)this._value1;
+                float addition = (float)this._value2;
+                float duration = (float)this._value3;
+                float healAmount = warrior.GetAutoHp(target, this.OwnerSpell.attackRate, this.OwnerSpell.apRate, this.OwnerSpell.extraDamage, scale, addition) * alpha;
                 // Same rule as Poison: a non-positive amount adds nothing.
-                if (num4 > 0f)
+                if (healAmount > 0f)
                 {
-                    target.AddEffect(this.OwnerSpell.ID, AbilityType.autoHp, num4, num3, this.Buffers);
+                    target.AddEffect(this.OwnerSpell.ID, AbilityType.autoHp, healAmount, duration, this.Buffers);
                 }
             }
         }
@@ -987,22 +987,22 @@ namespace VALRORIO.Configs
             if(target !=null&&target.IsActive)
             {
                 Spell spell = null;
-                int num = (int)this._value1;
+                int spellIndexOrId = (int)this._value1;
                 // Values below 10 are spell slot indexes; 10 and above are spell ids.
-                if (num < 10)
+                if (spellIndexOrId < 10)
                 {
-                    spell = target.spellBehavior.GetSpellByIndex(num);
+                    spell = target.spellBehavior.GetSpellByIndex(spellIndexOrId);
                 }
                 else
                 {
-                    spell = target.spellBehavior.GetSpell(num);
+                    spell = target.spellBehavior.GetSpell(spellIndexOrId);
                 }
                 if(spell !=null)
                 {
                     // The stored value is negated, so a positive value shortens the cooldown;
                     // alpha scales it.
-                    float num2 = -(float)this._value2 * alpha;
-                    spell.DeltaCDTime(num2);
+                    float cdDelta = -(float)this._value2 * alpha;
+                    spell.DeltaCDTime(cdDelta);
                 }
             }
         }
@@ -1025,15 +1025,15 @@ namespace VALRORIO.Configs
                 return;
 
             SpellConfig sc = ConfigsManager.Instance.GetSpellConfig((int)_value1, (int)_value2);
-            float num = (float)_value3;
+            float duration = (float)_value3;
             if(sc!=null)
             {
                 // A zero duration becomes -1 before the passive is triggered.
-                if (num == 0)
-                    num = -1;
+                if (duration == 0)
+                    duration = -1;
                 foreach (Warrior target in targets)
                 {
-                    Spell.TriggerPassive(target, sc, num, this.Buffers);
+                    Spell.TriggerPassive(target, sc, duration, this.Buffers);
                 }
             }
         }
