@@ -49,43 +49,41 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
 		private int DefaultComparator(BuildingCreateInfo a, BuildingCreateInfo b)
 		{
-			int num = 0;
+			int rankA = 0;
 			// Rank is 0 when the building can still be built and 1 when its level or its count
 			// blocks it. Buildable entries sort first, then by display order.
 			if (!a.countNotReady && !a.levelNotReady)
 			{
-				num = 0;
+				rankA = 0;
 			}
 			else
 			{
-				num = 1;
+				rankA = 1;
 			}
-			int num2 = 0;
+			int rankB = 0;
 			if (!b.countNotReady && !b.levelNotReady)
 			{
-				num2 = 0;
+				rankB = 0;
 			}
 			else
 			{
-				num2 = 1;
+				rankB = 1;
 			}
 			int result;
-			if (a.listIndex == b.listIndex && num == num2)
+			if (a.listIndex == b.listIndex && rankA == rankB)
 			{
 				result = 0;
 			}
 			else
 			{
-				int num3;
-				if (num < num2 || (num == num2 && a.listIndex < b.listIndex))
+				if (rankA < rankB || (rankA == rankB && a.listIndex < b.listIndex))
 				{
-					num3 = -1;
+					result = -1;
 				}
 				else
 				{
-					num3 = 1;
+					result = 1;
 				}
-				result = num3;
 			}
 			return result;
 		}
@@ -95,17 +93,16 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			this.violettipsready = false;
 			this.buildingCreateInfoList.Clear();
 			// The copy is sorted so the shared config list keeps its own order.
-			List<PBBuildingConf> list = new List<PBBuildingConf>(App.CurGame.ConfigManager.PbConf.buildingConf);
-			List<PBBuildingConf> list2 = list;
+			List<PBBuildingConf> buildingConfs = new List<PBBuildingConf>(App.CurGame.ConfigManager.PbConf.buildingConf);
 			Comparison<PBBuildingConf> comparison = delegate(PBBuildingConf a, PBBuildingConf b)
 			{
 				// Subtraction is fine only while disOrder values stay small enough not to
 				// overflow.
 				return a.disOrder - b.disOrder;
 			};
-			list2.Sort(comparison);
+			buildingConfs.Sort(comparison);
 			DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-			foreach (PBBuildingConf pbbuildingConf in list)
+			foreach (PBBuildingConf pbbuildingConf in buildingConfs)
 			{
 				// The cap on the building count depends on the current user level.
 				PBBuildingCountConf pbbuildingCountConf = App.CurGame.ConfigManager.GetBuildingCountConf(pbbuildingConf.gId, dataSysUser.MainUser.level);
