@@ -185,11 +185,11 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 	{
 		DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 		List<PBViewGem> gem = dataSysUser.MainUser.gem;
-		int mainGemID = gem.FindIndex((PBViewGem a) => a.gid == GemAcquireStatckFrame.mSelectItemType);
-		int num = ((mainGemID != -1) ? dataSysUser.MainUser.gem[mainGemID].count : 0);
-		gemItemFrame.countLabel.text = num.ToString();
+		int mainGemIndex = gem.FindIndex((PBViewGem a) => a.gid == GemAcquireStatckFrame.mSelectItemType);
+		int mainGemCount = ((mainGemIndex != -1) ? dataSysUser.MainUser.gem[mainGemIndex].count : 0);
+		gemItemFrame.countLabel.text = mainGemCount.ToString();
 		// The buttons only switch to inlay here. A zero count leaves them as RefreshUI set them.
-		if (num > 0)
+		if (mainGemCount > 0)
 		{
 			InlayButton.SetActive(true);
 			SynthesisButton.SetActive(false);
@@ -202,39 +202,39 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 		currentGem = gid;
 		// Peek throws on an empty stack, so this assumes at least one item. If gid is not on the
 		// stack, the loop pops until the stack is empty and the next Peek throws.
-		int num = gidStack.Peek();
-		while (num != gid && gidStack.Count > 0)
+		int topGid = gidStack.Peek();
+		while (topGid != gid && gidStack.Count > 0)
 		{
 			RemoveOneStackItem();
-			num = gidStack.Peek();
-			if (num == gid)
+			topGid = gidStack.Peek();
+			if (topGid == gid)
 			{
 				break;
 			}
 		}
-		RefreshUI(num);
+		RefreshUI(topGid);
 	}
 
 	public void ChooseStackItem(int gid)
 	{
 		// Choosing the item already on top does nothing. Unlike ForceChooseStackItem, this also
 		// leaves currentGem unchanged.
-		int num = gidStack.Peek();
-		if (num == gid)
+		int topGid = gidStack.Peek();
+		if (topGid == gid)
 		{
 			return;
 		}
 		currentGem = gid;
-		while (num != gid && gidStack.Count > 0)
+		while (topGid != gid && gidStack.Count > 0)
 		{
 			RemoveOneStackItem();
-			num = gidStack.Peek();
-			if (num == gid)
+			topGid = gidStack.Peek();
+			if (topGid == gid)
 			{
 				break;
 			}
 		}
-		RefreshUI(num);
+		RefreshUI(topGid);
 	}
 
 	public void AddStackItem(int gid)
@@ -260,8 +260,8 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 			// destroyed and replaced so the dictionary keeps one object per gid.
 			if (gidStackObjs.ContainsKey(gid))
 			{
-				GameObject gameObject2 = gidStackObjs[gid];
-				Object.Destroy(gameObject2);
+				GameObject leftoverItem = gidStackObjs[gid];
+				Object.Destroy(leftoverItem);
 				gidStackObjs[gid] = gameObject;
 			}
 			else
@@ -281,12 +281,12 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 			// Items are centred on zero, StackWidth apart, with the top of the stack on the right.
 			// For example, three items sit at 110, 0 and -110, since Stack enumeration starts at
 			// the top.
-			float num = (float)StackWidth * (float)(count - 1) * 0.5f;
+			float itemX = (float)StackWidth * (float)(count - 1) * 0.5f;
 			foreach (int item in gidStack)
 			{
 				GameObject gameObject = gidStackObjs[item];
-				gameObject.transform.localPosition = new Vector3(num, 0f, 0f);
-				num -= (float)StackWidth;
+				gameObject.transform.localPosition = new Vector3(itemX, 0f, 0f);
+				itemX -= StackWidth;
 				gameObject.GetComponent<LotteryItem>().Select(false);
 			}
 			gidStackObjs[gidStack.Peek()].GetComponent<LotteryItem>().Select(true);
@@ -324,20 +324,18 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 
 	private void InitMainGem(int gid)
 	{
-		int gem = gid;
 		InlayButtonOn = false;
-		PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(gem);
-		string mutiText = App.Multilanguage.GetMutiText(gemConf.nameId);
-		string mutiText2 = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(gemConf.ability).nameId);
-		string text = "+";
+		PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(gid);
+		string gemName = App.Multilanguage.GetMutiText(gemConf.nameId);
+		string abilityName = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(gemConf.ability).nameId);
 		// Percentage attributes are stored scaled by 100. For example, 250 is shown as "2.5%".
-		string text2 = ((!DataSysUser.IsAbilityTypePercentageShow(gemConf.ability)) ? gemConf.abilityValue.ToString() : (gemConf.abilityValue / 100f + "%"));
-		string description = mutiText2 + text + text2;
+		string abilityValueText = ((!DataSysUser.IsAbilityTypePercentageShow(gemConf.ability)) ? gemConf.abilityValue.ToString() : (gemConf.abilityValue / 100f + "%"));
+		string description = abilityName + "+" + abilityValueText;
 		PBAttributeConf attributeConf = App.CurGame.ConfigManager.GetAttributeConf(gemConf.ability);
 		DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-		int num = dataSysUser.MainUser.gem.FindIndex((PBViewGem a) => a.gid == gem);
-		int count = ((num != -1) ? dataSysUser.MainUser.gem[num].count : 0);
-		gemItemFrame.SetItemType(mutiText, description, attributeConf.icon, count);
+		int gemIndex = dataSysUser.MainUser.gem.FindIndex((PBViewGem a) => a.gid == gid);
+		int count = ((gemIndex != -1) ? dataSysUser.MainUser.gem[gemIndex].count : 0);
+		gemItemFrame.SetItemType(gemName, description, attributeConf.icon, count);
 		// A cached chain from an earlier visit is rebuilt instead of starting again from the main
 		// gem.
 		if (CachedGidStack.Count > 0)
@@ -346,7 +344,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 		}
 		else
 		{
-			AddStackItem(gem);
+			AddStackItem(gid);
 		}
 		RefreshMainGemCount();
 	}
@@ -355,35 +353,35 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 	{
 		// A gid that is not a gem is treated as a fragment, and fragments have no material list.
 		GlobalType globalType = (GlobalType)gid;
-		int num;
-		List<int> list;
-		List<int> list2;
-		List<PBConfReward> list3 = null;
+		int getType;
+		List<int> guideInstances;
+		List<int> guideDifficulties;
+		List<PBConfReward> materials = null;
 		if (globalType.IsGem())
 		{
 			PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(gid);
-			num = gemConf.getType;
-			list = gemConf.flopGuideInstance;
-			list2 = gemConf.flopGuideDifficuty;
-			list3 = gemConf.material;
+			getType = gemConf.getType;
+			guideInstances = gemConf.flopGuideInstance;
+			guideDifficulties = gemConf.flopGuideDifficuty;
+			materials = gemConf.material;
 		}
 		else
 		{
 			PBGemFragmentConf gemFragmentConf = App.CurGame.ConfigManager.GetGemFragmentConf(gid);
-			num = gemFragmentConf.getType;
-			list = gemFragmentConf.flopGuideInstance;
-			list2 = gemFragmentConf.flopGuideDifficuty;
+			getType = gemFragmentConf.getType;
+			guideInstances = gemFragmentConf.flopGuideInstance;
+			guideDifficulties = gemFragmentConf.flopGuideDifficuty;
 		}
 		DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 		focusGameLabel.text = globalType.GetName(0);
 		focusGameLabel.transform.position = new Vector3(gidStackObjs[gidStack.Peek()].transform.position.x, focusGameLabel.transform.position.y, focusGameLabel.transform.position.z);
 		GameObjectExtension.RemoveAllChildren(Grid.gameObject);
 		PBGemFragmentConf gemFragmentConfByGemID = App.CurGame.ConfigManager.GetGemFragmentConfByGemID(gid);
-		List<GameObject> list4 = new List<GameObject>();
-		bool flag = false;
+		List<GameObject> connectedItems = new List<GameObject>();
+		bool showsLevelList = false;
 		// The level list is shown only when the item has neither materials nor fragments to fuse
 		// from.
-		if (list3 == null || list3.Count == 0)
+		if (materials == null || materials.Count == 0)
 		{
 			if (gemFragmentConfByGemID == null)
 			{
@@ -394,25 +392,25 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 				InstancePanel.SetActive(true);
 				// getType 1 lists the drop levels. Other types hide the list and show a hint text
 				// for that type instead.
-				CenterShowTextLable.gameObject.SetActive(num != 1);
-				List<int> list5;
-				List<int> list6;
-				if (num == 1)
+				CenterShowTextLable.gameObject.SetActive(getType != 1);
+				List<int> instanceIds;
+				List<int> difficulties;
+				if (getType == 1)
 				{
-					list5 = list;
-					list6 = list2;
+					instanceIds = guideInstances;
+					difficulties = guideDifficulties;
 				}
 				else
 				{
-					list5 = new List<int>();
-					list6 = new List<int>();
-					CenterShowTextLable.text = GetIndicatorTextByType(num);
+					instanceIds = new List<int>();
+					difficulties = new List<int>();
+					CenterShowTextLable.text = GetIndicatorTextByType(getType);
 				}
-				for (int i = 0; i < list5.Count; i++)
+				for (int i = 0; i < instanceIds.Count; i++)
 				{
-					int instanceID = list5[i];
+					int instanceID = instanceIds[i];
 					// This assumes the difficulty list is at least as long as the instance list.
-					int difficulty = list6[i];
+					int difficulty = difficulties[i];
 					InstanceLevelConfig instanceLevelConfig = App.CurGame.ConfigManager.InstanceConfig.GetInstanceLevelConfig(instanceID);
 					GameObject gameObject = NGUITools.AddChild(Grid.gameObject, ItemObj);
 					gameObject.SetActive(true);
@@ -420,18 +418,18 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 				}
 				Grid.repositionNow = true;
 				scrollResetCountdown = 2;
-				list4.Add(InstancePanel.gameObject);
-				flag = true;
+				connectedItems.Add(InstancePanel.gameObject);
+				showsLevelList = true;
 			}
 		}
-		if (!flag)
+		if (!showsLevelList)
 		{
 			GemSynPanel.SetActive(true);
 			InstancePanel.SetActive(false);
 			Radical.DeactivateChildren(GemsCenter.transform);
 			Radical.DestroyChildren(GemsCenter.transform);
-			float num2 = 100f;
-			bool flag2 = true;
+			float slotSpacing = 100f;
+			bool hasAllMaterials = true;
 			if (gemFragmentConfByGemID == null)
 			{
 				PBGemConf gemConf2 = App.CurGame.ConfigManager.GetGemConf(gid);
@@ -440,16 +438,16 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 				GoldCost.text = gemConf2.costGold.ToString();
 				// Material slots are centred on zero, 100 apart. For example, three materials sit
 				// at -100, 0 and 100.
-				float num3 = (0f - num2) * (float)(list3.Count - 1) * 0.5f;
-				for (int j = 0; j < list3.Count; j++)
+				float slotX = (0f - slotSpacing) * (float)(materials.Count - 1) * 0.5f;
+				for (int j = 0; j < materials.Count; j++)
 				{
-					GameObject gameObject2;
-					if (!CreateGemItem(list3[j].type, list3[j].count, dataSysUser, num3, out gameObject2))
+					GameObject materialItem;
+					if (!CreateGemItem(materials[j].type, materials[j].count, dataSysUser, slotX, out materialItem))
 					{
-						flag2 = false;
+						hasAllMaterials = false;
 					}
-					num3 += num2;
-					list4.Add(gameObject2);
+					slotX += slotSpacing;
+					connectedItems.Add(materialItem);
 				}
 			}
 			else
@@ -459,9 +457,9 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 				GameObject cost;
 				if (!CreateGemItem(gemFragmentConfByGemID.gid, gemFragmentConfByGemID.needCount, dataSysUser, 0f, out cost))
 				{
-					flag2 = false;
+					hasAllMaterials = false;
 				}
-				list4.Add(cost);
+				connectedItems.Add(cost);
 			}
 			// Inlay replaces fuse only on the main gem, the sole stack item, once the player owns
 			// some.
@@ -476,31 +474,30 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 				InlayButton.SetActive(false);
 			}
 			// canSyn is true only when every required material or fragment count is met.
-			canSyn = flag2;
+			canSyn = hasAllMaterials;
 		}
-		focusGameLabel.GetComponent<FocusGem>().Connect(list4.ToArray(), flag);
+		focusGameLabel.GetComponent<FocusGem>().Connect(connectedItems.ToArray(), showsLevelList);
 	}
 
 	private bool CreateGemItem(int gid, int count, DataSysUser dataSysUser, float offset, out GameObject cost)
 	{
-		int gid2 = gid;
 		cost = NGUITools.AddChild(GemsCenter, GemSynItem);
 		cost.transform.localPosition = new Vector3(offset, 0f, 0f);
 		cost.SetActive(true);
-		cost.GetComponent<GemSynItem>().RefreshItem(gid2, count);
+		cost.GetComponent<GemSynItem>().RefreshItem(gid, count);
 		// Ownership is checked against the fragment or gem list, depending on the gid type.
-		if (((GlobalType)gid2).IsGemFragment())
+		if (((GlobalType)gid).IsGemFragment())
 		{
-			int gemID = dataSysUser.MainUser.gemFragment.FindIndex((PBViewGemFragment w) => w.gid == gid2);
-			if (gemID == -1 || dataSysUser.MainUser.gemFragment[gemID].count < count)
+			int index = dataSysUser.MainUser.gemFragment.FindIndex((PBViewGemFragment w) => w.gid == gid);
+			if (index == -1 || dataSysUser.MainUser.gemFragment[index].count < count)
 			{
 				return false;
 			}
 		}
 		else
 		{
-			int gemID = dataSysUser.MainUser.gem.FindIndex((PBViewGem x) => x.gid == gid2);
-			if (gemID == -1 || dataSysUser.MainUser.gem[gemID].count < count)
+			int index = dataSysUser.MainUser.gem.FindIndex((PBViewGem x) => x.gid == gid);
+			if (index == -1 || dataSysUser.MainUser.gem[index].count < count)
 			{
 				return false;
 			}
@@ -510,7 +507,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 
 	private static string GetIndicatorTextByType(int type)
 	{
-		string[] array = new string[7]
+		string[] textKeys = new string[7]
 		{
 			string.Empty,
 			null,
@@ -520,13 +517,13 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 			"text_907",
 			"text_908"
 		};
-		string text = string.Empty;
+		string textKey = string.Empty;
 		// A negative type is not guarded. Type 1 maps to null, and anything past the table gets
 		// the empty key.
-		if (type < array.Length)
+		if (type < textKeys.Length)
 		{
-			text = array[type];
+			textKey = textKeys[type];
 		}
-		return App.Multilanguage.GetMutiText(text);
+		return App.Multilanguage.GetMutiText(textKey);
 	}
 }
