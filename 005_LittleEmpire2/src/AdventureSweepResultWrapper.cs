@@ -55,19 +55,19 @@ public class AdventureSweepResultWrapper : MonoBehaviour {
     }
 
     private void GenerateMockupItems(int count) {
-        float num = 0f;
+        float rowsBottomY = 0f;
         for (int i = 0; (i < count); i++) {
-            GameObject obj2 = (GameObject)UnityEngine.Object.Instantiate(SweepRoundItem.gameObject);
-            obj2.SetActive(true);
-            AdventureSweepRound component = obj2.GetComponent<AdventureSweepRound>();
+            GameObject roundObj = (GameObject)UnityEngine.Object.Instantiate(SweepRoundItem.gameObject);
+            roundObj.SetActive(true);
+            AdventureSweepRound component = roundObj.GetComponent<AdventureSweepRound>();
             component.GenerateMockupItems(i);
             component.transform.parent = ScrollView.transform;
             component.transform.ResetLocalTRS();
             // Each row is stacked below the previous one, starting 50 units down, e.g. heights 120
             // and 80 place rows at -50 and -170.
-            component.transform.localPosition = new Vector3(0f, (num - 50f), 0f);
+            component.transform.localPosition = new Vector3(0f, (rowsBottomY - 50f), 0f);
 
-            num -= component.BottomBackgroundSpace;
+            rowsBottomY -= component.BottomBackgroundSpace;
         }
 
         ScrollView.ResetPosition();
@@ -76,17 +76,17 @@ public class AdventureSweepResultWrapper : MonoBehaviour {
     private void RefreshUI() {
         ScrollView.gameObject.RemoveChildrenWithComponent<AdventureSweepRound>();
 
-        float num = 0f;
+        float rowsBottomY = 0f;
         for (int i = 0; (i < rewards.Count); i++) {
-            GameObject obj2 = (GameObject)UnityEngine.Object.Instantiate(SweepRoundItem.gameObject);
-            obj2.SetActive(true);
-            AdventureSweepRound component = obj2.GetComponent<AdventureSweepRound>();
+            GameObject roundObj = (GameObject)UnityEngine.Object.Instantiate(SweepRoundItem.gameObject);
+            roundObj.SetActive(true);
+            AdventureSweepRound component = roundObj.GetComponent<AdventureSweepRound>();
             component.SetData(rewards[i], i + 1);
             component.transform.parent = ScrollView.transform;
             component.transform.ResetLocalTRS();
-            component.transform.localPosition = new Vector3(0f, (num - 50f), 0f);
+            component.transform.localPosition = new Vector3(0f, (rowsBottomY - 50f), 0f);
 
-            num -= component.BottomBackgroundSpace;
+            rowsBottomY -= component.BottomBackgroundSpace;
         }
 
         BonusRewardGrid.gameObject.RemoveAllChildren();
@@ -94,11 +94,11 @@ public class AdventureSweepResultWrapper : MonoBehaviour {
             BonusRewardObj.SetActive(true);
 
             // The bonus block sits under the last round using the same 50-unit offset.
-            BonusRewardObj.transform.localPosition = new Vector3(0f, (num - 50f), 0f);
+            BonusRewardObj.transform.localPosition = new Vector3(0f, (rowsBottomY - 50f), 0f);
             for (int i = 0; (i < duoluoRewards.Count); i++) {
-                GameObject obj2 = (GameObject)UnityEngine.Object.Instantiate(RewardItem.gameObject);
-                obj2.SetActive(true);
-                AdventureSweepRewardItem component = obj2.GetComponent<AdventureSweepRewardItem>();
+                GameObject rewardObj = (GameObject)UnityEngine.Object.Instantiate(RewardItem.gameObject);
+                rewardObj.SetActive(true);
+                AdventureSweepRewardItem component = rewardObj.GetComponent<AdventureSweepRewardItem>();
                 component.SetData(duoluoRewards[i]);
                 component.transform.parent = BonusRewardGrid.transform;
                 component.transform.ResetLocalTRS();
