@@ -74,11 +74,10 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
         } else {
             totalRank = dataSys.GetTotalLevelRank(m_instanceID);
         }
-        int num = totalRank;
 
         List<int> starChestOpenCounts = App.CurGame.ConfigManager.PbConf.globalConf.starChestOpenCounts;
 
-        StarCountLabel.text = num.ToString();
+        StarCountLabel.text = totalRank.ToString();
         // The threshold labels are bounded by the shorter of the two lists, so extra labels or
         // extra thresholds are left as they are.
         for (int i = 0; (i < Mathf.Min(StarCountLevelLabels.Length, starChestOpenCounts.Count)); i++) {
@@ -99,12 +98,12 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
             // copy of the rewards.
             Grid[i].gameObject.RemoveAllChildren();
             for (int j = 0; (j < instanceChest.rewardList[i].Count); j++) {
-                GameObject obj2 = (GameObject)UnityEngine.Object.Instantiate(RewardItem.gameObject);
-                obj2.SetActive(true);
-                obj2.transform.parent = Grid[i].transform;
-                obj2.transform.ResetLocalTRS();
+                GameObject rewardObj = (GameObject)UnityEngine.Object.Instantiate(RewardItem.gameObject);
+                rewardObj.SetActive(true);
+                rewardObj.transform.parent = Grid[i].transform;
+                rewardObj.transform.ResetLocalTRS();
 
-                ChestRewardItem chestRewardItem = obj2.GetComponent<ChestRewardItem>();
+                ChestRewardItem chestRewardItem = rewardObj.GetComponent<ChestRewardItem>();
                 chestRewardItem.SetData(App.CurGame.ConfigManager.ConvertToViewReward(instanceChest.rewardList[i][j]));
             }
             Grid[i].repositionNow = true;
@@ -148,12 +147,11 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
         } else {
             totalRank = dataSys.GetTotalLevelRank(m_instanceID);
         }
-        int num = totalRank;
 
         List<int> starChestOpenCounts = App.CurGame.ConfigManager.PbConf.globalConf.starChestOpenCounts;
         // Stars must reach the threshold for this slot, e.g. 15 stars against a threshold of 12
         // allows the claim; otherwise a toast is shown and nothing is sent.
-        if (num >= starChestOpenCounts[index]) {
+        if (totalRank >= starChestOpenCounts[index]) {
             // The values are copied into locals before the callback, so the request uses the
             // instance and slot as they were at click time.
             int instanceID = m_instanceID;
