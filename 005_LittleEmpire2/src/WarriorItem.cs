@@ -97,31 +97,31 @@ public class WarriorItem : MonoBehaviour
 		this.hpProgress.gameObject.SetActive(false);
 		this.energyProgress.gameObject.SetActive(false);
 		PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(this.warriorId, 0);
-		UILabel component = this.NumberLabel.GetComponent<UILabel>();
-		UISprite component2 = this.WarriorIcon.GetComponent<UISprite>();
+		UILabel numberLabel = this.NumberLabel.GetComponent<UILabel>();
+		UISprite iconSprite = this.WarriorIcon.GetComponent<UISprite>();
 		// A unit missing from BattleMainFrame.warroirStockDic gets an empty count label and keeps whatever tint
 		// it had before, because the colour is only set inside this branch.
 		if (BattleMainFrame.warroirStockDic.ContainsKey(this.warriorId))
 		{
-			component.text = BattleMainFrame.warroirStockDic[this.warriorId].ToString();
+			numberLabel.text = BattleMainFrame.warroirStockDic[this.warriorId].ToString();
 			// A stock of zero greys the icon and frame to half brightness, but the unit stays
 			// listed.
 			if (BattleMainFrame.warroirStockDic[this.warriorId] == 0)
 			{
-				component2.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
+				iconSprite.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
 				this.BackGround.GetComponent<UISprite>().color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
 			}
 			else
 			{
-				component2.color = UnityEngine.Color.white;
+				iconSprite.color = UnityEngine.Color.white;
 				this.BackGround.GetComponent<UISprite>().color = UnityEngine.Color.white;
 			}
 		}
 		else
 		{
-			component.text = string.Empty;
+			numberLabel.text = string.Empty;
 		}
-		component2.spriteName = warriorConf.icon;
+		iconSprite.spriteName = warriorConf.icon;
 		// Plain units always use the quality-1 frame and background, whatever their config says.
 		this.BackGround.GetComponent<UISprite>().spriteName = UIUtils.GetSpriteNameByQuality(1);
 		this.BackTex.GetComponent<UISprite>().spriteName = UIUtils.GetBackgroundNameByQuality(1);
@@ -145,15 +145,15 @@ public class WarriorItem : MonoBehaviour
 		// The hero is rebuilt from the packed int arrays. The read cursor starts at 0 and is
 		// passed by ref so Create can advance it.
 		int[][] ints = PlaybackElem.ToIntsInts(fh.heroinfo.ToArray());
-		int num = 0;
-		HeroInfo heroInfo = (WarriorInfo.Create(ints, ref num, 1) as HeroInfo);
+		int readIndex = 0;
+		HeroInfo heroInfo = (WarriorInfo.Create(ints, ref readIndex, 1) as HeroInfo);
 		this.warriorId = heroInfo.BaseType;
 		PBWarriorConf heroConf = App.CurGame.ConfigManager.GetHeroConf(heroInfo.BaseType, 0);
-		UILabel component = this.NumberLabel.GetComponent<UILabel>();
-		UISprite component2 = this.WarriorIcon.GetComponent<UISprite>();
+		UILabel numberLabel = this.NumberLabel.GetComponent<UILabel>();
+		UISprite iconSprite = this.WarriorIcon.GetComponent<UISprite>();
 		this.RefreshStar(heroConf.hero.quality);
-		component.text = string.Empty;
-		component2.spriteName = heroConf.icon;
+		numberLabel.text = string.Empty;
+		iconSprite.spriteName = heroConf.icon;
 		this.BackGround.GetComponent<UISprite>().spriteName = UIUtils.GetSpriteFrameNameByHeroGrade(heroInfo.Config.upgrade);
 		this.BackTex.GetComponent<UISprite>().spriteName = UIUtils.GetSpriteBackgroundNameByHeroGrade(heroInfo.Config.upgrade);
 		this.IconDecoration.spriteName = UIUtils.GetFrameDecorationByHeroGrade(heroInfo.Config.upgrade);
@@ -171,13 +171,13 @@ public class WarriorItem : MonoBehaviour
 			this.DeadMask.SetActive(true);
 			this.hpProgress.gameObject.SetActive(false);
 			this.energyProgress.gameObject.SetActive(false);
-			component2.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
+			iconSprite.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
 			this.BackGround.GetComponent<UISprite>().color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
-			UISprite[] allComponentsInChildren = this.StarParent.GetAllComponentsInChildren<UISprite>();
-			for (int i = 0; i < allComponentsInChildren.Length; i++)
+			UISprite[] starSprites = this.StarParent.GetAllComponentsInChildren<UISprite>();
+			for (int i = 0; i < starSprites.Length; i++)
 			{
-				UISprite uISprite = allComponentsInChildren[i];
-				uISprite.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
+				UISprite starSprite = starSprites[i];
+				starSprite.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
 			}
 		}
 		else if (fh.status == 1)
@@ -185,44 +185,44 @@ public class WarriorItem : MonoBehaviour
 			this.DeadMask.SetActive(false);
 			this.hpProgress.gameObject.SetActive(true);
 			this.energyProgress.gameObject.SetActive(true);
-			float num2 = 0f;
+			float maxHp = 0f;
 			Warrior warrior = VALRORIO.Utils.ArmyHelper.CreateSingle(heroInfo);
 			// Uses the value of the first Abilities entry whose abilityType is 0 (hp) as the hero's max HP. If none
-			// matches, num2 stays 0 and the division below gives infinity or NaN.
+			// matches, maxHp stays 0 and the division below gives infinity or NaN.
 			for (int j = 0; j < warrior.Abilities.Length; j++)
 			{
 				if (warrior.Abilities[j].abilityType == 0)
 				{
-					num2 = warrior.Abilities[j].value;
+					maxHp = warrior.Abilities[j].value;
 					break;
 				}
 			}
 			// HP ratio is capped at 1. For example, hp 1500 against a max of 1200 draws a full bar
 			// instead of 125%.
-			float num3 = fh.hp / num2;
-			this.hpProgress.SetProgress((num3 > 1f) ? 1f : num3, 0);
+			float hpRatio = fh.hp / maxHp;
+			this.hpProgress.SetProgress((hpRatio > 1f) ? 1f : hpRatio, 0);
 			// Energy is stored in thousandths, so 250 fills a quarter of the bar.
 			this.energyProgress.SetProgress(fh.energy / 1000f, 0);
 			if (!BattleMainFrame.HaveThisWarrior(new SelectCharacterIDs(this.friendUserId, this.warriorId)))
 			{
-				component2.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
+				iconSprite.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
 				this.BackGround.GetComponent<UISprite>().color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
-				UISprite[] allComponentsInChildren2 = this.StarParent.GetAllComponentsInChildren<UISprite>();
-				for (int k = 0; k < allComponentsInChildren2.Length; k++)
+				UISprite[] starSprites = this.StarParent.GetAllComponentsInChildren<UISprite>();
+				for (int k = 0; k < starSprites.Length; k++)
 				{
-					UISprite uISprite2 = allComponentsInChildren2[k];
-					uISprite2.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
+					UISprite starSprite = starSprites[k];
+					starSprite.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
 				}
 			}
 			else
 			{
-				component2.color = UnityEngine.Color.white;
+				iconSprite.color = UnityEngine.Color.white;
 				this.BackGround.GetComponent<UISprite>().color = UnityEngine.Color.white;
-				UISprite[] allComponentsInChildren3 = this.StarParent.GetAllComponentsInChildren<UISprite>();
-				for (int l = 0; l < allComponentsInChildren3.Length; l++)
+				UISprite[] starSprites = this.StarParent.GetAllComponentsInChildren<UISprite>();
+				for (int l = 0; l < starSprites.Length; l++)
 				{
-					UISprite uISprite3 = allComponentsInChildren3[l];
-					uISprite3.color = UnityEngine.Color.white;
+					UISprite starSprite = starSprites[l];
+					starSprite.color = UnityEngine.Color.white;
 				}
 			}
 		}
@@ -233,24 +233,24 @@ public class WarriorItem : MonoBehaviour
 			this.energyProgress.gameObject.SetActive(true);
 			if (!BattleMainFrame.HaveThisWarrior(new SelectCharacterIDs(this.friendUserId, this.warriorId)))
 			{
-				component2.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
+				iconSprite.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
 				this.BackGround.GetComponent<UISprite>().color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
-				UISprite[] allComponentsInChildren4 = this.StarParent.GetAllComponentsInChildren<UISprite>();
-				for (int m = 0; m < allComponentsInChildren4.Length; m++)
+				UISprite[] starSprites = this.StarParent.GetAllComponentsInChildren<UISprite>();
+				for (int m = 0; m < starSprites.Length; m++)
 				{
-					UISprite uISprite4 = allComponentsInChildren4[m];
-					uISprite4.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
+					UISprite starSprite = starSprites[m];
+					starSprite.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
 				}
 			}
 			else
 			{
-				component2.color = UnityEngine.Color.white;
+				iconSprite.color = UnityEngine.Color.white;
 				this.BackGround.GetComponent<UISprite>().color = UnityEngine.Color.white;
-				UISprite[] allComponentsInChildren5 = this.StarParent.GetAllComponentsInChildren<UISprite>();
-				for (int n = 0; n < allComponentsInChildren5.Length; n++)
+				UISprite[] starSprites = this.StarParent.GetAllComponentsInChildren<UISprite>();
+				for (int n = 0; n < starSprites.Length; n++)
 				{
-					UISprite uISprite5 = allComponentsInChildren5[n];
-					uISprite5.color = UnityEngine.Color.white;
+					UISprite starSprite = starSprites[n];
+					starSprite.color = UnityEngine.Color.white;
 				}
 			}
 			// In this branch the bars are forced to full HP and empty energy, whatever values fh
@@ -277,42 +277,42 @@ public class WarriorItem : MonoBehaviour
 		PBViewHero hero = dataSysWarrior.GetHero(this.heroId);
 		this.warriorId = hero.gid;
 		PBWarriorConf heroConf = App.CurGame.ConfigManager.GetHeroConf(hero.gid, hero.star);
-		UILabel component = this.NumberLabel.GetComponent<UILabel>();
-		UISprite component2 = this.WarriorIcon.GetComponent<UISprite>();
+		UILabel numberLabel = this.NumberLabel.GetComponent<UILabel>();
+		UISprite iconSprite = this.WarriorIcon.GetComponent<UISprite>();
 		this.RefreshStar(heroConf.hero.quality);
 		if (BattleMainFrame.myHeroGidStockDic.ContainsKey(this.heroId))
 		{
-			component.text = string.Empty;
+			numberLabel.text = string.Empty;
 			// A count of zero greys the icon, frame and stars. The count label always stays empty
 			// for heroes.
 			if (BattleMainFrame.myHeroGidStockDic[this.heroId] == 0)
 			{
-				component2.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
+				iconSprite.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
 				this.BackGround.GetComponent<UISprite>().color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
-				UISprite[] allComponentsInChildren = this.StarParent.GetAllComponentsInChildren<UISprite>();
-				for (int i = 0; i < allComponentsInChildren.Length; i++)
+				UISprite[] starSprites = this.StarParent.GetAllComponentsInChildren<UISprite>();
+				for (int i = 0; i < starSprites.Length; i++)
 				{
-					UISprite uISprite = allComponentsInChildren[i];
-					uISprite.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
+					UISprite starSprite = starSprites[i];
+					starSprite.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
 				}
 			}
 			else
 			{
-				component2.color = UnityEngine.Color.white;
+				iconSprite.color = UnityEngine.Color.white;
 				this.BackGround.GetComponent<UISprite>().color = UnityEngine.Color.white;
-				UISprite[] allComponentsInChildren2 = this.StarParent.GetAllComponentsInChildren<UISprite>();
-				for (int j = 0; j < allComponentsInChildren2.Length; j++)
+				UISprite[] starSprites = this.StarParent.GetAllComponentsInChildren<UISprite>();
+				for (int j = 0; j < starSprites.Length; j++)
 				{
-					UISprite uISprite2 = allComponentsInChildren2[j];
-					uISprite2.color = UnityEngine.Color.white;
+					UISprite starSprite = starSprites[j];
+					starSprite.color = UnityEngine.Color.white;
 				}
 			}
 		}
 		else
 		{
-			component.text = string.Empty;
+			numberLabel.text = string.Empty;
 		}
-		component2.spriteName = heroConf.icon;
+		iconSprite.spriteName = heroConf.icon;
 		this.BackGround.GetComponent<UISprite>().spriteName = UIUtils.GetSpriteFrameNameByHeroGrade(hero.star);
 		this.BackTex.GetComponent<UISprite>().spriteName = UIUtils.GetSpriteBackgroundNameByHeroGrade(hero.star);
 		this.IconDecoration.spriteName = UIUtils.GetFrameDecorationByHeroGrade(hero.star);
@@ -339,8 +339,8 @@ public class WarriorItem : MonoBehaviour
 					int heroHp = HeroToBattleFrameWrapper.GetHeroHp(hero);
 					// hpRate is divided by the hero's full HP and capped at 1. An entry missing
 					// from the crusade list shows full HP and no energy.
-					float num = inCrusadeHero.hpRate / heroHp;
-					this.hpProgress.SetProgress((num > 1f) ? 1f : num, 0);
+					float hpRatio = inCrusadeHero.hpRate / heroHp;
+					this.hpProgress.SetProgress((hpRatio > 1f) ? 1f : hpRatio, 0);
 					this.energyProgress.SetProgress(inCrusadeHero.energyRate / 1000f, 0);
 				}
 				else
@@ -364,83 +364,83 @@ public class WarriorItem : MonoBehaviour
 	/// </summary>
 	public void RefreshNum()
 	{
-		UILabel component = this.NumberLabel.GetComponent<UILabel>();
-		UISprite component2 = this.WarriorIcon.GetComponent<UISprite>();
+		UILabel numberLabel = this.NumberLabel.GetComponent<UILabel>();
+		UISprite iconSprite = this.WarriorIcon.GetComponent<UISprite>();
 		if (this.isHero)
 		{
 			if (Battle3DState.battleType == Battle3DState.EBattleType.eCrusade)
 			{
-				bool flag = false;
+				bool isAvailable = false;
 				if (this.isFriendHero)
 				{
-					flag = BattleMainFrame.HaveThisWarrior(new SelectCharacterIDs(this.friendUserId, this.warriorId));
+					isAvailable = BattleMainFrame.HaveThisWarrior(new SelectCharacterIDs(this.friendUserId, this.warriorId));
 				}
 				else
 				{
-					flag = BattleMainFrame.HaveThisWarrior(new SelectCharacterIDs(this.heroId, this.warriorId));
+					isAvailable = BattleMainFrame.HaveThisWarrior(new SelectCharacterIDs(this.heroId, this.warriorId));
 				}
-				if (!flag)
+				if (!isAvailable)
 				{
-					component2.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
+					iconSprite.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
 					this.BackGround.GetComponent<UISprite>().color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
-					UISprite[] allComponentsInChildren = this.StarParent.GetAllComponentsInChildren<UISprite>();
-					for (int i = 0; i < allComponentsInChildren.Length; i++)
+					UISprite[] starSprites = this.StarParent.GetAllComponentsInChildren<UISprite>();
+					for (int i = 0; i < starSprites.Length; i++)
 					{
-						UISprite uISprite = allComponentsInChildren[i];
-						uISprite.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
+						UISprite starSprite = starSprites[i];
+						starSprite.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
 					}
 				}
 				else
 				{
-					component2.color = UnityEngine.Color.white;
+					iconSprite.color = UnityEngine.Color.white;
 					this.BackGround.GetComponent<UISprite>().color = UnityEngine.Color.white;
-					UISprite[] allComponentsInChildren2 = this.StarParent.GetAllComponentsInChildren<UISprite>();
-					for (int j = 0; j < allComponentsInChildren2.Length; j++)
+					UISprite[] starSprites = this.StarParent.GetAllComponentsInChildren<UISprite>();
+					for (int j = 0; j < starSprites.Length; j++)
 					{
-						UISprite uISprite2 = allComponentsInChildren2[j];
-						uISprite2.color = UnityEngine.Color.white;
+						UISprite starSprite = starSprites[j];
+						starSprite.color = UnityEngine.Color.white;
 					}
 				}
-				component.text = string.Empty;
+				numberLabel.text = string.Empty;
 			}
 			else if (BattleMainFrame.myHeroGidStockDic.ContainsKey(this.heroId))
 			{
-				component.text = string.Empty;
+				numberLabel.text = string.Empty;
 				if (BattleMainFrame.myHeroGidStockDic[this.heroId] == 0)
 				{
-					component2.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
+					iconSprite.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
 					this.BackGround.GetComponent<UISprite>().color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
-					UISprite[] allComponentsInChildren3 = this.StarParent.GetAllComponentsInChildren<UISprite>();
-					for (int k = 0; k < allComponentsInChildren3.Length; k++)
+					UISprite[] starSprites = this.StarParent.GetAllComponentsInChildren<UISprite>();
+					for (int k = 0; k < starSprites.Length; k++)
 					{
-						UISprite uISprite3 = allComponentsInChildren3[k];
-						uISprite3.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
+						UISprite starSprite = starSprites[k];
+						starSprite.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
 					}
 				}
 				else
 				{
-					component2.color = UnityEngine.Color.white;
+					iconSprite.color = UnityEngine.Color.white;
 					this.BackGround.GetComponent<UISprite>().color = UnityEngine.Color.white;
-					UISprite[] allComponentsInChildren4 = this.StarParent.GetAllComponentsInChildren<UISprite>();
-					for (int l = 0; l < allComponentsInChildren4.Length; l++)
+					UISprite[] starSprites = this.StarParent.GetAllComponentsInChildren<UISprite>();
+					for (int l = 0; l < starSprites.Length; l++)
 					{
-						UISprite uISprite4 = allComponentsInChildren4[l];
-						uISprite4.color = UnityEngine.Color.white;
+						UISprite starSprite = starSprites[l];
+						starSprite.color = UnityEngine.Color.white;
 					}
 				}
 			}
 		}
 		else if (BattleMainFrame.warroirStockDic.ContainsKey(this.warriorId))
 		{
-			component.text = BattleMainFrame.warroirStockDic[this.warriorId].ToString();
+			numberLabel.text = BattleMainFrame.warroirStockDic[this.warriorId].ToString();
 			if (BattleMainFrame.warroirStockDic[this.warriorId] == 0)
 			{
-				component2.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
+				iconSprite.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
 				this.BackGround.GetComponent<UISprite>().color = new UnityEngine.Color(0.5f, 0.5f, 0.5f);
 			}
 			else
 			{
-				component2.color = UnityEngine.Color.white;
+				iconSprite.color = UnityEngine.Color.white;
 				this.BackGround.GetComponent<UISprite>().color = UnityEngine.Color.white;
 			}
 		}
@@ -465,18 +465,18 @@ public class WarriorItem : MonoBehaviour
 			}
 			if (this.isFriendHero)
 			{
-				bool flag = false;
+				bool friendHeroInBattle = false;
 				// Friend heroes can't be picked if any entry in friendHeroUserIdStockDic is already 0. Per the toast,
 				// only one friend hero may be in battle at a time.
 				foreach (int current in BattleMainFrame.friendHeroUserIdStockDic.Values)
 				{
 					if (current == 0)
 					{
-						flag = true;
+						friendHeroInBattle = true;
 						break;
 					}
 				}
-				if (flag)
+				if (friendHeroInBattle)
 				{
 					UICommon.ShowToast(App.Multilanguage.GetMutiText("crusade_friend_can_only_one_hero_inbattle"));
 					return;
@@ -545,16 +545,16 @@ public class WarriorItem : MonoBehaviour
 			}
 			if (this.isFriendHero)
 			{
-				bool flag = false;
+				bool friendHeroInBattle = false;
 				foreach (int current in BattleMainFrame.friendHeroUserIdStockDic.Values)
 				{
 					if (current == 0)
 					{
-						flag = true;
+						friendHeroInBattle = true;
 						break;
 					}
 				}
-				if (flag)
+				if (friendHeroInBattle)
 				{
 					if (!UICommon.IsToastShowing())
 					{
