@@ -13,26 +13,25 @@ public class HPProgressBarContainerWrapper : MonoBehaviour
     /// </summary>
     public GameObject NewHpBarItem()
     {
-        GameObject obj2 = UnityEngine.Object.Instantiate(this.ProgressBatItem) as GameObject;
-        obj2.SetActive(false);
-        obj2.transform.parent = base.transform;
-        return obj2;
+        GameObject hpBar = UnityEngine.Object.Instantiate(this.ProgressBatItem) as GameObject;
+        hpBar.SetActive(false);
+        hpBar.transform.parent = base.transform;
+        return hpBar;
     }
 
     public void ShowHp(Transform trans, int oldValue, int newValue, int totalValue, bool isReduce, GameObject progressItem)
     {
-        int num;
+        int hpAfter;
         if (isReduce)
         {
-            num = oldValue - newValue;
+            hpAfter = oldValue - newValue;
         }
         else
         {
-            num = oldValue + newValue;
+            hpAfter = oldValue + newValue;
         }
-        int x = num;
-        HPProgressHelper component = progressItem.GetComponent<HPProgressHelper>();
-        component.SetCameraTrans(trans);
-        component.ChangeHpValueTo(((float) x) / ((float) totalValue), ((float) oldValue) / ((float) totalValue));
+        HPProgressHelper progressHelper = progressItem.GetComponent<HPProgressHelper>();
+        progressHelper.SetCameraTrans(trans);
+        progressHelper.ChangeHpValueTo(((float) hpAfter) / ((float) totalValue), ((float) oldValue) / ((float) totalValue));
     }
 }
