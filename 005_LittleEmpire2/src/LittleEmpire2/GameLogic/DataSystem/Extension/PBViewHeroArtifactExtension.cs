@@ -113,13 +113,13 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
         /// </summary>
         public static int GetConfPreviousLevelUpXp(this PBViewHeroArtifact artifact)
         {
-            int num = 0;
+            int previousLevelUpXp = 0;
             if (artifact.level > 0)
             {
                 PBArtifactLevelConf levelConf = App.CurGame.ConfigManager.GetArtifactLevelConf(artifact.gid, artifact.level - 1);
-                num = levelConf.levelUpXp;
+                previousLevelUpXp = levelConf.levelUpXp;
             }
-            return num;
+            return previousLevelUpXp;
         }
 
         public static int GetConfQuality(this PBViewHeroArtifact artifact)
@@ -192,10 +192,10 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
         /// </summary>
         public static int GetAbsorbTotalXP(this PBViewHeroArtifact artifact)
         {
-            int num = artifact.xpSpecified ? artifact.xp : 0;
-            int num2 = num + artifact.GetConfAbsorbXP();
-            int num3 = (artifact.level > 0) ? App.CurGame.ConfigManager.GetArtifactLevelConf(artifact.gid, artifact.level - 1).levelUpXp : 0;
-            return (num2 + num3);
+            int ownXp = artifact.xpSpecified ? artifact.xp : 0;
+            int ownAndAbsorbXp = ownXp + artifact.GetConfAbsorbXP();
+            int previousLevelUpXp = (artifact.level > 0) ? App.CurGame.ConfigManager.GetArtifactLevelConf(artifact.gid, artifact.level - 1).levelUpXp : 0;
+            return (ownAndAbsorbXp + previousLevelUpXp);
         }
 
         /// <summary>
