@@ -1971,21 +1971,21 @@ namespace LittleEmpire2.GameLogic.GameState
 			TechSegment techSegment = null;
 			TechInfo myTech = new TechInfo();
 			DataSysBuildings building = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Buildings) as DataSysBuildings;
-			foreach (PBViewBuilding v1 in building.Buildings)
+			foreach (PBViewBuilding viewBuilding in building.Buildings)
 			{
-				PBBuildingConf v2 = App.CurGame.ConfigManager.GetBuildingConf(v1.type);
+				PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(viewBuilding.type);
 				// The building level is used as an index into its deco configs. Levels beyond the
 				// list are skipped.
-				if (null != v2 && v2.decoBattleConfs.Count > v1.level)
+				if (null != buildingConf && buildingConf.decoBattleConfs.Count > viewBuilding.level)
 				{
-					PBBuildingDecoBattleConf v3 = v2.decoBattleConfs[v1.level];
-					for (int i = 0; i < v3.abilities.Count; i++)
+					PBBuildingDecoBattleConf decoConf = buildingConf.decoBattleConfs[viewBuilding.level];
+					for (int i = 0; i < decoConf.abilities.Count; i++)
 					{
-						if (v3.abilityValues[i] != 0)
+						if (decoConf.abilityValues[i] != 0)
 						{
 							// The ability is mapped to AbilityType by its name. Enum.Parse throws
 							// if no member has that name.
-							myTech.Delta(TechTarget.Hero, (AbilityType)Enum.Parse(typeof(AbilityType), v3.abilities[i].ToString()), v3.abilityValues[i]);
+							myTech.Delta(TechTarget.Hero, (AbilityType)Enum.Parse(typeof(AbilityType), decoConf.abilities[i].ToString()), decoConf.abilityValues[i]);
 						}
 					}
 				}
@@ -2460,12 +2460,12 @@ namespace LittleEmpire2.GameLogic.GameState
 								ResetDoors();
 								
 								//CG播放结束，实例化背景和摄像机
-								GameObject go = GameObject.Instantiate(App.Resource.LoadRes("InstanceCg/1-1/CG"),
-								                                       Vector3.zero, Quaternion.identity) as GameObject;
-								GameObject go2 = GameObject.Instantiate(App.Resource.LoadRes("InstanceCg/CgMask"),
-								                                        Vector3.zero, Quaternion.identity) as GameObject;
-								InstanceCgController cgTemp = go.GetComponent<InstanceCgController>();
-								cgTemp.mask = go2.GetComponent<UIPanel>();
+								GameObject cgObj = GameObject.Instantiate(App.Resource.LoadRes("InstanceCg/1-1/CG"),
+								                                          Vector3.zero, Quaternion.identity) as GameObject;
+								GameObject cgMaskObj = GameObject.Instantiate(App.Resource.LoadRes("InstanceCg/CgMask"),
+								                                              Vector3.zero, Quaternion.identity) as GameObject;
+								InstanceCgController cgTemp = cgObj.GetComponent<InstanceCgController>();
+								cgTemp.mask = cgMaskObj.GetComponent<UIPanel>();
 								cgTemp.OnFinshed = delegate
 								{
 									isInstanceCg = false;
