@@ -26,8 +26,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         public static ShopCountFrame Instance = null;
 
-        public delegate void CallbackTwoInt(int num1, int num2);
-        public delegate void CallbackOneInt(int num);
+        public delegate void CallbackTwoInt(int buyCount, int totalCost);
+        public delegate void CallbackOneInt(int buyCount);
 
         public CallbackTwoInt _confirmBuyShopItemCallback;
         public CallbackOneInt _changeBuyNumberCallback;
