@@ -144,8 +144,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public int GetHeroExpByLv(int level)
         {
             PBHeroLevelConf heroLevelConf = App.CurGame.ConfigManager.GetHeroLevelConf(level);
-            PBHeroLevelConf conf2 = App.CurGame.ConfigManager.GetHeroLevelConf(level - 1);
-            if (conf2 == null)
+            PBHeroLevelConf previousLevelConf = App.CurGame.ConfigManager.GetHeroLevelConf(level - 1);
+            if (previousLevelConf == null)
             {
                 return ((heroLevelConf == null) ? 0x7fffffff : heroLevelConf.xp);
             }
@@ -153,7 +153,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
             {
                 return 0x7fffffff;
             }
-            return (heroLevelConf.xp - conf2.xp);
+            return (heroLevelConf.xp - previousLevelConf.xp);
         }
 
         public int[] GetHeroSpells(PBViewHero hero)
@@ -186,16 +186,16 @@ namespace LittleEmpire2.GameLogic.DataSystem
         /// </summary>
         public bool IsActiveCompositeId(PBViewHero hero, int compositeId)
         {
-            bool flag = false;
+            bool isActive = false;
             PBHeroArtifactConf heroArtifactConf = App.CurGame.ConfigManager.GetHeroArtifactConf(compositeId);
             PBViewHeroArtifact artifactByID = null;
-            DataSysUser user2 = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-            artifactByID = user2.GetArtifactByID(hero.artifactId);
+            DataSysUser user = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+            artifactByID = user.GetArtifactByID(hero.artifactId);
             if ((artifactByID != null) && (artifactByID.gid == heroArtifactConf.itemId))
             {
-                flag = true;
+                isActive = true;
             }
-            return flag;
+            return isActive;
         }
 
         /// <summary>
@@ -204,16 +204,16 @@ namespace LittleEmpire2.GameLogic.DataSystem
         /// </summary>
         public bool IsActiveTeamId(PBViewHero hero, int teamId)
         {
-            bool flag = true;
-            foreach (int num in App.CurGame.ConfigManager.GetHeroTeamConf(teamId).heroId)
+            bool allActive = true;
+            foreach (int heroGid in App.CurGame.ConfigManager.GetHeroTeamConf(teamId).heroId)
             {
-                if (!this.IsHeroActive(num))
+                if (!this.IsHeroActive(heroGid))
                 {
-                    flag = false;
+                    allActive = false;
                     break;
                 }
             }
-            return flag;
+            return allActive;
         }
 
         /// <summary>
@@ -221,17 +221,17 @@ namespace LittleEmpire2.GameLogic.DataSystem
         /// </summary>
         public bool IsHeroActive(int heroGid)
         {
-            bool flag = false;
+            bool isActive = false;
             DataSysUser user = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             foreach (PBViewHero hero in user.MainUser.heroes)
             {
                 if ((hero.heroState == 1) && (hero.gid == heroGid))
                 {
-                    flag = true;
+                    isActive = true;
                     break;
                 }
             }
-            return flag;
+            return isActive;
         }
 
         public bool IsHeroFullExp(PBViewHero hero)
@@ -309,13 +309,13 @@ namespace LittleEmpire2.GameLogic.DataSystem
         /// </summary>
         public int GetHeroPosInBattle(long heroId)
         {
-            int num = -1;
+            int pos = -1;
             PBViewHero hero = this.GetHero(heroId);
             if ((hero != null) && (hero.heroState == 1))
             {
-                num = hero.pos;
+                pos = hero.pos;
             }
-            return num;
+            return pos;
         }
 
         public Dictionary<long, PBViewHero> GetHeroPosSortedDic()
@@ -358,40 +358,40 @@ namespace LittleEmpire2.GameLogic.DataSystem
         /// </summary>
         public int GetSoldierCount(int type)
         {
-            int num = 0;
+            int soldierCount = 0;
             if (this.army == null)
             {
-                return num;
+                return soldierCount;
             }
             foreach (PBViewArmy.PBViewArmySoldierCount count in this.army.soldiers)
             {
                 if (count.type == type)
                 {
-                    num = count.count;
+                    soldierCount = count.count;
                 }
             }
-            return num;
+            return soldierCount;
         }
 
         public int GetSoldierProductLevel(int type)
         {
-            int num = 0;
+            int productLevel = 0;
             if (this.army == null)
             {
-                return num;
+                return productLevel;
             }
             if (this.army.soldierLevel.Count == 0)
             {
-                return num;
+                return productLevel;
             }
             foreach (PBViewArmy.PBViewArmySoldierLevel level in this.army.soldierLevel)
             {
                 if (level.type == type)
                 {
-                    num = level.level;
+                    productLevel = level.level;
                 }
             }
-            return num;
+            return productLevel;
         }
 
         public void RemoveHero(long heroId)
