@@ -64,7 +64,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 				pbviewEquip.gid = info.Equips[i];
 				pbviewEquip.level = info.Equips[i + 1];
 				pbviewEquip.heroId = pbviewHero.id;
-				int num = 0;
+				int gemSlot = 0;
 				// Gems is flat triples starting with the equip gid and then the gem gid.
 				// Matching gems fill slots 0 to 3 in the order found, and any fifth or later match
 				// is dropped. Two equips with the same gid would both get the same gems.
@@ -72,13 +72,13 @@ namespace LittleEmpire2.GameLogic.DataSystem
 				{
 					if (info.Gems[j] == pbviewEquip.gid)
 					{
-						if (num != 0)
+						if (gemSlot != 0)
 						{
-							if (num != 1)
+							if (gemSlot != 1)
 							{
-								if (num != 2)
+								if (gemSlot != 2)
 								{
-									if (num == 3)
+									if (gemSlot == 3)
 									{
 										pbviewEquip.slot3Gid = info.Gems[j + 1];
 									}
@@ -97,7 +97,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
 						{
 							pbviewEquip.slot0Gid = info.Gems[j + 1];
 						}
-						num++;
+						gemSlot++;
 					}
 				}
 				listEquip.Add(pbviewEquip);
@@ -178,31 +178,31 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			DataSysBattleList.s_HeroID_cnt = 30000L;
 			ArmyInfo armyInfo = new ArmyInfo();
 			armyInfo.Initiate(PlaybackElem.ToIntsInts(dataArray.ToArray()), isSelf);
-			int num = 0;
+			int pos = 0;
 			for (int i = 0; i < armyInfo.GetHeroCount(); i++)
 			{
 				HeroInfo hero = armyInfo.GetHero(i);
 				if (hero != null)
 				{
-					List<PBViewEquip> collection = new List<PBViewEquip>();
-					List<PBViewHeroArtifact> collection2 = new List<PBViewHeroArtifact>();
-					PBViewHero item = DataSysBattleList.GetViewsByHeroInfo(hero, num, out collection, out collection2);
-					theHeroList.Add(item);
-					theEquipList.AddRange(collection);
-					theArtList.AddRange(collection2);
-					num++;
+					List<PBViewEquip> heroEquips = new List<PBViewEquip>();
+					List<PBViewHeroArtifact> heroArtifacts = new List<PBViewHeroArtifact>();
+					PBViewHero viewHero = DataSysBattleList.GetViewsByHeroInfo(hero, pos, out heroEquips, out heroArtifacts);
+					theHeroList.Add(viewHero);
+					theEquipList.AddRange(heroEquips);
+					theArtList.AddRange(heroArtifacts);
+					pos++;
 				}
 			}
 			List<HeroInfo> heroInfosByIntList = DataSysBattleList.GetHeroInfosByIntList(aiDataArray, isSelf);
 			foreach (HeroInfo info in heroInfosByIntList)
 			{
-				List<PBViewEquip> collection3 = new List<PBViewEquip>();
-				List<PBViewHeroArtifact> collection4 = new List<PBViewHeroArtifact>();
-				PBViewHero item2 = DataSysBattleList.GetViewsByHeroInfo(info, num, out collection3, out collection4);
-				theHeroList.Add(item2);
-				theEquipList.AddRange(collection3);
-				theArtList.AddRange(collection4);
-				num++;
+				List<PBViewEquip> heroEquips = new List<PBViewEquip>();
+				List<PBViewHeroArtifact> heroArtifacts = new List<PBViewHeroArtifact>();
+				PBViewHero viewHero = DataSysBattleList.GetViewsByHeroInfo(info, pos, out heroEquips, out heroArtifacts);
+				theHeroList.Add(viewHero);
+				theEquipList.AddRange(heroEquips);
+				theArtList.AddRange(heroArtifacts);
+				pos++;
 			}
 		}
 
@@ -238,16 +238,14 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			}
 			else
 			{
-				int num;
 				if (data1.priority < data2.priority)
 				{
-					num = 1;
+					result = 1;
 				}
 				else
 				{
-					num = -1;
+					result = -1;
 				}
-				result = num;
 			}
 			return result;
 		}
@@ -260,37 +258,37 @@ namespace LittleEmpire2.GameLogic.DataSystem
 		{
 			HeroInfo heroInfo = new HeroInfo(ht.gid, ht.level, ht.star, isSelf, side);
 			DataSysItem dataSysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
-			List<int> list = new List<int>();
-			List<int> list2 = new List<int>();
-			List<int> list3 = new List<int>();
-			List<int> list4 = new List<int>();
-			List<DataSysBattleList.SkillPriorityData> list5 = new List<DataSysBattleList.SkillPriorityData>();
+			List<int> equips = new List<int>();
+			List<int> artifacts = new List<int>();
+			List<int> gems = new List<int>();
+			List<int> spells = new List<int>();
+			List<DataSysBattleList.SkillPriorityData> skillPriorities = new List<DataSysBattleList.SkillPriorityData>();
 			// A zero gid or a level of -1 marks an empty skill slot, and such slots are skipped.
 			if (ht.skill1Gid != 0 && ht.skill1Level != -1)
 			{
 				int priority = DataSysBattleList.GetSkillPriority(ht.gid, ht.skill1Gid);
-				list5.Add(new DataSysBattleList.SkillPriorityData(priority, ht.skill1Gid, ht.skill1Level));
+				skillPriorities.Add(new DataSysBattleList.SkillPriorityData(priority, ht.skill1Gid, ht.skill1Level));
 			}
 			if (ht.skill2Gid != 0 && ht.skill2Level != -1)
 			{
 				int priority2 = DataSysBattleList.GetSkillPriority(ht.gid, ht.skill2Gid);
-				list5.Add(new DataSysBattleList.SkillPriorityData(priority2, ht.skill2Gid, ht.skill2Level));
+				skillPriorities.Add(new DataSysBattleList.SkillPriorityData(priority2, ht.skill2Gid, ht.skill2Level));
 			}
 			if (ht.skill3Gid != 0 && ht.skill3Level != -1)
 			{
 				int priority3 = DataSysBattleList.GetSkillPriority(ht.gid, ht.skill3Gid);
-				list5.Add(new DataSysBattleList.SkillPriorityData(priority3, ht.skill3Gid, ht.skill3Level));
+				skillPriorities.Add(new DataSysBattleList.SkillPriorityData(priority3, ht.skill3Gid, ht.skill3Level));
 			}
 			if (ht.skill4Gid != 0 && ht.skill4Level != -1)
 			{
 				int priority4 = DataSysBattleList.GetSkillPriority(ht.gid, ht.skill4Gid);
-				list5.Add(new DataSysBattleList.SkillPriorityData(priority4, ht.skill4Gid, ht.skill4Level));
+				skillPriorities.Add(new DataSysBattleList.SkillPriorityData(priority4, ht.skill4Gid, ht.skill4Level));
 			}
-			list5.Sort(new Comparison<DataSysBattleList.SkillPriorityData>(DataSysBattleList.SkillPriorityComparator));
-			for (int i = 0; i < list5.Count; i++)
+			skillPriorities.Sort(new Comparison<DataSysBattleList.SkillPriorityData>(DataSysBattleList.SkillPriorityComparator));
+			for (int i = 0; i < skillPriorities.Count; i++)
 			{
-				list4.Add(list5[i].skillGid);
-				list4.Add(list5[i].skillLevel);
+				spells.Add(skillPriorities[i].skillGid);
+				spells.Add(skillPriorities[i].skillLevel);
 			}
 			// Equips are read in the order weapon, armet, left decoration, right decoration,
 			// cloth. This order is not the type order used when the arrays were first built, so a
@@ -299,212 +297,212 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			{
 				// GetEquip here is DataSysItem's lookup, not the static one below, so these ids
 				// must exist in the item system.
-				PBViewEquip equip = dataSysItem.GetEquip(ht.weaponId);
-				list.Add(equip.gid);
-				list.Add(equip.level);
-				if (equip.slot0Gid > 0)
+				PBViewEquip weapon = dataSysItem.GetEquip(ht.weaponId);
+				equips.Add(weapon.gid);
+				equips.Add(weapon.level);
+				if (weapon.slot0Gid > 0)
 				{
-					list3.Add(equip.gid);
-					list3.Add(equip.slot0Gid);
-					list3.Add(0);
+					gems.Add(weapon.gid);
+					gems.Add(weapon.slot0Gid);
+					gems.Add(0);
 				}
-				if (equip.slot1Gid > 0)
+				if (weapon.slot1Gid > 0)
 				{
-					list3.Add(equip.gid);
-					list3.Add(equip.slot1Gid);
-					list3.Add(0);
+					gems.Add(weapon.gid);
+					gems.Add(weapon.slot1Gid);
+					gems.Add(0);
 				}
-				if (equip.slot2Gid > 0)
+				if (weapon.slot2Gid > 0)
 				{
-					list3.Add(equip.gid);
-					list3.Add(equip.slot2Gid);
-					list3.Add(0);
+					gems.Add(weapon.gid);
+					gems.Add(weapon.slot2Gid);
+					gems.Add(0);
 				}
-				if (equip.slot3Gid > 0)
+				if (weapon.slot3Gid > 0)
 				{
-					list3.Add(equip.gid);
-					list3.Add(equip.slot3Gid);
-					list3.Add(0);
+					gems.Add(weapon.gid);
+					gems.Add(weapon.slot3Gid);
+					gems.Add(0);
 				}
-				if (equip.slot4Gid > 0)
+				if (weapon.slot4Gid > 0)
 				{
-					list3.Add(equip.gid);
-					list3.Add(equip.slot4Gid);
-					list3.Add(0);
+					gems.Add(weapon.gid);
+					gems.Add(weapon.slot4Gid);
+					gems.Add(0);
 				}
-				if (equip.slot5Gid > 0)
+				if (weapon.slot5Gid > 0)
 				{
-					list3.Add(equip.gid);
-					list3.Add(equip.slot5Gid);
-					list3.Add(0);
+					gems.Add(weapon.gid);
+					gems.Add(weapon.slot5Gid);
+					gems.Add(0);
 				}
 			}
 			if (ht.armetId != 0L)
 			{
-				PBViewEquip equip2 = dataSysItem.GetEquip(ht.armetId);
-				list.Add(equip2.gid);
-				list.Add(equip2.level);
-				if (equip2.slot0Gid > 0)
+				PBViewEquip armet = dataSysItem.GetEquip(ht.armetId);
+				equips.Add(armet.gid);
+				equips.Add(armet.level);
+				if (armet.slot0Gid > 0)
 				{
-					list3.Add(equip2.gid);
-					list3.Add(equip2.slot0Gid);
-					list3.Add(0);
+					gems.Add(armet.gid);
+					gems.Add(armet.slot0Gid);
+					gems.Add(0);
 				}
-				if (equip2.slot1Gid > 0)
+				if (armet.slot1Gid > 0)
 				{
-					list3.Add(equip2.gid);
-					list3.Add(equip2.slot1Gid);
-					list3.Add(0);
+					gems.Add(armet.gid);
+					gems.Add(armet.slot1Gid);
+					gems.Add(0);
 				}
-				if (equip2.slot2Gid > 0)
+				if (armet.slot2Gid > 0)
 				{
-					list3.Add(equip2.gid);
-					list3.Add(equip2.slot2Gid);
-					list3.Add(0);
+					gems.Add(armet.gid);
+					gems.Add(armet.slot2Gid);
+					gems.Add(0);
 				}
-				if (equip2.slot3Gid > 0)
+				if (armet.slot3Gid > 0)
 				{
-					list3.Add(equip2.gid);
-					list3.Add(equip2.slot3Gid);
-					list3.Add(0);
+					gems.Add(armet.gid);
+					gems.Add(armet.slot3Gid);
+					gems.Add(0);
 				}
-				if (equip2.slot4Gid > 0)
+				if (armet.slot4Gid > 0)
 				{
-					list3.Add(equip2.gid);
-					list3.Add(equip2.slot4Gid);
-					list3.Add(0);
+					gems.Add(armet.gid);
+					gems.Add(armet.slot4Gid);
+					gems.Add(0);
 				}
-				if (equip2.slot5Gid > 0)
+				if (armet.slot5Gid > 0)
 				{
-					list3.Add(equip2.gid);
-					list3.Add(equip2.slot5Gid);
-					list3.Add(0);
+					gems.Add(armet.gid);
+					gems.Add(armet.slot5Gid);
+					gems.Add(0);
 				}
 			}
 			if (ht.decorationLeftId != 0L)
 			{
-				PBViewEquip equip3 = dataSysItem.GetEquip(ht.decorationLeftId);
-				list.Add(equip3.gid);
-				list.Add(equip3.level);
-				if (equip3.slot0Gid > 0)
+				PBViewEquip leftDecoration = dataSysItem.GetEquip(ht.decorationLeftId);
+				equips.Add(leftDecoration.gid);
+				equips.Add(leftDecoration.level);
+				if (leftDecoration.slot0Gid > 0)
 				{
-					list3.Add(equip3.gid);
-					list3.Add(equip3.slot0Gid);
-					list3.Add(0);
+					gems.Add(leftDecoration.gid);
+					gems.Add(leftDecoration.slot0Gid);
+					gems.Add(0);
 				}
-				if (equip3.slot1Gid > 0)
+				if (leftDecoration.slot1Gid > 0)
 				{
-					list3.Add(equip3.gid);
-					list3.Add(equip3.slot1Gid);
-					list3.Add(0);
+					gems.Add(leftDecoration.gid);
+					gems.Add(leftDecoration.slot1Gid);
+					gems.Add(0);
 				}
-				if (equip3.slot2Gid > 0)
+				if (leftDecoration.slot2Gid > 0)
 				{
-					list3.Add(equip3.gid);
-					list3.Add(equip3.slot2Gid);
-					list3.Add(0);
+					gems.Add(leftDecoration.gid);
+					gems.Add(leftDecoration.slot2Gid);
+					gems.Add(0);
 				}
-				if (equip3.slot3Gid > 0)
+				if (leftDecoration.slot3Gid > 0)
 				{
-					list3.Add(equip3.gid);
-					list3.Add(equip3.slot3Gid);
-					list3.Add(0);
+					gems.Add(leftDecoration.gid);
+					gems.Add(leftDecoration.slot3Gid);
+					gems.Add(0);
 				}
-				if (equip3.slot4Gid > 0)
+				if (leftDecoration.slot4Gid > 0)
 				{
-					list3.Add(equip3.gid);
-					list3.Add(equip3.slot4Gid);
-					list3.Add(0);
+					gems.Add(leftDecoration.gid);
+					gems.Add(leftDecoration.slot4Gid);
+					gems.Add(0);
 				}
-				if (equip3.slot5Gid > 0)
+				if (leftDecoration.slot5Gid > 0)
 				{
-					list3.Add(equip3.gid);
-					list3.Add(equip3.slot5Gid);
-					list3.Add(0);
+					gems.Add(leftDecoration.gid);
+					gems.Add(leftDecoration.slot5Gid);
+					gems.Add(0);
 				}
 			}
 			if (ht.decorationRightId != 0L)
 			{
-				PBViewEquip equip4 = dataSysItem.GetEquip(ht.decorationRightId);
-				list.Add(equip4.gid);
-				list.Add(equip4.level);
-				if (equip4.slot0Gid > 0)
+				PBViewEquip rightDecoration = dataSysItem.GetEquip(ht.decorationRightId);
+				equips.Add(rightDecoration.gid);
+				equips.Add(rightDecoration.level);
+				if (rightDecoration.slot0Gid > 0)
 				{
-					list3.Add(equip4.gid);
-					list3.Add(equip4.slot0Gid);
-					list3.Add(0);
+					gems.Add(rightDecoration.gid);
+					gems.Add(rightDecoration.slot0Gid);
+					gems.Add(0);
 				}
-				if (equip4.slot1Gid > 0)
+				if (rightDecoration.slot1Gid > 0)
 				{
-					list3.Add(equip4.gid);
-					list3.Add(equip4.slot1Gid);
-					list3.Add(0);
+					gems.Add(rightDecoration.gid);
+					gems.Add(rightDecoration.slot1Gid);
+					gems.Add(0);
 				}
-				if (equip4.slot2Gid > 0)
+				if (rightDecoration.slot2Gid > 0)
 				{
-					list3.Add(equip4.gid);
-					list3.Add(equip4.slot2Gid);
-					list3.Add(0);
+					gems.Add(rightDecoration.gid);
+					gems.Add(rightDecoration.slot2Gid);
+					gems.Add(0);
 				}
-				if (equip4.slot3Gid > 0)
+				if (rightDecoration.slot3Gid > 0)
 				{
-					list3.Add(equip4.gid);
-					list3.Add(equip4.slot3Gid);
-					list3.Add(0);
+					gems.Add(rightDecoration.gid);
+					gems.Add(rightDecoration.slot3Gid);
+					gems.Add(0);
 				}
-				if (equip4.slot4Gid > 0)
+				if (rightDecoration.slot4Gid > 0)
 				{
-					list3.Add(equip4.gid);
-					list3.Add(equip4.slot4Gid);
-					list3.Add(0);
+					gems.Add(rightDecoration.gid);
+					gems.Add(rightDecoration.slot4Gid);
+					gems.Add(0);
 				}
-				if (equip4.slot5Gid > 0)
+				if (rightDecoration.slot5Gid > 0)
 				{
-					list3.Add(equip4.gid);
-					list3.Add(equip4.slot5Gid);
-					list3.Add(0);
+					gems.Add(rightDecoration.gid);
+					gems.Add(rightDecoration.slot5Gid);
+					gems.Add(0);
 				}
 			}
 			if (ht.clothId != 0L)
 			{
-				PBViewEquip equip5 = dataSysItem.GetEquip(ht.clothId);
-				list.Add(equip5.gid);
-				list.Add(equip5.level);
-				if (equip5.slot0Gid > 0)
+				PBViewEquip cloth = dataSysItem.GetEquip(ht.clothId);
+				equips.Add(cloth.gid);
+				equips.Add(cloth.level);
+				if (cloth.slot0Gid > 0)
 				{
-					list3.Add(equip5.gid);
-					list3.Add(equip5.slot0Gid);
-					list3.Add(0);
+					gems.Add(cloth.gid);
+					gems.Add(cloth.slot0Gid);
+					gems.Add(0);
 				}
-				if (equip5.slot1Gid > 0)
+				if (cloth.slot1Gid > 0)
 				{
-					list3.Add(equip5.gid);
-					list3.Add(equip5.slot1Gid);
-					list3.Add(0);
+					gems.Add(cloth.gid);
+					gems.Add(cloth.slot1Gid);
+					gems.Add(0);
 				}
-				if (equip5.slot2Gid > 0)
+				if (cloth.slot2Gid > 0)
 				{
-					list3.Add(equip5.gid);
-					list3.Add(equip5.slot2Gid);
-					list3.Add(0);
+					gems.Add(cloth.gid);
+					gems.Add(cloth.slot2Gid);
+					gems.Add(0);
 				}
-				if (equip5.slot3Gid > 0)
+				if (cloth.slot3Gid > 0)
 				{
-					list3.Add(equip5.gid);
-					list3.Add(equip5.slot3Gid);
-					list3.Add(0);
+					gems.Add(cloth.gid);
+					gems.Add(cloth.slot3Gid);
+					gems.Add(0);
 				}
-				if (equip5.slot4Gid > 0)
+				if (cloth.slot4Gid > 0)
 				{
-					list3.Add(equip5.gid);
-					list3.Add(equip5.slot4Gid);
-					list3.Add(0);
+					gems.Add(cloth.gid);
+					gems.Add(cloth.slot4Gid);
+					gems.Add(0);
 				}
-				if (equip5.slot5Gid > 0)
+				if (cloth.slot5Gid > 0)
 				{
-					list3.Add(equip5.gid);
-					list3.Add(equip5.slot5Gid);
-					list3.Add(0);
+					gems.Add(cloth.gid);
+					gems.Add(cloth.slot5Gid);
+					gems.Add(0);
 				}
 			}
 			// The artifact is looked up in the user data, so ids made by GetViewsByHeroInfo from
@@ -513,13 +511,13 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			{
 				DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 				PBViewHeroArtifact artifactByID = dataSysUser.GetArtifactByID(ht.artifactId);
-				list2.Add(artifactByID.gid);
-				list2.Add(artifactByID.level);
+				artifacts.Add(artifactByID.gid);
+				artifacts.Add(artifactByID.level);
 			}
-			heroInfo.Spells = list4.ToArray();
-			heroInfo.Equips = list.ToArray();
-			heroInfo.Artifacts = list2.ToArray();
-			heroInfo.Gems = list3.ToArray();
+			heroInfo.Spells = spells.ToArray();
+			heroInfo.Equips = equips.ToArray();
+			heroInfo.Artifacts = artifacts.ToArray();
+			heroInfo.Gems = gems.ToArray();
 			return heroInfo;
 		}
 
