@@ -104,23 +104,23 @@ public class GemInlayFrameWrapper : MonoBehaviour
 		{
 			return;
 		}
-		int num = 0;
+		int attIndex = 0;
 		foreach (PBEquipAttributeConf pbequipAttributeConf in equipConf.attrList)
 		{
-			if (num >= this.Atts.Length)
+			if (attIndex >= this.Atts.Length)
 			{
 				break;
 			}
 			// Value is initValue + level * attrGrowth; percentage types are stored in hundredths,
 			// so 250 + 2 * 25 = 300 shows as "3%".
-			this.Atts[num].text = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(pbequipAttributeConf.attrType).nameId) + "+" + ((!DataSysUser.IsAbilityTypePercentageShow(pbequipAttributeConf.attrType)) ? (pbequipAttributeConf.initValue + level * pbequipAttributeConf.attrGrowth).ToString() : ((pbequipAttributeConf.initValue + level * pbequipAttributeConf.attrGrowth) / 100.0).ToString() + "%");
-			num++;
+			this.Atts[attIndex].text = App.Multilanguage.GetMutiText(App.CurGame.ConfigManager.GetAttributeConf(pbequipAttributeConf.attrType).nameId) + "+" + ((!DataSysUser.IsAbilityTypePercentageShow(pbequipAttributeConf.attrType)) ? (pbequipAttributeConf.initValue + level * pbequipAttributeConf.attrGrowth).ToString() : ((pbequipAttributeConf.initValue + level * pbequipAttributeConf.attrGrowth) / 100.0).ToString() + "%");
+			attIndex++;
 		}
 		// Clears leftover labels so a previous item's attributes never stay visible.
-		while (num < this.Atts.Length)
+		while (attIndex < this.Atts.Length)
 		{
-			this.Atts[num].text = string.Empty;
-			num++;
+			this.Atts[attIndex].text = string.Empty;
+			attIndex++;
 		}
 	}
 
@@ -132,14 +132,13 @@ public class GemInlayFrameWrapper : MonoBehaviour
 	{
 		// Old stars are removed first, otherwise repeated refreshes would stack them.
 		Radical.DestroyChildren(this.StarParent.transform);
-		int num = quality;
-		if (num != 1)
+		if (quality != 1)
 		{
-			if (num != 2)
+			if (quality != 2)
 			{
-				if (num != 3)
+				if (quality != 3)
 				{
-					if (num == 4 || num == 5)
+					if (quality == 4 || quality == 5)
 					{
 						this.AddStar(new Vector3(-40f, 0f, 0f));
 						this.AddStar(new Vector3(-20f, 0f, 0f));
