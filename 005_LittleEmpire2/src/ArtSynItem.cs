@@ -45,18 +45,18 @@ public class ArtSynItem : LotteryItem {
 	/// </summary>
 	public bool MoveToCenter(float time)
 	{		                                   
-		int num = 1;
+		int availableCount = 1;
 		if(((GlobalType)mArtifact.gid).IsScroll())
 		{
-			num = mArtifact.count;
+			availableCount = mArtifact.count;
 		}
 		else
 		{
 			DataSysUser user = (DataSysUser) App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-			num = user.GetUnoccupiedArtifactCount(mArtifact.gid) + 1;
+			availableCount = user.GetUnoccupiedArtifactCount(mArtifact.gid) + 1;
 		}
-		RefreshItemByGid(mArtifact.gid,0,num-1);		
-		if(num-1 <= 0)
+		RefreshItemByGid(mArtifact.gid,0,availableCount-1);		
+		if(availableCount-1 <= 0)
 			seletedImage.gameObject.SetActive(true);
 		else
 			seletedImage.gameObject.SetActive(false);
@@ -88,7 +88,7 @@ public class ArtSynItem : LotteryItem {
 		mCollider.enabled = false;
 		iTween.ValueTo(gameObject,iTween.Hash("from",0,"to",1,"time",time,"onupdate","MoveUpdate","oncomplete","OnMoveFinished"));
 		
-		return num-1 > 0;
+		return availableCount-1 > 0;
 	}
 	
 	//Return whether this art component is in bag.
@@ -135,8 +135,8 @@ public class ArtSynItem : LotteryItem {
 		}
 		else
 		{
-			int num = user.GetUnoccupiedArtifactCount(fragment.gid);
-			RefreshItemByGid(fragment.gid,0,num);
+			int unoccupiedCount = user.GetUnoccupiedArtifactCount(fragment.gid);
+			RefreshItemByGid(fragment.gid,0,unoccupiedCount);
 		}
 		
 		seletedImage.gameObject.SetActive(false);
