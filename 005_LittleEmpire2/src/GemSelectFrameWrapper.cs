@@ -39,22 +39,22 @@ public class GemSelectFrameWrapper : MonoBehaviour
 	/// </summary>
 	public bool TryUpdateItem(GlobalType item, int count)
 	{
-		bool flag = false;
+		bool changed = false;
 		if (count == 0)
 		{
 			this.gemDic.Remove(item);
-			flag = true;
+			changed = true;
 		}
 		else if (this.gemDic.ContainsKey(item) || this.gemDic.Count < 6)
 		{
 			this.gemDic[item] = count;
-			flag = true;
+			changed = true;
 		}
-		if (flag)
+		if (changed)
 		{
 			this.RefreshSelectList();
 		}
-		return flag;
+		return changed;
 	}
 
 	private void RefreshSelectList()
@@ -62,18 +62,18 @@ public class GemSelectFrameWrapper : MonoBehaviour
 		this.SelectionLabel.text = App.Multilanguage.GetMutiText("text_722") + " " + this.gemDic.Count + "/" + 6 + ((this.gemDic.Count <= 0) ? string.Empty : ": ");
 		// Working copy: entries matched to existing grid items are removed, so what remains needs
 		// new items.
-		Dictionary<GlobalType, int> dictionary = new Dictionary<GlobalType, int>(this.gemDic);
-		GemIconCountItem[] componentsInChildren = this.SelectionGrid.GetComponentsInChildren<GemIconCountItem>();
-		foreach (GemIconCountItem gemIconCountItem in componentsInChildren)
+		Dictionary<GlobalType, int> unmatched = new Dictionary<GlobalType, int>(this.gemDic);
+		GemIconCountItem[] gridItems = this.SelectionGrid.GetComponentsInChildren<GemIconCountItem>();
+		foreach (GemIconCountItem gemIconCountItem in gridItems)
 		{
-			int num;
-			if (dictionary.TryGetValue(gemIconCountItem.GemType, out num))
+			int selectedCount;
+			if (unmatched.TryGetValue(gemIconCountItem.GemType, out selectedCount))
 			{
-				if (gemIconCountItem.Count != num)
+				if (gemIconCountItem.Count != selectedCount)
 				{
-					gemIconCountItem.Count = num;
+					gemIconCountItem.Count = selectedCount;
 				}
-				dictionary.Remove(gemIconCountItem.GemType);
+				unmatched.Remove(gemIconCountItem.GemType);
 			}
 			else
 			{
@@ -83,7 +83,7 @@ public class GemSelectFrameWrapper : MonoBehaviour
 				this.SelectionGrid.repositionNow = true;
 			}
 		}
-		foreach (KeyValuePair<GlobalType, int> keyValuePair in dictionary)
+		foreach (KeyValuePair<GlobalType, int> keyValuePair in unmatched)
 		{
 			GameObject gameObject = NGUITools.AddChild(this.SelectionGrid.gameObject, this.GemSelectItemObj);
 			gameObject.SetActive(true);
