@@ -89,10 +89,10 @@ public class HeroImprintItem : MonoBehaviour
         //soul 和hero都要读配置，基本相同
         com.zenmera.highlordserver.proto.view.PBViewSoulFragment soul = dataWarrior.GetSoul(soulId);
         // A missing fragment record counts as zero.
-        int num = 0;
+        int ownedCount = 0;
         if (soul != null)
         {
-            num = soul.count;
+            ownedCount = soul.count;
         }
         com.zenmera.highlordserver.proto.config.PBSoulFragmentConf confSoul = App.CurGame.ConfigManager.GetSoulConf(soulId);
 
@@ -106,12 +106,12 @@ public class HeroImprintItem : MonoBehaviour
 
         if (null != ImprintNum)
         {
-            ImprintNum.GetComponent<UILabel>().text = num.ToString();
+            ImprintNum.GetComponent<UILabel>().text = ownedCount.ToString();
         }
         Icon.GetComponent<UISprite>().spriteName = confSoul.icon;
 
-        soulCount = num;
-        if (!ownHeroIds.Contains(confSoul.recruitHeroId) && num >= confSoul.recruitCost) //没有拥有对应英雄
+        soulCount = ownedCount;
+        if (!ownHeroIds.Contains(confSoul.recruitHeroId) && ownedCount >= confSoul.recruitCost) //没有拥有对应英雄
         {
             canRecruit = true;
         }
