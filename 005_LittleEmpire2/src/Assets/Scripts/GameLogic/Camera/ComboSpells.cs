@@ -335,19 +335,19 @@ namespace Assets.Scripts.GameLogic.Camera
 
             float spacing = 0;
             float startOffset = 0;
-            int num = _spells.Count;
-            if (num > 1)
+            int spellCount = _spells.Count;
+            if (spellCount > 1)
             {
-                // With num=3: startOffset = 2*(20-9) = 22, spacing 11, si -11, giving yaws -11, 0,
-                // 11 and dist 4.7. From num=7 on, the factor (20-num*3) is negative, so the fan
-                // order reverses.
-                startOffset = (num - 1) * (20 - num * 3);
+                // With spellCount=3: startOffset = 2*(20-9) = 22, spacing 11, si -11, giving yaws -11,
+                // 0, 11 and dist 4.7. From spellCount=7 on, the factor (20-spellCount*3) is negative,
+                // so the fan order reverses.
+                startOffset = (spellCount - 1) * (20 - spellCount * 3);
                 spacing = startOffset / (_spells.Count - 1);
             }
             float si = -startOffset * 0.5f;
 
-            float dist = 3.5f + num * 0.4f;
-            for (int i = 0; i < num; ++i)
+            float dist = 3.5f + spellCount * 0.4f;
+            for (int i = 0; i < spellCount; ++i)
             {
                 ComboSpell spell = _spells.Get(i);
                 spell.yawDelta = si + i * spacing;
