@@ -52,16 +52,16 @@ namespace LittleEmpire2.GameLogic.DataSystem
 			{
 				return;
 			}
-			bool flag = false;
+			bool found = false;
 			foreach (BuildingInfo buildingInfo in this.buildingNetDataList)
 			{
 				if (buildingInfo.id == logicObj.ServerID)
 				{
 					buildingInfo.renewPos = logicObj.GameObj.transform.position;
-					flag = true;
+					found = true;
 				}
 			}
-			if (!flag)
+			if (!found)
 			{
 				this.buildingNetDataList.Add(new BuildingInfo
 				{
@@ -84,15 +84,15 @@ namespace LittleEmpire2.GameLogic.DataSystem
 		/// </summary>
 		public void BuildToBox(LogicObj logicObj)
 		{
-			bool flag = false;
+			bool alreadyInBox = false;
 			foreach (LogicObj y in this.buildingSelectedListInBox)
 			{
 				if (y == logicObj)
 				{
-					flag = true;
+					alreadyInBox = true;
 				}
 			}
-			if (!flag)
+			if (!alreadyInBox)
 			{
 				this.buildingSelectedListInBox.Add(logicObj);
 			}
