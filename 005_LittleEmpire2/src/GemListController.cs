@@ -122,11 +122,11 @@ public class GemListController : MonoBehaviour
             var list = new List<GemItemData>();
             for (int j = 0; j < NumPerLine && i + j < gemsFiltered.Count; ++j)
             {
-                int num;
+                int selectNum;
                 // A gem id missing from the carried-over selection gets the default count of 0.
-                if (m_SelectGemItems != null && m_SelectGemItems.TryGetValue((GlobalType)gemsFiltered[i + j].gid, out num))
+                if (m_SelectGemItems != null && m_SelectGemItems.TryGetValue((GlobalType)gemsFiltered[i + j].gid, out selectNum))
                 {
-                    list.Add(new GemItemData(gemsFiltered[i + j], num));
+                    list.Add(new GemItemData(gemsFiltered[i + j], selectNum));
                 }
                 else
                 {
