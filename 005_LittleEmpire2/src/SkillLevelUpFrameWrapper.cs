@@ -85,21 +85,21 @@ public class SkillLevelUpFrameWrapper : MonoBehaviour
             // gold shortage (4) replaces everything, so keep this order.
             DataSysItem sysItem = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
             PBViewItem focusItem = sysItem.GetCurSkillFragment();
-            float num = 0f;
+            float ownedStones = 0f;
             // A missing fragment counts as 0.
             if (focusItem != null)
             {
-                num = focusItem.count;
+                ownedStones = focusItem.count;
             }
             // Even at max level this reads levelConfs[level], so that entry must exist.
             float cost = skillConf.levelConfs[SkillLevelUpFrame._type].costItemCount;
-            SkillStoneNum.text = num.ToString() + "/" + cost.ToString();
+            SkillStoneNum.text = ownedStones.ToString() + "/" + cost.ToString();
             ProgressBarView pb = StoneBar.GetComponent<ProgressBarView>();
-            float tmp;
+            float progress;
             // The ratio is capped at 1. Example: 15/10 gives 1, and 4/10 gives 0.4.
-            if (num / cost > 1.0f) tmp = 1.0f; else tmp = num / cost;
-            pb.SetProgress(tmp);
-            if (num < cost)
+            if (ownedStones / cost > 1.0f) progress = 1.0f; else progress = ownedStones / cost;
+            pb.SetProgress(progress);
+            if (ownedStones < cost)
             {
                 clickResult = 3;
             }
