@@ -103,10 +103,10 @@ namespace LittleEmpire2.GameLogic.UI
         private void DoTaskLink(int type, int questType = -1)
         {
             //在佔領任務情況下。如果不能完成不關閉對話框
-            bool flag = true;
+            bool closeList = true;
 
             // Each branch either opens a frame or switches game state, and after that the task
-            // list is closed unless flag was cleared.
+            // list is closed unless closeList was cleared.
             if (type > 1000)
             {
                 //定义为副本
@@ -144,7 +144,7 @@ namespace LittleEmpire2.GameLogic.UI
                         UICommon.ShowToast(App.Multilanguage.GetMutiText("text_666"));
                         // Cleared here because the list stays open and must accept taps again.
                         isRequesting = false;
-                        flag = false;
+                        closeList = false;
                     }
                 }
             }
@@ -277,7 +277,7 @@ namespace LittleEmpire2.GameLogic.UI
                         break;
                 }
             }
-            if(flag)
+            if(closeList)
                 App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.TASK_LIST_FRAME, true);
         }
 
