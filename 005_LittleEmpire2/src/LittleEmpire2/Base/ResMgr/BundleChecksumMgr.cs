@@ -58,16 +58,16 @@ namespace LittleEmpire2.Base.ResMgr
 
 		/// <summary>
 		/// The URL comes from, in this order: forced remote, the priority set, the local set, and
-		/// remote. flag marks a remote URL.
+		/// remote. isRemote marks a remote URL.
 		/// </summary>
 		public WWW GetWWW(string filename, bool isCheck = true, bool instancable = false)
 		{
-			bool flag = false;
+			bool isRemote = false;
 			string url;
 			if (instancable)
 			{
 				url = ResourceMgr.BundleToRemoteUrl(filename);
-				flag = true;
+				isRemote = true;
 			}
 			else if (BundleChecksumMgr.priorityBundles != null && BundleChecksumMgr.priorityBundles.Contains(filename))
 			{
@@ -80,7 +80,7 @@ namespace LittleEmpire2.Base.ResMgr
 			else
 			{
 				url = ResourceMgr.BundleToRemoteUrl(filename);
-				flag = true;
+				isRemote = true;
 			}
 			WWW result = null;
 			ChecksumData checksum = this.GetChecksum(filename);
@@ -89,7 +89,7 @@ namespace LittleEmpire2.Base.ResMgr
 				// A remote file that is not cached is fetched without the cache when isCheck is
 				// false. Otherwise the cache is used, with checksum.size as the version and crc as
 				// the check.
-				if (!isCheck && flag && !Caching.IsVersionCached(url, checksum.size))
+				if (!isCheck && isRemote && !Caching.IsVersionCached(url, checksum.size))
 				{
 					result = new WWW(url);
 				}
