@@ -37,7 +37,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			UnityEngine.Vector3 vector = new UnityEngine.Vector3(data.centerX, 0f, data.centerY);
 			// This flag is computed and never read; buildings are created wherever the server
 			// places them.
-			bool flag = Math.Abs(vector.x) >= 23f || Math.Abs(vector.z) >= 23f;
+			bool isOutOfBounds = Math.Abs(vector.x) >= 23f || Math.Abs(vector.z) >= 23f;
 			// The data's centerY becomes the world z axis, since buildings sit on the y = 0 ground
 			// plane.
 			LogicObj logicObj = LogicObjFactory.CreateRemoteBuilding(LittleEmpire2.Base.Util.SysUtil.GenId(), vector, data.type, data.level, data);
@@ -76,11 +76,11 @@ namespace LittleEmpire2.GameLogic.GameState
 		{
 			UnityEngine.GameObject gameObject = UnityEngine.GameObject.Find("Main Camera");
 			UICamera uICamera = gameObject.AddComponent<UICamera>();
-			int num = UnityEngine.LayerMask.NameToLayer("BuildingMenu");
+			int buildingMenuLayer = UnityEngine.LayerMask.NameToLayer("BuildingMenu");
 			// This bit mask limits NGUI events to the single BuildingMenu layer. If that layer
 			// does not exist, NameToLayer returns -1 and the shift gives a mask that does not pick
 			// it out.
-			uICamera.eventReceiverMask = 1 << num;
+			uICamera.eventReceiverMask = 1 << buildingMenuLayer;
 			App.CurGame.LogicSceneMgr.GameCamera.camera = gameObject.GetComponent<UnityEngine.Camera>();
 			NormalCamAIParam normalCamAIParam = new NormalCamAIParam();
 			normalCamAIParam.refSightPos = gameObject.transform.localPosition;
