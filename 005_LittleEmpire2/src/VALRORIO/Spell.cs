@@ -775,14 +775,14 @@ namespace VALRORIO
 
 		internal int TapToLaunchSpell (int i)
 		{
-			int flag = warrior.MoveDirection;
-			if (flag > 0) {
+			int moveDirection = warrior.MoveDirection;
+			if (moveDirection > 0) {
 				Spell s = GetSpell (i);
 				if (s != null && s.IsAutoLaunch && s.Ready) {
 					return s.Trigger ();
 				}
 			} else {
-				return flag;
+				return moveDirection;
 			}
 			return -1;
 		}
