@@ -134,19 +134,19 @@ namespace LittleEmpire2.GameLogic.DataSystem
 				BaseDefine.userInputPosOffsetType = Vector2.zero;
 				return;
 			}
-			int num = 0;
+			int warriorGid = 0;
 			if (DataSysCharacter.m_selectedCharacterIDs.gId != 0)
 			{
-				num = DataSysCharacter.m_selectedCharacterIDs.gId;
+				warriorGid = DataSysCharacter.m_selectedCharacterIDs.gId;
 			}
 			else
 			{
 				// When there is no gid, the uId is taken as a hero id and its gid is looked up in
 				// the warrior system.
 				DataSysWarrior dataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
-				num = dataSysWarrior.GetHero(DataSysCharacter.m_selectedCharacterIDs.uId).gid;
+				warriorGid = dataSysWarrior.GetHero(DataSysCharacter.m_selectedCharacterIDs.uId).gid;
 			}
-			PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(num, 0);
+			PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(warriorGid, 0);
 			if (warriorConf != null)
 			{
 				// The offset shifts 35 units left per width cell past the first, e.g. width 3
