@@ -109,11 +109,11 @@ public class AllianceDonateFrameWrapper : MonoBehaviour
     /// </summary>
     public void AddMoreRes()
     {
-        int num = 0;
-        num = int.Parse(Number.GetComponent<UILabel>().text);
+        int amount = 0;
+        amount = int.Parse(Number.GetComponent<UILabel>().text);
         // Doubles the amount, e.g. 1000 becomes 2000; a large enough value overflows int without
         // an error.
-        num += num;
-        Number.GetComponent<UILabel>().text = num.ToString();
+        amount += amount;
+        Number.GetComponent<UILabel>().text = amount.ToString();
     }
 }
