@@ -116,8 +116,8 @@ public class SoldierItem : MonoBehaviour {
 
 			label = NumLabel.GetComponent<UILabel>();
 			string numStr = App.Multilanguage.GetMutiText("text_524");
-			int num = warriorData.GetSoldierCount(Info.ProductionId);
-			numStr = numStr.Replace("{0}", num.ToString());
+			int soldierCount = warriorData.GetSoldierCount(Info.ProductionId);
+			numStr = numStr.Replace("{0}", soldierCount.ToString());
 			label.text = numStr;
 			
 			label = PopulationLabel.GetComponent<UILabel>();
