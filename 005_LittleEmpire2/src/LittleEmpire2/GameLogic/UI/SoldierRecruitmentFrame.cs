@@ -184,20 +184,20 @@ namespace LittleEmpire2.GameLogic.UI
             // Population is reserved locally right away; close restores the snapshot and cancel
             // subtracts it again.
             dataSysUser.MainUser.usedPopulation += soldierItemMsg.soldierInfo.Population;
-            bool flag = false;
+            bool found = false;
             foreach (SoldierProduceInfo recruitment in soldierRecruitmentUnit.ProduceList)
             {
                 // Entries are keyed by type and level. A match increments its batch count and adds
                 // the default soldier count.
                 if (soldierItemMsg.soldierInfo.ProductionId == recruitment.WarriorId && soldierItemMsg.soldierInfo.ProductionLevel == recruitment.WarriorLevel)
                 {
-                    flag = true;
+                    found = true;
                     recruitment.TotalCount++;
                     recruitment.TotalTime += recruitment.UnitTime;
                     recruitment.RemainCount += soldierItemMsg.soldierInfo.SoldierCount;
                 }
             }
-            if (!flag)
+            if (!found)
             {
                 SoldierProduceInfo soldierProduceInfo = new SoldierProduceInfo();
                 soldierProduceInfo.WarriorId = soldierItemMsg.soldierInfo.ProductionId;
