@@ -23,17 +23,17 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
         public static int GetSoulRecruitState(this PBViewSoulFragment soul)
         {
             DataSysWarrior warrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
-            Dictionary<long, PBViewHero> dictionary = warrior.GetHeroDic();
-            List<int> list = new List<int>();
-            foreach (long num in dictionary.Keys)
+            Dictionary<long, PBViewHero> heroDic = warrior.GetHeroDic();
+            List<int> ownedHeroGids = new List<int>();
+            foreach (long heroId in heroDic.Keys)
             {
-                if (!list.Contains(dictionary[num].gid))
+                if (!ownedHeroGids.Contains(heroDic[heroId].gid))
                 {
-                    list.Add(dictionary[num].gid);
+                    ownedHeroGids.Add(heroDic[heroId].gid);
                 }
             }
             int recruitHeroId = App.CurGame.ConfigManager.GetSoulConf(soul.gid).recruitHeroId;
-            if (list.Contains(recruitHeroId))
+            if (ownedHeroGids.Contains(recruitHeroId))
             {
                 return 1;
             }
