@@ -304,16 +304,16 @@ public class HeroChooseItem : MonoBehaviour
             int nowNum = user.GetSoulNumber(m_soulInfo.gid);
             if (bContains)
             {
-                int num = HeroAltarFrame.Instance.GetSoulNumber(m_soulInfo.gid);
+                int chosenNum = HeroAltarFrame.Instance.GetSoulNumber(m_soulInfo.gid);
                 // Each click adds one fragment, up to the lower of the owned count and MaxSoulNum;
                 // clicking at that limit shows a toast and never removes the stack.
-                if (num == Mathf.Min(nowNum, HeroAltarFrame.MaxSoulNum))
+                if (chosenNum == Mathf.Min(nowNum, HeroAltarFrame.MaxSoulNum))
                 {
                     UICommon.ShowToast(App.Multilanguage.GetMutiText("text_818"));
                 }
                 else
                 {
-                    HeroAltarFrame.Instance.SetNumberChange(m_soulInfo, num + 1);
+                    HeroAltarFrame.Instance.SetNumberChange(m_soulInfo, chosenNum + 1);
                 }
                 SoulNumberSet(m_soulInfo.gid, nowNum);
             }
