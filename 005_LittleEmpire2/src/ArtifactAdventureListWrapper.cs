@@ -153,15 +153,15 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
     public void UserItem()
     {
         DataSysUser GameUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-        var num = GameUser.GetItem(50000004);
+        var staminaItem = GameUser.GetItem(50000004);
         // A missing entry and a zero count are handled the same way: a toast is shown and no
         // request is sent.
-        if (num == null || num.count <= 0)
+        if (staminaItem == null || staminaItem.count <= 0)
         {
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_655"));
             return;
         }
-        HttpItemSender.SendPBItemUseMessage(num.id, 1, 0L);
+        HttpItemSender.SendPBItemUseMessage(staminaItem.id, 1, 0L);
         // Frame 499 is deactivated right after the use request is sent, without waiting for the
         // reply.
         App.CurGame.GUIFrameMgr.DeActive(499, false);
