@@ -71,8 +71,7 @@ public class RecuritPreviewFrameWrapper : UnityEngine.MonoBehaviour {
             return 0;
         }
 
-        int num = ((LittleEmpire2.GameLogic.DataSystem.Extension.PBViewEquipExtension.GetPriority(x) < LittleEmpire2.GameLogic.DataSystem.Extension.PBViewEquipExtension.GetPriority(y)) || ((LittleEmpire2.GameLogic.DataSystem.Extension.PBViewEquipExtension.GetPriority(x) == LittleEmpire2.GameLogic.DataSystem.Extension.PBViewEquipExtension.GetPriority(y)) && (LittleEmpire2.GameLogic.DataSystem.Extension.PBViewEquipExtension.GetQuality(x) < LittleEmpire2.GameLogic.DataSystem.Extension.PBViewEquipExtension.GetQuality(y)))) ? 1 : -1;
-        return num;
+        return ((LittleEmpire2.GameLogic.DataSystem.Extension.PBViewEquipExtension.GetPriority(x) < LittleEmpire2.GameLogic.DataSystem.Extension.PBViewEquipExtension.GetPriority(y)) || ((LittleEmpire2.GameLogic.DataSystem.Extension.PBViewEquipExtension.GetPriority(x) == LittleEmpire2.GameLogic.DataSystem.Extension.PBViewEquipExtension.GetPriority(y)) && (LittleEmpire2.GameLogic.DataSystem.Extension.PBViewEquipExtension.GetQuality(x) < LittleEmpire2.GameLogic.DataSystem.Extension.PBViewEquipExtension.GetQuality(y)))) ? 1 : -1;
     }
 
 	public void CloseUI () {
