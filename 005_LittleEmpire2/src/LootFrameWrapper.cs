@@ -249,13 +249,13 @@ public class LootFrameWrapper : MonoBehaviour
             this.Invoke("UpdateSelectedMark", 0.05f);
         }
 
-        int num = listData.Count;
+        int rowCount = listData.Count;
 
         this.arrowUp1.SetActive(false);
         this.arrowDown1.SetActive(false);
 
         // The scroll arrows show only when more than 4 rows exist.
-        bool isShow = num > 4;
+        bool isShow = rowCount > 4;
 
         this.arrowUp0.SetActive(isShow);
         this.arrowDown0.SetActive(isShow);
