@@ -29,7 +29,7 @@ public class BuyShopItemClk : MonoBehaviour
     {
         DataSysUser m_DataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 	    int itemId = this.ShopItem.GetComponent<ShopItem>().Info.storeInfo.itemGid;
-	    int num = this.ShopItem.GetComponent<ShopItem>().Info.storeInfo.dailyQuantity;
+	    int dailyQuantity = this.ShopItem.GetComponent<ShopItem>().Info.storeInfo.dailyQuantity;
 	    // A remaining buy limit of zero or less shows a message box and sends no request.
 	    if(ShopFrame.Instance.GetMaxBuyNumber(itemId) <=0)
 	    {
