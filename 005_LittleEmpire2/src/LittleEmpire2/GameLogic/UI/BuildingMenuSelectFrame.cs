@@ -308,11 +308,11 @@ namespace LittleEmpire2.GameLogic.UI
 		private void ShowBuildingFeature(int index, int count, bool showIndicator = false)
 		{
 			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature");
-			Transform transform2 = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature/Indicator");
-			UISprite component = transform2.GetComponent<UISprite>();
+			Transform indicator = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature/Indicator");
+			UISprite indicatorSprite = indicator.GetComponent<UISprite>();
 			// Indicator visibility is set through the sprite's alpha rather than SetActive: 1
 			// shows it and 0 hides it.
-			component.alpha = (showIndicator ? 1f : 0f);
+			indicatorSprite.alpha = (showIndicator ? 1f : 0f);
 			Vector3 localPosition = transform.localPosition;
 			if (count % 2 == 0)
 			{
@@ -329,9 +329,9 @@ namespace LittleEmpire2.GameLogic.UI
 		private void ShowBuildingFeature2(int index, int count, bool showIndicator = false)
 		{
 			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature2");
-			Transform transform2 = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature2/Indicator");
-			UISprite component = transform2.GetComponent<UISprite>();
-			component.alpha = (showIndicator ? 1f : 0f);
+			Transform indicator = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature2/Indicator");
+			UISprite indicatorSprite = indicator.GetComponent<UISprite>();
+			indicatorSprite.alpha = (showIndicator ? 1f : 0f);
 			Vector3 localPosition = transform.localPosition;
 			if (count % 2 == 0)
 			{
@@ -348,9 +348,9 @@ namespace LittleEmpire2.GameLogic.UI
 		private void ShowBuildingFeature3(int index, int count, bool showIndicator = false)
 		{
 			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature3");
-			Transform transform2 = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature3/Indicator");
-			UISprite component = transform2.GetComponent<UISprite>();
-			component.alpha = (showIndicator ? 1f : 0f);
+			Transform indicator = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature3/Indicator");
+			UISprite indicatorSprite = indicator.GetComponent<UISprite>();
+			indicatorSprite.alpha = (showIndicator ? 1f : 0f);
 			Vector3 localPosition = transform.localPosition;
 			if (count % 2 == 0)
 			{
@@ -367,9 +367,9 @@ namespace LittleEmpire2.GameLogic.UI
 		private void ShowBuildingFeature4(int index, int count, bool showIndicator = false)
 		{
 			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature4");
-			Transform transform2 = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature4/Indicator");
-			UISprite component = transform2.GetComponent<UISprite>();
-			component.alpha = (showIndicator ? 1f : 0f);
+			Transform indicator = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature4/Indicator");
+			UISprite indicatorSprite = indicator.GetComponent<UISprite>();
+			indicatorSprite.alpha = (showIndicator ? 1f : 0f);
 			Vector3 localPosition = transform.localPosition;
 			if (count % 2 == 0)
 			{
@@ -489,8 +489,8 @@ namespace LittleEmpire2.GameLogic.UI
 					this.SetFeatureText(App.Multilanguage.GetMutiText("text_755"));
 					// Only the upgradable layout reads the flag. In the max-level layout the same
 					// button is shown without an indicator.
-					bool buildingButtonFlag2 = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.TrainingInstitute, 3);
-					this.ShowBuildingFeature2(4, 4, buildingButtonFlag2);
+					bool soldierUpFlag = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.TrainingInstitute, 3);
+					this.ShowBuildingFeature2(4, 4, soldierUpFlag);
 					this.SetFeature2Icon("icon_soldierup");
 					this.SetFeature2Text(App.Multilanguage.GetMutiText("text_568"));
 				}
@@ -514,8 +514,8 @@ namespace LittleEmpire2.GameLogic.UI
 					this.ShowBuildingFeature(3, 4, false);
 					this.SetFeatureIcon("icon_info");
 					this.SetFeatureText(App.Multilanguage.GetMutiText("text_755"));
-					bool buildingButtonFlag2 = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.Knowledgetrees, 3);
-					this.ShowBuildingFeature2(4, 4, buildingButtonFlag2);
+					bool soldierUpFlag = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.Knowledgetrees, 3);
+					this.ShowBuildingFeature2(4, 4, soldierUpFlag);
 					this.SetFeature2Icon("icon_soldierup");
 					this.SetFeature2Text(App.Multilanguage.GetMutiText("text_568"));
 				}
@@ -538,12 +538,12 @@ namespace LittleEmpire2.GameLogic.UI
 				this.ShowBuildingFeature2(2, 4, false);
 				this.SetFeature2Icon("icon_mysteriousshop");
 				this.SetFeature2Text(App.Multilanguage.GetMutiText("text_400"));
-				bool buildingButtonFlag3 = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.HeroAltar, 2);
-				this.ShowBuildingFeature3(3, 4, buildingButtonFlag3);
+				bool allHeroFlag = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.HeroAltar, 2);
+				this.ShowBuildingFeature3(3, 4, allHeroFlag);
 				this.SetFeature3Icon("icon_allhero");
 				this.SetFeature3Text(App.Multilanguage.GetMutiText("text_562"));
-				bool buildingButtonFlag4 = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.HeroAltar, 3);
-				this.ShowBuildingFeature4(4, 4, buildingButtonFlag4);
+				bool soulFlag = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.HeroAltar, 3);
+				this.ShowBuildingFeature4(4, 4, soulFlag);
 				this.SetFeature4Icon("icon_soul");
 				this.SetFeature4Text(App.Multilanguage.GetMutiText("text_135"));
 			}
@@ -730,19 +730,19 @@ namespace LittleEmpire2.GameLogic.UI
 				return;
 			}
 			BuildingSellInfoFrame buildingSellInfoFrame = (BuildingSellInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(21);
-			string text = App.Multilanguage.GetMutiText("text_522");
+			string dialogText = App.Multilanguage.GetMutiText("text_522");
 			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
 			PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(sampleBuildingDataComp.ServerBuilding.type);
-			string mutiText2 = App.Multilanguage.GetMutiText(buildingConf.nameId);
-			text = text.Replace("{0}", mutiText2);
+			string buildingName = App.Multilanguage.GetMutiText(buildingConf.nameId);
+			dialogText = dialogText.Replace("{0}", buildingName);
 			// upgradeConf is indexed by the zero-based current level, so the refund shown belongs
 			// to the building's present level, not the next one.
-			string text2 = buildingConf.upgradeConf[sampleBuildingDataComp.ServerBuilding.level].sellGold.ToString();
-			text = text.Replace("{1}", text2);
+			string sellGold = buildingConf.upgradeConf[sampleBuildingDataComp.ServerBuilding.level].sellGold.ToString();
+			dialogText = dialogText.Replace("{1}", sellGold);
 			// A handler is added each time this runs. The shown code never removes it, so whether
 			// it piles up depends on the dialog frame.
 			CommonDialogFrame.m_Instance.OnDialogConfirm += new DialogEventHandler(this.Sell);
-			CommonDialogFrame.m_Instance.m_ConfirmDialogStr = text;
+			CommonDialogFrame.m_Instance.m_ConfirmDialogStr = dialogText;
 			CommonDialogFrame.m_Instance.cancelBtnShowed = true;
 			App.CurGame.GUIFrameMgr.Active(499);
 		}
@@ -1105,8 +1105,8 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000018)
 			{
-				DataSysUser dataSysUser2 = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-				if (dataSysUser2.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceOpenLevel)
+				DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+				if (dataSysUser.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceOpenLevel)
 				{
 					UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_1018"), App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceOpenLevel + 1));
 				}
