@@ -89,9 +89,9 @@ namespace LittleEmpire2.GameLogic.UI
 		
 		public static void DelayShowBuyDiamond()
 		{
-			string mutiText = App.Multilanguage.GetMutiText("text_431");
-			string mutiText2 = App.Multilanguage.GetMutiText("text_451");
-			UICommon.ShowCommonDlg(mutiText, true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, mutiText2, new DialogEventHandler(UICommon.OnToBuyDiamond), null, null);
+			string content = App.Multilanguage.GetMutiText("text_431");
+			string cancelText = App.Multilanguage.GetMutiText("text_451");
+			UICommon.ShowCommonDlg(content, true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, cancelText, new DialogEventHandler(UICommon.OnToBuyDiamond), null, null);
 		}
 
 		
@@ -99,11 +99,11 @@ namespace LittleEmpire2.GameLogic.UI
 		
 		public static void DelayShowWWWError()
 		{
-			string mutiText = App.Multilanguage.GetMutiText("text_311");
+			string cancelText = App.Multilanguage.GetMutiText("text_311");
             App.CurGame.GameStateMgr.retryAgin = false;
 			// Reads m_content, which ShowWWWError stores just before it starts the timer; a second
 			// error within 0.5 seconds overwrites the text for both dialogs.
-			UICommon.ShowCommonDlg(UICommon.m_content, true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, mutiText, new DialogEventHandler(UICommon.OnRetry), null, null);
+			UICommon.ShowCommonDlg(UICommon.m_content, true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, cancelText, new DialogEventHandler(UICommon.OnRetry), null, null);
 		}
 
 		
@@ -136,9 +136,9 @@ namespace LittleEmpire2.GameLogic.UI
 		
 		public static void ShowTimeOut(string content)
 		{
-			string mutiText = App.Multilanguage.GetMutiText("text_311");
+			string cancelText = App.Multilanguage.GetMutiText("text_311");
             App.CurGame.GameStateMgr.retryAgin = false;
-			UICommon.ShowCommonDlg(content, true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, mutiText, new DialogEventHandler(UICommon.OnRetry), null, null);
+			UICommon.ShowCommonDlg(content, true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, cancelText, new DialogEventHandler(UICommon.OnRetry), null, null);
 		}
 
 		
@@ -169,21 +169,21 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				return;
 			}
-			string mutiText = App.Multilanguage.GetMutiText("text_311");
+			string cancelText = App.Multilanguage.GetMutiText("text_311");
             // Cleared here and set again by OnRetry, so it is true only after the player chooses
             // retry.
             App.CurGame.GameStateMgr.retryAgin = false;
-			string mutiText2 = App.Multilanguage.GetMutiText("error_" + code);
+			string errorText = App.Multilanguage.GetMutiText("error_" + code);
 			// These codes route the dialog to OnLogin, sending the player back to login; all other
 			// codes get a plain dialog with no handler.
 			if (code == 1 || code == 2 || code == 4 || code == 10 || code == 11 || code == 114 || code == 115 || code == 122)
 			{
-				UICommon.ShowCommonDlg(mutiText2, true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, mutiText, new DialogEventHandler(UICommon.OnLogin), null, null);
+				UICommon.ShowCommonDlg(errorText, true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, cancelText, new DialogEventHandler(UICommon.OnLogin), null, null);
 			}
 			else
 			{
-				mutiText = App.Multilanguage.GetMutiText("text_173");
-				UICommon.ShowCommonDlg(mutiText2, true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, mutiText, null, null, null);
+				cancelText = App.Multilanguage.GetMutiText("text_173");
+				UICommon.ShowCommonDlg(errorText, true, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, cancelText, null, null, null);
 			}
 		}
 
