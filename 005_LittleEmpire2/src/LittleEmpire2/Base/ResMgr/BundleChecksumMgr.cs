@@ -112,12 +112,12 @@ namespace LittleEmpire2.Base.ResMgr
 		/// </summary>
 		public List<ChecksumData> ComputeNeedDownLoadBundles()
 		{
-			BundleChecksumData checksumData = this.GetChecksumData(BundleCheckModule.eBasic);
-			BundleChecksumData checksumData2 = this.GetChecksumData(BundleCheckModule.ePriority);
-			BundleChecksumMgr.priorityBundles = checksumData2.GetBundleKeySet();
+			BundleChecksumData basicChecksums = this.GetChecksumData(BundleCheckModule.eBasic);
+			BundleChecksumData priorityChecksums = this.GetChecksumData(BundleCheckModule.ePriority);
+			BundleChecksumMgr.priorityBundles = priorityChecksums.GetBundleKeySet();
 			BundleChecksumMgr.localBundles = this.CheckLocalBundles();
-			List<ChecksumData> list = new List<ChecksumData>();
-			Dictionary<string, ChecksumData>.Enumerator enumerator = checksumData.checksums.GetEnumerator();
+			List<ChecksumData> needDownload = new List<ChecksumData>();
+			Dictionary<string, ChecksumData>.Enumerator enumerator = basicChecksums.checksums.GetEnumerator();
 			while (enumerator.MoveNext())
 			{
 				KeyValuePair<string, ChecksumData> current = enumerator.Current;
@@ -128,7 +128,7 @@ namespace LittleEmpire2.Base.ResMgr
 				if (value.name.Contains("string_extra"))
 				{
 					value.priority += 10U;
-					list.Add(value);
+					needDownload.Add(value);
 				}
 				else
 				{
@@ -145,11 +145,11 @@ namespace LittleEmpire2.Base.ResMgr
 
 					if (!Caching.IsVersionCached(value.name, value.size))
 					{
-						list.Add(value);
+						needDownload.Add(value);
 					}
 				}
 			}
-			return list;
+			return needDownload;
 		}
 
 		/// <summary>
