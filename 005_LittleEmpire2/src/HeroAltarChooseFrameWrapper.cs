@@ -46,13 +46,13 @@ public class HeroAltarChooseFrameWrapper : MonoBehaviour
 			gameObject.transform.parent = this.GOHero.transform.parent;
 			gameObject.transform.ResetLocalTRS();
 			this.itemDicPbGo.Add(pbviewHero, gameObject);
-			HeroChooseItem component = gameObject.GetComponent<HeroChooseItem>();
-			component.type = HeroChooseItem.HeroAltar;
-			component.InitHeroChooseItem(pbviewHero);
+			HeroChooseItem chooseItem = gameObject.GetComponent<HeroChooseItem>();
+			chooseItem.type = HeroChooseItem.HeroAltar;
+			chooseItem.InitHeroChooseItem(pbviewHero);
 		}
 		this.GridHero.repositionNow = true;
-		UIScrollView component2 = this.GridHero.transform.parent.gameObject.GetComponent<UIScrollView>();
-		component2.ResetPosition();
+		UIScrollView scrollView = this.GridHero.transform.parent.gameObject.GetComponent<UIScrollView>();
+		scrollView.ResetPosition();
 	}
 
 	/// <summary>
@@ -61,14 +61,14 @@ public class HeroAltarChooseFrameWrapper : MonoBehaviour
 	/// </summary>
 	private int DefaultHeroComparison(PBViewHero a, PBViewHero b)
 	{
-		PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(a.gid, a.level);
-		PBWarriorConf warriorConf2 = App.CurGame.ConfigManager.GetWarriorConf(b.gid, b.level);
+		PBWarriorConf confA = App.CurGame.ConfigManager.GetWarriorConf(a.gid, a.level);
+		PBWarriorConf confB = App.CurGame.ConfigManager.GetWarriorConf(b.gid, b.level);
 		if (a == b)
 		{
 			return 0;
 		}
 		// Returning 1 places a after b, so a lower quality sorts later.
-		if (warriorConf.hero.quality < warriorConf2.hero.quality || (warriorConf.hero.quality == warriorConf2.hero.quality && a.star > b.star) || (warriorConf.hero.quality == warriorConf2.hero.quality && a.star == b.star && a.gid < b.gid))
+		if (confA.hero.quality < confB.hero.quality || (confA.hero.quality == confB.hero.quality && a.star > b.star) || (confA.hero.quality == confB.hero.quality && a.star == b.star && a.gid < b.gid))
 		{
 			return 1;
 		}
@@ -77,15 +77,15 @@ public class HeroAltarChooseFrameWrapper : MonoBehaviour
 
 	private int DefaultSoulComparison(PBViewSoulFragment a, PBViewSoulFragment b)
 	{
-		PBSoulFragmentConf soulConf = App.CurGame.ConfigManager.GetSoulConf(a.gid);
-		PBSoulFragmentConf soulConf2 = App.CurGame.ConfigManager.GetSoulConf(b.gid);
+		PBSoulFragmentConf confA = App.CurGame.ConfigManager.GetSoulConf(a.gid);
+		PBSoulFragmentConf confB = App.CurGame.ConfigManager.GetSoulConf(b.gid);
 		// Missing config for either fragment makes the pair compare equal.
-		if (null == soulConf || null == soulConf2 || a == b)
+		if (null == confA || null == confB || a == b)
 		{
 			return 0;
 		}
 		// Sort order: lower quality first, then higher count, then higher gid.
-		if (soulConf.quality > soulConf2.quality || (soulConf.quality == soulConf2.quality && a.count < b.count) || (soulConf.quality == soulConf2.quality && a.count == b.count && a.gid < b.gid))
+		if (confA.quality > confB.quality || (confA.quality == confB.quality && a.count < b.count) || (confA.quality == confB.quality && a.count == b.count && a.gid < b.gid))
 		{
 			return 1;
 		}
@@ -106,14 +106,14 @@ public class HeroAltarChooseFrameWrapper : MonoBehaviour
 			// Hero and soul views share one map keyed by their proto objects, so the same object
 			// added twice would throw.
 			this.itemDicPbGo.Add(pbviewSoulFragment, gameObject);
-			HeroChooseItem component = gameObject.GetComponent<HeroChooseItem>();
-			component.type = HeroChooseItem.SoulChoose;
-			component.InitHeroChooseItem(altarSoulList[i]);
-			component.SoulNumberSet(pbviewSoulFragment.gid, pbviewSoulFragment.count);
+			HeroChooseItem chooseItem = gameObject.GetComponent<HeroChooseItem>();
+			chooseItem.type = HeroChooseItem.SoulChoose;
+			chooseItem.InitHeroChooseItem(altarSoulList[i]);
+			chooseItem.SoulNumberSet(pbviewSoulFragment.gid, pbviewSoulFragment.count);
 		}
 		this.GridSoul.repositionNow = true;
-		UIScrollView component2 = this.GridSoul.transform.parent.gameObject.GetComponent<UIScrollView>();
-		component2.ResetPosition();
+		UIScrollView scrollView = this.GridSoul.transform.parent.gameObject.GetComponent<UIScrollView>();
+		scrollView.ResetPosition();
 	}
 
 	private void SetSelected()
@@ -123,9 +123,9 @@ public class HeroAltarChooseFrameWrapper : MonoBehaviour
 		{
 			IExtensible key = keyValuePair.Key;
 			GameObject value = keyValuePair.Value;
-			HeroChooseItem component = value.GetComponent<HeroChooseItem>();
+			HeroChooseItem chooseItem = value.GetComponent<HeroChooseItem>();
 			// Selection is matched by the object stored in the selected dictionary's values.
-			component.SetSelected(altarSelectedIdolDic.ContainsValue(key));
+			chooseItem.SetSelected(altarSelectedIdolDic.ContainsValue(key));
 		}
 	}
 
