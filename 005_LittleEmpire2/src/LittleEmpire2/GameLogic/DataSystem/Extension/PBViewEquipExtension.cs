@@ -89,40 +89,40 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
         {
             if (((GlobalType)reward.type).IsEquip())
             {
-                PBEquipConf conf = App.CurGame.ConfigManager.GetEquipConf(reward.type);
-                return conf.quality;
+                PBEquipConf equipConf = App.CurGame.ConfigManager.GetEquipConf(reward.type);
+                return equipConf.quality;
             }
             if (((GlobalType)reward.type).IsGem())
             {
-                PBGemConf conf2 = App.CurGame.ConfigManager.GetGemConf(reward.type);
-                return conf2.quality;
+                PBGemConf gemConf = App.CurGame.ConfigManager.GetGemConf(reward.type);
+                return gemConf.quality;
             }
             if (((GlobalType)reward.type).IsHero())
             {
-                PBWarriorConf conf3 = App.CurGame.ConfigManager.GetHeroConf(reward.type, 0);
-                return conf3.hero.quality;
+                PBWarriorConf heroConf = App.CurGame.ConfigManager.GetHeroConf(reward.type, 0);
+                return heroConf.hero.quality;
             }
             if (((GlobalType)reward.type).IsHeroSoul())
             {
-                PBSoulFragmentConf conf4 = App.CurGame.ConfigManager.GetSoulConf(reward.type);
-                PBWarriorConf conf5 = App.CurGame.ConfigManager.GetHeroConf(conf4.recruitHeroId, 0);
-                return conf5.hero.quality;
+                PBSoulFragmentConf soulConf = App.CurGame.ConfigManager.GetSoulConf(reward.type);
+                PBWarriorConf heroConf = App.CurGame.ConfigManager.GetHeroConf(soulConf.recruitHeroId, 0);
+                return heroConf.hero.quality;
             }
             if (((GlobalType)reward.type).IsArtifact())
             {
-                PBArtifactConf conf6 = App.CurGame.ConfigManager.GetArtifactConf(reward.type);
-                return conf6.quality;
+                PBArtifactConf artifactConf = App.CurGame.ConfigManager.GetArtifactConf(reward.type);
+                return artifactConf.quality;
             }
             if (((GlobalType)reward.type).IsArtifactFragment())
             {
-                PBArtifactFragmentConf conf7 = App.CurGame.ConfigManager.GetArtifactFragmentConf(reward.type);
-                if (((GlobalType)conf7.synthesisArtifactGid).IsScroll())
+                PBArtifactFragmentConf fragmentConf = App.CurGame.ConfigManager.GetArtifactFragmentConf(reward.type);
+                if (((GlobalType)fragmentConf.synthesisArtifactGid).IsScroll())
                 {
-                    PBScrollConf conf8 = App.CurGame.ConfigManager.GetScrollConf(conf7.synthesisArtifactGid);
-                    return conf8.quality;
+                    PBScrollConf scrollConf = App.CurGame.ConfigManager.GetScrollConf(fragmentConf.synthesisArtifactGid);
+                    return scrollConf.quality;
                 }
-                PBArtifactConf conf9 = App.CurGame.ConfigManager.GetArtifactConf(conf7.synthesisArtifactGid);
-                return conf9.quality;
+                PBArtifactConf artifactConf = App.CurGame.ConfigManager.GetArtifactConf(fragmentConf.synthesisArtifactGid);
+                return artifactConf.quality;
             }
             return 0;
         }
