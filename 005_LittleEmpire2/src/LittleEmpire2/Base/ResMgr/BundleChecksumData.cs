@@ -53,29 +53,28 @@ namespace LittleEmpire2.Base.ResMgr
 			{
 				return;
 			}
-			string[] array = infoList;
-			foreach (string text in array)
+			foreach (string line in infoList)
 			{
-				string[] array2 = text.Split(new char[]
+				string[] fields = line.Split(new char[]
 				{
 					'='
 				});
 				// Lines with fewer than five fields or an empty field are skipped, which covers
 				// blank trailing lines. A field that is not a number throws FormatException.
-				if (array2.Length < 5 || string.IsNullOrEmpty(array2[0]) || string.IsNullOrEmpty(array2[1]) || string.IsNullOrEmpty(array2[2]) || string.IsNullOrEmpty(array2[3]) || string.IsNullOrEmpty(array2[4]))
+				if (fields.Length < 5 || string.IsNullOrEmpty(fields[0]) || string.IsNullOrEmpty(fields[1]) || string.IsNullOrEmpty(fields[2]) || string.IsNullOrEmpty(fields[3]) || string.IsNullOrEmpty(fields[4]))
 				{
 					continue;
 				}
 				// Trim also strips the '\r' that CRLF lines leave after splitting on '\n'.
-				string a = array2[0].Trim();
+				string name = fields[0].Trim();
 				uint nPriority = 0U;
-				if (array2.Length >= 6)
+				if (fields.Length >= 6)
 				{
-					nPriority = uint.Parse(array2[5].Trim());
+					nPriority = uint.Parse(fields[5].Trim());
 				}
-				ChecksumData checksumData = new ChecksumData(a, array2[1].Trim(), int.Parse(array2[2].Trim()), int.Parse(array2[3].Trim()), uint.Parse(array2[4].Trim()), nPriority);
+				ChecksumData checksumData = new ChecksumData(name, fields[1].Trim(), int.Parse(fields[2].Trim()), int.Parse(fields[3].Trim()), uint.Parse(fields[4].Trim()), nPriority);
 				// A duplicate bundle or scene name throws ArgumentException.
-				checksums.Add(a, checksumData);
+				checksums.Add(name, checksumData);
 				string key;
 				if ((key = checksumData.TryGetSceneName()) != null)
 				{
