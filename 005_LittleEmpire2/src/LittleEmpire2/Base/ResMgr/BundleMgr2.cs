@@ -139,17 +139,17 @@ namespace LittleEmpire2.Base.ResMgr
 		public void Clear()
 		{
 			this.waitingListeners.Clear();
-			Dictionary<int, BundleMgr2.RequestQueue>.ValueCollection.Enumerator enumerator2 = this.requestQueues.Values.GetEnumerator();
-			while (enumerator2.MoveNext())
+			Dictionary<int, BundleMgr2.RequestQueue>.ValueCollection.Enumerator queueEnumerator = this.requestQueues.Values.GetEnumerator();
+			while (queueEnumerator.MoveNext())
 			{
-				enumerator2.Current.Clear();
+				queueEnumerator.Current.Clear();
 			}
 			this.requestQueues.Clear();
 			this.pendingBundles.Clear();
-			Dictionary<string, AssetBundle>.ValueCollection.Enumerator enumerator3 = this.loadedBundles.Values.GetEnumerator();
-			while (enumerator3.MoveNext())
+			Dictionary<string, AssetBundle>.ValueCollection.Enumerator bundleEnumerator = this.loadedBundles.Values.GetEnumerator();
+			while (bundleEnumerator.MoveNext())
 			{
-				enumerator3.Current.Unload(false);
+				bundleEnumerator.Current.Unload(false);
 			}
 			this.loadedBundles.Clear();
 			this.loadedAssets.Clear();
@@ -255,10 +255,10 @@ namespace LittleEmpire2.Base.ResMgr
 			}
 			else if (this.waitingListeners.Count == 0 && this.loadedBundles.Count > 0)
 			{
-				Dictionary<string, AssetBundle>.ValueCollection.Enumerator enumerator2 = this.loadedBundles.Values.GetEnumerator();
-				while (enumerator2.MoveNext())
+				Dictionary<string, AssetBundle>.ValueCollection.Enumerator bundleEnumerator = this.loadedBundles.Values.GetEnumerator();
+				while (bundleEnumerator.MoveNext())
 				{
-					enumerator2.Current.Unload(false);
+					bundleEnumerator.Current.Unload(false);
 				}
 				this.loadedBundles.Clear();
 			}
