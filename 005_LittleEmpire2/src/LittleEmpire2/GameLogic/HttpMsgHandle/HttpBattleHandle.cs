@@ -63,19 +63,19 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				// The list is flat, three entries per reward in the order type, count, level. Two
 				// rewards give six entries.
 				BattleResultFrame.m_LeftWarriors.Clear();
-				using (List<com.zenmera.highlordserver.proto.view.PBViewReward>.Enumerator enumerator = pBArenaPVPFightMessage.response.reward.GetEnumerator())
+				using (List<com.zenmera.highlordserver.proto.view.PBViewReward>.Enumerator rewardEnumerator = pBArenaPVPFightMessage.response.reward.GetEnumerator())
 				{
-					while (enumerator.MoveNext())
+					while (rewardEnumerator.MoveNext())
 					{
-						com.zenmera.highlordserver.proto.view.PBViewReward current = enumerator.Current;
-						BattleResultFrame.m_LeftWarriors.Add(current.type);
-						BattleResultFrame.m_LeftWarriors.Add(current.count);
-						BattleResultFrame.m_LeftWarriors.Add(current.level);
+						com.zenmera.highlordserver.proto.view.PBViewReward reward = rewardEnumerator.Current;
+						BattleResultFrame.m_LeftWarriors.Add(reward.type);
+						BattleResultFrame.m_LeftWarriors.Add(reward.count);
+						BattleResultFrame.m_LeftWarriors.Add(reward.level);
 						// A reward of this type also records its count as the reputation gained.
 						// If it appears more than once, the last count wins.
-						if ((long)current.type == 98000009L)
+						if ((long)reward.type == 98000009L)
 						{
-							BattleListFrame.instance.gettedReputation = current.count;
+							BattleListFrame.instance.gettedReputation = reward.count;
 						}
 					}
 				}
@@ -91,13 +91,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 					DataSysBattleList dataSysBattleList = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleList) as DataSysBattleList;
 					dataSysBattleList.battleUsers.Clear();
 					DataSysUser dataSysUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
-					using (List<com.zenmera.highlordserver.proto.view.PBViewPVPOpponent>.Enumerator enumerator2 = pBArenaPVPFightMessage.response.opps.GetEnumerator())
+					using (List<com.zenmera.highlordserver.proto.view.PBViewPVPOpponent>.Enumerator opponentEnumerator = pBArenaPVPFightMessage.response.opps.GetEnumerator())
 					{
-						while (enumerator2.MoveNext())
+						while (opponentEnumerator.MoveNext())
 						{
-							com.zenmera.highlordserver.proto.view.PBViewPVPOpponent current2 = enumerator2.Current;
+							com.zenmera.highlordserver.proto.view.PBViewPVPOpponent opponent = opponentEnumerator.Current;
 							BattleItemInfo battleItemInfo = new BattleItemInfo();
-							battleItemInfo.pvpOpponent = current2;
+							battleItemInfo.pvpOpponent = opponent;
 							// Marks the entry that belongs to the logged-in user.
 							if (battleItemInfo.pvpOpponent.userSimple.id == dataSysUser.MainUser.userInfo.id)
 							{
