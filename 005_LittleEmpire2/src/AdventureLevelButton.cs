@@ -136,9 +136,9 @@ public class AdventureLevelButton : MonoBehaviour {
         // Clicks are ignored while a level is locked or while the info frame shows an unlock
         // animation.
         if (!adventureDs.IsLevelLocked(m_Level) && !AdventureLevelInfoFrameWrapper.IsShowingUnlockAni) {
-            var levelInfoFrame = (AdventureLevelInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(53);
+            var levelInfoFrame = (AdventureLevelInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(LittleEmpire2.GameLogic.UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME);
             levelInfoFrame.LevelConfig = App.CurGame.ConfigManager.InstanceConfig.GetInstanceLevelConfig(m_Level);
-            App.CurGame.GUIFrameMgr.Active(53);
+            App.CurGame.GUIFrameMgr.Active(LittleEmpire2.GameLogic.UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME);
 
             // Advances the newbie guide only when the current step targets the level canvas.
             if (App.CurGame.NewbieGuideManager.CurrentGuide != null

@@ -102,12 +102,12 @@ public class AdventureListItem : MonoBehaviour {
     public void OnGoButton() {
         // When the artifact list frame is open, it is prepared to return before the info frame
         // opens.
-        if (App.CurGame.GUIFrameMgr.IsActive(66)) {
-            var wrapFrame = (ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame(66);
+        if (App.CurGame.GUIFrameMgr.IsActive(LittleEmpire2.GameLogic.UI.GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME)) {
+            var wrapFrame = (ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame(LittleEmpire2.GameLogic.UI.GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
             wrapFrame.PrepareInstanceBack();
         }
-        var levelInfoFrame = (AdventureLevelInfoFrame) App.CurGame.GUIFrameMgr.GetFrame(53);
+        var levelInfoFrame = (AdventureLevelInfoFrame) App.CurGame.GUIFrameMgr.GetFrame(LittleEmpire2.GameLogic.UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME);
         levelInfoFrame.LevelConfig = m_Config;
-        App.CurGame.GUIFrameMgr.Active(53);
+        App.CurGame.GUIFrameMgr.Active(LittleEmpire2.GameLogic.UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME);
     }
 }

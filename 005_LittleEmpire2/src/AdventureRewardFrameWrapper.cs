@@ -161,14 +161,14 @@ public class AdventureRewardFrameWrapper : MonoBehaviour {
             HttpInstanceMsgHandler.InstanceChestOpenHandler instanceChestOpenHandler = delegate (PBStarChestOpenMessage msg) {
                 // A null message is treated as a network failure.
                 if (msg != null) {
-                    ReceiveRewardFrame receiveRewardFrame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(56);
+                    ReceiveRewardFrame receiveRewardFrame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.RECEIVE_REWARD_FRAME);
                     receiveRewardFrame.rewardViews = msg.response.reward;
-                    App.CurGame.GUIFrameMgr.Active(56);
+                    App.CurGame.GUIFrameMgr.Active(GUIFrameID.RECEIVE_REWARD_FRAME);
 
                     Logger.Log("Obtain chest rewards: " + string.Join(",", receiveRewardFrame.rewardViews.Select(reward => "(" + reward.type + ", " + reward.level + ", " + reward.count).ToArray()));
                     App.Sound.Play(AudioResources.reward, false, false);
                 } else {
-                    App.CurGame.GUIFrameMgr.DeActive(55);
+                    App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ADVENTURE_REWARD_FRAME);
                     Logger.Log("Network error on HttpInstanceChestSender.SendStarChestOpenRequest.");
                 }
             };

@@ -25,7 +25,7 @@ public class AllianceCreateFrameWrapper : MonoBehaviour
         // The name and announcement are read, but this method only swaps frame 505 for frame 502.
         var name = Name.GetComponent<UILabel>().text;
         var announcement = Announcement.GetComponent<UILabel>().text;
-        App.CurGame.GUIFrameMgr.DeActive(505);
-        App.CurGame.GUIFrameMgr.Active(502);
+        App.CurGame.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.GUIFrameID.ALLIANCE_CREATE_FRAME);
+        App.CurGame.GUIFrameMgr.Active(LittleEmpire2.GameLogic.UI.GUIFrameID.ALLIANCE_ICON_CHOOSE_FRAME);
     }
 }

@@ -66,6 +66,6 @@ public class AllinceInfoItem : MonoBehaviour {
     /// </summary>
     void OnClick()
     {
-        LittleEmpire2.App.CurGame.GUIFrameMgr.Active(503);
+        LittleEmpire2.App.CurGame.GUIFrameMgr.Active(LittleEmpire2.GameLogic.UI.GUIFrameID.ALLIANCE_INFORMATION_FRAME);
     }
 }

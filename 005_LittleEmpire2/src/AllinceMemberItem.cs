@@ -73,6 +73,6 @@ public class AllinceMemberItem : MonoBehaviour
     {
         LittleEmpire2.GameLogic.UI.AllianceMemberInfoFrame.MemberInfo = this.collectData;
         LittleEmpire2.GameLogic.UI.AllianceMemberInfoFrame.IsLeader = true;
-        LittleEmpire2.App.CurGame.GUIFrameMgr.Active(504);
+        LittleEmpire2.App.CurGame.GUIFrameMgr.Active(LittleEmpire2.GameLogic.UI.GUIFrameID.ALLIANCE_MEMBER_INFO_FRAME);
     }
 }

@@ -164,7 +164,7 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
         HttpItemSender.SendPBItemUseMessage(num.id, 1, 0L);
         // Frame 499 is deactivated right after the use request is sent, without waiting for the
         // reply.
-        App.CurGame.GUIFrameMgr.DeActive(499, false);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
     }
 
     /// <summary>
@@ -409,6 +409,6 @@ public class ArtifactAdventureListWrapper : MonoBehaviour
 
     public void OnOpenComposePanelButton()
     {
-        App.CurGame.GUIFrameMgr.Active(606);
+        App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_SYNTHESIS_FRAME);
     }
 }

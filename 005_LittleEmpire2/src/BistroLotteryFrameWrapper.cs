@@ -135,8 +135,8 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
         }
         else
         {
-            App.CurGame.GUIFrameMgr.DeActive(214, false);
-            App.CurGame.GUIFrameMgr.Active(200);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.BISTRO_LOTTERY_FRAME, false);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.BISTRO_FRAME);
             if (profileBuilding != null)
             {
                 LittleEmpire2.UnityEx.GameObjectExtension.SetLayerRecursively(profileBuilding.GameObj, LayerMask.NameToLayer("Default"));

@@ -55,7 +55,7 @@ public class CastleSoldier : MonoBehaviour
             PBViewCrusade m_Crusade = m_DataSysUser.MainUser.crusade;
             // While mediator 801 is active and a crusade stage is running, the count comes from
             // the crusade roster instead of the barracks.
-            if (App.CurGame.GUIFrameMgr.IsActive(801) && m_Crusade != null && m_Crusade.currentStage != 0)
+            if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.CRUSADE_FRAME) && m_Crusade != null && m_Crusade.currentStage != 0)
             {
                 // soldiers is a flat list of pairs, gid then count, for example [101, 5, 102, 3]
                 // gives gid 102 a count of 3. A gid that is not listed leaves the label unchanged.

@@ -52,7 +52,7 @@ public class CityHost : MonoBehaviour
                     {
                         LightmapSettings.lightmaps = newLightmapsFar.ToArray();
 
-                        App.CurGame.GUIFrameMgr.DeActive(2, false);
+                        App.CurGame.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.GUIFrameID.LOADING_FRAME, false);
                     }
 
                 }, i.ToString()), false, WWWDownloaderPriority.eDefault, 0);

@@ -120,7 +120,7 @@ public class CrusadeConfirmFrameWrapper : MonoBehaviour
     void CloseUI()
     {
         // Closes frame 803.
-        App.CurGame.GUIFrameMgr.DeActive(803, false);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.CRUSADE_CONFIRM_FRAME, false);
     }
     #endregion
 }

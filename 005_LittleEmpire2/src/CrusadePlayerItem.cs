@@ -69,6 +69,6 @@ public class CrusadePlayerItem : MonoBehaviour {
         // The opponent is handed over through a static field before frame 803 opens, so it must be
         // set first.
         CrusadeConfirmFrame.selectedOpponent = pbOpponentData;
-        App.CurGame.GUIFrameMgr.Active(803);
+        App.CurGame.GUIFrameMgr.Active(GUIFrameID.CRUSADE_CONFIRM_FRAME);
     }
 }

@@ -744,16 +744,16 @@ public class EquipInformationFrameWapper : MonoBehaviour
             }
         }
 
-        // These statics pass context to the chooser frame, so they must be set before Active(409)
+        // These statics pass context to the chooser frame, so they must be set before Active
         // opens it.
         GemChooseFrame.mEquip = EquipInformationFrame.ࡓ;
         GemChooseFrame.CategoryType = 206;
         GemChooseFrame.mSlot = index;
-        App.CurGame.GUIFrameMgr.Active(409);
+        App.CurGame.GUIFrameMgr.Active(GUIFrameID.GEM_CHOOSE_FRAME);
     }
     public void CloseUI()
     {
-        App.CurGame.GUIFrameMgr.DeActive(206, false);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EQUIP_INFORMATION_FRAME, false);
 
         // If the tutorial step is waiting on the close button, closing advances the guide. The
         // widget path must match the guide config exactly.

@@ -302,7 +302,7 @@ public class EquipUpgradeController : MonoBehaviour
         EquipUpgradeFrame.m_ViewPbEquip = Equip;
         // Gold is lowered in local data only; frame 5 shows the new total only while active.
         userData.MainUser.gold -= enhanceConf.enhanceGold;
-        if (LittleEmpire2.App.CurGame.GUIFrameMgr.IsActive(5))
+        if (LittleEmpire2.App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.MAIN_UI_FRAME))
         {
             MainUIFrame.Instance.UpdateGold();
         }
@@ -314,7 +314,7 @@ public class EquipUpgradeController : MonoBehaviour
             EquipUpgradeFrame.Instance.m_OriginLevel = Equip.level - 1;
             EquipUpgradeFrame.Instance.m_ChangeViewPbEquip = Equip;
         }
-        EquipUpgradeFrame frame = (EquipUpgradeFrame)LittleEmpire2.App.CurGame.GUIFrameMgr.GetFrame(216);
+        EquipUpgradeFrame frame = (EquipUpgradeFrame)LittleEmpire2.App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_UPGRADE_FRAME);
         frame.CallWapperFunction("OnUpgradeSuccess", EquipUpgradeFrame.m_ViewPbEquip);
         LittleEmpire2.App.Sound.Play(LittleEmpire2.Base.Sound.AudioResources.technology);
     }

@@ -233,10 +233,10 @@ public class EventAdventureFrameWrapper : MonoBehaviour
         {
             // The detail frame gets its type and zone before it is activated, so it can read them
             // when it opens.
-            var detailsFrame = (EventAdventureDifficultyFrame)App.CurGame.GUIFrameMgr.GetFrame(77);
+            var detailsFrame = (EventAdventureDifficultyFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EVENT_ADVENTURE_DIFFICULTY_FRAME);
             detailsFrame.m_Type = type;
             detailsFrame.m_BelongType = this.mZoneId;
-            App.CurGame.GUIFrameMgr.Active(77);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.EVENT_ADVENTURE_DIFFICULTY_FRAME);
         }
         else
         {

@@ -137,7 +137,7 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
                         {
                             // The dialog is closed first, and the insufficient-mojo screen follows
                             // after a short delay.
-                            App.CurGame.GUIFrameMgr.DeActive(499, false);
+                            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
                             Invoke("ShowInsufficientMojo", 0.3f);
                         }
                         else
@@ -167,7 +167,7 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
                             // The use message is stored in BagFrame beforehand, presumably so it
                             // can be shown when the use response arrives.
                             HttpItemSender.SendPBItemUseMessage(item.id, 1, 0);
-                            App.CurGame.GUIFrameMgr.DeActive(499, false);
+                            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
                         }
                         else
                         {
@@ -245,7 +245,7 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
     {
         if (this.mIsClosed)
         {
-            App.CurGame.GUIFrameMgr.DeActive(61, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EVENT_ADVENTURE_LEVEL_INFO_FRAME, false);
         }
     }
 }

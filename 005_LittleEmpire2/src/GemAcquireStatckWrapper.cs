@@ -84,7 +84,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 
 	public void CloseUI()
 	{
-		App.CurGame.GUIFrameMgr.DeActive(221, false);
+		App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.GEM_ACQUIRE_STATCK_FRAME, false);
 	}
 
 	public void InlayGem()
@@ -106,7 +106,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 		{
 			HttpItemSender.SendGemInlayRequset(EquipInformationFrame.ࡓ.id, dataSysUser.MainUser.gem[gemID].id, GemAcquireStatckFrame.mCategory);
 		}
-		App.CurGame.GUIFrameMgr.DeActive(221, false);
+		App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.GEM_ACQUIRE_STATCK_FRAME, false);
 	}
 
 	public void SynGem()
@@ -170,7 +170,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 			{
 				GemInlayConfirmFrame.mStackType = GemInlayItem.EGemSoltCurState.eLevelNotEnough;
 			}
-			App.CurGame.GUIFrameMgr.Active(220);
+			App.CurGame.GUIFrameMgr.Active(GUIFrameID.GEM_INLAY_CONFIRM_FRAME);
 		}
 		else
 		{

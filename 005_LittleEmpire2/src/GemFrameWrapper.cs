@@ -310,7 +310,7 @@ public class GemFrameWrapper : MonoBehaviour {
 
     public void CloseUI()
     {
-        App.CurGame.GUIFrameMgr.DeActive(407, false);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.GEM_FRAME, false);
     }
 
     /// <summary>

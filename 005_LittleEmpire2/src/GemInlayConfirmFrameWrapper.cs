@@ -74,7 +74,7 @@ public class GemInlayConfirmFrameWrapper : MonoBehaviour {
 
     void CloseUI()
     {
-        App.CurGame.GUIFrameMgr.DeActive(220, false);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.GEM_INLAY_CONFIRM_FRAME, false);
     }
 
     /// <summary>
@@ -92,6 +92,6 @@ public class GemInlayConfirmFrameWrapper : MonoBehaviour {
         {
             HttpItemSender.SendGemInlayRequset(EquipInformationFrame.ࡓ.id, user.MainUser.gem[index].id, GemInlayConfirmFrame.mSlot);
         }
-        App.CurGame.GUIFrameMgr.DeActive(220, false);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.GEM_INLAY_CONFIRM_FRAME, false);
     }
 }

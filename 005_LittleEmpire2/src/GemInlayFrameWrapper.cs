@@ -224,7 +224,7 @@ public class GemInlayFrameWrapper : MonoBehaviour
 
 	public void CloseUI()
 	{
-		App.CurGame.GUIFrameMgr.DeActive(405, false);
+		App.CurGame.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.GUIFrameID.GEM_INLAY_FRAME, false);
 	}
 
 	public UISprite Icon;

@@ -97,7 +97,7 @@ public class GemSelectFrameWrapper : MonoBehaviour
 	public void OnConfirm()
 	{
 		GemDecomposeFrameWrapper.instance.SetSelection(this.gemDic);
-		App.CurGame.GUIFrameMgr.DeActive(413, false);
+		App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.GEM_SELECT_FRAME, false);
 	}
 
 	private const int maxSelectCount = 6;

@@ -27,7 +27,7 @@ public class GridItemAnim : MonoBehaviour
         {
             this.isHover = false;
         }
-        else if (App.CurGame.GUIFrameMgr.IsActive(11) && (SoldierRecruitmentFrame.Instance.GetEmptySpace() <= 0))
+        else if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.SOLDIER_RECRUITMENT_FRAME) && (SoldierRecruitmentFrame.Instance.GetEmptySpace() <= 0))
         {
             if (isPressed)
             {
@@ -51,7 +51,7 @@ public class GridItemAnim : MonoBehaviour
         // Space is checked again on completion because it may have filled during the hold.
         if (this.scaleController.Update(Time.deltaTime, this.isHover))
         {
-            if (App.CurGame.GUIFrameMgr.IsActive(11) && (SoldierRecruitmentFrame.Instance.GetEmptySpace() > 0))
+            if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.SOLDIER_RECRUITMENT_FRAME) && (SoldierRecruitmentFrame.Instance.GetEmptySpace() > 0))
             {
                 if (!this.Frm.GetComponent<SoldierItem>().Info.IsLocked)
                 {

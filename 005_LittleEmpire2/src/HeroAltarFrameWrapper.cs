@@ -93,7 +93,7 @@ public class HeroAltarFrameWrapper : MonoBehaviour {
         // otherwise a toast explains why.
         if (HeroChooseFrame.Instance.HasSatisfyResetHero()) {
             HeroChooseFrame.Instance.heroChooseType = HeroChooseFrame.ResetType;
-            App.CurGame.GUIFrameMgr.Active(213);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.HERO_CHOOSE_FRAME);
         }
         else {
             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_749"));

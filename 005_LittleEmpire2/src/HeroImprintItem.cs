@@ -213,10 +213,10 @@ public class HeroImprintItem : MonoBehaviour
                 //碎片信息
                 com.zenmera.highlordserver.proto.config.PBSoulFragmentConf conf = App.CurGame.ConfigManager.GetSoulConf(ID);
                 // Frame 66 is cast directly, so a frame of another type throws here.
-                GameLogic.UI.LogicFrame.ArtifactAdventureListFrame af = (GameLogic.UI.LogicFrame.ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame(66);
+                GameLogic.UI.LogicFrame.ArtifactAdventureListFrame af = (GameLogic.UI.LogicFrame.ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame(GameLogic.UI.GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
                 af.SetSoulConfig(conf);
 
-                App.CurGame.GUIFrameMgr.Active(66);
+                App.CurGame.GUIFrameMgr.Active(GameLogic.UI.GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
             }
             return;
         }

@@ -715,7 +715,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
         HeroAttrDetailFrame.Instance.critical = heroInfo.CriticalRate;
         HeroAttrDetailFrame.Instance.tenacity = heroInfo.TenacityRate;
         HeroAttrDetailFrame.Instance.heroDesc = App.Multilanguage.GetMutiText(conf.hero.descId);
-        App.CurGame.GUIFrameMgr.Active(51);
+        App.CurGame.GUIFrameMgr.Active(GUIFrameID.HERO_ATTR_DETAIL_FRAME);
     }
 
     /// <summary>

@@ -47,7 +47,7 @@ public  class LootArtifactItem:LotteryItem
         nID = TempLootItem.artifactId;
         // While trigger 601 is active the selection comes from the draw frame, otherwise from the
         // synthesis frame.
-        if (App.CurGame.GUIFrameMgr.IsActive(601))
+        if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.LOOT_FRAME))
             SelectArtifact(LootFrameWrapper.selectedArtifact);
         else
             SelectArtifact(ArtifactSynthesisFrameWrapper.ArtifactID);

@@ -173,9 +173,9 @@ public  class LootFragmentItem:LotteryItem
     }
     void OpenInstanceOutputMapUI(int GID)
     {
-        ArtifactAdventureListFrame okframe = (ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame(66);
+        ArtifactAdventureListFrame okframe = (ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
         okframe.SetArtifactFragmentConfig(App.CurGame.ConfigManager.GetArtifactFragmentConf(GID));
-        App.CurGame.GUIFrameMgr.Active(66);
+        App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
     }
     void ShowArtifactFragmentInfo()
     {
@@ -183,7 +183,7 @@ public  class LootFragmentItem:LotteryItem
         if (artfrg == null)
         {
             // During trigger 606 the tutorial step is advanced before the drop-source list opens.
-            if (App.CurGame.GUIFrameMgr.IsActive(606))
+            if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ARTIFACT_SYNTHESIS_FRAME))
             {
                 if (App.CurGame.NewbieGuideManager.CurrentGuide != null)
                 {
@@ -195,9 +195,9 @@ public  class LootFragmentItem:LotteryItem
                 }
 
                 PBArtifactFragmentConf conf = App.CurGame.ConfigManager.GetArtifactFragmentConf(m_bitGid);
-                ArtifactAdventureListFrame okframe = (ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame(66);
+                ArtifactAdventureListFrame okframe = (ArtifactAdventureListFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
                 okframe.SetArtifactFragmentConfig(conf); 
-                App.CurGame.GUIFrameMgr.Active(66);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME);
             }
             else
             {
@@ -225,7 +225,7 @@ public  class LootFragmentItem:LotteryItem
                 {
                     ArtifactFragmentInfoFrame.ins.m_pbViewArtifactFragment = null;
                     ArtifactFragmentInfoFrame.ins.type = m_bitGid;
-                    App.CurGame.GUIFrameMgr.Active(602);
+                    App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_FRAGMENT_INFO_FRAME);
                 }
                 
             }
@@ -255,7 +255,7 @@ public  class LootFragmentItem:LotteryItem
             }
 
 
-            App.CurGame.GUIFrameMgr.Active(602);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_FRAGMENT_INFO_FRAME);
         }
 
         // Advances the tutorial when it waits on a fragment tap; this runs for owned and unowned
@@ -276,7 +276,7 @@ public  class LootFragmentItem:LotteryItem
         {
             ArtifactFragmentInfoFrame.ins.m_pbViewArtifactFragment = null;
             ArtifactFragmentInfoFrame.ins.type = m_bitGid;
-            App.CurGame.GUIFrameMgr.Active(602);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_FRAGMENT_INFO_FRAME);
             if (App.CurGame.NewbieGuideManager.CurrentGuide != null)
             {
                 if (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename ==
@@ -325,7 +325,7 @@ public  class LootFragmentItem:LotteryItem
         }
         HttpItemSender.SendPBItemUseMessage(item.id, 1, 0);
         // Frame 499 is closed right after the request goes out, without waiting for the reply.
-        App.CurGame.GUIFrameMgr.DeActive(499, false);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
     }
 
     // The tile's place in the combiner's ring.

@@ -330,7 +330,7 @@ public class LootFrameWrapper : MonoBehaviour
     private void CloseLootUI()
     {
         selectedArtifact = 0;
-        App.CurGame.GUIFrameMgr.DeActive(601, false);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.LOOT_FRAME, false);
     }
 
     private void UpdateSelectedMark()
@@ -352,7 +352,7 @@ public class LootFrameWrapper : MonoBehaviour
                     // The reply handler reads the static selectedArtifact when it runs, not the
                     // value from when the request was sent.
                     SynthesisArtifactOver(selectedArtifact);
-                    if(App.CurGame.GUIFrameMgr.IsActive(606))
+                    if(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ARTIFACT_SYNTHESIS_FRAME))
                     {
                         ArtifactSynthesisFrame.ins.CallWapperFunction("RefreshUIData", null);
                     }
@@ -499,7 +499,7 @@ public class LootFrameWrapper : MonoBehaviour
         }
 
         BagFrame.BagUseItem(item);
-        App.CurGame.GUIFrameMgr.DeActive(499,false);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME,false);
     }
 
     private int GetCost(PBStoreConf storeConf)
@@ -556,7 +556,7 @@ public class LootFrameWrapper : MonoBehaviour
     
     private void OpenArtifactSynFrame()
     {
-        App.CurGame.GUIFrameMgr.Active(606);
+        App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_SYNTHESIS_FRAME);
     }
 
 }

@@ -189,7 +189,7 @@ public class LootListItem : MonoBehaviour {
 
     public void OnConfirmBattle(bool bConfirm) {
         // Frame 499 is closed whether or not the player confirmed.
-        App.CurGame.GUIFrameMgr.DeActive(499, false);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
         if (bConfirm) {
             DoLoot();
         }
@@ -204,15 +204,15 @@ public class LootListItem : MonoBehaviour {
             }
         }
 
-        if (App.CurGame.GUIFrameMgr.IsActive(606)) {
+        if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ARTIFACT_SYNTHESIS_FRAME)) {
             ArtifactSynthesisFrame.ins.CacheStack();
         }
 
         // Frame 605 is marked as a temporary close before it is deactivated and the frame stack is
         // stored, so it can come back after the battle.
-        App.CurGame.GUIFrameMgr.GetFrame(605).IsTempClose = true;
+        App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.LOOT_LIST_FRAME).IsTempClose = true;
 
-        App.CurGame.GUIFrameMgr.DeActive(605, false);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.LOOT_LIST_FRAME, false);
         App.CurGame.GUIFrameMgr.PushStoreFrame();
 
         // A report id of -1 makes this a fresh raid rather than a replay.

@@ -112,16 +112,16 @@ public class MailListItem : MonoBehaviour
         {
             // Frame ids 22, 23 and 54 must match the frames registered with the FrameManager, or
             // these casts fail.
-            var frame = (SysMailContentFrame)App.CurGame.GUIFrameMgr.GetFrame(22);
+            var frame = (SysMailContentFrame)App.CurGame.GUIFrameMgr.GetFrame(LittleEmpire2.GameLogic.UI.GUIFrameID.SYS_MAIL_CONTENT_FRAME);
             frame.mailItem = mailItem;
             frame.isInBox = (itemType == ItemType.InFavoriteFolder);
-            App.CurGame.GUIFrameMgr.Active(22);
+            App.CurGame.GUIFrameMgr.Active(LittleEmpire2.GameLogic.UI.GUIFrameID.SYS_MAIL_CONTENT_FRAME);
         }
         else if (mailItem.MailCategory == MailCategory.PlayerMail)
         {
-            var frame = (PlayerMailContentFrame)App.CurGame.GUIFrameMgr.GetFrame(23);
+            var frame = (PlayerMailContentFrame)App.CurGame.GUIFrameMgr.GetFrame(LittleEmpire2.GameLogic.UI.GUIFrameID.PLAYER_MAIL_CONTENT_FRAME);
             frame.mailItem = mailItem;
-            App.CurGame.GUIFrameMgr.Active(23);
+            App.CurGame.GUIFrameMgr.Active(LittleEmpire2.GameLogic.UI.GUIFrameID.PLAYER_MAIL_CONTENT_FRAME);
         }
     }
 
@@ -143,10 +143,10 @@ public class MailListItem : MonoBehaviour
             LittleEmpire2.GameLogic.HttpMsgSender.HttpMailSender.SendMarkAsReadRequest(new List<long> {reportItem.ID});
         }
 
-        var frame = (BattleReportFrame) App.CurGame.GUIFrameMgr.GetFrame(54);
+        var frame = (BattleReportFrame) App.CurGame.GUIFrameMgr.GetFrame(LittleEmpire2.GameLogic.UI.GUIFrameID.BATTLE_REPORT_FRAME);
         frame.reportItem = reportItem;
         frame.IsFavorited = (itemType == ItemType.InFavoriteFolder);
-        App.CurGame.GUIFrameMgr.Active(54);
+        App.CurGame.GUIFrameMgr.Active(LittleEmpire2.GameLogic.UI.GUIFrameID.BATTLE_REPORT_FRAME);
     }
 
     public enum ItemType

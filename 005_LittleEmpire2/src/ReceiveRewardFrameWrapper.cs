@@ -71,7 +71,7 @@ public class ReceiveRewardFrameWrapper : UnityEngine.MonoBehaviour {
 	}
 	
 	public void SetTitle () {
-		LittleEmpire2.GameLogic.UI.LogicFrame.ReceiveRewardFrame receiveRewardFrame = LittleEmpire2.App.CurGame.GUIFrameMgr.GetFrame(56) as LittleEmpire2.GameLogic.UI.LogicFrame.ReceiveRewardFrame;
+		LittleEmpire2.GameLogic.UI.LogicFrame.ReceiveRewardFrame receiveRewardFrame = LittleEmpire2.App.CurGame.GUIFrameMgr.GetFrame(LittleEmpire2.GameLogic.UI.GUIFrameID.RECEIVE_REWARD_FRAME) as LittleEmpire2.GameLogic.UI.LogicFrame.ReceiveRewardFrame;
 		// Reward types 2 and 3 have their own titles; any other type uses the generic title.
 		switch (receiveRewardFrame.type) {
             case 2: LabelTitle.text = LittleEmpire2.App.Multilanguage.GetMutiText("text_751");

@@ -76,6 +76,6 @@ public class RecuritPreviewFrameWrapper : UnityEngine.MonoBehaviour {
     }
 
 	public void CloseUI () {
-		LittleEmpire2.App.CurGame.GUIFrameMgr.DeActive(207, false);
+		LittleEmpire2.App.CurGame.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.GUIFrameID.RECURIT_PREVIEW_FRAME, false);
 	}
 }

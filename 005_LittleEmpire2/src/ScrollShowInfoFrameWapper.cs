@@ -21,7 +21,7 @@ public class ScrollShowInfoFrameWapper : MonoBehaviour
     {
         // The synthesis button stays only for scroll items, and only while frame 606 is not
         // already active.
-        if (!((GlobalType)ScrollShowInfoFrame._updateShowArtifact.gid).IsScroll() || App.CurGame.GUIFrameMgr.IsActive(606))
+        if (!((GlobalType)ScrollShowInfoFrame._updateShowArtifact.gid).IsScroll() || App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ARTIFACT_SYNTHESIS_FRAME))
         {
             GoToSynButton.SetActive(false);
         }
@@ -48,7 +48,7 @@ public class ScrollShowInfoFrameWapper : MonoBehaviour
 
     void CloseUI()
     {
-        App.CurGame.GUIFrameMgr.DeActive(607);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.SCROLL_SHOW_INFO_FRAME);
     }
 
     void GoToArtifactSynFrame()
@@ -57,8 +57,8 @@ public class ScrollShowInfoFrameWapper : MonoBehaviour
         // items; the button is hidden for everything else.
         ArtifactSynthesisFrameWrapper.ArtifactID = App.CurGame.ConfigManager.GetScrollConf(ScrollShowInfoFrame._updateShowArtifact.gid).synthesisArt;
         // Closes this frame before opening synthesis frame 606.
-        App.CurGame.GUIFrameMgr.DeActive(607);
-        App.CurGame.GUIFrameMgr.Active(606);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.SCROLL_SHOW_INFO_FRAME);
+        App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_SYNTHESIS_FRAME);
     
 
     }

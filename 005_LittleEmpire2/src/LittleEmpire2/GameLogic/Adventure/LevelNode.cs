@@ -233,10 +233,10 @@ namespace LittleEmpire2.GameLogic.Adventure
                 levelSelector.MoveToImmediately(this);
 
                 // Frame 53 is cast to AdventureLevelInfoFrame. Its level config is set before
-                // Active(53) so the panel opens with this level.
-                var t = (AdventureLevelInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(53);
+                // Active is called so the panel opens with this level.
+                var t = (AdventureLevelInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME);
                 t.LevelConfig = App.CurGame.ConfigManager.InstanceConfig.GetInstanceLevelConfig(this.LevelGID);
-                App.CurGame.GUIFrameMgr.Active(53);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME);
             }
             else
             {

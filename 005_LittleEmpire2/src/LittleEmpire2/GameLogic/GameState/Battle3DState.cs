@@ -323,7 +323,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			
 			BattleMainFrame.InitCarryedWarroirDic(false);
 						
-			loadingFrame = App.CurGame.GUIFrameMgr.GetFrame(2) as LoadingFrame;
+			loadingFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.LOADING_FRAME) as LoadingFrame;
 			App.CurGame.GUIFrameMgr.SetMainAssetBarActive(true);
 
 			RenderSettings.ambientLight = new Color(0.93333334f, 0.93333334f, 0.93333334f);
@@ -371,7 +371,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
 			if (!needShowCGSwitching)
 			{
-				App.CurGame.GUIFrameMgr.Active(300);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.BATTLE_MAIN_FRAME);
 				LoadFormation(0);
 			}
 			else
@@ -387,24 +387,24 @@ namespace LittleEmpire2.GameLogic.GameState
 		{
 			// The start movie uses scenario config key 1 for the current instance, and the end
 			// movie uses key 2.
-			ScenarioFrame scenarioFrame = (ScenarioFrame)App.CurGame.GUIFrameMgr.GetFrame(59);
+			ScenarioFrame scenarioFrame = (ScenarioFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.SCENARIO_FRAME);
 			scenarioFrame.scenarioConfig = App.CurGame.ConfigManager.ScenarioConfig.QueryConfig(DataSysPlayBackData.instanceIdInUsing, 1);
 			delayToActiveScenarioFrame = 1f;
 		}
 
 		public void LaunchEndMovie()
 		{
-			ScenarioFrame scenarioFrame = (ScenarioFrame)App.CurGame.GUIFrameMgr.GetFrame(59);
+			ScenarioFrame scenarioFrame = (ScenarioFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.SCENARIO_FRAME);
 			scenarioFrame.scenarioConfig = App.CurGame.ConfigManager.ScenarioConfig.QueryConfig(DataSysPlayBackData.instanceIdInUsing, 2);
 			// The battle UI is hidden before the end movie opens.
-			App.CurGame.GUIFrameMgr.DeActive(300, false);
+			App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.BATTLE_MAIN_FRAME, false);
 
 			ActivateScenarioFrame();
 		}
 
 		private void ActivateScenarioFrame()
 		{
-			App.CurGame.GUIFrameMgr.Active(59);
+			App.CurGame.GUIFrameMgr.Active(GUIFrameID.SCENARIO_FRAME);
 		}
 
 		public void EndSceneMovieOver()
@@ -419,7 +419,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			{
 				curBattleState_ = EBattleState.eIdle;
 			}
-			App.CurGame.GUIFrameMgr.Active(301);
+			App.CurGame.GUIFrameMgr.Active(GUIFrameID.BATTLE_RESULT_FRAME);
 		}
 
 		public void StartSceneMovieOver()
@@ -428,7 +428,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			
 			LoadFormation(0);
 			needShowCGSwitching = false;
-			App.CurGame.GUIFrameMgr.Active(300);		
+			App.CurGame.GUIFrameMgr.Active(GUIFrameID.BATTLE_MAIN_FRAME);		
 		}
 
 		public void CreateBattleSceneObjects()
@@ -523,11 +523,11 @@ namespace LittleEmpire2.GameLogic.GameState
 									curBattleState_ = EBattleState.eIdle;
 								}
 								
-								App.CurGame.GUIFrameMgr.Active(301);
+								App.CurGame.GUIFrameMgr.Active(GUIFrameID.BATTLE_RESULT_FRAME);
 
 								if (battleType == EBattleType.eEliteInstance)
 								{
-									App.CurGame.GUIFrameMgr.DeActive(305, false);
+									App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ELITE_INSTANCE_INFO_FRAME, false);
 								}
 							}
 						}
@@ -536,8 +536,8 @@ namespace LittleEmpire2.GameLogic.GameState
 							// The wait indicator is shown only on the first pass, and only when
 							// neither frame 43 nor frame 499 is active. isAboveOnReportExecute
 							// stops it being shown again on later frames.
-							if (!App.CurGame.GUIFrameMgr.IsActive(43) && !isAboveOnReportExecute &&
-								!App.CurGame.GUIFrameMgr.IsActive(499))
+							if (!App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.NET_WAIT_UI_FRAME) && !isAboveOnReportExecute &&
+								!App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.COMMON_DIALOG_FRAME))
 							UICommon.ShowNetWait();
 
 							isAboveOnReportExecute = true;
@@ -569,7 +569,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			
 			RemoveEventListener();
 
-			App.CurGame.GUIFrameMgr.DeActive(300, false);
+			App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.BATTLE_MAIN_FRAME, false);
 			
 			DataSysBattleGrid dbg = App.CurGame.DataSysMgr.GetDataSys(DataSysID.BattleGrid) as DataSysBattleGrid;
 			dbg.ClearAllGridData();
@@ -815,10 +815,10 @@ namespace LittleEmpire2.GameLogic.GameState
 			OperationMgr opMgr = new EmbattleOperation();
 			App.CurGame.LogicSceneMgr.SetOpMgr(opMgr);
 			
-			BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
+			BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;
 			battleMainFrame.rootObject.GetComponent<BattleMainFrameWapper>().ResetBattle();
 			// The battle screen, closed by the result, shows the fight again.
-			App.CurGame.GUIFrameMgr.Active(300);
+			App.CurGame.GUIFrameMgr.Active(GUIFrameID.BATTLE_MAIN_FRAME);
 
 			LoadFormation(0);
 			App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(2, null);
@@ -833,7 +833,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				{
 					leftArmy.battleConstrains = null;
 					ParseServerDataToBattleConstrains();
-					App.CurGame.GUIFrameMgr.Active(305);
+					App.CurGame.GUIFrameMgr.Active(GUIFrameID.ELITE_INSTANCE_INFO_FRAME);
 				}
 				else
 				{
@@ -1067,7 +1067,7 @@ namespace LittleEmpire2.GameLogic.GameState
 					App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(3, ncap);
 					break;
 				case EBattleCameraMoveType.eViewMyArmy:
-					BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
+					BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;
 					battleMainFrame.CallWapperFunction("OpenMainPanel", null);
 					BattleMainFrame.instance.CallWapperFunction("ShowSoldierPanel", true);
 					BattleMainFrame.instance.CallWapperFunction("ShowControlBoard", true);
@@ -1312,7 +1312,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			}
 			else
 			{
-				App.CurGame.GUIFrameMgr.Active(305);	
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.ELITE_INSTANCE_INFO_FRAME);	
 			}
 		}
 
@@ -1343,7 +1343,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			
 			isLaunchBuff = false;
 			isShowExplode = false;
-			BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
+			BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;
 			battleInfoFrame.CallWapperFunction("FinishBattle", mBattleEngine.battleResult.isVictory);
 
 			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(300); //战场上的战士
@@ -1643,7 +1643,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			{
 				if (w.isOwnSide)
 				{
-					BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
+					BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;
 					if(battleInfoFrame.rootObject == null )
 					{
 						battleInfoFrame.CallWapperFunction("AddHero", w);
@@ -1654,7 +1654,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			}
 			else if (w.Config.isWall)
 			{
-				BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
+				BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;
 				if (w.isOwnSide)
 				{
 					leftWall = w;
@@ -2176,7 +2176,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				// opening clip first.
 				CameraMoveTo(EBattleCameraMoveType.eNormal, true, UnityEngine.Random.Range(0, 2) == 0);
 
-				BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
+				BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;
 				battleInfoFrame.CallWapperFunction("EnableAllUI", false);
 
 			}
@@ -2281,10 +2281,10 @@ namespace LittleEmpire2.GameLogic.GameState
 			if (warriorConfs.Count == 0)
 			{
 				cachedWarriorCount = 0;
-                App.CurGame.GUIFrameMgr.DeActive(2, false);
+                App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.LOADING_FRAME, false);
 				if (!needShowCGSwitching)
 				{
-					App.CurGame.GUIFrameMgr.Active(300);
+					App.CurGame.GUIFrameMgr.Active(GUIFrameID.BATTLE_MAIN_FRAME);
 				}
 				else
 				{
@@ -2440,7 +2440,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             // The loading frame is closed before the branch, so every path below starts with it
             // hidden.
-            App.CurGame.GUIFrameMgr.DeActive(2, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.LOADING_FRAME, false);
 
 			if (isNeedCacheAssetForPlayBack)
 				{
@@ -2451,7 +2451,7 @@ namespace LittleEmpire2.GameLogic.GameState
 						case Battle3DState.EBattleType.eLoot:
 							PutOnInstancePlayBackWarriors(pb);
 							CameraMoveTo(EBattleCameraMoveType.eNormal, true, true);
-							BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
+							BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;
 							battleInfoFrame.CallWapperFunction("EnableAllUI", false);
 							break;
 						case Battle3DState.EBattleType.eInstance:
@@ -2483,11 +2483,11 @@ namespace LittleEmpire2.GameLogic.GameState
 						case Battle3DState.EBattleType.eBattleReport:
 							DestroyGameBoard();
 							PlayPlayBack(pb, BattleResultFrame.m_Sharable);
-							App.CurGame.GUIFrameMgr.Active(300);
+							App.CurGame.GUIFrameMgr.Active(GUIFrameID.BATTLE_MAIN_FRAME);
 							break;
 						case Battle3DState.EBattleType.eEliteInstance:
 							Launch(pb);
-							App.CurGame.GUIFrameMgr.Active(305);
+							App.CurGame.GUIFrameMgr.Active(GUIFrameID.ELITE_INSTANCE_INFO_FRAME);
 							break;
 						default:
 							Launch(pb);
@@ -2498,7 +2498,7 @@ namespace LittleEmpire2.GameLogic.GameState
 				{
 					if (!needShowCGSwitching)
 					{
-						App.CurGame.GUIFrameMgr.Active(300);
+						App.CurGame.GUIFrameMgr.Active(GUIFrameID.BATTLE_MAIN_FRAME);
 					}
 					else
 					{
@@ -2548,7 +2548,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			StartFight();
 			// The battle screen, closed by the result, shows the playback and at its end the
 			// playback's quit and replay buttons.
-			App.CurGame.GUIFrameMgr.Active(300);
+			App.CurGame.GUIFrameMgr.Active(GUIFrameID.BATTLE_MAIN_FRAME);
 
 			App.Sound.PlayBkMusic(MusicResources.fight);
 		}

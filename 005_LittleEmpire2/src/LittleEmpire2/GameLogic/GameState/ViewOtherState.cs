@@ -27,7 +27,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			InitCam();
 			InitTerrain(dataSysFriends.pbInviteUser.cityLevel);
 			InitBuilding();
-			App.CurGame.GUIFrameMgr.Active(27);
+			App.CurGame.GUIFrameMgr.Active(LittleEmpire2.GameLogic.UI.GUIFrameID.VISIT_USER_MAIN_FRAME);
 		}
 		public override void Update()
 		{
@@ -98,7 +98,7 @@ namespace LittleEmpire2.GameLogic.GameState
 		/// </summary>
 		public override void Exit()
 		{
-			App.CurGame.GUIFrameMgr.DeActive(27, false);
+			App.CurGame.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.GUIFrameID.VISIT_USER_MAIN_FRAME, false);
 			App.CurGame.GUIFrameMgr.CloseAllActiveFrm();
 			App.CurGame.LogicSceneMgr.Clear();
 		}

@@ -311,7 +311,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 			if (eliteInstancePrepare.commonResponse.success)
 			{
 				CommonResponseHandle.Handle(eliteInstancePrepare.commonResponse);
-				App.CurGame.GUIFrameMgr.DeActive(72, false);
+				App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ELITE_ADVENTURE_LEVEL_INFO_FRAME, false);
 				DataSysPlayBackData.eliteFightData = eliteInstancePrepare.response.playback;
 				App.CurGame.GUIFrameMgr.PushStoreFrame();
 				Battle3DState.EnterBattle(Battle3DState.EBattleType.eEliteInstance, false, false);

@@ -37,8 +37,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 sysItem.ReBuildBagList();
 
-                LittleEmpire2.GameLogic.UI.BagFrame frame = App.CurGame.GUIFrameMgr.GetFrame(400) as LittleEmpire2.GameLogic.UI.BagFrame;
-                // GetFrame(400) is used without checking whether the frame is open. The reply is
+                LittleEmpire2.GameLogic.UI.BagFrame frame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BAG_FRAME) as LittleEmpire2.GameLogic.UI.BagFrame;
+                // GetFrame is used without checking whether the frame is open. The reply is
                 // expected only while the bag frame exists.
                 frame.CallWapperFunction("RefreshBag", sysItem.GetItemList());
             }
@@ -63,7 +63,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 sysItem.ReBuildBagList();
 
-                LittleEmpire2.GameLogic.UI.BagFrame frame = App.CurGame.GUIFrameMgr.GetFrame(400) as LittleEmpire2.GameLogic.UI.BagFrame;
+                LittleEmpire2.GameLogic.UI.BagFrame frame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BAG_FRAME) as LittleEmpire2.GameLogic.UI.BagFrame;
                 frame.CallWapperFunction("RefreshBag", sysItem.GetItemList());
             }
             else
@@ -106,36 +106,36 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 sysItem.ReBuildBagList();
 
-                if (App.CurGame.GUIFrameMgr.IsActive(216))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_UPGRADE_FRAME))
                 {
                     // The bag is rebuilt just above, so this lookup by id picks up the enhanced
                     // values the server sent. The screens below are then refreshed with that fresh
                     // object.
                     EquipUpgradeFrame.m_ViewPbEquip = sysItem.GetEquip(EquipUpgradeFrame.m_ViewPbEquip.id);
-                    LittleEmpire2.GameLogic.UI.EquipUpgradeFrame frame = App.CurGame.GUIFrameMgr.GetFrame(216) as LittleEmpire2.GameLogic.UI.EquipUpgradeFrame;
+                    LittleEmpire2.GameLogic.UI.EquipUpgradeFrame frame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_UPGRADE_FRAME) as LittleEmpire2.GameLogic.UI.EquipUpgradeFrame;
                     // The frame's own enhanceMessage is passed back so it can match this reply to
                     // the request it sent.
                     frame.CallWapperFunction("OnUpgradeFromServer", EquipUpgradeFrame.Instance.m_ChangeViewPbEquip);
 
-                    if (App.CurGame.GUIFrameMgr.IsActive(408))
+                    if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_CHOOSE_FRAME))
                     {
-                        EquipChooseFrame frame1 = App.CurGame.GUIFrameMgr.GetFrame(408) as EquipChooseFrame;
+                        EquipChooseFrame frame1 = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_CHOOSE_FRAME) as EquipChooseFrame;
                         frame1.CallWapperFunction("UpdateItem", EquipUpgradeFrame.m_ViewPbEquip);
                     }
 
-                    if (App.CurGame.GUIFrameMgr.IsActive(406))
+                    if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_FRAME))
                     {
-                        EquipFrame frame2 = App.CurGame.GUIFrameMgr.GetFrame(406) as EquipFrame;
+                        EquipFrame frame2 = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_FRAME) as EquipFrame;
                         frame2.CallWapperFunction("UpdateItem", EquipUpgradeFrame.m_ViewPbEquip);
                     }
                 }
 
-                if (App.CurGame.GUIFrameMgr.IsActive(201))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.HERO_INFORMATION_FRAME))
                 {
                     HeroInformationFrame.Instance.Refresh();
                 }
 
-                if (App.CurGame.GUIFrameMgr.IsActive(212))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.HERO_TO_BATTLE_FRAME))
                 {
                     HeroToBattleFrame.Inst.Refresh();
                 }
@@ -187,12 +187,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 EquipInformationFrame.ࡓ = body.response.newEquip;
                 EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
 
-                App.CurGame.GUIFrameMgr.Active(222);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_EVOLVE_CONFIRM_FRAME);
 
-                if (App.CurGame.GUIFrameMgr.IsActive(406))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_FRAME))
                     EquipFrame.emx.CallWapperFunction("RefreshTable", null);
 
-                if (App.CurGame.GUIFrameMgr.IsActive(212))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.HERO_TO_BATTLE_FRAME))
                 {
                     HeroToBattleFrame.Inst.Refresh();
                 }
@@ -222,12 +222,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 sysItem.ReBuildBagList();
 
-                if (App.CurGame.GUIFrameMgr.IsActive(206))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_INFORMATION_FRAME))
                 {
                     EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
                 }
 
-                if (App.CurGame.GUIFrameMgr.IsActive(221))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.GEM_ACQUIRE_STATCK_FRAME))
                 {
                     GemAcquireStatckFrame.Instance.CallWapperFunction("OnSynthesisSuccess", null);
                 }
@@ -252,18 +252,18 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 // The frame is refreshed before the toast, so the new fragment counts are shown
                 // along with the message.
-                if (App.CurGame.GUIFrameMgr.IsActive(741))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_FRAGMENT_FRAME))
                 {
                     EquipFragmentFrame.emw.Refresh();
                     UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1049"));
                 }
 
-                if (App.CurGame.GUIFrameMgr.IsActive(221))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.GEM_ACQUIRE_STATCK_FRAME))
                 {
                     GemAcquireStatckFrame.Instance.CallWapperFunction("OnSynthesisSuccess", null);
                 }
 
-                if (App.CurGame.GUIFrameMgr.IsActive(206))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_INFORMATION_FRAME))
                 {
                     EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
                 }
@@ -290,24 +290,24 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // The equipment is looked up again by id so the information screen shows the gem
                 // now set in it, not the copy it held before.
                 EquipInformationFrame.ࡓ = sysItem.GetEquip(EquipInformationFrame.ࡓ.id);
-                EquipInformationFrame frame = App.CurGame.GUIFrameMgr.GetFrame(206) as LittleEmpire2.GameLogic.UI.EquipInformationFrame;
+                EquipInformationFrame frame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_INFORMATION_FRAME) as LittleEmpire2.GameLogic.UI.EquipInformationFrame;
                 frame.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
 
                 sysItem.ReBuildBagList();
 
-                if (App.CurGame.GUIFrameMgr.IsActive(408))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_CHOOSE_FRAME))
                 {
-                    EquipChooseFrame frame1 = App.CurGame.GUIFrameMgr.GetFrame(408) as EquipChooseFrame;
+                    EquipChooseFrame frame1 = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_CHOOSE_FRAME) as EquipChooseFrame;
                     frame1.CallWapperFunction("UpdateItem", GemInlayFrame.mEquip);
                 }
 
-                if (App.CurGame.GUIFrameMgr.IsActive(406))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_FRAME))
                 {
-                    EquipFrame frame2 = App.CurGame.GUIFrameMgr.GetFrame(406) as EquipFrame;
+                    EquipFrame frame2 = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_FRAME) as EquipFrame;
                     frame2.CallWapperFunction("UpdateItem", EquipInformationFrame.ࡓ);
                 }
 
-                if (App.CurGame.GUIFrameMgr.IsActive(212))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.HERO_TO_BATTLE_FRAME))
                 {
                     HeroToBattleFrame.Inst.Refresh();
                 }
@@ -338,7 +338,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 CommonResponseHandle.Handle(body.commonResponse);
 
                 // Frame 409 is closed first, so the screens refreshed below are not left under it.
-                App.CurGame.GUIFrameMgr.DeActive(409, false);
+                App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.GEM_CHOOSE_FRAME, false);
 
                 DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 // The equipment the chooser holds is replaced with the current one from item data,
@@ -350,13 +350,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     case 217:
                         EquipInlayFrame.emz = sysItem.GetEquip(EquipInlayFrame.emz.id);
-                        EquipInlayFrame frame = App.CurGame.GUIFrameMgr.GetFrame(217) as EquipInlayFrame;
+                        EquipInlayFrame frame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_INLAY_FRAME) as EquipInlayFrame;
                         frame.CallWapperFunction("OnUnInlaySuccess", GemChooseFrame.mEquip);
                         break;
 
                     case 206:
                         EquipInformationFrame.ࡓ = sysItem.GetEquip(EquipInformationFrame.ࡓ.id);
-                        EquipInformationFrame frame1 = App.CurGame.GUIFrameMgr.GetFrame(206) as EquipInformationFrame;
+                        EquipInformationFrame frame1 = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_INFORMATION_FRAME) as EquipInformationFrame;
                         // The information screen is given the chooser's equipment, which was
                         // refreshed by id just above.
                         frame1.CallWapperFunction("InitUI", GemChooseFrame.mEquip);
@@ -365,13 +365,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // The bag is rebuilt after the per-screen refresh, so the screens above read
                 // equipment by id from data built before this call.
                 sysItem.ReBuildBagList();
-                if (App.CurGame.GUIFrameMgr.IsActive(406))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_FRAME))
                 {
-                    EquipFrame frame2 = App.CurGame.GUIFrameMgr.GetFrame(406) as EquipFrame;
+                    EquipFrame frame2 = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_FRAME) as EquipFrame;
                     frame2.CallWapperFunction("UpdateItem", GemInlayFrame.mEquip);
                 }
 
-                if (App.CurGame.GUIFrameMgr.IsActive(212))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.HERO_TO_BATTLE_FRAME))
                 {
                     HeroToBattleFrame.Inst.Refresh();
                 }
@@ -431,7 +431,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if (body.commonResponse.success)
             {
                 CommonResponseHandle.Handle(body.commonResponse);
-                if (App.CurGame.GUIFrameMgr.IsActive(80))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.GOLDFINGER_INFO_FRAME))
                 {
                     GoldfingerInfoFrame.Instance.Refresh();
                     // The first entry of golds is read without a check, so the reply must hold at
@@ -443,7 +443,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     GoldfingerInfoFrame.Instance.SetEffect();
                 }
 
-                if (App.CurGame.GUIFrameMgr.IsActive(38))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.SHOP_FRAME))
                 {
                     // The shop tab is refreshed with a fixed item gid here, not with the last
                     // bought gid used in the item-buy handler.
@@ -469,7 +469,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(body.commonResponse);
 
-                if (App.CurGame.GUIFrameMgr.IsActive(38))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.SHOP_FRAME))
                 {
                     // While the shop is open, the shop refresh and its result tip are the whole
                     // reaction. The early return skips every dialog and toast below.
@@ -485,12 +485,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     HttpItemSender.cml != App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                 {
                     ShopCountFrame.Instance.ShowBuyGoldTips();
-                    if (App.CurGame.GUIFrameMgr.IsActive(214))
+                    if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BISTRO_LOTTERY_FRAME))
                     {
                         BistroLotteryFrame.Instance.CallWapperFunction("UpdateResourceUIValue", null);
                     }
 
-                    if (App.CurGame.GUIFrameMgr.IsActive(301))
+                    if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BATTLE_RESULT_FRAME))
                     {
                         DataSysItem bagData1 = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                         // The dialog count comes from unused items of the gid just bought, read
@@ -511,7 +511,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     return;
                 }
 
-                if (App.CurGame.GUIFrameMgr.IsActive(71))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.FUND_FRAME))
                 {
                     FundFrame.Instance.Refresh();
                 }
@@ -519,19 +519,19 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // The checks below are independent ifs. When several frames are open at once, each
                 // one pushes its own values into the same CommonDialogFrame, and the last one
                 // wins.
-                if (App.CurGame.GUIFrameMgr.IsActive(601))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.LOOT_FRAME))
                 {
                     DataSysItem bagData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                     CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.cml).ToString());
                 }
 
-                if (App.CurGame.GUIFrameMgr.IsActive(54))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BATTLE_REPORT_FRAME))
                 {
                     DataSysItem bagData2 = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                     CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData2.GetUnUsedItemCount(HttpItemSender.cml).ToString());
                 }
 
-                if (App.CurGame.GUIFrameMgr.IsActive(301))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BATTLE_RESULT_FRAME))
                 {
                     DataSysItem bagData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                     CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.cml).ToString());
@@ -545,7 +545,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     }
                 }
 
-                if (App.CurGame.GUIFrameMgr.IsActive(33))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BATTLE_LIST_FRAME))
                 {
                     DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
                         DataSysID.Shop) as DataSysShop;
@@ -558,11 +558,11 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     CommonDialogFrame.m_Instance.CallWapperFunction("SetValue1", curMojo.ToString());
                 }
 
-                if (App.CurGame.GUIFrameMgr.IsActive(77))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EVENT_ADVENTURE_DIFFICULTY_FRAME))
                 {
                     // Frame 499 must also be open before the dialog count is written. With only
                     // frame 77 open, just the stamina cost is updated.
-                    if (App.CurGame.GUIFrameMgr.IsActive(499))
+                    if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.COMMON_DIALOG_FRAME))
                     {
                         DataSysItem bagData = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
                         CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.cml).ToString());
@@ -577,9 +577,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     }
                 }
 
-                if (App.CurGame.GUIFrameMgr.IsActive(53))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME))
                 {
-                    if (App.CurGame.GUIFrameMgr.IsActive(499))
+                    if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.COMMON_DIALOG_FRAME))
                     {
                         DataSysItem bagData1 = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
                         // When buying the instance reset item, this shows text_971 instead of the
@@ -614,7 +614,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         UICommon.ShowToast(App.Multilanguage.GetMutiText("text_820"));
                     }
                 }
-                else if (App.CurGame.GUIFrameMgr.IsActive(301) && HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
+                else if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BATTLE_RESULT_FRAME) && HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                 {
                     UICommon.ShowToast(App.Multilanguage.GetMutiText("text_971"));
                 }
@@ -642,8 +642,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(body.commonResponse);
 
-                if (App.CurGame.GUIFrameMgr.IsActive(400) 
-                    || App.CurGame.GUIFrameMgr.IsActive(53))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BAG_FRAME) 
+                    || App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME))
                 {
                     // BagFrame.maskText is set before the use request is sent. A non-empty value
                     // means the user expects feedback. When the reply carries generated rewards,
@@ -652,11 +652,11 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     { // there is tip
                         if (body.response.generateRewards.Count > 0)
                         { //show reward frame
-                            ReceiveRewardFrame rewardFrame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(56);
+                            ReceiveRewardFrame rewardFrame = (ReceiveRewardFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.RECEIVE_REWARD_FRAME);
                             // The reward list is handed to the frame before it is activated, so it
                             // is in place when the frame opens.
                             rewardFrame.rewardViews = body.response.generateRewards;
-                            App.CurGame.GUIFrameMgr.Active(56);
+                            App.CurGame.GUIFrameMgr.Active(GUIFrameID.RECEIVE_REWARD_FRAME);
                         }
                         else
                         {
@@ -673,9 +673,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         DataSysID.Item) as DataSysItem;
                     reBuildDataSys.ReBuildBagList();
 
-                    if (App.CurGame.GUIFrameMgr.IsActive(400))
+                    if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BAG_FRAME))
                     {
-                        BagFrame frame = App.CurGame.GUIFrameMgr.GetFrame(400) as BagFrame;
+                        BagFrame frame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BAG_FRAME) as BagFrame;
                         // The bag redraw is fed the list rebuilt just above, and happens only when
                         // frame 400 itself is open, not for frame 53 alone.
                         frame.CallWapperFunction("UpdateBag", reBuildDataSys.GetItemList());
@@ -686,7 +686,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     UICommon.ShowToast(BagFrame.maskText);
                 }
 
-                if (App.CurGame.GUIFrameMgr.IsActive(33))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BATTLE_LIST_FRAME))
                 {
                     PBItemConf itemConfig = App.CurGame.ConfigManager.GetItemConf(50000004);
                     // text_528 is a format string, and the power of item 50000004 is filled into
@@ -694,7 +694,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_528"),itemConfig.power));
                 }
 
-                if (App.CurGame.GUIFrameMgr.IsActive(601))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.LOOT_FRAME))
                 {
                     // For update stamina count
                     LootFrame.m_Instance.CallWapperFunction("RefreshStamina", null);

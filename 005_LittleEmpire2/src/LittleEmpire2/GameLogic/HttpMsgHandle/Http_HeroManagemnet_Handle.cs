@@ -34,7 +34,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     // This marks the hero screen as showing someone else's army and not the
                     // player's own.
                     HeroToBattleFrame.Inst.IsGroup = true;
-                    App.CurGame.GUIFrameMgr.Active(0xd4);
+                    App.CurGame.GUIFrameMgr.Active(GUIFrameID.HERO_TO_BATTLE_FRAME);
                 }
                 return;
             }
@@ -75,19 +75,19 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // because both read this list.
                 BistroLotteryFrame.RewardList.Clear();
                 BistroLotteryFrame.RewardList.AddRange(message.response.rewards);
-                if (App.CurGame.GUIFrameMgr.IsActive(200))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BISTRO_FRAME))
                 {
-                    App.CurGame.GUIFrameMgr.DeActive(200, false);
+                    App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.BISTRO_FRAME, false);
                 }
                 // If the frame is already open it is re-initialised in place. Otherwise it is
                 // opened, which starts it from these rewards.
-                if (App.CurGame.GUIFrameMgr.IsActive(0xd6))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BISTRO_LOTTERY_FRAME))
                 {
                     BistroLotteryFrame.Instance.CallWapperFunction("InitUI", null);
                 }
                 else
                 {
-                    App.CurGame.GUIFrameMgr.Active(0xd6);
+                    App.CurGame.GUIFrameMgr.Active(GUIFrameID.BISTRO_LOTTERY_FRAME);
                 }
                 BistroLotteryFrame.Instance.CallWapperFunction("UpdateResourceUIValue", null);
                 // The custom event is sent only when the server both sets the field and marks it
@@ -110,14 +110,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 CommonResponseHandle.Handle(message.commonResponse);
                 // This frame is fetched and called even when it is not active, so it must exist in
                 // the engine.
-                HeroInheritFrame frame = App.CurGame.GUIFrameMgr.GetFrame(0xcb) as HeroInheritFrame;
+                HeroInheritFrame frame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.HERO_INHERIT_FRAME) as HeroInheritFrame;
                 frame.CallWapperFunction("RefreshRewards", null);
-                if (App.CurGame.GUIFrameMgr.IsActive(0xca))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.HERO_LIST_FRAME))
                 {
-                    HeroListFrame frame2 = App.CurGame.GUIFrameMgr.GetFrame(0xca) as HeroListFrame;
+                    HeroListFrame frame2 = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.HERO_LIST_FRAME) as HeroListFrame;
                     frame2.CallWapperFunction("RefreshCurrentList", null);
                 }
-                if (App.CurGame.GUIFrameMgr.IsActive(0xc9))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.HERO_INFORMATION_FRAME))
                 {
                     HeroInformationFrame.Instance.Refresh();
                 }
@@ -182,16 +182,16 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 CommonResponseHandle.Handle(message.commonResponse);
                 // The evolved hero's id comes from the confirm frame's static HeroId, which must
                 // still hold the selection made before the request.
-                App.CurGame.GUIFrameMgr.Active(0xcc);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.HERO_EVOLVE_CONFORM_FRAME);
                 DataSysWarrior dataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
                 HeroInformationFrame.HeroId = HeroEvolveConformFrame.HeroId;
                 HeroInformationFrame.Hero = dataSys.GetHero(HeroInformationFrame.HeroId);
                 HeroInformationFrame.Instance.Refresh();
-                if (App.CurGame.GUIFrameMgr.IsActive(0xca))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.HERO_LIST_FRAME))
                 {
                     HeroListFrame.instance.CallWapperFunction("RefreshCurrentList", null);
                 }
-                if (App.CurGame.GUIFrameMgr.IsActive(0xd4))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.HERO_TO_BATTLE_FRAME))
                 {
                     HeroToBattleFrame.Inst.Refresh();
                 }
@@ -242,7 +242,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 HeroInformationFrame.Hero = heroWithSameGid;
                 // Page 0 is set before Active, so the information screen opens on its first page.
                 HeroInformationFrame.PageIndex = 0;
-                App.CurGame.GUIFrameMgr.Active(0xc9);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.HERO_INFORMATION_FRAME);
                 if ((App.CurGame.NewbieGuideManager.CurrentGuide != null) && (App.CurGame.NewbieGuideManager.CurrentGuide.mArrowDesc.instancename == "Panel/GridImprint/item0/SoulItem"))
                 {
                     App.CurGame.NewbieGuideManager.NextStep();
@@ -272,9 +272,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     App.CurGame.NewbieGuideManager.NextStep();
                 }
-                if (App.CurGame.GUIFrameMgr.IsActive(0x2e))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ARTIFACT_INFO_FRAME))
                 {
-                    App.CurGame.GUIFrameMgr.DeActive(0x2e, false);
+                    App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ARTIFACT_INFO_FRAME, false);
                 }
                 // Sent after the refresh so listeners see the updated equipment.
                 App.CurGame.EventMgr.SendEvent(new NorGameEvent("UpdateHeroToBattleIndicator"));

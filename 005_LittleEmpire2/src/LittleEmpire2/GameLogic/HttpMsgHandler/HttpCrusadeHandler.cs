@@ -21,13 +21,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
             if (message.commonResponse.success)
             {
                 CommonResponseHandle.Handle(message.commonResponse);
-                if (App.CurGame.GUIFrameMgr.IsActive(801))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.CRUSADE_FRAME))
                 {
                     CrusadeFrame.m_Instance.CallWapperFunction("RefreshUI", null);
                 }
-                if (App.CurGame.GUIFrameMgr.IsActive(76))
+                if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.FRIEND_TO_WAR_FRAME))
                 {
-                    App.CurGame.GUIFrameMgr.DeActive(76, false);
+                    App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.FRIEND_TO_WAR_FRAME, false);
                 }
                 // The return screen opens only when something came back or was sold. The lists are
                 // cleared before each AddRange, so soldiers from an earlier status change never
@@ -40,7 +40,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                     CrusadeWarriorReturnFrame.eml.ࢾ.AddRange(message.response.soldSoldiers);
                     CrusadeWarriorReturnFrame.eml.emm.Clear();
                     CrusadeWarriorReturnFrame.eml.emm.AddRange(message.response.soldRewards);
-                    App.CurGame.GUIFrameMgr.Active(805);
+                    App.CurGame.GUIFrameMgr.Active(GUIFrameID.CRUSADE_WARRIOR_RETURN_FRAME);
                 }
             }
             else
@@ -58,8 +58,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 // The playback must be stored before EnterBattle runs, because the battle is built
                 // from the stored playback.
                 DataSysPlayBackData.crusadeFightData = message.response.playback;
-                App.CurGame.GUIFrameMgr.DeActive(5, false);
-                App.CurGame.GUIFrameMgr.DeActive(0x323, false);
+                App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.MAIN_UI_FRAME, false);
+                App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.CRUSADE_CONFIRM_FRAME, false);
                 App.CurGame.GUIFrameMgr.PushStoreFrame();
                 // When the boat controller exists, the battle starts only after its exit animation
                 // finishes. Starting it sooner would cut the tween short.
@@ -72,7 +72,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 }
                 else
                 {
-                    App.CurGame.GUIFrameMgr.DeActive(0x321, false);
+                    App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.CRUSADE_FRAME, false);
                     Battle3DState.EnterBattle(Battle3DState.EBattleType.eCrusade, false, false);
                 }
             }
@@ -140,7 +140,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 {
                     dataSys.friendHeroInfos.Add(heroe.user.id, heroe);
                 }
-                App.CurGame.GUIFrameMgr.Active(0x4c);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.FRIEND_TO_WAR_FRAME);
             }
             else
             {

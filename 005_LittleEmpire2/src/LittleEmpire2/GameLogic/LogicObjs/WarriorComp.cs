@@ -776,7 +776,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                     // once per component.
                     if (!m_HaveUpdateBattleMaskOptionForBattleStart)
                     {
-                        BattleMainFrame frame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
+                        BattleMainFrame frame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;
                         if (frame != null)
                         {
                             BattleMainFrameWapper wapper = frame.rootObject.GetComponent<BattleMainFrameWapper>();

@@ -352,14 +352,14 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             //进入剧情
             if (mMissionid != 0)
             {
-                ScenarioFrame sf = (ScenarioFrame)App.CurGame.GUIFrameMgr.GetFrame(59);
+                ScenarioFrame sf = (ScenarioFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.SCENARIO_FRAME);
                 sf.scenarioConfig = App.CurGame.ConfigManager.ScenarioConfig.QueryConfig(mMissionid);
                 if (sf.scenarioConfig != null)
                 {
                     // Other frames are closed before frame 59 opens, and frame 5 is hidden.
                     App.CurGame.GUIFrameMgr.CloseNonNiewbieFrames();
-                    App.CurGame.GUIFrameMgr.Active(59);
-                    App.CurGame.GUIFrameMgr.DeActive(5, false);
+                    App.CurGame.GUIFrameMgr.Active(GUIFrameID.SCENARIO_FRAME);
+                    App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.MAIN_UI_FRAME, false);
                 }
                 else
                 {
@@ -368,7 +368,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                 mMissionid = 0;
             }
             //新手剧情激活 不做引导处理
-            if (App.CurGame.GUIFrameMgr.IsActive(59))
+            if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.SCENARIO_FRAME))
             {
                 this.mWaitTime = 0;
                 return;
@@ -392,7 +392,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                 case 2:
                     // Type 2 points into the scene, so the whole of frame 5 is locked rather than
                     // all but one element.
-                    if (mDelay >= 0.0f && App.CurGame.GUIFrameMgr.IsActive(5))
+                    if (mDelay >= 0.0f && App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.MAIN_UI_FRAME))
                     {
                         EnableFrameColliders(5, false);
                     }

@@ -2660,7 +2660,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
 
             // While frame 59 is active, nothing moves forward. Calls made during that time are not
             // remembered, so the step moves only on a later call.
-            if (App.CurGame.GUIFrameMgr.IsActive(59))
+            if (App.CurGame.GUIFrameMgr.IsActive(LittleEmpire2.GameLogic.UI.GUIFrameID.SCENARIO_FRAME))
             {
                 return;
             }

@@ -487,9 +487,9 @@ namespace LittleEmpire2.GameLogic.UI
 			var state = App.CurGame.GameStateMgr.CurrentState as Battle3DState;
 			state.SwithViewBattle(Battle3DState.EBattleCameraMoveType.eViewMyArmy);
 
-			if(App.CurGame.GUIFrameMgr.IsActive(302))
+			if(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ENEMY_WARRIOR_TIPS_FRAME))
 			{
-				App.CurGame.GUIFrameMgr.DeActive(302, false);
+				App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ENEMY_WARRIOR_TIPS_FRAME, false);
 			}				
 		}
 
@@ -533,7 +533,7 @@ namespace LittleEmpire2.GameLogic.UI
 				{
 					//is left so show tab
 					FormationFrame.m_saveOrLoad = 0;
-					App.CurGame.GUIFrameMgr.Active(303);
+					App.CurGame.GUIFrameMgr.Active(GUIFrameID.FORMATION_FRAME);
 
 					return true;
 				}
@@ -554,7 +554,7 @@ namespace LittleEmpire2.GameLogic.UI
 		void HandleLoadFormation(GUIMsg msgMgr)
 		{
 			FormationFrame.m_saveOrLoad = 1;
-			App.CurGame.GUIFrameMgr.Active(303);
+			App.CurGame.GUIFrameMgr.Active(GUIFrameID.FORMATION_FRAME);
 		}
 
 		#endregion
@@ -594,7 +594,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 			if (state != null)
 			{
-				App.CurGame.GUIFrameMgr.DeActive(300, false);
+				App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.BATTLE_MAIN_FRAME, false);
 
 				state.BattleQuit();
 			}
@@ -627,9 +627,9 @@ namespace LittleEmpire2.GameLogic.UI
 				return;
 
 
-			if (App.CurGame.GUIFrameMgr.IsActive(302))
+			if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ENEMY_WARRIOR_TIPS_FRAME))
 			{
-				App.CurGame.GUIFrameMgr.DeActive(302, false);
+				App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.ENEMY_WARRIOR_TIPS_FRAME, false);
 			}
 
 			if (!(App.CurGame.GameStateMgr.CurrentState as Battle3DState).HaveMyWarriorInBattleField ()) 
@@ -665,7 +665,7 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				sysFormantion.SaveFormationToDisk(0, pBViewLayout_arena, string.Empty);
 				LittleEmpire2.GameLogic.HttpMsgSender.HttpBattleSender.SendArenaPVPFightMessageRequset(DataSysBattleList.PVP_DefMap.userSimple.id, pBViewLayout_arena, Battle3DState.battleInstanceSpecicalEffect);
-				BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
+				BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;
 				battleMainFrame.CallWapperFunction("EnableAllUI", false);
 				break;
 
@@ -679,7 +679,7 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				sysFormantion.SaveFormationToDisk(0, pBViewLayout_loot, string.Empty);
 				HttpMsgSender.HttpLootListSender.SendLootRequest(DataSysPlayBackData.enemyData.userSimple.id, pBViewLayout_loot, DataSysPlayBackData.enemyIndex, Battle3DState.battleInstanceSpecicalEffect);
-				BattleMainFrame battleMainFrame_loot = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
+				BattleMainFrame battleMainFrame_loot = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;
 				battleMainFrame_loot.CallWapperFunction("EnableAllUI", false);
 				break;
 

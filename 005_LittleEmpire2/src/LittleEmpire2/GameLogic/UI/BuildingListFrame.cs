@@ -161,13 +161,13 @@ namespace LittleEmpire2.GameLogic.UI
                 if (bci.reward.type == 98000001)
                 {
                     ShopFrame.Instance.DealInsufficientGold();
-                    App.CurGame.GUIFrameMgr.DeActive(10);
+                    App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.BUILDING_LIST_FRAME);
                     MainUIFrame.Instance.NormalState();
                 }
                 else if (bci.reward.type == 98000002)
                 {
                     ShopFrame.Instance.DealInsufficientMojo();
-                    App.CurGame.GUIFrameMgr.DeActive(10);
+                    App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.BUILDING_LIST_FRAME);
                     MainUIFrame.Instance.NormalState();
                 }
                 else
@@ -221,7 +221,7 @@ namespace LittleEmpire2.GameLogic.UI
             // The chosen entry is stored before the frame closes so the placement step can read
             // it.
             bcs.mCreateBuildingInfo = bci;
-            App.CurGame.GUIFrameMgr.DeActive(10);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.BUILDING_LIST_FRAME);
 
             // show all buildings grounds
             BuildingState bs = App.CurGame.GameStateMgr.CurrentState as BuildingState;
@@ -292,10 +292,10 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleBuildingListCloseMsg(GUIMsg _msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(10);
-            App.CurGame.GUIFrameMgr.DeActive(17);
-            App.CurGame.GUIFrameMgr.Active(5);
-            MainUIFrame mf = App.CurGame.GUIFrameMgr.GetFrame(5) as MainUIFrame;
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.BUILDING_LIST_FRAME);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.CITY_MAIN_UI_FRAME);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.MAIN_UI_FRAME);
+            MainUIFrame mf = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.MAIN_UI_FRAME) as MainUIFrame;
             mf.NormalState();
         }
     }

@@ -729,7 +729,7 @@ namespace LittleEmpire2.GameLogic.UI
 				UICommon.ShowToast(mutiText);
 				return;
 			}
-			BuildingSellInfoFrame buildingSellInfoFrame = (BuildingSellInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(21);
+			BuildingSellInfoFrame buildingSellInfoFrame = (BuildingSellInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BUILDING_SELL_INFO_FRAME);
 			string text = App.Multilanguage.GetMutiText("text_522");
 			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
 			PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(sampleBuildingDataComp.ServerBuilding.type);
@@ -744,7 +744,7 @@ namespace LittleEmpire2.GameLogic.UI
 			CommonDialogFrame.m_Instance.OnDialogConfirm += new DialogEventHandler(this.Sell);
 			CommonDialogFrame.m_Instance.m_ConfirmDialogStr = text;
 			CommonDialogFrame.m_Instance.cancelBtnShowed = true;
-			App.CurGame.GUIFrameMgr.Active(499);
+			App.CurGame.GUIFrameMgr.Active(GUIFrameID.COMMON_DIALOG_FRAME);
 		}
 		/// <summary>
 		/// Dialog callback. Nothing is sent when the player cancels.
@@ -783,13 +783,13 @@ namespace LittleEmpire2.GameLogic.UI
 			// Looked up for the next level. This value and dataSysUser are not used below; the
 			// upgrade frame receives only the type and the current level.
 			PBBuildingUpgradeConf buildingUpgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(sampleBuildingDataComp.ServerBuilding.type, sampleBuildingDataComp.ServerBuilding.level + 1);
-			BuildingUpgradeInfoFrame buildingUpgradeInfoFrame = (BuildingUpgradeInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(20);
+			BuildingUpgradeInfoFrame buildingUpgradeInfoFrame = (BuildingUpgradeInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BUILDING_UPGRADE_INFO_FRAME);
 			BuildingUpgradeInfoData upgradeInfo = new BuildingUpgradeInfoData();
 			upgradeInfo.BuildingID = sampleBuildingDataComp.ServerBuilding.type;
 			upgradeInfo.level = sampleBuildingDataComp.ServerBuilding.level;
 			buildingUpgradeInfoFrame.TargetBuilding = this.SelectedBuilding;
 			buildingUpgradeInfoFrame.mData = upgradeInfo;
-			App.CurGame.GUIFrameMgr.Active(20);
+			App.CurGame.GUIFrameMgr.Active(GUIFrameID.BUILDING_UPGRADE_INFO_FRAME);
 		}
 		private void HandleSpeedupMsg(GUIMsg msg)
 		{
@@ -843,7 +843,7 @@ namespace LittleEmpire2.GameLogic.UI
 			CommonDialogFrame.m_Instance.OnDialogConfirm += new DialogEventHandler(this.SpeedUp);
 			CommonDialogFrame.m_Instance.cancelBtnShowed = true;
 			CommonDialogFrame.m_Instance.m_ConfirmDialogStr = mutiText;
-			App.CurGame.GUIFrameMgr.Active(499);
+			App.CurGame.GUIFrameMgr.Active(GUIFrameID.COMMON_DIALOG_FRAME);
 		}
 		/// <summary>
 		/// On confirm, the request is sent and soldier productions (productionType 1) are harvested
@@ -905,7 +905,7 @@ namespace LittleEmpire2.GameLogic.UI
 			if (sampleBuildingDataComp.ServerBuilding.type == 10000001)
 			{
 				CastleFrame.Instance.m_currWindowType = 1;
-				App.CurGame.GUIFrameMgr.Active(37);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.CASTLE_FRAME);
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000002)
 			{
@@ -917,11 +917,11 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000016)
 			{
-				App.CurGame.GUIFrameMgr.Active(19);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARENA_FRAME);
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000005)
 			{
-				App.CurGame.GUIFrameMgr.Active(216);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_UPGRADE_FRAME);
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000006)
 			{
@@ -933,15 +933,15 @@ namespace LittleEmpire2.GameLogic.UI
 				{
 					componentInChildren.gameObject.SetActive(false);
 				}
-				App.CurGame.GUIFrameMgr.Active(200);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.BISTRO_FRAME);
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000014)
 			{
-				App.CurGame.GUIFrameMgr.Active(720);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.HERO_ALTAR_FRAME);
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000015)
 			{
-				App.CurGame.GUIFrameMgr.Active(414);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.GEM_MAN_FRAME);
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000008 || sampleBuildingDataComp.ServerBuilding.type == 10000010)
 			{
@@ -953,13 +953,13 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000018)
 			{
-				EventAdventureFrame eventAdventureFrame = (EventAdventureFrame)App.CurGame.GUIFrameMgr.GetFrame(60);
+				EventAdventureFrame eventAdventureFrame = (EventAdventureFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EVENT_ADVENTURE_FRAME);
 				eventAdventureFrame.m_Type = 1;
-				App.CurGame.GUIFrameMgr.Active(60);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.EVENT_ADVENTURE_FRAME);
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000019)
 			{
-				App.CurGame.GUIFrameMgr.Active(752);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARENA_SHOP_FRAME);
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000017)
 			{
@@ -969,7 +969,7 @@ namespace LittleEmpire2.GameLogic.UI
 				// one, matching the "Lv" label in Active.
 				if (dataSysUser.MainUser.level >= grabOpenLevel)
 				{
-					App.CurGame.GUIFrameMgr.Active(601);
+					App.CurGame.GUIFrameMgr.Active(GUIFrameID.LOOT_FRAME);
 				}
 				else
 				{
@@ -985,9 +985,9 @@ namespace LittleEmpire2.GameLogic.UI
 		}
 		private void ShowInfo()
 		{
-			DecoBuildingInfoFrame decoBuildingInfoFrame = (DecoBuildingInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(58);
+			DecoBuildingInfoFrame decoBuildingInfoFrame = (DecoBuildingInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.DECO_BUILDING_INFO_FRAME);
 			decoBuildingInfoFrame.emo = this.SelectedBuilding;
-			App.CurGame.GUIFrameMgr.Active(58);
+			App.CurGame.GUIFrameMgr.Active(GUIFrameID.DECO_BUILDING_INFO_FRAME);
 		}
 		private void HandleBuildingFeature2Msg(GUIMsg msg)
 		{
@@ -1004,7 +1004,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			if (sampleBuildingDataComp.ServerBuilding.type == 10000005)
 			{
-				App.CurGame.GUIFrameMgr.Active(406);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_FRAME);
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000014)
 			{
@@ -1013,31 +1013,31 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000015)
 			{
-				App.CurGame.GUIFrameMgr.Active(412);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.GEM_DECOMPOSE_FRAME);
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000008 || sampleBuildingDataComp.ServerBuilding.type == 10000010)
 			{
-				SoldierRecruitmentFrame soldierRecruitmentFrame = (SoldierRecruitmentFrame)App.CurGame.GUIFrameMgr.GetFrame(11);
+				SoldierRecruitmentFrame soldierRecruitmentFrame = (SoldierRecruitmentFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.SOLDIER_RECRUITMENT_FRAME);
 				soldierRecruitmentFrame.LogicObj = this.SelectedBuilding;
 				DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
 				dataSysSoldierRecruitment.SelectedBuildingId = this.SelectedBuilding.ServerID;
-				App.CurGame.GUIFrameMgr.Active(11);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.SOLDIER_RECRUITMENT_FRAME);
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000011 || sampleBuildingDataComp.ServerBuilding.type == 10000013)
 			{
-				SoldierUpgradeFrame soldierUpgradeFrame = (SoldierUpgradeFrame)App.CurGame.GUIFrameMgr.GetFrame(13);
+				SoldierUpgradeFrame soldierUpgradeFrame = (SoldierUpgradeFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.SOLDIER_UPGRADE_FRAME);
 				soldierUpgradeFrame.LogicObj = this.SelectedBuilding;
-				App.CurGame.GUIFrameMgr.Active(13);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.SOLDIER_UPGRADE_FRAME);
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000019)
 			{
-				App.CurGame.GUIFrameMgr.Active(33);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.BATTLE_LIST_FRAME);
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000017)
 			{
-				ArtifactFrame artifactFrame = (ArtifactFrame)App.CurGame.GUIFrameMgr.GetFrame(45);
+				ArtifactFrame artifactFrame = (ArtifactFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_FRAME);
 				artifactFrame.isCloseToTown = true;
-				App.CurGame.GUIFrameMgr.Active(45);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_FRAME);
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000018)
 			{
@@ -1046,9 +1046,9 @@ namespace LittleEmpire2.GameLogic.UI
 				// below.
 				if (dataSysUser.MainUser.level >= App.CurGame.ConfigManager.PbConf.globalConf.raidInstanceLevel)
 				{
-					EventAdventureFrame eventAdventureFrame = (EventAdventureFrame)App.CurGame.GUIFrameMgr.GetFrame(60);
+					EventAdventureFrame eventAdventureFrame = (EventAdventureFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EVENT_ADVENTURE_FRAME);
 					eventAdventureFrame.m_Type = 2;
-					App.CurGame.GUIFrameMgr.Active(60);
+					App.CurGame.GUIFrameMgr.Active(GUIFrameID.EVENT_ADVENTURE_FRAME);
 				}
 				else
 				{
@@ -1071,7 +1071,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			if (sampleBuildingDataComp.ServerBuilding.type == 10000005)
 			{
-				App.CurGame.GUIFrameMgr.Active(411);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_DECOMPOSE2_FRAME);
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000017)
 			{
@@ -1085,7 +1085,7 @@ namespace LittleEmpire2.GameLogic.UI
 					{
 						ArtifactSynthesisFrameWrapper.ArtifactID = 31100010;
 					}
-					App.CurGame.GUIFrameMgr.Active(606);
+					App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_SYNTHESIS_FRAME);
 				}
 				else
 				{
@@ -1096,12 +1096,12 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000014)
 			{
-				App.CurGame.GUIFrameMgr.Active(202);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.HERO_LIST_FRAME);
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000015)
 			{
 				MysteryShopFrame.IsGemShop = true;
-				App.CurGame.GUIFrameMgr.Active(751);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.MYSTERY_SHOP_FRAME);
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000018)
 			{
@@ -1138,15 +1138,15 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			if (sampleBuildingDataComp.ServerBuilding.type == 10000014)
 			{
-				App.CurGame.GUIFrameMgr.Active(218);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.HERO_SOUL_LIST_FRAME);
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000015)
 			{
-				App.CurGame.GUIFrameMgr.Active(741);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_FRAGMENT_FRAME);
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000017)
 			{
-				App.CurGame.GUIFrameMgr.Active(75);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_MATERIAL_FRAME);
 			}
 		}
 	}

@@ -189,8 +189,7 @@ namespace LittleEmpire2.GameLogic.UI
             if (ai.Mode == -1) ai.ChangeView();
             (App.CurGame.GameStateMgr.CurrentState as BuildingState).RestoreAllBuildingPos();
 
-            // Frame 17 is deactivated by raw id rather than through the frame id enum.
-            App.CurGame.GUIFrameMgr.DeActive(17, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.CITY_MAIN_UI_FRAME, false);
             
         }
 

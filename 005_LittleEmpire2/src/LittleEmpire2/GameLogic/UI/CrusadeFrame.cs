@@ -50,7 +50,7 @@ namespace LittleEmpire2.GameLogic.UI
 
             // Frame 5 is always closed when this frame opens; the hang-up frame is closed only if
             // it is open.
-            App.CurGame.GUIFrameMgr.DeActive(5, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.MAIN_UI_FRAME, false);
 
             if (App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.CRUSADE_WARRIOR_RETURN_FRAME))
             {

@@ -52,7 +52,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleCloseWarriorReturn(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(805);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.CRUSADE_WARRIOR_RETURN_FRAME);
         }
 
         public override void Active()

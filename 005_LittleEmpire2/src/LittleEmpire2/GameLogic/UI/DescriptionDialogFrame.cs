@@ -42,7 +42,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleDescriptionDialogClose(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(731);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.DESCRIPTION_DIALOG_FRAME);
             App.Sound.Play(AudioResources.bubble);
         }
 
@@ -65,7 +65,7 @@ namespace LittleEmpire2.GameLogic.UI
             emr = desc;
             // Must come after the assignments above; activating first would show the previous url
             // and text.
-            App.CurGame.GUIFrameMgr.Active(731);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.DESCRIPTION_DIALOG_FRAME);
 
         }
 

@@ -45,7 +45,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleCloseEquipDecompose(GUIMsg msg)
         {
             // Frame 403 is closed by a fixed id.
-            App.CurGame.GUIFrameMgr.DeActive(403);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EQUIP_DECOMPOSE_FRAME);
 
         }
 

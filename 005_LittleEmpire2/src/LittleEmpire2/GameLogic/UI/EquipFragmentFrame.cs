@@ -40,13 +40,13 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void ShowEquipFragmentFrame()
         {
-            App.CurGame.GUIFrameMgr.Active(741);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_FRAGMENT_FRAME);
 
         }
 
         private void HandleCloseEquipFragment(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(741);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EQUIP_FRAGMENT_FRAME);
             App.Sound.Play(AudioResources.bubble);
         }
 

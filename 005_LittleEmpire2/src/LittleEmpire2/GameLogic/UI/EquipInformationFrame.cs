@@ -86,7 +86,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // Gem events can arrive while closed; the UI is only rebuilt when frame 206 is
             // showing.
-            if (App.CurGame.GUIFrameMgr.IsActive(206))
+            if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_INFORMATION_FRAME))
             {
                 CallWapperFunction("InitUI", ࡓ);
             }
@@ -94,7 +94,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void HandleUserGemFragmentUpdate(Event evt)
         {
-            if (App.CurGame.GUIFrameMgr.IsActive(206))
+            if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_INFORMATION_FRAME))
             {
                 CallWapperFunction("InitUI", ࡓ);
             }
@@ -188,7 +188,7 @@ namespace LittleEmpire2.GameLogic.UI
             // opened.
             if (usableCount > 0)
             {
-                App.CurGame.GUIFrameMgr.Active(408);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_CHOOSE_FRAME);
             }
             else
             {
@@ -198,8 +198,8 @@ namespace LittleEmpire2.GameLogic.UI
             // The id must be stored before frame 408 opens so that screen knows which piece is
             // being replaced.
             EquipChooseFrame.ࠃ = ࡓ.id;
-            App.CurGame.GUIFrameMgr.Active(408);
-            App.CurGame.GUIFrameMgr.DeActive(206);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_CHOOSE_FRAME);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EQUIP_INFORMATION_FRAME);
         }
 
         /// <summary>
@@ -231,11 +231,11 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
             Http_HeroManagemnet_Sender.SendPBUnEquipHeroMessage((int)(HeroToBattleFrame.chooseType), (HeroToBattleFrame.curHero.id));
-            App.CurGame.GUIFrameMgr.DeActive(206);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EQUIP_INFORMATION_FRAME);
             // The choose screen is closed too if it is open, so it does not show a stale list.
-            if (App.CurGame.GUIFrameMgr.IsActive(408))
+            if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_CHOOSE_FRAME))
             {
-                App.CurGame.GUIFrameMgr.DeActive(408);
+                App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EQUIP_CHOOSE_FRAME);
             }
         }
 
@@ -244,15 +244,15 @@ namespace LittleEmpire2.GameLogic.UI
             // The upgrade screen gets both the whole equipment and its id before it opens.
             EquipUpgradeFrame.m_ViewPbEquip = ࡓ;
             EquipUpgradeFrame.Instance.equipID = ࡓ.id;
-            App.CurGame.GUIFrameMgr.Active(216);
-            App.CurGame.GUIFrameMgr.DeActive(206);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_UPGRADE_FRAME);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EQUIP_INFORMATION_FRAME);
         }
 
         private void HandleEquipInfo_GemInlay(GUIMsg msg)
         {
             GemInlayFrame.mEquip = ࡓ;
-            App.CurGame.GUIFrameMgr.Active(405);
-            App.CurGame.GUIFrameMgr.DeActive(206);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.GEM_INLAY_FRAME);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EQUIP_INFORMATION_FRAME);
 
         }
 

@@ -50,8 +50,8 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleCloseGemSynthesis(GUIMsg msg)
         {
             // Closing swaps this screen for frame 407 rather than just hiding it.
-            App.CurGame.GUIFrameMgr.DeActive(404, false);
-            App.CurGame.GUIFrameMgr.Active(407);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.GEM_SYNTHESIS_FRAME, false);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.GEM_FRAME);
         }
     }
 }

@@ -139,7 +139,7 @@ namespace LittleEmpire2.GameLogic.UI
             if (curHero != null)
             {
                 HeroChooseFrame.HeroPosition = curHero.pos;
-                App.CurGame.GUIFrameMgr.Active(213);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.HERO_CHOOSE_FRAME);
             }
         }
 
@@ -172,7 +172,7 @@ namespace LittleEmpire2.GameLogic.UI
             ActiveHeroMsg activeHeroMsg = msg as ActiveHeroMsg;
             HeroChooseFrame.HeroInfo=null;
             HeroChooseFrame.HeroPosition = activeHeroMsg.heroIndex;
-            App.CurGame.GUIFrameMgr.Active(213);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.HERO_CHOOSE_FRAME);
         }
 
         private void OnHeroItemDragFinish()
@@ -255,7 +255,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private bool IsEquipOrArtifactActive()
         {
-            if (App.CurGame.GUIFrameMgr.IsActive(408) || App.CurGame.GUIFrameMgr.IsActive(206) || App.CurGame.GUIFrameMgr.IsActive(45) || App.CurGame.GUIFrameMgr.IsActive(46))
+            if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_CHOOSE_FRAME) || App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_INFORMATION_FRAME) || App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ARTIFACT_FRAME) || App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ARTIFACT_INFO_FRAME))
             {
                 return true;
             }
@@ -318,7 +318,7 @@ namespace LittleEmpire2.GameLogic.UI
 
             if (viewArt != null)
             {
-                ArtifactInfoFrame frame = (ArtifactInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(46);
+                ArtifactInfoFrame frame = (ArtifactInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_INFO_FRAME);
                 frame.artifact = viewArt;
                 frame.targetHeroID = curHero.id;
                 frame.isRich = true;
@@ -332,7 +332,7 @@ namespace LittleEmpire2.GameLogic.UI
                     frame.isPreview = false;
                     frame.hideComposeGuide = false;
                 }
-                App.CurGame.GUIFrameMgr.Active(46);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_INFO_FRAME);
             }
             else
             {
@@ -343,9 +343,9 @@ namespace LittleEmpire2.GameLogic.UI
                 }
                 if (playerSys.MainUser.artifacts.Count > 0)
                 {
-                    ArtifactWearFrame frame = (ArtifactWearFrame)App.CurGame.GUIFrameMgr.GetFrame(62);
+                    ArtifactWearFrame frame = (ArtifactWearFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_WEAR_FRAME);
                     frame.targetHeroID = curHero.id;
-                    App.CurGame.GUIFrameMgr.Active(62);
+                    App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_WEAR_FRAME);
                 }
                 else
                 {
@@ -423,8 +423,8 @@ namespace LittleEmpire2.GameLogic.UI
                 EquipInformationFrame.ࡓ = viewEquip;
                 EquipInformationFrame.ࡤ = HeroToBattleFrame.chooseType;
                 EquipInformationFrame.ࡏ = EquipInformationFrame.ࠚ;
-                App.CurGame.GUIFrameMgr.Active(206);
-                // The type is set to the hero-to-battle variant after Active(206), so whatever
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_INFORMATION_FRAME);
+                // The type is set to the hero-to-battle variant after Active, so whatever
                 // Active read was EQUIP_INFO.
                 if (this.IsGroup)
                 {
@@ -465,7 +465,7 @@ namespace LittleEmpire2.GameLogic.UI
                 if (canUserEquipCount > 0)
                 {
                     EquipChooseFrame.ࠃ = 0;
-                    App.CurGame.GUIFrameMgr.Active(408);
+                    App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_CHOOSE_FRAME);
                 }
                 else
                 {
@@ -822,8 +822,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleHeroToBattleClose(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(51, false);
-            App.CurGame.GUIFrameMgr.DeActive(212, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.HERO_ATTR_DETAIL_FRAME, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.HERO_TO_BATTLE_FRAME, false);
 
             App.Sound.Play(AudioResources.bubble, false, false, 1f);
         }
@@ -866,7 +866,7 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 HeroInformationFrame.Hero = curHero;
                 HeroInformationFrame.type = 2;
-                App.CurGame.GUIFrameMgr.Active(201);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.HERO_INFORMATION_FRAME);
             }
         }
 

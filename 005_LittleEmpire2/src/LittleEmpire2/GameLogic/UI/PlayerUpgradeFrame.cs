@@ -77,7 +77,7 @@ namespace LittleEmpire2.GameLogic.UI
             if (level > s_localMaxUpgradeFlagLevel)
             {
                 s_localMaxUpgradeFlagLevel = level;
-                App.CurGame.GUIFrameMgr.Active(710);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.PLAYER_UPGRADE_FRAME);
             }
         }
 
@@ -100,7 +100,7 @@ namespace LittleEmpire2.GameLogic.UI
         public void HandleCloseUpgradePlayerMsg(GUIMsg s_msg)
         {
             //Handle New Feature
-            App.CurGame.GUIFrameMgr.DeActive(710, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.PLAYER_UPGRADE_FRAME, false);
             App.Sound.Play(AudioResources.bubble, false, false, 1f);
             if (App.CurGame.NewbieGuideManager.IsGuiding)
             {
@@ -111,7 +111,7 @@ namespace LittleEmpire2.GameLogic.UI
                 if (string.IsNullOrEmpty(pbGuideConf.popText) == false)
                 {
                     NewFeatureFrame.Instance.curGuideInfo = pbGuideConf;
-                    App.CurGame.GUIFrameMgr.Active(68);
+                    App.CurGame.GUIFrameMgr.Active(GUIFrameID.NEW_FEATURE_FRAME);
                 }
             }
         }

@@ -81,13 +81,13 @@ namespace LittleEmpire2.GameLogic.UI
         void HandleOpenAccountLogin(GUIMsg Nmsg)
         {
             LoginState.ShowAccountLoginView();
-            App.CurGame.GUIFrameMgr.DeActive(100, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.QUICK_LOGIN_FRAME, false);
         }
 
         void HandleOpenServerList(GUIMsg Nmsg)
         {
-            App.CurGame.GUIFrameMgr.Active(104);
-			App.CurGame.GUIFrameMgr.DeActive(100, false);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.SERVER_SELECT_FRAME);
+			App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.QUICK_LOGIN_FRAME, false);
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace LittleEmpire2.GameLogic.UI
         void HandleDeleteLocalAccount( GUIMsg msg )
         {
             Http_Login_Sender.SendNewUserGetServerListRequest();
-            App.CurGame.GUIFrameMgr.DeActive(100, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.QUICK_LOGIN_FRAME, false);
         }
 
         void HandleGoToForum(GUIMsg msg)
@@ -109,13 +109,13 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         public void OpenQuickLogin()
         {
-            if (App.CurGame.GUIFrameMgr.IsActive(100))
+            if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.QUICK_LOGIN_FRAME))
             {
                 RefreshQuickLoginUI();
             }
             else
             {
-                App.CurGame.GUIFrameMgr.Active(100);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.QUICK_LOGIN_FRAME);
             }
         }
 

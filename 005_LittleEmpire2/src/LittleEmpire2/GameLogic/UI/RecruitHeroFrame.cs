@@ -52,7 +52,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         void HandleRecruitHeroDone(GUIMsg s_msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(210, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.RECRUIT_HERO_FRAME, false);
         }
 
         public override void Active()

@@ -53,7 +53,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         void HandleRecruitSoulDone(GUIMsg s_msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(211, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.RECRUIT_SOUL_FRAME, false);
         }
 
         public override void Active()

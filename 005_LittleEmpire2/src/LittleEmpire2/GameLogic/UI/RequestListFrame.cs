@@ -41,7 +41,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         void HandleRequestListCloseMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(74, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.REQUEST_LIST_FRAME, false);
         }
 
         /// <summary>

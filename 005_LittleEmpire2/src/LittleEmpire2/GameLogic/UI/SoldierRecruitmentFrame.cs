@@ -154,7 +154,7 @@ namespace LittleEmpire2.GameLogic.UI
             Logger.Log("HandleSoldierItemMsgHandleSoldierItemMsg");
             DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
             SoldierItemMsg soldierItemMsg = (SoldierItemMsg)msg;
-            MessageBoxFrame messageBoxFrame = (MessageBoxFrame)App.CurGame.GUIFrameMgr.GetFrame(1);
+            MessageBoxFrame messageBoxFrame = (MessageBoxFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.MESSAGE_BOX_FRAME);
             // Gold is only compared against the cost here; it is not deducted in this method.
             if (dataSysUser.MainUser.gold < soldierItemMsg.soldierInfo.CostGold)
             {

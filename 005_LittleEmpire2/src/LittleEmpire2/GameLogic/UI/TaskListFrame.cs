@@ -169,7 +169,7 @@ namespace LittleEmpire2.GameLogic.UI
                         App.CurGame.GUIFrameMgr.Active(GUIFrameID.SHOP_FRAME);
                         break;
                     case 7:
-                        App.CurGame.GUIFrameMgr.Active(400);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameID.BAG_FRAME);
                         break;
                     case (int)UITaskLinkType.ACC_RECRUITMENT:
                          {
@@ -251,7 +251,7 @@ namespace LittleEmpire2.GameLogic.UI
                             break;
                          }
                     case (int)UITaskLinkType.UPGRADE:
-                        App.CurGame.GUIFrameMgr.Active(38);
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameID.SHOP_FRAME);
                         break;
                     case (int)UITaskLinkType.HERO_TOWER:
                         NormalCamAI normalCamAI = (App.CurGame.LogicSceneMgr.GameCamera.m_AI as NormalCamAI);

@@ -128,7 +128,7 @@ namespace LittleEmpire2.GameLogic.UI
 		public static void ShowCommonDlg(string content, bool hasCancel = true, string titleText = "", string yesTextText = "", string noTextText = "", string checkBoxText = "", string feature1Text = "", string feature2Text = "", string cancelTextText = "", DialogEventHandler eventHandler = null, DialogFeature1EventHandler feature1EventHandler = null, DialogFeature2EventHandler feature2EventHandler = null)
 		{
 			CommonDialogFrame.m_Instance.SetCommonDialogInfo(content, hasCancel, titleText, yesTextText, noTextText, checkBoxText, feature1Text, feature2Text, cancelTextText, eventHandler, feature1EventHandler, feature2EventHandler);
-			App.CurGame.GUIFrameMgr.Active(499);
+			App.CurGame.GUIFrameMgr.Active(GUIFrameID.COMMON_DIALOG_FRAME);
 		}
 
 		
@@ -198,12 +198,12 @@ namespace LittleEmpire2.GameLogic.UI
 				LittleEmpire2.GameLogic.GameState.LoadingStateParam stateParam = new LittleEmpire2.GameLogic.GameState.LoadingStateParam("Login", true);
 				App.CurGame.GameStateMgr.SwitchTo(GameState.GameStateID.LOADING, stateParam);
 			}				
-			else if(!App.CurGame.GUIFrameMgr.IsActive(100) 
-					&& !App.CurGame.GUIFrameMgr.IsActive(101) 
-					&& !App.CurGame.GUIFrameMgr.IsActive(105)
-					&& !App.CurGame.GUIFrameMgr.IsActive(104))
+			else if(!App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.QUICK_LOGIN_FRAME) 
+					&& !App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ACCOUNT_LOGIN_FRAME) 
+					&& !App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.LOGINED_ACCOUNT_LIST_FRAME)
+					&& !App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.SERVER_SELECT_FRAME))
 			{
-				App.CurGame.GUIFrameMgr.Active(100);
+				App.CurGame.GUIFrameMgr.Active(GUIFrameID.QUICK_LOGIN_FRAME);
 			}
 		}
 
@@ -237,12 +237,12 @@ namespace LittleEmpire2.GameLogic.UI
 					LittleEmpire2.GameLogic.GameState.LoadingStateParam stateParam = new LittleEmpire2.GameLogic.GameState.LoadingStateParam("Login", true);
 					App.CurGame.GameStateMgr.SwitchTo(GameState.GameStateID.LOADING, stateParam);
 				}
-				else if (!App.CurGame.GUIFrameMgr.IsActive(100) 
-					&& !App.CurGame.GUIFrameMgr.IsActive(101) 
-					&& !App.CurGame.GUIFrameMgr.IsActive(105)
-					&& !App.CurGame.GUIFrameMgr.IsActive(104))
+				else if (!App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.QUICK_LOGIN_FRAME) 
+					&& !App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.ACCOUNT_LOGIN_FRAME) 
+					&& !App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.LOGINED_ACCOUNT_LIST_FRAME)
+					&& !App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.SERVER_SELECT_FRAME))
 					{
-						App.CurGame.GUIFrameMgr.Active(100);
+						App.CurGame.GUIFrameMgr.Active(GUIFrameID.QUICK_LOGIN_FRAME);
 					}
 			}
 		}
@@ -252,7 +252,7 @@ namespace LittleEmpire2.GameLogic.UI
 		
 		public static bool IsNetWaitting()
 		{
-			return App.CurGame.GUIFrameMgr.IsActive(43);
+			return App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.NET_WAIT_UI_FRAME);
 		}
 
 		
@@ -263,7 +263,7 @@ namespace LittleEmpire2.GameLogic.UI
             // The count is reset rather than decremented on every path HideNetWait can reach, so
             // one hide clears any number of shows.
             waitNum++;
-			App.CurGame.GUIFrameMgr.Active(43);
+			App.CurGame.GUIFrameMgr.Active(GUIFrameID.NET_WAIT_UI_FRAME);
 		}
 
         static int waitNum = 0;
@@ -272,13 +272,13 @@ namespace LittleEmpire2.GameLogic.UI
 		
 		public static void HideNetWait()
 		{
-            if(App.CurGame.GUIFrameMgr.IsActive(43))
+            if(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.NET_WAIT_UI_FRAME))
             {
-                App.CurGame.GUIFrameMgr.DeActive(43, false);
+                App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.NET_WAIT_UI_FRAME, false);
                 // Any visible indicator is hidden at once and the count cleared.
                 waitNum = 0;
             }
-            else if(!App.CurGame.GUIFrameMgr.IsActive(43))
+            else if(!App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.NET_WAIT_UI_FRAME))
             {
                 waitNum = 0;
             }
@@ -287,7 +287,7 @@ namespace LittleEmpire2.GameLogic.UI
                 waitNum--;
                 if (waitNum <= 0)
                 {
-                    App.CurGame.GUIFrameMgr.DeActive(43, false);
+                    App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.NET_WAIT_UI_FRAME, false);
                     waitNum = 0;
                 }
             }

@@ -38,7 +38,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleBuyDiamondMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(0x40, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.VIP_INFO_FRAME, false);
             Utils.UIUtils.ShowBuyDiamondFrame();
         }
 
@@ -59,7 +59,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // Closing deactivates the frame and plays the bubble sound; the sound plays even if
             // the frame was already inactive.
-            App.CurGame.GUIFrameMgr.DeActive(0x40, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.VIP_INFO_FRAME, false);
             App.Sound.Play(Base.Sound.AudioResources.bubble, false, false, 1f);
         }
     }

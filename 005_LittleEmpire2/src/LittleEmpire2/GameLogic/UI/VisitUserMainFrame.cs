@@ -39,7 +39,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleButtonFriendsOthersMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.Active(0x1a);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.FRIENDS_FRAME);
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace LittleEmpire2.GameLogic.UI
         /// </summary>
         private void HandleToHomeMsg(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.DeActive(0x1b, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.VISIT_USER_MAIN_FRAME, false);
             SwitchingStateParam stateParam = new SwitchingStateParam();
             stateParam.m_scene = "zhucheng";
             stateParam.m_state = GameStateID.BUILDING;
@@ -74,7 +74,7 @@ namespace LittleEmpire2.GameLogic.UI
             HeroToBattleFrame.Inst.artList.AddRange(dataSys.pbInviteUser.artifacts);
             // The visit flag must be set before Active so the hero frame opens in visiting mode.
             HeroToBattleFrame.Inst.IsGroup = true;
-            App.CurGame.GUIFrameMgr.Active(0xd4);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.HERO_TO_BATTLE_FRAME);
         }
 
         public override void Active()

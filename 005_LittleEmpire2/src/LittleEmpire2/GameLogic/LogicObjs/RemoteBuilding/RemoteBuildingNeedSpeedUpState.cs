@@ -27,7 +27,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.RemoteBuilding
 
             Vector3 pos = StateMgr.Target.GameObj.transform.position;
             // The frame is told which object the prompt belongs to before the prompt is shown.
-            HelpSpeedUpFrame frame = App.CurGame.GUIFrameMgr.GetFrame(28) as HelpSpeedUpFrame;
+            HelpSpeedUpFrame frame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.HELP_SPEED_UP_FRAME) as HelpSpeedUpFrame;
             frame._logicObj = StateMgr.Target;
             helpSpeedUpUI.transform.position = pos;
             // Turned to face the same way as the camera so it reads as a billboard.

@@ -87,7 +87,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         /// </summary>
         public void OnUIRemoveBtn(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.Active(499);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.COMMON_DIALOG_FRAME);
             CommonDialogFrame.m_Instance.m_ConfirmDialogStr = App.Multilanguage.GetMutiText("text_621");
             CommonDialogFrame.m_Instance.cancelBtnShowed = true;
             CommonDialogFrame.m_Instance.OnDialogConfirm += OnConfirmRemoval;
@@ -95,7 +95,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
         public void OnUIBlockBtn(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.Active(499);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.COMMON_DIALOG_FRAME);
             CommonDialogFrame.m_Instance.m_ConfirmDialogStr = App.Multilanguage.GetMutiText("text_509");
             CommonDialogFrame.m_Instance.cancelBtnShowed = true;
             CommonDialogFrame.m_Instance.OnDialogConfirm += OnConfirmBlock;
@@ -107,9 +107,9 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         /// </summary>
         public void OnUISocialBtn(GUIMsg msg)
         {
-            App.CurGame.GUIFrameMgr.Active(29);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.PLAYER_INTERACTION_FRAME);
             //set sender info
-            PlayerInteractionFrame frame = (PlayerInteractionFrame)App.CurGame.GUIFrameMgr.GetFrame(29);
+            PlayerInteractionFrame frame = (PlayerInteractionFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.PLAYER_INTERACTION_FRAME);
             frame.friendId = mailItem.SenderID;
             frame.friendName = mailItem.Sender;
             frame.level = 0;
@@ -138,7 +138,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                         MailController.Instance.TriggerChangeEvent();
                     }
 
-                    App.CurGame.GUIFrameMgr.DeActive(23, false);
+                    App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.PLAYER_MAIL_CONTENT_FRAME, false);
                 });
             }
             else
@@ -146,7 +146,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                 Logger.Log("Mail removal canceled.");
             }
 
-            App.CurGame.GUIFrameMgr.DeActive(499, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
         }
 
         /// <summary>
@@ -161,15 +161,15 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                     {
                         if (pbBaseMsg != null)
                         {
-                            App.CurGame.GUIFrameMgr.Active(499);
+                            App.CurGame.GUIFrameMgr.Active(GUIFrameID.COMMON_DIALOG_FRAME);
                             CommonDialogFrame.m_Instance.m_ConfirmDialogStr = (this.mailItem.Sender + " has been blocked.");
                             CommonDialogFrame.m_Instance.cancelBtnShowed = true;
-                            CommonDialogFrame.m_Instance.OnDialogConfirm += delegate(bool a) { App.CurGame.GUIFrameMgr.DeActive(499, false); };
+                            CommonDialogFrame.m_Instance.OnDialogConfirm += delegate(bool a) { App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false); };
                         }
                     });
             }
 
-            App.CurGame.GUIFrameMgr.DeActive(499, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
                 Logger.Log("Mail set/unset favorite canceled.");
             }
 
-            App.CurGame.GUIFrameMgr.DeActive(499, false);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.COMMON_DIALOG_FRAME, false);
         }
 
         /// <summary>
@@ -222,8 +222,8 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         public void OnUIReplyBtn(GUIMsg msg)
         {
             App.CurGame.GUIFrameMgr.DeActive(frameID, false);
-            App.CurGame.GUIFrameMgr.Active(24);
-            MailComposeFrame mailComposeFrame = (MailComposeFrame)App.CurGame.GUIFrameMgr.GetFrame(24);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.MAIL_COMPOSE_FRAME);
+            MailComposeFrame mailComposeFrame = (MailComposeFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.MAIL_COMPOSE_FRAME);
             Logger.Log("Setting Mail Item: " + mailItem.Sender);
             mailComposeFrame.m_OriginMail = mailItem;
         }

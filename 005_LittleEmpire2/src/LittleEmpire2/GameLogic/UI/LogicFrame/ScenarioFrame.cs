@@ -61,7 +61,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
             BuildingState bs = App.CurGame.GameStateMgr.CurrentState as BuildingState;
             if (bs != null)
             {
-                App.CurGame.GUIFrameMgr.Active(5);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.MAIN_UI_FRAME);
             }
             App.CurGame.GUIFrameMgr.DeActive(frameID, false);
         }

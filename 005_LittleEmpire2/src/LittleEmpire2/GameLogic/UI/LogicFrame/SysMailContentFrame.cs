@@ -58,12 +58,12 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         }
 
         /// <summary>
-        /// Opens the shared confirm dialog by its raw index and subscribes OnConfirmRemoval to its
+        /// Opens the shared confirm dialog and subscribes OnConfirmRemoval to its
         /// confirm event, so the answer arrives later as a bool.
         /// </summary>
         private void OnUIRemoveBtn(GUIMsg a)
         {
-            App.CurGame.GUIFrameMgr.Active(499);
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.COMMON_DIALOG_FRAME);
             CommonDialogFrame.m_Instance.m_ConfirmDialogStr = App.Multilanguage.GetMutiText("text_621");
             CommonDialogFrame.m_Instance.label3Str = App.Multilanguage.GetMutiText("text_13");
             CommonDialogFrame.m_Instance.cancelBtnShowed = true;

@@ -288,7 +288,7 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             // Otherwise a localized toast is shown.
             if (DataSysUser.IsActiveStoreSubscription)
             {
-                App.CurGame.GUIFrameMgr.Active(63);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.BUY_DIAMOND_FRAME);
             }
             else
             {
@@ -511,12 +511,12 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             }
 
             var viewEquip = CreatePBViewEquipByGid(gid);
-            // The static fields are set before Active(206) so the frame can read them when it
+            // The static fields are set before Active so the frame can read them when it
             // opens.
             EquipInformationFrame.ࡏ = EquipInformationFrame.ࠂ;
             EquipInformationFrame.ࡓ = viewEquip;
-            var frame = App.CurGame.GUIFrameMgr.GetFrame(206) as EquipInformationFrame;
-            App.CurGame.GUIFrameMgr.Active(206);
+            var frame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_INFORMATION_FRAME) as EquipInformationFrame;
+            App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_INFORMATION_FRAME);
         }
 
         #endregion
@@ -636,8 +636,8 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                     case 3:
                         // The frame is activated before its fields are set, unlike the equipment
                         // path, which sets static fields first.
-                        App.CurGame.GUIFrameMgr.Active(46);
-                        var frame = App.CurGame.GUIFrameMgr.GetFrame(46) as ArtifactInfoFrame;
+                        App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_INFO_FRAME);
+                        var frame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_INFO_FRAME) as ArtifactInfoFrame;
                         frame.artifact = artifact;
                         frame.isRich = false;
                         frame.isPreview = true;
@@ -665,8 +665,8 @@ namespace LittleEmpire2.GameLogic.UI.Utils
                 else
                 {
                     var targetArtifact = CreateArtifactByGid((int)target, 0);
-                    App.CurGame.GUIFrameMgr.Active(46);
-                    var infoFrame = App.CurGame.GUIFrameMgr.GetFrame(46) as ArtifactInfoFrame;
+                    App.CurGame.GUIFrameMgr.Active(GUIFrameID.ARTIFACT_INFO_FRAME);
+                    var infoFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ARTIFACT_INFO_FRAME) as ArtifactInfoFrame;
                     infoFrame.artifact = targetArtifact;
                     infoFrame.isRich = false;
                     infoFrame.isPreview = true;

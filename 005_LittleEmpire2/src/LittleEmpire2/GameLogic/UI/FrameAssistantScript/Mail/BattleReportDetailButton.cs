@@ -62,7 +62,7 @@ namespace LittleEmpire2.GameLogic.UI.FrameAssistantScript.Mail
                 DataSysPlayBackData.battleReportFightData = playBackData;
                 BattleResultFrame.m_Private = true;
                 // Frame 301 is opened last, after all static data it reads has been set.
-                App.CurGame.GUIFrameMgr.Active(301);
+                App.CurGame.GUIFrameMgr.Active(GUIFrameID.BATTLE_RESULT_FRAME);
 
             }
             else
