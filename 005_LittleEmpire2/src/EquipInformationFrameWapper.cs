@@ -747,7 +747,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
         // These statics pass context to the chooser frame, so they must be set before Active
         // opens it.
         GemChooseFrame.mEquip = EquipInformationFrame.ࡓ;
-        GemChooseFrame.CategoryType = 206;
+        GemChooseFrame.CategoryType = GUIFrameID.EQUIP_INFORMATION_FRAME;
         GemChooseFrame.mSlot = index;
         App.CurGame.GUIFrameMgr.Active(GUIFrameID.GEM_CHOOSE_FRAME);
     }

@@ -348,13 +348,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // refreshed here. Any other value skips this step.
                 switch (GemChooseFrame.CategoryType)
                 {
-                    case 217:
+                    case GUIFrameID.EQUIP_INLAY_FRAME:
                         EquipInlayFrame.emz = sysItem.GetEquip(EquipInlayFrame.emz.id);
                         EquipInlayFrame frame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_INLAY_FRAME) as EquipInlayFrame;
                         frame.CallWapperFunction("OnUnInlaySuccess", GemChooseFrame.mEquip);
                         break;
 
-                    case 206:
+                    case GUIFrameID.EQUIP_INFORMATION_FRAME:
                         EquipInformationFrame.ࡓ = sysItem.GetEquip(EquipInformationFrame.ࡓ.id);
                         EquipInformationFrame frame1 = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_INFORMATION_FRAME) as EquipInformationFrame;
                         // The information screen is given the chooser's equipment, which was

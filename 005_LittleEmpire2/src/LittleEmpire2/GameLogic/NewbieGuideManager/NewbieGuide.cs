@@ -394,7 +394,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                     // all but one element.
                     if (mDelay >= 0.0f && App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.MAIN_UI_FRAME))
                     {
-                        EnableFrameColliders(5, false);
+                        EnableFrameColliders(GUIFrameID.MAIN_UI_FRAME, false);
                     }
                     break;
                 case 3:
@@ -425,8 +425,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
                     {
                         // Frames 43 and 499 hold the timer at zero so the guide is not skipped
                         // while they are on top.
-                        case 43:
-                        case 499:
+                        case GUIFrameID.NET_WAIT_UI_FRAME:
+                        case GUIFrameID.COMMON_DIALOG_FRAME:
                             this.mWaitTime = 0;
                             return;
                     }
@@ -559,7 +559,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             if (this.mPassType == 1 || this.mPassType == 3)
                 EnableFrameColliders(mArrowDesc.parent, true);
             else if (this.mPassType == 2)
-                EnableFrameColliders(5, true);
+                EnableFrameColliders(GUIFrameID.MAIN_UI_FRAME, true);
             // Scene colliders are restored only for UI state 11.
             if (uiID == 11)
                 EnableInstanceScene();

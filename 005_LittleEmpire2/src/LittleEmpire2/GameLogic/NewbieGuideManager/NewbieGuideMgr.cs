@@ -153,7 +153,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 753;
+            guide.mArrowDesc.parent = UI.GUIFrameID.CREATE_NAME_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "NoTarget";
             guide.mArrowDesc.message = "Pass";
@@ -182,7 +182,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/TopRightActivity/Gift";
             guide.mArrowDesc.message = "GiftMenuMsg";
@@ -195,7 +195,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/TopRightActivity/GiftMenu/qiandao";
             guide.mArrowDesc.message = "SignInMsg";
@@ -225,7 +225,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/TopRightActivity/Gift";
             guide.mArrowDesc.message = "GiftMenuMsg";
@@ -238,7 +238,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/TopRightActivity/GiftMenu/firstLevelUp";
             guide.mArrowDesc.message = "FirstLevelUpMsg";
@@ -251,7 +251,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 67;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ACTIVITY_REWARD_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Panel/Grid/item0/get";
             guide.mArrowDesc.message = string.Empty;
@@ -268,7 +268,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             // of 1280 gives 384000 / 960 = 400. The value is read from the screen once when Init
             // runs, so a later resolution change does not update it.
             guide.mArrowDesc.offsetX = 300 * UnityEngine.Screen.width / 960f;
-            guide.mArrowDesc.parent = 56;
+            guide.mArrowDesc.parent = UI.GUIFrameID.RECEIVE_REWARD_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Content";
             guide.mArrowDesc.message = "OnReceiveRewardCloseBtn";
@@ -281,7 +281,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 67;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ACTIVITY_REWARD_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Close";
             guide.mArrowDesc.message = "CloseActiviyRewardMsg";
@@ -330,7 +330,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 7;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature4";
             guide.mArrowDesc.message = "BuildingFeature4Msg";
@@ -344,7 +344,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 218;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_SOUL_LIST_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Panel/GridImprint/item0/SoulItem";
             guide.mArrowDesc.message = "Pass";
@@ -358,7 +358,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 201;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Panel/Close";
             guide.mArrowDesc.message = "CloseHeroInformation";
@@ -372,7 +372,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 218;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_SOUL_LIST_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Close";
             guide.mArrowDesc.message = "CloseSoulHeroList";
@@ -414,7 +414,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 7;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature";
             guide.mArrowDesc.message = "BuildingFeatureMsg";
@@ -428,7 +428,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 200;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BISTRO_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Right/Root/1";
             guide.mArrowDesc.message = "Pass";
@@ -442,7 +442,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 214;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BISTRO_LOTTERY_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Buttons/Confirm";
             guide.mArrowDesc.message = "CloseUI";
@@ -456,7 +456,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 200;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BISTRO_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Right/Root/ButtonClose";
             guide.mArrowDesc.message = "CloseHeroRecruit";
@@ -483,7 +483,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonHero";
             guide.mArrowDesc.message = "ButtonHeroMsg";
@@ -496,7 +496,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "HeroListPanel/Grid/HeroItemNewbieGuide";
             guide.mArrowDesc.message = "ActiveHeroMsg";
@@ -509,7 +509,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 213;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_CHOOSE_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Panel/Grid/ChooseHeroItem(Clone)";
             guide.mArrowDesc.message = "HeroToFightMsg";
@@ -522,7 +522,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "ButtonClose";
             guide.mArrowDesc.message = "HeroToBattleClose";
@@ -551,7 +551,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.mArrowDesc.message = "OpenInstanceMsg";
@@ -578,7 +578,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.mArrowDesc.message = "OpenInstanceMsg";
@@ -621,7 +621,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 53;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
             guide.uiID = 11;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
@@ -634,7 +634,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
             // StateId is set after the target here. Order within a step does not matter, since
@@ -664,7 +664,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.mArrowDesc.message = "OpenInstanceMsg";
@@ -703,7 +703,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 53;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
             guide.uiID = 11;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
@@ -719,7 +719,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/SoldierBoard/AnchorBottom/WarriorItem1";
             guide.mArrowDesc.message = string.Empty;
             guide.uiID = 8;
@@ -732,7 +732,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
             guide.uiID = 8;
@@ -761,7 +761,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonHero";
             guide.mArrowDesc.message = "ButtonHeroMsg";
@@ -774,7 +774,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "HeroEquip/Artifact";
             guide.mArrowDesc.message = "ChangeArtifactMsg";
@@ -787,7 +787,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 62;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_WEAR_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "ScrollView/Grid/item0/ListItem(Clone)";
             guide.mArrowDesc.message = "Pass";
@@ -800,7 +800,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "ButtonClose";
             guide.mArrowDesc.message = "HeroToBattleClose";
@@ -830,7 +830,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonHero";
             guide.mArrowDesc.message = "ButtonHeroMsg";
@@ -843,7 +843,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "HeroEquip/Weapon";
             guide.mArrowDesc.message = "ChangeWeaponMsg";
@@ -856,7 +856,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 408;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_CHOOSE_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Panel/Grid/item0/EquipChooseItem";
             guide.mArrowDesc.message = "Pass";
@@ -871,7 +871,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "HeroEquip/Weapon";
             guide.mArrowDesc.message = "ChangeWeaponMsg";
@@ -884,7 +884,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 206;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_INFORMATION_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/ButtonRoot/ButtonStrength";
             guide.mArrowDesc.message = "EquipInfo_Strength";
@@ -897,7 +897,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 216;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_UPGRADE_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "EquipInfo/Button";
             guide.mArrowDesc.message = "UpgradeEquip";
@@ -925,7 +925,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.mArrowDesc.message = "OpenInstanceMsg";
@@ -964,7 +964,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 53;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
             guide.uiID = 11;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
@@ -977,7 +977,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorRight/Root/SmallBoard/AutoLoad";
             guide.mArrowDesc.message = "AutoFormation";
             guide.uiID = 8;
@@ -990,7 +990,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
             guide.uiID = 8;
@@ -1022,7 +1022,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.mArrowDesc.message = "OpenInstanceMsg";
@@ -1061,7 +1061,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 53;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
             guide.uiID = 11;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
@@ -1074,7 +1074,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorRight/Root/SmallBoard/Clear";
             guide.mArrowDesc.message = "ClearFormation";
             guide.uiID = 8;
@@ -1087,7 +1087,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorRight/Root/SmallBoard/AutoLoad";
             guide.mArrowDesc.message = "AutoFormation";
             guide.uiID = 8;
@@ -1100,7 +1100,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
             guide.uiID = 8;
@@ -1126,7 +1126,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 53;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
             guide.uiID = 11;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
@@ -1139,7 +1139,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
             guide.uiID = 8;
@@ -1168,7 +1168,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.mArrowDesc.message = "OpenInstanceMsg";
@@ -1208,7 +1208,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 53;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
             guide.uiID = 11;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
@@ -1221,7 +1221,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
             guide.uiID = 8;
@@ -1247,7 +1247,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 53;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
             guide.uiID = 11;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
@@ -1260,7 +1260,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
             guide.uiID = 8;
@@ -1289,7 +1289,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.mArrowDesc.message = "OpenInstanceMsg";
@@ -1328,7 +1328,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 53;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
             guide.uiID = 11;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
@@ -1341,7 +1341,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorRight/Root/SmallBoard/AutoLoad";
             guide.mArrowDesc.message = "AutoFormation";
             guide.uiID = 8;
@@ -1354,7 +1354,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
             guide.uiID = 8;
@@ -1380,7 +1380,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 53;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
             guide.uiID = 11;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
@@ -1393,7 +1393,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
             guide.uiID = 8;
@@ -1422,7 +1422,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonHero";
             guide.mArrowDesc.message = "ButtonHeroMsg";
@@ -1435,7 +1435,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "HeroListPanel/Grid/HeroItemNewbieGuide";
             guide.mArrowDesc.message = "ActiveHeroMsg";
@@ -1448,7 +1448,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 213;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_CHOOSE_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Panel/Grid/ChooseHeroItem(Clone)";
             guide.mArrowDesc.message = "Pass";
@@ -1463,7 +1463,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "HeroListPanel/Grid/HeroItemNewbieGuide";
             guide.mArrowDesc.message = "ActiveHeroMsg";
@@ -1476,7 +1476,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 213;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_CHOOSE_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Panel/Grid/ChooseHeroItem(Clone)";
             guide.mArrowDesc.message = "Pass";
@@ -1489,7 +1489,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "ButtonClose";
             guide.mArrowDesc.message = "HeroToBattleClose";
@@ -1519,7 +1519,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonHero";
             guide.mArrowDesc.message = "ButtonHeroMsg";
@@ -1532,7 +1532,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "HeroModelPanel/Grid/HeroModelItem(Clone)";
             guide.mArrowDesc.message = "ClkHeroToBattleMsg";
@@ -1545,7 +1545,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 201;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Panel/bg/shuxing/Data/AdvButton";
             guide.mArrowDesc.message = "Pass";
@@ -1558,7 +1558,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 204;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_EVOLVE_CONFORM_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Panel/Close";
             guide.mArrowDesc.message = "ClosePromoteHeroConform";
@@ -1574,7 +1574,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             // Here the width ratio is taken as a float first and then scaled. For example, a width
             // of 1280 gives 110 * 1.333 ≈ 146.67, and a width of 960 gives exactly 110.
             guide.mArrowDesc.offsetX = 110 * (UnityEngine.Screen.width / 960f);
-            guide.mArrowDesc.parent = 201;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Panel/bg/tabSkill";
             guide.mArrowDesc.message = "TabSkillMsg";
@@ -1587,7 +1587,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 201;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Panel/bg/jineng/cost/Add";
             guide.mArrowDesc.message = "Pass";
@@ -1600,7 +1600,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 201;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Panel/Close";
             guide.mArrowDesc.message = "CloseHeroInformation";
@@ -1613,7 +1613,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "ButtonClose";
             guide.mArrowDesc.message = "HeroToBattleClose";
@@ -1642,7 +1642,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonTask";
             guide.mArrowDesc.message = "OpenTaskListMsg";
@@ -1655,7 +1655,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 35;
+            guide.mArrowDesc.parent = UI.GUIFrameID.TASK_LIST_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Panel/Grid/item0";
             guide.mArrowDesc.message = "Pass";
@@ -1670,7 +1670,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             // This is the same width scaling as the upgrade step, with 300 as the base. A width of
             // 1920 gives 600.
             guide.mArrowDesc.offsetX = 300 * (UnityEngine.Screen.width/ 960f);
-            guide.mArrowDesc.parent = 39;
+            guide.mArrowDesc.parent = UI.GUIFrameID.TASK_COMPLETE_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/waikuang";
             guide.mArrowDesc.message = "TaskCompleteOkMsg";
@@ -1683,7 +1683,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 35;
+            guide.mArrowDesc.parent = UI.GUIFrameID.TASK_LIST_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Panel/TaskListClose";
             guide.mArrowDesc.message = "TaskListCloseMsg";
@@ -1712,7 +1712,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonHero";
             guide.mArrowDesc.message = "ButtonHeroMsg";
@@ -1725,7 +1725,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "HeroModelPanel/Grid/HeroModelItem(Clone)";
             guide.mArrowDesc.message = "ClkHeroToBattleMsg";
@@ -1738,7 +1738,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 110 * (UnityEngine.Screen.width / 960f);
-            guide.mArrowDesc.parent = 201;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Panel/bg/tabSkill";
             guide.mArrowDesc.message = "TabSkillMsg";
@@ -1751,7 +1751,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 201;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Panel/bg/jineng/cost/Add";
             guide.mArrowDesc.message = "Pass";
@@ -1764,7 +1764,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 201;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Panel/Close";
             guide.mArrowDesc.message = "CloseHeroInformation";
@@ -1777,7 +1777,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "ButtonClose";
             guide.mArrowDesc.message = "HeroToBattleClose";
@@ -1821,7 +1821,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 40;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EXPAND_TERRAIN_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/guanka1";
             guide.mArrowDesc.message = "Pass";
@@ -1879,7 +1879,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonCreate";
             guide.mArrowDesc.message = "CreateBuildingFrameMsg";
@@ -1892,7 +1892,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 10;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_LIST_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Panel/BuildingBoard/panel_bgup/Panel/Grid/NewGuideBuilding";
             guide.mArrowDesc.message = "CreateBuildingMsg";
@@ -1905,7 +1905,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 6;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_CREATE_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonCreateOk";
             guide.mArrowDesc.message = "Pass";
@@ -1931,7 +1931,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 7;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature2";
             guide.mArrowDesc.message = "BuildingFeature2Msg";
@@ -1976,7 +1976,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 7;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature";
             guide.mArrowDesc.message = "BuildingFeatureMsg";
@@ -2005,7 +2005,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonCreate";
             guide.mArrowDesc.message = "CreateBuildingFrameMsg";
@@ -2018,7 +2018,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 10;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_LIST_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Panel/BuildingBoard/panel_bgup/Panel/Grid/NewGuideBuilding";
             guide.mArrowDesc.message = "CreateBuildingMsg";
@@ -2031,7 +2031,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 6;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_CREATE_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonCreateOk";
             guide.mArrowDesc.message = "Pass";
@@ -2076,7 +2076,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 7;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature3";
             guide.mArrowDesc.message = "BuildingFeature3Msg";
@@ -2090,7 +2090,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 606;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_SYNTHESIS_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "ConfirmButton";
             guide.mArrowDesc.message = "Pass";
@@ -2104,7 +2104,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 46;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_INFO_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Panel/Close";
             guide.mArrowDesc.message = "OnArtifactInfoCloseBtn";
@@ -2118,7 +2118,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 606;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_SYNTHESIS_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Close";
             guide.mArrowDesc.message = "CloseLootUI";
@@ -2165,7 +2165,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 7;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature3";
             guide.mArrowDesc.message = "BuildingFeature3Msg";
@@ -2179,7 +2179,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 606;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_SYNTHESIS_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "middle/PanelCombine/ArtifactCombineItem/NewguideFragmentPiece0";
             guide.mArrowDesc.message = "Pass";
@@ -2193,7 +2193,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 606;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_SYNTHESIS_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "middle/PanelCombine/ArtifactCombineItem/NewguideFragmentPiece2";
             guide.mArrowDesc.message = "Pass";
@@ -2207,7 +2207,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 66;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "ComposeButton";
             guide.mArrowDesc.message = "GoToLoot";
@@ -2221,7 +2221,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 605;
+            guide.mArrowDesc.parent = UI.GUIFrameID.LOOT_LIST_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Region/Grid/Item(Clone)/icon";
             guide.mArrowDesc.message = string.Empty;
@@ -2234,7 +2234,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorRight/Root/SmallBoard/AutoLoad";
             guide.mArrowDesc.message = "AutoFormation";
             guide.uiID = 8;
@@ -2247,7 +2247,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
             guide.uiID = 8;
@@ -2261,7 +2261,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 66;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "CloseBtn";
             guide.mArrowDesc.message = "OnArtifactAdventureListCloseBtn";
@@ -2275,7 +2275,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 606;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_SYNTHESIS_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "ConfirmButton";
             guide.mArrowDesc.message = "Pass";
@@ -2289,7 +2289,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 607;
+            guide.mArrowDesc.parent = UI.GUIFrameID.SCROLL_SHOW_INFO_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "CloseBtn";
             guide.mArrowDesc.message = "CloseUI";
@@ -2302,7 +2302,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 606;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_SYNTHESIS_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "ConfirmButton";
             guide.mArrowDesc.message = "Pass";
@@ -2316,7 +2316,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 46;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_INFO_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Panel/Close";
             guide.mArrowDesc.message = "OnArtifactInfoCloseBtn";
@@ -2330,7 +2330,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 606;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_SYNTHESIS_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Close";
             guide.mArrowDesc.message = "CloseLootUI";
@@ -2374,7 +2374,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 7;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature2";
             guide.mArrowDesc.message = "BuildingFeature2Msg";
@@ -2388,7 +2388,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 406;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Contents/All/Grid/item0/EquipItem";
             guide.mArrowDesc.message = "Pass";
@@ -2403,7 +2403,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 206;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_INFORMATION_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/touxiang/GemParent/Gem0";
             guide.mArrowDesc.message = "Pass";
@@ -2416,7 +2416,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 220;
+            guide.mArrowDesc.parent = UI.GUIFrameID.GEM_INLAY_CONFIRM_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Inlay";
             guide.mArrowDesc.message = "Pass";
@@ -2429,7 +2429,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 206;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_INFORMATION_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/touxiang/GemParent/Gem1";
             guide.mArrowDesc.message = "Pass";
@@ -2442,7 +2442,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 220;
+            guide.mArrowDesc.parent = UI.GUIFrameID.GEM_INLAY_CONFIRM_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Inlay";
             guide.mArrowDesc.message = "Pass";
@@ -2455,7 +2455,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 206;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_INFORMATION_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/touxiang/GemParent/Gem2";
             guide.mArrowDesc.message = "Pass";
@@ -2468,7 +2468,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 220;
+            guide.mArrowDesc.parent = UI.GUIFrameID.GEM_INLAY_CONFIRM_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Inlay";
             guide.mArrowDesc.message = "Pass";
@@ -2482,7 +2482,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 206;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_INFORMATION_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/ButtonRoot/ButtonUpgrade";
             guide.mArrowDesc.message = "EquipInfo_Upgrade";
@@ -2495,7 +2495,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 222;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_EVOLVE_CONFIRM_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Close";
             guide.mArrowDesc.message = "CloseUI";
@@ -2508,7 +2508,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 206;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_INFORMATION_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/Close";
             guide.mArrowDesc.message = "Pass";
@@ -2521,7 +2521,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 406;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Close";
             guide.mArrowDesc.message = "Pass";
@@ -2563,7 +2563,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 7;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
             guide.uiID = 4;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature2";
             guide.mArrowDesc.message = "BuildingFeature2Msg";
@@ -2660,7 +2660,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
 
             // While frame 59 is active, nothing moves forward. Calls made during that time are not
             // remembered, so the step moves only on a later call.
-            if (App.CurGame.GUIFrameMgr.IsActive(LittleEmpire2.GameLogic.UI.GUIFrameID.SCENARIO_FRAME))
+            if (App.CurGame.GUIFrameMgr.IsActive(UI.GUIFrameID.SCENARIO_FRAME))
             {
                 return;
             }
