@@ -561,7 +561,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             else if (this.mPassType == 2)
                 EnableFrameColliders(GUIFrameID.MAIN_UI_FRAME, true);
             // Scene colliders are restored only for UI state 11.
-            if (uiID == 11)
+            if (uiID == LittleEmpire2.GameLogic.GameState.GameStateID.ADVENTURE_CHAPTER)
                 EnableInstanceScene();
         }
         #endregion

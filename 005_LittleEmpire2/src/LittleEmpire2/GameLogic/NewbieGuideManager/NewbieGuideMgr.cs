@@ -154,7 +154,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.CREATE_NAME_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "NoTarget";
             guide.mArrowDesc.message = "Pass";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -183,7 +183,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/TopRightActivity/Gift";
             guide.mArrowDesc.message = "GiftMenuMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -196,7 +196,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/TopRightActivity/GiftMenu/qiandao";
             guide.mArrowDesc.message = "SignInMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -226,7 +226,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/TopRightActivity/Gift";
             guide.mArrowDesc.message = "GiftMenuMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -239,7 +239,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/TopRightActivity/GiftMenu/firstLevelUp";
             guide.mArrowDesc.message = "FirstLevelUpMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -252,7 +252,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ACTIVITY_REWARD_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Grid/item0/get";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -269,7 +269,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             // runs, so a later resolution change does not update it.
             guide.mArrowDesc.offsetX = 300 * UnityEngine.Screen.width / 960f;
             guide.mArrowDesc.parent = UI.GUIFrameID.RECEIVE_REWARD_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Content";
             guide.mArrowDesc.message = "OnReceiveRewardCloseBtn";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -282,7 +282,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ACTIVITY_REWARD_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Close";
             guide.mArrowDesc.message = "CloseActiviyRewardMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
@@ -318,7 +318,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "b_020_herobar_1(Clone)";
             guide.mArrowDesc.message = string.Empty;
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -331,7 +331,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature4";
             guide.mArrowDesc.message = "BuildingFeature4Msg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -345,7 +345,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_SOUL_LIST_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/GridImprint/item0/SoulItem";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -359,7 +359,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Close";
             guide.mArrowDesc.message = "CloseHeroInformation";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -373,7 +373,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_SOUL_LIST_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Close";
             guide.mArrowDesc.message = "CloseSoulHeroList";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
@@ -402,7 +402,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "b_006_tavern_1(Clone)";
             guide.mArrowDesc.message = string.Empty;
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -415,7 +415,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature";
             guide.mArrowDesc.message = "BuildingFeatureMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -429,7 +429,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.BISTRO_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Right/Root/1";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -443,7 +443,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.BISTRO_LOTTERY_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Buttons/Confirm";
             guide.mArrowDesc.message = "CloseUI";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
@@ -457,7 +457,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.BISTRO_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Right/Root/ButtonClose";
             guide.mArrowDesc.message = "CloseHeroRecruit";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
@@ -484,7 +484,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonHero";
             guide.mArrowDesc.message = "ButtonHeroMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -497,7 +497,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "HeroListPanel/Grid/HeroItemNewbieGuide";
             guide.mArrowDesc.message = "ActiveHeroMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -510,7 +510,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_CHOOSE_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Grid/ChooseHeroItem(Clone)";
             guide.mArrowDesc.message = "HeroToFightMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -523,7 +523,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "ButtonClose";
             guide.mArrowDesc.message = "HeroToBattleClose";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -552,7 +552,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.mArrowDesc.message = "OpenInstanceMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -579,7 +579,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.mArrowDesc.message = "OpenInstanceMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -592,7 +592,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/ChapterButtonSet/ChapterButton81000001";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -605,7 +605,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             // The level button name is the fixed prefix followed by the decimal digits of
             // levelIndex. For example, levelIndex 3 gives "UI Root/LevelCanvas/LevelBtn89000003".
             // The result has to match a button name in the chapter scene, or the step has nothing
@@ -622,7 +622,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -639,7 +639,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.message = "BattleConfirmButton";
             // StateId is set after the target here. Order within a step does not matter, since
             // every field is assigned before SetTextAndModel and Add.
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -665,7 +665,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.mArrowDesc.message = "OpenInstanceMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -678,7 +678,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/ChapterButtonSet/ChapterButton81000001";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -691,7 +691,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/LevelCanvas/LevelBtn89000001";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -704,7 +704,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -722,7 +722,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/SoldierBoard/AnchorBottom/WarriorItem1";
             guide.mArrowDesc.message = string.Empty;
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -735,7 +735,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -762,7 +762,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonHero";
             guide.mArrowDesc.message = "ButtonHeroMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -775,7 +775,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "HeroEquip/Artifact";
             guide.mArrowDesc.message = "ChangeArtifactMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -788,7 +788,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_WEAR_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "ScrollView/Grid/item0/ListItem(Clone)";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -801,7 +801,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "ButtonClose";
             guide.mArrowDesc.message = "HeroToBattleClose";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -831,7 +831,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonHero";
             guide.mArrowDesc.message = "ButtonHeroMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -844,7 +844,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "HeroEquip/Weapon";
             guide.mArrowDesc.message = "ChangeWeaponMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -857,7 +857,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_CHOOSE_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Grid/item0/EquipChooseItem";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -872,7 +872,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "HeroEquip/Weapon";
             guide.mArrowDesc.message = "ChangeWeaponMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -885,7 +885,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_INFORMATION_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/ButtonRoot/ButtonStrength";
             guide.mArrowDesc.message = "EquipInfo_Strength";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
@@ -898,7 +898,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_UPGRADE_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "EquipInfo/Button";
             guide.mArrowDesc.message = "UpgradeEquip";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
@@ -926,7 +926,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.mArrowDesc.message = "OpenInstanceMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -939,7 +939,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/ChapterButtonSet/ChapterButton81000001";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -952,7 +952,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/LevelCanvas/LevelBtn89000002";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -965,7 +965,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -980,7 +980,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorRight/Root/SmallBoard/AutoLoad";
             guide.mArrowDesc.message = "AutoFormation";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -993,7 +993,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -1023,7 +1023,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.mArrowDesc.message = "OpenInstanceMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1036,7 +1036,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/ChapterButtonSet/ChapterButton81000001";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -1049,7 +1049,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/LevelCanvas/LevelBtn89000005";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -1062,7 +1062,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -1077,7 +1077,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorRight/Root/SmallBoard/Clear";
             guide.mArrowDesc.message = "ClearFormation";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -1090,7 +1090,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorRight/Root/SmallBoard/AutoLoad";
             guide.mArrowDesc.message = "AutoFormation";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -1103,7 +1103,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 7);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -1114,7 +1114,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/LevelCanvas/LevelBtn89000006";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 8);
@@ -1127,7 +1127,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 9);
@@ -1142,7 +1142,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 10);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -1169,7 +1169,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.mArrowDesc.message = "OpenInstanceMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1182,7 +1182,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/ChapterButtonSet/ChapterButton81000001";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -1195,7 +1195,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/LevelCanvas/LevelBtn89000007";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -1209,7 +1209,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -1224,7 +1224,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -1235,7 +1235,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/LevelCanvas/LevelBtn89000008";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
@@ -1248,7 +1248,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 7);
@@ -1263,7 +1263,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 8);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -1290,7 +1290,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.mArrowDesc.message = "OpenInstanceMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1303,7 +1303,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/ChapterButtonSet/ChapterButton81000001";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -1316,7 +1316,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/LevelCanvas/LevelBtn89000009";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -1329,7 +1329,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -1344,7 +1344,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorRight/Root/SmallBoard/AutoLoad";
             guide.mArrowDesc.message = "AutoFormation";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -1357,7 +1357,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -1368,7 +1368,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/LevelCanvas/LevelBtn89000010";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 7);
@@ -1381,7 +1381,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 8);
@@ -1396,7 +1396,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 9);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -1423,7 +1423,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonHero";
             guide.mArrowDesc.message = "ButtonHeroMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1436,7 +1436,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "HeroListPanel/Grid/HeroItemNewbieGuide";
             guide.mArrowDesc.message = "ActiveHeroMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -1449,7 +1449,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_CHOOSE_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Grid/ChooseHeroItem(Clone)";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -1464,7 +1464,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "HeroListPanel/Grid/HeroItemNewbieGuide";
             guide.mArrowDesc.message = "ActiveHeroMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -1477,7 +1477,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_CHOOSE_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Grid/ChooseHeroItem(Clone)";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
@@ -1490,7 +1490,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "ButtonClose";
             guide.mArrowDesc.message = "HeroToBattleClose";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
@@ -1520,7 +1520,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonHero";
             guide.mArrowDesc.message = "ButtonHeroMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1533,7 +1533,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "HeroModelPanel/Grid/HeroModelItem(Clone)";
             guide.mArrowDesc.message = "ClkHeroToBattleMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -1546,7 +1546,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/bg/shuxing/Data/AdvButton";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -1559,7 +1559,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_EVOLVE_CONFORM_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Close";
             guide.mArrowDesc.message = "ClosePromoteHeroConform";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -1575,7 +1575,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             // of 1280 gives 110 * 1.333 ≈ 146.67, and a width of 960 gives exactly 110.
             guide.mArrowDesc.offsetX = 110 * (UnityEngine.Screen.width / 960f);
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/bg/tabSkill";
             guide.mArrowDesc.message = "TabSkillMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
@@ -1588,7 +1588,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/bg/jineng/cost/Add";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
@@ -1601,7 +1601,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Close";
             guide.mArrowDesc.message = "CloseHeroInformation";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 7);
@@ -1614,7 +1614,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "ButtonClose";
             guide.mArrowDesc.message = "HeroToBattleClose";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 8);
@@ -1643,7 +1643,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonTask";
             guide.mArrowDesc.message = "OpenTaskListMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1656,7 +1656,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.TASK_LIST_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Grid/item0";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -1671,7 +1671,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             // 1920 gives 600.
             guide.mArrowDesc.offsetX = 300 * (UnityEngine.Screen.width/ 960f);
             guide.mArrowDesc.parent = UI.GUIFrameID.TASK_COMPLETE_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/waikuang";
             guide.mArrowDesc.message = "TaskCompleteOkMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -1684,7 +1684,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.TASK_LIST_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/TaskListClose";
             guide.mArrowDesc.message = "TaskListCloseMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -1713,7 +1713,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonHero";
             guide.mArrowDesc.message = "ButtonHeroMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1726,7 +1726,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "HeroModelPanel/Grid/HeroModelItem(Clone)";
             guide.mArrowDesc.message = "ClkHeroToBattleMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -1739,7 +1739,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 110 * (UnityEngine.Screen.width / 960f);
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/bg/tabSkill";
             guide.mArrowDesc.message = "TabSkillMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -1752,7 +1752,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/bg/jineng/cost/Add";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -1765,7 +1765,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Close";
             guide.mArrowDesc.message = "CloseHeroInformation";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
@@ -1778,7 +1778,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "ButtonClose";
             guide.mArrowDesc.message = "HeroToBattleClose";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
@@ -1809,7 +1809,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "h_039_model_01(Clone)";
             guide.mArrowDesc.message = string.Empty;
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1822,7 +1822,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.EXPAND_TERRAIN_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/guanka1";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -1850,7 +1850,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Commandpost";
             guide.mArrowDesc.message = string.Empty;
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1880,7 +1880,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonCreate";
             guide.mArrowDesc.message = "CreateBuildingFrameMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1893,7 +1893,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_LIST_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BuildingBoard/panel_bgup/Panel/Grid/NewGuideBuilding";
             guide.mArrowDesc.message = "CreateBuildingMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -1906,7 +1906,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_CREATE_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonCreateOk";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -1919,7 +1919,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "b_010_elfhouse_1(Clone)";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -1932,7 +1932,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature2";
             guide.mArrowDesc.message = "BuildingFeature2Msg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
@@ -1963,7 +1963,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "b_018_campingground_1(Clone)";
             guide.mArrowDesc.message = string.Empty;
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1977,7 +1977,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature";
             guide.mArrowDesc.message = "BuildingFeatureMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -2006,7 +2006,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonCreate";
             guide.mArrowDesc.message = "CreateBuildingFrameMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -2019,7 +2019,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_LIST_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BuildingBoard/panel_bgup/Panel/Grid/NewGuideBuilding";
             guide.mArrowDesc.message = "CreateBuildingMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -2032,7 +2032,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_CREATE_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonCreateOk";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2064,7 +2064,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "b_017_treasurebox_1(Clone)";
             guide.mArrowDesc.message = string.Empty;
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -2077,7 +2077,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature3";
             guide.mArrowDesc.message = "BuildingFeature3Msg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -2091,7 +2091,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_SYNTHESIS_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "ConfirmButton";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2105,7 +2105,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_INFO_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Close";
             guide.mArrowDesc.message = "OnArtifactInfoCloseBtn";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 9);
@@ -2119,7 +2119,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_SYNTHESIS_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Close";
             guide.mArrowDesc.message = "CloseLootUI";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2153,7 +2153,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "b_017_treasurebox_1(Clone)";
             guide.mArrowDesc.message = string.Empty;
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -2166,7 +2166,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature3";
             guide.mArrowDesc.message = "BuildingFeature3Msg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -2180,7 +2180,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_SYNTHESIS_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "middle/PanelCombine/ArtifactCombineItem/NewguideFragmentPiece0";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2194,7 +2194,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_SYNTHESIS_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "middle/PanelCombine/ArtifactCombineItem/NewguideFragmentPiece2";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2208,7 +2208,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "ComposeButton";
             guide.mArrowDesc.message = "GoToLoot";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -2222,7 +2222,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.LOOT_LIST_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Region/Grid/Item(Clone)/icon";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
@@ -2237,7 +2237,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorRight/Root/SmallBoard/AutoLoad";
             guide.mArrowDesc.message = "AutoFormation";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -2250,7 +2250,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 7);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -2262,7 +2262,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "CloseBtn";
             guide.mArrowDesc.message = "OnArtifactAdventureListCloseBtn";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -2276,7 +2276,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_SYNTHESIS_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "ConfirmButton";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 10);
@@ -2290,7 +2290,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.SCROLL_SHOW_INFO_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "CloseBtn";
             guide.mArrowDesc.message = "CloseUI";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 11);
@@ -2303,7 +2303,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_SYNTHESIS_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "ConfirmButton";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 12);
@@ -2317,7 +2317,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_INFO_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Close";
             guide.mArrowDesc.message = "OnArtifactInfoCloseBtn";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 13);
@@ -2331,7 +2331,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_SYNTHESIS_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Close";
             guide.mArrowDesc.message = "CloseLootUI";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 14);
@@ -2362,7 +2362,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "b_005_smithy_1(Clone)";
             guide.mArrowDesc.message = string.Empty;
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -2375,7 +2375,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature2";
             guide.mArrowDesc.message = "BuildingFeature2Msg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -2389,7 +2389,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Contents/All/Grid/item0/EquipItem";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2404,7 +2404,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_INFORMATION_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/touxiang/GemParent/Gem0";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2417,7 +2417,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.GEM_INLAY_CONFIRM_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Inlay";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2430,7 +2430,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_INFORMATION_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/touxiang/GemParent/Gem1";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2443,7 +2443,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.GEM_INLAY_CONFIRM_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Inlay";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2456,7 +2456,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_INFORMATION_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/touxiang/GemParent/Gem2";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2469,7 +2469,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.GEM_INLAY_CONFIRM_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Inlay";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2483,7 +2483,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_INFORMATION_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/ButtonRoot/ButtonUpgrade";
             guide.mArrowDesc.message = "EquipInfo_Upgrade";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2496,7 +2496,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_EVOLVE_CONFIRM_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Close";
             guide.mArrowDesc.message = "CloseUI";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2509,7 +2509,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_INFORMATION_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/Close";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2522,7 +2522,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Close";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2551,7 +2551,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "b_019_warbase_1(Clone)";
             guide.mArrowDesc.message = string.Empty;
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -2564,7 +2564,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature2";
             guide.mArrowDesc.message = "BuildingFeature2Msg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
