@@ -79,7 +79,7 @@ namespace LittleEmpire2
                         // its previous value.
                         if (null != obj)
                         {
-                            EffectComp effectComp = obj.GetComp(203) as EffectComp;
+                            EffectComp effectComp = obj.GetComp(LogicObjCompID.Buff) as EffectComp;
                             if(null != effectComp)
                             {
                                 switch (skillConf.hitBone)

@@ -78,7 +78,7 @@ namespace LittleEmpire2
                             LogicObj obj = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(Action.getMainTarget);
                             if (null != obj)
                             {
-                                EffectComp effectComp = obj.GetComp(203) as EffectComp;
+                                EffectComp effectComp = obj.GetComp(LogicObjCompID.Buff) as EffectComp;
                                 if (null != effectComp)
                                 {
                                     if (skillConf.hitBone == EffectComp.EffectPointType.Attack)

@@ -61,7 +61,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 // or dead occupants count as free.
                 if (isActive && occupiedObj != null)
                 {
-                    var dataComp = occupiedObj.GetComp<CharacterDataComp>(200);
+                    var dataComp = occupiedObj.GetComp<CharacterDataComp>(LogicObjCompID.Combat);
                     if (dataComp != null && (dataComp.Warrior == null || !dataComp.Warrior.IsDead))
                         return false;
                 }

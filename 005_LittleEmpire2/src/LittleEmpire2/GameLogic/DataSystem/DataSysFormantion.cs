@@ -162,11 +162,11 @@ namespace LittleEmpire2.GameLogic.DataSystem
             layout.heroLayoutData.Clear();
             layout.warriorLayoutData.Clear();
 
-            List<LogicObj> logicObjList = App.CurGame.LogicSceneMgr.GetLogicObjsByType(302);
+            List<LogicObj> logicObjList = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.DUMMY);
 
             foreach (LogicObj logicObj in logicObjList)
             {
-                CharacterDataComp compnent = logicObj.GetComp(200) as CharacterDataComp;
+                CharacterDataComp compnent = logicObj.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
                 if (null != compnent && compnent.IsMyCharacter)
                 {
                     if (compnent.index.IsHeroData())

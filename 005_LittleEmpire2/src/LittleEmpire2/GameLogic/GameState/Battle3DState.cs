@@ -1135,10 +1135,10 @@ namespace LittleEmpire2.GameLogic.GameState
 		{
 			// Only the player's own temporary units are destroyed. Enemy previews stay on the
 			// board.
-			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(302); //所有的战士
+			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.DUMMY); //所有的战士
 			foreach (LogicObj logic in lres)
 			{
-				CharacterDataComp comp = logic.GetComp(200) as CharacterDataComp;
+				CharacterDataComp comp = logic.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
 				if (comp.IsMyCharacter)
 				{
 					comp.SetGridsActive(false);
@@ -1170,10 +1170,10 @@ namespace LittleEmpire2.GameLogic.GameState
 				battleSpeed_ = 1;
 			}
 
-			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(300); //战场上的战士
+			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.WARROIR); //战场上的战士
 			foreach (LogicObj logic in lres)
 			{
-				AnimationComp compAni = logic.GetComp(204) as AnimationComp;
+				AnimationComp compAni = logic.GetComp(LogicObjCompID.Attribute) as AnimationComp;
 				if (null != compAni)
 				{
 					compAni.ChangeAniSpeed(battleSpeed_);
@@ -1346,11 +1346,11 @@ namespace LittleEmpire2.GameLogic.GameState
 			BattleMainFrame battleInfoFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;
 			battleInfoFrame.CallWapperFunction("FinishBattle", mBattleEngine.battleResult.isVictory);
 
-			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(300); //战场上的战士
+			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.WARROIR); //战场上的战士
 
 			foreach (LogicObj logic in lres)
 			{
-				AnimationComp compAni = logic.GetComp(204) as AnimationComp;
+				AnimationComp compAni = logic.GetComp(LogicObjCompID.Attribute) as AnimationComp;
 				if (null != compAni)
 				{
 					compAni.ChangeAniSpeed(1);
@@ -1538,7 +1538,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			Warrior tempWarrior = w;
 			LogicObj logicObj = App.CurGame.LogicSceneMgr.FindLogicObj(302, delegate(LogicObj a)
 			{
-				CharacterDataComp characterDataComp = a.GetComp(200) as CharacterDataComp;
+				CharacterDataComp characterDataComp = a.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
 				// A live warrior takes over the temporary preview model at the matching side and
 				// cell, so the model does not need to be loaded again.
 				return null != characterDataComp && characterDataComp.IsMyCharacter == tempWarrior.isOwnSide && characterDataComp.rect.x == tempWarrior.Info.x && characterDataComp.rect.y == tempWarrior.Info.y;
@@ -1557,7 +1557,7 @@ namespace LittleEmpire2.GameLogic.GameState
             // an army twice does not duplicate its units.
             LogicObj found = App.CurGame.LogicSceneMgr.FindLogicObj(302, delegate(LogicObj a)
             {
-                CharacterDataComp comp = a.GetComp(200) as CharacterDataComp;
+                CharacterDataComp comp = a.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
                 return (null != comp) && (comp.IsMyCharacter == left) && comp.rect.x == w.x &&
                     comp.rect.y == w.y;
             });
@@ -1571,7 +1571,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
                 found.AddOnLoaded(delegate(GameObject go)
                 {
-                    CharacterDataComp comp = found.GetComp(200) as CharacterDataComp;
+                    CharacterDataComp comp = found.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
                     comp.Level = w.level;
                     GridRect gr = new GridRect(w.x, w.y, w.Width, w.Height);
 
@@ -1688,21 +1688,21 @@ namespace LittleEmpire2.GameLogic.GameState
 
 		private void TryCancelLaunchedStartEffects()
 		{
-			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(300); //战场上的战士
+			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.WARROIR); //战场上的战士
 			foreach (LogicObj logic in lres)
 			{
 				// This assumes every battlefield unit has an EffectComp.
-				EffectComp eff = logic.GetComp(203) as EffectComp;
+				EffectComp eff = logic.GetComp(LogicObjCompID.Buff) as EffectComp;
 				eff.TryCancelLaunchedStartEffects();
 			}
 		}
 
 		private void ClearAllBuffEffects()
 		{
-			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(300); //战场上的战士
+			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.WARROIR); //战场上的战士
 			foreach (LogicObj logic in lres)
 			{
-				EffectComp eff = logic.GetComp(203) as EffectComp;
+				EffectComp eff = logic.GetComp(LogicObjCompID.Buff) as EffectComp;
 				eff.DestoryAllEffectEffects();
 			}
 		}
@@ -2004,10 +2004,10 @@ namespace LittleEmpire2.GameLogic.GameState
 			ArmyInfo dataInfo = new ArmyInfo(user.MainUser.wallHp, null, ds.GetAllOnFightHeroGid());
 			dataInfo.techSegments = GetMyTechSegments();
 
-			List<LogicObj> all = App.CurGame.LogicSceneMgr.GetLogicObjsByType(302);
+			List<LogicObj> all = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.DUMMY);
 			foreach (LogicObj lo in all)
 			{
-				CharacterDataComp comp = lo.GetComp(200) as CharacterDataComp;
+				CharacterDataComp comp = lo.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
 				if (null != comp && comp.IsMyCharacter)
 				{
 					PBViewHero info = ds.GetHero(comp.index.uId);
@@ -2082,7 +2082,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			BattleResultFrame.m_ShareInstances.Clear();
 			DataSysPlayBackData.FriendIds.Clear();
 			DataSysPlayBackData.FriendHeros.Clear();
-			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(302);
+			List<LogicObj> lres = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.DUMMY);
 			foreach (LogicObj t in lres)
 			{
 				#region 设定战斗过程的策划需求动画状态，只播放已经做好的简单形式
@@ -2093,7 +2093,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
 				#endregion
 
-				CharacterDataComp icomp = t.GetComp(200) as CharacterDataComp;
+				CharacterDataComp icomp = t.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
 				if (null != icomp && icomp.IsMyCharacter)
 				{
 					#region 突围活动特殊逻辑
@@ -2605,7 +2605,7 @@ namespace LittleEmpire2.GameLogic.GameState
 		{
 			return null != App.CurGame.LogicSceneMgr.FindLogicObj(302, delegate(LogicObj a)
 			{
-				CharacterDataComp characterDataComp = a.GetComp(200) as CharacterDataComp;
+				CharacterDataComp characterDataComp = a.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
 				// This assumes every object of type 302 has a CharacterDataComp.
 				return characterDataComp.IsMyCharacter;
 			});

@@ -47,7 +47,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public override int CompID
         {
-            get { return 204; }
+            get { return LogicObjCompID.Attribute; }
         }
 
         public bool IsPlaying

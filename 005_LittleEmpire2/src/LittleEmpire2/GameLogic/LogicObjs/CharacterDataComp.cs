@@ -46,7 +46,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             }
         }
 
-        public override int CompID { get { return 200; } }
+        public override int CompID { get { return LogicObjCompID.Combat; } }
 
         public void SetCharacterInfo(SelectCharacterIDs i_index, bool i_bISMyCharacter, bool i_bAllParamInited)
         {

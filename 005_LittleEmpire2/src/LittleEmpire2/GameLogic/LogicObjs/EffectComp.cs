@@ -51,7 +51,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         
         public override int CompID
         {
-            get { return 203; }
+            get { return LogicObjCompID.Buff; }
         }
 
         /// <summary>
@@ -104,7 +104,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             base.OnResLoaded(resObj);
 
-            CharacterDataComp dataComp = Owner.GetComp(200) as CharacterDataComp;
+            CharacterDataComp dataComp = Owner.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
             if (null != dataComp && null != dataComp.Warrior)
             {
                 m_Conf = App.CurGame.ConfigManager.GetWarriorConf(dataComp.Warrior.Config.ID, dataComp.Warrior.Config.upgrade);
@@ -427,7 +427,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 // attackDoTime.
                 if (conf.gid == 40000010 || conf.gid == 40000124)
                 {
-                    HPComp hpComp = Owner.GetComp(206) as HPComp;
+                    HPComp hpComp = Owner.GetComp(LogicObjCompID.Turret) as HPComp;
                     if (null != hpComp)
                     {
                         hpComp.HideHPProgressBarImmediately();
@@ -670,7 +670,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public void PlayWinEffect()
         {
-            CharacterDataComp dataComp = Owner.GetComp(200) as CharacterDataComp;
+            CharacterDataComp dataComp = Owner.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
             if (null != dataComp && null != dataComp.Warrior)
             {
                 PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(dataComp.Warrior.Config.ID, 0);

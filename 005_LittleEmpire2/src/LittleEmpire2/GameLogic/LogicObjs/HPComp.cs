@@ -78,7 +78,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         
         public override int CompID
         {
-            get { return 206; }
+            get { return LogicObjCompID.Turret; }
         }
 
         public void Initiate(Warrior warrior)
@@ -143,7 +143,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             }
             
             m_hpMsgContainer = m_CacheHPLabelContainer.GetComponent<HPTextContainerWrapper>();
-            m_effectComp = Owner.GetComp(203) as EffectComp;
+            m_effectComp = Owner.GetComp(LogicObjCompID.Buff) as EffectComp;
             m_hpProgressBarContainer = m_CacheHPProgressBarContainer.GetComponent<HPProgressBarContainerWrapper>();
         }
 
@@ -256,7 +256,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             --m_hpItemsCount;
             if (null == m_effectComp)
             {               
-                m_effectComp = Owner.GetComp(203) as EffectComp;
+                m_effectComp = Owner.GetComp(LogicObjCompID.Buff) as EffectComp;
             }
 
             // Random x jitter of ±0.25 spreads labels; y is head height plus 0.1 taken as a world

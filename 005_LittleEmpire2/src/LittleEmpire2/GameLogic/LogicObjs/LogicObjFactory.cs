@@ -66,9 +66,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             AvatarLoader loader = new AvatarLoader(id, LogicObjTypeID.UI);
             LogicObj c = loader.logicObj;
-            c.AddComp<AvatarDataComp>(101, null);
-            c.AddComp<AvatarStartStateComp>(104, a => { a.StartState = LogicObjStateID.AVATAR_IDLE; });
-            c.AddComp<Assets.Scripts.GameLogic.LogicObjs.Component.WanderWarriorComp>(105, null);
+            c.AddComp<AvatarDataComp>(LogicObjCompID.Trans, null);
+            c.AddComp<AvatarStartStateComp>(LogicObjCompID.ParabolaMove, a => { a.StartState = LogicObjStateID.AVATAR_IDLE; });
+            c.AddComp<Assets.Scripts.GameLogic.LogicObjs.Component.WanderWarriorComp>(LogicObjCompID.Follower, null);
             LogicObjState idle = new AvatarIdleState(LogicObjStateID.AVATAR_IDLE, c.StateMgr);
             c.StateMgr.AddState(idle);
             loader.Load(new SingleObjectLoaderParam(path));
@@ -86,9 +86,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             MonsterLoader loader = new MonsterLoader(id, LogicObjTypeID.AVATAR);
             LogicObj c = loader.logicObj;
 
-            c.AddComp<AvatarDataComp>(101, null);
-            c.AddComp<AvatarStartStateComp>(104, a => { a.StartState = LogicObjStateID.MONSTER_ATTACK; });
-            c.AddCompDisable<AvatarPathComp>(103, null);
+            c.AddComp<AvatarDataComp>(LogicObjCompID.Trans, null);
+            c.AddComp<AvatarStartStateComp>(LogicObjCompID.ParabolaMove, a => { a.StartState = LogicObjStateID.MONSTER_ATTACK; });
+            c.AddCompDisable<AvatarPathComp>(LogicObjCompID.TrailRender, null);
 
             LogicObjState attack = new AvatarAttackState(LogicObjStateID.MONSTER_ATTACK, c.StateMgr);
             c.StateMgr.AddState(attack);
@@ -111,8 +111,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             MonsterLoader loader = new MonsterLoader(id, LogicObjTypeID.UI);
             LogicObj o = loader.logicObj;
 
-            o.AddComp<AvatarDataComp>(101, null);
-            o.AddComp<AvatarStartStateComp>(104, c => { c.StartState = LogicObjStateID.HARVESTER_ATTACK; });
+            o.AddComp<AvatarDataComp>(LogicObjCompID.Trans, null);
+            o.AddComp<AvatarStartStateComp>(LogicObjCompID.ParabolaMove, c => { c.StartState = LogicObjStateID.HARVESTER_ATTACK; });
 
             // Fade-in starts from the head building with a 2.5 second duration; the start state is
             // HARVESTER_ATTACK, so this registered state list is what the start component must
@@ -144,8 +144,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             MonsterLoader loader = new MonsterLoader(id, LogicObjTypeID.UI);
             LogicObj o = loader.logicObj;
 
-            o.AddComp<AvatarDataComp>(101, null);
-            o.AddComp<AvatarStartStateComp>(104, c => { c.StartState = LogicObjStateID.HARVESTER_ATTACK; });
+            o.AddComp<AvatarDataComp>(LogicObjCompID.Trans, null);
+            o.AddComp<AvatarStartStateComp>(LogicObjCompID.ParabolaMove, c => { c.StartState = LogicObjStateID.HARVESTER_ATTACK; });
 
             o.StateMgr.AddState(new AvatarFadeInState(o.StateMgr, headBuilding, 0, 2.5f));
 
@@ -223,19 +223,19 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 l.ServerID = b.key;
 
             PBBuildingConf conf = App.CurGame.ConfigManager.GetBuildingConf(confId);
-            l.AddComp<SampleBuildingDataComp>(1, c =>
+            l.AddComp<SampleBuildingDataComp>(LogicObjCompID.Navi, c =>
             {
                 c.Initiate(conf, confLvl);
                 c.ServerBuilding = b;
                 // The ground effect component is added from inside the data component's init
                 // callback, so it exists only once that callback has run.
-                l.AddCompDisable<SampleBuildingGroundEffectComp>(2, null);
+                l.AddCompDisable<SampleBuildingGroundEffectComp>(LogicObjCompID.Render, null);
             });
-            l.AddCompDisable<SampleBuildingSelectedAnimComp>(6, null);
-            l.AddCompDisable<SampleBuildingSelectEffectComp>(7, null);
-            l.AddCompDisable<SampleBuildingClrEffectComp>(8, null);
-            l.AddCompDisable<SampleBuildingCountDownComp>(9, null);
-            l.AddCompDisable<SampleBuildingHelperComp>(12, null);
+            l.AddCompDisable<SampleBuildingSelectedAnimComp>(LogicObjCompID.Sync, null);
+            l.AddCompDisable<SampleBuildingSelectEffectComp>(LogicObjCompID.Projectile, null);
+            l.AddCompDisable<SampleBuildingClrEffectComp>(LogicObjCompID.Move, null);
+            l.AddCompDisable<SampleBuildingCountDownComp>(LogicObjCompID.MessageBox, null);
+            l.AddCompDisable<SampleBuildingHelperComp>(LogicObjCompID.HPBar, null);
 
             // Roads are kept out of A* pathing; every other building makes the A* wait for it and
             // gets a BuildingAStar component.
@@ -243,7 +243,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             {
                 BuildingState bs = App.CurGame.GameStateMgr.CurrentState as BuildingState;
                 bs.Pm.WaitBuilding(true);
-                l.AddComp<BuildingAStar>(14, c =>
+                l.AddComp<BuildingAStar>(LogicObjCompID.Vfx, c =>
                 {
                     c.Initiate(conf);
                 });
@@ -252,12 +252,12 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             // Roads and walls link to neighbours with different prefabs; the other two arguments
             // differ between them as well (2, true versus 3, false).
             if (confId == ROAD_ORIGINAL_ID || confId == ROAD_ORIGINAL_LINK_ID)
-                l.AddComp<ConnectionComp>(5, c =>
+                l.AddComp<ConnectionComp>(LogicObjCompID.Motion, c =>
                 {
                     c.Initiate("PrefabRoadSide", 2, true);
                 });
             else if (confId == WALL_ORIGINAL_ID || confId == WALL_ORIGINAL_LINK_ID)
-                l.AddComp<ConnectionComp>(5, c =>
+                l.AddComp<ConnectionComp>(LogicObjCompID.Motion, c =>
                 {
                     c.Initiate("CityWallPrefab", 3, false);
                 });
@@ -310,7 +310,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             LogicObj l = loader.logicObj;
             l.Pos = pos;
 
-            l.AddComp<RemoteBuildingDataComp>(3, c =>
+            l.AddComp<RemoteBuildingDataComp>(LogicObjCompID.Path, c =>
             {
                 c.BuildingId = confId;
                 c.UpgradeId = confLvl;
@@ -341,8 +341,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             bool move2fixed = v;
             LogicObjFakeLoader loader = new LogicObjFakeLoader(tempId, LogicObjTypeID.DUMMY);
             LogicObj raw = loader.logicObj;
-            raw.AddComp<CharacterDataComp>(200, null);
-            raw.AddComp<MoveComp>(202, a=>a.Initiate(move2fixed));
+            raw.AddComp<CharacterDataComp>(LogicObjCompID.Combat, null);
+            raw.AddComp<MoveComp>(LogicObjCompID.Skill, a=>a.Initiate(move2fixed));
             loader.Load(new SingleObjectFakeLoaderParam(node));
             CharacterLoader.InitShadow(loader.logicObj.GameObj, shadowX, shadowY);
             return raw;
@@ -358,8 +358,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             // CreateWarroirByTempWarroir.
             CharacterLoader characterLoader = new CharacterLoader(tempId, LogicObjTypeID.DUMMY, true);
             LogicObj raw = characterLoader.logicObj;
-            raw.AddComp<CharacterDataComp>(200, null);
-            raw.AddComp<MoveComp>(202, a => a.Initiate(move2fixed));
+            raw.AddComp<CharacterDataComp>(LogicObjCompID.Combat, null);
+            raw.AddComp<MoveComp>(LogicObjCompID.Skill, a => a.Initiate(move2fixed));
 
             characterLoader.Load(new CharacterLoaderParam(modelName, texName, angle, 
                 shadowX, shadowY,
@@ -376,7 +376,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         public static LogicObj CreateWarroirByTempWarroir(LogicObj raw, VALRORIO.Warrior v)
         {
             raw.Type = LogicObjTypeID.WARROIR;
-            CharacterDataComp warroirComp = raw.GetComp(200) as CharacterDataComp;
+            CharacterDataComp warroirComp = raw.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
             warroirComp.Warrior = v;
             AddWarriorComps(v, raw);
             return raw;
@@ -403,9 +403,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             CharacterLoader warriorloader = new CharacterLoader(warroirId, LogicObjTypeID.WARROIR, false);
 
             LogicObj l = warriorloader.logicObj;
-            l.AddComp<CharacterDataComp>(200,
+            l.AddComp<CharacterDataComp>(LogicObjCompID.Combat,
                     a => { a.Warrior = v; });
-            l.AddComp<MoveComp>(202, a =>
+            l.AddComp<MoveComp>(LogicObjCompID.Skill, a =>
             {
                 a.Initiate(v);
             });
@@ -425,18 +425,18 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             // The effect component is created immediately because the animation component's init
             // below needs a reference to it.
-            EffectComp effectComp = l.AddCompImmediate<EffectComp>(203, true, null);
-            l.AddComp<AnimationComp>(204, a =>
+            EffectComp effectComp = l.AddCompImmediate<EffectComp>(LogicObjCompID.Buff, true, null);
+            l.AddComp<AnimationComp>(LogicObjCompID.Attribute, a =>
             {
                 a.Initiate(effectComp, WarriorComp.GetWalkSpeedScale(v.TypeId, v.Level));
             });
-            l.AddComp<HPComp>(206, a => { a.Initiate(v); });
+            l.AddComp<HPComp>(LogicObjCompID.Turret, a => { a.Initiate(v); });
             // Assumes MoveComp 202 is already present; both creation paths add it before calling
             // this method.
-            MoveComp moveC = l.GetComp<MoveComp>(202);
+            MoveComp moveC = l.GetComp<MoveComp>(LogicObjCompID.Skill);
             moveC.Initiate(v);
             
-            l.AddComp<WarriorComp>(205, a =>
+            l.AddComp<WarriorComp>(LogicObjCompID.Debug, a =>
             {
                 a.Initiate(v);
             });
@@ -444,7 +444,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             // Only active heroes get the prespell component.
             if (!v.IsGhost && v.Config.isHero)
             {
-                l.AddComp<Assets.Scripts.GameLogic.LogicObjs.Component.PrespellComp>(207, a =>
+                l.AddComp<Assets.Scripts.GameLogic.LogicObjs.Component.PrespellComp>(LogicObjCompID.CombatMixer, a =>
                 {
                     a.Initiate(v);
                 });
@@ -463,8 +463,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             }
             LogicObjFakeLoader loader = new LogicObjFakeLoader(tempId, LogicObjTypeID.WARROIR);
             LogicObj raw = loader.logicObj;
-            raw.AddComp<EffectComp>(203, null);
-            raw.AddComp<WarriorComp>(205, a => { a.Initiate(warrior); });
+            raw.AddComp<EffectComp>(LogicObjCompID.Buff, null);
+            raw.AddComp<WarriorComp>(LogicObjCompID.Debug, a => { a.Initiate(warrior); });
 
             // A wall is a bare placeholder GameObject with only effect and warrior components,
             // placed directly at pos.
@@ -486,10 +486,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             MonsterLoader loader = new MonsterLoader(bornId, LogicObjTypeID.UI);
             LogicObj o = loader.logicObj;
 
-            o.AddComp<AvatarDataComp>(101, null);
-            o.AddComp<AvatarStartStateComp>(104, c => { c.StartState = LogicObjStateID.HARVESTER_ATTACK; });
+            o.AddComp<AvatarDataComp>(LogicObjCompID.Trans, null);
+            o.AddComp<AvatarStartStateComp>(LogicObjCompID.ParabolaMove, c => { c.StartState = LogicObjStateID.HARVESTER_ATTACK; });
             o.AddComp<Assets.Scripts.GameLogic.LogicObjs.Component.WanderWarriorComp>(
-                105, a => { a.mRoleID = heroId; });
+                LogicObjCompID.Follower, a => { a.mRoleID = heroId; });
 
             AvatarFadeInState fadein = new AvatarFadeInState(o.StateMgr, buildingId, 0f, 2.5f);
             // Chains fade-in into idle, unlike the harvest soldier, so the hero wanders around
@@ -526,7 +526,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 if (skillConf.pathType == (int)WeaponComp.WeaponFlyPathType.linking)
                 {
                     LogicObj warriorEffect = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(action.attacker);
-                    EffectComp effect1 = warriorEffect.GetComp(203) as EffectComp;
+                    EffectComp effect1 = warriorEffect.GetComp(LogicObjCompID.Buff) as EffectComp;
                     // Returns early if the source effect is not prepared for this skill, so no
                     // line object is created in that case.
                     if (!effect1.SkillLinkingPrepared(action.Config.ID))
@@ -537,7 +537,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                     Transform one = effect1.GetBoneTransformByType(EffectComp.EffectPointType.Attack);
 
                     LogicObj targetEffect = App.CurGame.LogicSceneMgr.GetLogicObjectByWarrior(action.getMainTarget);
-                    EffectComp effect2 = targetEffect.GetComp(203) as EffectComp;
+                    EffectComp effect2 = targetEffect.GetComp(LogicObjCompID.Buff) as EffectComp;
                     Transform two = effect2.GetBoneTransformByType(EffectComp.EffectPointType.Attack);
 
                     GameObject obj = GameObject.Instantiate(Resources.Load(skillConf.flyEffect)) as GameObject;

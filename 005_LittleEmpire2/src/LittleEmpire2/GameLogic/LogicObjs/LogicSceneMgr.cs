@@ -233,7 +233,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             Ray ray = App.CurGame.LogicSceneMgr.GameCamera.ScreenPointToRay(pos);
 
-            List<LogicObj> monsters = GetLogicObjsByType(100);
+            List<LogicObj> monsters = GetLogicObjsByType(LogicObjTypeID.UI);
             if (monsters.Count != 0)
             {
                 foreach (LogicObj a in monsters)
@@ -263,7 +263,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
             Ray ray = App.CurGame.LogicSceneMgr.GameCamera.ScreenPointToRay(pos);
 
-            List<LogicObj> monsters = GetLogicObjsByType(1);
+            List<LogicObj> monsters = GetLogicObjsByType(LogicObjTypeID.RES);
             if (monsters.Count != 0)
             {
                 float distance = 0;
@@ -689,7 +689,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 			foreach (LogicObj logicObj in m_logicObjs.Values)
 			{
 				SampleBuildingDataComp dataComp =
-					logicObj.GetComp(1) as SampleBuildingDataComp;
+					logicObj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
 				if (dataComp != null && dataComp.ServerBuilding.type == type)
 				{
 					return logicObj;
@@ -785,7 +785,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             {
                 if (App.CurGame.LogicSceneMgr.IsForbidenBuild(obj.GameObj.transform.position, obj))
                 {
-                    SampleBuildingDataComp comp = obj.GetComp(1) as SampleBuildingDataComp;
+                    SampleBuildingDataComp comp = obj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
                     if (comp.m_originalPos != Vector3.zero)
                     {
                         // moving back to ori pos
@@ -796,7 +796,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                         dsb.TransformBuilding(obj);
                     }
 
-                    obj.StateMgr.ChangeToState(1);
+                    obj.StateMgr.ChangeToState(LogicObjStateID.SAMPLE_BUILDING_NORMAL);
                 }
             }
         }
@@ -936,7 +936,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
             bool isForbiden = false;
 
-            List<LogicObj> objList = GetLogicObjsByType(1);
+            List<LogicObj> objList = GetLogicObjsByType(LogicObjTypeID.RES);
             PBBuildingConf conf = App.CurGame.ConfigManager.GetBuildingConf(type);
 
             float width = conf.width;
@@ -948,7 +948,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
 			foreach (LogicObj obj in objList)
             {
-                SampleBuildingDataComp comp = obj.GetComp(1) as SampleBuildingDataComp;
+                SampleBuildingDataComp comp = obj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
                 int iWidth = comp.width;
                 int iHeight = comp.height;
 
@@ -1046,7 +1046,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public Vector3 FindFreeBuildingPos(LogicObj obj)
         {
-            SampleBuildingDataComp comp = obj.GetComp(1) as SampleBuildingDataComp;
+            SampleBuildingDataComp comp = obj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
             int iWidth = comp.width;
             Vector3 pos = Vector3.zero;
             
@@ -1097,7 +1097,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             DataSysUser du = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             int iCurCityLv = du.MainUser.cityLevel;
 
-            SampleBuildingDataComp comp = logicObj.GetComp(1) as SampleBuildingDataComp;
+            SampleBuildingDataComp comp = logicObj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
             float width = comp.width * 0.5f;
             float height = comp.height * 0.5f;
             if (!InCityTerrain(pos, iCurCityLv, width, height))
@@ -1105,13 +1105,13 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 return true;
             }
 
-            List<LogicObj> objList = GetLogicObjsByType(1);
+            List<LogicObj> objList = GetLogicObjsByType(LogicObjTypeID.RES);
 
             foreach (LogicObj obj in objList)
             {
                 if (obj.enabled && obj != logicObj)
                 {
-                    SampleBuildingDataComp comp1 = obj.GetComp(1) as SampleBuildingDataComp;
+                    SampleBuildingDataComp comp1 = obj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
 
                     float newWidth = comp1.width * 0.5f + width;
                     float newHeight = comp1.height * 0.5f + height;
@@ -1133,7 +1133,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         public LogicObj GetIdleWorker()
         {
-            List<LogicObj> objList = GetLogicObjsByType(100);
+            List<LogicObj> objList = GetLogicObjsByType(LogicObjTypeID.UI);
 
             LogicObj obj = null;
             foreach (LogicObj o in objList)
@@ -1155,10 +1155,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             LogicObj tobj = null;
 
             long timeLeft = 10000;
-            List<LogicObj> objList = GetLogicObjsByType(1);
+            List<LogicObj> objList = GetLogicObjsByType(LogicObjTypeID.RES);
             foreach (LogicObj o in objList)
             {
-                SampleBuildingDataComp comp = o.GetComp(1) as SampleBuildingDataComp;
+                SampleBuildingDataComp comp = o.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
                 if (comp.ServerBuilding.timeLeft > 0)
                 {
                     if (comp.ServerBuilding.timeLeft < timeLeft)
@@ -1275,7 +1275,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             bool bHaveForbidenBuilding = false;
 
-            List<LogicObj> buildings = GetLogicObjsByType(1);
+            List<LogicObj> buildings = GetLogicObjsByType(LogicObjTypeID.RES);
             foreach (LogicObj obj in buildings)
             {
                 if (IsInvalidTransforming(obj))
@@ -1306,11 +1306,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             LogicObj front = null;
 
-            List<LogicObj> all = GetLogicObjsByType(1);
+            List<LogicObj> all = GetLogicObjsByType(LogicObjTypeID.RES);
             foreach (LogicObj obj in all)
             {
                 SampleBuildingDataComp comp =
-                    obj.GetComp(1) as SampleBuildingDataComp;
+                    obj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
                 if (comp.ServerBuilding.type == 10000008 
                     && comp.ServerBuilding.status == 0)
                 {
@@ -1325,11 +1325,11 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             LogicObj front = null;
 
-            List<LogicObj> all = GetLogicObjsByType(1);
+            List<LogicObj> all = GetLogicObjsByType(LogicObjTypeID.RES);
             foreach (LogicObj obj in all)
             {
                 SampleBuildingDataComp comp =
-                    obj.GetComp(1) as SampleBuildingDataComp;
+                    obj.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
                 if (comp.ServerBuilding.type == 10000010
                     && comp.ServerBuilding.status == 0)
                 {
@@ -1430,7 +1430,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             long warriorId = w.Id;
             foreach (LogicObj monster in m_logicObjs.Values)
             {
-                if (monster.Type == 300 &&
+                if (monster.Type == LogicObjTypeID.WARROIR &&
                     warriorId == monster.ServerID)
                 {
                     return monster;

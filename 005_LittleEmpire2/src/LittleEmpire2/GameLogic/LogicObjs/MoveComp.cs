@@ -22,7 +22,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public override int CompID
         {
-            get { return 202; }
+            get { return LogicObjCompID.Skill; }
         }
 
         #endregion

@@ -96,7 +96,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public override int CompID
         {
-            get { return 205; }
+            get { return LogicObjCompID.Debug; }
         }
 
         /// <summary>
@@ -203,9 +203,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             base.OnResLoaded(gameObject);
 
-            this.animationComp = Owner.GetComp(204) as AnimationComp;
-            this.effectComponent = Owner.GetComp(203) as EffectComp;
-            this.hpComponent = Owner.GetComp(206) as HPComp;
+            this.animationComp = Owner.GetComp(LogicObjCompID.Attribute) as AnimationComp;
+            this.effectComponent = Owner.GetComp(LogicObjCompID.Buff) as EffectComp;
+            this.hpComponent = Owner.GetComp(LogicObjCompID.Turret) as HPComp;
 
             AddListener();
 
@@ -972,7 +972,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                         BackFromSheep();
                     }
 
-                    CharacterDataComp charDataComp = Owner.GetComp(200) as CharacterDataComp;
+                    CharacterDataComp charDataComp = Owner.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
                     if (null != charDataComp)
                     {
                         charDataComp.HideShadow();

@@ -527,7 +527,7 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			var bo = App.CurGame.LogicSceneMgr.FindLogicObj(302, delegate(LogicObj obj)
 			{
-				var comp = obj.GetComp(200) as CharacterDataComp;
+				var comp = obj.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
 
 				if (comp != null && comp.IsMyCharacter)
 				{
@@ -686,7 +686,7 @@ namespace LittleEmpire2.GameLogic.UI
 			case Battle3DState.EBattleType.eInstance:
 					LogicObj heroObj = App.CurGame.LogicSceneMgr.FindLogicObj(302, delegate(LogicObj item)
 				{
-					CharacterDataComp comp_d = item.GetComp(200) as CharacterDataComp;
+					CharacterDataComp comp_d = item.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
 					if (comp_d != null && comp_d.bAllParamInited == true && comp_d.IsMyCharacter == false)
 					{
 						return true;

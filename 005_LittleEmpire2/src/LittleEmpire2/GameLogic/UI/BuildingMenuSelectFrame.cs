@@ -87,7 +87,7 @@ namespace LittleEmpire2.GameLogic.UI
 			{
 				Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/NameLabel");
 				UILabel component = transform.gameObject.GetComponent<UILabel>();
-				SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
+				SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
 				PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(sampleBuildingDataComp.ServerBuilding.type);
 				int type = sampleBuildingDataComp.ServerBuilding.type;
 				// Only these types show a level suffix. The stored level is zero-based, so it is
@@ -390,7 +390,7 @@ namespace LittleEmpire2.GameLogic.UI
 		public void ShowNormalSelect()
 		{
 			this.HideAll();
-			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
+			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
 			bool flag = false;
 			// There is no upgrade entry for the next level when the building is at its top level.
 			// In that case flag is set, Upgrade is left out, and every other button moves one slot
@@ -673,13 +673,13 @@ namespace LittleEmpire2.GameLogic.UI
 		public void ShowConstructSelect()
 		{
 			this.HideAll();
-			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
+			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
 			this.ShowSpeedUp(1, 1);
 		}
 		public void ShowProduceSelect()
 		{
 			this.HideAll();
-			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
+			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
 			// These four types also offer the info button while producing. Every other type shows
 			// speed-up alone.
 			if (sampleBuildingDataComp.ServerBuilding.type == 10000011 || sampleBuildingDataComp.ServerBuilding.type == 10000013 || sampleBuildingDataComp.ServerBuilding.type == 10000008 || sampleBuildingDataComp.ServerBuilding.type == 10000010)
@@ -697,7 +697,7 @@ namespace LittleEmpire2.GameLogic.UI
 		public void ShowUpgradeSelect()
 		{
 			this.HideAll();
-			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
+			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
 			this.ShowSpeedUp(1, 1);
 		}
 		/// <summary>
@@ -706,7 +706,7 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		private void SetUnSelected()
 		{
-			this.SelectedBuilding.StateMgr.ChangeToState(1);
+			this.SelectedBuilding.StateMgr.ChangeToState(LogicObjStateID.SAMPLE_BUILDING_NORMAL);
 			((BuildingOperationMgr)App.CurGame.LogicSceneMgr.OperationMgr).SelectBuilding(null);
 		}
 		private void HandleSellBuildingMsg(GUIMsg msg)
@@ -731,7 +731,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			BuildingSellInfoFrame buildingSellInfoFrame = (BuildingSellInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BUILDING_SELL_INFO_FRAME);
 			string text = App.Multilanguage.GetMutiText("text_522");
-			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
+			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
 			PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(sampleBuildingDataComp.ServerBuilding.type);
 			string mutiText2 = App.Multilanguage.GetMutiText(buildingConf.nameId);
 			text = text.Replace("{0}", mutiText2);
@@ -753,7 +753,7 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			if (confirmed)
 			{
-				this.SelectedBuilding.StateMgr.ChangeToState(1);
+				this.SelectedBuilding.StateMgr.ChangeToState(LogicObjStateID.SAMPLE_BUILDING_NORMAL);
 				Http_Building_Sender.SellBuildingRequest(this.SelectedBuilding);
 			}
 		}
@@ -778,7 +778,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			this.handled = true;
 			this.SetUnSelected();
-			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
+			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
 			DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 			// Looked up for the next level. This value and dataSysUser are not used below; the
 			// upgrade frame receives only the type and the current level.
@@ -799,7 +799,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			this.handled = true;
 			this.SetUnSelected();
-			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
+			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
 			float num = 0f;
 			// Remaining time in hours, from seconds. The premium cost is piecewise linear in hours
 			// h: under 0.5 h it is 6h; up to 2 h it is 4h+1; up to 12 h it is 3h+3; up to 24 h it
@@ -855,7 +855,7 @@ namespace LittleEmpire2.GameLogic.UI
 			{
 				App.Sound.Play(AudioResources.training_finished, false, false, 1f);
 				Http_Building_Sender.SpeedUpBuildingRequest(this.SelectedBuilding);
-				SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
+				SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
 				foreach (var current in sampleBuildingDataComp.ServerBuilding.productions)
 				{
 					if (current.productionType == 1)
@@ -895,7 +895,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			this.handled = true;
 			this.SetUnSelected();
-			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
+			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
 			// Every feature handler checks the per-slot level lock first. When it is locked, the
 			// toast is the only response.
 			if (!this.HandleBuildingFunctionAvailability(sampleBuildingDataComp.ServerBuilding.type, 0))
@@ -997,7 +997,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			this.handled = true;
 			this.SetUnSelected();
-			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
+			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
 			if (!this.HandleBuildingFunctionAvailability(sampleBuildingDataComp.ServerBuilding.type, 1))
 			{
 				return;
@@ -1064,7 +1064,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			this.handled = true;
 			this.SetUnSelected();
-			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
+			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
 			if (!this.HandleBuildingFunctionAvailability(sampleBuildingDataComp.ServerBuilding.type, 2))
 			{
 				return;
@@ -1131,7 +1131,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			this.handled = true;
 			this.SetUnSelected();
-			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(1) as SampleBuildingDataComp;
+			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
 			if (!this.HandleBuildingFunctionAvailability(sampleBuildingDataComp.ServerBuilding.type, 3))
 			{
 				return;

@@ -203,7 +203,7 @@ namespace Assets.Scripts.GameLogic.Camera
                 {
                     freezing = true;
 
-                    EffectComp comp = (logicObj.GetComp(203) as EffectComp);
+                    EffectComp comp = (logicObj.GetComp(LogicObjCompID.Buff) as EffectComp);
                     if (null != comp)
                     {
                         comp.FreezingInvoke(true);

@@ -27,7 +27,7 @@ namespace Assets.Scripts.GameLogic.Camera
             gameCamera.minDistance = 0.01f;
             gameCamera.fieldOfView = aIParam.fov;
 
-            List<LogicObj> objs = App.CurGame.LogicSceneMgr.GetLogicObjsByType(100);
+            List<LogicObj> objs = App.CurGame.LogicSceneMgr.GetLogicObjsByType(LogicObjTypeID.UI);
             fpsBody = objs[0].GameObj.transform;
         }
 

@@ -20,8 +20,8 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 		
 	    private float currentHA;
 		
-		public int StateIdle = 106;
-		public AvatarFadeInState(LogicObjStateMgr mgr, long serverAvatarId, float startDelay = 0,  float speed = 2.5f) : base (104,mgr)
+		public int StateIdle = LogicObjStateID.WONDER_HERO_FADEIN;
+		public AvatarFadeInState(LogicObjStateMgr mgr, long serverAvatarId, float startDelay = 0,  float speed = 2.5f) : base (LogicObjStateID.HARVESTER_ATTACK,mgr)
 		{
 			avatarServerId = serverAvatarId;
 			this.staryDelay = startDelay;

@@ -19,7 +19,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 		private float driveDuration;
 		private float currentHA = 0;
 
-		public AvatarFadeOutState(LogicObjStateMgr mgr) : base (105,mgr)
+		public AvatarFadeOutState(LogicObjStateMgr mgr) : base (LogicObjStateID.WANDER,mgr)
 		{
 		}
 		

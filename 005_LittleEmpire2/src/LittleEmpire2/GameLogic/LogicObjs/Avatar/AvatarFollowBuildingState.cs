@@ -17,7 +17,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
         Vector3 prevDestinationPos;
         Vector3 destinationPos;
 
-		public AvatarFollowBuildingState(LogicObjStateMgr mgr,int desLogicObj, long desServerId) : base(106,mgr)
+		public AvatarFollowBuildingState(LogicObjStateMgr mgr,int desLogicObj, long desServerId) : base(LogicObjStateID.WONDER_HERO_FADEIN,mgr)
 		{
 		    destinationServerId = desServerId;
             destinationLOID = desLogicObj;
@@ -64,10 +64,10 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 				{
 					// Fade-out is given its target before the state change so that Enter starts
 					// with it.
-					AvatarFadeOutState state = StateMgr.Target.GetState(105) as AvatarFadeOutState;
+					AvatarFadeOutState state = StateMgr.Target.GetState(LogicObjStateID.WANDER) as AvatarFadeOutState;
 					if(state != null)
 					    state.destination = destinationPos;
-					StateMgr.ChangeToState(105); 
+					StateMgr.ChangeToState(LogicObjStateID.WANDER); 
 					
 					App.CurGame.EventMgr.SendEvent (new GameEvent.ArriveHomeEvent ( destinationLOID, destinationServerId ) );
 				}

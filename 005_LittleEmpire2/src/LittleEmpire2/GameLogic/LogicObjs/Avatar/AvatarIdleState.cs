@@ -73,7 +73,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
                     wwarriorComp.PlayAnimation("walk");
 				    if (startTimer > leaveOut)
 				    {
-				        StateMgr.ChangeToState(106); 
+				        StateMgr.ChangeToState(LogicObjStateID.WONDER_HERO_FADEIN); 
 				    }
 				    else
 				    {

@@ -16,7 +16,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
 
 		public override int CompID
 		{
-			get { return 102; }
+			get { return LogicObjCompID.Euler; }
 		}
 
 		void Update()

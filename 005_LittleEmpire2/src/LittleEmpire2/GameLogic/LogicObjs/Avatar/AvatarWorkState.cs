@@ -22,9 +22,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Avatar
         /// </summary>
         public override void Update()
         {
-            AvatarDataComp aComp = StateMgr.Target.GetComp(101) as AvatarDataComp;
+            AvatarDataComp aComp = StateMgr.Target.GetComp(LogicObjCompID.Trans) as AvatarDataComp;
             Vector3 buildingPosition = aComp.avatarData.GameObj.transform.position;
-            SampleBuildingDataComp bComp = aComp.avatarData.GetComp(1) as SampleBuildingDataComp;
+            SampleBuildingDataComp bComp = aComp.avatarData.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
             int w = bComp.width;  // 建筑物宽度
             int h = bComp.height;  // 建筑物高度
             // w / 2 and h / 2 are integer divisions, so odd sizes round down: sizeX 3, sizeZ 5

@@ -27,7 +27,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Building
 
             StateMgr.Target.EnableComp(LogicObjCompID.MessageBox, true);
             // Enabled together with the countdown but not disabled in Exit.
-            StateMgr.Target.EnableComp(12, true);
+            StateMgr.Target.EnableComp(LogicObjCompID.HPBar, true);
         }
 
         public override void Exit()

@@ -12,7 +12,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.RemoteBuilding
     {
         public override int CompID
         {
-            get { return 3; }
+            get { return LogicObjCompID.Path; }
         }
 
         public PBViewBuilding ViewBuild;

@@ -9,7 +9,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs.Terrain
     {
         public override int CompID
         {
-            get { return 4; }
+            get { return LogicObjCompID.View; }
         }
 
         public int Type;

@@ -29,7 +29,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
 		
 		public override int CompID
 		{
-			get { return 14; }
+			get { return LogicObjCompID.Vfx; }
 		}
 		
 		public void Initiate (PBBuildingConf cfg)
@@ -72,7 +72,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Building
 				{
 					// Type index 5 is cast to ConnectionComp; its test events mark the obstacle
 					// for resizing.
-					connectionComp = Owner.GetComp(5) as ConnectionComp;
+					connectionComp = Owner.GetComp(LogicObjCompID.Motion) as ConnectionComp;
 					if (connectionComp != null)
 					{
 						connectionComp.OnTested += new System.EventHandler(connectionComp_OnTested);

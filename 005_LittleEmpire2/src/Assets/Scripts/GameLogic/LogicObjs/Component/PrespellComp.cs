@@ -13,7 +13,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
 
         public override int CompID
         {
-            get { return 207; }
+            get { return LogicObjCompID.CombatMixer; }
         }
 
         BigSpell mspell;

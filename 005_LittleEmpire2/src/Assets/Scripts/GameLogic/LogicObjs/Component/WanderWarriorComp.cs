@@ -26,7 +26,7 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
 
         public override int CompID
         {
-            get { return 105; }
+            get { return LogicObjCompID.Follower; }
         }
 
 
@@ -38,8 +38,8 @@ namespace Assets.Scripts.GameLogic.LogicObjs.Component
 
             // The effect component is created first because the animation component's setup needs
             // it.
-            var effectComp = Owner.AddCompImmediate<EffectComp>(203, true, null);
-            animationComp = Owner.AddCompImmediate<AnimationComp>(204, true, (c) =>
+            var effectComp = Owner.AddCompImmediate<EffectComp>(LogicObjCompID.Buff, true, null);
+            animationComp = Owner.AddCompImmediate<AnimationComp>(LogicObjCompID.Attribute, true, (c) =>
             {
                 c.Initiate(effectComp, 1.0f);
             });
