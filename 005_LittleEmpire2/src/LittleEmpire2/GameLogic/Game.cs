@@ -189,7 +189,7 @@ namespace LittleEmpire2.GameLogic
             dataSysmgr.IsHaveBuild = false;
 
             //重置相机
-            var normalCamAI = App.CurGame.LogicSceneMgr.GameCamera.GetCameraAI(1) as NormalCamAI;
+            var normalCamAI = App.CurGame.LogicSceneMgr.GameCamera.GetCameraAI(CamAID.PATH) as NormalCamAI;
             // The camera repeats its initial jump the next time it initialises after login.
             if (normalCamAI != null) normalCamAI.NeedJumpAfterInit = true;
 

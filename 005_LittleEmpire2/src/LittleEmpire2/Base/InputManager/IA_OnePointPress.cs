@@ -12,7 +12,7 @@ namespace LittleEmpire2.Base.InputManager
 
 		public IA_OnePointPress()
 		{
-			ActionID = 5;
+			ActionID = InputActionID.ONE_POINT_PRESS;
 		}
 	}
 
@@ -22,7 +22,7 @@ namespace LittleEmpire2.Base.InputManager
 
 		public IA_OnePointClick()
 		{
-			ActionID = 1;
+			ActionID = InputActionID.ONE_POINT_CLICK;
 		}
 	}
 
@@ -32,7 +32,7 @@ namespace LittleEmpire2.Base.InputManager
 
 		public IA_OnePointDoubleClick()
 		{
-			ActionID = 2;
+			ActionID = InputActionID.ONE_POINT_DOUBLE_CLICK;
 		}
 	}
 
@@ -46,7 +46,7 @@ namespace LittleEmpire2.Base.InputManager
 
 		public IA_OnePointDrag()
 		{
-			ActionID = 3;
+			ActionID = InputActionID.ONE_POINT_DRAG;
 		}
 	}
 
@@ -56,7 +56,7 @@ namespace LittleEmpire2.Base.InputManager
 
 		public IA_OnePointDragExit()
 		{
-			ActionID = 4;
+			ActionID = InputActionID.ONE_POINT_DRAG_EXIT;
 		}
 	}
 
@@ -72,7 +72,7 @@ namespace LittleEmpire2.Base.InputManager
 
 		public IA_TwoPointClick()
 		{
-			ActionID = 10;
+			ActionID = InputActionID.TWO_POINT_CLICK;
 		}
 	}
 
@@ -85,7 +85,7 @@ namespace LittleEmpire2.Base.InputManager
 
 		public IA_TwoPointDoubleClick()
 		{
-			ActionID = 11;
+			ActionID = InputActionID.TWO_POINT_DOUBLE_CLICK;
 		}
 	}
 
@@ -102,7 +102,7 @@ namespace LittleEmpire2.Base.InputManager
 
 		public IA_TwoPointDrag()
 		{
-			ActionID = 12;
+			ActionID = InputActionID.TWO_POINT_DRAG;
 		}
 	}
 
@@ -113,7 +113,7 @@ namespace LittleEmpire2.Base.InputManager
 
 		public IA_TwoPointDragExit()
 		{
-			ActionID = 13;
+			ActionID = InputActionID.TWO_POINT_DRAG_EXIT;
 		}
 	}
 }

@@ -7,7 +7,7 @@ namespace LittleEmpire2.Base.InputManager
 	{
 		public IA_ShowDebugTool()
 		{
-			ActionID = 14;
+			ActionID = InputActionID.SHOW_DEBUG_TOOL;
 		}
 	}
 }

@@ -791,12 +791,12 @@ namespace LittleEmpire2.GameLogic.GameState
 					ncap.nearClip = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
 					ncap.farClip = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
 					ncap.CameraSpeed = 0.1f;
-					App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(3, ncap);
+					App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(CamAID.BATTLE_OBSERVE, ncap);
 					break;
 			}
 			// Battle reports keep the normal camera AI set above. All other types use AI 2.
 			if (battleType !=Battle3DState.EBattleType.eBattleReport)
-			    App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(2, null);
+			    App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(CamAID.FREE_POINT, null);
 		}
 
 		public void PrepareRestartBattle()
@@ -821,7 +821,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			App.CurGame.GUIFrameMgr.Active(GUIFrameID.BATTLE_MAIN_FRAME);
 
 			LoadFormation(0);
-			App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(2, null);
+			App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(CamAID.FREE_POINT, null);
 
 			CameraMoveTo(EBattleCameraMoveType.eViewMyArmy, false, false);
 			PlaybackData pd = DataSysPlayBackData.GetPlayback(battleType);
@@ -1064,7 +1064,7 @@ namespace LittleEmpire2.GameLogic.GameState
 					ncap.nearClip = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
 					ncap.farClip = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
 					ncap.CameraSpeed = 0.1f;
-					App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(3, ncap);
+					App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(CamAID.BATTLE_OBSERVE, ncap);
 					break;
 				case EBattleCameraMoveType.eViewMyArmy:
 					BattleMainFrame battleMainFrame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;

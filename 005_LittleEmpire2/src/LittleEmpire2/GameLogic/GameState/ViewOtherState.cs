@@ -87,10 +87,10 @@ namespace LittleEmpire2.GameLogic.GameState
 			normalCamAIParam.refRotation = gameObject.transform.localRotation;
 			normalCamAIParam.nearClip = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
 			normalCamAIParam.farClip = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
-			App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(1, normalCamAIParam);
+			App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(CamAID.PATH, normalCamAIParam);
 			// The AI is updated right after it is activated so it applies these values straight
 			// away, without waiting for a frame.
-			App.CurGame.LogicSceneMgr.GameCamera.UpdateCameraAI(1, normalCamAIParam);
+			App.CurGame.LogicSceneMgr.GameCamera.UpdateCameraAI(CamAID.PATH, normalCamAIParam);
 		}
 		/// <summary>
 		/// Undoes Enter: hides UI 27, closes any frames still open, and clears the game model that

@@ -167,9 +167,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             if (m_gameCamera == null)
             {
                 m_gameCamera = new GameCamera();
-                m_gameCamera.RegisterAI(new NormalCamAI(1, m_gameCamera));
-                m_gameCamera.RegisterAI(new BattleCamAI(2, m_gameCamera));
-                m_gameCamera.RegisterAI(new BattleObserveCamAI(3, m_gameCamera));
+                m_gameCamera.RegisterAI(new NormalCamAI(CamAID.PATH, m_gameCamera));
+                m_gameCamera.RegisterAI(new BattleCamAI(CamAID.FREE_POINT, m_gameCamera));
+                m_gameCamera.RegisterAI(new BattleObserveCamAI(CamAID.BATTLE_OBSERVE, m_gameCamera));
                 m_gameCamera.RegisterAI(new AdventureChapterCameraAI(m_gameCamera));
             }
 
