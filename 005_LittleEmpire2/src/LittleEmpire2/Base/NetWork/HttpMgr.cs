@@ -232,7 +232,7 @@ namespace LittleEmpire2.Base.NetWork
 			Http_Building_Sender.SendBuildingTransformChangeRequest();
 
 			// set should be showed when receive if it is not the background msg
-			if (((int)msg.Content.action) != 210)
+			if (((int)msg.Content.action) != (int)PBBaseMessage.Action.MysteryAutoRefresh)
 			{
 				netDataSys.httpMsg = msg;
 			}
@@ -250,8 +250,8 @@ namespace LittleEmpire2.Base.NetWork
 				netDataSys.ResetIntervalTime();
 				// Because && binds tighter than ||, IsImportance shows the wait indicator even for
 				// the background actions listed here.
-				if ((int)msg.Content.action != 401
-					&& ((int)msg.Content.action) != 210
+				if ((int)msg.Content.action != (int)PBBaseMessage.Action.MailOperation
+					&& ((int)msg.Content.action) != (int)PBBaseMessage.Action.MysteryAutoRefresh
 					|| msg.IsImportance)
 				{
 					UICommon.ShowNetWait();
