@@ -27,7 +27,7 @@ namespace LittleEmpire2.GameLogic.GameState
 			InitCam();
 			InitTerrain(dataSysFriends.pbInviteUser.cityLevel);
 			InitBuilding();
-			App.CurGame.GUIFrameMgr.Active(27);
+			App.CurGame.GUIFrameMgr.Active(LittleEmpire2.GameLogic.UI.GUIFrameID.VISIT_USER_MAIN_FRAME);
 		}
 		public override void Update()
 		{
@@ -87,10 +87,10 @@ namespace LittleEmpire2.GameLogic.GameState
 			normalCamAIParam.refRotation = gameObject.transform.localRotation;
 			normalCamAIParam.nearClip = App.CurGame.LogicSceneMgr.GameCamera.camera.nearClipPlane;
 			normalCamAIParam.farClip = App.CurGame.LogicSceneMgr.GameCamera.camera.farClipPlane;
-			App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(1, normalCamAIParam);
+			App.CurGame.LogicSceneMgr.GameCamera.ActiveCameraAI(CamAID.PATH, normalCamAIParam);
 			// The AI is updated right after it is activated so it applies these values straight
 			// away, without waiting for a frame.
-			App.CurGame.LogicSceneMgr.GameCamera.UpdateCameraAI(1, normalCamAIParam);
+			App.CurGame.LogicSceneMgr.GameCamera.UpdateCameraAI(CamAID.PATH, normalCamAIParam);
 		}
 		/// <summary>
 		/// Undoes Enter: hides UI 27, closes any frames still open, and clears the game model that
@@ -98,7 +98,7 @@ namespace LittleEmpire2.GameLogic.GameState
 		/// </summary>
 		public override void Exit()
 		{
-			App.CurGame.GUIFrameMgr.DeActive(27, false);
+			App.CurGame.GUIFrameMgr.DeActive(LittleEmpire2.GameLogic.UI.GUIFrameID.VISIT_USER_MAIN_FRAME, false);
 			App.CurGame.GUIFrameMgr.CloseAllActiveFrm();
 			App.CurGame.LogicSceneMgr.Clear();
 		}

@@ -96,7 +96,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public override int CompID
         {
-            get { return 205; }
+            get { return LogicObjCompID.Debug; }
         }
 
         /// <summary>
@@ -203,9 +203,9 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             base.OnResLoaded(gameObject);
 
-            this.animationComp = Owner.GetComp(204) as AnimationComp;
-            this.effectComponent = Owner.GetComp(203) as EffectComp;
-            this.hpComponent = Owner.GetComp(206) as HPComp;
+            this.animationComp = Owner.GetComp(LogicObjCompID.Attribute) as AnimationComp;
+            this.effectComponent = Owner.GetComp(LogicObjCompID.Buff) as EffectComp;
+            this.hpComponent = Owner.GetComp(LogicObjCompID.Turret) as HPComp;
 
             AddListener();
 
@@ -776,7 +776,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                     // once per component.
                     if (!m_HaveUpdateBattleMaskOptionForBattleStart)
                     {
-                        BattleMainFrame frame = App.CurGame.GUIFrameMgr.GetFrame(300) as BattleMainFrame;
+                        BattleMainFrame frame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BATTLE_MAIN_FRAME) as BattleMainFrame;
                         if (frame != null)
                         {
                             BattleMainFrameWapper wapper = frame.rootObject.GetComponent<BattleMainFrameWapper>();
@@ -972,7 +972,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                         BackFromSheep();
                     }
 
-                    CharacterDataComp charDataComp = Owner.GetComp(200) as CharacterDataComp;
+                    CharacterDataComp charDataComp = Owner.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
                     if (null != charDataComp)
                     {
                         charDataComp.HideShadow();
