@@ -137,8 +137,8 @@ public class EquipChooseFrameWrapper : MonoBehaviour{
 	
 	public void ChooseEquip(UIGameItem equip)
 	{
-		EquipInformationFrame.ࡓ = equip.PBEquip;
-		EquipInformationFrame.ࠑ = GUIFrameID.EQUIP_CHOOSE_FRAME;
+		EquipInformationFrame.mEquip = equip.PBEquip;
+		EquipInformationFrame.FromFrameID = GUIFrameID.EQUIP_CHOOSE_FRAME;
         LittleEmpire2.GameLogic.HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEquipHeroMessage(equip.PBEquip.id,HeroToBattleFrame.chooseType,HeroToBattleFrame.curHero.id);
         if(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_CHOOSE_FRAME))
         {

@@ -76,9 +76,9 @@ public class EquipFragmentFrameWrapper : MonoBehaviour
         // FindLast picks the latest entry if several equips share the id; it yields null when none
         // matches, and that null still goes to the details frame.
         var EquipGid = dataItemSys.MainUser.equips.FindLast(a => a.id == equipId);
-		EquipInformationFrame.ࡓ = EquipGid;
-        EquipInformationFrame.ࡏ = EquipInformationFrame.ࢵ;
-        EquipInformationFrame.ࢪ = true;
+		EquipInformationFrame.mEquip = EquipGid;
+        EquipInformationFrame.OpenMode = EquipInformationFrame.OpenFromBag;
+        EquipInformationFrame.NeedPlayEffect = true;
         App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.EQUIP_INFORMATION_FRAME);
         // The list is rebuilt after the details frame opens so the spent fragments drop out of the
         // counts.

@@ -237,8 +237,8 @@ public class EquipFrameWrapper : MonoBehaviour
 	
 	public void ChooseEquip(EquipItem equip)
 	{
-		EquipInformationFrame.ࡓ = equip.gameItem.PBEquip;
-        EquipInformationFrame.ࡏ = EquipInformationFrame.ࢵ;
+		EquipInformationFrame.mEquip = equip.gameItem.PBEquip;
+        EquipInformationFrame.OpenMode = EquipInformationFrame.OpenFromBag;
 		App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.EQUIP_INFORMATION_FRAME);
 	}
 }

@@ -92,7 +92,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
             // and the slot is treated as empty.
             if ((i == 0 && (equip.slot0Gid > 0)) || (i == 1 && (equip.slot1Gid > 0)) || (i == 2 && (equip.slot2Gid > 0)) || (i == 3 && (equip.slot3Gid > 0)) || (i == 4 && (equip.slot4Gid > 0)) || (i == 5 && (equip.slot5Gid > 0)))
             {
-                if (EquipInformationFrame.ࡏ == EquipInformationFrame.ࠂ)
+                if (EquipInformationFrame.OpenMode == EquipInformationFrame.OpenAsPreview)
                 {
                     inlayItem.Init(gemId, i, GemInlayItem.EGemSoltCurState.ePreviewInlayed);
                 }
@@ -106,7 +106,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
             }
             else
             {
-                if (EquipInformationFrame.ࡏ == EquipInformationFrame.ࠂ)
+                if (EquipInformationFrame.OpenMode == EquipInformationFrame.OpenAsPreview)
                 {
                     inlayItem.Init(gemId, i, GemInlayItem.EGemSoltCurState.ePreviewNotInlayed);
                 }
@@ -508,7 +508,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
     {
         // Button sets depend on how the frame was opened. In any other state, the buttons keep
         // whatever was last set.
-        if (EquipInformationFrame.ࡏ == EquipInformationFrame.ࠚ)
+        if (EquipInformationFrame.OpenMode == EquipInformationFrame.OpenFromHero)
         {
             ChangeButton.SetActive(true);
             UnloadButton.SetActive(true);
@@ -516,7 +516,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
             UpgradeButton.SetActive(true);
             StrengthButton2.SetActive(false);
         }
-        else if (EquipInformationFrame.ࡏ == EquipInformationFrame.ࠂ)
+        else if (EquipInformationFrame.OpenMode == EquipInformationFrame.OpenAsPreview)
         {
             ChangeButton.SetActive(false);
             UnloadButton.SetActive(false);
@@ -524,7 +524,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
             UpgradeButton.SetActive(false);
             StrengthButton2.SetActive(false);
         }
-        else if (EquipInformationFrame.ࡏ == EquipInformationFrame.ࢵ)
+        else if (EquipInformationFrame.OpenMode == EquipInformationFrame.OpenFromBag)
         {
             ChangeButton.SetActive(false);
             UnloadButton.SetActive(false);
@@ -565,11 +565,11 @@ public class EquipInformationFrameWapper : MonoBehaviour
             attItemGo.transform.localPosition = Vector2.zero;
         }
         HeroTypeGrid.repositionNow = true;
-        if (EquipInformationFrame.ࡏ == EquipInformationFrame.ࠂ)
+        if (EquipInformationFrame.OpenMode == EquipInformationFrame.OpenAsPreview)
         {
             User.text = string.Empty;
         }
-        else if (EquipInformationFrame.ࡏ == EquipInformationFrame.ࠚ || EquipInformationFrame.ࡏ == EquipInformationFrame.ࢵ)
+        else if (EquipInformationFrame.OpenMode == EquipInformationFrame.OpenFromHero || EquipInformationFrame.OpenMode == EquipInformationFrame.OpenFromBag)
         {
             // Wearer info is shown only outside preview. In preview, HeroWearBackGround keeps its
             // previous active state.
@@ -672,7 +672,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
     /// </summary>
     public void GemInlay(int index)
     {
-        if (EquipInformationFrame.ࡏ == EquipInformationFrame.ࠂ)
+        if (EquipInformationFrame.OpenMode == EquipInformationFrame.OpenAsPreview)
         {
             return;
         }
@@ -685,31 +685,31 @@ public class EquipInformationFrameWapper : MonoBehaviour
         List<int> gemIds = new List<int>();
         if (index == 0)
         {
-            curGemId = EquipInformationFrame.ࡓ.slot0Gid;
-            gemIds.Add(EquipInformationFrame.ࡓ.slot1Gid);
-            gemIds.Add(EquipInformationFrame.ࡓ.slot2Gid);
-            gemIds.Add(EquipInformationFrame.ࡓ.slot3Gid);
+            curGemId = EquipInformationFrame.mEquip.slot0Gid;
+            gemIds.Add(EquipInformationFrame.mEquip.slot1Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot2Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot3Gid);
         }
         else if (index == 1)
         {
-            curGemId = EquipInformationFrame.ࡓ.slot1Gid;
-            gemIds.Add(EquipInformationFrame.ࡓ.slot0Gid);
-            gemIds.Add(EquipInformationFrame.ࡓ.slot2Gid);
-            gemIds.Add(EquipInformationFrame.ࡓ.slot3Gid);
+            curGemId = EquipInformationFrame.mEquip.slot1Gid;
+            gemIds.Add(EquipInformationFrame.mEquip.slot0Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot2Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot3Gid);
         }
         else if (index == 2)
         {
-            curGemId = EquipInformationFrame.ࡓ.slot2Gid;
-            gemIds.Add(EquipInformationFrame.ࡓ.slot0Gid);
-            gemIds.Add(EquipInformationFrame.ࡓ.slot1Gid);
-            gemIds.Add(EquipInformationFrame.ࡓ.slot3Gid);
+            curGemId = EquipInformationFrame.mEquip.slot2Gid;
+            gemIds.Add(EquipInformationFrame.mEquip.slot0Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot1Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot3Gid);
         }
         else if (index == 3)
         {
-            curGemId = EquipInformationFrame.ࡓ.slot3Gid;
-            gemIds.Add(EquipInformationFrame.ࡓ.slot0Gid);
-            gemIds.Add(EquipInformationFrame.ࡓ.slot1Gid);
-            gemIds.Add(EquipInformationFrame.ࡓ.slot2Gid);
+            curGemId = EquipInformationFrame.mEquip.slot3Gid;
+            gemIds.Add(EquipInformationFrame.mEquip.slot0Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot1Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot2Gid);
         }
         if (gemList.Count != 0)
         {
@@ -746,7 +746,7 @@ public class EquipInformationFrameWapper : MonoBehaviour
 
         // These statics pass context to the chooser frame, so they must be set before Active(409)
         // opens it.
-        GemChooseFrame.mEquip = EquipInformationFrame.ࡓ;
+        GemChooseFrame.mEquip = EquipInformationFrame.mEquip;
         GemChooseFrame.CategoryType = 206;
         GemChooseFrame.mSlot = index;
         App.CurGame.GUIFrameMgr.Active(409);

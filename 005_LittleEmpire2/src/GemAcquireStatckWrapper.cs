@@ -104,7 +104,7 @@ public class GemAcquireStatckWrapper : MonoBehaviour
 		int gemID = gem.FindIndex((PBViewGem viewGem) => viewGem.gid == GemAcquireStatckFrame.mSelectItemType);
 		if (gemID != -1)
 		{
-			HttpItemSender.SendGemInlayRequset(EquipInformationFrame.ࡓ.id, dataSysUser.MainUser.gem[gemID].id, GemAcquireStatckFrame.mCategory);
+			HttpItemSender.SendGemInlayRequset(EquipInformationFrame.mEquip.id, dataSysUser.MainUser.gem[gemID].id, GemAcquireStatckFrame.mCategory);
 		}
 		App.CurGame.GUIFrameMgr.DeActive(221, false);
 	}

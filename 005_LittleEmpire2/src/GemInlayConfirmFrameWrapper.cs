@@ -90,7 +90,7 @@ public class GemInlayConfirmFrameWrapper : MonoBehaviour {
         });
         if (index != -1)
         {
-            HttpItemSender.SendGemInlayRequset(EquipInformationFrame.ࡓ.id, user.MainUser.gem[index].id, GemInlayConfirmFrame.mSlot);
+            HttpItemSender.SendGemInlayRequset(EquipInformationFrame.mEquip.id, user.MainUser.gem[index].id, GemInlayConfirmFrame.mSlot);
         }
         App.CurGame.GUIFrameMgr.DeActive(220, false);
     }

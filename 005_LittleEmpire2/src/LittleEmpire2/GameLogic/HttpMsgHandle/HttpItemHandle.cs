@@ -184,8 +184,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(body.commonResponse);
 
-                EquipInformationFrame.ࡓ = body.response.newEquip;
-                EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
+                EquipInformationFrame.mEquip = body.response.newEquip;
+                EquipInformationFrame.Instance.CallWapperFunction("InitUI", EquipInformationFrame.mEquip);
 
                 App.CurGame.GUIFrameMgr.Active(222);
 
@@ -224,7 +224,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 if (App.CurGame.GUIFrameMgr.IsActive(206))
                 {
-                    EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
+                    EquipInformationFrame.Instance.CallWapperFunction("InitUI", EquipInformationFrame.mEquip);
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(221))
@@ -265,7 +265,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 if (App.CurGame.GUIFrameMgr.IsActive(206))
                 {
-                    EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
+                    EquipInformationFrame.Instance.CallWapperFunction("InitUI", EquipInformationFrame.mEquip);
                 }
             }
             else
@@ -289,9 +289,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 // The equipment is looked up again by id so the information screen shows the gem
                 // now set in it, not the copy it held before.
-                EquipInformationFrame.ࡓ = sysItem.GetEquip(EquipInformationFrame.ࡓ.id);
+                EquipInformationFrame.mEquip = sysItem.GetEquip(EquipInformationFrame.mEquip.id);
                 EquipInformationFrame frame = App.CurGame.GUIFrameMgr.GetFrame(206) as LittleEmpire2.GameLogic.UI.EquipInformationFrame;
-                frame.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
+                frame.CallWapperFunction("InitUI", EquipInformationFrame.mEquip);
 
                 sysItem.ReBuildBagList();
 
@@ -304,7 +304,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (App.CurGame.GUIFrameMgr.IsActive(406))
                 {
                     EquipFrame frame2 = App.CurGame.GUIFrameMgr.GetFrame(406) as EquipFrame;
-                    frame2.CallWapperFunction("UpdateItem", EquipInformationFrame.ࡓ);
+                    frame2.CallWapperFunction("UpdateItem", EquipInformationFrame.mEquip);
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(212))
@@ -355,7 +355,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         break;
 
                     case 206:
-                        EquipInformationFrame.ࡓ = sysItem.GetEquip(EquipInformationFrame.ࡓ.id);
+                        EquipInformationFrame.mEquip = sysItem.GetEquip(EquipInformationFrame.mEquip.id);
                         EquipInformationFrame frame1 = App.CurGame.GUIFrameMgr.GetFrame(206) as EquipInformationFrame;
                         // The information screen is given the chooser's equipment, which was
                         // refreshed by id just above.

@@ -11,47 +11,47 @@ using LittleEmpire2.Base.Util;
 namespace LittleEmpire2.GameLogic.UI
 {
     /// <summary>
-    /// Detail screen (frame 206) for the equipment held in ࡓ, with change, remove, strengthen,
+    /// Detail screen (frame 206) for the equipment held in mEquip, with change, remove, strengthen,
     /// inlay and upgrade actions.
     /// </summary>
     class EquipInformationFrame : GUIFrame
     {
         /// <summary>
-        /// ࠚ, ࠂ and ࢵ are fixed mode values; ࡏ starts as ࠚ and is reset to it when the screen
-        /// closes.
+        /// OpenFromHero, OpenAsPreview and OpenFromBag are fixed mode values; OpenMode starts as
+        /// OpenFromHero and is reset to it when the screen closes.
         /// </summary>
-        public static int ࠚ = 0;
+        public static int OpenFromHero = 0;
 
-        public static int ࠂ = 1;
+        public static int OpenAsPreview = 1;
 
-        public static int ࢵ = 2;
+        public static int OpenFromBag = 2;
 
         /// <summary>
         /// One-shot flag: when set, the next activation plays the effect, then clears it.
         /// </summary>
-        public static bool ࢪ = false;
+        public static bool NeedPlayEffect = false;
 
-        public static EquipInformationFrame emy = null;
+        public static EquipInformationFrame Instance = null;
 
-        public static int ࡏ = ࠚ;
+        public static int OpenMode = OpenFromHero;
 
         /// <summary>
         /// The equipment being shown; callers must set it before activating, as every action reads
         /// it.
         /// </summary>
-        public static com.zenmera.highlordserver.proto.view.PBViewEquip ࡓ;
+        public static com.zenmera.highlordserver.proto.view.PBViewEquip mEquip;
 
-        public static int ࠑ = 0;
+        public static int FromFrameID = 0;
 
         /// <summary>
         /// Slot number 1 to 6 used by the change action to choose which list to count.
         /// </summary>
-        public static int ࡤ;
+        public static int EquipType;
 
         public EquipInformationFrame(int frameId)
             : base(frameId)
         {
-            emy = this;
+            Instance = this;
             dmh = true;
         }
 
@@ -88,7 +88,7 @@ namespace LittleEmpire2.GameLogic.UI
             // showing.
             if (App.CurGame.GUIFrameMgr.IsActive(206))
             {
-                CallWapperFunction("InitUI", ࡓ);
+                CallWapperFunction("InitUI", mEquip);
             }
         }
 
@@ -96,26 +96,26 @@ namespace LittleEmpire2.GameLogic.UI
         {
             if (App.CurGame.GUIFrameMgr.IsActive(206))
             {
-                CallWapperFunction("InitUI", ࡓ);
+                CallWapperFunction("InitUI", mEquip);
             }
         }
 
         public override void Active()
         {
             base.Active();
-            if (ࢪ == true)
+            if (NeedPlayEffect == true)
             {
                 CallWapperFunction("PlayEffect");
-                ࢪ = false;
+                NeedPlayEffect = false;
             }
-            CallWapperFunction("InitUI", ࡓ);
+            CallWapperFunction("InitUI", mEquip);
         }
 
         public override void DeActive()
         {
-            // The mode goes back to ࠚ before base closing so the next open starts in the default
-            // mode.
-            ࡏ = ࠚ;
+            // The mode goes back to OpenFromHero before base closing so the next open starts in the
+            // default mode.
+            OpenMode = OpenFromHero;
             base.DeActive();
         }
 
@@ -156,31 +156,31 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleEquipInfo_Change(GUIMsg msg)
         {
             var itemSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
-            PBEquipConf equipConf = App.CurGame.ConfigManager.GetEquipConf(ࡓ.gid);
+            PBEquipConf equipConf = App.CurGame.ConfigManager.GetEquipConf(mEquip.gid);
             // The bag is rebuilt before counting so the count uses current items.
             itemSys.ReBuildBagList();
             int usableCount = 0;
-            if (ࡤ == 1)
+            if (EquipType == 1)
             {
-                usableCount = this.GetCanUseEquipNum(ࡓ.id, itemSys.GetWeaponList());
+                usableCount = this.GetCanUseEquipNum(mEquip.id, itemSys.GetWeaponList());
             }
-            else if (ࡤ == 2)
+            else if (EquipType == 2)
             {
-                usableCount = this.GetCanUseEquipNum(ࡓ.id, itemSys.GetArmorList());
+                usableCount = this.GetCanUseEquipNum(mEquip.id, itemSys.GetArmorList());
             }
-            else if (ࡤ == 3)
+            else if (EquipType == 3)
             {
-                usableCount = this.GetCanUseEquipNum(ࡓ.id, itemSys.GetHelmetList());
+                usableCount = this.GetCanUseEquipNum(mEquip.id, itemSys.GetHelmetList());
             }
-            else if (ࡤ == 4)
+            else if (EquipType == 4)
             {
-                usableCount = this.GetCanUseEquipNum(ࡓ.id, itemSys.GetDecorationList(), HeroToBattleFrame.curHero.decorationRightId);
+                usableCount = this.GetCanUseEquipNum(mEquip.id, itemSys.GetDecorationList(), HeroToBattleFrame.curHero.decorationRightId);
             }
-            else if (ࡤ == 5)
+            else if (EquipType == 5)
             {
-                usableCount = this.GetCanUseEquipNum(ࡓ.id, itemSys.GetDecorationList(), HeroToBattleFrame.curHero.decorationLeftId);
+                usableCount = this.GetCanUseEquipNum(mEquip.id, itemSys.GetDecorationList(), HeroToBattleFrame.curHero.decorationLeftId);
             }
-            else if (ࡤ == 6)
+            else if (EquipType == 6)
             {
 
             }
@@ -197,7 +197,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             // The id must be stored before frame 408 opens so that screen knows which piece is
             // being replaced.
-            EquipChooseFrame.ࠃ = ࡓ.id;
+            EquipChooseFrame.ࠃ = mEquip.id;
             App.CurGame.GUIFrameMgr.Active(408);
             App.CurGame.GUIFrameMgr.DeActive(206);
         }
@@ -242,15 +242,15 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleEquipInfo_Strength(GUIMsg msg)
         {
             // The upgrade screen gets both the whole equipment and its id before it opens.
-            EquipUpgradeFrame.m_ViewPbEquip = ࡓ;
-            EquipUpgradeFrame.Instance.equipID = ࡓ.id;
+            EquipUpgradeFrame.m_ViewPbEquip = mEquip;
+            EquipUpgradeFrame.Instance.equipID = mEquip.id;
             App.CurGame.GUIFrameMgr.Active(216);
             App.CurGame.GUIFrameMgr.DeActive(206);
         }
 
         private void HandleEquipInfo_GemInlay(GUIMsg msg)
         {
-            GemInlayFrame.mEquip = ࡓ;
+            GemInlayFrame.mEquip = mEquip;
             App.CurGame.GUIFrameMgr.Active(405);
             App.CurGame.GUIFrameMgr.DeActive(206);
 
@@ -258,7 +258,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleEquipInfo_Upgrade(GUIMsg msg)
         {
-            PBEquipConf equipConf = App.CurGame.ConfigManager.GetEquipConf(ࡓ.gid);
+            PBEquipConf equipConf = App.CurGame.ConfigManager.GetEquipConf(mEquip.gid);
             bool allSlotsFilled = true;
             // Only the first gemSlot slots are checked; slots past 5 fall to default and count as
             // filled.
@@ -268,37 +268,37 @@ namespace LittleEmpire2.GameLogic.UI
                 {
                     case (0):
                         // A gid of zero or below means the slot is empty.
-                        if (ࡓ.slot0Gid <= 0)
+                        if (mEquip.slot0Gid <= 0)
                         {
                             allSlotsFilled = false;
                         }
                         break;
                     case (1):
-                        if (ࡓ.slot1Gid <= 0)
+                        if (mEquip.slot1Gid <= 0)
                         {
                             allSlotsFilled = false;
                         }
                         break;
                     case (2):
-                        if (ࡓ.slot2Gid <= 0)
+                        if (mEquip.slot2Gid <= 0)
                         {
                             allSlotsFilled = false;
                         }
                         break;
                     case (3):
-                        if (ࡓ.slot3Gid <= 0)
+                        if (mEquip.slot3Gid <= 0)
                         {
                             allSlotsFilled = false;
                         }
                         break;
                     case (4):
-                        if (ࡓ.slot4Gid <= 0)
+                        if (mEquip.slot4Gid <= 0)
                         {
                             allSlotsFilled = false;
                         }
                         break;
                     case (5):
-                        if (ࡓ.slot5Gid <= 0)
+                        if (mEquip.slot5Gid <= 0)
                         {
                             allSlotsFilled = false;
                         }
@@ -317,9 +317,9 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 // Gid and level are saved before the reply so the evolve confirm screen can show
                 // the state from before the upgrade.
-                HttpItemSender.SendEquipUpgradeMessageRequset(ࡓ.id);
-                EquipEvolveConfirmFrame.emu = ࡓ.gid;
-                EquipEvolveConfirmFrame.emv = ࡓ.level;
+                HttpItemSender.SendEquipUpgradeMessageRequset(mEquip.id);
+                EquipEvolveConfirmFrame.emu = mEquip.gid;
+                EquipEvolveConfirmFrame.emv = mEquip.level;
             }
             else
             {

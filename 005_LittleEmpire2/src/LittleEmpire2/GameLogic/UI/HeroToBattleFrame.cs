@@ -420,15 +420,15 @@ namespace LittleEmpire2.GameLogic.UI
             }
             if (viewEquip != null)
             {
-                EquipInformationFrame.ࡓ = viewEquip;
-                EquipInformationFrame.ࡤ = HeroToBattleFrame.chooseType;
-                EquipInformationFrame.ࡏ = EquipInformationFrame.ࠚ;
+                EquipInformationFrame.mEquip = viewEquip;
+                EquipInformationFrame.EquipType = HeroToBattleFrame.chooseType;
+                EquipInformationFrame.OpenMode = EquipInformationFrame.OpenFromHero;
                 App.CurGame.GUIFrameMgr.Active(206);
-                // The type is set to the hero-to-battle variant after Active(206), so whatever
-                // Active read was EQUIP_INFO.
+                // The type is set to OpenAsPreview after Active(206), so whatever
+                // Active read was OpenFromHero.
                 if (this.IsGroup)
                 {
-                    EquipInformationFrame.ࡏ = EquipInformationFrame.ࠂ;
+                    EquipInformationFrame.OpenMode = EquipInformationFrame.OpenAsPreview;
                 }
             }
             else

@@ -513,8 +513,8 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             var viewEquip = CreatePBViewEquipByGid(gid);
             // The static fields are set before Active(206) so the frame can read them when it
             // opens.
-            EquipInformationFrame.ࡏ = EquipInformationFrame.ࠂ;
-            EquipInformationFrame.ࡓ = viewEquip;
+            EquipInformationFrame.OpenMode = EquipInformationFrame.OpenAsPreview;
+            EquipInformationFrame.mEquip = viewEquip;
             var frame = App.CurGame.GUIFrameMgr.GetFrame(206) as EquipInformationFrame;
             App.CurGame.GUIFrameMgr.Active(206);
         }
