@@ -70,8 +70,8 @@ public class EquipEvolveConfirmFrameWrapper : MonoBehaviour
     {
         // Both values are read from statics on EquipEvolveConfirmFrame, which must be set before
         // this runs.
-        int equipid = EquipEvolveConfirmFrame.emu;
-        int evolvelevel = EquipEvolveConfirmFrame.emv;
+        int equipid = EquipEvolveConfirmFrame.EquipGid;
+        int evolvelevel = EquipEvolveConfirmFrame.EquipLevel;
         PBEquipConf equipconfig = App.CurGame.ConfigManager.GetEquipConf(equipid);
         
 		Icon.spriteName = equipconfig.icon;

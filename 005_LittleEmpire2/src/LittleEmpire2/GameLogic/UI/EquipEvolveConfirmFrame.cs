@@ -6,26 +6,26 @@ using LittleEmpire2.Base.Util;
 namespace LittleEmpire2.GameLogic.UI
 {
     /// <summary>
-    /// Confirmation shown after an equipment evolve request; emu and emv hold the gid and level
-    /// from before the upgrade.
+    /// Confirmation shown after an equipment evolve request; EquipGid and EquipLevel hold the gid
+    /// and level from before the upgrade.
     /// </summary>
     class EquipEvolveConfirmFrame : GUIFrame
     {
         /// <summary>
         /// Set by EquipInformationFrame when the upgrade request is sent.
         /// </summary>
-        public static int emu;
+        public static int EquipGid;
 
-        public static int emv;
+        public static int EquipLevel;
 
         public EquipEvolveConfirmFrame(int frameId)
             : base(frameId)
         {
-            ࠑ = this;
+            Instance = this;
             dmh = true;
         }
 
-        public static EquipEvolveConfirmFrame ࠑ = null;
+        public static EquipEvolveConfirmFrame Instance = null;
 
         internal override void RegisterHandlers(GUIMsgMgr msgMgr)
         {

@@ -318,8 +318,8 @@ namespace LittleEmpire2.GameLogic.UI
                 // Gid and level are saved before the reply so the evolve confirm screen can show
                 // the state from before the upgrade.
                 HttpItemSender.SendEquipUpgradeMessageRequset(mEquip.id);
-                EquipEvolveConfirmFrame.emu = mEquip.gid;
-                EquipEvolveConfirmFrame.emv = mEquip.level;
+                EquipEvolveConfirmFrame.EquipGid = mEquip.gid;
+                EquipEvolveConfirmFrame.EquipLevel = mEquip.level;
             }
             else
             {
