@@ -63,7 +63,7 @@ public class EquipChooseFrameWrapper : MonoBehaviour{
 		foreach(UIGameItem item in items){
             // Hides the piece currently being replaced, so it is not offered as its own
             // substitute.
-            if(EquipChooseFrame.ࠃ == item.PBEquip.id){
+            if(EquipChooseFrame.ReplacedEquipId == item.PBEquip.id){
                 continue;
             }
 			// For appearance types 4 and 5 both decoration slots are checked, so a decoration worn

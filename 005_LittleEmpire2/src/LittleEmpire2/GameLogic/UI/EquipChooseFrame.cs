@@ -8,21 +8,21 @@ using LittleEmpire2.Base.Util;
 namespace LittleEmpire2.GameLogic.UI
 {
     /// <summary>
-    /// Screen listing bag equipment that can go into the slot chosen in HeroToBattleFrame.ࢲ.
+    /// Screen listing bag equipment that can go into the slot chosen in HeroToBattleFrame.chooseType.
     /// </summary>
     class EquipChooseFrame : GUIFrame
     {
-        public static EquipChooseFrame ems;
+        public static EquipChooseFrame Instance;
 
         /// <summary>
         /// Set by the info screen before opening this one; reset to 0 whenever this screen closes.
         /// </summary>
-        public static long ࠃ = 0L;
+        public static long ReplacedEquipId = 0L;
 
         public EquipChooseFrame(int frameId)
             : base(frameId)
         {
-            ems = this;
+            Instance = this;
             dmh = true;
         }
 
@@ -87,7 +87,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.DeActive();
             // Cleared after base closing so a later open does not reuse a stale id.
-            ࠃ = 0;
+            ReplacedEquipId = 0;
         }
     }
 }

@@ -197,7 +197,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             // The id must be stored before frame 408 opens so that screen knows which piece is
             // being replaced.
-            EquipChooseFrame.ࠃ = mEquip.id;
+            EquipChooseFrame.ReplacedEquipId = mEquip.id;
             App.CurGame.GUIFrameMgr.Active(408);
             App.CurGame.GUIFrameMgr.DeActive(206);
         }

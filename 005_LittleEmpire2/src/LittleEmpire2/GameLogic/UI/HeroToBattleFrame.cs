@@ -464,7 +464,7 @@ namespace LittleEmpire2.GameLogic.UI
                 }
                 if (canUserEquipCount > 0)
                 {
-                    EquipChooseFrame.ࠃ = 0;
+                    EquipChooseFrame.ReplacedEquipId = 0;
                     App.CurGame.GUIFrameMgr.Active(408);
                 }
                 else
