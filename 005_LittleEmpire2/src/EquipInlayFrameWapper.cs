@@ -390,31 +390,31 @@ public class EquipInlayFrameWapper : MonoBehaviour
         var list = new List<int>();
         if (posIndex == 0)
         {
-            curGid = EquipInlayFrame.emz.slot0Gid;
-            list.Add(EquipInlayFrame.emz.slot1Gid);
-            list.Add(EquipInlayFrame.emz.slot2Gid);
-            list.Add(EquipInlayFrame.emz.slot3Gid);
+            curGid = EquipInlayFrame.mEquip.slot0Gid;
+            list.Add(EquipInlayFrame.mEquip.slot1Gid);
+            list.Add(EquipInlayFrame.mEquip.slot2Gid);
+            list.Add(EquipInlayFrame.mEquip.slot3Gid);
         }
         else if (posIndex == 1)
         {
-            curGid = EquipInlayFrame.emz.slot1Gid;
-            list.Add(EquipInlayFrame.emz.slot0Gid);
-            list.Add(EquipInlayFrame.emz.slot2Gid);
-            list.Add(EquipInlayFrame.emz.slot3Gid);
+            curGid = EquipInlayFrame.mEquip.slot1Gid;
+            list.Add(EquipInlayFrame.mEquip.slot0Gid);
+            list.Add(EquipInlayFrame.mEquip.slot2Gid);
+            list.Add(EquipInlayFrame.mEquip.slot3Gid);
         }
         else if (posIndex == 2)
         {
-            curGid = EquipInlayFrame.emz.slot2Gid;
-            list.Add(EquipInlayFrame.emz.slot0Gid);
-            list.Add(EquipInlayFrame.emz.slot1Gid);
-            list.Add(EquipInlayFrame.emz.slot3Gid);
+            curGid = EquipInlayFrame.mEquip.slot2Gid;
+            list.Add(EquipInlayFrame.mEquip.slot0Gid);
+            list.Add(EquipInlayFrame.mEquip.slot1Gid);
+            list.Add(EquipInlayFrame.mEquip.slot3Gid);
         }
         else if (posIndex == 3)
         {
-            curGid = EquipInlayFrame.emz.slot3Gid;
-            list.Add(EquipInlayFrame.emz.slot0Gid);
-            list.Add(EquipInlayFrame.emz.slot1Gid);
-            list.Add(EquipInlayFrame.emz.slot2Gid);
+            curGid = EquipInlayFrame.mEquip.slot3Gid;
+            list.Add(EquipInlayFrame.mEquip.slot0Gid);
+            list.Add(EquipInlayFrame.mEquip.slot1Gid);
+            list.Add(EquipInlayFrame.mEquip.slot2Gid);
         }
 
         if (equipList.Count != 0)
@@ -443,7 +443,7 @@ public class EquipInlayFrameWapper : MonoBehaviour
             return;
         }
         // The chooser reads these statics when it opens, so they are set before Active is called.
-        GemChooseFrame.mEquip = EquipInlayFrame.emz;
+        GemChooseFrame.mEquip = EquipInlayFrame.mEquip;
         GemChooseFrame.CategoryType = (int)GUIFrameID.EQUIP_INLAY_FRAME;
         GemChooseFrame.mSlot = posIndex;
         App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.GEM_CHOOSE_FRAME);
@@ -454,7 +454,7 @@ public class EquipInlayFrameWapper : MonoBehaviour
         // Set before RefreshSelected so the highlight broadcast carries the new id.
         selectedEquipId = equipItem.gameItem.PBEquip.id;
         RefreshSelected();
-        EquipInlayFrame.emz = equipItem.gameItem.PBEquip;
+        EquipInlayFrame.mEquip = equipItem.gameItem.PBEquip;
         InitUI(equipItem.gameItem.PBEquip);
     }
     public void RefreshSelected()

@@ -349,7 +349,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 switch (GemChooseFrame.CategoryType)
                 {
                     case 217:
-                        EquipInlayFrame.emz = sysItem.GetEquip(EquipInlayFrame.emz.id);
+                        EquipInlayFrame.mEquip = sysItem.GetEquip(EquipInlayFrame.mEquip.id);
                         EquipInlayFrame frame = App.CurGame.GUIFrameMgr.GetFrame(217) as EquipInlayFrame;
                         frame.CallWapperFunction("OnUnInlaySuccess", GemChooseFrame.mEquip);
                         break;

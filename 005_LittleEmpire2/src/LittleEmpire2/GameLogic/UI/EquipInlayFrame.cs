@@ -6,20 +6,20 @@ using com.zenmera.highlordserver.proto.view;
 namespace LittleEmpire2.GameLogic.UI
 {
     /// <summary>
-    /// Gem inlay screen; emz is the equipment to work on.
+    /// Gem inlay screen; mEquip is the equipment to work on.
     /// </summary>
     class EquipInlayFrame : GUIFrame
     {
-        public static com.zenmera.highlordserver.proto.view.PBViewEquip emz;
+        public static com.zenmera.highlordserver.proto.view.PBViewEquip mEquip;
       
         public EquipInlayFrame(int frameId)
             : base(frameId)
         {
-            ࡾ = this;
+            Instance = this;
             dmh = true;
         }
 
-        public static EquipInlayFrame ࡾ = null;
+        public static EquipInlayFrame Instance = null;
 
         public static int ࡈ;
 
