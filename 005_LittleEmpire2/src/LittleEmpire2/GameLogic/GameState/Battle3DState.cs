@@ -1308,7 +1308,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
 			if (battleType == EBattleType.eEliteInstance)
 			{
-				EliteInstanceInfoFrame.ࡑ.CallWapperFunction("InitInBattleItems", null);
+				EliteInstanceInfoFrame.Instance.CallWapperFunction("InitInBattleItems", null);
 			}
 			else
 			{

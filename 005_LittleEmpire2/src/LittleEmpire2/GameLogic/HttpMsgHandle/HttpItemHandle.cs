@@ -84,7 +84,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(body.commonResponse);
 
-                UI.EquipFragmentFrame.emw.EquipFragmentSynthesisSuccess(body.response.id);
+                UI.EquipFragmentFrame.Instance.EquipFragmentSynthesisSuccess(body.response.id);
             }
             else
             {
@@ -190,7 +190,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 App.CurGame.GUIFrameMgr.Active(222);
 
                 if (App.CurGame.GUIFrameMgr.IsActive(406))
-                    EquipFrame.emx.CallWapperFunction("RefreshTable", null);
+                    EquipFrame.Instance.CallWapperFunction("RefreshTable", null);
 
                 if (App.CurGame.GUIFrameMgr.IsActive(212))
                 {
@@ -254,7 +254,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // along with the message.
                 if (App.CurGame.GUIFrameMgr.IsActive(741))
                 {
-                    EquipFragmentFrame.emw.Refresh();
+                    EquipFragmentFrame.Instance.Refresh();
                     UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1049"));
                 }
 

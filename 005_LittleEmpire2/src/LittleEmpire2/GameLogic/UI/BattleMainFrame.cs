@@ -712,7 +712,7 @@ namespace LittleEmpire2.GameLogic.UI
                 
 				break;
 			case Battle3DState.EBattleType.eEliteInstance:
-				EliteInstanceInfoFrame.ࡑ.CallWapperFunction("HideAllPanel");
+				EliteInstanceInfoFrame.Instance.CallWapperFunction("HideAllPanel");
 				sysFormantion.SaveFormationToDisk(0, null, string.Empty);
 					(App.CurGame.GameStateMgr.CurrentState as Battle3DState).StartInstanceFight(DataSysPlayBackData.eliteFightData, Battle3DState.eliteInstanceConfig.wallHp);
 				break;

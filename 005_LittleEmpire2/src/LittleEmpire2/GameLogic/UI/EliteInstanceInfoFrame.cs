@@ -14,13 +14,13 @@ namespace LittleEmpire2.GameLogic.UI
     /// </summary>
     class EliteInstanceInfoFrame : GUIFrame
     {
-        public static EliteInstanceInfoFrame ࡑ = null;
+        public static EliteInstanceInfoFrame Instance = null;
 
         public EliteInstanceInfoFrame(int frameId)
             : base(frameId)
         {
             // The static is replaced by each new instance, so it refers to the latest one built.
-            ࡑ = this;
+            Instance = this;
             dmj = false;
             dmk = false;
             dmh = true;

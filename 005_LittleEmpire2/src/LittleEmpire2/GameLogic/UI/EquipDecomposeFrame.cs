@@ -11,12 +11,12 @@ namespace LittleEmpire2.GameLogic.UI
     /// </summary>
     class EquipDecomposeFrame : GUIFrame
     {
-        public static EquipDecomposeFrame emt;
+        public static EquipDecomposeFrame Instance;
 
         public EquipDecomposeFrame(int frameId)
             : base(frameId)
         {
-            emt = this;
+            Instance = this;
         }
 
         internal override void RegisterHandlers(GUIMsgMgr msgMgr)

@@ -9,12 +9,12 @@ namespace LittleEmpire2.GameLogic.UI
     /// </summary>
     class EquipFragmentFrame : GUIFrame
     {
-        public static EquipFragmentFrame emw;
+        public static EquipFragmentFrame Instance;
 
         public EquipFragmentFrame(int frameId)
             : base(frameId)
         {
-            emw = this;
+            Instance = this;
             dmh = true;
         }
 

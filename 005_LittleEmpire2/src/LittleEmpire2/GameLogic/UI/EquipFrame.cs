@@ -12,12 +12,12 @@ namespace LittleEmpire2.GameLogic.UI
     /// </summary>
     class EquipFrame : GUIFrame
     {
-        public static EquipFrame emx;
+        public static EquipFrame Instance;
 
         public EquipFrame(int frameId)
             : base(frameId)
         {
-            emx = this;
+            Instance = this;
             dmh = true;
             useResBarType = ENeedResBarType.eNeed;
         }

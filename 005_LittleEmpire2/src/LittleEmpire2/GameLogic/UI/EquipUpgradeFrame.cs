@@ -89,7 +89,7 @@ namespace LittleEmpire2.GameLogic.UI
             if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_FRAME))
             {
                 //装备界面
-                EquipFrame.emx.CallWapperFunction("RefreshTable",null);
+                EquipFrame.Instance.CallWapperFunction("RefreshTable",null);
             }
         }
 
