@@ -39,8 +39,8 @@ public class CrusadeWarriorReturnFrameWrapper : MonoBehaviour
 
     void InitUI()
     {
-        // toBackSoldier and toGold are flat lists of pairs: a hero id, then a count.
-        for (int i = 0; i < CrusadeWarriorReturnFrame.eml.ࢄ.Count; i += 2)
+        // returnSoldiers and soldSoldiers are flat lists of pairs: a hero id, then a count.
+        for (int i = 0; i < CrusadeWarriorReturnFrame.Instance.returnSoldiers.Count; i += 2)
         {
             GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(TempWarriorItem);
             gameObject.SetActive(true);
@@ -48,15 +48,15 @@ public class CrusadeWarriorReturnFrameWrapper : MonoBehaviour
             gameObject.transform.ResetLocalTRS();
 
             BattleResultInfo info = new BattleResultInfo();
-            info.id = CrusadeWarriorReturnFrame.eml.ࢄ[i];
-            info.leftCount = CrusadeWarriorReturnFrame.eml.ࢄ[i + 1];
+            info.id = CrusadeWarriorReturnFrame.Instance.returnSoldiers[i];
+            info.leftCount = CrusadeWarriorReturnFrame.Instance.returnSoldiers[i + 1];
 
             gameObject.GetComponent<BattleResultItem>().InitResultInfo(info);
         }
 
         BackWarriorsGrid.repositionNow = true;
 
-        for (int i = 0; i < CrusadeWarriorReturnFrame.eml.ࢾ.Count; i += 2)
+        for (int i = 0; i < CrusadeWarriorReturnFrame.Instance.soldSoldiers.Count; i += 2)
         {
             GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(TempWarriorItem);
             gameObject.SetActive(true);
@@ -67,8 +67,8 @@ public class CrusadeWarriorReturnFrameWrapper : MonoBehaviour
 
 
             BattleResultInfo info = new BattleResultInfo();
-            info.id = CrusadeWarriorReturnFrame.eml.ࢾ[i];
-            info.leftCount = CrusadeWarriorReturnFrame.eml.ࢾ[i + 1];
+            info.id = CrusadeWarriorReturnFrame.Instance.soldSoldiers[i];
+            info.leftCount = CrusadeWarriorReturnFrame.Instance.soldSoldiers[i + 1];
 
             gameObject.GetComponent<BattleResultItem>().InitResultInfo(info);
         }
@@ -76,13 +76,13 @@ public class CrusadeWarriorReturnFrameWrapper : MonoBehaviour
         ToGoldWarriorsGrid.repositionNow = true;
 
 
-        GoldNum.gameObject.SetActive(CrusadeWarriorReturnFrame.eml.emm.Count > 0);
-        // Only the first goldBonus entry is shown. With no entries the label is hidden and holds
+        GoldNum.gameObject.SetActive(CrusadeWarriorReturnFrame.Instance.soldRewards.Count > 0);
+        // Only the first soldRewards entry is shown. With no entries the label is hidden and holds
         // 0.
-        GoldNum.text = CrusadeWarriorReturnFrame.eml.emm.Count == 0 ? "0" : CrusadeWarriorReturnFrame.eml.emm[0].count.ToString();
+        GoldNum.text = CrusadeWarriorReturnFrame.Instance.soldRewards.Count == 0 ? "0" : CrusadeWarriorReturnFrame.Instance.soldRewards[0].count.ToString();
 
         // The empty-state texts show when their lists have no items.
-        NoReturnSoldiersDesc.SetActive(CrusadeWarriorReturnFrame.eml.ࢄ.Count == 0);
-        NosoldSoldiersDesc.SetActive(CrusadeWarriorReturnFrame.eml.ࢾ.Count == 0);
+        NoReturnSoldiersDesc.SetActive(CrusadeWarriorReturnFrame.Instance.returnSoldiers.Count == 0);
+        NosoldSoldiersDesc.SetActive(CrusadeWarriorReturnFrame.Instance.soldSoldiers.Count == 0);
     }
 }

@@ -34,12 +34,12 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 // pile up.
                 if (((message.response.returnSoldiers.Count > 0) || (message.response.soldSoldiers.Count > 0)))
                 {
-                    CrusadeWarriorReturnFrame.eml.ࢄ.Clear();
-                    CrusadeWarriorReturnFrame.eml.ࢄ.AddRange(message.response.returnSoldiers);
-                    CrusadeWarriorReturnFrame.eml.ࢾ.Clear();
-                    CrusadeWarriorReturnFrame.eml.ࢾ.AddRange(message.response.soldSoldiers);
-                    CrusadeWarriorReturnFrame.eml.emm.Clear();
-                    CrusadeWarriorReturnFrame.eml.emm.AddRange(message.response.soldRewards);
+                    CrusadeWarriorReturnFrame.Instance.returnSoldiers.Clear();
+                    CrusadeWarriorReturnFrame.Instance.returnSoldiers.AddRange(message.response.returnSoldiers);
+                    CrusadeWarriorReturnFrame.Instance.soldSoldiers.Clear();
+                    CrusadeWarriorReturnFrame.Instance.soldSoldiers.AddRange(message.response.soldSoldiers);
+                    CrusadeWarriorReturnFrame.Instance.soldRewards.Clear();
+                    CrusadeWarriorReturnFrame.Instance.soldRewards.AddRange(message.response.soldRewards);
                     App.CurGame.GUIFrameMgr.Active(805);
                 }
             }

@@ -18,20 +18,20 @@ namespace LittleEmpire2.GameLogic.UI
     /// </summary>
     class CrusadeWarriorReturnFrame : GUIFrame
     {
-        public static CrusadeWarriorReturnFrame eml;
+        public static CrusadeWarriorReturnFrame Instance;
 
-        public List<int> ࢄ = new List<int>();
+        public List<int> returnSoldiers = new List<int>();
 
-        public List<int> ࢾ = new List<int>();
+        public List<int> soldSoldiers = new List<int>();
 
-        public List<PBViewReward> emm = new List<PBViewReward>();
+        public List<PBViewReward> soldRewards = new List<PBViewReward>();
 
         public CrusadeWarriorReturnFrame(int frameId)
             : base(frameId)
         {
             // The static points at the most recently constructed instance so other code can reach
             // this screen without a lookup.
-            eml = this;
+            Instance = this;
             dmh = true;
             dmj = false;
         }
