@@ -1121,11 +1121,11 @@ namespace LittleEmpire2.GameLogic.Operation
 		
 		private void ShowWarriorInfo(SelectCharacterIDs selectWarriorIDs, int selectWarriorLevel)
 		{
-			EnemyWarriorTipsFrame.ࡲ = selectWarriorLevel;
-			EnemyWarriorTipsFrame.ࢊ = selectWarriorIDs;
+			EnemyWarriorTipsFrame.WarriorLevel = selectWarriorLevel;
+			EnemyWarriorTipsFrame.WarriorIDs = selectWarriorIDs;
 			if (App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.ENEMY_WARRIOR_TIPS_FRAME))
 			{
-				EnemyWarriorTipsFrame.ࣂ.ShowInfo();
+				EnemyWarriorTipsFrame.Instance.ShowInfo();
 			}
 			else
 			{

@@ -10,21 +10,21 @@ using LittleEmpire2.Base.Util;
 namespace LittleEmpire2.GameLogic.UI
 {
     /// <summary>
-    /// Tips panel showing an enemy hero's stats at the level held in ࡲ.
+    /// Tips panel showing an enemy hero's stats at the level held in WarriorLevel.
     /// </summary>
     class EnemyWarriorTipsFrame : GUIFrame
     {
         /// <summary>
         /// Set by the caller before activation; it scales every growth stat.
         /// </summary>
-        public static int ࡲ = 0;
+        public static int WarriorLevel = 0;
 
-        public static EnemyWarriorTipsFrame ࣂ = null;
+        public static EnemyWarriorTipsFrame Instance = null;
 
         public EnemyWarriorTipsFrame(int frameId)
             : base(frameId)
         {
-            ࣂ = this;
+            Instance = this;
             dmj = false;
             dmk = false;
         }
@@ -47,26 +47,27 @@ namespace LittleEmpire2.GameLogic.UI
         }
 
         /// <summary>
-        /// Only cad is read from this; set it before activating the frame.
+        /// Only gId is read from this; set it before activating the frame.
         /// </summary>
-        public static SelectCharacterIDs ࢊ = new SelectCharacterIDs(0L, 0);
+        public static SelectCharacterIDs WarriorIDs = new SelectCharacterIDs(0L, 0);
 
         /// <summary>
-        /// Each stat is base plus growth times ࡲ; base 100 with growth 12 at ࡲ 5 gives 160.
+        /// Each stat is base plus growth times WarriorLevel; base 100 with growth 12 at WarriorLevel 5
+        /// gives 160.
         /// </summary>
         public void ShowInfo()
         {
-            PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(ࢊ.gId, 0);
+            PBWarriorConf warriorConf = App.CurGame.ConfigManager.GetWarriorConf(WarriorIDs.gId, 0);
 
             // Skips quietly when the config is unknown or the view object is not loaded yet.
             if (warriorConf != null && null != rootObject)
             {
                 rootObject.GetComponent<EmenyWarriorTipsFrameWrapper>().SetInfo(
-                    warriorConf.hero.baseHp + warriorConf.hero.hpGrow * ࡲ,
-                    warriorConf.hero.baseAttack + warriorConf.hero.attackGrow * ࡲ,
-                    warriorConf.hero.baseAp + warriorConf.hero.apGrow * ࡲ,
-                    warriorConf.hero.basePhysicalArmor + warriorConf.hero.physicalArmorGrow * ࡲ,
-                    warriorConf.hero.baseMagicArmor + warriorConf.hero.magicArmorGrow * ࡲ,
+                    warriorConf.hero.baseHp + warriorConf.hero.hpGrow * WarriorLevel,
+                    warriorConf.hero.baseAttack + warriorConf.hero.attackGrow * WarriorLevel,
+                    warriorConf.hero.baseAp + warriorConf.hero.apGrow * WarriorLevel,
+                    warriorConf.hero.basePhysicalArmor + warriorConf.hero.physicalArmorGrow * WarriorLevel,
+                    warriorConf.hero.baseMagicArmor + warriorConf.hero.magicArmorGrow * WarriorLevel,
                     0);
             }
         }
