@@ -436,6 +436,6 @@ public class CrusadeFrameWrapper : MonoBehaviour
     void ShowGameDetail()
     {
         string content = App.Multilanguage.GetMutiText("text_842").Replace("\\n", "\n");
-        DescriptionDialogFrame.emp.ShowDescriptionDialog(content, string.Empty);
+        DescriptionDialogFrame.Instance.ShowDescriptionDialog(content, string.Empty);
     }
 }

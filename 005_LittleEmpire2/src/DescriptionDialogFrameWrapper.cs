@@ -30,8 +30,8 @@ public class DescriptionDialogFrameWrapper : MonoBehaviour {
 
     void ShowDescription()
     {
-        LabelText.text = LittleEmpire2.GameLogic.UI.DescriptionDialogFrame.emp.emq;
-        LabelTitle.text = LittleEmpire2.GameLogic.UI.DescriptionDialogFrame.emp.emr;
+        LabelText.text = LittleEmpire2.GameLogic.UI.DescriptionDialogFrame.Instance.Description;
+        LabelTitle.text = LittleEmpire2.GameLogic.UI.DescriptionDialogFrame.Instance.Title;
 
     }
 }

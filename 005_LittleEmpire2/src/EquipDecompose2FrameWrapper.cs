@@ -84,7 +84,7 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour {
     }
 
     public void OnInfo(){
-        DescriptionDialogFrame.emp.ShowDescriptionDialog(App.Multilanguage.GetMutiText("text_1023"),string.Empty);
+        DescriptionDialogFrame.Instance.ShowDescriptionDialog(App.Multilanguage.GetMutiText("text_1023"),string.Empty);
     }
 
     public void OnDecompose(){

@@ -71,6 +71,6 @@ public class EventAdventureDifficultyFrameWrapper : MonoBehaviour
     {
         EventInstanceConfig eConfig = App.CurGame.ConfigManager.RaidInstanceConfig.GetConfig(_type, _belongType);
 
-        DescriptionDialogFrame.emp.ShowDescriptionDialog(App.Multilanguage.GetMutiText(eConfig.descriptionId), string.Empty);
+        DescriptionDialogFrame.Instance.ShowDescriptionDialog(App.Multilanguage.GetMutiText(eConfig.descriptionId), string.Empty);
     }
 }

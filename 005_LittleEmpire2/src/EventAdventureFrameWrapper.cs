@@ -242,7 +242,7 @@ public class EventAdventureFrameWrapper : MonoBehaviour
         {
             // Configured texts hold a literal backslash-n, which is turned into a real line break
             // here.
-            DescriptionDialogFrame.emp.ShowDescriptionDialog(App.Multilanguage.GetMutiText(config.textId).Replace(@"\n", "\n"), string.Empty);
+            DescriptionDialogFrame.Instance.ShowDescriptionDialog(App.Multilanguage.GetMutiText(config.textId).Replace(@"\n", "\n"), string.Empty);
         }
     }
 }

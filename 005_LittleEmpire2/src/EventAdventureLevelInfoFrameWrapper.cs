@@ -96,7 +96,7 @@ public class EventAdventureLevelInfoFrameWrapper : MonoBehaviour
 
     public void OnInfoBtn()
     {
-        DescriptionDialogFrame.emp.ShowDescriptionDialog(App.Multilanguage.GetMutiText(this.mConfig.parent.textId).Replace(@"\n", "\n"), string.Empty);
+        DescriptionDialogFrame.Instance.ShowDescriptionDialog(App.Multilanguage.GetMutiText(this.mConfig.parent.textId).Replace(@"\n", "\n"), string.Empty);
     }
 
     /// <summary>

@@ -83,7 +83,7 @@ namespace LittleEmpire2.GameLogic.UI
 			// turned into line breaks.
 			desc = desc.Replace(" ", string.Empty);
 			string title = App.Multilanguage.GetMutiText("text_863");
-			DescriptionDialogFrame.emp.ShowDescriptionDialog(desc, title);
+			DescriptionDialogFrame.Instance.ShowDescriptionDialog(desc, title);
 		}
 
 		private void HandlePvpWithOtherMsg(GUIMsg msg)

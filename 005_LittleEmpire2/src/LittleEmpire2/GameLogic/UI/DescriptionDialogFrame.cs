@@ -10,16 +10,16 @@ namespace LittleEmpire2.GameLogic.UI
     /// </summary>
     public class DescriptionDialogFrame : GUIFrame
     {
-        public static DescriptionDialogFrame emp;
+        public static DescriptionDialogFrame Instance;
 
-        public string emq;
+        public string Description;
 
-        public string emr;
+        public string Title;
 
         public DescriptionDialogFrame(int frameId)
             : base(frameId)
         {
-            emp = this;
+            Instance = this;
             dmh = true;
             dmj = false;
             // This dialog ignores the resource bar setting instead of asking for it.
@@ -50,21 +50,21 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // Opens whatever was last stored by ShowDescriptionDialog; the value is not checked
             // before use.
-            Application.OpenURL(emq);
+            Application.OpenURL(Description);
 
-            Logger.Log(emq);
+            Logger.Log(Description);
         }
 
         /// <summary>
-        /// Stores url and text before activating frame 731, because Active reads them through the
-        /// wrapper during activation.
+        /// Stores description and title before activating frame 731, because Active reads them
+        /// through the wrapper during activation.
         /// </summary>
-        public void ShowDescriptionDialog(string url, string desc = "")
+        public void ShowDescriptionDialog(string description, string title = "")
         {
-            emq = url;
-            emr = desc;
-            // Must come after the assignments above; activating first would show the previous url
-            // and text.
+            Description = description;
+            Title = title;
+            // Must come after the assignments above; activating first would show the previous
+            // description and title.
             App.CurGame.GUIFrameMgr.Active(731);
 
         }

@@ -62,7 +62,7 @@ namespace LittleEmpire2.GameLogic.UI
             desc = desc.Replace(" ", string.Empty);
 
             string title = App.Multilanguage.GetMutiText("text_1088");
-            DescriptionDialogFrame.emp.ShowDescriptionDialog(desc, title);
+            DescriptionDialogFrame.Instance.ShowDescriptionDialog(desc, title);
         }
 
         void HandleFriendToWarCloseMsg(GUIMsg handledMsg)

@@ -249,12 +249,12 @@ namespace LittleEmpire2.GameLogic.UI
         private void OnResetDescription(GUIMsg msg)
         { 
             string  tips = App.Multilanguage.GetMutiText("text_714").Replace("\\n", "\n");
-            DescriptionDialogFrame.emp.ShowDescriptionDialog(tips,string.Empty);
+            DescriptionDialogFrame.Instance.ShowDescriptionDialog(tips,string.Empty);
         }
         private void OnAltarDescription(GUIMsg msg)
         {
             string tips = App.Multilanguage.GetMutiText("text_717").Replace("\\n", "\n");
-            DescriptionDialogFrame.emp.ShowDescriptionDialog(tips, string.Empty);
+            DescriptionDialogFrame.Instance.ShowDescriptionDialog(tips, string.Empty);
         }
         /// <summary>
         /// If any selected hero or soul has quality 4 or higher, the request waits for the player
