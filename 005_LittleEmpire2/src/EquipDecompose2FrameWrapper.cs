@@ -48,7 +48,7 @@ public class EquipDecompose2FrameWrapper : MonoBehaviour {
             return;
         }
         EquipSelectFrame equipSelectionFrame = (EquipSelectFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_SELECT_FRAME);
-        equipSelectionFrame.ena = OnEquipSelect;
+        equipSelectionFrame.OnSelect = OnEquipSelect;
         App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_SELECT_FRAME);
     }
 

@@ -85,7 +85,7 @@ namespace LittleEmpire2.GameLogic.Adventure
             if (state != null && state.Mode == AdventureChapterState.AdventureMode.Elite)
             {
                 EliteAdventureLevelInfoFrame frame = (EliteAdventureLevelInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.ELITE_ADVENTURE_LEVEL_INFO_FRAME);
-                frame.ࢵ = App.CurGame.ConfigManager.EliteInstanceConfig.GetConfig(button.ChapterId);
+                frame.eliteInstanceConfig = App.CurGame.ConfigManager.EliteInstanceConfig.GetConfig(button.ChapterId);
                 App.CurGame.GUIFrameMgr.Active(GUIFrameID.ELITE_ADVENTURE_LEVEL_INFO_FRAME);
                 return;
             }

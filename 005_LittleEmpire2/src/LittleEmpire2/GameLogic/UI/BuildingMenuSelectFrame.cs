@@ -986,7 +986,7 @@ namespace LittleEmpire2.GameLogic.UI
 		private void ShowInfo()
 		{
 			DecoBuildingInfoFrame decoBuildingInfoFrame = (DecoBuildingInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(58);
-			decoBuildingInfoFrame.emo = this.SelectedBuilding;
+			decoBuildingInfoFrame.building = this.SelectedBuilding;
 			App.CurGame.GUIFrameMgr.Active(58);
 		}
 		private void HandleBuildingFeature2Msg(GUIMsg msg)

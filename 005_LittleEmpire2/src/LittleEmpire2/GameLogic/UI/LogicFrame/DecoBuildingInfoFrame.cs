@@ -7,13 +7,13 @@ using LittleEmpire2.GameLogic.LogicObjs;
 namespace LittleEmpire2.GameLogic.UI.LogicFrame
 {
     /// <summary>
-    /// Info popup for a decoration building; the caller sets emo before the frame is activated.
+    /// Info popup for a decoration building; the caller sets building before the frame is activated.
     /// </summary>
     public class DecoBuildingInfoFrame : GUIFrame
     {
         public int emn;
 
-        public LogicObj emo;
+        public LogicObj building;
 
         public DecoBuildingInfoFrame(int frameId)
             : base(frameId)
@@ -36,7 +36,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
         private void OnCloseBtn(GUIMsg msg)
         {
-            // Closes by this frame's own id (dmf) rather than a fixed number, so it works whatever
+            // Closes by this frame's own id (frameID) rather than a fixed number, so it works whatever
             // id it was built with.
             App.CurGame.GUIFrameMgr.DeActive(frameID);
             App.Sound.Play(AudioResources.bubble);
@@ -45,9 +45,9 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         public override void Active()
         {
             base.Active();
-            // emo is passed as it stands on each activation; the caller must assign it before
+            // building is passed as it stands on each activation; the caller must assign it before
             // activating.
-            CallWapperFunction("SetData", emo);
+            CallWapperFunction("SetData", building);
         }
     }
 }

@@ -3,11 +3,11 @@ using LittleEmpire2.GameLogic.Conf;
 namespace LittleEmpire2.GameLogic.UI.LogicFrame
 {
     /// <summary>
-    /// Info screen for an elite adventure stage; ࢵ must be set before activation.
+    /// Info screen for an elite adventure stage; eliteInstanceConfig must be set before activation.
     /// </summary>
     public class EliteAdventureLevelInfoFrame : GUIFrame
     {
-        public EliteInstanceConfig ࢵ;
+        public EliteInstanceConfig eliteInstanceConfig;
 
         public EliteAdventureLevelInfoFrame(int frameId)
             : base(frameId)
@@ -20,7 +20,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         {
             base.Active();
             // The config is handed to the wrapper on each activation.
-            CallWapperFunction("SetConfig", this.ࢵ);
+            CallWapperFunction("SetConfig", this.eliteInstanceConfig);
         }
     }
 }

@@ -27,7 +27,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
 
         private void OnCloseBtn(GUIMsg msg)
         {
-            // dmf is this frame's id, so the close needs no fixed number.
+            // frameID is this frame's id, so the close needs no fixed number.
             App.CurGame.GUIFrameMgr.DeActive(frameID);
         }
     }

@@ -5,11 +5,11 @@ using LittleEmpire2.Base.Util;
 namespace LittleEmpire2.GameLogic.UI.LogicFrame
 {
     /// <summary>
-    /// Selection popup that reports the chosen equipment id through ena.
+    /// Selection popup that reports the chosen equipment id through OnSelect.
     /// </summary>
     public class EquipSelectFrame : GUIFrame
     {
-        public Action<long> ena;
+        public Action<long> OnSelect;
 
         public EquipSelectFrame(int frameId)
             : base(frameId)
@@ -37,8 +37,8 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         public override void Active()
         {
             base.Active();
-            // The callback is handed to the wrapper on each activation; set ena before opening.
-            CallWapperFunction("SetSelectDelegate", ena);
+            // The callback is handed to the wrapper on each activation; set OnSelect before opening.
+            CallWapperFunction("SetSelectDelegate", OnSelect);
         }
     }
 }
