@@ -29,9 +29,9 @@ namespace LittleEmpire2.Base.ResMgr
 		/// </summary>
 		public void Start()
 		{
-			if (!Directory.Exists(ResourceMgr.ࢻ))
+			if (!Directory.Exists(ResourceMgr.BundlePath))
 			{
-				Directory.CreateDirectory(ResourceMgr.ࢻ);
+				Directory.CreateDirectory(ResourceMgr.BundlePath);
 			}
 			this.checksumModules.Add(BundleCheckModule.eBasic, new BundleChecksumData("basechecksum.txt"));
 			this.checksumModules.Add(BundleCheckModule.ePriority, new BundleChecksumData("pchecksum.txt"));
@@ -71,11 +71,11 @@ namespace LittleEmpire2.Base.ResMgr
 			}
 			else if (BundleChecksumMgr.priorityBundles != null && BundleChecksumMgr.priorityBundles.Contains(filename))
 			{
-				url = ResourceMgr.ࢉ + filename;
+				url = ResourceMgr.StreamingAssetsUrl + filename;
 			}
 			else if (BundleChecksumMgr.localBundles != null && BundleChecksumMgr.localBundles.Contains(filename))
 			{
-				url = ResourceMgr.ࡢ + filename;
+				url = ResourceMgr.LocalBundleUrl + filename;
 			}
 			else
 			{
@@ -161,7 +161,7 @@ namespace LittleEmpire2.Base.ResMgr
 			if (www.bytes != null)
 			{
 				string fileName = Path.GetFileName(www.url);
-				string path = ResourceMgr.ࢻ + fileName;
+				string path = ResourceMgr.BundlePath + fileName;
 				using (FileStream fileStream = new FileStream(path, FileMode.Create))
 				{
 					fileStream.Write(www.bytes, 0, www.bytes.Length);
@@ -183,7 +183,7 @@ namespace LittleEmpire2.Base.ResMgr
 				if (checksum != null && Caching.IsVersionCached(checksum.name, checksum.size))
 				{
 					BundleChecksumMgr.localBundles.Remove(bundleName);
-					string path = ResourceMgr.ࢻ + bundleName;
+					string path = ResourceMgr.BundlePath + bundleName;
 					try
 					{
 						File.Delete(path);
@@ -201,12 +201,12 @@ namespace LittleEmpire2.Base.ResMgr
 		private HashSet<string> CheckLocalBundles()
 		{
 			HashSet<string> hashSet = new HashSet<string>();
-			string[] files = Directory.GetFiles(ResourceMgr.ࢻ, "*.bundle");
+			string[] files = Directory.GetFiles(ResourceMgr.BundlePath, "*.bundle");
 			for (int i = 0; i < files.Length; i++)
 			{
 				hashSet.Add(Path.GetFileName(files[i]));
 			}
-			files = Directory.GetFiles(ResourceMgr.ࢻ, "*.unity3d");
+			files = Directory.GetFiles(ResourceMgr.BundlePath, "*.unity3d");
 			for (int i = 0; i < files.Length; i++)
 			{
 				hashSet.Add(Path.GetFileName(files[i]));

@@ -21,11 +21,11 @@ namespace LittleEmpire2.Base.ResMgr
     public class ResourceMgr
     {
         // The folder the downloaded bundles are kept in.
-        public static string ࢻ = Application.persistentDataPath + "/bundles/";
+        public static string BundlePath = Application.persistentDataPath + "/bundles/";
         // Where the bundles shipped with the player are read from.
-        public static string ࢉ = "file://" + Application.dataPath + "/StreamingAssets/";
+        public static string StreamingAssetsUrl = "file://" + Application.dataPath + "/StreamingAssets/";
         // Where the downloaded bundles are read from.
-        public static string ࡢ = "file://" + ࢻ;
+        public static string LocalBundleUrl = "file://" + BundlePath;
 
         public static string persistentDataPath = Application.persistentDataPath + "/";
         public static string SettingPath = persistentDataPath + "setting.dat";
