@@ -534,7 +534,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
             // The handler holds a single static callback, so a second enhance started before the
             // reply would replace this one; it clears itself after running, whether or not the
             // result is null.
-            HttpArtifactHandler.clt = result =>
+            HttpArtifactHandler.EnhanceCallback = result =>
             {
                 if (result != null)
                 {
@@ -566,7 +566,7 @@ public class ArtifactEnhanceFrameWrapper : MonoBehaviour
                     RefreshSelected();
                 }
 
-                HttpArtifactHandler.clt = null;
+                HttpArtifactHandler.EnhanceCallback = null;
             };
             HttpArtifactSender.SendEnhanceRequest(artifactIds, equipIds, currentArtifact.id);
         }

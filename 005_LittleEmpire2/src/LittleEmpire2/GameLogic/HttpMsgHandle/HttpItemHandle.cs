@@ -459,7 +459,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
         /// <summary>
         /// Handles the reply to buying an item. The screens and messages updated depend on which
-        /// frames are open and on HttpItemSender.cml, the gid of the last purchase.
+        /// frames are open and on HttpItemSender.BuyItemGid, the gid of the last purchase.
         /// </summary>
         public static void HandleBuyItemResponse(PBBaseMessage msg)
         {
@@ -473,7 +473,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     // While the shop is open, the shop refresh and its result tip are the whole
                     // reaction. The early return skips every dialog and toast below.
-                    ShopFrame.Instance.Refresh(ShopFrame.Instance._shopCategory, HttpItemSender.cml);
+                    ShopFrame.Instance.Refresh(ShopFrame.Instance._shopCategory, HttpItemSender.BuyItemGid);
                     ShopCountFrame.Instance.ShowBuyResultTips();
                     return;
                 }
@@ -482,7 +482,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // item. It shows the gold tip, updates the open dialogs, and returns before the
                 // general branches run.
                 if (ShopCountFrame.Instance._state == ShopCountFrame.BUY_MONEY && 
-                    HttpItemSender.cml != App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
+                    HttpItemSender.BuyItemGid != App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                 {
                     ShopCountFrame.Instance.ShowBuyGoldTips();
                     if (App.CurGame.GUIFrameMgr.IsActive(214))
@@ -495,9 +495,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         DataSysItem bagData1 = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                         // The dialog count comes from unused items of the gid just bought, read
                         // after CommonResponseHandle has applied the reply.
-                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData1.GetUnUsedItemCount(HttpItemSender.cml).ToString());
+                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData1.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
 
-                        if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
+                        if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
                         {
                             DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
                                 DataSysID.Shop) as DataSysShop;
@@ -522,21 +522,21 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (App.CurGame.GUIFrameMgr.IsActive(601))
                 {
                     DataSysItem bagData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
-                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.cml).ToString());
+                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(54))
                 {
                     DataSysItem bagData2 = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
-                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData2.GetUnUsedItemCount(HttpItemSender.cml).ToString());
+                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData2.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(301))
                 {
                     DataSysItem bagData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
-                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.cml).ToString());
+                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
 
-                    if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
+                    if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
                     {
                         DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
                             DataSysID.Shop) as DataSysShop;
@@ -565,10 +565,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     if (App.CurGame.GUIFrameMgr.IsActive(499))
                     {
                         DataSysItem bagData = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
-                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.cml).ToString());
+                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
                     }
 
-                    if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
+                    if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
                     {
                         DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
                             DataSysID.Shop) as DataSysShop;
@@ -585,7 +585,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         // When buying the instance reset item, this shows text_971 instead of the
                         // generic text_820 toast. Either way, the dialog count below is still
                         // updated.
-                        if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
+                        if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                         {
                             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_971"));
 
@@ -593,7 +593,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         else
                         {
 
-                            if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
+                            if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
                             {
                                 DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
                                     DataSysID.Shop) as DataSysShop;
@@ -603,9 +603,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_820"));
                         }
-                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData1.GetUnUsedItemCount(HttpItemSender.cml).ToString());
+                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData1.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
                     }
-                    else if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
+                    else if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                     {
                         UICommon.ShowToast(App.Multilanguage.GetMutiText("text_971"));
                     }
@@ -614,7 +614,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         UICommon.ShowToast(App.Multilanguage.GetMutiText("text_820"));
                     }
                 }
-                else if (App.CurGame.GUIFrameMgr.IsActive(301) && HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
+                else if (App.CurGame.GUIFrameMgr.IsActive(301) && HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                 {
                     UICommon.ShowToast(App.Multilanguage.GetMutiText("text_971"));
                 }

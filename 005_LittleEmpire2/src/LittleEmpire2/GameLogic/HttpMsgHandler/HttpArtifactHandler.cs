@@ -8,7 +8,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
         /// There is one shared callback for every enhance reply. Whoever sets it last receives the
         /// result, and replies are ignored while it is null.
         /// </summary>
-        public static EnhanceCallbackDelegate clt;
+        public static EnhanceCallbackDelegate EnhanceCallback;
 
         /// <summary>
         /// On failure the error code is shown and the callback gets null, so a caller waiting for a
@@ -20,18 +20,18 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
             if (message.commonResponse.success)
             {
                 HttpMsgHandle.CommonResponseHandle.Handle(message.commonResponse);
-                if (clt != null)
+                if (EnhanceCallback != null)
                 {
-                    clt(message);
+                    EnhanceCallback(message);
                 }
             }
             else
             {
                 Logger.Log("error code:" + message.commonResponse.error);
                 LittleEmpire2.GameLogic.UI.UICommon.ShowNetErrorCode(message.commonResponse.error, null);
-                if (clt != null)
+                if (EnhanceCallback != null)
                 {
-                    clt(null);
+                    EnhanceCallback(null);
                 }
             }
         }

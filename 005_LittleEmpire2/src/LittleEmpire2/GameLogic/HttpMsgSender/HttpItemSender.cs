@@ -17,7 +17,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         /// Holds the gid passed to the most recent SendBuyItemRequset call; it starts at 0 until a
         /// purchase has been sent.
         /// </summary>
-        public static int cml;
+        public static int BuyItemGid;
 
         /// <summary>
         /// Asks the server to re-sort one bag category.
@@ -223,9 +223,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
         /// </summary>
         public static void SendBuyItemRequset(int gid, int level, int buyCount, long targetId = 0)
         {
-            // Records the gid of the latest purchase in the shared static cml, overwriting any
+            // Records the gid of the latest purchase in the shared static BuyItemGid, overwriting any
             // earlier value on each call.
-            cml = gid;
+            BuyItemGid = gid;
             var msg = HttpMessageBuilder.Instance.BuildCommonMessage<PBItemBuyMessage>();
             msg.request.gid = gid;
             msg.request.buyCount = buyCount;
