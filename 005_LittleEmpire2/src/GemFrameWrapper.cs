@@ -357,9 +357,9 @@ public class GemFrameWrapper : MonoBehaviour {
     public void OnSynthesisSuccess()
     {
         RefreshAllTable(false);
-        if (synthesisController.gdj != null)
+        if (synthesisController.CurrentGem != null)
         {
-            PBViewGem curGem = synthesisController.gdj;
+            PBViewGem curGem = synthesisController.CurrentGem;
             PBViewGem newGem = null;
             foreach (UIGameItem gem in allGemList)
             {

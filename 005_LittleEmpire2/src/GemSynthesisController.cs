@@ -23,7 +23,7 @@ public class GemSynthesisController : MonoBehaviour
     public PBGemConf conf;
     private com.zenmera.highlordserver.proto.view.PBViewGem CurGem;
 
-    public PBViewGem gdj
+    public PBViewGem CurrentGem
     {
         get
         {

@@ -583,7 +583,7 @@ public class WarriorItem : MonoBehaviour
 		// Hands the drag to the input manager, which takes this object as the dragged source.
 		// DragOver clears the flag again.
 		LittleEmpire2.Base.InputManager.InputMgr.IA_IsDrag = true;
-		LittleEmpire2.Base.InputManager.InputMgr.bav = base.gameObject;
+		LittleEmpire2.Base.InputManager.InputMgr.InputSelectHeroObj = base.gameObject;
 		if (this.isHero)
 		{
 			if (this.isFriendHero)

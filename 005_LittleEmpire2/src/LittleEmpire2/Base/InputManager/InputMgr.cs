@@ -19,7 +19,7 @@ namespace LittleEmpire2.Base.InputManager
         public static bool IA_IsDrag;
         public static bool LogicState;
         // The hero object the player holds in a list, while it is dragged out of it.
-        public static GameObject bav;
+        public static GameObject InputSelectHeroObj;
 
         private List<InputActionListener> m_Listeners = new List<InputActionListener>();
         private bool m_Down;
@@ -30,12 +30,12 @@ namespace LittleEmpire2.Base.InputManager
 
         public static void RegisterInputSelectHeroObj(GameObject go)
         {
-            bav = go;
+            InputSelectHeroObj = go;
         }
 
         public static void UnRegisterInputSelectHeroObj()
         {
-            bav = null;
+            InputSelectHeroObj = null;
         }
 
         public void Start()

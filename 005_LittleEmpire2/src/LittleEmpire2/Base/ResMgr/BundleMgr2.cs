@@ -165,7 +165,7 @@ namespace LittleEmpire2.Base.ResMgr
 		}
 
 		/// <summary>
-		/// An asset already loaded is delivered at once. When bdu is false, the asset is loaded
+		/// An asset already loaded is delivered at once. When isAsync is false, the asset is loaded
 		/// synchronously or the listener waits for its bundle. Otherwise the listener is queued by
 		/// index.
 		/// </summary>
@@ -188,7 +188,7 @@ namespace LittleEmpire2.Base.ResMgr
 				return;
 			}
 			bundleListener.WWWFileUrl = filePath;
-			if (!bundleListener.bdu)
+			if (!bundleListener.isAsync)
 			{
 				if (!this.loadedBundles.ContainsKey(filePath))
 				{

@@ -521,7 +521,7 @@ namespace LittleEmpire2.Base.ResMgr
 
         public bool isSaveBundle = true;
         // Set for an asset loaded asynchronously through the request queue of its index.
-        public bool bdu;
+        public bool isAsync;
 
         public void Require(WWWListener.OnWWWFileLoaded onLoaded)
         {

@@ -82,7 +82,7 @@ namespace LittleEmpire2.Base.ResMgr
         {
             BundleListener bundleListener = new BundleListener();
             bundleListener.file = assetName;
-            bundleListener.bdu = async;
+            bundleListener.isAsync = async;
             bundleListener.index = (int)priority;
             bundleListener.startIndex = order;
             bundleListener.onBundleLoaded = delegate(string name, Object asset)

@@ -184,7 +184,7 @@ namespace LittleEmpire2.GameLogic.UI
             Transform tf = rootObject.transform.FindChild("HeroModelPanel");
             // A drag of a hero held out of a hero model item only springs the panel back to x = 0
             // and does not change the page.
-            if (LittleEmpire2.Base.InputManager.InputMgr.bav != null && LittleEmpire2.Base.InputManager.InputMgr.bav.transform.parent.name == "HeroModelPanel/Grid/HeroModelItem(Clone)")
+            if (LittleEmpire2.Base.InputManager.InputMgr.InputSelectHeroObj != null && LittleEmpire2.Base.InputManager.InputMgr.InputSelectHeroObj.transform.parent.name == "HeroModelPanel/Grid/HeroModelItem(Clone)")
             {
                 SpringPanel.Begin(tf.gameObject, new Vector3(0f, 0, 0), 10f);
                 return;
