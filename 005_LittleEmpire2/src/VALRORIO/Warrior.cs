@@ -1596,7 +1596,7 @@ namespace VALRORIO
 					hp = maxHp;
 				}
 				totalDeltaHp += delta;
-				// Queued through battle.exn rather than firing OnDeltaHp directly. FireOnDeltaHp
+				// Queued through battle.deltaHpManager rather than firing OnDeltaHp directly. FireOnDeltaHp
 				// is the separate entry point that raises that event.
 				battle.deltaHpManager.Queue(source, this, spellType, delta, damageType);
 

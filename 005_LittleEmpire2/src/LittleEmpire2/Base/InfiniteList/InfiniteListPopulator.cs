@@ -455,8 +455,8 @@ namespace LittleEmpire2.Base.InfiniteList
 
         /// <summary>
         /// Pool size is the visible row ratio truncated, plus EXTRA_ROWS, capped at the item count.
-        /// For example, with foi.ࠌ.w of 470 and _itemSize 94 the ratio is 5 and the pool 13; with 6
-        /// items it is capped at 6.
+        /// For example, with panel.clipRange.w of 470 and _itemSize 94 the ratio is 5 and the pool
+        /// 13; with 6 items it is capped at 6.
         /// </summary>
         private void RefreshPool()
         {
