@@ -63,7 +63,7 @@ public class EquipChooseFrameWrapper : MonoBehaviour{
 		foreach(UIGameItem item in items){
             // Hides the piece currently being replaced, so it is not offered as its own
             // substitute.
-            if(EquipChooseFrame.ࠃ == item.PBEquip.id){
+            if(EquipChooseFrame.ReplacedEquipId == item.PBEquip.id){
                 continue;
             }
 			// For appearance types 4 and 5 both decoration slots are checked, so a decoration worn
@@ -137,8 +137,8 @@ public class EquipChooseFrameWrapper : MonoBehaviour{
 	
 	public void ChooseEquip(UIGameItem equip)
 	{
-		EquipInformationFrame.ࡓ = equip.PBEquip;
-		EquipInformationFrame.ࠑ = GUIFrameID.EQUIP_CHOOSE_FRAME;
+		EquipInformationFrame.mEquip = equip.PBEquip;
+		EquipInformationFrame.FromFrameID = GUIFrameID.EQUIP_CHOOSE_FRAME;
         LittleEmpire2.GameLogic.HttpMsgSender.Http_HeroManagemnet_Sender.SendPBEquipHeroMessage(equip.PBEquip.id,HeroToBattleFrame.chooseType,HeroToBattleFrame.curHero.id);
         if(App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_CHOOSE_FRAME))
         {

@@ -84,7 +84,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(body.commonResponse);
 
-                UI.EquipFragmentFrame.emw.EquipFragmentSynthesisSuccess(body.response.id);
+                UI.EquipFragmentFrame.Instance.EquipFragmentSynthesisSuccess(body.response.id);
             }
             else
             {
@@ -184,13 +184,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 CommonResponseHandle.Handle(body.commonResponse);
 
-                EquipInformationFrame.ࡓ = body.response.newEquip;
-                EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
+                EquipInformationFrame.mEquip = body.response.newEquip;
+                EquipInformationFrame.Instance.CallWapperFunction("InitUI", EquipInformationFrame.mEquip);
 
                 App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_EVOLVE_CONFIRM_FRAME);
 
                 if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_FRAME))
-                    EquipFrame.emx.CallWapperFunction("RefreshTable", null);
+                    EquipFrame.Instance.CallWapperFunction("RefreshTable", null);
 
                 if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.HERO_TO_BATTLE_FRAME))
                 {
@@ -224,7 +224,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_INFORMATION_FRAME))
                 {
-                    EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
+                    EquipInformationFrame.Instance.CallWapperFunction("InitUI", EquipInformationFrame.mEquip);
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.GEM_ACQUIRE_STATCK_FRAME))
@@ -254,7 +254,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // along with the message.
                 if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_FRAGMENT_FRAME))
                 {
-                    EquipFragmentFrame.emw.Refresh();
+                    EquipFragmentFrame.Instance.Refresh();
                     UICommon.ShowToast(App.Multilanguage.GetMutiText("text_1049"));
                 }
 
@@ -265,7 +265,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                 if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_INFORMATION_FRAME))
                 {
-                    EquipInformationFrame.emy.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
+                    EquipInformationFrame.Instance.CallWapperFunction("InitUI", EquipInformationFrame.mEquip);
                 }
             }
             else
@@ -289,9 +289,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 DataSysItem sysItem = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                 // The equipment is looked up again by id so the information screen shows the gem
                 // now set in it, not the copy it held before.
-                EquipInformationFrame.ࡓ = sysItem.GetEquip(EquipInformationFrame.ࡓ.id);
+                EquipInformationFrame.mEquip = sysItem.GetEquip(EquipInformationFrame.mEquip.id);
                 EquipInformationFrame frame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_INFORMATION_FRAME) as LittleEmpire2.GameLogic.UI.EquipInformationFrame;
-                frame.CallWapperFunction("InitUI", EquipInformationFrame.ࡓ);
+                frame.CallWapperFunction("InitUI", EquipInformationFrame.mEquip);
 
                 sysItem.ReBuildBagList();
 
@@ -304,7 +304,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.EQUIP_FRAME))
                 {
                     EquipFrame frame2 = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_FRAME) as EquipFrame;
-                    frame2.CallWapperFunction("UpdateItem", EquipInformationFrame.ࡓ);
+                    frame2.CallWapperFunction("UpdateItem", EquipInformationFrame.mEquip);
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.HERO_TO_BATTLE_FRAME))
@@ -349,13 +349,13 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 switch (GemChooseFrame.CategoryType)
                 {
                     case GUIFrameID.EQUIP_INLAY_FRAME:
-                        EquipInlayFrame.emz = sysItem.GetEquip(EquipInlayFrame.emz.id);
+                        EquipInlayFrame.mEquip = sysItem.GetEquip(EquipInlayFrame.mEquip.id);
                         EquipInlayFrame frame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_INLAY_FRAME) as EquipInlayFrame;
                         frame.CallWapperFunction("OnUnInlaySuccess", GemChooseFrame.mEquip);
                         break;
 
                     case GUIFrameID.EQUIP_INFORMATION_FRAME:
-                        EquipInformationFrame.ࡓ = sysItem.GetEquip(EquipInformationFrame.ࡓ.id);
+                        EquipInformationFrame.mEquip = sysItem.GetEquip(EquipInformationFrame.mEquip.id);
                         EquipInformationFrame frame1 = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_INFORMATION_FRAME) as EquipInformationFrame;
                         // The information screen is given the chooser's equipment, which was
                         // refreshed by id just above.
@@ -459,7 +459,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
         /// <summary>
         /// Handles the reply to buying an item. The screens and messages updated depend on which
-        /// frames are open and on HttpItemSender.cml, the gid of the last purchase.
+        /// frames are open and on HttpItemSender.BuyItemGid, the gid of the last purchase.
         /// </summary>
         public static void HandleBuyItemResponse(PBBaseMessage msg)
         {
@@ -473,7 +473,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 {
                     // While the shop is open, the shop refresh and its result tip are the whole
                     // reaction. The early return skips every dialog and toast below.
-                    ShopFrame.Instance.Refresh(ShopFrame.Instance._shopCategory, HttpItemSender.cml);
+                    ShopFrame.Instance.Refresh(ShopFrame.Instance._shopCategory, HttpItemSender.BuyItemGid);
                     ShopCountFrame.Instance.ShowBuyResultTips();
                     return;
                 }
@@ -482,7 +482,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 // item. It shows the gold tip, updates the open dialogs, and returns before the
                 // general branches run.
                 if (ShopCountFrame.Instance._state == ShopCountFrame.BUY_MONEY && 
-                    HttpItemSender.cml != App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
+                    HttpItemSender.BuyItemGid != App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                 {
                     ShopCountFrame.Instance.ShowBuyGoldTips();
                     if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BISTRO_LOTTERY_FRAME))
@@ -495,9 +495,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         DataSysItem bagData1 = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
                         // The dialog count comes from unused items of the gid just bought, read
                         // after CommonResponseHandle has applied the reply.
-                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData1.GetUnUsedItemCount(HttpItemSender.cml).ToString());
+                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData1.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
 
-                        if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
+                        if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
                         {
                             DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
                                 DataSysID.Shop) as DataSysShop;
@@ -522,21 +522,21 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                 if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.LOOT_FRAME))
                 {
                     DataSysItem bagData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
-                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.cml).ToString());
+                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BATTLE_REPORT_FRAME))
                 {
                     DataSysItem bagData2 = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
-                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData2.GetUnUsedItemCount(HttpItemSender.cml).ToString());
+                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData2.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
                 }
 
                 if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BATTLE_RESULT_FRAME))
                 {
                     DataSysItem bagData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item) as DataSysItem;
-                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.cml).ToString());
+                    CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
 
-                    if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
+                    if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
                     {
                         DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
                             DataSysID.Shop) as DataSysShop;
@@ -565,10 +565,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.COMMON_DIALOG_FRAME))
                     {
                         DataSysItem bagData = (DataSysItem)App.CurGame.DataSysMgr.GetDataSys(DataSysID.Item);
-                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.cml).ToString());
+                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
                     }
 
-                    if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
+                    if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
                     {
                         DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
                             DataSysID.Shop) as DataSysShop;
@@ -585,7 +585,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         // When buying the instance reset item, this shows text_971 instead of the
                         // generic text_820 toast. Either way, the dialog count below is still
                         // updated.
-                        if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
+                        if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                         {
                             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_971"));
 
@@ -593,7 +593,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         else
                         {
 
-                            if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
+                            if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.staminaItemShopGid)
                             {
                                 DataSysShop shopMgr = App.CurGame.DataSysMgr.GetDataSys(
                                     DataSysID.Shop) as DataSysShop;
@@ -603,9 +603,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                             UICommon.ShowToast(App.Multilanguage.GetMutiText("text_820"));
                         }
-                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData1.GetUnUsedItemCount(HttpItemSender.cml).ToString());
+                        CommonDialogFrame.m_Instance.CallWapperFunction("SetValue2", bagData1.GetUnUsedItemCount(HttpItemSender.BuyItemGid).ToString());
                     }
-                    else if (HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
+                    else if (HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                     {
                         UICommon.ShowToast(App.Multilanguage.GetMutiText("text_971"));
                     }
@@ -614,7 +614,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         UICommon.ShowToast(App.Multilanguage.GetMutiText("text_820"));
                     }
                 }
-                else if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BATTLE_RESULT_FRAME) && HttpItemSender.cml == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
+                else if (App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BATTLE_RESULT_FRAME) && HttpItemSender.BuyItemGid == App.CurGame.ConfigManager.PbConf.globalConf.instanceResetItemId)
                 {
                     UICommon.ShowToast(App.Multilanguage.GetMutiText("text_971"));
                 }

@@ -986,7 +986,7 @@ namespace LittleEmpire2.GameLogic.UI
 		private void ShowInfo()
 		{
 			DecoBuildingInfoFrame decoBuildingInfoFrame = (DecoBuildingInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.DECO_BUILDING_INFO_FRAME);
-			decoBuildingInfoFrame.emo = this.SelectedBuilding;
+			decoBuildingInfoFrame.building = this.SelectedBuilding;
 			App.CurGame.GUIFrameMgr.Active(GUIFrameID.DECO_BUILDING_INFO_FRAME);
 		}
 		private void HandleBuildingFeature2Msg(GUIMsg msg)

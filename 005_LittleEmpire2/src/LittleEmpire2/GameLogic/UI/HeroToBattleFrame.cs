@@ -184,7 +184,7 @@ namespace LittleEmpire2.GameLogic.UI
             Transform tf = rootObject.transform.FindChild("HeroModelPanel");
             // A drag of a hero held out of a hero model item only springs the panel back to x = 0
             // and does not change the page.
-            if (LittleEmpire2.Base.InputManager.InputMgr.bav != null && LittleEmpire2.Base.InputManager.InputMgr.bav.transform.parent.name == "HeroModelPanel/Grid/HeroModelItem(Clone)")
+            if (LittleEmpire2.Base.InputManager.InputMgr.InputSelectHeroObj != null && LittleEmpire2.Base.InputManager.InputMgr.InputSelectHeroObj.transform.parent.name == "HeroModelPanel/Grid/HeroModelItem(Clone)")
             {
                 SpringPanel.Begin(tf.gameObject, new Vector3(0f, 0, 0), 10f);
                 return;
@@ -420,15 +420,15 @@ namespace LittleEmpire2.GameLogic.UI
             }
             if (viewEquip != null)
             {
-                EquipInformationFrame.ࡓ = viewEquip;
-                EquipInformationFrame.ࡤ = HeroToBattleFrame.chooseType;
-                EquipInformationFrame.ࡏ = EquipInformationFrame.ࠚ;
+                EquipInformationFrame.mEquip = viewEquip;
+                EquipInformationFrame.EquipType = HeroToBattleFrame.chooseType;
+                EquipInformationFrame.OpenMode = EquipInformationFrame.OpenFromHero;
                 App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_INFORMATION_FRAME);
-                // The type is set to the hero-to-battle variant after Active, so whatever
-                // Active read was EQUIP_INFO.
+                // The type is set to OpenAsPreview after Active, so whatever
+                // Active read was OpenFromHero.
                 if (this.IsGroup)
                 {
-                    EquipInformationFrame.ࡏ = EquipInformationFrame.ࠂ;
+                    EquipInformationFrame.OpenMode = EquipInformationFrame.OpenAsPreview;
                 }
             }
             else
@@ -464,7 +464,7 @@ namespace LittleEmpire2.GameLogic.UI
                 }
                 if (canUserEquipCount > 0)
                 {
-                    EquipChooseFrame.ࠃ = 0;
+                    EquipChooseFrame.ReplacedEquipId = 0;
                     App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_CHOOSE_FRAME);
                 }
                 else

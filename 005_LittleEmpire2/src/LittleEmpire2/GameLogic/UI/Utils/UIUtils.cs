@@ -513,8 +513,8 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             var viewEquip = CreatePBViewEquipByGid(gid);
             // The static fields are set before Active so the frame can read them when it
             // opens.
-            EquipInformationFrame.ࡏ = EquipInformationFrame.ࠂ;
-            EquipInformationFrame.ࡓ = viewEquip;
+            EquipInformationFrame.OpenMode = EquipInformationFrame.OpenAsPreview;
+            EquipInformationFrame.mEquip = viewEquip;
             var frame = App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.EQUIP_INFORMATION_FRAME) as EquipInformationFrame;
             App.CurGame.GUIFrameMgr.Active(GUIFrameID.EQUIP_INFORMATION_FRAME);
         }
