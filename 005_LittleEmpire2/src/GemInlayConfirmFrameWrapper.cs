@@ -74,7 +74,7 @@ public class GemInlayConfirmFrameWrapper : MonoBehaviour {
 
     void CloseUI()
     {
-        App.CurGame.GUIFrameMgr.DeActive(220, false);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.GEM_INLAY_CONFIRM_FRAME, false);
     }
 
     /// <summary>
@@ -90,8 +90,8 @@ public class GemInlayConfirmFrameWrapper : MonoBehaviour {
         });
         if (index != -1)
         {
-            HttpItemSender.SendGemInlayRequset(EquipInformationFrame.ࡓ.id, user.MainUser.gem[index].id, GemInlayConfirmFrame.mSlot);
+            HttpItemSender.SendGemInlayRequset(EquipInformationFrame.mEquip.id, user.MainUser.gem[index].id, GemInlayConfirmFrame.mSlot);
         }
-        App.CurGame.GUIFrameMgr.DeActive(220, false);
+        App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.GEM_INLAY_CONFIRM_FRAME, false);
     }
 }

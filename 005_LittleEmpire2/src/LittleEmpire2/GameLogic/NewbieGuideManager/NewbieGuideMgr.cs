@@ -153,8 +153,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 753;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.CREATE_NAME_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "NoTarget";
             guide.mArrowDesc.message = "Pass";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -182,8 +182,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/TopRightActivity/Gift";
             guide.mArrowDesc.message = "GiftMenuMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -195,8 +195,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/TopRightActivity/GiftMenu/qiandao";
             guide.mArrowDesc.message = "SignInMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -225,8 +225,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/TopRightActivity/Gift";
             guide.mArrowDesc.message = "GiftMenuMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -238,8 +238,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/TopRightActivity/GiftMenu/firstLevelUp";
             guide.mArrowDesc.message = "FirstLevelUpMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -251,8 +251,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 67;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ACTIVITY_REWARD_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Grid/item0/get";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -268,8 +268,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             // of 1280 gives 384000 / 960 = 400. The value is read from the screen once when Init
             // runs, so a later resolution change does not update it.
             guide.mArrowDesc.offsetX = 300 * UnityEngine.Screen.width / 960f;
-            guide.mArrowDesc.parent = 56;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.RECEIVE_REWARD_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Content";
             guide.mArrowDesc.message = "OnReceiveRewardCloseBtn";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -281,8 +281,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 67;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ACTIVITY_REWARD_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Close";
             guide.mArrowDesc.message = "CloseActiviyRewardMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
@@ -318,7 +318,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "b_020_herobar_1(Clone)";
             guide.mArrowDesc.message = string.Empty;
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -330,8 +330,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 7;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature4";
             guide.mArrowDesc.message = "BuildingFeature4Msg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -344,8 +344,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 218;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_SOUL_LIST_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/GridImprint/item0/SoulItem";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -358,8 +358,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 201;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Close";
             guide.mArrowDesc.message = "CloseHeroInformation";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -372,8 +372,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 218;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_SOUL_LIST_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Close";
             guide.mArrowDesc.message = "CloseSoulHeroList";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
@@ -402,7 +402,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "b_006_tavern_1(Clone)";
             guide.mArrowDesc.message = string.Empty;
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -414,8 +414,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 7;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature";
             guide.mArrowDesc.message = "BuildingFeatureMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -428,8 +428,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 200;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BISTRO_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Right/Root/1";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -442,8 +442,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 214;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BISTRO_LOTTERY_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Buttons/Confirm";
             guide.mArrowDesc.message = "CloseUI";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
@@ -456,8 +456,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 200;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BISTRO_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Right/Root/ButtonClose";
             guide.mArrowDesc.message = "CloseHeroRecruit";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
@@ -483,8 +483,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonHero";
             guide.mArrowDesc.message = "ButtonHeroMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -496,8 +496,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "HeroListPanel/Grid/HeroItemNewbieGuide";
             guide.mArrowDesc.message = "ActiveHeroMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -509,8 +509,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 213;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_CHOOSE_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Grid/ChooseHeroItem(Clone)";
             guide.mArrowDesc.message = "HeroToFightMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -522,8 +522,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "ButtonClose";
             guide.mArrowDesc.message = "HeroToBattleClose";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -551,8 +551,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.mArrowDesc.message = "OpenInstanceMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -578,8 +578,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.mArrowDesc.message = "OpenInstanceMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -592,7 +592,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/ChapterButtonSet/ChapterButton81000001";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -605,7 +605,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             // The level button name is the fixed prefix followed by the decimal digits of
             // levelIndex. For example, levelIndex 3 gives "UI Root/LevelCanvas/LevelBtn89000003".
             // The result has to match a button name in the chapter scene, or the step has nothing
@@ -621,8 +621,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 53;
-            guide.uiID = 11;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -634,12 +634,12 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
             // StateId is set after the target here. Order within a step does not matter, since
             // every field is assigned before SetTextAndModel and Add.
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -664,8 +664,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.mArrowDesc.message = "OpenInstanceMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -678,7 +678,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/ChapterButtonSet/ChapterButton81000001";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -691,7 +691,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/LevelCanvas/LevelBtn89000001";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -703,8 +703,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 53;
-            guide.uiID = 11;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -719,10 +719,10 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/SoldierBoard/AnchorBottom/WarriorItem1";
             guide.mArrowDesc.message = string.Empty;
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -732,10 +732,10 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -761,8 +761,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonHero";
             guide.mArrowDesc.message = "ButtonHeroMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -774,8 +774,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "HeroEquip/Artifact";
             guide.mArrowDesc.message = "ChangeArtifactMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -787,8 +787,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 62;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_WEAR_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "ScrollView/Grid/item0/ListItem(Clone)";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -800,8 +800,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "ButtonClose";
             guide.mArrowDesc.message = "HeroToBattleClose";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -830,8 +830,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 1;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonHero";
             guide.mArrowDesc.message = "ButtonHeroMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -843,8 +843,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "HeroEquip/Weapon";
             guide.mArrowDesc.message = "ChangeWeaponMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -856,8 +856,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 408;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_CHOOSE_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Grid/item0/EquipChooseItem";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -871,8 +871,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "HeroEquip/Weapon";
             guide.mArrowDesc.message = "ChangeWeaponMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -884,8 +884,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 206;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_INFORMATION_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/ButtonRoot/ButtonStrength";
             guide.mArrowDesc.message = "EquipInfo_Strength";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
@@ -897,8 +897,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 216;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_UPGRADE_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "EquipInfo/Button";
             guide.mArrowDesc.message = "UpgradeEquip";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
@@ -925,8 +925,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.mArrowDesc.message = "OpenInstanceMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -939,7 +939,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/ChapterButtonSet/ChapterButton81000001";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -952,7 +952,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/LevelCanvas/LevelBtn89000002";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -964,8 +964,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 53;
-            guide.uiID = 11;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -977,10 +977,10 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorRight/Root/SmallBoard/AutoLoad";
             guide.mArrowDesc.message = "AutoFormation";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -990,10 +990,10 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -1022,8 +1022,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.mArrowDesc.message = "OpenInstanceMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1036,7 +1036,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/ChapterButtonSet/ChapterButton81000001";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -1049,7 +1049,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/LevelCanvas/LevelBtn89000005";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -1061,8 +1061,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 53;
-            guide.uiID = 11;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -1074,10 +1074,10 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorRight/Root/SmallBoard/Clear";
             guide.mArrowDesc.message = "ClearFormation";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -1087,10 +1087,10 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorRight/Root/SmallBoard/AutoLoad";
             guide.mArrowDesc.message = "AutoFormation";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -1100,10 +1100,10 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 7);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -1114,7 +1114,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/LevelCanvas/LevelBtn89000006";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 8);
@@ -1126,8 +1126,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 53;
-            guide.uiID = 11;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 9);
@@ -1139,10 +1139,10 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 10);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -1168,8 +1168,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.mArrowDesc.message = "OpenInstanceMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1182,7 +1182,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/ChapterButtonSet/ChapterButton81000001";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -1195,7 +1195,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/LevelCanvas/LevelBtn89000007";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -1208,8 +1208,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 53;
-            guide.uiID = 11;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -1221,10 +1221,10 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -1235,7 +1235,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/LevelCanvas/LevelBtn89000008";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
@@ -1247,8 +1247,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 53;
-            guide.uiID = 11;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 7);
@@ -1260,10 +1260,10 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 8);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -1289,8 +1289,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomLeft/ButtonInstance";
             guide.mArrowDesc.message = "OpenInstanceMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1303,7 +1303,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/ChapterButtonSet/ChapterButton81000001";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -1316,7 +1316,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/LevelCanvas/LevelBtn89000009";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -1328,8 +1328,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 53;
-            guide.uiID = 11;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -1341,10 +1341,10 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorRight/Root/SmallBoard/AutoLoad";
             guide.mArrowDesc.message = "AutoFormation";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -1354,10 +1354,10 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -1368,7 +1368,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 11;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "UI Root/LevelCanvas/LevelBtn89000010";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 7);
@@ -1380,8 +1380,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 53;
-            guide.uiID = 11;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ADVENTURE_LEVEL_INFO_FRAME;
+            guide.uiID = GameState.GameStateID.ADVENTURE_CHAPTER;
             guide.mArrowDesc.instancename = "TweenRoot/FightButton";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 8);
@@ -1393,10 +1393,10 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 9);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -1422,8 +1422,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonHero";
             guide.mArrowDesc.message = "ButtonHeroMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1435,8 +1435,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "HeroListPanel/Grid/HeroItemNewbieGuide";
             guide.mArrowDesc.message = "ActiveHeroMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -1448,8 +1448,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 213;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_CHOOSE_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Grid/ChooseHeroItem(Clone)";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -1463,8 +1463,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "HeroListPanel/Grid/HeroItemNewbieGuide";
             guide.mArrowDesc.message = "ActiveHeroMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -1476,8 +1476,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 213;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_CHOOSE_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Grid/ChooseHeroItem(Clone)";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
@@ -1489,8 +1489,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "ButtonClose";
             guide.mArrowDesc.message = "HeroToBattleClose";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
@@ -1519,8 +1519,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonHero";
             guide.mArrowDesc.message = "ButtonHeroMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1532,8 +1532,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "HeroModelPanel/Grid/HeroModelItem(Clone)";
             guide.mArrowDesc.message = "ClkHeroToBattleMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -1545,8 +1545,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 201;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/bg/shuxing/Data/AdvButton";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -1558,8 +1558,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 204;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_EVOLVE_CONFORM_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Close";
             guide.mArrowDesc.message = "ClosePromoteHeroConform";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -1574,8 +1574,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             // Here the width ratio is taken as a float first and then scaled. For example, a width
             // of 1280 gives 110 * 1.333 ≈ 146.67, and a width of 960 gives exactly 110.
             guide.mArrowDesc.offsetX = 110 * (UnityEngine.Screen.width / 960f);
-            guide.mArrowDesc.parent = 201;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/bg/tabSkill";
             guide.mArrowDesc.message = "TabSkillMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
@@ -1587,8 +1587,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 201;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/bg/jineng/cost/Add";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
@@ -1600,8 +1600,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 201;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Close";
             guide.mArrowDesc.message = "CloseHeroInformation";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 7);
@@ -1613,8 +1613,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "ButtonClose";
             guide.mArrowDesc.message = "HeroToBattleClose";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 8);
@@ -1642,8 +1642,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonTask";
             guide.mArrowDesc.message = "OpenTaskListMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1655,8 +1655,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 35;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.TASK_LIST_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Grid/item0";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -1670,8 +1670,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             // This is the same width scaling as the upgrade step, with 300 as the base. A width of
             // 1920 gives 600.
             guide.mArrowDesc.offsetX = 300 * (UnityEngine.Screen.width/ 960f);
-            guide.mArrowDesc.parent = 39;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.TASK_COMPLETE_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/waikuang";
             guide.mArrowDesc.message = "TaskCompleteOkMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -1683,8 +1683,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 35;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.TASK_LIST_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/TaskListClose";
             guide.mArrowDesc.message = "TaskListCloseMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -1712,8 +1712,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonHero";
             guide.mArrowDesc.message = "ButtonHeroMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1725,8 +1725,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "HeroModelPanel/Grid/HeroModelItem(Clone)";
             guide.mArrowDesc.message = "ClkHeroToBattleMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -1738,8 +1738,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 110 * (UnityEngine.Screen.width / 960f);
-            guide.mArrowDesc.parent = 201;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/bg/tabSkill";
             guide.mArrowDesc.message = "TabSkillMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -1751,8 +1751,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 201;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/bg/jineng/cost/Add";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -1764,8 +1764,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 201;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_INFORMATION_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Close";
             guide.mArrowDesc.message = "CloseHeroInformation";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
@@ -1777,8 +1777,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 212;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.HERO_TO_BATTLE_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "ButtonClose";
             guide.mArrowDesc.message = "HeroToBattleClose";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
@@ -1809,7 +1809,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "h_039_model_01(Clone)";
             guide.mArrowDesc.message = string.Empty;
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1821,8 +1821,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 40;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EXPAND_TERRAIN_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/guanka1";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -1850,7 +1850,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Commandpost";
             guide.mArrowDesc.message = string.Empty;
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1879,8 +1879,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonCreate";
             guide.mArrowDesc.message = "CreateBuildingFrameMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1892,8 +1892,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 10;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_LIST_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BuildingBoard/panel_bgup/Panel/Grid/NewGuideBuilding";
             guide.mArrowDesc.message = "CreateBuildingMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -1905,8 +1905,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 6;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_CREATE_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonCreateOk";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -1919,7 +1919,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "b_010_elfhouse_1(Clone)";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -1931,8 +1931,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 7;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature2";
             guide.mArrowDesc.message = "BuildingFeature2Msg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
@@ -1963,7 +1963,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "b_018_campingground_1(Clone)";
             guide.mArrowDesc.message = string.Empty;
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -1976,8 +1976,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 7;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature";
             guide.mArrowDesc.message = "BuildingFeatureMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -2005,8 +2005,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 5;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.MAIN_UI_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BottomRight/ButtonCreate";
             guide.mArrowDesc.message = "CreateBuildingFrameMsg";
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -2018,8 +2018,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 10;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_LIST_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Panel/BuildingBoard/panel_bgup/Panel/Grid/NewGuideBuilding";
             guide.mArrowDesc.message = "CreateBuildingMsg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -2031,8 +2031,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 6;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_CREATE_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonCreateOk";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2064,7 +2064,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "b_017_treasurebox_1(Clone)";
             guide.mArrowDesc.message = string.Empty;
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -2076,8 +2076,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 7;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature3";
             guide.mArrowDesc.message = "BuildingFeature3Msg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -2090,8 +2090,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 606;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_SYNTHESIS_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "ConfirmButton";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2104,8 +2104,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 46;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_INFO_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Close";
             guide.mArrowDesc.message = "OnArtifactInfoCloseBtn";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 9);
@@ -2118,8 +2118,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 606;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_SYNTHESIS_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Close";
             guide.mArrowDesc.message = "CloseLootUI";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2153,7 +2153,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "b_017_treasurebox_1(Clone)";
             guide.mArrowDesc.message = string.Empty;
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -2165,8 +2165,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 7;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature3";
             guide.mArrowDesc.message = "BuildingFeature3Msg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -2179,8 +2179,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 606;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_SYNTHESIS_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "middle/PanelCombine/ArtifactCombineItem/NewguideFragmentPiece0";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2193,8 +2193,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 606;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_SYNTHESIS_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "middle/PanelCombine/ArtifactCombineItem/NewguideFragmentPiece2";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2207,8 +2207,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 66;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "ComposeButton";
             guide.mArrowDesc.message = "GoToLoot";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -2221,8 +2221,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 605;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.LOOT_LIST_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Region/Grid/Item(Clone)/icon";
             guide.mArrowDesc.message = string.Empty;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 5);
@@ -2234,10 +2234,10 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorRight/Root/SmallBoard/AutoLoad";
             guide.mArrowDesc.message = "AutoFormation";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 6);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -2247,10 +2247,10 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 300;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BATTLE_MAIN_FRAME;
             guide.mArrowDesc.instancename = "MainUIS/MainPanel/AnchorBottomRight/Confirm";
             guide.mArrowDesc.message = "BattleConfirmButton";
-            guide.uiID = 8;
+            guide.uiID = GameState.GameStateID.BATTLE_3D;
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 7);
             SetTextAndModel(guide, conf);
             guides.Add(guide);
@@ -2261,8 +2261,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 66;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_ADVENTURE_LIST_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "CloseBtn";
             guide.mArrowDesc.message = "OnArtifactAdventureListCloseBtn";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 4);
@@ -2275,8 +2275,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 606;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_SYNTHESIS_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "ConfirmButton";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 10);
@@ -2289,8 +2289,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 607;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.SCROLL_SHOW_INFO_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "CloseBtn";
             guide.mArrowDesc.message = "CloseUI";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 11);
@@ -2302,8 +2302,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 606;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_SYNTHESIS_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "ConfirmButton";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 12);
@@ -2316,8 +2316,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 46;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_INFO_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Panel/Close";
             guide.mArrowDesc.message = "OnArtifactInfoCloseBtn";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 13);
@@ -2330,8 +2330,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 606;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.ARTIFACT_SYNTHESIS_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Close";
             guide.mArrowDesc.message = "CloseLootUI";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 14);
@@ -2362,7 +2362,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "b_005_smithy_1(Clone)";
             guide.mArrowDesc.message = string.Empty;
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -2374,8 +2374,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 7;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature2";
             guide.mArrowDesc.message = "BuildingFeature2Msg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -2388,8 +2388,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 406;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Contents/All/Grid/item0/EquipItem";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2403,8 +2403,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 206;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_INFORMATION_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/touxiang/GemParent/Gem0";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2416,8 +2416,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 220;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.GEM_INLAY_CONFIRM_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Inlay";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2429,8 +2429,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 206;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_INFORMATION_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/touxiang/GemParent/Gem1";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2442,8 +2442,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 220;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.GEM_INLAY_CONFIRM_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Inlay";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2455,8 +2455,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 206;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_INFORMATION_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/touxiang/GemParent/Gem2";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2468,8 +2468,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 220;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.GEM_INLAY_CONFIRM_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Inlay";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2482,8 +2482,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 206;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_INFORMATION_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/ButtonRoot/ButtonUpgrade";
             guide.mArrowDesc.message = "EquipInfo_Upgrade";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2495,8 +2495,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 222;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_EVOLVE_CONFIRM_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Close";
             guide.mArrowDesc.message = "CloseUI";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2508,8 +2508,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 206;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_INFORMATION_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/Close";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2521,8 +2521,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 406;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.EQUIP_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Close";
             guide.mArrowDesc.message = "Pass";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 3);
@@ -2551,7 +2551,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
             guide.mArrowDesc.parent = 0;
-            guide.uiID = 4;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "b_019_warbase_1(Clone)";
             guide.mArrowDesc.message = string.Empty;
             var conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 1);
@@ -2563,8 +2563,8 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
             guide.mArrowDesc.style = 0;
             guide.mArrowDesc.offsetY = 0;
             guide.mArrowDesc.offsetX = 0;
-            guide.mArrowDesc.parent = 7;
-            guide.uiID = 4;
+            guide.mArrowDesc.parent = UI.GUIFrameID.BUILDING_MENU_SELECT_FRAME;
+            guide.uiID = GameState.GameStateID.BUILDING;
             guide.mArrowDesc.instancename = "Camera/Anchor/Panel/MenuPos/ButtonFeature2";
             guide.mArrowDesc.message = "BuildingFeature2Msg";
             conf = App.CurGame.ConfigManager.GetGuideDetailConf(guideId, 2);
@@ -2660,7 +2660,7 @@ namespace LittleEmpire2.GameLogic.NewbieGuideManager
 
             // While frame 59 is active, nothing moves forward. Calls made during that time are not
             // remembered, so the step moves only on a later call.
-            if (App.CurGame.GUIFrameMgr.IsActive(59))
+            if (App.CurGame.GUIFrameMgr.IsActive(UI.GUIFrameID.SCENARIO_FRAME))
             {
                 return;
             }

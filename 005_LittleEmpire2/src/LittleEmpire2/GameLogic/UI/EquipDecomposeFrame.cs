@@ -11,12 +11,12 @@ namespace LittleEmpire2.GameLogic.UI
     /// </summary>
     class EquipDecomposeFrame : GUIFrame
     {
-        public static EquipDecomposeFrame emt;
+        public static EquipDecomposeFrame Instance;
 
         public EquipDecomposeFrame(int frameId)
             : base(frameId)
         {
-            emt = this;
+            Instance = this;
         }
 
         internal override void RegisterHandlers(GUIMsgMgr msgMgr)
@@ -45,7 +45,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleCloseEquipDecompose(GUIMsg msg)
         {
             // Frame 403 is closed by a fixed id.
-            App.CurGame.GUIFrameMgr.DeActive(403);
+            App.CurGame.GUIFrameMgr.DeActive(GUIFrameID.EQUIP_DECOMPOSE_FRAME);
 
         }
 
