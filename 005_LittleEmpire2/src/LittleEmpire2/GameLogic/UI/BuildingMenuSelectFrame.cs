@@ -308,11 +308,11 @@ namespace LittleEmpire2.GameLogic.UI
 		private void ShowBuildingFeature(int index, int count, bool showIndicator = false)
 		{
 			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature");
-			Transform transform2 = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature/Indicator");
-			UISprite component = transform2.GetComponent<UISprite>();
+			Transform indicator = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature/Indicator");
+			UISprite indicatorSprite = indicator.GetComponent<UISprite>();
 			// Indicator visibility is set through the sprite's alpha rather than SetActive: 1
 			// shows it and 0 hides it.
-			component.alpha = (showIndicator ? 1f : 0f);
+			indicatorSprite.alpha = (showIndicator ? 1f : 0f);
 			Vector3 localPosition = transform.localPosition;
 			if (count % 2 == 0)
 			{
@@ -329,9 +329,9 @@ namespace LittleEmpire2.GameLogic.UI
 		private void ShowBuildingFeature2(int index, int count, bool showIndicator = false)
 		{
 			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature2");
-			Transform transform2 = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature2/Indicator");
-			UISprite component = transform2.GetComponent<UISprite>();
-			component.alpha = (showIndicator ? 1f : 0f);
+			Transform indicator = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature2/Indicator");
+			UISprite indicatorSprite = indicator.GetComponent<UISprite>();
+			indicatorSprite.alpha = (showIndicator ? 1f : 0f);
 			Vector3 localPosition = transform.localPosition;
 			if (count % 2 == 0)
 			{
@@ -348,9 +348,9 @@ namespace LittleEmpire2.GameLogic.UI
 		private void ShowBuildingFeature3(int index, int count, bool showIndicator = false)
 		{
 			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature3");
-			Transform transform2 = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature3/Indicator");
-			UISprite component = transform2.GetComponent<UISprite>();
-			component.alpha = (showIndicator ? 1f : 0f);
+			Transform indicator = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature3/Indicator");
+			UISprite indicatorSprite = indicator.GetComponent<UISprite>();
+			indicatorSprite.alpha = (showIndicator ? 1f : 0f);
 			Vector3 localPosition = transform.localPosition;
 			if (count % 2 == 0)
 			{
@@ -367,9 +367,9 @@ namespace LittleEmpire2.GameLogic.UI
 		private void ShowBuildingFeature4(int index, int count, bool showIndicator = false)
 		{
 			Transform transform = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature4");
-			Transform transform2 = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature4/Indicator");
-			UISprite component = transform2.GetComponent<UISprite>();
-			component.alpha = (showIndicator ? 1f : 0f);
+			Transform indicator = this.rootObject.transform.FindChild("Camera/Anchor/Panel/MenuPos/ButtonFeature4/Indicator");
+			UISprite indicatorSprite = indicator.GetComponent<UISprite>();
+			indicatorSprite.alpha = (showIndicator ? 1f : 0f);
 			Vector3 localPosition = transform.localPosition;
 			if (count % 2 == 0)
 			{
@@ -391,14 +391,14 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			this.HideAll();
 			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
-			bool flag = false;
+			bool isMaxLevel = false;
 			// There is no upgrade entry for the next level when the building is at its top level.
-			// In that case flag is set, Upgrade is left out, and every other button moves one slot
+			// In that case isMaxLevel is set, Upgrade is left out, and every other button moves one slot
 			// left with count reduced by one.
 			PBBuildingUpgradeConf buildingUpgradeConf = App.CurGame.ConfigManager.GetBuildingUpgradeConf(sampleBuildingDataComp.ServerBuilding.type, sampleBuildingDataComp.ServerBuilding.level + 1);
 			if (buildingUpgradeConf == null)
 			{
-				flag = true;
+				isMaxLevel = true;
 			}
 			// Types without a branch here, including 10000016, which is skipped explicitly, end
 			// with every button hidden.
@@ -410,7 +410,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000002)
 			{
-				if (!flag)
+				if (!isMaxLevel)
 				{
 					this.ShowUpgrade(1, 3);
 					this.ShowSell(2, 3);
@@ -428,7 +428,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000003)
 			{
-				if (!flag)
+				if (!isMaxLevel)
 				{
 					this.ShowUpgrade(1, 3);
 					this.ShowSell(2, 3);
@@ -446,7 +446,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000004)
 			{
-				if (!flag)
+				if (!isMaxLevel)
 				{
 					this.ShowUpgrade(1, 2);
 					this.ShowSell(2, 2);
@@ -480,7 +480,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000011)
 			{
-				if (!flag)
+				if (!isMaxLevel)
 				{
 					this.ShowUpgrade(1, 4);
 					this.ShowSell(2, 4);
@@ -489,8 +489,8 @@ namespace LittleEmpire2.GameLogic.UI
 					this.SetFeatureText(App.Multilanguage.GetMutiText("text_755"));
 					// Only the upgradable layout reads the flag. In the max-level layout the same
 					// button is shown without an indicator.
-					bool buildingButtonFlag2 = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.TrainingInstitute, 3);
-					this.ShowBuildingFeature2(4, 4, buildingButtonFlag2);
+					bool soldierUpFlag = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.TrainingInstitute, 3);
+					this.ShowBuildingFeature2(4, 4, soldierUpFlag);
 					this.SetFeature2Icon("icon_soldierup");
 					this.SetFeature2Text(App.Multilanguage.GetMutiText("text_568"));
 				}
@@ -507,15 +507,15 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000013)
 			{
-				if (!flag)
+				if (!isMaxLevel)
 				{
 					this.ShowUpgrade(1, 4);
 					this.ShowSell(2, 4);
 					this.ShowBuildingFeature(3, 4, false);
 					this.SetFeatureIcon("icon_info");
 					this.SetFeatureText(App.Multilanguage.GetMutiText("text_755"));
-					bool buildingButtonFlag2 = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.Knowledgetrees, 3);
-					this.ShowBuildingFeature2(4, 4, buildingButtonFlag2);
+					bool soldierUpFlag = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.Knowledgetrees, 3);
+					this.ShowBuildingFeature2(4, 4, soldierUpFlag);
 					this.SetFeature2Icon("icon_soldierup");
 					this.SetFeature2Text(App.Multilanguage.GetMutiText("text_568"));
 				}
@@ -538,12 +538,12 @@ namespace LittleEmpire2.GameLogic.UI
 				this.ShowBuildingFeature2(2, 4, false);
 				this.SetFeature2Icon("icon_mysteriousshop");
 				this.SetFeature2Text(App.Multilanguage.GetMutiText("text_400"));
-				bool buildingButtonFlag3 = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.HeroAltar, 2);
-				this.ShowBuildingFeature3(3, 4, buildingButtonFlag3);
+				bool allHeroFlag = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.HeroAltar, 2);
+				this.ShowBuildingFeature3(3, 4, allHeroFlag);
 				this.SetFeature3Icon("icon_allhero");
 				this.SetFeature3Text(App.Multilanguage.GetMutiText("text_562"));
-				bool buildingButtonFlag4 = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.HeroAltar, 3);
-				this.ShowBuildingFeature4(4, 4, buildingButtonFlag4);
+				bool soulFlag = App.CurGame.IndicatorManager.GetBuildingButtonFlag(GlobalType.HeroAltar, 3);
+				this.ShowBuildingFeature4(4, 4, soulFlag);
 				this.SetFeature4Icon("icon_soul");
 				this.SetFeature4Text(App.Multilanguage.GetMutiText("text_135"));
 			}
@@ -566,7 +566,7 @@ namespace LittleEmpire2.GameLogic.UI
 			{
 				if (sampleBuildingDataComp.ServerBuilding.type == 10000008)
 				{
-					if (!flag)
+					if (!isMaxLevel)
 					{
 						this.ShowUpgrade(1, 4);
 						this.ShowSell(2, 4);
@@ -590,7 +590,7 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				else if (sampleBuildingDataComp.ServerBuilding.type == 10000010)
 				{
-					if (!flag)
+					if (!isMaxLevel)
 					{
 						this.ShowUpgrade(1, 4);
 						this.ShowSell(2, 4);
@@ -649,7 +649,7 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				else if (GlobalTypeExtension.IsDecoBuilding((GlobalType)sampleBuildingDataComp.ServerBuilding.type))
 				{
-					if (!flag)
+					if (!isMaxLevel)
 					{
 						this.ShowUpgrade(1, 3);
 						this.ShowSell(2, 3);
@@ -730,19 +730,19 @@ namespace LittleEmpire2.GameLogic.UI
 				return;
 			}
 			BuildingSellInfoFrame buildingSellInfoFrame = (BuildingSellInfoFrame)App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BUILDING_SELL_INFO_FRAME);
-			string text = App.Multilanguage.GetMutiText("text_522");
+			string dialogText = App.Multilanguage.GetMutiText("text_522");
 			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
 			PBBuildingConf buildingConf = App.CurGame.ConfigManager.GetBuildingConf(sampleBuildingDataComp.ServerBuilding.type);
-			string mutiText2 = App.Multilanguage.GetMutiText(buildingConf.nameId);
-			text = text.Replace("{0}", mutiText2);
+			string buildingName = App.Multilanguage.GetMutiText(buildingConf.nameId);
+			dialogText = dialogText.Replace("{0}", buildingName);
 			// upgradeConf is indexed by the zero-based current level, so the refund shown belongs
 			// to the building's present level, not the next one.
-			string text2 = buildingConf.upgradeConf[sampleBuildingDataComp.ServerBuilding.level].sellGold.ToString();
-			text = text.Replace("{1}", text2);
+			string sellGold = buildingConf.upgradeConf[sampleBuildingDataComp.ServerBuilding.level].sellGold.ToString();
+			dialogText = dialogText.Replace("{1}", sellGold);
 			// A handler is added each time this runs. The shown code never removes it, so whether
 			// it piles up depends on the dialog frame.
 			CommonDialogFrame.m_Instance.OnDialogConfirm += new DialogEventHandler(this.Sell);
-			CommonDialogFrame.m_Instance.m_ConfirmDialogStr = text;
+			CommonDialogFrame.m_Instance.m_ConfirmDialogStr = dialogText;
 			CommonDialogFrame.m_Instance.cancelBtnShowed = true;
 			App.CurGame.GUIFrameMgr.Active(GUIFrameID.COMMON_DIALOG_FRAME);
 		}
@@ -800,46 +800,46 @@ namespace LittleEmpire2.GameLogic.UI
 			this.handled = true;
 			this.SetUnSelected();
 			SampleBuildingDataComp sampleBuildingDataComp = this.SelectedBuilding.GetComp(LogicObjCompID.Navi) as SampleBuildingDataComp;
-			float num = 0f;
+			float rawCost = 0f;
 			// Remaining time in hours, from seconds. The premium cost is piecewise linear in hours
 			// h: under 0.5 h it is 6h; up to 2 h it is 4h+1; up to 12 h it is 3h+3; up to 24 h it
 			// is 2h+15; beyond that it is h+19. The segments meet at 0.5 h (3), 2 h (9) and 12 h
 			// (39).
-			float num2 = (float)sampleBuildingDataComp.ServerBuilding.timeLeft / 3600f;
-			if (num2 < 0.5)
+			float hoursLeft = (float)sampleBuildingDataComp.ServerBuilding.timeLeft / 3600f;
+			if (hoursLeft < 0.5)
 			{
-				num = 6f * num2;
+				rawCost = 6f * hoursLeft;
 			}
-			else if (num2 <= 2f)
+			else if (hoursLeft <= 2f)
 			{
-				num = 4f * num2 + 1f;
+				rawCost = 4f * hoursLeft + 1f;
 			}
-			else if (num2 <= 12f)
+			else if (hoursLeft <= 12f)
 			{
-				num = 3f * num2 + 3f;
+				rawCost = 3f * hoursLeft + 3f;
 			}
-			else if (num2 <= 24f)
+			else if (hoursLeft <= 24f)
 			{
-				num = 2f * num2 + 15f;
+				rawCost = 2f * hoursLeft + 15f;
 			}
-			else if (num2 > 24f)
+			else if (hoursLeft > 24f)
 			{
-				num = num2 + 19f;
+				rawCost = hoursLeft + 19f;
 			}
 			// Adding one and then truncating charges at least 1 even when no time is left. For
-			// example, 90 minutes gives h = 1.5, num = 7 and a cost of 8; 0 seconds gives a cost
+			// example, 90 minutes gives h = 1.5, rawCost = 7 and a cost of 8; 0 seconds gives a cost
 			// of 1.
-			int num3 = (int)(num + 1f);
+			int cost = (int)(rawCost + 1f);
 			DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
 			// With too little currency, no dialog opens and the shop's insufficient-currency flow
 			// runs instead.
-			if (dataSysUser.MainUser.mojo < num3)
+			if (dataSysUser.MainUser.mojo < cost)
 			{
 				ShopFrame.Instance.DealInsufficientMojo();
 				return;
 			}
 			string mutiText = App.Multilanguage.GetMutiText("text_613");
-			mutiText = mutiText.Replace("{0}", num3.ToString());
+			mutiText = mutiText.Replace("{0}", cost.ToString());
 			CommonDialogFrame.m_Instance.OnDialogConfirm += new DialogEventHandler(this.SpeedUp);
 			CommonDialogFrame.m_Instance.cancelBtnShowed = true;
 			CommonDialogFrame.m_Instance.m_ConfirmDialogStr = mutiText;
@@ -1105,8 +1105,8 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else if (sampleBuildingDataComp.ServerBuilding.type == 10000018)
 			{
-				DataSysUser dataSysUser2 = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
-				if (dataSysUser2.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceOpenLevel)
+				DataSysUser dataSysUser = (DataSysUser)App.CurGame.DataSysMgr.GetDataSys(DataSysID.User);
+				if (dataSysUser.MainUser.level < App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceOpenLevel)
 				{
 					UICommon.ShowToast(string.Format(App.Multilanguage.GetMutiText("text_1018"), App.CurGame.ConfigManager.PbConf.globalConf.eliteInstanceOpenLevel + 1));
 				}
