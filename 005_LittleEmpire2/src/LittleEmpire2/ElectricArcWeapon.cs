@@ -45,6 +45,10 @@ namespace LittleEmpire2
                 }
                 else
                 {
+                    Vector3 startPos = GetWeaponStartPosition(Action, skillConf);
+                    startX = startPos.x;
+                    finalHeight = startPos.y;
+                    startZ = startPos.z;
                     endX = Action.TargetWorldX;
                     if (null != Action.getMainTarget && Action.getMainTarget.IsDead)
                     {
@@ -54,10 +58,6 @@ namespace LittleEmpire2
                     {
                         endZ = Action.TargetWorldZ;
                     }
-                    Vector3 startPos = GetWeaponStartPosition(Action, skillConf);
-                    startX = startPos.x;
-                    finalHeight = startPos.y;
-                    startZ = startPos.z;
                 }
                 // End height comes from the target's chest or head bone plus a config offset;
                 // other hit bones and no target give ground level 0.
