@@ -204,7 +204,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         {
             if (Battle3DState.s_IsUIBattle) return;
 
-            if (_skillConf.attackDelay == 0)
+            if (null != _skillConf && _skillConf.attackDelay == 0)
             {
                 Vector3 pos;
                 if (isHit)
