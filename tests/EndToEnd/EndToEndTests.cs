@@ -58,6 +58,17 @@ namespace Tests.EndToEnd
                 lines.Where(l => l.EndsWith(" State Begin...")).Select(l => l.Split(' ')[0]));
         }
 
+        // An account whose id passes 32 bits is kept as the last one logged in, and the quick login logs it in.
+        [Fact]
+        public void AnAccountWithAnIdPast32BitsLogsInThroughTheQuickLogin()
+        {
+            using (var client = new ClientSession(ClientSession.ServerData(data => data["city"]["userInfo"]["id"] = 5000000000L), inCity: true))
+            {
+                var localAccount = App.CurGame.DataSysMgr.GetDataSys(DataSysID.LocalAccount) as DataSysLocalAccount;
+                Assert.Equal(5000000000L, localAccount.GetLastLoginedAccountID());
+            }
+        }
+
         // A login that brings a configuration over the one kept on the device serves the rows it changed.
         [Fact]
         public void AConfigurationLoadedOverAnotherServesItsChangedRows()

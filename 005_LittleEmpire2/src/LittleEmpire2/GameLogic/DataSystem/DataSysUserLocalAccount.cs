@@ -425,12 +425,12 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
         public long GetLastLoginedAccountID()
         {
-            return PlayerPrefs.GetInt("LastLoginedAccountID");
+            return long.Parse(PlayerPrefs.GetString("LastLoginedAccountID", PlayerPrefs.GetInt("LastLoginedAccountID").ToString()));
         }
 
         public void SetLastLoginedAccountID(long enamilID)
         {
-            PlayerPrefs.SetInt("LastLoginedAccountID", (int)enamilID);
+            PlayerPrefs.SetString("LastLoginedAccountID", enamilID.ToString());
         }
 
         public int GetLastLoginServerID()
