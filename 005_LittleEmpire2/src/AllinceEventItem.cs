@@ -56,7 +56,7 @@ public class AllinceEventItem : MonoBehaviour
         }
         else if (type == 406)
         {
-            eventStr = string.Format("{0} let {1} become our cheif", pairsMap[2].valueString, pairsMap[2].valueString);
+            eventStr = string.Format("{0} let {1} become our cheif", pairsMap[2].valueString, pairsMap[3].valueString);
         }
         else if (type == 405)
         {
