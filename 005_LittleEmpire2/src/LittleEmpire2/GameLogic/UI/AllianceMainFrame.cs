@@ -137,9 +137,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void AllianceQuitDialogConfirm(bool confirm)
         {
-            // Set before the flag is checked, so cancelling the quit dialog also marks the player
-            // as having left.
-            LeftAlliance = true ;
+            // Only a confirm marks the player as having left; a cancel leaves the flag as it was.
+            if (confirm) LeftAlliance = true ;
             DataSysUser UserDataSys = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             App.CurGame.GUIFrameMgr.DeActive((int)(GUIFrameID.COMMON_DIALOG_FRAME), false);
         }
