@@ -95,9 +95,8 @@ public class FriendToWarItem : MonoBehaviour
         }
         else
         {
-            // Friends from the last crusade are preselected even when three are already picked, so
-            // the list can end up with more than three.
-            if (IsLastWarFriend(FInfo.user.id) || FriendToWarFrame.Instance.confirmedFriends.Count < 3)
+            // Friends from the last crusade are preselected, three at most.
+            if (IsLastWarFriend(FInfo.user.id) && FriendToWarFrame.Instance.confirmedFriends.Count < 3)
             {
                 Sel.SetActive(true);
                 FriendToWarFrame.Instance.confirmedFriends.Add(FInfo.user.id);

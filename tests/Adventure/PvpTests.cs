@@ -179,6 +179,35 @@ namespace Tests.Adventure
             }
         }
 
+        // A player whose last crusade took the fourth of the four friends the start lists: only he is picked again.
+        [Collection("Engine")]
+        public class FriendsOfTheLastCrusade : BattlePlayer
+        {
+            public FriendsOfTheLastCrusade() : base(change: data =>
+            {
+                var heros = data["replies"]["CrusadeFriend"]["response"]["heros"].AsArray();
+                for (int id = 202; id <= 204; id++)
+                {
+                    JsonNode friend = heros[0].DeepClone();
+                    friend["user"]["id"] = id;
+                    heros.Add(friend);
+                }
+                data["city"]["crusade"]["lastFriends"] = new JsonArray(204);
+            })
+            {
+            }
+
+            [Fact]
+            public void TheLastCrusadesFriendIsPickedAndNoMoreThanThree()
+            {
+                ClientSession.Tap("Commandpost", GUIFrameID.CRUSADE_FRAME);
+                Play("click AirWarUI(Clone)/BottomLeft/Start");
+                Served("CrusadeFriend");
+                client.RunUntil(() => Shown(GUIFrameID.FRIEND_TO_WAR_FRAME));
+                Assert.Equal(new long[] { 204 }, FriendToWarFrame.Instance.confirmedFriends);
+            }
+        }
+
         // A player whose crusade is under way (the start's reply at login); the server answers a change of its
         // status with the troops come home and the crusade back at its start.
         [Collection("Engine")]
