@@ -207,8 +207,8 @@ public class HeroEvolveConformWapper : MonoBehaviour
     }
 
     /// <summary>
-    /// The loaded assets and readiness flags are reset only when a model instance exists. Assets
-    /// that arrived without completing a model are kept.
+    /// The loaded assets and readiness flags are reset whether or not a model was built, so assets
+    /// that arrived for an earlier hero are not used for the next one.
     /// </summary>
     void DestroyModel()
     {
@@ -216,15 +216,15 @@ public class HeroEvolveConformWapper : MonoBehaviour
         {
             GameObject.Destroy(m_HeroModel);
             m_HeroModel = null;
-
-            m_Hero3D = null;
-            m_HeroTexture = null;
-            m_HeroAni = null;
-
-            m_bMeshLoaded = false;
-            m_bTextureLoaded = false;
-            m_bHasAni = false;
         }
+
+        m_Hero3D = null;
+        m_HeroTexture = null;
+        m_HeroAni = null;
+
+        m_bMeshLoaded = false;
+        m_bTextureLoaded = false;
+        m_bHasAni = false;
     }
 
     void OnLoadMeshPrefab(Object source, string ResName)
