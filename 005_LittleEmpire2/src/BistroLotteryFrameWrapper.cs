@@ -147,6 +147,9 @@ public class BistroLotteryFrameWrapper : MonoBehaviour {
             Destroy(buildingCamera.gameObject);
             DestroyModel();
             BistroFrame.CameraIsDirty = true;
+            // The tavern comes back with the camera where its opening put it, keeping the pose it
+            // saved then for its close.
+            BistroFrame.IsFromBistroTab = true;
             // Undo the +2 x camera shift made when the ten-draw started, so the camera ends where
             // it was before the lottery.
             if (bNeedCameraMove)

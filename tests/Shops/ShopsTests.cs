@@ -172,12 +172,18 @@ namespace Tests.Shops
         {
             // Its indicator selects it only while no guide runs: a player past the first guide.
             Start(ClientSession.ServerData(d => d["city"]["userGuide"]["status"] = "PBGuideStatusFinish"));
+            Transform camera = App.CurGame.LogicSceneMgr.GameCamera.camera.transform;
+            Vector3 cityView = camera.position;
             Play("tap GlobalPanel/b_006_tavern_1.prefab(Clone)/Indicator", "BuildingFeatureMsg", "MiddleRecruit");
             Served("RecruitHero");
             Client.RunUntil(() => Shown(GUIFrameID.BISTRO_LOTTERY_FRAME));
 
             Play("CloseUI");
             Assert.True(Shown(GUIFrameID.BISTRO_FRAME));
+
+            // The tavern closed, the camera goes back to the city's view it left.
+            Play("CloseHeroRecruit");
+            Client.RunUntil(() => Vector3.Distance(camera.position, cityView) < 0.01f);
         }
     }
 }
