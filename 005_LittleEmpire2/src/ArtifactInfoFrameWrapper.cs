@@ -134,9 +134,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour {
         if (isPreview)
 		{
 			LeftRightButtonObjs.SetActive( false );
-		    _hideGuide = true;
 
-			// _hideGuide was just set true, so this branch always hides the middle button.
 			if (!App.CurGame.GUIFrameMgr.IsActive((int)GUIFrameID.ARTIFACT_SYNTHESIS_FRAME) && !_hideGuide)
 			{
 				MiddleButton.gameObject.SetActive( true );

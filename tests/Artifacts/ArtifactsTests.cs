@@ -160,6 +160,28 @@ namespace Tests.Artifacts
         }
 
         [Fact]
+        public void AnArtifactSentByMailShowsItsInfoWhoseButtonLeadsToItsSynthesis()
+        {
+            // The system mail, one the client has not kept, brings the artifact.
+            Start(ClientSession.ServerData(d =>
+            {
+                d["replies"]["Login"]["commonResponse"]["mailIds"][0] = 5;
+                d["replies"]["MailOperation"]["response"]["mail"][0]["id"] = 5;
+                d["replies"]["MailOperation"]["response"]["mail"][0]["property"][0]["type"] = 31100010;
+            }));
+            Client.RunUntil(() => LittleEmpire2.GameLogic.Controller.MailController.Instance.SystemMails.Exists(mail => mail.ID == 5));
+            Play("ButtonMailMsg");
+            Client.RunUntil(() => GameObject.Find("Mail2UI(Clone)/System/Scroll/Grid/MailRow(Clone)") != null);
+            Play("click Mail2UI(Clone)/System/Scroll/Grid/MailRow(Clone)");
+            Client.RunUntil(() => GameObject.Find("MailContentAttachUI(Clone)/AttachmentView/Scroll/Grid/AttachmentItem(Clone)") != null);
+            Play("click MailContentAttachUI(Clone)/AttachmentView/Scroll/Grid/AttachmentItem(Clone)");
+            Client.RunUntil(() => Shown(GUIFrameID.ARTIFACT_INFO_FRAME));
+
+            Play("click ArtifactInfoUI(Clone)/MiddleButton");
+            Assert.True(Shown(GUIFrameID.ARTIFACT_SYNTHESIS_FRAME));
+        }
+
+        [Fact]
         public void WithAFragmentMissingNoSynthesisIsAsked()
         {
             Start(ClientSession.ServerData(d => d["city"]["heroArtFragments"].AsArray().RemoveAt(1)));
