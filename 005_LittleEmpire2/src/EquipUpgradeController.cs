@@ -269,8 +269,8 @@ public class EquipUpgradeController : MonoBehaviour
         ignoreClick = false;
     }
     /// <summary>
-    /// Checks gold, then the level cap, then raises the level and spends the gold on the client
-    /// only.
+    /// Checks for a next level, gold, then the level cap, then raises the level and spends the
+    /// gold on the client only.
     /// </summary>
     public void UpgradeEquip()
     {
@@ -286,6 +286,12 @@ public class EquipUpgradeController : MonoBehaviour
         DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
         PBEquipConf conf = App.CurGame.ConfigManager.GetEquipConf(this.currentEquip.gid);
         PBEquipEnhanceConf enhanceConf = App.CurGame.ConfigManager.GetEquipEnhanceConf(conf.type, this.currentEquip.level);
+        // A level with no enhance cost is the last one (RefreshGold shows no cost for it).
+        if (enhanceConf == null)
+        {
+            UICommon.ShowToast(LittleEmpire2.App.Multilanguage.GetMutiText("text_209"));
+            return;
+        }
         // Gold is checked before the level cap, so a player short of both sees the gold prompt.
         if (enhanceConf.enhanceGold > userData.MainUser.gold)
         {

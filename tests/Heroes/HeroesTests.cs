@@ -159,6 +159,22 @@ namespace Tests.Heroes
         }
 
         [Fact]
+        public void TheHelmetPastItsLastStrengthenLevelIsToldSo()
+        {
+            Start();
+            SendHeroToBattle();
+            Play("ChangeArmetMsg", "click EquipChooseUI(Clone)/Panel/Grid/item0/EquipChooseItem");
+            Until(() => HeroView(Hero).armetId == Helmet);
+
+            // The helmet's kind has a strengthening cost for its first level only.
+            Play("ChangeArmetMsg", "EquipInfo_Strength", "click EquipUpgradeUI(Clone)/EquipInfo/Button");
+            Until(() => Equip(Helmet).level == 1);
+            EngineLoop.Run(10);
+            Play("click EquipUpgradeUI(Clone)/EquipInfo/Button");
+            Assert.Contains("text_209", UnityEngine.Object.FindObjectOfType<ToastView>()?.Label.text);
+        }
+
+        [Fact]
         public void AGemIsCombinedAndSetAndOneTakenOutOfTheEquipment()
         {
             Start(ClientSession.ServerData(data => data["city"]["equips"][0]["slot0Gid"] = Gem));

@@ -52,8 +52,8 @@ namespace LittleEmpire2.GameLogic.UI
      
 
         /// <summary>
-        /// Enhances by exactly one level. It checks the gold cost of the current level first, then
-        /// the cap that keeps equipment level below the user level.
+        /// Enhances by exactly one level. It checks that the current level has a gold cost, then
+        /// that cost, then the cap that keeps equipment level below the user level.
         /// </summary>
         private void HandleEquipStrengtheng(GUIMsg msg)
         {
@@ -61,8 +61,12 @@ namespace LittleEmpire2.GameLogic.UI
             var equipConfig = App.CurGame.ConfigManager.GetEquipConf(m_ViewPbEquip.gid);
             var lvUpConfig = App.CurGame.ConfigManager.GetEquipEnhanceConf(equipConfig.type, m_ViewPbEquip.level);
             // Cost comes from the enhance entry for the equipment type at its current level, the
-            // level about to be left.
-            if (lvUpConfig.enhanceGold > userData.MainUser.gold)
+            // level about to be left; a level with no entry is the last one.
+            if (lvUpConfig == null)
+            {
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_209"));
+            }
+            else if (lvUpConfig.enhanceGold > userData.MainUser.gold)
             {
                 ShopFrame.Instance.DealInsufficientGold();
             }else if (m_ViewPbEquip.level >= userData.MainUser.level)
@@ -86,7 +90,11 @@ namespace LittleEmpire2.GameLogic.UI
             DataSysUser userData = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
             var equipConfig = App.CurGame.ConfigManager.GetEquipConf(m_ViewPbEquip.gid);
             var lvUpConfig = App.CurGame.ConfigManager.GetEquipEnhanceConf(equipConfig.type, m_ViewPbEquip.level);
-            if (lvUpConfig.enhanceGold > userData.MainUser.gold)
+            if (lvUpConfig == null)
+            {
+                UICommon.ShowToast(App.Multilanguage.GetMutiText("text_209"));
+            }
+            else if (lvUpConfig.enhanceGold > userData.MainUser.gold)
             {
                 ShopFrame.Instance.DealInsufficientGold();
             }
