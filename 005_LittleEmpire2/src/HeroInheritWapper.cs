@@ -203,11 +203,11 @@ public class HeroInheritWapper : MonoBehaviour {
         int baseHeroTotalExp = 0;
         var baseWarrior = App.CurGame.ConfigManager.GetWarriorConf(baseHero.gid, 0);
         // The base hero is looked up at level minus one, not at its own level as the inherited
-        // hero is. If no level config exists there, its starting total is taken as zero.
+        // hero is. If no level config exists there (level 0), its own xp is its whole total.
         PBHeroLevelConf conf = App.CurGame.ConfigManager.GetHeroLevelConf(baseHero.level - 1);
         if (conf == null)
         {
-            baseHeroTotalExp = 0;
+            baseHeroTotalExp = baseHero.xp;
         }
         else
         {

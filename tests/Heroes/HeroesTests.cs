@@ -113,6 +113,23 @@ namespace Tests.Heroes
         }
 
         [Fact]
+        public void TheInheritsPreviewCountsTheExperienceOfAHeroAtTheFirstLevel()
+        {
+            // The hero chosen brings 550 (the third level's 300 and 250 of his own), the hero at the
+            // first level 90 of his own: together past the fourth level's 600.
+            Start(ClientSession.ServerData(data =>
+            {
+                data["city"]["heroes"][0]["level"] = 2;
+                data["city"]["heroes"][0]["xp"] = 250;
+                data["city"]["heroes"][1]["level"] = 0;
+                data["city"]["heroes"][1]["xp"] = 90;
+            }));
+            Menu("altar", "BuildingFeature3Msg");
+            Play("HeroListInherit 0 " + Hero, "click HeroInheritUI(Clone)/Panel/Grid/HeroItem(Clone)");
+            Assert.Equal("Lv.1+[00ff00]3", GameObject.Find("HeroInheritUI(Clone)").GetComponent<HeroInheritWapper>().addLevel.text);
+        }
+
+        [Fact]
         public void ASoulEvolvesItsHeroAndAnotherSoulBecomesItsHero()
         {
             Start();
