@@ -38,9 +38,7 @@ namespace LittleEmpire2.GameLogic
                 haveSoulCount = dsw.GetSoul(heroConfig.hero.sfId).count;
             }
             float needSoulCount = heroConfig.hero.evolveSfCount;
-            // The soul-fragment check is skipped when the honor cost is zero, so a hero that needs
-            // no honor is never blocked by fragments.
-            if (thisNeedHonor != 0 && haveSoulCount < needSoulCount)
+            if (haveSoulCount < needSoulCount)
             {
                 return false;
             }
