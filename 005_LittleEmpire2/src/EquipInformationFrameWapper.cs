@@ -689,6 +689,8 @@ public class EquipInformationFrameWapper : MonoBehaviour
             gemIds.Add(EquipInformationFrame.mEquip.slot1Gid);
             gemIds.Add(EquipInformationFrame.mEquip.slot2Gid);
             gemIds.Add(EquipInformationFrame.mEquip.slot3Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot4Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot5Gid);
         }
         else if (index == 1)
         {
@@ -696,6 +698,8 @@ public class EquipInformationFrameWapper : MonoBehaviour
             gemIds.Add(EquipInformationFrame.mEquip.slot0Gid);
             gemIds.Add(EquipInformationFrame.mEquip.slot2Gid);
             gemIds.Add(EquipInformationFrame.mEquip.slot3Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot4Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot5Gid);
         }
         else if (index == 2)
         {
@@ -703,6 +707,8 @@ public class EquipInformationFrameWapper : MonoBehaviour
             gemIds.Add(EquipInformationFrame.mEquip.slot0Gid);
             gemIds.Add(EquipInformationFrame.mEquip.slot1Gid);
             gemIds.Add(EquipInformationFrame.mEquip.slot3Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot4Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot5Gid);
         }
         else if (index == 3)
         {
@@ -710,6 +716,26 @@ public class EquipInformationFrameWapper : MonoBehaviour
             gemIds.Add(EquipInformationFrame.mEquip.slot0Gid);
             gemIds.Add(EquipInformationFrame.mEquip.slot1Gid);
             gemIds.Add(EquipInformationFrame.mEquip.slot2Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot4Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot5Gid);
+        }
+        else if (index == 4)
+        {
+            curGemId = EquipInformationFrame.mEquip.slot4Gid;
+            gemIds.Add(EquipInformationFrame.mEquip.slot0Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot1Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot2Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot3Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot5Gid);
+        }
+        else if (index == 5)
+        {
+            curGemId = EquipInformationFrame.mEquip.slot5Gid;
+            gemIds.Add(EquipInformationFrame.mEquip.slot0Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot1Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot2Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot3Gid);
+            gemIds.Add(EquipInformationFrame.mEquip.slot4Gid);
         }
         if (gemList.Count != 0)
         {
