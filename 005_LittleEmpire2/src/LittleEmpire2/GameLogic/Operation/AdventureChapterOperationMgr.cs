@@ -124,11 +124,11 @@ namespace LittleEmpire2.GameLogic.Operation
 						{
 							cameraAI.MoveForward(null);
 						}
-
-						// Reset only inside the guard, so a drag that ends during an animation
-						// keeps the old start position for the next swipe.
-						m_isInMoveing = false;
 					}
+
+					// Reset even when the drag ends during an animation, so the next swipe takes
+					// its own start position.
+					m_isInMoveing = false;
 					break;
 			}
 		}
