@@ -135,13 +135,11 @@ namespace LittleEmpire2.GameLogic.GameState
 
                 // Without an active create operation, the building is only recorded and no scene
                 // object is linked to it.
-                if (App.CurGame.LogicSceneMgr.OperationMgr == null)
+                if (!(App.CurGame.LogicSceneMgr.OperationMgr is CreateBuildingOperation))
                 {
                     continue;
                 }
 
-                // This assumes the current operation is a CreateBuildingOperation. Any other type
-                // makes the cast null.
                 logicObj = (App.CurGame.LogicSceneMgr.OperationMgr as CreateBuildingOperation).m_cacheDestroyObj;
                 if (logicObj == null)
                 {
