@@ -225,8 +225,11 @@ namespace LittleEmpire2.GameLogic.DataSystem
             if (foo.MainUser.starChest != null)
             {
                 // history is a flat list of pairs: instance id followed by a bitmask of withdrawn
-                // chests. Example: [5, 3] means chests 0 and 1 of instance 5 are withdrawn.
+                // chests. Example: [5, 3] means chests 0 and 1 of instance 5 are withdrawn. Only
+                // even positions hold ids, so a bitmask equal to the id is passed over.
                 var ind = foo.MainUser.starChest.history.IndexOf(instanceId);
+                while (ind % 2 == 1)
+                    ind = foo.MainUser.starChest.history.IndexOf(instanceId, ind + 1);
                 record = (ind == -1) ? 0 : foo.MainUser.starChest.history[ind + 1];
                 ret = (record & (1 << index)) != 0;
             }
