@@ -905,9 +905,9 @@ namespace LittleEmpire2.GameLogic.Operation
                     for (int col = startFocusCol; col < DataSysBattleGrid.MAX_X_NUM; col += warriorConf.width)
                     {
 
-                        // This cannot be true while the loop condition holds, since col is below
-                        // COLS_NUMBER. It still keeps every rect inside the grid if the bounds
-                        // change.
+                        // True for the last width - 1 columns: CharacterDataComp.SetGridsActive
+                        // marks columns col to col + width - 1 of the rect that PutWarriorOnGrid
+                        // hands it, which must stay inside the grid.
                         if (col + warriorConf.width > DataSysBattleGrid.MAX_X_NUM)
                         {
                             continue;
