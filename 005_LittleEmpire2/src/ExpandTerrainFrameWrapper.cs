@@ -172,10 +172,13 @@ public class ExpandTerrainFrameWrapper : MonoBehaviour
         }
 
 
-        // The description is taken from the current progress stage; a missing config makes this
-        // line throw, unlike the guarded loop above.
+        // The description is taken from the current progress stage; past the last stage, or with
+        // its config missing, it is left as it is.
         PBEnlargeInstanceConf conf2 = App.CurGame.ConfigManager.GetEnlargeInstanceConf(sysUser.MainUser.cityLevel + 1, sysUser.MainUser.enlargeProgress);
         UILabel label = Desc.GetComponent<UILabel>();
-        label.text = App.Multilanguage.GetMutiText(conf2.descriptionId);
+        if (conf2 != null)
+        {
+            label.text = App.Multilanguage.GetMutiText(conf2.descriptionId);
+        }
     }
 }

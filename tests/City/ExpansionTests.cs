@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.GameState;
@@ -5,6 +7,7 @@ using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.UI.LogicFrame;
 using Tests.Adventure;
+using Tests.Support;
 using Xunit;
 
 namespace Tests.City
@@ -28,6 +31,33 @@ namespace Tests.City
             Served("EnlargeCityFight");
             client.RunUntil(() => Shown(GUIFrameID.BATTLE_RESULT_FRAME));
             Assert.True(BattleResultFrame.m_BattleSummary.leftWin);
+        }
+
+        // A player past the piece's fifth and last fight: its screen opens on the five fights won.
+        [Collection("Engine")]
+        public class PastTheLastFight : BattlePlayer
+        {
+            public PastTheLastFight() : base(change: data => data["city"]["enlargeProgress"] = 6)
+            {
+            }
+
+            [Fact]
+            public void TheLandPiecesScreenOpensWithNoStageLeft()
+            {
+                var errors = new ConsoleLog();
+                TextWriter engineErrors = Console.Error;
+                Console.SetError(errors);
+                try
+                {
+                    Play("tap m2");
+                    Assert.True(Shown(GUIFrameID.EXPAND_TERRAIN_FRAME));
+                    Assert.DoesNotContain("ExpandTerrainFrameWrapper", errors.ToString());
+                }
+                finally
+                {
+                    Console.SetError(engineErrors);
+                }
+            }
         }
     }
 }
