@@ -411,11 +411,11 @@ public class ScenarioFrameWrapper : MonoBehaviour
                 characterAnimation["attack01"].wrapMode = WrapMode.Once;
             }
 
-            // warriorConf is dereferenced here and below without a null check, so the zero-offset
-            // branch above still needs a conf by this point.
-            LogicObjFactory.SuitWarriorEffect(characterObject, warriorConf.effectDetailList);
+            // A line with no warrior conf, as in the zero-offset branch above, gets no effects and
+            // no skill scale.
+            LogicObjFactory.SuitWarriorEffect(characterObject, warriorConf != null ? warriorConf.effectDetailList : null);
 
-            if (config.InterlocutorType != PBScenarioConf.PBInterlocutorType.WOLF)
+            if (config.InterlocutorType != PBScenarioConf.PBInterlocutorType.WOLF && warriorConf != null)
             {
                 DataSysWarrior dataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
                 PBViewHero heroInfo = dataSysWarrior.GetHeroWithSameGid(warriorConf.gid);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.Json.Nodes;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
@@ -194,6 +195,31 @@ namespace Tests.Adventure
             client.RunUntil(() => Shown(GUIFrameID.EVENT_ADVENTURE_FRAME));
             Play("click EventAdventureUI(Clone)/Entry0", "EventAdventureDifficultyCloseBtn", "click EventAdventureUI(Clone)/Entry0");
             Assert.Equal(1, GameObject.Find("EventAdventureDifficultyUI(Clone)/Grid").transform.childCount);
+        }
+
+        // A level with a story before its fight, told by a speaker of the story alone: no warrior has its id.
+        [Collection("Engine")]
+        public class ALevelsStory : BattlePlayer
+        {
+            public ALevelsStory() : base(change: data => data["conf"]["scenarioConfs"] = JsonNode.Parse(
+                "[{ \"gid\": 1, \"timePointType\": 1, \"gamePoint\": 89000002, \"serialNumber\": 1, \"interlocutorType\": \"ENEMY\", \"roleId\": 22000099,"
+                + " \"model\": \"npc_001\", \"texture\": \"npc_001_texture\", \"animationType\": 1, \"dialogId\": \"story_1\" }]"))
+            {
+            }
+
+            // Its model, loaded, waits hidden for its line.
+            [Fact]
+            public void TheStorysSpeakerIsLoadedAndWaitsHiddenForItsLine()
+            {
+                Play("OpenInstanceMsg");
+                client.RunUntil(() => App.CurGame.GameStateMgr.CurrentState is AdventureChapterState);
+                Play("click " + Chapter, "click UI Root/LevelCanvas/LevelBtn89000002", "click AdventureLevelInfo(Clone)/TweenRoot/FightButton");
+                client.RunUntil(() => Shown(GUIFrameID.SCENARIO_FRAME));
+                var story = UnityEngine.Object.FindObjectOfType<ScenarioFrameWrapper>();
+                client.RunUntil(() => story.NPCLeftAnchor.childCount == 1);
+                EngineLoop.Run(30);
+                Assert.False(story.NPCLeftAnchor.GetChild(0).gameObject.activeSelf);
+            }
         }
     }
 }
