@@ -164,7 +164,10 @@ public class ScenarioFrameWrapper : MonoBehaviour
 
     void OnSkipBtn()
     {
-        NPCLabelEffects[currIndex].ShowText(string.Empty, null);
+        if (currIndex != TalkerIndex_None)
+        {
+            NPCLabelEffects[currIndex].ShowText(string.Empty, null);
+        }
 
         if (_currAnchorIndex != TalkerIndex_None)
         {
