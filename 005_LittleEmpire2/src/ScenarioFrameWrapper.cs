@@ -90,6 +90,8 @@ public class ScenarioFrameWrapper : MonoBehaviour
 
     void OnEnable()
     {
+        // A run stopped by the frame's close (a skip) never cleared its flag.
+        _scenarioCoroutineRunning = false;
         ResetHeroAnchorPos();
     }
 
