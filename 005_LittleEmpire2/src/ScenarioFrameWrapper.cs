@@ -90,6 +90,8 @@ public class ScenarioFrameWrapper : MonoBehaviour
 
     void OnEnable()
     {
+        // A run stopped by the frame's close (a skip) never cleared its flag.
+        _scenarioCoroutineRunning = false;
         ResetHeroAnchorPos();
     }
 
@@ -164,7 +166,10 @@ public class ScenarioFrameWrapper : MonoBehaviour
 
     void OnSkipBtn()
     {
-        NPCLabelEffects[currIndex].ShowText(string.Empty, null);
+        if (currIndex != TalkerIndex_None)
+        {
+            NPCLabelEffects[currIndex].ShowText(string.Empty, null);
+        }
 
         if (_currAnchorIndex != TalkerIndex_None)
         {
@@ -411,11 +416,11 @@ public class ScenarioFrameWrapper : MonoBehaviour
                 characterAnimation["attack01"].wrapMode = WrapMode.Once;
             }
 
-            // warriorConf is dereferenced here and below without a null check, so the zero-offset
-            // branch above still needs a conf by this point.
-            LogicObjFactory.SuitWarriorEffect(characterObject, warriorConf.effectDetailList);
+            // A line with no warrior conf, as in the zero-offset branch above, gets no effects and
+            // no skill scale.
+            LogicObjFactory.SuitWarriorEffect(characterObject, warriorConf != null ? warriorConf.effectDetailList : null);
 
-            if (config.InterlocutorType != PBScenarioConf.PBInterlocutorType.WOLF)
+            if (config.InterlocutorType != PBScenarioConf.PBInterlocutorType.WOLF && warriorConf != null)
             {
                 DataSysWarrior dataSysWarrior = App.CurGame.DataSysMgr.GetDataSys(DataSysID.Warrior) as DataSysWarrior;
                 PBViewHero heroInfo = dataSysWarrior.GetHeroWithSameGid(warriorConf.gid);
