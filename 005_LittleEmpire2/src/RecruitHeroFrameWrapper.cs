@@ -18,12 +18,15 @@ public class RecruitHeroFrameWrapper : UnityEngine.MonoBehaviour {
 	private UnityEngine.Object m_MeshPrefabObject = null;
 	private UnityEngine.Object m_TexturePrefabObject = null;
 	private UnityEngine.Object m_AniPrefabObject = null;
+	private string m_HeroId = null;
 	
 	/// <summary>
 	/// Clears the earlier load state and model, then starts three independent async loads: mesh,
-	/// texture and animation. The model is built only after all three have arrived.
+	/// texture and animation. The model is built only after all three have arrived for this hero;
+	/// a load still arriving for an earlier hero is dropped.
 	/// </summary>
 	private void SetHeroBriefView (long idInstance) {
+		m_HeroId = idInstance.ToString();
 		m_MeshPrefabLoaded = false;
 		m_TexturePrefabLoaded = false;
 		m_AniPrefabLoaded = false;
@@ -47,21 +50,21 @@ public class RecruitHeroFrameWrapper : UnityEngine.MonoBehaviour {
 		int intLightmapIndex = 0;
 		
 		Logger.Log(" ******************** heroConf.model: " + heroConf.model + "   heroConf.texture: " + heroConf.texture);
-		LittleEmpire2.App.Resource.GetAsset(heroConf.model + ".prefab", heroConf.model + ".prefab", new LittleEmpire2.Base.ResMgr.ResListener(new LittleEmpire2.Base.ResMgr.ResListener.OnResLoaded(OnLoadMeshPrefab), string.Empty), false, (LittleEmpire2.Base.ResMgr.WWWDownloaderPriority)intLightmapIndex, 0);
+		LittleEmpire2.App.Resource.GetAsset(heroConf.model + ".prefab", heroConf.model + ".prefab", new LittleEmpire2.Base.ResMgr.ResListener(new LittleEmpire2.Base.ResMgr.ResListener.OnResLoaded(OnLoadMeshPrefab), m_HeroId), false, (LittleEmpire2.Base.ResMgr.WWWDownloaderPriority)intLightmapIndex, 0);
 		// The texture group key is the first 13 characters of the texture name, so that name must
 		// be at least 13 characters long.
 		string textureType = heroConf.texture.Substring(0, 13);
-		LittleEmpire2.App.Resource.GetAsset(heroConf.texture + ".png", textureType + "_tex", new LittleEmpire2.Base.ResMgr.ResListener(new LittleEmpire2.Base.ResMgr.ResListener.OnResLoaded(this.OnLoadTexture), string.Empty), false, (LittleEmpire2.Base.ResMgr.WWWDownloaderPriority)intLightmapIndex, 0);
+		LittleEmpire2.App.Resource.GetAsset(heroConf.texture + ".png", textureType + "_tex", new LittleEmpire2.Base.ResMgr.ResListener(new LittleEmpire2.Base.ResMgr.ResListener.OnResLoaded(this.OnLoadTexture), m_HeroId), false, (LittleEmpire2.Base.ResMgr.WWWDownloaderPriority)intLightmapIndex, 0);
 		
 		// The animation prefab name is the model name up to its last underscore. For example,
 		// "abc_01" gives "abc_ani.prefab".
 		string strAnimation = heroConf.model.Substring(0, heroConf.model.LastIndexOf("_"));
-		LittleEmpire2.App.Resource.GetAsset(strAnimation + "_ani.prefab", strAnimation + "_ani.prefab", new LittleEmpire2.Base.ResMgr.ResListener(new LittleEmpire2.Base.ResMgr.ResListener.OnResLoaded(OnLoadAniPrefab), string.Empty), false, (LittleEmpire2.Base.ResMgr.WWWDownloaderPriority)intLightmapIndex, 0);
+		LittleEmpire2.App.Resource.GetAsset(strAnimation + "_ani.prefab", strAnimation + "_ani.prefab", new LittleEmpire2.Base.ResMgr.ResListener(new LittleEmpire2.Base.ResMgr.ResListener.OnResLoaded(OnLoadAniPrefab), m_HeroId), false, (LittleEmpire2.Base.ResMgr.WWWDownloaderPriority)intLightmapIndex, 0);
 	}
 	
 	private void OnLoadMeshPrefab (UnityEngine.Object obj, string id) {
 		// A failed load leaves its flag false, so the model is never built for this hero.
-		if (null == obj) {
+		if (null == obj || id != m_HeroId) {
 			return;
 		}
 		
@@ -73,7 +76,7 @@ public class RecruitHeroFrameWrapper : UnityEngine.MonoBehaviour {
 	}
 	
 	private void OnLoadAniPrefab (UnityEngine.Object obj, string id) {
-		if (null == obj) {
+		if (null == obj || id != m_HeroId) {
 			return;
 		}
 		
@@ -85,7 +88,7 @@ public class RecruitHeroFrameWrapper : UnityEngine.MonoBehaviour {
 	}
 	
 	private void OnLoadTexture (UnityEngine.Object obj, string id) {
-		if (null == obj) {
+		if (null == obj || id != m_HeroId) {
 			return;
 		}
 		
@@ -111,6 +114,7 @@ public class RecruitHeroFrameWrapper : UnityEngine.MonoBehaviour {
 		this.heroRoot.transform.rotation = UnityEngine.Quaternion.Euler(0, 150, 0);
 
 		if (this.m_MeshPrefabLoaded && this.m_TexturePrefabLoaded && this.m_AniPrefabLoaded) {
+			DestoryModel();
 			m_InstantiatedMeshObject = UnityEngine.Object.Instantiate(m_MeshPrefabObject) as UnityEngine.GameObject;
 			m_InstantiatedMeshObject.transform.parent = heroRoot.transform;
 			m_InstantiatedMeshObject.transform.localPosition = UnityEngine.Vector3.zero;
