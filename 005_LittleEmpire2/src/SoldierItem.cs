@@ -155,13 +155,13 @@ public class SoldierItem : MonoBehaviour {
         {
             Object.Destroy(dObj);
             dObj = null;
-            dPrefab = null;
-            dTexture = null;
-            dAni = null;
-            loadedAni = false;
-            loadedMesh = false;
-            loadedTexture = false;
         }
+        dPrefab = null;
+        dTexture = null;
+        dAni = null;
+        loadedAni = false;
+        loadedMesh = false;
+        loadedTexture = false;
     }
 
 
