@@ -136,17 +136,17 @@ public class SoldierItem : MonoBehaviour {
         // previous binding are not combined with the new ones.
         DestroyModel();
         PBWarriorConf conf = App.CurGame.ConfigManager.GetWarriorConf(Info.ProductionId);
-        App.Resource.GetAsset(conf.model + ".prefab", conf.model + ".prefab", new ResListener(OnLoadMeshPrefab, string.Empty), false, 0, 0);
+        App.Resource.GetAsset(conf.model + ".prefab", conf.model + ".prefab", new ResListener(OnLoadMeshPrefab, Info.ProductionId.ToString()), false, 0, 0);
 		
         // Takes the first 13 characters of the texture path as the bundle name; a path shorter
         // than 13 characters throws.
         string texDir = conf.texture.Substring(0, 13);
 		
-        App.Resource.GetAsset(conf.texture + ".png", texDir + "_tex", new ResListener(OnLoadTexture, string.Empty), false, 0, 0);
+        App.Resource.GetAsset(conf.texture + ".png", texDir + "_tex", new ResListener(OnLoadTexture, Info.ProductionId.ToString()), false, 0, 0);
         // The animation asset shares the model name up to its last underscore, so a model "x_y_1"
         // loads "x_y_ani.prefab"; a model name without an underscore throws here.
         string anim = conf.model.Substring(0, conf.model.LastIndexOf("_"));
-        App.Resource.GetAsset(anim + "_ani.prefab", anim + "_ani.prefab", new ResListener(OnLoadAniPrefab, string.Empty), false, 0, 0);
+        App.Resource.GetAsset(anim + "_ani.prefab", anim + "_ani.prefab", new ResListener(OnLoadAniPrefab, Info.ProductionId.ToString()), false, 0, 0);
     }
 
     void DestroyModel()
@@ -187,11 +187,12 @@ public class SoldierItem : MonoBehaviour {
     }
 
     /// <summary>
-    /// A null asset leaves its flag false, so the preview is never built.
+    /// A null asset leaves its flag false, so the preview is never built; an asset loaded for an
+    /// earlier binding's soldier is dropped.
     /// </summary>
     void OnLoadMeshPrefab(Object prefab,string path)
     {
-        if (null == prefab)
+        if (null == prefab || path != Info.ProductionId.ToString())
         {
             return;
         }
@@ -204,7 +205,7 @@ public class SoldierItem : MonoBehaviour {
 
     void OnLoadAniPrefab(Object prefab, string path)
     {
-        if (null == prefab)
+        if (null == prefab || path != Info.ProductionId.ToString())
         {
             return;
         }
@@ -216,7 +217,7 @@ public class SoldierItem : MonoBehaviour {
 
     void OnLoadTexture(Object prefab, string path)
     {
-        if (null == prefab)
+        if (null == prefab || path != Info.ProductionId.ToString())
         {
             return;
         }
@@ -242,6 +243,7 @@ public class SoldierItem : MonoBehaviour {
         SoldierRoot.transform.rotation = Quaternion.Euler(0, 180, 0);
         if (loadedAni && loadedTexture && loadedMesh)
         {
+            Object.Destroy(dObj);
             dObj = Object.Instantiate(dPrefab) as GameObject;
             dObj.transform.parent = SoldierRoot.transform;
             dObj.transform.localPosition = Vector3.zero;
