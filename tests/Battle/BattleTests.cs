@@ -78,6 +78,26 @@ namespace Tests.Battle
         }
 
         [Fact]
+        public void ABouncedStrikeHitsTheNextEnemyWithItsBouncePower()
+        {
+            SpellConfig strike = ConfigsManager.Instance.GetSpellConfig(Strike, 0);
+            strike.bounceCount = 1;
+            strike.bouncePower = 0.5f;
+            strike.bounceRadius = 5;
+            var battle = new BattleManager(0.62f, 6, 7, 2, 0, 0);
+            var hits = new System.Collections.Generic.List<float>();
+            battle.OnAddWarrior += w =>
+            {
+                if (!w.isOwnSide) w.OnTheoryDamage += (source, spell, damage, type) => hits.Add(damage);
+            };
+
+            battle.FightToEnd(Army((Soldier, 0, 1)), Army((Soldier, 0, 1), (Soldier, 1, 1)), BattleMode.PVE);
+
+            // Each strike hits the front soldier in full, then the one behind it at half, and no less.
+            Assert.Equal(hits.Max() / 2, hits.Min());
+        }
+
+        [Fact]
         public void PowerRankAddsSoldiersAndTheHerosLevelStarsAndSpells()
         {
             var conf = new PowerRankConf { heroBase = 100, heroLevelScale = 10, heroHpScale = 10, heroSpellScales = new[] { 1f, 2f } };

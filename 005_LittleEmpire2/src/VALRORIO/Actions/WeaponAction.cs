@@ -95,7 +95,6 @@ namespace VALRORIO.Actions
             currentX = startX;
             currentY = startY;
             speedX = speedY = 0f;
-            damageRate = 1f;
             bullet.Initiate(warrior, config);
         }
 
@@ -128,6 +127,7 @@ namespace VALRORIO.Actions
         protected override void OnFinished()
         {
             bounceCount = 0;
+            damageRate = 1f;
             startX=startY = 0;
             // Config is cleared here, so a new one must be assigned before the next start, or
             // PreviewFinish and Execute will read null.
