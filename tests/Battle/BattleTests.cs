@@ -98,6 +98,25 @@ namespace Tests.Battle
         }
 
         [Fact]
+        public void ABranchOnTheCastersEvasionCastsInPlaceOfHisStrike()
+        {
+            WarriorConfig soldier = ConfigsManager.Instance.GetWarriorConfig(Soldier, 0);
+            soldier.configAbilities = soldier.configAbilities.Append(new Ability(AbilityType.miss, 50)).ToArray();
+            var evasive = new Conditions { cs = new[] { new Condition(new SourceAttrPercentGetter(AbilityType.miss), new FixValueGetter(0), Condition.Comparator.bigger) } };
+            ConfigsManager.Instance.GetSpellConfig(Strike, 0).branchSpells = new[] { new SpellConfig.BranchSpellConfig { conditions = evasive, newSpellID = Blast } };
+            var battle = new BattleManager(0.62f, 6, 7, 2, 0, 0);
+            var spells = new System.Collections.Generic.HashSet<int>();
+            battle.OnAddWarrior += w =>
+            {
+                if (!w.isOwnSide) w.OnTheoryDamage += (source, spell, damage, type) => spells.Add(spell);
+            };
+
+            battle.FightToEnd(Army((Soldier, 0, 1)), Army((Soldier, 0, 1)), BattleMode.PVE);
+
+            Assert.Contains(Blast, spells);
+        }
+
+        [Fact]
         public void PowerRankAddsSoldiersAndTheHerosLevelStarsAndSpells()
         {
             var conf = new PowerRankConf { heroBase = 100, heroLevelScale = 10, heroHpScale = 10, heroSpellScales = new[] { 1f, 2f } };

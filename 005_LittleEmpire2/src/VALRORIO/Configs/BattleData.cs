@@ -288,9 +288,7 @@ namespace VALRORIO.Configs
         /// <returns>参数的值</returns>
         public double Get(Bullet bullet)
         {
-            // This checks the target but reads the source, so it returns the source's evasion only
-            // when a target exists.
-            if (bullet.toWarrior != null)
+            if (bullet.fromWarrior != null)
             {
                 switch (attr)
                 {
