@@ -22,6 +22,7 @@ namespace LittleEmpire2
         /// </summary>
         public override void InitiateInternal(bool fromPool)
         {
+            arrived = false;
             PBSkillConf skillConf = App.CurGame.ConfigManager.GetSkillConf(Action.Config.ID);
             if (null != skillConf)
             {
@@ -138,8 +139,8 @@ namespace LittleEmpire2
         }
 
         /// <summary>
-        /// Only the first call gives the real end point; later calls return Vector3.down, which
-        /// callers can take as already arrived.
+        /// Only the first call of a shot gives the real end point; later calls return
+        /// Vector3.down, which callers can take as already arrived.
         /// </summary>
         public override Vector3 GetTargetPosition()
         {
