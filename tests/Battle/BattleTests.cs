@@ -65,6 +65,19 @@ namespace Tests.Battle
         }
 
         [Fact]
+        public void AWarriorWhoseConfigListsNoAbilitiesTakesItsFormulaStats()
+        {
+            WarriorConfig soldier = ConfigsManager.Instance.GetWarriorConfig(Soldier, 0);
+            soldier.configAbilities = null;
+            soldier.upgradeHPScale = 80;
+            soldier.atk = 9;
+
+            Warrior warrior = ArmyHelper.CreateWarrior(WarriorInfo.Create(Soldier, 0, 0, 1), Army(), 1, false);
+
+            Assert.Equal((80f, 80f, 9f), (warrior.MaxHp, warrior.Hp, warrior.GetAbility(AbilityType.attack)));
+        }
+
+        [Fact]
         public void MissedTimeGoalTurnsAWinIntoALoss()
         {
             var left = Army((Soldier, 0, 1), (Soldier, 0, 2), (HeroType, 2, 3));

@@ -2068,14 +2068,14 @@ namespace VALRORIO
 						SetAbility(ability.abilityType, ability.value);
 					}
 				}
-				// Formula values for these stats are used only when the config lists no nonzero
-				// value for them.
-				setFormulaAbility(AbilityType.hp);
-				setFormulaAbility(AbilityType.attack);
-				setFormulaAbility(AbilityType.ap);
-				setFormulaAbility(AbilityType.magicArmor);
-				setFormulaAbility(AbilityType.physicalArmor);
 			}
+			// Formula values for these stats are used only when the config lists no nonzero
+			// value for them.
+			setFormulaAbility(AbilityType.hp);
+			setFormulaAbility(AbilityType.attack);
+			setFormulaAbility(AbilityType.ap);
+			setFormulaAbility(AbilityType.magicArmor);
+			setFormulaAbility(AbilityType.physicalArmor);
 		}
 
 		internal virtual void OnInitiated(ArmyInfo armyInfo)
