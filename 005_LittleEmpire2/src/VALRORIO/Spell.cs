@@ -283,7 +283,7 @@ namespace VALRORIO
 
 		public bool Silencing {
 			get {
-				if (owner.MoveDirection > 0 && !owner.IsAnyFlagOn (spellConfig.banFlags)) {
+				if (owner.MoveDirection <= 0 || owner.IsAnyFlagOn (spellConfig.banFlags)) {
 					return true;
 				}
 				if (owner.IsSpelling) {
