@@ -66,9 +66,9 @@ namespace LittleEmpire2.Base.ResMgr
 				if (this.request != null && this.request.isDone)
 				{
 					// The head stays in the list. The loop below finds its asset, invokes it and
-					// removes it.
+					// removes it. Another queue or a synchronous load may have loaded it meanwhile.
 					BundleListener value = this.listeners.First.Value;
-					this.host.loadedAssets.Add(value.file, this.request.asset);
+					this.host.loadedAssets.TryAdd(value.file, this.request.asset);
 					this.request = null;
 				}
 				while (this.request == null && this.listeners.Count > 0)
