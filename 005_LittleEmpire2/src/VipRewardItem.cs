@@ -134,7 +134,7 @@ public class VipRewardItem : MonoBehaviour
             var info = App.CurGame.ConfigManager.GetGemFragmentConf(gid);
             // The icon and rarity come from the gem that the fragment builds, not from the
             // fragment itself.
-            var temp = App.CurGame.ConfigManager.GetGemConf(info.gemGid);
+            var temp = info != null ? App.CurGame.ConfigManager.GetGemConf(info.gemGid) : null;
             if (info != null)
             {
                 Icon.atlas = IconAtlas;
@@ -200,12 +200,12 @@ public class VipRewardItem : MonoBehaviour
             int quality = 0;
             // A fragment's rarity follows whatever it builds, which is either a scroll or an
             // artifact.
-            if (((GlobalType)info.synthesisArtifactGid).IsScroll())
+            if (info != null && ((GlobalType)info.synthesisArtifactGid).IsScroll())
             {
                 var scoreConfig = App.CurGame.ConfigManager.GetScrollConf(info.synthesisArtifactGid);
                 quality = scoreConfig.quality;
             }
-            else
+            else if (info != null)
             {
                 var artifactInfo = App.CurGame.ConfigManager.GetArtifactConf(info.synthesisArtifactGid);
                 quality = artifactInfo.quality;

@@ -102,6 +102,20 @@ namespace Tests.Shops
         }
 
         [Fact]
+        public void TheVipGiftShowsEachRewardThoughAFragmentOfItIsMissingFromTheConfiguration()
+        {
+            // The gift of VIP level 1 holds a gem fragment and an artifact fragment that the configuration lacks, then an item.
+            Start(ClientSession.ServerData(data =>
+            {
+                data["city"]["vip"] = new JsonObject { ["vipLevel"] = 1, ["chargeCount"] = 100 };
+                data["conf"]["vipConf"][1]["giftRewards"] = JsonNode.Parse("[{\"type\":56000002,\"count\":1},{\"type\":32100099,\"count\":1},{\"type\":50000001,\"count\":1}]");
+            }));
+            Play("ButtonVipMsg");
+            VipRewardItem[] rewards = GameObject.Find("VIPInfoUI(Clone)").GetComponent<VipInfoFrameWrapper>().RewardGrid.GetComponentsInChildren<VipRewardItem>();
+            Assert.Equal(new[] { "1", "1", "1" }, rewards.Select(r => r.NumberLabel.text));
+        }
+
+        [Fact]
         public void ATopUpSendsTheOrderThenTheReceiptWhichComesBackUnpaidAndGrantsNothing()
         {
             Play("ButtonBuyDiamondMsg", "click BuyDiamondUI(Clone)/List/Grid/BuyDiamondItem(Clone)");
