@@ -47,4 +47,30 @@ namespace Tests.Adventure
             Assert.Equal(placed, MyWarriorsOnTheField);
         }
     }
+
+    // Both heroes sent to battle, and one hero allowed on the field.
+    [Collection("Engine")]
+    public class FormationAtTheHeroCapTests : BattlePlayer
+    {
+        public FormationAtTheHeroCapTests() : base(change: data =>
+        {
+            data["city"]["heroes"][0]["heroState"] = 1;
+            data["conf"]["levelConf"][0]["battleCount"] = 1;
+        }) { }
+
+        [Fact]
+        public void AHeroDroppedAtTheCapReplacesOnlyAHero()
+        {
+            ToTheBattleOf(89000002);
+            Play("drag BattleMainUI(Clone)/MainUIS/SoldierBoard/AnchorBottom/WarriorItem3 -2.79 1.55",
+                "drag BattleMainUI(Clone)/MainUIS/SoldierBoard/AnchorBottom/WarriorItem1 -3.41 1.55",
+                "drag BattleMainUI(Clone)/MainUIS/SoldierBoard/AnchorBottom/WarriorItem2 -2.79 1.55");
+            Assert.Equal(9, BattleMainFrame.warroirStockDic[21000001]);
+            Assert.Equal(1, BattleMainFrame.myHeroGidStockDic[2]);
+
+            Play("drag BattleMainUI(Clone)/MainUIS/SoldierBoard/AnchorBottom/WarriorItem2 -3.41 1.55");
+            Assert.Equal(1, BattleMainFrame.myHeroGidStockDic[1]);
+            Assert.Equal(0, BattleMainFrame.myHeroGidStockDic[2]);
+        }
+    }
 }

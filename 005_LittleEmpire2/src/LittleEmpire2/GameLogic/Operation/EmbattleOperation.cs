@@ -479,11 +479,15 @@ namespace LittleEmpire2.GameLogic.Operation
                 return;
             }
 
-			ModifylappedWarriorsByRectArea(rect);
-
-
             // 超过人数则给alert
-            if (!_isExchanged && warriorConf.hero != null && BattleMainFrame.EnoughHerosInBattle())
+            // Checked before the overlapped units go back to the panel; a hero among them frees
+            // its place for the new one.
+            if (!_isExchanged && warriorConf.hero != null && BattleMainFrame.EnoughHerosInBattle()
+                && null == App.CurGame.LogicSceneMgr.FindLogicObj(LogicObjTypeID.DUMMY, delegate(LogicObj l)
+                {
+                    CharacterDataComp overlapped = l.GetComp(LogicObjCompID.Combat) as CharacterDataComp;
+                    return overlapped.IsMyCharacter && overlapped.index.IsHeroData() && overlapped.ContainsRect(rect);
+                }))
             {
                 DataSysUser dsUser = App.CurGame.DataSysMgr.GetDataSys(DataSysID.User) as DataSysUser;
 
@@ -504,6 +508,8 @@ namespace LittleEmpire2.GameLogic.Operation
                   }
                   return;
             }
+
+			ModifylappedWarriorsByRectArea(rect);
 
             LogicObj logObj;
             // A ghost model that was passed in is reused as the placed model. Otherwise the model
