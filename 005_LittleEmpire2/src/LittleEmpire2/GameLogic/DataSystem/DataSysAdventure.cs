@@ -188,8 +188,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
 
         public bool IsEliteInstanceLocked(int eliteInstanceId)
         {
-            var allianceLevelId = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(GetFirstLockedEliteInstanceIndex()).instanceId;
-            return eliteInstanceId >= allianceLevelId;
+            var allianceLevel = App.CurGame.ConfigManager.InstanceConfig.GetInstanceConfigByIndex(GetFirstLockedEliteInstanceIndex());
+            return allianceLevel != null && eliteInstanceId >= allianceLevel.instanceId;
         }
 
         /// <summary>
