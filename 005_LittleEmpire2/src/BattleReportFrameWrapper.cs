@@ -303,9 +303,10 @@ public class BattleReportFrameWrapper : MonoBehaviour
 		var heroArtifacts = new List<PBViewHeroArtifact>();
 
 		List<int> rightArmyData;
-		// Only GrabLostReport reads the right-hand army data; DefenceReport and all other types
-		// read the left data.
-		if (m_ReportItem.MailType == MailType.GrabLostReport)
+		// GrabLostReport and DefenceReport read the right-hand army data; all other types read the
+		// left data, as the right-hand hero list in RefreshUI does.
+		if (m_ReportItem.MailType == MailType.GrabLostReport
+		    || m_ReportItem.MailType == MailType.DefenceReport)
 		{
 			rightArmyData = m_ReportItem.RightArmyDatas;
 		}

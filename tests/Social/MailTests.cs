@@ -1,3 +1,4 @@
+using System.Linq;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.Controller;
 using LittleEmpire2.GameLogic.UI;
@@ -121,6 +122,20 @@ namespace Tests.Social
             var report = (App.CurGame.GUIFrameMgr.GetFrame(GUIFrameID.BATTLE_REPORT_FRAME) as BattleReportFrame).reportItem;
             Assert.Same(MailController.Instance.SentItems[0], report);
             Assert.Equal("Raider", report.OppoUserName_);
+        }
+
+        [Fact]
+        public void ADefenceReportsFormationIsTheArmyItListsOnTheRight()
+        {
+            // As for a grab-lost report: the right-hand army data, whose hero the stand-in's
+            // report gives as 20000001.
+            OpenMailbox();
+            client.RunUntil(() => IsShown("Mail2UI(Clone)/Defences/Scroll/Grid/ReportRow(Clone)"));
+            Play("click Mail2UI(Clone)/Defences/Scroll/Grid/ReportRow(Clone)");
+            client.RunUntil(() => App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.BATTLE_REPORT_FRAME));
+            Play("click BattleReportUI(Clone)/ViewBattle");
+            client.RunUntil(() => App.CurGame.GUIFrameMgr.IsActive(GUIFrameID.HERO_TO_BATTLE_FRAME));
+            Assert.Equal(new[] { 20000001 }, HeroToBattleFrame.Inst.heroList.Select(h => h.gid));
         }
     }
 }
