@@ -23,7 +23,8 @@ namespace Tests.City
     [Collection("Engine")]
     public class CityOperationsTests : IDisposable
     {
-        const long Castle = 1, Barracks = 21, KnowledgeTree = 22, Warehouse = 23, Constructing = 24, Produced = 27, Created = 28;
+        const long Castle = 1, Barracks = 21, KnowledgeTree = 22, Warehouse = 23, Constructing = 24, Produced = 27, Created = 28,
+            SecondBarracks = 31, ThirdBarracks = 32;
         const string Row = "click BuildingList(Clone)/Camera/Panel/BuildingBoard/panel_bgup/Panel/Grid/BuildingItem(Clone)";
 
         readonly ClientSession client;
@@ -39,6 +40,9 @@ namespace Tests.City
             {
                 data["city"]["heroes"] = new JsonArray();
                 data["city"]["userGuide"]["status"] = "PBGuideStatusFinish";
+                // Two barracks more, behind the first in the city's list.
+                foreach (long key in new[] { SecondBarracks, ThirdBarracks })
+                    data["city"]["buildings"].AsArray().Add(new JsonObject { ["key"] = key, ["type"] = 10000008, ["centerX"] = key == SecondBarracks ? -4.5 : -16.5, ["centerY"] = 16.5, ["level"] = 0 });
             }), inCity: true);
             Console.SetOut(serverLog);
         }
@@ -163,6 +167,17 @@ namespace Tests.City
             Assert.Equal(1, Sent("BuildingHarvest"));
             client.RunUntil(() => home != 0, 30);
             Assert.Equal(Castle, home);
+        }
+
+        [Fact]
+        public void TheRecruitmentsNextAndPreviousGoRoundTheBarracks()
+        {
+            ClientSession.OpenMenu("barracks");
+            Play("BuildingFeature2Msg");
+            var recruitment = App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment) as DataSysSoldierRecruitment;
+            long[] shown = new[] { "NextRecruitMsg", "NextRecruitMsg", "NextRecruitMsg", "PreRecruitMsg" }
+                .Select(button => { Play(button); return recruitment.SelectedBuildingId; }).ToArray();
+            Assert.Equal(new[] { SecondBarracks, ThirdBarracks, Barracks, ThirdBarracks }, shown);
         }
 
         [Fact]

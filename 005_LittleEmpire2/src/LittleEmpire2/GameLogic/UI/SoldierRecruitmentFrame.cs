@@ -6,6 +6,7 @@ using UnityEngine;
 using LittleEmpire2.Base.Sound;
 using LittleEmpire2.Base.Util;
 using com.zenmera.highlordserver.proto.config;
+using System.Collections.Generic;
 
 namespace LittleEmpire2.GameLogic.UI
 {
@@ -307,21 +308,15 @@ namespace LittleEmpire2.GameLogic.UI
         }
 
         /// <summary>
-        /// Switches to the first unit key that differs from the current one, then reopens the frame
-        /// so Active takes a fresh snapshot. With two units this toggles between them; with one
+        /// Switches to the unit before the current one in the order of the unit keys, the first
+        /// wrapping to the last, then reopens the frame so Active takes a fresh snapshot. With one
         /// unit nothing changes.
         /// </summary>
         private void HandlePreRecruitMsg(GUIMsg msg)
         {
             DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
-            foreach (long key in dataSysSoldierRecruitment.Units.Keys)
-            {
-                if (key != dataSysSoldierRecruitment.SelectedBuildingId)
-                {
-                    dataSysSoldierRecruitment.SelectedBuildingId = key;
-                    break;
-                }
-            }
+            List<long> keys = new List<long>(dataSysSoldierRecruitment.Units.Keys);
+            dataSysSoldierRecruitment.SelectedBuildingId = keys[(keys.IndexOf(dataSysSoldierRecruitment.SelectedBuildingId) + keys.Count - 1) % keys.Count];
             App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SOLDIER_RECRUITMENT_FRAME);
             // Deactivate then Activate re-runs Active, which reloads both lists for the newly
             // selected unit.
@@ -329,19 +324,14 @@ namespace LittleEmpire2.GameLogic.UI
         }
 
         /// <summary>
-        /// Uses the same selection as HandlePreRecruitMsg, so previous and next behave identically.
+        /// Switches to the unit after the current one, the last wrapping to the first, and reopens
+        /// the frame as HandlePreRecruitMsg does.
         /// </summary>
         private void HandleNextRecruitMsg(GUIMsg msg)
         {
             DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
-            foreach (long key in dataSysSoldierRecruitment.Units.Keys)
-            {
-                if (key != dataSysSoldierRecruitment.SelectedBuildingId)
-                {
-                    dataSysSoldierRecruitment.SelectedBuildingId = key;
-                    break;
-                }
-            }
+            List<long> keys = new List<long>(dataSysSoldierRecruitment.Units.Keys);
+            dataSysSoldierRecruitment.SelectedBuildingId = keys[(keys.IndexOf(dataSysSoldierRecruitment.SelectedBuildingId) + 1) % keys.Count];
             App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SOLDIER_RECRUITMENT_FRAME);
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.SOLDIER_RECRUITMENT_FRAME);
         }
