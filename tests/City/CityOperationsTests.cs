@@ -170,7 +170,7 @@ namespace Tests.City
         }
 
         [Fact]
-        public void TheRecruitmentsNextAndPreviousGoRoundTheBarracks()
+        public void TheRecruitmentsNextAndPreviousGoRoundTheBarracksItsQueueGoingToTheShownOne()
         {
             ClientSession.OpenMenu("barracks");
             Play("BuildingFeature2Msg");
@@ -178,6 +178,8 @@ namespace Tests.City
             long[] shown = new[] { "NextRecruitMsg", "NextRecruitMsg", "NextRecruitMsg", "PreRecruitMsg" }
                 .Select(button => { Play(button); return recruitment.SelectedBuildingId; }).ToArray();
             Assert.Equal(new[] { SecondBarracks, ThirdBarracks, Barracks, ThirdBarracks }, shown);
+            // The shown barracks' queue is the one that goes out.
+            Assert.Equal(ThirdBarracks, SoldierRecruitmentFrame.Instance.LogicObj.ServerID);
         }
 
         [Fact]

@@ -309,14 +309,15 @@ namespace LittleEmpire2.GameLogic.UI
 
         /// <summary>
         /// Switches to the unit before the current one in the order of the unit keys, the first
-        /// wrapping to the last, then reopens the frame so Active takes a fresh snapshot. With one
-        /// unit nothing changes.
+        /// wrapping to the last, and LogicObj to its building, then reopens the frame so Active
+        /// takes a fresh snapshot. With one unit nothing changes.
         /// </summary>
         private void HandlePreRecruitMsg(GUIMsg msg)
         {
             DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
             List<long> keys = new List<long>(dataSysSoldierRecruitment.Units.Keys);
             dataSysSoldierRecruitment.SelectedBuildingId = keys[(keys.IndexOf(dataSysSoldierRecruitment.SelectedBuildingId) + keys.Count - 1) % keys.Count];
+            LogicObj = App.CurGame.LogicSceneMgr.GetObjByServerId(dataSysSoldierRecruitment.SelectedBuildingId);
             App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SOLDIER_RECRUITMENT_FRAME);
             // Deactivate then Activate re-runs Active, which reloads both lists for the newly
             // selected unit.
@@ -332,6 +333,7 @@ namespace LittleEmpire2.GameLogic.UI
             DataSysSoldierRecruitment dataSysSoldierRecruitment = (DataSysSoldierRecruitment)App.CurGame.DataSysMgr.GetDataSys(DataSysID.SoldierRecruitment);
             List<long> keys = new List<long>(dataSysSoldierRecruitment.Units.Keys);
             dataSysSoldierRecruitment.SelectedBuildingId = keys[(keys.IndexOf(dataSysSoldierRecruitment.SelectedBuildingId) + 1) % keys.Count];
+            LogicObj = App.CurGame.LogicSceneMgr.GetObjByServerId(dataSysSoldierRecruitment.SelectedBuildingId);
             App.CurGame.GUIFrameMgr.DeActive((int)GUIFrameID.SOLDIER_RECRUITMENT_FRAME);
             App.CurGame.GUIFrameMgr.Active((int)GUIFrameID.SOLDIER_RECRUITMENT_FRAME);
         }
